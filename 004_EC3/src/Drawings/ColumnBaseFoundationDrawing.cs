@@ -1,0 +1,4 @@
+namespace Drawings {
+  internal partial class ColumnBaseFoundationDrawing : ConnectionDrawingBase {
+  }
+}

@@ -1,0 +1,236 @@
+using System;
+using System.Linq;
+using EC3.Data;
+using System.Runtime.CompilerServices;
+using BraveRex.Data;
+using BraveRex.Converters;
+
+namespace EC3.Calc
+{
+    public partial class BCFCalc : BaseCalc
+    {
+        #region Global properties
+
+        private BCFData m_data;
+        
+        #endregion
+
+        #region Column web in transverse compression
+
+        /// <summary>
+        /// Design resistance of the column web in transverse compression. The welded stiffener
+        /// share is added with its own yield strength, so it may be a different grade from the
+        /// column.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]	
+        private double WebCompressionResistance(StiffenerData sti, Section column, Section beam, Material columnMaterial, Material stiffenerMaterial, PlateData plate, double overhang, double plateWeld, double flangeWeld, bool bStiffened, double stiffenerFactor, double gammaM, double spare1, double spare2)
+        {
+            double tfc = bfb((double)(DataCell)azi(column));
+            double twc = bfb((double)azf(column.EA));
+            double rc = bfb((double)azf(column.RA));
+            double columnWidth = bfb((double)azf(azg(column)));
+            double tfb = bfb((double)azf(azi(beam)));
+            double aWeld = BraveRex.Converters.Units.ValueToMilli(flangeWeld);
+            // The stiffener values replace the beam flange thickness and weld before beff is
+            // formed. Moving this below beff would leave them unused.
+            if (sti.IsPresent && bau(sti))
+            {
+                tfb = bfb(azq(sti));
+                aWeld = plateWeld;
+            }
+
+            double tp = bfb(ayj(plate));
+            double plateLength;
+            // When that check holds, the stiffener value is subtracted from the overhang before
+            // the plate term is built.
+            if (bat(sti))
+                plateLength = bfb(overhang - azp(sti));
+            else
+                plateLength = bfb(overhang);
+
+            double sp = 0.0;
+            // The plate spread term is only added when the data flag is set. Otherwise sp stays
+            // 0.0.
+            if (bba(m_data))
+                sp = bml(tp + plateLength - aWeld, 2.0 * tp);
+            double beff = tfb + 2.0 * bfg(2.0) * aWeld + 5.0 * (tfc + rc) + sp;
+
+            double fyc = bfh((double)azf(bar(columnMaterial)));
+            double fys = BraveRex.Converters.Units.ValueToMega((double)azf(bar(stiffenerMaterial)));
+
+            double stiffenerPart = 0.0;
+            // Example: with a factor of 1, a width of 200 and a thickness of 10, the stiffener
+            // part is 1 × ½ × 200 × 10 = 1000.
+            if (bStiffened)
+                stiffenerPart = stiffenerFactor * 1.0 / 2.0 * (columnWidth * twc);
+
+            // kwc is held at 1.0, so no longitudinal stress reduction is applied.
+            double kwc = 1.0;
+            double avc = bfn((double)column.Avy);
+            double omega = 1.0 / bfg(1.0 + 1.3 * System.Math.Pow(beff * twc / avc, 2.0));
+
+            return omega * kwc * beff * twc * fyc / gammaM + stiffenerPart * fys / gammaM;
+        }
+
+        /// <summary>
+        /// Same resistance as above, reduced by the buckling factor rho.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]	
+        private double WebCompressionBucklingResistance(StiffenerData sti, Section column, Section beam, Material columnMaterial, Material stiffenerMaterial, PlateData plate, double overhang, double plateWeld, double flangeWeld, bool bStiffened, double stiffenerFactor, double gammaM, double spare1, double spare2)
+        {
+            double tfc = bfb((double)(DataCell)azi(column));
+            double twc = bfb((double)azf(azj(column)));
+            double rc = BraveRex.Converters.Units.ValueToMilli((double)azf(azh(column)));
+            double hc = bfb((double)(DataCell)aze(column));
+            double columnWidth = bfb((double)(DataCell)azg(column));
+            double tfb = bfb((double)azf(azi(beam)));
+            double aWeld = BraveRex.Converters.Units.ValueToMilli(flangeWeld);
+            if (bat(sti) && bau(sti))
+            {
+                tfb = bfb(azq(sti));
+                aWeld = bfb(plateWeld);
+            }
+
+            double tp = BraveRex.Converters.Units.ValueToMilli(ayj(plate));
+            double plateLength;
+            if (bat(sti))
+                plateLength = BraveRex.Converters.Units.ValueToMilli(overhang - azp(sti));
+            else
+                plateLength = BraveRex.Converters.Units.ValueToMilli(overhang);
+
+            double sp = 0.0;
+            if (bba(m_data))
+                sp = bml(tp + plateLength - aWeld, 2.0 * tp);
+            double beff = tfb + 2.0 * bfg(2.0) * aWeld + 5.0 * (tfc + rc) + sp;
+
+            // Example: with hc = 300, tfc = 20 and rc = 15, dwc = 300 − 2 × 35 = 230.
+            double dwc = hc - 2.0 * (tfc + rc);
+            // Columns flagged −1 use the alternative web depth formula instead.
+            if (bfa(column) == -1)
+                dwc = hc - bfg(2.0) * rc;
+
+            double fyc = bfh((double)azf(bar(columnMaterial)));
+            double fys = bfh((double)azf(bar(stiffenerMaterial)));
+            double E = bfh((double)azf(bck(columnMaterial)));
+
+            double lambda = 0.932 * bfg(beff * dwc * fyc / (E * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(twc, 2.0)));
+            double rho = 1.0;
+            // rho stays 1.0 for lambda up to and including 0.72. The reduction only applies above
+            // it.
+            if (lambda > 0.72)
+                rho = (lambda - 0.2) / AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(lambda, 2.0);
+
+            double stiffenerPart = 0.0;
+            if (bStiffened)
+                stiffenerPart = stiffenerFactor * 1.0 / 2.0 * (columnWidth * twc);
+
+            double kwc = 1.0;
+            double avc = bfn((double)azf(azn(column)));
+            double omega = 1.0 / bfg(1.0 + 1.3 * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(beff * twc / avc, 2.0));
+
+            return omega * kwc * rho * beff * twc * fyc / gammaM + stiffenerPart * fys / gammaM;
+        }
+        #endregion
+
+        #region Effective lengths
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private double SmallerLength(int index, IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF data)
+        {
+            // On a tie the second value is returned; both are the same number then.
+            return data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF < data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL ? data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF : data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private double FirstLength(int index, IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF data)
+        {
+            return data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private double IndividualNonCircularLength(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC data)
+        {
+            switch (data.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO)
+            {
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Auto:
+                    // When the flag is set, an automatically placed row is treated as an end row.
+                    // Otherwise it is treated as an inner row.
+                    if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                        return bml(4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, 2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                    return 4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
+                    return bml(4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, 2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener:
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
+                    // Both stiffener-adjacent cases share one result: the first value times the
+                    // helper's factor.
+                    return AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
+                    // Example: with 30 and 40 for the first two values, 4 × 30 + 1.25 × 40 = 170.
+                    return 4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
+                default:
+                    break;
+            }
+            return 0.0;
+        }
+
+        /// <summary>
+        /// Circular counterpart of the method above, keyed on the same row kinds. It likewise
+        /// returns 0.0 for unlisted kinds.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private double IndividualCircularLength(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC data)
+        {
+            switch (data.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO)
+            {
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Auto:
+                    if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                        return bml(2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                    // Example: with 30 for the first value, 2π × 30 ≈ 188.5.
+                    return 2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+                // Unlike the non-circular case, an end row next to a stiffener uses the plain
+                // end-row formula here.
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener:
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
+                    return bml(2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
+                    return 2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+                default:
+                    break;
+            }
+            return 0.0;
+        }
+
+        /// <summary>
+        /// Group length each row contributes, split as half of the group value on either side of
+        /// the row.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private double GroupNonCircularLength(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC data)
+        {
+            switch (data.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO)
+            {
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Auto:
+                    if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                        return bml(2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
+                    return data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
+                    return System.Math.Min(2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener:
+                    // An end row next to a stiffener contributes no group length.
+                    return 0.0;
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
+                    // Adds half the group value to the stiffener-adjacent length, less the
+                    // half-row term 2m + 0.625e.
+                    return 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG - (2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
+                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
+                    return data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+                default:
+                    break;
+            }
+            return 0.0;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using BraveRex;
+using EC3.SC.Common;
+using BraveRex.Converters;
+using CommunicationComponents;
+using BIMCommonUtils;
+using BimClasses;
+using BimClasses.Base;
+using BimClasses.StandardCases;
+using BimClasses.Geometry;
+using BimClasses.SpecializedFunctions.ConnectionCalc;
+using BraveRex.Dialog.Matrix.Interface;
+using PlatformWPF.Dialogs.Controls.AddingControls;
+using EC3.Common;
+
+namespace EC3.Calc
+{
+	public partial class BCFCalc : BaseCalc
+	{
+		EC3.Data.BCFData bcfData;
+
+		#region All calc methods
+
+		/// <summary>
+		/// Picks one value per row for the bolt data passed in. A positive PLDC... value sends it
+		/// through bml with the JENE... value. A zero or negative one returns the JENE... value
+		/// unchanged.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		double GetEffectiveM(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC fttDataBolted)
+		{
+			double dHDe = 0;
+    
+			// When this check passes, bml is used whatever the sign of PLDC..., so the zero and
+			// negative fallback below never applies.
+			if (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+			{
+				DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
+				dHDe = bml(fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, fttDataBolted.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC);
+			}
+			else if (fttDataBolted.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC > 0)
+				dHDe = bml(fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, fttDataBolted.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC);
+			else
+				dHDe = fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+			return dHDe;
+		}
+
+		/// <summary>
+		/// Returns the group length for one row from its equivalent case. Unhandled cases yield
+		/// zero, so a zero result means the row gives no group length.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		double GetGroupCircularLength(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC fttDataBolted)
+		{
+			// None stays the default when the guard below passes, so the switch falls to zero
+			// unless the early return fires first.
+			BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF eEquivCase = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.None;
+
+			// Only on the other branch is the case read from the bolt data.
+			if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(344))
+			{
+				HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL();
+				if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
+					return 0;
+			}
+			else
+				eEquivCase = fttDataBolted.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO;
+
+			switch (eEquivCase)
+			{
+				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Auto:
+					// Auto takes the end-row formula when the flag is set, and the inner-row
+					// formula otherwise. Keep it matching the EndRow and InnerRow cases.
+					if (fttDataBolted.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+						return bml(Math.PI * fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
+					else
+						return 2 * fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
+					return bml(Math.PI * fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
+				// This case deliberately returns zero, not a length.
+				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener:
+					return 0;
+				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
+					return 2 * fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+				// Example: JENE 30 and GJEG 70 give π·30 + 70 ≈ 164.2.
+				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
+					return Math.PI * fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.None:
+			default: return 0;
+			}
+		}
+
+		/// <summary>
+		/// Fills two result sets for every row. The first comes from the row's DIEE... data and
+		/// goes to LFHK.... The second, for the horizontal T-stub, comes from the FFPO... data and
+		/// goes to IFAF.... Rows are visited in order, because the second set depends on the row
+		/// index and on whether a first row has already been taken.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		void CalcRowsEffectiveLengths(List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> rowsData)
+		{
+			if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(348))
+			{
+				// Only the first row with a non-positive PLDC... gets the end-row formulas. Every
+				// later one is treated as a following row.
+				bool horzTFirstRow = false; 
+				for (int i = 0; i < rowsData.Count; i++)
+				{
+					IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF row_data = new IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF();
+
+					// The same value is written to both fields, and ECKD... is then used for
+					// NDKE....
+					row_data.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF = row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = NMIDIDLAEPHIPEDNFJFOMFMHLAPIFHHPLLDO(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
+					row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = OBPOBPBFIDPOOHLDMJNBGDAAGFDDDHLAOLAO(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
+					row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = FMAICJHPKHKCNOCIGNOJGKAEMGKKNEJIMDMI(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
+					row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = GetGroupCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
+					// NDKE... must come after AFOP... and ECKD... are set, and the two calls after
+					// it receive the filled row_data.
+					row_data.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA = DBCIBOIFEAEFBCNJFIPGEAFIGAILLNJCPIPN(row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP, row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA);
+					row_data.CHCFHFIILKHGCOFKNIHANCPFKMKIEDEFPPHF = AJLGAOLJPEPFGMPEBOKMCBALGHKJJOJCOKDO(i, row_data);
+					row_data.KFFJJCJCJNJMANGKLONCMFLGFJBEJIIFCDOO = DKIICEOKEGCHGFOJKDMNNKGLIFKLJJPELJGL(i, row_data);
+
+					rowsData[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB = row_data;
+
+					// horizontal T's joint length
+					IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF store_row_data = new IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF();
+
+					// A positive PLDC... takes the other formulas, using end plate width and bolt
+					// width converted to millimetres. This branch never sets the first-row flag.
+					if (rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC > 0)
+					{
+						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = NDBOPDGJJHEDKHBOGPGECEFGAPLNKGGBDIPN(rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC,
+																								  rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.LELDEAJEAPOOIMIPAEMNDFGMDBIFHDLEOJNH, Units.ValueToMilli(bcfData.EndPlate.Width), Units.ValueToMilli(bcfData.Bolt.Width));
+						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = NMGADLPCNINFOCLHJIDNCENMIKFPABKCJHMK(rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC, Units.ValueToMilli(bcfData.Bolt.Width));
+
+						rowsData[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF = store_row_data;
+					}
+					else if (!horzTFirstRow)
+					{
+						// The first-row values use the coefficient from
+						// CalcUtils.GetCoefficient_a. Example: JENE 30 gives an AFOP... of 2π·30 ≈
+						// 188.5.
+						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG * CalcUtils.GetCoefficient_a(rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
+						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = (2 * Math.PI) * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+						store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = 0.5 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD + CalcUtils.GetCoefficient_a(rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG - (2 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
+						store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = Math.PI * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+
+						rowsData[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF = store_row_data;
+
+						// Only this branch sets the flag, so it runs at most once per call.
+						horzTFirstRow = true;
+					}
+					else
+					{
+						// Example: JENE 30 and FBHD 40 give 4·30 + 1.25·40 = 170.
+						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = 4 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
+						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = (2 * Math.PI) * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+
+						// The last row in the list is treated as an end row. The others take the
+						// inner-row values GJEG and 2·GJEG.
+						if (i == rowsData.Count - 1)
+						{
+							store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = 2 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+							store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = Math.PI * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+						}
+						else
+						{
+							store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+							store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = 2 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+						}
+					}
+
+					// This is recomputed for every branch. The positive-PLDC... branch sets
+					// neither DCCK... nor OLGN..., so those keep their defaults there.
+					store_row_data.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA = DBCIBOIFEAEFBCNJFIPGEAFIGAILLNJCPIPN(store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP, store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA);
+					// HFKM... mirrors ECKD..., as it does for row_data above.
+					store_row_data.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF = store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA;
+					store_row_data.CHCFHFIILKHGCOFKNIHANCPFKMKIEDEFPPHF = AJLGAOLJPEPFGMPEBOKMCBALGHKJJOJCOKDO(i, store_row_data);
+					store_row_data.KFFJJCJCJNJMANGKLONCMFLGFJBEJIIFCDOO = DKIICEOKEGCHGFOJKDMNNKGLIFKLJJPELJGL(i, store_row_data);
+
+					// The object was already stored in a branch, but it is stored again here so
+					// that all branches end with the same reference after the derived fields are
+					// set.
+					rowsData[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF = store_row_data;
+				}
+			}
+		}
+		
+		#endregion
+	}
+}

@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+
+namespace EC3.Calc
+{
+    public partial class BCFCalc : BaseCalc
+    {
+        private double boltTensionResistance;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double CalculateRowsResistance(System.Collections.Generic.List<EC3.Calc.BCFCalc.KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> rows, EC3.Calc.BCFCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP bCFDATA, double critFordLimit)
+        {
+            List<BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL> flangeRows = null;
+            List<BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL> plateRows = null;
+            double flangeLength1 = 0.0;
+            double flangeLength2 = 0.0;
+            flangeRows = new List<BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL>();
+            plateRows = new List<BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL>();
+            // Single-bolt tension resistance used by every failure mode: 0.9 times the two
+            // material values divided by the partial factor, converted to kilo units. For example
+            // 0.9*800*245/1.25 = 141120, giving 141.12.
+            double boltResistance = BraveRex.Converters.Units.ValueToKilo(0.9 * bCFDATA.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD * bCFDATA.FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI / bCFDATA.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC);
+            double totalResistance = 0.0;
+            for (int i = 0; i < rows.Count; i++)
+            {
+                // Records the two-bolt tension limit of the row in its result; the same value caps
+                // the row total near the end of the loop.
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.BOCMJMEKOCLPBNOJEMMLGGMMDOKADOLGGJFC = 2.0 * this.boltTensionResistance;
+                double plateLength1 = rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
+                double plateLength2 = rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF;
+                double minEdgeDistance = Math.Min(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
+                // The plate edge value is capped at 1.25 times the plate lever arm. With an edge
+                // of 60 and an arm of 40, it becomes min(60, 50) = 50.
+                double plateN = Math.Min(minEdgeDistance, 1.25 * rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ = this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(plateLength1, bCFDATA);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI = this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(plateLength2, bCFDATA);
+                // Mode 1 for the plate is 4 times the moment over the arm. A zero or negative
+                // result is set to NaN so GetRowResistance can leave it out of the minimum.
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = (4.0 * this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(plateLength1, bCFDATA) / rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
+                if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD <= 0.0)
+                {
+                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = double.NaN;
+                }
+                // Mode 2 for the plate shares the moment with two bolts acting at the edge value:
+                // (2M + n*2B)/(m + n).
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = (2.0 * this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(plateLength2, bCFDATA) + plateN * (boltResistance * 2.0)) / (rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + plateN);
+                if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC <= 0.0)
+                {
+                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = double.NaN;
+                }
+                flangeLength1 = rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
+                flangeLength2 = rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF;
+                double flangeM = this.EBGONHHKAOBFPMKIEBFOOIGHGAGGBJMMGIPK(rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
+                // The flange uses the same 1.25 cap but with its own lever arm, while still using
+                // the smaller edge distance of plate and flange.
+                double flangeN = Math.Min(minEdgeDistance, 1.25 * flangeM);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(flangeLength1, bCFDATA);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE = this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(flangeLength2, bCFDATA);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = (4.0 * this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(flangeLength1, bCFDATA) / flangeM);
+                if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK <= 0.0)
+                {
+                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = double.NaN;
+                }
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = (2.0 * this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(flangeLength2, bCFDATA) + flangeN * (boltResistance * 2.0)) / (flangeM + flangeN);
+                if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE <= 0.0)
+                {
+                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = double.NaN;
+                }
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB = 2.0 * boltResistance;
+                // Column web tension is computed only for rows carrying this flag; otherwise the
+                // web value is left untouched and is not combined later.
+                if (rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                {
+                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH = rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG) / bCFDATA.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
+                }
+                BCFCalc.JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB rowResult = rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB;
+                // Group checks run only for rows that have the flag set and the other flag
+                // cleared, and GetRowResistance receives this same condition.
+                bool inGroup = !rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.DACCFDNDELLCCCDNIGHPCFEHFOBGIIINCJHO && rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
+                if (inGroup)
+                {
+                    // Both group calls read flangeRows before this row is appended, so they see
+                    // only the rows above it.
+                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG = this.CalculateGroupFlangeResistance(i, flangeRows, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.DIKJOBEBAKGPGBADMDOKCMMCGNMHNNIDKKBB, bCFDATA, boltResistance, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
+                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA = this.CalculateGroupWebResistance(i, flangeRows, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.JPNCKOGPGIBIACFNOHJMEIFGEGFNALEEFMLF, bCFDATA, boltResistance, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
+                }
+                // This first combination leaves out the plate group, web group and web tension
+                // limits; the following lines apply them one at a time.
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = this.GetRowResistance(rowResult.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK, rowResult.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG, rowResult.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE, rowResult.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB, rowResult.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD, rowResult.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC, inGroup);
+                // Plate group is checked for every row, whatever inGroup is, since the break flag
+                // of each plate row controls how far it extends.
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG = this.CalculateGroupPlateResistance(i, plateRows, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK, bCFDATA, boltResistance, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG);
+                if (inGroup)
+                {
+                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA);
+                }
+                if (rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                {
+                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
+                }
+                // Final cap at two bolts' tension resistance, whatever the other modes gave.
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, this.boltTensionResistance * 2.0);
+                // The accepted value is appended after use, so the next row's group walks subtract
+                // it as previous resistance.
+                flangeRows.Add(new BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL(rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF, rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, flangeN));
+                plateRows.Add(new BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF, rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, plateN));
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ = rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL;
+                // The returned total is the plain sum of the accepted row resistances.
+                totalResistance += rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
+            }
+            return totalResistance;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double CalculateGroupWebResistance(int rowIndex, List<EC3.Calc.BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL> internalFtRd, List<EC3.Data.GroupCapacityRow> list, EC3.Calc.BCFCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP bCFDATA, double boltResistance, double circularLength, double nonCircularLength)
+        {
+            // The 1e11 start value is returned unchanged when the row directly above is not
+            // grouped or there are no earlier rows, so callers get an effectively unlimited group
+            // limit in that case.
+            double minResistance = 100000000000.0;
+            double sumNonCircular = nonCircularLength;
+            double sumCircular = circularLength;
+            double previousResistance = 0.0;
+            string rowsLabel = (rowIndex + 1).ToString();
+            // Walks upward from the row just before this one and stops at the first row whose flag
+            // is false, so each group is a contiguous run of rows ending at the current row.
+            for (int i = internalFtRd.Count - 1; i >= 0; i--)
+            {
+                if (!internalFtRd[i].PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                {
+                    break;
+                }
+                // The earlier rows' accepted resistances are subtracted below, so this row can
+                // only take what the group leaves after those rows have carried theirs.
+                previousResistance += internalFtRd[i].IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
+                sumNonCircular += internalFtRd[i].KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF;
+                sumCircular += internalFtRd[i].BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
+                // Group web limit uses the smaller of the two summed lengths, times the two
+                // material and factor values, with the 1000 divisor matching the single-row
+                // formula in CalculateRowsResistance.
+                double groupResistance = Math.Min(sumNonCircular, sumCircular) * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG) / bCFDATA.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
+                rowsLabel = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3036), (i + 1).ToString(), rowsLabel);
+                this.AddCapacityRow(list, groupResistance, EC3.Properties.Resources.All_leftBreket + rowsLabel + EC3.Properties.Resources.All_rightBreket);
+                // Unlike the plate variant, a negative remainder is kept, so an over-used group
+                // can drive this row's limit below zero.
+                minResistance = Math.Min(minResistance, groupResistance - previousResistance);
+            }
+            return minResistance;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double CalculateGroupPlateResistance(int rowIndex, List<EC3.Calc.BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL> internalFtRd, List<EC3.Data.GroupCapacityRow> list, EC3.Calc.BCFCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP bCFDATA, double boltResistance, double circularLength, double nonCircularLength)
+        {
+            double minResistance = 100000000000.0;
+            double sumNonCircular = nonCircularLength;
+            double sumCircular = circularLength;
+            double previousResistance = 0.0;
+            // Starts at two bolts for the current row; each earlier row added to the group adds
+            // two more.
+            double boltCount = 2.0;
+            string rowsLabel = (rowIndex + 1).ToString();
+            for (int i = internalFtRd.Count - 1; i >= 0; i--)
+            {
+                if (!internalFtRd[i].PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                {
+                    break;
+                }
+                boltCount += 2.0;
+                previousResistance += internalFtRd[i].IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
+                sumNonCircular += internalFtRd[i].KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF;
+                sumCircular += internalFtRd[i].BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
+                // Mode 1 uses the smaller of the summed lengths; mode 2 uses only the non-circular
+                // sum.
+                double mode1Moment = this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(Math.Min(sumNonCircular, sumCircular), bCFDATA);
+                double mode2Moment = this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(sumNonCircular, bCFDATA);
+                // Mode 1 and mode 2 take their lever values from the uppermost row reached so far,
+                // not from the current row.
+                double mode1 = (4.0 * mode1Moment) / internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+                double mode2 = (2.0 * mode2Moment + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD * boltCount * boltResistance) / (internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD);
+                double mode3 = boltCount * boltResistance;
+                double groupResistance = Math.Min(mode1, Math.Min(mode2, mode3));
+                rowsLabel = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3054), (i + 1).ToString(), rowsLabel);
+                this.AddCapacityRow(list, groupResistance, EC3.Properties.Resources.All_leftBreket + rowsLabel + EC3.Properties.Resources.All_rightBreket);
+                // Math.Abs here means an over-used plate group still yields a positive limit,
+                // which differs from the flange and web variants.
+                minResistance = Math.Min(minResistance, Math.Abs(groupResistance - previousResistance));
+            }
+            return minResistance;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double CalculateGroupFlangeResistance(int rowIndex, List<EC3.Calc.BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL> internalFtRd, List<EC3.Data.GroupCapacityRow> list, EC3.Calc.BCFCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP bCFDATA, double boltResistance, double circularLength, double nonCircularLength)
+        {
+            double minResistance = 100000000000.0;
+            double sumNonCircular = nonCircularLength;
+            double sumCircular = circularLength;
+            double previousResistance = 0.0;
+            double boltCount = 2.0;
+            string rowsLabel = (rowIndex + 1).ToString();
+            for (int i = internalFtRd.Count - 1; i >= 0; i--)
+            {
+                if (!internalFtRd[i].PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                {
+                    break;
+                }
+                boltCount += 2.0;
+                previousResistance += internalFtRd[i].IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
+                sumNonCircular += internalFtRd[i].KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF;
+                sumCircular += internalFtRd[i].BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
+                // Same three-mode check as the plate variant, but the moment comes from the flange
+                // helper and its values.
+                double mode1Moment = this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(Math.Min(sumNonCircular, sumCircular), bCFDATA);
+                double mode2Moment = this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(sumNonCircular, bCFDATA);
+                double mode1 = (4.0 * mode1Moment) / internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+                double mode2 = (2.0 * mode2Moment + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD * boltCount * boltResistance) / (internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD);
+                double mode3 = boltCount * boltResistance;
+                double groupResistance = Math.Min(mode1, Math.Min(mode2, mode3));
+                rowsLabel = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3072), (i + 1).ToString(), rowsLabel);
+                this.AddCapacityRow(list, groupResistance, EC3.Properties.Resources.All_leftBreket + rowsLabel + EC3.Properties.Resources.All_rightBreket);
+                // No absolute value: if earlier rows already exceed the group capacity, this row's
+                // flange group limit goes negative.
+                minResistance = Math.Min(minResistance, groupResistance - previousResistance);
+            }
+            return minResistance;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double GetRowResistance(double flangeMode1, double flangeGroup, double flangeMode2, double boltMode3, double plateMode1, double plateMode2, bool semiCompact)
+        {
+            double result = 0.0;
+            // If flange mode 1 is skipped, result stays 0.0, and the later minimum steps keep it
+            // at zero unless bml treats zero specially.
+            if (!this.bfm(flangeMode1))
+            {
+                result = flangeMode1;
+            }
+            if (!this.bfm(plateMode1))
+            {
+                result = this.bml(result, plateMode1);
+            }
+            if (!this.bfm(flangeMode2))
+            {
+                result = Math.Min(result, flangeMode2);
+            }
+            // Plate mode 2 is checked with IsNaN directly, whereas the others go through bfm.
+            if (!double.IsNaN(plateMode2))
+            {
+                result = this.bml(result, plateMode2);
+            }
+            if (!this.bfm(boltMode3))
+            {
+                result = this.bml(result, boltMode3);
+            }
+            // The flange group limit is combined only for rows that form part of a group;
+            // otherwise it may hold a stale value.
+            if (semiCompact)
+            {
+                result = this.bml(result, flangeGroup);
+            }
+            return result;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void AddCapacityRow(List<EC3.Data.GroupCapacityRow> list, double value, string includeMessage)
+        {
+            EC3.Data.GroupCapacityRow item = new EC3.Data.GroupCapacityRow
+            {
+                Value = value,
+                Num = includeMessage
+            };
+            list.Add(item);
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private double SumPreviousRowsResistance(int count, List<EC3.Calc.BCFCalc.KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> rows)
+        {
+            double sum = 0.0;
+            for (int i = 0; i < count; i++)
+            {
+                sum += rows[i].KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
+            }
+            return sum;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System.Windows;
+using DORLETOR.Geometry;
+using ALDENOR.GrUI;
+using BC.BusinessObjects;
+using BC.BusinessObjects.LinkedObjects;
+using BC.Extensions;
+using BIM.DOMObjects;
+using Element = BC.BusinessObjects.Element;
+using ApexDatabase = ConnectionCalculation.DatabasesCoding.ApexDatabase;
+using static EC3.Calc.Services.Conversion;
+using System.Windows.Forms;
+using System.Xaml;
+using DatabaseCode = EC3.Calc.CalcHelper.DatabaseCode;
+using BC.UtilityObjects.Workspace;
+using CC.UtilityObjects.Windows.MessageView;
+using EC3.Calc.Model;
+using ElementsCalculation.CalculationControls;
+using BC.Classes.NewHierarchy;
+using ECSettings;
+
+#pragma warning disable 168
+#pragma warning disable 219
+#pragma warning disable 414
+#pragma warning disable 108
+
+namespace EC3.Calc.CalcHelper
+{
+	/// <summary>
+	/// Welded apex joint calculator, fed by CalcHelperInputApex through the generic base.
+	/// </summary>
+	public class CalcHelperApex : CalcHelperBase<CalcHelperInputApex>
+	{
+		private ResultWelding resultWelding;
+		private Profile profile;
+
+		/// <summary>
+		/// Returns the stored weld result; nothing shown here assigns it, so callers must allow for
+		/// null.
+		/// </summary>
+		public ResultWelding getResultWelding()
+		{
+			return resultWelding;
+		}
+	}
+}

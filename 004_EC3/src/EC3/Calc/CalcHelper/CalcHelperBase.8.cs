@@ -1,0 +1,63 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Runtime.CompilerServices;
+using System.Windows.Media.Media3D;
+using DORLETOR.Geometry;
+using DORLETOR.GUIControls;
+using DORLETOR.PlatformGUI;
+using DORLETOR.Utils;
+using ALDENOR.GrUI;
+using BC.BusinessObjects;
+using BC.BusinessObjects.LinkedObjects;
+using BC.Extensions;
+using BC.Grui;
+using BC.PresentationLayer;
+using BC.UtilityObjects.Workspace;
+using BC.Workspace;
+using BIM.DOMObjects;
+using ElementsCalculation.CalculationControls;
+using ConnectionCalculation.CalculationControls;
+using ConnectionCalculation.DatabasesCoding;
+using Element = BC.BusinessObjects.Element;
+using EC3.Calc.CalcHelper;
+using EC3.Calc.Model;
+using static EC3.Calc.Services.Conversion;
+using DatabaseCode = EC3.Calc.CalcHelper.DatabaseCode;
+#pragma warning disable 168
+#pragma warning disable 219
+#pragma warning disable 414
+#pragma warning disable 108
+
+namespace EC3.Calc.CalcHelper
+{
+    public abstract partial class CalcHelperBase<T> where T : BaseCalHelperInput
+    {
+		#region VAllocation
+
+		/// <summary>
+		/// The base always returns -1 for this moment resistance; a calculator that has a value
+		/// overrides it, so -1 marks a value the calculator does not provide.
+		/// </summary>
+		public virtual double MjRd
+		{
+			get { return -1; }
+		}
+
+		/// <summary>
+		/// Like MjRd, -1 is the base value for the shear resistance until a subclass overrides it.
+		/// </summary>
+		public virtual double VjRd
+		{
+			get { return -1; }
+		}
+
+		/// <summary>
+		/// Returns -1 unless overridden, the same rule as MjRd and VjRd.
+		/// </summary>
+		public virtual double Blf
+		{
+			get { return -1; }
+		}
+		#endregion
+	}
+}

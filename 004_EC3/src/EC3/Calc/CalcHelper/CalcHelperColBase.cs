@@ -1,0 +1,69 @@
+namespace EC3.Calc.CalcHelper {
+	using System.Collections.Generic;
+	using System.Xml.Serialization;
+
+	//Ec3计算类
+	internal class CalcHelperColBase : CalcHelperBase<CalcHelperInputColBase> {
+		ResultWelding resultWelding;
+
+		/// <summary>
+		/// 承压外力群计算数据
+		/// </summary>
+		List<BoltRowData> compressBoltRows;
+
+		/// <summary>
+		/// 受拉外力群计算数据
+		/// </summary>
+		List<BoltRowData> pullBoltRows;
+
+		/// <summary>
+		/// 承压外力群计算数据
+		/// </summary>
+		List<GroupCalcData> compressGroupData;
+
+		/// <summary>
+		/// 受拉外力群计算数据
+		/// </summary>
+		List<GroupCalcData> pullGroupData;
+
+		/// <summary>
+		/// The getters return the stored lists themselves, so a caller that changes one changes
+		/// this helper's data. Each is null until assigned.
+		/// </summary>
+		public ResultWelding GetResultWelding() {
+			return resultWelding;
+		}
+
+		/// <summary>
+		/// 承压外力群计算数据
+		/// </summary>
+		public List<BoltRowData> GetcompressBoltRows()
+		{
+			return this.compressBoltRows;
+		}
+
+		/// <summary>
+		/// 受拉外力群计算数据
+		/// </summary>
+		public List<BoltRowData> GetpullBoltRows()
+		{
+			return this.pullBoltRows;
+		}
+
+		/// <summary>
+		/// 承压外力群计算数据
+		/// </summary>
+		public List<GroupCalcData> GetcompressGroupData()
+		{
+			return this.compressGroupData;
+		}
+
+		/// <summary>
+		/// 受拉外力群计算数据
+		/// </summary>
+		public List<GroupCalcData> GetpullGroupData()
+		{
+			return this.pullGroupData;
+		}
+	}
+}

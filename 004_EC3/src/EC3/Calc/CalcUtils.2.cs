@@ -1,0 +1,34 @@
+namespace EC3.Calc
+{
+    /// <summary>
+    /// 计算工具
+    /// </summary>
+    public partial class CalcUtils
+    {
+        /// <summary>
+        /// 限制 b 小于等于 axe(a - c)
+        /// </summary>
+        /// <returns>修改了 true</returns>
+        private static bool Limit(ref double b, double a, double c)
+        {
+            // A value exactly equal to the bound is left unchanged and reports false.
+            if (b > axe(a - c))
+            {
+                b = axe(a - c);
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Example: a=1, b=0, c=2, d=1, n=1 gives 0 + 2*1/(1+1) = 1.
+        /// </summary>
+        private static double Limit726(double a, double b, double c, double d, double n)
+        {
+            return b + c * a / Pow(1 + Pow(d * a, n), 1 / n);
+        }
+    }
+}

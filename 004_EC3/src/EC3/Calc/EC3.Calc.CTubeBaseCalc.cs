@@ -1,0 +1,182 @@
+using EC3.Calc;
+using EC3.Data;
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Converter = BraveRex.Converters.Units;
+namespace EC3.Calc
+{
+    public partial class CTubeBaseCalc : BaseCalc
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void JBOBFBJEBHBJDOHEALKCKOCNCACDNANLOOBP(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
+        {
+            double factor;
+            Func<double, double, double> combineFunc;
+            Func<double, double> scaleFunc;
+            Func<double, double, double, double> productFunc;
+            Func<double, double, double, double, double> resistanceFunc;
+            Func<double> stiffenerTerm;
+            Func<double, double, double, double> firstTermFunc, secondTermFunc;
+            Func<double, double, double> sumFunc;
+            Func<double, double, double, double> ratioFunc;
+            z closure;
+            Func<double, double> reduceFunc;
+            // When this flag check is true the method returns at once and the results keep
+            // whatever values they held before.
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(524))
+            {
+                return;
+            }
+            // The closure object carries the data and this instance, so the stiffener term
+            // delegate can reach both.
+            closure = new z();
+            closure.IDat = data;
+            closure.bv = this;
+            // Clears the result record before any field is filled, so a result from an earlier run
+            // cannot survive into this one.
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH = default(OCLNGAFPHHOPDGEALANGDLEBGFCPPJIDPOJA);
+            factor = 1.0;
+            if (cog(clr(App.mainProject.Data.Element)) == NadionalAnex.BS_Anex)
+            {
+                factor = 0.85;
+            }
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG = cpy(closure.IDat.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE);
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.EIDOIIGMGDKHDANJLEAOHDIMKOPHMGLFFNPJ = cpy(closure.IDat.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB);
+            // A fixed 2/3 factor. It is read again as the first argument of the product step and
+            // of the ratio step.
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI = 2.0 / 3.0;
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP = cpy(closure.IDat.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP);
+            // Takes the smaller of the two copied values, so the weaker of the two inputs governs.
+            // For example, with inputs 12 and 10 and a stored value of 4, the call gets 12 and 10.
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD = cur(3.0 * closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP, Math.Min(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.EIDOIIGMGDKHDANJLEAOHDIMKOPHMGLFFNPJ));
+            // Under the BS national annex the factor is 0.85, otherwise 1.0. It scales only this
+            // value; every later step that reads it carries the reduction, so a changed factor
+            // moves both capacity results below.
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ = factor * cpz(cus(closure.IDat.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC, closure.IDat.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB) / closure.IDat.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ);
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = cpy(closure.IDat.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM);
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI = cpz(closure.IDat.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP);
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = closure.IDat.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO = Converter.MilliToValue(closure.IDat.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF);
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = cpy(closure.IDat.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH);
+            // Each delegate is created on first use and cached in a field, so later calls reuse
+            // the same instance.
+            if (GLPACDCPLNCMLBOFOFKANNGNFIFDBPACCJKP == null)
+            {
+                GLPACDCPLNCMLBOFOFKANNGNFIFDBPACCJKP = new Func<double, double, double>(LOEGFFHPLGMGDPHGJOHFFFNKNMOFDMHJAIAF);
+            }
+            combineFunc = GLPACDCPLNCMLBOFOFKANNGNFIFDBPACCJKP;
+            if (JFJFDCGFCPNJHGAFLLLABNHAMIMLNAAGBIJM == null)
+            {
+                JFJFDCGFCPNJHGAFLLLABNHAMIMLNAAGBIJM = new Func<double, double>(NIPKOADAEPBAKNKBFBHNNFGPEFNFMLEMDJDG);
+            }
+            scaleFunc = JFJFDCGFCPNJHGAFLLLABNHAMIMLNAAGBIJM;
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG = scaleFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD);
+            if (IHJJMCFMDPFFKGKLFBKLMOKMMMNIFLAOIPAF == null)
+            {
+                IHJJMCFMDPFFKGKLFBKLMOKMMMNIFLAOIPAF = new Func<double, double>(ELCFIKAMDIKOCGBEDHDEACLHHMCLKHDDCPLB);
+            }
+            reduceFunc = IHJJMCFMDPFFKGKLFBKLMOKMMMNIFLAOIPAF;
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON = JCHDPBODPFFMKDEDOODIANANCHJOCDGFBOJG(reduceFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP), closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
+            if (HIEEBLCCNAOLIFAEFMDPEKEEBLNMEOFMLODG == null)
+            {
+                HIEEBLCCNAOLIFAEFMDPEKEEBLNMEOFMLODG = new Func<double, double, double, double>(JNNBOKHMLCEJCFFNBPGLGKHAKFHINNLAHMOE);
+            }
+            productFunc = HIEEBLCCNAOLIFAEFMDPEKEEBLNMEOFMLODG;
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO = productFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP);
+            if (BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD == null)
+            {
+                BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD = new Func<double, double, double, double, double>(MIKKBCEGDACNKKPEPBEMEJLOMOBIDAEBENNH);
+            }
+            resistanceFunc = BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD;
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED = resistanceFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN);
+            // Twice the resistance, plus the converted extra input. It is stored before the
+            // stiffener branch because the recomputation further down reads it.
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA = 2.0 * closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED + cpy(closure.IDat.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH);
+            // The delegate wraps a method on the closure object, so it reads the data through the
+            // closure when it is invoked, not when it is created.
+            stiffenerTerm = new Func<double>(closure.bx);
+            if (MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA == null)
+            {
+                MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA = new Func<double, double, double, double>(KGNAOLPCFBDMFGLDABJKGHJOIMKMHMEHOLHN);
+            }
+            firstTermFunc = MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA;
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ = firstTermFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED);
+            if (APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA == null)
+            {
+                APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA = new Func<double, double, double, double>(FGLHAGKKMGFHLAOGCCPCABEELAJHIJHJLICI);
+            }
+            secondTermFunc = APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA;
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF = secondTermFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP);
+            if (GECKKKGCHDEAPLJGHPOHFHOLJHINGFPMNDHD == null)
+            {
+                GECKKKGCHDEAPLJGHPOHFHOLJHINGFPMNDHD = new Func<double, double, double>(OCCJIOLEHAEJKBICDIOILJIHGMDOMJGNBFPK);
+            }
+            sumFunc = GECKKKGCHDEAPLJGHPOHFHOLJHINGFPMNDHD;
+            // The stiffener term is added once per stiffener. When the condition is false the
+            // stiffeners add nothing and only the two terms are summed.
+            if (coh(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))
+            {
+                closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML = sumFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ) + stiffenerTerm() * IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.StiffenersNumber;
+            }
+            else
+            {
+                closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML = sumFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ);
+            }
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH = combineFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF, cpy(closure.IDat.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL));
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF = scaleFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH);
+            // This overwrites the value that was stored from the scaled value early on, so its
+            // earlier value is gone once this line runs. The later steps rely on this order.
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG = closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA * closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF;
+            // Same helper as the earlier call, now fed the recomputed values. It replaces the
+            // earlier result, which was needed only for the two steps that came before.
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON = JCHDPBODPFFMKDEDOODIANANCHJOCDGFBOJG(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF);
+            if (GGFGIPOIMDJCANKMBMNELHHOBCPGAOOLMFPE == null)
+            {
+                GGFGIPOIMDJCANKMBMNELHHOBCPGAOOLMFPE = new Func<double, double, double, double>(MIMJFBMIALHMHHIKFOIPFEFOOBBMBAKKCEMJ);
+            }
+            ratioFunc = GGFGIPOIMDJCANKMBMNELHHOBCPGAOOLMFPE;
+            closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK = ratioFunc(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON, closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
+            closure.IDat.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = cqa(closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML * closure.IDat.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK);
+            // Divides by the value computed just above. If the product of the two values before it
+            // is zero, the result is caught by the check that follows.
+            closure.IDat.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = cpt(cps(closure.IDat.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / closure.IDat.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH);
+            // A zero or non-finite divisor in the line above can give NaN or infinity. Those
+            // results are forced to 0.0 so later checks and display get a plain number.
+            if (cpu(closure.IDat.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN) || cpv(closure.IDat.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN))
+            {
+                closure.IDat.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = 0.0;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
+        {
+            KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD result = default(KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD);
+            // When the flag check is true, only the first field is skipped; the second and third
+            // are still computed.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(528))
+            {
+                // Returns the default result when the data flag is false, with all fields left at
+                // zero.
+                if (!data.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH)
+                {
+                    return result;
+                }
+                // The outstand is half of (diameter minus column width) minus the stiffener width,
+                // times stiffener thickness times plate thickness. For example, diameter 400,
+                // width 200 and stiffener width 20 give (400-200)/2-20 = 80.
+                result.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB = ((IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Web.Diameter - IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Column.Width) / 2.0 - IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WebStiffeners.Width) * IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WebStiffeners.Thickness * IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Thickness;
+            }
+            // The same outstand times stiffener thickness times 2.0, in place of the plate
+            // thickness.
+            result.OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK = ((((PlateData)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Web).Diameter - IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Column.Width) / 2.0 - IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WebStiffeners.Width) * IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WebStiffeners.Thickness * 2.0;
+            // The sum of two bending terms, each over 6. The first subtracts column height and
+            // uses stiffener thickness squared. The second subtracts column width and uses the
+            // outstand squared. This assumes the helper raises its first argument to the power
+            // given as the second.
+            result.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ = IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Thickness / 2.0 * ((IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Web.Diameter - ((ProfileData)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Column).Height) / 2.0 - IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WebStiffeners.Width) * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(((StiffenerData)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WebStiffeners).Thickness, 2.0) / 6.0 + IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Thickness / 2.0 * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Web.Diameter - IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Column.Width) / 2.0 - IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WebStiffeners.Width, 2.0) * IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WebStiffeners.Thickness / 6.0;
+            return result;
+        }
+    }
+}

@@ -1,0 +1,425 @@
+using System;
+using System.Collections.Generic;
+using BraveRex.Data;
+using EC3.Data;
+using BraveRex;
+using CommonComponentsEC3;
+using System.Xml.Serialization;
+using EC3.Util;
+using EC3.Calc.CalcHelper;
+using System.Runtime.CompilerServices;
+using EC3.Calc.Model;
+
+namespace EC3.Calc
+{
+    /// <summary>
+    /// RTubeBaseCalc.
+    /// </summary>
+    public partial class RTubeBaseCalc : BaseCalc
+    {
+        /// <summary>
+        /// Calculate.
+        /// </summary>
+        [MethodImpl (MethodImplOptions.NoInlining )]
+        public override BaseData Calculate(ProjectData data)
+        {
+            // Builds the input for the governing load case, runs every check for the two check
+            // objects and returns the result of the governing case. The returned object is always
+            // the one from the last pass of the case loop.
+            EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA state;
+            EC3.Calc.CalcHelper.CalcHelperInputRTubeBase helperInput;
+            JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP primary, secondary;
+            EC3.Data.RTubeBaseResultData result;
+            int boltCount, governingCase, firstCase, caseEnd;
+            double maxRatio;
+
+            LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG = data.Issue;
+            // The stored ratio is reset so that the first case with a positive maximum ratio
+            // becomes governing. Ratios carried over from an earlier run cannot hide the current
+            // cases.
+            LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.RTubeBaseRatio = 0d;
+            IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ = (EC3.Data.RTubeBaseData)cvy((object)data.Element);
+            state = default(EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA);
+
+            // This helper input is built once from the element and the issue. It is not rebuilt
+            // per load case, so only the values set on primary and secondary change between cases.
+            helperInput = new EC3.Calc.CalcHelper.CalcHelperInputRTubeBase();
+            helperInput.CodeParameters = new EC3.Calc.CalcHelper.CodeParameters((EC3.Data.CodeParametersData)cvz((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.Element));
+            helperInput.Profile = new EC3.Calc.CalcHelper.Profile(((BraveRex.Data.Selector<BraveRex.Data.Section>)cwa((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected, ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected);
+            helperInput.Plate = new EC3.Calc.CalcHelper.Plate(cvx((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.EndPlate), cvp(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cwc((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.EndPlate), ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected);
+            helperInput.Welding = new EC3.Calc.CalcHelper.Welding(cwe((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            helperInput.Forces = new EC3.Calc.CalcHelper.Forces(cwh(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG))), cwi(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG))), cwj(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG))), ((EC3.Data.ForcesData)cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG))).VBarForce, cwk(cwg((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.RTubeBaseForces)));
+            helperInput.ColBaseStiffeners = new EC3.Calc.CalcHelper.ColBaseStiffeners(cwl((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cwm((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cwm((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cvw(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cvv(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cvv(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cvv(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cwo((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cwp((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cwq(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cwq(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cwq(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), 1d);
+            helperInput.Shiftting = new EC3.Calc.CalcHelper.Shiftting(cwr((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cws((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), 0d, 0d);
+            helperInput.AnchorBolt = new EC3.Calc.CalcHelper.Bolt((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            PPINPEKMNEKLAAGABBPBHHKIGCKAALJJOJPH = new EC3.Calc.CalcHelper.CalcHelperRTubeBase(helperInput);
+
+            // Two check objects share almost every input. Values are read into primary, then
+            // copied to secondary, so the two differ only where a line assigns secondary directly.
+            primary = new JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP();
+            secondary = new JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP();
+
+            primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = cwu(cvz((object)data.Element));
+            secondary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG;
+            primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = cwv(cvz((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.Element));
+            primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = cww(cvz((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.Element));
+            primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = cwx(cvz((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.Element));
+            primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = cwy((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.Element.CodeParameters);
+            secondary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            secondary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH;
+            secondary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
+            secondary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB;
+
+            primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = ((BraveRex.Data.Selector<BraveRex.Data.Section>)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.ColumnSection).Selected;
+            primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected;
+            primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = cwz((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
+            primary.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF = dbc((double)(BraveRex.Data.DataCell)cvr((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO));
+            primary.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG = dbc((double)cvt(cvq((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ = dbc(cxa((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ = dbc((double)cvt(cxb((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH = dbc((double)cvt(cxc((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH = dbc((double)cvt(cxd((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = dbd((double)(BraveRex.Data.DataCell)cxe((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO));
+            primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = dbe((double)cvt(cxf((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = dbe((double)cvt(cxg((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = dbe((double)cvt(cxh((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)cwa((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected);
+            primary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ((EC3.Data.ForcesData)cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG))).ForcesWebFlange);
+            secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO;
+            secondary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG;
+            secondary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG;
+            secondary.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF = primary.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
+            secondary.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG = primary.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG;
+            secondary.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ = primary.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ;
+            secondary.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ = primary.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ;
+            secondary.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH = primary.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH;
+            secondary.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH = primary.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH;
+            secondary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ;
+            secondary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG;
+            secondary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP;
+            secondary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK;
+            secondary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI;
+            // Secondary always takes its section class with ForcesApply.Flange. Primary uses the
+            // web/flange setting from the forces data.
+            secondary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, EC3.Data.ForcesApply.Flange);
+
+            primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = ((BraveRex.Data.Selector<BraveRex.Data.Section>)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WedgeSection).Selected;
+            primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cxi((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected;
+            // A cxj value from 1 to 4 selects the first mapping of wedge dimensions, which takes
+            // the length from WedgeLength. Any other value, including 0 or negative, takes the
+            // dimensions from the wedge section itself.
+            if (cxj((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) >= 1 && cxj((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
+            {
+                primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = dbc((double)cvt(cvq((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+                primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = dbc((double)cvt(cvr((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+                primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = dbc(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WedgeLength);
+            }
+            else
+            {
+                primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = dbc((double)cvt(cvr((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+                primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = dbc(cxk((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+                primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = dbc((double)cvt(cvq((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            }
+            primary.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP = dbc((double)cvt(cxb((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            primary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = dbc((double)cvt(cxc((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            primary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = dbc((double)cvt(cxd((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = dbz((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cxi((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)cxl((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected);
+            primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.IsWedgePresent;
+            secondary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF;
+            secondary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB;
+            secondary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL;
+            secondary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH;
+            secondary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII;
+            secondary.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP = primary.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP;
+            secondary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = primary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB;
+            secondary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = primary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB;
+            secondary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME;
+            secondary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE;
+
+            primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = dbc(cxn(cxm((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = dbc(cxo(cxm((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = dbc(cxp(cxm((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM = dbc(cxq((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB = cxr((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
+            primary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC = cxs((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
+            primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = cxt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
+            primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = cxu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
+            secondary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL;
+            secondary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE;
+            secondary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB;
+            secondary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM = primary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM;
+            secondary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB = primary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB;
+            secondary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC = primary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC;
+            secondary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
+            secondary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM;
+
+            primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected;
+            primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = BraveRex.Converters.Units.ValueToMilli(cvp(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = dbc(cvx(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH = dbc(cwr((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM = dbc(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.EndPlate2);
+            primary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = dbc(((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Thickness);
+            primary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.PlateMaterial).Selected, ((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Thickness);
+            primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = djb((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected, cwc(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            secondary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE;
+            secondary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK;
+            secondary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ;
+            secondary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH = primary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH;
+            secondary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM = primary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM;
+            secondary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = primary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
+            secondary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = primary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP;
+            secondary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP;
+
+            primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.StiffMaterial).Selected;
+            primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = dbc(cwq(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = dbc(((EC3.Data.StiffenerCutData)cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).H1);
+            primary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC = dbc(cvw(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = dbc(cxv(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cxw((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected, dbx(cvv(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cvv(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))));
+            primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH = cxx((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WebStiffeners);
+            primary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = dbc(cvv(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP = cxx(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = dbc(cvv(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            // The stiffener contribution depends on the stiffener fields set just above. It must
+            // be computed after them and before the section values below add it in.
+            primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME = HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(primary);
+            // These lines overwrite the plain section values set earlier with section plus
+            // stiffener values. Any edit to the earlier lines has no effect on the later checks
+            // unless it is repeated here.
+            primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = dbe((double)cvt(cxf((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = dbe((double)cvt(cxg((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
+            primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = dbe((double)cvt(cxh((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
+            primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = dbd((double)(BraveRex.Data.DataCell)cxe((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            primary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = dbd((double)cvt(cxy((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
+            secondary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG;
+            secondary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI;
+            secondary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG;
+            secondary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC = primary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC;
+            secondary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = primary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM;
+            secondary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = primary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII;
+            secondary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH = primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH;
+            secondary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = primary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM;
+            secondary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP = primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP;
+            secondary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ;
+            // Secondary gets its own stiffener contribution, computed from its own copied fields.
+            secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME = HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(secondary);
+            secondary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)cxf((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            secondary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = dbe((double)cvt((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO.Avy) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
+            secondary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = dbe((double)cvt(cxh((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
+            secondary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = dbd((double)(BraveRex.Data.DataCell)cxe((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            secondary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = dbd((double)cvt(cxy((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
+
+            primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = (EC3.Data.AnchorBoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
+            primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = cxz((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.AnchorBolts);
+            primary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = cya((object)((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).BoltDiameter.Selected);
+            primary.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = cyb((object)((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).BoltDiameter.Selected);
+            primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF = cyc(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF = cyd(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dbc(cye(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))), 1);
+            primary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dbc(cyf(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))), 1);
+            primary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = dbf(cyh((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)cyg(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))).Selected));
+            primary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = dbf(cyi((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)cyg(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))).Selected));
+            primary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = cyj((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
+            primary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = dbc(cyk(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            secondary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA;
+            secondary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
+            secondary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = primary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM;
+            secondary.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = primary.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI;
+            secondary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF = primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF;
+            secondary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF = primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF;
+            secondary.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA = primary.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA;
+            secondary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL = primary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
+            secondary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = primary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD;
+            secondary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = primary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH;
+            secondary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = primary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE;
+            secondary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = primary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF;
+
+            primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
+            secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
+            // Both lists get their own values, so a change to one list never affects the other.
+            for (int spaceIndex = 0; spaceIndex < ((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpaces.Count; spaceIndex++)
+            {
+                primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(dbc(((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpaces[spaceIndex]));
+                secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(dbc(((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpaces[spaceIndex]));
+            }
+
+            primary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC = new List<double>();
+            secondary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC = new List<double>();
+            for (int columnIndex = 0; columnIndex < cyl((object)((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpacesColumn); columnIndex++)
+            {
+                primary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(dbc(((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpacesColumn[columnIndex]));
+                secondary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpacesColumn[columnIndex]));
+            }
+
+            // A single line in one direction means the bolt count is the count in the other
+            // direction. Otherwise bolts are counted around a perimeter: 2 * cyd + 2 * (cyc - 2).
+            // For example, 3 and 4 give 6 + 4 = 10. Counts of 0 or 2 are not guarded, and the cast
+            // truncates any fractional value.
+            if (primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF == 1d)
+            {
+                boltCount = (int)primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF;
+            }
+            else if (primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF == 1d)
+            {
+                boltCount = (int)primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF;
+            }
+            else
+            {
+                boltCount = (int)(2d * primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF + 2d * (primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF - 2d));
+            }
+            primary.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK = boltCount;
+            secondary.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK = boltCount;
+
+            primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = dbc(cwe((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = dbc(cwp((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = dbc(cwo((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN = BraveRex.Converters.Units.ValueToMilli(cym((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            secondary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH;
+            secondary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC;
+            secondary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = primary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC;
+            secondary.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN = primary.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN;
+
+            // This flag is the only switch between the two check objects at this point. Line 347
+            // reads it to choose which section value primary uses.
+            primary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO = true;
+            secondary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO = false;
+
+            governingCase = 0;
+            maxRatio = 0d;
+            // With no load cases, the loop runs only index -1, which uses the forces stored
+            // directly on the issue. When cases exist, -1 is skipped and the loop starts at 0.
+            firstCase = -1;
+            caseEnd = cyo((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items);
+            // caseEnd is raised by one so that after the last case a final pass reruns the
+            // governing case. The result returned is then the one for that case. For example, with
+            // 3 cases the indices are 0, 1, 2 and then 3, and 3 reloads governingCase.
+            if (caseEnd > 0)
+            {
+                firstCase = 0;
+                // one extra pass recomputes the governing load case
+                caseEnd++;
+            }
+            result = null;
+
+            // Each pass overwrites result, so only the last pass decides what is returned.
+            for (int caseIndex = firstCase; caseIndex < caseEnd; caseIndex++)
+            {
+                // This branch is reached only when the case list is empty.
+                if (caseIndex == -1)
+                {
+                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)cyp(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG));
+                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
+                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cyq(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
+                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwh(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
+                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
+                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cwk(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
+                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
+                }
+                else if (caseIndex < cyo((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items))
+                {
+                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)cyp((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex]);
+                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex]));
+                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cyq(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex]));
+                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = ((EC3.Data.ForcesData)cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex])).Moment;
+                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.RTubeBaseCases.Cases.Items[caseIndex]));
+                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cwk(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex]));
+                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex]));
+                }
+                else
+                {
+                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)cyp((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]);
+                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]));
+                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cyq(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]));
+                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwh(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]));
+                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]));
+                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = ((EC3.Data.ForcesData)cwg((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.RTubeBaseCases.Cases.Items[governingCase])).VBarForceY;
+                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]));
+                }
+
+                // Per-case outputs are cleared before the checks run, so no value from the
+                // previous case carries into this one.
+                primary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP = 0d;
+                primary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0d;
+                primary.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = 0d;
+                primary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = 0d;
+                primary.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = 0d;
+                primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = 0d;
+                primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = 0d;
+                primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = 0d;
+                primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = 0d;
+                primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = 0d;
+                primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = 0d;
+                primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = 0d;
+                secondary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP = 0d;
+                secondary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0d;
+                secondary.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = 0d;
+                secondary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = 0d;
+                secondary.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = 0d;
+                secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = 0d;
+                secondary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = 0d;
+                secondary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = 0d;
+                secondary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = 0d;
+                secondary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = 0d;
+                secondary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = 0d;
+                secondary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = 0d;
+
+                // The checks run in this fixed order. Each pair is finished for both objects
+                // before the next pair starts, except that the last two steps run as a pair on
+                // primary and then on secondary.
+                JBOBFBJEBHBJDOHEALKCKOCNCACDNANLOOBP(primary);
+                JBOBFBJEBHBJDOHEALKCKOCNCACDNANLOOBP(secondary);
+                NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(primary);
+                NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(secondary);
+                BGJBPGKAFPMDCCPFOPLFJKPEKNLJDENEDDCJ(primary);
+                NPFEPAHPEDNBOHMBBPBCCCNEGLDDMMKEFBNP(primary);
+                BGJBPGKAFPMDCCPFOPLFJKPEKNLJDENEDDCJ(secondary);
+                NPFEPAHPEDNBOHMBBPBCCCNEGLDDMMKEFBNP(secondary);
+
+                // These resistances and ratios are computed on primary only, from the values the
+                // checks just produced.
+                primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = dbg(primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * BraveRex.Converters.Units.ValueToKilo(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+                primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = dbi(dbh(primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF);
+                // When the resistance is zero, the division gives NaN or infinity. The ratio is
+                // then forced to 0, so such a case can never become governing through this ratio.
+                if (dbj(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND) || dbk(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND))
+                    primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = 0d;
+
+                // The flag chooses one of the two stiffened section values as the shear area. The
+                // yield value divided by the square root of 3 and by the factor gives the
+                // resistance. For example, 355 / 1.732 gives about 205 before the factor is
+                // applied.
+                primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = dbl(primary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP : primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK) * dbh(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / dbm(3d)) / primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+                // The absolute value makes the ratio independent of the sign of the force.
+                primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = System.Math.Abs(dbh(primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE);
+                if (dbj(primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM) || dbk(primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM))
+                    primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = 0d;
+
+                // This value is taken from a sub-object that the checks above must already have
+                // filled. Moving this line before them would read a stale or default value.
+                primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = primary.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
+                primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = dbi(dbh(primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP);
+                if (double.IsNaN(primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO) || dbk(primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO))
+                    primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = 0d;
+
+                // A fresh result is made for every pass. Writes from one case never mix with
+                // another.
+                result = new EC3.Data.RTubeBaseResultData();
+                // maxRatio is passed by reference and is never reset inside the loop. It holds the
+                // largest ratio seen over all passes so far, not the ratio of this case alone.
+                MPGJEIAJBJBAHLMAJMPGPIHBDHKGILPMFLOP(primary, secondary, result, state, ref maxRatio);
+
+                // Only real case indices can update the governing case. The extra pass and the -1
+                // pass never change it. A case governs only when it pushes maxRatio above the
+                // stored value, so ties keep the earlier case.
+                if (caseIndex < cyo((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items)
+                    && cyr((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG) < maxRatio)
+                {
+                    djc((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG, maxRatio);
+                    governingCase = caseIndex;
+                }
+            }
+
+            return result;
+        }
+     }
+}

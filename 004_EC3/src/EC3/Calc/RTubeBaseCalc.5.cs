@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using EC3.Data;
+using EC3.Calc.CalcHelper;
+
+namespace EC3.Calc
+{
+    /// <summary>
+    /// Calc for RTubeBase joint
+    /// </summary>
+    public partial class RTubeBaseCalc : BaseCalc
+    {
+        private double CDBIJHPFDDHDFENNJJOLJCBEBCGLLCBKINMI(int b, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP c)
+        {
+            double result = 0;
+
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(552))
+            {
+                BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME stressFunction;
+
+                // The flag swaps which function row 1 uses and which the other rows use.
+                if (c.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO)
+                {
+                    if (b == 1)
+                        stressFunction = new BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME(DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF);
+                    else
+                        stressFunction = new BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME(MBHNGPJINEBOGEFDAJGHFIHKGPCDNKMFLJIN);
+                }
+                else
+                {
+                    if (b == 1)
+                        stressFunction = new BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME(MBHNGPJINEBOGEFDAJGHFIHKGPCDNKMFLJIN);
+                    else
+                        stressFunction = new BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME(DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF);
+                }
+
+                result = dca(stressFunction, c);
+            }
+
+            // This reduction runs even when the switch skipped the stress function and result is
+            // still 0.
+            result -= c.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH * 0.8 * dbt(result);
+
+            return result;
+        }
+
+        private void NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP b)
+        {
+            // When this switch is set, results already stored on b are left untouched.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(556))
+                return;
+
+            b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG = new List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP>();
+
+            List<GroupCalcData> tensionCapacityHelper = new List<GroupCalcData>();
+            // The flag selects which of the two tension-capacity variants fills the rows.
+            if (b.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO)
+            {
+                tensionCapacityHelper = PPINPEKMNEKLAAGABBPBHHKIGCKAALJJOJPH.FillBaseTensionCapacity();
+            }
+            else
+            {
+                tensionCapacityHelper = PPINPEKMNEKLAAGABBPBHHKIGCKAALJJOJPH.FillBaseTensionCapacityMy();
+            }
+
+            b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG = FillDetailStatus(b, tensionCapacityHelper);
+
+            // The sum is not cleared here; each row's resistance is added onto whatever value the
+            // field already holds.
+            for (int n = 0; n < b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG.Count; ++n)
+                b.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP += b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[n].JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
+
+            // For a negative value, both ratios are set to zero and the method returns, so the
+            // division and row indexing below are skipped.
+            if (b.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK < 0)
+            {
+                b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0;
+                b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = 0;
+                return;
+            }
+
+            b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = dbi(dbh(b.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / b.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP);
+            // A ratio rejected by these checks is stored as 0, so it is not passed on to later
+            // results.
+            if (dbj(b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB) || dbk(b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB))
+                b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0;
+
+            // Row index 1 is used, so this step needs at least two rows in the list.
+            b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = dbi(BraveRex.Converters.Units.ValueToKilo(b.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK)
+                / b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[1].CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ);
+            if (double.IsNaN(b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED) || dbk(b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED))
+                b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = 0;
+        }
+
+        private List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP> FillDetailStatus(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP c, List<GroupCalcData> tensionCapacityHelper)
+        {
+            List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP> globalStatuses = null;
+
+            bool resetRow = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(560);
+            if (!resetRow)
+            {
+                globalStatuses = new List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP>();
+            }
+
+            // When resetRow is set, the first pass runs regardless of the count. Line 122 clears
+            // the flag, so later passes are bounded by the list length only.
+            for (int n = 0; resetRow || n < tensionCapacityHelper.Count; ++n)
+            {
+                JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP detailStatusNewRow = default(JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP);
+                int internalRow = 0;
+
+                if (!resetRow)
+                {
+                    detailStatusNewRow.JBAFEAJBKDEGDNBKBCIOGMCJDAHJPCOFKHFD = c.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+                    detailStatusNewRow.DIONFMDCKPHEMOEPLKCMFKGMGFMBGGBJHJGA = tensionCapacityHelper[n].Meff;
+                    detailStatusNewRow.CCBAEMBHOJBAPMDCANEJPPIBCLICDGGFOPGO = tensionCapacityHelper[n].LeffTstub;
+                    detailStatusNewRow.ACJBJGCJBMCHLCHPKEJAECAKNGLJBHKFAABC = tensionCapacityHelper[n].nb;
+                    internalRow = tensionCapacityHelper[n].numOfIntenalRows;
+                    detailStatusNewRow.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = tensionCapacityHelper[n].Mpl1Rd;
+                    detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD = tensionCapacityHelper[n].Ft12Rd;
+                    detailStatusNewRow.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ = tensionCapacityHelper[n].FtWcRd;
+                    detailStatusNewRow.DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL = tensionCapacityHelper[n].BeffWC;
+                    detailStatusNewRow.KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL = tensionCapacityHelper[n].omega;
+                }
+
+                // A NaN here would carry through Math.Min at line 146 into the row resistance and
+                // the sum. Zeroing it makes that row contribute nothing instead.
+                if (resetRow
+                    || double.IsNaN(detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD)
+                    || double.IsInfinity(detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD))
+                {
+                    detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD = 0;
+                }
+                resetRow = false;
+
+                // This must run before line 132, which reads the anchorage value set here. When
+                // its switch is off, it also replaces the nested struct with a default value, so
+                // the two assignments that follow have to come after it.
+                detailStatusNewRow = FillAnchorCapacity(c, detailStatusNewRow);
+
+                detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = c.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE;
+                // Worked example: with inputs 800 and 0.25 after conversion and a divisor of 1.25,
+                // this gives 0.9 × 800 × 0.25 / 1.25 = 144.
+                detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL =
+                    0.9 * BraveRex.Converters.Units.ValueToMega(c.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD)
+                    * BraveRex.Converters.Units.MilliToValue(c.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM)
+                    / c.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
+
+                detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO =
+                    System.Math.Min(
+                        detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP *
+                        detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL,
+                        detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP);
+
+                double numberOfRowInGroup;
+                // When isAbove is at least 1, the bolts are counted twice. For example, nb = 2
+                // gives 4.
+                if (tensionCapacityHelper[n].isAbove >= 1)
+                    numberOfRowInGroup = 2 * tensionCapacityHelper[n].nb;
+                else
+                    numberOfRowInGroup = 1 * tensionCapacityHelper[n].nb;
+
+                detailStatusNewRow.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB = numberOfRowInGroup * detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO;
+
+                detailStatusNewRow.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE =
+                    System.Math.Min(
+                        detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD,
+                        detailStatusNewRow.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB);
+
+                // Only rows that have internal rows are also capped by FtWcRd.
+                if (internalRow >= 1)
+                {
+                    detailStatusNewRow.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE =
+                        System.Math.Min(
+                            detailStatusNewRow.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE,
+                            detailStatusNewRow.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ);
+                }
+
+                globalStatuses.Add(detailStatusNewRow);
+            }
+
+            return globalStatuses;
+        }
+
+        private static JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP FillAnchorCapacity(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP cData, JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP bErection)
+        {
+            double resistance = 0;
+            double collar = 0;
+            double plateFactor = 0;
+            double bondStress;
+            double ns = 0;
+            double ks = 0;
+            double plateSize = 0;
+
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(564))
+            {
+                bErection.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA = default(EPAEOJOFJIGMJPFNOFNKKNDONJKGNNFCDDHH);
+
+                resistance = cData.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
+                collar = dbo(cData.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB);
+                // Worked example: with collar = 27, the power term is 9, so the result is 0.21 × 9
+                // / 1.5 = 1.26 for a resistance of 1.5.
+                plateFactor = 0.21 * System.Math.Pow(collar, 2.0 / 3.0) / resistance;
+                ns = 1;
+                plateSize = 3 * dbn(cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE);
+
+                // ks stays 1 up to 32. Above that it falls linearly, so 40 gives (132 − 40) / 100
+                // = 0.92.
+                if (cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE <= 32)
+                {
+                    ks = 1;
+                }
+                else
+                {
+                    ks = (132 - cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) / 100.0;
+                }
+            }
+
+            if (cyu(cData.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Hook)
+            {
+                // This value equals 1 / 0.7 and raises the bond stress for hook anchors only.
+                ns = 1.4285714285714286;
+            }
+
+            bondStress = 0.36 * ns * ks * dbm(collar) / resistance;
+
+            bErection.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP =
+                dbp(System.Math.PI * dbn(cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) * dbn(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF) * bondStress);
+
+            // For plate anchors, the bond-based value set just above is always replaced.
+            if (cyu(cData.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Plate)
+            {
+                bErection.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP =
+                    dbp(dby(2 * plateSize * plateSize * collar / resistance,
+                        3 * plateSize * plateFactor * dbn(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF)));
+            }
+
+            return bErection;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using BraveRex;
+
+namespace EC3.Calc
+{
+    public partial class RTubeBaseCalc : BaseCalc
+    {
+    }
+}

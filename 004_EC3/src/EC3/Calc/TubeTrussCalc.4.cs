@@ -1,0 +1,271 @@
+namespace EC3.Calc
+{
+    using System.Runtime.CompilerServices;
+    using BEBGNEKNMACJNCMDHHNCOFLMBLIEGBLKJPGA;
+    using EC3.Data;
+
+    public partial class TubeTrussCalc : BaseCalc
+    {
+        // Methods
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private byte GHOAFNNGLHGMFMNCCDHGOKFPFFDGBAMIHBCD(TubeTrussData.NodeType nodeType, byte firstBrace, byte secondBrace, TubeVariable[] effectiveWidths, TubeVariable overlap, TubeVariable[] overlapWidths, TubeVariable[] resistances)
+        {
+            byte count = 0;
+            byte index = 0;
+            switch (this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD)
+            {
+                case TubeTrussData.NodeType.NodeKT:
+                {
+                    index = firstBrace;
+                    break;
+                }
+                case TubeTrussData.NodeType.NodeK:
+                {
+                    switch (this.INMMFMNJCLIEMCFOOFDFBCMMGDHHMKJHOKDG)
+                    {
+                        case TubeTrussData.DiagOverlapType.Diag1_Overlap:
+                            index = 1;
+                            break;
+
+                        case TubeTrussData.DiagOverlapType.Diag2_Overlap:
+                            index = 0;
+                            break;
+                    }
+                    break;
+                }
+                case TubeTrussData.NodeType.NodeN:
+                {
+                    index = 0;
+                    break;
+                }
+            }
+            // The height, width, thickness and yield strength are read once, from the brace chosen
+            // above, and both passes below use them. Only the effective and overlap widths change
+            // with the brace index.
+            double height = this.LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[index];
+            double width = this.LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[index];
+            double thickness = this.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[index];
+            double yieldStrength = this.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI[index];
+            // There are exactly two passes, first for firstBrace and then for secondBrace. The
+            // method therefore returns 0, 1 or 2.
+            for (byte pass = 0; pass <= 1; pass++)
+            {
+                index = (pass == 0) ? firstBrace : secondBrace;
+                // The overlap is split into three bands: above the threshold and below 50, 50 up
+                // to 80, and 80 or more. An overlap at or below the threshold matches no band, so
+                // no value is written for it.
+                if ((overlap.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ) && (overlap.Value < 50.0))
+                {
+                    if (this.HIDOHFBBAHHOOCMHMFLKGJJOCIFIGDICELBP(index))
+                    {
+                        // In the lowest band the 2·height term grows linearly with the overlap.
+                        // For example, height 100 at overlap 25 adds 100, while at 50 or more it
+                        // adds the full 200.
+                        resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height * (overlap.Value / 50.0) - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                    }
+                    else
+                    {
+                        resistances[index].Value = yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height * (overlap.Value / 50.0) - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                    }
+                }
+                else if ((overlap.Value >= 50.0) && (overlap.Value < 80.0))
+                {
+                    if (this.HIDOHFBBAHHOOCMHMFLKGJJOCIFIGDICELBP(index))
+                    {
+                        resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                    }
+                    else
+                    {
+                        resistances[index].Value = yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                    }
+                }
+                else if (overlap.Value >= 80.0)
+                {
+                    if (this.HIDOHFBBAHHOOCMHMFLKGJJOCIFIGDICELBP(index))
+                    {
+                        // From 80 upward, the width of the brace read above replaces the effective
+                        // width of this brace.
+                        resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (width + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                    }
+                    else
+                    {
+                        resistances[index].Value = yieldStrength * thickness * (width + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                    }
+                }
+                // Exist is set and the count raised only when the overlap is above the threshold,
+                // which is the same condition that let one of the bands run.
+                if (overlap.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                {
+                    resistances[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127752);
+                    resistances[index].Exist = true;
+                    count++;
+                }
+            }
+            return count;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private byte DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(TubeTrussData.NodeType nodeType, TubeVariable widthRatio, TubeVariable[] effectiveWidths, TubeVariable overlapRatio, TubeVariable[] overlapWidths, TubeVariable[] resistances)
+        {
+            byte count = 0;
+            switch (nodeType)
+            {
+                case TubeTrussData.NodeType.NodeKT:
+                {
+                    // This is a separate result set, so the second overlap evaluation cannot
+                    // overwrite what the first one wrote into resistances.
+                    TubeVariable[] overlapResistances = new TubeVariable[3];
+                    for (byte k = 0; k < 3; k++)
+                    {
+                        overlapResistances[k] = new TubeVariable();
+                    }
+                    TubeVariable overlap = new TubeVariable();
+                    // If the value for index 2 is below the threshold, the node is handled as a K
+                    // node on the same arrays.
+                    if (ndf(this.HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[2]) < LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                    {
+                        count = this.DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, resistances);
+                        return count;
+                    }
+                    overlap.Value = this.FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(0);
+                    if (overlap.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                    {
+                        // The first overlap is evaluated on braces 0 and 2 and written into
+                        // resistances.
+                        count = this.GHOAFNNGLHGMFMNCCDHGOKFPFFDGBAMIHBCD(TubeTrussData.NodeType.NodeK, 0, 2, effectiveWidths, overlap, overlapWidths, resistances);
+                    }
+                    else
+                    {
+                        count = this.DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, resistances);
+                    }
+                    overlap.Value = this.FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(1);
+                    if (overlap.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                    {
+                        overlap.Value = this.FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(1);
+                        // The second overlap is evaluated on braces 1 and 2 and written into
+                        // overlapResistances.
+                        count = this.GHOAFNNGLHGMFMNCCDHGOKFPFFDGBAMIHBCD(TubeTrussData.NodeType.NodeK, 1, 2, effectiveWidths, overlap, overlapWidths, overlapResistances);
+                    }
+                    else
+                    {
+                        count = this.DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, overlapResistances);
+                    }
+                    // Brace 1 takes its result from the second evaluation. Brace 2 keeps whichever
+                    // of the two evaluations is smaller.
+                    resistances[1] = overlapResistances[1];
+                    if (resistances[2].Value > overlapResistances[2].Value)
+                    {
+                        resistances[2] = overlapResistances[2];
+                    }
+                    // The counts returned by the calls above are not kept. This branch always
+                    // reports 3.
+                    return 3;
+                }
+                case TubeTrussData.NodeType.NodeK:
+                case TubeTrussData.NodeType.NodeN:
+                {
+                    // A positive overlap sends K and N nodes to the overlap rule. Otherwise the
+                    // gap formula below runs, but only when the guard is true.
+                    if (overlapRatio.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                    {
+                        count = this.GHOAFNNGLHGMFMNCCDHGOKFPFFDGBAMIHBCD(nodeType, 0, 1, effectiveWidths, overlapRatio, overlapWidths, resistances);
+                    }
+                    else if (this.NOBLCHHKPJEKFJMHEJEBJGPIKAEHLCGCPPOF())
+                    {
+                        for (byte k = 0; k < this.GFPJKICODNNCAJABGLMEKGIDGMEFLDIBKJID(this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD); k++)
+                        {
+                            byte index = this.NGEBDHMFPHLKCECLGBABHIOKMPCNADELPMDP(k);
+                            double height = this.LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[index];
+                            double thickness = this.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[index];
+                            double yieldStrength = this.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI[index];
+                            if (this.HIDOHFBBAHHOOCMHMFLKGJJOCIFIGDICELBP(index))
+                            {
+                                // The gap formula counts the effective width once, plus 2·height −
+                                // 4·thickness.
+                                resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (2.0 * height - 4.0 * thickness + effectiveWidths[index].Value) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                            }
+                            else
+                            {
+                                resistances[index].Value = yieldStrength * thickness * (2.0 * height - 4.0 * thickness + effectiveWidths[index].Value) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                            }
+                            resistances[index].Exist = true;
+                            resistances[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127784);
+                            count++;
+                        }
+                    }
+                    break;
+                }
+                case TubeTrussData.NodeType.NodeX:
+                case TubeTrussData.NodeType.NodeY:
+                case TubeTrussData.NodeType.NodeT:
+                {
+                    if (this.NOBLCHHKPJEKFJMHEJEBJGPIKAEHLCGCPPOF())
+                    {
+                        for (byte k = 0; k < this.GFPJKICODNNCAJABGLMEKGIDGMEFLDIBKJID(this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD); k++)
+                        {
+                            byte index = this.NGEBDHMFPHLKCECLGBABHIOKMPCNADELPMDP(k);
+                            // The 0.849999999999 limit lets a ratio of 0.85 that carries
+                            // floating-point round-off still pass. Below that limit a brace gets
+                            // no value and is not counted.
+                            if (widthRatio.Value >= 0.849999999999)
+                            {
+                                double height = this.LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[index];
+                                double thickness = this.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[index];
+                                double yieldStrength = this.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI[index];
+                                if (this.HIDOHFBBAHHOOCMHMFLKGJJOCIFIGDICELBP(index))
+                                {
+                                    // This formula counts the effective width twice, where the gap
+                                    // case above counts it once. For example, height 150,
+                                    // thickness 5 and effective width 80 give 300 − 20 + 160 = 440
+                                    // in the bracket.
+                                    resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (2.0 * height - 4.0 * thickness + 2.0 * effectiveWidths[index].Value) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                                }
+                                else
+                                {
+                                    resistances[index].Value = yieldStrength * thickness * (2.0 * height - 4.0 * thickness + 2.0 * effectiveWidths[index].Value) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                                }
+                                resistances[index].Exist = true;
+                                resistances[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127768);
+                                count++;
+                            }
+                        }
+                    }
+                    break;
+                }
+            }
+            return count;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private byte JCNNBAOBJDNAJPCFAAKAJKPFPEDHDMPNIJCF(TubeVariable widthRatio, TubeVariable[] effectiveWidths, TubeVariable[] resistances)
+        {
+            byte count = 0;
+            // Only T and X nodes are checked. Every other node type returns 0.
+            if ((this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD == TubeTrussData.NodeType.NodeT) || (this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD == TubeTrussData.NodeType.NodeX))
+            {
+                for (byte k = 0; k < this.GFPJKICODNNCAJABGLMEKGIDGMEFLDIBKJID(this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD); k++)
+                {
+                    byte index = this.NGEBDHMFPHLKCECLGBABHIOKMPCNADELPMDP(k);
+                    double height = this.LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[index];
+                    double width = this.LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[index];
+                    double thickness = this.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[index];
+                    double yieldStrength = this.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI[index];
+                    // Both bounds carry a tolerance, so ratios of exactly 0.85 and 1.0 that come
+                    // from floating-point arithmetic stay inside the range.
+                    if ((widthRatio.Value >= 0.849999999999) && (widthRatio.Value <= 1.000000000001))
+                    {
+                        // The subtracted term removes the part of the width that is not effective.
+                        // For example, width 100, effective width 80, height 150 and thickness 5
+                        // give (1 − 0.8)·100·145·5 = 14500.
+                        resistances[index].Value = APAAFFGKKKDAMEJFBIOENGCNKEFFGMANBHMJ * (yieldStrength * (this.CPINCAMGHMIGKNIGNNNBHMMOOPOBIDKGPHLK[index] - (1.0 - effectiveWidths[index].Value / width) * width * (height - thickness) * thickness)) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                        // Exist is not set here, unlike the other rules. Only the value, the table
+                        // reference and the count change.
+                        resistances[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127800);
+                        count++;
+                    }
+                }
+            }
+            return count;
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using BraveRex.Data;
+
+namespace EC3.Data
+{
+	public class BBClipLoadCasesList : LoadCasesList<BBClipForces>
+	{
+		public ClassVersion<BBClipLoadCasesList> _BBClipLoadCasesListVersion;
+
+		public static uint CurrentVersion => 1u;
+
+		public bool Add(BBClipForces newCase)
+		{
+			// Zero only comes back for a null case, so a null case is refused here.
+			uint index = GetFreeIndex(newCase);
+			if (index == 0)
+			{
+				return false;
+			}
+			newCase.Index = index;
+			m_Cases.Items.Add(newCase);
+			m_Cases.RefreshAllViews();
+			return true;
+		}
+
+		public bool Update(int index, BBClipForces newCase)
+		{
+			if (index < 0)
+			{
+				return false;
+			}
+			if (index < m_Cases.Items.Count)
+			{
+				// The replacement inherits the replaced case's number, keeping the sequence
+				// unchanged.
+				uint index2 = m_Cases.Items[index].Index;
+				newCase.Index = index2;
+				m_Cases.Items[index] = newCase;
+				m_Cases.RefreshAllViews();
+				return true;
+			}
+			return false;
+		}
+
+		public BBClipLoadCasesList()
+		{
+			_BBClipLoadCasesListVersion = new ClassVersion<BBClipLoadCasesList>();
+		}
+	}
+}

@@ -1,0 +1,173 @@
+namespace EC3.Data
+{
+    using BraveRex;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Xml;
+
+    /// <summary>
+    /// Holds the bolt sizes, bolt grades and anchor rod grades read from the database folder.
+    /// Anchor rod grades reuse BoltClass, with the same name, PlastLim and TensRes fields as bolt
+    /// grades.
+    /// </summary>
+    public class BoltsAnchorsDatabase
+    {
+        /// <summary>
+        /// Entries are only ever appended, never cleared. Each call to ReadDataFromDatabase adds to
+        /// what earlier calls loaded.
+        /// </summary>
+        private List<Bolt> bolts = new List<Bolt>();
+        private List<BoltClass> boltsClass = new List<BoltClass>();
+        private List<BoltClass> anchorsClass = new List<BoltClass>();
+
+        public List<Bolt> Bolts
+        {
+            // Returns the live list, not a copy, so changes made by callers are seen by every
+            // other user of this database.
+            get { return this.bolts; }
+        }
+
+        public List<BoltClass> BoltsClass
+        {
+            get { return this.boltsClass; }
+        }
+
+        public List<BoltClass> AnchorsClass
+        {
+            get { return this.anchorsClass; }
+        }
+
+        private void ReadBoltsDatabase(string fileName)
+        {
+            XmlDocument document;
+            XmlNodeList list;
+            Bolt item;
+            string str;
+            double num;
+            double num2;
+            double num3;
+            double num4;
+            double num5;
+            double num6;
+            double num7;
+            double num8;
+            double num9;
+            double num10;
+            BoltClass class2;
+            // When this check fails, nothing is read and the lists keep their current contents.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1000))
+            {
+                return;
+            }
+            document = new XmlDocument();
+            // A malformed file makes Load throw, and that exception is not caught here.
+            document.Load(fileName);
+            list = document.SelectNodes(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13630));
+            // Every matched node must contain every child element read below. A missing one makes
+            // the indexer return null, and reading InnerText then throws partway through the loop.
+            // Entries added before that point remain in the list.
+            foreach (XmlNode node in list)
+            {
+                str = node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13674)].InnerText;
+                // Numbers are parsed with the current culture's number format, so the file's
+                // decimal separator must match the user's locale.
+                num = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13686)].InnerText, Culture.CurrentCulture.NumberFormat);
+                num2 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13706)].InnerText, Culture.CurrentCulture.NumberFormat);
+                num3 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13726)].InnerText, Culture.CurrentCulture.NumberFormat);
+                // Values are read in a different order from the one in which they are assigned.
+                // Each variable is tied to its field by the assignments below, not by its position
+                // here.
+                num6 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13750)].InnerText, Culture.CurrentCulture.NumberFormat);
+                num4 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13774)].InnerText, Culture.CurrentCulture.NumberFormat);
+                num5 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13784)].InnerText, Culture.CurrentCulture.NumberFormat);
+                num7 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13810)].InnerText, Culture.CurrentCulture.NumberFormat);
+                num8 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13832)].InnerText, Culture.CurrentCulture.NumberFormat);
+                item = new Bolt();
+                item.Name = str;
+                item.Diameter = num;
+                item.HeadDiag = num2;
+                item.HeadHeight = num3;
+                item.Key = num4;
+                item.ThreadPitch = num5;
+                item.SectionEff = num6;
+                item.NutHeight = num7;
+                item.CleatThick = num8;
+                this.bolts.Add(item);
+            }
+            // Grades are read from the same document after the sizes. An empty selection simply
+            // adds no grades.
+            list = document.SelectNodes(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13856));
+            foreach (XmlNode node2 in list)
+            {
+                str = node2[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13910)].InnerText;
+                num9 = Culture.StringObjectToDouble(node2[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13922)].InnerText, Culture.CurrentCulture.NumberFormat);
+                num10 = Culture.StringObjectToDouble(node2[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13942)].InnerText, Culture.CurrentCulture.NumberFormat);
+                class2 = new BoltClass();
+                class2.Name = str;
+                class2.PlastLim = num9;
+                class2.TensRes = num10;
+                this.boltsClass.Add(class2);
+            }
+        }
+
+        /// <summary>
+        /// Same layout as the grade section of the bolts file: a name and two numeric strengths per
+        /// node.
+        /// </summary>
+        private void ReadAnchorsDatabase(string fileName)
+        {
+            XmlDocument document;
+            string str;
+            double num;
+            double num2;
+            XmlNodeList list;
+            BoltClass class2;
+            // When this check fails, the anchor list is left unchanged.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1004))
+            {
+                return;
+            }
+            document = new XmlDocument();
+            document.Load(fileName);
+            list = document.SelectNodes(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13960));
+            // The same rules apply as for bolt grades: every child element must be present, and
+            // numbers use the current culture's format.
+            foreach (XmlNode node in list)
+            {
+                str = node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14022)].InnerText;
+                num = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14034)].InnerText, Culture.CurrentCulture.NumberFormat);
+                num2 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14054)].InnerText, Culture.CurrentCulture.NumberFormat);
+                class2 = new BoltClass();
+                class2.Name = str;
+                class2.PlastLim = num;
+                class2.TensRes = num2;
+                this.anchorsClass.Add(class2);
+            }
+        }
+
+        /// <summary>
+        /// Loads the bolts file and then the anchors file from the same database folder. A missing
+        /// file is skipped silently, and its lists stay as they were, empty on first load.
+        /// </summary>
+        public void ReadDataFromDatabase()
+        {
+            string filename = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14072);
+            string initialDirectory = Workspace.GetDataFolder(Workspace.SubFolderType.Database);
+            string path = Path.Combine(initialDirectory, filename);
+            // The bolts file supplies both Bolts and BoltsClass. Without it, both lists stay
+            // unfilled.
+            if (File.Exists(path))
+            {
+                this.ReadBoltsDatabase(path);
+            }
+            // The second file name is combined with the same folder that was resolved for the
+            // first file.
+            filename = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14110);
+            path = Path.Combine(initialDirectory, filename);
+            if (File.Exists(path))
+            {
+                this.ReadAnchorsDatabase(path);
+            }
+        }
+    }
+}

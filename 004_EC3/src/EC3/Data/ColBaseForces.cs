@@ -1,0 +1,62 @@
+using System;
+using System.Xml.Serialization;
+using BraveRex.Data;
+using GCE;
+using Grx.Geom;
+
+using WelvidexInfo2;
+
+namespace EC3.Data
+{
+    public class ColBaseForces : ForceData, IConnectionBases
+    {
+        #region Fields
+
+        /// <summary>
+        /// Starts out null until Forces is assigned.
+        /// </summary>
+        ForcesData forces;
+        #endregion
+
+        public ForcesData Forces
+        {
+            get
+            {
+                return forces;
+            }
+            set
+            {
+                forces = value;
+                //Use property name as argument for OnPropertyChanged method!
+                OnPropertyChanged(DataStrings.ColBaseForces);
+            }
+        }
+
+        #region overriden overrided
+
+        /// <summary>
+        /// The kind is fixed by the class, so it is not serialized and is the same after reload.
+        /// </summary>
+        [XmlIgnore]
+        public override ConnectionType Type
+        {
+            get { return ConnectionType.ColBase; }
+        }
+
+        /// <summary>
+        /// Fills the held Forces object in place, so it must not be null. No property change is
+        /// raised because the setter is bypassed. VZ lands in VBarForce and MZ in Moment.
+        /// </summary>
+        public void SetForces(double N, double VY, double VZ, double MY, double MZ)
+        {
+            Forces.NBarForce = N;
+            Forces.VBarForceY = VY;
+            Forces.VBarForce = VZ;
+            Forces.MomentY = MY;
+            Forces.Moment = MZ;
+        }
+
+        #endregion
+    }
+
+}

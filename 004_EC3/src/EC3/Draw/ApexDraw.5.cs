@@ -1,0 +1,68 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using System.Windows.Media.Effects;
+
+using EC3.Data;
+using System.Runtime.CompilerServices;
+
+namespace EC3.Draw
+{
+    public partial class ApexDraw
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DrawForces()
+        {
+            // Stops before the canvas is cleared, so nothing on it changes when the check passes.
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2088))
+            {
+                return;
+            }
+
+            // The canvas is cleared and the section redrawn before any force symbol is added, so
+            // the symbols are placed over the new drawing.
+            kpf(kpe(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE));
+            JFLDFHCLGOPLCBCLNAOMGADGHMAOOHBECEKE(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE, true);
+
+            Point firstPoint = OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM.PathPoints[0];
+            double x = firstPoint.X + 40.0;
+            Point pathPoint = OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM.PathPoints[0];
+            // The axial symbol is placed 40 units right of the first path point and halfway down
+            // the height kpj returns for that path.
+            Point ptLeft = new Point(x, pathPoint.Y + kpj(OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM) / 2.0);
+
+            Forces forceN = new Forces(ptLeft, Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Right, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Force, (string)kst());
+            krr(forceN, App.ApexForcesPage.txtBarN);
+            kri(forceN, MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO());
+            // Each symbol is flipped by the sign of the same value: positive when kqb of the
+            // member exceeds the converted right angle (1.5707963267948966 rad, π/2), negative
+            // otherwise, so N, V and M point the same way.
+            kqy(forceN, kqb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(1.5707963267948966, true) ? EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED : -EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED);
+            krs(forceN, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+
+            // The shear symbol sits 80 units right of and 30 units above the axial one; the moment
+            // symbol then sits a further 30 units right at the same height.
+            Point ptLoad = new Point(ptLeft.X + 20.0 + 60.0, ptLeft.Y - 30.0);
+            Forces forceV = new Forces(ptLoad, Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Down, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Force, (string)ksu());
+            krr(forceV, App.ApexForcesPage.txtBarV);
+            forceV.HMINEEHLIMMLENCPGAIDEEHCMKELMELBMEJF(MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO());
+            kqy(forceV, kqb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) > EC3.Data.Utils.ConvertAngle(1.5707963267948966, true) ? EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED : -EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED);
+            krs(forceV, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+
+            Point ptMoment = new Point(ptLoad.X + 30.0, ptLoad.Y);
+            Forces forceM = new Forces(ptMoment, Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Down, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Moment, (string)ksv());
+            krr(forceM, App.ApexForcesPage.txtBarM);
+            kri(forceM, MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO());
+            kqy(forceM, kqb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(1.5707963267948966, true) ? EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED : -EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED);
+            krs(forceM, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+
+            JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Draw(Canvas canvas)
+        {
+            JFLDFHCLGOPLCBCLNAOMGADGHMAOOHBECEKE(canvas, false);
+        }
+    }
+}

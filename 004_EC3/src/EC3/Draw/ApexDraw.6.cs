@@ -1,0 +1,7 @@
+namespace EC3.Draw
+{
+    //Apex View
+    public partial class ApexDraw
+    {
+    }
+}

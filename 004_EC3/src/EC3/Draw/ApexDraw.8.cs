@@ -1,0 +1,845 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using EC3.Data;
+using EC3.Properties;
+using Dimension = CommonComponentsEC3.Dimension;
+namespace EC3.Draw
+{
+    /// <summary>
+    /// Apex geometry表示クラス.
+    /// </summary>
+    public partial class ApexDraw
+    {
+        #region ADD_PMKLIB_BUG_No27_20150202   
+
+        /// <summary>
+        /// The NoInlining attribute on every member in this region keeps each one a separate call
+        /// that the JIT will not fold into its caller. Each method takes its argument as object and
+        /// casts it, so a wrong type throws InvalidCastException and a null throws
+        /// NullReferenceException when the member is read.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kou(object b)
+        {
+            // Reads the stiffener height straight from the data object, with no scaling applied
+            // here.
+            return ((StiffenerData)b).Height;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kov(object b)
+        {
+            // Flange thickness of the stiffener. Callers should read it only when the stiffener
+            // has a flange; see kpl.
+            return ((StiffenerData)b).FlangeThickness;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kow(object b)
+        {
+            // Returns the lower stiffener as object, so a caller must pass it back to a
+            // StiffenerData reader such as kou or koy.
+            return ((ApexData)b).StiffenerLower;
+        }
+
+        /// <summary>
+        /// Several overloads share this name and are told apart only by their parameter types.
+        /// Changing an argument type quietly selects a different overload. This one forwards to
+        /// Utils.ConvertAngle, and the flag picks the direction of the conversion.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double ang, bool flg)
+        {
+            // Whatever this returns is what the Math.Sin, Math.Cos and Math.Tan wrappers receive,
+            // and those take radians.
+            return Utils.ConvertAngle(ang, flg);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kqi(double b)
+        {
+            // Math.Cos works in radians, so an angle in degrees must be converted first. For
+            // example, Cos(π/3) = 0.5.
+            return Math.Cos(b);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kox(object b)
+        {
+            // Plate height as stored in the data, in model units rather than canvas units.
+            return ((PlateData)b).Height;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, double c)
+        {
+            ((FrameworkElement)b).Height = c;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double koy(object b)
+        {
+            // Stiffener length along its own axis.
+            return ((StiffenerData)b).Length;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object koz(object b)
+        {
+            // Returns the first end plate, pairing with kpt for the second one.
+            return ((ApexData)b).Plate1;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpa(object b)
+        {
+            return ((PlateData)b).Thickness;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpb(object b)
+        {
+            return ((StiffenerData)b).FlangeWidth;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqn(object b, double c)
+        {
+            ((FrameworkElement)b).Width = c;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpc(object b)
+        {
+            return ((PlateData)b).Width;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpd(object b)
+        {
+            // Width of the beam section profile.
+            return ((ProfileData)b).Width;
+        }
+
+        /// <summary>
+        /// The second argument must lie between 0 and 15, or Math.Round throws
+        /// ArgumentOutOfRangeException. Midpoints round to even by default, so 2.5 becomes 2 and
+        /// 3.5 becomes 4 at zero digits.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b, int c)
+        {
+            return Math.Round(b, c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Point value)
+        {
+            ((Profile)b).TransformOrigin = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c)
+        {
+            ((Profile)b).CutObject = (Geometry)c;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kpe(object b)
+        {
+            // Returns the live child collection of the panel rather than a copy, so changes made
+            // through it show on the canvas.
+            return ((Panel)b).Children;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kpf(object b)
+        {
+            ((UIElementCollection)b).Clear();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+        {
+            // The resource accessors return their value typed as object. The caller has to know
+            // the real type of each entry.
+            return EC3.Properties.Resources.All_epu;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Dimension.DimmLocation value)
+        {
+            ((Dimension)b).Location1 = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqo(object b, double value)
+        {
+            ((Dimension)b).TextScale = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krm(object b, object c)
+        {
+            ((Dimension)b).TextBoxControl = (Control)c;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krf(object b, Point value)
+        {
+            ((Dimension)b).ScaleTransOrigin = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krn(object b, object c)
+        {
+            ((Dimension)b).Draw((Canvas)c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpg(object b)
+        {
+            // Lower end plate value read from ApexData, paired with EndPlateUpper in kpk.
+            return ((ApexData)b).EndPlateLower;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kry()
+        {
+            return EC3.Properties.Resources.All_epl;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqp(object b, double value)
+        {
+            ((Dimension)b).StrockeThickness = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object krz()
+        {
+            return EC3.Properties.Resources.All_t;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Dimension.Location value)
+        {
+            ((Dimension)b).TextLocation = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static Point kph(object b)
+        {
+            return ((Profile)b).InsertionPoint;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kqj(double b)
+        {
+            // Math.Sin works in radians. For example, Sin(π/6) = 0.5.
+            return Math.Sin(b);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kqm(double b, double c)
+        {
+            // Math.Pow follows IEEE rules. For example, Pow(3, 2) = 9, and a negative base with a
+            // fractional exponent gives NaN.
+            return Math.Pow(b, c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kro(object b, object c)
+        {
+            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqq(object b, double c)
+        {
+            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krg(object b, Point c)
+        {
+            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).BAIBDHDEKNKGELJIICJEEFGLPPPFGKMJNJOI(c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqr(object b, double c)
+        {
+            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).GBFECBMCLIOCPPFINCEPLACLNNLHENKGAFPA(c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krp(object b, object c)
+        {
+            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).Draw((Canvas)c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpi(object b)
+        {
+            return ((Plate)b).Height;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksa()
+        {
+            return EC3.Properties.Resources.All_twsu;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Dimension.Position value)
+        {
+            ((Dimension)b).TextPosition = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqs(object b, double value)
+        {
+            ((Dimension)b).ExtBeyondTicks = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kqk(double b)
+        {
+            // A negative argument gives NaN rather than throwing. That NaN then carries silently
+            // into any coordinate built from it.
+            return Math.Sqrt(b);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpj(object b)
+        {
+            return ((Profile)b).Height;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksb()
+        {
+            return EC3.Properties.Resources.All_lsu;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpk(object b)
+        {
+            return ((ApexData)b).EndPlateUpper;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksc()
+        {
+            return EC3.Properties.Resources.All_hsu;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool kpl(object b)
+        {
+            // The property name is spelled IsFalnge in the data class and must be used exactly as
+            // it stands there.
+            return ((StiffenerData)b).IsFalnge;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksd()
+        {
+            return EC3.Properties.Resources.All_bfsu;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kse()
+        {
+            return EC3.Properties.Resources.All_tfsu;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksf()
+        {
+            return EC3.Properties.Resources.All_hsl;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqt(object b, double value)
+        {
+            ((Dimension)b).OffsetFromOrigin = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksg()
+        {
+            return EC3.Properties.Resources.All_lsl;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksh()
+        {
+            return EC3.Properties.Resources.All_twsl;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksi()
+        {
+            return EC3.Properties.Resources.All_bfsl;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksj()
+        {
+            return EC3.Properties.Resources.All_tfsl;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksk()
+        {
+            return EC3.Properties.Resources.All_hp;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksl()
+        {
+            return EC3.Properties.Resources.All_wp;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kpm(object b)
+        {
+            return ((ApexData)b).Bolt;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpn(object b)
+        {
+            return ((BoltData)b).DistanceUpper;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int kpo(object b)
+        {
+            // Only a List of double is accepted. A null list throws when Count is read.
+            return ((List<double>)b).Count;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpp(object b)
+        {
+            return ((BoltData)b).Width;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpq(object b)
+        {
+            return ((BoltData)b).Diameter;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqu(object b, double value)
+        {
+            ((Boltmap)b).HoleDiam = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpr(object b)
+        {
+            return ((BoltData)b).HeadDiameter;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqv(object b, double value)
+        {
+            ((Boltmap)b).HeadDiam = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kps(object b)
+        {
+            return ((BoltData)b).HeadHeight;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqw(object b, double value)
+        {
+            ((Boltmap)b).HeadHeight = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kpt(object b)
+        {
+            return ((ApexData)b).Plate2;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Boltmap.ViewType value)
+        {
+            ((Boltmap)b).View = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krh(object b, Point value)
+        {
+            ((Boltmap)b).ScaleTransOrigin = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqx(object b, double value)
+        {
+            ((Boltmap)b).StrockeThickness = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krq(object b, object c)
+        {
+            ((Boltmap)b).Draw((Canvas)c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpu(object b)
+        {
+            return ((BoltData)b).DistanceSide;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksm()
+        {
+            return EC3.Properties.Resources.All_ds;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static Point kpv(object b)
+        {
+            return ((Dimension)b).EndPoint;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksn()
+        {
+            return EC3.Properties.Resources.All_w1;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpw(object b)
+        {
+            return ((BoltData)b).DistanceLower;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kso()
+        {
+            return EC3.Properties.Resources.All_dl;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static Point kpx(object b)
+        {
+            return ((Dimension)b).StartPoint;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksp()
+        {
+            return EC3.Properties.Resources.All_abc;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpy(object b)
+        {
+            return ((ProfileData)b).FlangeThickness;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksq()
+        {
+            return EC3.Properties.Resources.All_af;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kpz(object b)
+        {
+            return ((Plate)b).Thick;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksr()
+        {
+            return EC3.Properties.Resources.All_asu;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kqa(object b)
+        {
+            return ((ProfileData)b).WebThickness;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kss()
+        {
+            return EC3.Properties.Resources.All_aw;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kst()
+        {
+            return EC3.Properties.Resources.All_N;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krr(object b, object c)
+        {
+            ((Forces)b).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kri(object b, Point c)
+        {
+            ((Forces)b).HMINEEHLIMMLENCPGAIDEEHCMKELMELBMEJF(c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kqb(object b)
+        {
+            // The joint angle as stored in ApexData. Any conversion to radians goes through the
+            // ConvertAngle overload before trigonometry is applied.
+            return ((ApexData)b).Angle;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqy(object b, double c)
+        {
+            ((Forces)b).NLMDNBMBFIDMIMKKLNPMBIKODIOEFGBOGPLL(c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krs(object b, object c)
+        {
+            ((Forces)b).Draw((Canvas)c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksu()
+        {
+            return EC3.Properties.Resources.All_V;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksv()
+        {
+            return EC3.Properties.Resources.All_M;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Plate.ViewType value)
+        {
+            ((Plate)b).View = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, bool value)
+        {
+            ((Plate)b).IsSensitive = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kqz(object b, double value)
+        {
+            ((Plate)b).StrockeThickness = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krt(object b, object c)
+        {
+            ((Plate)b).Draw((Canvas)c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krj(object b, Point value)
+        {
+            ((Plate)b).ScaleTransOrigin = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Profile.Direction value)
+        {
+            ((Profile)b).SideDirection = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksw()
+        {
+            // The shared Brushes instances are frozen. Modifying one throws, so a new brush is
+            // needed for any change.
+            return System.Windows.Media.Brushes.Black;
+        }
+
+        /// <summary>
+        /// The cast requires a SolidColorBrush. The predefined Brushes values satisfy this, but
+        /// gradient brushes do not.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kru(object b, object c)
+        {
+            ((Profile)b).StrokeColor = (SolidColorBrush)c;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksx()
+        {
+            return System.Windows.Media.Brushes.Blue;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krv(object b, object c)
+        {
+            ((Profile)b).SelectedColor = (SolidColorBrush)c;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ktc(object b, bool value)
+        {
+            ((Profile)b).IsSensitive = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kra(object b, double value)
+        {
+            ((Profile)b).Length = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krb(object b, double value)
+        {
+            ((Profile)b).RotationAngle = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krc(object b, double value)
+        {
+            ((Profile)b).StrockeThickness = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krd(object b, double value)
+        {
+            ((Profile)b).StratAxisLength = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krw(object b, object c)
+        {
+            ((Profile)b).Draw((Canvas)c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Profile.ViewType value)
+        {
+            ((Profile)b).View = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krk(object b, Point value)
+        {
+            ((Profile)b).ScaleTransOrigin = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kqc(object b)
+        {
+            return ((ApexData)b).Beam2Section;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kqd(object b)
+        {
+            return ((Profile)b).Length;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kql(double b)
+        {
+            // Tangent grows without bound as the angle nears π/2. For example, Tan(π/4) = 1.
+            return Math.Tan(b);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kqe(object b)
+        {
+            // Reads the flange thickness from the drawn profile, which may differ from the value
+            // in its ProfileData.
+            return ((Profile)b).tf;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksy()
+        {
+            return EC3.Properties.Resources.ApexGeom_Beam2;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kqf(object b)
+        {
+            return ((ApexData)b).Beam1Section;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ksz()
+        {
+            return EC3.Properties.Resources.ApexGeom_Beam1;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Plate.PlateType value)
+        {
+            ((Plate)b).Type = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krl(object b, Point value)
+        {
+            ((Plate)b).InsertionPoint = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kqg(object b)
+        {
+            // Returns the stored Beam1HeightAngle, which kre can overwrite.
+            return ((ApexData)b).Beam1HeightAngle;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void kre(object b, double value)
+        {
+            ((ApexData)b).Beam1HeightAngle = value;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object kta()
+        {
+            return EC3.Properties.Resources.ApexGeom_Endplates;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object ktb()
+        {
+            return System.Windows.Media.Brushes.Gray;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static double kqh(object b)
+        {
+            // Plate thickness of the stiffener, which is distinct from its flange thickness read
+            // by kov.
+            return ((StiffenerData)b).Thickness;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void krx(object b, object c)
+        {
+            ((Plate)b).FillColor = (SolidColorBrush)c;
+        }
+
+        #endregion
+    }
+}

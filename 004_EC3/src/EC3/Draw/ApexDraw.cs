@@ -1,0 +1,209 @@
+using System.Windows;
+using System.Windows.Controls;
+using GStructCommonComponentsEC3;
+using System.Runtime.CompilerServices;
+
+namespace EC3.Draw
+{
+	public partial class ApexDraw
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ApexDraw(Canvas geom, Canvas conn, Canvas forc)
+		{
+			PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+			this.geometryScale = 1.0;
+			this.forceScale = 1.0;
+			this.zoom = 1.0;
+			// unitFactor turns the model lengths into drawing units. A factor of 1000 maps 1 to
+			// 1000.
+			this.unitFactor = 1000.0;
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+			this.geometryCanvas = geom;
+			this.connectionCanvas = conn;
+			this.forceCanvas = forc;
+			this.offset = 0.0;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ComputeLayout()
+		{
+			if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2072))
+			{
+				return;
+			}
+			double depth = 0.0;
+			// Depth starts as twice one value taken from two beam quantities, then adds stiffener
+			// contributions only when each stiffener passes the kot check.
+			depth += 2.0 * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(koq(kop(this.apexData)), koq(kor(this.apexData)));
+			if (kot(kos(this.apexData)))
+			{
+				depth += kou(kos(this.apexData)) + kov(this.apexData.StiffenerUpper);
+			}
+			if (kot(this.apexData.StiffenerLower))
+			{
+				depth += this.apexData.StiffenerLower.Height + kov(kow(this.apexData));
+			}
+			// Depth is divided by a value derived from alpha. A zero result would give an infinite
+			// depth and height.
+			depth /= kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.apexData.alpha, false));
+			// Canvas height is the larger of four thirds of the Plate1 value and the sloped depth,
+			// scaled by unitFactor plus a fixed 130 margin. For example, a value of 0.3 gives 0.4,
+			// and 0.4 * 1000 + 130 = 530 when depth is smaller.
+			this.canvasHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(kox(this.apexData.Plate1) / 3.0 * 4.0, depth) * this.unitFactor + 130.0;
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.geometryCanvas, this.canvasHeight);
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.connectionCanvas, this.canvasHeight);
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.forceCanvas, this.canvasHeight);
+			double width = 0.0;
+			double axisX = 0.0;
+			// The stiffener extent is the largest of the stiffener length, a kow value and a beam
+			// value, all in drawing units. It fixes both the canvas width and the joint position.
+			this.stiffenerExtent = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(((EC3.Data.StiffenerData)kos(this.apexData)).Length * this.unitFactor, koy(kow(this.apexData)) * this.unitFactor), 1.0 * koq(kop(this.apexData)) * this.unitFactor);
+			// The left part of the width reserves the stiffener extent plus 100 on each side, then
+			// 100 more and twice the plate value.
+			width = 2.0 * (this.stiffenerExtent + 100.0);
+			width += 100.0;
+			width += 2.0 * kpa(koz(this.apexData)) * this.unitFactor;
+			// The axis X is taken here, before the right-hand margin and widths are added. It is
+			// later shifted by half the larger section value.
+			axisX = width;
+			width += 50.0;
+			width += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(((EC3.Data.PlateData)koz(this.apexData)).Width, ((EC3.Data.ProfileData)kop(this.apexData)).Width) * this.unitFactor;
+			// When no stiffener applies, a fixed 150 is reserved instead of the stiffener values.
+			width += kot(kos(this.apexData)) | ((EC3.Data.StiffenerData)kos(this.apexData)).IsPresent ? AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(kpb(kos(this.apexData)), kpb(kow(this.apexData))) * this.unitFactor : 150.0;
+			this.canvasWidth = width;
+			kqn(this.geometryCanvas, this.canvasWidth);
+			kqn(this.connectionCanvas, this.canvasWidth);
+			this.forceCanvas.Width = this.canvasWidth;
+			// The joint sits 150 past the stiffener extent plus the Plate1 value. This lies inside
+			// the left margin reserved above.
+			this.jointX = this.stiffenerExtent + 150.0 + kpa(this.apexData.Plate1) * this.unitFactor;
+			axisX += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(kpc(koz(this.apexData)), kpd(kop(this.apexData))) * this.unitFactor / 2.0;
+			// Both reference points lie on the vertical middle of the canvas.
+			this.jointPoint = new Point(this.jointX, this.canvasHeight / 2.0);
+			this.axisPoint = new Point(axisX, this.canvasHeight / 2.0);
+			// Both scales are the larger of the width and height ratios to the 840 by 300
+			// reference, rounded to two places. For example, a 1680 by 450 canvas gives max(2.00,
+			// 1.50) = 2.00.
+			this.geometryScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasHeight / ReferenceHeight, 2));
+			this.forceScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasHeight / ReferenceHeight, 2));
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Update(EC3.Data.ApexData apd)
+		{
+			if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2068))
+			{
+				return;
+			}
+			// The data is stored before the null check, so a null argument clears the stored data
+			// and leaves the canvases unchanged.
+			this.apexData = apd;
+			if (this.apexData == null)
+			{
+				return;
+			}
+			// The layout is computed both before and after the angle values are read. This keeps
+			// the canvas sizes set while those values are taken and refreshes them afterwards.
+			this.ComputeLayout();
+			this.zoom = 1.0;
+			this.apexValue1 = kol(this.apexData);
+			this.apexValue2 = kom(this.apexData);
+			this.betaUp = this.apexData.betaUp;
+			this.gammaLow = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.apexData.gammaLow);
+			this.apexValue3 = kon(this.apexData);
+			this.ComputeLayout();
+			// These three calls run after the second layout, so they see the final sizes and
+			// scales.
+			this.BKOBADBFMIEOFJDIGADPPAPGHAOCDAPAAPJO();
+			this.ONNLGDMCGCPBBGPBGHIHNNIGANDPBMOAEGNH();
+			this.IFAOELKBDNKNMGNBPIPFLDKIPJFLAEBICFHE();
+			DrawManager.UpdateCanvas(this.geometryCanvas);
+			koo(this.connectionCanvas);
+			koo(this.forceCanvas);
+		}
+		private Point JointPosition
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				// A copy is returned so callers cannot move the stored joint point.
+				return new Point(this.jointPoint.X, this.jointPoint.Y);
+			}
+		}
+		private const double ReferenceWidth = 840.0;
+		private const double ReferenceHeight = 300.0;
+
+
+		private Canvas geometryCanvas;
+		private Canvas connectionCanvas;
+		private Canvas forceCanvas;
+		private EC3.Data.ApexData apexData;
+		private Point jointPoint;
+		private Point axisPoint;
+		private double canvasWidth;
+		private double canvasHeight;
+		private double offset;
+		private double extraValue1;
+		private double extraValue2;
+		private double extraValue3;
+		private double extraValue4;
+		private double apexValue1;
+		private double apexValue2;
+		private double betaUp;
+		private double gammaLow;
+		private double apexValue3;
+		private double geometryScale;
+		private double forceScale;
+		private Plate plate1;
+		private Profile profile1;
+		private Plate plate2;
+		private Profile profile2;
+		private Plate plate3;
+		private Plate plate4;
+		private Plate plate5;
+		private Plate plate6;
+		private Plate plate7;
+		private Plate plate8;
+		private Plate plate9;
+		private Plate plate10;
+		private Plate plate11;
+		private Profile profile3;
+		private Plate plate12;
+		private Plate plate13;
+		private Plate plate14;
+		private Plate plate15;
+		private Boltmap boltmap1;
+		private Boltmap boltmap2;
+		private Dimension dimension1;
+		private Dimension dimension2;
+		private Dimension dimension3;
+		private Dimension dimension4;
+		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker1;
+		private Dimension dimension5;
+		private Dimension dimension6;
+		private Dimension dimension7;
+		private Dimension dimension8;
+		private Dimension dimension9;
+		private Dimension dimension10;
+		private Dimension dimension11;
+		private Dimension dimension12;
+		private Dimension dimension13;
+		private Dimension dimension14;
+		private Dimension dimension15;
+		private Dimension dimension16;
+		private Dimension dimension17;
+		private Dimension dimension18;
+		private Dimension dimension19;
+		private Dimension dimension20;
+		private Dimension dimension21;
+		private Dimension dimension22;
+		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker2;
+		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker3;
+		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker4;
+		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker5;
+		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker6;
+		private double zoom;
+		private double unitFactor;
+		private Point origin;
+		private double jointX;
+		private double stiffenerExtent;
+	}
+}

@@ -1,0 +1,96 @@
+using System.Windows;
+using System.Windows.Controls;
+using EC3.Data;
+
+namespace EC3.Draw
+{
+    public partial class ApexImageGenerator : ImageGeneratorBase
+    {
+        /// <summary>
+        /// Default drawing surface size in WPF device-independent units, 840 by 360.
+        /// </summary>
+        private const double DefaultWidth = 840d;
+        private const double DefaultHeight = 360d;
+
+        private Point startPoint;
+        private Point endPoint;
+        private double offsetX;
+        private double offsetY;
+        private double scaleX;
+        private double scaleY;
+        private double leftLength;
+        private double rightLength;
+        private double depth;
+        private double beamAngle;
+        private double gammaUp;
+        private double beamHeight;
+        private double rafterAngle;
+        private double rafterHeight;
+        private double spanLeft;
+        private double spanRight;
+        private Plate leftPlate;
+        private Profile leftProfile;
+        private Plate rightPlate;
+        private Profile rightProfile;
+        private Plate extraPlate1;
+        private Plate extraPlate2;
+        private Plate extraPlate3;
+        private Plate extraPlate4;
+        private Plate extraPlate5;
+        private Plate extraPlate6;
+        private Plate extraPlate7;
+        private Plate extraPlate8;
+        private Plate extraPlate9;
+        private Profile apexProfile;
+        private Plate cornerPlate1;
+        private Plate cornerPlate2;
+        private Plate cornerPlate3;
+        private Plate cornerPlate4;
+        private Dimension dimension1;
+        private Dimension dimension2;
+        private Dimension dimension3;
+        private Dimension dimension4;
+        private DrawingSymbols.Symbol levelSymbol;
+        private Dimension dimension5;
+        private Dimension dimension6;
+        private Dimension dimension7;
+        private Dimension dimension8;
+        private Dimension dimension9;
+        private Dimension dimension10;
+        private Dimension dimension11;
+        private Dimension dimension12;
+        private Dimension dimension13;
+        private Dimension dimension14;
+        private Dimension dimension15;
+        private Dimension dimension16;
+        private double marginLeft;
+        private double marginTop;
+        private Point referencePoint;
+        private double labelWidth;
+        private double labelHeight;
+        private Boltmap leftBoltmap;
+        private Boltmap rightBoltmap;
+
+        /// <summary>
+        /// Reads the joint's angles and heights into fields before any drawing, so the draw steps
+        /// can rely on them being set for this ApexData.
+        /// </summary>
+        private void DrawApexConnection(Canvas canvas, ApexData data)
+        {
+            beamAngle = ComputeAngle(data);
+            gammaUp = data.gammaUp;
+            beamHeight = GetBeamHeight(data);
+            // Uses the ComputeAngle overload that takes the rafter slope, not the ApexData one
+            // used for beamAngle, so the two angles can differ.
+            rafterAngle = ComputeAngle(GetRafterSlope(data));
+            rafterHeight = GetRafterHeight(data);
+            // Profiles are drawn first, then plates, bolts and dimensions. On a WPF Canvas with
+            // equal ZIndex, children added later render on top, so this order keeps bolts and
+            // dimensions visible over the members.
+            DrawProfiles(canvas, data);
+            DrawPlates(canvas, data);
+            DrawBolts(canvas, data);
+            DrawDimensions(canvas, data);
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace EC3.Draw
+{
+    public partial class BCFDraw
+    {
+    }
+}

@@ -1,0 +1,92 @@
+using System.Runtime.CompilerServices;
+using System.Windows;
+using EC3.Data;
+
+namespace EC3.Draw
+{
+    public partial class BCFImageGenerator : ImageGeneratorBase
+    {
+        /// <summary>
+        /// Default picture size in drawing units, used when no other size is set. Length is the
+        /// longer side, 840 against a width of 360.
+        /// </summary>
+        private const double DefaultLength = 840d;
+        private const double DefaultWidth = 360d;
+
+        private Point _firstPoint;
+        private Point _secondPoint;
+        private double _scale;
+        private double _secondScale;
+        private double _firstLine;
+        private double _secondLine;
+        private double _thirdLine;
+        private double _fourthLine;
+        private double _fifthLine;
+        private double _sixthLine;
+        private double _seventhLine;
+        private double _eighthLine;
+        private double _ninthLine;
+        private double _tenthLine;
+        private double _eleventhLine;
+        private Plate _firstPlate;
+        private Profile _firstProfile;
+        private Plate _secondPlate;
+        private Plate _thirdPlate;
+        private Profile _secondProfile;
+        private Plate _fourthPlate;
+        private Plate _fifthPlate;
+        private Plate _sixthPlate;
+        private Plate _seventhPlate;
+        private Plate _eighthPlate;
+        private Profile _thirdProfile;
+        private Plate _ninthPlate;
+        private Plate _tenthPlate;
+        private Plate _eleventhPlate;
+        private Plate _twelfthPlate;
+        private Dimension _firstDimension;
+        private Dimension _secondDimension;
+        private Dimension _thirdDimension;
+        private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF _dimensionSettings;
+        private Dimension _fourthDimension;
+        private Dimension _fifthDimension;
+        private Dimension _sixthDimension;
+        private Dimension _seventhDimension;
+        private Dimension _eighthDimension;
+        private Dimension _ninthDimension;
+        private Dimension _tenthDimension;
+        private Dimension _eleventhDimension;
+        private Dimension _twelfthDimension;
+        private Dimension _thirteenthDimension;
+        private Dimension _fourteenthDimension;
+        private Dimension _fifteenthDimension;
+        private Dimension _sixteenthDimension;
+        private Dimension _seventeenthDimension;
+        private double _firstOffset;
+        private double _secondOffset;
+        private Point _centerPoint;
+        private double _thirdOffset;
+        private double _fourthOffset;
+        private Boltmap _firstBoltmap;
+        private Boltmap _secondBoltmap;
+
+        /// <summary>
+        /// NoInlining keeps this conversion as its own call frame. It changes nothing in the
+        /// result.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private double ConvertAngle(double angle, bool toDegrees)
+        {
+            // The flag picks the direction. True reads the input as radians and returns degrees,
+            // false does the reverse.
+            if (toDegrees)
+            {
+                // Degrees come from radians times 180/π, so π/2 gives 90. The literal is the
+                // double nearest π, which is Math.PI's value.
+                return angle * 180.0 / 3.141592653589793;
+            }
+            // Radians come from degrees times π/180, so 180 gives about 3.14159. Multiplying
+            // before dividing keeps 180 exactly π.
+            return angle * 3.141592653589793 / 180.0;
+        }
+    }
+}

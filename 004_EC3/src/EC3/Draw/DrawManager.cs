@@ -1,0 +1,214 @@
+namespace EC3.Draw
+{
+    using System;
+
+    using EC3.Controls;
+    using EC3.Data;
+    using EC3.Draw.Ec3Connections;
+    using GeomArray = System.Windows.Media.Media3D.Point3DCollection;
+    using Matrix3 = System.Windows.Media.Media3D.Matrix3D;
+
+    /// <summary>
+    /// Summary description for DrawManager.
+    /// </summary>
+    public partial class DrawManager
+    {
+        public const string A = "A";
+        public const string AA = "A-A";
+
+        private ApexDraw Apex;
+        private BBClipDraw BBClip;
+        private ColBaseDraw ColBase;
+        private RTubeEndplateDraw RTubeEndplate;
+        private CTubeEndplateDraw CTubeEndplate;
+        private RTubeBaseDraw RTubeBase;
+        private CTubeBaseDraw CTubeBase;
+        private BCFDraw BCF;
+        private SpliceDraw Splice;
+        private TubeTrussDraw TubeTruss;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DrawManager()
+        {
+            // When this licence feature is disabled the constructor returns before any drawer is
+            // created, so every drawer field stays null; Update then hits a null field inside its
+            // try block and the exception is swallowed.
+            if (LicenseInfo.Current.IsDisabled(1388))
+            {
+                return;
+            }
+
+            ProtectionRuntime.Guard.Check();
+            this.Test();
+
+            // Each drawer receives its canvases in a fixed positional order matching its
+            // constructor, geometry first and forces last; swapping two arguments of the same type
+            // still compiles but draws onto the wrong page.
+            Apex = new ApexDraw(App.ApexGeometryPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)(App.ApexConnectorsPage.GetViewCanvas())
+          , (System.Windows.Controls.Canvas)(App.ApexForcesPage.GetViewCanvas()));
+
+            BBClip = new BBClipDraw(App.BBClipGeometryPage.GetViewCanvas()
+          , App.BBClipConnectorsPage.GetViewCanvas(), (System.Windows.Controls.Canvas)App.BBClipForcesPage.GetViewCanvas());
+
+            // Base-type drawers take five canvases: geometry, stiffeners, connectors, foundation,
+            // forces. Endplate drawers take connectors before stiffeners, so the order differs
+            // between the two families.
+            ColBase = new ColBaseDraw(App.ColBaseGeometryPage.GetViewCanvas()
+          , App.ColBaseStiffenersPage.GetViewCanvas(), (System.Windows.Controls.Canvas)App.ColBaseConnectorsPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)App.ColBaseFoundationPage.GetViewCanvas(), (System.Windows.Controls.Canvas)App.ColBaseForcesPage.GetViewCanvas());
+
+            RTubeEndplate = new RTubeEndplateDraw(App.RTubeEndplateGeometryPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)(App.RTubeEndplateConnectorsPage.GetViewCanvas())
+          , App.RTubeEndplateStiffenersPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)(App.RTubeEndplateForcesPage.GetViewCanvas()));
+
+            CTubeEndplate = new CTubeEndplateDraw(App.CTubeEndplateGeometryPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)(App.CTubeEndplateConnectorsPage.GetViewCanvas())
+          , (System.Windows.Controls.Canvas)(App.CTubeEndplateStiffenersPage.GetViewCanvas()), (System.Windows.Controls.Canvas)App.CTubeEndplateForcesPage.GetViewCanvas());
+
+            RTubeBase = new RTubeBaseDraw(App.RTubeBaseGeometryPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)(App.RTubeBaseStiffenersPage.GetViewCanvas())
+          , (System.Windows.Controls.Canvas)(App.RTubeBaseConnectorsPage.GetViewCanvas())
+          , (System.Windows.Controls.Canvas)(App.RTubeBaseFoundationPage.GetViewCanvas()), (System.Windows.Controls.Canvas)App.RTubeBaseForcesPage.GetViewCanvas());
+
+            CTubeBase = new CTubeBaseDraw(App.CTubeBaseGeometryPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)(App.CTubeBaseStiffenersPage.GetViewCanvas()), App.CTubeBaseConnectorsPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)App.CTubeBaseFoundationPage.GetViewCanvas(), (System.Windows.Controls.Canvas)App.CTubeBaseForcesPage.GetViewCanvas());
+
+            BCF = new BCFDraw(App.BCFGeometryPage.GetViewCanvas()
+          , App.BCFConnectorsPage.GetViewCanvas(), (System.Windows.Controls.Canvas)App.BCFForcesPage.GetViewCanvas());
+
+            Splice = new SpliceDraw(App.SpliceGeometryPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)App.SpliceConnectorsPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)App.SpliceForcesPage.GetViewCanvas());
+
+            // The truss drawer takes a diagonals canvas in place of connectors.
+            TubeTruss = new TubeTrussDraw((System.Windows.Controls.Canvas)App.TubeTrussGeometryPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)App.TubeTrussDiagonalsPage.GetViewCanvas()
+          , (System.Windows.Controls.Canvas)App.TubeTrussForcesPage.GetViewCanvas());
+        }
+
+        /// <summary>
+        /// Refreshes only the drawing that matches the type of the element's connection data; all
+        /// other drawings are left untouched.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void Update(ElementData edata, IssueData idata)
+        {
+            // When this licence feature is disabled the whole update is skipped and every drawing
+            // keeps its current content.
+            if (!LicenseInfo.Current.IsDisabled(1392))
+            {
+                // Only edata.ConnData picks the drawing; the first type test that matches wins, so
+                // a data class deriving from an earlier-tested type would be drawn by that earlier
+                // drawer and never reach its own branch.
+                ConnData id = edata.ConnData;
+                // Any exception thrown while applying data or reading forces is swallowed, so a
+                // failed update leaves the previous drawing on screen and the caller gets no
+                // signal.
+                try
+                {
+                    ApexData apex = id as ApexData;
+
+                    if (apex != null)
+                    {
+                        // Apex and BCF use Update while the other drawers use ApplyEdata.
+                        this.Apex.Update(apex);
+                    }
+                    else
+                    {
+                        BBClipData bbClip = id as BBClipData;
+                        if (bbClip != null)
+                        {
+                            this.BBClip.ApplyEdata(bbClip);
+                        }
+                        else
+                        {
+                            ColBaseData colBase = id as ColBaseData;
+                            if (colBase != null)
+                            {
+                                // Only the base-type drawings (ColBase, RTubeBase, CTubeBase) take
+                                // forces, read from idata; a null idata or missing force set
+                                // throws here and is then swallowed by the catch below.
+                                this.ColBase.ApplyEdata(colBase, idata.ColBaseForces.Forces.ForcesWebFlange);
+                            }
+                            else
+                            {
+                                RTubeEndplateData rTubeEndplate = id as RTubeEndplateData;
+                                if (rTubeEndplate != null)
+                                {
+                                    this.RTubeEndplate.ApplyEdata(rTubeEndplate);
+                                }
+                                else
+                                {
+                                    CTubeEndplateData cTubeEndplate = id as CTubeEndplateData;
+                                    if (cTubeEndplate != null)
+                                    {
+                                        this.CTubeEndplate.ApplyEdata(cTubeEndplate);
+                                    }
+                                    else
+                                    {
+                                        RTubeBaseData rTubeBase = id as RTubeBaseData;
+                                        if (rTubeBase != null)
+                                        {
+                                            this.RTubeBase.ApplyEdata(rTubeBase, idata.RTubeBaseForces.Forces.ForcesWebFlange);
+                                        }
+                                        else
+                                        {
+                                            CTubeBaseData cTubeBase = id as CTubeBaseData;
+                                            if (cTubeBase != null)
+                                            {
+                                                this.CTubeBase.ApplyEdata(cTubeBase, idata.CTubeBaseForces.Forces.ForcesWebFlange);
+                                            }
+                                            else
+                                            {
+                                                BCFData bcf = id as BCFData;
+                                                if (bcf != null)
+                                                {
+                                                    this.BCF.Update(bcf);
+                                                }
+                                                else
+                                                {
+                                                    SpliceData splice = id as SpliceData;
+                                                    if (splice != null)
+                                                    {
+                                                        this.Splice.ApplyEdata(splice);
+                                                    }
+                                                    else
+                                                    {
+                                                        // Connection data of none of the listed types, or a
+                                                        // null ConnData, falls through every branch and
+                                                        // nothing is redrawn.
+                                                        TubeTrussData tubeTruss = id as TubeTrussData;
+                                                        if (tubeTruss != null)
+                                                        {
+                                                            this.TubeTruss.ApplyEdata(tubeTruss);
+                                                        }
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void UpdateCanvas(System.Windows.Controls.Canvas canvas)
+        {
+            DrawCanvas dc = canvas as DrawCanvas;
+            if (dc != null)
+                dc.DrawDataUpdate();
+        }
+
+    } // End of class
+
+}

@@ -1,0 +1,342 @@
+using BIMCommonUtils.Logger;
+using EC3.Data;
+using EC3.Dialogs;
+using Platform;
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Windows;
+using System.Windows.Input;
+using BraveRex;
+using BraveRex.Dialogs;
+using BraveRex.Items;
+using BraveRex.Picture;
+using BraveRex.Reporting;
+using BraveRex.Serialize;
+using BraveRex.SideMenu;
+
+namespace EC3
+{ 
+    /// <summary>
+    /// Represents the WPF Application.
+    /// </summary>
+    public partial class App : Application
+    {
+        #region Menu handler events
+        /// <summary>
+        /// Handles the Save menu event.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void SaveMenuExecute(object sender, ExecutedRoutedEventArgs e)
+        {
+            mainProject.Save();
+        }
+
+
+        /// <summary>
+        /// Handles the SaveAs menu event.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void SaveAsMenuExecute(object sender, ExecutedRoutedEventArgs e)
+        {
+            mainProject.SaveAs();
+        }
+
+        public static void OpenPlatformMenuExecute(object sender, ExecutedRoutedEventArgs e)
+        {
+            PlatformElement PlatfromItem = (PlatformElement)OpenPlatformDialog.SelectedPlatfoorm.Element;
+
+            // A null selection or a platform without items leaves the open project unchanged.
+            if (PlatfromItem != null && PlatfromItem.Items.Count > 0)
+                mainProject.OpenPlatform(PlatfromItem);
+        }
+
+        public static void SavePlatformMenuExecute(object sender, ExecutedRoutedEventArgs e)
+        {
+            mainProject.SavePlatform(OpenPlatformDialog.SelectedPlatfoorm);
+        }
+
+        public static void BrowseePlatformMenuExecute(object sender, ExecutedRoutedEventArgs e)
+        {
+            mainProject.OpenPlatformFolder();
+        }
+
+        /// <summary>
+        /// Handles the exit menu event.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void ExitMenuExecute(object sender, ExecutedRoutedEventArgs e)
+        {
+            // With no main window there is nothing to close and the command does nothing.
+            if (Current.MainWindow != null)
+            {
+                Current.MainWindow.Close();
+
+            }
+        }
+
+
+
+        /// <summary>
+        /// Handles the Help menu event.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void HelpMenuExecute(object sender, ExecutedRoutedEventArgs e)
+        {
+            // The help file is chosen by the current UI culture name; if no PDF exists for that
+            // culture, the command does nothing.
+            var ptr = $"Resources/ConnectionFormat_{CultureInfo.CurrentCulture.Name}.pdf";
+
+            if (File.Exists(ptr))
+                Process.Start(ptr);
+        }
+
+        /// <summary>
+        /// Handles the About menu event.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void AboutMenuExecute(object sender, ExecutedRoutedEventArgs e)
+        {
+            var version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+
+            // Indexing [0] assumes the assembly carries an AssemblyTitleAttribute; without one
+            // this throws.
+            var title = ((AssemblyTitleAttribute)Assembly.GetExecutingAssembly().GetCustomAttributes(
+                typeof(AssemblyTitleAttribute), false)[0]).Title;
+
+            // The title's last four characters are appended to the resource text, and the version
+            // is cut to its first six characters, so "1.2.3.4567" shows as "1.2.3."; a title
+            // shorter than four characters or a version shorter than six throws.
+            var aboutDialog = new BIMCommonUtils.About.AboutDialog(EC3.Properties.Resources.APlus2108 + title.Substring(title.Length - 4), version.Substring(0, 6), CultureInfo.CurrentCulture.Name);
+
+            aboutDialog.Owner = mainWindow;
+            aboutDialog.ShowDialog();
+
+        }
+
+        public void CoefficientsMenuExecute(object sender, ExecutedRoutedEventArgs e)
+        {
+            // The do/while(false) runs once and lets a cancelled dialog leave through break
+            // without applying any coefficient or touching the culture subscription.
+            do
+            {
+                CoefficientsDialog cd = new CoefficientsDialog();
+                cd.Owner = mainWindow;
+                cd.DialogResource = mainProject.Data.Element.CodeParameters;
+                bool? showDialogResult = cd.ShowDialog();
+                // A null result counts as cancel, the same as false.
+                if (!(showDialogResult == true))
+                {
+                    break;
+                }
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM0 = (cd.DataContext as CoefficientsDialogViewModel).M0;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM1 = (cd.DataContext as CoefficientsDialogViewModel).M1;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM2 = (cd.DataContext as CoefficientsDialogViewModel).M2;
+                (mainProject.Data.Element.CodeParameters as CodeParametersData).PartialSafetyCoeffM3 = (cd.DataContext as CoefficientsDialogViewModel).M3;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM3ser = (cd.DataContext as CoefficientsDialogViewModel).M3ser;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffMfr = (cd.DataContext as CoefficientsDialogViewModel).Mf;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffMfatigue = (cd.DataContext as CoefficientsDialogViewModel).Mfatigue;
+                mainProject.Data.Element.CodeParameters.SafetyClassConsequence = (cd.DataContext as CoefficientsDialogViewModel).SafetyClass_Consequences;
+
+                // Unsubscribing stops the CodeCulture assignments below from re-entering
+                // Button_Culture_Changed, which would overwrite the NadAnex the user just chose
+                // with the value mapped from the culture name.
+                Culture.CultureChanging -= Button_Culture_Changed;
+
+                // USER_Anex and MAIN_Anex share the main annex culture, so only the stored NadAnex
+                // tells them apart.
+                if (mainProject.Data.Element.CodeParameters.NadAnex == NadionalAnex.USER_Anex
+                    || mainProject.Data.Element.CodeParameters.NadAnex == NadionalAnex.MAIN_Anex)
+                {
+                    Culture.CodeCulture = CultureInfo.GetCultureInfo(EC3.Properties.Resources.Main_Anex);
+                }
+                else if (mainProject.Data.Element.CodeParameters.NadAnex == NadionalAnex.BS_Anex)
+                {
+                    Culture.CodeCulture = CultureInfo.GetCultureInfo(EC3.Properties.Resources.BS_Anex);
+
+                }
+                else if (mainProject.Data.Element.CodeParameters.NadAnex == NadionalAnex.NF_Anex)
+                {
+                    Culture.CodeCulture = CultureInfo.GetCultureInfo(EC3.Properties.Resources.NF_Anex);
+
+                }
+                else if (mainProject.Data.Element.CodeParameters.NadAnex == NadionalAnex.PN_Anex)
+                {
+                    Culture.CodeCulture = CultureInfo.GetCultureInfo(EC3.Properties.Resources.PN_Anex);
+
+                }
+
+                // Resubscribed after the annex is applied so later culture changes made elsewhere
+                // are handled again.
+                Culture.CultureChanging += Button_Culture_Changed;
+            }
+            while (false);
+        }
+
+        private void Button_Culture_Changed(object sender, CultureChangingEventArgs e)
+        {
+            // Unit changes need no rebuild, and a null culture gives nothing to rebuild with, so
+            // recalculation flags and validation results stay as they were.
+            if (e.CultureType == CultureType.Units || e.NewCulture == null)
+                return;
+
+            ReportFactory.Update();
+
+            // Recalculation is switched off while windows, resources or the annex change, and
+            // switched back on at the end.
+            UnlockProgramm(false);
+
+            if (e.CultureType == CultureType.UserInterface)
+            {
+                // A new main window is built for the new culture; the returned window is closed
+                // only after the new one is shown and the drawing refreshed, so the application
+                // never has no open window.
+                var window = InitializeWindows(e.NewCulture as CultureInfo);
+
+                InitializeAllResorces();
+
+                mainWindow.Show();
+
+                if (window != null)
+                {
+                    mainProject.Data.UpdateDraw();
+
+                    window.Close();
+                }
+            }
+            else if (e.CultureType == CultureType.Code)
+            {
+                var culture = e.NewCulture as CultureInfo;
+
+                // This maps a code culture back to an annex; any unlisted culture name falls back
+                // to MAIN_Anex, as ru-RU does.
+                switch (culture.Name)
+                {
+                    case "ru-RU":
+
+                        mainProject.Data.Element.CodeParameters.NadAnex = NadionalAnex.MAIN_Anex;
+
+                        break;
+                    case "bg-BG":
+
+                        mainProject.Data.Element.CodeParameters.NadAnex = NadionalAnex.BS_Anex;
+
+                        break;
+                    case "cs-CZ":
+
+                        mainProject.Data.Element.CodeParameters.NadAnex = NadionalAnex.NF_Anex;
+
+                        break;
+                    case "pl-PL":
+
+                        mainProject.Data.Element.CodeParameters.NadAnex = NadionalAnex.PN_Anex;
+
+                        break;
+                    default:
+
+                        mainProject.Data.Element.CodeParameters.NadAnex = NadionalAnex.MAIN_Anex;
+
+                        break;
+                }
+            }
+
+            // Re-enabling also clears the stored validation results, so the next check starts from
+            // an empty state.
+            UnlockProgramm(true);
+        }
+
+        private void UnlockProgramm(bool b)
+        {
+
+            mainProject.Data.Element.ConnData.IsReCalc = b;
+
+            mainProject.Data.Element.ColBase.IsReCalc = b;
+            mainProject.Data.Element.CBCfg.IsReCalc = b;
+            mainProject.Data.Element.ColBaseData.IsReCalc = b;
+            mainProject.Data.Element.ApexData.IsReCalc = b;
+            mainProject.Data.Element.StiffnData.IsReCalc = b;
+            mainProject.Data.Element.SplData.IsReCalc = b;
+            mainProject.Data.Element.CBoltData1.IsReCalc = b;
+            mainProject.Data.Element.CrossBeamData.IsReCalc = b;
+            mainProject.Data.Element.PlateData.IsReCalc = b;
+
+            // Validation results are cleared only on re-enable, so results gathered before the
+            // switch stay readable while recalculation is off.
+            if (b)
+            {
+                mainProject.Data.Element.ColBase.ValidateDictionary.Clear();
+                mainProject.Data.Element.CBCfg.ValidateDictionary.Clear();
+                mainProject.Data.Element.ElData.ValidateDictionary.Clear();
+                mainProject.Data.Element.BCFData.ValidateDictionary.Clear();
+
+                mainProject.Data.Element.ConnData.ValidateDictionary.Clear();
+                mainProject.Data.Element.CBoltData1.ValidateDictionary.Clear();
+                mainProject.Data.Element.CrossBeamData.ValidateDictionary.Clear();
+                mainProject.Data.Element.SplData.ValidateDictionary.Clear();
+                mainProject.Data.Element.StiffnData.ValidateDictionary.Clear();
+
+                mainProject.Data.Element.EBCfg.ValidateDictionary.Clear();
+            }
+        }
+
+        private void InitializeAllResorces()
+        {
+            // Clearing first keeps the dictionaries from being merged twice when the interface
+            // language changes more than once.
+            this.Resources.MergedDictionaries.Clear();
+
+            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/BoltLine/BoltLineDictionary.xaml");
+            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/BoltRectangle/BoltRectangleDictionary.xaml");
+            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/Stif_Oval/StiffenerOvalTypeView.xaml");
+            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/Stif_Ring/StiffenerRingTypeView.xaml");
+            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/Stif_L/StiffenerColumnLTypeView.xaml");
+            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/Stif_I/StiffenerColumnITypeView.xaml");
+        }
+
+        private void AddResourseDictionary(string path)
+        {
+            var resourceDictionary = Application.LoadComponent(new Uri(path, UriKind.Relative)) as ResourceDictionary;
+            this.Resources.MergedDictionaries.Add(resourceDictionary);
+        }
+
+        public static void SelectGeometryItem()
+        { 
+            // TubeTruss projects open a different geometry side-menu item from every other
+            // connection type.
+            switch (mainProject.Data.Element.ProjectType)           
+            {
+                case ConnectionType.TubeTruss:
+
+                    SelectSideMenuItem(mainWindow.SideMenu, NAJLECJCFFJMNLGKPCOCGKGPEDHIKADKEAKN);
+
+                    break;
+
+                default:
+                    SelectSideMenuItem(mainWindow.SideMenu, MHHOLOEKHGFAOOPNFOIMCIMGOKEPBCKDMMEM);
+
+                    break;
+
+            }
+         
+        }
+
+        private void LoadProject_TypeChanged(object sender, ElementData.ProjectTypeEventArgs e)
+        {
+            // This handler assumes it fires only on a real type change; the report factory is
+            // refreshed so reports follow the new project type.
+            Debug.Assert(e.OldType != e.NewType);
+
+            ReportFactory.Update();
+        }
+       
+        
+        #endregion
+    }
+}

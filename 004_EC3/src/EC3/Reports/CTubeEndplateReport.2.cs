@@ -1,0 +1,6 @@
+namespace EC3.Reports
+{
+    public partial class CTubeEndplateReport
+    {
+    }
+}

@@ -1,0 +1,240 @@
+using BraveRex.Reporting;
+using EC3.Data;
+
+namespace EC3.Reports
+{
+    ///<summary> Tube Truss reports </summary>
+    public partial class TubeTrussReport
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void AddBraceFailureResults(StringReplacer report)
+        {
+            // The section is added only when this check returns true for its id. The chord
+            // side-wall sections below return when their check is true.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2792))
+                return;
+            // Skip the whole section when neither a force nor a moment brace-failure check was
+            // counted. A count of zero or less means there is nothing to report.
+            if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nForceBraceFailure <= 0 && this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nMomentBraceFailure <= 0)
+                return;
+
+            byte index = 0;
+            byte number = 0;
+            double force = 0d;
+            double moment = 0d;
+            // The loop maps report label to storage slot as 1→1, 2→0, 3→2, so diagonal 2 sits in
+            // slot 0 of each result array. Keep index and number paired when adding or reordering
+            // cases.
+            for (byte diagonal = 0; diagonal < 3; diagonal++)
+            {
+                switch (diagonal)
+                {
+                    case 0:
+                        // The index selects the entries in NRdBF, MRdBF and the ratio arrays. The
+                        // number is only the 1-based label inserted into placeholder names.
+                        index = 1;
+                        number = 1;
+                        // Diagonal 1 reads its force and moment through nhk and ngy. The other
+                        // cases read their own sources for the same report slot.
+                        force = (double)nhj(nhk(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        moment = (double)nhj(ngy(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        break;
+                    case 1:
+                        index = 0;
+                        number = 2;
+                        force = (double)nhj(ngz(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        // This moment is cast straight from nha as ResultDouble, without passing
+                        // through nhj like the other diagonals.
+                        moment = (double)(ResultDouble)nha(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC);
+                        break;
+                    case 2:
+                        index = 2;
+                        number = 3;
+                        force = (double)nhj(nhb(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        moment = (double)nhj(nhc(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        break;
+                }
+
+                // A missing resistance for a slot leaves that diagonal's force section out of the
+                // report.
+                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdBF[index].Exist)
+                {
+                    StringReplacer forceReplacer = new StringReplacer();
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NRd_BF, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdBF[index].ToString(), null);
+                    // The last two arguments come from parallel arrays indexed by the same slot as
+                    // NRdBF, so they must have at least three entries.
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_propDiagForce_BF, number.ToString()), this.KBLCIFJBKKPPLPBJKIDOHGGKAKLOLDKEEAAD[index], this.FENIKGMNKJFMPGLEIEGBEOOMOEOEDDOOCMIN[index]);
+                    // The filled section is attached under the diagonal's Is... key. A diagonal
+                    // whose resistance does not exist never gets that key.
+                    nhn(report, nhp(TubeTrussStatString.IsDiagForce_BF, number.ToString()), forceReplacer);
+                }
+
+                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdBF[index].Exist)
+                {
+                    StringReplacer momentReplacer = new StringReplacer();
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MRd_BF, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdBF[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_propDiagMoment_BF, number.ToString()), this.LABPOJINLHCOOGOKGLGOHFCPNICDLJMMAKKK[index], this.NCNCMNDGLJPEMDGJMEACIECCPLIDAHLKLHDP[index]);
+                    nhn(report, nhp(TubeTrussStatString.IsDiagMoment_BF, number.ToString()), momentReplacer);
+                }
+
+                // The combined force-and-moment section is added only when both resistances exist
+                // for this slot. It repeats the force and moment values so that its nested
+                // template can be filled on its own.
+                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdBF[index].Exist && this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdBF[index].Exist)
+                {
+                    // Each section gets a fresh replacer. Sharing one would let one diagonal's
+                    // values fill another diagonal's placeholders.
+                    StringReplacer combinedReplacer = new StringReplacer();
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, string.Format(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, string.Format(TubeTrussStatString.v_NRd_BF, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdBF[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_MRd_BF, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdBF[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_propDiagForceMoment_BF, number.ToString()), this.LLNJECBAJPGOEBEBNOKKFLFBJJFAFIBHBBGO[index], this.IKBJKIDOOHOLBADGCIIAKDEKJKBNHDNJEAMJ[index]);
+                    nhn(report, nhp(TubeTrussStatString.IsDiagForceMoment_BF, number.ToString()), combinedReplacer);
+                }
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void AddChordShearFailureResults(StringReplacer report)
+        {
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2796))
+                return;
+            // Without a chord shear force count, no chord shear entries are written.
+            if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nForceChordShearFailure <= 0)
+                return;
+
+            byte index = 0;
+            byte number = 0;
+            double force = 0d;
+            // The diagonal mapping is the same as for brace failure: 1→slot 1, 2→slot 0, 3→slot 2.
+            for (byte diagonal = 0; diagonal < 3; diagonal++)
+            {
+                switch (diagonal)
+                {
+                    case 0:
+                        index = 1;
+                        number = 1;
+                        force = (double)nhj(nhk(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        break;
+                    case 1:
+                        index = 0;
+                        number = 2;
+                        force = (double)nhj(ngz(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        break;
+                    case 2:
+                        index = 2;
+                        number = 3;
+                        force = (double)nhj(nhb(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        break;
+                }
+
+                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHS[index].Exist)
+                {
+                    StringReplacer forceReplacer = new StringReplacer();
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_NRd_CHS, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHS[index].ToString(), null);
+                    // This adds the ratio directly on the replacer rather than through the helper
+                    // used elsewhere. It takes the same key and two per-slot values.
+                    forceReplacer.AddReplacementString((string)nhp(TubeTrussStatString.v_propDiagForce_CHS, number.ToString()), this.GCEKCLMCLPNPEFFBFFIHDPHBMKGCFKOAIBKB[index], this.LFDJCANENEHIGNCCFGLEIEKBKIAACHNMDMDE[index]);
+                    nhn(report, nhp(TubeTrussStatString.IsDiagForce_CHS, number.ToString()), forceReplacer);
+                }
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void AddChordSideWallBucklingResults(StringReplacer report)
+        {
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2800))
+                return;
+            // The section is skipped when no chord side-wall buckling force was counted.
+            if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nForceChordSideWallBuckling <= 0)
+                return;
+
+            byte index = 0;
+            byte number = 0;
+            double force = 0d;
+            for (byte diagonal = 0; diagonal < 3; diagonal++)
+            {
+                switch (diagonal)
+                {
+                    case 0:
+                        index = 1;
+                        number = 1;
+                        force = (double)nhj(nhk(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        break;
+                    case 1:
+                        index = 0;
+                        number = 2;
+                        // Diagonal 2 reads N2Ed directly instead of through an accessor.
+                        force = (double)nhj(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.N2Ed);
+                        break;
+                    case 2:
+                        index = 2;
+                        number = 3;
+                        force = (double)nhj(nhb(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        break;
+                }
+
+                // Only slots with a side-wall buckling resistance produce a section.
+                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHSWB[index].Exist)
+                {
+                    StringReplacer forceReplacer = new StringReplacer();
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NRd_CHSWB, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHSWB[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_propDiagForce_CHSWB, number.ToString()), this.CDAPPHMDEHODLLHCPJAKALHNGIMOJOPABANP[index], this.PJGFMANBPJJOODIGIJKBJMHDPNDGPJFBGEBJ[index]);
+                    nhn(report, nhp(TubeTrussStatString.IsDiagForce_CHSWB, number.ToString()), forceReplacer);
+                }
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void AddChordSideWallCrushingResults(StringReplacer report)
+        {
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2804))
+                return;
+            // The section is skipped when no chord side-wall crushing moment was counted.
+            if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nMomentChordSideWallCrushing <= 0)
+                return;
+
+            byte index = 0;
+            byte number = 0;
+            double moment = 0d;
+            // Only moments are reported here. The mapping is the same: 1→slot 1, 2→slot 0, 3→slot
+            // 2.
+            for (byte diagonal = 0; diagonal < 3; diagonal++)
+            {
+                switch (diagonal)
+                {
+                    case 0:
+                        index = 1;
+                        number = 1;
+                        moment = (double)nhj(ngy(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        break;
+                    case 1:
+                        index = 0;
+                        number = 2;
+                        moment = (double)nhj(nha(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        break;
+                    case 2:
+                        index = 2;
+                        number = 3;
+                        moment = (double)nhj(nhc(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        break;
+                }
+
+                // Only slots with a side-wall crushing resistance produce a section.
+                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHSWC[index].Exist)
+                {
+                    StringReplacer momentReplacer = new StringReplacer();
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, string.Format(TubeTrussStatString.v_NiEd, number.ToString()), moment.ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MRd_CHSWC, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHSWC[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_propDiagMoment_CHSWC, number.ToString()), this.MOPPJLKAMFLOFGNHNPIFNPAJMJPLNAHACNBC[index], this.JAEFJFPHAAJCBOMNFJKNPKPIECNNAOHNMMJA[index]);
+                    nhn(report, nhp(TubeTrussStatString.IsDiagMoment_CHSWC, number.ToString()), momentReplacer);
+                }
+            }
+        }
+    }
+}

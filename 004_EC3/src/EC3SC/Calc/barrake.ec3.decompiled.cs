@@ -1,0 +1,19 @@
+using System.ServiceModel;
+using EC3;
+using EC3.Data;
+
+namespace EC3SC.Calc
+{
+	internal partial class TubeEndplateCalc : EC3.Calc.BaseCalc
+	{
+		/// <summary>
+		/// Input data for the tube-to-end-plate connection being checked.
+		/// </summary>
+		private EC3.Data.CTubeEndplateData tubeEndplateData;
+
+		/// <summary>
+		/// Collects the issues found during the check.
+		/// </summary>
+		private EC3.Data.IssueData issueData;
+	}
+}

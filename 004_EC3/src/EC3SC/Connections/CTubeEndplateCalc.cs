@@ -1,0 +1,8 @@
+using EC3.Calc;
+
+namespace EC3SC.Connections
+{
+    internal partial class CTubeEndplateCalc : BaseCalc
+    {
+    }
+}

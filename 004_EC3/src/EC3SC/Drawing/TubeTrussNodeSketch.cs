@@ -1,0 +1,9 @@
+namespace EC3SC.Drawing
+{
+namespace Node
+{
+internal partial class TubeTrussNodeSketch
+{
+}
+}
+}

@@ -1,0 +1,21 @@
+using RobotOM;
+
+namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
+{
+	/// <summary>
+	/// Accepts only the two shape kinds I_BSST_TRON and I_BSST_TUBE as circular hollow sections.
+	/// </summary>
+	internal class CircularHollowSectionFilter : IPILCILHLJEAMOPENLOPGMEAKCJGLFFGPIPN
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public override bool MBFFDKNEHDHBNMIANGMGDJKPJGPNLACKEIGK(IRobotBarSectionShapeType shapeType)
+		{
+			bool flag = false;
+			if (shapeType == IRobotBarSectionShapeType.I_BSST_TRON || shapeType == IRobotBarSectionShapeType.I_BSST_TUBE)
+			{
+				flag = true;
+			}
+			return flag;
+		}
+	}
+}

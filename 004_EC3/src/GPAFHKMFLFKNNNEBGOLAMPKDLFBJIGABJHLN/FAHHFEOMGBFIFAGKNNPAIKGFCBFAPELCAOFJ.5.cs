@@ -1,0 +1,187 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Media;
+
+namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+{
+    internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    {
+        /// <summary>
+        /// Draws forces
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void HKKDCBFBFCHJIECDLNJGCMDGCMKANCALCGJC()
+        {
+            // When this check fails, nothing is drawn, not even the column.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1284))
+            {
+                return;
+            }
+            // Clears the canvas before anything is added, so repeated redraws don't stack old
+            // shapes under the new ones.
+            gqq(gqp(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE));
+            // When forces act on the flange, the column, plate and wedge are drawn turned a
+            // quarter turn (top view instead of left view). The flag is read inside DrawColumn.
+            if (MNGMKJONNKICGNMLMPDPNCICNJCABHNPKEDN == EC3.Data.ForcesApply.Flange)
+            {
+                DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF = true;
+            }
+            // The x offset is half the canvas measure minus the base point X, which centres the
+            // column on the canvas. Scaling factor 1 means force sketch size.
+            DrawColumn(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE, false, (SolidColorBrush)gou(), gqo(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE) / 2 - DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, 0, 1);
+            // Reset straight after the call so later drawing on this instance starts in the
+            // default view. The flag must stay set only for the DrawColumn call above.
+            DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF = false;
+
+            System.Windows.Point m = grc(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG);
+            // The force symbols are anchored from the profile drawn by DrawColumn, so this must
+            // run after it. Y is moved up by half of grt and then down 50.
+            System.Windows.Point NP = new Point(m.X, grc(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG).Y - grt(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG) / 2 + 50);
+
+            // draw small new Forces symbol  
+            EC3.Draw.Forces F3 = new EC3.Draw.Forces(new Point(NP.X - 30, NP.Y + 30), EC3.Draw.Forces.Dimension.X, EC3.Draw.Forces.Type.Normal, (string)gpp());
+            gtk(F3, EC3.App.RTubeBaseForcesPage.txtVb);
+            gtl(F3, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+
+            EC3.Draw.Forces FCA = new EC3.Draw.Forces(new Point(NP.X, NP.Y), EC3.Draw.Forces.Dimension.Y, EC3.Draw.Forces.Type.Normal, (string)gpq());
+            gtk(FCA, EC3.App.RTubeBaseForcesPage.txtNb);
+            FCA.Draw(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+
+            EC3.Draw.Forces F1 = new EC3.Draw.Forces(new Point(NP.X - 30, NP.Y - 50), EC3.Draw.Forces.Dimension.X, EC3.Draw.Forces.Type.Reaction, EC3.Properties.Resources.All_M);
+            gtk(F1, EC3.App.RTubeBaseForcesPage.txtMb);
+            gtl(F1, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void DrawColumn(System.Windows.Controls.Canvas canvasView, bool color, bool flip, SolidColorBrush colorBrush, double xViewOffset, double yViewOffset, double scalingFactor)
+        {
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1288))
+            {
+                return;
+            }
+            System.Windows.Point NP = flip ? this.KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC : this.DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI;
+            System.Windows.Point NP1;
+            if (gpx(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            {
+                // This vertical lift is half of whatever the scaled value exceeds 200 by. For
+                // example, a scaled 500 gives (500 - 200) / 2 = 150. A value of 200 or less gives
+                // 0, because of the clamp below.
+                double shift = (this.BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - 200) / 2;
+                if (shift < 0)
+                {
+                    shift = 0;
+                }
+                // Moves left by half the scaled gqj value so the drawing sits centred on NP.
+                NP1 = new Point(NP.X - gqj(gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2, NP.Y - shift);
+            }
+            else
+            {
+                // Without the gpx condition, the start drops 100 below NP instead of being lifted.
+                NP1 = new Point(NP.X - ((EC3.Data.ProfileData)gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2, NP.Y + 100);
+            }
+            // The view offsets are added after centring, so they move the whole assembly as a
+            // unit.
+            NP1.X += xViewOffset;
+            NP1.Y += yViewOffset;
+
+            // The plate reference sits half a scaled thickness below the column start, at mid
+            // plate.
+            System.Windows.Point platePoint = new Point(NP1.X, NP1.Y + ((EC3.Data.PlateData)gqd(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor / 2);
+            // The wedge starts this far below the column start, at the full scaled gqc value of
+            // the plate.
+            System.Windows.Point NP2 = new Point(NP1.X, NP1.Y + gqc(gqd(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor);
+
+            // The profile is kept in a field because the force symbols in the other method read
+            // its position and size.
+            this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG = new EC3.Draw.Profile(NP1, gpt(((BraveRex.Data.Selector<BraveRex.Data.Section>)gru(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), gqj(gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, ((EC3.Data.ProfileData)gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, grv(gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, ((EC3.Data.ProfileData)gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).FlangeThickness * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor);
+            // The value passed here is capped at 0.2 before scaling, so a larger value draws as
+            // 0.2. For example, 0.35 becomes 0.2 and 0.1 stays 0.1.
+            gsj(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, (grw(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) <= 0.2 ? grw(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) : 0.2) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, EC3.Draw.Profile.Direction.Left);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, !DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? EC3.Draw.Profile.ViewType.Left : EC3.Draw.Profile.ViewType.Top);
+            gtc(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, colorBrush);
+            gtu(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, NP);
+            gsy(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            // This flag is true exactly when the value above was capped, that is, above 0.2.
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, !(grw(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) <= 0.2));
+            gtm(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, canvasView);
+            // Rotated 90 so the column stands vertically on the plate.
+            gsz(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, 90);
+
+            // Draw anchor or stud here
+            double GL = ((DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? grx(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column) : gqj(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column)) - 2 * gry(gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) / 2 * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor;
+            // The line runs from 30 below to 40 above the point that is a scaled grz above the
+            // plate point, 70 units in all.
+            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF anchorLine = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(
+                new Point(platePoint.X - GL, platePoint.Y - grz(gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor + 30),
+                new Point(platePoint.X - GL, platePoint.Y - grz(gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor - 40), (string)gpr());
+            gth(anchorLine, EC3.App.CTubeBaseGeometryPage.cmbSectionBeam1);
+            gti(anchorLine, canvasView);
+
+            // In the flange view, the plate's two in-plane sizes are swapped so it matches the
+            // turned column.
+            this.AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE = new EC3.Draw.Plate(platePoint, (!DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? gqe(gqd(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) : gql(gqd(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, (!DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? gql(gqd(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) : gqe(gqd(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, gqc(gqd(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, EC3.Draw.Plate.PlateType.Rectangle);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, EC3.Draw.Plate.ViewType.Left);
+            this.AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.StrokeColor = colorBrush;
+            gtt(this.AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, NP);
+            gsw(this.AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            gtj(this.AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, canvasView);
+            gsx(this.AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, 90);
+
+            // Without a wedge, the stored wedge profile is cleared so an earlier one isn't reused.
+            if (!this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.IsWedgePresent)
+            {
+                MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI = null;
+                return;
+            }
+            // When color is set, drawing stops after the plate, and no wedge is added.
+            if (color)
+            {
+                return;
+            }
+
+            // For selections 1 to 4, the wedge is built from grx and gqj, and its insertion point
+            // is recomputed after it is rotated. Other selections use the wedge height and a plain
+            // 90 rotation.
+            if (gpt(((BraveRex.Data.Selector<BraveRex.Data.Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected) >= 1 && gpt(((BraveRex.Data.Selector<BraveRex.Data.Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected) <= 4)
+            {
+                MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI = new EC3.Draw.Profile(NP2, gpt(((BraveRex.Data.Selector<BraveRex.Data.Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), grx(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, gqj(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, grv(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, gry(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, !DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? EC3.Draw.Profile.ViewType.Front : EC3.Draw.Profile.ViewType.Left);
+                // Rotation is 90 in the default view and 180 in the flange view.
+                MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.RotationAngle = !DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? 90 : 180;
+                EC3.Draw.Profile DO = MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI;
+                System.Windows.Point insertion = grc(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI);
+                // This shift is not multiplied by scalingFactor, unlike the sizes passed to the
+                // constructor.
+                double insertionX = insertion.X + (!DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? grx(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - gry(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) : gpw(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2;
+                DO.InsertionPoint = new Point(insertionX, grc(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI).Y + (DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? grx(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) : gqj(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2);
+            }
+            else
+            {
+                MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI = new EC3.Draw.Profile(NP2, gpt(((BraveRex.Data.Selector<BraveRex.Data.Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge.Height * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, grx(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, grv(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor, gry(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, !DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? EC3.Draw.Profile.ViewType.Left : EC3.Draw.Profile.ViewType.Top);
+                gsz(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, 90);
+            }
+            // The wedge points right, opposite to the column, which points left.
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, EC3.Draw.Profile.Direction.Right);
+            gsj(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, gpw(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+            gtc(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, colorBrush);
+            gtu(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, gqv(this));
+            gsy(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            // Unlike the column, this flag is always false for the wedge.
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, false);
+            gtm(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, canvasView);
+
+            // The wedge depth used for the label follows the same view choice as the column: grx
+            // in the flange view and Height otherwise.
+            double wedgeHeight = DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? grx(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) : ((EC3.Data.ProfileData)gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height;
+            GL = (wedgeHeight - 2 * ((EC3.Data.ProfileData)gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).FlangeThickness) / 2 * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor;
+            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF wedgeLine = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(
+                new Point(platePoint.X - GL, platePoint.Y + grx(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor - 30),
+                new Point(platePoint.X - GL - 40, platePoint.Y + ((EC3.Data.ProfileData)gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Length * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor - 30), (string)gps());
+            gth(wedgeLine, EC3.App.ColBaseGeometryPage.cmbSectionWedge);
+            gti(wedgeLine, canvasView);
+        }
+    }
+}

@@ -1,0 +1,195 @@
+using System.Drawing.Drawing2D;
+using DMFHAFLFFOFJBAHPFNNOFCCLCHNLIPALEBDJ;
+using EC3.Data;
+using EC3.Draw;
+using EC3.Properties;
+using EC3.XamlCmn;
+using GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN;
+using System.Windows;
+using System.Windows.Controls;
+using HELIODBHHMDOGGJOEBKDLLLMIJCMBJJIFFPK;
+using DiagonalsPage = EC3.App.TubeTrussDiagonalsPage;
+using ECEPNDOIKCBJETECBAAJODJOAEDJMHFCFADF;
+
+namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+{
+    partial class IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN
+    {
+        /// <summary>
+        /// Draws the gap dimensions for the current joint type, then the section label and angle
+        /// for each diagonal that exists, onto the given canvas. Each drawn item is bound to its
+        /// input field on the diagonals page.
+        /// </summary>
+        private void EDBMAKGPIIEICFELBHIKEFMMPNMCHKOCJFLN(Canvas b)
+        {
+            Point startPoint;
+            Point endPoint;
+            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF symbol;
+            // Nothing is drawn unless this check passes.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2668)) return;
+            // Both shifts divide the same value by a different divisor, so a zero divisor yields
+            // an infinite or NaN offset and the diagonal it belongs to is drawn off the canvas.
+            double firstShift = BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE / FKAOBCEHEBNCMFGOLNPHOJKLHBHFBCLPHGLD;
+            double secondShift = BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE / KLPFINNEMGHKLKOFMOMEJBHDEIBBOJLKCFOG;
+            // Размеры
+            if (mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeKT)
+            {
+                startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                // Every gap dimension line sits at the same height above the joint, 1.5 times half
+                // of one size plus another length, so the three gap dimensions line up on one row.
+                startPoint.Offset(-BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK - 0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint.Offset(-0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                // The Dimension takes its two points in order, so a negative gap swaps them and
+                // the drawing keeps the arrows in the correct direction instead of folding the
+                // dimension back on itself.
+                if (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK > 0)
+                {
+                    ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(startPoint, endPoint, 50, (string)mxj(), Dimension.DimmLocation.HorizontUp);
+                }
+                else
+                {
+                    ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(endPoint, startPoint, 50, (string)mxj(), Dimension.DimmLocation.HorizontUp);
+                }
+                mzx(ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE, DiagonalsPage.txtg1);
+                mzw(ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE, b);
+            }
+            // For a K joint one gap spans from the first offset on the left to the second on the
+            // right, measured from the joint point itself, and not from the middle of the third
+            // member as in a KT joint.
+            if (mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeK)
+            {
+                startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                startPoint.Offset(-BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint.Offset(NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                // The direction here depends on a different value from the one used for the
+                // offsets, and the label differs between the two branches, so keep both branches
+                // in line with each other when either one changes.
+                if (BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP > 0)
+                {
+                    ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB = new Dimension(startPoint, endPoint, 50, Resources.Tube_g, Dimension.DimmLocation.HorizontUp);
+                }
+                else
+                {
+                    ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB = new Dimension(endPoint, startPoint, 50, (string)mxk(), Dimension.DimmLocation.HorizontUp);
+                }
+                mzx(ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB, DiagonalsPage.txtg);
+                mzw(ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB, b);
+            }
+            // A KT joint gets both this gap and the one on the left, so it falls into two of these
+            // blocks. An N joint gets only this one.
+            if (mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeN || mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeKT)
+            {
+                startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                startPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI + NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                if (NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP > 0)
+                {
+                    FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(startPoint, endPoint, 50, (string)mxl(), Dimension.DimmLocation.HorizontUp);
+                }
+                else
+                {
+                    FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(endPoint, startPoint, 50, (string)mxl(), Dimension.DimmLocation.HorizontUp);
+                }
+                mzx(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, DiagonalsPage.txtg2);
+                mzw(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, b);
+            }
+            // Первый раскос
+            if (FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK.IsDiag1Exist)
+            {
+                // For an X joint the first diagonal is drawn mirrored to the other side of the
+                // chord, so its label point flips the sign of the vertical offset.
+                if (mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) != TubeTrussData.NodeType.NodeX)
+                {
+                    // At 0.95 of the member length along its direction, the label sits near the
+                    // far end of the diagonal. The angle arc further on uses 0.5, which keeps it
+                    // closer to the joint.
+                    startPoint = new Point(-0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, -0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                }
+                else
+                {
+                    startPoint = new Point(-0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, 0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                }
+                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X - firstShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint = startPoint;
+                // The label's horizontal extent grows as the member gets more vertical, because it
+                // divides by the direction component. A zero component gives an infinite extent.
+                endPoint.Offset(0.5 * FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO / IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB, 0);
+                symbol = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(startPoint, endPoint, (string)mxm());
+                mzr(symbol, true);
+                mzy(symbol, DiagonalsPage.cmbSectionDiag1);
+                symbol.Draw(b);
+                // Угол первого раскоса
+                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                if (mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeX)
+                {
+                    endPoint.Offset(0, 0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                    startPoint = new Point(-0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, 0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                }
+                else
+                {
+                    // The angle is measured from the chord face. The horizontal offset brings the
+                    // vertex back to where the diagonal's axis meets that face.
+                    endPoint.Offset(-FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO / IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                    startPoint = new Point(-0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, -0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                }
+                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X - firstShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                // This call passes arrow style None for the first diagonal. The second diagonal
+                // passes Both.
+                symbol = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(startPoint, endPoint, PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK.None, (string)mxn());
+                mzr(symbol, true);
+                // This label is bound to the angle field through its own method, whereas the other
+                // items go through a helper.
+                symbol.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(DiagonalsPage.txtAngDiag1);
+                mzz(symbol, b);
+            }
+            // Второй раскос
+            if (mzc(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK))
+            {
+                startPoint = new Point(0.75 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE, -0.75 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE);
+                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X + secondShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint = startPoint;
+                endPoint.Offset(DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL, 0);
+                symbol = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(startPoint, endPoint, (string)mxo());
+                mzr(symbol, true);
+                symbol.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(DiagonalsPage.cmbSectionDiag2);
+                mzz(symbol, b);
+                //  Угол второго раскоса
+                startPoint = new Point(0.5 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE, -0.5 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE);
+                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X + secondShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint.Offset(DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL / AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                // The points are given reversed, with the chord end first, so that the arc is
+                // measured from the chord side.
+                symbol = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(endPoint, startPoint, PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK.Both, (string)mxp());
+                mzr(symbol, true);
+                mzy(symbol, DiagonalsPage.txtAngDiag2);
+                mzz(symbol, b);
+            }
+            // Третий раскос
+            if (!mzd(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK)) return;
+            startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+            // The third member is labelled on the vertical through the joint, at 0.85 of its
+            // length below the joint.
+            startPoint.Offset(0, -0.85 * IPJDPEPKMEFDDFNNFMABFLHPJEOIEKOLKIPF);
+            endPoint = startPoint;
+            endPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, 0);
+            symbol = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(startPoint, endPoint, (string)mxq());
+            mzr(symbol, true);
+            mzy(symbol, DiagonalsPage.cmbSectionDiag3);
+            mzz(symbol, b);
+        }
+        /// <summary>
+        /// The order of these steps matters. The canvas is cleared, then the base drawing is
+        /// redrawn, and then the dimensions and labels are drawn over it, so they end up on top.
+        /// </summary>
+        private void IKOGNHBGADDIHKJIEMBPFHPADLJKIOICNMPA()
+        {
+            mzg(mzf(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG));
+            CPLABEIKLDFDFOBMMPNGFDPPKFOPDENFNFLI(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG, true);
+            EDBMAKGPIIEICFELBHIKEFMMPNMCHKOCJFLN(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG);
+        }
+    }
+}

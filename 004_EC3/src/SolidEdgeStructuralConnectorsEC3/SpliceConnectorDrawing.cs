@@ -1,0 +1,6 @@
+namespace SolidEdgeStructuralConnectorsEC3
+{
+    internal partial class SpliceConnectorDrawing
+    {
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Globalization;
+using System.Windows;
+using BraveRex.Common;
+
+namespace BraveRex.Converters
+{
+    /// <summary>
+    ///   Converts an enum that is bound to a visual's Visibility property into a 
+    ///   visibility value that the Visibility property can use.
+    /// </summary>
+    /// <remarks>
+    ///   <para>
+    ///     One-way conversion only.
+    ///   </para>
+    /// </remarks>
+    public class EnumToVisibilityConverter : EnumToBoolConverter
+    {
+        /******************************** Properties ********************************/
+        public Visibility DefaultVisibility { get; set; }
+        /// <summary>
+        /// Both properties default to Visible, so leaving them unset shows the element whether or
+        /// not the value matches.
+        /// </summary>
+        public Visibility SelectVisibility { get; set; }
+
+        /******************************* Conversion ********************************/
+        public override object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            // Other target types get UnsetValue so the binding falls back instead of receiving a
+            // wrong type.
+            if (targetType != typeof(Visibility))
+                return DependencyProperty.UnsetValue;
+
+            // The cast assumes the base returns a boxed bool for a bool target; any other result
+            // throws InvalidCastException.
+            bool matched = (bool)base.Convert(value, typeof(bool), parameter, culture);
+            Visibility visibility = (matched ? SelectVisibility : DefaultVisibility);
+            return visibility;
+        }
+
+        public override object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException(Properties.Resources.NotSupported);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Runtime.CompilerServices;
+using System.Resources;
+
+namespace BraveRex.Data.Personalization
+{
+	/// <summary>
+	/// Maps Alignment values for personalization settings through EnumToValueMap.
+	/// </summary>
+	public class AlignmentTypes : EnumToValueMap<Alignment>
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InitializeRuntime()
+		{
+			PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+		}
+
+		/// <summary>
+		/// Returns the shared resource manager as object, so callers must cast it back.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetResourceManager()
+		{
+			return global::BraveRex.Properties.Resources.ResourceManager;
+		}
+
+		internal static bool AlwaysTrue()
+		{
+			return true;
+		}
+
+		internal static bool AlwaysFalse()
+		{
+			return false;
+		}
+	}
+}

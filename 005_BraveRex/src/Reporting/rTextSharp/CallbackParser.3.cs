@@ -1,0 +1,464 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.Windows;
+using MigraDoc.DocumentObjectModel;
+using MigraDoc.DocumentObjectModel.Tables;
+using MigraDoc.DocumentObjectModel.Shapes;
+using MigraDoc.DocumentObjectModel.Shapes.Charts;
+using MigraDoc.DocumentObjectModel.Fields;
+using System.Windows.Media.Animation;
+using System.Runtime.InteropServices;
+
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using System.Globalization;
+
+namespace BraveRex.Reporting.rTextSharp
+{
+    public partial class CallbackParser
+    {
+        /// <summary>
+        /// Returns 0 whenever there is no PDF to measure: either the field below is null or the
+        /// output kind is not egPDF. Callers therefore get 0 for RTF output too.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public float GetPositionOnPDFPage(bool ensureNewLine)
+        {
+            PdfWriter writer;
+            float posY;
+
+            if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD != null)
+            {
+                // Only the PDF writer can report a vertical position. Every other output kind
+                // falls through to 0.
+                if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == eGenerate.egPDF)
+                {
+                    writer = (PdfWriter)btv(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                    posY = writer.GetVerticalPosition(ensureNewLine);
+                }
+                else
+                {
+                    posY = 0.0F;
+                }
+            }
+            else
+            {
+                posY = 0.0F;
+            }
+
+            return posY;
+        }
+
+        /// <summary>
+        /// True only when the space between the current position and the offset taken from
+        /// PDFDocument is strictly greater than height. For example, posY 500, offset 36 and height
+        /// 400 give 464 &gt; 400, so it fits. With no document the result is always false.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool FitToPDFPage(float height)
+        {
+            bool hret;
+
+            float posY, offs;
+
+            hret = false;
+            // Passing true asks the writer to account for a new line before reporting the
+            // position, so the fit test measures from where the next line would start.
+            posY = GetPositionOnPDFPage(true);
+
+            if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD != null)
+            {
+                offs = bvc(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument);
+                hret = posY - offs > height;
+            }
+
+            return hret;
+        }
+
+        /// <summary>
+        /// Returns the value that follows the name what in an inline style string, or null if the
+        /// name is absent. The value ends at the next ';' or at the end of the string.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string FindStyle(string source, string what)
+        {
+            string hret;
+            int start;
+            int end;
+
+            // This is a plain substring search, so a name that appears inside a longer name or
+            // inside a value also matches. The first occurrence wins.
+            start = source.IndexOf(what);
+            if (start == -1)
+            {
+                hret = null;
+            }
+            else
+            {
+                // The ';' search starts at the name itself, so it finds the terminator of this
+                // entry and not an earlier one.
+                end = source.IndexOf(';', start);
+                if (end != -1)
+                {
+                    // Skips the name plus one separator character. In "color:red;size:10" with
+                    // what = "size", the name is found at 10, so start becomes 15 and the result
+                    // is "10".
+                    start = start + what.Length + 1;
+                    hret = source.Substring(start, end - start);
+                }
+                else
+                {
+                    start = start + what.Length + 1;
+                    hret = source.Substring(start, source.Length - start);
+                }
+            }
+
+            return hret;
+        }
+
+        /// <summary>
+        /// Walks the style stack from the top, because a Stack enumerates the most recently pushed
+        /// entry first. The style and size are taken from the nearest entries that define them.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        iTextSharp.text.Font GetCurrentFont()
+        {
+            iTextSharp.text.Font hret;
+            bool styleFound;
+            bool sizeFound;
+            int personalFinalSize;
+            float personalFontSize;
+            int? elementStyle;
+            float? elementSize;
+
+            hret = null;
+            if (OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Count > 0)
+            {
+                styleFound = false;
+                sizeFound = false;
+                personalFinalSize = 0;
+                personalFontSize = OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE;
+
+                foreach (APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB element in OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF)
+                {
+                    // An element that passes this check ends the walk. If nothing was found yet,
+                    // its font is used as is. Otherwise it only supplies the parts still missing.
+                    if (element.CHOBBFAGJKHHPMFDHMEDMLJDBBBOPLFJFBBC() != null)
+                    {
+                        if (!styleFound && !sizeFound)
+                        {
+                            hret = (iTextSharp.text.Font)bvd(element);
+                            break;
+                        }
+
+                        if (!styleFound)
+                        {
+                            styleFound = true;
+                            personalFinalSize = bue(bvd(element));
+                        }
+
+                        if (!sizeFound)
+                        {
+                            sizeFound = true;
+                            personalFontSize = btz(bvd(element));
+                        }
+
+                        break;
+                    }
+
+                    if (!styleFound)
+                    {
+                        elementStyle = element.JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK();
+                        if (elementStyle.HasValue)
+                        {
+                            personalFinalSize = elementStyle.Value;
+                            styleFound = true;
+                        }
+                    }
+
+                    if (!sizeFound)
+                    {
+                        elementSize = element.NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK();
+                        if (elementSize.HasValue)
+                        {
+                            personalFontSize = elementSize.Value;
+                            sizeFound = true;
+                        }
+                    }
+
+                    // Stop as soon as both parts are known, so deeper entries cannot override
+                    // nearer ones.
+                    if (styleFound && sizeFound)
+                        break;
+                }
+
+                // Builds a font from the collected style and size. Any part no entry supplied
+                // keeps the class default set in the static constructor.
+                if (hret == null)
+                {
+                    hret = (iTextSharp.text.Font)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, personalFontSize, personalFinalSize);
+                }
+            }
+
+            // An empty stack, or no usable result, falls back to the default size and style.
+            if (hret == null)
+            {
+                hret = (iTextSharp.text.Font)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE, LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP);
+            }
+
+            return hret;
+        }
+
+        /// <summary>
+        /// Same top-down rule as GetCurrentFont, but only for the size. The first entry that yields
+        /// a size wins, and the default of 10 is used when none does.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        float GetCurrentFontSize()
+        {
+            float tRet;
+            APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB element;
+            Stack<APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB>.Enumerator iEnum;
+            float? l_fontSize;
+
+            tRet = OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE;
+
+            if (OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Count > 0)
+            {
+                iEnum = OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.GetEnumerator();
+                // The enumerator is a struct taken explicitly, so it is disposed in finally even
+                // when the loop breaks early.
+                try
+                {
+                    while (iEnum.MoveNext())
+                    {
+                        element = iEnum.Current;
+
+                        if (bvd(element) != null)
+                        {
+                            tRet = btz(bvd(element));
+                            break;
+                        }
+
+                        l_fontSize = element.NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK();
+                        if (l_fontSize.HasValue)
+                        {
+                            tRet = l_fontSize.Value;
+                            break;
+                        }
+                    }
+                }
+                finally
+                {
+                    iEnum.Dispose();
+                }
+            }
+
+            return tRet;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string ReductionDecimalFormat(string input)
+        {
+            string hret;
+            int i;
+            int j;
+            bool tExit;
+
+            hret = (String)bve(input);
+            hret = (String)bug(hret);
+
+            // The rewrite below only happens when the string does not already contain the
+            // character held in this field.
+            tExit = hret.IndexOf(KNNLOLLILBCPIMCOFHEDIANPHDGPFDHKGMAM) == -1;
+            if (tExit)
+            {
+                i = 0;
+                j = 0;
+                // The loop advances while each match lands exactly one step after the previous
+                // one. It stops at the first position where the found index and the counter
+                // diverge.
+                while (i < hret.Length)
+                {
+                    i = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(hret, DGJGEDBFMKPLBBCOMHNOIDCEMDMBGMEEDLFK, i);
+                    i++;
+                    j++;
+
+                    if (i != j)
+                        break;
+                }
+
+                // When they diverged, the character at j - 1 is replaced by the first character of
+                // that field.
+                if (i != j)
+                {
+                    hret = (String)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(hret, bxk(hret, j - 1), bxk(KNNLOLLILBCPIMCOFHEDIANPHDGPFDHKGMAM, 0));
+                }
+            }
+
+            return hret;
+        }
+
+        /// <summary>
+        /// On a parse failure the exception text is shown in a message box and 0 is returned.
+        /// Callers cannot tell a failed parse from a real 0.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static float StrToFloat(string input)
+        {
+            float tmp, hret;
+
+            tmp = 0;
+
+            try
+            {
+                tmp = bvf(input);
+            }
+            catch (Exception exc) { AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(bvg(exc), btf(), MessageBoxButton.OK); };
+            hret = tmp;
+
+            return hret;
+        }
+
+        /// <summary>
+        /// InitializeRuntime runs first, before any static field below is assigned.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static CallbackParser()
+        {
+            InitializeRuntime();
+
+            StaticImage = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21920);
+
+            ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA = '_';
+
+            LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP = 0;
+
+            // Default font size in points, used whenever no style on the stack sets one.
+            OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE = 10.0F;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void InitializeRuntime()
+        {
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+        }
+
+        /// <summary>
+        /// Reads the culture of the current thread, so decimal separator handling follows the
+        /// user's regional settings.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetCurrentCulture()
+        {
+            return CultureInfo.CurrentCulture;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetNumberFormat(object b)
+        {
+            return ((System.Globalization.CultureInfo)b).NumberFormat;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetDecimalSeparator(object b)
+        {
+            return ((System.Globalization.NumberFormatInfo)b).NumberDecimalSeparator;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void InitializeArray(object b, System.RuntimeFieldHandle c)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.InitializeArray((System.Array)b, c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool IsSimpleReport(object b)
+        {
+            return ((StringReplacer)b).IsSimpleReport;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetRtfDocument(object b)
+        {
+            return ((Reporter)b).RTFDocument;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static float GetDocumentRight(object b)
+        {
+            return ((iTextSharp.text.Document)b).Right;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static float GetDocumentLeft(object b)
+        {
+            return ((iTextSharp.text.Document)b).Left;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetPdfDocument(object b)
+        {
+            return ((Reporter)b).PDFDocument;
+        }
+
+        internal static bool AlwaysTrue()
+        {
+            return true;
+        }
+
+        internal static bool AlwaysFalse()
+        {
+            return false;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool IsStartElement(object b)
+        {
+            return ((HTMLElement)b).IsStartElement;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetElementName(object b)
+        {
+            return ((HTMLElement)b).Name;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool StringEquals(object b, object c)
+        {
+            return (String)b == (String)c;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int GetStackCount(object b)
+        {
+            return ((Stack<CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB>)b).Count;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool AddToDocument(object b, object c)
+        {
+            return ((iTextSharp.text.Document)b).Add((iTextSharp.text.IElement)c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static int GetListCount(object b)
+        {
+            return ((System.Collections.ArrayList)b).Count;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool AddToPhrase(object b, object c)
+        {
+            return ((iTextSharp.text.Phrase)b).Add(c);
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool HasAttributes(object b)
+        {
+            return ((HTMLElement)b).HasAttributes;
+        }
+    }
+}

@@ -1,0 +1,1153 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Globalization;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+
+using System.Runtime.CompilerServices;
+
+namespace BraveRex.Reporting.rTextSharp
+{
+    public partial class CallbackParser
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ComeElement2(HTMLElement node)
+        {
+            // When this check is true the node is ignored entirely, so none of the stacks or
+            // pending paragraphs below change for it.
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1420))
+                return;
+
+            string tag;
+            bool proceed;
+
+            // When btn(node) is false, this branch undoes what the other branch set up for the
+            // same tag. It pops the stacks pushed for the tag, flushes the pending paragraphs and
+            // clears flags. Both branches must stay symmetric, or the stacks drift out of step for
+            // every later tag.
+            if (!btn(node))
+            {
+                if (!buq(node))
+                    return;
+
+                tag = (string)bto(node);
+                if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20970))
+                    KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP = false;
+
+                proceed = true;
+                if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20982))
+                {
+                    LHFJKHMAJDPCGCEKHLMDMEHCIENBOINAIHEL(node);
+                    DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL = false;
+                    proceed = false;
+                }
+                if (DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL)
+                    proceed = LHFJKHMAJDPCGCEKHLMDMEHCIENBOINAIHEL(node);
+                if (!proceed)
+                    return;
+
+                if (!KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20996))
+                {
+                    PEJCDBILGPLFHOEDNHNCIDKFJGDOEMMJPNML = false;
+                }
+                else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21010))
+                {
+                    // FEGH holds the largest font size seen in the current paragraph (raised at
+                    // 464, reset to 0 at 241). While it is still 0, the default size from DODF is
+                    // used, so an empty paragraph still gets a sensible leading.
+                    float fontSize = FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB > 0f ? FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB : DODFEGCCNLHELGDODIKLKLADMFKGFBEPIGOM();
+                    float leading = 0f;
+                    // PDF output uses the factor reduced by GKGG, except while DMFP is set.
+                    // Example: a font size of 12 gives 12 * ODHL for RTF, or 12 * (ODHL - GKGG)
+                    // for plain PDF.
+                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB != CallbackParser.eGenerate.egPDF || DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL)
+                        leading = fontSize * ODHLHOAPAEIDPIJEAJBCALPCLPLKBLEAIALP;
+                    else
+                        leading = fontSize * (ODHLHOAPAEIDPIJEAJBCALPCLPLKBLEAIALP - GKGGOGBFLGCFAFNIEGPMFPNHABEACOOAIJMP);
+
+                    // Leading is set on both paragraphs before they are handed off, because after
+                    // 104 and 128 this code keeps no reference to them.
+                    if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, leading);
+                    if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, leading);
+
+                    // The finished paragraph goes to MPNC first, then EDIC, and only otherwise
+                    // becomes pending in NLGL. A pending paragraph is added to the document only
+                    // when the next paragraph opens (183) or a line is drawn (303).
+                    if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD != null)
+                    {
+                        if (MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD != null)
+                        {
+                            if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                            {
+                                // The space-after spacer in FGGK must follow its paragraph, so it
+                                // is added right after it and cleared, so that it is not added
+                                // twice.
+                                bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL);
+                                if (FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD != null)
+                                {
+                                    bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD);
+                                    FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD = null;
+                                }
+                            }
+                        }
+                        else if (EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO != null)
+                        {
+                            if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                                bvu(EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO, OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL);
+                        }
+                        else
+                        {
+                            Document document = null;
+                            if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                            {
+                                document = (Document)btj(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                                if (document != null && OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                                    NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL;
+                            }
+                            else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                            {
+                                document = CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument;
+                                if (document != null && OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                                    NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL;
+                            }
+                        }
+                    }
+
+                    // Clearing the reference ends the paragraph, so any text that arrives before
+                    // the next paragraph opens is not appended to it.
+                    OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
+
+                    // The preview paragraph is handled on its own path. It goes to OBPD if that is
+                    // set; otherwise, in RTF preview, it waits in BNCN until the next paragraph or
+                    // line.
+                    if (currentReportSimple != null)
+                    {
+                        if (OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP != null)
+                        {
+                            if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                            {
+                                bvq(OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP, OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH);
+                                if (DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA != null)
+                                {
+                                    // The preview spacer is added to MPNC, not OBPD, even though
+                                    // its paragraph went to OBPD just above.
+                                    bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA);
+                                    DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA = null;
+                                }
+                            }
+                        }
+                        else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                        {
+                            Document previewDocument = (Document)btj(currentReportSimple);
+                            if (previewDocument != null && OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                                BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC = OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH;
+                        }
+                    }
+
+                    OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
+                }
+                else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21016)
+                    || tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21026))
+                {
+                    // This ends the raised or lowered text mode that was switched on at 259 or
+                    // 265.
+                    MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN = false;
+                }
+                else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21036))
+                {
+                    // These four stacks are pushed together when the matching tag opens (269, 915,
+                    // 916, 946), so they must be popped together here. An unmatched closing tag
+                    // with empty stacks would make Pop throw.
+                    GFIHNJAKLOEDILKLBIGDCFHCFHPPIOKCLGFM.Pop();
+                    IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Pop();
+                    MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Pop();
+                    // The flag pushed at 946 records whether a replacer was pushed at 941. The
+                    // replacer stack is popped only in that case, so a lookup that found nothing
+                    // does not take off the parent's replacer.
+                    if (BMNLEFEJJLGEPJFAOMPBEJFELJJBOBFEBADA.Pop())
+                        CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Pop();
+                }
+
+                if (!KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21054))
+                {
+                    // This pops the state that was pushed for the tag when it opened. The result
+                    // of bvv is shown in a message box, so a mismatch is reported to the user
+                    // instead of being corrected.
+                    CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB closedState = OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Pop();
+                    if (bvv(closedState.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH(), tag))
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(btd(), bte(), System.Windows.MessageBoxButton.OK);
+                }
+                return;
+            }
+
+            // Start-tag path. Flags set here for a tag are cleared again in the closing branch
+            // (34, 41).
+            tag = (string)bto(node);
+            if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20098))
+                KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP = true;
+            if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20110))
+                DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL = true;
+
+            proceed = true;
+            if (DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL)
+                proceed = LHFJKHMAJDPCGCEKHLMDMEHCIENBOINAIHEL(node);
+            if (!proceed)
+                return;
+
+            // A new state inherits the style bits and font size of the state on top of the stack.
+            // The defaults LNCA and OMCP are used only when the stack is empty.
+            CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB state = new CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB(tag);
+            if (OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Count <= 0)
+            {
+                state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(new int?(LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP));
+                state.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(new float?(OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE));
+            }
+            else
+            {
+                state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Peek().JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK());
+                state.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Peek().NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK());
+            }
+
+            if (!KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20124))
+            {
+                PEJCDBILGPLFHOEDNHNCIDKFJGDOEMMJPNML = true;
+            }
+            else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20138))
+            {
+                // Opening a new paragraph first flushes the paragraph still pending from the
+                // previous one, so paragraphs reach the document in source order.
+                if (NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA != null)
+                {
+                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                    {
+                        Document document = (Document)btj(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                        if (document != null)
+                        {
+                            // For RTF the pending space-after spacer (FGGK) is added right after
+                            // its paragraph. PDF has no such spacer, because there the spacing is
+                            // set on the paragraph itself (767).
+                            bvh(document, NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA);
+                            NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = null;
+                            if (FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD != null)
+                            {
+                                bvh(document, FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD);
+                                FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD = null;
+                            }
+                        }
+                    }
+                    else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                    {
+                        Document document = CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument;
+                        if (document != null)
+                        {
+                            bvh(document, NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA);
+                            NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = null;
+                        }
+                    }
+                }
+
+                // The preview paragraph is flushed to the preview document in the same way,
+                // together with its own spacer.
+                if (BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC != null)
+                {
+                    Document previewDocument = (Document)btj(currentReportSimple);
+                    if (previewDocument != null)
+                    {
+                        bvh(previewDocument, BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC);
+                        BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC = null;
+                        if (DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA != null)
+                        {
+                            bvh(previewDocument, DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA);
+                            DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA = null;
+                        }
+                    }
+                }
+
+                // RTF preview builds two paragraphs side by side: OOEH for the report and OPAG for
+                // the preview. Other outputs build only OOEH.
+                if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                {
+                    OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = new Paragraph();
+                    // When CGGN is set (975, 982), creating one paragraph is skipped once and the
+                    // flag is reset. This is how a hidden block swallows the paragraph that
+                    // follows it.
+                    if (CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB)
+                        CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB = false;
+                    else
+                        OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = new Paragraph();
+                }
+                else
+                {
+                    if (CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB)
+                        CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB = false;
+                    else
+                        OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = new Paragraph();
+                }
+
+                // This resets the largest font size for the new paragraph, so 55 and 372 fall back
+                // to the default until text is seen.
+                FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB = 0f;
+            }
+            else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20144))
+            {
+                // These tags OR a bit (1, 2 or 4) into the parent's style value, so nested tags
+                // add up. For example, bits 1 and 2 set in the parent give 3. Peek needs a parent
+                // state on the stack; only the default case at 166 guards against an empty one.
+                state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Peek().JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK() | 1);
+            }
+            else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20150))
+            {
+                state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Peek().JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK() | 2);
+            }
+            else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20156))
+            {
+                state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Peek().JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK() | 4);
+            }
+            else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20162))
+            {
+                CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH = DODFEGCCNLHELGDODIKLKLADMFKGFBEPIGOM();
+                // The offset is negative here and positive at 264, both scaled from the current
+                // default size. It is applied to each chunk at 598 and 605 while MFEK is set.
+                NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA = -(CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH * FCGFFMANMBLFMCECNDJFKJIJDPOENIMMKFAB);
+                MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN = true;
+            }
+            else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20172))
+            {
+                CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH = DODFEGCCNLHELGDODIKLKLADMFKGFBEPIGOM();
+                NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA = CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH * INDHGLJDKPICEPJALBAPKHCBCEDCDFMGGLIC;
+                MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN = true;
+            }
+            else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20182))
+            {
+                // This pushes an entry that is popped at 137. The text handler reads it at 470 to
+                // decide whether indexed replacement is active.
+                GFIHNJAKLOEDILKLBIGDCFHCFHPPIOKCLGFM.Push(true);
+            }
+            else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20200))
+            {
+                if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                {
+                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                    {
+                        // The string added depends on whether the paragraph is still empty (btq ==
+                        // 0), so a paragraph that has no content yet gets a different break than
+                        // one that already has text.
+                        if (btq(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
+                            bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20208), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                        else
+                            bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20216), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                    }
+                    else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                    {
+                        if (btq(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
+                            bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20222), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                        else
+                            bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20232), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                    }
+                }
+
+                if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                {
+                    if (btq(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
+                        bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20238), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                    else
+                        bvi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20246), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                }
+            }
+            else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20252))
+            {
+                // A line is drawn only when no paragraph is open. Pending paragraphs are flushed
+                // first so the line appears after them.
+                if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL == null)
+                {
+                    if (NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA != null)
+                    {
+                        if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                        {
+                            Document reportDocument = (Document)btj(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                            if (reportDocument != null)
+                            {
+                                bvh(reportDocument, NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA);
+                                NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = null;
+                                if (FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD != null)
+                                {
+                                    bvh(reportDocument, FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD);
+                                    FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD = null;
+                                }
+                            }
+                        }
+                        else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                        {
+                            Document reportDocument = CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument;
+                            if (reportDocument != null)
+                            {
+                                bvh(reportDocument, NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA);
+                                NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = null;
+                            }
+                        }
+                    }
+
+                    if (BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC != null)
+                    {
+                        Document previewDocument = (Document)btj(currentReportSimple);
+                        if (previewDocument != null)
+                        {
+                            bvh(previewDocument, BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC);
+                            BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC = null;
+                            if (DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA != null)
+                            {
+                                bvh(previewDocument, DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA);
+                                DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA = null;
+                            }
+                        }
+                    }
+
+                    // The width defaults to 100 percent of the text area. The parsed value has its
+                    // last character removed before conversion; for example, "50" followed by one
+                    // unit character gives 50.
+                    int widthPercent = 100;
+                    if (btr(node))
+                    {
+                        foreach (Pair<string, string> attribute in node)
+                        {
+                            if (attribute.First != OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20260))
+                                continue;
+                            string widthText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20274));
+                            if (widthText != null)
+                                widthPercent = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(widthText.Substring(0, widthText.Length - 1), NumberStyles.Number);
+                        }
+                    }
+
+                    Document document = null;
+                    PdfWriter writer = null;
+                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                    {
+                        document = CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument;
+                        writer = (PdfWriter)btv(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                    }
+                    else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF)
+                    {
+                        document = (Document)btj(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                    }
+
+                    if (document != null)
+                    {
+                        float fontSize = FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB > 0f ? FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB : DODFEGCCNLHELGDODIKLKLADMFKGFBEPIGOM();
+                        float leading = 0f;
+                        if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                            leading = fontSize * (ODHLHOAPAEIDPIJEAJBCALPCLPLKBLEAIALP - GKGGOGBFLGCFAFNIEGPMFPNHABEACOOAIJMP);
+                        else
+                            leading = fontSize * ODHLHOAPAEIDPIJEAJBCALPCLPLKBLEAIALP;
+
+                        // Worked example: left = 36, right = 576 gives width 540. At 50 percent,
+                        // lineWidth = 270 and margin = 270, so the line runs from 171 to 441,
+                        // centred.
+                        float left = btl(document);
+                        float right = btk(document);
+                        float width = right - left;
+                        float lineWidth = width * widthPercent / 100f;
+                        float margin = width - lineWidth;
+                        float startX = left + margin / 2f;
+                        float endX = right - margin / 2f;
+                        Font lineFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                        float baseSize = DODFEGCCNLHELGDODIKLKLADMFKGFBEPIGOM();
+
+                        if (writer != null)
+                        {
+                            // The vertical position is read before the spacer paragraph is added,
+                            // so the line is placed relative to where the spacer begins: 5 plus
+                            // the base size below it.
+                            float verticalPosition = writer.GetVerticalPosition(true);
+                            Paragraph spacer = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20288), lineFont);
+                            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)spacer, leading);
+                            bvh(document, spacer);
+                            // The line is drawn under the page content, so it cannot cover text.
+                            PdfContentByte canvas = writer.DirectContentUnder;
+                            canvas.SetRGBColorStroke(0, 0, 0);
+                            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)canvas, startX, verticalPosition - 5f - baseSize);
+                            canvas.LineTo(endX, verticalPosition - 5f - baseSize);
+                            btw(canvas);
+                        }
+                        else
+                        {
+                            // Without a PdfWriter (RTF), the line is made by repeating the ODOL
+                            // character. For example, a lineWidth of 270 with a character width of
+                            // 6 gives 45 characters. If one character is wider than the line,
+                            // nothing is added.
+                            BaseFont baseFont = (BaseFont)btx(lineFont);
+                            float charWidth = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)baseFont, ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA, baseSize);
+                            int charCount = (int)(lineWidth / charWidth);
+                            if (charCount > 0)
+                            {
+                                char[] chars = new char[charCount];
+                                for (int index = 0; index < charCount; index++)
+                                    chars[index] = ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA;
+                                Paragraph lineParagraph = new Paragraph(new string(chars), lineFont);
+                                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)lineParagraph, 1);
+                                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)lineParagraph, leading);
+                                bvh(document, lineParagraph);
+                            }
+                        }
+                    }
+                }
+            }
+
+            if (node.HasAttributes)
+            {
+                if (PEJCDBILGPLFHOEDNHNCIDKFJGDOEMMJPNML && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20294))
+                {
+                    foreach (Pair<string, string> attribute in node)
+                    {
+                        if (attribute.First != OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20312))
+                            continue;
+
+                        // A new state is pushed for each matching attribute. Its family and size
+                        // come from the style or from defaults, and its style bits are reset to
+                        // LNCA rather than inherited.
+                        CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB fontState = new CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20330));
+                        string styleText = attribute.Second;
+
+                        string fontFamily = FindStyle(styleText, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20354));
+                        if (fontFamily != null)
+                            bvk(fontState, fontFamily);
+                        else
+                            bvk(fontState, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20380));
+
+                        string fontSizeText = FindStyle(styleText, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20394));
+                        if (fontSizeText != null)
+                        {
+                            // The last two characters (a unit suffix) are removed before parsing.
+                            // For example, "10.5" plus two suffix characters gives 10.5. A value
+                            // shorter than two characters makes Substring throw.
+                            string value = fontSizeText.Substring(0, fontSizeText.Length - 2);
+                            value = ReductionDecimalFormat(value);
+                            fontState.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(new float?(StrToFloat(value)));
+                        }
+                        else
+                        {
+                            fontState.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(new float?(OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE));
+                        }
+
+                        fontState.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(new int?(LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP));
+                        bvl(fontState, AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, fontState.NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK().Value, fontState.JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK().Value));
+                        OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Push(fontState);
+                    }
+                }
+                else if (KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20416))
+                {
+                    foreach (Pair<string, string> attribute in node)
+                    {
+                        if (attribute.First != OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20428))
+                            continue;
+
+                        Font currentFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                        // This keeps the largest font size used in the paragraph, so the leading
+                        // computed when the paragraph closes fits its tallest text.
+                        if (FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB < currentFont.Size)
+                            FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB = currentFont.Size;
+
+                        // The font is copied, so colour changes below do not alter the font shared
+                        // through the state stack.
+                        Font textFont = new Font(currentFont);
+                        string text = attribute.Second;
+                        StringReplacer replacer = CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Peek();
+                        // Indexed replacement is used only inside an active block with an index
+                        // above -1. If the named or indexed replacer is missing, the replacer on
+                        // top of the stack is kept.
+                        if (GFIHNJAKLOEDILKLBIGDCFHCFHPPIOKCLGFM.Peek() && IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Peek() > -1)
+                        {
+                            StringReplacer namedReplacer = (StringReplacer)bvm(replacer, MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek());
+                            if (namedReplacer != null)
+                            {
+                                StringReplacer indexedReplacer = (StringReplacer)bwx(namedReplacer, IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Peek());
+                                if (indexedReplacer != null)
+                                    replacer = indexedReplacer;
+                            }
+                        }
+
+                        if (replacer != null)
+                        {
+                            // The cache lists the keys that occur in this text, looked up by its
+                            // hash. Only keys that the current replacer knows are substituted.
+                            int hash = text.GetHashCode();
+                            if (HTMLParser.ReplacementCash.HasKey(hash))
+                            {
+                                List<string> keys = HTMLParser.ReplacementCash[hash];
+                                foreach (string key in keys)
+                                {
+                                    if (!bvn(replacer, key))
+                                        continue;
+
+                                    ColoredString colored = (ColoredString)bvo(replacer, key);
+                                    // A key with no replacement value drops the whole paragraph,
+                                    // both report and preview, and the text itself. textFont =
+                                    // null makes 509 skip the text.
+                                    if (colored == null || bua(colored) == null)
+                                    {
+                                        OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
+                                        OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
+                                        textFont = null;
+                                        break;
+                                    }
+
+                                    string replacement = (string)bua(colored);
+                                    text = (string)bxl(text, AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20446), (object)key, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20452)), replacement);
+                                    // A colour value of 0 leaves the font colour unchanged, so a
+                                    // replacement cannot set pure 0 through this path.
+                                    if (bub(colored) != 0)
+                                        bvp(textFont, new Color(bub(colored)));
+                                }
+                            }
+                        }
+
+                        if (textFont == null)
+                            continue;
+
+                        // After a run that had a colour, the next run with no colour gets colour 0
+                        // once. This keeps the previous colour from carrying over.
+                        if (buc(textFont) == null && LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN)
+                        {
+                            LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN = false;
+                            bvp(textFont, new Color(0));
+                        }
+
+                        if (!MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN)
+                        {
+                            Font chunkFont = textFont;
+                            bool underline = false;
+                            bool bold = false;
+                            if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                            {
+                                // In PDF, underline and bold are removed from the font style
+                                // (iTextSharp UNDERLINE = 4, BOLD = 1) and drawn on the chunk
+                                // instead. The underline is scaled by the font size, and bold uses
+                                // horizontal scaling plus a stroke scaled by the font size.
+                                if (bud(chunkFont))
+                                {
+                                    underline = true;
+                                    chunkFont = new Font(chunkFont);
+                                    bwy(chunkFont, chunkFont.Style & -5);
+                                }
+                                if (buf(chunkFont))
+                                {
+                                    bold = true;
+                                    chunkFont = new Font(chunkFont);
+                                    bwy(chunkFont, chunkFont.Style & -2);
+                                }
+                            }
+
+                            Chunk chunk = new Chunk(text, chunkFont);
+                            if (underline)
+                            {
+                                float size = chunkFont.Size;
+                                chunk.SetUnderline(LHBDCPCJKMGPGMFGJHCINIICDPCMFGCPHEJJ * size, CGPDIFCIIFNHINNDJHKDOEIBOGGJLFKGKGKG * size);
+                            }
+                            if (bold)
+                            {
+                                float size = chunkFont.Size;
+                                chunk.SetHorizontalScaling(JFMLGEAJLOMPEJBEGPOHMHFHHPKKBPMEMALN);
+                                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)chunk, 2, size * LFLBPFOBGJDENJLDNMHHFIGNEGPIMDCEBKHB, buc(textFont));
+                            }
+
+                            // The same chunk object is added to both paragraphs.
+                            if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                                bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, chunk);
+                            if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                                bvi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, chunk);
+                        }
+                        else
+                        {
+                            // The font is resized only when it still has the size saved at 257 or
+                            // 263, and never for RTF.
+                            if (textFont.Size == CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH && HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB != CallbackParser.eGenerate.egRTF)
+                            {
+                                textFont = new Font(textFont);
+                                bwe(textFont, CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH * ICCLLEEPHLOECGMCHFBLAHHDALEFGPAKDKIA);
+                            }
+
+                            if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                            {
+                                Font chunkFont = textFont;
+                                bool underline = false;
+                                bool bold = false;
+                                if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                                {
+                                    if (bud(chunkFont))
+                                    {
+                                        underline = true;
+                                        chunkFont = new Font(chunkFont);
+                                        bwy(chunkFont, chunkFont.Style & -5);
+                                    }
+                                    if (buf(chunkFont))
+                                    {
+                                        bold = true;
+                                        chunkFont = new Font(chunkFont);
+                                        bwy(chunkFont, chunkFont.Style & -2);
+                                    }
+                                }
+
+                                Chunk chunk = new Chunk(text, chunkFont);
+                                if (underline)
+                                {
+                                    float size = chunkFont.Size;
+                                    chunk.SetUnderline(LHBDCPCJKMGPGMFGJHCINIICDPCMFGCPHEJJ * size, CGPDIFCIIFNHINNDJHKDOEIBOGGJLFKGKGKG * size);
+                                }
+                                if (bold)
+                                {
+                                    float size = chunkFont.Size;
+                                    chunk.SetHorizontalScaling(JFMLGEAJLOMPEJBEGPOHMHFHHPKKBPMEMALN);
+                                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)chunk, 2, size * LFLBPFOBGJDENJLDNMHHFIGNEGPIMDCEBKHB, buc(textFont));
+                                }
+                                bwf(chunk, NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA);
+                                bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, chunk);
+                            }
+
+                            if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                            {
+                                // The preview chunk uses the plain text font, without the PDF
+                                // underline and bold emulation, but gets the same vertical offset.
+                                Chunk previewChunk = new Chunk(text, textFont);
+                                bwf(previewChunk, NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA);
+                                bvi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, previewChunk);
+                            }
+                        }
+
+                        if (buc(textFont) != null)
+                            LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN = true;
+                    }
+                }
+                else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20458))
+                {
+                    foreach (Pair<string, string> attribute in node)
+                    {
+                        if (attribute.First != OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20464))
+                            continue;
+
+                        // Each value is applied only if the style gives it (the has* flags), so
+                        // values the style leaves out keep what the paragraph already had.
+                        float leftIndent = 0f;
+                        bool hasLeftIndent = false;
+                        float rightIndent = 0f;
+                        bool hasRightIndent = false;
+                        float spaceAfter = 0f;
+                        bool hasSpaceAfter = false;
+                        float spaceBefore = 0f;
+                        bool hasSpaceBefore = false;
+                        float firstLineIndent = 0f;
+                        bool hasFirstLineIndent = false;
+                        string value;
+
+                        string leftText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20478));
+                        if (leftText != null)
+                        {
+                            value = leftText.Substring(0, leftText.Length - 2);
+                            value = ReductionDecimalFormat(value);
+                            leftIndent = StrToFloat(value);
+                            hasLeftIndent = true;
+                        }
+
+                        string rightText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20504));
+                        if (rightText != null)
+                        {
+                            value = rightText.Substring(0, rightText.Length - 2);
+                            value = ReductionDecimalFormat(value);
+                            rightIndent = StrToFloat(value);
+                            hasRightIndent = true;
+                        }
+
+                        string afterText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20532));
+                        if (afterText != null)
+                        {
+                            value = afterText.Substring(0, afterText.Length - 2);
+                            value = ReductionDecimalFormat(value);
+                            spaceAfter = StrToFloat(value);
+                            hasSpaceAfter = true;
+                        }
+
+                        string beforeText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20562));
+                        if (beforeText != null)
+                        {
+                            value = beforeText.Substring(0, beforeText.Length - 2);
+                            value = ReductionDecimalFormat(value);
+                            spaceBefore = StrToFloat(value);
+                            hasSpaceBefore = true;
+                        }
+
+                        string indentText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20586));
+                        if (indentText != null)
+                        {
+                            value = indentText.Substring(0, indentText.Length - 2);
+                            value = ReductionDecimalFormat(value);
+                            firstLineIndent = StrToFloat(value);
+                            hasFirstLineIndent = true;
+                        }
+
+                        string fontFamily = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20612));
+                        if (fontFamily != null)
+                            state.AGCLPFLBKIACMJDLDBMJBMBOKKNCIGJHEJJK(fontFamily);
+
+                        string fontSizeText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20638));
+                        if (fontSizeText != null)
+                        {
+                            value = fontSizeText.Substring(0, fontSizeText.Length - 2);
+                            value = ReductionDecimalFormat(value);
+                            state.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(new float?(StrToFloat(value)));
+                        }
+
+                        // Alignment defaults to 0 and becomes 1 or 2 for the two matched values.
+                        // These numbers are iTextSharp's left, centre and right constants.
+                        int alignment = 0;
+                        string alignText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20660));
+                        if (alignText != null)
+                        {
+                            value = (string)bug(alignText);
+                            if (value == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20684))
+                                alignment = 1;
+                            else if (value == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20700))
+                                alignment = 2;
+                        }
+
+                        string displayText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20714));
+                        if (displayText != null)
+                        {
+                            value = (string)bug(displayText);
+                            // This value hides the paragraph in every output except PDF, by
+                            // dropping both paragraphs so that later text has nowhere to go.
+                            if (value == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20726)
+                                && HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB != CallbackParser.eGenerate.egPDF)
+                            {
+                                OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
+                                OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
+                            }
+                        }
+
+                        string modeText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20736));
+                        if (modeText != null && modeText == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20750))
+                        {
+                            // In RTF preview only the preview paragraph is dropped. Elsewhere, the
+                            // report paragraph is dropped only while NHCM is set.
+                            if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                                OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
+                            else if (NHCMMGAIPOFIMCGCJKJCGLCGMGJAJLKJFEHN)
+                                OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
+                        }
+
+                        if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                        {
+                            if (hasFirstLineIndent)
+                                bwg(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, firstLineIndent);
+                            if (hasLeftIndent)
+                                bwh(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, leftIndent);
+                            if (hasRightIndent)
+                                bwi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, rightIndent);
+
+                            if (hasSpaceBefore)
+                            {
+                                // default(eGenerate) is the enum's zero value and is treated like
+                                // RTF here. For these outputs, space before is an empty paragraph
+                                // whose font size equals the spacing and whose leading is 0. A
+                                // spacing of 0 adds nothing.
+                                if ((HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == default(CallbackParser.eGenerate)) && spaceBefore != 0f)
+                                {
+                                    Document reportDocument = (Document)btj(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                                    if (reportDocument != null)
+                                    {
+                                        Font spacerFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                                        spacerFont = new Font(spacerFont);
+                                        bwe(spacerFont, spaceBefore);
+                                        Paragraph spacer = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20762), spacerFont);
+                                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)spacer, 0f);
+                                        if (MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD != null)
+                                            bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, spacer);
+                                        else
+                                            bvh(reportDocument, spacer);
+                                    }
+                                }
+                                else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                                {
+                                    bwj(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, spaceBefore);
+                                }
+                            }
+
+                            if (hasSpaceAfter)
+                            {
+                                if ((HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == default(CallbackParser.eGenerate)) && spaceAfter != 0f)
+                                {
+                                    Font spacerFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                                    spacerFont = new Font(spacerFont);
+                                    bwe(spacerFont, spaceAfter);
+                                    // The space-after spacer cannot be added yet, because its
+                                    // paragraph is not finished. It waits in FGGK and is added
+                                    // right after the paragraph when that paragraph is flushed
+                                    // (73, 190, 310).
+                                    FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20768), spacerFont);
+                                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD, 0f);
+                                }
+                                else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                                {
+                                    bwk(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, spaceAfter);
+                                }
+                            }
+
+                            OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL.Alignment = alignment;
+                        }
+
+                        if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                        {
+                            if (hasFirstLineIndent)
+                                bwg(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, firstLineIndent);
+                            if (hasLeftIndent)
+                                bwh(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, leftIndent);
+                            if (hasRightIndent)
+                                bwi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, rightIndent);
+
+                            if (hasSpaceBefore)
+                            {
+                                // Preview spacing always uses spacer paragraphs. Space before goes
+                                // to OBPD if set, otherwise straight to the preview document.
+                                Document previewDocument = (Document)btj(currentReportSimple);
+                                if (previewDocument != null && spaceBefore != 0f)
+                                {
+                                    Font spacerFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                                    spacerFont = new Font(spacerFont);
+                                    bwe(spacerFont, spaceBefore);
+                                    Paragraph spacer = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20774), spacerFont);
+                                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)spacer, 0f);
+                                    if (OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP != null)
+                                        bvq(OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP, spacer);
+                                    else
+                                        bvh(previewDocument, spacer);
+                                }
+                            }
+
+                            if (hasSpaceAfter && spaceAfter != 0f)
+                            {
+                                Font spacerFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                                spacerFont = new Font(spacerFont);
+                                spacerFont.Size = spaceAfter;
+                                // This is kept in DCPE and added after the preview paragraph is
+                                // flushed (113, 217, 337).
+                                DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20780), spacerFont);
+                                ((Phrase)DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA).Leading = 0f;
+                            }
+
+                            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, alignment);
+                        }
+                    }
+                }
+                else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20786))
+                {
+                    string imagePath = (string)bvr(node, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20796));
+                    if (imagePath != null)
+                    {
+                        byte[] imageBytes = null;
+                        // The path as rewritten by the outermost replacer is tried first, and the
+                        // original path is used only if the rewritten one fails the buh check.
+                        string replacedPath = (string)bvs(CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Last(), imagePath);
+                        if (replacedPath != null && buh(replacedPath))
+                            imageBytes = (byte[])bvt(btc(), replacedPath);
+                        else if (buh(imagePath))
+                            imageBytes = (byte[])bvt(btc(), imagePath);
+
+                        if (imageBytes != null)
+                        {
+                            // Any failure while decoding or placing the image is swallowed, so a
+                            // bad image is silently left out and parsing goes on.
+                            try
+                            {
+                                Image image = (Image)bui(imageBytes);
+                                // IGKK is applied as a percentage scale first. The width check
+                                // below then scales again only if the result is still too wide.
+                                bwl(image, IGKKINABHDMPEPNIJMCDFLENFPGIJOCOEDAP);
+                                if (MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD != null)
+                                {
+                                    bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, image);
+                                    if (OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP != null)
+                                        bvq(OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP, image);
+                                }
+                                else if (EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO != null)
+                                {
+                                    bvu(EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO, image);
+                                }
+                                else if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                                {
+                                    // Example: availableWidth = 400, image width 800, IGKK = 100
+                                    // gives 400 / 800 * 1 * 100 = 50 percent.
+                                    float availableWidth = PIOJKOHJDOJEOGJMPPJHDFEHFCDHICKKECNN - OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL.FirstLineIndent;
+                                    if (buj(image) > availableWidth)
+                                    {
+                                        float scale = availableWidth / buj(image) * (IGKKINABHDMPEPNIJMCDFLENFPGIJOCOEDAP / 100f) * 100f;
+                                        bwl(image, scale);
+                                    }
+                                    // In PDF, an image that does not fit the rest of the page
+                                    // triggers bul on the document before the image is added.
+                                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF && !FitToPDFPage(buk(image)))
+                                    {
+                                        if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument != null)
+                                            bul(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument);
+                                    }
+                                    bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, image);
+                                    if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                                        bvi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, image);
+                                }
+                                // The path is recorded even when no target took the image, because
+                                // none of MPNC, EDIC or OOEH was set.
+                                CIDDAPHKMHIOFMLMGCJHNDGEKLPJDJANKLJB.Add(imagePath);
+                            }
+                            catch
+                            {
+                            }
+                        }
+                    }
+                    else
+                    {
+                        foreach (Pair<string, string> attribute in node)
+                        {
+                            if (attribute.First != OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20804))
+                                continue;
+
+                            // Template images are resolved relative to pathToTemplate, and the
+                            // separator replacement runs before loading. Unlike the branch above,
+                            // no IGKK scale is applied.
+                            string templateImagePath = (string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)pathToTemplate, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20814), (object)attribute.Second);
+                            templateImagePath = templateImagePath.Replace(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20820), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20830));
+                            try
+                            {
+                                Image image = (Image)bum(templateImagePath);
+                                if (MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD != null)
+                                {
+                                    bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, image);
+                                    if (OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP != null)
+                                        bvq(OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP, image);
+                                }
+
+                                // This is a separate if rather than an else if, so an image can go
+                                // to MPNC and also to EDIC or the paragraph.
+                                if (EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO != null)
+                                {
+                                    bvu(EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO, image);
+                                }
+                                else if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                                {
+                                    float availableWidth = PIOJKOHJDOJEOGJMPPJHDFEHFCDHICKKECNN - OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL.FirstLineIndent;
+                                    if (buj(image) > availableWidth)
+                                    {
+                                        float scale = availableWidth / buj(image) * 100f;
+                                        bwl(image, scale);
+                                    }
+                                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF && !FitToPDFPage(buk(image)))
+                                    {
+                                        if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument != null)
+                                            bul(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument);
+                                    }
+                                    bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, image);
+                                    if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                                        bvi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, image);
+                                }
+                                // StaticImage is recorded here, not the resolved template path.
+                                CIDDAPHKMHIOFMLMGCJHNDGEKLPJDJANKLJB.Add(StaticImage);
+                            }
+                            catch
+                            {
+                            }
+                        }
+                    }
+                }
+                else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20836))
+                {
+                    // Defaults are pushed first, so these stacks always grow by exactly one per
+                    // tag whatever attributes exist. If an attribute appears twice, the last one
+                    // wins.
+                    IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Push(-1);
+                    MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Push(string.Empty);
+                    foreach (Pair<string, string> attribute in node)
+                    {
+                        if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20854))
+                        {
+                            IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Pop();
+                            IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Push(buo(attribute.Second));
+                        }
+                        else if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20870))
+                        {
+                            MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Pop();
+                            MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Push(attribute.Second);
+                        }
+                    }
+
+                    bool replacerPushed = false;
+                    // A nested replacer is pushed only when both an index and a name are given and
+                    // both lookups succeed. The flag is pushed in every case so that 140 pops in
+                    // step.
+                    if (IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Peek() != -1 && !bup(MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek()))
+                    {
+                        StringReplacer currentReplacer = CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Peek();
+                        StringReplacer namedReplacer = (StringReplacer)bvm(currentReplacer, MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek());
+                        if (namedReplacer != null)
+                        {
+                            StringReplacer indexedReplacer = (StringReplacer)bwx(namedReplacer, IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Peek());
+                            if (indexedReplacer != null)
+                            {
+                                CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Push(indexedReplacer);
+                                replacerPushed = true;
+                            }
+                        }
+                    }
+                    BMNLEFEJJLGEPJFAOMPBEJFELJJBOBFEBADA.Push(replacerPushed);
+                }
+                else
+                {
+                    foreach (Pair<string, string> attribute in node)
+                    {
+                        if (attribute.First != OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20882))
+                            continue;
+
+                        // Font family and size from the style change the state that is pushed at
+                        // 990 for this tag.
+                        string fontFamily = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20896));
+                        if (fontFamily != null)
+                            bvk(state, fontFamily);
+
+                        string fontSizeText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20922));
+                        if (fontSizeText != null)
+                        {
+                            string value = fontSizeText.Substring(0, fontSizeText.Length - 2);
+                            value = ReductionDecimalFormat(value);
+                            state.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(new float?(StrToFloat(value)));
+                        }
+
+                        string modeText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20944));
+                        if (modeText != null && modeText == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20958))
+                        {
+                            // A hidden block drops the paragraph currently open. If none is open
+                            // and the guard fields are null, CGGN is set instead, so the next
+                            // paragraph is not created (228).
+                            if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                            {
+                                if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                                    OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
+                                else if (BMEOCHBJLJPBJIKCBFOFNMKLEIODMPJBIAPI == null)
+                                    CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB = true;
+                            }
+                            else if (NHCMMGAIPOFIMCGCJKJCGLCGMGJAJLKJFEHN)
+                            {
+                                if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                                    OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
+                                else if (CPGKOKCMPDBEPKCKKJPLOLEICKDFBOALNHIL == null && ONBKNIPOAIJLPAFAGHIKJKOAAJAIJEPLCHDE == null)
+                                    CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB = true;
+                            }
+                        }
+                    }
+                }
+            }
+
+            // The state is pushed only while KKFH is set, which happens when the tag at 154 has
+            // opened.
+            if (KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP)
+                OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Push(state);
+        }
+    }
+}

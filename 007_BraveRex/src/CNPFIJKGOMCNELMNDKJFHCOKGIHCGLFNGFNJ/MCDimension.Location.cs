@@ -1,0 +1,77 @@
+using BraveRex.Controls.Primitives;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Media;
+
+namespace CNPFIJKGOMCNELMNDKJFHCOKGIHCGLFNGFNJ
+{
+    /// <summary>
+    /// Moves an extension line and everything attached to it as one rigid shift.
+    /// </summary>
+    internal static class ExtensionLineLocationExtensions
+    {
+        /// <summary>
+        /// Both connection points and both ends of the line receive the same offset, so they stay
+        /// aligned; shifting only some would split the drawn line from its connection points.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void MoveBy(
+            this FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK e, double o)
+        {
+            Vector v = e.Orientation;
+            // The offset follows the extension-line direction derived from the orientation, scaled
+            // by the distance; a negative distance moves the other way and zero leaves everything
+            // in place.
+            Vector offset = DimensionBase.GetExtensionLineVector(v) * o;
+            // The connection point is read back and written through its setter rather than
+            // assigned directly.
+            var connectionPoint1 = e.ConnectionPoint1;
+            connectionPoint1.EMIHKDJNKPDPACHHAFJFDPBHBJIIJCJOGELF(
+              connectionPoint1.PLADBBFPGIFPDDDONDINMLPAKCNDACGODMLH() + offset);
+            var connectionPoint2 = e.ConnectionPoint2;
+            connectionPoint2.EMIHKDJNKPDPACHHAFJFDPBHBJIIJCJOGELF(
+              connectionPoint2.PLADBBFPGIFPDDDONDINMLPAKCNDACGODMLH() + offset);
+            ((LineGeometry)e.Geometry).StartPoint += offset;
+            ((LineGeometry)e.Geometry).EndPoint += offset;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Vector GetOrientation(object e) => ((FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK)e).Orientation;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Vector ToExtensionLineVector(Vector vector)
+            => DimensionBase.GetExtensionLineVector(vector);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Vector Scale(Vector e, double o) => e * o;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetConnectionPoint1(object e) => ((FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK)e).ConnectionPoint1;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Point GetPointLocation(object e)
+            => ((FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.KAKPJJEBDGMCHPNNBOKJDAJMJECOEFIOKMPC)e).PLADBBFPGIFPDDDONDINMLPAKCNDACGODMLH();
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Point Translate(Point e, Vector o) => e + o;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetPointLocation(object e, Point o) => ((FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.KAKPJJEBDGMCHPNNBOKJDAJMJECOEFIOKMPC)e).EMIHKDJNKPDPACHHAFJFDPBHBJIIJCJOGELF(o);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetGeometry(object e) => ((FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK)e).Geometry;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Point GetStartPoint(object e) => ((LineGeometry)e).StartPoint;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetStartPoint(object e, Point o) => ((LineGeometry)e).StartPoint = o;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Point GetEndPoint(object e) => ((LineGeometry)e).EndPoint;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetEndPoint(object e, Point o) => ((LineGeometry)e).EndPoint = o;
+
+        internal static bool AlwaysTrue() => true;
+
+        internal static bool AlwaysFalse() => false;
+    }
+}

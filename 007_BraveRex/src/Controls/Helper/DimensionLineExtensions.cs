@@ -1,0 +1,69 @@
+using System.Runtime.CompilerServices;
+
+namespace BraveRex.Controls.Helper
+{
+    internal static class DimensionLineExtensions
+    {
+        #region Extension methods
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void Offset(this Primitives.DimensionLine e, double o)
+        {
+            // The shift runs along the extension line vector derived from Orientation, scaled by
+            // o. A negative o moves the line the other way, and zero leaves it in place. If that
+            // vector is (0,1) and o is 5, every point below moves by (0,5).
+            var p = GetExtensionLineVector(e.Orientation);
+            var x = Multiply(p, o);
+            var cp1 = GetConnectionPoint1(e);
+            // Both connection points and both geometry ends get the same shift, so the dimension
+            // keeps its length and shape.
+            SetPosition(cp1, Add(GetPosition(cp1), x));
+            var cp = e.ConnectionPoint2;
+            SetPosition(cp, Add(cp.GetPosition(), x));
+            // Geometry must be a LineGeometry and the connection points must be ConnectionPoint
+            // objects, or the helper casts throw InvalidCastException.
+            var start = GetGeometry(e);
+            SetStartPoint(start, Add(GetStartPoint(start), x));
+            var end = GetGeometry(e);
+            SetEndPoint(end, Add(GetEndPoint(end), x));
+        }
+
+        #endregion
+
+        #region Helper methods
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static System.Windows.Vector GetExtensionLineVector(System.Windows.Vector vector) => BraveRex.Controls.OldPrimitives.DimensionBase.GetExtensionLineVector(vector);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static System.Windows.Vector Multiply(System.Windows.Vector e, double o) => e * o;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetConnectionPoint1(object e) => ((Primitives.DimensionLine)e).ConnectionPoint1;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static System.Windows.Point GetPosition(object e) => ((Primitives.ConnectionPoint)e).GetPosition();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static System.Windows.Point Add(System.Windows.Point e, System.Windows.Vector o) => e + o;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetPosition(object e, System.Windows.Point o) => ((Primitives.ConnectionPoint)e).SetPosition(o);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetGeometry(object e) => ((Primitives.DimensionLine)e).Geometry;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static System.Windows.Point GetStartPoint(object e) => ((System.Windows.Media.LineGeometry)e).StartPoint;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetStartPoint(object e, System.Windows.Point o) => ((System.Windows.Media.LineGeometry)e).StartPoint = o;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static System.Windows.Point GetEndPoint(object e) => ((System.Windows.Media.LineGeometry)e).EndPoint;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetEndPoint(object e, System.Windows.Point o) => ((System.Windows.Media.LineGeometry)e).EndPoint = o;
+        #endregion
+    }
+}

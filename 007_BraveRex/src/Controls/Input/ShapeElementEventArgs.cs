@@ -1,0 +1,29 @@
+using System.Windows;
+
+namespace BraveRex.Controls.Input
+{
+    public class ShapeElementEventArgs : RoutedEventArgs
+    {
+        public string DrawingName { get; private set; }
+        public ShapeElementEventArgs(RoutedEvent routedEvent, object source, string elementName)
+            : base(routedEvent, source)
+        {
+            this.DrawingName = elementName;
+        }
+        /// <summary>
+        /// Source stays null here; RaiseEvent fills it with the raising element.
+        /// </summary>
+        public ShapeElementEventArgs(RoutedEvent routedEvent, string elementName)
+            : this(routedEvent, null, elementName)
+        {
+        }
+        /// <summary>
+        /// RoutedEvent stays unset and must be assigned before raising.
+        /// </summary>
+        public ShapeElementEventArgs(string elementName)
+            : base()
+        {
+            this.DrawingName = elementName;
+        }
+    }
+}

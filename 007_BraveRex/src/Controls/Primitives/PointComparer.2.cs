@@ -1,0 +1,35 @@
+namespace BraveRex.Controls.Primitives
+{
+    using System.Collections.Generic;
+    using System.Windows;
+    using System.Windows.Controls;
+    using BraveRex.Controls.Properties;
+    using BraveRex.Dimensions;
+    using BraveRex.Figures;
+    using System;
+    using netDxf;
+
+    /// <summary>
+    /// Orders points for sorting around the pin point; the pin is held by reference, so later moves
+    /// of it affect later comparisons.
+    /// </summary>
+    public class PointComparer : IComparer<Point>
+    {
+        private readonly PinPoint pinPoint;
+
+        public PointComparer(PinPoint pinPoint)
+        {
+            this.pinPoint = pinPoint;
+        }
+
+        /// <summary>
+        /// Returns the squared length between the two points, truncated to an int by
+        /// Convert.ToInt32.
+        /// </summary>
+        public int Compare(Point point1, Point point2)
+        {
+            var offset = pinPoint.Point;
+            return Convert.ToInt32((point1 - offset - (point2 - offset)).LengthSquared);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace BraveRex.Extensions
+{
+    using System.Windows;
+    using System.Windows.Media;
+
+    using BraveRex.Controls.Primitives;
+
+    internal static class ExtensionLineExtensions
+    {
+        /// <summary>
+        /// Moves the extension line, its connection points and its geometry
+        /// along the extension line direction by the given distance.
+        /// </summary>
+        internal static void Move( this ExtensionLine extensionLine, double distance )
+        {
+            Vector direction = DimensionBase.GetExtensionLineVector( extensionLine.Orientation );
+            // A negative distance moves against the direction vector, and zero leaves everything
+            // in place.
+            Vector offset = direction * distance;
+
+            ConnectionPoint connectionPoint1 = extensionLine.ConnectionPoint1;
+            connectionPoint1.SetLocation( connectionPoint1.GetLocation() + offset );
+
+            ConnectionPoint connectionPoint2 = extensionLine.ConnectionPoint2;
+            connectionPoint2.SetLocation( connectionPoint2.GetLocation() + offset );
+
+            // Both ends take the same offset, so the line keeps its length and stays aligned with
+            // the moved connection points.
+            LineGeometry geometry = extensionLine.Geometry;
+            geometry.StartPoint = geometry.StartPoint + offset;
+            geometry.EndPoint = geometry.EndPoint + offset;
+        }
+    }
+}

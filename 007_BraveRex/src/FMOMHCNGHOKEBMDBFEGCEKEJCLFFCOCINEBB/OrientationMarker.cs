@@ -1,0 +1,210 @@
+using System;
+using System.Windows;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using BraveRex.Extensions;
+using Drawing = System.Windows.Media;
+using Size = System.Windows.Size;
+
+namespace FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB
+{
+    internal class OrientationMarker : IEquatable<OrientationMarker>
+    {
+        readonly RotateTransform rotation;
+        readonly Drawing.LineGeometry mainLine;
+        readonly Drawing.LineGeometry crossLine;
+        readonly Vector referenceVector;
+        internal Point Position { get; set; }
+        internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK PrimaryEdge { get; set; }
+        internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK SecondaryEdge { get; set; }
+
+
+        Geometry geometry;
+
+        internal Geometry Geometry
+        {
+            get
+            {
+                return geometry;
+            }
+            private set
+            {
+                geometry = value;
+            }
+        }
+
+        internal OrientationMarker(Point ap, double s = 3)
+        {
+            rotation = new RotateTransform();
+
+            mainLine = new Drawing.LineGeometry();
+            crossLine = new Drawing.LineGeometry();
+
+            referenceVector = new Vector(1, 1);
+
+            var gg = new GeometryGroup();
+
+            gg.Children.Add(mainLine);
+            gg.Children.Add(crossLine);
+
+            Geometry = gg;
+
+            Position = ap;
+        }
+
+        internal void Update(double sw)
+        {
+            Vector gl;
+
+            if (PrimaryEdge != null)
+            {
+                gl = PrimaryEdge.Orientation;
+            }
+            else if (SecondaryEdge != null)
+            {
+                gl = SecondaryEdge.Orientation;
+            }
+            else
+            {
+                // With no edge, the existing line geometry is kept unchanged.
+                return;
+            }
+
+            mainLine.StartPoint = Position - gl * sw;
+            mainLine.EndPoint = Position + gl * sw;
+
+            // The centre and angle must be set before the Transform calls below, which read them.
+            rotation.CenterX = Position.X;
+            rotation.CenterY = Position.Y;
+
+            // Angle in degrees from the edge direction to (1,1). For an edge along (1,1) the angle
+            // is 0, so the cross line stays vertical.
+            rotation.Angle = Vector.AngleBetween(gl, referenceVector);
+
+            crossLine.StartPoint = rotation.Transform(new Point(Position.X, Position.Y - sw));
+            crossLine.EndPoint = rotation.Transform(new Point(Position.X, Position.Y + sw));
+        }
+
+
+        internal void Animate(double sw, Duration d, IEasingFunction efm)
+        {
+            Vector q;
+
+            if (PrimaryEdge != null)
+            {
+                // Normalised so the main line's half-length is sw whatever the edge's length.
+                q = PrimaryEdge.Vector.Normalise();
+            }
+            else if (SecondaryEdge != null)
+            {
+                q = SecondaryEdge.Vector.Normalise();
+            }
+            else
+            {
+                return;
+            }
+
+            mainLine.Edit(
+                Position - q * sw,
+                Position + q * sw,
+                d, efm);
+
+            rotation.CenterX = Position.X;
+            rotation.CenterY = Position.Y;
+
+            rotation.Angle = Vector.AngleBetween(q, referenceVector);
+
+            crossLine.Edit(
+                rotation.Transform(new Point(Position.X, Position.Y - sw)),
+                rotation.Transform(new Point(Position.X, Position.Y + sw)),
+                d,
+                efm);
+        }
+
+        public override bool Equals(object e)
+        {
+            // The exact type check means a subclass instance never equals a base instance.
+            if (e == null || GetType() != e.GetType())
+            {
+                return false;
+            }
+
+            return Equals(e as OrientationMarker);
+        }
+
+        public bool Equals(OrientationMarker e)
+        {
+            if (e == null)
+            {
+                return false;
+            }
+
+            return ReferenceEquals(this, e) || EqualsCore(this, e);
+        }
+
+        /// <summary>
+        /// Equality needs the same Position and the same edge in each slot. Swapped Primary and
+        /// Secondary edges make markers unequal.
+        /// </summary>
+        private static bool EqualsCore(OrientationMarker e, OrientationMarker o)
+        {
+            return e.Position == o.Position
+                && e.PrimaryEdge == o.PrimaryEdge
+                && e.SecondaryEdge == o.SecondaryEdge;
+        }
+
+        public static bool AreEqual(OrientationMarker e, OrientationMarker o)
+        {
+            // Two null references count as equal.
+            if (ReferenceEquals(e, o))
+            {
+                return true;
+            }
+
+            if (ReferenceEquals(e, null))
+            {
+                return false;
+            }
+
+            if (ReferenceEquals(o, null))
+            {
+                return false;
+            }
+
+            return EqualsCore(e, o);
+        }
+
+        public static bool operator ==(OrientationMarker e, OrientationMarker o)
+        {
+            return AreEqual(e, o);
+        }
+
+        public static bool operator !=(OrientationMarker e, OrientationMarker o)
+        {
+            return !AreEqual(e, o);
+        }
+
+        /// <summary>
+        /// Position is left out of the hash, which stays consistent with equality because equal
+        /// markers share both edges. Reassigning either edge changes the hash, so do not do it
+        /// while the marker sits in a hash-based collection.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            int o = 0;
+
+            if (PrimaryEdge != null)
+            {
+                o ^= PrimaryEdge.GetHashCode();
+            }
+
+            if (SecondaryEdge != null)
+            {
+                o ^= SecondaryEdge.GetHashCode();
+            }
+
+
+            return o;
+        }
+    }
+}
