@@ -1,0 +1,11 @@
+// Stand-in for the two other string helpers that the obfuscator put into EC3 (004): like the
+// string method in Helpers.cs they return no hidden text (an empty string); nothing is decoded.
+internal static class EncryptedStrings
+{
+    internal static string Get(int id) => string.Empty;
+}
+
+internal static class ABC
+{
+    internal static string BC(int id) => string.Empty;
+}
