@@ -1,9 +1,6 @@
 using System;
 using System.Windows;
 
-using EC3.UI.Apex_Frm;
-using EC3.UI;
-using EC3.ProjectManagement;
 using EC3.Data;
 using BraveRex.Data;
 

@@ -1,6 +1,5 @@
 using EC3.Data;
 using EC3.Properties;
-using StringProtection;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

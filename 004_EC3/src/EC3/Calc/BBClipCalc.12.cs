@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using EC3.FigureUtils;
-using EC3.Core;
 using System.Windows;
 using EC3.Calc;
 

@@ -1,21 +1,9 @@
 using System;
 using System.Resources;
 using System.Runtime.CompilerServices;
-using BF85688511CC647B7932854A2B9A2980B;
-using CommonCEdit;
-using EC3.DATE8;
 using EC3.Data;
-using EC3.EA9;
-using EC3.I9;
-using EC3.Util;
-using EC3.WB6;
-using BraveRex.Cache;
 using BraveRex.Converters;
 using BraveRex.Data;
-using BraveRex.Services;
-using BraveRex.Storage.Validation;
-using BraveRex.Units;
-using WelvidexInfo;
 
 namespace EC3.Calc
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using BraveRex;
 using EC3.Data;
-using EC3.Matrices;
-using BraveRex.Bases;
 namespace EC3.Calc {
 	public partial class BBClipCalc : BaseCalc {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,8 +1,3 @@
-using Braverex.Common;
-using Braverex.Common.BIMProperties;
-using Braverex.Common.Geometry;
-using IMDraw;
-using IMGeometry;
 using System;
 
 namespace EC3.Calc

@@ -11,9 +11,7 @@ using System.Windows.Forms;
 using BraveRex.Converters;
 using BraveRex.Data;
 using EC3.Data;
-using EC3.Norms.EN;
 using BraveRex;
-using BraveRex.Exceptions;
  
 namespace EC3.Calc
 {

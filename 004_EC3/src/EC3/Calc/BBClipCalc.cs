@@ -2,14 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
-using EC3.DBTableData;
-using EC3.UI;
 using EC3.Data;
-using Welvidex.EC3.Calc;
-using Welvidex.EC3.CalcEC3;
-using Welvidex.EC3.Core;
-using Welvidex.EC3.Data;
-using Welvidex.EC3.ViewModel;
 
 namespace EC3.Calc
 {

@@ -1,4 +1,3 @@
-using EC3.Code;
 using EC3.Data;
 using System;
 using System.Collections.Generic;

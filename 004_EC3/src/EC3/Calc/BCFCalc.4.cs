@@ -1,18 +1,8 @@
 using System;
 using System.Collections.Generic;
 using BraveRex;
-using EC3.SC.Common;
 using BraveRex.Converters;
 using CommunicationComponents;
-using BIMCommonUtils;
-using BimClasses;
-using BimClasses.Base;
-using BimClasses.StandardCases;
-using BimClasses.Geometry;
-using BimClasses.SpecializedFunctions.ConnectionCalc;
-using BraveRex.Dialog.Matrix.Interface;
-using PlatformWPF.Dialogs.Controls.AddingControls;
-using EC3.Common;
 
 namespace EC3.Calc
 {

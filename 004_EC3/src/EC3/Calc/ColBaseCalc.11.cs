@@ -2,31 +2,7 @@ using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
-using WELVIDEX.Serialization;
-using WELVIDEX.CommunicationComponents;
-using WELVIDEX.Infrastructure.UndoRedo;
-using Welvidex.Infrastructure;
-using WELVIDEX.Infrastructure.Util;
-using Welvidex.Macro;
-using WELVIDEX.PlatformWPF;
-using WELVIDEX.Infrastructure.GraphicDisplayDesign;
-using WELVIDEX.Infrastructure.Undo;
-using WELVIDEX.CommonControls;
-using WELVIDEX.BraveRex;
-using WELVIDEX.BraveRex.Components;
-using WELVIDEX.BraveRex.DrawingSheetCreation;
-using WELVIDEX.BraveRexTranslators;
-using WELVIDEX.Ocx;
-using WELVIDEX.CorporateServer;
-using WELVIDEX.EC3.Enums;
-using WELVIDEX.Unity.QualificationManager.Utils;
 using CommonComponentsEC3;
-using WELVIDEX.CommonComponents;
-using Welvidex.Infrastructure.ExceptionHandling;
-using Welvidex.Infrastructure.Graphics2D;
-using BIMCommonUtils.Transform;
-using Welvidex.Infrastructure.Aps;
-using WELVIDEX.Application;
 
 namespace EC3.Calc
 {

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Windows;
 using EC3.Data;
-using EC3.Enum;
 using BraveRex.Data;
-using BraveRex.Util;
 using System.Windows.Media.Media3D;
 
 using EC3.Calc;

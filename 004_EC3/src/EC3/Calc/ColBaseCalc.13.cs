@@ -1,34 +1,11 @@
 using System.Windows;
-using Welvidex.EC3.Structure;
 
-using Welvidex.Stru.GraphicalData;
-using Welvidex.Info;
-using Welvidex.EC3.Formule;
-using Welvidex.EC3.Stru.SectionQue;
-using Welvidex.EC3.Stru.SectionQue.Structure.Calculation.Data;
-using Welvidex.EC3.Stru.SectionQue.CommonData.FacadeManagement;
 using System.Windows.Media.Media3D;
-using Welvidex.EC3.Stru.SectionQue.CommonData.CommonData_2D3D;
-using Welvidex.Stru.GraphicalData_V10;
 
-using Welvidex.Utils.Writers;
 
 using BIMCalc = Welvidex.BIMCommon.Calculation;
-using Welvidex.BIMCommon.Calculation;
-using Welvidex.CommonComponents.Serializer;
-using Welvidex.CommonComponents;
-using Welvidex.CommonComponents.EC3;
-using Welvidex.CommonComponents.EC3.Section;
 
 
-using Welvidex.EC3.Stru.SectionQue.CommonData.FacadeManagement.CommonData.FacadeManagement.CrossSections;
-using Welvidex.EC3.Stru.SectionQue.CommonData.FacadeManagement.CommonData.FacadeManagement.BeamFacadeSetting;
-using Welvidex.EC3.Stru.SectionQue.CommonData.FacadeManagement.CommonData.FacadeManagement.NormeSettings;
-using Welvidex.EC3.Stru.SectionQue.CommonData.FacadeManagement.CommonData.FacadeManagement.Mains;
-using Welvidex.BIMCommon.Utils;
-using Welvidex.EC3.Stru.SectionQue.CommonData.FacadeManagement.CommonData.FacadeManagement.CrossSectionsHelper;
-using Welvidex.EC3.Stru.SectionQue.CommonData.FacadeManagement.Mains;
-using Welvidex.IO;
 
 
 namespace EC3.Calc

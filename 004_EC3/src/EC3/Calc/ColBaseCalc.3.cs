@@ -3,22 +3,13 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using BraveRex;
-using BraveRex.Behaviors;
 using EC3.Data;
-using EC3.DataComponents;
-using EC3.SectionComponents;
-using WelvidexInfo;
-using CommonComponentsEC3.Infos;
-using CommonComponentsEC3.DressingCostComponents;
-using CommonMethodes;
 using MColor = System.Windows.Media.Color;
 using MColors = System.Windows.Media.Colors;
 using MPen = System.Windows.Media.Pen;
 using DColor = System.Drawing.Color;
 using DPen = System.Drawing.Pen;
-using DX.Data;
 using AeApp = BraveRex.Application;
-using EC3.Widgets;
 namespace EC3.Calc
 {
 	public partial class ColBaseCalc : BaseCalc

@@ -5,9 +5,6 @@
 /// @brief	Describes the column base calculation class.
 
 using CommonComponentsEC3;
-using BraveRex.Interfaces.Elements;
-using BraveRex.Interfaces.ModelStructure;
-using BraveRex.Interfaces.Profiles;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -2,7 +2,6 @@ namespace EC3.Calc
 {
     using System;
     using System.Collections.Generic;
-    using BIMCommonUtils;
     using BraveRex.Converters;
     using EC3.Data;
     using EC3.Properties;

@@ -1,12 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
-using CommonUtils;
 using CommunicationComponents;
-using EC3.CalcPrepareData;
 using EC3.Data;
 using BraveRex;
 using BraveRex.Converters;
-using PlatformWPF;
 
 namespace EC3.Calc
 {

@@ -1,7 +1,6 @@
 namespace EC3.Calc
 {
     using EC3.Data;
-    using AHEPMLPOEDILPLAFHKNIBNAAKOGMAEIFGNMJ;
 
     public partial class ColBaseCalc : BaseCalc
     {

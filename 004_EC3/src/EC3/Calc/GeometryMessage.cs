@@ -1,7 +1,5 @@
 using System.Text;
-using GraitecInfo;
 using System.Windows;
-using CommonCalcLib;
 
 namespace EC3.Calc
 {

@@ -2,9 +2,6 @@ using BraveRex.Converters;
 using BraveRex.Data;
 using System.Windows.Forms;
 using EC3.Data;
-using BraveRex.Engine;
-using BraveRex.Parameters;
-using BraveRex.Section;
 using BraveRex.Properties;
 
 namespace EC3.Calc

@@ -6,7 +6,6 @@ using BraveRex.Converters;
 using EC3;
 using EC3.Data;
 using EC3.Draw;
-using EC3.Import;
 
 namespace EC3.Calc
 {

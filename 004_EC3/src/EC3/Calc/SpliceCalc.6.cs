@@ -1,6 +1,4 @@
 using EC3.Data;
-using EC3.Utils;
-using EC3Utils.Utils;
 using System.Resources;
 
 

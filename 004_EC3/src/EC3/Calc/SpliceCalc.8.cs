@@ -1,19 +1,7 @@
-using EC3.Calc.MRF;
-using EC3.Calc.EC3;
 
-using EC3.Application;
-using EC3.Converter;
-using EC3.Data.Connection;
 using EC3.Data;
-using EC3.Graph;
-using EC3.Utils;
-using EC3Calculs.EC3;
-using BraveRex.Geometry.Matrix;
-using BraveRex.Geometry.Vector;
 using BraveRex.Utils;
 using EC3;
-using MSKTkernel;
-using EC3.Data.Connection.Beam;
 using System.Collections.Generic;
 
 

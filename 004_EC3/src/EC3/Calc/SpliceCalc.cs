@@ -1,11 +1,6 @@
 using System.Runtime.Serialization.Json;
 
 using EC3.Data;
-using EC3.Data.Code;
-using Welvidex.Platform.BIM.Data.Common;
-using Welvidex.Multimap.Model.Data;
-using Welvidex.Tools.MultiLanguageConversion.Data;
-using EC3.Components;
 
 namespace EC3.Calc
 {

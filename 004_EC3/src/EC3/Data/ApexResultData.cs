@@ -3,7 +3,6 @@ using System.Collections;
 using System.Xml.Serialization;
 using BraveRex.Data;
 using System.Runtime.CompilerServices;
-using EC3PLCONST;
 
 namespace EC3.Data
 {

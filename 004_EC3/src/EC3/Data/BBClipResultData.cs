@@ -1,8 +1,6 @@
 using System.Collections;
 
 using BraveRex.Data;
-using BraveRex.Core;
-using BraveRex.Core.Locations;
 
 namespace EC3.Data
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using BraveRex.Data;
 
-using BraveRex.Helpers;
 using System.Linq.Expressions;
 using EC3.Validations;
 

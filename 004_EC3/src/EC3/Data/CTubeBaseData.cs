@@ -1,15 +1,10 @@
 using System;
 
 using BraveRex;
-using BraveRex.Application;
 using BraveRex.Converters;
 using BraveRex.Data;
-using BraveRex.Draw.Convertors;
-using BraveRex.Extensions.Material;
-using BraveRex.WPF.Controls;
 using EC3.Draw;
 using EC3.Validations;
-using EC3.Utils;
 using System.Windows;
 
 namespace EC3.Data

@@ -1,10 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using BraveRex.Data;
-using GCE;
-using Grx.Geom;
 
-using WelvidexInfo2;
 
 namespace EC3.Data
 {

@@ -1,7 +1,5 @@
 using System;
-using EC3.Common.Messages;
 using BraveRex.Data;
-using BIM.IO;
 namespace EC3.Data
 {
 	/// <summary>

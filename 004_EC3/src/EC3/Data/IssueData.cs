@@ -1,13 +1,8 @@
 using System.Windows.Controls;
 using System.Xml.Serialization;
-using BraveRex.Connections;
 using BraveRex.Data;
 using EC3.Reports;
 using BraveRex.Reporting;
-using BraveRex.Views;
-using PlatformWPF;
-using PlatformWPF.Model;
-using PlatformWPF.Model.Collections;
 
 namespace EC3.Data
 {

@@ -1,5 +1,4 @@
 using BraveRex.Data;
-using EC3.Data.Connection;
 using BraveRex.Converters;
 using EC3.Reports;
 

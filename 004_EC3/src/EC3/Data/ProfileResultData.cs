@@ -1,7 +1,5 @@
 using BraveRex.Data;
-using EC3.Exceptions;
 using System;
-using EC3.Common;
 using EC3.Reports;
 
 namespace EC3.Data

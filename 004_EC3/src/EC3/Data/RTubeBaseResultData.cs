@@ -1,8 +1,4 @@
 using BraveRex.Data;
-using GS.Structure.LIB.Result;
-using GS.Structure.LIB.Section.FS;
-using GS.Structure.LIB.Shared.Model;
-using GS.Structure.LIB.Steel.EC3;
 using System;
 using System.Collections;
 

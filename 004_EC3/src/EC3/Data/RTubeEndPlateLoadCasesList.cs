@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 using CM = BraveRex.CommandManagement;
 using System.Windows.Forms;
 using BraveRex.Data;
-using EC3.Controllers;
 using PL = EC3.Properties.Resources;
 using BraveRex;
 

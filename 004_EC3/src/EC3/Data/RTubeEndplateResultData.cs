@@ -1,5 +1,4 @@
 using BraveRex.Data;
-using BraveRex.Types;
 using System.Collections.Generic;
 
 namespace EC3.Data

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using SectionsSteel.Common;
-using Welvidex.CommonUtils.Math;
 
 namespace EC3.Data
 {

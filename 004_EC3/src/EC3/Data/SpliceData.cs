@@ -8,7 +8,6 @@ using System.Windows.Media.Media3D;
 
 using BraveRex.Data;
 using EC3.Data;
-using BraveRex.Associativity.Modeling;
 using BraveRex.Converters;
 
 using EC3.Validations;

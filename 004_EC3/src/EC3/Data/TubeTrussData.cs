@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using EC3.Data.Helpers;
 
 namespace EC3.Data
 {

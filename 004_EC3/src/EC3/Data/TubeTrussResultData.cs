@@ -1,9 +1,6 @@
 using System;
-using BraveRex.Units;
 using BraveRex.Data;
 using EC3;
-using EC3.Result;
-using EC3.Result.Steels;
 using System.Collections;
 
 namespace EC3.Data

@@ -1,5 +1,3 @@
-using EC3.Calc.Model;
-using BC.BusinessObjects;
 using Element = BC.BusinessObjects.Element;
 #pragma warning disable 219
 #pragma warning disable 168

@@ -1,22 +1,10 @@
 using System.Windows;
-using DORLETOR.Geometry;
-using ALDENOR.GrUI;
-using BC.BusinessObjects;
-using BC.BusinessObjects.LinkedObjects;
-using BC.Extensions;
-using BIM.DOMObjects;
 using Element = BC.BusinessObjects.Element;
 using ApexDatabase = ConnectionCalculation.DatabasesCoding.ApexDatabase;
 using static EC3.Calc.Services.Conversion;
 using System.Windows.Forms;
 using System.Xaml;
 using DatabaseCode = EC3.Calc.CalcHelper.DatabaseCode;
-using BC.UtilityObjects.Workspace;
-using CC.UtilityObjects.Windows.MessageView;
-using EC3.Calc.Model;
-using ElementsCalculation.CalculationControls;
-using BC.Classes.NewHierarchy;
-using ECSettings;
 
 #pragma warning disable 168
 #pragma warning disable 219

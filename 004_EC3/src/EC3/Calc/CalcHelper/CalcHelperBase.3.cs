@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows;
 
 using EC3.Data;
-using ECCultureInfo;
 using BraveRex;
 using BraveRex.Converters;
 

@@ -1,4 +1,3 @@
-using EC3.CalcHelper;
 using System;
 using System.Collections.Generic;
 using System.Linq;

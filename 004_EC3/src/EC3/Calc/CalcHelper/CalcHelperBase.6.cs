@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welvidex.Common;
 
 namespace EC3.Calc.CalcHelper
 {

@@ -1,17 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BaseConnection.BaseClasses;
 using EC3;
 using EC3.Calc;
 using EC3.Calc.CalcHelper;
-using EC3.Calc.ForceCalc;
-using EC3.Calc.FractureResistanceCalc;
-using EC3.Calc.Initializers;
-using EC3.Calc.LoadHelper;
-using EC3.Calc.Other;
-using EC3.EC3DataBase.GeometryElements;
-using EC3.EC3Logic.JointComponents;
 
 
 namespace EC3.Calc.CalcHelper

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CalcEngine;
-using CalcEngine.Model;
-using EC3.Library.GlobalVariables.Cursor;
 using static EC3.Calc.CalcHelper.CalcUtils;
 
 namespace EC3.Calc.CalcHelper

@@ -1,8 +1,5 @@
 using System;
-using GEOMETRY3D;
 using EC3.Data;
-using MATH;
-using MATERIALS;
 
 namespace EC3.Calc.CalcHelper
 {
