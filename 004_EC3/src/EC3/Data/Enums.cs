@@ -102,8 +102,8 @@ namespace EC3.Data
 
     public enum FrameAnalysisType
     {
-        Braced,
         Sway,
+        Braced,
     }
 
     public enum AnchorBoltType
@@ -123,6 +123,12 @@ namespace EC3.Data
     public enum ErrorStatus
     {
         Ok,
-        Error,
+    }
+
+    /// <summary>
+    /// How the tube profile of an end plate connection is joined; no value is named yet.
+    /// </summary>
+    public enum ConnectProfileType
+    {
     }
 }

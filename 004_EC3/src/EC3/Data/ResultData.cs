@@ -22,6 +22,14 @@ namespace EC3.Data
         }
 
         /// <summary>
+        /// Holds the given result.
+        /// </summary>
+        public ResultData(BaseData result)
+        {
+            dataResult = result;
+        }
+
+        /// <summary>
         /// APEX result data
         /// </summary>
         public ApexResultData ApexResultData
