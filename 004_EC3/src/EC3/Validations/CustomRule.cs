@@ -2,6 +2,11 @@ namespace EC3.Validations
 {
 	public partial class CustomRule : CustomRuleBase
 	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public CustomRule(string pageKey, string controlKey) : base(pageKey, controlKey)
+		{
+		}
+
 		/// <summary>
 		/// Setting a limit refreshes the linked control so it can show the new range.
 		/// </summary>

@@ -6,7 +6,7 @@ namespace EC3.Validations
 	/// Rules live in one static table keyed by control key followed by page key, so only the latest
 	/// rule per control and page is kept.
 	/// </summary>
-	public class CustomRuleBase
+	public partial class CustomRuleBase
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public CustomRuleBase(string pageKey, string controlKey)
@@ -83,8 +83,14 @@ namespace EC3.Validations
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected void Update()
 		{
-			App.UpdateControl(this.controlKey, this.pageKey);
+			UpdateControl();
 		}
+
+		/// <summary>
+		/// Refreshes the control the rule is linked to; its body (CustomRuleBase.2.cs) comes into
+		/// the build with the program's start and pages.
+		/// </summary>
+		partial void UpdateControl();
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static CustomRuleBase()
