@@ -671,4 +671,15 @@ namespace BraveRex
     }
     #endregion
   }
+
+  /// <summary>
+  /// The cultures the program keeps apart: user interface, reports, and the national annex whose
+  /// language version the reports follow.
+  /// </summary>
+  public enum CultureType
+  {
+    UICulture,
+    ReportCulture,
+    NationalAnnex
+  }
 }

@@ -6,7 +6,6 @@ using System.Collections.Specialized;
 using System.Windows.Controls;
 using System.Xml.Serialization;
 
-using BraveRex.Controls.Viewers;
 
 namespace
   BraveRex.Data

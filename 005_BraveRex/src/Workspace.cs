@@ -301,4 +301,16 @@ namespace BraveRex
 
         #endregion
     }
+
+    /// <summary>
+    /// The applications, named as their entry assemblies; Unknown is any other.
+    /// </summary>
+    public enum AppType
+    {
+        Unknown,
+        EC2RC,
+        EC3SE,
+        EC3SC,
+        EC7FD
+    }
 }

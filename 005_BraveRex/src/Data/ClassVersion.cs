@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
@@ -13,6 +14,25 @@ namespace BraveRex.Data
 
     static readonly string classVersionRoot;
     static readonly string classVersionFormat;
+
+    /// <summary>
+    /// The current version is the static CurrentVersion of T; the XML serializer makes a record
+    /// this way before reading the stored version into it.
+    /// </summary>
+    public ClassVersion()
+      : this(Convert.ToUInt32(typeof(T).GetProperty("CurrentVersion", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null, null)), false)
+    {
+    }
+
+    /// <summary>
+    /// A record that is not marked as read keeps read version 0 until a file gives one, so data
+    /// from a file without the record counts as the oldest version.
+    /// </summary>
+    public ClassVersion(uint currentVersion, bool isReaded)
+    {
+      versionCurrent = currentVersion;
+      versionReaded = isReaded ? currentVersion : 0;
+    }
 
     public uint _ReadedVersion
     {

@@ -26,6 +26,17 @@ namespace BraveRex.Data
 		/// </summary>
 		public static uint CurrentVersion => 2;
 
+		public DataCell()
+			: this(0d)
+		{
+		}
+
+		public DataCell(double value)
+		{
+			mValue = value;
+			_DataCellVersion = new ClassVersion<BaseData>(CurrentVersion, false);
+		}
+
 		/// <summary>
 		/// Numeric data stored in the table cell
 		/// </summary>

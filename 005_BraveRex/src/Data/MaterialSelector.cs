@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Windows.Data;
-using BraveRex.Common;
 
 namespace BraveRex.Data
 {
@@ -13,6 +12,21 @@ namespace BraveRex.Data
         public event EventHandler<MultiSelectEventArgs<S>> ItemsRetriever;
         public event EventHandler<SelectionChangedEventArgs<S>> SelectionChanged;
         public event EventHandler<SelectionChangedEventArgs<S>> SelectionCloneChanged;
+
+        public Selector()
+        {
+            SetCollections();
+        }
+
+        /// <summary>
+        /// Makes the view that shows the items through CheckFilter; the collection that the
+        /// selector is attached to becomes its source.
+        /// </summary>
+        protected void SetCollections()
+        {
+            m_View = new CollectionViewSource();
+            m_View.Filter += new FilterEventHandler(Selector_Filter);
+        }
 
         protected CollectionViewSource m_View; [XmlIgnore] public CollectionViewSource View { get { return m_View; } }
         int m_Index; public int Index

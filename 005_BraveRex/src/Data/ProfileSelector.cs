@@ -57,7 +57,7 @@ namespace BraveRex.Data
 			// Both null and an empty array mean "no filter", so every Section is shown.
 			if (_filter == null || _filter.Length == 0) return valid;
 
-			valid = Extensions.Contains(_filter, section.Type);
+			valid = System.Linq.Enumerable.Contains(_filter, section.Type);
 			return valid;
 		}
 

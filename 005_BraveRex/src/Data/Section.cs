@@ -613,6 +613,16 @@ namespace BraveRex.Data
             }
         }
         /// <summary>
+        /// The I and H shapes, as the calculations list them.
+        /// </summary>
+        private int[] SectionHFilter
+        {
+            get
+            {
+                return new int[] { -1, 10, 11, 12, 13, 14, 15, 20, 21, 22, 23, 24, 25, 30 };
+            }
+        }
+        /// <summary>
         /// This is a single-element set, kept as an array so it can be tested with Contains like
         /// the other filters.
         /// </summary>

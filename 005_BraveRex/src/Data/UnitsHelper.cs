@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Collections.ObjectModel;
-using BraveRex.Common.Lang;
 
 namespace BraveRex.Data {
 	public class UnitType {
