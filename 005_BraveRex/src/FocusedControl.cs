@@ -133,4 +133,13 @@ namespace BraveRex
         }
     }
 
+    /// <summary>
+    /// Which size Refresh changes and restores.
+    /// </summary>
+    public enum RefreshDirection
+    {
+        Vertical,
+        Horizontal,
+        Both
+    }
 }

@@ -36,9 +36,14 @@ namespace
       public MultiSelectableCollection(bool useClone)
       { Constructor(useClone, -1); }
 
+      public MultiSelectableCollection(int maxInsertions)
+      { Constructor(false, maxInsertions); }
+
+      public MultiSelectableCollection(bool useClone, int maxInsertions)
+      { Constructor(useClone, maxInsertions); }
+
       /// <summary>
-      /// A negative maxInsertions means no cap; both public constructors pass -1, so only the
-      /// MaxInsertions setter applies a limit.
+      /// A negative maxInsertions means no cap.
       /// </summary>
       private void Constructor(bool useClone, int maxInsertions)
       {

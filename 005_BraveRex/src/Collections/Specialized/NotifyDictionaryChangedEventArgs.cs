@@ -131,4 +131,15 @@ namespace BraveRex.Collections.Specialized
         /// </summary>
         public IDictionary OldItems { get; private set; }
     }
+
+    /// <summary>
+    /// dictionary に対する変更の種類です。
+    /// </summary>
+    public enum NotifyDictionaryChangedAction
+    {
+        Add,
+        Remove,
+        Replace,
+        Reset
+    }
 }
