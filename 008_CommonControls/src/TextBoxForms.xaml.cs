@@ -25,6 +25,14 @@ namespace CommonControls
 
 	    #region Methods
 
+	    /// <summary>
+	    /// Readies the inner Windows Forms text box to fill the host that the XAML holds.
+	    /// </summary>
+	    private static void PrepareComponent(TextBoxForms component)
+	    {
+	        component.textBoxEx11.Dock = System.Windows.Forms.DockStyle.Fill;
+	    }
+
         public string InerrText 
         {
             get { return this.textBoxEx11.Text; }

@@ -29,7 +29,7 @@ namespace CommonControls.Containers
 			// The assembly name is removed and dots become slashes, so
 			// "CommonControls.Containers.WPFWindow" becomes "/Containers/WPFWindow".
 			var resourceId = GetType().FullName.Replace(assemblyName.Name, "").Replace('.', '/');
-			Application.LoadComponent(this, new Uri("/" + assemblyName.Name + ";v" + assemblyName.Version + ";component/" + resourceId + ".xml", UriKind.Relative));
+			Application.LoadComponent(this, new Uri("/" + assemblyName.Name + ";v" + assemblyName.Version + ";component" + resourceId + ".xaml", UriKind.Relative));
 			InitializeComponent();
 			this.Title = title;
 			if (icon != null)
