@@ -13,12 +13,9 @@ using WF = System.Windows.Forms;
 using CommonControls.Containers;
 using CommunicationComponents;
 using CommunicationComponents.Library;
-using CommonControls.Databases;
 using System.Windows.Controls;
 using CommunicationComponents.Configuration.CommonLicenseSettings;
 using CommonControls.Configuration;
-using CommonControls.Configuration.Common;
-using CommonControls.Providers;
 using CommunicationComponents.Configuration;
 
 namespace CommunicationComponents

@@ -323,5 +323,32 @@ namespace CommunicationComponents.Properties {
                 return ResourceManager.GetString("UpdatesFormTitle", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to LicenseMode_ActivateNodelockedLogger.
+        /// </summary>
+        public static string LicenseMode_ActivateNodelockedLogger {
+            get {
+                return ResourceManager.GetString("LicenseMode_ActivateNodelockedLogger", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to LicenseMode_ActivateTrialLogger.
+        /// </summary>
+        public static string LicenseMode_ActivateTrialLogger {
+            get {
+                return ResourceManager.GetString("LicenseMode_ActivateTrialLogger", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to LicenseMode_RegisterTrialLogger.
+        /// </summary>
+        public static string LicenseMode_RegisterTrialLogger {
+            get {
+                return ResourceManager.GetString("LicenseMode_RegisterTrialLogger", resourceCulture);
+            }
+        }
     }
 }

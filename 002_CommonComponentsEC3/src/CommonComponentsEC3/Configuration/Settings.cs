@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using CommonControls.Configuration;
 using System.ComponentModel;
-using CommonControls.TipWindow;
+using ProtectionController.Attributes;
 using CommonComponentsEC3.Configuration;
 using System.Reflection;
 using CommonComponentsEC3.Data;
@@ -34,8 +34,9 @@ namespace CommonComponentsEC3.Configuration
 
         #region Constructors
 
-        // Private constructor prevents any other thread to create instances.
-        private Settings() : base() { }
+        // Private constructor prevents any other thread to create instances. The only instance
+        // takes its values from the settings file as it is made.
+        private Settings() : base() { Load(); }
 
         #region Singleton
 
