@@ -11,6 +11,17 @@ namespace BraveRex.Controls.Input
 
         // --------------------
 
+        public MouseWheelGesture()
+        {
+        }
+
+        public MouseWheelGesture(MouseWheelDirection direction)
+        {
+            mouseWheelDirection = direction;
+        }
+
+        // --------------------
+
         public MouseWheelDirection MouseWheelDirection
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -55,6 +55,19 @@ namespace BraveRex.Media
             IsEndPatternClosedProperty = DependencyProperty.Register("IsEndPatternClosed", typeof(bool), typeof(ArrowGeometry), new PropertyMetadata(false, OnIsEndPatternClosedPropertyChanged));
         }
     
+        public ArrowGeometry()
+        {
+            // Pattern points are scaled to the marker size, turned to face along the line, then
+            // moved to the end being decorated (see DrawPattern).
+            this.scaleTransform = new ScaleTransform();
+            this.rotateTransform = new RotateTransform();
+            this.translateTransform = new TranslateTransform();
+            this.transformGroup = new TransformGroup();
+            this.transformGroup.Children.Add(this.scaleTransform);
+            this.transformGroup.Children.Add(this.rotateTransform);
+            this.transformGroup.Children.Add(this.translateTransform);
+        }
+
         #endregion Constructors 
     
         #region Properties (8) 
