@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Media;
-using PdfSharp.Drawing;
 using BraveRex.Common;
 
 namespace BraveRex.OldControls

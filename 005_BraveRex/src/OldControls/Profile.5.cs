@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Media;
-using BraveRex.UI;
 using System.Runtime.CompilerServices;
-using BraveRex.Renderer;
 using BraveRex.Common;
 
 namespace BraveRex.OldControls

@@ -1,12 +1,6 @@
 using System.Windows.Media;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes.Charts;
-using PdfSharp.Charting;
-using Color = MigraDoc.DocumentObjectModel.Color;
 using BraveRex;
 using System.Windows;
-using Brush = MigraDoc.DocumentObjectModel.Shapes.Charts.Brush;
-using LineFormat = MigraDoc.DocumentObjectModel.Shapes.Charts.LineFormat;
 using Point = System.Windows.Point;
 
 namespace BraveRex.OldControls

@@ -1,6 +1,5 @@
 namespace BraveRex.OldControls
 {
-  using BraveRex.common;
   using System.Windows;
 
   /// <summary>

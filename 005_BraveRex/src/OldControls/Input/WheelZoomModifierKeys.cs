@@ -48,6 +48,15 @@ namespace BraveRex.OldControls.Input
 	{
 		private MouseWheelDirection _MouseWheelDirection;
 
+		public MouseWheelGesture()
+		{
+		}
+
+		public MouseWheelGesture(MouseWheelDirection direction)
+		{
+			_MouseWheelDirection = direction;
+		}
+
 		public MouseWheelDirection MouseWheelDirection
 		{
 			get
