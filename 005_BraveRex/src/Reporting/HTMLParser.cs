@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using BraveRex.Properties;
 using System.Xml.Linq;
-using SIL.Sgml;
 
 namespace BraveRex.Reporting
 {

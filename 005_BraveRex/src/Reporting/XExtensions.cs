@@ -7,7 +7,6 @@ using System.Windows;
 
 using Sgml;
 
-using BraveRex.Common.Extensions;
 
 namespace BraveRex.Reporting
 {

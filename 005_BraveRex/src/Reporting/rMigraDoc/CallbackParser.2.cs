@@ -5,9 +5,9 @@ using System.Xml.Linq;
 
 using BraveRex.Common;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
 
 namespace BraveRex.Reporting.rMigraDoc
 {
@@ -31,7 +31,7 @@ namespace BraveRex.Reporting.rMigraDoc
                     // replacement list are passed over.
                     if (SkipDoc && workStatus != eGenerate.egPDF || currentReplacement == null)
                         continue;
-                    var fontCur = majorDoc.Styles[MigraDoc.DocumentObjectModel.StyleNames.Normal].Font.Clone();
+                    var fontCur = majorDoc.Styles[MigraDocCore.DocumentObjectModel.StyleNames.Normal].Font.Clone();
 
                     string word = currentReplacement.Key;
 
@@ -130,9 +130,9 @@ namespace BraveRex.Reporting.rMigraDoc
                             CurrentParagraph.Add(word, fontCur);
                         if (forMigraDocDocument != null)
                         {
-                            MigraDoc.DocumentObjectModel.Font fontDest = fontCur;
+                            MigraDocCore.DocumentObjectModel.Font fontDest = fontCur;
                             // Underline is reduced to a flag: 0 for none, 1 for any other style.
-                            forMigraDocDocument.AddChunk(new BaseMigraDocParser.RunProperties(BaseMigraDocParser.fontEquivalence(fontDest), forGigasHits_fontId(fontDest), -1, 0, 0, -1,fontDest.Italic,fontDest.Bold,fontDest.Underline==MigraDoc.DocumentObjectModel.Underline.None?0:1,fontDest.Size), word);
+                            forMigraDocDocument.AddChunk(new BaseMigraDocParser.RunProperties(BaseMigraDocParser.fontEquivalence(fontDest), forGigasHits_fontId(fontDest), -1, 0, 0, -1,fontDest.Italic,fontDest.Bold,fontDest.Underline==MigraDocCore.DocumentObjectModel.Underline.None?0:1,fontDest.Size), word);
                         }
                         fontCur = null;
                         // WordAdded marks that text went out for this span.

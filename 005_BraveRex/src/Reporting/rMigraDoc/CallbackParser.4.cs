@@ -1,15 +1,13 @@
 using System.IO.Packaging;
 using System.Windows;
-using BraveRex.Controls.Viewers.WPF.Shapes;
 using BraveRex.Converters;
-using BraveRex.InteropServices;
 using BraveRex.Properties;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using PdfSharp.Drawing;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using PdfSharpCore.Drawing;
+using MigraDocCore.Rendering;
 using MigraDoc.RtfRendering;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 
 namespace BraveRex.Reporting.rMigraDoc
 {
@@ -31,7 +29,7 @@ namespace BraveRex.Reporting.rMigraDoc
             private float? fontSize;
             private float? width;
             private float? height;
-            private MigraDoc.DocumentObjectModel.Font font;
+            private MigraDocCore.DocumentObjectModel.Font font;
 
             public ParsedTag(string tag)
             {
@@ -76,7 +74,7 @@ namespace BraveRex.Reporting.rMigraDoc
             /// <summary>
             /// Null until assigned; nothing here derives it from the font name, style or size.
             /// </summary>
-            public MigraDoc.DocumentObjectModel.Font Font
+            public MigraDocCore.DocumentObjectModel.Font Font
             {
                 get { return font; }
                 set { font = value; }

@@ -1,6 +1,6 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,11 +8,10 @@ using System.Drawing.Imaging;
 
 #region using_depends
 
-using Chars = MigraDoc.DocumentObjectModel.SpecialChars;
-using PColor = MigraDoc.DocumentObjectModel.Color;
-using Unit = MigraDoc.DocumentObjectModel.Unit;
-using MigraDoc.Rendering;
-using BraveRex.Common.Util;
+using Chars = MigraDocCore.DocumentObjectModel.SpecialChars;
+using PColor = MigraDocCore.DocumentObjectModel.Color;
+using Unit = MigraDocCore.DocumentObjectModel.Unit;
+using MigraDocCore.Rendering;
 
 #endregion
 

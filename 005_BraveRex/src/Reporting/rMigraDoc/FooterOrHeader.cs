@@ -5,15 +5,14 @@ using System.Drawing;
 using BraveRex.Converters;
 using BraveRex.Data.Personalization;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
 
 using BraveRex.Reporting;
-using BraveRex.Reporting.RDL;
 
-using Color = MigraDoc.DocumentObjectModel.Color;
-using Font = MigraDoc.DocumentObjectModel.Font;
+using Color = MigraDocCore.DocumentObjectModel.Color;
+using Font = MigraDocCore.DocumentObjectModel.Font;
 
 namespace BraveRex.Reporting.rMigraDoc
 {
@@ -30,7 +29,7 @@ namespace BraveRex.Reporting.rMigraDoc
         //Properties
         private PointF SPoint                                   = new PointF(0,0);
         private int OTborder;
-        private MigraDoc.DocumentObjectModel.Font OTfont;
+        private MigraDocCore.DocumentObjectModel.Font OTfont;
         private float OTpadding;
         private float OTborderWidth;
         private float OTspacing;
@@ -86,8 +85,8 @@ namespace BraveRex.Reporting.rMigraDoc
             OTspacing = 0.5F;
             // White default cell border and light grey frame colour; the frame drawn in GetAsTable
             // uses BorderColor, the grey one.
-            OTdefaultCellBorderColor = new MigraDoc.DocumentObjectModel.Color(255, 255, 255);
-            OTcellBorderColor = new MigraDoc.DocumentObjectModel.Color(200, 200, 200);
+            OTdefaultCellBorderColor = new MigraDocCore.DocumentObjectModel.Color(255, 255, 255);
+            OTcellBorderColor = new MigraDocCore.DocumentObjectModel.Color(200, 200, 200);
             // Set through the property, which only stores the value in OTWhidth.
             Whidth = 100;
             OTborderWidth = 0;
@@ -170,7 +169,7 @@ namespace BraveRex.Reporting.rMigraDoc
         }
 
         /// <summary> Font for all children of footers or headers </summary>
-        public MigraDoc.DocumentObjectModel.Font Font
+        public MigraDocCore.DocumentObjectModel.Font Font
         {
             get { return OTfont; }
             set { OTfont = value; }
@@ -306,7 +305,7 @@ namespace BraveRex.Reporting.rMigraDoc
             // entry; callers must check for null.
             if (ColumnElements.Count == 0 || maxC <= 0) return tab;
 
-            tab = new MigraDoc.DocumentObjectModel.Tables.Table();
+            tab = new MigraDocCore.DocumentObjectModel.Tables.Table();
             for (int i = 0; i < this.ColumnElements.Count; i++) tab.AddColumn((Unit)modTab);
             for (int j = 0; j < maxC; j++) tab.AddRow();
 
@@ -323,7 +322,7 @@ namespace BraveRex.Reporting.rMigraDoc
             {
                 for (int j = 0; j < maxC; j++)
                 {
-                    MigraDoc.DocumentObjectModel.Tables.Cell tilC = tab.Rows[j].Cells[i];
+                    MigraDocCore.DocumentObjectModel.Tables.Cell tilC = tab.Rows[j].Cells[i];
                     bool merged = false;
 
                     // The outer frame is drawn cell by cell on the edges of the grid: left edge on
@@ -400,7 +399,7 @@ namespace BraveRex.Reporting.rMigraDoc
                                 double DpiX = bitmapImage.DpiX;
                                 double DpiY = bitmapImage.DpiY;
 
-                                MigraDoc.DocumentObjectModel.Shapes.Image imj = new MigraDoc.DocumentObjectModel.Shapes.Image(u);
+                                MigraDocCore.DocumentObjectModel.Shapes.Image imj = new MigraDocCore.DocumentObjectModel.Shapes.Image(u);
                                 // Only the RTF output scales the image; other outputs keep the
                                 // image at its own size.
                                 if (isRTF)
@@ -409,7 +408,7 @@ namespace BraveRex.Reporting.rMigraDoc
                                     imj.ScaleWidth = CallbackParser.scaleImage;
                                 }
 
-                                MigraDoc.DocumentObjectModel.Paragraph prag = tilC.AddParagraph();
+                                MigraDocCore.DocumentObjectModel.Paragraph prag = tilC.AddParagraph();
                                 prag.Add(imj);
                             }
                         }
@@ -423,7 +422,7 @@ namespace BraveRex.Reporting.rMigraDoc
                             merged = true;
                         }
 
-                        MigraDoc.DocumentObjectModel.ParagraphFormat frm = tilC.Format;
+                        MigraDocCore.DocumentObjectModel.ParagraphFormat frm = tilC.Format;
                         frm.Alignment = elem.HAlign;
 
                         tilC.VerticalAlignment = elem.VAlign;
@@ -436,7 +435,7 @@ namespace BraveRex.Reporting.rMigraDoc
                     {
                         if (!isPreview)
                         {
-                            MigraDoc.DocumentObjectModel.Tables.Cell lastC = tab.Rows[maxC - 1].Cells[i];
+                            MigraDocCore.DocumentObjectModel.Tables.Cell lastC = tab.Rows[maxC - 1].Cells[i];
                             lastC.Borders.Bottom.Color = BorderColor;
                             lastC.Borders.Bottom.Width = 1;
                         }

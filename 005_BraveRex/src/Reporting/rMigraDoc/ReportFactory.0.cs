@@ -2,12 +2,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using Valnevia.Reporting;
-using Reporting;
-using Font = MigraDoc.DocumentObjectModel.Font;
-using HeaderFooter = MigraDoc.DocumentObjectModel.HeaderFooter;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using Font = MigraDocCore.DocumentObjectModel.Font;
+using HeaderFooter = MigraDocCore.DocumentObjectModel.HeaderFooter;
 
 namespace BraveRex.Reporting.rMigraDoc
 {

@@ -1,5 +1,4 @@
 using BraveRex;
-using BraveRex.Common.Loanword;
 using BraveRex.Reporting;
 using System;
 using System.Collections;
@@ -13,9 +12,9 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 
-using Document = MigraDoc.DocumentObjectModel.Document;
-using Unit = MigraDoc.DocumentObjectModel.Unit;
-using UnitType = MigraDoc.DocumentObjectModel.UnitType;
+using Document = MigraDocCore.DocumentObjectModel.Document;
+using Unit = MigraDocCore.DocumentObjectModel.Unit;
+using UnitType = MigraDocCore.DocumentObjectModel.UnitType;
 
 namespace BraveRex.Reporting.rMigraDoc
 {
@@ -48,7 +47,7 @@ namespace BraveRex.Reporting.rMigraDoc
                 IsHeader = true;
                 Document calcDoc = CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.mDocument;
                 double widthInPoints = 0;
-                MigraDoc.DocumentObjectModel.Section sectionHF = null;
+                MigraDocCore.DocumentObjectModel.Section sectionHF = null;
                 if (calcDoc != null)
                 {
                     widthInPoints = calcDoc.DefaultPageSetup.PageWidth.Point - calcDoc.DefaultPageSetup.LeftMargin.Point - calcDoc.DefaultPageSetup.RightMargin.Point;
@@ -56,15 +55,15 @@ namespace BraveRex.Reporting.rMigraDoc
                 }
                 if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Header != null && sectionHF != null)
                 {
-                    MigraDoc.DocumentObjectModel.Tables.Table headerTable = (MigraDoc.DocumentObjectModel.Tables.Table)CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Header.Clone(widthInPoints, true, true);
+                    MigraDocCore.DocumentObjectModel.Tables.Table headerTable = (MigraDocCore.DocumentObjectModel.Tables.Table)CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Header.Clone(widthInPoints, true, true);
                     if (headerTable != null)
                     {
                         sectionHF.Add(headerTable);
                     }
                     else
                     {
-                        MigraDoc.DocumentObjectModel.Paragraph paragraphHF = sectionHF.AddParagraph();
-                        MigraDoc.DocumentObjectModel.Font myFont = new MigraDoc.DocumentObjectModel.Font(DriverConstants.ARIAL, 1);
+                        MigraDocCore.DocumentObjectModel.Paragraph paragraphHF = sectionHF.AddParagraph();
+                        MigraDocCore.DocumentObjectModel.Font myFont = new MigraDocCore.DocumentObjectModel.Font(DriverConstants.ARIAL, 1);
                         paragraphHF.AddFormattedText(DriverConstants.NOTE_LIVELINK_HEADER, myFont);
                     }
                     StringReplacer replacerHFHeader = new StringReplacer();
@@ -118,7 +117,7 @@ namespace BraveRex.Reporting.rMigraDoc
                 IsHeader = false;
                 Document calcDoc = CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.mDocument;
                 double widthInPoints = 0;
-                MigraDoc.DocumentObjectModel.Section sectionHF = null;
+                MigraDocCore.DocumentObjectModel.Section sectionHF = null;
                 if (calcDoc != null)
                 {
                     widthInPoints = calcDoc.DefaultPageSetup.PageWidth.Point - calcDoc.DefaultPageSetup.LeftMargin.Point - calcDoc.DefaultPageSetup.RightMargin.Point;
@@ -126,15 +125,15 @@ namespace BraveRex.Reporting.rMigraDoc
                 }
                 if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Footer != null && calcDoc != null)
                 {
-                    MigraDoc.DocumentObjectModel.Tables.Table footerTable = (MigraDoc.DocumentObjectModel.Tables.Table)CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Footer.Clone(widthInPoints, true, true);
+                    MigraDocCore.DocumentObjectModel.Tables.Table footerTable = (MigraDocCore.DocumentObjectModel.Tables.Table)CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Footer.Clone(widthInPoints, true, true);
                     if (footerTable != null)
                     {
                         sectionHF.Add(footerTable);
                     }
                     else
                     {
-                        MigraDoc.DocumentObjectModel.Paragraph paragraphHF = sectionHF.AddParagraph();
-                        MigraDoc.DocumentObjectModel.Font myFont = new MigraDoc.DocumentObjectModel.Font(DriverConstants.ARIAL, 1);
+                        MigraDocCore.DocumentObjectModel.Paragraph paragraphHF = sectionHF.AddParagraph();
+                        MigraDocCore.DocumentObjectModel.Font myFont = new MigraDocCore.DocumentObjectModel.Font(DriverConstants.ARIAL, 1);
                         paragraphHF.AddFormattedText(DriverConstants.NOTE_LIVELINK_HEADER, myFont);
                     }
                     StringReplacer replacerHFFooter = new StringReplacer();

@@ -1,9 +1,6 @@
-using BraveRex.Common.Commands;
-using BraveRex.Common.Extensions;
-using BraveRex.Common.Globals;
 using BraveRex.Converters;
 using BraveRex.Data.Personalization;
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -32,12 +29,12 @@ namespace BraveRex.Reporting.rMigraDoc
         // the previous ones.
         this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Reset();
         this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.CreateHeader();
-        this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Header.Font = new global::MigraDoc.DocumentObjectModel.Font("ArialBold", 12);
-        this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Header.Color = new global::MigraDoc.DocumentObjectModel.Color((byte) 128, (byte) 128, (byte) 128);
+        this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Header.Font = new global::MigraDocCore.DocumentObjectModel.Font("ArialBold", 12);
+        this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Header.Color = new global::MigraDocCore.DocumentObjectModel.Color((byte) 128, (byte) 128, (byte) 128);
         this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Header.LineWidth = 1f;
         this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.CreateFooter();
-        this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Footer.Font = new global::MigraDoc.DocumentObjectModel.Font("Arial", (Unit) 12);
-        this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Footer.Color = new global::MigraDoc.DocumentObjectModel.Color((byte) 128, (byte) 128, (byte) 128);
+        this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Footer.Font = new global::MigraDocCore.DocumentObjectModel.Font("Arial", (Unit) 12);
+        this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Footer.Color = new global::MigraDocCore.DocumentObjectModel.Color((byte) 128, (byte) 128, (byte) 128);
         this.CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.Footer.LineWidth = 1f;
         // Exactly three columns are created; the alignment mapping below and the column indexes 0
         // to 2 depend on this count.

@@ -7,9 +7,8 @@ using System.Windows;
 using BraveRex.Converters;
 using BraveRex.Controls;
 using BraveRex.Data.Personalization;
-using BraveRex.Reporting.rMigraDoc.Layout;
 
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 
 namespace BraveRex.Reporting.rMigraDoc
 {

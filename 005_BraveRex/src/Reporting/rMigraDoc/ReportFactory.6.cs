@@ -5,10 +5,9 @@ using System.Windows;
 using System.Windows.Documents;
 
 
-using MigraDoc.Rendering;
-using MigraDoc.Rendering.Printing;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using System.Runtime;
 
 namespace BraveRex.Reporting.rMigraDoc
@@ -90,7 +89,7 @@ namespace BraveRex.Reporting.rMigraDoc
     /// <param name="size">   Размер фонта </param>
     /// <param name="style"> Стиль фонта </param>
     /// <returns> Объект шрифта </returns>
-    public MigraDoc.DocumentObjectModel.Font GetFont(float size, int style)
+    public MigraDocCore.DocumentObjectModel.Font GetFont(float size, int style)
     {
       return GetFont(size, style, mDefaultFont);
     }
@@ -102,7 +101,7 @@ namespace BraveRex.Reporting.rMigraDoc
     /// <param name="style"> Свойства </param>
     /// <param name="fontName"> Имя шрифта </param>
     /// <returns> Объект шрифта </returns>
-    public MigraDoc.DocumentObjectModel.Font GetFont(float size, int style, string fontName)
+    public MigraDocCore.DocumentObjectModel.Font GetFont(float size, int style, string fontName)
     {
       bool isBold = ReportFactory.FontStyle.IsBold(style);
 

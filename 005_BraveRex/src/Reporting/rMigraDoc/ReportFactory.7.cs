@@ -8,8 +8,8 @@ using BraveRex.Data;
 using BraveRex.Data.Personalization;
 using BraveRex.Properties;
 using BraveRex.Reporting;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 
 namespace BraveRex.Reporting.rMigraDoc
 {
@@ -67,7 +67,7 @@ namespace BraveRex.Reporting.rMigraDoc
       /// Packs the font's flags into one int, e.g. bold plus underline gives 1 | 4 = 5; the result
       /// can be used as the style key for FontsCash.
       /// </summary>
-      public static int GetStyle(MigraDoc.DocumentObjectModel.Font font)
+      public static int GetStyle(MigraDocCore.DocumentObjectModel.Font font)
       {
         int intFontStyle = 0;
 
@@ -77,7 +77,7 @@ namespace BraveRex.Reporting.rMigraDoc
           intFontStyle |= (int)eFontStyle.fsItalic;
         // Only single underline sets the flag; any other underline kind reads back as not
         // underlined.
-        if (font.Underline == MigraDoc.DocumentObjectModel.Underline.Single)
+        if (font.Underline == MigraDocCore.DocumentObjectModel.Underline.Single)
           intFontStyle |= (int)eFontStyle.fsUnderline;
         if (font.Subscript)
           intFontStyle |= (int)eFontStyle.fsSubscript;
@@ -94,18 +94,18 @@ namespace BraveRex.Reporting.rMigraDoc
 
     public class FontsCash
     {
-      private Dictionary<int, Dictionary<int, MigraDoc.DocumentObjectModel.Font>> m_cacheStore;
+      private Dictionary<int, Dictionary<int, MigraDocCore.DocumentObjectModel.Font>> m_cacheStore;
 
-      public void PutFont(float size, int style, MigraDoc.DocumentObjectModel.Font font)
+      public void PutFont(float size, int style, MigraDocCore.DocumentObjectModel.Font font)
       {
         // Sizes are keyed in hundredths of a point and truncated, not rounded: 10.5 becomes 1050,
         // and 10.004 and 10.009 both become 1000, so sizes closer than 0.01 share one entry.
         int intSize = (int)(size * 100f);
-        Dictionary<int, MigraDoc.DocumentObjectModel.Font> sizeFonts;
+        Dictionary<int, MigraDocCore.DocumentObjectModel.Font> sizeFonts;
 
         if (!m_cacheStore.TryGetValue(intSize, out sizeFonts))
         {
-          sizeFonts = new Dictionary<int, MigraDoc.DocumentObjectModel.Font>();
+          sizeFonts = new Dictionary<int, MigraDocCore.DocumentObjectModel.Font>();
           m_cacheStore[intSize] = sizeFonts;
         }
         // A second font for the same size and style replaces the first.
@@ -116,12 +116,12 @@ namespace BraveRex.Reporting.rMigraDoc
       /// Returns null when nothing is stored for this size and style, so callers must build the
       /// font and put it themselves.
       /// </summary>
-      public MigraDoc.DocumentObjectModel.Font GetFont(float size, int style)
+      public MigraDocCore.DocumentObjectModel.Font GetFont(float size, int style)
       {
-        MigraDoc.DocumentObjectModel.Font res = null;
+        MigraDocCore.DocumentObjectModel.Font res = null;
         int intSize = (int)(size * 100f);
-        Dictionary<int, MigraDoc.DocumentObjectModel.Font> sizeFonts;
-        MigraDoc.DocumentObjectModel.Font local3;
+        Dictionary<int, MigraDocCore.DocumentObjectModel.Font> sizeFonts;
+        MigraDocCore.DocumentObjectModel.Font local3;
 
         if (m_cacheStore.TryGetValue(intSize, out sizeFonts) && sizeFonts.TryGetValue(style, out local3))
           res = local3;
@@ -131,7 +131,7 @@ namespace BraveRex.Reporting.rMigraDoc
 
       public FontsCash()
       {
-        m_cacheStore = new Dictionary<int, Dictionary<int, MigraDoc.DocumentObjectModel.Font>>();
+        m_cacheStore = new Dictionary<int, Dictionary<int, MigraDocCore.DocumentObjectModel.Font>>();
       }
 
     }

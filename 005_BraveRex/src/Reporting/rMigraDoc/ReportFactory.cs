@@ -10,22 +10,20 @@ using System.Windows.Shapes;
 using System.Collections;
 using System.Data.SqlClient;
 
-using BraveRex.Core;
 using BraveRex.Reporting;
 
-using mmsc = MigraDoc.DocumentObjectModel.Shapes.Charts;
+using mmsc = MigraDocCore.DocumentObjectModel.Shapes.Charts;
 
-using MigraDoc.Rendering;
-using MigraDoc.Rendering.Printing;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
 
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
+using PdfSharpCore.Drawing;
+using PdfSharpCore.Pdf;
 using RtfRender = MigraDoc.RtfRendering;
 using System.Drawing;
-using PdfSharp.Drawing.Layout;
+using PdfSharpCore.Drawing.Layout;
 using MigraDoc.RtfRendering;
 
 

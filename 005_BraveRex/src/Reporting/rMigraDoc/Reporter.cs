@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using System.Windows;
 using System.Windows.Media;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
 using MigraDoc.RtfRendering;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.Security;
+using PdfSharpCore.Drawing;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Pdf.Security;
 using System.Runtime.CompilerServices;
 
 namespace BraveRex.Reporting.rMigraDoc
@@ -61,7 +61,7 @@ namespace BraveRex.Reporting.rMigraDoc
 
             // Unicode output is turned on just above, so with this embedding setting the text can
             // carry non-Latin characters.
-            Embedding = PdfSharp.Pdf.PdfFontEmbedding.Default;
+            Embedding = PdfSharpCore.Pdf.PdfFontEmbedding.Default;
 
             IsInitialised = false;
         }

@@ -23,10 +23,10 @@ namespace BraveRex.Reporting.rMigraDoc
 		private string FControlMark;
 		private float FLeading;
 		private System.Drawing.PointF FSnapPoint;
-		private MigraDoc.DocumentObjectModel.Font FFont;
+		private MigraDocCore.DocumentObjectModel.Font FFont;
 		private string FText;
-		private MigraDoc.DocumentObjectModel.Tables.VerticalAlignment FVAlign;
-		private MigraDoc.DocumentObjectModel.ParagraphAlignment FHAlign;
+		private MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment FVAlign;
+		private MigraDocCore.DocumentObjectModel.ParagraphAlignment FHAlign;
 		private ColumnElement FOwner;
 
 		/// <summary>
@@ -57,8 +57,8 @@ namespace BraveRex.Reporting.rMigraDoc
 			// of 15.
 			FLeading = (float)Font.Size * 1.5F;
 
-			VAlign = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
-			HAlign = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+			VAlign = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
+			HAlign = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
 		}
 
 		/// <summary>
@@ -84,7 +84,7 @@ namespace BraveRex.Reporting.rMigraDoc
 		/// <param name="ControlMark">Control mark.</param>
 		/// <param name="Text">Text.</param>
 		/// <param name="Font">Font.</param>
-		public static StemElement CreateTextElement(ColumnElement Owner, string ControlMark, string Text, MigraDoc.DocumentObjectModel.Font Font)
+		public static StemElement CreateTextElement(ColumnElement Owner, string ControlMark, string Text, MigraDocCore.DocumentObjectModel.Font Font)
 		{
 			StemElement Result = CreateTextElement(Owner, ControlMark, Text);
 
@@ -161,7 +161,7 @@ namespace BraveRex.Reporting.rMigraDoc
 		/// Gets or sets the font.
 		/// </summary>
 		/// <value>The font.</value>
-		public MigraDoc.DocumentObjectModel.Font Font
+		public MigraDocCore.DocumentObjectModel.Font Font
 		{
 			// Only text elements use their own font. Image and uncertain elements always take the
 			// surrounding header or footer font, even if a font was assigned.
@@ -179,7 +179,7 @@ namespace BraveRex.Reporting.rMigraDoc
 			}
 		}
 
-		private MigraDoc.DocumentObjectModel.Font GetOwnerFont()
+		private MigraDocCore.DocumentObjectModel.Font GetOwnerFont()
 		{
 			return ((FooterOrHeader)FOwner.Owner).Font;
 		}
@@ -241,7 +241,7 @@ namespace BraveRex.Reporting.rMigraDoc
 		/// <summary>
 		/// Gets or sets the vertical alignment.
 		/// </summary>
-		public MigraDoc.DocumentObjectModel.Tables.VerticalAlignment VAlign
+		public MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment VAlign
 		{
 			get { return FVAlign; }
 			set { FVAlign = value; }
@@ -250,7 +250,7 @@ namespace BraveRex.Reporting.rMigraDoc
 		/// <summary>
 		/// Gets or sets the horizontal alignment.
 		/// </summary>
-		public MigraDoc.DocumentObjectModel.ParagraphAlignment HAlign
+		public MigraDocCore.DocumentObjectModel.ParagraphAlignment HAlign
 		{
 			get { return FHAlign; }
 			set { FHAlign = value; }

@@ -6,10 +6,7 @@ namespace BraveRex.Reporting.rTextSharp {
     using System.Windows;
     using BraveRex.Common;
     using BraveRex.Controls;
-    using BraveRex.Controls.Process;
-    using BraveRex.Process;
     using BraveRex.Reporting;
-    using BraveRex.Viewers;
     using iTextSharp.text;
     using iTextSharp.text.pdf;
     using BraveRex.Properties;

@@ -4,13 +4,9 @@ using iTextSharp.text.pdf;
 using System.Windows;
 using BraveRex.Common;
 using System.Web;
-using BraveRex.Components.Data;
 using BraveRex.Controls;
-using BraveRex.Resources;
-using BraveRex.WPFControls.Viewers;
 using iTextSharp.text.rtf.document;
 using iTextSharp.text.html.simpleparser;
-using iTextSharp.text.pdf.qrcode;
 
 namespace BraveRex.Reporting.rTextSharp
 {

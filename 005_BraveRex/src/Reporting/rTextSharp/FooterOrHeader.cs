@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using BraveRex.Controls.Viewers.PDFViewer;
 using System.Drawing;
 
 using iTF = iTextSharp.text;

@@ -12,8 +12,6 @@ using System.Windows;
 using System.Windows.Input;
 using BraveRex.Converters;
 using BraveRex.Data.Personalization;
-using BraveRex.Reporting.SQLite.Repositories;
-using BraveRex.Reporting.HTML;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.CompilerServices;
 using Image = System.Windows.Controls.Image;

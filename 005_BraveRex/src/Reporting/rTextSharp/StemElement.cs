@@ -1,12 +1,7 @@
-extern alias CM_PdfSharp;
-extern alias CM_MigraDoc_Rendering;
-extern alias CM_MigraDoc_DocumentObjectModel;
-extern alias CM_MigraDoc_RtfRendering;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.IO;
-using CM_PdfSharp::PdfSharp.Pdf;
 using System.Drawing;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
