@@ -11,5 +11,9 @@ namespace BraveRex.Converters {
             else
                 return Visibility.Visible;
         }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+            throw new NotSupportedException(Properties.Resources.NotSupported);
+        }
     }
 }

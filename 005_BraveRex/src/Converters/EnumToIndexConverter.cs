@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using BraveRex.Common;
 
 namespace BraveRex.Converters
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Data;
-using BraveRex.Common;
 
 namespace BraveRex.Converters
 {

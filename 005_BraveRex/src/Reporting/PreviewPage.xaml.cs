@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using BraveRex.Controls.Validation;
 using BraveRex.Dialogs;
 using BraveRex.Data;
 

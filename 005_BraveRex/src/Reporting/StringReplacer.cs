@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using BraveRex.Common;
 
 namespace BraveRex.Reporting
 {

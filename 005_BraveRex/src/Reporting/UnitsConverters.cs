@@ -3,6 +3,8 @@ using System.Runtime.CompilerServices;
 
 namespace BraveRex.Reporting;
 
+public delegate double UnitsConverter(double value);
+
 public static class UnitsConverters
 {
     /// <summary>

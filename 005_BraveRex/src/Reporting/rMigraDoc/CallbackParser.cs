@@ -8,7 +8,6 @@ using System.Drawing.Imaging;
 
 #region using_depends
 
-using Chars = MigraDocCore.DocumentObjectModel.SpecialChars;
 using PColor = MigraDocCore.DocumentObjectModel.Color;
 using Unit = MigraDocCore.DocumentObjectModel.Unit;
 using MigraDocCore.Rendering;
@@ -41,7 +40,6 @@ namespace BraveRex.Reporting.rMigraDoc
         #region state
 
         private Reporter _currentReport;
-        private Stack<ParserFrame> _frames;
         /// <summary>
         /// Static, so the image and picture counters are shared by all CallbackParser instances and
         /// keep counting across parses.

@@ -8,7 +8,7 @@ using System.Windows;
 
 namespace BraveRex.Reporting.rMigraDoc
 {
-  public partial class ReportFactory : global::BraveRex.Reporting.ReportFactory, global::System.Collections.Generic.IEnumerable<global::StringReplacer>, global::System.Collections.IEnumerable
+  public partial class ReportFactory : global::BraveRex.Reporting.ReportFactory, global::System.Collections.Generic.IEnumerable<StringReplacer>, global::System.Collections.IEnumerable
   {
     /// <summary>
     /// Rebuilds the header and footer from saved layout settings: three columns each, elements

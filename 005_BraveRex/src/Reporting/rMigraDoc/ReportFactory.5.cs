@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 
 using BraveRex.Converters;
-using BraveRex.Controls;
 using BraveRex.Data.Personalization;
 
 using MigraDocCore.DocumentObjectModel;

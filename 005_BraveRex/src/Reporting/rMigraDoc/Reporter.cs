@@ -59,9 +59,6 @@ namespace BraveRex.Reporting.rMigraDoc
             mPageSetup.LeftMargin = 72;
             mPageSetup.RightMargin = 36;
 
-            // Unicode output is turned on just above, so with this embedding setting the text can
-            // carry non-Latin characters.
-            Embedding = PdfSharpCore.Pdf.PdfFontEmbedding.Default;
 
             IsInitialised = false;
         }
@@ -123,7 +120,6 @@ namespace BraveRex.Reporting.rMigraDoc
         // PDF Font
         //==============================
         public bool Unicode { get; set; }
-        public PdfFontEmbedding Embedding { get; set; }
 
         private bool IsDisposed;
 
@@ -149,7 +145,7 @@ namespace BraveRex.Reporting.rMigraDoc
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool RenderPDF(string path)
         {
-            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(Unicode, Embedding);
+            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(Unicode);
             pdfRenderer.Document = mDocument;
             pdfRenderer.RenderDocument();
 
@@ -202,7 +198,7 @@ namespace BraveRex.Reporting.rMigraDoc
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool RenderPDF(Stream stream)
         {
-            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(Unicode, Embedding);
+            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(Unicode);
             pdfRenderer.Document = mDocument;
             pdfRenderer.RenderDocument();
             // The stream overload never adds the watermark or permissions, unlike the path

@@ -4,10 +4,9 @@ namespace BraveRex.Reporting.rTextSharp {
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using System.Windows;
-    using BraveRex.Common;
-    using BraveRex.Controls;
     using BraveRex.Reporting;
     using iTextSharp.text;
+    using Color = iTextSharp.text.BaseColor;
     using iTextSharp.text.pdf;
     using BraveRex.Properties;
 

@@ -2,9 +2,7 @@ using System;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Windows;
-using BraveRex.Common;
 using System.Web;
-using BraveRex.Controls;
 using iTextSharp.text.rtf.document;
 using iTextSharp.text.html.simpleparser;
 

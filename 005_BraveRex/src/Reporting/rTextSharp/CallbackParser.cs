@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Globalization;
 using iTextSharp.text;
+using Color = iTextSharp.text.BaseColor;
 using iTextSharp.text.pdf;
 
 using System.Runtime.CompilerServices;

@@ -61,7 +61,7 @@ namespace BraveRex.Reporting.rTextSharp
     float _fPadding, _fBorderWidth, _fSpacing;
     float _fLeading, _fPaddingBottom, _fPaddingTop, _fWhidth;
 
-    iTF.Color _defaultCellBorderColor, _BorderColor;
+    iTF.BaseColor _defaultCellBorderColor, _BorderColor;
 
     /// <summary>
     /// Defaults: Arial Unicode MS at 7pt, so the leading factor 1.2 gives 7 × 1.2 = 8.4pt line
@@ -83,8 +83,8 @@ namespace BraveRex.Reporting.rTextSharp
 
       _fSpacing = 0.5f;
 
-      _defaultCellBorderColor = new iTF.Color(255, 255, 255);
-      _BorderColor = new iTF.Color(255, 255, 255);
+      _defaultCellBorderColor = new iTF.BaseColor(255, 255, 255);
+      _BorderColor = new iTF.BaseColor(255, 255, 255);
     }
 
     /// <summary>
@@ -166,13 +166,13 @@ namespace BraveRex.Reporting.rTextSharp
       set { _fSpacing = value; }
     }
 
-    public iTF.Color DefaultCellBorderColor
+    public iTF.BaseColor DefaultCellBorderColor
     {
       get { return _defaultCellBorderColor; }
       set { _defaultCellBorderColor = value; }
     }
 
-    public iTF.Color BorderColor
+    public iTF.BaseColor BorderColor
     {
       get { return _BorderColor; }
       set { _BorderColor = value; }

@@ -1,4 +1,5 @@
 using iTextSharp.text;
+using Color = iTextSharp.text.BaseColor;
 using iTextSharp.text.pdf;
 #nullable disable
 namespace BraveRex.Reporting.rTextSharp

@@ -678,12 +678,12 @@ namespace BraveRex.Reporting.rTextSharp
                     mCurrentReport.CreateHeader();
                     mCurrentReport.Header.Font = GetFont(12, 0);
                     mCurrentReport.Header.Border = 15;
-                    mCurrentReport.Header.BorderColor = new iTextSharp.text.Color(128, 128, 128);
+                    mCurrentReport.Header.BorderColor = new iTextSharp.text.BaseColor(128, 128, 128);
                     mCurrentReport.Header.BorderWidth = 1.0f;
                     mCurrentReport.CreateFooter();
                     mCurrentReport.Footer.Font = GetFont(12, 0);
                     mCurrentReport.Footer.Border = 15;
-                    mCurrentReport.Footer.BorderColor = new iTextSharp.text.Color(128, 128, 128);
+                    mCurrentReport.Footer.BorderColor = new iTextSharp.text.BaseColor(128, 128, 128);
                     mCurrentReport.Footer.BorderWidth = 1.0f;
                     mCurrentReport.Header.CreateColumn();
                     mCurrentReport.Header.CreateColumn();
@@ -822,7 +822,7 @@ namespace BraveRex.Reporting.rTextSharp
                         mCurrentReport.CreateHeader();
                         mCurrentReport.Header.Font = GetFont(12, 0);
                         mCurrentReport.Header.Border = 15;
-                        mCurrentReport.Header.BorderColor = new iTextSharp.text.Color(128, 128, 128);
+                        mCurrentReport.Header.BorderColor = new iTextSharp.text.BaseColor(128, 128, 128);
                         mCurrentReport.Header.BorderWidth = 1.0f;
                         mCurrentReport.Header.CreateColumn();
                         mCurrentReport.Header.CreateColumn();
@@ -833,7 +833,7 @@ namespace BraveRex.Reporting.rTextSharp
                         mCurrentReport.CreateFooter();
                         mCurrentReport.Footer.Font = GetFont(12, 0);
                         mCurrentReport.Footer.Border = 15;
-                        mCurrentReport.Footer.BorderColor = new iTextSharp.text.Color(128, 128, 128);
+                        mCurrentReport.Footer.BorderColor = new iTextSharp.text.BaseColor(128, 128, 128);
                         mCurrentReport.Footer.BorderWidth = 1.0f;
                         mCurrentReport.Footer.CreateColumn();
                         mCurrentReport.Footer.CreateColumn();

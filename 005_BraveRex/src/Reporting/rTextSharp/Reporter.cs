@@ -687,7 +687,7 @@ namespace BraveRex.Reporting.rTextSharp
 
 			if (Header == null)
 				return null;
-			Header.BorderColor = new iTextSharp.text.Color(100, 100, 100);
+			Header.BorderColor = new iTextSharp.text.BaseColor(100, 100, 100);
 			RTFHeaderTable = Header.GetAsRTFTable();
 			// A 1-point font keeps the trailing paragraph after the table as small as possible in
 			// the RTF header.
@@ -751,7 +751,7 @@ namespace BraveRex.Reporting.rTextSharp
 
 			if (Footer == null)
 				return null;
-			Footer.BorderColor = new iTextSharp.text.Color(100, 100, 100);
+			Footer.BorderColor = new iTextSharp.text.BaseColor(100, 100, 100);
 			RTFFooterTable = Footer.GetAsRTFTable();
 			Font = FontFactory.GetFont(Properties.Resources.DefaultBulletFontName, 1, iTextSharp.text.Font.NORMAL);
 			// The footer paragraph carries the page number field, and it is added only when a
