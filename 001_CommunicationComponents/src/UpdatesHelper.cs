@@ -12,15 +12,7 @@ namespace CommunicationComponents
 {
     public class UpdatesHelper
     {
-        // The window is kept in a class of its own, so that the update check loads no WPF type
-        // (a runtime without WPF, such as Mono, can then run it).
-        static WPFHost<ContactControl> _form { get { return UpdatesWindow.Form; } set { UpdatesWindow.Form = value; } }
-
-        static class UpdatesWindow
-        {
-            internal static WPFHost<ContactControl> Form = null;
-        }
-
+        static WPFHost<ContactControl> _form = null;
         public static void ShowUpdatesControl(IWin32Window owner, ICommonAppSettings settings)
         {
             ShowUpdatesControl(owner, settings, null);
