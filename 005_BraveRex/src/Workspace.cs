@@ -42,6 +42,11 @@ namespace BraveRex
 
         #region Fields
 
+        /// <summary>
+        /// Role of the user of this session.
+        /// </summary>
+        public static UserRole User { get; set; }
+
         public static bool IsEC2DemoMode;
         public static bool IsEC3DemoMode;
         public static bool IsEC7DemoMode;
@@ -300,6 +305,14 @@ namespace BraveRex
         private static readonly string CommandStringFormat = "\"{0}\" \"%1\"";
 
         #endregion
+    }
+
+    /// <summary>
+    /// Roles of users; the converters enable controls by them.
+    /// </summary>
+    public enum UserRole
+    {
+        USER
     }
 
     /// <summary>

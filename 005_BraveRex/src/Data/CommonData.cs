@@ -42,6 +42,23 @@ namespace BraveRex.Data
 
     protected static readonly string PersonalizationName;
 
+    static CommonData()
+    {
+      // The name of the personalization entry in the application settings and of its property.
+      PersonalizationName = "Personalization";
+    }
+
+    /// <summary>
+    /// Version record of the project data; a file without it reads as version 0.
+    /// </summary>
+    public ClassVersion<BaseData> _BaseDataVersion = new ClassVersion<BaseData>();
+
+    /// <summary>
+    /// Role of the user working on the project, as the workspace gives it.
+    /// </summary>
+    [XmlIgnore]
+    public UserRole User { get; set; }
+
     #region ApplicationSettings property
 
     private ApplicationSettingsBase applicationSettings;

@@ -19,6 +19,11 @@ namespace BraveRex.Data
 		private static readonly string mNameFormat;
 		private string mName;
 
+		protected ElementBase()
+		{
+			mUserNames = new SortedList<Enum, string>();
+		}
+
 		/// <summary>
 		/// Style for presentation in popups in graph form
 		/// If you don't have such, then it can be null.

@@ -2,8 +2,6 @@ namespace BraveRex.Data {
     using System;
     using System.Xml.Serialization;
 
-    using global::BraveRex.Common;
-    using global::BraveRex.Controls.Viewers;
     using global::BraveRex.Reporting;
     using global::BraveRex.Serialize;
 

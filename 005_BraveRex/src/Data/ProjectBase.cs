@@ -50,6 +50,29 @@ namespace BraveRex.Data
 		#endregion
 
 		/// <summary>
+		/// Новый проект: пустые коллекции, ничего не редактируется, рабочие копии общей части,
+		/// элемента и ошибки связаны с проектом.
+		/// </summary>
+		protected ProjectBase()
+		{
+			issueIndex = -1;
+
+			// Добавленные и удалённые объекты коллекций получают или теряют ссылку на проект.
+
+			issues = new IssueList();
+			issues.CollectionChanged += OnCollectionChanged;
+			elements = new ElementList();
+			elements.CollectionChanged += OnCollectionChanged;
+
+			general = new TGeneral();
+			general.Project = this;
+			element = new TElement();
+			element.Project = this;
+			issue = new TIssue();
+			issue.Project = this;
+		}
+
+		/// <summary>
 		/// Проектные элементы
 		/// </summary>
 		public ElementList Elements
@@ -531,6 +554,81 @@ namespace BraveRex.Data
 
 			return success;
 		}
+		/// <summary>
+		/// Сохранить рабочие копии ошибки и элемента под новым именем ошибки
+		/// </summary>
+		/// <param name="newName">Название ошибки</param>
+		/// <returns>Результат операции</returns>
+		public override bool UpdateIssue(string newName)
+		{
+			if (newName == null || newName.Length == 0)
+			{
+				// Имя ошибки не задано.
+
+				return false;
+			}
+
+			issue.Name = newName;
+
+			// The collections get XML deep clones, as EditIssue makes, so the working copies can
+			// be edited further without touching what is stored.
+			TElement elementCopy = DeepCloner.XMLClone(element);
+
+			if (elementCopy == null)
+			{
+				return false;
+			}
+
+			if (IsNewElement)
+			{
+				// Элемента ещё нет в коллекции, добавляем его в конец.
+
+				elements.Add(elementCopy);
+				issue.ElementIndex = elements.Count - 1;
+			}
+			else
+			{
+				elements[issue.ElementIndex] = elementCopy;
+			}
+
+			// An updatable working copy replaces the issue it was made from; otherwise the issue
+			// is added at the end and becomes the one being edited.
+			int index = IsUpdatable ? issueIndex : issues.Count;
+			issue.Index = index;
+
+			TIssue issueCopy = DeepCloner.XMLClone(issue);
+
+			if (issueCopy == null)
+			{
+				return false;
+			}
+
+			if (index < issues.Count)
+			{
+				issues[index] = issueCopy;
+			}
+			else
+			{
+				issues.Add(issueCopy);
+			}
+
+			issueIndex = index;
+
+			// The issue's block of the calculation note is made anew from the working copy, which
+			// holds the results of the last calculation.
+
+			if (ReportFactory != null)
+			{
+				ReportFactory.GenerateBlock(issue.CreateReplacer());
+			}
+
+			OnPropertyChanged("IsNewElement");
+			OnPropertyChanged("IsUpdatable");
+			OnPropertyChanged(IndexPropertyName);
+
+			return true;
+		}
+
 		/// <summary>
 		/// Удаление ошибки из коллекции
 		/// </summary>

@@ -33,4 +33,15 @@ namespace BraveRex.Data.Personalization
 			return false;
 		}
 	}
+
+	/// <summary>
+	/// Which column of the header or footer holds an item; like Location, the values lie above
+	/// the 16 bits of a position.
+	/// </summary>
+	public enum Alignment
+	{
+		Left = 0x10000,
+		Middle = 0x20000,
+		Right = 0x40000
+	}
 }

@@ -45,6 +45,18 @@ namespace BraveRex.Data.Personalization
         }
 
         /// <summary>
+        /// Records a position change only; placement and alignment are copied to both old and new.
+        /// </summary>
+        public ItemChangedEventArgs(int oldPosition, int newPosition, Location placement, Alignment align)
+        {
+            this.Item = null;
+            this.OldPosition = oldPosition;
+            this.NewPosition = newPosition;
+            this.NewPlacement = this.OldPlacement = placement;
+            this.NewAlign = this.OldAlign = align;
+        }
+
+        /// <summary>
         /// Records an alignment change only; placement and position are copied to both old and new.
         /// </summary>
         public ItemChangedEventArgs(Alignment oldAlign, Alignment newAlign, Location placement, int position)

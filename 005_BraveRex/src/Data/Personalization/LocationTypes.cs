@@ -41,4 +41,15 @@ namespace BraveRex.Data.Personalization
 			return false;
 		}
 	}
+
+	/// <summary>
+	/// Where an item is printed. The values lie above the 16 bits of a position, so
+	/// PersonalizationItem.OverallPosition orders header before footer.
+	/// </summary>
+	public enum Location
+	{
+		None = 0,
+		Header = 0x100000,
+		Footer = 0x200000
+	}
 }

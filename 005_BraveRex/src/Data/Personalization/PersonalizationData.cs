@@ -12,6 +12,11 @@ namespace BraveRex.Data.Personalization
         private SerializableSortedList<string, PersonalizationItem> items;
         private static PersonalizationRegistry.TypeResolver typeResolver = new PersonalizationRegistry.TypeResolver();
 
+        public PersonalizationData()
+        {
+            items = new SerializableSortedList<string, PersonalizationItem>();
+        }
+
         public SerializableSortedList<string, PersonalizationItem> Items
         {
             get

@@ -40,6 +40,25 @@ namespace BraveRex.Data.Personalization
         /// </summary>
         private object itemData;
 
+        public PersonalizationItem()
+        {
+        }
+
+        /// <summary>
+        /// A new item holds the empty value of its type and is not placed; a default item shows
+        /// today's date where it holds a date.
+        /// </summary>
+        public PersonalizationItem(Type itemType)
+        {
+            if (itemType == typeof(string))
+                itemData = string.Empty;
+            else if (itemType.IsArray)
+                itemData = Array.CreateInstance(itemType.GetElementType(), 0);
+            else
+                itemData = Activator.CreateInstance(itemType);
+            bIsDefault = true;
+        }
+
         /// <summary>
         /// Gets/Sets the placement of the item
         /// </summary>
