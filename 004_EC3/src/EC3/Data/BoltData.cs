@@ -40,6 +40,14 @@ namespace EC3.Data
             InitializeDefaults(this);
         }
 
+        /// <summary>
+        /// Gives a new bolt group its default layout.
+        /// </summary>
+        private static void InitializeDefaults(BoltData bolt)
+        {
+            bolt.CreateFakeData();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void CreateFakeData()
         {

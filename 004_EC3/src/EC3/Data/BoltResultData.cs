@@ -30,9 +30,9 @@ namespace EC3.Data
       this.spacesText = string.Empty;
       this.columnSpacesText = string.Empty;
       this.width = (ResultDouble) 0.0;
-      ValidateInstance((object) this);
+      PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
       // Only this constructor calls ExchangeNullPropertiesToDefaultResultDouble. It runs after
-      // ValidateInstance and after all fields have been assigned.
+      // all fields have been assigned.
       ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble((object) this);
     }
 
@@ -48,7 +48,7 @@ namespace EC3.Data
       this.spacesText = string.Empty;
       this.columnSpacesText = string.Empty;
       this.width = (ResultDouble) 0.0;
-      ValidateInstance((object) this);
+      PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
 
       this.diameter = (ResultDouble) bolt.Diameter;
       this.boltClass = (string) bolt.Class;

@@ -146,13 +146,40 @@ namespace EC3.Data
         }
 
         /// <summary>
+        /// Loads the database files; a list that none of them fills gets the built-in sizes and
+        /// grades of BoltUtils.
+        /// </summary>
+        public void Initialize()
+        {
+            this.ReadDataFromDatabase();
+            if (this.bolts.Count == 0)
+            {
+                BoltDiameterList sizes = new BoltDiameterList();
+                BoltUtils.FillBoltList(sizes);
+                this.bolts.AddRange(sizes.Items);
+            }
+            if (this.boltsClass.Count == 0)
+            {
+                BoltClassList grades = new BoltClassList();
+                BoltUtils.FillBoltClassList(grades);
+                this.boltsClass.AddRange(grades.Items);
+            }
+            if (this.anchorsClass.Count == 0)
+            {
+                BoltClassList grades = new BoltClassList();
+                BoltUtils.FillBoltClassList(grades);
+                this.anchorsClass.AddRange(grades.Items);
+            }
+        }
+
+        /// <summary>
         /// Loads the bolts file and then the anchors file from the same database folder. A missing
         /// file is skipped silently, and its lists stay as they were, empty on first load.
         /// </summary>
         public void ReadDataFromDatabase()
         {
             string filename = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14072);
-            string initialDirectory = Workspace.GetDataFolder(Workspace.SubFolderType.Database);
+            string initialDirectory = Workspace.GetDataFolder(Workspace.SubFolderType.BoltsAnchors);
             string path = Path.Combine(initialDirectory, filename);
             // The bolts file supplies both Bolts and BoltsClass. Without it, both lists stay
             // unfilled.

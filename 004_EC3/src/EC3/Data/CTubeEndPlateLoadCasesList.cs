@@ -121,7 +121,7 @@ namespace EC3.Data
 		public CTubeEndPlateLoadCasesList()
 		{
 			this._CTubeEndPlateLoadCasesListVersion = new ClassVersion<CTubeEndPlateLoadCasesList>();
-			this.initializeSerializer();
+			InitializeList(this);
 		}
 	}
 }

@@ -85,7 +85,7 @@ namespace EC3.Data
             set
             {
                 _EffectiveAreaOfBoltForShear = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.EffectiveAreaOfBoltForShear);
+                OnPropertyChanged(DataStrings.EffectiveAreaOfBoltForShear);
             }
         }
 
@@ -95,7 +95,7 @@ namespace EC3.Data
             set
             {
                 _CorrosiveCondition = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.CorrosiveCondition);
+                OnPropertyChanged(DataStrings.CorrosiveCondition);
             }
         }
 
@@ -105,7 +105,7 @@ namespace EC3.Data
             set
             {
                 _shearCaregory = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.ShearCaregory);
+                OnPropertyChanged(DataStrings.ShearCaregory);
             }
         }
 
@@ -115,7 +115,7 @@ namespace EC3.Data
             set
             {
                 _KsCoeff = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.KsCoeff);
+                OnPropertyChanged(DataStrings.KsCoeff);
             }
         }
 
@@ -125,7 +125,7 @@ namespace EC3.Data
 			set
 			{
                 _FricttionCoeff = value;
-				OnPropertyChanged(EC3.Properties.DataStrings.FricttionCoeff);
+				OnPropertyChanged(DataStrings.FricttionCoeff);
 			}
 		}
 
@@ -135,7 +135,7 @@ namespace EC3.Data
 			set
 			{
                 _PartialSafetyCoeffM0 = value;
-				OnPropertyChanged(EC3.Properties.DataStrings.PartialSafetyCoeffM0);
+				OnPropertyChanged(DataStrings.PartialSafetyCoeffM0);
 			}
 		}
 
@@ -145,7 +145,7 @@ namespace EC3.Data
 			set
 			{
                 _PartialSafetyCoeffM1 = value;
-				OnPropertyChanged(EC3.Properties.DataStrings.PartialSafetyCoeffM1);
+				OnPropertyChanged(DataStrings.PartialSafetyCoeffM1);
 			}
         }
 
@@ -155,7 +155,7 @@ namespace EC3.Data
             set
             {
                 _PartialSafetyCoeffM2 = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.PartialSafetyCoeffM2);
+                OnPropertyChanged(DataStrings.PartialSafetyCoeffM2);
             }
         }
 
@@ -165,7 +165,7 @@ namespace EC3.Data
             set
             {
                 _PartialSafetyCoeffM3 = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.PartialSafetyCoeffM3);
+                OnPropertyChanged(DataStrings.PartialSafetyCoeffM3);
             }
         }
 
@@ -175,7 +175,7 @@ namespace EC3.Data
             set
             {
                 _PartialSafetyCoeffM3ser = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.PartialSafetyCoeffM3ser);
+                OnPropertyChanged(DataStrings.PartialSafetyCoeffM3ser);
             }
         }
 
@@ -185,7 +185,7 @@ namespace EC3.Data
             set
             {
                 _PartialSafetyCoeffM5 = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.PartialSafetyCoeffM5);
+                OnPropertyChanged(DataStrings.PartialSafetyCoeffM5);
             }
         }
 
@@ -195,7 +195,7 @@ namespace EC3.Data
             set
             {
                 _PartialSafetyCoeffC = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.PartialSafetyCoeffC);
+                OnPropertyChanged(DataStrings.PartialSafetyCoeffC);
             }
         }
 
@@ -205,7 +205,7 @@ namespace EC3.Data
             set
             {
                 _AnalysisType = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.AnalysisType);
+                OnPropertyChanged(DataStrings.AnalysisType);
             }
         }
 
@@ -215,7 +215,7 @@ namespace EC3.Data
             set
             {
                 _FrameType = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.FrameType);
+                OnPropertyChanged(DataStrings.FrameType);
             }
         }
 
@@ -225,7 +225,7 @@ namespace EC3.Data
             set
             {
                 _BeamLength = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.BeamLength);
+                OnPropertyChanged(DataStrings.BeamLength);
             }
         }
 
@@ -239,7 +239,7 @@ namespace EC3.Data
             set
             {
                 _nadAnex = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.NadAnex);
+                OnPropertyChanged(DataStrings.NadAnex);
             }
         }
 

@@ -720,6 +720,18 @@ namespace EC3.Data
 		public static readonly string IsForcesFlange;
 		//base columns
 		public static readonly string StiffenersLocation;
+		public static readonly string DoubleHead;
+		public static readonly string Manual;
+		public static readonly string UpdateShearForceForBCFAndApexTruss;
+		public static readonly string OnlyDiagonalForce;
+		public static readonly string IconApexStyle;
+		public static readonly string IconBCFStyle;
+		public static readonly string IconBBClipStyle;
+		public static readonly string IconSpliceStyle;
+		public static readonly string IconColBaseStyle;
+		public static readonly string IconTubeEndplateStyle;
+		public static readonly string IconTubeBaseStyle;
+		public static readonly string IconTubeTrussStyle;
 
 		#region base
 		/// <summary>
@@ -1097,6 +1109,18 @@ namespace EC3.Data
 			IsForcesFlange = "IsForcesFlange";
 
 			StiffenersLocation = "StiffenersLocation";
+			DoubleHead = "DoubleHead";
+			Manual = "Manual";
+			UpdateShearForceForBCFAndApexTruss = "UpdateShearForceForBCFAndApexTruss";
+			OnlyDiagonalForce = "OnlyDiagonalForce";
+			IconApexStyle = "IconApexStyle";
+			IconBCFStyle = "IconBCFStyle";
+			IconBBClipStyle = "IconBBClipStyle";
+			IconSpliceStyle = "IconSpliceStyle";
+			IconColBaseStyle = "IconColBaseStyle";
+			IconTubeEndplateStyle = "IconTubeEndplateStyle";
+			IconTubeBaseStyle = "IconTubeBaseStyle";
+			IconTubeTrussStyle = "IconTubeTrussStyle";
 		}
 		#endregion
 	}

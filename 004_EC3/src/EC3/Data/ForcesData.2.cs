@@ -29,7 +29,7 @@ namespace EC3.Data
 			set
 			{
                 _nBarForce = value;
-				OnPropertyChanged(EC3.Properties.DataStrings.NBarForce);
+				OnPropertyChanged(DataStrings.NBarForce);
 			}
 
 		}
@@ -40,7 +40,7 @@ namespace EC3.Data
 			set
 			{
                 _vBarForce = value;
-				OnPropertyChanged(EC3.Properties.DataStrings.VBarForce);
+				OnPropertyChanged(DataStrings.VBarForce);
 			}
 
 		}
@@ -51,7 +51,7 @@ namespace EC3.Data
 			set
 			{
                 _VBarForceY = value;
-				OnPropertyChanged(EC3.Properties.DataStrings.VBarForceY);
+				OnPropertyChanged(DataStrings.VBarForceY);
 			}
 
 		}
@@ -62,7 +62,7 @@ namespace EC3.Data
 			set
 			{
                 _NNodalForce = value;
-				OnPropertyChanged(EC3.Properties.DataStrings.NNodalForce);
+				OnPropertyChanged(DataStrings.NNodalForce);
 			}
 
 		}
@@ -73,7 +73,7 @@ namespace EC3.Data
 			set
 			{
                 _VNodalForce = value;
-				OnPropertyChanged(EC3.Properties.DataStrings.VNodalForce);
+				OnPropertyChanged(DataStrings.VNodalForce);
 			}
 
 		}
@@ -84,7 +84,7 @@ namespace EC3.Data
 			set
 			{
                 _Moment = value;
-				OnPropertyChanged(EC3.Properties.DataStrings.Moment);
+				OnPropertyChanged(DataStrings.Moment);
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace EC3.Data
 			set
 			{
                 _MomentY = value;
-				OnPropertyChanged(EC3.Properties.DataStrings.MomentY);
+				OnPropertyChanged(DataStrings.MomentY);
 			}
 
 		}
@@ -109,7 +109,7 @@ namespace EC3.Data
                 // The field is stored and announced before the redraw, so the drawing reads the
                 // new value.
                 _ForcesWebFlange = value;
-                OnPropertyChanged(EC3.Properties.DataStrings.ForcesWebFlange);
+                OnPropertyChanged(DataStrings.ForcesWebFlange);
 
                 // Only column base connections are redrawn here; for any other connection type the
                 // change is just announced. The project, its data and element must already exist

@@ -16,6 +16,22 @@ namespace EC3.Data
 
 		public static uint CurrentVersion => 1u;
 
+		public LoadCasesList()
+		{
+			_TCaseListVersion = new ClassVersion<LoadCasesList<TCase>>();
+			InitializeList(this);
+		}
+
+		/// <summary>
+		/// Gives the list an empty case collection with its selector.
+		/// </summary>
+		protected static void InitializeList(LoadCasesList<TCase> list)
+		{
+			list.m_Selector = null;
+			list.Cases = new MultiSelectableCollection<TCase>();
+			list.Selector = new Selector<TCase>();
+		}
+
 		public MultiSelectableCollection<TCase> Cases
 		{
 			get

@@ -26,7 +26,7 @@ namespace EC3.Data
             Dp = new ResultDouble(0);
             Tp = new ResultDouble(0);
             Fyp = new ResultDouble(0);
-            this.MakeThisObjectResistOnPropertiesNull();
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(this);
         }
 
@@ -42,7 +42,7 @@ namespace EC3.Data
             Dp = new ResultDouble(0);
             Tp = new ResultDouble(0);
             Fyp = new ResultDouble(0);
-            this.MakeThisObjectResistOnPropertiesNull();
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
 
             if (plate != null && plateMaterial != null)
             {

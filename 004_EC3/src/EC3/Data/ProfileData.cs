@@ -99,9 +99,7 @@ namespace EC3.Data
         {
             section = string.Empty;
             length = 20;
-            // UpdateProperties runs before any field is set, so it sees zero dimensions and the
-            // empty section name.
-            UpdateProperties();
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             Initialize();
         }
 
@@ -109,7 +107,7 @@ namespace EC3.Data
         {
             this.section = string.Empty;
             length = 20;
-            UpdateProperties();
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
 
             if (section == null)
             {

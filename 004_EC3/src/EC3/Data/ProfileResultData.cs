@@ -55,8 +55,8 @@ namespace EC3.Data
             this.Hb1 = (ResultDouble)0;
             // This constructor also calls ExchangeNullPropertiesToDefaultResultDouble, which the
             // section-based constructor does not call.
-            this.ReflectiveDoesNotBelongToObject();
-            this.ExchangeNullPropertiesToDefaultResultDouble();
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+            ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(this);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace EC3.Data
             this.WyMin = (ResultDouble)0.0;
             this.WplyMin = (ResultDouble)0.0;
             // This runs before the section values are read, so it sees only the defaults.
-            this.ReflectiveDoesNotBelongToObject();
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             // Both section and material must be present; if either is null, every value stays at
             // the zero or empty default set above.
             if (profile != null && profileMaterial != null)

@@ -29,6 +29,16 @@ namespace EC3.Data
         /// <summary>
         /// Update the drawing of connection and show on draw view.
         /// </summary>
+        /// <summary>
+        /// Gives a new project the bolt sizes, bolt grades and anchor grades to choose from.
+        /// </summary>
+        private void InitializeDefaultData()
+        {
+            BoltUtils.FillBoltList(General.DiameterList);
+            BoltUtils.FillBoltClassList(General.ClassList);
+            BoltUtils.FillBoltClassList(General.AnchorClassList);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateDraw()
         {

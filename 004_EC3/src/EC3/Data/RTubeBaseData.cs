@@ -43,7 +43,7 @@ namespace EC3.Data
         /// </summary>
         protected override void subPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (MainData.IsCptRuleInstalled(760))
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(760))
                 return;
 
             base.subPropertyChanged(sender, e);
@@ -193,7 +193,7 @@ namespace EC3.Data
             get { return _locationStiffeners; }
             set
             {
-                if (MainData.IsCptRuleInstalled(764))
+                if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(764))
                     return;
                 _locationStiffeners = value;
                 OnPropertyChanged(DataStrings.StiffenersLocation);

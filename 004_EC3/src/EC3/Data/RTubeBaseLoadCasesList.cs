@@ -116,7 +116,7 @@ namespace EC3.Data
 		public RTubeBaseLoadCasesList()
 		{
 			this._RTubeBaseLoadCasesListVersion = new ClassVersion<RTubeBaseLoadCasesList>();
-			this.initializeSerializer();
+			InitializeList(this);
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Security.Cryptography;
-using CM = BraveRex.CommandManagement;
 using System.Windows.Forms;
 using BraveRex.Data;
 using PL = EC3.Properties.Resources;

@@ -234,7 +234,7 @@ namespace EC3.Data
 				this.IsReCalc = false;
 				// The three choices are exclusive: none, diagonal/web stiffeners only, or
 				// flange/trapezoid stiffeners only. Any other value leaves both flags unchanged.
-				if (this.m_StiffenersLocation == LocationStiffeners.None)
+				if (this.m_StiffenersLocation == LocationStiffeners.NoStiffener)
 				{
 					this.m_WebStiffeners.IsPresent = false;
 					this.m_TrapezStiffeners.IsPresent = false;

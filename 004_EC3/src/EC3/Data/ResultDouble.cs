@@ -81,6 +81,16 @@ namespace EC3.Data
 			Value = d;
 		}
 
+		/// <summary>
+		/// Leaves the result without a number.
+		/// </summary>
+		public void Clear()
+		{
+			doubleValue = 0.0;
+			isNull = true;
+			errorStatus = ErrorStatus.Ok;
+		}
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static implicit operator double(ResultDouble op)
 		{
@@ -191,5 +201,12 @@ namespace EC3.Data
 			NotANumberText = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14176);
 			InvalidValueText = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14182);
 		}
+	}
+
+	/// <summary>
+	/// Thrown when a result without a number is read.
+	/// </summary>
+	public class ENullValueException : Exception
+	{
 	}
 }

@@ -26,7 +26,7 @@ namespace EC3.Data
             Angle = new ResultDouble(0);
             Tfsl = new ResultDouble(0);
             Bfsl = new ResultDouble(0);
-            this.MakeThisObjectResistOnPropertiesNull();
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(this);
         }
 
@@ -42,7 +42,7 @@ namespace EC3.Data
             Angle = new ResultDouble(0);
             Tfsl = new ResultDouble(0);
             Bfsl = new ResultDouble(0);
-            this.MakeThisObjectResistOnPropertiesNull();
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
 
             Hsl = new ResultDouble((System.Math.Round(stiffener.Height.ValueToMilli(), 2)));
             Lsl = new ResultDouble((System.Math.Round(stiffener.Length.ValueToMilli(), 2)));
