@@ -1,5 +1,6 @@
 using BraveRex.Converters;
 using BraveRex.Data;
+using BraveRex.OldControls;
 using EC3.Properties;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Element = BC.BusinessObjects.Element;
 #pragma warning disable 219
 #pragma warning disable 168
 

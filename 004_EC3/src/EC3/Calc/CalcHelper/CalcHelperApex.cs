@@ -1,10 +1,6 @@
 using System.Windows;
-using Element = BC.BusinessObjects.Element;
-using ApexDatabase = ConnectionCalculation.DatabasesCoding.ApexDatabase;
-using static EC3.Calc.Services.Conversion;
 using System.Windows.Forms;
 using System.Xaml;
-using DatabaseCode = EC3.Calc.CalcHelper.DatabaseCode;
 
 #pragma warning disable 168
 #pragma warning disable 219

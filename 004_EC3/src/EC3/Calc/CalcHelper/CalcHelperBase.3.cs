@@ -8,8 +8,7 @@ using EC3.Data;
 using BraveRex;
 using BraveRex.Converters;
 
-using static ECCultureInfo.ClassLocalized;
-using static EC3.Calc.CalcHelper.CalcUtils;
+using static EC3.Calc.CalcUtils;
 using static System.Math;
 
 using ResourcesLocale = EC3.Properties.Resources;

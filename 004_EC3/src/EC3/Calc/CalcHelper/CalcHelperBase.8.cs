@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.CompilerServices;
 using System.Windows.Media.Media3D;
-using Element = BC.BusinessObjects.Element;
 using EC3.Calc.CalcHelper;
-using static EC3.Calc.Services.Conversion;
-using DatabaseCode = EC3.Calc.CalcHelper.DatabaseCode;
 #pragma warning disable 168
 #pragma warning disable 219
 #pragma warning disable 414

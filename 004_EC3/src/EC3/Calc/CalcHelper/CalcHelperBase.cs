@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static EC3.Calc.CalcHelper.CalcUtils;
+using static EC3.Calc.CalcUtils;
 
 namespace EC3.Calc.CalcHelper
 {

@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Shapes;
 using System.Runtime.CompilerServices;
 using System.Windows.Media.Media3D;
-using Element = BC.BusinessObjects.Element;
-using static EC3.Calc.Services.Conversion;
 #pragma warning disable 168
 #pragma warning disable 219
 #pragma warning disable 414
