@@ -5,6 +5,7 @@ using System.Linq;
 namespace EC3.Calc
 {
     using global::System.Runtime.CompilerServices;
+    using Data;
 
     public partial class BBClipCalc : BaseCalc
     {

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;
-using Context = BraveRex.Context;
-using Group = CommonComponentsEC3.Group;
-using EC3x = CommonComponentsEC3.EC3x;
 using System.Windows.Forms;
  
  

@@ -5,6 +5,8 @@ namespace EC3.Calc
 	using System;
 	using System.Collections;
 	using System.Runtime.CompilerServices;
+	using Data;
+	using Properties;
 
 	public partial class BCFCalc : BaseCalc
 	{

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows;
 using EC3.Data;
 using BraveRex.Data;
-using System.Windows.Media.Media3D;
 
 using EC3.Calc;
 

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Media.Media3D;
 
 
-using BIMCalc = Welvidex.BIMCommon.Calculation;
 
 
 
@@ -63,7 +62,7 @@ namespace EC3.Calc
             public double Value5;
         }
 
-        private struct CheckValues
+        private struct ZoneCheckValues
         {
             public double Value1;
             public double Value2;

@@ -9,7 +9,6 @@ using MColors = System.Windows.Media.Colors;
 using MPen = System.Windows.Media.Pen;
 using DColor = System.Drawing.Color;
 using DPen = System.Drawing.Pen;
-using AeApp = BraveRex.Application;
 namespace EC3.Calc
 {
 	public partial class ColBaseCalc : BaseCalc
