@@ -1,0 +1,338 @@
+using System.Collections.Generic;
+using BraveRex.Data;
+using EC3.Data;
+
+namespace EC3.Calc
+{
+    public partial class BBClipCalc
+    {
+        internal partial struct AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH
+        {
+            public double BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI;
+            public double BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB;
+            public double CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA;
+            public double DMOPFHMNLBFEGONJMFLNLGDCANKJEACFABPG;
+            public double DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN;
+            public double EMINDMEKLJEDGJNIAIHCAMLGOKIJPKDIDBCB;
+            public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
+            public double FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG;
+            public double NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM;
+            public double OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO;
+            public double OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM;
+            public double PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI;
+        }
+
+        internal partial class BearingResult
+        {
+            public sbyte AlphaB;
+            public double AlphaBPerpendicular;
+            public double EdgeDistanceE1;
+            public double EdgeDistanceE2;
+            public double HoleDiameter;
+            public double K1;
+            public double K1Perpendicular;
+            public double PitchP1;
+            public double PitchP2;
+            public double Resistance;
+            public double Thickness;
+            public double UltimateStrength;
+        }
+
+        internal partial class BoltCheckResults
+        {
+            public System.Collections.Generic.List<EC3.Calc.BBClipCalc.BearingResult> BearingResults;
+            public double BoltColumnCount;
+            public double BoltResistanceFirstDirection;
+            public double BoltResistanceSecondDirection;
+            public double BoltRowCount;
+            public double BoltUltimateStrength;
+            public System.Collections.Generic.List<EC3.Calc.BBClipCalc.BoltForceResult> ForceResults;
+            public double GammaM2;
+            public System.Collections.Generic.List<EC3.Calc.BBClipCalc.ShearResult> ShearResults;
+            public System.Collections.Generic.List<EC3.Calc.BBClipCalc.TensionResult> TensionResults;
+        }
+
+        internal partial class BoltForceResult
+        {
+            public double DirectForceX;
+            public sbyte DirectForceY;
+            public double DistanceSquareSum;
+            public double LeverArm;
+            public double LeverArmSquareSum;
+            public double MaxDistance;
+            public double Moment;
+            public double MomentForceX;
+            public double MomentForceY;
+            public double SecondaryForce;
+            public double SecondaryMoment;
+            public double TotalForceX;
+            public double TotalForceY;
+        }
+
+        internal partial class ClipChecks
+        {
+            public double MainEdge1Max;
+            public bool MainEdge1MaxOk;
+            public double MainEdge1Min;
+            public bool MainEdge1MinOk;
+            public double MainEdge2Max;
+            public bool MainEdge2MaxOk;
+            public double MainEdge2Min;
+            public bool MainEdge2MinOk;
+            public double MainEdge3Max;
+            public bool MainEdge3MaxOk;
+            public double MainEdge3Min;
+            public bool MainEdge3MinOk;
+            public double MainEdge4Max;
+            public bool MainEdge4MaxOk;
+            public double MainEdge4Min;
+            public bool MainEdge4MinOk;
+            public double MainPitch1Max;
+            public bool MainPitch1MaxOk;
+            public double MainPitch1Min;
+            public bool MainPitch1MinOk;
+            public double MainPitch2Max;
+            public bool MainPitch2MaxOk;
+            public double MainPitch2Min;
+            public bool MainPitch2MinOk;
+            public double MainWeldMin;
+            public bool MainWeldOk;
+            public double MinPlateThickness;
+            public bool PlateThicknessOk;
+            public double SecondEdge1Max;
+            public bool SecondEdge1MaxOk;
+            public double SecondEdge1Min;
+            public bool SecondEdge1MinOk;
+            public double SecondEdge2Max;
+            public bool SecondEdge2MaxOk;
+            public double SecondEdge2Min;
+            public bool SecondEdge2MinOk;
+            public double SecondEdge3Max;
+            public bool SecondEdge3MaxOk;
+            public double SecondEdge3Min;
+            public bool SecondEdge3MinOk;
+            public double SecondEdge4Max;
+            public bool SecondEdge4MaxOk;
+            public double SecondEdge4Min;
+            public bool SecondEdge4MinOk;
+            public double SecondPitch1Max;
+            public bool SecondPitch1MaxOk;
+            public double SecondPitch1Min;
+            public bool SecondPitch1MinOk;
+            public double SecondPitch2Max;
+            public bool SecondPitch2MaxOk;
+            public double SecondPitch2Min;
+            public bool SecondPitch2MinOk;
+            public double SecondWeldMin;
+            public bool SecondWeldOk;
+        }
+
+        internal partial class ClipData
+        {
+            public double AngleThickness;
+            public double AxialForce;
+            public double BetaW;
+            public double BlockTearing;
+            public BraveRex.Data.Material ClipMaterial;
+            public BraveRex.Data.Section ClipProfile;
+            public EC3.Data.ResultDouble Eccentricity;
+            public string ForceName;
+            public EC3.Data.ResultDouble GammaM0;
+            public double GammaM2;
+            public double GammaM3;
+            public BraveRex.Data.Material MainBeamMaterial;
+            public BraveRex.Data.Section MainBeamProfile;
+            public double MainBoltCount;
+            public double MainBolts;
+            public double MainCount;
+            public double MainEdge1;
+            public double MainEdge2;
+            public double MainEdge3;
+            public double MainEdge4;
+            public double MainHoleDiameter;
+            public System.Collections.Generic.List<double> MainPitches1;
+            public double MainPitches2;
+            public double MainSection;
+            public double MainShear;
+            public double MainWeldThickness;
+            public double PlateThickness;
+            public BraveRex.Data.Material SecondBeamMaterial;
+            public BraveRex.Data.Section SecondBeamProfile;
+            public double SecondBolts;
+            public double SecondEdge1;
+            public double SecondEdge2;
+            public double SecondEdge3;
+            public double SecondEdge4;
+            public double SecondHoleDiameter;
+            public double SecondPitches1;
+            public System.Collections.Generic.List<double> SecondPitches2;
+            public double SecondRowCount;
+            public double SecondSection;
+            public double SecondShear;
+            public double SecondWeldThickness;
+            public double ShearForce;
+            public double TransverseForce;
+            public double UltimateStrength;
+            public double WebThickness;
+            public System.Collections.Generic.List<double> Weld;
+            public double YieldStrength;
+        }
+
+        internal partial class ClipGeometry
+        {
+            public double AppliedMoment;
+            public double AxialForce;
+            public double ClipPlateThickness;
+            public double ClipStrength;
+            public double ClipThickness;
+            public double EdgeOffset;
+            public double GammaM2;
+            public bool HasAngleLeg;
+            public double LongLegThickness;
+            public double MainBoltColumns;
+            public double MainBoltDiameter;
+            public double MainBoltRows;
+            public double MainBoltUltimateStrength;
+            public System.Collections.Generic.List<double> MainColumnPitches;
+            public double MainEccentricity;
+            public double MainEdgeDistanceA;
+            public sbyte MainEdgeDistanceB;
+            public sbyte MainEdgeDistanceC;
+            public sbyte MainEdgeDistanceD;
+            public double MainHoleDiameter;
+            public double MainPlateStrength;
+            public double MainPlateThickness;
+            public System.Collections.Generic.List<double> MainRowPitches;
+            public double MainStressArea;
+            public double SecondBoltColumns;
+            public double SecondBoltDiameter;
+            public double SecondBoltRows;
+            public double SecondBoltUltimateStrength;
+            public System.Collections.Generic.List<double> SecondColumnPitches;
+            public double SecondEccentricity;
+            public double SecondEdgeDistanceA;
+            public double SecondEdgeDistanceB;
+            public double SecondEdgeOffsetB;
+            public double SecondEdgeReductionA;
+            public double SecondEdgeReductionB;
+            public double SecondEndDistance;
+            public sbyte SecondEndDistanceLimit;
+            public double SecondEndReduction;
+            public double SecondHoleDiameter;
+            public double SecondPlateStrength;
+            public double SecondPlateThickness;
+            public System.Collections.Generic.List<double> SecondRowPitches;
+            public double SecondStressArea;
+            public double ShearForce;
+            public double ShortLegThickness;
+        }
+
+        internal partial class ClipInput
+        {
+            public double AngleHeight;
+            public double AngleShear;
+            public double BoltMain;
+            public double Bolts;
+            public double BoltSecond;
+            public double BottomEnd;
+            public double BottomExtension;
+            public double BottomLimit;
+            public double Clearance;
+            public double Columns;
+            public double Diameter;
+            public double FirstLegEdge;
+            public double FirstLegThickness;
+            public System.Collections.Generic.List<double> Gauges;
+            public double HorizontalLever;
+            public bool IsAngle;
+            public int Moment;
+            public double Offset;
+            public double Pitch;
+            public double PlateEdge;
+            public double PlateHeight;
+            public double PlateShear;
+            public double PlateThickness;
+            public double Rows;
+            public double SecondLegEdge;
+            public double SecondLegThickness;
+            public System.Collections.Generic.List<double> Spacings;
+            public double TopEnd;
+            public double TopExtension;
+            public double TopLimit;
+            public double VerticalLever;
+            public double WebBolts;
+            public double WebOffset;
+            public double WebShear;
+            public double WebThickness;
+        }
+
+        internal partial struct ClipResult
+        {
+            public double BoltCount;
+            public double Columns;
+            public double Diameter;
+            public double Force;
+            public double HorizontalArm;
+            public double HorizontalDistance;
+            public double Pitch;
+            public double Rows;
+            public double Scale;
+            public double Shear;
+            public double VerticalArm;
+            public double VerticalDistance;
+        }
+
+        internal partial struct OAFHONDAJCFFHCGBPGMIENNHENHJKNIAMGGK
+        {
+            public double AMJHAHEBJNPJNGMIIIDDAAEMJDJOIODDNBEK;
+            public double BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN;
+            public double COCFILMEODMHNIIEFFKBJPOLOCANGBLOIBJJ;
+            public double DEEGEADNCKMLJPNEMLJJKEOKCIGPBIADFLPK;
+            public double EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
+            public double FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM;
+            public double GKLJILGOFFMFGLHLBKDHJGKCHNGGOHJLGHHO;
+            public double GPKPJEKAJLGEGKAJOFIBICBPDEFNPCKFNLJI;
+            public double HCGDPJHCBPAACDDIEGDDGCJBDAIPOHHNMEPC;
+            public double HEANHJIMOIDJOPHKMNPNHCKGJNAKEEBPOKKL;
+            public double IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG;
+            public double INHFLNKKIPLKGMBPAJKHCHGLDGNJHGPBDHMC;
+            public double KAJAMLKBAEOGLBMMEFDJGHBJOKOAGPBPNEBJ;
+            public double KDKENNOPOMMIEFCBHPCCLADFBOKEPFPGLOBM;
+            public double LOMBNLOJPCCHGIDDIACAAJKDCHKEGGKAKMBP;
+            public double MGMABIGMCJEEIGLAPFOGLFOFLCCEPHFNFNAC;
+            public double MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD;
+            public double MONBDHALFNBONPLKOOPFNDGKKEIHPMBGAILD;
+            public double NEJOKPGKIBPBFBAKKGOENGPLLHHFFKDHJNPK;
+            public double NKIEIMIFNJBAMIMPDLIJICHPNCDLAHNHIHEM;
+            public double OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED;
+            public double OLCNLJEOFNOFDDBGNOOLKOCJNPHOKFNGGKNF;
+            public double PFAPBADEOCAPKJJKCFBJOIFBKIGCDNGDODPP;
+        }
+
+        internal partial class ODBHOCHGFGJCNGEDOCEBAGPKJHCODMHGPLLG
+        {
+        }
+
+        internal partial class OHDCLBAHCLDLCLJCCEPAACJJHJOCMKJEABFG
+        {
+        }
+
+        internal partial struct OPJEPLMKJEBKCNKPCKNIEOBJAIAEMCGMNFAG
+        {
+        }
+
+        internal partial struct ShearResult
+        {
+            public double AlphaV;
+            public double Area;
+            public double Resistance;
+        }
+
+        internal partial class TensionResult
+        {
+            public double K2;
+            public double Resistance;
+            public double StressArea;
+        }
+    }
+}

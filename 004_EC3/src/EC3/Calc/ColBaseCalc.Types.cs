@@ -1,0 +1,485 @@
+using System.Collections.Generic;
+using BraveRex.Data;
+using EC3.Data;
+
+namespace EC3.Calc
+{
+    public partial class ColBaseCalc
+    {
+        internal partial class AHEPMLPOEDILPLAFHKNIBNAAKOGMAEIFGNMJ
+        {
+        }
+
+        internal partial struct AnchorBoltResult
+        {
+            public double AnchorResistance;
+            public double BoltFactor;
+            public sbyte BondResistance;
+            public double TensionResistance;
+        }
+
+        internal partial class AxisResult
+        {
+            public EC3.Data.ResultDouble AnchorageLength;
+            public EC3.Data.AnchorBoltData AnchorBolt;
+            public EC3.Data.ResultDouble AnchorEmbedment;
+            public EC3.Data.ResultDouble AnchorLength;
+            public double AnchorRatio;
+            public double AnchorRows;
+            public double AnchorType;
+            public double AnchorUltimateStrength;
+            public double AxialForce;
+            public double Bearing;
+            public EC3.Data.ResultDouble BearingLength;
+            public EC3.Data.ResultDouble BearingWidth;
+            public double BendingMoment;
+            public EC3.Data.ResultDouble BendingRatio;
+            public EC3.Data.ResultDouble BetaW;
+            public double CalculationType;
+            public EC3.Data.ResultDouble ColumnHeight;
+            public BraveRex.Data.Material ColumnMaterial;
+            public double ColumnName;
+            public BraveRex.Data.Section ColumnProfile;
+            public EC3.Data.ResultDouble ColumnWebTensionRatio;
+            public double Combination;
+            public EC3.Data.ResultDouble CompressionForce;
+            public EC3.Data.ResultDouble ConcreteArea;
+            public double ConcreteClass;
+            public EC3.Data.ResultDouble ConcreteFactor;
+            public EC3.Data.ResultDouble ConcreteHeight;
+            public double ConcreteStrength;
+            public double DesignCode;
+            public EC3.Data.ResultDouble Eccentricity;
+            public double EdgeDistance1;
+            public double EdgeDistance2;
+            public EC3.Data.ResultDouble EdgeFactor;
+            public EC3.Data.ResultDouble FlangeWeld;
+            public EC3.Data.ResultDouble FoundationFactor;
+            public EC3.Data.ResultDouble FoundationLength;
+            public EC3.Data.ResultDouble FoundationWidth;
+            public EC3.Data.ResultDouble GammaC;
+            public EC3.Data.ResultDouble GammaM2;
+            public EC3.Data.ResultDouble GammaMb;
+            public EC3.Data.ResultDouble GroutThickness;
+            public double HoleDiameter;
+            public EC3.Data.ResultDouble InteractionRatio;
+            public double Joint;
+            public System.Collections.Generic.List<double> Modes;
+            public double NodeName;
+            public System.Collections.Generic.List<double> Pitches1;
+            public System.Collections.Generic.List<double> Pitches2;
+            public EC3.Data.ResultDouble PlateLength;
+            public BraveRex.Data.Material PlateMaterial;
+            public double PlateRatio;
+            public double PlateThickness;
+            public double PlateUltimateStrength;
+            public EC3.Data.ResultDouble PlateWidth;
+            public double PlateYieldStrength;
+            public double RequiredPlateThickness;
+            public EC3.Data.ResultDouble RibThickness;
+            public EC3.Data.ResultDouble RibWeld;
+            public double Shear;
+            public double ShearForce;
+            public EC3.Data.ResultDouble ShearRatio;
+            public EC3.Data.ResultDouble StiffenerHeight;
+            public EC3.Data.ResultDouble StiffenerLength;
+            public BraveRex.Data.Material StiffenerMaterial;
+            public BraveRex.Data.Section StiffenerProfile;
+            public EC3.Data.ResultDouble StiffenerThickness;
+            public EC3.Data.ResultDouble StiffenerWeld;
+            public EC3.Data.ResultDouble TensionRatio;
+            public EC3.Data.ResultDouble WebWeld;
+            public double WeldRatio;
+            public EC3.Data.ResultDouble WeldStress;
+            public EC3.Data.ResultDouble WingWeld;
+        }
+
+        internal partial struct BearingData
+        {
+            public double BearingStrength;
+            public double BearingStrengthSum;
+            public double BearingWidth;
+            public double ConcreteDesignStrength;
+            public double ExtensionArea;
+            public double ExtensionBearingStrength;
+            public double ExtensionLength;
+            public double ExtensionWidth;
+            public double ExtraArea;
+            public double ExtraBearingStrength;
+            public double FlangeArea;
+            public double FlangeBearingStrength;
+            public double FlangeStubLength;
+            public double FlangeStubWidth;
+            public double JointCoefficient;
+            public double PlateLength;
+            public double PlateThickness;
+            public double PlateWidth;
+            public double SecondFlangeArea;
+            public double SecondFlangeBearingStrength;
+            public double StubWidth;
+            public double TotalArea;
+            public double WebArea;
+            public double WebBearingStrength;
+            public double WebLength;
+            public double WebStubLength;
+            public double WebStubWidth;
+            public double YieldStrength;
+        }
+
+        internal partial class BoltGroupCalculator
+        {
+        }
+
+        internal partial struct BoltGroupResult
+        {
+            public EC3.Calc.ColBaseCalc.AnchorBoltResult Anchor;
+            public double BeffWc;
+            public double BoltCount;
+            public double Ft12Rd;
+            public sbyte Ft3Rd;
+            public sbyte FtRd;
+            public double FtWcRd;
+            public double GroupType;
+            public double LeffTstub;
+            public double Meff;
+            public double Mpl1Rd;
+            public double Omega;
+        }
+
+        internal partial struct CaseOptions
+        {
+        }
+
+        internal partial class CheckArgument
+        {
+        }
+
+        internal partial class CheckData
+        {
+            public double AnchorageOption;
+            public double AnchorBolts;
+            public EC3.Data.AnchorBoltType AnchorType;
+            public double Area;
+            public double AxialRatio;
+            public double AxialResistance;
+            public double BaseFlangeThickness;
+            public double BaseLength;
+            public double BaseMaterial;
+            public double BaseOffset;
+            public double BaseRootRadius;
+            public double BaseSection;
+            public double BaseSetting;
+            public double BaseWebThickness;
+            public double BaseWidth;
+            public double BaseYieldStrength;
+            public double BendingModulus;
+            public double BoltColumns;
+            public System.Collections.Generic.List<double> BoltColumnSpacings;
+            public int BoltCount;
+            public object BoltDiameter;
+            public double BoltEdgeDistance;
+            public double BoltRows;
+            public double BoltSideDistance;
+            public System.Collections.Generic.List<double> BoltSpacings;
+            public double BoltStressArea;
+            public double BoltUltimateStrength;
+            public double BoltYieldStrength;
+            public double BoxHeight;
+            public double BoxLength;
+            public double BoxWidth;
+            public double CaseName;
+            public double Clearance;
+            public double CodeFactorA;
+            public double CodeFactorB;
+            public double CodeFactorC;
+            public double CodeFactorD;
+            public double ColumnDistance;
+            public double ColumnFlangeThickness;
+            public double ColumnHeight;
+            public double ColumnRootRadius;
+            public BraveRex.Data.Section ColumnSection;
+            public double ColumnSetting;
+            public BraveRex.Data.Material ColumnSteel;
+            public double ColumnWebThickness;
+            public double ColumnWidth;
+            public double Cover;
+            public double CutStiffenerActive;
+            public double CutStiffenerHeight;
+            public double CutStiffenerL1;
+            public double CutStiffenerLength;
+            public double CutStiffenerThickness;
+            public double CutStiffenerWidth;
+            public double Depth;
+            public double EmbedmentLength;
+            public double GammaM0;
+            public double HorizontalStiffenerActive;
+            public double HorizontalStiffenerThickness;
+            public double LoadingValue;
+            public double Modulus;
+            public double Moment;
+            public double MomentRatio;
+            public double MomentResistance;
+            public double NormalForce;
+            public double OptionA;
+            public double OptionB;
+            public double OptionC;
+            public double OptionD;
+            public double PlateLength;
+            public double PlateMaterial;
+            public double PlateMaximumStrength;
+            public double PlateThickness;
+            public double PlateWidth;
+            public double PlateYieldStrength;
+            public double Resistances;
+            public int SectionClass;
+            public double ShearAreaY;
+            public double ShearAreaZ;
+            public double ShearForce;
+            public double ShearRatio;
+            public double ShearResistance;
+            public double ShiftLength;
+            public double ShiftWidth;
+            public double StiffenerIncrements;
+            public double StiffenerMaterial;
+            public double StiffenerYieldStrength;
+            public double SupplyValue;
+            public double TopStiffenerActive;
+            public double TopStiffenerThickness;
+            public bool UseShearAreaY;
+            public double WeldThickness;
+            public double WorkValue1;
+            public double WorkValue2;
+            public double WorkValue3;
+            public double WorkValue4;
+            public double WorkValue5;
+            public double WorkValue6;
+            public double YieldStrength;
+        }
+
+        internal partial class CheckFunction
+        {
+        }
+
+        internal partial class CheckItem
+        {
+        }
+
+        internal partial class CMJMMOBOCLPACCOHPMFMPBPOMIMFIEPEBFFB
+        {
+        }
+
+        internal partial class ColBaseVerification
+        {
+        }
+
+        internal partial class ColumnBaseData
+        {
+            public double AnchorageLength;
+            public double AnchorBolt;
+            public sbyte AxialForce;
+            public double BasePlateLength;
+            public double BasePlateWidth;
+            public EC3.Calc.ColBaseCalc.BearingData Bearing;
+            public double BearingCapacity;
+            public double BoltDiameter;
+            public double BoltFactor;
+            public System.Collections.Generic.List<EC3.Calc.ColBaseCalc.BoltGroupResult> BoltGroups;
+            public double BoltStressArea;
+            public double BoltUltimateStrength;
+            public double ColumnDepth;
+            public double ColumnWidth;
+            public double ConcreteSafetyFactor;
+            public double ConcreteStrength;
+            public double EdgeOffset;
+            public double FlangeThickness;
+            public double FoundationDepth;
+            public double FoundationLength;
+            public double FoundationWidth;
+            public double GammaC;
+            public double GammaM2;
+            public double GroupType;
+            public double GroutStrength;
+            public bool HasExtensions;
+            public bool HasSingleExtension;
+            public bool HasStiffeners;
+            public bool IsAlternativeLayout;
+            public double PlateThicknessInput;
+            public double PlateYieldStrength;
+            public double ReductionMajor;
+            public double ReductionMinor;
+            public double SteelSafetyFactor;
+            public double TensionRatio;
+            public double TotalTensionResistance;
+            public bool UseFirstOption;
+            public bool UseSecondOption;
+            public bool UseThirdOption;
+            public double Utilization;
+            public double WebSpacing;
+            public double WebTensionRatio;
+            public double WebThickness;
+        }
+
+        internal partial class DetailingChecks
+        {
+            public double EdgeDistance1Max;
+            public bool EdgeDistance1MaxOk;
+            public double EdgeDistance1Min;
+            public bool EdgeDistance1MinOk;
+            public double EdgeDistance2Max;
+            public bool EdgeDistance2MaxOk;
+            public double EdgeDistance2Min;
+            public bool EdgeDistance2MinOk;
+            public double FlangeWeldMin;
+            public bool FlangeWeldOk;
+            public double Pitch1Max;
+            public bool Pitch1MaxOk;
+            public double Pitch1Min;
+            public bool Pitch1MinOk;
+            public double Pitch2Max;
+            public bool Pitch2MaxOk;
+            public double Pitch2Min;
+            public bool Pitch2MinOk;
+            public double PlateThicknessMin;
+            public bool PlateThicknessOk;
+            public double RibWeldMin;
+            public bool RibWeldOk;
+            public double StiffenerWeldMin;
+            public bool StiffenerWeldOk;
+            public double WebWeldMin;
+            public bool WebWeldOk;
+            public double WingWeldMin;
+            public bool WingWeldOk;
+        }
+
+        internal partial class FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF
+        {
+        }
+
+        internal partial class JIEMLMGDGNHNCBCFNIGMNKEMLOPGIIMIJDMM
+        {
+        }
+
+        internal partial class JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP
+        {
+        }
+
+        internal partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+        {
+            public double ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH;
+            public double BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG;
+            public double CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK;
+            public double GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
+            public double HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA;
+            public double IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
+            public double KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK;
+            public double NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ;
+            public double NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF;
+            public System.Collections.Generic.List<double> OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC;
+        }
+
+        internal partial class KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD
+        {
+        }
+
+        internal partial class OCLNGAFPHHOPDGEALANGDLEBGFCPPJIDPOJA
+        {
+        }
+
+        internal partial class PitchSearch
+        {
+            public double Pitch;
+            public double Update;
+        }
+
+        internal partial class PlateData
+        {
+            public double Height;
+            public double Thickness;
+            public double Width;
+        }
+
+        internal partial class ShearCalcParam
+        {
+            public double AxialForce;
+            public double BoltCount;
+            public double BoltDiameter;
+            public double BoltUltimateStrength;
+            public double BoltYieldStrength;
+            public double ConcreteSafetyFactor;
+            public double ConcreteStrength;
+            public double EdgeDistance1;
+            public double EdgeDistance2;
+            public double FrictionCoefficient;
+            public double GammaM2;
+            public double GroutThickness;
+            public bool HasShearLug;
+            public double HoleDiameter;
+            public bool IsPlateLug;
+            public double LugFlangeThickness;
+            public double LugLength;
+            public double LugProfile;
+            public double LugProfileHeight;
+            public double LugUltimateStrength;
+            public double LugWallThickness;
+            public double LugWebThickness;
+            public double LugWidth;
+            public System.Collections.Generic.List<double> MajorAxisSpacings;
+            public System.Collections.Generic.List<double> MinorAxisSpacings;
+            public double PlateThickness;
+            public double PlateUltimateStrength;
+            public EC3.Calc.ColBaseCalc.ShearResult Shear;
+            public double ShearForce;
+            public bool ShearInMajorAxis;
+            public EC3.Data.EffectiveAreaOfBoltForShear ShearPlane;
+            public double ShearRatio;
+            public double ShearResistance;
+        }
+
+        internal partial struct ShearResult
+        {
+            public double AlphaB;
+            public double AlphaV;
+            public double BearingResistance;
+            public double BoltArea;
+            public double BoltDiameter;
+            public double BoltResistance;
+            public double BoltShearResistance;
+            public double BoltUltimateStrength;
+            public double CompressionForce;
+            public double ConcreteFactor;
+            public double ConcreteStrength;
+            public double FrictionCoefficient;
+            public double FrictionResistance;
+            public double GammaM2;
+            public double K1;
+            public double LugConcreteResistance;
+            public double LugEffectiveDepth;
+            public double LugEffectiveWidth;
+            public double LugResistance;
+            public double LugSteelResistance;
+            public double PlateThickness;
+            public double ShearResistance;
+            public double ShearResistance1;
+            public double ShearResistance2;
+            public double UltimateStrength;
+        }
+
+        internal partial class StiffenerInput
+        {
+            public bool IncludeLengthStiffeners;
+            public bool IncludeWebStiffeners;
+            public bool IncludeWidthStiffeners;
+            public double Length;
+            public double Section;
+        }
+
+        internal partial struct StiffenerProperties
+        {
+            public double Area;
+            public double ModulusY;
+            public double ModulusZ;
+            public double ShearAreaY;
+            public double ShearAreaZ;
+        }
+    }
+}
