@@ -8,6 +8,7 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
         {
             1000, // EC3/Data/BoltsAnchorsDatabase.cs
             1004, // EC3/Data/BoltsAnchorsDatabase.cs
+            136, // EC3/Calc/CalcHelper/CalcHelperBase.cs
         };
     }
 }

@@ -1,27 +1,26 @@
-using System.Collections.Generic;
-using BraveRex.Data;
-using EC3.Data;
-
 namespace EC3.Calc
 {
-    public partial class GeometryMessage
+    /// <summary>
+    /// The comparison a geometry message states between the checked value and its limit.
+    /// </summary>
+    public enum LimitType
     {
-        internal partial class LimitType
-        {
-            public double Limit_GE;
-            public double Limit_GT;
-            public double Limit_LE;
-            public double Limit_LT;
-            public EC3.Calc.GeometryMessage.LimitType Limit_NONE;
-        }
+        Limit_NONE,
+        Limit_LT,
+        Limit_LE,
+        Limit_GT,
+        Limit_GE,
+    }
 
-        internal partial class UnitType
-        {
-            public double Unit_Angle;
-            public double Unit_None;
-            public double Unit_Number;
-            public double Unit_Percent;
-            public double Unit_SteelConnect;
-        }
+    /// <summary>
+    /// The unit a geometry message shows its values in.
+    /// </summary>
+    public enum UnitType
+    {
+        Unit_None,
+        Unit_Number,
+        Unit_Percent,
+        Unit_Angle,
+        Unit_SteelConnect,
     }
 }

@@ -331,6 +331,90 @@ namespace EC3.Properties {
                 return ResourceManager.GetString("All_M20", resourceCulture);
             }
         }
+        
+        public static string ConditionFormat3 {
+            get {
+                return ResourceManager.GetString("ConditionFormat3", resourceCulture);
+            }
+        }
+        
+        public static string ConditionFormat4 {
+            get {
+                return ResourceManager.GetString("ConditionFormat4", resourceCulture);
+            }
+        }
+        
+        public static string ConditionFormat6 {
+            get {
+                return ResourceManager.GetString("ConditionFormat6", resourceCulture);
+            }
+        }
+        
+        public static string ConditionFormat7 {
+            get {
+                return ResourceManager.GetString("ConditionFormat7", resourceCulture);
+            }
+        }
+        
+        public static string DEG {
+            get {
+                return ResourceManager.GetString("DEG", resourceCulture);
+            }
+        }
+        
+        public static string ELEMENT {
+            get {
+                return ResourceManager.GetString("ELEMENT", resourceCulture);
+            }
+        }
+        
+        public static string PERCENT {
+            get {
+                return ResourceManager.GetString("PERCENT", resourceCulture);
+            }
+        }
+        
+        public static string GreaterOrEqual {
+            get {
+                return ResourceManager.GetString("GreaterOrEqual", resourceCulture);
+            }
+        }
+        
+        public static string GreaterThen {
+            get {
+                return ResourceManager.GetString("GreaterThen", resourceCulture);
+            }
+        }
+        
+        public static string LessThen {
+            get {
+                return ResourceManager.GetString("LessThen", resourceCulture);
+            }
+        }
+        
+        public static string LessThenOrEqual {
+            get {
+                return ResourceManager.GetString("LessThenOrEqual", resourceCulture);
+            }
+        }
+        
+        public static string NeedGreaterThanZero {
+            get {
+                return ResourceManager.GetString("NeedGreaterThanZero", resourceCulture);
+            }
+        }
+        
+        public static string ValueMustBeSmallerOrEqualTo0 {
+            get {
+                return ResourceManager.GetString("ValueMustBeSmallerOrEqualTo0", resourceCulture);
+            }
+        }
+        
+        public static string ValueMustBeSmallerThan0 {
+            get {
+                return ResourceManager.GetString("ValueMustBeSmallerThan0", resourceCulture);
+            }
+        }
     }
 }
 

@@ -152,6 +152,13 @@ namespace EC3.Calc.CalcHelper
         /// distance to below row
         /// </summary>
         public double LD;
+
+        public RowDistData(double up, double distance, double low)
+        {
+            UD = up;
+            D = distance;
+            LD = low;
+        }
     }
     /// <summary>
     /// Same layout as RowDistData but for the horizontal direction; LeD and RiD start at 0 when no
@@ -171,6 +178,13 @@ namespace EC3.Calc.CalcHelper
         /// distance to right row
         /// </summary>
         public double RiD;
+
+        public ColDistData(double left, double distance, double right)
+        {
+            LeD = left;
+            D = distance;
+            RiD = right;
+        }
     }
 
     /// <summary>

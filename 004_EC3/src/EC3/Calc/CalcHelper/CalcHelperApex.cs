@@ -14,6 +14,10 @@ namespace EC3.Calc.CalcHelper
 	/// </summary>
 	public class CalcHelperApex : CalcHelperBase<CalcHelperInputApex>
 	{
+		public CalcHelperApex(CalcHelperInputApex input) : base(input)
+		{
+		}
+
 		private ResultWelding resultWelding;
 		private Profile profile;
 

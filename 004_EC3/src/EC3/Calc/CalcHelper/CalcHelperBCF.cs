@@ -3,6 +3,10 @@ namespace EC3.Calc.CalcHelper {
 
 	//Ec3计算类
 	public class CalcHelperBCF : CalcHelperBase<CalcHelperInputBCF> {
+		public CalcHelperBCF(CalcHelperInputBCF input) : base(input)
+		{
+		}
+
 		ResultWelding resultWelding;
 		
 		/// <summary>

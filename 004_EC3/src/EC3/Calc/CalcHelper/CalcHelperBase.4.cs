@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using BraveRex;
 
+using Converters = BraveRex.Converters;
+
 namespace EC3.Calc.CalcHelper
 {
 	public abstract partial class CalcHelperBase<T> where T : BaseCalHelperInput

@@ -119,7 +119,7 @@ namespace EC3.Calc.CalcHelper
 				int brojac = 1;
 				while (brojac <= cbs.Count)
 				{
-					closure.gamma = ONNACPNMAFBPLNNDMFNOPKDEILOHBHMCEFMC(Alfa);
+					closure.gamma = AngleTruncate(Alfa);
 					W = Bad(HalfWeb, StifMid);
 					// Status follows the side of the column. Stiffeners with angles strictly
 					// between π/2 and 3π/2 are negative. Those at exactly π/2 or 3π/2, on the
@@ -332,7 +332,7 @@ namespace EC3.Calc.CalcHelper
 
 			// All the segments are listed before any checking, so the validation sees the whole
 			// weld group at once.
-			return WeldingValidation(profile, welding, forces, cp, plate.MaterialDescription, ws);
+			return GetResultWelding(profile, welding, forces, cp, plate.MaterialDescription, ws);
 		}
 	}
 }

@@ -168,9 +168,9 @@ namespace EC3.Calc.CalcHelper
 
             // The base result is the web weld over the clear web height H − 2·Tf. The stiffener
             // segments are added on top, so it must be computed first.
-            var result = WebWeldingCalc(profile.H - 2.0 * profile.Tf, profile.Tf);
+            var result = STFLWR(profile.H - 2.0 * profile.Tf, profile.Tf);
             // With no stiffener flags set, ws is empty and only the web weld contributes.
-            var segments = SegmentsCalc(ws);
+            var segments = Get_Resultwelding_for_Ws_list(ws);
 
             result.Aw += segments.Aw;
             result.Awy += segments.Awy;
@@ -286,7 +286,7 @@ namespace EC3.Calc.CalcHelper
 
             // The sums and the check are done by Resolve here, unlike the rounded stiffener case,
             // which returns its own summed result.
-            return this.Resolve(profile, welding, forces, cp, plate.MaterialDescription, ws);
+            return this.GetResultWelding(profile, welding, forces, cp, plate.MaterialDescription, ws);
         }
     }
 }

@@ -26,12 +26,12 @@ namespace EC3.Calc.CalcHelper
 
         /// <summary>
         /// Splits the plate bolts into rows along plate.L and works out each row's effective
-        /// lengths. Returns null when the PingCalcLink(132) check succeeds, so callers must handle
+        /// lengths. Returns null when the check 132 succeeds, so callers must handle
         /// null. Row 0 lies on the side chosen by the Mz sign.
         /// </summary>
         protected List<BoltRowData> FillBoltsListTable(Profile profile, Plate plate, Forces forces, Bolt bolt, Welding welding, Shiftting shiftting, ColBaseStiffeners cbs)
         {
-            if (CursorProvider.PingCalcLink(132))
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(132))
                 return null;
 
             bool isRectanglTube = SectionRectTubeFilter.Contains(profile.Type);
@@ -235,7 +235,7 @@ namespace EC3.Calc.CalcHelper
         /// </summary>
         private void FillBoltParamsRow(ref BoltRowData boltRow, int rowNum, List<RowDistData> tList, double x, double miwUp, double miwLow, double hj, double dMiw, double e1_1, double webWidth, double kLeft, double kWidth, Plate plate, Profile profile, ColBaseStiffeners cbs)
         {
-            if (!CursorProvider.PingCalcLink(136))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(136))
                 return;
 
             double tD = tList[rowNum].D;

@@ -2,6 +2,10 @@ namespace EC3.Calc.CalcHelper
 {
     internal class CalcHelperCTubeBase : CalcHelperBase<CalcHelperInputCTubeBase>
     {
+        public CalcHelperCTubeBase(CalcHelperInputCTubeBase input) : base(input)
+        {
+        }
+
         /// <summary>
         /// Only read through getResultWelding; it stays null until the base class fills it.
         /// </summary>

@@ -2,6 +2,10 @@ namespace EC3.Calc.CalcHelper
 {
     public class CalcHelperCTubeEndplate : CalcHelperBase<CalcHelperInputCTubeEndplate>
     {
+        public CalcHelperCTubeEndplate(CalcHelperInputCTubeEndplate input) : base(input)
+        {
+        }
+
         /// <summary>
         /// The four results are independent and each stays null until the calculation assigns it.
         /// </summary>

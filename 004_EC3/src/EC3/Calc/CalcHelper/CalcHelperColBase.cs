@@ -4,6 +4,10 @@ namespace EC3.Calc.CalcHelper {
 
 	//Ec3计算类
 	internal class CalcHelperColBase : CalcHelperBase<CalcHelperInputColBase> {
+		public CalcHelperColBase(CalcHelperInputColBase input) : base(input)
+		{
+		}
+
 		ResultWelding resultWelding;
 
 		/// <summary>

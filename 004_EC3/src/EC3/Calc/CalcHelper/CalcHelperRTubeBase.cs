@@ -9,6 +9,10 @@ namespace EC3.Calc.CalcHelper
     /// </summary>
     public class CalcHelperRTubeBase : CalcHelperBase<CalcHelperInputRTubeBase>
     {
+        public CalcHelperRTubeBase(CalcHelperInputRTubeBase input) : base(input)
+        {
+        }
+
         ResultWelding resultWelding = new ResultWelding();
         List<BoltRowData> boltTable = new List<BoltRowData>();
         List<BoltRowData> boltTableMy = new List<BoltRowData>();

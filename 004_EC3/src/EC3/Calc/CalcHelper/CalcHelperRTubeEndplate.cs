@@ -9,6 +9,10 @@ namespace EC3.Calc.CalcHelper
     /// </summary>
     public class CalcHelperRTubeEndplate : CalcHelperBase< CalcHelperInputRTubeEndplate > 
     {
+        public CalcHelperRTubeEndplate(CalcHelperInputRTubeEndplate input) : base(input)
+        {
+        }
+
         private List<BoltRowData> boltTable1 = new List<BoltRowData>();
         private List<BoltRowData> boltTable2 = new List<BoltRowData>();
         private List<BoltRowCapacity> capacityOfRows = new List<BoltRowCapacity>();

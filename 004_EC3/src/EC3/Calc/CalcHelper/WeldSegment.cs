@@ -33,6 +33,10 @@ namespace EC3.Calc.CalcHelper
         /// Copies every field through its property, so the new segment shares nothing with s; a
         /// null s throws NullReferenceException before any field is set.
         /// </summary>
+        public WeldSegment()
+        {
+        }
+
         public WeldSegment(WeldSegment s)
         {
             
