@@ -43,6 +43,12 @@ namespace BraveRex.Reporting
             private string name;
             private ObservableCollection<string> images;
 
+            public SectionInfo(string name)
+            {
+                this.name = name;
+                images = new ObservableCollection<string>();
+            }
+
             public string Name
             {
                 get { return name; }
@@ -134,6 +140,21 @@ namespace BraveRex.Reporting
         private SolidColorBrush highlightColor = new SolidColorBrush(Colors.WhiteSmoke);
 
         #endregion fields
+
+        static ReportFactory()
+        {
+            Images = new ImageStore();
+        }
+
+        public ReportFactory()
+        {
+            mReplacers.CollectionChanged += ReplacersChanged;
+        }
+
+        protected ReportFactory(eTypeOfReport typeOfReport) : this()
+        {
+            typeRep = typeOfReport;
+        }
 
         #region Properties
         #region Reporting system features

@@ -19,11 +19,11 @@ namespace BraveRex.Reporting.rTextSharp
 			float[] widths;
 			int index;
 
-			if (IsStartTag(element))
+			if (IsStartElement(element))
 			{
-				name = GetTagName(element);
+				name = (string)GetElementName(element);
 
-				if (AreEqual(name, StringTable.Get(21066)))
+				if (StringEquals(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21066)))
 				{
 					#region table start
 					// A spacer left pending from earlier content must reach the document before
@@ -32,7 +32,7 @@ namespace BraveRex.Reporting.rTextSharp
 					{
 						if (currentFormat == eGenerate.egRTF || currentFormat == eGenerate.egRTFPreview)
 						{
-							doc = GetDocument(currentReport);
+							doc = (iTextSharp.text.Document)GetRtfDocument(currentReport);
 							if (doc != null)
 							{
 								// RTF spacers get zero leading and are followed by any pending
@@ -50,10 +50,10 @@ namespace BraveRex.Reporting.rTextSharp
 						}
 						else if (currentFormat == eGenerate.egPDF)
 						{
-							doc = GetPdfDocument(currentReport);
+							doc = (iTextSharp.text.Document)GetPdfDocument(currentReport);
 							if (doc != null)
 							{
-								lineHeight = fixedLineHeight > 0f ? fixedLineHeight : GetLineHeight();
+								lineHeight = fixedLineHeight > 0f ? fixedLineHeight : GetCurrentFontSize();
 								// For PDF the spacer leading is 1.33 times the line height. For
 								// example, a line height of 12 gives 15.96.
 								SetLeading(pendingSpacer, 1.33f * lineHeight);
@@ -65,7 +65,7 @@ namespace BraveRex.Reporting.rTextSharp
 
 					if (previewSpacer != null)
 					{
-						doc = GetDocument(currentReportSimple);
+						doc = (iTextSharp.text.Document)GetRtfDocument(currentReportSimple);
 						if (doc != null)
 						{
 							SetLeading(previewSpacer, 0f);
@@ -88,7 +88,7 @@ namespace BraveRex.Reporting.rTextSharp
 						rtfTable = new Table(1);
 						SetAutoFillEmptyCells(rtfTable, true);
 						SetTableFitsPage(rtfTable, true);
-						SetOffset(rtfTable, 0f);
+						SetTableOffset(rtfTable, 0f);
 
 						if (reuseTable)
 							reuseTable = false;
@@ -107,13 +107,13 @@ namespace BraveRex.Reporting.rTextSharp
 						rtfTable = new Table(1);
 						SetAutoFillEmptyCells(rtfTable, true);
 						SetTableFitsPage(rtfTable, true);
-						SetOffset(rtfTable, 0f);
+						SetTableOffset(rtfTable, 0f);
 					}
 					else if (currentFormat == eGenerate.egPDF)
 					{
 						pdfTable = new PdfPTable(1);
-						SetSpacingAfter(pdfTable, 0f);
-						SetSpacingBefore(pdfTable, 0f);
+						SetPdfTableSpacingAfter(pdfTable, 0f);
+						SetPdfTableSpacingBefore(pdfTable, 0f);
 						SetKeepTogether(pdfTable, true);
 					}
 
@@ -134,7 +134,7 @@ namespace BraveRex.Reporting.rTextSharp
 					skipTableCells = false;
 					#endregion
 				}
-				else if (AreEqual(name, StringTable.Get(21080)))
+				else if (StringEquals(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21080)))
 				{
 					#region table head start
 					inTableHead = true;
@@ -142,7 +142,7 @@ namespace BraveRex.Reporting.rTextSharp
 					result = false;
 					#endregion
 				}
-				else if (AreEqual(name, StringTable.Get(21094)))
+				else if (StringEquals(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21094)))
 				{
 					#region row start
 					if (tableStarted || inTableHead)
@@ -159,7 +159,7 @@ namespace BraveRex.Reporting.rTextSharp
 					result = false;
 					#endregion
 				}
-				else if (name == StringTable.Get(21102))
+				else if (name == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21102))
 				{
 					#region cell start
 					if (currentFormat == eGenerate.egPDF)
@@ -183,14 +183,14 @@ namespace BraveRex.Reporting.rTextSharp
 				if (HasAttributes(element))
 				{
 					#region table attributes
-					if (AreEqual(name, StringTable.Get(21110)))
+					if (StringEquals(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21110)))
 					{
 						foreach (Pair<string, string> attribute in element)
 						{
-							if (AreEqual(attribute.First, StringTable.Get(21124)))
+							if (StringEquals(attribute.First, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21124)))
 							{
 								string value = ReductionDecimalFormat(attribute.Second);
-								float border = ParseSingle(value);
+								float border = ToSingle(value);
 
 								if (rtfTable != null)
 								{
@@ -199,7 +199,7 @@ namespace BraveRex.Reporting.rTextSharp
 									// border sides, so nothing faint is drawn.
 									if (GetBorderWidth(rtfTable) == 0f)
 									{
-										SetDefaultBorderColor(rtfTable, new Color(255, 255, 255));
+										SetDefaultCellBorderColor(rtfTable, new Color(255, 255, 255));
 										SetBorderColor(rtfTable, new Color(255, 255, 255));
 										SetBorder(rtfTable, 0);
 									}
@@ -210,7 +210,7 @@ namespace BraveRex.Reporting.rTextSharp
 									SetBorderWidth(previewTable, border);
 									if (GetBorderWidth(previewTable) == 0f)
 									{
-										SetDefaultBorderColor(previewTable, new Color(255, 255, 255));
+										SetDefaultCellBorderColor(previewTable, new Color(255, 255, 255));
 										previewTable.BorderColor = new Color(255, 255, 255);
 										SetBorder(previewTable, 0);
 									}
@@ -228,34 +228,34 @@ namespace BraveRex.Reporting.rTextSharp
 									}
 								}
 							}
-							else if (attribute.First == StringTable.Get(21140))
+							else if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21140))
 							{
 								string value = ReductionDecimalFormat(attribute.Second);
-								float padding = ParseSingle(value);
+								float padding = ToSingle(value);
 
 								if (rtfTable != null)
 									SetCellpadding(rtfTable, padding);
 								if (previewTable != null)
 									SetCellpadding(previewTable, padding);
 							}
-							else if (AreEqual(attribute.First, StringTable.Get(21166)))
+							else if (StringEquals(attribute.First, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21166)))
 							{
 								string value = ReductionDecimalFormat(attribute.Second);
-								float spacing = ParseSingle(value);
+								float spacing = ToSingle(value);
 
 								if (rtfTable != null)
 									SetCellspacing(rtfTable, spacing);
 								if (previewTable != null)
 									SetCellspacing(previewTable, spacing);
 							}
-							else if (AreEqual(attribute.First, StringTable.Get(21192)))
+							else if (StringEquals(attribute.First, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21192)))
 							{
 								// The last character of the value is dropped before parsing. The
 								// remaining number is used as a width in RTF and as a percentage
 								// in PDF.
-								string value = (string)Substring(attribute.Second, 0, attribute.Second.Length - 1);
+								string value = (string)GetSubstring(attribute.Second, 0, attribute.Second.Length - 1);
 								value = ReductionDecimalFormat(value);
-								float width = ParseSingle(value);
+								float width = ToSingle(value);
 
 								if (rtfTable != null)
 									SetWidth(rtfTable, width);
@@ -264,13 +264,13 @@ namespace BraveRex.Reporting.rTextSharp
 								if (pdfTable != null)
 									SetWidthPercentage(pdfTable, width);
 							}
-							else if (AreEqual(attribute.First, StringTable.Get(21206)))
+							else if (StringEquals(attribute.First, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21206)))
 							{
-								string style = (string)ExtractValue(attribute.Second, StringTable.Get(21220));
+								string style = (string)CallFindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21220));
 								// A matching style hides the table by nulling it, so later cells
 								// and the table end add nothing. In preview this always happens.
 								// In RTF and PDF it happens only when honorHiddenTables is set.
-								if (style != null && AreEqual(style, StringTable.Get(21234)))
+								if (style != null && StringEquals(style, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21234)))
 								{
 									if (currentFormat == eGenerate.egRTFPreview)
 										previewTable = null;
@@ -288,7 +288,7 @@ namespace BraveRex.Reporting.rTextSharp
 					#endregion
 
 					#region cell attributes
-					if (AreEqual(name, StringTable.Get(21246)))
+					if (StringEquals(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21246)))
 					{
 						int rowSpan = 1;
 						int colSpan = 1;
@@ -299,22 +299,22 @@ namespace BraveRex.Reporting.rTextSharp
 							// are read for any cell.
 							if (inHeaderRows || inRow)
 							{
-								if (AreEqual(attribute.First, StringTable.Get(21254)))
+								if (StringEquals(attribute.First, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21254)))
 								{
-									rowSpan = ParseInt32(attribute.Second);
+									rowSpan = ToInt32(attribute.Second);
 									if (rtfCell != null)
-										SetRowspan(rtfCell, rowSpan);
+										SetCellRowspan(rtfCell, rowSpan);
 									if (previewCell != null)
 										previewCell.Rowspan = rowSpan;
 									if (pdfCell != null)
-										SetPdfRowspan(pdfCell, rowSpan);
+										SetPdfCellRowspan(pdfCell, rowSpan);
 								}
 
-								if (AreEqual(attribute.First, StringTable.Get(21272)))
+								if (StringEquals(attribute.First, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21272)))
 								{
-									colSpan = ParseInt32(attribute.Second);
+									colSpan = ToInt32(attribute.Second);
 									if (rtfCell != null)
-										SetColspan(rtfCell, colSpan);
+										SetCellColspan(rtfCell, colSpan);
 									if (previewCell != null)
 										previewCell.Colspan = colSpan;
 									if (pdfCell != null)
@@ -324,100 +324,100 @@ namespace BraveRex.Reporting.rTextSharp
 
 							// Widths are collected only while collectColumnWidths is set, that is,
 							// from cells of the first body row.
-							if (collectColumnWidths && attribute.First == StringTable.Get(21290))
+							if (collectColumnWidths && attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21290))
 							{
 								string value = ReductionDecimalFormat(attribute.Second);
-								columnWidths.Add(ParseSingle(value));
+								columnWidths.Add(ToSingle(value));
 							}
 
-							if (attribute.First == StringTable.Get(21304))
+							if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21304))
 							{
 								//	vertical alignment
 								if (rtfCell != null)
 								{
-									if (AreEqual(attribute.Second, StringTable.Get(21320)))
-										SetVerticalAlignment(rtfCell, Element.ALIGN_TOP);
-									else if (AreEqual(attribute.Second, StringTable.Get(21330)))
+									if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21320)))
+										SetCellVerticalAlignment(rtfCell, Element.ALIGN_TOP);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21330)))
 										rtfCell.VerticalAlignment = Element.ALIGN_MIDDLE;
-									else if (attribute.Second == StringTable.Get(21346))
-										SetVerticalAlignment(rtfCell, Element.ALIGN_BOTTOM);
-									else if (AreEqual(attribute.Second, StringTable.Get(21362)))
-										SetVerticalAlignment(rtfCell, Element.ALIGN_BASELINE);
+									else if (attribute.Second == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21346))
+										SetCellVerticalAlignment(rtfCell, Element.ALIGN_BOTTOM);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21362)))
+										SetCellVerticalAlignment(rtfCell, Element.ALIGN_BASELINE);
 								}
 
 								if (previewCell != null)
 								{
-									if (attribute.Second == StringTable.Get(21382))
-										SetVerticalAlignment(previewCell, Element.ALIGN_TOP);
-									else if (AreEqual(attribute.Second, StringTable.Get(21392)))
-										SetVerticalAlignment(previewCell, Element.ALIGN_MIDDLE);
-									else if (AreEqual(attribute.Second, StringTable.Get(21408)))
+									if (attribute.Second == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21382))
+										SetCellVerticalAlignment(previewCell, Element.ALIGN_TOP);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21392)))
+										SetCellVerticalAlignment(previewCell, Element.ALIGN_MIDDLE);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21408)))
 										previewCell.VerticalAlignment = Element.ALIGN_BOTTOM;
-									else if (AreEqual(attribute.Second, StringTable.Get(21424)))
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21424)))
 										previewCell.VerticalAlignment = Element.ALIGN_BASELINE;
 								}
 
 								if (pdfCell != null)
 								{
-									if (AreEqual(attribute.Second, StringTable.Get(21444)))
-										SetPdfVerticalAlignment(pdfCell, Element.ALIGN_TOP);
-									else if (AreEqual(attribute.Second, StringTable.Get(21454)))
+									if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21444)))
+										SetPdfCellVerticalAlignment(pdfCell, Element.ALIGN_TOP);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21454)))
 										pdfCell.VerticalAlignment = Element.ALIGN_MIDDLE;
-									else if (attribute.Second == StringTable.Get(21470))
-										SetPdfVerticalAlignment(pdfCell, Element.ALIGN_BOTTOM);
-									else if (AreEqual(attribute.Second, StringTable.Get(21486)))
-										SetPdfVerticalAlignment(pdfCell, Element.ALIGN_BASELINE);
+									else if (attribute.Second == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21470))
+										SetPdfCellVerticalAlignment(pdfCell, Element.ALIGN_BOTTOM);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21486)))
+										SetPdfCellVerticalAlignment(pdfCell, Element.ALIGN_BASELINE);
 								}
 							}
-							else if (AreEqual(attribute.First, StringTable.Get(21506)))
+							else if (StringEquals(attribute.First, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21506)))
 							{
 								//	horizontal alignment
 								if (rtfCell != null)
 								{
-									if (AreEqual(attribute.Second, StringTable.Get(21520)))
+									if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21520)))
 										rtfCell.HorizontalAlignment = Element.ALIGN_LEFT;
-									else if (AreEqual(attribute.Second, StringTable.Get(21532)))
-										SetHorizontalAlignment(rtfCell, Element.ALIGN_CENTER);
-									else if (AreEqual(attribute.Second, StringTable.Get(21548)))
-										SetHorizontalAlignment(rtfCell, Element.ALIGN_RIGHT);
-									else if (AreEqual(attribute.Second, StringTable.Get(21562)))
-										SetHorizontalAlignment(rtfCell, Element.ALIGN_JUSTIFIED);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21532)))
+										SetCellHorizontalAlignment(rtfCell, Element.ALIGN_CENTER);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21548)))
+										SetCellHorizontalAlignment(rtfCell, Element.ALIGN_RIGHT);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21562)))
+										SetCellHorizontalAlignment(rtfCell, Element.ALIGN_JUSTIFIED);
 								}
 
 								if (previewCell != null)
 								{
-									if (attribute.Second == StringTable.Get(21580))
-										SetHorizontalAlignment(previewCell, Element.ALIGN_LEFT);
-									else if (AreEqual(attribute.Second, StringTable.Get(21592)))
-										SetHorizontalAlignment(previewCell, Element.ALIGN_CENTER);
-									else if (AreEqual(attribute.Second, StringTable.Get(21608)))
-										SetHorizontalAlignment(previewCell, Element.ALIGN_RIGHT);
-									else if (AreEqual(attribute.Second, StringTable.Get(21622)))
-										SetHorizontalAlignment(previewCell, Element.ALIGN_JUSTIFIED);
+									if (attribute.Second == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21580))
+										SetCellHorizontalAlignment(previewCell, Element.ALIGN_LEFT);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21592)))
+										SetCellHorizontalAlignment(previewCell, Element.ALIGN_CENTER);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21608)))
+										SetCellHorizontalAlignment(previewCell, Element.ALIGN_RIGHT);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21622)))
+										SetCellHorizontalAlignment(previewCell, Element.ALIGN_JUSTIFIED);
 								}
 
 								if (pdfCell != null)
 								{
-									if (AreEqual(attribute.Second, StringTable.Get(21640)))
-										SetPdfHorizontalAlignment(pdfCell, Element.ALIGN_LEFT);
-									else if (AreEqual(attribute.Second, StringTable.Get(21652)))
-										SetPdfHorizontalAlignment(pdfCell, Element.ALIGN_CENTER);
-									else if (AreEqual(attribute.Second, StringTable.Get(21668)))
-										SetPdfHorizontalAlignment(pdfCell, Element.ALIGN_RIGHT);
-									else if (AreEqual(attribute.Second, StringTable.Get(21682)))
+									if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21640)))
+										SetPdfCellHorizontalAlignment(pdfCell, Element.ALIGN_LEFT);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21652)))
+										SetPdfCellHorizontalAlignment(pdfCell, Element.ALIGN_CENTER);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21668)))
+										SetPdfCellHorizontalAlignment(pdfCell, Element.ALIGN_RIGHT);
+									else if (StringEquals(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21682)))
 										pdfCell.HorizontalAlignment = Element.ALIGN_JUSTIFIED;
 								}
 							}
-							else if (attribute.First == StringTable.Get(21700))
+							else if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21700))
 							{
 								//	background color
-								string color = (string)ExtractValue(attribute.Second, StringTable.Get(21714));
+								string color = (string)CallFindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21714));
 								if (color != null)
 								{
 									// The first character of the colour is skipped and the rest is
 									// parsed as a hex number. For example, a seven-character value
 									// gives six hex digits.
-									int rgb = ParseNumber((string)Substring(color, 1, GetLength(color) - 1), NumberStyles.HexNumber);
+									int rgb = ParseInt((string)GetSubstring(color, 1, GetLength(color) - 1), NumberStyles.HexNumber);
 
 									if (rtfCell != null)
 										SetBackgroundColor(rtfCell, new Color(rgb));
@@ -439,46 +439,46 @@ namespace BraveRex.Reporting.rTextSharp
 
 				// A start tag other than the four listed ends the table-start state, so only the
 				// expected structural tags keep it.
-				if (tableStarted && NotEquals(name, StringTable.Get(21738)) && NotEquals(name, StringTable.Get(21752))
-					&& NotEquals(name, StringTable.Get(21766)) && NotEquals(name, StringTable.Get(21784)))
+				if (tableStarted && NotEqual(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21738)) && NotEqual(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21752))
+					&& NotEqual(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21766)) && NotEqual(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21784)))
 					tableStarted = false;
 
 				// Likewise, only the two listed tags keep the header state once another tag
 				// starts.
-				if (inTableHead && NotEquals(name, StringTable.Get(21802)) && NotEquals(name, StringTable.Get(21816)))
+				if (inTableHead && NotEqual(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21802)) && NotEqual(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21816)))
 					inTableHead = false;
 			}
-			else if (IsEndTag(element))
+			else if (IsEndElement(element))
 			{
-				name = GetTagName(element);
+				name = (string)GetElementName(element);
 
-				if (AreEqual(name, StringTable.Get(21834)))
+				if (StringEquals(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21834)))
 				{
 					#region table end
 					if (currentReport != null)
 					{
 						if (currentFormat == eGenerate.egRTF || currentFormat == eGenerate.egRTFPreview)
 						{
-							doc = GetDocument(currentReport);
+							doc = (iTextSharp.text.Document)GetRtfDocument(currentReport);
 							if (doc != null && rtfTable != null)
 								AddToDocument(doc, rtfTable);
 						}
 						else if (currentFormat == eGenerate.egPDF)
 						{
-							doc = GetPdfDocument(currentReport);
+							doc = (iTextSharp.text.Document)GetPdfDocument(currentReport);
 							if (doc != null && pdfTable != null)
 							{
 								// The whole table is measured first. If it, plus the spacing
 								// before and after, does not fit on the current page, a new page
 								// is started so the table is not split.
-								float tableHeight = CalculateTableHeight(currentReport, pdfTable);
+								float tableHeight = GetPdfTableHeight(currentReport, pdfTable);
 								if (!FitToPDFPage(tableHeight + spacingBefore + spacingAfter))
 									NewPage(doc);
 
 								// Spacing is applied only now. At table start it is zeroed so that
 								// the measurement above does not count it twice.
-								SetSpacingBefore(pdfTable, spacingBefore);
-								SetSpacingAfter(pdfTable, spacingAfter);
+								SetPdfTableSpacingBefore(pdfTable, spacingBefore);
+								SetPdfTableSpacingAfter(pdfTable, spacingAfter);
 								AddToDocument(doc, pdfTable);
 							}
 						}
@@ -486,7 +486,7 @@ namespace BraveRex.Reporting.rTextSharp
 
 					if (currentReportSimple != null && currentFormat == eGenerate.egRTFPreview)
 					{
-						doc = GetDocument(currentReportSimple);
+						doc = (iTextSharp.text.Document)GetRtfDocument(currentReportSimple);
 						if (doc != null && previewTable != null)
 							AddToDocument(doc, previewTable);
 					}
@@ -499,14 +499,14 @@ namespace BraveRex.Reporting.rTextSharp
 					result = false;
 					#endregion
 				}
-				else if (AreEqual(name, StringTable.Get(21848)))
+				else if (StringEquals(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21848)))
 				{
 					#region table head end
 					inHeaderRows = false;
 					result = false;
 					#endregion
 				}
-				else if (AreEqual(name, StringTable.Get(21862)))
+				else if (StringEquals(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21862)))
 				{
 					#region row end
 					inRow = false;
@@ -522,10 +522,10 @@ namespace BraveRex.Reporting.rTextSharp
 					result = false;
 					#endregion
 				}
-				else if (AreEqual(name, StringTable.Get(21870)))
+				else if (StringEquals(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21870)))
 				{
 					#region cell end
-					lineHeight = fixedLineHeight > 0f ? fixedLineHeight : GetLineHeight();
+					lineHeight = fixedLineHeight > 0f ? fixedLineHeight : GetCurrentFontSize();
 					// The placeholder leading is the line height times leadingFactor. The fixed
 					// line height is used when it is positive.
 					float leading = lineHeight * leadingFactor;
@@ -533,23 +533,23 @@ namespace BraveRex.Reporting.rTextSharp
 					Paragraph first;
 
 					//	empty cells get a placeholder so they keep their height
-					if (rtfCell != null && GetElementCount(GetCellElements(rtfCell)) == 0)
+					if (rtfCell != null && GetListCount(GetCellElements(rtfCell)) == 0)
 					{
-						placeholder = new Paragraph(StringTable.Get(21878), GetCurrentFont());
-						AddToParagraph(placeholder, new Phrase(StringTable.Get(21884), GetCurrentFont()));
+						placeholder = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21878), GetCurrentFont());
+						AddToPhrase(placeholder, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21884), GetCurrentFont()));
 						SetLeading(placeholder, leading);
-						AddCellElement(rtfCell, placeholder);
-						first = GetElementAt(GetCellElements(rtfCell), 0) as Paragraph;
+						AddToCell(rtfCell, placeholder);
+						first = GetListItem(GetCellElements(rtfCell), 0) as Paragraph;
 						SetAlignment(first, Element.ALIGN_CENTER);
 					}
 
-					if (previewCell != null && GetElementCount(GetCellElements(previewCell)) == 0)
+					if (previewCell != null && GetListCount(GetCellElements(previewCell)) == 0)
 					{
-						placeholder = new Paragraph(StringTable.Get(21890), GetCurrentFont());
-						AddToParagraph(placeholder, new Phrase(StringTable.Get(21896), GetCurrentFont()));
+						placeholder = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21890), GetCurrentFont());
+						AddToPhrase(placeholder, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21896), GetCurrentFont()));
 						SetLeading(placeholder, leading);
-						AddCellElement(previewCell, placeholder);
-						first = GetElementAt(GetCellElements(previewCell), 0) as Paragraph;
+						AddToCell(previewCell, placeholder);
+						first = GetListItem(GetCellElements(previewCell), 0) as Paragraph;
 						SetAlignment(first, Element.ALIGN_CENTER);
 					}
 
@@ -602,7 +602,7 @@ namespace BraveRex.Reporting.rTextSharp
 				}
 
 				// The same consumed rule applies to end tags, except for the one tag listed.
-				if (enabledStack.Peek() && levelStack.Peek() == -1 && NotEquals(name, StringTable.Get(21902)))
+				if (enabledStack.Peek() && levelStack.Peek() == -1 && NotEqual(name, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21902)))
 					result = false;
 
 				#region apply column widths after the first row
@@ -618,13 +618,13 @@ namespace BraveRex.Reporting.rTextSharp
 						foreach (float columnWidth in columnWidths)
 							total += columnWidth;
 
-						widths = new float[GetCount(columnWidths)];
-						for (index = 0; index < GetCount(columnWidths); index++)
+						widths = new float[GetWidthCount(columnWidths)];
+						for (index = 0; index < GetWidthCount(columnWidths); index++)
 							widths[index] = columnWidths[index] / total * 100f;
 
 						// The second argument is columnCount - 1. columnCount adds up the column
 						// spans of cells seen in rows, so it includes spans over one.
-						AdjustColumns(rtfTable, columnCount - 1);
+						AddColumns(rtfTable, columnCount - 1);
 						SetWidths(rtfTable, widths);
 
 						// When skipTableCells was set at a cell end, the held-back row cells are
@@ -641,10 +641,10 @@ namespace BraveRex.Reporting.rTextSharp
 							total += columnWidth;
 
 						widths = new float[columnWidths.Count];
-						for (index = 0; index < GetCount(columnWidths); index++)
+						for (index = 0; index < GetWidthCount(columnWidths); index++)
 							widths[index] = columnWidths[index] / total * 100f;
 
-						AdjustColumns(previewTable, columnCount - 1);
+						AddColumns(previewTable, columnCount - 1);
 						SetWidths(previewTable, widths);
 
 						if (!skipTableCells)
@@ -660,8 +660,8 @@ namespace BraveRex.Reporting.rTextSharp
 
 						// Each collected width becomes a share of the total, times 100. For
 						// example, widths 100 and 300 give 25 and 75.
-						widths = new float[GetCount(columnWidths)];
-						for (index = 0; index < GetCount(columnWidths); index++)
+						widths = new float[GetWidthCount(columnWidths)];
+						for (index = 0; index < GetWidthCount(columnWidths); index++)
 							widths[index] = columnWidths[index] / total * 100f;
 
 						// A PdfPTable's column count is fixed when it is built, so a new table is
@@ -670,8 +670,8 @@ namespace BraveRex.Reporting.rTextSharp
 						// pdfTable.
 						PdfPTable newTable = new PdfPTable(widths);
 						SetWidthPercentage(newTable, GetWidthPercentage(pdfTable));
-						newTable.SpacingAfter = GetSpacingAfter(pdfTable);
-						SetSpacingBefore(newTable, GetSpacingBefore(pdfTable));
+						newTable.SpacingAfter = GetPdfTableSpacingAfter(pdfTable);
+						SetPdfTableSpacingBefore(newTable, GetPdfTableSpacingBefore(pdfTable));
 						SetBorderWidth(GetDefaultCell(newTable), ((Rectangle)GetDefaultCell(pdfTable)).BorderWidth);
 						SetBorderColor(GetDefaultCell(newTable), GetBorderColor(GetDefaultCell(pdfTable)));
 						SetBorder(GetDefaultCell(newTable), GetBorder(GetDefaultCell(pdfTable)));
@@ -684,7 +684,7 @@ namespace BraveRex.Reporting.rTextSharp
 								SetBorder(cell, GetBorder(GetDefaultCell(pdfTable)));
 								SetPaddingLeft(cell, cellPaddingLeft);
 								SetPaddingRight(cell, cellPaddingRight);
-								AddPdfCell(newTable, cell);
+								AddPdfTableCell(newTable, cell);
 							}
 
 						pdfTable = newTable;

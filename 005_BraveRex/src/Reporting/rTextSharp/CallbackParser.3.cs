@@ -28,13 +28,13 @@ namespace BraveRex.Reporting.rTextSharp
             PdfWriter writer;
             float posY;
 
-            if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD != null)
+            if (currentReport != null)
             {
                 // Only the PDF writer can report a vertical position. Every other output kind
                 // falls through to 0.
-                if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == eGenerate.egPDF)
+                if (currentFormat == eGenerate.egPDF)
                 {
-                    writer = (PdfWriter)btv(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                    writer = (PdfWriter)GetPdfWriter(currentReport);
                     posY = writer.GetVerticalPosition(ensureNewLine);
                 }
                 else
@@ -67,9 +67,9 @@ namespace BraveRex.Reporting.rTextSharp
             // position, so the fit test measures from where the next line would start.
             posY = GetPositionOnPDFPage(true);
 
-            if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD != null)
+            if (currentReport != null)
             {
-                offs = bvc(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument);
+                offs = GetDocumentBottom(currentReport.PDFDocument);
                 hret = posY - offs > height;
             }
 
@@ -140,7 +140,7 @@ namespace BraveRex.Reporting.rTextSharp
                 personalFinalSize = 0;
                 personalFontSize = OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE;
 
-                foreach (APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB element in OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF)
+                foreach (StyleEntry element in OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF)
                 {
                     // An element that passes this check ends the walk. If nothing was found yet,
                     // its font is used as is. Otherwise it only supplies the parts still missing.
@@ -148,20 +148,20 @@ namespace BraveRex.Reporting.rTextSharp
                     {
                         if (!styleFound && !sizeFound)
                         {
-                            hret = (iTextSharp.text.Font)bvd(element);
+                            hret = (iTextSharp.text.Font)GetFromStyle(element);
                             break;
                         }
 
                         if (!styleFound)
                         {
                             styleFound = true;
-                            personalFinalSize = bue(bvd(element));
+                            personalFinalSize = GetFontStyle(GetFromStyle(element));
                         }
 
                         if (!sizeFound)
                         {
                             sizeFound = true;
-                            personalFontSize = btz(bvd(element));
+                            personalFontSize = GetFontSize(GetFromStyle(element));
                         }
 
                         break;
@@ -197,14 +197,14 @@ namespace BraveRex.Reporting.rTextSharp
                 // keeps the class default set in the static constructor.
                 if (hret == null)
                 {
-                    hret = (iTextSharp.text.Font)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, personalFontSize, personalFinalSize);
+                    hret = (iTextSharp.text.Font)GetFont(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, personalFontSize, personalFinalSize);
                 }
             }
 
             // An empty stack, or no usable result, falls back to the default size and style.
             if (hret == null)
             {
-                hret = (iTextSharp.text.Font)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE, LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP);
+                hret = (iTextSharp.text.Font)GetFont(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE, LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP);
             }
 
             return hret;
@@ -218,8 +218,8 @@ namespace BraveRex.Reporting.rTextSharp
         float GetCurrentFontSize()
         {
             float tRet;
-            APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB element;
-            Stack<APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB>.Enumerator iEnum;
+            StyleEntry element;
+            Stack<StyleEntry>.Enumerator iEnum;
             float? l_fontSize;
 
             tRet = OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE;
@@ -235,9 +235,9 @@ namespace BraveRex.Reporting.rTextSharp
                     {
                         element = iEnum.Current;
 
-                        if (bvd(element) != null)
+                        if (GetFromStyle(element) != null)
                         {
-                            tRet = btz(bvd(element));
+                            tRet = GetFontSize(GetFromStyle(element));
                             break;
                         }
 
@@ -266,8 +266,8 @@ namespace BraveRex.Reporting.rTextSharp
             int j;
             bool tExit;
 
-            hret = (String)bve(input);
-            hret = (String)bug(hret);
+            hret = (String)CopyString(input);
+            hret = (String)Trim(hret);
 
             // The rewrite below only happens when the string does not already contain the
             // character held in this field.
@@ -281,7 +281,7 @@ namespace BraveRex.Reporting.rTextSharp
                 // diverge.
                 while (i < hret.Length)
                 {
-                    i = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(hret, DGJGEDBFMKPLBBCOMHNOIDCEMDMBGMEEDLFK, i);
+                    i = IndexOfAny(hret, DGJGEDBFMKPLBBCOMHNOIDCEMDMBGMEEDLFK, i);
                     i++;
                     j++;
 
@@ -293,7 +293,7 @@ namespace BraveRex.Reporting.rTextSharp
                 // that field.
                 if (i != j)
                 {
-                    hret = (String)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(hret, bxk(hret, j - 1), bxk(KNNLOLLILBCPIMCOFHEDIANPHDGPFDHKGMAM, 0));
+                    hret = (String)ReplaceChar(hret, GetChar(hret, j - 1), GetChar(KNNLOLLILBCPIMCOFHEDIANPHDGPFDHKGMAM, 0));
                 }
             }
 
@@ -313,9 +313,9 @@ namespace BraveRex.Reporting.rTextSharp
 
             try
             {
-                tmp = bvf(input);
+                tmp = ToSingle(input);
             }
-            catch (Exception exc) { AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(bvg(exc), btf(), MessageBoxButton.OK); };
+            catch (Exception exc) { ShowMessage(GetExceptionMessage(exc), GetStringErrorText(), MessageBoxButton.OK); };
             hret = tmp;
 
             return hret;
@@ -434,7 +434,7 @@ namespace BraveRex.Reporting.rTextSharp
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetStackCount(object b)
         {
-            return ((Stack<CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB>)b).Count;
+            return ((Stack<CallbackParser.StyleEntry>)b).Count;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -446,13 +446,13 @@ namespace BraveRex.Reporting.rTextSharp
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetListCount(object b)
         {
-            return ((System.Collections.ArrayList)b).Count;
+            return ((System.Collections.IList)b).Count;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool AddToPhrase(object b, object c)
         {
-            return ((iTextSharp.text.Phrase)b).Add(c);
+            return ((iTextSharp.text.Phrase)b).Add((iTextSharp.text.IElement)c);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

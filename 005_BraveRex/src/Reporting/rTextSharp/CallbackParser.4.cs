@@ -278,7 +278,7 @@ namespace BraveRex.Reporting.rTextSharp {
         
         internal static bool AddToCell(object cell, object element) {
             // The result reports whether the cell accepted the element.
-            return ((Cell)cell).Add(element);
+            return ((Cell)cell).Add((IElement)element);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -595,13 +595,13 @@ namespace BraveRex.Reporting.rTextSharp {
         
         internal static object GetListItem(object list, int index) {
             // An index outside 0 to Count - 1 throws ArgumentOutOfRangeException.
-            return ((System.Collections.ArrayList)list)[index];
+            return ((System.Collections.IList)list)[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         
         internal static void RemoveListItem(object list, int index) {
-            ((System.Collections.ArrayList)list).RemoveAt(index);
+            ((System.Collections.IList)list).RemoveAt(index);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -786,14 +786,13 @@ namespace BraveRex.Reporting.rTextSharp {
             public StyleEntry(string name) {
                 // The order of these calls is part of construction; keep them before the field
                 // assignment below.
-                DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
-                if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()) {
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
+                InitializeRuntime();
+                if (!AlwaysTrue()) {
+                    AlwaysFalse();
                 }
 
-                // The name field is assigned only after this call and the calls above it, so
-                // during those calls name is still null.
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+                // The name field is assigned only after the calls above, so during those calls
+                // name is still null.
                 this.name = name;
             }
 

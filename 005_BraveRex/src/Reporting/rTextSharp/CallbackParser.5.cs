@@ -1,8 +1,8 @@
 using System;
+using System.Collections.Generic;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Windows;
-using System.Web;
 using iTextSharp.text.rtf.document;
 using iTextSharp.text.html.simpleparser;
 
@@ -10,15 +10,159 @@ namespace BraveRex.Reporting.rTextSharp
 {
     public partial class CallbackParser
     {
-        private partial class ElementSettings
+        // The parser's state. Each tag's handler reads and sets these; the names that
+        // HandleElement (CallbackParser.2) gives them are used throughout.
+        private readonly ReportFactory OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
+        private readonly Reporter currentReport;
+        private readonly eGenerate currentFormat;
+        private readonly Stack<StringReplacer> CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO = new Stack<StringReplacer>();
+        private readonly Stack<StyleEntry> OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF = new Stack<StyleEntry>();
+        private readonly Stack<bool> enabledStack = new Stack<bool>();
+        private readonly Stack<int> levelStack = new Stack<int>();
+        private readonly Stack<string> MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO = new Stack<string>();
+        private readonly Stack<bool> BMNLEFEJJLGEPJFAOMPBEJFELJJBOBFEBADA = new Stack<bool>();
+
+        // Paragraphs being built (report and simple preview) and those waiting to be added.
+        private Paragraph OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL;
+        private Paragraph OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH;
+        private Paragraph pendingSpacer;
+        private Paragraph pendingElement;
+        private Paragraph previewSpacer;
+        private Paragraph previewPendingElement;
+
+        // Tables and cells being built.
+        private Table rtfTable;
+        private Table previewTable;
+        private PdfPTable pdfTable;
+        private Cell rtfCell;
+        private Cell previewCell;
+        private PdfPCell pdfCell;
+        private readonly List<Cell> rtfRowCells = new List<Cell>();
+        private readonly List<Cell> previewRowCells = new List<Cell>();
+        private readonly List<PdfPCell> pdfRowCells = new List<PdfPCell>();
+        private readonly List<float> columnWidths = new List<float>();
+        private int rowCount;
+        private int columnCount;
+        private bool tableStarted;
+        private bool inTableHead;
+        private bool inHeaderRows;
+        private bool inRow;
+        private bool collectColumnWidths;
+        private bool firstRowDone;
+        private bool columnsReady;
+        private bool skipTableCells;
+        private bool reuseTable;
+        private float spacingBefore;
+        private float spacingAfter;
+        private float cellPaddingLeft = 2f;
+        private float cellPaddingRight = 2f;
+
+        // A hidden block is left out of a simple report (CallbackParser.cs).
+        private readonly bool honorHiddenTables;
+        private bool KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP;
+        private bool PEJCDBILGPLFHOEDNHNCIDKFJGDOEMMJPNML;
+        private bool DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL;
+        private bool MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN;
+        private bool LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN;
+
+        // Sizes: the largest font size of the paragraph, the size and vertical offset of raised
+        // or lowered text, and the width that images are fitted into.
+        private float fixedLineHeight;
+        private float CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH;
+        private float NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA;
+        private readonly float PIOJKOHJDOJEOGJMPPJHDFEHFCDHICKKECNN;
+
+        // Leading is 1.5 times the font size, 1.2 times in PDF; raised text is lifted by a third
+        // of the size and lowered text by a fifth, both set at 70 percent of the size.
+        private readonly float leadingFactor = 1.5f;
+        private readonly float GKGGOGBFLGCFAFNIEGPMFPNHABEACOOAIJMP = 0.3f;
+        private readonly float INDHGLJDKPICEPJALBAPKHCBCEDCDFMGGLIC = 0.33f;
+        private readonly float FCGFFMANMBLFMCECNDJFKJIJDPOENIMMKFAB = 0.2f;
+        private readonly float ICCLLEEPHLOECGMCHFBLAHHDALEFGPAKDKIA = 0.7f;
+        // PDF underline (thickness and position) and bold (widening and stroke) per point of size.
+        private readonly float LHBDCPCJKMGPGMFGJHCINIICDPCMFGCPHEJJ = 1f / 15f;
+        private readonly float CGPDIFCIIFNHINNDJHKDOEIBOGGJLFKGKGKG = -1f / 7f;
+        private readonly float JFMLGEAJLOMPEJBEGPOHMHFHHPKKBPMEMALN = 1.04f;
+        private readonly float LFLBPFOBGJDENJLDNMHHFIGNEGPIMDCEBKHB = 1f / 30f;
+        // Pictures of 96 dots an inch are set at 72 points an inch.
+        private readonly float IGKKINABHDMPEPNIJMCDFLENFPGIJOCOEDAP = 75f;
+
+        // Number text: the culture's decimal separator and the separators that may stand for it.
+        private readonly string KNNLOLLILBCPIMCOFHEDIANPHDGPFDHKGMAM = (string)GetDecimalSeparator(GetNumberFormat(GetCurrentCulture()));
+        private static readonly char[] DGJGEDBFMKPLBBCOMHNOIDCEMDMBGMEEDLFK = { '.', ',' };
+
+        // The image that a template names, the character that draws a line in RTF, and the
+        // default style and size.
+        public static string StaticImage;
+        private static char ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA;
+        private static int LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP;
+        private static float OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE;
+
+        public CallbackParser(ReportFactory factory, Reporter report, StringReplacer replacer, eGenerate generate)
+        {
+            OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI = factory;
+            currentReport = report;
+            currentFormat = generate;
+            CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Push(replacer);
+            honorHiddenTables = replacer != null && IsSimpleReport(replacer);
+            enabledStack.Push(false);
+            levelStack.Push(-1);
+            MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Push(string.Empty);
+            if (report != null)
+                PIOJKOHJDOJEOGJMPPJHDFEHFCDHICKKECNN = report.PageSize.Width - report.LeftMargin - report.RightMargin;
+        }
+
+        /// <summary>The folder of the template, which the template's own pictures are read from.</summary>
+        public string pathToTemplate { get; set; }
+
+        /// <summary>The simple-report document that an RTF preview builds beside the full one.</summary>
+        public Reporter currentReportSimple { get; set; }
+
+        /// <summary>The names of the pictures put into the report, in order.</summary>
+        public List<string> Images { get; } = new List<string>();
+
+        internal static void SetAutoFillEmptyCells(object table, bool value)
+        {
+            ((Table)table).AutoFillEmptyCells = value;
+        }
+
+        internal static void SetPaddingLeft(object cell, float value)
+        {
+            ((PdfPCell)cell).PaddingLeft = value;
+        }
+
+        internal static void SetPaddingRight(object cell, float value)
+        {
+            ((PdfPCell)cell).PaddingRight = value;
+        }
+
+        private partial class StyleEntry
+        {
+            // The style bits, font size, font family and font that a tag sets for its content.
+            public void PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(int? style) { number = style; }
+
+            public int? JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK() { return number; }
+
+            public void PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(float? size) { firstValue = size; }
+
+            public float? NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK() { return firstValue; }
+
+            public void AGCLPFLBKIACMJDLDBMJBMBOKKNCIGJHEJJK(string family) { text = family; }
+
+            public void AFIGGABFOHHLJFFJLCGMMCOADMHPJDPHIJLB(Font value) { font = value; }
+
+            public Font CHOBBFAGJKHHPMFDHMEDMLJDBBBOPLFJFBBC() { return font; }
+        }
+
+        private partial class StyleEntry
         {
             /// <summary>
             /// Write-only: there is no getter, so the stored text can only be read from inside
-            /// ElementSettings.
+            /// StyleEntry.
             /// </summary>
             public string Text
             {
-                set { NHBBKOOHBINKOBKLGHCEDKLAKBGAEODLDCHF = value; }
+                set { text = value; }
             }
 
             /// <summary>
@@ -27,32 +171,32 @@ namespace BraveRex.Reporting.rTextSharp
             /// </summary>
             public int? Index
             {
-                get { return NNJKGMHHKKGJPDKICEJNGNGIFEAKMKPNIAHB; }
-                set { NNJKGMHHKKGJPDKICEJNGNGIFEAKMKPNIAHB = value; }
+                get { return number; }
+                set { number = value; }
             }
 
             public float? Width
             {
-                get { return MALIHCEHMLNKAINCHLOKAJNBBEKCBKDMIGCB; }
-                set { MALIHCEHMLNKAINCHLOKAJNBBEKCBKDMIGCB = value; }
+                get { return firstValue; }
+                set { firstValue = value; }
             }
 
             public float? Height
             {
-                get { return INEJKELFIFHHHJDJCLJELIDIKFMNNKFCEKPC; }
-                set { INEJKELFIFHHHJDJCLJELIDIKFMNNKFCEKPC = value; }
+                get { return secondValue; }
+                set { secondValue = value; }
             }
 
             public float? Leading
             {
-                get { return FIJJCHMIPDLMMOIOAAEEBJBKEKCCBPDLDFFC; }
-                set { FIJJCHMIPDLMMOIOAAEEBJBKEKCCBPDLDFFC = value; }
+                get { return thirdValue; }
+                set { thirdValue = value; }
             }
 
             public Font Font
             {
-                get { return MOLHLENJFJHHCCJCOGIFLGIPLIMAIEMAKNLF; }
-                set { MOLHLENJFJHHCCJCOGIFLGIPLIMAIEMAKNLF = value; }
+                get { return font; }
+                set { font = value; }
             }
         }
 

@@ -24,28 +24,28 @@ namespace BraveRex.Reporting.rTextSharp
             string tag;
             bool proceed;
 
-            // When btn(node) is false, this branch undoes what the other branch set up for the
+            // When IsStartElement(node) is false, this branch undoes what the other branch set up for the
             // same tag. It pops the stacks pushed for the tag, flushes the pending paragraphs and
             // clears flags. Both branches must stay symmetric, or the stacks drift out of step for
             // every later tag.
-            if (!btn(node))
+            if (!IsStartElement(node))
             {
-                if (!buq(node))
+                if (!IsEndElement(node))
                     return;
 
-                tag = (string)bto(node);
+                tag = (string)GetElementName(node);
                 if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20970))
                     KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP = false;
 
                 proceed = true;
                 if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20982))
                 {
-                    LHFJKHMAJDPCGCEKHLMDMEHCIENBOINAIHEL(node);
+                    HandleElement(node);
                     DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL = false;
                     proceed = false;
                 }
                 if (DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL)
-                    proceed = LHFJKHMAJDPCGCEKHLMDMEHCIENBOINAIHEL(node);
+                    proceed = HandleElement(node);
                 if (!proceed)
                     return;
 
@@ -58,62 +58,62 @@ namespace BraveRex.Reporting.rTextSharp
                     // FEGH holds the largest font size seen in the current paragraph (raised at
                     // 464, reset to 0 at 241). While it is still 0, the default size from DODF is
                     // used, so an empty paragraph still gets a sensible leading.
-                    float fontSize = FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB > 0f ? FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB : DODFEGCCNLHELGDODIKLKLADMFKGFBEPIGOM();
+                    float fontSize = fixedLineHeight > 0f ? fixedLineHeight : GetCurrentFontSize();
                     float leading = 0f;
                     // PDF output uses the factor reduced by GKGG, except while DMFP is set.
                     // Example: a font size of 12 gives 12 * ODHL for RTF, or 12 * (ODHL - GKGG)
                     // for plain PDF.
-                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB != CallbackParser.eGenerate.egPDF || DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL)
-                        leading = fontSize * ODHLHOAPAEIDPIJEAJBCALPCLPLKBLEAIALP;
+                    if (currentFormat != CallbackParser.eGenerate.egPDF || DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL)
+                        leading = fontSize * leadingFactor;
                     else
-                        leading = fontSize * (ODHLHOAPAEIDPIJEAJBCALPCLPLKBLEAIALP - GKGGOGBFLGCFAFNIEGPMFPNHABEACOOAIJMP);
+                        leading = fontSize * (leadingFactor - GKGGOGBFLGCFAFNIEGPMFPNHABEACOOAIJMP);
 
                     // Leading is set on both paragraphs before they are handed off, because after
                     // 104 and 128 this code keeps no reference to them.
                     if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, leading);
+                        SetLeading((object)OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, leading);
                     if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, leading);
+                        SetLeading((object)OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, leading);
 
                     // The finished paragraph goes to MPNC first, then EDIC, and only otherwise
                     // becomes pending in NLGL. A pending paragraph is added to the document only
                     // when the next paragraph opens (183) or a line is drawn (303).
-                    if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD != null)
+                    if (currentReport != null)
                     {
-                        if (MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD != null)
+                        if (rtfCell != null)
                         {
                             if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
                             {
                                 // The space-after spacer in FGGK must follow its paragraph, so it
                                 // is added right after it and cleared, so that it is not added
                                 // twice.
-                                bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL);
-                                if (FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD != null)
+                                AddToCell(rtfCell, OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL);
+                                if (pendingElement != null)
                                 {
-                                    bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD);
-                                    FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD = null;
+                                    AddToCell(rtfCell, pendingElement);
+                                    pendingElement = null;
                                 }
                             }
                         }
-                        else if (EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO != null)
+                        else if (pdfCell != null)
                         {
                             if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                                bvu(EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO, OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL);
+                                AddElementToCell(pdfCell, OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL);
                         }
                         else
                         {
                             Document document = null;
-                            if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                            if (currentFormat == CallbackParser.eGenerate.egRTF || currentFormat == CallbackParser.eGenerate.egRTFPreview)
                             {
-                                document = (Document)btj(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                                document = (Document)GetRtfDocument(currentReport);
                                 if (document != null && OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                                    NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL;
+                                    pendingSpacer = OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL;
                             }
-                            else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                            else if (currentFormat == CallbackParser.eGenerate.egPDF)
                             {
-                                document = CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument;
+                                document = currentReport.PDFDocument;
                                 if (document != null && OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                                    NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL;
+                                    pendingSpacer = OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL;
                             }
                         }
                     }
@@ -127,25 +127,25 @@ namespace BraveRex.Reporting.rTextSharp
                     // line.
                     if (currentReportSimple != null)
                     {
-                        if (OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP != null)
+                        if (previewCell != null)
                         {
                             if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
                             {
-                                bvq(OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP, OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH);
-                                if (DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA != null)
+                                AddToCell(previewCell, OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH);
+                                if (previewPendingElement != null)
                                 {
                                     // The preview spacer is added to MPNC, not OBPD, even though
                                     // its paragraph went to OBPD just above.
-                                    bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA);
-                                    DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA = null;
+                                    AddToCell(rtfCell, previewPendingElement);
+                                    previewPendingElement = null;
                                 }
                             }
                         }
-                        else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                        else if (currentFormat == CallbackParser.eGenerate.egRTFPreview)
                         {
-                            Document previewDocument = (Document)btj(currentReportSimple);
+                            Document previewDocument = (Document)GetRtfDocument(currentReportSimple);
                             if (previewDocument != null && OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                                BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC = OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH;
+                                previewSpacer = OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH;
                         }
                     }
 
@@ -163,8 +163,8 @@ namespace BraveRex.Reporting.rTextSharp
                     // These four stacks are pushed together when the matching tag opens (269, 915,
                     // 916, 946), so they must be popped together here. An unmatched closing tag
                     // with empty stacks would make Pop throw.
-                    GFIHNJAKLOEDILKLBIGDCFHCFHPPIOKCLGFM.Pop();
-                    IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Pop();
+                    enabledStack.Pop();
+                    levelStack.Pop();
                     MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Pop();
                     // The flag pushed at 946 records whether a replacer was pushed at 941. The
                     // replacer stack is popped only in that case, so a lookup that found nothing
@@ -176,18 +176,18 @@ namespace BraveRex.Reporting.rTextSharp
                 if (!KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21054))
                 {
                     // This pops the state that was pushed for the tag when it opened. The result
-                    // of bvv is shown in a message box, so a mismatch is reported to the user
+                    // of NotEqual is shown in a message box, so a mismatch is reported to the user
                     // instead of being corrected.
-                    CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB closedState = OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Pop();
-                    if (bvv(closedState.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH(), tag))
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(btd(), bte(), System.Windows.MessageBoxButton.OK);
+                    CallbackParser.StyleEntry closedState = OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Pop();
+                    if (NotEqual(closedState.GetName(), tag))
+                        ShowMessage(GetWrongParseOperationText(), GetParseErrorText(), System.Windows.MessageBoxButton.OK);
                 }
                 return;
             }
 
             // Start-tag path. Flags set here for a tag are cleared again in the closing branch
             // (34, 41).
-            tag = (string)bto(node);
+            tag = (string)GetElementName(node);
             if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20098))
                 KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP = true;
             if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20110))
@@ -195,13 +195,13 @@ namespace BraveRex.Reporting.rTextSharp
 
             proceed = true;
             if (DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL)
-                proceed = LHFJKHMAJDPCGCEKHLMDMEHCIENBOINAIHEL(node);
+                proceed = HandleElement(node);
             if (!proceed)
                 return;
 
             // A new state inherits the style bits and font size of the state on top of the stack.
             // The defaults LNCA and OMCP are used only when the stack is empty.
-            CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB state = new CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB(tag);
+            CallbackParser.StyleEntry state = new CallbackParser.StyleEntry(tag);
             if (OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Count <= 0)
             {
                 state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(new int?(LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP));
@@ -221,77 +221,77 @@ namespace BraveRex.Reporting.rTextSharp
             {
                 // Opening a new paragraph first flushes the paragraph still pending from the
                 // previous one, so paragraphs reach the document in source order.
-                if (NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA != null)
+                if (pendingSpacer != null)
                 {
-                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                    if (currentFormat == CallbackParser.eGenerate.egRTF || currentFormat == CallbackParser.eGenerate.egRTFPreview)
                     {
-                        Document document = (Document)btj(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                        Document document = (Document)GetRtfDocument(currentReport);
                         if (document != null)
                         {
                             // For RTF the pending space-after spacer (FGGK) is added right after
                             // its paragraph. PDF has no such spacer, because there the spacing is
                             // set on the paragraph itself (767).
-                            bvh(document, NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA);
-                            NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = null;
-                            if (FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD != null)
+                            AddToDocument(document, pendingSpacer);
+                            pendingSpacer = null;
+                            if (pendingElement != null)
                             {
-                                bvh(document, FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD);
-                                FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD = null;
+                                AddToDocument(document, pendingElement);
+                                pendingElement = null;
                             }
                         }
                     }
-                    else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                    else if (currentFormat == CallbackParser.eGenerate.egPDF)
                     {
-                        Document document = CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument;
+                        Document document = currentReport.PDFDocument;
                         if (document != null)
                         {
-                            bvh(document, NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA);
-                            NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = null;
+                            AddToDocument(document, pendingSpacer);
+                            pendingSpacer = null;
                         }
                     }
                 }
 
                 // The preview paragraph is flushed to the preview document in the same way,
                 // together with its own spacer.
-                if (BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC != null)
+                if (previewSpacer != null)
                 {
-                    Document previewDocument = (Document)btj(currentReportSimple);
+                    Document previewDocument = (Document)GetRtfDocument(currentReportSimple);
                     if (previewDocument != null)
                     {
-                        bvh(previewDocument, BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC);
-                        BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC = null;
-                        if (DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA != null)
+                        AddToDocument(previewDocument, previewSpacer);
+                        previewSpacer = null;
+                        if (previewPendingElement != null)
                         {
-                            bvh(previewDocument, DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA);
-                            DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA = null;
+                            AddToDocument(previewDocument, previewPendingElement);
+                            previewPendingElement = null;
                         }
                     }
                 }
 
                 // RTF preview builds two paragraphs side by side: OOEH for the report and OPAG for
                 // the preview. Other outputs build only OOEH.
-                if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                if (currentFormat == CallbackParser.eGenerate.egRTFPreview)
                 {
                     OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = new Paragraph();
                     // When CGGN is set (975, 982), creating one paragraph is skipped once and the
                     // flag is reset. This is how a hidden block swallows the paragraph that
                     // follows it.
-                    if (CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB)
-                        CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB = false;
+                    if (reuseTable)
+                        reuseTable = false;
                     else
                         OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = new Paragraph();
                 }
                 else
                 {
-                    if (CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB)
-                        CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB = false;
+                    if (reuseTable)
+                        reuseTable = false;
                     else
                         OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = new Paragraph();
                 }
 
                 // This resets the largest font size for the new paragraph, so 55 and 372 fall back
                 // to the default until text is seen.
-                FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB = 0f;
+                fixedLineHeight = 0f;
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20144))
             {
@@ -310,7 +310,7 @@ namespace BraveRex.Reporting.rTextSharp
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20162))
             {
-                CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH = DODFEGCCNLHELGDODIKLKLADMFKGFBEPIGOM();
+                CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH = GetCurrentFontSize();
                 // The offset is negative here and positive at 264, both scaled from the current
                 // default size. It is applied to each chunk at 598 and 605 while MFEK is set.
                 NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA = -(CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH * FCGFFMANMBLFMCECNDJFKJIJDPOENIMMKFAB);
@@ -318,7 +318,7 @@ namespace BraveRex.Reporting.rTextSharp
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20172))
             {
-                CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH = DODFEGCCNLHELGDODIKLKLADMFKGFBEPIGOM();
+                CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH = GetCurrentFontSize();
                 NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA = CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH * INDHGLJDKPICEPJALBAPKHCBCEDCDFMGGLIC;
                 MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN = true;
             }
@@ -326,37 +326,37 @@ namespace BraveRex.Reporting.rTextSharp
             {
                 // This pushes an entry that is popped at 137. The text handler reads it at 470 to
                 // decide whether indexed replacement is active.
-                GFIHNJAKLOEDILKLBIGDCFHCFHPPIOKCLGFM.Push(true);
+                enabledStack.Push(true);
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20200))
             {
                 if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
                 {
-                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                    if (currentFormat == CallbackParser.eGenerate.egRTF || currentFormat == CallbackParser.eGenerate.egRTFPreview)
                     {
-                        // The string added depends on whether the paragraph is still empty (btq ==
+                        // The string added depends on whether the paragraph is still empty (GetListCount ==
                         // 0), so a paragraph that has no content yet gets a different break than
                         // one that already has text.
-                        if (btq(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
-                            bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20208), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                        if (GetListCount(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
+                            AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20208), GetCurrentFont()));
                         else
-                            bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20216), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                            AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20216), GetCurrentFont()));
                     }
-                    else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                    else if (currentFormat == CallbackParser.eGenerate.egPDF)
                     {
-                        if (btq(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
-                            bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20222), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                        if (GetListCount(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
+                            AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20222), GetCurrentFont()));
                         else
-                            bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20232), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                            AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20232), GetCurrentFont()));
                     }
                 }
 
                 if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
                 {
-                    if (btq(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
-                        bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20238), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                    if (GetListCount(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
+                        AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20238), GetCurrentFont()));
                     else
-                        bvi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20246), BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID()));
+                        AddToPhrase(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20246), GetCurrentFont()));
                 }
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20252))
@@ -365,44 +365,44 @@ namespace BraveRex.Reporting.rTextSharp
                 // first so the line appears after them.
                 if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL == null)
                 {
-                    if (NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA != null)
+                    if (pendingSpacer != null)
                     {
-                        if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                        if (currentFormat == CallbackParser.eGenerate.egRTF || currentFormat == CallbackParser.eGenerate.egRTFPreview)
                         {
-                            Document reportDocument = (Document)btj(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                            Document reportDocument = (Document)GetRtfDocument(currentReport);
                             if (reportDocument != null)
                             {
-                                bvh(reportDocument, NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA);
-                                NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = null;
-                                if (FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD != null)
+                                AddToDocument(reportDocument, pendingSpacer);
+                                pendingSpacer = null;
+                                if (pendingElement != null)
                                 {
-                                    bvh(reportDocument, FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD);
-                                    FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD = null;
+                                    AddToDocument(reportDocument, pendingElement);
+                                    pendingElement = null;
                                 }
                             }
                         }
-                        else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                        else if (currentFormat == CallbackParser.eGenerate.egPDF)
                         {
-                            Document reportDocument = CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument;
+                            Document reportDocument = currentReport.PDFDocument;
                             if (reportDocument != null)
                             {
-                                bvh(reportDocument, NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA);
-                                NLGLNMFDLMKDECBOOINLBDABIPAKONBMIEBA = null;
+                                AddToDocument(reportDocument, pendingSpacer);
+                                pendingSpacer = null;
                             }
                         }
                     }
 
-                    if (BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC != null)
+                    if (previewSpacer != null)
                     {
-                        Document previewDocument = (Document)btj(currentReportSimple);
+                        Document previewDocument = (Document)GetRtfDocument(currentReportSimple);
                         if (previewDocument != null)
                         {
-                            bvh(previewDocument, BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC);
-                            BNCNBALPPOMJBAGDGBPPBOIOBLDANKKIFEBC = null;
-                            if (DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA != null)
+                            AddToDocument(previewDocument, previewSpacer);
+                            previewSpacer = null;
+                            if (previewPendingElement != null)
                             {
-                                bvh(previewDocument, DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA);
-                                DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA = null;
+                                AddToDocument(previewDocument, previewPendingElement);
+                                previewPendingElement = null;
                             }
                         }
                     }
@@ -411,7 +411,7 @@ namespace BraveRex.Reporting.rTextSharp
                     // last character removed before conversion; for example, "50" followed by one
                     // unit character gives 50.
                     int widthPercent = 100;
-                    if (btr(node))
+                    if (HasAttributes(node))
                     {
                         foreach (Pair<string, string> attribute in node)
                         {
@@ -419,43 +419,43 @@ namespace BraveRex.Reporting.rTextSharp
                                 continue;
                             string widthText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20274));
                             if (widthText != null)
-                                widthPercent = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(widthText.Substring(0, widthText.Length - 1), NumberStyles.Number);
+                                widthPercent = ParseInt(widthText.Substring(0, widthText.Length - 1), NumberStyles.Number);
                         }
                     }
 
                     Document document = null;
                     PdfWriter writer = null;
-                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                    if (currentFormat == CallbackParser.eGenerate.egPDF)
                     {
-                        document = CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument;
-                        writer = (PdfWriter)btv(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                        document = currentReport.PDFDocument;
+                        writer = (PdfWriter)GetPdfWriter(currentReport);
                     }
-                    else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF)
+                    else if (currentFormat == CallbackParser.eGenerate.egRTF)
                     {
-                        document = (Document)btj(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                        document = (Document)GetRtfDocument(currentReport);
                     }
 
                     if (document != null)
                     {
-                        float fontSize = FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB > 0f ? FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB : DODFEGCCNLHELGDODIKLKLADMFKGFBEPIGOM();
+                        float fontSize = fixedLineHeight > 0f ? fixedLineHeight : GetCurrentFontSize();
                         float leading = 0f;
-                        if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
-                            leading = fontSize * (ODHLHOAPAEIDPIJEAJBCALPCLPLKBLEAIALP - GKGGOGBFLGCFAFNIEGPMFPNHABEACOOAIJMP);
+                        if (currentFormat == CallbackParser.eGenerate.egPDF)
+                            leading = fontSize * (leadingFactor - GKGGOGBFLGCFAFNIEGPMFPNHABEACOOAIJMP);
                         else
-                            leading = fontSize * ODHLHOAPAEIDPIJEAJBCALPCLPLKBLEAIALP;
+                            leading = fontSize * leadingFactor;
 
                         // Worked example: left = 36, right = 576 gives width 540. At 50 percent,
                         // lineWidth = 270 and margin = 270, so the line runs from 171 to 441,
                         // centred.
-                        float left = btl(document);
-                        float right = btk(document);
+                        float left = GetDocumentLeft(document);
+                        float right = GetDocumentRight(document);
                         float width = right - left;
                         float lineWidth = width * widthPercent / 100f;
                         float margin = width - lineWidth;
                         float startX = left + margin / 2f;
                         float endX = right - margin / 2f;
-                        Font lineFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
-                        float baseSize = DODFEGCCNLHELGDODIKLKLADMFKGFBEPIGOM();
+                        Font lineFont = GetCurrentFont();
+                        float baseSize = GetCurrentFontSize();
 
                         if (writer != null)
                         {
@@ -464,14 +464,14 @@ namespace BraveRex.Reporting.rTextSharp
                             // the base size below it.
                             float verticalPosition = writer.GetVerticalPosition(true);
                             Paragraph spacer = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20288), lineFont);
-                            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)spacer, leading);
-                            bvh(document, spacer);
+                            SetLeading((object)spacer, leading);
+                            AddToDocument(document, spacer);
                             // The line is drawn under the page content, so it cannot cover text.
                             PdfContentByte canvas = writer.DirectContentUnder;
-                            canvas.SetRGBColorStroke(0, 0, 0);
-                            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)canvas, startX, verticalPosition - 5f - baseSize);
+                            canvas.SetRgbColorStroke(0, 0, 0);
+                            MoveTo((object)canvas, startX, verticalPosition - 5f - baseSize);
                             canvas.LineTo(endX, verticalPosition - 5f - baseSize);
-                            btw(canvas);
+                            Stroke(canvas);
                         }
                         else
                         {
@@ -479,8 +479,8 @@ namespace BraveRex.Reporting.rTextSharp
                             // character. For example, a lineWidth of 270 with a character width of
                             // 6 gives 45 characters. If one character is wider than the line,
                             // nothing is added.
-                            BaseFont baseFont = (BaseFont)btx(lineFont);
-                            float charWidth = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)baseFont, ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA, baseSize);
+                            BaseFont baseFont = (BaseFont)GetBaseFont(lineFont);
+                            float charWidth = GetWidthPoint((object)baseFont, ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA, baseSize);
                             int charCount = (int)(lineWidth / charWidth);
                             if (charCount > 0)
                             {
@@ -488,9 +488,9 @@ namespace BraveRex.Reporting.rTextSharp
                                 for (int index = 0; index < charCount; index++)
                                     chars[index] = ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA;
                                 Paragraph lineParagraph = new Paragraph(new string(chars), lineFont);
-                                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)lineParagraph, 1);
-                                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)lineParagraph, leading);
-                                bvh(document, lineParagraph);
+                                SetAlignment((object)lineParagraph, 1);
+                                SetLeading((object)lineParagraph, leading);
+                                AddToDocument(document, lineParagraph);
                             }
                         }
                     }
@@ -509,14 +509,14 @@ namespace BraveRex.Reporting.rTextSharp
                         // A new state is pushed for each matching attribute. Its family and size
                         // come from the style or from defaults, and its style bits are reset to
                         // LNCA rather than inherited.
-                        CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB fontState = new CallbackParser.APCPPLONCBNLKFGNBIDEKEKPNCFJCOJBNJDB(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20330));
+                        CallbackParser.StyleEntry fontState = new CallbackParser.StyleEntry(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20330));
                         string styleText = attribute.Second;
 
                         string fontFamily = FindStyle(styleText, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20354));
                         if (fontFamily != null)
-                            bvk(fontState, fontFamily);
+                            ApplyString(fontState, fontFamily);
                         else
-                            bvk(fontState, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20380));
+                            ApplyString(fontState, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20380));
 
                         string fontSizeText = FindStyle(styleText, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20394));
                         if (fontSizeText != null)
@@ -534,7 +534,7 @@ namespace BraveRex.Reporting.rTextSharp
                         }
 
                         fontState.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(new int?(LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP));
-                        bvl(fontState, AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, fontState.NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK().Value, fontState.JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK().Value));
+                        ApplyFont(fontState, GetFont((object)OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, fontState.NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK().Value, fontState.JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK().Value));
                         OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Push(fontState);
                     }
                 }
@@ -545,11 +545,11 @@ namespace BraveRex.Reporting.rTextSharp
                         if (attribute.First != OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20428))
                             continue;
 
-                        Font currentFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                        Font currentFont = GetCurrentFont();
                         // This keeps the largest font size used in the paragraph, so the leading
                         // computed when the paragraph closes fits its tallest text.
-                        if (FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB < currentFont.Size)
-                            FEGHBHDKMBFOEKECGPGMOEEOHDFENIJHKOEB = currentFont.Size;
+                        if (fixedLineHeight < currentFont.Size)
+                            fixedLineHeight = currentFont.Size;
 
                         // The font is copied, so colour changes below do not alter the font shared
                         // through the state stack.
@@ -559,12 +559,12 @@ namespace BraveRex.Reporting.rTextSharp
                         // Indexed replacement is used only inside an active block with an index
                         // above -1. If the named or indexed replacer is missing, the replacer on
                         // top of the stack is kept.
-                        if (GFIHNJAKLOEDILKLBIGDCFHCFHPPIOKCLGFM.Peek() && IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Peek() > -1)
+                        if (enabledStack.Peek() && levelStack.Peek() > -1)
                         {
-                            StringReplacer namedReplacer = (StringReplacer)bvm(replacer, MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek());
+                            StringReplacer namedReplacer = (StringReplacer)GetDynamicBlockByName(replacer, MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek());
                             if (namedReplacer != null)
                             {
-                                StringReplacer indexedReplacer = (StringReplacer)bwx(namedReplacer, IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Peek());
+                                StringReplacer indexedReplacer = (StringReplacer)GetDynamicBlockByNum(namedReplacer, levelStack.Peek());
                                 if (indexedReplacer != null)
                                     replacer = indexedReplacer;
                             }
@@ -580,14 +580,14 @@ namespace BraveRex.Reporting.rTextSharp
                                 List<string> keys = HTMLParser.ReplacementCash[hash];
                                 foreach (string key in keys)
                                 {
-                                    if (!bvn(replacer, key))
+                                    if (!ContainsString(replacer, key))
                                         continue;
 
-                                    ColoredString colored = (ColoredString)bvo(replacer, key);
+                                    ColoredString colored = (ColoredString)GetReplacement(replacer, key);
                                     // A key with no replacement value drops the whole paragraph,
                                     // both report and preview, and the text itself. textFont =
                                     // null makes 509 skip the text.
-                                    if (colored == null || bua(colored) == null)
+                                    if (colored == null || GetColoredText(colored) == null)
                                     {
                                         OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
                                         OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
@@ -595,12 +595,12 @@ namespace BraveRex.Reporting.rTextSharp
                                         break;
                                     }
 
-                                    string replacement = (string)bua(colored);
-                                    text = (string)bxl(text, AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20446), (object)key, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20452)), replacement);
+                                    string replacement = (string)GetColoredText(colored);
+                                    text = (string)ReplaceString(text, Concat(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20446), (object)key, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20452)), replacement);
                                     // A colour value of 0 leaves the font colour unchanged, so a
                                     // replacement cannot set pure 0 through this path.
-                                    if (bub(colored) != 0)
-                                        bvp(textFont, new Color(bub(colored)));
+                                    if (GetStringColor(colored) != 0)
+                                        SetFontColor(textFont, new Color(GetStringColor(colored)));
                                 }
                             }
                         }
@@ -610,10 +610,10 @@ namespace BraveRex.Reporting.rTextSharp
 
                         // After a run that had a colour, the next run with no colour gets colour 0
                         // once. This keeps the previous colour from carrying over.
-                        if (buc(textFont) == null && LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN)
+                        if (GetFontColor(textFont) == null && LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN)
                         {
                             LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN = false;
-                            bvp(textFont, new Color(0));
+                            SetFontColor(textFont, new Color(0));
                         }
 
                         if (!MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN)
@@ -621,23 +621,23 @@ namespace BraveRex.Reporting.rTextSharp
                             Font chunkFont = textFont;
                             bool underline = false;
                             bool bold = false;
-                            if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                            if (currentFormat == CallbackParser.eGenerate.egPDF)
                             {
                                 // In PDF, underline and bold are removed from the font style
                                 // (iTextSharp UNDERLINE = 4, BOLD = 1) and drawn on the chunk
                                 // instead. The underline is scaled by the font size, and bold uses
                                 // horizontal scaling plus a stroke scaled by the font size.
-                                if (bud(chunkFont))
+                                if (IsUnderlined(chunkFont))
                                 {
                                     underline = true;
                                     chunkFont = new Font(chunkFont);
-                                    bwy(chunkFont, chunkFont.Style & -5);
+                                    SetFontStyle(chunkFont, chunkFont.Style & -5);
                                 }
-                                if (buf(chunkFont))
+                                if (IsBold(chunkFont))
                                 {
                                     bold = true;
                                     chunkFont = new Font(chunkFont);
-                                    bwy(chunkFont, chunkFont.Style & -2);
+                                    SetFontStyle(chunkFont, chunkFont.Style & -2);
                                 }
                             }
 
@@ -651,23 +651,23 @@ namespace BraveRex.Reporting.rTextSharp
                             {
                                 float size = chunkFont.Size;
                                 chunk.SetHorizontalScaling(JFMLGEAJLOMPEJBEGPOHMHFHHPKKBPMEMALN);
-                                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)chunk, 2, size * LFLBPFOBGJDENJLDNMHHFIGNEGPIMDCEBKHB, buc(textFont));
+                                SetTextRenderMode((object)chunk, 2, size * LFLBPFOBGJDENJLDNMHHFIGNEGPIMDCEBKHB, GetFontColor(textFont));
                             }
 
                             // The same chunk object is added to both paragraphs.
                             if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                                bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, chunk);
+                                AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, chunk);
                             if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                                bvi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, chunk);
+                                AddToPhrase(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, chunk);
                         }
                         else
                         {
                             // The font is resized only when it still has the size saved at 257 or
                             // 263, and never for RTF.
-                            if (textFont.Size == CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH && HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB != CallbackParser.eGenerate.egRTF)
+                            if (textFont.Size == CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH && currentFormat != CallbackParser.eGenerate.egRTF)
                             {
                                 textFont = new Font(textFont);
-                                bwe(textFont, CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH * ICCLLEEPHLOECGMCHFBLAHHDALEFGPAKDKIA);
+                                SetFontSize(textFont, CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH * ICCLLEEPHLOECGMCHFBLAHHDALEFGPAKDKIA);
                             }
 
                             if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
@@ -675,19 +675,19 @@ namespace BraveRex.Reporting.rTextSharp
                                 Font chunkFont = textFont;
                                 bool underline = false;
                                 bool bold = false;
-                                if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                                if (currentFormat == CallbackParser.eGenerate.egPDF)
                                 {
-                                    if (bud(chunkFont))
+                                    if (IsUnderlined(chunkFont))
                                     {
                                         underline = true;
                                         chunkFont = new Font(chunkFont);
-                                        bwy(chunkFont, chunkFont.Style & -5);
+                                        SetFontStyle(chunkFont, chunkFont.Style & -5);
                                     }
-                                    if (buf(chunkFont))
+                                    if (IsBold(chunkFont))
                                     {
                                         bold = true;
                                         chunkFont = new Font(chunkFont);
-                                        bwy(chunkFont, chunkFont.Style & -2);
+                                        SetFontStyle(chunkFont, chunkFont.Style & -2);
                                     }
                                 }
 
@@ -701,10 +701,10 @@ namespace BraveRex.Reporting.rTextSharp
                                 {
                                     float size = chunkFont.Size;
                                     chunk.SetHorizontalScaling(JFMLGEAJLOMPEJBEGPOHMHFHHPKKBPMEMALN);
-                                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)chunk, 2, size * LFLBPFOBGJDENJLDNMHHFIGNEGPIMDCEBKHB, buc(textFont));
+                                    SetTextRenderMode((object)chunk, 2, size * LFLBPFOBGJDENJLDNMHHFIGNEGPIMDCEBKHB, GetFontColor(textFont));
                                 }
-                                bwf(chunk, NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA);
-                                bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, chunk);
+                                SetTextRise(chunk, NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA);
+                                AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, chunk);
                             }
 
                             if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
@@ -712,12 +712,12 @@ namespace BraveRex.Reporting.rTextSharp
                                 // The preview chunk uses the plain text font, without the PDF
                                 // underline and bold emulation, but gets the same vertical offset.
                                 Chunk previewChunk = new Chunk(text, textFont);
-                                bwf(previewChunk, NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA);
-                                bvi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, previewChunk);
+                                SetTextRise(previewChunk, NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA);
+                                AddToPhrase(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, previewChunk);
                             }
                         }
 
-                        if (buc(textFont) != null)
+                        if (GetFontColor(textFont) != null)
                             LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN = true;
                     }
                 }
@@ -805,7 +805,7 @@ namespace BraveRex.Reporting.rTextSharp
                         string alignText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20660));
                         if (alignText != null)
                         {
-                            value = (string)bug(alignText);
+                            value = (string)Trim(alignText);
                             if (value == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20684))
                                 alignment = 1;
                             else if (value == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20700))
@@ -815,11 +815,11 @@ namespace BraveRex.Reporting.rTextSharp
                         string displayText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20714));
                         if (displayText != null)
                         {
-                            value = (string)bug(displayText);
+                            value = (string)Trim(displayText);
                             // This value hides the paragraph in every output except PDF, by
                             // dropping both paragraphs so that later text has nowhere to go.
                             if (value == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20726)
-                                && HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB != CallbackParser.eGenerate.egPDF)
+                                && currentFormat != CallbackParser.eGenerate.egPDF)
                             {
                                 OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
                                 OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
@@ -831,20 +831,20 @@ namespace BraveRex.Reporting.rTextSharp
                         {
                             // In RTF preview only the preview paragraph is dropped. Elsewhere, the
                             // report paragraph is dropped only while NHCM is set.
-                            if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                            if (currentFormat == CallbackParser.eGenerate.egRTFPreview)
                                 OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
-                            else if (NHCMMGAIPOFIMCGCJKJCGLCGMGJAJLKJFEHN)
+                            else if (honorHiddenTables)
                                 OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
                         }
 
                         if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
                         {
                             if (hasFirstLineIndent)
-                                bwg(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, firstLineIndent);
+                                SetFirstLineIndent(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, firstLineIndent);
                             if (hasLeftIndent)
-                                bwh(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, leftIndent);
+                                SetIndentationLeft(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, leftIndent);
                             if (hasRightIndent)
-                                bwi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, rightIndent);
+                                SetIndentationRight(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, rightIndent);
 
                             if (hasSpaceBefore)
                             {
@@ -852,45 +852,45 @@ namespace BraveRex.Reporting.rTextSharp
                                 // RTF here. For these outputs, space before is an empty paragraph
                                 // whose font size equals the spacing and whose leading is 0. A
                                 // spacing of 0 adds nothing.
-                                if ((HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == default(CallbackParser.eGenerate)) && spaceBefore != 0f)
+                                if ((currentFormat == CallbackParser.eGenerate.egRTF || currentFormat == default(CallbackParser.eGenerate)) && spaceBefore != 0f)
                                 {
-                                    Document reportDocument = (Document)btj(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD);
+                                    Document reportDocument = (Document)GetRtfDocument(currentReport);
                                     if (reportDocument != null)
                                     {
-                                        Font spacerFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                                        Font spacerFont = GetCurrentFont();
                                         spacerFont = new Font(spacerFont);
-                                        bwe(spacerFont, spaceBefore);
+                                        SetFontSize(spacerFont, spaceBefore);
                                         Paragraph spacer = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20762), spacerFont);
-                                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)spacer, 0f);
-                                        if (MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD != null)
-                                            bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, spacer);
+                                        SetLeading((object)spacer, 0f);
+                                        if (rtfCell != null)
+                                            AddToCell(rtfCell, spacer);
                                         else
-                                            bvh(reportDocument, spacer);
+                                            AddToDocument(reportDocument, spacer);
                                     }
                                 }
-                                else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                                else if (currentFormat == CallbackParser.eGenerate.egPDF)
                                 {
-                                    bwj(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, spaceBefore);
+                                    SetSpacingBefore(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, spaceBefore);
                                 }
                             }
 
                             if (hasSpaceAfter)
                             {
-                                if ((HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTF || HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == default(CallbackParser.eGenerate)) && spaceAfter != 0f)
+                                if ((currentFormat == CallbackParser.eGenerate.egRTF || currentFormat == default(CallbackParser.eGenerate)) && spaceAfter != 0f)
                                 {
-                                    Font spacerFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                                    Font spacerFont = GetCurrentFont();
                                     spacerFont = new Font(spacerFont);
-                                    bwe(spacerFont, spaceAfter);
+                                    SetFontSize(spacerFont, spaceAfter);
                                     // The space-after spacer cannot be added yet, because its
                                     // paragraph is not finished. It waits in FGGK and is added
                                     // right after the paragraph when that paragraph is flushed
                                     // (73, 190, 310).
-                                    FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20768), spacerFont);
-                                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)FGGKCNFKKGICMMMLDCAMFHGHDFGGMLOIFMFD, 0f);
+                                    pendingElement = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20768), spacerFont);
+                                    SetLeading((object)pendingElement, 0f);
                                 }
-                                else if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF)
+                                else if (currentFormat == CallbackParser.eGenerate.egPDF)
                                 {
-                                    bwk(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, spaceAfter);
+                                    SetSpacingAfter(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, spaceAfter);
                                 }
                             }
 
@@ -900,59 +900,59 @@ namespace BraveRex.Reporting.rTextSharp
                         if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
                         {
                             if (hasFirstLineIndent)
-                                bwg(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, firstLineIndent);
+                                SetFirstLineIndent(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, firstLineIndent);
                             if (hasLeftIndent)
-                                bwh(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, leftIndent);
+                                SetIndentationLeft(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, leftIndent);
                             if (hasRightIndent)
-                                bwi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, rightIndent);
+                                SetIndentationRight(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, rightIndent);
 
                             if (hasSpaceBefore)
                             {
                                 // Preview spacing always uses spacer paragraphs. Space before goes
                                 // to OBPD if set, otherwise straight to the preview document.
-                                Document previewDocument = (Document)btj(currentReportSimple);
+                                Document previewDocument = (Document)GetRtfDocument(currentReportSimple);
                                 if (previewDocument != null && spaceBefore != 0f)
                                 {
-                                    Font spacerFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                                    Font spacerFont = GetCurrentFont();
                                     spacerFont = new Font(spacerFont);
-                                    bwe(spacerFont, spaceBefore);
+                                    SetFontSize(spacerFont, spaceBefore);
                                     Paragraph spacer = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20774), spacerFont);
-                                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)spacer, 0f);
-                                    if (OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP != null)
-                                        bvq(OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP, spacer);
+                                    SetLeading((object)spacer, 0f);
+                                    if (previewCell != null)
+                                        AddToCell(previewCell, spacer);
                                     else
-                                        bvh(previewDocument, spacer);
+                                        AddToDocument(previewDocument, spacer);
                                 }
                             }
 
                             if (hasSpaceAfter && spaceAfter != 0f)
                             {
-                                Font spacerFont = BMAKLIPBHECJCCFNAMINONEKBBOECJDLIBID();
+                                Font spacerFont = GetCurrentFont();
                                 spacerFont = new Font(spacerFont);
                                 spacerFont.Size = spaceAfter;
                                 // This is kept in DCPE and added after the preview paragraph is
                                 // flushed (113, 217, 337).
-                                DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20780), spacerFont);
-                                ((Phrase)DCPELANKMDHDLBJMBKHKKMBLJMFHCELPEHPA).Leading = 0f;
+                                previewPendingElement = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20780), spacerFont);
+                                ((Phrase)previewPendingElement).Leading = 0f;
                             }
 
-                            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, alignment);
+                            SetAlignment((object)OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, alignment);
                         }
                     }
                 }
                 else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20786))
                 {
-                    string imagePath = (string)bvr(node, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20796));
+                    string imagePath = (string)GetAttribute(node, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20796));
                     if (imagePath != null)
                     {
                         byte[] imageBytes = null;
                         // The path as rewritten by the outermost replacer is tried first, and the
-                        // original path is used only if the rewritten one fails the buh check.
-                        string replacedPath = (string)bvs(CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Last(), imagePath);
-                        if (replacedPath != null && buh(replacedPath))
-                            imageBytes = (byte[])bvt(btc(), replacedPath);
-                        else if (buh(imagePath))
-                            imageBytes = (byte[])bvt(btc(), imagePath);
+                        // original path is used only if the rewritten one fails the ImageStoreContains check.
+                        string replacedPath = (string)GetReplacementImage(CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Last(), imagePath);
+                        if (replacedPath != null && ImageStoreContains(replacedPath))
+                            imageBytes = (byte[])GetStoredImage(GetReportImages(), replacedPath);
+                        else if (ImageStoreContains(imagePath))
+                            imageBytes = (byte[])GetStoredImage(GetReportImages(), imagePath);
 
                         if (imageBytes != null)
                         {
@@ -960,44 +960,44 @@ namespace BraveRex.Reporting.rTextSharp
                             // bad image is silently left out and parsing goes on.
                             try
                             {
-                                Image image = (Image)bui(imageBytes);
+                                Image image = (Image)GetImageFromBytes(imageBytes);
                                 // IGKK is applied as a percentage scale first. The width check
                                 // below then scales again only if the result is still too wide.
-                                bwl(image, IGKKINABHDMPEPNIJMCDFLENFPGIJOCOEDAP);
-                                if (MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD != null)
+                                ScalePercent(image, IGKKINABHDMPEPNIJMCDFLENFPGIJOCOEDAP);
+                                if (rtfCell != null)
                                 {
-                                    bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, image);
-                                    if (OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP != null)
-                                        bvq(OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP, image);
+                                    AddToCell(rtfCell, image);
+                                    if (previewCell != null)
+                                        AddToCell(previewCell, image);
                                 }
-                                else if (EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO != null)
+                                else if (pdfCell != null)
                                 {
-                                    bvu(EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO, image);
+                                    AddElementToCell(pdfCell, image);
                                 }
                                 else if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
                                 {
                                     // Example: availableWidth = 400, image width 800, IGKK = 100
                                     // gives 400 / 800 * 1 * 100 = 50 percent.
                                     float availableWidth = PIOJKOHJDOJEOGJMPPJHDFEHFCDHICKKECNN - OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL.FirstLineIndent;
-                                    if (buj(image) > availableWidth)
+                                    if (GetPlainWidth(image) > availableWidth)
                                     {
-                                        float scale = availableWidth / buj(image) * (IGKKINABHDMPEPNIJMCDFLENFPGIJOCOEDAP / 100f) * 100f;
-                                        bwl(image, scale);
+                                        float scale = availableWidth / GetPlainWidth(image) * (IGKKINABHDMPEPNIJMCDFLENFPGIJOCOEDAP / 100f) * 100f;
+                                        ScalePercent(image, scale);
                                     }
                                     // In PDF, an image that does not fit the rest of the page
-                                    // triggers bul on the document before the image is added.
-                                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF && !FitToPDFPage(buk(image)))
+                                    // triggers NewPage on the document before the image is added.
+                                    if (currentFormat == CallbackParser.eGenerate.egPDF && !FitToPDFPage(GetPlainHeight(image)))
                                     {
-                                        if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument != null)
-                                            bul(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument);
+                                        if (currentReport.PDFDocument != null)
+                                            NewPage(currentReport.PDFDocument);
                                     }
-                                    bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, image);
+                                    AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, image);
                                     if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                                        bvi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, image);
+                                        AddToPhrase(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, image);
                                 }
                                 // The path is recorded even when no target took the image, because
                                 // none of MPNC, EDIC or OOEH was set.
-                                CIDDAPHKMHIOFMLMGCJHNDGEKLPJDJANKLJB.Add(imagePath);
+                                Images.Add(imagePath);
                             }
                             catch
                             {
@@ -1014,43 +1014,43 @@ namespace BraveRex.Reporting.rTextSharp
                             // Template images are resolved relative to pathToTemplate, and the
                             // separator replacement runs before loading. Unlike the branch above,
                             // no IGKK scale is applied.
-                            string templateImagePath = (string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)pathToTemplate, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20814), (object)attribute.Second);
+                            string templateImagePath = (string)Concat((object)pathToTemplate, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20814), (object)attribute.Second);
                             templateImagePath = templateImagePath.Replace(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20820), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20830));
                             try
                             {
-                                Image image = (Image)bum(templateImagePath);
-                                if (MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD != null)
+                                Image image = (Image)GetImageFromFile(templateImagePath);
+                                if (rtfCell != null)
                                 {
-                                    bvq(MPNCDPMICLKNMOLKIIFNHCLINKLDAIKCLIGD, image);
-                                    if (OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP != null)
-                                        bvq(OBPDCCDHMNPCCOKBKHIKFLFKPHMOFMHPPFJP, image);
+                                    AddToCell(rtfCell, image);
+                                    if (previewCell != null)
+                                        AddToCell(previewCell, image);
                                 }
 
                                 // This is a separate if rather than an else if, so an image can go
                                 // to MPNC and also to EDIC or the paragraph.
-                                if (EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO != null)
+                                if (pdfCell != null)
                                 {
-                                    bvu(EDICICPNOBHPLDOPDIFPPHJPAGCOCCAPHIMO, image);
+                                    AddElementToCell(pdfCell, image);
                                 }
                                 else if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
                                 {
                                     float availableWidth = PIOJKOHJDOJEOGJMPPJHDFEHFCDHICKKECNN - OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL.FirstLineIndent;
-                                    if (buj(image) > availableWidth)
+                                    if (GetPlainWidth(image) > availableWidth)
                                     {
-                                        float scale = availableWidth / buj(image) * 100f;
-                                        bwl(image, scale);
+                                        float scale = availableWidth / GetPlainWidth(image) * 100f;
+                                        ScalePercent(image, scale);
                                     }
-                                    if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egPDF && !FitToPDFPage(buk(image)))
+                                    if (currentFormat == CallbackParser.eGenerate.egPDF && !FitToPDFPage(GetPlainHeight(image)))
                                     {
-                                        if (CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument != null)
-                                            bul(CEDOBLCLJGIMALHJCLENKFBAMEOFGGMMKFKD.PDFDocument);
+                                        if (currentReport.PDFDocument != null)
+                                            NewPage(currentReport.PDFDocument);
                                     }
-                                    bvi(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, image);
+                                    AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, image);
                                     if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                                        bvi(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, image);
+                                        AddToPhrase(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, image);
                                 }
                                 // StaticImage is recorded here, not the resolved template path.
-                                CIDDAPHKMHIOFMLMGCJHNDGEKLPJDJANKLJB.Add(StaticImage);
+                                Images.Add(StaticImage);
                             }
                             catch
                             {
@@ -1063,14 +1063,14 @@ namespace BraveRex.Reporting.rTextSharp
                     // Defaults are pushed first, so these stacks always grow by exactly one per
                     // tag whatever attributes exist. If an attribute appears twice, the last one
                     // wins.
-                    IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Push(-1);
+                    levelStack.Push(-1);
                     MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Push(string.Empty);
                     foreach (Pair<string, string> attribute in node)
                     {
                         if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20854))
                         {
-                            IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Pop();
-                            IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Push(buo(attribute.Second));
+                            levelStack.Pop();
+                            levelStack.Push(ToInt32(attribute.Second));
                         }
                         else if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20870))
                         {
@@ -1083,13 +1083,13 @@ namespace BraveRex.Reporting.rTextSharp
                     // A nested replacer is pushed only when both an index and a name are given and
                     // both lookups succeed. The flag is pushed in every case so that 140 pops in
                     // step.
-                    if (IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Peek() != -1 && !bup(MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek()))
+                    if (levelStack.Peek() != -1 && !IsNullOrEmpty(MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek()))
                     {
                         StringReplacer currentReplacer = CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Peek();
-                        StringReplacer namedReplacer = (StringReplacer)bvm(currentReplacer, MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek());
+                        StringReplacer namedReplacer = (StringReplacer)GetDynamicBlockByName(currentReplacer, MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek());
                         if (namedReplacer != null)
                         {
-                            StringReplacer indexedReplacer = (StringReplacer)bwx(namedReplacer, IGBJBLFPDFEIOIBHJICELMJLGACHIJAHIFIE.Peek());
+                            StringReplacer indexedReplacer = (StringReplacer)GetDynamicBlockByNum(namedReplacer, levelStack.Peek());
                             if (indexedReplacer != null)
                             {
                                 CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Push(indexedReplacer);
@@ -1110,7 +1110,7 @@ namespace BraveRex.Reporting.rTextSharp
                         // 990 for this tag.
                         string fontFamily = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20896));
                         if (fontFamily != null)
-                            bvk(state, fontFamily);
+                            ApplyString(state, fontFamily);
 
                         string fontSizeText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20922));
                         if (fontSizeText != null)
@@ -1126,19 +1126,19 @@ namespace BraveRex.Reporting.rTextSharp
                             // A hidden block drops the paragraph currently open. If none is open
                             // and the guard fields are null, CGGN is set instead, so the next
                             // paragraph is not created (228).
-                            if (HDKFBOMOEBLHFPAMHGMGDDGLGICCLOJBOKEB == CallbackParser.eGenerate.egRTFPreview)
+                            if (currentFormat == CallbackParser.eGenerate.egRTFPreview)
                             {
                                 if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
                                     OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
-                                else if (BMEOCHBJLJPBJIKCBFOFNMKLEIODMPJBIAPI == null)
-                                    CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB = true;
+                                else if (previewTable == null)
+                                    reuseTable = true;
                             }
-                            else if (NHCMMGAIPOFIMCGCJKJCGLCGMGJAJLKJFEHN)
+                            else if (honorHiddenTables)
                             {
                                 if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
                                     OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
-                                else if (CPGKOKCMPDBEPKCKKJPLOLEICKDFBOALNHIL == null && ONBKNIPOAIJLPAFAGHIKJKOAAJAIJEPLCHDE == null)
-                                    CGGNMNEAHAOCIOMIJGECNMGJEEJCCCLKJNKB = true;
+                                else if (rtfTable == null && pdfTable == null)
+                                    reuseTable = true;
                             }
                         }
                     }

@@ -73,7 +73,7 @@ namespace BraveRex.Reporting.rTextSharp
         this.headerTab.WriteSelectedRows(0, -1, doc.Left, doc.Top + this.hei + Reporter.AdditionLeadingPDF, directContent);
         if (this.headerTabAlt != null)
         {
-          foreach (PdfPRow row in (System.Collections.ArrayList) this.headerTab.Rows)
+          foreach (PdfPRow row in (System.Collections.IList) this.headerTab.Rows)
           {
             PdfPCell[] rowCells = (PdfPCell[]) row.GetCells();
             for (int index = 0; index < rowCells.Length; ++index)
@@ -83,7 +83,7 @@ namespace BraveRex.Reporting.rTextSharp
               // keeps index inside the three slots.
               if (cell != null && cell.Rowspan > 1 && index < 3)
               {
-                foreach (PdfPRow row2 in (System.Collections.ArrayList) this.headerTabAlt.Rows)
+                foreach (PdfPRow row2 in (System.Collections.IList) this.headerTabAlt.Rows)
                 {
                   PdfPCell[] cells = (PdfPCell[]) row2.GetCells();
                   // An alternative row may have fewer cells than the main row.
@@ -104,7 +104,7 @@ namespace BraveRex.Reporting.rTextSharp
                             Chunk chunk = rightCell.Phrase[0] as Chunk;
                             // Only sub-tables whose first chunk carries the IsRightAlignment
                             // attribute are drawn; all others are skipped.
-                            if (chunk != null && chunk.HasAttributes() && chunk.Attributes.ContainsKey((object) "IsRightAlignment"))
+                            if (chunk != null && chunk.HasAttributes() && chunk.Attributes.ContainsKey("IsRightAlignment"))
                               table.WriteSelectedRows(0, -1, doc.Left + (float) index * cellWidth, doc.Top + this.hei + Reporter.AdditionLeadingPDF, directContent);
                           }
                         }
@@ -124,7 +124,7 @@ namespace BraveRex.Reporting.rTextSharp
         }
         // The frame runs from Top + leading up to Top + hei + leading and closes back at its start
         // corner.
-        directContent.SetRGBColorStroke(this.borderColor.R, this.borderColor.G, this.borderColor.B);
+        directContent.SetRgbColorStroke(this.borderColor.R, this.borderColor.G, this.borderColor.B);
         directContent.MoveTo(doc.Left, doc.Top + Reporter.AdditionLeadingPDF);
         directContent.LineTo(doc.Left, doc.Top + this.hei + Reporter.AdditionLeadingPDF);
         directContent.LineTo(doc.Right, doc.Top + this.hei + Reporter.AdditionLeadingPDF);
@@ -139,7 +139,7 @@ namespace BraveRex.Reporting.rTextSharp
       this.footerTab.WriteSelectedRows(0, -1, doc.Left, doc.BottomMargin - Reporter.AdditionLeadingPDF, directContent);
       if (this.footerTabAlt != null)
       {
-        foreach (PdfPRow row in (System.Collections.ArrayList) this.footerTab.Rows)
+        foreach (PdfPRow row in (System.Collections.IList) this.footerTab.Rows)
         {
           PdfPCell[] rowCells = (PdfPCell[]) row.GetCells();
           for (int index = 0; index < rowCells.Length; ++index)
@@ -147,7 +147,7 @@ namespace BraveRex.Reporting.rTextSharp
             PdfPCell cell = rowCells[index];
             if (cell != null && cell.Rowspan > 1 && index < 3)
             {
-              foreach (PdfPRow row3 in (System.Collections.ArrayList) this.footerTabAlt.Rows)
+              foreach (PdfPRow row3 in (System.Collections.IList) this.footerTabAlt.Rows)
               {
                 PdfPCell[] cells = (PdfPCell[]) row3.GetCells();
                 if (index < cells.Length)
@@ -165,7 +165,7 @@ namespace BraveRex.Reporting.rTextSharp
                         if (rightCell != null)
                         {
                           Chunk c = rightCell.Phrase[0] as Chunk;
-                          if (c != null && c.HasAttributes() && c.Attributes.ContainsKey((object) "IsRightAlignment"))
+                          if (c != null && c.HasAttributes() && c.Attributes.ContainsKey("IsRightAlignment"))
                             table.WriteSelectedRows(0, -1, doc.Left + (float) index * cellWidth, doc.BottomMargin - Reporter.AdditionLeadingPDF, directContent);
                         }
                       }
@@ -182,7 +182,7 @@ namespace BraveRex.Reporting.rTextSharp
         }
       }
       // The footer frame spans hei2 points downward from Bottom - leading.
-      directContent.SetRGBColorStroke(this.borderColor.R, this.borderColor.G, this.borderColor.B);
+      directContent.SetRgbColorStroke(this.borderColor.R, this.borderColor.G, this.borderColor.B);
       directContent.MoveTo(doc.Left, doc.Bottom - Reporter.AdditionLeadingPDF);
       directContent.LineTo(doc.Left, doc.Bottom - this.hei2 - Reporter.AdditionLeadingPDF);
       directContent.LineTo(doc.Right, doc.Bottom - this.hei2 - Reporter.AdditionLeadingPDF);

@@ -57,6 +57,7 @@ namespace BraveRex.Reporting.rTextSharp
         private Reporter mCurrentReportSimple = null;
         private CallbackParser.eGenerate mETypeOfGenerate;
 
+        private static readonly string sArialFontFilename = "arial.ttf";
         private static FontsCash mFontsTemp = null;
         private static FontsCash mFonts = null;
 
@@ -745,7 +746,7 @@ namespace BraveRex.Reporting.rTextSharp
                         if (piTemp.ItemType == typeof(DateTime))
                         {
                             DateTimeToStringConverter datetimeNew = new DateTimeToStringConverter();
-                            datetimeNew.FormatType = "dd MMMM yyyy'" + Parser.commentSymbol + "'г.'";
+                            datetimeNew.FormatType = "dd MMMM yyyy' 'г.'";
                             string datenew = (string)datetimeNew.Convert(piTemp.Date, typeof(string), null, null);
                             footerOrHeader[headerOrFooter].AddText(kvp.Key, datenew);
                             continue;
@@ -894,7 +895,7 @@ namespace BraveRex.Reporting.rTextSharp
                         if (piTemp.ItemType == typeof(DateTime))
                         {
                             DateTimeToStringConverter datetimeNew = new DateTimeToStringConverter();
-                            datetimeNew.FormatType = "dd MMMM yyyy'" + Parser.commentSymbol + "'г.'";
+                            datetimeNew.FormatType = "dd MMMM yyyy' 'г.'";
                             string datenew = (string)datetimeNew.Convert(piTemp.Date, typeof(string), null, null);
                             footerOrHeader[headerOrFooter].AddText(kvp.Key, datenew);
                             continue;

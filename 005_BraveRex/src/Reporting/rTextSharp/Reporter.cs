@@ -626,7 +626,7 @@ namespace BraveRex.Reporting.rTextSharp
 			cb.BeginText();
 			cb.SetFontAndSize(bf, fontHeight);
 			// The light grey fill keeps the watermark faint behind the page content.
-			cb.SetRGBColorFill(230, 230, 230);
+			cb.SetRgbColorFill(230, 230, 230);
 			rotate = new RotateTransform(angleDegrees);
 
 			for (row = -rows; row < rows + 1; row++) {

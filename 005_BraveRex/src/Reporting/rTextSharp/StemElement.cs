@@ -41,6 +41,11 @@ namespace BraveRex.Reporting.rTextSharp
             VAlign = 5;
             HAlign = 1;
         }
+        public StemElement(ColumnElement Owner, ElementType Type, string ControlMark)
+            : this(Owner, ControlMark)
+        {
+            m_eType = Type;
+        }
         public ColumnElement Owner
         {
             get { return m_Owner; }
