@@ -43,14 +43,14 @@ namespace BraveRex.Reporting.rMigraDoc
         {
             bool Size_found = false, Point_found = false, Family_found = false;
             int FontSize = 0;
-            float FontPoint = OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE;
+            float FontPoint = _defaultFontSize;
             Font retval = null;
             // With an empty style stack the font is built from the default point size and the
             // default size.
-            if (OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Count <= 0)
-                return OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.CreateFont(OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE, LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP);
+            if (_frames.Count <= 0)
+                return OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.CreateFont(_defaultFontSize, LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP);
             //Keep digging down untill we run out of style nodes or we find a node that carries a whole font
-            foreach (var stack_item in OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF)
+            foreach (var stack_item in _frames)
             {
                 Font stack_font = stack_item.Font;
                 if (stack_font != null)
@@ -71,13 +71,13 @@ namespace BraveRex.Reporting.rMigraDoc
                     if (!Point_found)
                     {
                         Point_found = true;
-                        FontPoint = (float)stack_item.CHOBBFAGJKHHPMFDHMEDMLJDBBBOPLFJFBBC().Size.Point;
+                        FontPoint = (float)stack_item.Font.Size.Point;
                     }
                     break;
                 }
                 if (!Size_found)
                 {
-                    int? style_size = stack_item.JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK();
+                    int? style_size = stack_item.FontStyle;
                     if (style_size.HasValue)
                     {
                         FontSize = style_size.Value;
@@ -86,14 +86,14 @@ namespace BraveRex.Reporting.rMigraDoc
                 }
                 if (!Point_found)
                 {
-                    float? style_pt_sz = stack_item.NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK();
+                    float? style_pt_sz = stack_item.FontSize;
                     if (style_pt_sz.HasValue)
                     {
                         FontPoint = style_pt_sz.Value;
                         Point_found = true;
                     }
                 }
-                if (!Family_found && stack_item.FontFamily != null)
+                if (!Family_found && stack_item.FontName != null)
                     Family_found = true;
                 if (Size_found && Point_found && Family_found)
                     break;
@@ -109,18 +109,18 @@ namespace BraveRex.Reporting.rMigraDoc
         [MethodImpl(MethodImplOptions.NoInlining)]
         private float GetPointSize()
         {
-            var retval = OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE;
-            if (0 < OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Count)
-                foreach (var stack_item in OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF)
+            var retval = _defaultFontSize;
+            if (0 < _frames.Count)
+                foreach (var stack_item in _frames)
                 {
                     // The first node that has a font or a point size decides the result; if none
                     // does, the default point size is returned.
-                    if (stack_item.CHOBBFAGJKHHPMFDHMEDMLJDBBBOPLFJFBBC() != null)
+                    if (stack_item.Font != null)
                     {
                         retval = (float)stack_item.Font.Size.Point;
                         break;
                     }
-                    float? style_pt_sz = stack_item.NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK();
+                    float? style_pt_sz = stack_item.FontSize;
                     if (!style_pt_sz.HasValue) continue; // if null skip
                     retval = style_pt_sz.Value;
                     break;
@@ -140,7 +140,7 @@ namespace BraveRex.Reporting.rMigraDoc
             {
                 // IndexOfAny returns -1 when nothing more matches, which makes Counter 0 on the
                 // next line and ends the loop through the mismatch with DotPosition.
-                Counter = result.IndexOfAny(DGJGEDBFMKPLBBCOMHNOIDCEMDMBGMEEDLFK, Counter);
+                Counter = result.IndexOfAny(_separators, Counter);
                 Counter++;
                 DotPosition++;
                 if (Counter != DotPosition)
@@ -173,10 +173,10 @@ namespace BraveRex.Reporting.rMigraDoc
         {
             MemoryStream stream = new MemoryStream();
             Package package = Package.Open(stream, FileMode.Create, FileAccess.ReadWrite);
-            DDHIIIOKNIBCPOCJCCLHMIHENIHFPOPCJFCI++;
-            Uri packageUri = new Uri(@"memorystream://" + string.Format("image{0}", DDHIIIOKNIBCPOCJCCLHMIHENIHFPOPCJFCI));
+            _pictureCounter++;
+            Uri packageUri = new Uri(@"memorystream://" + string.Format("image{0}", _pictureCounter));
             PackageStore.AddPackage(packageUri, package);
-            Uri memoryStreamPath = new Uri(@"memorystream:" + string.Format("{0}.tiff", DDHIIIOKNIBCPOCJCCLHMIHENIHFPOPCJFCI), UriKind.Relative);
+            Uri memoryStreamPath = new Uri(@"memorystream:" + string.Format("{0}.tiff", _pictureCounter), UriKind.Relative);
             PackagePart memoryResource = package.CreatePart(memoryStreamPath, "image/tiff");
             // Only the first Size bytes are written, so Size must not exceed the array length.
             memoryResource.GetStream().Write(in_memory_resource, 0, Size);//limiting to the given size
@@ -205,8 +205,8 @@ namespace BraveRex.Reporting.rMigraDoc
             scaleImage = 1.3513513513513513;
             ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA = '_';
             LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP = 0;
-            OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE = 10.0f;
-            DDHIIIOKNIBCPOCJCCLHMIHENIHFPOPCJFCI = 0;
+            _defaultFontSize = 10.0f;
+            _pictureCounter = 0;
         }
     }
 }

@@ -33,13 +33,14 @@ namespace BraveRex.Reporting.rMigraDoc
 
         #region const
 
-        static private readonly char _TAB = Convert.ToChar("");
+        static private readonly char _TAB = '\t';
 
         #endregion
 
         #region state
 
         private Reporter _currentReport;
+        private Stack<ParsedTag> _frames;
         /// <summary>
         /// Static, so the image and picture counters are shared by all CallbackParser instances and
         /// keep counting across parses.
@@ -107,9 +108,6 @@ namespace BraveRex.Reporting.rMigraDoc
             set
             {
                 curretRep = value;
-                // In debug mode every non-null assignment dumps the report; assigning null skips
-                // the dump.
-                if (isDebugMode() && curretRep != null) { debugOut((Document)curretRep); }
             }
         }
 

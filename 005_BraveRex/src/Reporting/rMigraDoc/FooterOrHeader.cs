@@ -80,7 +80,7 @@ namespace BraveRex.Reporting.rMigraDoc
         public FooterOrHeader(Reporter owner) 
         {
             this.owner = owner;
-            OTfont = new Font(Fonts.Taimes, Unit.FromPoint(7));
+            OTfont = new Font("Times New Roman", Unit.FromPoint(7));
             OTpadding = 0.5F;
             OTspacing = 0.5F;
             // White default cell border and light grey frame colour; the frame drawn in GetAsTable
@@ -388,18 +388,9 @@ namespace BraveRex.Reporting.rMigraDoc
                             }
                             else
                             {
-                                Uri u = CallbackParser.CreateMemoryResourceUri(data, data.Length);
-
-                                System.Windows.Media.Imaging.BitmapImage bitmapImage = new System.Windows.Media.Imaging.BitmapImage(u);
-
-                                // These sizes and resolutions are read from the decoded bitmap but
-                                // nothing below uses them.
-                                double Width = bitmapImage.Width;
-                                double Height = bitmapImage.Height;
-                                double DpiX = bitmapImage.DpiX;
-                                double DpiY = bitmapImage.DpiY;
-
-                                MigraDocCore.DocumentObjectModel.Shapes.Image imj = new MigraDocCore.DocumentObjectModel.Shapes.Image(u);
+                                // MigraDocCore takes the picture's bytes through an image source.
+                                MigraDocCore.DocumentObjectModel.Shapes.Image imj = new MigraDocCore.DocumentObjectModel.Shapes.Image();
+                                imj.Source = MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromBinary(elem.Path, () => data);
                                 // Only the RTF output scales the image; other outputs keep the
                                 // image at its own size.
                                 if (isRTF)

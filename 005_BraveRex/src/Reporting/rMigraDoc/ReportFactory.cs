@@ -70,11 +70,11 @@ namespace BraveRex.Reporting.rMigraDoc
 
             // Both documents are created together when either is missing, so later casts of the
             // viewer document and of the resource can rely on them.
-            if (CalcNotePage.DocumentViewer.Document as FlowDocument == null ||
-                CalcNotePage.DocumentViewer.FindResource(ViewersKeys.BRAVEREXDocumentReferenceKey) as FlowDocument == null)
-                CalcNotePage.CreateDocuments();
+            if (CalcNotePage.FullDoc == null ||
+                CalcNotePage.SimpleDoc == null)
+                CalcNotePage.CheckFullSimpleMode();
 
-            PrepareReplacers();
+            GeneratePreviewHeaderFooter();
 
             System.Windows.Documents.Section[] s;
             System.Windows.Documents.Section curr;
@@ -86,13 +86,13 @@ namespace BraveRex.Reporting.rMigraDoc
             for (int i = 0; i < count; i++)
             {
                 StringReplacer rep = mReplacers[i];
-                path = rep.Path;
+                path = rep.Name;
 
                 int index;
                 // A section that is already in the main document is skipped only when its replacer
                 // was already handled, so a replacer reset to unhandled is rebuilt even though its
                 // section exists.
-                if (FlowDocumentExtentions.ContainSection((CalcNotePage.DocumentViewer.Document as FlowDocument).Blocks, path, out index) && rep.CanBeHandled)
+                if (FlowDocumentExtentions.ContainSection(CalcNotePage.FullDoc.Blocks, path, out index) && rep.HasSection)
                     continue;
 
                 // Each section gets a fresh data reporter, and the previous one is disposed first
@@ -106,50 +106,47 @@ namespace BraveRex.Reporting.rMigraDoc
 
                 using (MemoryStream data = new MemoryStream())
                 {
-                    mDataReporter.Start();
+                    mDataReporter.CreateDocument();
 
                     if (mCommentsReporter != null)
                         mCommentsReporter.Dispose();
                     mCommentsReporter = new Reporter();
 
                     MemoryStream comments = new MemoryStream();
-                    mCommentsReporter.Start();
+                    mCommentsReporter.CreateDocument();
 
                     //устанавливаем значения замещающих конструкций//отображения комментариев
                     this.curReplacer = rep;
                     List<string> images;
-                    if (string.IsNullOrEmpty(rep.Html))
-                        ParseHTML(rep.Data, out images);
-                    else
-                        ParseHTML(rep.PathToTemplateFull, rep.Html, out images);
+                    ParseHTML(rep.PathToTemplateFull, out images);
                     this.curReplacer = null;
 
                     //получаем формат данных распарсенного выражения
-                    mDataReporter.Save(data);
-                    mCommentsReporter.Save(comments);
+                    mDataReporter.RenderRTF(data);
+                    mCommentsReporter.RenderRTF(comments);
 
                     byte[] dataBuf = data.ToArray();
                     MemoryStream dbuf = new MemoryStream(dataBuf);
                     // The main content and the notes go into separate flow documents at the same
                     // index, which keeps the two documents' sections in step.
-                    LoadPreviewSection(dbuf, path, i, CalcNotePage.DocumentViewer.Document as FlowDocument);
+                    LoadPreviewSection(dbuf, path, i, CalcNotePage.FullDoc);
                     dbuf.Close();
 
                     byte[] commentBuf = comments.ToArray();
                     MemoryStream cbuf = new MemoryStream(commentBuf);
-                    LoadPreviewSection(cbuf, path, i, CalcNotePage.DocumentViewer.FindResource(ViewersKeys.BRAVEREXDocumentReferenceKey) as FlowDocument);
+                    LoadPreviewSection(cbuf, path, i, CalcNotePage.SimpleDoc);
                     cbuf.Close();
 
                     // Marking the replacer handled only after both sections are loaded means an
                     // exception during loading leaves it to be retried on the next pass.
-                    rep.CanBeHandled = true;
+                    rep.HasSection = true;
 
                     if (images != null && images.Count > 0)
                     {
                         // Picture sources are matched to rendered images by position, so the tags
                         // are assigned only when both counts agree; on any mismatch no image gets
                         // a tag rather than risking a wrong pairing.
-                        if (FlowDocumentExtentions.ContainSection((CalcNotePage.DocumentViewer.Document as FlowDocument).Blocks, path, out curr))
+                        if (FlowDocumentExtentions.ContainSection(CalcNotePage.FullDoc.Blocks, path, out curr))
                         {
                             System.Windows.Controls.Image[] pictures = FlowDocumentExtentions.Images(curr.Blocks);
                             if (pictures.Length == images.Count)
@@ -167,18 +164,18 @@ namespace BraveRex.Reporting.rMigraDoc
             if (!PreviewModeIsPartial)
                 return;
 
-            s = FlowDocumentExtentions.Sections((CalcNotePage.DocumentViewer.Document as FlowDocument).Blocks);
+            s = FlowDocumentExtentions.Sections(CalcNotePage.FullDoc.Blocks);
             for (int t = 0; t < s.Length; t++)
             {
                 curr = s[t];
-                curr.Style = CalcNotePage.Resources[ResourcesStyleNames.Styles.List] as System.Windows.Style;
+                curr.Style = CalcNotePage.Resources["ReportSectionStyle"] as System.Windows.Style;
             }
 
-            s = FlowDocumentExtentions.Sections((CalcNotePage.DocumentViewer.FindResource(ViewersKeys.BRAVEREXDocumentReferenceKey) as FlowDocument).Blocks);
+            s = FlowDocumentExtentions.Sections(CalcNotePage.SimpleDoc.Blocks);
             for (int t = 0; t < s.Length; t++)
             {
                 curr = s[t];
-                curr.Style = CalcNotePage.Resources[ResourcesStyleNames.Styles.List] as System.Windows.Style;
+                curr.Style = CalcNotePage.Resources["ReportSectionStyle"] as System.Windows.Style;
             }
         }
 
@@ -195,11 +192,11 @@ namespace BraveRex.Reporting.rMigraDoc
 
             mGenerateMode = CallbackParser.eGenerate.egRTFPreview;
 
-            if (Preview.DocumentViewer.Document as FlowDocument == null ||
-                Preview.DocumentViewer.FindResource(ViewersKeys.BRAVEREXDocumentReferenceKey) as FlowDocument == null)
-                Preview.CreateDocuments();
+            if (Preview.FullDoc == null ||
+                Preview.SimpleDoc == null)
+                Preview.CheckFullSimpleMode();
 
-            path = mPreviewReplacer.Path;
+            path = mPreviewReplacer.Name;
 
             if (mDataReporter != null)
             {
@@ -210,7 +207,7 @@ namespace BraveRex.Reporting.rMigraDoc
 
             using (MemoryStream data = new MemoryStream())
             {
-                mDataReporter.Start();
+                mDataReporter.CreateDocument();
 
                 if (mCommentsReporter != null)
                     mCommentsReporter.Dispose();
@@ -219,22 +216,17 @@ namespace BraveRex.Reporting.rMigraDoc
                 //для внутреннего представления рекоментов
                 using (MemoryStream comments = new MemoryStream())
                 {
-                    mCommentsReporter.Start();
+                    mCommentsReporter.CreateDocument();
 
                     this.curReplacer = mPreviewReplacer;
 
-                    // A replacer without HTML is parsed from its raw data; otherwise the HTML is
-                    // parsed together with that data.
-                    if (string.IsNullOrEmpty(mPreviewReplacer.Html))
-                        Parse(mPreviewReplacer.Data);
-                    else
-                        ParseHTML(mPreviewReplacer.Data, mPreviewReplacer.Html);
+                    ParseHTML(mPreviewReplacer.PathToTemplateFull);
 
                     this.curReplacer = null;
 
                     //получаем формат данных распарсенного выражения
-                    mDataReporter.Save(data);
-                    mCommentsReporter.Save(comments);
+                    mDataReporter.RenderRTF(data);
+                    mCommentsReporter.RenderRTF(comments);
 
                     byte[] dataBuf = data.ToArray();
                     MemoryStream dbuf = new MemoryStream(dataBuf);
@@ -243,7 +235,7 @@ namespace BraveRex.Reporting.rMigraDoc
                     // leave them open.
                     try
                     {
-                        LoadPreviewSection(dbuf, path, 0, Preview.DocumentViewer.Document as FlowDocument);
+                        LoadPreviewSection(dbuf, path, 0, Preview.FullDoc);
                     }
                     finally
                     {
@@ -255,7 +247,7 @@ namespace BraveRex.Reporting.rMigraDoc
 
                     try
                     {
-                        LoadPreviewSection(cbuf, path, 0, Preview.DocumentViewer.FindResource(ViewersKeys.BRAVEREXDocumentReferenceKey) as FlowDocument);
+                        LoadPreviewSection(cbuf, path, 0, Preview.SimpleDoc);
                     }
                     finally
                     {
@@ -267,18 +259,18 @@ namespace BraveRex.Reporting.rMigraDoc
             if (!PreviewModeIsPartial)
                 return;
 
-            s = FlowDocumentExtentions.Sections((Preview.DocumentViewer.Document as FlowDocument).Blocks);
+            s = FlowDocumentExtentions.Sections(Preview.FullDoc.Blocks);
             for (int t = 0; t < s.Length; t++)
             {
                 System.Windows.Documents.Section curr = s[t];
-                curr.Style = Preview.Resources[ResourcesStyleNames.Styles.List] as System.Windows.Style;
+                curr.Style = Preview.Resources["ReportSectionStyle"] as System.Windows.Style;
             }
 
-            s = FlowDocumentExtentions.Sections((Preview.DocumentViewer.FindResource(ViewersKeys.BRAVEREXDocumentReferenceKey) as FlowDocument).Blocks);
+            s = FlowDocumentExtentions.Sections(Preview.SimpleDoc.Blocks);
             for (int t = 0; t < s.Length; t++)
             {
                 System.Windows.Documents.Section curr = s[t];
-                curr.Style = Preview.Resources[ResourcesStyleNames.Styles.List] as System.Windows.Style;
+                curr.Style = Preview.Resources["ReportSectionStyle"] as System.Windows.Style;
             }
         }
 

@@ -31,6 +31,9 @@ namespace BraveRex.Reporting.rMigraDoc
         {
             AdditionLeadingPDF = 0f;
             IsDebugWatermark = false;
+            // PdfSharpCore reads the pictures of a document through ImageSharp.
+            MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.ImageSourceImpl =
+                new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
         }
 
         public bool IsInitialised { get; private set; }
@@ -291,7 +294,7 @@ namespace BraveRex.Reporting.rMigraDoc
                         if (IsDebugWatermark)
                         {
                             gfx.DrawArc(pen, xStart - 5.0, yStart - 5.0, 10.0, 10.0, 0.0, 360.0);
-                            gfx.DrawLine(pen, new System.Windows.Point(xStart, yStart), new System.Windows.Point(xStart + width, yStart));
+                            gfx.DrawLine(pen, new XPoint(xStart, yStart), new XPoint(xStart + width, yStart));
                             string mark = string.Format("{0}-{1}", row, col);
                             gfx.DrawString(mark, font1, brush1, new XPoint(xStart + 10.0, yStart - 10.0), format);
                         }

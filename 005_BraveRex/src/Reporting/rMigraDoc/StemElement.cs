@@ -61,6 +61,12 @@ namespace BraveRex.Reporting.rMigraDoc
 			HAlign = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
 		}
 
+		public StemElement(ColumnElement Owner, ElementType Type, string ControlMark)
+			: this(Owner, ControlMark)
+		{
+			FType = Type;
+		}
+
 		/// <summary>
 		/// Creates the text element.
 		/// </summary>
