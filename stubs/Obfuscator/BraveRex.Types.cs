@@ -18,3 +18,20 @@ namespace ResourceSupport
         }
     }
 }
+
+namespace BraveRex.Converters
+{
+    public partial class MediaElelemntAvailabilityToVisibility
+    {
+        private static void InitializeInstance(object instance)
+        {
+        }
+    }
+
+    public partial class SetOfBoolToColorConverter
+    {
+        private static void InitializeInstance(object instance)
+        {
+        }
+    }
+}

@@ -7,6 +7,9 @@ namespace BraveRex.Converters
 {
     public class DoubleDataToStringConverter : IValueConverter
     {
+        public DoubleDataToStringConverter()
+        {
+        }
         public DoubleDataToStringConverter(String dataConverter)
         {
             DataConverter = dataConverter;

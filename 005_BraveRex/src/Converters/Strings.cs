@@ -9,6 +9,18 @@ using System.Windows.Markup;
 
 namespace BraveRex.Converters 
 {
+  /// <summary>The values of the roman numeral letters.</summary>
+  public enum RomanNumeralValues
+  {
+    I = 1,
+    V = 5,
+    X = 10,
+    L = 50,
+    C = 100,
+    D = 500,
+    M = 1000
+  }
+
   public static class Strings
   {
     public static readonly string Alphabet = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";

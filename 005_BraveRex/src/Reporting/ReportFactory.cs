@@ -17,6 +17,7 @@ using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using BraveRex.Converters;
 using BraveRex.Data;
+using Section = System.Windows.Documents.Section;
 using BraveRex.Data.Personalization;
 using BraveRex.Properties;
 
