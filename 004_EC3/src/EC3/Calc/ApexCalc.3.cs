@@ -32,7 +32,7 @@ namespace EC3.Calc
         private void CalculateEffectiveLengths(System.Collections.Generic.List<ApexCalc.BoltRow> rowsData)
         {
             // When flag 100 is not set, the method does nothing and no row lengths are written.
-            if (RuntimeChecks.Flags.IsSet(100))
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(100))
             {
                 for (int index = 0; index < rowsData.Count; index++)
                 {
@@ -44,8 +44,8 @@ namespace EC3.Calc
                     {
                         // Rows with Mx > 0 sit on the extension and use the plate and bolt widths,
                         // converted to millimetres.
-                        lengths.LeffNc = GetExtensionLeffNc(rowsData[index].Input.E, rowsData[index].Input.Mx, rowsData[index].Input.Ex, SQX.ValueToMilli(_apex.Plate1.Width), SQX.ValueToMilli(_apex.Bolt.Width));
-                        lengths.LeffCp = GetExtensionLeffCp(rowsData[index].Input.E, rowsData[index].Input.Mx, SQX.ValueToMilli(_apex.Bolt.Width));
+                        lengths.LeffNc = ExtensionNonCircularLength(rowsData[index].Input.E, rowsData[index].Input.Mx, rowsData[index].Input.Ex, SQX.ValueToMilli(_apex.Plate1.Width), SQX.ValueToMilli(_apex.Bolt.Width));
+                        lengths.LeffCp = ExtensionCircularLength(rowsData[index].Input.E, rowsData[index].Input.Mx, SQX.ValueToMilli(_apex.Bolt.Width));
                         rowsData[index].Lengths = lengths;
                     }
                     else if (rowsData[index].Input.NextToStiffener)

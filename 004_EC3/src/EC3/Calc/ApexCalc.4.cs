@@ -9,7 +9,7 @@ namespace EC3.Calc
 	public partial class ApexCalc : BaseCalc
 	{
 		/// <summary>Do the web check for the flanges of the apex stiffeners.</summary>
-		private void DoCalc(ref CalcResults res, ApexData data, ApexForces frcs, double gamma_Mo, double gamma_M1)
+		private void DoCalc(ref GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI res, ApexData data, ApexForces frcs, double gamma_Mo, double gamma_M1)
 		{
 			bool upperFlange, lowerFlange;
 			double fy, E, h, r_c, tf, tw, d_wc;
@@ -23,7 +23,7 @@ namespace EC3.Calc
 			Material mat;
 
 			// Without this module license nothing is calculated and res is left untouched.
-			if (!ModuleLicense.Current.IsEnabled(104)) {
+			if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(104)) {
 				return;
 			}
 
@@ -38,12 +38,12 @@ namespace EC3.Calc
 			}
 			// Only compression is checked. At zero or tensile axial force the method returns and
 			// res keeps its previous values.
-			if (frcs.Forces.Axial >= 0d) {
+			if (frcs.Forces.NBarForce >= 0d) {
 				return;
 			}
 
 			// the smaller of the two sections governs
-			if ((double)data.Beam1Section.Selected.Height < (double)data.Beam2Section.Selected.Height) {
+			if ((double)data.Beam1Section.Selected.H < (double)data.Beam2Section.Selected.H) {
 				sec = data.Beam1Section.Selected;
 				mat = data.Beam1Material.Selected;
 			}else {
@@ -53,16 +53,16 @@ namespace EC3.Calc
 
 			fy = mat.GetResistance(sec);
 			E = (double)mat.Young;
-			h = (double)sec.Height;
-			r_c = (double)sec.RootRadius;
+			h = (double)sec.H;
+			r_c = (double)sec.RA;
 			type = sec.Type;
 			// Sections of type -1 have their root radius scaled by sqrt(2) before it enters d_wc
 			// and b_eff.
 			if (type == -1) {
 				r_c *= Math.Sqrt(2d);
 			}
-			tf = (double)sec.FlangeThickness;
-			tw = (double)sec.WebThickness;
+			tf = (double)sec.ES;
+			tw = (double)sec.EA;
 			d_wc = h - 2d * (tf * r_c);
 
 			stiffHeight = 0d;
@@ -71,12 +71,12 @@ namespace EC3.Calc
 			leverArm = h;
 			if (data.StiffenerUpper.IsPresent && data.StiffenerUpper.IsFalnge) {
 				stiffHeight = data.StiffenerUpper.Height;
-				leverArm += data.StiffenerUpper.Offset;
+				leverArm += data.StiffenerUpper.Height;
 				thick = Math.Max(thick, data.StiffenerUpper.FlangeThickness);
 			}
 			if (data.StiffenerLower.IsPresent && data.StiffenerLower.IsFalnge) {
-				offset = data.StiffenerUpper.Offset;
-				leverArm += data.StiffenerUpper.Offset;
+				offset = data.StiffenerUpper.Height;
+				leverArm += data.StiffenerUpper.Height;
 				thick = Math.Max(thick, data.StiffenerUpper.FlangeThickness);
 			}
 			// The lever arm is reduced by the thickest flange in play, which is the section flange
@@ -89,20 +89,20 @@ namespace EC3.Calc
 			// Splits the axial force and moment into the two flange forces. A negative axial force
 			// is compression, so -Axial is positive. For example, Axial = -100, ecc = 0, Moment =
 			// 50 and leverArm = 0.5 give F_upper = 50 - 100 = -50 and F_lower = 50 + 100 = 150.
-			F_upper = -frcs.Forces.Axial / 2d - (-frcs.Forces.Axial * ecc + frcs.Forces.Moment) / leverArm;
-			F_lower = -frcs.Forces.Axial / 2d + (-frcs.Forces.Axial * ecc + frcs.Forces.Moment) / leverArm;
+			F_upper = -frcs.Forces.NBarForce / 2d - (-frcs.Forces.NBarForce * ecc + frcs.Forces.Moment) / leverArm;
+			F_lower = -frcs.Forces.NBarForce / 2d + (-frcs.Forces.NBarForce * ecc + frcs.Forces.Moment) / leverArm;
 
-			alpha_Rad = Calc_Utility.DegtoRad(data.alpha, false);
+			alpha_Rad = Utils.ConvertAngle(data.alpha, false);
 
 			if (lowerFlange) {
 				// Beta is the complement of the stiffener angle. An angle of 90 degrees gives
 				// sin(beta) = 0, so every resistance is zero and the ratio becomes infinite or
 				// NaN.
-				beta_Rad = Calc_Utility.DegtoRad(90d - data.LowerAngle, false);
+				beta_Rad = Utils.ConvertAngle(90d - data.gammaLow, false);
 				t_fb = data.StiffenerLower.FlangeThickness;
 				data.StiffenerLower.Refresh();
 
-				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.LowerWeldThroat + 5d * tf + r_c;
+				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.WeldThickStiffLower + 5d * tf + r_c;
 				omega = 1d / Math.Sqrt(1d + 5.2 * (b_eff * tw / fy));
 				rho = 1d;
 				lamda_p = 0.932 * Math.Sqrt(b_eff * d_wc * fy / (E * Math.Pow(tw, 2d)));
@@ -129,11 +129,11 @@ namespace EC3.Calc
 			}
 
 			if (upperFlange) {
-				beta_Rad = Calc_Utility.DegtoRad(90d - data.UpperAngle, false);
+				beta_Rad = Utils.ConvertAngle(90d - data.gammaUp, false);
 				t_fb = data.StiffenerLower.FlangeThickness;
 				data.StiffenerLower.Refresh();
 
-				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.UpperWeldThroat + 5d * tf + r_c;
+				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.WeldThickStiffUpper + 5d * tf + r_c;
 				omega = 1d / Math.Sqrt(1d + 5.2 * (b_eff * tw / fy));
 				rho = 1d;
 				lamda_p = 0.932 * Math.Sqrt(b_eff * d_wc * fy / (E * Math.Pow(tw, 2d)));

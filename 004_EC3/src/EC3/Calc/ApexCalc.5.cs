@@ -115,7 +115,7 @@ namespace EC3.Calc
                 nonCircular += internalFtRd[i].NonCircularLength;
                 circular += internalFtRd[i].CircularLength;
                 double groupResistance = Math.Min(nonCircular, circular) * parameters.WebThickness * BraveRex.Converters.Units.ValueToMega(parameters.WebYieldStrength) / parameters.GammaM0 / 1000.0;
-                resultText = string.Format(ProtectedStrings.Get(2758), (i + 1).ToString(), resultText);
+                resultText = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(2758), (i + 1).ToString(), resultText);
                 this.AddGroupRow(list, groupResistance, Resources.All_leftBreket + resultText + Resources.All_rightBreket);
                 // Keeps the smallest remainder over all group sizes, so the current row gets no
                 // more than the tightest group allows. Example: group 300 kN with 180 kN already
@@ -154,7 +154,7 @@ namespace EC3.Calc
                 double mode2 = (2.0 * mode2Moment + internalFtRd[i].EdgeDistance * boltCount * tensionResistancePerBolt) / (internalFtRd[i].WeldDistance + internalFtRd[i].EdgeDistance);
                 double mode3 = boltCount * tensionResistancePerBolt;
                 double groupResistance = Math.Min(mode1, Math.Min(mode2, mode3));
-                resultText = string.Format(ProtectedStrings.Get(2776), (i + 1).ToString(), resultText);
+                resultText = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(2776), (i + 1).ToString(), resultText);
                 this.AddGroupRow(list, groupResistance, Resources.All_leftBreket + resultText + Resources.All_rightBreket);
                 // Same rule as for the web group: the group resistance minus what the earlier rows
                 // in it already carry.
@@ -188,7 +188,7 @@ namespace EC3.Calc
         private double PlasticMoment(double effectiveLength, ConnectionParameters parameters)
         {
             // Plastic moment of the plate, 0.25 · leff · t² · fy / γM0, then given in kilo units.
-            double num = 0.25 * effectiveLength * this.Power(parameters.PlateThickness, 2.0) * this.YieldStrength(parameters.PlateMaterial) / parameters.GammaM0;
+            double num = 0.25 * effectiveLength * Power(parameters.PlateThickness, 2.0) * this.YieldStrength(parameters.PlateMaterial) / parameters.GammaM0;
             return BraveRex.Converters.Units.ValueToKilo(num);
         }
 

@@ -274,13 +274,13 @@ namespace EC3.Calc
 		/// hold a ResultDouble, not a boxed double, or the cast fails.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static double ToDouble(object target)
+		internal static double ResultToDouble(object target)
 		{
 			return (double)(EC3.Data.ResultDouble)target;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetM(object target)
+		internal static object GetRowM(object target)
 		{
 			return ((EC3.Data.EffLengthRow)target).M;
 		}

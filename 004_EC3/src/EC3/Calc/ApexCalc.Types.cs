@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using BraveRex.Data;
 using EC3.Data;
@@ -54,34 +55,30 @@ namespace EC3.Calc
 
         internal partial class BoltRow
         {
-            public double Input;
+            public BoltRowInput Input;
             public EC3.Calc.ApexCalc.RowLengths Lengths;
+        }
+
+        internal partial class BoltRowInput
+        {
+            public double E;
+            public double Ex;
+            public double M;
+            public double M2;
+            public double Mx;
+            public bool NextToStiffener;
+            public double P;
         }
 
         internal partial class CalcMode
         {
         }
 
-        internal partial class CalcResults
-        {
-            public double LowerBuckling;
-            public double LowerCrushing;
-            public double LowerForce;
-            public double LowerRatio;
-            public double LowerResistance;
-            public double LowerWeb;
-            public double UpperBuckling;
-            public double UpperForce;
-            public double UpperRatio;
-            public double UpperResistance;
-            public double UpperWeb;
-        }
-
         internal partial class ConnectionParameters
         {
             public double GammaM0;
             public double GammaM2;
-            public double PlateMaterial;
+            public Material PlateMaterial;
             public double PlateThickness;
             public double TensileArea;
             public double UltimateStrength;
@@ -94,6 +91,13 @@ namespace EC3.Calc
             public double Next;
             public double Position;
             public double Previous;
+
+            public Gap(double previous, double position, double next)
+            {
+                Previous = previous;
+                Position = position;
+                Next = next;
+            }
         }
 
         internal partial class KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP
@@ -108,9 +112,26 @@ namespace EC3.Calc
 
         internal partial class RowData
         {
-            public double Geometry;
-            public double Lengths;
+            public RowDataGeometry Geometry;
+            public RowDataLengths Lengths;
             public EC3.Calc.ApexCalc.RowResults Results;
+        }
+
+        internal partial class RowDataLengths
+        {
+            public double CircularGroupLength;
+            public double Mode1Length;
+            public double Mode2Length;
+            public double NonCircularGroupLength;
+            public double WebEffectiveLength;
+        }
+
+        internal partial class RowDataGeometry
+        {
+            public double EdgeDistance;
+            public bool InGroup;
+            public bool IsFirstInGroup;
+            public double WeldDistance;
         }
 
         internal partial struct RowLengths
@@ -140,7 +161,7 @@ namespace EC3.Calc
             public double TensionResistance;
             public double WebGroupResistance;
             public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> WebGroupRows;
-            public sbyte WebResistance;
+            public double WebResistance;
         }
 
         internal partial class RowTensionData
@@ -148,9 +169,116 @@ namespace EC3.Calc
             public double CircularLength;
             public double EdgeDistance;
             public bool InGroup;
+            public int Index;
             public double NonCircularLength;
             public double TensionResistance;
             public double WeldDistance;
+
+            public RowTensionData(bool inGroup, int index, double tensionResistance, double circularLength, double nonCircularLength, double weldDistance, double edgeDistance)
+            {
+                InGroup = inGroup;
+                Index = index;
+                TensionResistance = tensionResistance;
+                CircularLength = circularLength;
+                NonCircularLength = nonCircularLength;
+                WeldDistance = weldDistance;
+                EdgeDistance = edgeDistance;
+            }
+        }
+
+        /// <summary>
+        /// The web checks of the apex stiffener flanges: the crushing, buckling and web
+        /// resistances, the resistance that governs, the force and the ratio of each side.
+        /// </summary>
+        private partial class GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI
+        {
+            private double IOKNJAFEDDLCOAHMBEOPJEKPPIGOPIKEAKCO;
+            private double HFCNKJGEIEAAPPAOMJJJJNACFHPPCPHKMENM;
+            private double NJPFFJBCKGGAAPKHEKEFGHGJBBLGLKLLCCAN;
+            private double JABCCLEEAPFGNNMGKDPIICJJGEPFNOOJEKLF;
+
+            public double UpperCrushing;
+            public double UpperBuckling;
+            public double UpperWeb;
+            public double UpperResistance;
+            public double UpperForce;
+            public double UpperRatio;
+            public double LowerCrushing;
+            public double LowerBuckling;
+            public double LowerWeb;
+            public double LowerResistance;
+            public double LowerForce;
+            public double LowerRatio;
+
+            public void SetUpperCrushing(double value)
+            {
+                UpperCrushing = value;
+            }
+
+            public double LANHOFJCGHIEHKNFFBDNCBKMGBJDEKHCMLNK() { return UpperCrushing; }
+            public double CHNIPICEANKEKEKHOHBMGGCOPOJNKIJCILFB() { return UpperBuckling; }
+            public double MLAHCPIKOHLNENPCMIOMENNILAAECCECHCIM() { return UpperWeb; }
+            public double LKKIEIFAFMIGIPCOOJMCBMBALHMNEEJCGGKK() { return UpperResistance; }
+            public double POLLFAOEDFBGCKDEBDDPNEIOOAGEIOFJCKJO() { return LowerCrushing; }
+            public double MLBMNBONDADDCAFBMEOIJKPCFNODLKIGFPFG() { return LowerBuckling; }
+            public double KPNFAKKOJFFBHLPGHNBKAIHCEEJGFCMHIMBB() { return LowerWeb; }
+            public double EGBPLDANACKMAMPDDFLBGNNCALHGIIABMBAM() { return LowerResistance; }
+            public double NGFKJLDPACDDEEKGLIHEJFFIMFJHEKLOPKKG() { return LowerForce; }
+        }
+
+        private partial class ApexGeometry
+        {
+            public void KKPIFOMKFJPNJIHFOJLIHGGKCIDIJNGNNOOK(double value) { _value9 = value; }
+            public void JBJDOMPHGBOBJOLBFKCKIHMPBBDGBOJNFNPK(double value) { _value10 = value; }
+            public void GGOEDAJICDAHOAFHGLEMOCIIOCIEKJACHBKM(double value) { _value11 = value; }
+            public void ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(double value) { _value12 = value; }
+
+            // The two checks that choose which values start as NaN: all ten do.
+            private static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() { return true; }
+            private static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL() { return false; }
+
+            // The obfuscator's start-up call for an instance, which does nothing.
+            private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ApexGeometry geometry) { }
+        }
+
+        /// <summary>Leff,1 of a row: the smaller of its circular and non-circular lengths.</summary>
+        private double GetLeff1(double circular, double nonCircular)
+        {
+            return Math.Min(circular, nonCircular);
+        }
+
+        private double GetWeldDistance(RowDataGeometry geometry)
+        {
+            return geometry.WeldDistance;
+        }
+
+        /// <summary>All three T-stub modes are checked (EN 1993-1-8, 6.2.4).</summary>
+        private bool CheckAllModes()
+        {
+            return true;
+        }
+
+        /// <summary>The plate width limits of the effective lengths apply.</summary>
+        private bool IgnoresWidthLimits()
+        {
+            return false;
+        }
+
+        private double Lesser(double a, double b)
+        {
+            return Math.Min(a, b);
+        }
+
+        /// <summary>Yield strength of a material in MPa.</summary>
+        private double YieldStrength(Material material)
+        {
+            return BraveRex.Converters.Units.ValueToMega((double)material.Resistance);
+        }
+
+        /// <summary>The alpha factor of a row between two stiffening elements (EN 1993-1-8, fig. 6.11).</summary>
+        private double arf(double first, double second)
+        {
+            return CalcUtils.GetCoefficient_a(first, first, second);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace EC3.Calc
 
         internal partial class BearingResult
         {
-            public sbyte AlphaB;
+            public double AlphaB;
             public double AlphaBPerpendicular;
             public double EdgeDistanceE1;
             public double EdgeDistanceE2;
@@ -55,7 +55,7 @@ namespace EC3.Calc
         internal partial class BoltForceResult
         {
             public double DirectForceX;
-            public sbyte DirectForceY;
+            public double DirectForceY;
             public double DistanceSquareSum;
             public double LeverArm;
             public double LeverArmSquareSum;
@@ -132,7 +132,7 @@ namespace EC3.Calc
             public double AngleThickness;
             public double AxialForce;
             public double BetaW;
-            public double BlockTearing;
+            public ClipDataBlockTearing BlockTearing;
             public BraveRex.Data.Material ClipMaterial;
             public BraveRex.Data.Section ClipProfile;
             public EC3.Data.ResultDouble Eccentricity;
@@ -143,7 +143,7 @@ namespace EC3.Calc
             public BraveRex.Data.Material MainBeamMaterial;
             public BraveRex.Data.Section MainBeamProfile;
             public double MainBoltCount;
-            public double MainBolts;
+            public ClipDataMainBolts MainBolts;
             public double MainCount;
             public double MainEdge1;
             public double MainEdge2;
@@ -152,13 +152,13 @@ namespace EC3.Calc
             public double MainHoleDiameter;
             public System.Collections.Generic.List<double> MainPitches1;
             public double MainPitches2;
-            public double MainSection;
-            public double MainShear;
+            public ClipDataMainSection MainSection;
+            public ClipDataMainShear MainShear;
             public double MainWeldThickness;
             public double PlateThickness;
             public BraveRex.Data.Material SecondBeamMaterial;
             public BraveRex.Data.Section SecondBeamProfile;
-            public double SecondBolts;
+            public ClipDataSecondBolts SecondBolts;
             public double SecondEdge1;
             public double SecondEdge2;
             public double SecondEdge3;
@@ -167,15 +167,104 @@ namespace EC3.Calc
             public double SecondPitches1;
             public System.Collections.Generic.List<double> SecondPitches2;
             public double SecondRowCount;
-            public double SecondSection;
-            public double SecondShear;
+            public ClipDataSecondSection SecondSection;
+            public ClipDataSecondShear SecondShear;
             public double SecondWeldThickness;
             public double ShearForce;
             public double TransverseForce;
             public double UltimateStrength;
             public double WebThickness;
-            public System.Collections.Generic.List<double> Weld;
+            public ClipDataWeld Weld;
             public double YieldStrength;
+        }
+
+        internal partial class ClipDataWeld
+        {
+            public double AxialResistance1;
+            public double AxialResistance2;
+            public double Length;
+            public double Resistance;
+            public double ShearResistance1;
+            public double ShearResistance2;
+            public double Strength;
+            public double Thickness;
+            public double Throat;
+            public double WeldLength;
+            public double Width;
+            public double Count;
+        }
+
+        internal partial class ClipDataSecondShear
+        {
+            public double Resistance;
+            public double ShearArea;
+            public double TensionArea;
+        }
+
+        internal partial class ClipDataSecondSection
+        {
+            public double Area;
+            public double Aw;
+            public double Awz;
+            public double Dimension;
+            public double InertiaTorsion;
+            public double InertiaX;
+            public double InertiaY;
+            public double Number;
+            public double TauTorsion;
+            public double TauY;
+            public double TauYTorsion;
+            public double TauZ;
+        }
+
+        internal partial class ClipDataSecondBolts
+        {
+            public System.Collections.Generic.List<double> BearingChecks;
+            public System.Collections.Generic.List<double> Forces;
+            public double ResistanceX;
+            public double ResistanceZ;
+            public System.Collections.Generic.List<double> ShearChecks;
+            public System.Collections.Generic.List<double> TensionChecks;
+        }
+
+        internal partial class ClipDataMainShear
+        {
+            public double Resistance;
+            public double ShearArea;
+            public double TensionArea;
+        }
+
+        internal partial class ClipDataMainSection
+        {
+            public double Area;
+            public double Aw;
+            public double Awz;
+            public double Dimension;
+            public double InertiaTorsion;
+            public double InertiaX;
+            public double InertiaY;
+            public double Number;
+            public double Sigma;
+            public double TauTorsion;
+            public double TauY;
+            public double TauZ;
+        }
+
+        internal partial class ClipDataMainBolts
+        {
+            public System.Collections.Generic.List<double> BearingChecks;
+            public System.Collections.Generic.List<double> Forces;
+            public double ResistanceX;
+            public double ResistanceZ;
+            public System.Collections.Generic.List<double> ShearChecks;
+            public System.Collections.Generic.List<double> TensionChecks;
+        }
+
+        internal partial class ClipDataBlockTearing
+        {
+            public double Resistance;
+            public double ShearArea;
+            public double TensionArea;
         }
 
         internal partial class ClipGeometry
@@ -183,7 +272,7 @@ namespace EC3.Calc
             public double AppliedMoment;
             public double AxialForce;
             public double ClipPlateThickness;
-            public double ClipStrength;
+            public BraveRex.Data.Material ClipStrength;
             public double ClipThickness;
             public double EdgeOffset;
             public double GammaM2;
@@ -196,11 +285,11 @@ namespace EC3.Calc
             public System.Collections.Generic.List<double> MainColumnPitches;
             public double MainEccentricity;
             public double MainEdgeDistanceA;
-            public sbyte MainEdgeDistanceB;
-            public sbyte MainEdgeDistanceC;
-            public sbyte MainEdgeDistanceD;
+            public double MainEdgeDistanceB;
+            public double MainEdgeDistanceC;
+            public double MainEdgeDistanceD;
             public double MainHoleDiameter;
-            public double MainPlateStrength;
+            public BraveRex.Data.Material MainPlateStrength;
             public double MainPlateThickness;
             public System.Collections.Generic.List<double> MainRowPitches;
             public double MainStressArea;
@@ -216,10 +305,10 @@ namespace EC3.Calc
             public double SecondEdgeReductionA;
             public double SecondEdgeReductionB;
             public double SecondEndDistance;
-            public sbyte SecondEndDistanceLimit;
+            public double SecondEndDistanceLimit;
             public double SecondEndReduction;
             public double SecondHoleDiameter;
-            public double SecondPlateStrength;
+            public BraveRex.Data.Material SecondPlateStrength;
             public double SecondPlateThickness;
             public System.Collections.Generic.List<double> SecondRowPitches;
             public double SecondStressArea;

@@ -69,6 +69,7 @@ namespace EC3.Calc
             public double LELDEAJEAPOOIMIPAEMNDFGMDBIFHDLEOJNH;
             public bool PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
             public double PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC;
+            public bool DACCFDNDELLCCCDNIGHPCFEHFOBGIIINCJHO;
         }
 
         internal partial class GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI
@@ -122,15 +123,16 @@ namespace EC3.Calc
 
         internal partial class KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE
         {
+            public double LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
         }
 
         internal partial class KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP
         {
             public EC3.Calc.BCFCalc.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL;
-            public double FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC;
+            public FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC;
             public EC3.Calc.BCFCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF;
             public EC3.Calc.BCFCalc.JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB;
-            public double KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE;
+            public KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE;
             public EC3.Calc.BCFCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB;
         }
 
@@ -147,11 +149,11 @@ namespace EC3.Calc
         internal partial class ResistanceSet
         {
             public double Rd1;
-            public sbyte Rd2;
+            public double Rd2;
             public double Rd3;
             public double Rd4;
-            public sbyte Rd5;
-            public sbyte Rd6;
+            public double Rd5;
+            public double Rd6;
         }
 
         internal partial class SpacingRow

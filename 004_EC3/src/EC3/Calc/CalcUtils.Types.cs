@@ -21,9 +21,9 @@ namespace EC3.Calc
 
         internal partial class WeldBox
         {
-            public double Center;
-            public System.Windows.Point Max;
-            public System.Windows.Point Min;
+            public EC3.Data.GeometryEC3Point Center;
+            public EC3.Data.GeometryEC3Point Max;
+            public EC3.Data.GeometryEC3Point Min;
         }
 
         internal partial class WeldBoxPosition

@@ -14,7 +14,7 @@ namespace EC3.Calc
         {
             public double AnchorResistance;
             public double BoltFactor;
-            public sbyte BondResistance;
+            public double BondResistance;
             public double TensionResistance;
         }
 
@@ -29,7 +29,7 @@ namespace EC3.Calc
             public double AnchorType;
             public double AnchorUltimateStrength;
             public double AxialForce;
-            public double Bearing;
+            public AxisResultBearing Bearing;
             public EC3.Data.ResultDouble BearingLength;
             public EC3.Data.ResultDouble BearingWidth;
             public double BendingMoment;
@@ -44,7 +44,7 @@ namespace EC3.Calc
             public double Combination;
             public EC3.Data.ResultDouble CompressionForce;
             public EC3.Data.ResultDouble ConcreteArea;
-            public double ConcreteClass;
+            public BraveRex.Data.Material ConcreteClass;
             public EC3.Data.ResultDouble ConcreteFactor;
             public EC3.Data.ResultDouble ConcreteHeight;
             public double ConcreteStrength;
@@ -63,7 +63,7 @@ namespace EC3.Calc
             public EC3.Data.ResultDouble GroutThickness;
             public double HoleDiameter;
             public EC3.Data.ResultDouble InteractionRatio;
-            public double Joint;
+            public AxisResultJoint Joint;
             public System.Collections.Generic.List<double> Modes;
             public double NodeName;
             public System.Collections.Generic.List<double> Pitches1;
@@ -78,7 +78,7 @@ namespace EC3.Calc
             public double RequiredPlateThickness;
             public EC3.Data.ResultDouble RibThickness;
             public EC3.Data.ResultDouble RibWeld;
-            public double Shear;
+            public AxisResultShear Shear;
             public double ShearForce;
             public EC3.Data.ResultDouble ShearRatio;
             public EC3.Data.ResultDouble StiffenerHeight;
@@ -92,6 +92,43 @@ namespace EC3.Calc
             public double WeldRatio;
             public EC3.Data.ResultDouble WeldStress;
             public EC3.Data.ResultDouble WingWeld;
+        }
+
+        internal partial class AxisResultShear
+        {
+            public EC3.Data.ResultDouble F2vbRd;
+            public EC3.Data.ResultDouble FbRd;
+            public EC3.Data.ResultDouble FfRd;
+            public EC3.Data.ResultDouble Fvb1Rd;
+            public EC3.Data.ResultDouble FvjRd;
+            public EC3.Data.ResultDouble FvRd;
+            public EC3.Data.ResultDouble FvRdWg;
+        }
+
+        internal partial class AxisResultJoint
+        {
+            public EC3.Data.ResultDouble FClRd;
+            public EC3.Data.ResultDouble FcRd;
+            public EC3.Data.ResultDouble FCrRd;
+            public EC3.Data.ResultDouble FTlRd;
+            public EC3.Data.ResultDouble FtRd;
+            public EC3.Data.ResultDouble FTrRd;
+            public double LeverArm;
+            public double Mode;
+            public EC3.Data.ResultDouble MRd;
+            public EC3.Data.ResultDouble MRd1;
+            public EC3.Data.ResultDouble MRd2;
+        }
+
+        internal partial class AxisResultBearing
+        {
+            public EC3.Data.ResultDouble AdditionalWidth;
+            public EC3.Data.ResultDouble Alpha;
+            public EC3.Data.ResultDouble BetaJ;
+            public EC3.Data.ResultDouble EffectiveArea;
+            public double Fcd;
+            public EC3.Data.ResultDouble Fj;
+            public EC3.Data.ResultDouble Fjd;
         }
 
         internal partial struct BearingData
@@ -136,8 +173,8 @@ namespace EC3.Calc
             public double BeffWc;
             public double BoltCount;
             public double Ft12Rd;
-            public sbyte Ft3Rd;
-            public sbyte FtRd;
+            public double Ft3Rd;
+            public double FtRd;
             public double FtWcRd;
             public double GroupType;
             public double LeffTstub;
@@ -167,7 +204,7 @@ namespace EC3.Calc
             public double BaseMaterial;
             public double BaseOffset;
             public double BaseRootRadius;
-            public double BaseSection;
+            public BraveRex.Data.Section BaseSection;
             public double BaseSetting;
             public double BaseWebThickness;
             public double BaseWidth;
@@ -230,7 +267,7 @@ namespace EC3.Calc
             public double PlateThickness;
             public double PlateWidth;
             public double PlateYieldStrength;
-            public double Resistances;
+            public CheckDataResistances Resistances;
             public int SectionClass;
             public double ShearAreaY;
             public double ShearAreaZ;
@@ -239,7 +276,7 @@ namespace EC3.Calc
             public double ShearResistance;
             public double ShiftLength;
             public double ShiftWidth;
-            public double StiffenerIncrements;
+            public CheckDataStiffenerIncrements StiffenerIncrements;
             public double StiffenerMaterial;
             public double StiffenerYieldStrength;
             public double SupplyValue;
@@ -254,6 +291,20 @@ namespace EC3.Calc
             public double WorkValue5;
             public double WorkValue6;
             public double YieldStrength;
+        }
+
+        internal partial class CheckDataStiffenerIncrements
+        {
+            public double Area;
+            public double BendingModulus;
+            public double Modulus;
+            public double ShearAreaY;
+            public double ShearAreaZ;
+        }
+
+        internal partial class CheckDataResistances
+        {
+            public double MomentResistance;
         }
 
         internal partial class CheckFunction
@@ -276,7 +327,7 @@ namespace EC3.Calc
         {
             public double AnchorageLength;
             public double AnchorBolt;
-            public sbyte AxialForce;
+            public double AxialForce;
             public double BasePlateLength;
             public double BasePlateWidth;
             public EC3.Calc.ColBaseCalc.BearingData Bearing;
@@ -417,7 +468,7 @@ namespace EC3.Calc
             public bool IsPlateLug;
             public double LugFlangeThickness;
             public double LugLength;
-            public double LugProfile;
+            public BraveRex.Data.Section LugProfile;
             public double LugProfileHeight;
             public double LugUltimateStrength;
             public double LugWallThickness;
