@@ -167,7 +167,7 @@ namespace EC3.Calc
         /// <summary>
         /// Fields start at 0 until they are assigned.
         /// </summary>
-        private class SpliceData
+        private class SpliceDataValues
         {
             public double Value1;
 
@@ -184,16 +184,16 @@ namespace EC3.Calc
             public double Value7;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public SpliceData()
+            public SpliceDataValues()
             {
             }
         }
 
         /// <summary>
         /// Instances carry the seven base values plus eleven more, and can be passed wherever
-        /// SpliceData is expected. The base constructor runs before this one.
+        /// SpliceDataValues is expected. The base constructor runs before this one.
         /// </summary>
-        private class ExtendedSpliceData : SpliceData
+        private class ExtendedSpliceData : SpliceDataValues
         {
             public double ExtraValue1;
 

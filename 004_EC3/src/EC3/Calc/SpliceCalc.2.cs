@@ -1,3 +1,4 @@
+using System;
 using BraveRex.Converters;
 using BraveRex.Data;
 using System.Windows.Forms;
@@ -8,5 +9,88 @@ namespace EC3.Calc
 {
     public partial class SpliceCalc : BaseCalc
     {
+        /// <summary>
+        /// Checks the cover plates of the splice for the issue's forces, or for each of its load
+        /// cases: the web plates for the axial force, moment and shear on their net section
+        /// (getNetSection) and the bearing of the web bolts (getBoltDesign), the flange plates for
+        /// the flange force M/h + N/2 on their net section. Returns the result of the governing
+        /// case; its ratio is set on the issue.
+        /// </summary>
+        public override BaseData Calculate(ProjectData data)
+        {
+            m_Issue = data.Issue;
+            m_Data = data.Element.SpliceData;
+            m_Issue.SpliceRatio = 0;
+            double gammaM0 = data.Element.CodeParameters.PartialSafetyCoeffM0;
+            double gammaM2 = data.Element.CodeParameters.PartialSafetyCoeffM2;
+
+            var cases = new System.Collections.Generic.List<SpliceForces>(m_Issue.SpliceCases.Cases.Items);
+            if (cases.Count == 0)
+                cases.Add(m_Issue.SpliceForces);
+
+            SpliceResultData result = null;
+            foreach (SpliceForces forces in cases)
+            {
+                ForcesData f = forces.Forces;
+                BoltData webBolts = m_Data.BoltWeb;
+                double webHole = webBolts.BoltDiameter.Selected.HoleDiameter;
+                var web = new SpliceBendingIF();
+                getNetSectionResistance(f.NBarForce, webHole, webBolts.RowsCount, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
+                getNetSection(f.NBarForce, f.VBarForce, f.Moment, webBolts, webHole, webBolts.RowsCount, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
+
+                int webBoltCount = webBolts.RowsCount * webBolts.ColumnCount;
+                double bearing = getBoltDesign(webBolts, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM2);
+                double bearingRatio = webBoltCount > 0 ? AbsoluteValue(ToForceUnit(f.VBarForce)) / (webBoltCount * bearing) : 0;
+
+                BoltData flangeBolts = m_Data.BoltFlange;
+                var flange = new SpliceIF();
+                double height = m_Data.Beams.Height;
+                double flangeForce = (height > 0 ? AbsoluteValue(f.Moment) / height : 0) + AbsoluteValue(f.NBarForce) / 2d;
+                getNetSectionResistance(flangeForce, flangeBolts.BoltDiameter.Selected.HoleDiameter, flangeBolts.ColumnCount, m_Data.SplicesFlange, m_Data.FlangeSpliceMaterial.Selected, gammaM0, gammaM2, flange);
+
+                double ratio = 0;
+                foreach (double value in new[] { web.YieldUtilization, web.FractureUtilization, web.MomentUtilization, web.NetMomentUtilization, web.ShearUtilization,
+                    bearingRatio, flange.YieldUtilization, flange.FractureUtilization })
+                {
+                    if (!double.IsNaN(value) && !double.IsInfinity(value))
+                        ratio = Math.Max(ratio, value);
+                }
+                if (result != null && ratio <= m_Issue.SpliceRatio)
+                    continue;
+
+                m_Issue.SpliceRatio = ratio;
+                result = new SpliceResultData();
+                result.ForceName = forces.Name;
+                result.N = f.NBarForce;
+                result.M = f.Moment;
+                result.V = f.VBarForce;
+                result.PlateWebHolesLeft.At = web.GrossArea;
+                result.PlateWebHolesLeft.Atnet = web.NetArea;
+                result.PlateWebHolesLeft.FEd = web.AxialForce;
+                result.PlateWebHolesLeft.NplRd = web.GrossYieldResistance;
+                result.PlateWebHolesLeft.NuRd = web.NetFractureResistance;
+                result.PlateWebHolesLeft.ratioNplRd = web.YieldUtilization;
+                result.PlateWebHolesLeft.ratioNuRd = web.FractureUtilization;
+                result.PlateWebHolesLeft.Av = web.ShearArea;
+                result.PlateWebHolesLeft.Avnet = web.NetShearArea;
+                result.PlateWebHolesLeft.VplRd = web.ShearResistance;
+                result.PlateWebHolesLeft.ratioVplRd = web.ShearUtilization;
+                result.PlateWebHolesLeft.Wy = web.ElasticModulus;
+                result.PlateWebHolesLeft.Iynet = web.NetInertia;
+                result.PlateWebHolesLeft.Wynet = web.NetModulus;
+                result.PlateWebHolesLeft.McRd = web.MomentResistance;
+                result.PlateWebHolesLeft.ratioMcRd = web.MomentUtilization;
+                result.PlateFlangeUpperHolesLeft.At = flange.GrossArea;
+                result.PlateFlangeUpperHolesLeft.Atnet = flange.NetArea;
+                result.PlateFlangeUpperHolesLeft.FEd = flange.AxialForce;
+                result.PlateFlangeUpperHolesLeft.NplRd = flange.GrossYieldResistance;
+                result.PlateFlangeUpperHolesLeft.NuRd = flange.NetFractureResistance;
+                result.PlateFlangeUpperHolesLeft.ratioNplRd = flange.YieldUtilization;
+                result.PlateFlangeUpperHolesLeft.ratioNuRd = flange.FractureUtilization;
+                result.WebBoltsCount = webBoltCount;
+            }
+            m_Issue.IsSpliceRatio = true;
+            return result;
+        }
     }
 }

@@ -27,7 +27,7 @@ namespace EC3.Calc
             double gammaM0, double gammaM2, SpliceIF result)
         {
             // When the switch is active, result is left untouched.
-            if (FeatureSwitch.Current.IsActive(600))
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(600))
             {
                 return;
             }
@@ -70,7 +70,7 @@ namespace EC3.Calc
         {
             // When the switch is active, none of the bending, net-section or shear results are
             // written.
-            if (FeatureSwitch.Current.IsActive(604))
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(604))
             {
                 return;
             }
@@ -192,7 +192,7 @@ namespace EC3.Calc
 
             // While this switch is active, both spacings stay 0, so alphaB and k1 fall to their
             // lowest values.
-            if (!FeatureSwitch.Current.IsActive(608))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(608))
             {
                 // The large start value means an empty spacing list leaves 10000. That value does
                 // not govern the minimum.
@@ -249,7 +249,7 @@ namespace EC3.Calc
             double minRowSpacing = 0d;
 
             // This is the same spacing scan as in getBoltDesign, under its own switch.
-            if (!FeatureSwitch.Current.IsActive(612))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(612))
             {
                 minColumnSpacing = 10000d;
                 for (int column = 0; column < GetCount(boltData.ListSpacesColumn); column++)
@@ -286,7 +286,7 @@ namespace EC3.Calc
             alphaB = Math.Min(alphaB, minColumnSpacing / (3d * holeDiameter) - 0d);
             alphaB = Minimum(alphaB, endDistance / (3d * holeDiameter));
 
-            return ToForceUnit(k1 * alphaB * Units.ValueToMega(fu) * ToDesignLength(plate.Thickness) * GetBoltDiameter(boltData)) / gammaM2;
+            return ToForceUnit(k1 * alphaB * Units.ValueToMega(fu) * ToDesignLength(plate.Thickness) * GetDiameter(boltData)) / gammaM2;
         }
     }
 }

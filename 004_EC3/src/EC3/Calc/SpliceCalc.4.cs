@@ -145,8 +145,8 @@ namespace EC3.Calc
             d2 = ToMilli(d2);
 
             double e1 = BraveRex.Converters.Units.ValueToMilli(b.Width);
-            double e2 = ToMilli(Math.Min(b.EdgeDistance1, b.EdgeDistance2));
-            double d0 = b.Bolt.Selected.HoleDiameter;
+            double e2 = ToMilli(Math.Min(b.DistanceSide, b.DistanceSideRight));
+            double d0 = b.BoltDiameter.Selected.HoleDiameter;
 
             // With zero spacing this goes negative, and the fallback of 2.5 keeps the spacing term
             // from controlling.
@@ -162,7 +162,7 @@ namespace EC3.Calc
             // The factor is capped at 2.5 whatever the spacing and edge terms give.
             l3 = Math.Min(l3, 2.5);
 
-            double a = Math.Min(1, b.BoltClass.Selected.Fub / BraveRex.Converters.Units.ValueToMega((double)m.Fu));
+            double a = Math.Min(1, b.BoltClass.Selected.TensRes / BraveRex.Converters.Units.ValueToMega((double)m.Maximum));
 
             double a1 = d1 / (3 * d0);
             // A zero spacing or width would give 0. The fallback of 1 leaves the factor to the
@@ -177,7 +177,7 @@ namespace EC3.Calc
             a = Math.Min(a, Math.Min(a1, a2));
 
             // The result is divided by n, so n must not be zero.
-            return Math.Abs(l3 * a * BraveRex.Converters.Units.ValueToMega((double)m.Fu) * ToMilli(c.Tickness) * b.Diameter) / n;
+            return Math.Abs(l3 * a * BraveRex.Converters.Units.ValueToMega((double)m.Maximum) * ToMilli(c.Thickness) * b.Diameter) / n;
         }
 
         private double SpacingRule(BoltData b)
@@ -296,7 +296,7 @@ namespace EC3.Calc
             l = ToMilli(l);
             d5 = ToMilli(d5);
 
-            double d0 = b.Bolt.Selected.HoleDiameter;
+            double d0 = b.BoltDiameter.Selected.HoleDiameter;
 
             double l1 = 1.4 * (d5 / d0) - 1.7;
             if (l1 <= 0)
@@ -305,7 +305,7 @@ namespace EC3.Calc
             // term enters here.
             l1 = Math.Min(2.5, l1);
 
-            double l2 = Math.Min(1, b.BoltClass.Selected.Fub / BraveRex.Converters.Units.ValueToMega((double)m.Fu));
+            double l2 = Math.Min(1, b.BoltClass.Selected.TensRes / BraveRex.Converters.Units.ValueToMega((double)m.Maximum));
 
             double l3 = l / (3 * d0);
             if (l3 <= 0)
@@ -314,7 +314,7 @@ namespace EC3.Calc
 
             // The flange thickness Tf is used as the bearing thickness. The result is divided by
             // n.
-            return Math.Abs(l1 * l2 * BraveRex.Converters.Units.ValueToMega((double)m.Fu) * ToMilli(p.Tf) * b.Diameter) / n;
+            return Math.Abs(l1 * l2 * BraveRex.Converters.Units.ValueToMega((double)m.Maximum) * ToMilli(p.FlangeThickness) * b.Diameter) / n;
         }
     }
 }

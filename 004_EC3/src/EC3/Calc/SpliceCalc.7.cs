@@ -19,7 +19,7 @@ namespace EC3.Calc
         /// </summary>
         public SpliceCalc() : base()
         {
-            InitializeSplice();
+PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
         }
 
         /// <summary>
@@ -139,12 +139,12 @@ namespace EC3.Calc
 
         internal static double GetHoleDiameter(object bolt)
         {
-            return ((Bolt)bolt).HoleDiameter;
+            return ((EC3.Data.Bolt)bolt).HoleDiameter;
         }
 
         internal static double GetSectionEff(object bolt)
         {
-            return ((Bolt)bolt).SectionEff;
+            return ((EC3.Data.Bolt)bolt).SectionEff;
         }
 
         /// <summary>

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using BraveRex.Converters;
+using EC3.Calc.CalcHelper;
 using BraveRex.Data;
 using EC3.Data;
 
@@ -6,18 +9,6 @@ namespace EC3.Calc
 {
     public partial class SpliceCalc
     {
-        internal partial class CellDef
-        {
-        }
-
-        internal partial class ConnectionData
-        {
-        }
-
-        internal partial class ConnectionResultData
-        {
-        }
-
         internal partial class GFGGMJFFOHDBONEHALBNIBBHPPJKFBMPKDHH
         {
         }
@@ -30,7 +21,7 @@ namespace EC3.Calc
         {
         }
 
-        internal partial class SpliceBendingIF
+        internal partial class SpliceBendingIF : SpliceIF
         {
             public double ElasticModulus;
             public double GrossArea;
@@ -57,5 +48,35 @@ namespace EC3.Calc
             public double NetFractureResistance;
             public double YieldUtilization;
         }
+
+        private static double AbsoluteValue(double value) { return Math.Abs(value); }
+        private static double Minimum(double a, double b) { return Math.Min(a, b); }
+        private static double SquareRoot(double value) { return Math.Sqrt(value); }
+        private static int GetCount(List<double> values) { return values.Count; }
+
+        /// <summary>A length of the data (m) as the checks use it (mm).</summary>
+        private static double ToDesignLength(double value) { return Units.ValueToMilli(value); }
+        private static double ToMillimeter(double value) { return Units.ValueToMilli(value); }
+        private static double ToMilli(double value, int decimals = 2) { return Math.Round(Units.ValueToMilli(value), decimals); }
+
+        /// <summary>A stress of the data (Pa) in MPa.</summary>
+        private static double ConvertStress(double value) { return Units.ValueToMega(value); }
+        private static double ConvertStrength(double value) { return Units.ValueToMega(value); }
+
+        /// <summary>A force in N as the results show it (kN).</summary>
+        private static double ToForceUnit(double value) { return Units.ValueToKilo(value); }
+
+        private static double GetQuantityValue(DataCell value) { return (double)value; }
+        private static DataCell GetYieldStrength(Material material) { return material.Resistance; }
+        private static DataCell GetUltimateStrength(Material material) { return material.Maximum; }
+        private static double GetBoltUltimateStrength(BoltClass boltClass) { return boltClass.TensRes; }
+        private static BoltDiameterSelector GetBoltSelector(BoltData bolt) { return bolt.BoltDiameter; }
+        private static BoltClassSelector GetBoltClassSelector(BoltData bolt) { return bolt.BoltClass; }
+        private static double GetEndDistance(BoltData bolt) { return bolt.DistanceUpper; }
+        private static double GetOtherEndDistance(BoltData bolt) { return bolt.DistanceLower; }
+        private static double GetFirstEdgeDistance(BoltData bolt) { return bolt.DistanceSide; }
+        private static double GetSecondEdgeDistance(BoltData bolt) { return bolt.DistanceSideRight; }
+        private static double GetSecondMoment(CSection section) { return section.GetJy0(); }
+        private static void RemoveShape(CSection section, RectangleShape hole) { section.AddHole(hole); }
     }
 }

@@ -7,7 +7,7 @@ namespace EC3.Calc
     /// <summary>
     /// Splice check calculation built on BaseCalc, holding one joint's data and its issue record.
     /// </summary>
-    public class SpliceCalc : BaseCalc
+    public partial class SpliceCalc : BaseCalc
     {
         /// <summary>
         /// Issue record for this check.

@@ -249,3 +249,17 @@ namespace EC3.Calc.CalcHelper
         #endregion
     }
 }
+
+namespace EC3.Calc.CalcHelper
+{
+    public partial class RectangleShape
+    {
+        /// <summary>A rectangle of height h and width b whose centre lies z0 from the reference edge.</summary>
+        public RectangleShape(double h, double b, double z0)
+        {
+            this.h = h;
+            this.b = b;
+            this.z0 = z0;
+        }
+    }
+}
