@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.IO;
 using System.Text;
 
 using BraveRex.Converters;
@@ -134,6 +135,57 @@ namespace BraveRex.Database
         public static readonly string RESERVE = Resources.SQLReserveColumn;
 
         static MaterialNameComparer _compare = new MaterialNameComparer();
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// Opens the material databases for the given project materials, offering the given
+        /// types; the first type and the first database in order are selected.
+        /// </summary>
+        /// <param name="projectMaterials">The project material list.</param>
+        /// <param name="filter">The material types to offer.</param>
+        public MaterialDatabase(MaterialList projectMaterials, Material.MaterialType[] filter)
+        {
+            _trpMaterials = projectMaterials;
+            _dbMaterials = new MaterialList();
+            _dbSelector = new MaterialSelector();
+            _dbMaterials.Selectors.Add(_dbSelector);
+
+            // The project selector exists only with a project list; Finish takes both off again.
+            if (_trpMaterials != null)
+            {
+                _trpSelector = new MaterialSelector();
+                _trpMaterials.Selectors.Add(_trpSelector);
+            }
+
+            _typeList = new SortedList<Material.MaterialType, string>();
+            foreach (Material.MaterialType type in filter)
+                _typeList[type] = type.ToString();
+
+            // Only the databases that hold a material of an offered type are listed.
+            _dbList = new List<DBPair>();
+            string condition = GetMaterialList(filter);
+            try
+            {
+                string folder = Workspace.GetDataFolder(Workspace.SubFolderType.Materials);
+                foreach (string file in Directory.GetFiles(folder, string.Format(DBPair.FileMaskFormat, SQLCommandExt)))
+                {
+                    DBPair database = new DBPair(file, Culture.CurrentCultureName, SQlDataBasePath, condition);
+                    if (!database.IsEmpty)
+                        _dbList.Add(database);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            _dbList.Sort();
+
+            _type = filter[0];
+            if (_dbList.Count > 0)
+                SelectedDatabase = _dbList[0].FullPath;
+        }
 
         #endregion
 

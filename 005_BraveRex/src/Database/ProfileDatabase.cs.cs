@@ -141,9 +141,9 @@ namespace BraveRex.Database
         private static readonly string UnitsQuery = "SELECT * FROM CUnit";
 
         /// <summary>
-        /// The database query for the profiles of a type
+        /// The database query for the profiles of a type, given by its name
         /// </summary>
-        private static readonly string ProfileQuery = "SELECT * FROM CHSet_Pros WHERE TYPE = @type";
+        private static readonly string ProfileQuery = "SELECT * FROM CHSet_Pros WHERE TYPE = (SELECT TYPE FROM CHSet_Prop WHERE VALUE = @type)";
 
         /// <summary>
         /// The parameter of the profile query holding the type
@@ -246,6 +246,45 @@ namespace BraveRex.Database
         private static readonly SectionComparer Comparer = new SectionComparer();
         #endregion
         #region Public Members
+
+        #region Constructors
+        /// <summary>
+        /// Opens the databases for the given project profiles, showing the types with the given ids
+        /// </summary>
+        /// <param name="projectProfiles">The profiles of the project</param>
+        /// <param name="typeIds">The type ids</param>
+        public ProfileDatabase(SectionList projectProfiles, int[] typeIds)
+            : this(projectProfiles, typeIds, null)
+        {
+        }
+
+        /// <summary>
+        /// Opens the databases for the given project profiles, showing the types with the given names
+        /// </summary>
+        /// <param name="projectProfiles">The profiles of the project</param>
+        /// <param name="typeNames">The type names</param>
+        public ProfileDatabase(SectionList projectProfiles, string[] typeNames)
+            : this(projectProfiles, null, typeNames)
+        {
+        }
+
+        /// <summary>
+        /// Opens the databases for the given project profiles, showing the types with the given ids
+        /// or names; without either every type is shown
+        /// </summary>
+        /// <param name="projectProfiles">The profiles of the project</param>
+        /// <param name="typeIds">The type ids</param>
+        /// <param name="typeNames">The type names</param>
+        public ProfileDatabase(SectionList projectProfiles, int[] typeIds, string[] typeNames)
+        {
+            _projectProfiles = projectProfiles;
+            _typeIds = typeIds;
+            _typeNames = typeNames;
+            _databaseProfiles = new SectionList();
+            _databaseSelector = new ProfileSelector();
+            Initialize();
+        }
+        #endregion
 
         #region Public Methods
         /// <summary>
@@ -549,7 +588,7 @@ namespace BraveRex.Database
             try
             {
                 var folder = Workspace.GetDataFolder(Workspace.SubFolderType.Profiles);
-                var extension = string.Format(DBPair.FileMaskFormat, DatabaseExtension, DatabaseFilePattern);
+                var extension = DatabaseFilePattern + DatabaseExtension;
                 // Only files in the profile data folder that match the mask are candidates.
                 // Databases without types are left out.
                 var maskedFiles = Directory.GetFiles(folder, extension);
