@@ -32,6 +32,23 @@ namespace BraveRex.Serialize
 		where TIssue : IssueBase<TProject, TGeneral, TElement, TIssue>, new()
 	{
 		/// <summary>
+		/// Создаёт хранилище с новым проектом, ещё не связанным с файлом.
+		/// </summary>
+		/// <param name="projectExtension">расширение файла проекта</param>
+		/// <param name="extensionDescription">описание расширения файла</param>
+		/// <param name="reactor">администратор версии</param>
+		public ProjectSerializer(String projectExtension, String extensionDescription, DeserializationReactor reactor)
+		{
+			_projectExtension = projectExtension;
+			_extensionDescription = extensionDescription;
+			_instance = reactor;
+			_data = new TProject();
+			_fullName = String.Empty;
+			// The new project is the unmodified baseline, so closing it right away asks nothing.
+			this.IsModified = false;
+		}
+
+		/// <summary>
 		/// Получает расширение файла.
 		/// </summary>
 		public string ProjectExtension

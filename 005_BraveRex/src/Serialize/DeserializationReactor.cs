@@ -38,6 +38,13 @@ namespace BraveRex.Serialize {
 
 		#region constructor
 		/// <summary>
+		/// Constructor for the version of the running application.
+		/// <br/>Constructor para la versión de la aplicación en curso.
+		/// </summary>
+		public DeserializationReactor() {
+		}
+
+		/// <summary>
 		/// Constructor
 		/// </summary>
 		/// <param name="currentVersion">
