@@ -106,6 +106,16 @@ namespace BraveRex.Data
 
     private PersonalizationData personalization;
 
+    /// <summary>
+    /// A project starts with an empty personalization of its own, so a project saved before any
+    /// settings were loaded still reads back with one.
+    /// </summary>
+    protected CommonData()
+    {
+      personalization = new PersonalizationData();
+      personalization.Project = this;
+    }
+
     public PersonalizationData Personalization
     {
       get { return personalization; }
