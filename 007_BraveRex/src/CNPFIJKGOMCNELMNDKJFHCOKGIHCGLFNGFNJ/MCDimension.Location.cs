@@ -1,4 +1,4 @@
-using BraveRex.Controls.Primitives;
+using BraveRex.Controls.OldPrimitives;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Media;
@@ -16,7 +16,7 @@ namespace CNPFIJKGOMCNELMNDKJFHCOKGIHCGLFNGFNJ
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void MoveBy(
-            this FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK e, double o)
+            this IDimensionSegment e, double o)
         {
             Vector v = e.Orientation;
             // The offset follows the extension-line direction derived from the orientation, scaled
@@ -26,16 +26,14 @@ namespace CNPFIJKGOMCNELMNDKJFHCOKGIHCGLFNGFNJ
             // The connection point is read back and written through its setter rather than
             // assigned directly.
             var connectionPoint1 = e.ConnectionPoint1;
-            connectionPoint1.EMIHKDJNKPDPACHHAFJFDPBHBJIIJCJOGELF(
-              connectionPoint1.PLADBBFPGIFPDDDONDINMLPAKCNDACGODMLH() + offset);
+            connectionPoint1.Point = connectionPoint1.Point + offset;
             var connectionPoint2 = e.ConnectionPoint2;
-            connectionPoint2.EMIHKDJNKPDPACHHAFJFDPBHBJIIJCJOGELF(
-              connectionPoint2.PLADBBFPGIFPDDDONDINMLPAKCNDACGODMLH() + offset);
+            connectionPoint2.Point = connectionPoint2.Point + offset;
             ((LineGeometry)e.Geometry).StartPoint += offset;
             ((LineGeometry)e.Geometry).EndPoint += offset;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Vector GetOrientation(object e) => ((FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK)e).Orientation;
+        internal static Vector GetOrientation(object e) => ((IDimensionSegment)e).Orientation;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Vector ToExtensionLineVector(Vector vector)
@@ -45,18 +43,18 @@ namespace CNPFIJKGOMCNELMNDKJFHCOKGIHCGLFNGFNJ
         internal static Vector Scale(Vector e, double o) => e * o;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetConnectionPoint1(object e) => ((FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK)e).ConnectionPoint1;
+        internal static object GetConnectionPoint1(object e) => ((IDimensionSegment)e).ConnectionPoint1;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Point GetPointLocation(object e)
-            => ((FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.KAKPJJEBDGMCHPNNBOKJDAJMJECOEFIOKMPC)e).PLADBBFPGIFPDDDONDINMLPAKCNDACGODMLH();
+            => ((ConnectionPoint)e).Point;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Point Translate(Point e, Vector o) => e + o;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPointLocation(object e, Point o) => ((FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.KAKPJJEBDGMCHPNNBOKJDAJMJECOEFIOKMPC)e).EMIHKDJNKPDPACHHAFJFDPBHBJIIJCJOGELF(o);
+        internal static void SetPointLocation(object e, Point o) => ((ConnectionPoint)e).Point = o;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetGeometry(object e) => ((FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB.GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK)e).Geometry;
+        internal static object GetGeometry(object e) => ((IDimensionSegment)e).Geometry;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Point GetStartPoint(object e) => ((LineGeometry)e).StartPoint;

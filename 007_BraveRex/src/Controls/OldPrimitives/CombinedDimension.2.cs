@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
-using BraveRex.DataStructures;
 
 namespace BraveRex.Controls.OldPrimitives
 {

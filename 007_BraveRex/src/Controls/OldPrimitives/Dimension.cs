@@ -6,7 +6,7 @@ using BraveRex.Extensions;
 
 namespace BraveRex.Controls.OldPrimitives
 {
-    public partial class Dimension : ExtendedDimension, IConnectionLineGeometry
+    public partial class Dimension : ExtendedDimension, IDimensionSegment
     {
         private LineGeometry _geometry;
         private LineGeometry _lineGeometry;
@@ -16,8 +16,8 @@ namespace BraveRex.Controls.OldPrimitives
         private string _name;
         private string _text;
 
-        private IConnectionPoint _connectionPoint1;
-        private IConnectionPoint _connectionPoint2;
+        private ConnectionPoint _connectionPoint1;
+        private ConnectionPoint _connectionPoint2;
 
         private ExtensionLine _extensionLine1;
         private ExtensionLine _extensionLine2;
@@ -56,13 +56,13 @@ namespace BraveRex.Controls.OldPrimitives
             get { return ExtensionLine2.PinPoint; }
         }
 
-        internal IConnectionPoint ConnectionPoint1
+        internal ConnectionPoint ConnectionPoint1
         {
             get { return _connectionPoint1; }
             set { _connectionPoint1 = value; }
         }
 
-        internal IConnectionPoint ConnectionPoint2
+        internal ConnectionPoint ConnectionPoint2
         {
             get { return _connectionPoint2; }
             set { _connectionPoint2 = value; }
@@ -91,12 +91,12 @@ namespace BraveRex.Controls.OldPrimitives
             // With Orientation pointing from the first to the second point, a positive
             // protuberance moves both ends inward. For example, points (0,0) and (10,0),
             // Orientation (1,0) and protuberance 2 give a line from (2,0) to (8,0).
-            get { return ConnectionPoint1.Position + Orientation * protuberance; }
+            get { return ConnectionPoint1.Point + Orientation * protuberance; }
         }
 
         private System.Windows.Point SecondEndPoint
         {
-            get { return ConnectionPoint2.Position - Orientation * protuberance; }
+            get { return ConnectionPoint2.Point - Orientation * protuberance; }
         }
 
         /// <summary>
@@ -123,12 +123,12 @@ namespace BraveRex.Controls.OldPrimitives
             _lineGeometry.EndPoint = SecondEndPoint;
 
             // This geometry is the one that is animated through Edit, while _lineGeometry is set
-            // directly and exposed through IConnectionLineGeometry.Geometry.
+            // directly and exposed through IDimensionSegment.Geometry.
             _geometry = new LineGeometry(FirstEndPoint, SecondEndPoint);
             Geometries.Add(new KeyValuePair<string, Geometry>(Name, _geometry));
 
-            _label = new LabelDescription(Text, ConnectionPoint1.Position, 
-                                          ConnectionPoint2.Position, AlignmentX.Center, 
+            _label = new LabelDescription(Text, ConnectionPoint1.Point, 
+                                          ConnectionPoint2.Point, AlignmentX.Center, 
                                           AlignmentY.Bottom, ShiftAlignment);
             _label.SpaceChanged += label_SpaceChanged;
 
@@ -155,14 +155,14 @@ namespace BraveRex.Controls.OldPrimitives
             _lineGeometry.EndPoint = endPoint;
 
             _geometry.Edit(startPoint, endPoint, duration);
-            _label.Edit(ConnectionPoint1.Position, ConnectionPoint2.Position, duration);
+            _label.Edit(ConnectionPoint1.Point, ConnectionPoint2.Point, duration);
 
             // Run the space handler directly after the label is edited, so its layout follows the
             // new positions.
             label_SpaceChanged(_label, new EventArgs());
         }
 
-        bool IConnectionLineGeometry.RearrangeConnectionPoints(double distance)
+        bool IDimensionSegment.RearrangeConnectionPoints(double distance)
         {
             return RearrangeConnectionPoints(distance);
         }
@@ -176,7 +176,7 @@ namespace BraveRex.Controls.OldPrimitives
             // Only rearrange when the connection points no longer span exactly Vector. Rounding
             // keeps floating-point noise from triggering a rearrangement. It also means direction
             // below is never a zero vector when Normalize runs.
-            if ((ConnectionPoint2.Position - ConnectionPoint1.Position - Vector).Round(DimensionBase.RoundingPrecision) != default(Vector))
+            if ((ConnectionPoint2.Point - ConnectionPoint1.Point - Vector).Round(DimensionBase.decimals) != default(Vector))
             {
                 RearrangeExtensionLines(distance);
 
@@ -197,8 +197,8 @@ namespace BraveRex.Controls.OldPrimitives
         /// </summary>
         private void RearrangeExtensionLines(double distance)
         {
-            System.Windows.Point firstPoint = ConnectionPoint1.Position,
-                                 secondPoint = ConnectionPoint2.Position;
+            System.Windows.Point firstPoint = ConnectionPoint1.Point,
+                                 secondPoint = ConnectionPoint2.Point;
 
             Vector extensionVector = DimensionBase.GetExtensionLineVector(Vector);
 
@@ -213,14 +213,14 @@ namespace BraveRex.Controls.OldPrimitives
             if (sum.LengthSquared < 2d)
             {
                 // The first point is realigned to sit exactly Vector before the second.
-                ConnectionPoint1.Position = secondPoint - Vector;
-                ExtensionLine1.Rearrange(distance);
+                ConnectionPoint1.Point = secondPoint - Vector;
+                ExtensionLine1.RearrangeConnectionPoints(distance);
             }
             else
             {
                 // The second point is realigned to sit exactly Vector after the first.
-                ConnectionPoint2.Position = firstPoint + Vector;
-                ExtensionLine2.Rearrange(distance);
+                ConnectionPoint2.Point = firstPoint + Vector;
+                ExtensionLine2.RearrangeConnectionPoints(distance);
             }
         }
 
@@ -228,7 +228,7 @@ namespace BraveRex.Controls.OldPrimitives
         /// Gets the geometry.
         /// </summary>
         /// <value>The geometry.</value>
-        LineGeometry IConnectionLineGeometry.Geometry
+        LineGeometry IDimensionSegment.Geometry
         {
             get { return _lineGeometry; }
         }
@@ -237,7 +237,7 @@ namespace BraveRex.Controls.OldPrimitives
         /// Gets the first connection point.
         /// </summary>
         /// <value>The first connection point.</value>
-        IConnectionPoint IConnectionLineGeometry.ConnectionPoint1
+        ConnectionPoint IDimensionSegment.ConnectionPoint1
         {
             get { return ConnectionPoint1; }
             set { ConnectionPoint1 = value; }
@@ -247,7 +247,7 @@ namespace BraveRex.Controls.OldPrimitives
         /// Gets the second connection point.
         /// </summary>
         /// <value>The second connection point.</value>
-        IConnectionPoint IConnectionLineGeometry.ConnectionPoint2
+        ConnectionPoint IDimensionSegment.ConnectionPoint2
         {
             get { return ConnectionPoint2; }
             set { ConnectionPoint2 = value; }
@@ -257,7 +257,7 @@ namespace BraveRex.Controls.OldPrimitives
         /// Gets the first extension line.
         /// </summary>
         /// <value>The first extension line.</value>
-        ExtensionLine IConnectionLineGeometry.ExtensionLine1
+        ExtensionLine IDimensionSegment.ExtensionLine1
         {
             get { return ExtensionLine1; }
             set { ExtensionLine1 = value; }
@@ -267,7 +267,7 @@ namespace BraveRex.Controls.OldPrimitives
         /// Gets the second extension line.
         /// </summary>
         /// <value>The second extension line.</value>
-        ExtensionLine IConnectionLineGeometry.ExtensionLine2
+        ExtensionLine IDimensionSegment.ExtensionLine2
         {
             get { return ExtensionLine2; }
             set { ExtensionLine2 = value; }
@@ -277,7 +277,7 @@ namespace BraveRex.Controls.OldPrimitives
         /// Gets the vector.
         /// </summary>
         /// <value>The vector.</value>
-        Vector IConnectionLineGeometry.Vector
+        Vector IDimensionSegment.Vector
         {
             get { return Vector; }
         }
@@ -286,7 +286,7 @@ namespace BraveRex.Controls.OldPrimitives
         /// Gets the shift alignment.
         /// </summary>
         /// <value>The shift alignment.</value>
-        ShiftOffset IConnectionLineGeometry.ShiftAlignment
+        ShiftOffset IDimensionSegment.ShiftAlignment
         {
             get { return ShiftAlignment; }
         }
@@ -295,7 +295,7 @@ namespace BraveRex.Controls.OldPrimitives
         /// Gets the line start point.
         /// </summary>
         /// <value>The line start point.</value>
-        System.Windows.Point IConnectionLineGeometry.LineStartPoint
+        System.Windows.Point IDimensionSegment.LineStartPoint
         {
             get { return FirstEndPoint; }
         }
@@ -304,7 +304,7 @@ namespace BraveRex.Controls.OldPrimitives
         /// Gets the line end point.
         /// </summary>
         /// <value>The line end point.</value>
-        System.Windows.Point IConnectionLineGeometry.LineEndPoint
+        System.Windows.Point IDimensionSegment.LineEndPoint
         {
             get { return SecondEndPoint; }
         }

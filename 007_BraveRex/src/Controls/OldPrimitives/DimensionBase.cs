@@ -50,7 +50,7 @@ namespace BraveRex.Controls.OldPrimitives
 
         protected void label_SpaceChanged(Object sender, EventArgs e)
         {
-            var dimension  = this as LinearDimension;
+            var dimension  = this as IDimensionSegment;
             var label      = sender as LabelDescription;
             var width      = label.CurrentWidth;
             var startPoint = dimension.ConnectionPoint1.Point;
@@ -114,23 +114,6 @@ namespace BraveRex.Controls.OldPrimitives
         protected DimensionBase()
         {
             axisXVector = new Vector(1, 0);
-        }
-
-        #endregion
-    }
-
-    public abstract class ExtendedDimension : DimensionBase
-    {
-        #region Public properties
-
-        public Geometry AvoidableGeometry { get; set; }
-
-        #endregion
-
-        #region Private constructor
-
-        protected ExtendedDimension()
-        {
         }
 
         #endregion

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using BraveRex.Extensions;
+using CNPFIJKGOMCNELMNDKJFHCOKGIHCGLFNGFNJ;
 
 namespace BraveRex.Controls.OldPrimitives {
     public class DimensionDrawer {
@@ -220,11 +221,11 @@ namespace BraveRex.Controls.OldPrimitives {
                     var result = dimensionSegment.Geometry.StrokeContainsWithDetail(_selectionPen, dimensionSegments[j].Geometry);
                     switch (result) {
                         case IntersectionDetail.FullyContains:
-                            dimensionSegment.ShiftSegment(Padding);
+                            dimensionSegment.MoveBy(Padding);
                             countChanged = true;
                             break;
                         case IntersectionDetail.Intersects:
-                            dimensionSegment.ShiftSegment(Padding / 2);
+                            dimensionSegment.MoveBy(Padding / 2);
                             countChanged = true;
                             break;
                     }

@@ -6,7 +6,7 @@ using BraveRex.Extensions;
 
 namespace BraveRex.Controls.OldPrimitives
 {
-	public sealed class DirectDimension : DimensionBase, IConnectedEntity
+	public sealed partial class DirectDimension : DimensionBase, IDimensionSegment
 	{
 		LineGeometry _geometry;
 		readonly LineGeometry _lineGeometry;
@@ -202,8 +202,8 @@ namespace BraveRex.Controls.OldPrimitives
 				this.ConnectionPoint1.Initialize(protuberance);
 			if (ExtensionLine2 == null)
 				this.ConnectionPoint2.Initialize(protuberance);
-			this.Geometries.Add(new KeyValuePair<string, Geometry>(this.ConnectionPoint1.Entity1.Name, this.ConnectionPoint1.Geometry));
-			this.Geometries.Add(new KeyValuePair<string, Geometry>(this.ConnectionPoint2.Entity2.Name, this.ConnectionPoint2.Geometry));
+			this.Geometries.Add(new KeyValuePair<string, Geometry>(this.ConnectionPoint1.FollowingElement.Name, this.ConnectionPoint1.Geometry));
+			this.Geometries.Add(new KeyValuePair<string, Geometry>(this.ConnectionPoint2.PrecedingElement.Name, this.ConnectionPoint2.Geometry));
 			// The label spans the connection points, not the inset line ends.
 			this._byLabelDescription = new LabelDescription(this.Text, this.ConnectionPoint1.Point, this.ConnectionPoint2.Point, System.Windows.Media.AlignmentX.Center, System.Windows.Media.AlignmentY.Bottom, this.ShiftAlignment);
 			this._byLabelDescription.SpaceChanged += label_SpaceChanged;
@@ -224,7 +224,7 @@ namespace BraveRex.Controls.OldPrimitives
 			var startPoint = this.LineStartPoint;
 			var endPoint = this.LineEndPoint;
 			// _lineGeometry takes the final points at once while _geometry is edited over the
-			// duration, so IConnectedEntity.Geometry reports the target position.
+			// duration, so IDimensionSegment.Geometry reports the target position.
 			this._lineGeometry.StartPoint = startPoint;
 			this._lineGeometry.EndPoint = endPoint;
 			this._geometry.Edit(this.LineStartPoint, this.LineEndPoint, duration);
@@ -235,7 +235,7 @@ namespace BraveRex.Controls.OldPrimitives
 			this._byLabelDescription.Edit(this.ConnectionPoint1.Point, this.ConnectionPoint2.Point, duration);
 		}
 
-		bool IConnectedEntity.RearrangeConnectionPoints(double distance)
+		bool IDimensionSegment.RearrangeConnectionPoints(double distance)
 		{
 			return this.RearrangeConnectionPoints(distance);
 		}
@@ -259,7 +259,7 @@ namespace BraveRex.Controls.OldPrimitives
 			this.Vector = DimensionBase.GetVector(this.PinPoint1, this.PinPoint2, this.Orientation);
 			// Rounding makes tiny floating-point residue count as already matching, so the points
 			// are left untouched and false is returned.
-			if ((this.ConnectionPoint2.Point - this.ConnectionPoint1.Point - this.Vector).Round(DimensionBase.RoundingDigits) == new Vector())
+			if ((this.ConnectionPoint2.Point - this.ConnectionPoint1.Point - this.Vector).Round(DimensionBase.decimals) == new Vector())
 			{
 				flag = false;
 			}
@@ -292,17 +292,17 @@ namespace BraveRex.Controls.OldPrimitives
 			{
 				this.ConnectionPoint1.Point = point2 - this.Vector;
 				if (this.ExtensionLine1 != null)
-					this.ExtensionLine1.Rearrange(e);
+					this.ExtensionLine1.RearrangeConnectionPoints(e);
 			}
 			else
 			{
 				this.ConnectionPoint2.Point = point1 + this.Vector;
 				if (this.ExtensionLine2 != null)
-					this.ExtensionLine2.Rearrange(e);
+					this.ExtensionLine2.RearrangeConnectionPoints(e);
 			}
 		}
 
-		LineGeometry IConnectedEntity.Geometry
+		LineGeometry IDimensionSegment.Geometry
 		{
 			get
 			{
@@ -310,7 +310,7 @@ namespace BraveRex.Controls.OldPrimitives
 			}
 		}
 
-		ConnectionPoint IConnectedEntity.ConnectionPoint1
+		ConnectionPoint IDimensionSegment.ConnectionPoint1
 		{
 			get
 			{
@@ -322,7 +322,7 @@ namespace BraveRex.Controls.OldPrimitives
 			}
 		}
 
-		ConnectionPoint IConnectedEntity.ConnectionPoint2
+		ConnectionPoint IDimensionSegment.ConnectionPoint2
 		{
 			get
 			{
@@ -334,7 +334,7 @@ namespace BraveRex.Controls.OldPrimitives
 			}
 		}
 
-		ExtensionLine IConnectedEntity.ExtensionLine1
+		ExtensionLine IDimensionSegment.ExtensionLine1
 		{
 			get
 			{
@@ -346,7 +346,7 @@ namespace BraveRex.Controls.OldPrimitives
 			}
 		}
 
-		ExtensionLine IConnectedEntity.ExtensionLine2
+		ExtensionLine IDimensionSegment.ExtensionLine2
 		{
 			get
 			{
@@ -358,7 +358,7 @@ namespace BraveRex.Controls.OldPrimitives
 			}
 		}
 
-		Vector IConnectedEntity.Vector
+		Vector IDimensionSegment.Vector
 		{
 			get
 			{
@@ -366,7 +366,7 @@ namespace BraveRex.Controls.OldPrimitives
 			}
 		}
 
-		ShiftOffset IConnectedEntity.ShiftAlignment
+		ShiftOffset IDimensionSegment.ShiftAlignment
 		{
 			get
 			{
@@ -374,7 +374,7 @@ namespace BraveRex.Controls.OldPrimitives
 			}
 		}
 
-		Point IConnectedEntity.LineStartPoint
+		Point IDimensionSegment.LineStartPoint
 		{
 			get
 			{
@@ -382,7 +382,7 @@ namespace BraveRex.Controls.OldPrimitives
 			}
 		}
 
-		Point IConnectedEntity.LineEndPoint
+		Point IDimensionSegment.LineEndPoint
 		{
 			get
 			{

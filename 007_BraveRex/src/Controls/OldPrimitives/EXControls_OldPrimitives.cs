@@ -24,12 +24,12 @@ namespace BraveRex.Controls.OldPrimitives
 			}
 			// A missing line set is handled like a null line: it is reported as equal rather than
 			// as size zero.
-			if (exLine1.GetLineSet() == null || exLine2.GetLineSet() == null)
+			if (exLine1.ConnectionPoints == null || exLine2.ConnectionPoints == null)
 			{
 				return 0;
 			}
 			// Counts are never negative, so this subtraction cannot overflow.
-			return exLine2.GetLineSet().Count - exLine1.GetLineSet().Count;
+			return exLine2.ConnectionPoints.Count - exLine1.ConnectionPoints.Count;
 		}
 	}
 	public class DimensionFigure

@@ -6,8 +6,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 
 using BraveRex.Extensions;
-using BraveRex.Controls.Factories;
-using BraveRex.Common;
 
 namespace BraveRex.Controls.OldPrimitives
 {
@@ -15,8 +13,8 @@ namespace BraveRex.Controls.OldPrimitives
     {
         private LineGeometry _dimensionLine;
 
-        private SortedSet<Panel> _panels;
-        private Dictionary<Panel, LineGeometry> _connectionLines;
+        private SortedSet<ConnectionPoint> _panels;
+        private Dictionary<ConnectionPoint, LineGeometry> _connectionLines;
 
 
         public double padding { get; set; }
@@ -30,14 +28,14 @@ namespace BraveRex.Controls.OldPrimitives
         public Dictionary<string, GeometryDrawing> ConnectionLines { get; set; }
 
         
-        internal SortedSet<Panel> Panels
+        internal SortedSet<ConnectionPoint> ConnectionPoints
         {
             get { return _panels; }
 
             private set { _panels = value; }
         }
 
-        internal Dictionary<Panel, LineGeometry> ConnectionGeometries
+        internal Dictionary<ConnectionPoint, LineGeometry> ConnectionGeometries
         {
             get { return _connectionLines; }
 
@@ -56,9 +54,9 @@ namespace BraveRex.Controls.OldPrimitives
             PinPoint = pinPoint;
             Direction = direction;
 
-            Panels = new SortedSet<Panel>(new PanelComparer());
+            ConnectionPoints = new SortedSet<ConnectionPoint>(new VectorPairComparer());
             ConnectionLines = new Dictionary<string, GeometryDrawing>();
-            ConnectionGeometries = new Dictionary<Panel, LineGeometry>();
+            ConnectionGeometries = new Dictionary<ConnectionPoint, LineGeometry>();
             Geometries = new List<KeyValuePair<string, Geometry>>(1);
 
             // A padding of 0 means no custom padding, so EditPadding will then store its own
@@ -81,13 +79,13 @@ namespace BraveRex.Controls.OldPrimitives
             // Cleared because Add throws on a duplicate key when this runs again.
             ConnectionGeometries.Clear();
 
-            var panels = Panels.ToList();
+            var panels = ConnectionPoints.ToList();
 
             for (int i = 0; i < panels.Count; i++)
             {
                 var element = panels[i];
 
-                element.CreateExtensionLine(protuberance);
+                element.Initialize(protuberance);
 
                 var connectionLine = new LineGeometry(start, element.Point);
                 ConnectionGeometries.Add(element, connectionLine);
@@ -97,20 +95,20 @@ namespace BraveRex.Controls.OldPrimitives
                 if (element.PrecedingElement != null)
                 {
                     Geometries.Add(new KeyValuePair<string, Geometry>(element.PrecedingElement.Name, connectionLine));
-                    Geometries.Add(new KeyValuePair<string, Geometry>(element.PrecedingElement.Name, element.ExtensionLineGeometry()));
+                    Geometries.Add(new KeyValuePair<string, Geometry>(element.PrecedingElement.Name, element.Geometry));
                 }
 
                 if (element.FollowingElement != null)
                 {
                     Geometries.Add(new KeyValuePair<string, Geometry>(element.FollowingElement.Name, connectionLine));
-                    Geometries.Add(new KeyValuePair<string, Geometry>(element.FollowingElement.Name, element.ExtensionLineGeometry()));
+                    Geometries.Add(new KeyValuePair<string, Geometry>(element.FollowingElement.Name, element.Geometry));
                 }
 
                 // The next connection line starts at this panel, chaining pin to panel to panel.
                 start = element.Point;
             }
 
-            // Throws if Panels is empty. Only the first line is shifted, so it starts exPadding
+            // Throws if ConnectionPoints is empty. Only the first line is shifted, so it starts exPadding
             // along Direction from the pin, e.g. pin (0,0), Direction (1,0), exPadding 4 gives
             // start (4,0).
             var extensionLine = ConnectionGeometries[panels.First()];
@@ -135,11 +133,11 @@ namespace BraveRex.Controls.OldPrimitives
 
         public void EditGeometries(Duration duration, double protuberance, double exPadding = 0)
         {
-            Panel previous = null;
+            ConnectionPoint previous = null;
 
             // Expects InitializeGeometries to have run first, so that every panel has a connection
             // shape and _dimensionLine exists.
-            foreach (Panel element in Panels)
+            foreach (ConnectionPoint element in ConnectionPoints)
             {
                 if (previous == null)
                 {
@@ -154,7 +152,7 @@ namespace BraveRex.Controls.OldPrimitives
                         element.Point, duration, null);
                 }
 
-                element.CreateExtensionLine(duration, protuberance);
+                element.Edit(duration, protuberance);
 
                 previous = element;
             }
@@ -166,13 +164,13 @@ namespace BraveRex.Controls.OldPrimitives
             _dimensionLine.Edit(previous.Point, protuberanceEnd, duration, null);
         }
 
-        internal void CalculateEndpoints()
+        internal void InitializeConnectionPoints()
         {
             // Both lists are built before the loop, so the removals below do not change them. The
             // i-th open start is paired with the i-th open end, and extra unmatched ends stay as
             // they are.
-            var openStarts = SortPanelsPinToB();
-            var openEnds = SortPanelsAToPin();
+            var openStarts = SortConnectionPointsPinToB();
+            var openEnds = SortConnectionPointsAToPin();
 
             int count = Math.Min(openStarts.Count, openEnds.Count);
 
@@ -181,14 +179,14 @@ namespace BraveRex.Controls.OldPrimitives
                 var openStart = openStarts[i];
                 var openEnd = openEnds[i];
 
-                Panels.Remove(openStart);
-                Panels.Remove(openEnd);
+                ConnectionPoints.Remove(openStart);
+                ConnectionPoints.Remove(openEnd);
 
-                var merged = new Panel(openStart.Point, 3.0);
+                var merged = new ConnectionPoint(openStart.Point, 3.0);
                 merged.PrecedingElement = openEnd.PrecedingElement;
                 merged.FollowingElement = openStart.FollowingElement;
 
-                Panels.Add(merged);
+                ConnectionPoints.Add(merged);
 
                 // The neighbours are repointed to the merged panel so that neither still refers to
                 // a removed one.
@@ -197,7 +195,7 @@ namespace BraveRex.Controls.OldPrimitives
             }
         }
 
-        internal bool EditPadding(double padding)
+        internal bool RearrangeConnectionPoints(double padding)
         {
             if (UseCustomPadding == false)
             {
@@ -211,11 +209,11 @@ namespace BraveRex.Controls.OldPrimitives
             }
 
             bool shouldMove = false;
-            Panel previous = null;
+            ConnectionPoint previous = null;
 
             // Each point is checked against the previous point after that one may have moved, so
             // spacing builds outward from the pin in set order.
-            foreach (var element in Panels)
+            foreach (var element in ConnectionPoints)
             {
                 if (previous == null)
                 {
@@ -229,7 +227,7 @@ namespace BraveRex.Controls.OldPrimitives
                 }
                 else
                 {
-                    var diff = VectorExtensions.Round((element.Point - previous.Point) + Direction * padding, DimensionBase.RoundingDigits);
+                    var diff = VectorExtensions.Round((element.Point - previous.Point) + Direction * padding, DimensionBase.decimals);
 
                     if (diff.LengthSquared < (2 * (padding * padding)))
                     {
@@ -248,25 +246,25 @@ namespace BraveRex.Controls.OldPrimitives
         /// <summary>
         /// Collapses every panel onto the pin, and EditPadding can space them out again.
         /// </summary>
-        internal void MoveExtensionLinesRelativeToPin()
+        internal void UpdateConnectionPoints()
         {
-            foreach (var panel in Panels)
+            foreach (var panel in ConnectionPoints)
             {
                 panel.Point = PinPoint.Point;
             }
         }
 
-        private List<Panel> SortPanelsPinToB()
+        private List<ConnectionPoint> SortConnectionPointsPinToB()
         {
-            return Panels
+            return ConnectionPoints
                 .Where(panel => panel.PrecedingElement == null)
                 .Reverse()
                 .ToList();
         }
 
-        private List<Panel> SortPanelsAToPin()
+        private List<ConnectionPoint> SortConnectionPointsAToPin()
         {
-            return Panels
+            return ConnectionPoints
                 .Where(panel => panel.FollowingElement == null)
                 .Reverse()
                 .ToList();

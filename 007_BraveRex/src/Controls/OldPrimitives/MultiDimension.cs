@@ -7,7 +7,7 @@ namespace BraveRex.Controls.OldPrimitives
 	/// Holds the start point, figures, geometries and labels of a dimension built from several
 	/// segments.
 	/// </summary>
-	public class MultiDimension : ExtendedDimension
+	public partial class MultiDimension : ExtendedDimension
 	{
 		private Point startPoint;
 		private DimensionFigureCollection figures;

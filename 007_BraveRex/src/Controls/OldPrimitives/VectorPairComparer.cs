@@ -4,8 +4,8 @@ using System.Windows;
 
 namespace BraveRex.Controls.OldPrimitives
 {
-    internal class VectorPairComparer : IComparer<VectorPair> {
-        public int Compare(VectorPair first, VectorPair second) {
+    internal class VectorPairComparer : IComparer<ConnectionPoint> {
+        public int Compare(ConnectionPoint first, ConnectionPoint second) {
             if (first == null || second == null)
                 throw new ArgumentNullException();
             // Orders pairs by their longer vector's squared length; the difference is rounded to
@@ -13,9 +13,9 @@ namespace BraveRex.Controls.OldPrimitives
             return Convert.ToInt32(GetLengthSquared(first) - GetLengthSquared(second));
         }
 
-        private static double GetLengthSquared(VectorPair pair) {
-            DimensionVector firstVector = pair.GetFirst();
-            DimensionVector secondVector = pair.GetSecond();
+        private static double GetLengthSquared(ConnectionPoint pair) {
+            IDimensionSegment firstVector = pair.PrecedingElement;
+            IDimensionSegment secondVector = pair.FollowingElement;
             bool hasFirst = firstVector != null;
             bool hasSecond = secondVector != null;
             if (hasFirst && hasSecond)
