@@ -12,6 +12,11 @@ internal static class Codea
     internal static string String(int id) => string.Empty;
 }
 
+internal static class StringTable
+{
+    internal static string Get(int id) => string.Empty;
+}
+
 internal static class StringHelper
 {
     internal static string WsTranslate(int id) => string.Empty;

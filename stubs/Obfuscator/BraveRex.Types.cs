@@ -18,3 +18,13 @@ namespace ResourceSupport
         }
     }
 }
+
+namespace BraveRex.Reporting.PreviewControl
+{
+    public partial class PreviewControl
+    {
+        private static void axh(object instance)
+        {
+        }
+    }
+}

@@ -1,10 +1,8 @@
 using BraveRex.Data;
-using BraveRex.Views.Data.Base;
 using System;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
-using Settings=BraveRex.Data.Settings;
 
 namespace BraveRex.Dialogs {
     public partial class IssueDescriptionDialog : Window {

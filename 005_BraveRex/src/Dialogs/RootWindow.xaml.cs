@@ -143,7 +143,7 @@ namespace BraveRex.Dialogs
         {
             get { return (ICommand)UpdatesMenu.Command; }
         }
-        public ICommand CoefficientsSettingsMenuCommand
+        public ICommand CoefficientsMenuCommand
         {
             get { return (ICommand)CoefficientsSettingsMenu.Command; }
         }
@@ -188,6 +188,15 @@ namespace BraveRex.Dialogs
                    this.tbUpdateNotification.Visibility = System.Windows.Visibility.Collapsed;
                 }));
             }
+        }
+
+        /// <summary>
+        /// Called after a licence file has been saved: the menu commands ask again whether they
+        /// can run, so items that the licence enables or disables follow the new status.
+        /// </summary>
+        public void UpdateProtectStatus()
+        {
+            CommandManager.InvalidateRequerySuggested();
         }
 
         /// <summary>

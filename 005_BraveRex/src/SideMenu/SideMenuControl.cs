@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Reflection;
+using BraveRex.SideMenu.Data;
 
 namespace BraveRex.SideMenu
 {
@@ -538,6 +539,42 @@ namespace BraveRex.SideMenu
             SideMenuItem groupSelectedItem = menuGroup.SelectedItem;
             if (groupSelectedItem != null)
                 ChangeSelectedItem(groupSelectedItem);
+        }
+
+        /// <summary>
+        /// Выбор раздела, страница которого (для текущего проекта) носит указанное имя (Page.Name)
+        /// </summary>
+        /// <param name="pageName">Имя страницы</param>
+        public void SelectPage(string pageName)
+        {
+            foreach (UIElement child in mainControlStack.Children)
+            {
+                SideMenuGroup group = child as SideMenuGroup;
+                if (group == null)
+                    continue;
+                SideMenuItem item;
+                for (int index = 0; (item = group[index]) != null; index++)
+                {
+                    Page page = item.Pages[ProjectIndex];
+                    if (page != null && page.Name == pageName)
+                    {
+                        SelectedItem = item;
+                        return;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Удаление всех групп меню: разделы и их страницы больше не удерживаются, фрейм пуст
+        /// </summary>
+        public void Clear()
+        {
+            selectedItem = null;
+            pageItem = null;
+            mainControlStack.Children.Clear();
+            if (targetFrame != null)
+                targetFrame.Content = null;
         }
 
         private SideMenuGroup FindGroupByType(string groupType)
