@@ -13,25 +13,11 @@ namespace BraveRex.Reporting
     using System.Windows.Input;
     using System.Windows.Markup;
 
-    public class CalculationNotePage : Page, IComponentConnector
+    public partial class CalculationNotePage : Page, IComponentConnector
     {
         public string path;
         private bool _docsInitialized = false;
-        internal ComboBox CurTextBlockCombo;
-        internal Button BtnDown;
-        internal Image I1;
-        internal Button BtnUp;
-        internal Image I2;
-        internal Button BtnDel;
-        internal Image I3;
-        internal RadioButton radioButton1;
-        internal RadioButton radioButton2;
-        internal StackPanel sButtons;
-        internal Button SaveAsPDF;
-        internal Button SaveAsDOC;
-        internal RichTextBox richTextBox1;
         private CommonData _commonData;
-        private bool _contentLoaded;
         private bool _dataIsOutOfDate;
         private bool _isFullMode;
         private FlowDocument _simpleDoc;
@@ -274,7 +260,7 @@ namespace BraveRex.Reporting
         }
 
         /// <summary>
-        /// Both radio buttons' Checked events are wired here in Connect, so this runs on every mode
+        /// Both radio buttons' Checked events are wired to this in the XAML, so it runs on every mode
         /// switch and not only at load. Checked can fire while the XAML is still loading, before
         /// the documents exist, so the swap runs only once they have been set up.
         /// </summary>
@@ -441,96 +427,6 @@ namespace BraveRex.Reporting
             string nameOfBlock = (string) this.CurTextBlockCombo.SelectedItem;
             nameOfBlock = ReportFactory.LocalizedToSectionName(nameOfBlock);
             this.ReportFactory.MoveReplacerDown(nameOfBlock);
-        }
-
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (this._contentLoaded)
-            {
-                return;
-            }
-            this._contentLoaded = true;
-            Uri resourceLocator = new Uri("/BraveRex;component/Reporting/CalculationNotePage.xaml", UriKind.Relative);
-            Application.LoadComponent(this, resourceLocator);
-        }
-
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "4.0.0.0"), EditorBrowsable(EditorBrowsableState.Never)]
-        void IComponentConnector.Connect(int connectionId, object target)
-        {
-            // The connection ids follow the element order in CalculationNotePage.xaml and must
-            // change together with it.
-            switch (connectionId)
-            {
-                case 1:
-                    ((CalculationNotePage) target).Loaded += new RoutedEventHandler(this.CalculationNotePage_OnLoaded);
-                    return;
-                case 2:
-                    ((CommandBinding) target).Executed += new ExecutedRoutedEventHandler(this.CommandBinding_Executed);
-                    return;
-                case 3:
-                    ((CommandBinding) target).Executed += new ExecutedRoutedEventHandler(this.OnSaveAsDOC);
-                    return;
-                case 4:
-                    ((CommandBinding) target).Executed += new ExecutedRoutedEventHandler(this.CommandBinding_Executed_1);
-                    return;
-                case 5:
-                    ((CommandBinding) target).Executed += new ExecutedRoutedEventHandler(this.CommandBinding_Executed_3);
-                    return;
-                case 6:
-                    ((CommandBinding) target).Executed += new ExecutedRoutedEventHandler(this.CommandBinding_Executed_2);
-                    return;
-                case 7:
-                    ((DockPanel) target).GotFocus += new RoutedEventHandler(this.CalculationNotePage_GotFocus);
-                    return;
-                case 8:
-                    this.CurTextBlockCombo = (ComboBox) target;
-                    return;
-                case 9:
-                    this.BtnDown = (Button) target;
-                    return;
-                case 10:
-                    this.I1 = (Image) target;
-                    return;
-                case 11:
-                    this.BtnUp = (Button) target;
-                    return;
-                case 12:
-                    this.I2 = (Image) target;
-                    return;
-                case 13:
-                    this.BtnDel = (Button) target;
-                    return;
-                case 14:
-                    this.I3 = (Image) target;
-                    return;
-                case 15:
-                    this.radioButton1 = (RadioButton) target;
-                    // Both mode buttons share one handler, which reads radioButton1 to decide
-                    // which mode is active.
-                    this.radioButton1.Checked += new RoutedEventHandler(this.CalculationNotePage_Loaded);
-                    return;
-                case 16:
-                    this.radioButton2 = (RadioButton) target;
-                    this.radioButton2.Checked += new RoutedEventHandler(this.CalculationNotePage_Loaded);
-                    return;
-                case 17:
-                    this.sButtons = (StackPanel) target;
-                    return;
-                case 18:
-                    this.SaveAsPDF = (Button) target;
-                    return;
-                case 19:
-                    this.SaveAsDOC = (Button) target;
-                    return;
-                case 20:
-                    this.richTextBox1 = (RichTextBox) target;
-                    // Leaving the box is passed on to the factory, which is looked up fresh on
-                    // each event.
-                    this.richTextBox1.MouseLeave += new MouseEventHandler(this.RTB_MouseLeave);
-                    return;
-            }
-            this._contentLoaded = true;
         }
 
         private void CalculationNotePage_GotFocus(object sender, RoutedEventArgs e)

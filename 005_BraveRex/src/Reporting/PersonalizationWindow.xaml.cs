@@ -14,6 +14,14 @@ namespace BraveRex.Reporting
   {
     private const int MaxLogoWidth = 150;
 
+    /// <summary>
+    /// The last choice of the logo's file dialog, after the image types: all files.
+    /// </summary>
+    private static class Filter
+    {
+      public static readonly string Value = "|" + Properties.Resources.AllFilesTypeName + "|*.*";
+    }
+
     public PersonalizationWindow()
     {
       InitializeComponent();
