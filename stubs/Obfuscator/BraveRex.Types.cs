@@ -28,3 +28,20 @@ namespace BraveRex.Reporting.PreviewControl
         }
     }
 }
+
+namespace BraveRex.Converters
+{
+    public partial class MediaElelemntAvailabilityToVisibility
+    {
+        private static void InitializeInstance(object instance)
+        {
+        }
+    }
+
+    public partial class SetOfBoolToColorConverter
+    {
+        private static void InitializeInstance(object instance)
+        {
+        }
+    }
+}

@@ -3,13 +3,14 @@ using System.Windows.Input;
 namespace BraveRex.Reporting
 {
     /// <summary>
-    /// The commands of the note preview's buttons (PreviewPage, PreviewControl): calculate the
-    /// project, add its issue to the note, update the issue in the note.
+    /// The commands of the preview page's buttons (PreviewPage.xaml binds them to its handlers).
     /// </summary>
     public static class ReportCommands
     {
-        public static readonly RoutedCommand Calculate = new RoutedCommand();
-        public static readonly RoutedCommand AddIssue = new RoutedCommand();
-        public static readonly RoutedCommand UpdateIssue = new RoutedCommand();
+        public static readonly RoutedUICommand Calculate = new RoutedUICommand("Calculate", "Calculate", typeof(ReportCommands));
+
+        public static readonly RoutedUICommand AddIssue = new RoutedUICommand("AddIssue", "AddIssue", typeof(ReportCommands));
+
+        public static readonly RoutedUICommand UpdateIssue = new RoutedUICommand("UpdateIssue", "UpdateIssue", typeof(ReportCommands));
     }
 }
