@@ -157,12 +157,12 @@ namespace BraveRex.OldControls {
 				// views.
 				AGBMGNPKMAPHJNJACMBKANBNGEFAIKKDLGHC.Stroke = Brushes.Black;
 				AGBMGNPKMAPHJNJACMBKANBNGEFAIKKDLGHC.RenderTransform = this.EMFADMKDAEIPEBANMDFKCOBLFNKHCNGFPJMM;
-				AGBMGNPKMAPHJNJACMBKANBNGEFAIKKDLGHC.IsGaped = this.IsStartGaped;
+				AGBMGNPKMAPHJNJACMBKANBNGEFAIKKDLGHC.IsGapLine = this.IsStartGaped;
 				//Gap end line
 				this.MFPHJPNIDJHNCEEGMMIINAEMFMIEEABMKPBD = new GapLine(PathPoints[0], PathPoints[3]);
 				MFPHJPNIDJHNCEEGMMIINAEMFMIEEABMKPBD.Stroke = Brushes.Gray;
 				MFPHJPNIDJHNCEEGMMIINAEMFMIEEABMKPBD.RenderTransform = this.EMFADMKDAEIPEBANMDFKCOBLFNKHCNGFPJMM;
-				MFPHJPNIDJHNCEEGMMIINAEMFMIEEABMKPBD.IsGaped = this.IsEndGaped;
+				MFPHJPNIDJHNCEEGMMIINAEMFMIEEABMKPBD.IsGapLine = this.IsEndGaped;
 
 				// In side and top views this line is added without a null check, so the shape
 				// builder must have created it.

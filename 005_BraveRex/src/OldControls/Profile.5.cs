@@ -8,7 +8,7 @@ namespace BraveRex.OldControls
     public partial class Profile : IDraw
 	{
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LBIKIEKHMMGDLJNJJKIMCCAGBDJMJIJCJAED()
+        private void DrawAsCShape()
         {
             // When the runtime check returns true, nothing is drawn for any view.
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(456))
@@ -37,7 +37,7 @@ namespace BraveRex.OldControls
                         // Subtracts the outer height's deductions twice, once for each end: a
                         // height of 20 with deductions of 3 and 1 gives 20 - 6 - 2 = 12.
                         double innerHeight = IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF - GDFLFKAJNKNFCKGMJNFKNKIGJIJPNLCJHNHG * 2.0 - ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI * 2.0;
-                        FLJMIIFGCENGPKOBMDMNMCKHNJGMKHEDLCCH(ABNMOBDOHOHOCFPAILIKGGNFKCAANEIDMAOJ, start, depth, width, innerWidth, innerHeight);
+                        DrawDownwardProfile(ABNMOBDOHOHOCFPAILIKGGNFKCAANEIDMAOJ, start, depth, width, innerWidth, innerHeight);
                         ((PathFigureCollection)tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK)).Add(ABNMOBDOHOHOCFPAILIKGGNFKCAANEIDMAOJ);
                         break;
                     }
@@ -46,7 +46,7 @@ namespace BraveRex.OldControls
                     {
                         // One call lays out all three Side figures from the same base point, so it
                         // has to run before any of them is added.
-                        LBOLEDGGFFBGONKENHAEGLFPJDDBGDBAKIEJ(AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG, HJNADBAKEADALIMCOEEMKOELGOOFKIEGKKOD, EBMHEBGDKLHAFECFCBCAKJCKPODKLONHJLNA, basePoint);
+                        BuildChannelOutline(AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG, HJNADBAKEADALIMCOEEMKOELGOOFKIEGKKOD, EBMHEBGDKLHAFECFCBCAKJCKPODKLONHJLNA, basePoint);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), HJNADBAKEADALIMCOEEMKOELGOOFKIEGKKOD);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), EBMHEBGDKLHAFECFCBCAKJCKPODKLONHJLNA);
@@ -55,7 +55,7 @@ namespace BraveRex.OldControls
 
                 case Profile.ViewType.Top:
                     {
-                        AMJMCEOJOAFGCKMCEKIIFBBAMEFPFMEDNBPL(HDIDBDBILHFEMOGNCPNAHHHNGEPNCDNNPDJG, basePoint, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
+                        BuildSizedFlatOutline(HDIDBDBILHFEMOGNCPNAHHHNGEPNCDNNPDJG, basePoint, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), HDIDBDBILHFEMOGNCPNAHHHNGEPNCDNNPDJG);
                         break;
                     }
@@ -63,7 +63,7 @@ namespace BraveRex.OldControls
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void NADNPAKHCHGIPJFGEDJDJEGDFDONFHDPHDHP()
+        private void DrawAsJCShape()
         {
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(460))
             {
@@ -94,8 +94,8 @@ namespace BraveRex.OldControls
                         // the right half by FLJMIIFGCENGPKOBMDMNMCKHNJGMKHEDLCCH. The routine
                         // further down assigns them the other way round, so swapping the calls
                         // changes which outline each side gets.
-                        GOLALJDPKOOAOCNECIFOLAOLBKFOKLICBDJO(GFAFGNHMABMPLFKHEALDHGEBBLCDJFEOOJFP, leftStart, depth, sideWidth, innerWidth, innerHeight);
-                        FLJMIIFGCENGPKOBMDMNMCKHNJGMKHEDLCCH(ABNMOBDOHOHOCFPAILIKGGNFKCAANEIDMAOJ, rightStart, depth, sideWidth, innerWidth, innerHeight);
+                        DrawUpwardProfile(GFAFGNHMABMPLFKHEALDHGEBBLCDJFEOOJFP, leftStart, depth, sideWidth, innerWidth, innerHeight);
+                        DrawDownwardProfile(ABNMOBDOHOHOCFPAILIKGGNFKCAANEIDMAOJ, rightStart, depth, sideWidth, innerWidth, innerHeight);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), GFAFGNHMABMPLFKHEALDHGEBBLCDJFEOOJFP);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), ABNMOBDOHOHOCFPAILIKGGNFKCAANEIDMAOJ);
                         break;
@@ -103,7 +103,7 @@ namespace BraveRex.OldControls
 
                 case Profile.ViewType.Side:
                     {
-                        LBOLEDGGFFBGONKENHAEGLFPJDDBGDBAKIEJ(AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG, HJNADBAKEADALIMCOEEMKOELGOOFKIEGKKOD, EBMHEBGDKLHAFECFCBCAKJCKPODKLONHJLNA, basePoint);
+                        BuildChannelOutline(AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG, HJNADBAKEADALIMCOEEMKOELGOOFKIEGKKOD, EBMHEBGDKLHAFECFCBCAKJCKPODKLONHJLNA, basePoint);
                         ((PathFigureCollection)tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK)).Add(AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), HJNADBAKEADALIMCOEEMKOELGOOFKIEGKKOD);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), EBMHEBGDKLHAFECFCBCAKJCKPODKLONHJLNA);
@@ -120,8 +120,8 @@ namespace BraveRex.OldControls
                         Point lowerPoint = new Point(basePoint.X, basePoint.Y + sideWidth / 2.0 + ECMNDBLIGGAONMBIMFCPIIKJLGPGHBGPBAJF / 2.0);
                         // The upper and lower figures use different builders. The routine further
                         // down swaps them, which mirrors the Top view.
-                        HFLKHHHCFGCLOMHOMCGANCIPCGEGJFIINIKC(POJDPJBHJILBFPIAEIMIKBCHLKCELIBBPDLE, upperPoint, sideWidth);
-                        AMJMCEOJOAFGCKMCEKIIFBBAMEFPFMEDNBPL(HDIDBDBILHFEMOGNCPNAHHHNGEPNCDNNPDJG, lowerPoint, sideWidth);
+                        BuildSizedBoxOutline(POJDPJBHJILBFPIAEIMIKBCHLKCELIBBPDLE, upperPoint, sideWidth);
+                        BuildSizedFlatOutline(HDIDBDBILHFEMOGNCPNAHHHNGEPNCDNNPDJG, lowerPoint, sideWidth);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), POJDPJBHJILBFPIAEIMIKBCHLKCELIBBPDLE);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), HDIDBDBILHFEMOGNCPNAHHHNGEPNCDNNPDJG);
                         break;
@@ -130,7 +130,7 @@ namespace BraveRex.OldControls
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FPEIHCHELCIPOKMPMMFANBOLLKAJCBNPKEPH()
+        private void DrawAsCJShape()
         {
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(464))
             {
@@ -144,7 +144,7 @@ namespace BraveRex.OldControls
                 case Profile.ViewType.Side:
                     {
                         // In this routine the Side view builds and adds only a single figure.
-                        LDGKPKKNDAEPGINEGFJBNLFCOODEMCIBKGGM(AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG, basePoint);
+                        BuildBoxOutline(AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG, basePoint);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG);
                         break;
                     }
@@ -161,8 +161,8 @@ namespace BraveRex.OldControls
                         double innerHeight = IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF - tf * 2.0 - ra * 2.0;
                         // The builders are assigned to the halves in the opposite way from the
                         // routine above.
-                        FLJMIIFGCENGPKOBMDMNMCKHNJGMKHEDLCCH(GFAFGNHMABMPLFKHEALDHGEBBLCDJFEOOJFP, leftStart, depth, sideWidth, innerWidth, innerHeight);
-                        GOLALJDPKOOAOCNECIFOLAOLBKFOKLICBDJO(ABNMOBDOHOHOCFPAILIKGGNFKCAANEIDMAOJ, rightStart, depth, sideWidth, innerWidth, innerHeight);
+                        DrawDownwardProfile(GFAFGNHMABMPLFKHEALDHGEBBLCDJFEOOJFP, leftStart, depth, sideWidth, innerWidth, innerHeight);
+                        DrawUpwardProfile(ABNMOBDOHOHOCFPAILIKGGNFKCAANEIDMAOJ, rightStart, depth, sideWidth, innerWidth, innerHeight);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), GFAFGNHMABMPLFKHEALDHGEBBLCDJFEOOJFP);
                         ue(tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK), ABNMOBDOHOHOCFPAILIKGGNFKCAANEIDMAOJ);
                         break;
@@ -173,8 +173,8 @@ namespace BraveRex.OldControls
                         double sideWidth = (ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP - ECMNDBLIGGAONMBIMFCPIIKJLGPGHBGPBAJF) / 2.0;
                         Point upperPoint = new Point(basePoint.X, basePoint.Y - sideWidth / 2.0 - ECMNDBLIGGAONMBIMFCPIIKJLGPGHBGPBAJF / 2.0);
                         Point lowerPoint = new Point(basePoint.X, basePoint.Y + sideWidth / 2.0 + ECMNDBLIGGAONMBIMFCPIIKJLGPGHBGPBAJF / 2.0);
-                        AMJMCEOJOAFGCKMCEKIIFBBAMEFPFMEDNBPL(POJDPJBHJILBFPIAEIMIKBCHLKCELIBBPDLE, upperPoint, sideWidth);
-                        HFLKHHHCFGCLOMHOMCGANCIPCGEGJFIINIKC(HDIDBDBILHFEMOGNCPNAHHHNGEPNCDNNPDJG, lowerPoint, sideWidth);
+                        BuildSizedFlatOutline(POJDPJBHJILBFPIAEIMIKBCHLKCELIBBPDLE, upperPoint, sideWidth);
+                        BuildSizedBoxOutline(HDIDBDBILHFEMOGNCPNAHHHNGEPNCDNNPDJG, lowerPoint, sideWidth);
                         ((PathFigureCollection)tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK)).Add(POJDPJBHJILBFPIAEIMIKBCHLKCELIBBPDLE);
                         ((PathFigureCollection)tj(ECFIHFHFGMFFAMKANFPAFLALJJMLNPALOLLK)).Add(HDIDBDBILHFEMOGNCPNAHHHNGEPNCDNNPDJG);
                         break;
@@ -187,7 +187,7 @@ namespace BraveRex.OldControls
         /// one of two routines chosen by view.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ILAAGMOBMBGMGNKHDMGBJANILMPINAKMOMFF()
+        private void DrawAsOShape()
         {
             Point basePoint = new Point(InsertionPoint.X, InsertionPoint.Y);
 
@@ -196,17 +196,17 @@ namespace BraveRex.OldControls
                 // Side and Top share one routine; only Section goes to the other.
                 case Profile.ViewType.Side:
                 case Profile.ViewType.Top:
-                    HPEOOFCOBBNDHAAFAKMIHKENOOGAEAEGHCMH(basePoint);
+                    PrepareSide(basePoint);
                     break;
 
                 case Profile.ViewType.Section:
-                    NAMIKHNGLKHDJJNHBLIKKFKKNEKGDGLFOFLG(basePoint);
+                    BuildRoundOutline(basePoint);
                     break;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PMCDILDCIIKLHGPIGGPNCBBLJHOFNALFNLEL()
+        private void DrawAsDShape()
         {
             // Unlike the other routines, this one draws only when the check returns true and
             // returns early otherwise.
@@ -222,17 +222,17 @@ namespace BraveRex.OldControls
                 case Profile.ViewType.Section:
                     // The same centred top-left corner as the Section drawing, so this output
                     // lines up with the outline.
-                    KHFAOLEEOADPDKGMCHDKKOBKFAIOGAIGCNEP(new Point(basePoint.X - ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / 2.0, basePoint.Y - IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2.0));
+                    PrepareBox(new Point(basePoint.X - ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / 2.0, basePoint.Y - IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2.0));
                     break;
 
                 case Profile.ViewType.Side:
                     // In the Side view the Section height is passed as the extent, and in the Top
                     // view the width is passed.
-                    JLMGOHOHHINIFDHHFMLLOHHGNMBJOHFDPGDM(AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG, basePoint, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
+                    PrepareSideFigure(AGPGDIJGEIJNHHGEMBDAGMDJOAOIAKHGPJLG, basePoint, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
                     break;
 
                 case Profile.ViewType.Top:
-                    JLMGOHOHHINIFDHHFMLLOHHGNMBJOHFDPGDM(POJDPJBHJILBFPIAEIMIKBCHLKCELIBBPDLE, basePoint, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
+                    PrepareSideFigure(POJDPJBHJILBFPIAEIMIKBCHLKCELIBBPDLE, basePoint, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
                     break;
             }
         }

@@ -10,11 +10,6 @@ namespace BraveRex.OldControls
     /// </summary>
     public partial class Profile : IDraw
     {
-        enum Direction
-        {
-            Left = 1, Right
-        }
-
         private void DrawChannelProfile(PathFigure outline, PathFigure upperLine, PathFigure lowerLine, Point origin)
         {
             // The point list must be empty on entry. The centre line at the end reads indices 0

@@ -201,9 +201,9 @@ namespace BraveRex.OldControls
       this.shapeName = ShapeNames.Profile;
       // Handlers attach only to profilePath. Mouse events on outlinePath or the axes do not reach
       // these handlers.
-      AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.profilePath, new MouseEventHandler(DNNNOIOGEBEBFKHFNFCJMCELHMCBGNDKJLAM));
-      tq(this.profilePath, new MouseEventHandler(FFDAKOAFGFMDOMGJDKFIJNFEMGBEOCNHCALM));
-      tr(this.profilePath, new MouseButtonEventHandler(NEEEPBLKOBCKFICJBDMDMCEOAADLLBAJDHDK));
+      AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.profilePath, new MouseEventHandler(NormalPath_MouseEnter));
+      tq(this.profilePath, new MouseEventHandler(NormalPath_MouseLeave));
+      tr(this.profilePath, new MouseButtonEventHandler(Profile_MouseEnter));
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -256,9 +256,9 @@ namespace BraveRex.OldControls
       this.viewType = Profile.ViewType.Section;
       this.IsEndGaped = true;
       this.shapeName = ShapeNames.Profile;
-      AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.profilePath, new MouseEventHandler(DNNNOIOGEBEBFKHFNFCJMCELHMCBGNDKJLAM));
-      tq(this.profilePath, new MouseEventHandler(FFDAKOAFGFMDOMGJDKFIJNFEMGBEOCNHCALM));
-      tr(this.profilePath, new MouseButtonEventHandler(NEEEPBLKOBCKFICJBDMDMCEOAADLLBAJDHDK));
+      AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.profilePath, new MouseEventHandler(NormalPath_MouseEnter));
+      tq(this.profilePath, new MouseEventHandler(NormalPath_MouseLeave));
+      tr(this.profilePath, new MouseButtonEventHandler(Profile_MouseEnter));
     }
   }
 }
