@@ -6,6 +6,7 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
     {
         private static readonly System.Collections.Generic.HashSet<int> TrueAt = new System.Collections.Generic.HashSet<int>
         {
+            44, // HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA/Arrow.cs
             440, // OldControls/Profile.4.cs
             468, // OldControls/Profile.5.cs
             524, // OldControls/Profile.10.cs

@@ -3,6 +3,7 @@ using System.Windows;
 using BraveRex.Extensions;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
+using GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK = BraveRex.Controls.OldPrimitives.IDimensionSegment;
 
 namespace HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA
 {

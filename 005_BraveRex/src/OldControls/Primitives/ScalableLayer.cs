@@ -4,6 +4,7 @@ using System.Windows.Data;
 using System.Windows.Media;
 
 using BraveRex.Extensions;
+using BraveRex.Controls.OldPrimitives;
 
 namespace BraveRex.OldControls.Primitives
 {

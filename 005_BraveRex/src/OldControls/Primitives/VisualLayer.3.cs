@@ -1,6 +1,7 @@
 namespace BraveRex.OldControls.Primitives
 {
   using System.Linq;
+  using BraveRex.Controls.OldPrimitives;
   using System.Runtime.CompilerServices;
   using System.Windows;
   using System.Windows.Media;
@@ -9,94 +10,6 @@ namespace BraveRex.OldControls.Primitives
 
   public partial class VisualLayer : FrameworkElement
   {
-    #region Dependency Properties
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    private static void HAFMCDGLMHOMEHCOIMPMCOFNJHEPPCHDFANA(DependencyObject b, DependencyPropertyChangedEventArgs c)
-    {
-      // Ignores senders that are not a VisualLayer rather than throwing.
-      VisualLayer a = b as VisualLayer;
-      if (a == null) return;
-      a.OnFontSizeChanged((double) c.OldValue, (double)c.NewValue);
-    }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    protected virtual void OnFontSizeChanged(double oldValue, double newValue)
-    {
-    }
-
-    public double FontSize
-    {
-      [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return (double)GetValue(FontSizeProperty); }
-      [MethodImpl(MethodImplOptions.NoInlining)]
-      set { SetValue(FontSizeProperty, value); }
-    }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    private static void BFHFGIJAAPCKIJPKJENEAAODEADPBPINFFGH(DependencyObject b, DependencyPropertyChangedEventArgs c)
-    {
-      VisualLayer a = b as VisualLayer;
-      if (a == null) return;
-      a.OnFontStretchChanged((FontStretch)c.OldValue, (FontStretch)c.NewValue);
-    }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    protected virtual void OnFontStretchChanged(FontStretch oldValue, FontStretch newValue)
-    {
-    }
-
-    public FontStretch FontStretch
-    {
-      [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return (FontStretch)GetValue(FontStretchProperty); }
-      [MethodImpl(MethodImplOptions.NoInlining)]
-      set { SetValue(FontStretchProperty, value); }
-    }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    private static void FHJJBFLNFOCFMACBFAJCANAKCCENOHIJPCGJ(DependencyObject b, DependencyPropertyChangedEventArgs c)
-    {
-      VisualLayer a = b as VisualLayer;
-      if (a == null) return;
-      a.OnFontStyleChanged((FontStyle)c.OldValue, (FontStyle)c.NewValue);
-    }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    protected virtual void OnFontStyleChanged(FontStyle oldValue, FontStyle newValue)
-    {
-    }
-
-    public FontStyle FontStyle
-    {
-      [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return (FontStyle)GetValue(FontStyleProperty); }
-      [MethodImpl(MethodImplOptions.NoInlining)]
-      set { SetValue(FontStyleProperty, value); }
-    }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    private static void HBCMDLKEEBHNOLAGPOGAOEAINGHLFCPPFDOM(DependencyObject b, DependencyPropertyChangedEventArgs c)
-    {
-      VisualLayer a = b as VisualLayer;
-      if (a == null) return;
-      a.OnFontWeightChanged((FontWeight)c.OldValue, (FontWeight)c.NewValue);
-    }
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    protected virtual void OnFontWeightChanged(FontWeight oldValue, FontWeight newValue)
-    {
-    }
-
-    public FontWeight FontWeight
-    {
-      [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return (FontWeight)GetValue(FontWeightProperty); }
-      [MethodImpl(MethodImplOptions.NoInlining)]
-      set { SetValue(FontWeightProperty, value); }
-    }
-    #endregion
-
     #region Properties
 
     public Dictionary<string, DrawingGroup> GeometryDrawings

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Linq;
+using BraveRex.Extensions;
+using BraveRex.Controls.OldPrimitives;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -22,8 +24,8 @@ namespace BraveRex.OldControls.Primitives
             if (!labelInGlyphs)
                 return;
 
-            Vector dir = label.GetLineEnd() - label.GetLineStart();
-            double angle = Vector.AngleBetween(ANCINIOPGOCOFNEPPMJGOKFODFPAINJFECHF, dir) * DimensionBase.degreeInRadians;
+            Vector dir = label.EndPoint - label.StartPoint;
+            double angle = Vector.AngleBetween(new Vector(1, 0), dir);
 
             Point start;
             Point end;
@@ -35,13 +37,13 @@ namespace BraveRex.OldControls.Primitives
                 // example 135 becomes -45. The ends are swapped so the text still runs from start
                 // to end along the line.
                 angle -= 180;
-                start = label.GetLineEnd();
-                end = label.GetLineStart();
+                start = label.EndPoint;
+                end = label.StartPoint;
             }
             else
             {
-                start = label.GetLineStart();
-                end = label.GetLineEnd();
+                start = label.StartPoint;
+                end = label.EndPoint;
             }
 
             // The direction is recomputed after a possible swap, so the padding in
@@ -118,7 +120,7 @@ namespace BraveRex.OldControls.Primitives
         protected void UpdateLabelWidth()
         {
             foreach (KeyValuePair<LabelDescription, DrawingGroup> pair in _glyphDrawingByLabel)
-                pair.Key.Width = GetLabelWidth(pair.Value);
+                pair.Key.CurrentWidth = GetLabelWidth(pair.Value);
         }
 
         protected override int VisualChildrenCount
@@ -189,7 +191,7 @@ namespace BraveRex.OldControls.Primitives
                 || _childrenLabels.TryGetValue(drawingVisual, out name))
             {
 
-                OverrideOnMouseDown(drawingVisual, name);
+                OnClick(drawingVisual, name);
             }
         }
 
@@ -235,7 +237,7 @@ namespace BraveRex.OldControls.Primitives
             HoverOnResult(hitTestResult);
         }
 
-        private void HoverOnResult(HitTestResult result)
+        protected void HoverOnResult(HitTestResult result)
         {
             DrawingVisual drawingVisual;
             string name;
@@ -255,7 +257,7 @@ namespace BraveRex.OldControls.Primitives
 
             // The same name is looked up in both geometry and label drawings, so one visual's name
             // can set both highlights.
-            if (_geometryDrawings.TryGetValue(name, out PLNIBPPIIADPMLOLIFKNGIBLMOBGBLEPDDBM))
+            if (_geometryDrawings.TryGetValue(name, out geometriesDrawingGroup))
             {
                 // A hover pen is only picked when the hover stroke has a colour and a width above
                 // zero.
@@ -265,15 +267,15 @@ namespace BraveRex.OldControls.Primitives
                 if (HoveredFill != null)
                     _brushes.TryGetValue(name, out hoveredBrush);
 
-                ApplyGeometryHover();
+                ApplyHoverToGeometry();
             }
 
-            if (_labelDrawings.TryGetValue(name, out LHELKPFPFCBGCPMKOLLECCKNMJLHJDAJHBBF))
+            if (_labelDrawings.TryGetValue(name, out labelsDrawingGroup))
             {
                 if (HoveredForeground != null)
                     _foregroundBrushes.TryGetValue(name, out hoveredForegroundBrush);
 
-                ApplyLabelHover();
+                ApplyHoverToGlyphs();
             }
         }
     }

@@ -18,7 +18,7 @@ namespace BraveRex.OldControls.Primitives {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public HitTestResultBehavior EnterHitTestCallback(HitTestResult result) {
-            DOBDEMIPKLFDBMKPAEBEHBFJNHHPPPIAJNHJ(result);
+            HoverOnResult(result);
             // Only the topmost hit is handled; stopping keeps lower elements from also taking the
             // highlight.
             return HitTestResultBehavior.Stop;

@@ -1,4 +1,5 @@
 using BraveRex.Common;
+using BraveRex.Controls.OldPrimitives;
 using System;
 using System.Collections.Generic;
 using System.Linq;

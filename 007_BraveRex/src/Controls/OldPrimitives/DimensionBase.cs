@@ -108,6 +108,7 @@ namespace BraveRex.Controls.OldPrimitives
         /// Rounding to 11 places removes trig residue such as cos(90°) ≈ 6e-17.
         /// </summary>
         internal static readonly Int32 decimals = 11;
+        public static Int32 Precision { get { return decimals; } }
         protected static RotateTransform transform = new RotateTransform(-90);
         protected Double protuberance;
 
