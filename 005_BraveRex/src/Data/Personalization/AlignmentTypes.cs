@@ -35,13 +35,13 @@ namespace BraveRex.Data.Personalization
 	}
 
 	/// <summary>
-	/// Which column of the header or footer holds an item; like Location, the values lie above
-	/// the 16 bits of a position.
+	/// Which column of the header or footer holds an item, Left by default; like Location, the
+	/// values lie above the 16 bits of a position.
 	/// </summary>
 	public enum Alignment
 	{
-		Left = 0x10000,
-		Middle = 0x20000,
-		Right = 0x40000
+		Left = 0,
+		Middle = 0x10000,
+		Right = 0x20000
 	}
 }
