@@ -6,7 +6,6 @@ using EC3.Data;
 using BraveRex.Utils;
 using EC3.Pages;
 using EC3.Serialize;
-using Prog;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Ink;
@@ -15,10 +14,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Media.Effects;
 using System.Windows.Media.Media3D;
 using System.Windows.Media.TextFormatting;
-using EC3.MainWindow;
-using Section;
-using BraveRex.Draw;
-using BCF;
 
 namespace EC3
 {

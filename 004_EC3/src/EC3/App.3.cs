@@ -11,11 +11,8 @@ using BraveRex;
 using BraveRex.Data;
 using BraveRex.Serialize;
 using BraveRex.SideMenu;
-using BraveRex.SideMenu.Data;
 using BraveRex.Dialogs;
-using BraveRex.WPFComponents;
 using BraveRex.Reporting;
-using BraveRex.Persistence;
 
 using EC3.Data;
 using EC3.Pages;

@@ -1,8 +1,4 @@
 using BraveRex.Serialize;
-using BraveRex.Results.ValueUnits;
-using BraveRex.Calc.Engine;
-using BraveRex.Calc.Model;
-using BraveRex.Calc.Design;
 using BraveRex.Dialogs;
 using BraveRex.Reporting;
 using EC3.Draw;

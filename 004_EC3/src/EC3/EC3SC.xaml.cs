@@ -1,7 +1,5 @@
-using BIMCommonUtils.Logger;
 using EC3.Data;
 using EC3.Dialogs;
-using Platform;
 using System;
 using System.Diagnostics;
 using System.Globalization;
@@ -11,8 +9,6 @@ using System.Windows;
 using System.Windows.Input;
 using BraveRex;
 using BraveRex.Dialogs;
-using BraveRex.Items;
-using BraveRex.Picture;
 using BraveRex.Reporting;
 using BraveRex.Serialize;
 using BraveRex.SideMenu;

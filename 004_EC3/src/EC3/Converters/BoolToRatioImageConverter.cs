@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using EC3.Internationalize;
 
 namespace EC3.Converters
 {

@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Data;
 using System.Windows;
 using System.Windows.Media;
-using EC3.ViewModel.ConfigTube.Nodes;
 using EC3.Data;
 
 namespace EC3.Converters

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Windows;
-using EC3.ViewModel.Bars;
 using System.Windows.Media;
 
 namespace EC3.Converters

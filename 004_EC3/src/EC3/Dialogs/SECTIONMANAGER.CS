@@ -3,8 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using BraveRex;
-using BraveRex.Com;
-using BraveRex.Tables;
 using BraveRex.Data;
 
 namespace EC3.Dialogs

@@ -7,7 +7,6 @@ using RobotOM;
 using BraveRex.Converters;
 using BraveRex.Data;
 using EC3.Data;
-using EC3.Services;
 using EC3.Properties;
 
 namespace EC3.ImportRSA

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using EC3.Data;
 using EC3.Controls;
-using EC3.Utils;
 
 namespace EC3.Pages
 {

@@ -2,25 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
 using EC3.Data;
-using EC3.Sections;
-using RootBBasicDrawConnectors;
-using EC3.Joints;
-using EC3.Utils;
-using UtilsComponentsBIM;
 using EC3.Properties;
-using DrawingEC3;
-using EC3.Services;
-using m = EC3.Utils.Misc;
-using c = EC3.Utils.Constants;
-using e = EC3.Utils.ExternalPartInformationHelper;
-using r = EC3.Reports.Utilities;
-using ECCodeChecking;
-using SteelShapesEC3Library;
-using Material = UtilsComponentsBIM.Material;
-using BoltBBClipConnector = RootBBasicProvisions.BoltBBClipConnector;
-using Common.Services;
-using CommunicationComponents.Common;
-using UtilsML;
 
 namespace EC3.Pages
 {

@@ -1,14 +1,9 @@
-using EC3.iRcModels;
-using BraveRex.Data.PlugIn;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Drawing;
-using EC3.Section;
-using BraveRex.Utilities;
 using EC3.Data;
-using EC3.Element;
 using EC3.Dialogs;
 namespace EC3.Pages
 {

@@ -7,7 +7,6 @@ namespace EC3.Pages
     using EC3.Controls;
     using EC3.Data;
     using EC3.Properties;
-    using PlatformTools.Utils;
 
     /// <summary>
     /// Interaction logic for PageCTubeBaseStiffeners.xaml

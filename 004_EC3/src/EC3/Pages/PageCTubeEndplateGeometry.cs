@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using EC3.Data;
 using BraveRex.Data;
-using BraveRex.Graphics;
-using EC3.Utils;
 using BraveRex.Utils;
 
 namespace EC3.Pages

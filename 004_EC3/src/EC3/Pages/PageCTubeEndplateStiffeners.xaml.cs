@@ -4,9 +4,6 @@ using System.Windows.Media;
 using EC3.Data;
 using System.Resources;
 using System.Xml.Serialization;
-using EC3.Prefs;
-using IFC;
-using BaseUtils;
 using System.Runtime.CompilerServices;
 
 namespace EC3.Pages

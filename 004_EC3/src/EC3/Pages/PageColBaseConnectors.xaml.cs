@@ -1,15 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
-using EC3.PageData;
 using EC3.Data;
-using EC3.Calculations;
-using BIMInformation.PageInformation;
 using EC3.Controls;
-using EC3.Calculations.ColumnBase;
-using EC3.Calculations.Utility;
-using SDMaterials;
-using EC3.ReportGenerator.TakeOffAndCost;
-using EC3.Windows;
 
 namespace EC3.Pages
 {

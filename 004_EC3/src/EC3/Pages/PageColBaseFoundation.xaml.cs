@@ -1,6 +1,5 @@
 using BraveRex;
 using BraveRex.Data;
-using BraveRex.WPF.Controls;
 using EC3.Controls;
 using EC3.Data;
 using System;

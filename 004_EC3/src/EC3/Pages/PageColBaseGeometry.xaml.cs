@@ -8,21 +8,12 @@ using System.Windows.Media.Animation;
 
 using EC3.Data;
 using EC3.Controls;
-using EC3.Utils;
 using BraveRex.Data;
-using Bim.Info;
 using EC3.Dialogs;
 
 
-using ScApi;
-using PlatformWPF.Helpers;
-using ScApi.Contracts;
-using ScApi.Contracts.Behavior;
 
-using PlatformWPF.Interactions;
 
-using GProduct = ScApi.Contracts.Behavior.GProductOP;
-using BraveRex.Drawing;
 
 #endregion
 

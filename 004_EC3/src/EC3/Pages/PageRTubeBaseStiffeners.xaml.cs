@@ -1,11 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
-using BaseUtils;
-using MATERIAL;
-using MemberUtils;
 using EC3.Data;
 using EC3.Controls;
-using MemberUtils.Calculations.Members.Stiffeners.RTubeBase;
 
 namespace EC3.Pages
 {

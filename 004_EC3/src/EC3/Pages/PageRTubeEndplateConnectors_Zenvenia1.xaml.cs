@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using EC3.Data;
 using EC3.Controls;
-using EC3.Document;
 
 namespace EC3.Pages
 {

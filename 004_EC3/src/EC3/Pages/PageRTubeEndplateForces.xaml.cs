@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using EC3.Geometry;
 using EC3.Data;
 
 namespace EC3.Pages

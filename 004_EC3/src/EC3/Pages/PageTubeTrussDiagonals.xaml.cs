@@ -1,11 +1,6 @@
 using System.Windows.Controls;
 using BraveRex.Data;
-using BraveRex.Data.QueryModel;
-using EC3_Application.Data;
-using EC3_Application.UIGeneric;
-using BIMCommonUtils.Log;
 using EC3.Data;
-using EC3.Data.CalculModel;
 using BraveRex;
 
 namespace EC3.Pages
