@@ -176,7 +176,7 @@ namespace EC3
             }
 
             string version = Assembly.GetExecutingAssembly().GetName().Version.ToString().Substring(0, 4);
-            if (!LicenseChecker.Instance.IsLicensed(version, EncryptedStrings.Get(1814), false, culture.Name))
+            if (!Licensing.LicenseChecker.CheckOut(version, EncryptedStrings.Get(1814), false, culture.Name))
             {
                 // Without a licence the application stops before any window or project exists.
                 Application.Current.Shutdown();
