@@ -19,6 +19,16 @@ namespace ResourceSupport
     }
 }
 
+namespace BraveRex.Reporting.PreviewControl
+{
+    public partial class PreviewControl
+    {
+        private static void axh(object instance)
+        {
+        }
+    }
+}
+
 namespace BraveRex.Converters
 {
     public partial class MediaElelemntAvailabilityToVisibility
