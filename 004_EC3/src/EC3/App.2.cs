@@ -19,6 +19,67 @@ namespace EC3
 {
     public partial class App : System.Windows.Application
     {
+        /// <summary>
+        /// The texts that the static constructor takes from the obfuscator's string method (the
+        /// default material and section names, the side menu's binding path and the like).
+        /// </summary>
+        private static string CJJFGECOOJGEIKNLNOJIOKCCMLJJJKMLHALM,
+            NKPEDJHBCHBDMBHLNHIOLLDDJAPJAJGGKCBG,
+            DDBKHJNMDOCLNEKMHMJAPBAMNDFMJCAAJANN,
+            DKMHEMHKOLBAOMPEEJMFCLMFCEGJOAJMAHGE,
+            NNJGCMNGBPFCONGPHJPIJEMLFJJBOJCPFFDG,
+            GEEEOAIHJOCHEJJBKKLAPOOCLPCLFDALBHFL,
+            HPMLIAEFKJENADIIJMLKBCAFIBGIJENPCADF,
+            GFLBIPNEAEHGDGCDDECMBOPHFNPCOGJLPDMO,
+            CFKGPEJHOHLFNJMONFOOCGGADOCNIFIMFFIP,
+            LIJPFLKLPDCHJIGGJDEALCALLGENCBEKAJEA,
+            NMLBNEMOMGCIOJOPOGEKNFLBJIMCPKBMPPEL,
+            MFDBMOFMJMPKCFELBFPDJHNKFIOJAAIAMEIA,
+            JKHOCDAOACJDOHOPGAFNLGNPJMJPFBPPHNEP,
+            FONFNHBCGIEBKHDBPJCBCGLCOIFNDJOECEEH,
+            MDEBNOLHHLJPOLFFAFNFNAMGNFIJLALNFHCD,
+            CGEKOCMIBHKCALJMEINOKAKHDKHHMGNFLDOA,
+            DMGCOHINPFEKHNADAHEOBDKFOMLAJJDBBAND,
+            BJJBMDMAJJLGHDBBOJKNDHDFFGIBLNHNNICE,
+            JFIFAALGOMIFGKBPNFNAEKMHOAJNDBIJKCLH,
+            LLBDOEKFIJELELNOMGAJLIFALBDPKCLOMOJK,
+            CAGLCGDHKEABCKNJNJOBBEGKJHBCGLIAJLEJ,
+            BGAOOFIGDAGLHDDHOHBCKDMECAKLGCLIDOCD,
+            AAAFFIMMBNALPGDIBCBJPHDFABCDLNJEMEAF,
+            GFENBOLKNALIHDCMPGPOFODDIHMCLILNBNIA,
+            HIIHIFLIPINNDJKJCJBGLFLHHNIHKMOBALHF,
+            MLMHNNONINPIFIDGAKNNDDPHDAOPNOFEMPAE,
+            DNFPBBJCJAJHLDKBGALAMBEKFGKCGKHHIIJM,
+            EMADJJJLIJPBIHGIMMHIAKMNLEGADPHAFPAL,
+            EAFGDCCIECCOKDCEPHEEPBLOKBGPGFFBGGIF,
+            PCONDEDAGNKGPHILMAOGIINJJHMPPLLDMCNG,
+            AFHKDENKMGGDEGNAFDMBHHMPMEIPGIFEMBEG,
+            BBDFGJLGGGCCJIEOADAEJMAKPCOOPJBAHAMH,
+            IKMCAHOOKHIADADAKCAKHKBPIJCGCENLOOFJ,
+            LJKEMIENPHOGKBLABGHCJKMDMFFDJLGDNNPJ,
+            IFLNMBLANJBMGEMJPDKJHNPPEPCCNPMNNPHA,
+            LFDOLDJAEHFCHBGFOKJOOHFCFCHEFALHFHHK,
+            OFIDOCJPCKFGONCEAMFIKFPGOJAABCJNGGED,
+            BEPAHOGJMMNJNIGMIGNJAFGFGPGEIIDIOJBE;
+
+        /// <summary>
+        /// The reactor that upgrades a project read from an older file (see InitializeWindows).
+        /// </summary>
+        private static EC3DeserializationReactor DBCMOPKJGMPLIDPPKEABDKNADENGFFPCMLFD;
+
+        // The obfuscator's start-up call, made first by the static constructor; it does nothing
+        // (see stubs/Obfuscator/Helpers.cs).
+        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+        {
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+        }
+
+        // The test that GetLeadingNumber puts each entry of its list to: the entry holds the text.
+        private static bool pl(string part, string text)
+        {
+            return part.Contains(text);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         static App()
         {
@@ -32,10 +93,10 @@ namespace EC3
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
             // These arrays start empty rather than null, so code reading them before they are
             // filled sees a zero length instead of a null reference.
-            JFCNDPAGEMHGLJJKFEEIABGPOLICEHKHBDDE = new byte[0];
-            AOHLAGFENONLGKGIHADBHBLLAIAHFNGLNFAP = new byte[0];
-            JDEEGECAKLBJOKLJLEMOIDNGACNPKBPDMJPG = new byte[0];
-            HJJKEKCPGBNKCEFFMHFHAFPHOKGIFLNBKMKK = new byte[0];
+            EncodedAppName = new byte[0];
+            EncodedString2 = new byte[0];
+            EncodedString3 = new byte[0];
+            EncodedString4 = new byte[0];
             mainWindow = null;
             ProgId = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(690);
             ProgExt = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(730);
@@ -93,16 +154,16 @@ namespace EC3
             mainProject = null;
             SectionManager = null;
             drawManager = null;
-            MHFIDGHKMCAPPEDBCIPGACAAPONBLFGNPGMA = null;
-            AGIBGBBIPKAJIALFDFAAIENEHALFMHEMBJKI = null;
-            MHHOLOEKHGFAOOPNFOIMCIMGOKEPBCKDMMEM = null;
-            ABHPHAIHLDNDODPMEGGBDAHACGBPGJLOOBBJ = null;
-            NGDBJFALIJCKBPMCCCMNFJBIAGGKLBANIKNN = null;
-            FEINNCJGMCLKKFLEIDKIHONKCBBOPKJLCJOO = null;
-            NAJLECJCFFJMNLGKPCOCGKGPEDHIKADKEAKN = null;
-            DFHNHNMGGGINCJOBNPFDLJHDBJBNNBGGEHLL = null;
-            NLMKCOCNANIBMCEDFNHIHNCHBDFBJLKNKFBK = null;
-            APFNAIKHLKNNBLEPKDLPINCNILFHKIGLCDNO = null;
+            sideMenuItem1 = null;
+            sideMenuItem2 = null;
+            sideMenuItem3 = null;
+            sideMenuItem4 = null;
+            sideMenuItem5 = null;
+            sideMenuItem6 = null;
+            sideMenuItem7 = null;
+            sideMenuItem8 = null;
+            sideMenuItem9 = null;
+            sideMenuItem10 = null;
             CalcNoteItem = null;
             PreviewItem = null;
             // The bolt and anchor database is built once per AppDomain, so all pages share this
@@ -148,7 +209,7 @@ namespace EC3
             BEPAHOGJMMNJNIGMIGNJAFGFGPGEIIDIOJBE = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(1690);
             // This flag is set only after every field above has been assigned. It stays false
             // whenever the early return is taken.
-            DJMCBHKIGHAJINBCHCIAMOAOPKBIPODLGPKC = true;
+            globalFlag = true;
             // Both handlers are attached only after all other static state is set. An exception
             // thrown earlier in this constructor is therefore not passed to ErrorLogger; it
             // reaches the caller wrapped in a TypeInitializationException.

@@ -152,7 +152,7 @@ namespace EC3
 
             // Only the preview page triggers a report. It is built in partial mode, refreshed,
             // then shown, and this order is kept.
-            if (e.Page.GetType() == typeof(PreviewPage))
+            if (e.NextPage.GetType() == typeof(PreviewPage))
             {
                 App.ReportFactory.PreviewModeIsPartial = true;
                 App.ReportFactory.Refresh(true);

@@ -12,9 +12,74 @@ namespace EC3
 {
     public partial class App : System.Windows.Application
     {
+        /// <summary>
+        /// The question put when the connection type of a project already worked on changes (hidden
+        /// in the first commit, so empty here).
+        /// </summary>
+        private static readonly string ProjectChangedQuestion = string.Empty;
+
+        /// <summary>
+        /// Whether ProjectChanged(bool) asks before the connection type of an element already
+        /// worked on changes.
+        /// </summary>
+        private static bool AskOnProjectChange = true;
+
+        // The texts of CheckData's message and the names of the pages it steers away from: hidden
+        // in the first commit (the obfuscator's string method), so empty here.
+        private static readonly string PageNotAvailableText = string.Empty;
+        private static readonly string PageNotAvailableDetailText = string.Empty;
+        private static readonly string LocalBBCLIP73 = string.Empty;
+        private static readonly string IElementBasePage = string.Empty;
+        private static readonly string IElementSupportBasePage = string.Empty;
+        private static readonly string RestrictedPageName3 = string.Empty;
+        private static readonly string RestrictedPageName4 = string.Empty;
+        private static readonly string RestrictedPageName5 = string.Empty;
+        private static readonly string RestrictedPageName6 = string.Empty;
+        private static readonly string RestrictedPageName7 = string.Empty;
+        private static readonly string RestrictedPageName8 = string.Empty;
+
+        /// <summary>
+        /// The code of the section whose number CheckData's message names.
+        /// </summary>
+        private enum SectionCode
+        {
+        }
+
+        /// <summary>
+        /// The resource text under the given key, in the program's culture.
+        /// </summary>
+        private static string GetString(string key)
+        {
+            return EC3.Properties.Resources.ResourceManager.GetString(key, EC3.Properties.Resources.Culture);
+        }
+
+        /// <summary>
+        /// The value of the property at the given path (names joined by dots) of an object, or null
+        /// when a step of the path is missing.
+        /// </summary>
+        private static object GetPropertyValue(object source, string path)
+        {
+            foreach (string name in path.Split('.'))
+            {
+                System.Reflection.PropertyInfo property = source == null ? null : source.GetType().GetProperty(name);
+                source = property == null ? null : property.GetValue(source, null);
+            }
+            return source;
+        }
+
+        /// <summary>
+        /// The value of a field of an object (a control that a page's XAML names is one), or null
+        /// when the object or the field is missing.
+        /// </summary>
+        private static object GetFieldValue(object source, string name)
+        {
+            System.Reflection.FieldInfo field = source == null ? null : source.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            return field == null ? null : field.GetValue(source);
+        }
+
         public void UpdatesMenuExecute(object sender, ExecutedRoutedEventArgs e)
         {
-            UpdateChecker.CheckIfUpdateIsAvailable(GetParentWindow(), CommonComponentsEC3.Configuration.Settings.Instance(), GetIcon());
+            CommunicationComponents.UpdatesHelper.ShowUpdatesControl(GetParentWindow(), CommonComponentsEC3.Configuration.Settings.Instance(), GetIcon());
         }
 
         /// <summary>
@@ -98,23 +163,23 @@ namespace EC3
                 // and the side menu is moved to the matching generator item; the checks are
                 // independent, so a name matching several conditions ends on the last one.
                 if (page.Name == IElementBasePage)
-                    mainWindow.SideMenu.SelectedItem = BeamGenerator;
+                    mainWindow.SideMenu.SelectedItem = sideMenuItem1;
                 if (page.Name == IElementSupportBasePage)
-                    mainWindow.SideMenu.SelectedItem = SupportGenerator;
+                    mainWindow.SideMenu.SelectedItem = sideMenuItem2;
                 if (page.Name == RestrictedPageName3)
-                    mainWindow.SideMenu.SelectedItem = RestrictedMenuItem3;
+                    mainWindow.SideMenu.SelectedItem = sideMenuItem3;
                 if (page.Name == RestrictedPageName4)
-                    mainWindow.SideMenu.SelectedItem = RestrictedMenuItem4;
+                    mainWindow.SideMenu.SelectedItem = sideMenuItem4;
                 if (page.Name == RestrictedPageName5)
-                    mainWindow.SideMenu.SelectedItem = RestrictedMenuItem5;
+                    mainWindow.SideMenu.SelectedItem = sideMenuItem5;
                 if (page.Name == RestrictedPageName6)
-                    mainWindow.SideMenu.SelectedItem = RestrictedMenuItem6;
+                    mainWindow.SideMenu.SelectedItem = sideMenuItem6;
                 // This match uses Contains rather than equality, so any page name that includes
                 // RestrictedPageName7 selects RestrictedMenuItem7.
                 if (page.Name.Contains(RestrictedPageName7))
-                    mainWindow.SideMenu.SelectedItem = RestrictedMenuItem7;
+                    mainWindow.SideMenu.SelectedItem = sideMenuItem7;
                 if (page.Name == RestrictedPageName8)
-                    mainWindow.SideMenu.SelectedItem = RestrictedMenuItem8;
+                    mainWindow.SideMenu.SelectedItem = sideMenuItem8;
 
                 return false;
             }
@@ -288,7 +353,7 @@ namespace EC3
         {
             // Resolves the control by field name on the page from navigation; a missing page or
             // field, or a value that is not a Control, ends the method quietly.
-            Control control = GetFieldValue(GetPageFromNavigation(pageName), controlName) as Control;
+            Control control = GetFieldValue(GetPageByName(pageName), controlName) as Control;
             if (control == null)
                 return;
             System.Windows.Data.BindingExpression expression = null;

@@ -15,7 +15,6 @@ using BraveRex.Dialogs;
 using BraveRex.Reporting;
 using BraveRex.Serialize;
 using BraveRex.SideMenu;
-using EC3Utils                  = EC3.Utils;
 using System.Runtime.CompilerServices;
 
 namespace EC3
@@ -166,7 +165,7 @@ namespace EC3
             BraveRex.Workspace.IsEC3DemoMode = false;
             Thread.CurrentThread.CurrentUICulture = culture;
             BraveRex.Culture.CurrentCulture = culture;
-            BraveRex.Culture.CultureChanging += new EventHandler<BraveRex.CultureChangingEventArgs>(ChangeCulture);
+            BraveRex.Culture.CultureChanging += new EventHandler<BraveRex.CultureChangingEventArgs>(Button_Culture_Changed);
 
             string splashImage = EncryptedStrings.Get(1756);
             if (!string.IsNullOrEmpty(splashImage))
@@ -186,7 +185,7 @@ namespace EC3
             RootWindow oldWindow = InitializeWindows(culture);
             // Building the pages can touch project data, so the flag is cleared to keep a fresh
             // start from counting as unsaved changes.
-            mainProject.Modified = false;
+            mainProject.IsModified = false;
 
             // A file from the command line is opened only outside demo mode. If there is no
             // argument or the open does not return true, a new project is created; if that also
@@ -195,7 +194,7 @@ namespace EC3
             if (loaded.Value)
                 loaded = mainProject.Open(e.Args[0]);
             if (loaded != true)
-                loaded = mainProject.CreateNew(NewProjectInitializer);
+                loaded = mainProject.CreateNew(InitializeDefaultData);
             if (loaded != true)
                 HandleNoProjectLoaded();
 
@@ -222,14 +221,13 @@ namespace EC3
             if (oldWindow != null)
             {
                 oldWindow.SideMenu.Clear();
-                oldWindow.SideMenu.PageChanged -= new EventHandler<AttachedPageEventArgs>(ApplyAssociatedStyleToSideMenuButton);
+                oldWindow.SideMenu.PageChanged -= new EventHandler<AttachedPageEventArgs>(OnPageAttached);
                 ((Window)oldWindow).Closing -= new CancelEventHandler(OnApplicationClosing);
                 drawManager = null;
-                mainProject.Owner = null;
+                mainProject.BoundedElement = null;
             }
             EC3.Properties.Resources.Culture = culture;
             CommonComponentsEC3.Localization.Localize.CurrentCulture = culture;
-            BraveRex.Culture.CurrentCulture = culture;
 
             // Every page is recreated after the culture is set, so its resources load in the new
             // culture.
@@ -300,26 +298,115 @@ namespace EC3
             {
                 // note that important that project is created before unit calculation is created
                 mainProject = new ProjectSerializer < ProjectData, GeneralData, ElementData, IssueData >
-                                    (ProgExt, ProgDesc, new DeserializationReactor(OnProjectDeserialized));
+                                    (ProgExt, ProgDesc, DBCMOPKJGMPLIDPPKEABDKNADENGFFPCMLFD);
                 mainProject.Data.User = BraveRex.Workspace.User;
                 mainProject.FileNameChanged += new EventHandler<EventArgs>(OnFileNameChanged);
             }
             // The title is set directly because the new window has not seen any file-name change
             // yet.
             OnFileNameChanged(null, new EventArgs());
-            mainProject.Owner = mainWindow;
-            EC3Utils.ValidationUtils.ValidationDefinitions();
+            mainProject.BoundedElement = mainWindow;
+            EC3.Validations.LostFocusHandler.HandleControlsOn();
             AttachProjectData();
             InitializeSideMenu();
             InitializeCommandBindings();
-            InitializeReporting();
+            InitializeReportPages();
             CommunicationComponents.UpdatesHelper.CheckIfNewVersionIsAvailable(
-                (CommonControls.Configuration.ICommonAppSettings)EC3.Properties.Settings.Default,
+                CommonComponentsEC3.Configuration.Settings.Instance(),
                 new Action<bool>(mainWindow.SetUpdateNotificationVisibility));
             mainWindow.SideMenu.SelectPage(EncryptedStrings.Get(1862));
             // The old window is returned still open; the caller closes it after showing the new
             // one.
             return oldWindow;
+        }
+
+        /// <summary>
+        /// Put between the application title and the file name in the window title.
+        /// </summary>
+        private const string TitleSeparator = " - ";
+
+        /// <summary>
+        /// Off only while OpenMenuExecute's open dialog runs.
+        /// </summary>
+        private bool UnlockFileNameFastaccess = true;
+
+        /// <summary>
+        /// Neither the file named on the command line nor a new project could be loaded: the empty
+        /// project that the serializer holds gets the defaults of a new one.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HandleNoProjectLoaded()
+        {
+            InitializeDefaultData();
+            mainProject.IsModified = false;
+        }
+
+        /// <summary>
+        /// Builds the side menu. Its first group holds the connection types: choosing one makes it
+        /// the project's type (the menu's ProjectType is bound to the project) and shows the start
+        /// page. The input group shows, for each item, the page of the project's type, and only
+        /// for the types that have one; the report group holds the calculation note and preview.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitializeSideMenu()
+        {
+            SideMenuControl menu = mainWindow.SideMenu;
+
+            SideMenuGroup types = new SideMenuGroup();
+            foreach (ConnectionType type in Enum.GetValues(typeof(ConnectionType)))
+                types.InsertMenuItem(CreateSideMenuItem(type.ToString(), StartPage));
+            menu.InsertMenuGroup(types);
+
+            // The pages are listed in the order of ConnectionType: BCF, ColBase, Apex, BBClip,
+            // CTubeBase, CTubeEndplate, Splice, RTubeBase, TubeTruss, RTubeEndplate.
+            sideMenuItem1 = CreateSideMenuItem(null, RSAImportPage);
+            sideMenuItem2 = CreateSideMenuItem(null, CodeParametersPage);
+            sideMenuItem3 = CreateSideMenuItem(null, BCFGeometryPage, ColBaseGeometryPage, ApexGeometryPage, BBClipGeometryPage, CTubeBaseGeometryPage, CTubeEndplateGeometryPage, SpliceGeometryPage, RTubeBaseGeometryPage, null, RTubeEndplateGeometryPage);
+            sideMenuItem4 = CreateSideMenuItem(null, BCFConnectorsPage, ColBaseConnectorsPage, ApexConnectorsPage, BBClipConnectorsPage, CTubeBaseConnectorsPage, CTubeEndplateConnectorsPage, SpliceConnectorsPage, RTubeBaseConnectorsPage, null, RTubeEndplateConnectorsPage);
+            sideMenuItem5 = CreateSideMenuItem(null, null, ColBaseStiffenersPage, null, null, CTubeBaseStiffenersPage, CTubeEndplateStiffenersPage, null, RTubeBaseStiffenersPage, null, RTubeEndplateStiffenersPage);
+            sideMenuItem6 = CreateSideMenuItem(null, null, ColBaseFoundationPage, null, null, CTubeBaseFoundationPage, null, null, RTubeBaseFoundationPage, null, null);
+            sideMenuItem7 = CreateSideMenuItem(null, null, null, null, null, null, null, null, null, TubeTrussGeometryPage, null);
+            sideMenuItem8 = CreateSideMenuItem(null, null, null, null, null, null, null, null, null, TubeTrussDiagonalsPage, null);
+            sideMenuItem9 = CreateSideMenuItem(null, BCFForcesPage, ColBaseForcesPage, ApexForcesPage, BBClipForcesPage, CTubeBaseForcesPage, CTubeEndplateForcesPage, SpliceForcesPage, RTubeBaseForcesPage, TubeTrussForcesPage, RTubeEndplateForcesPage);
+            sideMenuItem10 = CreateSideMenuItem(null, IssueSelectorPage);
+            SideMenuGroup input = new SideMenuGroup();
+            foreach (SideMenuItem item in new[] { sideMenuItem1, sideMenuItem3, sideMenuItem4, sideMenuItem5, sideMenuItem6, sideMenuItem7, sideMenuItem8, sideMenuItem9, sideMenuItem2, sideMenuItem10 })
+                input.InsertMenuItem(item);
+            menu.InsertMenuGroup(input);
+
+            CalcNoteItem = CreateSideMenuItem(null, calcNotePage);
+            PreviewItem = CreateSideMenuItem(null, previewPage);
+            SideMenuGroup report = new SideMenuGroup();
+            report.InsertMenuItem(CalcNoteItem);
+            report.InsertMenuItem(PreviewItem);
+            menu.InsertMenuGroup(report);
+
+            menu.PageChanged += new EventHandler<AttachedPageEventArgs>(OnPageAttached);
+        }
+
+        /// <summary>
+        /// A side menu item showing the given page, or one page for each connection type (null
+        /// where the type has none: the item is shown only for the types that have a page). Its
+        /// label is the given one, else the title of its first page.
+        /// </summary>
+        private static SideMenuItem CreateSideMenuItem(string label, params System.Windows.Controls.Page[] pages)
+        {
+            SideMenuItem item = new SideMenuItem();
+            List<int> projectIndices = new List<int>();
+            for (int index = 0; index < pages.Length; index++)
+            {
+                if (pages[index] != null)
+                {
+                    projectIndices.Add(index);
+                    if (label == null)
+                        label = pages[index].Title;
+                }
+                item.Pages.Add(pages[index]);
+            }
+            if (pages.Length > 1)
+                item.ProjectIndices = projectIndices.ToArray();
+            item.Label = label;
+            return item;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -371,9 +458,9 @@ namespace EC3
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void NewMenuExecute(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            mainProject.CreateNew(NewProjectInitializer);
+            mainProject.CreateNew(InitializeDefaultData);
             mainProject.Data.Refresh();
-            mainProject.Modified = false;
+            mainProject.IsModified = false;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OpenMenuExecute(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
@@ -388,7 +475,7 @@ namespace EC3
             if (opened == true)
             {
                 mainProject.Data.Refresh();
-                mainProject.Modified = false;
+                mainProject.IsModified = false;
             }
         }
     }

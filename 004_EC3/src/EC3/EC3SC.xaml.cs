@@ -9,6 +9,7 @@ using System.Windows;
 using System.Windows.Input;
 using BraveRex;
 using BraveRex.Dialogs;
+using BraveRex.Platform;
 using BraveRex.Reporting;
 using BraveRex.Serialize;
 using BraveRex.SideMenu;
@@ -141,7 +142,7 @@ namespace EC3
                 mainProject.Data.Element.CodeParameters.PartialSafetyCoeffMfatigue = (cd.DataContext as CoefficientsDialogViewModel).Mfatigue;
                 mainProject.Data.Element.CodeParameters.SafetyClassConsequence = (cd.DataContext as CoefficientsDialogViewModel).SafetyClass_Consequences;
 
-                // Unsubscribing stops the CodeCulture assignments below from re-entering
+                // Unsubscribing stops the national annex assignments below from re-entering
                 // Button_Culture_Changed, which would overwrite the NadAnex the user just chose
                 // with the value mapped from the culture name.
                 Culture.CultureChanging -= Button_Culture_Changed;
@@ -151,21 +152,21 @@ namespace EC3
                 if (mainProject.Data.Element.CodeParameters.NadAnex == NadionalAnex.USER_Anex
                     || mainProject.Data.Element.CodeParameters.NadAnex == NadionalAnex.MAIN_Anex)
                 {
-                    Culture.CodeCulture = CultureInfo.GetCultureInfo(EC3.Properties.Resources.Main_Anex);
+                    Culture.CurrentNationalAnnex = CultureInfo.GetCultureInfo(EC3.Properties.Resources.Main_Anex);
                 }
                 else if (mainProject.Data.Element.CodeParameters.NadAnex == NadionalAnex.BS_Anex)
                 {
-                    Culture.CodeCulture = CultureInfo.GetCultureInfo(EC3.Properties.Resources.BS_Anex);
+                    Culture.CurrentNationalAnnex = CultureInfo.GetCultureInfo(EC3.Properties.Resources.BS_Anex);
 
                 }
                 else if (mainProject.Data.Element.CodeParameters.NadAnex == NadionalAnex.NF_Anex)
                 {
-                    Culture.CodeCulture = CultureInfo.GetCultureInfo(EC3.Properties.Resources.NF_Anex);
+                    Culture.CurrentNationalAnnex = CultureInfo.GetCultureInfo(EC3.Properties.Resources.NF_Anex);
 
                 }
                 else if (mainProject.Data.Element.CodeParameters.NadAnex == NadionalAnex.PN_Anex)
                 {
-                    Culture.CodeCulture = CultureInfo.GetCultureInfo(EC3.Properties.Resources.PN_Anex);
+                    Culture.CurrentNationalAnnex = CultureInfo.GetCultureInfo(EC3.Properties.Resources.PN_Anex);
 
                 }
 
@@ -178,9 +179,9 @@ namespace EC3
 
         private void Button_Culture_Changed(object sender, CultureChangingEventArgs e)
         {
-            // Unit changes need no rebuild, and a null culture gives nothing to rebuild with, so
-            // recalculation flags and validation results stay as they were.
-            if (e.CultureType == CultureType.Units || e.NewCulture == null)
+            // A null culture gives nothing to rebuild with, so recalculation flags and validation
+            // results stay as they were.
+            if (e.NextCulture == null)
                 return;
 
             ReportFactory.Update();
@@ -189,12 +190,12 @@ namespace EC3
             // switched back on at the end.
             UnlockProgramm(false);
 
-            if (e.CultureType == CultureType.UserInterface)
+            if (e.CultureType == CultureType.UICulture)
             {
                 // A new main window is built for the new culture; the returned window is closed
                 // only after the new one is shown and the drawing refreshed, so the application
                 // never has no open window.
-                var window = InitializeWindows(e.NewCulture as CultureInfo);
+                var window = InitializeWindows(e.NextCulture as CultureInfo);
 
                 InitializeAllResorces();
 
@@ -207,9 +208,9 @@ namespace EC3
                     window.Close();
                 }
             }
-            else if (e.CultureType == CultureType.Code)
+            else if (e.CultureType == CultureType.NationalAnnex)
             {
-                var culture = e.NewCulture as CultureInfo;
+                var culture = e.NextCulture as CultureInfo;
 
                 // This maps a code culture back to an annex; any unlisted culture name falls back
                 // to MAIN_Anex, as ru-RU does.
@@ -310,12 +311,12 @@ namespace EC3
             {
                 case ConnectionType.TubeTruss:
 
-                    SelectSideMenuItem(mainWindow.SideMenu, NAJLECJCFFJMNLGKPCOCGKGPEDHIKADKEAKN);
+                    mainWindow.SideMenu.SelectedItem = sideMenuItem7;
 
                     break;
 
                 default:
-                    SelectSideMenuItem(mainWindow.SideMenu, MHHOLOEKHGFAOOPNFOIMCIMGOKEPBCKDMMEM);
+                    mainWindow.SideMenu.SelectedItem = sideMenuItem3;
 
                     break;
 
