@@ -6,6 +6,7 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
     {
         private static readonly System.Collections.Generic.HashSet<int> TrueAt = new System.Collections.Generic.HashSet<int>
         {
+            20, // EC3/App.2.cs
             1000, // EC3/Data/BoltsAnchorsDatabase.cs
             1004, // EC3/Data/BoltsAnchorsDatabase.cs
         };

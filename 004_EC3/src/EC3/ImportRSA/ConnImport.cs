@@ -25,11 +25,6 @@ namespace EC3.ImportRSA
         protected const double dx = 0.0000000000001;
 
         /// <summary>
-        /// The class id of the Robot application
-        /// </summary>
-        private const string RobotApplicationClsid = "00000000-0000-0000-0000-000000000000";
-
-        /// <summary>
         /// The process name of the Robot application
         /// </summary>
         private const string RobotProcessName = "ROBOT_PROCESS_NAME";
@@ -92,8 +87,6 @@ namespace EC3.ImportRSA
             // inspect ListErrors.
             bool result = true;
 
-            System.Type t;
-
             object subject = null;
 
             RobotOM.IRobotProjectType robotType;
@@ -113,15 +106,15 @@ namespace EC3.ImportRSA
 
             try
             {
-                // If the ProgID is not registered, t is null and the version check is skipped
-                // without an error, and connection continues with the class id below.
-                t = System.Type.GetTypeFromProgID("Robot.RobotApplication");
+                // CreateObject activates the program by its ProgID (where there is no COM, it makes
+                // the class that carries that ProgID); an unregistered ProgID throws and is
+                // reported below as a connection failure.
+                subject = Microsoft.VisualBasic.Interaction.CreateObject("Robot.RobotApplication");
 
-                if (t != null)
+                if (subject != null)
                 {
                     // This creates or attaches a separate COM object only to read the version; the
-                    // object kept for later use is created again from the class id further down.
-                    subject = System.Activator.CreateInstance(t);
+                    // object kept for later use is created again further down.
 
                     // RSA Version superior to 14
                     if (subject is RobotApplication && ((RobotApplication)subject).Version < RobotMajorVersion)
@@ -146,13 +139,12 @@ namespace EC3.ImportRSA
 
             try
             {
-                t = System.Type.GetTypeFromCLSID(new Guid(RobotApplicationClsid));
-                rsaApp = (RobotOM.RobotApplication)System.Activator.CreateInstance(t);
+                rsaApp = (RobotOM.RobotApplication)Microsoft.VisualBasic.Interaction.CreateObject("Robot.RobotApplication");
             }
             catch
             {
                 projectData.Element.ResultsImport.ListErrors.Add(Resources.Import_ConnectionFailure);
-                // Returns result, which is still true here, so a failed class-id activation is
+                // Returns result, which is still true here, so a failed activation is
                 // reported only through ListErrors and rsaApp stays null for the next call.
                 return result;
             }
