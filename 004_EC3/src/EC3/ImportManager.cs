@@ -17,11 +17,11 @@ public class ImportManager
     switch (projectData.Element.Type)
     {
       case ConnectionType.RTubeEndplate:
-        connImport = new RTubeEndplateImport();
+        connImport = new RectangularTubeSection();
         break;
 
       case ConnectionType.CTubeBase:
-        connImport = new CTubeBaseImport();
+        connImport = new CircularHollowSectionFilter();
         break;
 
       case ConnectionType.Apex:
@@ -29,11 +29,11 @@ public class ImportManager
         break;
 
       case ConnectionType.RTubeBase:
-        connImport = new RTubeBaseImport();
+        connImport = new RectangularHollowSectionFilter();
         break;
 
       case ConnectionType.CTubeEndplate:
-        connImport = new CTubeEndplateImport();
+        connImport = new CircularTubeSection();
         break;
 
       case ConnectionType.BBClip:
@@ -45,7 +45,7 @@ public class ImportManager
         break;
 
       case ConnectionType.TubeTruss:
-        connImport = new TubeTrussImport();
+        connImport = new TubeTrussConnImport();
         break;
 
       case ConnectionType.BCF:
@@ -53,7 +53,7 @@ public class ImportManager
         break;
 
       case ConnectionType.ColBase:
-        connImport = new ColBaseImport();
+        connImport = new EC3.ImportStructRSA.ColBaseConnImport();
         break;
 
       default:
@@ -85,7 +85,7 @@ public class ImportManager
       // separate importer for each.
       case ConnectionType.RTubeEndplate:
       case ConnectionType.CTubeEndplate:
-        connImport = new EndplateImport();
+        connImport = new JPBMAGIPJKDMGAANFNIMNLLLGBAFNJAJFOBK();
         break;
 
       case ConnectionType.BCF:

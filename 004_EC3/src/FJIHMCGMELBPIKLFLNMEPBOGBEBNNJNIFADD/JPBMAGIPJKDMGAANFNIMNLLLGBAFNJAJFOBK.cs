@@ -9,7 +9,6 @@ using BraveRex.Data;
 
 using System.Runtime.CompilerServices;
 using System.Windows.Media.Media3D;
-using CommonControls.Vectors;
 using EC3;
 
 namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD

@@ -6,10 +6,10 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
 	/// Accepts the four shape kinds listed below as rectangular hollow sections and rejects every
 	/// other shape type.
 	/// </summary>
-	internal class RectangularHollowSectionFilter : IPILCILHLJEAMOPENLOPGMEAKCJGLFFGPIPN
+	internal class RectangularHollowSectionFilter : EC3.ImportStructRSA.ColBaseConnImport
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override bool MBFFDKNEHDHBNMIANGMGDJKPJGPNLACKEIGK(IRobotBarSectionShapeType shapeType)
+		public override bool IsColumnSectionI(IRobotBarSectionShapeType shapeType)
 		{
 			bool flag;
 			switch (shapeType)

@@ -48,9 +48,9 @@ namespace EC3.Dialogs
             }
         }
 
-        public Section CreateNewSection(int secType)
+        public BraveRex.Data.Section CreateNewSection(int secType)
         {
-            Section newSec = new Section();
+            BraveRex.Data.Section newSec = new BraveRex.Data.Section();
 
             newSec.Type = secType;
             newSec.Database = BraveRex.Data.SectionTypes.SECTION_ARBITRARY_LABEL;

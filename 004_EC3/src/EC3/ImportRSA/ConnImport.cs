@@ -289,11 +289,11 @@ namespace EC3.ImportRSA
         /// </summary>
         /// <param name="data">The Robot material data</param>
         /// <returns>The new material</returns>
-        public Material CreateNewMaterialFromRSA(IRobotMaterialData data)
+        public BraveRex.Data.Material CreateNewMaterialFromRSA(IRobotMaterialData data)
         {
-            Material newMaterial;
+            BraveRex.Data.Material newMaterial;
 
-            newMaterial = new Material();
+            newMaterial = new BraveRex.Data.Material();
 
             // Each Robot value is converted directly with the DataCell cast; no unit conversion is
             // done here, so the values keep Robot's units.
