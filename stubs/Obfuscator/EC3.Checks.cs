@@ -9,6 +9,9 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             20, // EC3/App.2.cs
             1000, // EC3/Data/BoltsAnchorsDatabase.cs
             1004, // EC3/Data/BoltsAnchorsDatabase.cs
+            136, // EC3/Calc/CalcHelper/CalcHelperBase.cs
+            100, // EC3/Calc/ApexCalc.3.cs
+            104, // EC3/Calc/ApexCalc.4.cs
         };
     }
 }
