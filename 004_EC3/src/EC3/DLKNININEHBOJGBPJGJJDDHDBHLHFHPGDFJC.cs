@@ -5,19 +5,9 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 
-using ECOperations;
-using BraveRex.Constants;
-using BraveRex.Settings;
 using BraveRex.Data;
-using BraveRex.Calculations;
-using BraveRex.UserData;
-using BraveRex.PluginObjectConnectionServices;
-using PlatformWPF;
 using EC3.Data;
-using EC3.Constants;
 using EC3.Draw;
-using EC3.Settings;
-using Abs.MVVM;
 
 namespace EC3
 {

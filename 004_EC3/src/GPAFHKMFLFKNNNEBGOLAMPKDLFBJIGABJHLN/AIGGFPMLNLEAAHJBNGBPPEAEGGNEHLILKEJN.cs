@@ -4,7 +4,6 @@ using System.Windows.Markup;
 using System.Windows.Controls;
 using System.IO.Compression;
 using System.Windows.Shapes;
-using System.ServiceModel;
 using EC3.Data;
 using EC3.Draw;
 using System.IO.Packaging;

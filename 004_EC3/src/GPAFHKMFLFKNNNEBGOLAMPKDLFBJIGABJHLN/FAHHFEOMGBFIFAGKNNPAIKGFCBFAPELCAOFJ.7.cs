@@ -10,9 +10,6 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
     using EC3;
     using EC3.Data;
     using EC3.Draw;
-    using EC3.Draw.GEndPlate;
-    using EC3.UI;
-    using EC3.Draw.ElevationView;
 
 
     internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA

@@ -5,7 +5,6 @@ using System.Windows.Shapes;
 using EC3.Data;
 using EC3.Draw;
 using BraveRex.Data;
-using WelvidexAdvance.EC3SC;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {

@@ -1,15 +1,11 @@
 using System.Drawing.Drawing2D;
-using DMFHAFLFFOFJBAHPFNNOFCCLCHNLIPALEBDJ;
 using EC3.Data;
 using EC3.Draw;
 using EC3.Properties;
-using EC3.XamlCmn;
 using GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN;
 using System.Windows;
 using System.Windows.Controls;
-using HELIODBHHMDOGGJOEBKDLLLMIJCMBJJIFFPK;
 using DiagonalsPage = EC3.App.TubeTrussDiagonalsPage;
-using ECEPNDOIKCBJETECBAAJODJOAEDJMHFCFADF;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {

@@ -1,5 +1,4 @@
 using EC3.Draw;
-using EC3.PlatformHelpers;
 using GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN;
 using System.Runtime.CompilerServices;
 using System.Windows;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using BIMCommonUtils;
 using BraveRex.Data;
 
 namespace EC3.Controls

@@ -6,7 +6,6 @@ using System.Windows.Media.Effects;
 using System.Windows.Shapes;
 using System.ComponentModel;
 using EC3.Data;
-using EC3.Draw.Attributes;
 using EC3.Draw;
 
 namespace EC3.Controls

@@ -1,5 +1,4 @@
 using EC3.Data;
-using EC3.Init;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Media;

@@ -1,10 +1,7 @@
 using EC3.Data;
-using EC3.Mathematics;
 using EC3.Properties;
 using System;
-using EC3.Drawing;
 using System.Windows;
-using EC3.Draw.Shapes;
 using EC3.Licensing;
 
 namespace EC3.Draw

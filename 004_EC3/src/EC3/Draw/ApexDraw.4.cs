@@ -1,7 +1,5 @@
 using EC3.Data;
 using System.Windows;
-using EC3.Structures;
-using EC3.Profiles;
 using System.Windows.Controls;
 namespace EC3.Draw
 {

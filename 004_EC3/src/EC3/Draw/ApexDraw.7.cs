@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System;
 using EC3.Data;
-using EC3.Tools;
 
 namespace EC3.Draw
 {

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using EC3.Data;
 using EC3.Properties;
-using Dimension = CommonComponentsEC3.Dimension;
 namespace EC3.Draw
 {
     /// <summary>

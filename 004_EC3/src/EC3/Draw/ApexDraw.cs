@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using GStructCommonComponentsEC3;
 using System.Runtime.CompilerServices;
 
 namespace EC3.Draw

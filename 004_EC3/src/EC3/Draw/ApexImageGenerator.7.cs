@@ -1,6 +1,4 @@
 using EC3.Data;
-using EC3.Data.Connection;
-using EC3.Data.Resistance.Connexion;
 using System;
 using System.Linq;
 using System.Windows;

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 
 using EC3.Data;
 using EC3.Draw;
-using EC3.Draw.Dimensions;
 
 namespace EC3.Draw
 {

@@ -3,7 +3,6 @@ using BraveRex.Data;
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Media;
-using EC3.Draw.WelvidexInfo2x64;
 
 namespace EC3.Draw
 {

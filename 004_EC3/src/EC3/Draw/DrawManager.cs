@@ -4,7 +4,6 @@ namespace EC3.Draw
 
     using EC3.Controls;
     using EC3.Data;
-    using EC3.Draw.Ec3Connections;
     using GeomArray = System.Windows.Media.Media3D.Point3DCollection;
     using Matrix3 = System.Windows.Media.Media3D.Matrix3D;
 

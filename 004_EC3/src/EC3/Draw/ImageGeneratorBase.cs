@@ -7,11 +7,7 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using EC3.Data;
 using BraveRex.Data;
-using BraveRex.MathHelpers.Geometry;
-using BraveRex.DB;
 using System.Windows;
-using BIM.Windows.CommonUtils.Utils;
-using WelvidexInfo2x64;
 
 namespace EC3.Draw
 {

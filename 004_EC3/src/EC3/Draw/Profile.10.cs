@@ -1,32 +1,6 @@
 using System;
 using System.Windows;
-using BraveRex.DataModel.Table.UserIO.Forms.Elements;
 using System.Windows.Media;
-using BraveRex.DataModel.Ifc.Final;
-using BraveRex.DataModel.Catalog;
-using BraveRex.DataModel.Objects;
-using BraveRex.Views.OutputWindow;
-using BraveRex.StructModel.Final;
-using BraveRex.DataModel.AsStored.Final;
-using BraveRex.DataModel.IfcRelations.Final;
-using BraveRex.DataModel.Ifc;
-using BraveRex.DataModel.IfcRelations;
-using BraveRex.DataModel.AnalyzeModel.Final;
-using BraveRex.DataModel.AnalyzeModel;
-using GraitecInfo.BIM.IfcUtils;
-using BraveRex.StructModel;
-using BraveRex.StructModel.Objects;
-using BraveRex.StructModel.Catalog;
-using BraveRex.StructModel.Final.Catalog;
-using BraveRex.DataModel.Analytics.AnalyticsModel.Final.Catalog;
-using BraveRex.DataModel.Analytics.AnalyticsRelations.Final.Catalog;
-using BraveRex.StructModel.Final.Catalog.SectionComponents;
-using BraveRex.StructModel.CAT;
-using Graitec.CommunicationComponents;
-using BraveRex.StructModel.General;
-using BraveRex.DataModel.Table;
-using BraveRex.DataModel.DrawOptions;
-using BraveRex.DataModel.Property;
 
 namespace EC3.Draw
 {

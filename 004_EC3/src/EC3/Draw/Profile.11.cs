@@ -6,18 +6,14 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Ink;
 using System.Windows.Shapes;
-using Welvidex.Windows.GDI;
 using Window = System.Windows.Window;
 using Rectangle = System.Windows.Shapes.Rectangle;
 using DataTemplate = System.Windows.DataTemplate;
 using CommunicationComponents;
-using PlatformWPF;
-using BIMCommonUtils;
 using System.Xaml;
 using System.Windows.Threading;
 using System.Windows.Markup;
 using System.Drawing;
-using WelvidexInfo2x64;
 using BraveRex;
 
 namespace EC3.Draw

@@ -1,17 +1,6 @@
-using EC3.Calc.ENV;
-using EC3.Calc.SEC;
-using EC3.Calc.TMP;
 using EC3.Calc;
-using EC3.Calc.GEOM;
 using System.Windows.Media;
-using Calcul;
-using Calcul.Units;
-using Calcul.Extensions;
-using Calcul.Logger;
 using System.Windows;
-using EC3.Draw.DrawingUtilities;
-using EC3.Main;
-using InfoBarManager;
 
 namespace EC3.Draw
 {

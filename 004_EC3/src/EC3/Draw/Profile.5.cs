@@ -1,7 +1,6 @@
 using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows.Media.Media3D;
-using EC3.Collections;
 using System.Windows;
 
 namespace EC3.Draw

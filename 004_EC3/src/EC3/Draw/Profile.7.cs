@@ -1,8 +1,6 @@
-using Welvidex.Utilities;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Media;
-using Welvidex.Common.Internationalization;
 
 namespace EC3.Draw
 {

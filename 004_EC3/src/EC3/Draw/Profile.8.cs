@@ -1,4 +1,3 @@
-using EC3.Frame;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Media;

@@ -1,4 +1,3 @@
-using EC3.DataImport.Database;
 using System.Windows;
 using System.Windows.Media;
 

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using Point = System.Windows.Point;
-using EC3.GuiObject;
 
 namespace EC3.Draw
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
-using ECCOMPONENTS.DATA;
-using ECRESULTS.DATA;
 using EC3.Data;
 using BraveRex.Data;
 using System.Windows.Media;

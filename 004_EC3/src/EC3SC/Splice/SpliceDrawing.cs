@@ -3,7 +3,6 @@ using EC3.Data;
 using System.Windows;
 using System;
 using System.Windows.Controls;
-using EC3.Item;
 using EC3;
 
 namespace EC3SC.Splice

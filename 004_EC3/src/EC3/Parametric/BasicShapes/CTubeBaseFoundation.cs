@@ -1,4 +1,3 @@
-using GraitecInfo;  
 using System.Windows;
 using EC3.Draw;
 using EC3.Data;
