@@ -205,10 +205,10 @@ internal partial class AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN {
         return global::EC3.Properties.Resources.TubeSplice_ProfUp;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void irw(object b,object c) {
-        ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)c);}
+        ((BraveRex.OldControls.Marks)b).TextBoxControl = (Control)c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void irx(object b,object c) {
-        ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).Draw((Canvas)c);}
+        ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object iog() {
         return global::EC3.Properties.Resources.TubeSplice_ProfLow;}
@@ -231,7 +231,7 @@ internal partial class AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN {
         return global::EC3.Properties.Resources.ApexGeom_Endplates;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,bool c) {
-        ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(c);}
+        ((BraveRex.OldControls.Marks)b).GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object ipx(object b) {
         return ((RTubeEndplateData)b).Bolts;}
@@ -407,6 +407,6 @@ internal partial class AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN {
         return global::EC3.Properties.Resources.TubeSplice_a;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void irs(object b,double c) {
-        ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(c);}
+        ((BraveRex.OldControls.Marks)b).TextScale = c;}
 }
 }

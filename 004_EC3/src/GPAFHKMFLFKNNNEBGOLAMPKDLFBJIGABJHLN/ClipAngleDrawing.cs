@@ -107,15 +107,15 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         
         private EC3.Draw.Dimension dimension21;
         
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label1;
+        private BraveRex.OldControls.Marks label1;
 
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label2;
+        private BraveRex.OldControls.Marks label2;
 
-        private EC3.Draw.Forces forces1;
+        private BraveRex.OldControls.Forces forces1;
 
-        private EC3.Draw.Forces forces2;
+        private BraveRex.OldControls.Forces forces2;
 
-        private EC3.Draw.Forces forces3;
+        private BraveRex.OldControls.Forces forces3;
 
         private System.Windows.Shapes.Polyline polyline1;
         

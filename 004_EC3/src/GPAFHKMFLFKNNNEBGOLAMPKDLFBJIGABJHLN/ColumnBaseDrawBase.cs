@@ -171,7 +171,7 @@ protected void DrawPlateLine(EC3.Draw.Plate b, Canvas c, bool d, double e) {
             double x2 = insertionPoint2.X + halfLength * num;
             Point insertionPoint3 = GetPlateInsertionPoint(plate);
             Point point2 = new Point(x2, insertionPoint3.Y - GetPlateThick(plate) / 2.0);
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF shape = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(point1, point2, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14720), (PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK)1);
+            BraveRex.OldControls.Marks shape = new BraveRex.OldControls.Marks(point1, point2, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14720), (BraveRex.OldControls.Marks.Position)1);
             DrawShape(shape, canvas);
         }
 
@@ -186,7 +186,7 @@ protected void DrawPlatePoint(EC3.Draw.Plate b, Canvas c, double d) {
             // The point is placed one scaled plate height above the insertion point. For example,
             // a height of 200 at a scale of 0.1 gives a point 20 above it.
             double y = insertionPoint2.Y - plate.Height * num;
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF shape = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(x, y), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14726));
+            BraveRex.OldControls.Marks shape = new BraveRex.OldControls.Marks(new Point(x, y), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14726));
             DrawShape((object)shape, (object)canvas);
         }
 
@@ -287,7 +287,7 @@ internal static
 internal static
         void DrawShape(object b, object c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).Draw((System.Windows.Controls.Canvas)c);
+            ((BraveRex.OldControls.Marks)b).Draw((System.Windows.Controls.Canvas)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -30,7 +30,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // The label gets two points. The second sits 70 units above the first and uses the
             // plate width rather than the end-plate value for its horizontal position.
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(point.X + ggl(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 + 30.0), new Point(point.X + ((PlateData)ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 - 40.0), (string)gfs());
+            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(point.X + ggl(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 + 30.0), new Point(point.X + ((PlateData)ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 - 40.0), (string)gfs());
             gji(label, EC3.App.ColBaseGeometryPage.cmbEndplateMAterial);
             gjj(label, canvas);
 

@@ -326,24 +326,24 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void SetAnnotationControl(object target, object control)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)control);
+            ((BraveRex.OldControls.Marks)target).TextBoxControl = (Control)control;
         }
         internal static object GetAshText() { return Resources.ColBase_ash; }
         internal static void SetAnnotationFirstValue(object target, double value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(value);
+            ((BraveRex.OldControls.Marks)target).TextScale = value;
         }
         internal static void SetAnnotationPoint(object target, Point value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).BAIBDHDEKNKGELJIICJEEFGLPPPFGKMJNJOI(value);
+            ((BraveRex.OldControls.Marks)target).ScaleTransOrigin = value;
         }
         internal static void SetAnnotationSecondValue(object target, double value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).GBFECBMCLIOCPPFINCEPLACLNNLHENKGAFPA(value);
+            ((BraveRex.OldControls.Marks)target).StrockeThickness = value;
         }
         internal static void DrawAnnotation(object target, object canvas)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).Draw((Canvas)canvas);
+            ((BraveRex.OldControls.Marks)target).Draw((Canvas)canvas);
         }
         internal static object GetAwdText() { return Resources.ColBase_awd; }
         internal static double GetProfileTf(object target)
@@ -437,7 +437,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void SetForcesControl(object target, object control)
         {
-            ((Forces)target).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)control);
+            ((Forces)target).TextBoxControl = (Control)control;
         }
         internal static void DrawForces(object target, object canvas)
         {

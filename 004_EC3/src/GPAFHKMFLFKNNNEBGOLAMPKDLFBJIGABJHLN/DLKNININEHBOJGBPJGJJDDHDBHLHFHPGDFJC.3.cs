@@ -217,8 +217,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AttachDimensionControl(object b, object c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b)
-                .EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)c);
+            ((BraveRex.OldControls.Marks)b)
+                .TextBoxControl = (Control)c;
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDimensionFirstValue(object b, double c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(c);
+            ((BraveRex.OldControls.Marks)b).TextScale = c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -240,7 +240,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDimensionPoint(object b, Point c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).BAIBDHDEKNKGELJIICJEEFGLPPPFGKMJNJOI(c);
+            ((BraveRex.OldControls.Marks)b).ScaleTransOrigin = c;
         }
 
         /// <summary>
@@ -250,13 +250,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DrawDimension(object b, object c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).Draw((Canvas)c);
+            ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDimensionSecondValue(object b, double c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).GBFECBMCLIOCPPFINCEPLACLNNLHENKGAFPA(c);
+            ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -439,7 +439,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         internal static void AttachForcesControl(object b, object c)
         {
             ((Forces)b)
-                .EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)c);
+                .TextBoxControl = (Control)c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -38,16 +38,16 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             Point location = new Point(x, point2.Y - gmn(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG) / 2 + 50);
             // The two moment arrows sit 30 left of the tension arrow, one 30 below and one 50
             // above it, so the labels do not overlap.
-            Forces forces = new Forces(new Point(location.X - 30, location.Y + 30), Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Bending_moment, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Up, (string)gkm());
+            Forces forces = new Forces(new Point(location.X - 30, location.Y + 30), Forces.Direction.Up, Forces.FType.Moment, (string)gkm());
             goh(forces, CTubeBaseForcesPage.txtVb);
             goi(forces, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
-            Forces forces2 = new Forces(new Point(location.X, location.Y), Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Tension, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Up, (string)gkn());
+            Forces forces2 = new Forces(new Point(location.X, location.Y), Forces.Direction.Up, Forces.FType.LineForce, (string)gkn());
             goh(forces2, CTubeBaseForcesPage.txtNb);
             goi(forces2, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
-            Forces forces3 = new Forces(new Point(location.X - 30, location.Y - 50), Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Bending_moment, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Left, (string)gko());
+            Forces forces3 = new Forces(new Point(location.X - 30, location.Y - 50), Forces.Direction.Left, Forces.FType.Moment, (string)gko());
             // This arrow takes its text through its own method instead of the shared helper used
             // for the other two arrows.
-            forces3.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(CTubeBaseForcesPage.txtMb);
+            forces3.TextBoxControl = CTubeBaseForcesPage.txtMb;
             goi(forces3, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
         }
         protected override void DrawColumn(Canvas canvas, bool designBuckleY, bool flipX, SolidColorBrush color, double heightColumn, double heightProfile, double scale)
@@ -110,7 +110,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // Offset to the inner face: the section height minus two wall thicknesses, halved and
             // scaled, so a height of 100 with walls of 10 gives 40 before scaling.
             double offsetX = (glj(gli(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - 2 * gmr(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column)) / 2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(platePoint.X - offsetX, platePoint.Y - gmt(gli(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale + 30), new Point(platePoint.X - offsetX, platePoint.Y - ((ProfileData)gli(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Length * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 40), (string)gkp());
+            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(platePoint.X - offsetX, platePoint.Y - gmt(gli(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale + 30), new Point(platePoint.X - offsetX, platePoint.Y - ((ProfileData)gli(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Length * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 40), (string)gkp());
             goe(label, CTubeBaseGeometryPage.cmbSectionBeam1);
             gof(label, canvas);
             AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE = new Plate(platePoint, gld(glb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, gld(glb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ((PlateData)glb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, Plate.PlateType.Circle);
@@ -167,7 +167,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             gok(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, canvas);
             // Same inner-face offset as for the column, now taken from the second member.
             offsetX = (glj(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - 2 * gmr(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) / 2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            label = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(platePoint.X - offsetX, platePoint.Y + gmp(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 30), new Point(platePoint.X - offsetX - 40, platePoint.Y + gmt(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 30), (string)gkq());
+            label = new BraveRex.OldControls.Marks(new Point(platePoint.X - offsetX, platePoint.Y + gmp(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 30), new Point(platePoint.X - offsetX - 40, platePoint.Y + gmt(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 30), (string)gkq());
             goe(label, ColBaseGeometryPage.cmbSectionWedge);
             gof(label, canvas);
         }

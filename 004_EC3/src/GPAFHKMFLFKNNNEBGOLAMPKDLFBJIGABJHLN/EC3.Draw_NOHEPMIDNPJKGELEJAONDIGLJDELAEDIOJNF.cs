@@ -172,8 +172,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             columnProfile.RotationAngle = 90d;
 
             double labelOffset = (data.Column.Height - 2d * data.Column.FlangeThickness) / 2d * scale * mod;
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(endPlatePoint.X - labelOffset, endPlatePoint.Y - data.Column.Length * scale * mod + 30d), new Point(endPlatePoint.X - labelOffset, endPlatePoint.Y - data.Column.Length * scale * mod - 40d), EC3.Properties.Resources.All_Column);
-            label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(EC3.App.CTubeBaseGeometryPage.cmbSectionBeam1);
+            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(endPlatePoint.X - labelOffset, endPlatePoint.Y - data.Column.Length * scale * mod + 30d), new Point(endPlatePoint.X - labelOffset, endPlatePoint.Y - data.Column.Length * scale * mod - 40d), EC3.Properties.Resources.All_Column);
+            label.TextBoxControl = EC3.App.CTubeBaseGeometryPage.cmbSectionBeam1;
             label.Draw(canvas);
 
             endPlateSide = new Plate(endPlatePoint, data.EndPlate.Height * scale * mod, data.EndPlate.Width * scale * mod, data.EndPlate.Thickness * scale * mod, Plate.PlateType.Rectangle);
@@ -220,8 +220,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 wedgeProfile.Draw(canvas);
 
                 labelOffset = (data.Wedge.Height - 2d * data.Wedge.FlangeThickness) / 2d * scale * mod;
-                label = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(endPlatePoint.X - labelOffset, endPlatePoint.Y + data.Wedge.Width * scale * mod - 30d), new Point(endPlatePoint.X - labelOffset - 40d, endPlatePoint.Y + data.Wedge.Length * scale * mod - 30d), EC3.Properties.Resources.ColBase_Wedge);
-                label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(EC3.App.ColBaseGeometryPage.cmbSectionWedge);
+                label = new BraveRex.OldControls.Marks(new Point(endPlatePoint.X - labelOffset, endPlatePoint.Y + data.Wedge.Width * scale * mod - 30d), new Point(endPlatePoint.X - labelOffset - 40d, endPlatePoint.Y + data.Wedge.Length * scale * mod - 30d), EC3.Properties.Resources.ColBase_Wedge);
+                label.TextBoxControl = EC3.App.ColBaseGeometryPage.cmbSectionWedge;
                 label.Draw(canvas);
             }
 
@@ -263,8 +263,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             endPlateFront.StrockeThickness = strokeThickness;
             endPlateFront.Draw(canvas);
 
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(start.X + data.EndPlate.Width / 2d * scale * mod - 10d, start.Y - data.EndPlate.Height * scale * mod / 2d + 30d), new Point(start.X + data.EndPlate.Width / 2d * scale * mod - 10d, start.Y - data.EndPlate.Height * scale * mod / 2d - 40d), EC3.Properties.Resources.ColBase_Endplate);
-            label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(EC3.App.ColBaseGeometryPage.cmbEndplateMAterial);
+            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(start.X + data.EndPlate.Width / 2d * scale * mod - 10d, start.Y - data.EndPlate.Height * scale * mod / 2d + 30d), new Point(start.X + data.EndPlate.Width / 2d * scale * mod - 10d, start.Y - data.EndPlate.Height * scale * mod / 2d - 40d), EC3.Properties.Resources.ColBase_Endplate);
+            label.TextBoxControl = EC3.App.ColBaseGeometryPage.cmbEndplateMAterial;
             label.Draw(canvas);
 
             columnSectionProfile = new Profile(start, ((BraveRex.Data.Selector<BraveRex.Data.Section>)data.ColumnSection).Selected.Type, data.Column.Height * scale * mod, data.Column.Width * scale * mod, data.Column.WebThickness * scale * mod, data.Column.FlangeThickness * scale * mod);

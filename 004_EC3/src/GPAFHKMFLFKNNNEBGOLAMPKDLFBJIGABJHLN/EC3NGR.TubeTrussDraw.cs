@@ -11,7 +11,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         {
             System.Windows.Point c1;
             System.Windows.Point d1;
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF e1;
+            BraveRex.OldControls.Marks e1;
 
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2664))
                 return;
@@ -138,7 +138,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             d1 = c1;
             d1.Offset(0, 0.1 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
 
-            e1=new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(c1, d1, ("e").DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP());
+            e1=new BraveRex.OldControls.Marks(c1, d1, ("e").DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP());
             // This must run before Draw so that the setting passed here is in effect when the
             // label is drawn.
             IBNDEACDPHGOPLADMIDPDCJPFKGONCKFLFEI(e1, true);

@@ -40,15 +40,15 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             System.Windows.Point NP = new Point(m.X, grc(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG).Y - grt(this.BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG) / 2 + 50);
 
             // draw small new Forces symbol  
-            EC3.Draw.Forces F3 = new EC3.Draw.Forces(new Point(NP.X - 30, NP.Y + 30), EC3.Draw.Forces.Dimension.X, EC3.Draw.Forces.Type.Normal, (string)gpp());
+            BraveRex.OldControls.Forces F3 = new BraveRex.OldControls.Forces(new Point(NP.X - 30, NP.Y + 30), BraveRex.OldControls.Forces.Dimension.X, BraveRex.OldControls.Forces.Type.Normal, (string)gpp());
             gtk(F3, EC3.App.RTubeBaseForcesPage.txtVb);
             gtl(F3, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
 
-            EC3.Draw.Forces FCA = new EC3.Draw.Forces(new Point(NP.X, NP.Y), EC3.Draw.Forces.Dimension.Y, EC3.Draw.Forces.Type.Normal, (string)gpq());
+            BraveRex.OldControls.Forces FCA = new BraveRex.OldControls.Forces(new Point(NP.X, NP.Y), BraveRex.OldControls.Forces.Dimension.Y, BraveRex.OldControls.Forces.Type.Normal, (string)gpq());
             gtk(FCA, EC3.App.RTubeBaseForcesPage.txtNb);
             FCA.Draw(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
 
-            EC3.Draw.Forces F1 = new EC3.Draw.Forces(new Point(NP.X - 30, NP.Y - 50), EC3.Draw.Forces.Dimension.X, EC3.Draw.Forces.Type.Reaction, EC3.Properties.Resources.All_M);
+            BraveRex.OldControls.Forces F1 = new BraveRex.OldControls.Forces(new Point(NP.X - 30, NP.Y - 50), BraveRex.OldControls.Forces.Dimension.X, BraveRex.OldControls.Forces.Type.Reaction, EC3.Properties.Resources.All_M);
             gtk(F1, EC3.App.RTubeBaseForcesPage.txtMb);
             gtl(F1, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
         }
@@ -113,7 +113,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             double GL = ((DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? grx(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column) : gqj(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column)) - 2 * gry(gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) / 2 * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor;
             // The line runs from 30 below to 40 above the point that is a scaled grz above the
             // plate point, 70 units in all.
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF anchorLine = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(
+            BraveRex.OldControls.Marks anchorLine = new BraveRex.OldControls.Marks(
                 new Point(platePoint.X - GL, platePoint.Y - grz(gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor + 30),
                 new Point(platePoint.X - GL, platePoint.Y - grz(gqi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor - 40), (string)gpr());
             gth(anchorLine, EC3.App.CTubeBaseGeometryPage.cmbSectionBeam1);
@@ -177,7 +177,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // in the flange view and Height otherwise.
             double wedgeHeight = DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? grx(gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) : ((EC3.Data.ProfileData)gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height;
             GL = (wedgeHeight - 2 * ((EC3.Data.ProfileData)gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).FlangeThickness) / 2 * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor;
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF wedgeLine = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(
+            BraveRex.OldControls.Marks wedgeLine = new BraveRex.OldControls.Marks(
                 new Point(platePoint.X - GL, platePoint.Y + grx(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor - 30),
                 new Point(platePoint.X - GL - 40, platePoint.Y + ((EC3.Data.ProfileData)gqk(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Length * FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scalingFactor - 30), (string)gps());
             gth(wedgeLine, EC3.App.ColBaseGeometryPage.cmbSectionWedge);

@@ -535,11 +535,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         }
         /// <summary>
         /// The wrappers from here to gti pass their values on unchanged to members of
-        /// PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.
+        /// BraveRex.OldControls.Marks.
         /// </summary>
         internal static void gth(object target, object control)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)control);
+            ((BraveRex.OldControls.Marks)target).TextBoxControl = (Control)control;
         }
         internal static object gpj()
         {
@@ -547,19 +547,19 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         }
         internal static void gss(object target, double value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(value);
+            ((BraveRex.OldControls.Marks)target).TextScale = value;
         }
         internal static void gtr(object target, Point value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).BAIBDHDEKNKGELJIICJEEFGLPPPFGKMJNJOI(value);
+            ((BraveRex.OldControls.Marks)target).ScaleTransOrigin = value;
         }
         internal static void gst(object target, double value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).GBFECBMCLIOCPPFINCEPLACLNNLHENKGAFPA(value);
+            ((BraveRex.OldControls.Marks)target).StrockeThickness = value;
         }
         internal static void gti(object target, object canvas)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).Draw((Canvas)canvas);
+            ((BraveRex.OldControls.Marks)target).Draw((Canvas)canvas);
         }
         internal static double grp(object target)
         {

@@ -171,7 +171,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyForcesControl(object target, object control)
         {
-            ((global::EC3.Draw.Forces)target).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)control);
+            ((BraveRex.OldControls.Forces)target).TextBoxControl = (Control)control;
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DrawForces(object target, object canvas)
         {
-            ((global::EC3.Draw.Forces)target).Draw((Canvas)canvas);
+            ((BraveRex.OldControls.Forces)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -20,7 +20,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         {
             Point startPoint;
             Point endPoint;
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF symbol;
+            BraveRex.OldControls.Marks symbol;
             // Nothing is drawn unless this check passes.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2668)) return;
             // Both shifts divide the same value by a different divisor, so a zero divisor yields
@@ -113,7 +113,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 // The label's horizontal extent grows as the member gets more vertical, because it
                 // divides by the direction component. A zero component gives an infinite extent.
                 endPoint.Offset(0.5 * FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO / IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB, 0);
-                symbol = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(startPoint, endPoint, (string)mxm());
+                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)mxm());
                 mzr(symbol, true);
                 mzy(symbol, DiagonalsPage.cmbSectionDiag1);
                 symbol.Draw(b);
@@ -132,13 +132,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                     startPoint = new Point(-0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, -0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
                 }
                 startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X - firstShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                // This call passes arrow style None for the first diagonal. The second diagonal
-                // passes Both.
-                symbol = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(startPoint, endPoint, PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK.None, (string)mxn());
+                // This call puts the text on the left for the first diagonal. The second diagonal
+                // puts it on the right.
+                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)mxn(), BraveRex.OldControls.Marks.Position.Left);
                 mzr(symbol, true);
                 // This label is bound to the angle field through its own method, whereas the other
                 // items go through a helper.
-                symbol.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(DiagonalsPage.txtAngDiag1);
+                symbol.TextBoxControl = DiagonalsPage.txtAngDiag1;
                 mzz(symbol, b);
             }
             // Второй раскос
@@ -148,9 +148,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X + secondShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
                 endPoint = startPoint;
                 endPoint.Offset(DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL, 0);
-                symbol = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(startPoint, endPoint, (string)mxo());
+                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)mxo());
                 mzr(symbol, true);
-                symbol.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(DiagonalsPage.cmbSectionDiag2);
+                symbol.TextBoxControl = DiagonalsPage.cmbSectionDiag2;
                 mzz(symbol, b);
                 //  Угол второго раскоса
                 startPoint = new Point(0.5 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE, -0.5 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE);
@@ -159,7 +159,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 endPoint.Offset(DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL / AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
                 // The points are given reversed, with the chord end first, so that the arc is
                 // measured from the chord side.
-                symbol = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(endPoint, startPoint, PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK.Both, (string)mxp());
+                symbol = new BraveRex.OldControls.Marks(endPoint, startPoint, (string)mxp(), BraveRex.OldControls.Marks.Position.Right);
                 mzr(symbol, true);
                 mzy(symbol, DiagonalsPage.txtAngDiag2);
                 mzz(symbol, b);
@@ -172,7 +172,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             startPoint.Offset(0, -0.85 * IPJDPEPKMEFDDFNNFMABFLHPJEOIEKOLKIPF);
             endPoint = startPoint;
             endPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, 0);
-            symbol = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(startPoint, endPoint, (string)mxq());
+            symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)mxq());
             mzr(symbol, true);
             mzy(symbol, DiagonalsPage.cmbSectionDiag3);
             mzz(symbol, b);

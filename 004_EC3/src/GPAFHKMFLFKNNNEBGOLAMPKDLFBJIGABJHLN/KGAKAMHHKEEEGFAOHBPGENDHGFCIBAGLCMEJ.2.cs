@@ -125,12 +125,12 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ijn(object b, object c)
         {
-            ((EC3.Draw.Forces)b).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((System.Windows.Controls.Control)c);
+            ((BraveRex.OldControls.Forces)b).TextBoxControl = (System.Windows.Controls.Control)c;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ijo(object b, object c)
         {
-            ((EC3.Draw.Forces)b).Draw((System.Windows.Controls.Canvas)c);
+            ((BraveRex.OldControls.Forces)b).Draw((System.Windows.Controls.Canvas)c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ijd()

@@ -28,7 +28,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // e.g. point (0,0) with height 100 gives (40,20).
             System.Windows.Point P = new System.Windows.Point(OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM.PathPoints[0].X + 40, OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM.PathPoints[0].Y + iho(OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM) / 2 - 30);
 
-            Forces V = new Forces(P, Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Tensile, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Cutting, (string)ijc());
+            Forces V = new Forces(P, Forces.Direction.Down, Forces.FType.LineForce, (string)ijc());
 
             // Linking ties each symbol to its field on the splice forces page.
             ijn(V, EC3.App.SpliceForcesPage.txtVb);
@@ -38,8 +38,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             System.Windows.Point P1 = new System.Windows.Point(P.X + 20, P.Y + 30);
 
             Forces N = new Forces(P1,
-                Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Shear,
-                Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Cutting,
+                Forces.Direction.Right,
+                Forces.FType.LineForce,
                 (string)ijd());
 
             ijn(N, EC3.App.SpliceForcesPage.txtNb);
@@ -48,8 +48,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             System.Windows.Point P2 = new System.Windows.Point(P.X + 20 + 60, P.Y);
 
             Forces M = new Forces(P2,
-                Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Tensile,
-                Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Moment,
+                Forces.Direction.Down,
+                Forces.FType.Moment,
                 EC3.Properties.Resources.All_M);
 
             ijn(M, EC3.App.SpliceForcesPage.txtMb);

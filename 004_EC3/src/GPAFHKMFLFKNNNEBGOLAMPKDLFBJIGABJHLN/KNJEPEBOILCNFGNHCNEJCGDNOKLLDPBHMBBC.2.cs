@@ -40,14 +40,14 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             pointProfile.Y -= 30.0;
 
             pointProfile.X += 30.0;
-            this.PCELINHLJFBODPIECAMGAJGAMJPCGAJCPLEG = new Forces(pointProfile, (Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB)3, (Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP)1, (string)inf());
+            this.PCELINHLJFBODPIECAMGAJGAMJPCGAJCPLEG = new Forces(pointProfile, (Forces.Direction)3, (Forces.FType)1, (string)inf());
             // Each arrow is first linked to its input field and then placed on the canvas.
             Draw.AddToCanvas(this.PCELINHLJFBODPIECAMGAJGAMJPCGAJCPLEG, EC3.App.BBClipForcesPage.txtVb);
             Draw.AddToCanvas(this.PCELINHLJFBODPIECAMGAJGAMJPCGAJCPLEG, this.NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
 
             pointProfile.X += 30.0;
             pointProfile.Y += 30.0;
-            this.NIIAEMNCOMNIKIMMCLMDKJMGNNFGKOPGCBMM = new Forces(pointProfile, (Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB)1, (Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP)1, EC3.Properties.Resources.All_N);
+            this.NIIAEMNCOMNIKIMMCLMDKJMGNNFGKOPGCBMM = new Forces(pointProfile, (Forces.Direction)1, (Forces.FType)1, EC3.Properties.Resources.All_N);
             Draw.AddToCanvas(this.NIIAEMNCOMNIKIMMCLMDKJMGNNFGKOPGCBMM, EC3.App.BBClipForcesPage.txtNb);
             Draw.AddToCanvas(this.NIIAEMNCOMNIKIMMCLMDKJMGNNFGKOPGCBMM, this.NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
 
@@ -55,7 +55,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // giving x + 120, y + h/2 - 30 from the outline point.
             pointProfile.X += 60.0;
             pointProfile.Y -= 30.0;
-            this.OGLPGMMCLMINIKJBMKIAAFBJNDJIHNNKHCJJ = new Forces(pointProfile, (Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB)3, (Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP)0, (string)ing());
+            this.OGLPGMMCLMINIKJBMKIAAFBJNDJIHNNKHCJJ = new Forces(pointProfile, (Forces.Direction)3, (Forces.FType)0, (string)ing());
             Draw.AddToCanvas(this.OGLPGMMCLMINIKJBMKIAAFBJNDJIHNNKHCJJ, EC3.App.BBClipForcesPage.txtMb);
             Draw.AddToCanvas(this.OGLPGMMCLMINIKJBMKIAAFBJNDJIHNNKHCJJ, this.NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
         }

@@ -87,7 +87,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
       // The label sits half the main beam height plus 40 above the anchor, which places it just
       // over the main profile.
-      PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF mainLabel = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X, GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y - ijx(ijw(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 - 40), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14934));
+      BraveRex.OldControls.Marks mainLabel = new BraveRex.OldControls.Marks(new Point(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X, GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y - ijx(ijw(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 - 40), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14934));
       inq(mainLabel, canvas);
 
       // With no section selected the main profile is skipped, but the label above is still drawn.
@@ -267,7 +267,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
       Point dimEnd = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X + secondWidth / 2 + 70, secondOrigin.Y - ijx(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 - 40);
       // This label is tied to cmbSectionMainBeam, although the dimension measures the secondary
       // beam.
-      PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF secondDimension = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(dimStart, dimEnd, (string)ini());
+      BraveRex.OldControls.Marks secondDimension = new BraveRex.OldControls.Marks(dimStart, dimEnd, (string)ini());
       inp(secondDimension, EC3.App.BBClipGeometryPage.cmbSectionMainBeam);
       inq(secondDimension, canvas);
 
@@ -307,7 +307,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
           break;
       }
 
-      PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF angleDimension = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(dimStart, dimEnd, dimText);
+      BraveRex.OldControls.Marks angleDimension = new BraveRex.OldControls.Marks(dimStart, dimEnd, dimText);
       inp(angleDimension, EC3.App.BBClipGeometryPage.cmbSectionClipAngel);
       inq(angleDimension, canvas);
     } 

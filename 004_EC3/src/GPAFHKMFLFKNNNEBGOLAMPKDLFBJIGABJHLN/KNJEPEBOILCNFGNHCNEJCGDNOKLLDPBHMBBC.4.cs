@@ -564,25 +564,25 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void imi(object b, double c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(c);
+            ((BraveRex.OldControls.Marks)b).TextScale = c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void imj(object b, double c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).GBFECBMCLIOCPPFINCEPLACLNNLHENKGAFPA(c);
+            ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void inp(object b, object c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)c);
+            ((BraveRex.OldControls.Marks)b).TextBoxControl = (Control)c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void inq(object b, object c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).Draw((Canvas)c);
+            ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

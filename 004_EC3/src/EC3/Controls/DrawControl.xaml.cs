@@ -7,6 +7,7 @@ using System.Windows.Shapes;
 using System.ComponentModel;
 using EC3.Data;
 using EC3.Draw;
+using BraveRex.OldControls;
 
 namespace EC3.Controls
 {

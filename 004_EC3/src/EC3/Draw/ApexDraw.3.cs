@@ -11,9 +11,9 @@ namespace EC3.Draw
 
         private void DrawDimensions()
         {
-            // The licence check runs before the canvas is cleared, so when feature 2080 is off the
-            // previous drawing stays on screen untouched.
-            if ( !FeatureGuard.IsAllowed ( 2080 ) )
+            // The check runs before the canvas is cleared, so when it answers false the previous
+            // drawing stays on screen untouched.
+            if ( !OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL ( 2080 ) )
                 return;
 
             // The canvas is emptied and the members and plates are redrawn first, so repeated

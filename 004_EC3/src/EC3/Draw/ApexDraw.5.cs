@@ -5,6 +5,7 @@ using System.Windows.Media.Effects;
 
 using EC3.Data;
 using System.Runtime.CompilerServices;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
@@ -31,7 +32,7 @@ namespace EC3.Draw
             // the height kpj returns for that path.
             Point ptLeft = new Point(x, pathPoint.Y + kpj(OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM) / 2.0);
 
-            Forces forceN = new Forces(ptLeft, Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Right, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Force, (string)kst());
+            Forces forceN = new Forces(ptLeft, Forces.Direction.Right, Forces.FType.LineForce, (string)kst());
             krr(forceN, App.ApexForcesPage.txtBarN);
             kri(forceN, MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO());
             // Each symbol is flipped by the sign of the same value: positive when kqb of the
@@ -43,14 +44,14 @@ namespace EC3.Draw
             // The shear symbol sits 80 units right of and 30 units above the axial one; the moment
             // symbol then sits a further 30 units right at the same height.
             Point ptLoad = new Point(ptLeft.X + 20.0 + 60.0, ptLeft.Y - 30.0);
-            Forces forceV = new Forces(ptLoad, Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Down, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Force, (string)ksu());
+            Forces forceV = new Forces(ptLoad, Forces.Direction.Down, Forces.FType.LineForce, (string)ksu());
             krr(forceV, App.ApexForcesPage.txtBarV);
             forceV.HMINEEHLIMMLENCPGAIDEEHCMKELMELBMEJF(MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO());
             kqy(forceV, kqb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) > EC3.Data.Utils.ConvertAngle(1.5707963267948966, true) ? EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED : -EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED);
             krs(forceV, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
 
             Point ptMoment = new Point(ptLoad.X + 30.0, ptLoad.Y);
-            Forces forceM = new Forces(ptMoment, Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Down, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Moment, (string)ksv());
+            Forces forceM = new Forces(ptMoment, Forces.Direction.Down, Forces.FType.Moment, (string)ksv());
             krr(forceM, App.ApexForcesPage.txtBarM);
             kri(forceM, MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO());
             kqy(forceM, kqb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(1.5707963267948966, true) ? EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED : -EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED);

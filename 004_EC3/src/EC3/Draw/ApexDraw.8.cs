@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using EC3.Data;
 using EC3.Properties;
+using BraveRex.OldControls;
 namespace EC3.Draw
 {
     /// <summary>
@@ -253,31 +254,31 @@ namespace EC3.Draw
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void kro(object b, object c)
         {
-            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)c);
+            ((BraveRex.OldControls.Marks)b).TextBoxControl = (Control)c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void kqq(object b, double c)
         {
-            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(c);
+            ((BraveRex.OldControls.Marks)b).TextScale = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void krg(object b, Point c)
         {
-            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).BAIBDHDEKNKGELJIICJEEFGLPPPFGKMJNJOI(c);
+            ((BraveRex.OldControls.Marks)b).ScaleTransOrigin = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void kqr(object b, double c)
         {
-            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).GBFECBMCLIOCPPFINCEPLACLNNLHENKGAFPA(c);
+            ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void krp(object b, object c)
         {
-            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).Draw((Canvas)c);
+            ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -588,7 +589,7 @@ namespace EC3.Draw
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void krr(object b, object c)
         {
-            ((Forces)b).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)c);
+            ((Forces)b).TextBoxControl = (Control)c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

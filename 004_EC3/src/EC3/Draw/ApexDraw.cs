@@ -175,7 +175,7 @@ namespace EC3.Draw
 		private Dimension dimension2;
 		private Dimension dimension3;
 		private Dimension dimension4;
-		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker1;
+		private BraveRex.OldControls.Marks marker1;
 		private Dimension dimension5;
 		private Dimension dimension6;
 		private Dimension dimension7;
@@ -194,11 +194,11 @@ namespace EC3.Draw
 		private Dimension dimension20;
 		private Dimension dimension21;
 		private Dimension dimension22;
-		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker2;
-		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker3;
-		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker4;
-		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker5;
-		private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF marker6;
+		private BraveRex.OldControls.Marks marker2;
+		private BraveRex.OldControls.Marks marker3;
+		private BraveRex.OldControls.Marks marker4;
+		private BraveRex.OldControls.Marks marker5;
+		private BraveRex.OldControls.Marks marker6;
 		private double zoom;
 		private double unitFactor;
 		private Point origin;

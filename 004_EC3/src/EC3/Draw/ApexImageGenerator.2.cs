@@ -27,7 +27,7 @@ namespace EC3.Draw
 
             // Feature 1400 gates the whole sketch: when it is disabled, no dimension is drawn and
             // DrawEndPlateDetails is not called.
-            if (FeatureAccess.Instance.IsDisabled(1400))
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1400))
                 return;
 
             // Written as a negated comparison so a NaN slope takes this branch as well as a

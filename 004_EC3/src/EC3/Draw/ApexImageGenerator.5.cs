@@ -20,7 +20,7 @@ namespace EC3.Draw
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DrawApex(Canvas b, ApexData c)
         {
-            if (!ModuleChecker.Instance.IsEnabled(1412))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1412))
                 return;
 
             // A zero section height means no haunch; the beam height is used and the offset below
@@ -208,7 +208,7 @@ namespace EC3.Draw
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ComputeCanvasSize(Canvas b, ApexData c)
         {
-            if (!ModuleChecker.Instance.IsEnabled(1416))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1416))
                 return;
 
             // Height

@@ -271,22 +271,22 @@ namespace EC3.Draw
         /// </summary>
         internal static void SetEntityTextBoxControl(object entity, object control)
         {
-            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)entity).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((System.Windows.Controls.Control)control);
+            ((BraveRex.OldControls.Marks)entity).TextBoxControl = (System.Windows.Controls.Control)control;
         }
 
         internal static void SetEntityTextScale(object entity, double value)
         {
-            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)entity).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(value);
+            ((BraveRex.OldControls.Marks)entity).TextScale = value;
         }
 
         internal static void SetEntityScaleTransOrigin(object entity, Point value)
         {
-            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)entity).BAIBDHDEKNKGELJIICJEEFGLPPPFGKMJNJOI(value);
+            ((BraveRex.OldControls.Marks)entity).ScaleTransOrigin = value;
         }
 
         internal static void DrawEntity(object entity, object canvas)
         {
-            ((GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)entity).Draw((Canvas)canvas);
+            ((BraveRex.OldControls.Marks)entity).Draw((Canvas)canvas);
         }
 
         internal static bool IsStiffenerPresent(object stiffenerData)

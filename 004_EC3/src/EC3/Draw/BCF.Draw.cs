@@ -19,7 +19,7 @@ namespace EC3.Draw
 
             // The whole drawing is skipped when setting 1148 is disabled, and the canvas is left
             // as it was.
-            if (DrawingSettings.Current.IsDisabled(1148))
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1148))
                 return;
 
             // The canvas is cleared and the base elements and axes are redrawn before any

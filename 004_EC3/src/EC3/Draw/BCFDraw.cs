@@ -54,7 +54,7 @@ namespace EC3.Draw
         private Dimension dimension1;
         private Dimension dimension2;
         private Dimension dimension3;
-        private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF dimensionElement1;
+        private BraveRex.OldControls.Marks dimensionElement1;
         private Dimension dimension4;
         private Dimension dimension5;
         private Dimension dimension6;
@@ -75,11 +75,11 @@ namespace EC3.Draw
         private Dimension dimension21;
         private Dimension dimension22;
         private Dimension dimension23;
-        private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF dimensionElement2;
-        private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF dimensionElement3;
-        private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF dimensionElement4;
-        private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF dimensionElement5;
-        private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF dimensionElement6;
+        private BraveRex.OldControls.Marks dimensionElement2;
+        private BraveRex.OldControls.Marks dimensionElement3;
+        private BraveRex.OldControls.Marks dimensionElement4;
+        private BraveRex.OldControls.Marks dimensionElement5;
+        private BraveRex.OldControls.Marks dimensionElement6;
         private double zoom;
         private double unitFactor;
         private Point referencePoint;

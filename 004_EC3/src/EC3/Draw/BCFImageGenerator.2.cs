@@ -23,10 +23,10 @@ namespace EC3.Draw
         /// <param name="bcf"></param>
         private void CreateDimmensions(Canvas canvas, BCFData bcf)
         {
-            // Dimensions are drawn only when feature 1424 is licensed; otherwise the method
+            // Dimensions are drawn only when check 1424 answers true; otherwise the method
             // returns before any dimension field or the error line is set, so those fields keep
             // their previous values.
-            if (!LicenseChecker.Instance.IsFeatureEnabled(1424))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1424))
                 return;
 
             // The start, end and offset variables are reused by every dimension below, so each

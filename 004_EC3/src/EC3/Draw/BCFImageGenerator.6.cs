@@ -420,25 +420,25 @@ namespace EC3.Draw
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSymbolPoint(object symbol, Point point)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)symbol).BAIBDHDEKNKGELJIICJEEFGLPPPFGKMJNJOI(point);
+            ((BraveRex.OldControls.Marks)symbol).ScaleTransOrigin = point;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSymbolFirstValue(object symbol, double value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)symbol).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(value);
+            ((BraveRex.OldControls.Marks)symbol).TextScale = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSymbolSecondValue(object symbol, double value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)symbol).GBFECBMCLIOCPPFINCEPLACLNNLHENKGAFPA(value);
+            ((BraveRex.OldControls.Marks)symbol).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DrawSymbol(object symbol, object canvas)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)symbol).Draw((Canvas)canvas);
+            ((BraveRex.OldControls.Marks)symbol).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

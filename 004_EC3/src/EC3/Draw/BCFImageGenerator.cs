@@ -46,7 +46,7 @@ namespace EC3.Draw
         private Dimension _firstDimension;
         private Dimension _secondDimension;
         private Dimension _thirdDimension;
-        private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF _dimensionSettings;
+        private BraveRex.OldControls.Marks _dimensionSettings;
         private Dimension _fourthDimension;
         private Dimension _fifthDimension;
         private Dimension _sixthDimension;

@@ -8,6 +8,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

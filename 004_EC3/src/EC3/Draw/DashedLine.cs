@@ -4,12 +4,13 @@ using System.Windows;
 using System.Windows.Shapes;
 using System.Windows.Media;
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
     //首先定义一个新类，实现虚线效果
     //代表虚线对象的类
-    public class DashedLine : Shape
+    public class DashedLine : System.Windows.Shapes.Shape
     {
         //虚线的起止点
         private Point _StartPoint;

@@ -4,6 +4,7 @@ namespace EC3.Draw
 
     using EC3.Controls;
     using EC3.Data;
+    using BraveRex.OldControls;
     using GeomArray = System.Windows.Media.Media3D.Point3DCollection;
     using Matrix3 = System.Windows.Media.Media3D.Matrix3D;
 
@@ -29,16 +30,15 @@ namespace EC3.Draw
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DrawManager()
         {
-            // When this licence feature is disabled the constructor returns before any drawer is
-            // created, so every drawer field stays null; Update then hits a null field inside its
-            // try block and the exception is swallowed.
-            if (LicenseInfo.Current.IsDisabled(1388))
+            // When this check answers true the constructor returns before any drawer is created,
+            // so every drawer field stays null; Update then hits a null field inside its try block
+            // and the exception is swallowed.
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1388))
             {
                 return;
             }
 
-            ProtectionRuntime.Guard.Check();
-            this.Test();
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
 
             // Each drawer receives its canvases in a fixed positional order matching its
             // constructor, geometry first and forces last; swapping two arguments of the same type
@@ -95,9 +95,9 @@ namespace EC3.Draw
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Update(ElementData edata, IssueData idata)
         {
-            // When this licence feature is disabled the whole update is skipped and every drawing
-            // keeps its current content.
-            if (!LicenseInfo.Current.IsDisabled(1392))
+            // When this check answers true the whole update is skipped and every drawing keeps its
+            // current content.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1392))
             {
                 // Only edata.ConnData picks the drawing; the first type test that matches wins, so
                 // a data class deriving from an earlier-tested type would be drawn by that earlier

@@ -5,10 +5,11 @@ using System.Windows.Shapes;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
-	public partial class GapLine: Shape
+	public partial class GapLine: System.Windows.Shapes.Shape
 	{
 		#region Methods 
 

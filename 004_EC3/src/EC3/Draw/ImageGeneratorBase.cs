@@ -8,6 +8,7 @@ using System.Windows.Shapes;
 using EC3.Data;
 using BraveRex.Data;
 using System.Windows;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -9,6 +9,7 @@ using System.Windows.Media;
 using System.Windows.Input;
 using System.Windows.Shapes;
 using System.Runtime.CompilerServices;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

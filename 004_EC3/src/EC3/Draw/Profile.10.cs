@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Media;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -15,6 +15,7 @@ using System.Windows.Threading;
 using System.Windows.Markup;
 using System.Drawing;
 using BraveRex;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

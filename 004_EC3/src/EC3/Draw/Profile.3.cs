@@ -1,4 +1,5 @@
 using System.Windows;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -1,6 +1,7 @@
 using EC3.Calc;
 using System.Windows.Media;
 using System.Windows;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

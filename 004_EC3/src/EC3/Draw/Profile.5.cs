@@ -2,6 +2,7 @@ using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows.Media.Media3D;
 using System.Windows;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Media;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
+using BraveRex.OldControls;
 using Point = System.Windows.Point;
 
 namespace EC3.Draw
@@ -63,7 +64,7 @@ namespace EC3.Draw
             {
                 // When feature 2352 is off the assignment is dropped entirely: neither the stored
                 // code nor Type changes, so a later read of IDType returns the previous value.
-                if (!FeatureManager.Instance.IsEnabled(2352))
+                if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2352))
                 {
                     return;
                 }

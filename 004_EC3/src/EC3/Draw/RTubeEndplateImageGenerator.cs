@@ -4,11 +4,12 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using BraveRex.Data;
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
-    using TextLabel = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF;
-    using TextLabelDirection = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK;
+    using TextLabel = BraveRex.OldControls.Marks;
+    using TextLabelDirection = BraveRex.OldControls.Marks.Position;
     using LabelTexts = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG;
 
     /// <summary>
@@ -167,7 +168,7 @@ namespace EC3.Draw
 
           // The section-cut arrow points toward the smaller column. The ep2 dimensions below flip
           // on the same flag, so that side stays free.
-          TextLabelDirection direction = rTubeEndplateData.IsLowColumnLarge ? TextLabelDirection.Down : TextLabelDirection.Up;
+          TextLabelDirection direction = rTubeEndplateData.IsLowColumnLarge ? TextLabelDirection.CenterDown : TextLabelDirection.CenterUp;
           TextLabel sectionCut = new TextLabel(
             new Point(point1OffsetLocation.X - rTubeEndplateData.EndPlate.Width * lgop * labelScale, point1OffsetLocation.Y - rTubeEndplateData.EndPlate.Thickness * lgop),
             new Point(point1OffsetLocation.X + rTubeEndplateData.EndPlate.Width * lgop * labelScale, point1OffsetLocation.Y - rTubeEndplateData.EndPlate.Thickness * lgop),
@@ -303,14 +304,14 @@ namespace EC3.Draw
             new Point(origin.X - rTubeEndplateData.ColumnUp.Width * lgop / 2 * labelScale, origin.Y - rTubeEndplateData.ColumnLarge.Length * lgop),
             new Point(origin.X - rTubeEndplateData.ColumnUp.Width * lgop * labelScale, origin.Y - rTubeEndplateData.ColumnLarge.Length * lgop * 1.1),
             EC3.Properties.Resources.TubeSplice_ProfUp);
-          labelColumnUp.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.RTubeEndplateGeometryPage.cmbSectionBeamUp);
+          labelColumnUp.TextBoxControl = App.RTubeEndplateGeometryPage.cmbSectionBeamUp;
           labelColumnUp.Draw(c);
 
           TextLabel labelColumnLow = new TextLabel(
             new Point(origin.X - rTubeEndplateData.ColumnLow.Width * lgop / 2 * labelScale, origin.Y + rTubeEndplateData.ColumnLarge.Length * lgop),
             new Point(origin.X - rTubeEndplateData.ColumnLow.Width * lgop * labelScale, origin.Y + rTubeEndplateData.ColumnLarge.Length * lgop * 1.1),
             EC3.Properties.Resources.TubeSplice_ProfLow);
-          labelColumnLow.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.RTubeEndplateGeometryPage.cmbSectionBeamLow);
+          labelColumnLow.TextBoxControl = App.RTubeEndplateGeometryPage.cmbSectionBeamLow;
           labelColumnLow.Draw(c);
         }
 

@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using EC3.Data;
 using System.Windows.Input;
 using System.Runtime.CompilerServices;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

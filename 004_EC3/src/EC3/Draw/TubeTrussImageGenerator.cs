@@ -616,7 +616,7 @@ namespace EC3.Draw
 		{
 			Point start;
 			Point end;
-			GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label;
+			BraveRex.OldControls.Marks label;
 
 			if (trussData.ExistEccentricity)
 			{
@@ -700,9 +700,9 @@ namespace EC3.Draw
 			start.Offset(0.9 * rightExtent, 0.45 * chordHeight);
 			end = start;
 			end.Offset(0, 0.1 * chordHeight);
-			label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(start, end, Resources.Chord);
+			label = new BraveRex.OldControls.Marks(start, end, Resources.Chord);
 			label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-			label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussGeometryPage.cmbSectionChord);
+			label.TextBoxControl = App.TubeTrussGeometryPage.cmbSectionChord;
 			label.Draw(canvas);
 		}
 
@@ -713,7 +713,7 @@ namespace EC3.Draw
 			double diag2Shift = eccentricity / tan2;
 			Point start;
 			Point end;
-			GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label;
+			BraveRex.OldControls.Marks label;
 
 			if (trussData.Node == TubeTrussData.NodeType.NodeKT)
 			{
@@ -788,9 +788,9 @@ namespace EC3.Draw
 				start.Offset(origin.X - diag1Shift, origin.Y);
 				end = start;
 				end.Offset(0.5 * diag1Height / sin1, 0);
-				label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(start, end, Resources.Diagonal1);
+				label = new BraveRex.OldControls.Marks(start, end, Resources.Diagonal1);
 				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-				label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussDiagonalsPage.cmbSectionDiag1);
+				label.TextBoxControl = App.TubeTrussDiagonalsPage.cmbSectionDiag1;
 				label.Draw(canvas);
 
 				end = new Point(origin.X, origin.Y);
@@ -807,9 +807,9 @@ namespace EC3.Draw
 					start = new Point(-0.5 * diag1Length * cos1, -0.5 * diag1Length * sin1);
 				}
 				start.Offset(origin.X - diag1Shift, origin.Y);
-				label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(start, end, GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK.Left, Resources.Tube_Q1);
+				label = new BraveRex.OldControls.Marks(start, end, Resources.Tube_Q1, BraveRex.OldControls.Marks.Position.Left);
 				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-				label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussDiagonalsPage.txtAngDiag1);
+				label.TextBoxControl = App.TubeTrussDiagonalsPage.txtAngDiag1;
 				label.Draw(canvas);
 			}
 
@@ -821,18 +821,18 @@ namespace EC3.Draw
 				start.Offset(origin.X + diag2Shift, origin.Y);
 				end = start;
 				end.Offset(diag2Height, 0);
-				label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(start, end, Resources.Diagonal2);
+				label = new BraveRex.OldControls.Marks(start, end, Resources.Diagonal2);
 				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-				label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussDiagonalsPage.cmbSectionDiag2);
+				label.TextBoxControl = App.TubeTrussDiagonalsPage.cmbSectionDiag2;
 				label.Draw(canvas);
 
 				start = new Point(0.5 * diag2Length * cos2, -0.5 * diag2Length * sin2);
 				start.Offset(origin.X + diag2Shift, origin.Y);
 				end = new Point(origin.X, origin.Y);
 				end.Offset(diag2Height / sin2, -0.5 * chordHeight);
-				label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(end, start, GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK.Right, Resources.Tube_Q2);
+				label = new BraveRex.OldControls.Marks(end, start, Resources.Tube_Q2, BraveRex.OldControls.Marks.Position.Right);
 				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-				label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussDiagonalsPage.txtAngDiag2);
+				label.TextBoxControl = App.TubeTrussDiagonalsPage.txtAngDiag2;
 				label.Draw(canvas);
 			}
 
@@ -842,9 +842,9 @@ namespace EC3.Draw
 				start.Offset(0, -0.85 * diag3Length);
 				end = start;
 				end.Offset(0.5 * diag3Height, 0);
-				label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(start, end, Resources.Diagonal3);
+				label = new BraveRex.OldControls.Marks(start, end, Resources.Diagonal3);
 				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-				label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussDiagonalsPage.cmbSectionDiag3);
+				label.TextBoxControl = App.TubeTrussDiagonalsPage.cmbSectionDiag3;
 				label.Draw(canvas);
 			}
 		}

@@ -691,15 +691,15 @@ namespace EC3.Sketches
             // Shear is offset 30 left and 30 down, and the moment 50 up.
             System.Windows.Point forcesPoint = new System.Windows.Point(origin.X, origin.Y - data.EndPlate.Thickness / 2.0 * MillimetersPerMeter - LargeOffset - 20.0 - 20.0);
 
-            EC3.Draw.Forces shear = new EC3.Draw.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y + 30.0), EC3.Draw.Forces.ArrowDirection.Horizontal, EC3.Draw.Forces.ForceType.Force, EC3.Properties.Resources.All_V);
+            BraveRex.OldControls.Forces shear = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y + 30.0), BraveRex.OldControls.Forces.ArrowDirection.Horizontal, BraveRex.OldControls.Forces.ForceType.Force, EC3.Properties.Resources.All_V);
             shear.SetControl(EC3.App.CTubeEndplateForcesPage.txtBarV);
             shear.Draw(forcesCanvas);
 
-            EC3.Draw.Forces axial = new EC3.Draw.Forces(new System.Windows.Point(forcesPoint.X, forcesPoint.Y), EC3.Draw.Forces.ArrowDirection.Vertical, EC3.Draw.Forces.ForceType.Force, EC3.Properties.Resources.All_N);
+            BraveRex.OldControls.Forces axial = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X, forcesPoint.Y), BraveRex.OldControls.Forces.ArrowDirection.Vertical, BraveRex.OldControls.Forces.ForceType.Force, EC3.Properties.Resources.All_N);
             axial.SetControl(EC3.App.CTubeEndplateForcesPage.txtBarN);
             axial.Draw(forcesCanvas);
 
-            EC3.Draw.Forces moment = new EC3.Draw.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y - LargeOffset), EC3.Draw.Forces.ArrowDirection.Horizontal, EC3.Draw.Forces.ForceType.Moment, EC3.Properties.Resources.All_M);
+            BraveRex.OldControls.Forces moment = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y - LargeOffset), BraveRex.OldControls.Forces.ArrowDirection.Horizontal, BraveRex.OldControls.Forces.ForceType.Moment, EC3.Properties.Resources.All_M);
             moment.SetControl(EC3.App.CTubeEndplateForcesPage.txtBarM);
             moment.Draw(forcesCanvas);
         }

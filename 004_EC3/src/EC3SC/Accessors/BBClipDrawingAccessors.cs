@@ -7,7 +7,7 @@ using EC3.Data;
 using BraveRex.Data;
 using System.Windows.Media;
 using static EC3.Draw.Plate;
-using static EC3.Draw.Forces;
+using static BraveRex.OldControls.Forces;
 using static EC3.Draw.Profile;
 
 namespace EC3SC.Accessors
@@ -79,7 +79,7 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetForcesControl(object obj, object c)
         {
-            ((EC3.Draw.Forces)obj).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((System.Windows.Controls.Control)c);
+            ((BraveRex.OldControls.Forces)obj).TextBoxControl = (System.Windows.Controls.Control)c;
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DrawForces(object obj, object c)
         {
-            ((EC3.Draw.Forces)obj).Draw((System.Windows.Controls.Canvas)c);
+            ((BraveRex.OldControls.Forces)obj).Draw((System.Windows.Controls.Canvas)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,7 +19,7 @@ namespace EC3SC.Drawing
 		{
 			// With the module disabled the method returns before clearing, so whatever the canvas
 			// already holds stays on screen.
-			if (!Licensing.Instance.IsModuleEnabled(1184))
+			if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1184))
 			{
 				return;
 			}

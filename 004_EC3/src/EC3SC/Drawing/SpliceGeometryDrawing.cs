@@ -8,9 +8,9 @@ namespace EC3SC.Drawing
     {
         private void CreateDimms()
         {
-            // When the licence check fails the method returns before clearing Stream, so whatever
+            // When the check answers false the method returns before clearing Stream, so whatever
             // was drawn before stays on screen and no dimension field is reassigned.
-            if (!ProductLicense.Current.IsModuleEnabled(1652))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1652))
                 return;
 
             // Clearing first keeps repeated redraws from stacking copies of plates, bolts and

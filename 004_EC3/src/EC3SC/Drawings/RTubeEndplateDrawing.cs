@@ -123,7 +123,7 @@ namespace EC3SC.Drawings
 
         private Dimension dimension14;
 
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF annotation1;
+        private BraveRex.OldControls.Marks annotation1;
 
         private Dimension dimension15;
 
@@ -133,9 +133,9 @@ namespace EC3SC.Drawings
 
         private Dimension dimension18;
 
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF annotation2;
+        private BraveRex.OldControls.Marks annotation2;
 
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF annotation3;
+        private BraveRex.OldControls.Marks annotation3;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public RTubeEndplateDrawing(Canvas canvas1, Canvas canvas2, Canvas canvas3, Canvas canvas4)

@@ -102,7 +102,7 @@ namespace EC3SC.Draws
         {
             // Without this module nothing below runs, so the canvases, points and scales keep
             // their previous values.
-            if (!ModuleAccess.Current.IsEnabled(1216))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1216))
                 return;
 
             var selected = _member.Section.Selected;

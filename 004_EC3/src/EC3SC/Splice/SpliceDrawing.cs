@@ -67,8 +67,8 @@ namespace EC3SC.Splice
         private Dimension dimension24;
         private Dimension dimension25;
         private Dimension dimension26;
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF drawHelper;
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF secondDrawHelper;
+        private BraveRex.OldControls.Marks drawHelper;
+        private BraveRex.OldControls.Marks secondDrawHelper;
 
         public SpliceDrawing(Canvas mainView, Canvas secondView, Canvas sideView)
         {
