@@ -9,9 +9,9 @@ using BraveRex.Data;
 using EC3.Data;
 using EC3.Draw;
 
-namespace EC3
+namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : ColumnBaseDrawBase
     {
 
         #region Public methods
@@ -138,7 +138,7 @@ namespace EC3
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void HAKJLHIEADOPDINJJOKFFBIEHNDFEPBMIEAD(ColBaseParentData data, Point center, Canvas canvas, double scale)
+        protected override void DrawAdditional(ColBaseParentData data, Point center, Canvas canvas, double scale)
         {
             Point position;
             double height, width;
@@ -415,25 +415,25 @@ namespace EC3
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void InvokeDrawColumn(object target, object canvas, bool flag, object brush)
 		{
-			((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawColumn((System.Windows.Controls.Canvas)canvas, flag, (System.Windows.Media.SolidColorBrush)brush);
+			((ColumnBaseDrawBase)target).DrawColumn((System.Windows.Controls.Canvas)canvas, flag, (System.Windows.Media.SolidColorBrush)brush);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void InvokeDrawSection(object target, object canvas, object brush)
 		{
-			((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush);
+			((ColumnBaseDrawBase)target).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void InvokeDrawSectionStiffeners(object target, object canvas)
 		{
-			((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSectionStiffeners((System.Windows.Controls.Canvas)canvas);
+			((ColumnBaseDrawBase)target).DrawSectionStiffeners((System.Windows.Controls.Canvas)canvas);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static double GetProfileDrawHeight(object target)
 		{
-			return  ((EC3.Draw.Profile)target).Height;
+			return  ((BraveRex.OldControls.Profile)target).Height;
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -475,7 +475,7 @@ namespace EC3
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static System.Windows.Point GetInsertPoint(object target)
 		{
-			return  ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).InsertPoint;
+			return  ((ColumnBaseDrawBase)target).InsertPoint;
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -512,7 +512,7 @@ namespace EC3
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void InvokeDrawSectionScaled(object target, object canvas, object brush, double first, double second, double third)
 		{
-			((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush, first, second, third);
+			((ColumnBaseDrawBase)target).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush, first, second, third);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -524,19 +524,19 @@ namespace EC3
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void SetProfileLength(object target, double value)
 		{
-			((EC3.Draw.Profile)target).Length=value;
+			((BraveRex.OldControls.Profile)target).Length=value;
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void SetProfileScaleOrigin(object target, System.Windows.Point value)
 		{
-			((EC3.Draw.Profile)target).ScaleTransOrigin=value;
+			((BraveRex.OldControls.Profile)target).ScaleTransOrigin=value;
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void SetProfileStrokeThickness(object target, double value)
 		{
-			((EC3.Draw.Profile)target).StrockeThickness=value;
+			((BraveRex.OldControls.Profile)target).StrockeThickness=value;
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -578,7 +578,7 @@ namespace EC3
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void InvokeDrawColumnScaled(object target, object canvas, bool firstFlag, bool secondFlag, object brush, double first, double second)
 		{
-			((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawColumn((System.Windows.Controls.Canvas)canvas, firstFlag, secondFlag, (System.Windows.Media.SolidColorBrush)brush, first, second);
+			((ColumnBaseDrawBase)target).DrawColumn((System.Windows.Controls.Canvas)canvas, firstFlag, secondFlag, (System.Windows.Media.SolidColorBrush)brush, first, second);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,5 +1,6 @@
 using System.Windows;
 using EC3.Draw;
+using Profile = BraveRex.OldControls.Profile;
 
 
 namespace EC3

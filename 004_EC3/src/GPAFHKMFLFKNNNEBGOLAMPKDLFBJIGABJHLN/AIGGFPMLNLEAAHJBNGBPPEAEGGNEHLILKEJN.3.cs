@@ -8,6 +8,7 @@ using System.Windows.Shapes;
 using EC3;
 using EC3.Data;
 using EC3.Draw;
+using Profile = BraveRex.OldControls.Profile;
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN {
 internal partial class AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN {
     /// <summary>

@@ -41,19 +41,19 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         
         private double topScale;
         
-        private EC3.Draw.Profile profile1;
+        private BraveRex.OldControls.Profile profile1;
         
-        private EC3.Draw.Profile profile2;
+        private BraveRex.OldControls.Profile profile2;
         
-        private EC3.Draw.Profile profile3;
+        private BraveRex.OldControls.Profile profile3;
         
-        private EC3.Draw.Profile profile4;
+        private BraveRex.OldControls.Profile profile4;
         
-        private EC3.Draw.Profile profile5;
+        private BraveRex.OldControls.Profile profile5;
         
-        private EC3.Draw.Profile profile6;
+        private BraveRex.OldControls.Profile profile6;
         
-        private EC3.Draw.Profile profile7;
+        private BraveRex.OldControls.Profile profile7;
         
         private EC3.Draw.Plate plate1;
         

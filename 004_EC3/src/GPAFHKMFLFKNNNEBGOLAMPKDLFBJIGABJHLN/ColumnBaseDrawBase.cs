@@ -57,7 +57,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// The first argument is not stored or used here; only the forces are kept for the views.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void Draw(EC3.Data.ColBaseParentData b, EC3.Data.ForcesApply c)
+        public virtual void ApplyEdata(EC3.Data.ColBaseParentData b, EC3.Data.ForcesApply c)
         {
 
             this.forces = c;

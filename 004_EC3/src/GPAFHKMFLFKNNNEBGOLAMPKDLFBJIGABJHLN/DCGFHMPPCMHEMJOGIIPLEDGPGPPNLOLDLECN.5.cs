@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    partial class DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    partial class DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN : ColumnBaseDrawBase
     {
         #region Functions
 
@@ -400,13 +400,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallDrawColumn(object b, object c, bool d, object e)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)b).DrawColumn((Canvas)c, d, (SolidColorBrush)e);
+            ((ColumnBaseDrawBase)b).DrawColumn((Canvas)c, d, (SolidColorBrush)e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallDrawSection(object b, object c, object d)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)b).DrawSection((Canvas)c, (SolidColorBrush)d);
+            ((ColumnBaseDrawBase)b).DrawSection((Canvas)c, (SolidColorBrush)d);
         }
 
         #endregion

@@ -9,8 +9,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
     using System.Windows.Controls;
     using System.Windows.Media;
     using System.Windows.Shapes;
+    using Profile = BraveRex.OldControls.Profile;
 
-    internal partial class DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    internal partial class DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN : ColumnBaseDrawBase
     {
         /// <summary>
         /// Every member takes and returns object so that callers need no compile-time reference to
@@ -20,7 +21,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void CallDrawSectionStiffeners(object target, object canvas)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSectionStiffeners((Canvas)canvas);
+            ((ColumnBaseDrawBase)target).DrawSectionStiffeners((Canvas)canvas);
         }
         /// <summary>
         /// The two end plates are read separately. Either value may be shown independently of the
@@ -68,7 +69,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static Point GetInsertPoint(object target)
         {
-            return ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).InsertPoint;
+            return ((ColumnBaseDrawBase)target).InsertPoint;
         }
         internal static void SetDimensionScaleTransOrigin(object target, Point value)
         {
@@ -88,13 +89,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         internal static object GetGrayBrush() { return Brushes.Gray; }
         internal static void CallDrawSection(object target, object canvas, object brush, double first, double second, double third)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, first, second, third);
+            ((ColumnBaseDrawBase)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, first, second, third);
         }
         /// <summary>
         /// The view must be set before DrawProfile. Draw reads the properties at the moment it is
         /// called, and a later change does not redraw what is already on the canvas.
         /// </summary>
-        internal static void SetProfileView(object target, EC3.Draw.Profile.ViewType value)
+        internal static void SetProfileView(object target, BraveRex.OldControls.Profile.ViewType value)
         {
             ((Profile)target).View = value;
         }
@@ -366,7 +367,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void CallDrawColumn(object target, object canvas, bool first, bool second, object brush, double x, double y, double z)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawColumn((Canvas)canvas, first, second, (SolidColorBrush)brush, x, y, z);
+            ((ColumnBaseDrawBase)target).DrawColumn((Canvas)canvas, first, second, (SolidColorBrush)brush, x, y, z);
         }
         internal static object GetProfileAxisX(object target)
         {
@@ -425,7 +426,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void CallDrawColumn(object target, object canvas, bool flag, object brush, double x, double y, double z)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawColumn((Canvas)canvas, flag, (SolidColorBrush)brush, x, y, z);
+            ((ColumnBaseDrawBase)target).DrawColumn((Canvas)canvas, flag, (SolidColorBrush)brush, x, y, z);
         }
         internal static double GetProfileLength(object target)
         {
@@ -469,7 +470,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         {
             return ((ColBaseParentData)target).ColumnLength;
         }
-        internal static void SetProfileSideDirection(object target, EC3.Draw.Profile.Direction value)
+        internal static void SetProfileSideDirection(object target, BraveRex.OldControls.Profile.Direction value)
         {
             ((Profile)target).SideDirection = value;
         }

@@ -9,10 +9,11 @@ using EC3.Data;
 using System.Runtime.CompilerServices;
 using EC3.Draw;
 using BraveRex.Data;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-	internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+	internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : ColumnBaseDrawBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void DrawColumn(Canvas b, bool c, bool d, SolidColorBrush e, double g, double h)

@@ -8,9 +8,10 @@ using System.Windows.Shapes;
 using EC3.Data;
 using EC3.Draw;
 using EC3.Properties;
+using Profile = BraveRex.OldControls.Profile;
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : ColumnBaseDrawBase
     {
         /// <summary>
         /// These accessors take object and cast inside, so passing the wrong type throws
@@ -287,7 +288,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             double l
         )
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)b)
+            ((ColumnBaseDrawBase)b)
                 .DrawColumn((Canvas)c, d, e, (SolidColorBrush)g, h, i, l);
         }
 
@@ -419,7 +420,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             double i
         )
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)b)
+            ((ColumnBaseDrawBase)b)
                 .DrawColumn((Canvas)c, d, (SolidColorBrush)e, g, h, i);
         }
 

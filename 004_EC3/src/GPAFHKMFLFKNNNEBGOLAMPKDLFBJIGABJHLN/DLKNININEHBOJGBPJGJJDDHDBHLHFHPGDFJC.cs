@@ -6,29 +6,30 @@ using D = BraveRex.Data;
 using EC3.Data;
 using EC3.App;
 using EC3.Draw;
+using Profile = BraveRex.OldControls.Profile;
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : ColumnBaseDrawBase
     {
-        protected override void HKKDCBFBFCHJIECDLNJGCMDGCMKANCALCGJC()
+        protected override void DrawFifthView()
         {
             // Skips all force drawing when the check fails, leaving only the geometry.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1236))
             {
                 return;
             }
-            glp(glo(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE));
-            if (MNGMKJONNKICGNMLMPDPNCICNJCABHNPKEDN == ForcesApply.Flange)
+            glp(glo(fifthCanvas));
+            if (forces == ForcesApply.Flange)
             {
                 // The flag is raised only for the duration of the next call so that DrawColumn
                 // picks the top view and the wedge height; it is cleared right after, so later
                 // redraws fall back to the side view.
-                DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF = true;
+                drawFlag = true;
             }
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE, false, gjw(), NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE.Width / 2 - DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, 0, 1);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, fifthCanvas, false, gjw(), fifthCanvas.Width / 2 - DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, 0, 1);
             // Must be reset after the draw call, otherwise a later draw with a different force
             // setting would still use the top view.
-            DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF = false;
+            drawFlag = false;
             Point point = gma(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG);
             double x = point.X;
             Point point2 = gma(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG);
@@ -40,15 +41,15 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // above it, so the labels do not overlap.
             Forces forces = new Forces(new Point(location.X - 30, location.Y + 30), Forces.Direction.Up, Forces.FType.Moment, (string)gkm());
             goh(forces, CTubeBaseForcesPage.txtVb);
-            goi(forces, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            goi(forces, fifthCanvas);
             Forces forces2 = new Forces(new Point(location.X, location.Y), Forces.Direction.Up, Forces.FType.LineForce, (string)gkn());
             goh(forces2, CTubeBaseForcesPage.txtNb);
-            goi(forces2, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            goi(forces2, fifthCanvas);
             Forces forces3 = new Forces(new Point(location.X - 30, location.Y - 50), Forces.Direction.Left, Forces.FType.Moment, (string)gko());
             // This arrow takes its text through its own method instead of the shared helper used
             // for the other two arrows.
             forces3.TextBoxControl = CTubeBaseForcesPage.txtMb;
-            goi(forces3, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            goi(forces3, fifthCanvas);
         }
         protected override void DrawColumn(Canvas canvas, bool designBuckleY, bool flipX, SolidColorBrush color, double heightColumn, double heightProfile, double scale)
         {
@@ -91,7 +92,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // own length, so a value of 0.5 draws as 0.2 and 0.15 draws as 0.15.
             BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.Length = ((gms(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) <= 0.2) ? gms(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) : 0.2) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, Profile.Direction.Left);
-            if (DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF)
+            if (drawFlag)
             {
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, Profile.ViewType.Top);
             }
@@ -150,7 +151,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 Point point2 = gma(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI);
                 // In the top view the wedge height replaces the section height in the vertical
                 // shift.
-                got(profile, new Point(x, point2.Y + (DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? gmp(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) : glj(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2));
+                got(profile, new Point(x, point2.Y + (drawFlag ? gmp(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) : glj(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2));
             }
             else
             {

@@ -4,6 +4,7 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using EC3.Draw;
 using EC3.Data;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {

@@ -6,6 +6,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
     using System.Windows.Media;
     using System.Runtime.CompilerServices;
     using EC3.Draw;
+    using Profile = BraveRex.OldControls.Profile;
 
     internal class RTubeBaseImageGenerator : ColBaseParentImageGenerator
     {

@@ -2,17 +2,18 @@ using System.Windows;
 using EC3.Draw;
 using System.Windows.Media;
 using GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : ColumnBaseDrawBase
     {
 		/// <summary>
 		/// Builds the stiffener sketch: an optional column profile, the stiffener outline, then
 		/// dimension labels whose anchor points depend on the WebStiffeners option (1, 2 or 0) and
 		/// on the tube reinforcement state.
 		/// </summary>
-		protected override void GGFKIHBHCHDGJMAMPKANDLOHICGJKDLAMANC()
+		protected override void DrawFourthView()
         {
             Point startPoint, topPoint, part, topPart = new Point();
             // The profile is drawn only when a reinforcement length exists and IncludeA is set; a
@@ -27,14 +28,14 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                     OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM = new Profile(startPoint, Profile.ProfileType.H_Shape, 40, AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Width * 3, 5, 5);
                     OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.ScaleTransOrigin = InsertPoint;
                     OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.StrockeThickness = NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
-                    OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.Draw(NPOAAINKHJILFLIDHOAPKHEMCLDFJJMBFEJC);
-                    OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.CreateSketch(NPOAAINKHJILFLIDHOAPKHEMCLDFJJMBFEJC, Profile.ViewType.Top);
+                    OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.Draw(fourthCanvas);
+                    OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.CreateSketch(fourthCanvas, Profile.ViewType.Top);
                 }
             }
             // The stiffener is anchored 100 units from the left and Width * 3 + 50 above the
             // canvas bottom. For example, with a canvas height of 600 and a Width of 50,
             // startPoint.Y is 600 - 150 - 50 = 400.
-            startPoint = new Point(100, NPOAAINKHJILFLIDHOAPKHEMCLDFJJMBFEJC.Height - AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Width * 3 - 50);
+            startPoint = new Point(100, fourthCanvas.Height - AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Width * 3 - 50);
             if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.TubeReinforcement.Complete == false)
             {
                 topPoint = new Point(startPoint.X, startPoint.Y);
@@ -55,7 +56,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             }
             // DrawStif fills the path field by ref. Every later dimension reads its PathPoints, so
             // this call must come before them and the path must hold at least four points.
-            DrawStif(startPoint, 3, 1, ref IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD, NPOAAINKHJILFLIDHOAPKHEMCLDFJJMBFEJC, Brushes.Black);
+            DrawStif(startPoint, 3, 1, ref IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD, fourthCanvas, Brushes.Black);
             part = new Point(IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[1].X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[1].Y);
             // The horizontal width label is offset by the path length plus 20, which keeps it
             // above the drawn outline.

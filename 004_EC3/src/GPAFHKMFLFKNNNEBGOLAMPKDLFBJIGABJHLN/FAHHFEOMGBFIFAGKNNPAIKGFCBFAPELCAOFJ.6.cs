@@ -4,11 +4,12 @@ using System.Windows;
 using EC3.Draw;
 using EC3.Data;
 using EC3.App;
+using Profile = BraveRex.OldControls.Profile;
 
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-   internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+   internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : ColumnBaseDrawBase
    {
       /// <summary>
       /// The section view is skipped when flag 1296 is set, which is the opposite test to the one

@@ -10,12 +10,13 @@ using System.Windows.Media;
 using EC3.Draw;
 using EC3;
 using EC3.Data;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : ColumnBaseDrawBase
     {
-        protected override void HAKJLHIEADOPDINJJOKFFBIEHNDFEPBMIEAD(ColBaseParentData data, Point origin, Canvas canvas, double scale)
+        protected override void DrawAdditional(ColBaseParentData data, Point origin, Canvas canvas, double scale)
         {
             // Does nothing when the flag for id 1308 on the shown static object is set, so no weld
             // outline is added to the canvas.
@@ -248,11 +249,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas, object brush)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush);
+            ((ColumnBaseDrawBase)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush);
         }
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSectionStiffeners((Canvas)canvas);
+            ((ColumnBaseDrawBase)target).DrawSectionStiffeners((Canvas)canvas);
         }
         /// <summary>
         /// EndPlate2 and EndPlate1 are read as plain doubles, unlike the EndPlate object given by
@@ -334,7 +335,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas, object brush, double value1, double value2, double value3)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, value1, value2, value3);
+            ((ColumnBaseDrawBase)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, value1, value2, value3);
         }
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Profile.ViewType value)
         {

@@ -6,7 +6,7 @@ using System.Windows.Media;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : ColumnBaseDrawBase
     {
         /// <summary>
         /// Every helper here takes its target as object and casts it to the expected type before
@@ -17,7 +17,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallDrawColumn(object target, object canvas, bool d, bool e, object brush, double h, double i, double l)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawColumn((Canvas)canvas, d, e, (SolidColorBrush)brush, h, i, l);
+            ((ColumnBaseDrawBase)target).DrawColumn((Canvas)canvas, d, e, (SolidColorBrush)brush, h, i, l);
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         {
             // The cast is to Draw.Profile, the drawing object, not Data.ProfileData, which the
             // data getters below use.
-            return ((global::EC3.Draw.Profile)target).AxisX;
+            return ((global::BraveRex.OldControls.Profile)target).AxisX;
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetProfileAxisY(object target)
         {
-            return ((global::EC3.Draw.Profile)target).AxisY;
+            return ((global::BraveRex.OldControls.Profile)target).AxisY;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -155,7 +155,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double GetProfileLength(object target)
         {
-            return ((global::EC3.Draw.Profile)target).Length;
+            return ((global::BraveRex.OldControls.Profile)target).Length;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -212,15 +212,15 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileSideDirection(object target, global::EC3.Draw.Profile.Direction value)
+        internal static void SetProfileSideDirection(object target, global::BraveRex.OldControls.Profile.Direction value)
         {
-            ((global::EC3.Draw.Profile)target).SideDirection = value;
+            ((global::BraveRex.OldControls.Profile)target).SideDirection = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileScaleTransOrigin(object target, Point value)
         {
-            ((global::EC3.Draw.Profile)target).ScaleTransOrigin = value;
+            ((global::BraveRex.OldControls.Profile)target).ScaleTransOrigin = value;
         }
 
         /// <summary>
@@ -229,13 +229,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileStrokeThickness(object target, double value)
         {
-            ((global::EC3.Draw.Profile)target).StrockeThickness = value;
+            ((global::BraveRex.OldControls.Profile)target).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileIsEndGaped(object target, bool value)
         {
-            ((global::EC3.Draw.Profile)target).IsEndGaped = value;
+            ((global::BraveRex.OldControls.Profile)target).IsEndGaped = value;
         }
 
         /// <summary>
@@ -245,13 +245,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DrawProfile(object target, object canvas)
         {
-            ((global::EC3.Draw.Profile)target).Draw((Canvas)canvas);
+            ((global::BraveRex.OldControls.Profile)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileRotationAngle(object target, double value)
         {
-            ((global::EC3.Draw.Profile)target).RotationAngle = value;
+            ((global::BraveRex.OldControls.Profile)target).RotationAngle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -296,13 +296,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileInsertionPoint(object target, Point value)
         {
-            ((global::EC3.Draw.Profile)target).InsertionPoint = value;
+            ((global::BraveRex.OldControls.Profile)target).InsertionPoint = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileFillColor(object target, object brush)
         {
-            ((global::EC3.Draw.Profile)target).FillColor = (SolidColorBrush)brush;
+            ((global::BraveRex.OldControls.Profile)target).FillColor = (SolidColorBrush)brush;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -330,7 +330,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double GetProfileTf(object target)
         {
-            return ((global::EC3.Draw.Profile)target).tf;
+            return ((global::BraveRex.OldControls.Profile)target).tf;
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
     using System.Windows.Controls;
     using EC3.Data;
     using EC3.Draw;
+    using Profile = BraveRex.OldControls.Profile;
 
     internal partial class IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN
     {
@@ -126,7 +127,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         
         // Public Methods
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void HBDJNKMOJMBFDOLIBLKNOFPEINJPEPLMPPFL(TubeTrussData trussData)
+        public void ApplyEdata(TubeTrussData trussData)
         {
             // The argument is stored before the null check. Passing null therefore replaces any
             // earlier truss data with null, and the method returns without redrawing, so the

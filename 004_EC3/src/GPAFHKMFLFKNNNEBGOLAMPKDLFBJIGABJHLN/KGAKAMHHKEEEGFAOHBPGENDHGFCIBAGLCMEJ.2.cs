@@ -111,7 +111,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double iho(object b)
         {
-            return ((EC3.Draw.Profile)b).Height;
+            return ((BraveRex.OldControls.Profile)b).Height;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ijc()
@@ -143,9 +143,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             return ((EC3.Data.ProfileData)b).Width;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, EC3.Draw.Profile.ViewType value)
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, BraveRex.OldControls.Profile.ViewType value)
         {
-            ((EC3.Draw.Profile)b).View = value;
+            ((BraveRex.OldControls.Profile)b).View = value;
         }
         /// <summary>
         /// This overload and the ones at 131 and 146 share a name and differ only by the value's
@@ -153,9 +153,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// of the wrong type selects a different setter.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, EC3.Draw.Profile.Direction value)
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, BraveRex.OldControls.Profile.Direction value)
         {
-            ((EC3.Draw.Profile)b).SideDirection = value;
+            ((BraveRex.OldControls.Profile)b).SideDirection = value;
         }
         /// <summary>
         /// Only a SolidColorBrush is accepted, so gradient or image brushes fail the cast even
@@ -164,22 +164,22 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ijp(object b, object c)
         {
-            ((EC3.Draw.Profile)b).StrokeColor = (System.Windows.Media.SolidColorBrush)c;
+            ((BraveRex.OldControls.Profile)b).StrokeColor = (System.Windows.Media.SolidColorBrush)c;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, bool value)
         {
-            ((EC3.Draw.Profile)b).IsSensitive = value;
+            ((BraveRex.OldControls.Profile)b).IsSensitive = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void iib(object b, double value)
         {
-            ((EC3.Draw.Profile)b).Length = value;
+            ((BraveRex.OldControls.Profile)b).Length = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void iic(object b, double value)
         {
-            ((EC3.Draw.Profile)b).StrockeThickness = value;
+            ((BraveRex.OldControls.Profile)b).StrockeThickness = value;
         }
         /// <summary>
         /// Profile properties such as View, StrokeColor, Length and CutObject are assigned before
@@ -189,7 +189,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ijq(object b, object c)
         {
-            ((EC3.Draw.Profile)b).Draw((System.Windows.Controls.Canvas)c);
+            ((BraveRex.OldControls.Profile)b).Draw((System.Windows.Controls.Canvas)c);
         }
         /// <summary>
         /// A null argument passes the as-cast unchanged and is assigned as null, and any object
@@ -198,7 +198,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ijr(object b, object c)
         {
-            ((EC3.Draw.Profile)b).CutObject = (System.Windows.Media.Geometry)c;
+            ((BraveRex.OldControls.Profile)b).CutObject = (System.Windows.Media.Geometry)c;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, EC3.Draw.Plate.ViewType value)

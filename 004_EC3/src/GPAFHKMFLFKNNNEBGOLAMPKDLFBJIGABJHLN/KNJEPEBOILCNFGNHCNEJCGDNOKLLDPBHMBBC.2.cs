@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {

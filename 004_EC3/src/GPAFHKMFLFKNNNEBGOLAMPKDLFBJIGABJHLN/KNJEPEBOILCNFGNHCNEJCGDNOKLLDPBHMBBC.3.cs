@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using EC3.Draw;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN 
 { 

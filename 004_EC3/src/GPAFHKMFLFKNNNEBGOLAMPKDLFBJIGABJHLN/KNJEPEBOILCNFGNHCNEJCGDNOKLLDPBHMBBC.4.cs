@@ -8,6 +8,7 @@ using System.Windows.Media;
 using EC3.Data;
 using EC3.Draw;
 using EC3.Properties;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {

@@ -5,6 +5,7 @@ using System.Windows.Media;
 using EC3.Data;
 using BraveRex.Data;
 using EC3.Properties;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

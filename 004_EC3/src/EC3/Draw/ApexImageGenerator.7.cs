@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

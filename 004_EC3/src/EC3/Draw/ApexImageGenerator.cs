@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -6,6 +6,7 @@ namespace EC3.Draw
 	using System.Windows.Controls;
 	using System.Windows.Media;
 	using EC3.Data;
+	using BraveRex.OldControls;
 
 	/// <summary>
 	/// Draws a side view and a front view of a beam-to-beam clip connection onto a WPF canvas, with

@@ -6,6 +6,7 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Windows.Controls;
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

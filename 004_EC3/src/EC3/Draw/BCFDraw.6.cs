@@ -5,6 +5,7 @@ using EC3.Data;
 using BraveRex.Data;
 using System.Windows.Controls;
 using System.Windows.Media;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

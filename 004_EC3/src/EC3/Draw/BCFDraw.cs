@@ -5,6 +5,7 @@ namespace EC3.Draw
     using System.Runtime.CompilerServices;
     using System.Windows;
     using System.Windows.Controls;
+    using BraveRex.OldControls;
 
     public partial class BCFDraw
     {

@@ -5,6 +5,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Windows;
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -6,6 +6,7 @@ using System.Windows.Media;
 using System.Windows;
 using EC3.Properties;
 using System.Windows.Controls;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

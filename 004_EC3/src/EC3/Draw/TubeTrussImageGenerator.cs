@@ -7,6 +7,7 @@ using Point = System.Windows.Point;
 using Size = System.Windows.Size;
 using System.Runtime.CompilerServices;
 using EC3.Properties;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

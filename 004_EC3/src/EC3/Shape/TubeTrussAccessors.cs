@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using EC3.Data;
 using EC3.Draw;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace EC3.Shape
 {

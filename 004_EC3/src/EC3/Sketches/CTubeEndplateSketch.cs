@@ -52,15 +52,15 @@ namespace EC3.Sketches
 
         protected double stiffenersStrokeThickness = 1.0;
 
-        private EC3.Draw.Profile upperColumn;
+        private BraveRex.OldControls.Profile upperColumn;
 
-        private EC3.Draw.Profile lowerColumn;
+        private BraveRex.OldControls.Profile lowerColumn;
 
-        private EC3.Draw.Profile largeColumnSection;
+        private BraveRex.OldControls.Profile largeColumnSection;
 
-        private EC3.Draw.Profile smallColumnSection;
+        private BraveRex.OldControls.Profile smallColumnSection;
 
-        private EC3.Draw.Profile stiffenerDetailProfile;
+        private BraveRex.OldControls.Profile stiffenerDetailProfile;
 
         private EC3.Draw.Plate upperEndPlate;
 
@@ -225,9 +225,9 @@ namespace EC3.Sketches
 
             // Moves to the plate's upper face, which is where the column stub starts.
             point.Y -= plate.Thickness / 2.0 * MillimetersPerMeter;
-            upperColumn = new EC3.Draw.Profile(point, EC3.Draw.Profile.ProfileType.O_Shape, data.ColumnUp.Height * MillimetersPerMeter, data.ColumnUp.Width * MillimetersPerMeter, data.ColumnUp.WebThickness * MillimetersPerMeter, data.ColumnUp.FlangeThickness * MillimetersPerMeter);
-            upperColumn.View = EC3.Draw.Profile.ViewType.Side;
-            upperColumn.SideDirection = EC3.Draw.Profile.Direction.Right;
+            upperColumn = new BraveRex.OldControls.Profile(point, BraveRex.OldControls.Profile.ProfileType.O_Shape, data.ColumnUp.Height * MillimetersPerMeter, data.ColumnUp.Width * MillimetersPerMeter, data.ColumnUp.WebThickness * MillimetersPerMeter, data.ColumnUp.FlangeThickness * MillimetersPerMeter);
+            upperColumn.View = BraveRex.OldControls.Profile.ViewType.Side;
+            upperColumn.SideDirection = BraveRex.OldControls.Profile.Direction.Right;
             // The stub is 20 units longer than the stiffener so that the column shows above the
             // stiffener top.
             upperColumn.Length = WebStiffeners.Height * MillimetersPerMeter + 20.0;
@@ -245,9 +245,9 @@ namespace EC3.Sketches
             lowerEndPlate.Draw(canvas);
 
             point.Y += plate.Thickness / 2.0 * MillimetersPerMeter;
-            lowerColumn = new EC3.Draw.Profile(point, EC3.Draw.Profile.ProfileType.O_Shape, data.ColumnLow.Height * MillimetersPerMeter, data.ColumnLow.Width * MillimetersPerMeter, data.ColumnLow.WebThickness * MillimetersPerMeter, data.ColumnLow.FlangeThickness * MillimetersPerMeter);
-            lowerColumn.View = EC3.Draw.Profile.ViewType.Side;
-            lowerColumn.SideDirection = EC3.Draw.Profile.Direction.Right;
+            lowerColumn = new BraveRex.OldControls.Profile(point, BraveRex.OldControls.Profile.ProfileType.O_Shape, data.ColumnLow.Height * MillimetersPerMeter, data.ColumnLow.Width * MillimetersPerMeter, data.ColumnLow.WebThickness * MillimetersPerMeter, data.ColumnLow.FlangeThickness * MillimetersPerMeter);
+            lowerColumn.View = BraveRex.OldControls.Profile.ViewType.Side;
+            lowerColumn.SideDirection = BraveRex.OldControls.Profile.Direction.Right;
             lowerColumn.Length = WebStiffeners.Height * MillimetersPerMeter + 20.0;
             lowerColumn.RotationAngle = 90.0;
             lowerColumn.StrockeThickness = strokeThickness;
@@ -285,9 +285,9 @@ namespace EC3.Sketches
 
             if (showSmallColumn)
             {
-                smallColumnSection = new EC3.Draw.Profile(center, EC3.Draw.Profile.ProfileType.O_Shape, data.ColumnSmall.Height * MillimetersPerMeter, data.ColumnSmall.Width * MillimetersPerMeter, data.ColumnSmall.WebThickness * MillimetersPerMeter, data.ColumnSmall.FlangeThickness * MillimetersPerMeter);
-                smallColumnSection.View = EC3.Draw.Profile.ViewType.Section;
-                smallColumnSection.SideDirection = EC3.Draw.Profile.Direction.Right;
+                smallColumnSection = new BraveRex.OldControls.Profile(center, BraveRex.OldControls.Profile.ProfileType.O_Shape, data.ColumnSmall.Height * MillimetersPerMeter, data.ColumnSmall.Width * MillimetersPerMeter, data.ColumnSmall.WebThickness * MillimetersPerMeter, data.ColumnSmall.FlangeThickness * MillimetersPerMeter);
+                smallColumnSection.View = BraveRex.OldControls.Profile.ViewType.Section;
+                smallColumnSection.SideDirection = BraveRex.OldControls.Profile.Direction.Right;
                 smallColumnSection.Length = 20.0;
                 smallColumnSection.StrockeThickness = strokeThickness;
                 // The HiddenShape tag marks the small column as hidden, because the large section
@@ -296,9 +296,9 @@ namespace EC3.Sketches
                 smallColumnSection.Draw(canvas);
             }
 
-            largeColumnSection = new EC3.Draw.Profile(center, EC3.Draw.Profile.ProfileType.O_Shape, data.ColumnLarge.Height * MillimetersPerMeter, data.ColumnLarge.Width * MillimetersPerMeter, data.ColumnLarge.WebThickness * MillimetersPerMeter, data.ColumnLarge.FlangeThickness * MillimetersPerMeter);
-            largeColumnSection.View = EC3.Draw.Profile.ViewType.Section;
-            largeColumnSection.SideDirection = EC3.Draw.Profile.Direction.Right;
+            largeColumnSection = new BraveRex.OldControls.Profile(center, BraveRex.OldControls.Profile.ProfileType.O_Shape, data.ColumnLarge.Height * MillimetersPerMeter, data.ColumnLarge.Width * MillimetersPerMeter, data.ColumnLarge.WebThickness * MillimetersPerMeter, data.ColumnLarge.FlangeThickness * MillimetersPerMeter);
+            largeColumnSection.View = BraveRex.OldControls.Profile.ViewType.Section;
+            largeColumnSection.SideDirection = BraveRex.OldControls.Profile.Direction.Right;
             largeColumnSection.Length = 20.0;
             largeColumnSection.StrockeThickness = strokeThickness;
             largeColumnSection.FillColor = System.Windows.Media.Brushes.LightGray;
@@ -608,8 +608,8 @@ namespace EC3.Sketches
 
             // A grey strip standing for the end plate under the enlarged stiffener, three plate
             // thicknesses tall. Its length is E1 + E2 at three times scale plus 30.
-            stiffenerDetailProfile = new EC3.Draw.Profile(new System.Windows.Point(origin.X, origin.Y + upperEndPlate.Thick * 3.0 / 2.0), EC3.Draw.Profile.ProfileType.H_Shape, 40.0, upperEndPlate.Thick * 3.0, 5.0, 5.0);
-            stiffenerDetailProfile.View = EC3.Draw.Profile.ViewType.Top;
+            stiffenerDetailProfile = new BraveRex.OldControls.Profile(new System.Windows.Point(origin.X, origin.Y + upperEndPlate.Thick * 3.0 / 2.0), BraveRex.OldControls.Profile.ProfileType.H_Shape, 40.0, upperEndPlate.Thick * 3.0, 5.0, 5.0);
+            stiffenerDetailProfile.View = BraveRex.OldControls.Profile.ViewType.Top;
             stiffenerDetailProfile.Length = (data.E1 + data.E2) * MillimetersPerMeter * 3.0 + 30.0;
             stiffenerDetailProfile.StrokeColor = System.Windows.Media.Brushes.Gray;
             stiffenerDetailProfile.ScaleTransOrigin = sideViewOrigin;

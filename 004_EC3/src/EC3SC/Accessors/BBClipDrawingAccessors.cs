@@ -8,7 +8,7 @@ using BraveRex.Data;
 using System.Windows.Media;
 using static EC3.Draw.Plate;
 using static BraveRex.OldControls.Forces;
-using static EC3.Draw.Profile;
+using static BraveRex.OldControls.Profile;
 
 namespace EC3SC.Accessors
 {
@@ -63,7 +63,7 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double GetProfileHeight(object obj)
         {
-            return ((EC3.Draw.Profile)obj).Height;
+            return ((BraveRex.OldControls.Profile)obj).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -134,7 +134,7 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileStrokeColor(object obj, object c)
         {
-            ((EC3.Draw.Profile)obj).StrokeColor = (System.Windows.Media.SolidColorBrush)c;
+            ((BraveRex.OldControls.Profile)obj).StrokeColor = (System.Windows.Media.SolidColorBrush)c;
         }
 
         /// <summary>
@@ -144,19 +144,19 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileStrokeThickness(object obj, double value)
         {
-            ((EC3.Draw.Profile)obj).StrockeThickness = value;
+            ((BraveRex.OldControls.Profile)obj).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileFillColor(object obj, object c)
         {
-            ((EC3.Draw.Profile)obj).FillColor = (System.Windows.Media.SolidColorBrush)c;
+            ((BraveRex.OldControls.Profile)obj).FillColor = (System.Windows.Media.SolidColorBrush)c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DrawProfile(object obj, object c)
         {
-            ((EC3.Draw.Profile)obj).Draw((System.Windows.Controls.Canvas)c);
+            ((BraveRex.OldControls.Profile)obj).Draw((System.Windows.Controls.Canvas)c);
         }
 
         /// <summary>
@@ -199,13 +199,13 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileLength(object obj, double value)
         {
-            ((EC3.Draw.Profile)obj).Length = value;
+            ((BraveRex.OldControls.Profile)obj).Length = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileView(object obj, EC3.Draw.Profile.ViewType value)
+        internal static void SetProfileView(object obj, BraveRex.OldControls.Profile.ViewType value)
         {
-            ((EC3.Draw.Profile)obj).View = value;
+            ((BraveRex.OldControls.Profile)obj).View = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -260,7 +260,7 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileCutObject(object obj, object c)
         {
-            ((EC3.Draw.Profile)obj).CutObject = (System.Windows.Media.Geometry)c;
+            ((BraveRex.OldControls.Profile)obj).CutObject = (System.Windows.Media.Geometry)c;
         }
 
         /// <summary>
@@ -296,13 +296,13 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileRotationAngle(object obj, double value)
         {
-            ((EC3.Draw.Profile)obj).RotationAngle = value;
+            ((BraveRex.OldControls.Profile)obj).RotationAngle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileEndGaped(object obj, bool value)
         {
-            ((EC3.Draw.Profile)obj).IsEndGaped = value;
+            ((BraveRex.OldControls.Profile)obj).IsEndGaped = value;
         }
 
         /// <summary>
@@ -311,7 +311,7 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double GetProfileWebThickness(object obj)
         {
-            return ((EC3.Draw.Profile)obj).tw;
+            return ((BraveRex.OldControls.Profile)obj).tw;
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Windows.Point GetProfileInsertionPoint(object obj)
         {
-            return ((EC3.Draw.Profile)obj).InsertionPoint;
+            return ((BraveRex.OldControls.Profile)obj).InsertionPoint;
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace EC3SC.Accessors
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileStartGaped(object obj, bool value)
         {
-            ((EC3.Draw.Profile)obj).IsStartGaped = value;
+            ((BraveRex.OldControls.Profile)obj).IsStartGaped = value;
         }
 
         /// <summary>
@@ -387,9 +387,9 @@ namespace EC3SC.Accessors
         /// call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileSideDirection(object obj, EC3.Draw.Profile.Direction value)
+        internal static void SetProfileSideDirection(object obj, BraveRex.OldControls.Profile.Direction value)
         {
-            ((EC3.Draw.Profile)obj).SideDirection = value;
+            ((BraveRex.OldControls.Profile)obj).SideDirection = value;
         }
     }
 }

@@ -4,6 +4,7 @@ using EC3.Draw;
 using EC3.Data;
 using System.Windows.Shapes;
 using BraveRex;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace EC3SC.Drawings
 {

@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Shapes;
 using EC3.Data;
 using EC3.Draw;
+using Profile = BraveRex.OldControls.Profile;
 
 
 namespace EC3SC.Draws

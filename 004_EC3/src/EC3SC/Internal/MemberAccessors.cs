@@ -9,7 +9,7 @@ using EC3.Data;
 using EC3.Draw;
 
 namespace EC3SC.Internal {
-	internal partial class MemberAccessors : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA {
+	internal partial class MemberAccessors : ColumnBaseDrawBase {
 		/// <summary>
 		/// Casts are unchecked: b must be a Plate and c a SolidColorBrush, or an
 		/// InvalidCastException is thrown.

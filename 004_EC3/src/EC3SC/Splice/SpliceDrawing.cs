@@ -4,6 +4,7 @@ using System.Windows;
 using System;
 using System.Windows.Controls;
 using EC3;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace EC3SC.Splice
 {
