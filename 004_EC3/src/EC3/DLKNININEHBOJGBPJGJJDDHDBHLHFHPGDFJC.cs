@@ -415,19 +415,19 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void InvokeDrawColumn(object target, object canvas, bool flag, object brush)
 		{
-			((ColumnBaseDrawBase)target).DrawColumn((System.Windows.Controls.Canvas)canvas, flag, (System.Windows.Media.SolidColorBrush)brush);
+			((DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC)target).DrawColumn((System.Windows.Controls.Canvas)canvas, flag, (System.Windows.Media.SolidColorBrush)brush);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void InvokeDrawSection(object target, object canvas, object brush)
 		{
-			((ColumnBaseDrawBase)target).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush);
+			((DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC)target).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void InvokeDrawSectionStiffeners(object target, object canvas)
 		{
-			((ColumnBaseDrawBase)target).DrawSectionStiffeners((System.Windows.Controls.Canvas)canvas);
+			((DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC)target).DrawSectionStiffeners((System.Windows.Controls.Canvas)canvas);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -475,7 +475,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static System.Windows.Point GetInsertPoint(object target)
 		{
-			return  ((ColumnBaseDrawBase)target).InsertPoint;
+			return  ((DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC)target).InsertPoint;
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -512,7 +512,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void InvokeDrawSectionScaled(object target, object canvas, object brush, double first, double second, double third)
 		{
-			((ColumnBaseDrawBase)target).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush, first, second, third);
+			((DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC)target).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush, first, second, third);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -578,7 +578,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void InvokeDrawColumnScaled(object target, object canvas, bool firstFlag, bool secondFlag, object brush, double first, double second)
 		{
-			((ColumnBaseDrawBase)target).DrawColumn((System.Windows.Controls.Canvas)canvas, firstFlag, secondFlag, (System.Windows.Media.SolidColorBrush)brush, first, second);
+			((DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC)target).DrawColumn((System.Windows.Controls.Canvas)canvas, firstFlag, secondFlag, (System.Windows.Media.SolidColorBrush)brush, first, second);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

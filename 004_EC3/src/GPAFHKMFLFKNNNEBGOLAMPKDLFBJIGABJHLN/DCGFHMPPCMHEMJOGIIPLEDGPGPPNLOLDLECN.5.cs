@@ -400,13 +400,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallDrawColumn(object b, object c, bool d, object e)
         {
-            ((ColumnBaseDrawBase)b).DrawColumn((Canvas)c, d, (SolidColorBrush)e);
+            ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)b).DrawColumn((Canvas)c, d, (SolidColorBrush)e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallDrawSection(object b, object c, object d)
         {
-            ((ColumnBaseDrawBase)b).DrawSection((Canvas)c, (SolidColorBrush)d);
+            ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)b).DrawSection((Canvas)c, (SolidColorBrush)d);
         }
 
         #endregion

@@ -21,7 +21,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void CallDrawSectionStiffeners(object target, object canvas)
         {
-            ((ColumnBaseDrawBase)target).DrawSectionStiffeners((Canvas)canvas);
+            ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)target).DrawSectionStiffeners((Canvas)canvas);
         }
         /// <summary>
         /// The two end plates are read separately. Either value may be shown independently of the
@@ -55,10 +55,6 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         internal static object GetEndPlate1Text() { return Resources.ColBase_ep1; }
         internal static object GetPlateWidthText() { return Resources.All_wp; }
         internal static object GetPlateHeightText() { return Resources.All_hp; }
-        internal static double GetPlateHeight(object target)
-        {
-            return ((Plate)target).Height;
-        }
         internal static double GetPlateThick(object target)
         {
             return ((Plate)target).Thick;
@@ -69,7 +65,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static Point GetInsertPoint(object target)
         {
-            return ((ColumnBaseDrawBase)target).InsertPoint;
+            return ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)target).InsertPoint;
         }
         internal static void SetDimensionScaleTransOrigin(object target, Point value)
         {
@@ -89,7 +85,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         internal static object GetGrayBrush() { return Brushes.Gray; }
         internal static void CallDrawSection(object target, object canvas, object brush, double first, double second, double third)
         {
-            ((ColumnBaseDrawBase)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, first, second, third);
+            ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, first, second, third);
         }
         /// <summary>
         /// The view must be set before DrawProfile. Draw reads the properties at the moment it is
@@ -211,10 +207,6 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         internal static Point GetProfileInsertionPoint(object target)
         {
             return ((Profile)target).InsertionPoint;
-        }
-        internal static double GetProfileHeight(object target)
-        {
-            return ((Profile)target).Height;
         }
         internal static double GetProfileWidth(object target)
         {
@@ -367,7 +359,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void CallDrawColumn(object target, object canvas, bool first, bool second, object brush, double x, double y, double z)
         {
-            ((ColumnBaseDrawBase)target).DrawColumn((Canvas)canvas, first, second, (SolidColorBrush)brush, x, y, z);
+            ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)target).DrawColumn((Canvas)canvas, first, second, (SolidColorBrush)brush, x, y, z);
         }
         internal static object GetProfileAxisX(object target)
         {
@@ -426,7 +418,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void CallDrawColumn(object target, object canvas, bool flag, object brush, double x, double y, double z)
         {
-            ((ColumnBaseDrawBase)target).DrawColumn((Canvas)canvas, flag, (SolidColorBrush)brush, x, y, z);
+            ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)target).DrawColumn((Canvas)canvas, flag, (SolidColorBrush)brush, x, y, z);
         }
         internal static double GetProfileLength(object target)
         {

@@ -249,12 +249,6 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// already on the canvas.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawDimension(object b, object c)
-        {
-            ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDimensionSecondValue(object b, double c)
         {
             ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
@@ -288,7 +282,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             double l
         )
         {
-            ((ColumnBaseDrawBase)b)
+            ((DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC)b)
                 .DrawColumn((Canvas)c, d, e, (SolidColorBrush)g, h, i, l);
         }
 
@@ -420,7 +414,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             double i
         )
         {
-            ((ColumnBaseDrawBase)b)
+            ((DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC)b)
                 .DrawColumn((Canvas)c, d, (SolidColorBrush)e, g, h, i);
         }
 

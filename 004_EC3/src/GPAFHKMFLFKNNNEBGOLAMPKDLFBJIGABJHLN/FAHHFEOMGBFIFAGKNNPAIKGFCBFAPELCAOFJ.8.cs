@@ -249,11 +249,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas, object brush)
         {
-            ((ColumnBaseDrawBase)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush);
+            ((FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush);
         }
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas)
         {
-            ((ColumnBaseDrawBase)target).DrawSectionStiffeners((Canvas)canvas);
+            ((FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ)target).DrawSectionStiffeners((Canvas)canvas);
         }
         /// <summary>
         /// EndPlate2 and EndPlate1 are read as plain doubles, unlike the EndPlate object given by
@@ -335,7 +335,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas, object brush, double value1, double value2, double value3)
         {
-            ((ColumnBaseDrawBase)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, value1, value2, value3);
+            ((FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, value1, value2, value3);
         }
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Profile.ViewType value)
         {

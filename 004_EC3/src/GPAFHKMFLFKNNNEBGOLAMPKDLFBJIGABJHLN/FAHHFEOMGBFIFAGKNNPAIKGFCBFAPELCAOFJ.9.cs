@@ -17,7 +17,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallDrawColumn(object target, object canvas, bool d, bool e, object brush, double h, double i, double l)
         {
-            ((ColumnBaseDrawBase)target).DrawColumn((Canvas)canvas, d, e, (SolidColorBrush)brush, h, i, l);
+            ((FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ)target).DrawColumn((Canvas)canvas, d, e, (SolidColorBrush)brush, h, i, l);
         }
 
         /// <summary>

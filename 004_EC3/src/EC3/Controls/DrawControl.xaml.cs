@@ -311,7 +311,7 @@ namespace EC3.Controls
                 }
 
                 //  For Gap Lines...
-                GapLine glLine = element as GapLine;
+                EC3.Draw.GapLine glLine = element as EC3.Draw.GapLine;
                 if (glLine != null)
                 {
                     glLine.Stroke = DrawSettings.GapLineBrush;
@@ -329,7 +329,7 @@ namespace EC3.Controls
                 }
 
                 //  For Axis Lines...
-                DashedLine axisLine = element as DashedLine;
+                EC3.Draw.DashedLine axisLine = element as EC3.Draw.DashedLine;
                 if (axisLine != null)
                 {
                     axisLine.Stroke = DrawSettings.AxisLineBrush;

@@ -69,25 +69,5 @@ namespace EC3.Draw
         private double _fourthOffset;
         private Boltmap _firstBoltmap;
         private Boltmap _secondBoltmap;
-
-        /// <summary>
-        /// NoInlining keeps this conversion as its own call frame. It changes nothing in the
-        /// result.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private double ConvertAngle(double angle, bool toDegrees)
-        {
-            // The flag picks the direction. True reads the input as radians and returns degrees,
-            // false does the reverse.
-            if (toDegrees)
-            {
-                // Degrees come from radians times 180/π, so π/2 gives 90. The literal is the
-                // double nearest π, which is Math.PI's value.
-                return angle * 180.0 / 3.141592653589793;
-            }
-            // Radians come from degrees times π/180, so 180 gives about 3.14159. Multiplying
-            // before dividing keeps 180 exactly π.
-            return angle * 3.141592653589793 / 180.0;
-        }
     }
 }

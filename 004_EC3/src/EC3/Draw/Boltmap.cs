@@ -273,8 +273,8 @@ namespace EC3.Draw
             _TransGrpBoltmap.Children.Add(_ScaleTransBoltMap);
             _TransGrpBoltmap.Children.Add(_RotTransBoltmap);
 
-            _TheBoltmap.Tag = EC3.Data.ShapeNames.BoltMap;
-            _TheFrame.Tag = EC3.Data.ShapeNames.BoltMap;
+            _TheBoltmap.Tag = BraveRex.OldControls.ShapeNames.BoltMap;
+            _TheFrame.Tag = BraveRex.OldControls.ShapeNames.BoltMap;
             // A WPF element can have only one parent, so both paths must be removed from their
             // previous canvas before Draw is called again.
             c.Children.Add(_TheBoltmap);

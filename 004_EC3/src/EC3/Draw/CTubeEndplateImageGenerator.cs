@@ -316,7 +316,7 @@ namespace EC3.Draw
 				m_smallColumnSection.StrockeThickness = m_lineScale;
 				// The small section is added before the large one. Later canvas children draw on
 				// top, so the filled large section covers it, which is why it is tagged as hidden.
-				m_smallColumnSection.Tag = EC3.Data.ShapeNames.HiddenShape;
+				m_smallColumnSection.Tag = BraveRex.OldControls.ShapeNames.HiddenShape;
 				m_smallColumnSection.Draw(canvas);
 			}
 
@@ -361,7 +361,7 @@ namespace EC3.Draw
 			weld.Margin = new Thickness(center.X - weldWidth / 2, center.Y - weldHeight / 2, 0, 0);
 			weld.StrokeThickness = endplateData.WeldThick * MmFactor;
 			weld.Stroke = Brushes.Black;
-			weld.Tag = EC3.Data.ShapeNames.Weld;
+			weld.Tag = BraveRex.OldControls.ShapeNames.Weld;
 			canvas.Children.Add(weld);
 		}
 

@@ -175,8 +175,8 @@ namespace EC3.Draw
       this.textBlock.Foreground = (Brush) Brushes.Black;
       // These tags mark the two elements as dimension parts so other code walking the canvas
       // children can tell them apart.
-      this.path.Tag = EC3.Data.ShapeNames.Dimmension;
-      this.textBlock.Tag = EC3.Data.ShapeNames.DimText;
+      this.path.Tag = BraveRex.OldControls.ShapeNames.Dimmension;
+      this.textBlock.Tag = BraveRex.OldControls.ShapeNames.DimText;
       c.Children.Add(this.path);
       c.Children.Add(this.textBlock);
     }

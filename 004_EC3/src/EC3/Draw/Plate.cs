@@ -118,7 +118,7 @@ namespace EC3.Draw
             this.width = Math.Abs(width);
             this.thick = Math.Abs(thick);
             this.Type = type;
-            name = EC3.Data.ShapeNames.Plate;
+            name = BraveRex.OldControls.ShapeNames.Plate.ToString();
             path.MouseEnter += new MouseEventHandler(Plate_MouseEnter);
             path.MouseLeave += new MouseEventHandler(Plate_MouseLeave);
             path.MouseLeftButtonUp += new MouseButtonEventHandler(Plate_MouseLeftButtonUp);
@@ -172,7 +172,7 @@ namespace EC3.Draw
             path.RenderTransform = transGroup;
             // Each call adds the shared path to this collection.
             figures.Add(path);
-            path.Tag = EC3.Data.ShapeNames.Plate;
+            path.Tag = BraveRex.OldControls.ShapeNames.Plate;
             // The same Path instance is reused. A WPF element can have only one visual parent, so
             // it must be removed from its previous canvas before Draw is called again.
             c.Children.Add(path);

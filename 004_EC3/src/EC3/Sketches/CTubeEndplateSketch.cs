@@ -292,7 +292,7 @@ namespace EC3.Sketches
                 smallColumnSection.StrockeThickness = strokeThickness;
                 // The HiddenShape tag marks the small column as hidden, because the large section
                 // covers it in this view.
-                smallColumnSection.Tag = EC3.Data.ShapeNames.HiddenShape;
+                smallColumnSection.Tag = BraveRex.OldControls.ShapeNames.HiddenShape;
                 smallColumnSection.Draw(canvas);
             }
 
@@ -344,7 +344,7 @@ namespace EC3.Sketches
             weld.Margin = new System.Windows.Thickness(center.X - width / 2.0, center.Y - height / 2.0, 0.0, 0.0);
             weld.StrokeThickness = data.WeldThick * MillimetersPerMeter;
             weld.Stroke = System.Windows.Media.Brushes.Black;
-            weld.Tag = EC3.Data.ShapeNames.Weld;
+            weld.Tag = BraveRex.OldControls.ShapeNames.Weld;
             canvas.Children.Add(weld);
         }
 
@@ -417,7 +417,7 @@ namespace EC3.Sketches
                 upperLeftVerticalWeld.X2 = upperLeftStiffener.PathPoints[4].X;
                 upperLeftVerticalWeld.Y2 = upperLeftStiffener.PathPoints[4].Y;
                 upperLeftVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
-                upperLeftVerticalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                upperLeftVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperLeftVerticalWeld);
 
                 upperLeftHorizontalWeld.X1 = upperLeftStiffener.PathPoints[0].X;
@@ -425,7 +425,7 @@ namespace EC3.Sketches
                 upperLeftHorizontalWeld.X2 = upperLeftStiffener.PathPoints[4].X;
                 upperLeftHorizontalWeld.Y2 = upperLeftStiffener.PathPoints[4].Y;
                 upperLeftHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
-                upperLeftHorizontalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                upperLeftHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperLeftHorizontalWeld);
             }
 
@@ -436,7 +436,7 @@ namespace EC3.Sketches
                 upperRightVerticalWeld.X2 = upperRightStiffener.PathPoints[4].X;
                 upperRightVerticalWeld.Y2 = upperRightStiffener.PathPoints[4].Y;
                 upperRightVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
-                upperRightVerticalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                upperRightVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperRightVerticalWeld);
 
                 upperRightHorizontalWeld.X1 = upperRightStiffener.PathPoints[0].X;
@@ -444,7 +444,7 @@ namespace EC3.Sketches
                 upperRightHorizontalWeld.X2 = upperRightStiffener.PathPoints[4].X;
                 upperRightHorizontalWeld.Y2 = upperRightStiffener.PathPoints[4].Y;
                 upperRightHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
-                upperRightHorizontalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                upperRightHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperRightHorizontalWeld);
             }
 
@@ -455,7 +455,7 @@ namespace EC3.Sketches
                 lowerLeftVerticalWeld.X2 = lowerLeftStiffener.PathPoints[4].X;
                 lowerLeftVerticalWeld.Y2 = lowerLeftStiffener.PathPoints[4].Y;
                 lowerLeftVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
-                lowerLeftVerticalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                lowerLeftVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerLeftVerticalWeld);
 
                 lowerLeftHorizontalWeld.X1 = lowerLeftStiffener.PathPoints[0].X;
@@ -463,7 +463,7 @@ namespace EC3.Sketches
                 lowerLeftHorizontalWeld.X2 = lowerLeftStiffener.PathPoints[4].X;
                 lowerLeftHorizontalWeld.Y2 = lowerLeftStiffener.PathPoints[4].Y;
                 lowerLeftHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
-                lowerLeftHorizontalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                lowerLeftHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerLeftHorizontalWeld);
             }
 
@@ -474,7 +474,7 @@ namespace EC3.Sketches
                 lowerRightVerticalWeld.X2 = lowerRightStiffener.PathPoints[4].X;
                 lowerRightVerticalWeld.Y2 = lowerRightStiffener.PathPoints[4].Y;
                 lowerRightVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
-                lowerRightVerticalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                lowerRightVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerRightVerticalWeld);
 
                 lowerRightHorizontalWeld.X1 = lowerRightStiffener.PathPoints[0].X;
@@ -483,7 +483,7 @@ namespace EC3.Sketches
                 lowerRightHorizontalWeld.Y2 = lowerRightStiffener.PathPoints[4].Y;
                 lowerRightHorizontalWeld.Stroke = System.Windows.Media.Brushes.Black;
                 lowerRightHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
-                lowerRightHorizontalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                lowerRightHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerRightHorizontalWeld);
             }
 

@@ -472,28 +472,28 @@ namespace EC3SC.Drawing
             {
                 case ShapeKind.WeldMark:
                     this.DrawWeldMark(canvas);
-                    this.path.Tag = EC3.Data.ShapeNames.WeldMark;
-                    this.textBlock.Tag = EC3.Data.ShapeNames.WeldText;
+                    this.path.Tag = BraveRex.OldControls.ShapeNames.WeldMark;
+                    this.textBlock.Tag = BraveRex.OldControls.ShapeNames.WeldText;
                     break;
                 case ShapeKind.SectionText:
                     this.DrawSectionText(canvas);
-                    this.path.Tag = EC3.Data.ShapeNames.SecLine;
-                    this.textBlock.Tag = EC3.Data.ShapeNames.SecText;
+                    this.path.Tag = BraveRex.OldControls.ShapeNames.SecLine;
+                    this.textBlock.Tag = BraveRex.OldControls.ShapeNames.SecText;
                     // Section text and section marks are switched to inactive here. From then on
                     // the mouse handlers neither highlight them nor focus an edit control.
                     this.isActive = false;
                     break;
                 case ShapeKind.Dimension:
                     this.DrawDimension();
-                    this.path.Tag = EC3.Data.ShapeNames.Dimmension;
-                    this.textBlock.Tag = EC3.Data.ShapeNames.DimText;
+                    this.path.Tag = BraveRex.OldControls.ShapeNames.Dimmension;
+                    this.textBlock.Tag = BraveRex.OldControls.ShapeNames.DimText;
                     break;
                 case ShapeKind.SectionMark:
                     this.DrawSectionMark(canvas);
-                    this.path.Tag = EC3.Data.ShapeNames.WeldMark;
-                    this.textBlock.Tag = EC3.Data.ShapeNames.SecText;
-                    this.sectionPath.Tag = EC3.Data.ShapeNames.SecLine;
-                    this.secondTextBlock.Tag = EC3.Data.ShapeNames.SecText;
+                    this.path.Tag = BraveRex.OldControls.ShapeNames.WeldMark;
+                    this.textBlock.Tag = BraveRex.OldControls.ShapeNames.SecText;
+                    this.sectionPath.Tag = BraveRex.OldControls.ShapeNames.SecLine;
+                    this.secondTextBlock.Tag = BraveRex.OldControls.ShapeNames.SecText;
                     this.sectionPath.Data = this.sectionGeometry;
                     this.sectionPath.Stroke = this.normalBrush;
                     // The cut stems go in a separate path so they can be drawn three times thicker
@@ -507,8 +507,8 @@ namespace EC3SC.Drawing
                     break;
                 case ShapeKind.DetourWeldSymbol:
                     this.DrawDetourWeldSymbol(canvas);
-                    this.path.Tag = EC3.Data.ShapeNames.WeldMark;
-                    this.textBlock.Tag = EC3.Data.ShapeNames.WeldText;
+                    this.path.Tag = BraveRex.OldControls.ShapeNames.WeldMark;
+                    this.textBlock.Tag = BraveRex.OldControls.ShapeNames.WeldText;
                     break;
             }
 

@@ -1,0 +1,27 @@
+// The constructors of these drawing elements make the obfuscator's start-up call under the names
+// below; it does nothing (see stubs/Obfuscator/Helpers.cs).
+namespace EC3.Draw
+{
+    public partial class Boltmap
+    {
+        private static void Register(object boltmap) { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
+    }
+
+    public partial class GapLine
+    {
+        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object line) { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
+    }
+
+    public partial class Stiffener
+    {
+        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object stiffener) { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
+    }
+}
+
+namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+{
+    internal abstract partial class ColumnBaseDrawBase
+    {
+        private static void gep(object drawing) { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
+    }
+}
