@@ -3,7 +3,7 @@ using System.Windows;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    internal partial class DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    internal partial class DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN : ColumnBaseDrawBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void DrawSection(System.Windows.Controls.Canvas canvas, System.Windows.Media.SolidColorBrush brush, double offsetX, double offsetY, double scale)
@@ -30,7 +30,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // The label gets two points. The second sits 70 units above the first and uses the
             // plate width rather than the end-plate value for its horizontal position.
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(point.X + ggl(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 + 30.0), new Point(point.X + ((PlateData)ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 - 40.0), (string)gfs());
+            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(point.X + ggl(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 + 30.0), new Point(point.X + ((PlateData)ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 - 40.0), (string)gfs());
             gji(label, EC3.App.ColBaseGeometryPage.cmbEndplateMAterial);
             gjj(label, canvas);
 
@@ -41,10 +41,10 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 return;
             }
 
-            HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC = new EC3.Draw.Profile(point, gfu(((BraveRex.Data.Selector<BraveRex.Data.Section>)ghx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), ggj(ggi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ghy(ggi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ghz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, gia(ggi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
+            HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC = new BraveRex.OldControls.Profile(point, gfu(((BraveRex.Data.Selector<BraveRex.Data.Section>)ghx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), ggj(ggi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ghy(ggi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ghz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, gia(ggi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
             // The view type is set before the styling calls and before the profile is added to the
             // canvas.
-            HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.View = EC3.Draw.Profile.ViewType.Section;
+            HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.View = BraveRex.OldControls.Profile.ViewType.Section;
             gjo(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, gew());
             gjc(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, brush);
             gjq(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, ggv(this));

@@ -10,12 +10,13 @@ using System.Windows.Media;
 using EC3.Draw;
 using EC3;
 using EC3.Data;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : ColumnBaseDrawBase
     {
-        protected override void HAKJLHIEADOPDINJJOKFFBIEHNDFEPBMIEAD(ColBaseParentData data, Point origin, Canvas canvas, double scale)
+        protected override void DrawAdditional(ColBaseParentData data, Point origin, Canvas canvas, double scale)
         {
             // Does nothing when the flag for id 1308 on the shown static object is set, so no weld
             // outline is added to the canvas.
@@ -248,11 +249,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas, object brush)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush);
+            ((FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush);
         }
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSectionStiffeners((Canvas)canvas);
+            ((FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ)target).DrawSectionStiffeners((Canvas)canvas);
         }
         /// <summary>
         /// EndPlate2 and EndPlate1 are read as plain doubles, unlike the EndPlate object given by
@@ -334,7 +335,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas, object brush, double value1, double value2, double value3)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, value1, value2, value3);
+            ((FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, value1, value2, value3);
         }
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Profile.ViewType value)
         {
@@ -535,11 +536,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         }
         /// <summary>
         /// The wrappers from here to gti pass their values on unchanged to members of
-        /// PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.
+        /// BraveRex.OldControls.Marks.
         /// </summary>
         internal static void gth(object target, object control)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)control);
+            ((BraveRex.OldControls.Marks)target).TextBoxControl = (Control)control;
         }
         internal static object gpj()
         {
@@ -547,19 +548,19 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         }
         internal static void gss(object target, double value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(value);
+            ((BraveRex.OldControls.Marks)target).TextScale = value;
         }
         internal static void gtr(object target, Point value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).BAIBDHDEKNKGELJIICJEEFGLPPPFGKMJNJOI(value);
+            ((BraveRex.OldControls.Marks)target).ScaleTransOrigin = value;
         }
         internal static void gst(object target, double value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).GBFECBMCLIOCPPFINCEPLACLNNLHENKGAFPA(value);
+            ((BraveRex.OldControls.Marks)target).StrockeThickness = value;
         }
         internal static void gti(object target, object canvas)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).Draw((Canvas)canvas);
+            ((BraveRex.OldControls.Marks)target).Draw((Canvas)canvas);
         }
         internal static double grp(object target)
         {

@@ -1,10 +1,7 @@
 using EC3.Data;
-using EC3.Mathematics;
 using EC3.Properties;
 using System;
-using EC3.Drawing;
 using System.Windows;
-using EC3.Draw.Shapes;
 using EC3.Licensing;
 
 namespace EC3.Draw
@@ -14,9 +11,9 @@ namespace EC3.Draw
 
         private void DrawDimensions()
         {
-            // The licence check runs before the canvas is cleared, so when feature 2080 is off the
-            // previous drawing stays on screen untouched.
-            if ( !FeatureGuard.IsAllowed ( 2080 ) )
+            // The check runs before the canvas is cleared, so when it answers false the previous
+            // drawing stays on screen untouched.
+            if ( !OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL ( 2080 ) )
                 return;
 
             // The canvas is emptied and the members and plates are redrawn first, so repeated

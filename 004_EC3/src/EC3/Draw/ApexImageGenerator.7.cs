@@ -1,11 +1,10 @@
 using EC3.Data;
-using EC3.Data.Connection;
-using EC3.Data.Resistance.Connexion;
 using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -1,8 +1,7 @@
-using Welvidex.Utilities;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Media;
-using Welvidex.Common.Internationalization;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -1,7 +1,7 @@
-using EC3.Frame;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Media;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -1,6 +1,6 @@
-using EC3.DataImport.Database;
 using System.Windows;
 using System.Windows.Media;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

@@ -52,15 +52,15 @@ namespace EC3.Sketches
 
         protected double stiffenersStrokeThickness = 1.0;
 
-        private EC3.Draw.Profile upperColumn;
+        private BraveRex.OldControls.Profile upperColumn;
 
-        private EC3.Draw.Profile lowerColumn;
+        private BraveRex.OldControls.Profile lowerColumn;
 
-        private EC3.Draw.Profile largeColumnSection;
+        private BraveRex.OldControls.Profile largeColumnSection;
 
-        private EC3.Draw.Profile smallColumnSection;
+        private BraveRex.OldControls.Profile smallColumnSection;
 
-        private EC3.Draw.Profile stiffenerDetailProfile;
+        private BraveRex.OldControls.Profile stiffenerDetailProfile;
 
         private EC3.Draw.Plate upperEndPlate;
 
@@ -225,9 +225,9 @@ namespace EC3.Sketches
 
             // Moves to the plate's upper face, which is where the column stub starts.
             point.Y -= plate.Thickness / 2.0 * MillimetersPerMeter;
-            upperColumn = new EC3.Draw.Profile(point, EC3.Draw.Profile.ProfileType.O_Shape, data.ColumnUp.Height * MillimetersPerMeter, data.ColumnUp.Width * MillimetersPerMeter, data.ColumnUp.WebThickness * MillimetersPerMeter, data.ColumnUp.FlangeThickness * MillimetersPerMeter);
-            upperColumn.View = EC3.Draw.Profile.ViewType.Side;
-            upperColumn.SideDirection = EC3.Draw.Profile.Direction.Right;
+            upperColumn = new BraveRex.OldControls.Profile(point, BraveRex.OldControls.Profile.ProfileType.O_Shape, data.ColumnUp.Height * MillimetersPerMeter, data.ColumnUp.Width * MillimetersPerMeter, data.ColumnUp.WebThickness * MillimetersPerMeter, data.ColumnUp.FlangeThickness * MillimetersPerMeter);
+            upperColumn.View = BraveRex.OldControls.Profile.ViewType.Side;
+            upperColumn.SideDirection = BraveRex.OldControls.Profile.Direction.Right;
             // The stub is 20 units longer than the stiffener so that the column shows above the
             // stiffener top.
             upperColumn.Length = WebStiffeners.Height * MillimetersPerMeter + 20.0;
@@ -245,9 +245,9 @@ namespace EC3.Sketches
             lowerEndPlate.Draw(canvas);
 
             point.Y += plate.Thickness / 2.0 * MillimetersPerMeter;
-            lowerColumn = new EC3.Draw.Profile(point, EC3.Draw.Profile.ProfileType.O_Shape, data.ColumnLow.Height * MillimetersPerMeter, data.ColumnLow.Width * MillimetersPerMeter, data.ColumnLow.WebThickness * MillimetersPerMeter, data.ColumnLow.FlangeThickness * MillimetersPerMeter);
-            lowerColumn.View = EC3.Draw.Profile.ViewType.Side;
-            lowerColumn.SideDirection = EC3.Draw.Profile.Direction.Right;
+            lowerColumn = new BraveRex.OldControls.Profile(point, BraveRex.OldControls.Profile.ProfileType.O_Shape, data.ColumnLow.Height * MillimetersPerMeter, data.ColumnLow.Width * MillimetersPerMeter, data.ColumnLow.WebThickness * MillimetersPerMeter, data.ColumnLow.FlangeThickness * MillimetersPerMeter);
+            lowerColumn.View = BraveRex.OldControls.Profile.ViewType.Side;
+            lowerColumn.SideDirection = BraveRex.OldControls.Profile.Direction.Right;
             lowerColumn.Length = WebStiffeners.Height * MillimetersPerMeter + 20.0;
             lowerColumn.RotationAngle = 90.0;
             lowerColumn.StrockeThickness = strokeThickness;
@@ -285,20 +285,20 @@ namespace EC3.Sketches
 
             if (showSmallColumn)
             {
-                smallColumnSection = new EC3.Draw.Profile(center, EC3.Draw.Profile.ProfileType.O_Shape, data.ColumnSmall.Height * MillimetersPerMeter, data.ColumnSmall.Width * MillimetersPerMeter, data.ColumnSmall.WebThickness * MillimetersPerMeter, data.ColumnSmall.FlangeThickness * MillimetersPerMeter);
-                smallColumnSection.View = EC3.Draw.Profile.ViewType.Section;
-                smallColumnSection.SideDirection = EC3.Draw.Profile.Direction.Right;
+                smallColumnSection = new BraveRex.OldControls.Profile(center, BraveRex.OldControls.Profile.ProfileType.O_Shape, data.ColumnSmall.Height * MillimetersPerMeter, data.ColumnSmall.Width * MillimetersPerMeter, data.ColumnSmall.WebThickness * MillimetersPerMeter, data.ColumnSmall.FlangeThickness * MillimetersPerMeter);
+                smallColumnSection.View = BraveRex.OldControls.Profile.ViewType.Section;
+                smallColumnSection.SideDirection = BraveRex.OldControls.Profile.Direction.Right;
                 smallColumnSection.Length = 20.0;
                 smallColumnSection.StrockeThickness = strokeThickness;
                 // The HiddenShape tag marks the small column as hidden, because the large section
                 // covers it in this view.
-                smallColumnSection.Tag = EC3.Data.ShapeNames.HiddenShape;
+                smallColumnSection.Tag = BraveRex.OldControls.ShapeNames.HiddenShape;
                 smallColumnSection.Draw(canvas);
             }
 
-            largeColumnSection = new EC3.Draw.Profile(center, EC3.Draw.Profile.ProfileType.O_Shape, data.ColumnLarge.Height * MillimetersPerMeter, data.ColumnLarge.Width * MillimetersPerMeter, data.ColumnLarge.WebThickness * MillimetersPerMeter, data.ColumnLarge.FlangeThickness * MillimetersPerMeter);
-            largeColumnSection.View = EC3.Draw.Profile.ViewType.Section;
-            largeColumnSection.SideDirection = EC3.Draw.Profile.Direction.Right;
+            largeColumnSection = new BraveRex.OldControls.Profile(center, BraveRex.OldControls.Profile.ProfileType.O_Shape, data.ColumnLarge.Height * MillimetersPerMeter, data.ColumnLarge.Width * MillimetersPerMeter, data.ColumnLarge.WebThickness * MillimetersPerMeter, data.ColumnLarge.FlangeThickness * MillimetersPerMeter);
+            largeColumnSection.View = BraveRex.OldControls.Profile.ViewType.Section;
+            largeColumnSection.SideDirection = BraveRex.OldControls.Profile.Direction.Right;
             largeColumnSection.Length = 20.0;
             largeColumnSection.StrockeThickness = strokeThickness;
             largeColumnSection.FillColor = System.Windows.Media.Brushes.LightGray;
@@ -344,7 +344,7 @@ namespace EC3.Sketches
             weld.Margin = new System.Windows.Thickness(center.X - width / 2.0, center.Y - height / 2.0, 0.0, 0.0);
             weld.StrokeThickness = data.WeldThick * MillimetersPerMeter;
             weld.Stroke = System.Windows.Media.Brushes.Black;
-            weld.Tag = EC3.Data.ShapeNames.Weld;
+            weld.Tag = BraveRex.OldControls.ShapeNames.Weld;
             canvas.Children.Add(weld);
         }
 
@@ -417,7 +417,7 @@ namespace EC3.Sketches
                 upperLeftVerticalWeld.X2 = upperLeftStiffener.PathPoints[4].X;
                 upperLeftVerticalWeld.Y2 = upperLeftStiffener.PathPoints[4].Y;
                 upperLeftVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
-                upperLeftVerticalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                upperLeftVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperLeftVerticalWeld);
 
                 upperLeftHorizontalWeld.X1 = upperLeftStiffener.PathPoints[0].X;
@@ -425,7 +425,7 @@ namespace EC3.Sketches
                 upperLeftHorizontalWeld.X2 = upperLeftStiffener.PathPoints[4].X;
                 upperLeftHorizontalWeld.Y2 = upperLeftStiffener.PathPoints[4].Y;
                 upperLeftHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
-                upperLeftHorizontalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                upperLeftHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperLeftHorizontalWeld);
             }
 
@@ -436,7 +436,7 @@ namespace EC3.Sketches
                 upperRightVerticalWeld.X2 = upperRightStiffener.PathPoints[4].X;
                 upperRightVerticalWeld.Y2 = upperRightStiffener.PathPoints[4].Y;
                 upperRightVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
-                upperRightVerticalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                upperRightVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperRightVerticalWeld);
 
                 upperRightHorizontalWeld.X1 = upperRightStiffener.PathPoints[0].X;
@@ -444,7 +444,7 @@ namespace EC3.Sketches
                 upperRightHorizontalWeld.X2 = upperRightStiffener.PathPoints[4].X;
                 upperRightHorizontalWeld.Y2 = upperRightStiffener.PathPoints[4].Y;
                 upperRightHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
-                upperRightHorizontalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                upperRightHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperRightHorizontalWeld);
             }
 
@@ -455,7 +455,7 @@ namespace EC3.Sketches
                 lowerLeftVerticalWeld.X2 = lowerLeftStiffener.PathPoints[4].X;
                 lowerLeftVerticalWeld.Y2 = lowerLeftStiffener.PathPoints[4].Y;
                 lowerLeftVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
-                lowerLeftVerticalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                lowerLeftVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerLeftVerticalWeld);
 
                 lowerLeftHorizontalWeld.X1 = lowerLeftStiffener.PathPoints[0].X;
@@ -463,7 +463,7 @@ namespace EC3.Sketches
                 lowerLeftHorizontalWeld.X2 = lowerLeftStiffener.PathPoints[4].X;
                 lowerLeftHorizontalWeld.Y2 = lowerLeftStiffener.PathPoints[4].Y;
                 lowerLeftHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
-                lowerLeftHorizontalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                lowerLeftHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerLeftHorizontalWeld);
             }
 
@@ -474,7 +474,7 @@ namespace EC3.Sketches
                 lowerRightVerticalWeld.X2 = lowerRightStiffener.PathPoints[4].X;
                 lowerRightVerticalWeld.Y2 = lowerRightStiffener.PathPoints[4].Y;
                 lowerRightVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
-                lowerRightVerticalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                lowerRightVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerRightVerticalWeld);
 
                 lowerRightHorizontalWeld.X1 = lowerRightStiffener.PathPoints[0].X;
@@ -483,7 +483,7 @@ namespace EC3.Sketches
                 lowerRightHorizontalWeld.Y2 = lowerRightStiffener.PathPoints[4].Y;
                 lowerRightHorizontalWeld.Stroke = System.Windows.Media.Brushes.Black;
                 lowerRightHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
-                lowerRightHorizontalWeld.Tag = EC3.Data.ShapeNames.Weld;
+                lowerRightHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerRightHorizontalWeld);
             }
 
@@ -608,8 +608,8 @@ namespace EC3.Sketches
 
             // A grey strip standing for the end plate under the enlarged stiffener, three plate
             // thicknesses tall. Its length is E1 + E2 at three times scale plus 30.
-            stiffenerDetailProfile = new EC3.Draw.Profile(new System.Windows.Point(origin.X, origin.Y + upperEndPlate.Thick * 3.0 / 2.0), EC3.Draw.Profile.ProfileType.H_Shape, 40.0, upperEndPlate.Thick * 3.0, 5.0, 5.0);
-            stiffenerDetailProfile.View = EC3.Draw.Profile.ViewType.Top;
+            stiffenerDetailProfile = new BraveRex.OldControls.Profile(new System.Windows.Point(origin.X, origin.Y + upperEndPlate.Thick * 3.0 / 2.0), BraveRex.OldControls.Profile.ProfileType.H_Shape, 40.0, upperEndPlate.Thick * 3.0, 5.0, 5.0);
+            stiffenerDetailProfile.View = BraveRex.OldControls.Profile.ViewType.Top;
             stiffenerDetailProfile.Length = (data.E1 + data.E2) * MillimetersPerMeter * 3.0 + 30.0;
             stiffenerDetailProfile.StrokeColor = System.Windows.Media.Brushes.Gray;
             stiffenerDetailProfile.ScaleTransOrigin = sideViewOrigin;
@@ -691,15 +691,15 @@ namespace EC3.Sketches
             // Shear is offset 30 left and 30 down, and the moment 50 up.
             System.Windows.Point forcesPoint = new System.Windows.Point(origin.X, origin.Y - data.EndPlate.Thickness / 2.0 * MillimetersPerMeter - LargeOffset - 20.0 - 20.0);
 
-            EC3.Draw.Forces shear = new EC3.Draw.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y + 30.0), EC3.Draw.Forces.ArrowDirection.Horizontal, EC3.Draw.Forces.ForceType.Force, EC3.Properties.Resources.All_V);
+            BraveRex.OldControls.Forces shear = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y + 30.0), BraveRex.OldControls.Forces.ArrowDirection.Horizontal, BraveRex.OldControls.Forces.ForceType.Force, EC3.Properties.Resources.All_V);
             shear.SetControl(EC3.App.CTubeEndplateForcesPage.txtBarV);
             shear.Draw(forcesCanvas);
 
-            EC3.Draw.Forces axial = new EC3.Draw.Forces(new System.Windows.Point(forcesPoint.X, forcesPoint.Y), EC3.Draw.Forces.ArrowDirection.Vertical, EC3.Draw.Forces.ForceType.Force, EC3.Properties.Resources.All_N);
+            BraveRex.OldControls.Forces axial = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X, forcesPoint.Y), BraveRex.OldControls.Forces.ArrowDirection.Vertical, BraveRex.OldControls.Forces.ForceType.Force, EC3.Properties.Resources.All_N);
             axial.SetControl(EC3.App.CTubeEndplateForcesPage.txtBarN);
             axial.Draw(forcesCanvas);
 
-            EC3.Draw.Forces moment = new EC3.Draw.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y - LargeOffset), EC3.Draw.Forces.ArrowDirection.Horizontal, EC3.Draw.Forces.ForceType.Moment, EC3.Properties.Resources.All_M);
+            BraveRex.OldControls.Forces moment = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y - LargeOffset), BraveRex.OldControls.Forces.ArrowDirection.Horizontal, BraveRex.OldControls.Forces.ForceType.Moment, EC3.Properties.Resources.All_M);
             moment.SetControl(EC3.App.CTubeEndplateForcesPage.txtBarM);
             moment.Draw(forcesCanvas);
         }
