@@ -1,7 +1,5 @@
 using EC3.Data;
 using EC3.Properties;
-using EC3.Reports.Model;
-using GRex.Grep2.Calculations.DomainObjects.Persistence;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
