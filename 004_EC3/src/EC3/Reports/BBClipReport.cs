@@ -1,5 +1,4 @@
 using System.Windows;
-using LANVAVIA;
 using EC3.Data;
 namespace EC3.Reports
 {

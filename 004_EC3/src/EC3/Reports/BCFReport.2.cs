@@ -1,9 +1,5 @@
 using System.Windows;
 using EC3.Data;
-using BraveRex.Core;
-using BraveRex.UI;
-using Welvidex.Tools.Common.Control;
-using EC3.Utils;
 using BraveRex.Reporting;
 
 namespace EC3.Reports

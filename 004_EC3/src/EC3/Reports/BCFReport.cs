@@ -1,10 +1,4 @@
 using EC3.Data;
-using EC3.Collections;
-using EC3.ImportExport.BCFMethods;
-using com.welvidex.libdist;
-using com.welvidex.util;
-using com.welvidex.cfg;
-using EC3.AdministrationResources;
 
 namespace EC3.Reports
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using BraveRex.Reporting;
 using System.IO;
-using BIM;
 using System.Windows.Markup;
 
 using System.Resources;

@@ -1,14 +1,7 @@
 using System.Windows;
 using BraveRex;
-using BraveRex.Reports;
 using BraveRex.Data;
-using CommonForms;
-using BaseReports;
-using CDBA_Base;
-using DBA = CDBA_Base.Helpers.ConvertUnits;
-using CommonForms.DrawingControl.Primitives;
 using EC3.Data;
-using GeomBaseData;
 
 namespace EC3.Reports
 {

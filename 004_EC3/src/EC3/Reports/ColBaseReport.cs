@@ -9,8 +9,6 @@ using System.Windows.Media.Media3D;
 
 using MessageBox = System.Windows.MessageBox;
 using Keys = System.Windows.Forms.Keys;
-using EC3.Common;
-using Welvidex.CommonComponentsEC3;
 using Diagnostics = System.Diagnostics;
 using System.Reflection.Emit;
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using Welvidex.Ac.Common.Reports;
 
 namespace EC3.Reports
 {
@@ -745,5 +744,14 @@ namespace EC3.Reports
     public static readonly string v_FvnRd2Low = RTEString.KeyPrefix + "v_FvnRd2                " + RTEString.Direct;
     public static readonly string v_FvnRd3Low = RTEString.KeyPrefix + "v_FvnRd3                " + RTEString.Direct;
 
+  }
+
+  /// <summary>
+  /// The text each RTEStatString key is wrapped in. The keys are plain names, so both are empty.
+  /// </summary>
+  internal static class RTEString
+  {
+    internal const string KeyPrefix = "";
+    internal const string Direct = "";
   }
 }

@@ -1,11 +1,7 @@
 using System;
 
-using ECCore;
-using ECCore.Reports;
-using ECCore.Checkers;
 
 using EC3.Data;
-using EC3.Checkers;
 
 namespace EC3.Reports
 {

@@ -1,5 +1,4 @@
 using System;
-using WELVIDEX.Office.Excel;
 
 using EC3.Data;
 using System.Collections;

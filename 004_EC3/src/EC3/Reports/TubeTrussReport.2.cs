@@ -1,21 +1,4 @@
 using System.Windows;
-using Graitec.App1x;
-using Graitec.Diag1x;
-using Graitec.Draw1x;
-using Graitec.XCtRT;
-using Graitec.ECBO;
-using Graitec.EC3Lib;
-using Graitec.ECData;
-using Graitec.GInfo2x;
-using Graitec.IMat2x;
-using Graitec.IMat2x.IT2x;
-using Graitec.IMat2x.SH2x;
-using Graitec.IMat2x.OD2x;
-using Graitec.IMat2x.TU2x;
-using Graitec.SecGp1x.TU1x;
-using Graitec.SSet1x;
-using Graitec.XCmp1x;
-using Graitec.XCmp1x.EC3x;
 
 namespace EC3.Reports
 {

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using CommonComponents2x;
 using CommunicationComponents;
-using BIMCommonUtils;
 using EC3.Data;
-using EC3.Eurocodes;
 using BraveRex.Reporting;
 
 namespace EC3.Reports

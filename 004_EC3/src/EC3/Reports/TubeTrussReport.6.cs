@@ -1,8 +1,5 @@
 using System;
 using BraveRex.Reporting;
-using BraveRex.Reporting.GenericReportBuilder;
-using EC3_Base;
-using EC3.Checking;
 using EC3.Properties;
 
 namespace EC3.Reports

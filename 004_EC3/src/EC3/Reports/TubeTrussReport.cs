@@ -1,13 +1,7 @@
 using System.Windows;
 using System.Windows.Threading;
-using Braverex.Runtime;
 using EC3.Data;
-using EC3.EC3Database;
-using EC3.Main;
-using EC3.Utils;
-using Welvidex.Info.Interface;
 using System.Windows.Controls;
-using Welvidex.Info.Data;
 using EC3.Report;
 
 namespace EC3.Reports

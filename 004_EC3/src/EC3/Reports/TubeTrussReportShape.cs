@@ -1,7 +1,6 @@
 using System;
 using EC3.Data;
 using BraveRex.Reporting;
-using BraveRex.Reporting.Section;
 
 namespace EC3.Reports
 {
