@@ -32,7 +32,7 @@ namespace EC3.Reports
             // passed in the verdict and in the critical list.
             bool allChecksOk = true, tensionOk = true, compressionOk = true, upperFlangeOk = true, lowerFlangeOk = true;
             bool bendingOk = true, mPlusNOk = true, shearOk = true, slipOk = true, slipCOk = true;
-            bool forces12Ok = true, forces34Ok = true, nntOk = true, nncOk = true, mmcOk = true, vvcOk = true;
+            bool forces12Ok = true, forces34Ok = true, nntOk = true, nncOk = true, mmcOk = true, vvcOk = true, internalForcesOk = true;
 
             // These stay null, and their colours stay 0, when their check block is skipped. The
             // summary tables and critical rows further down read them anyway, so they must keep
@@ -81,38 +81,38 @@ namespace EC3.Reports
             // detailed-report setting.
             Root.IsSimpleReport = !App.ReportFactory.Settings.IsDetailed;
             Root.Name = name;
-            Root.TemplateName = APXStatString.ReportFileName;
+            Root.PathToTemplate = APXStatString.ReportFileName;
 
             Root.AddReplacementString(APXStatString.v_IssueID, name);
 
-            Root.AddReplacementString(APXStatString.v_b1sect, resultData.Beam1.section);
-            Root.AddReplacementString(APXStatString.v_b1mat, resultData.Beam1.material);
-            Root.AddReplacementString(APXStatString.v_b1height, resultData.Beam1.height.ToString());
-            Root.AddReplacementString(APXStatString.v_b1width, resultData.Beam1.width.ToString());
-            Root.AddReplacementString(APXStatString.v_b1twb, resultData.Beam1.twb.ToString());
-            Root.AddReplacementString(APXStatString.v_b1tfb, resultData.Beam1.tfb.ToString());
+            Root.AddReplacementString(APXStatString.v_b1sect, resultData.Beam1.SectionName);
+            Root.AddReplacementString(APXStatString.v_b1mat, resultData.Beam1.MaterialName);
+            Root.AddReplacementString(APXStatString.v_b1height, resultData.Beam1.Hb1.ToString());
+            Root.AddReplacementString(APXStatString.v_b1width, resultData.Beam1.Wb1.ToString());
+            Root.AddReplacementString(APXStatString.v_b1twb, resultData.Beam1.Twb1.ToString());
+            Root.AddReplacementString(APXStatString.v_b1tfb, resultData.Beam1.Tfb1.ToString());
             Root.AddReplacementString(APXStatString.v_b1ab, resultData.Beam1.Ab.ToString());
             Root.AddReplacementString(APXStatString.v_b1lby, resultData.Beam1.Lby.ToString());
             Root.AddReplacementString(APXStatString.v_b1fyb, resultData.Beam1.Fyb.ToString());
-            Root.AddReplacementString(APXStatString.v_W1, resultData.Beam1.W.ToString());
-            Root.AddReplacementString(APXStatString.v_Wpl1, resultData.Beam1.Wpl.ToString());
-            Root.AddReplacementString(APXStatString.v_b2sect, resultData.Beam2.section);
-            Root.AddReplacementString(APXStatString.v_b2mat, resultData.Beam2.material);
-            Root.AddReplacementString(APXStatString.v_b2height, resultData.Beam2.height.ToString());
-            Root.AddReplacementString(APXStatString.v_b2width, resultData.Beam2.width.ToString());
-            Root.AddReplacementString(APXStatString.v_b2twb, resultData.Beam2.twb.ToString());
-            Root.AddReplacementString(APXStatString.v_b2tfb, resultData.Beam2.tfb.ToString());
+            Root.AddReplacementString(APXStatString.v_W1, resultData.Beam1.WyMin.ToString());
+            Root.AddReplacementString(APXStatString.v_Wpl1, resultData.Beam1.WplyMin.ToString());
+            Root.AddReplacementString(APXStatString.v_b2sect, resultData.Beam2.SectionName);
+            Root.AddReplacementString(APXStatString.v_b2mat, resultData.Beam2.MaterialName);
+            Root.AddReplacementString(APXStatString.v_b2height, resultData.Beam2.Hb1.ToString());
+            Root.AddReplacementString(APXStatString.v_b2width, resultData.Beam2.Wb1.ToString());
+            Root.AddReplacementString(APXStatString.v_b2twb, resultData.Beam2.Twb1.ToString());
+            Root.AddReplacementString(APXStatString.v_b2tfb, resultData.Beam2.Tfb1.ToString());
             Root.AddReplacementString(APXStatString.v_b2ab, resultData.Beam2.Ab.ToString());
             Root.AddReplacementString(APXStatString.v_b2lby, resultData.Beam2.Lby.ToString());
             Root.AddReplacementString(APXStatString.v_b2fyb, resultData.Beam2.Fyb.ToString());
-            Root.AddReplacementString(APXStatString.v_W2, resultData.Beam1.W.ToString());
-            Root.AddReplacementString(APXStatString.v_Wpl2, resultData.Beam1.Wpl.ToString());
+            Root.AddReplacementString(APXStatString.v_W2, resultData.Beam1.WyMin.ToString());
+            Root.AddReplacementString(APXStatString.v_Wpl2, resultData.Beam1.WplyMin.ToString());
 
             Root.AddReplacementString(APXStatString.v_endplateMat, resultData.Plates.MaterialName);
-            Root.AddReplacementString(APXStatString.v_endplateHP, resultData.Plates.Hpl.ToString());
-            Root.AddReplacementString(APXStatString.v_endplateBP, resultData.Plates.Bplate.ToString());
-            Root.AddReplacementString(APXStatString.v_endplateTP, resultData.Plates.tplate.ToString());
-            Root.AddReplacementString(APXStatString.v_endplateFyb, resultData.Plates.Fyb.ToString());
+            Root.AddReplacementString(APXStatString.v_endplateHP, resultData.Plates.Hp.ToString());
+            Root.AddReplacementString(APXStatString.v_endplateBP, resultData.Plates.Bp.ToString());
+            Root.AddReplacementString(APXStatString.v_endplateTP, resultData.Plates.Tp.ToString());
+            Root.AddReplacementString(APXStatString.v_endplateFyb, resultData.Plates.Fyp.ToString());
 
             // Whether the stiffener sections appear depends on the geometry page checkbox at
             // report time, not on the result data. An unset (null) checkbox counts as unchecked.
@@ -124,19 +124,19 @@ namespace EC3.Reports
                 BraveRex.Reporting.StringReplacer LowStiff = new BraveRex.Reporting.StringReplacer();
                 LowStiff.Name = APXStatString.LowStiff;
                 BraveRex.Reporting.StringReplacer Stif = new BraveRex.Reporting.StringReplacer();
-                Stif.AddReplacementString(APXStatString.v_lowStif_hsl, resultData.LowStiff.Hsl.ToString());
-                Stif.AddReplacementString(APXStatString.v_lowStif_lsl, resultData.LowStiff.Lsl.ToString());
-                Stif.AddReplacementString(APXStatString.v_lowStif_twsl, resultData.LowStiff.Twsl.ToString());
-                Stif.AddReplacementString(APXStatString.v_lowStif_ang, resultData.LowStiff.Angle.ToString());
-                Stif.AddReplacementString(APXStatString.v_LowStif_tfsl, resultData.LowStiff.Tfsl.ToString());
-                Stif.AddReplacementString(APXStatString.v_lowStif_bfsl, resultData.LowStiff.Bfsl.ToString());
+                Stif.AddReplacementString(APXStatString.v_lowStif_hsl, resultData.LowerStiffener.Hsl.ToString());
+                Stif.AddReplacementString(APXStatString.v_lowStif_lsl, resultData.LowerStiffener.Lsl.ToString());
+                Stif.AddReplacementString(APXStatString.v_lowStif_twsl, resultData.LowerStiffener.Twsl.ToString());
+                Stif.AddReplacementString(APXStatString.v_lowStif_ang, resultData.LowerStiffener.Angle.ToString());
+                Stif.AddReplacementString(APXStatString.v_LowStif_tfsl, resultData.LowerStiffener.Tfsl.ToString());
+                Stif.AddReplacementString(APXStatString.v_lowStif_bfsl, resultData.LowerStiffener.Bfsl.ToString());
                 LowStiff.AddDynamicBlock(Stif);
                 Root.AddDynamicBlock(LowStiff);
 
                 BraveRex.Reporting.StringReplacer LowStiffWeld = new BraveRex.Reporting.StringReplacer();
                 LowStiffWeld.Name = APXStatString.LowStiffWeld;
                 BraveRex.Reporting.StringReplacer Weld = new BraveRex.Reporting.StringReplacer();
-                Weld.AddReplacementString(APXStatString.v_weld_asl, resultData.WeldAsl.ToString());
+                Weld.AddReplacementString(APXStatString.v_weld_asl, resultData.Asl.ToString());
                 LowStiffWeld.AddDynamicBlock(Weld);
                 Root.AddDynamicBlock(LowStiffWeld);
             }
@@ -147,40 +147,40 @@ namespace EC3.Reports
                 BraveRex.Reporting.StringReplacer UpStiff = new BraveRex.Reporting.StringReplacer();
                 UpStiff.Name = APXStatString.UpStiff;
                 BraveRex.Reporting.StringReplacer Stif = new BraveRex.Reporting.StringReplacer();
-                Stif.AddReplacementString(APXStatString.v_upStif_hsu, resultData.UpStiff.Hsl.ToString());
-                Stif.AddReplacementString(APXStatString.v_upStif_lsu, resultData.UpStiff.Lsl.ToString());
-                Stif.AddReplacementString(APXStatString.v_upStif_twsu, resultData.UpStiff.Twsl.ToString());
-                Stif.AddReplacementString(APXStatString.v_upStif_ang, resultData.UpStiff.Angle.ToString());
-                Stif.AddReplacementString(APXStatString.v_upStif_tfsu, resultData.UpStiff.Tfsl.ToString());
-                Stif.AddReplacementString(APXStatString.v_upStif_bfsu, resultData.UpStiff.Bfsl.ToString());
+                Stif.AddReplacementString(APXStatString.v_upStif_hsu, resultData.UpperStiffener.Hsl.ToString());
+                Stif.AddReplacementString(APXStatString.v_upStif_lsu, resultData.UpperStiffener.Lsl.ToString());
+                Stif.AddReplacementString(APXStatString.v_upStif_twsu, resultData.UpperStiffener.Twsl.ToString());
+                Stif.AddReplacementString(APXStatString.v_upStif_ang, resultData.UpperStiffener.Angle.ToString());
+                Stif.AddReplacementString(APXStatString.v_upStif_tfsu, resultData.UpperStiffener.Tfsl.ToString());
+                Stif.AddReplacementString(APXStatString.v_upStif_bfsu, resultData.UpperStiffener.Bfsl.ToString());
                 UpStiff.AddDynamicBlock(Stif);
                 Root.AddDynamicBlock(UpStiff);
 
                 BraveRex.Reporting.StringReplacer UpStiffWeld = new BraveRex.Reporting.StringReplacer();
                 UpStiffWeld.Name = APXStatString.UpStiffWeld;
                 BraveRex.Reporting.StringReplacer Weld = new BraveRex.Reporting.StringReplacer();
-                Weld.AddReplacementString(APXStatString.v_weld_asu, resultData.WeldAsu.ToString());
+                Weld.AddReplacementString(APXStatString.v_weld_asu, resultData.Asu.ToString());
                 UpStiffWeld.AddDynamicBlock(Weld);
                 Root.AddDynamicBlock(UpStiffWeld);
             }
 
-            Root.AddReplacementString(APXStatString.v_bolts_d, resultData.BoltList.d.ToString());
-            Root.AddReplacementString(APXStatString.v_bolts_cl, resultData.BoltList.Code());
-            Root.AddReplacementString(APXStatString.v_bolts_nh, resultData.BoltList.Nh.ToString());
-            Root.AddReplacementString(APXStatString.v_bolts_nv, resultData.BoltList.Nv.ToString());
-            Root.AddReplacementString(APXStatString.v_bolts_n, resultData.BoltList.Nt.ToString());
-            Root.AddReplacementString(APXStatString.v_bolts_du, resultData.BoltList.du.ToString());
-            Root.AddReplacementString(APXStatString.v_bolts_dl, resultData.BoltList.dl.ToString());
-            // A bolt code that is blank is replaced by DefaultBoltCode before printing. The
+            Root.AddReplacementString(APXStatString.v_bolts_d, resultData.Bolts.D.ToString());
+            Root.AddReplacementString(APXStatString.v_bolts_cl, resultData.Bolts.Cl);
+            Root.AddReplacementString(APXStatString.v_bolts_nh, resultData.Bolts.Nh.ToString());
+            Root.AddReplacementString(APXStatString.v_bolts_nv, resultData.Bolts.Nv.ToString());
+            Root.AddReplacementString(APXStatString.v_bolts_n, resultData.Bolts.N.ToString());
+            Root.AddReplacementString(APXStatString.v_bolts_du, resultData.Bolts.Du.ToString());
+            Root.AddReplacementString(APXStatString.v_bolts_dl, resultData.Bolts.Dl.ToString());
+            // A bolt code that is blank is replaced by encodedText before printing. The
             // assignment writes back into resultData, so callers see the change afterwards.
-            if (string.IsNullOrEmpty(resultData.BoltList.code.ToString()))
-                resultData.BoltList.code = DefaultBoltCode;
+            if (string.IsNullOrEmpty(resultData.Bolts.Abc.ToString()))
+                resultData.Bolts.Abc = encodedText;
             // This is a cast, not ToString, so code has to hold a string at this point. The check
             // above ensures it is not blank.
-            Root.AddReplacementString(APXStatString.v_bolts_space, (string)resultData.BoltList.code);
-            Root.AddReplacementString(APXStatString.v_bolts_w, resultData.BoltList.w.ToString());
-            Root.AddReplacementString(APXStatString.v_weld_aw, resultData.WeldAw.ToString());
-            Root.AddReplacementString(APXStatString.v_weld_af, resultData.WeldAf.ToString());
+            Root.AddReplacementString(APXStatString.v_bolts_space, (string)resultData.Bolts.Abc);
+            Root.AddReplacementString(APXStatString.v_bolts_w, resultData.Bolts.W.ToString());
+            Root.AddReplacementString(APXStatString.v_weld_aw, resultData.Aw.ToString());
+            Root.AddReplacementString(APXStatString.v_weld_af, resultData.Af.ToString());
             Root.AddReplacementString(GeneralString.v_ym0, resultData.ym0.ToString());
             Root.AddReplacementString(GeneralString.v_ym1, resultData.ym1.ToString());
             Root.AddReplacementString(GeneralString.v_ym2, resultData.ym2.ToString());
@@ -189,7 +189,7 @@ namespace EC3.Reports
             Root.AddReplacementString(APXStatString.v_ForceName, resultData.ForceName);
 
             Root.AddReplacementString(APXStatString.v_nodForc_N, resultData.N.ToString());
-            Root.AddReplacementString(APXStatString.v_nodForc_V, resultData.V.ToString());
+            Root.AddReplacementString(APXStatString.v_nodForc_V, resultData.T.ToString());
             // Bar forces are optional. When one is null its placeholder gets no replacement string
             // at all.
             if (resultData.Nb != null)
@@ -203,7 +203,7 @@ namespace EC3.Reports
             Root.AddReplacementString(APXStatString.v_VcRd, resultData.VcRd.ToString());
             Root.AddReplacementString(APXStatString.v_FtRd, resultData.FtRd.ToString());
             Root.AddReplacementString(APXStatString.v_FbRd, resultData.FbRd.ToString());
-            Root.AddReplacementString(APXStatString.v_FbRdext, resultData.FbRdExt.ToString());
+            Root.AddReplacementString(APXStatString.v_FbRdext, resultData.FtRdExt.ToString());
             Root.AddReplacementString(APXStatString.v_BpRd, resultData.BpRd.ToString());
             Root.AddReplacementString(APXStatString.v_Class, resultData.SectionClass.ToString());
             Root.AddReplacementString(APXStatString.v_MjRd, resultData.MjRd.ToString());
@@ -213,7 +213,7 @@ namespace EC3.Reports
             BraveRex.Reporting.StringReplacer FsRd = new BraveRex.Reporting.StringReplacer();
             // Category B prints the serviceability slip resistance FsRdSer. Every other category
             // prints FsRd.
-            FsRd.AddReplacementString(APXStatString.v_FsRd, resultData.ConCat == ConnectionShearCategory.B ? resultData.FsRdSer.ToString() : resultData.FsRd.ToString());
+            FsRd.AddReplacementString(APXStatString.v_FsRd, resultData.ConCat == ConnectionShearCategory.B ? resultData.FsRd_b.ToString() : resultData.FsRd_c.ToString());
             // The shear category decides which resistance blocks appear. A shows FvRd only, B
             // shows both, C shows FsRd only. Any other value adds neither block.
             switch (resultData.ConCat)
@@ -233,12 +233,12 @@ namespace EC3.Reports
             // The geometry picture is optional. Without image bytes the image placeholder is left
             // unfilled.
             if (image != null)
-                Root.AddImage(APXStatString.v_GeomIng, new MemoryStream(image));
+                Root.AddReplacementImage(APXStatString.v_GeomIng, BraveRex.Reporting.ImageStore.PutImage(image));
 
             // The effective-length table is always added, even with zero rows. An empty list gives
             // a block with no children.
             BraveRex.Reporting.StringReplacer EffLengthDyn = new BraveRex.Reporting.StringReplacer();
-            EffLengthDyn.Name = APXStatString.EffLength;
+            EffLengthDyn.Name = APXStatString.EffectLength;
             BraveRex.Reporting.StringReplacer EffL_Row;
             for (int t = 0; t < resultData.EffLengthRows.Count; t++)
             {
@@ -246,18 +246,18 @@ namespace EC3.Reports
                 // Row numbers in the report start at 1. The loop index t = 0 prints as "1".
                 EffL_Row.AddReplacementString(APXStatString.t_num1, (t + 1).ToString());
                 EffL_Row.AddReplacementString(APXStatString.t_m, resultData.EffLengthRows[t].M.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_mx, resultData.EffLengthRows[t].mx.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_e, resultData.EffLengthRows[t].e.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_ex, resultData.EffLengthRows[t].ex.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_p, resultData.EffLengthRows[t].p.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_Leff_cp, resultData.EffLengthRows[t].Leff_cp.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_Leff_nc, resultData.EffLengthRows[t].Leff_nc.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_Leff_1, resultData.EffLengthRows[t].Leff_1.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_Leff_2, resultData.EffLengthRows[t].Leff_2.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_Leff_cp_g, resultData.EffLengthRows[t].Leff_cp_g.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_Leff_nc_g, resultData.EffLengthRows[t].Leff_nc_g.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_Leff_1_g, resultData.EffLengthRows[t].Leff_1_g.ToString());
-                EffL_Row.AddReplacementString(APXStatString.t_Leff_2_g, resultData.EffLengthRows[t].Leff_2_g.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_mx, resultData.EffLengthRows[t].Mx.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_e, resultData.EffLengthRows[t].E.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_ex, resultData.EffLengthRows[t].Ex.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_p, resultData.EffLengthRows[t].P.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_Leff_cp, resultData.EffLengthRows[t].LEffCp.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_Leff_nc, resultData.EffLengthRows[t].LEffNc.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_Leff_1, resultData.EffLengthRows[t].LEff1.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_Leff_2, resultData.EffLengthRows[t].LEff2.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_Leff_cp_g, resultData.EffLengthRows[t].LEffCpG.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_Leff_nc_g, resultData.EffLengthRows[t].LEffNcG.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_Leff_1_g, resultData.EffLengthRows[t].LEff1G.ToString());
+                EffL_Row.AddReplacementString(APXStatString.t_Leff_2_g, resultData.EffLengthRows[t].LEff2G.ToString());
                 EffLengthDyn.AddDynamicBlock(EffL_Row);
             }
             Root.AddDynamicBlock(EffLengthDyn);
@@ -272,8 +272,8 @@ namespace EC3.Reports
                 {
                     BarTens = new BraveRex.Reporting.StringReplacer();
                     BarTens.AddReplacementString(APXStatString.v_n1, (x + 1).ToString());
-                    BarTens.AddReplacementString(APXStatString.v_Mpl1Rd, resultData.TensionCapacityRows[x].Mpl1Rd.ToString());
-                    BarTens.AddReplacementString(APXStatString.v_Mpl2Rd, resultData.TensionCapacityRows[x].Mpl2Rd.ToString());
+                    BarTens.AddReplacementString(APXStatString.v_Mpl1Rd, resultData.TensionCapacityRows[x].Mpl1epRd.ToString());
+                    BarTens.AddReplacementString(APXStatString.v_Mpl2Rd, resultData.TensionCapacityRows[x].Mpl2epRd.ToString());
                     BarTens.AddReplacementString(APXStatString.v_FT1fcRd1, resultData.TensionCapacityRows[x].Ft1tcRdT1.ToString());
                     BarTens.AddReplacementString(APXStatString.v_FT1fcRd2, resultData.TensionCapacityRows[x].Ft1tcRdT2.ToString());
                     BarTens.AddReplacementString(APXStatString.v_FT1fcRd3, resultData.TensionCapacityRows[x].Ft1tcRdT3.ToString());
@@ -386,11 +386,11 @@ namespace EC3.Reports
                 // The flange checks sit inside the compression section and run only when the
                 // result data requests them. Their blocks nest under CompressionCap, not under
                 // Root.
-                if (resultData.CheckUpperFlange)
+                if (resultData.IsUpperStiffener)
                 {
                     BraveRex.Reporting.StringReplacer CompressUp = new BraveRex.Reporting.StringReplacer();
                     CompressUp.AddReplacementString(APXStatString.v_FcwbRdUp, resultData.FcWbRdUp.ToString());
-                    CompressUp.AddReplacementString(APXStatString.v_Nupper, resultData.Nupper.ToString());
+                    CompressUp.AddReplacementString(APXStatString.v_Nupper, resultData.NcUpperRd.ToString());
                     CompressUp.AddReplacementString(APXStatString.v_FcwbRd1Up, resultData.FcWbRd1Up.ToString());
                     CompressUp.AddReplacementString(APXStatString.v_FcwbRd2Up, resultData.FcWbRd2Up.ToString());
                     CompressUp.AddReplacementString(APXStatString.v_FcwbRd3Up, resultData.FcWbRd3Up.ToString());
@@ -418,11 +418,11 @@ namespace EC3.Reports
                     issue.ApexRatio = Math.Max((double)resultData.CompressionUpperConditionProportion, issue.ApexRatio);
                     CompressionCap.AddDynamicBlock(APXStatString.CompressUp, CompressUp);
                 }
-                if (resultData.CheckLowerFlange)
+                if (resultData.IsLowerStiffener)
                 {
                     BraveRex.Reporting.StringReplacer CompressLow = new BraveRex.Reporting.StringReplacer();
                     CompressLow.AddReplacementString(APXStatString.v_FcwbRdLow, resultData.FcWbRdLow.ToString());
-                    CompressLow.AddReplacementString(APXStatString.v_Nlower, resultData.Nlower.ToString());
+                    CompressLow.AddReplacementString(APXStatString.v_Nlower, resultData.NcLowerRd.ToString());
                     CompressLow.AddReplacementString(APXStatString.v_FcwbRd1Low, resultData.FcWbRd1Low.ToString());
                     CompressLow.AddReplacementString(APXStatString.v_FcwbRd2Low, resultData.FcWbRd2Low.ToString());
                     CompressLow.AddReplacementString(APXStatString.v_FcwbRd3Low, resultData.FcWbRd3Low.ToString());
@@ -463,8 +463,8 @@ namespace EC3.Reports
                 {
                     cpUp.Add(new BraveRex.Reporting.StringReplacer());
                     cpUp[cy].AddReplacementString(APXStatString.v_n2, (cy + 1).ToString());
-                    cpUp[cy].AddReplacementString(APXStatString.v_Mpl1Rd, resultData.BendingCapacityRows[cy].Mpl1Rd.ToString());
-                    cpUp[cy].AddReplacementString(APXStatString.v_Mpl2Rd, resultData.BendingCapacityRows[cy].Mpl2Rd.ToString());
+                    cpUp[cy].AddReplacementString(APXStatString.v_Mpl1Rd, resultData.BendingCapacityRows[cy].Mpl1epRd.ToString());
+                    cpUp[cy].AddReplacementString(APXStatString.v_Mpl2Rd, resultData.BendingCapacityRows[cy].Mpl2epRd.ToString());
                     cpUp[cy].AddReplacementString(APXStatString.v_FT1fcRd11, resultData.BendingCapacityRows[cy].Ft1fcRdT1.ToString());
                     cpUp[cy].AddReplacementString(APXStatString.v_FT1fcRd21, resultData.BendingCapacityRows[cy].Ft1fcRdT2.ToString());
                     cpUp[cy].AddReplacementString(APXStatString.v_FT1fcRd31, resultData.BendingCapacityRows[cy].Ft1fcRdT3.ToString());
@@ -505,7 +505,7 @@ namespace EC3.Reports
                         }
                     }
                     cpUp[cy].AddReplacementString(APXStatString.v_BpRd2, resultData.BendingCapacityRows[cy].BpRd.ToString());
-                    cpUp[cy].AddReplacementString(APXStatString.v_FcfdRD, resultData.BendingCapacityRows[cy].FcfdRd.ToString());
+                    cpUp[cy].AddReplacementString(APXStatString.v_FcfdRD, resultData.BendingCapacityRows[cy].FcFbRd.ToString());
                     cpUp[cy].AddReplacementString(APXStatString.v_Ft1Rd1, resultData.BendingCapacityRows[cy].Ft1Rd.ToString());
                     // The Ft1RdT and Ft1RdR values are optional per row. Each one repeats the row
                     // number so its line can stand on its own in the template.
@@ -528,7 +528,7 @@ namespace EC3.Reports
 
                 // The note is printed only when the result data sets NotNextRow. The text comes
                 // from resources.
-                if (resultData.NotNextRow)
+                if (!resultData.isNextRow)
                 {
                     BraveRex.Reporting.StringReplacer NextRow = new BraveRex.Reporting.StringReplacer();
                     NextRow.AddReplacementString(APXStatString.v_NotNextRow, EC3.Properties.Resources.NotNextRow);
@@ -542,7 +542,7 @@ namespace EC3.Reports
                     TForDestinations.Add(new BraveRex.Reporting.StringReplacer());
                     TForDestinations[t].AddReplacementString(APXStatString.t_num, (t + 1).ToString());
                     TForDestinations[t].AddReplacementString(APXStatString.t_hjVal, resultData.TensionForcesInRows[t].Hj.ToString());
-                    TForDestinations[t].AddReplacementString(APXStatString.t_FtjVal, resultData.TensionForcesInRows[t].Ftj.ToString());
+                    TForDestinations[t].AddReplacementString(APXStatString.t_FtjVal, resultData.TensionForcesInRows[t].FtjRd.ToString());
                     BendingCap.AddDynamicBlock(APXStatString.TensForces, TForDestinations[t]);
                 }
 
@@ -574,12 +574,12 @@ namespace EC3.Reports
                 if ((double)resultData.N != 0)
                 {
                     BraveRex.Reporting.StringReplacer MplusN = new BraveRex.Reporting.StringReplacer();
-                    mPlusNRatio = Math.Round((double)resultData.UsageProportionMpN * 100, 0).ToString();
-                    if ((double)resultData.UsageProportionMpN <= 1)
+                    mPlusNRatio = Math.Round((double)resultData.NMConditionProportion * 100, 0).ToString();
+                    if ((double)resultData.NMConditionProportion <= 1)
                     {
                         mPlusNCondition = EC3.Properties.Resources.ConditionSatisfied;
                         mPlusNColor = GreenColor;
-                        mPlusNArrow = (double)resultData.UsageProportionMpN < 1 ? LowerSign : EqualSign;
+                        mPlusNArrow = (double)resultData.NMConditionProportion < 1 ? LowerSign : EqualSign;
                     }
                     else
                     {
@@ -589,11 +589,11 @@ namespace EC3.Reports
                         mPlusNOk = false;
                         allChecksOk = false;
                     }
-                    MplusN.AddReplacementString(APXStatString.v_MplusN, resultData.UsageProportionMpN.ToString());
+                    MplusN.AddReplacementString(APXStatString.v_MplusN, resultData.NMConditionProportion.ToString());
                     MplusN.AddReplacementString(APXStatString.v_arro3, mPlusNArrow);
                     MplusN.AddReplacementString(APXStatString.v_isCond3, mPlusNCondition, mPlusNColor);
                     MplusN.AddReplacementString(APXStatString.v_proport3, mPlusNRatio, mPlusNColor);
-                    issue.ApexRatio = Math.Max((double)resultData.UsageProportionMpN, issue.ApexRatio);
+                    issue.ApexRatio = Math.Max((double)resultData.NMConditionProportion, issue.ApexRatio);
                     Root.AddDynamicBlock(APXStatString.MNCond, MplusN);
                 }
 
@@ -611,16 +611,16 @@ namespace EC3.Reports
                     // row. That list must have at least as many rows as CoefficientsRow, or the
                     // indexer throws.
                     CoeffRow.AddReplacementString(BCFStatString.t_hjVal, resultData.TensionForcesInRows[ln].Hj.ToString());
-                    CoeffRow.AddReplacementString(BCFStatString.t_k5j, resultData.RigidCoeffs.CoefficientsRow[ln].k5j.ToString());
-                    CoeffRow.AddReplacementString(BCFStatString.t_keffj, resultData.RigidCoeffs.CoefficientsRow[ln].keffj.ToString());
-                    CoeffRow.AddReplacementString(BCFStatString.t_keffj_hj, resultData.RigidCoeffs.CoefficientsRow[ln].keffj_hj.ToString());
-                    CoeffRow.AddReplacementString(BCFStatString.t_keffj_hjhj, resultData.RigidCoeffs.CoefficientsRow[ln].keffj_hjhj.ToString());
+                    CoeffRow.AddReplacementString(BCFStatString.t_k5j, resultData.RigidCoeffs.CoefficientsRow[ln].k5.ToString());
+                    CoeffRow.AddReplacementString(BCFStatString.t_keffj, resultData.RigidCoeffs.CoefficientsRow[ln].keff.ToString());
+                    CoeffRow.AddReplacementString(BCFStatString.t_keffj_hj, resultData.RigidCoeffs.CoefficientsRow[ln].keff_h.ToString());
+                    CoeffRow.AddReplacementString(BCFStatString.t_keffj_hjhj, resultData.RigidCoeffs.CoefficientsRow[ln].keff_hh.ToString());
                     Coeffs.AddDynamicBlock(CoeffRow);
                 }
                 ConnStiff.AddDynamicBlock(Coeffs);
                 ConnStiff.AddReplacementString(BCFStatString.v_zeq, resultData.zeq.ToString());
                 ConnStiff.AddReplacementString(BCFStatString.v_keq, resultData.keq.ToString());
-                ConnStiff.AddReplacementString(BCFStatString.v_mikro, resultData.Mikro.ToString());
+                ConnStiff.AddReplacementString(BCFStatString.v_mikro, resultData.mikro.ToString());
                 ConnStiff.AddReplacementString(BCFStatString.v_Sjini, resultData.Sjini.ToString());
                 ConnStiff.AddReplacementString(BCFStatString.v_Sj, resultData.Sj.ToString());
                 ConnStiff.AddReplacementString(BCFStatString.v_Sjpinn, resultData.Sjpinn.ToString());
@@ -629,11 +629,11 @@ namespace EC3.Reports
             }
 
             // The shear section appears only for a nonzero V, of either sign.
-            if ((double)resultData.V != 0)
+            if ((double)resultData.T != 0)
             {
                 BraveRex.Reporting.StringReplacer ShearCap = new BraveRex.Reporting.StringReplacer();
                 ShearCap.AddReplacementString(APXStatString.v_conCat1, resultData.ConCat.ToString());
-                ShearCap.AddReplacementString(APXStatString.v_bLf, resultData.bLf.ToString());
+                ShearCap.AddReplacementString(APXStatString.v_bLf, resultData.BLf.ToString());
                 BraveRex.Reporting.StringReplacer ShearCapacity;
                 for (int nb = 0; nb < resultData.ShearCapacityOfRows.Count; nb++)
                 {
@@ -645,9 +645,9 @@ namespace EC3.Reports
                     ShearCap.AddDynamicBlock(APXStatString.CapRow, ShearCapacity);
                 }
                 ShearCap.AddReplacementString(APXStatString.v_VjRd, resultData.VjRd.ToString());
-                shearRatio = Math.Round((double)resultData.VjRdProportion * 100, 0).ToString();
+                shearRatio = Math.Round((double)resultData.ShearConditionProportion * 100, 0).ToString();
                 // Shear, like tension and slip, passes only when strictly below 1.
-                if ((double)resultData.VjRdProportion < 1)
+                if ((double)resultData.ShearConditionProportion < 1)
                 {
                     shearCondition = EC3.Properties.Resources.ConditionSatisfied;
                     shearColor = GreenColor;
@@ -661,11 +661,11 @@ namespace EC3.Reports
                     shearOk = false;
                     allChecksOk = false;
                 }
-                ShearCap.AddReplacementString(APXStatString.v_VjRd1, resultData.VjRdProportion.ToString());
+                ShearCap.AddReplacementString(APXStatString.v_VjRd1, resultData.ShearConditionProportion.ToString());
                 ShearCap.AddReplacementString(APXStatString.v_arro4, shearArrow);
                 ShearCap.AddReplacementString(APXStatString.v_isCond4, shearCondition, shearColor);
                 ShearCap.AddReplacementString(APXStatString.v_proport4, shearRatio, shearColor);
-                issue.ApexRatio = Math.Max((double)resultData.VjRdProportion, issue.ApexRatio);
+                issue.ApexRatio = Math.Max((double)resultData.ShearConditionProportion, issue.ApexRatio);
 
                 // Slip checks apply only to categories B and C. Category A leaves slipOk and
                 // slipCOk true.
@@ -673,10 +673,10 @@ namespace EC3.Reports
                 {
                     BraveRex.Reporting.StringReplacer SlipBC = new BraveRex.Reporting.StringReplacer();
                     SlipBC.AddReplacementString(APXStatString.v_conCat2, resultData.ConCat.ToString());
-                    SlipBC.AddReplacementString(APXStatString.v_Ks, resultData.Ks.ToString());
-                    SlipBC.AddReplacementString(APXStatString.v_M, resultData.MSlip.ToString());
-                    SlipBC.AddReplacementString(APXStatString.v_FpC, resultData.FpC.ToString());
-                    SlipBC.AddReplacementString(APXStatString.v_VsRdser, resultData.VsRdSer.ToString());
+                    SlipBC.AddReplacementString(APXStatString.v_Ks, resultData.SlKs.ToString());
+                    SlipBC.AddReplacementString(APXStatString.v_M, resultData.SlΜ.ToString());
+                    SlipBC.AddReplacementString(APXStatString.v_FpC, resultData.SlFpC.ToString());
+                    SlipBC.AddReplacementString(APXStatString.v_VsRdser, resultData.SlVsRdSer.ToString());
                     ShearCap.AddDynamicBlock(APXStatString.SlipBC, SlipBC);
 
                     BraveRex.Reporting.StringReplacer SlipVeriBC = new BraveRex.Reporting.StringReplacer();
@@ -707,7 +707,7 @@ namespace EC3.Reports
                     if (resultData.ConCat == ConnectionShearCategory.C)
                     {
                         BraveRex.Reporting.StringReplacer SlipC = new BraveRex.Reporting.StringReplacer();
-                        SlipC.AddReplacementString(APXStatString.v_NnetRd, resultData.NnetRd.ToString());
+                        SlipC.AddReplacementString(APXStatString.v_NnetRd, resultData.SlNnetRd.ToString());
                         ShearCap.AddDynamicBlock(APXStatString.SlipC, SlipC);
 
                         BraveRex.Reporting.StringReplacer SlipVeriC = new BraveRex.Reporting.StringReplacer();
@@ -737,24 +737,24 @@ namespace EC3.Reports
                 Root.AddDynamicBlock(APXStatString.ShearCap, ShearCap);
             }
 
-            Root.AddReplacementString(APXStatString.v_Aw, resultData.Aw.ToString());
-            Root.AddReplacementString(APXStatString.v_Awy, resultData.Awy.ToString());
-            Root.AddReplacementString(APXStatString.v_lwy, resultData.lwy.ToString());
-            Root.AddReplacementString(APXStatString.v_operp, resultData.Nb3.ToString());
-            Root.AddReplacementString(APXStatString.v_Tpar, resultData.Tpar.ToString());
-            Root.AddReplacementString(APXStatString.v_Bw, resultData.BoltsHorizLength.ToString());
+            Root.AddReplacementString(APXStatString.v_Aw, resultData.WAw.ToString());
+            Root.AddReplacementString(APXStatString.v_Awy, resultData.WAwy.ToString());
+            Root.AddReplacementString(APXStatString.v_lwy, resultData.WIwy.ToString());
+            Root.AddReplacementString(APXStatString.v_operp, resultData.WTperp.ToString());
+            Root.AddReplacementString(APXStatString.v_Tpar, resultData.WTpar.ToString());
+            Root.AddReplacementString(APXStatString.v_Bw, resultData.Bw.ToString());
 
             // Both percentages are computed from the stored proportions even though the pass/fail
             // test below compares forces directly.
-            forces12Ratio = Math.Round((double)resultData.Nb12Proportion * 100, 0).ToString();
-            forces34Ratio = Math.Round((double)resultData.Nb34Proportion * 100, 0).ToString();
+            forces12Ratio = Math.Round((double)resultData.WeldsConditionProportion2 * 100, 0).ToString();
+            forces34Ratio = Math.Round((double)resultData.WeldsConditionProportion1 * 100, 0).ToString();
             // The verdict here comes from comparing Nb1 with Nb2 rather than from Nb12Proportion.
             // Equal forces pass and print EqualSign.
-            if ((double)resultData.Nb1 <= (double)resultData.Nb2)
+            if ((double)resultData.WVarSqrt <= (double)resultData.WFuBwYm2)
             {
                 forces12Condition = EC3.Properties.Resources.ConditionSatisfied;
                 forces12Color = GreenColor;
-                forces12Arrow = (double)resultData.Nb1 < (double)resultData.Nb2 ? LowerSign : EqualSign;
+                forces12Arrow = (double)resultData.WVarSqrt < (double)resultData.WFuBwYm2 ? LowerSign : EqualSign;
             }
             else
             {
@@ -764,20 +764,20 @@ namespace EC3.Reports
                 forces12Ok = false;
                 allChecksOk = false;
             }
-            Root.AddReplacementString(APXStatString.v_force1, resultData.Nb1.ToString());
-            Root.AddReplacementString(APXStatString.v_force2, resultData.Nb2.ToString());
+            Root.AddReplacementString(APXStatString.v_force1, resultData.WVarSqrt.ToString());
+            Root.AddReplacementString(APXStatString.v_force2, resultData.WFuBwYm2.ToString());
             Root.AddReplacementString(APXStatString.v_arro6, forces12Arrow);
             Root.AddReplacementString(APXStatString.v_isCond6, forces12Condition, forces12Color);
             Root.AddReplacementString(APXStatString.v_proport6, forces12Ratio, forces12Color);
             // The Nb12 and Nb34 proportions always feed ApexRatio, whatever the force signs.
-            issue.ApexRatio = Math.Max((double)resultData.Nb12Proportion, issue.ApexRatio);
+            issue.ApexRatio = Math.Max((double)resultData.WeldsConditionProportion2, issue.ApexRatio);
 
             // Same rule for Nb3 against Nb4: equal forces pass, a larger Nb3 fails.
-            if ((double)resultData.Nb3 <= (double)resultData.Nb4)
+            if ((double)resultData.WTperp <= (double)resultData.WFuYm2)
             {
                 forces34Condition = EC3.Properties.Resources.ConditionSatisfied;
                 forces34Color = GreenColor;
-                forces34Arrow = (double)resultData.Nb3 < (double)resultData.Nb4 ? LowerSign : EqualSign;
+                forces34Arrow = (double)resultData.WTperp < (double)resultData.WFuYm2 ? LowerSign : EqualSign;
             }
             else
             {
@@ -787,12 +787,12 @@ namespace EC3.Reports
                 forces34Ok = false;
                 allChecksOk = false;
             }
-            Root.AddReplacementString(APXStatString.v_force3, resultData.Nb3.ToString());
-            Root.AddReplacementString(APXStatString.v_force4, resultData.Nb4.ToString());
+            Root.AddReplacementString(APXStatString.v_force3, resultData.WTperp.ToString());
+            Root.AddReplacementString(APXStatString.v_force4, resultData.WFuYm2.ToString());
             Root.AddReplacementString(APXStatString.v_arro7, forces34Arrow);
             Root.AddReplacementString(APXStatString.v_isCond7, forces34Condition, forces34Color);
             Root.AddReplacementString(APXStatString.v_proport7, forces34Ratio, forces34Color);
-            issue.ApexRatio = Math.Max((double)resultData.Nb34Proportion, issue.ApexRatio);
+            issue.ApexRatio = Math.Max((double)resultData.WeldsConditionProportion1, issue.ApexRatio);
 
             // ForceVeriN is added below whatever the sign of N. When N is 0 it gets no name and
             // its child holds no strings.
@@ -873,7 +873,7 @@ namespace EC3.Reports
                 ForceVeriM.AddReplacementString(APXStatString.v_isCond15, mmcCondition, mmcColor);
                 Root.AddDynamicBlock(APXStatString.AddVeriM, ForceVeriM);
             }
-            if ((double)resultData.V != 0)
+            if ((double)resultData.T != 0)
             {
                 if ((double)resultData.VVcRdProportion <= 1)
                 {
@@ -941,9 +941,9 @@ namespace EC3.Reports
                     Root.AddDynamicBlock(APXStatString.SummTab_MN, summaryTab_MN);
                 }
             }
-            if ((double)resultData.V != 0)
+            if ((double)resultData.T != 0)
             {
-                summaryTab_Shear.AddReplacementString(APXStatString.v_barForc_V, resultData.V.ToString());
+                summaryTab_Shear.AddReplacementString(APXStatString.v_barForc_V, resultData.T.ToString());
                 summaryTab_Shear.AddReplacementString(APXStatString.v_VjRd, resultData.VjRd.ToString());
                 summaryTab_Shear.AddReplacementString(APXStatString.v_proport4, shearRatio, shearColor);
                 summaryTab_Shear.AddReplacementString(APXStatString.v_VcRd, resultData.VcRd.ToString());
@@ -1011,7 +1011,7 @@ namespace EC3.Reports
                     BraveRex.Reporting.StringReplacer Crit = new BraveRex.Reporting.StringReplacer();
                     Crit.Name = APXStatString.Crit9;
                     BraveRex.Reporting.StringReplacer CritRow = new BraveRex.Reporting.StringReplacer();
-                    CritRow.AddReplacementString(APXStatString.v_NuFc, resultData.Nupper.ToString());
+                    CritRow.AddReplacementString(APXStatString.v_NuFc, resultData.NcUpperRd.ToString());
                     CritRow.AddReplacementString(APXStatString.v_arro91, upperArrow);
                     CritRow.AddReplacementString(APXStatString.v_isCond91, upperCondition, upperColor);
                     CritRow.AddReplacementString(APXStatString.v_proport91, upperRatio, upperColor);
@@ -1023,7 +1023,7 @@ namespace EC3.Reports
                     BraveRex.Reporting.StringReplacer Crit = new BraveRex.Reporting.StringReplacer();
                     Crit.Name = APXStatString.Crit10;
                     BraveRex.Reporting.StringReplacer CritRow = new BraveRex.Reporting.StringReplacer();
-                    CritRow.AddReplacementString(APXStatString.v_NlFc, resultData.Nlower.ToString());
+                    CritRow.AddReplacementString(APXStatString.v_NlFc, resultData.NcLowerRd.ToString());
                     CritRow.AddReplacementString(APXStatString.v_arro101, lowerArrow);
                     CritRow.AddReplacementString(APXStatString.v_isCond101, lowerCondition, lowerColor);
                     CritRow.AddReplacementString(APXStatString.v_proport101, lowerRatio, lowerColor);
@@ -1047,7 +1047,7 @@ namespace EC3.Reports
                     BraveRex.Reporting.StringReplacer Crit = new BraveRex.Reporting.StringReplacer();
                     Crit.Name = APXStatString.Crit3;
                     BraveRex.Reporting.StringReplacer CritRow = new BraveRex.Reporting.StringReplacer();
-                    CritRow.AddReplacementString(APXStatString.v_MplusN1, resultData.UsageProportionMpN.ToString());
+                    CritRow.AddReplacementString(APXStatString.v_MplusN1, resultData.NMConditionProportion.ToString());
                     CritRow.AddReplacementString(APXStatString.v_arro31, mPlusNArrow);
                     CritRow.AddReplacementString(APXStatString.v_isCond31, mPlusNCondition, mPlusNColor);
                     CritRow.AddReplacementString(APXStatString.v_proport31, mPlusNRatio, mPlusNColor);
@@ -1059,7 +1059,7 @@ namespace EC3.Reports
                     BraveRex.Reporting.StringReplacer Crit = new BraveRex.Reporting.StringReplacer();
                     Crit.Name = APXStatString.Crit4;
                     BraveRex.Reporting.StringReplacer CritRow = new BraveRex.Reporting.StringReplacer();
-                    CritRow.AddReplacementString(APXStatString.v_VjRd11, resultData.VjRdProportion.ToString());
+                    CritRow.AddReplacementString(APXStatString.v_VjRd11, resultData.ShearConditionProportion.ToString());
                     CritRow.AddReplacementString(APXStatString.v_arro41, shearArrow);
                     CritRow.AddReplacementString(APXStatString.v_isCond41, shearCondition, shearColor);
                     CritRow.AddReplacementString(APXStatString.v_proport41, shearRatio, shearColor);
@@ -1083,8 +1083,8 @@ namespace EC3.Reports
                     BraveRex.Reporting.StringReplacer Crit = new BraveRex.Reporting.StringReplacer();
                     Crit.Name = APXStatString.Crit6;
                     BraveRex.Reporting.StringReplacer CritRow = new BraveRex.Reporting.StringReplacer();
-                    CritRow.AddReplacementString(APXStatString.v_force11, resultData.Nb1.ToString());
-                    CritRow.AddReplacementString(APXStatString.v_force21, resultData.Nb2.ToString());
+                    CritRow.AddReplacementString(APXStatString.v_force11, resultData.WVarSqrt.ToString());
+                    CritRow.AddReplacementString(APXStatString.v_force21, resultData.WFuBwYm2.ToString());
                     CritRow.AddReplacementString(APXStatString.v_arro61, forces12Arrow);
                     CritRow.AddReplacementString(APXStatString.v_isCond61, forces12Condition, forces12Color);
                     CritRow.AddReplacementString(APXStatString.v_proport61, forces12Ratio, forces12Color);
@@ -1096,8 +1096,8 @@ namespace EC3.Reports
                     BraveRex.Reporting.StringReplacer Crit = new BraveRex.Reporting.StringReplacer();
                     Crit.Name = APXStatString.Crit7;
                     BraveRex.Reporting.StringReplacer CritRow = new BraveRex.Reporting.StringReplacer();
-                    CritRow.AddReplacementString(APXStatString.v_force31, resultData.Nb3.ToString());
-                    CritRow.AddReplacementString(APXStatString.v_force41, resultData.Nb4.ToString());
+                    CritRow.AddReplacementString(APXStatString.v_force31, resultData.WTperp.ToString());
+                    CritRow.AddReplacementString(APXStatString.v_force41, resultData.WFuYm2.ToString());
                     CritRow.AddReplacementString(APXStatString.v_arro71, forces34Arrow);
                     CritRow.AddReplacementString(APXStatString.v_isCond71, forces34Condition, forces34Color);
                     CritRow.AddReplacementString(APXStatString.v_proport71, forces34Ratio, forces34Color);

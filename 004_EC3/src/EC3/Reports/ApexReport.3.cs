@@ -16,65 +16,62 @@ namespace EC3.Reports
 		{
 			// This call runs before any field is assigned. Moving assignments above it would run
 			// them earlier than they run now.
-			lpf();
-			this.BCCAOGGGMIFAMJNCPKECLMDPLALLJDCEKKAM = true;
-			this.CHDCKGEKJOMMFIINHIKKJMEMGPPLMFLCPJFJ = true;
-			this.EJIMIHMMLANEOEEEFBFPGOBDAMJOJKLKMIGK = true;
-			this.POEKIAIAFKHFPNFLCKGKGHIOJPLCNMEEFPPD = true;
-			this.OHPPGNKGOCELOPOALAJCFMIOHKGLLAFNGOMA = true;
-			this.LCKNIMHFDFKOAIHJDAMMDPCINDODNEMDDNJF = true;
-			this.FIMDELGHDPDKMPDOECAOMCLIEMEEICMDAMKG = true;
-			this.DIGKAJBJNJDALEFGKJGBLEDOGLKHEEMFDCLG = true;
-			this.POHHCFLLNMKHBEHBLKPLEINKIDMCAOPHADIF = true;
-			this.DDKINBFEECBEHGNIHNDHCOGGGFOAMCJLFIFE = true;
-			this.GJNHNNMKKOKBOCGCKCPBOLGFAKHPPHDLMPMN = true;
-			this.FBCHEFHPINOMAPBFJGNDNBCMPHBCEDDCALAB = true;
-			this.CEKECCLCMEGHNKHLNLJLGOGBFOCFKMJBJMJI = true;
-			this.JHCJMJOPHEDPLJMJAOBMFOCBEPAPDHPMKNKL = true;
-			this.JDJCNDBDBCAKGBHLMLBMKGPOAJMFPPHEPOPO = true;
-			this.HKNIFMHHMJNDJMHLIJKIOLOBGBGICBIKDFBB = true;
-			this.ENDAGGCKLPOLGALHABKIOADFFOMNPLBGOJBP = true;
-			this.KKDFNLDCCGBHDGPGJPELBAMAIDCFBCBKKMOD = string.Empty;
-			this.HLIMNHBCPCKKECIIGGBFIGEDDMJKMFNBIFIP = string.Empty;
-			this.GMAPMDLBPAKGHAGAOOPKKCBAJMFDIJCNGBFB = string.Empty;
-			this.BKELPPBPDGBPMIONODNDEBCPAFDAANLOPPLG = string.Empty;
-			this.NMPBCCAOPENBKMKBHILKHHMNDHHNHPFDNGNK = string.Empty;
-			this.AGFLELMJOPBBDBCOPMPNIFLOOCFDOKIFDCAE = string.Empty;
-			this.PJGLGAELPLNMFDGJECODAFGEDMDLPFBNMOIF = string.Empty;
-			this.PPFJFJNEPGJNFMECHMEGCJOCFKNKNGANOHOJ = string.Empty;
-			this.OKMDFCFDCALAPCFIGAAPOMGBNFHNGJIFADDH = string.Empty;
-			this.DCNELFIGHKEJGJEGCABMLJKNBGKGOEALFJBM = string.Empty;
-			this.AANEEMHOFBDNAJLICAFADIIOCDHPPIHAHAHA = string.Empty;
-			this.DCPMBIJNGCMNLGFJKEGIJFPIGJDLHCBCJEKO = string.Empty;
-			this.DPEEIGPGDFOJGEPIIEGHOODBJGGFHIIAGICP = string.Empty;
-			this.CDKOIONKCJCCKMNECJNAJINADHIBKLHNEBED = string.Empty;
-			this.BKOOPFILAFBOCHMJPPKINMKCADAIIAACKFJN = string.Empty;
-			this.JAOFBKKIAHNDAOJGMMCFKHKJPAHKFJBLDEFJ = string.Empty;
-			this.DDLMAFMNELMLHPAEDNPLCFOAKNGOECFGBNDF = string.Empty;
-			this.IAJPAPEBPMIJOIAAOJKILJFENNGAMAICPJOL = string.Empty;
-			this.KKFBEICIMCILCNFFGOHNADFIANFKDMMFAFGK = string.Empty;
-			this.PKEIJGGDEDEBCNGBBMANMLPPFLNONIOICMAG = string.Empty;
-			this.HHDJIMAAMBOPGJEPBOONJKFIEOJJCAGAMINI = string.Empty;
-			this.EIIJICGHCJHEOGIAPABKLLJEHKCEDFLIBCDE = string.Empty;
-			this.EFHDLJMBEHKMHJMFGBEOKBPEOLEJOPONBOMP = string.Empty;
-			this.GHOOLPNMKGAGIGMDLMOOOMNBCEPKKBMHJMEE = string.Empty;
-			this.LDAJACKLNNCPKECAIBCECDBHFMLGNJLPIFKN = string.Empty;
-			this.BCDFMPMDPKEDJGDHHNPBOKIJHPGKAFBCIJFG = string.Empty;
-			this.BGHNMCPBAEGOPMPOIBJDGOOOAFDGLIFKALNN = string.Empty;
-			this.OEJGLBKJMKADLLHNPDHCABLPGIMCFNOIEBGB = string.Empty;
-			this.KNCFOPNLPHKEAOJNDKKLLKHHIOKOOMJBENJK = string.Empty;
-			this.GBMDJINJCIBOIOELFOFDLIFABCJGKONINGPI = string.Empty;
-			this.PEFLNMJEKKJKGFPFFGEOEKABDIGMKGJINKAD = string.Empty;
-			this.LGNCGFAOGCPPJAJDMNLHAGELOKCENJFNOHML = string.Empty;
-			this.PNLKFKJKKMHMHKCEAFCLNGJHOIABKGLFOLDA = string.Empty;
-			this.NJGFJBNJMLKAGAKIJHECBLHBLAHGAGDNLEJO = string.Empty;
-			this.DBBAHMJBANNIGFHBLEOALDOMECAIFFBILIGF = string.Empty;
-			this.EPMPNCFCJHIFJLELALKANBMDMPBMEIEAEMJE = (string)lpg();
-			this.POIPLEHMDPBPJENJAKJJNKCCNCJMJDPAHFFJ = (string)lph();
-			this.HFODCBPNOCLAEMDMLGJMBCFFPEDBOEJEBBMI = (string)lpi();
-			// This call receives the instance only after every field above has its start value, so
-			// it must stay last.
-			lou(this);
+			ExecuteExternalCheck();
+			this.structuralCheck1 = true;
+			this.structuralCheck2 = true;
+			this.structuralCheck3 = true;
+			this.structuralCheck4 = true;
+			this.structuralCheck5 = true;
+			this.structuralCheck6 = true;
+			this.structuralCheck7 = true;
+			this.structuralCheck8 = true;
+			this.bucklingCheck1 = true;
+			this.bucklingCheck2 = true;
+			this.bucklingCheck3 = true;
+			this.bucklingCheck4 = true;
+			this.bucklingCheck5 = true;
+			this.bucklingCheck6 = true;
+			this.interactionCheck1 = true;
+			this.interactionCheck2 = true;
+			this.builtUpColumnCheck = true;
+			this.ratio1Text1 = string.Empty;
+			this.ratio1Text2 = string.Empty;
+			this.ratio2Text1 = string.Empty;
+			this.ratio2Text2 = string.Empty;
+			this.ratio3Text1 = string.Empty;
+			this.ratio3Text2 = string.Empty;
+			this.ratio3Text3 = string.Empty;
+			this.ratio4Text1 = string.Empty;
+			this.ratio4Text2 = string.Empty;
+			this.ratio4Text3 = string.Empty;
+			this.ratio5Text1 = string.Empty;
+			this.ratio5Text2 = string.Empty;
+			this.ratio5Text3 = string.Empty;
+			this.ratio6Text1 = string.Empty;
+			this.ratio6Text2 = string.Empty;
+			this.ratio6Text3 = string.Empty;
+			this.ratio6Text4 = string.Empty;
+			this.ratio7Text1 = string.Empty;
+			this.ratio7Text2 = string.Empty;
+			this.ratio7Text3 = string.Empty;
+			this.ratio8Text1 = string.Empty;
+			this.ratio8Text2 = string.Empty;
+			this.ratio8Text3 = string.Empty;
+			this.ratio9Text1 = string.Empty;
+			this.ratio9Text2 = string.Empty;
+			this.ratio10Text1 = string.Empty;
+			this.ratio10Text2 = string.Empty;
+			this.ratio10Text3 = string.Empty;
+			this.ratio10Text4 = string.Empty;
+			this.ratio11Text1 = string.Empty;
+			this.ratio11Text2 = string.Empty;
+			this.ratio12Text1 = string.Empty;
+			this.ratio12Text2 = string.Empty;
+			this.ratio13Text1 = string.Empty;
+			this.ratio13Text2 = string.Empty;
+			this.LowerSign = GetAllSmallerText();
+			this.GreaterSign = GetAllBiggestText();
+			this.EqualSign = GetAllEqualText();
 		}
 
 		/// <summary>
@@ -83,9 +80,9 @@ namespace EC3.Reports
 		/// </summary>
 		static ApexReport()
 		{
-			lpf();
+			ExecuteExternalCheck();
 			// Every instance shares this marker text, because the field is static.
-			NDCAICAPNIBAEDCJPEGLEJHDGGOIPEOMIFFO = "_calc_note_";
+			encodedText = "_calc_note_";
 		}
 
 		/// <summary>
