@@ -48,7 +48,7 @@ namespace EC3.Reports
                 // A weld that does not exist gets no block at all, and its number is skipped
                 // rather than given to the next weld; with no existing welds nothing is added to
                 // b.
-                if (!BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Welds[weld].Exist)
+                if (!resultData.Welds[weld].Exist)
                 {
                     continue;
                 }
@@ -67,20 +67,20 @@ namespace EC3.Reports
                     }
                     // Keys are built from a pattern with the weld number and the column label,
                     // e.g. number 2 and labels[3] give one key per weld and component.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_SqrtSig, number.ToString(), labels[column]), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Welds[weld].SqrtSig[column].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_SqrtSig, number.ToString(), labels[column]), resultData.Welds[weld].SqrtSig[column].ToString(), null);
                     // This key holds only the weld number, so it is written again for every column
                     // with the same value; each write uses the same key.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nhp(TubeTrussStatString.v_forceSqrtSig, number.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Welds[weld].ratio_fu_BetaW_gM2.ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nhp(TubeTrussStatString.v_forceSqrtSig, number.ToString()), resultData.Welds[weld].ratio_fu_BetaW_gM2.ToString(), null);
                     // The ratio value comes from a helper taking the weld and column, and the
                     // units converter is picked per weld and column too.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_propSqrtSig, number.ToString(), labels[column]), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(KGAEEOONLBLGKLPGKIDDJADCIMLGPDBAPCCA, weld, column), nhr(IMMAGIAAJDKHMKNMBPJPJKHBIBNDKCOOJOKO, weld, column));
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_Sig_I_, number.ToString(), labels[column]), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Welds[weld].Sig_I_[column].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_propSqrtSig, number.ToString(), labels[column]), detailARemark[weld, column], detailAState[weld, column]);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_Sig_I_, number.ToString(), labels[column]), resultData.Welds[weld].Sig_I_[column].ToString(), null);
                     // Like the limit above, this key carries only the weld number and is repeated
                     // once per column.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nhp(TubeTrussStatString.v_forceSig_I_, number.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Welds[weld].ratio_fu_gM2.ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nhp(TubeTrussStatString.v_forceSig_I_, number.ToString()), resultData.Welds[weld].ratio_fu_gM2.ToString(), null);
                     // Unlike the first ratio, this one is read straight from a two-dimensional
                     // table indexed by weld and column.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_propSig_I_, number.ToString(), labels[column]), ICCPFBJOPIOIDLKMKOFBIHHHNEFALKLNIBDN[weld, column], nhr(MGJOFJLOLACECIELAKJJBLBHLJFEELEIFFAN, weld, column));
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_propSig_I_, number.ToString(), labels[column]), detailBRemark[weld, column], detailBState[weld, column]);
                 }
                 // The block name carries the weld number, so each existing weld yields its own
                 // dynamic block in b.

@@ -6,18 +6,18 @@ using BraveRex.Reporting;
 
 namespace EC3.Reports
 {
-    public partial class TubeTrussReport : global::EC3.Reports.BaseEC3Report
+    public partial class TubeTrussReport
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StringReplacer CreateReplacer(EC3.Data.TubeTrussResultData resultData, string name, byte[] image)
         {
             // The current issue is cached in a field before the null check, so it is replaced even
             // when this call returns null.
-            NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG = App.mainProject.Data.Issue;
-            BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC = resultData;
+            issueData = App.mainProject.Data.Issue;
+            resultData = resultData;
             // With no result data there is nothing to report; callers must be ready for a null
             // replacer instead of an empty one.
-            if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC == null)
+            if (resultData == null)
             {
                 return null;
             }
@@ -39,93 +39,93 @@ namespace EC3.Reports
 
             // Chord values are written always, because every joint has a chord; the diagonals and
             // plates below are optional.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_ChordSect, nfj(nfi(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_ChordMat, nfk(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Chord), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_h0, (object)nfl(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Chord).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_b0, (object)nfm(nfi(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_t0, (object)nfn(nfi(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_A0, (object)nfo(nfi(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_Iy0, (object)nfp(nfi(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_fy0, (object)nfq(nfi(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_W0, (object)nfr(nfi(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_Wpl0, (object)nfs(nfi(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_ChordSect, nfj(nfi(resultData)), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_ChordMat, nfk(resultData.Chord), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_h0, (object)nfl(resultData.Chord).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_b0, (object)nfm(nfi(resultData)).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_t0, (object)nfn(nfi(resultData)).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_A0, (object)nfo(nfi(resultData)).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_Iy0, (object)nfp(nfi(resultData)).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_fy0, (object)nfq(nfi(resultData)).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_W0, (object)nfr(nfi(resultData)).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_Wpl0, (object)nfs(nfi(resultData)).ToString(), (object)null);
 
             // Each diagonal gets its own child replacer, registered as a dynamic block only when
             // that diagonal exists, so the template section for a missing diagonal gets no data.
-            if (nft(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC))
+            if (nft(resultData))
             {
                 StringReplacer diag1Data = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_Diag1Sect, (object)((EC3.Data.ProfileResultData)nfu(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).SectionName, (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_Diag1Mat, (object)((EC3.Data.ProfileResultData)nfu(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).MaterialName, (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_h1, (object)nfl(nfu(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_b1, (object)nfm(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Diag1).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_t1, (object)nfn(nfu(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                diag1Data.AddReplacementString(TubeTrussStatString.v_A1, nfo(nfu(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), null);
-                diag1Data.AddReplacementString(TubeTrussStatString.v_Iy1, nfp(nfu(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_fy1, (object)nfq(nfu(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                diag1Data.AddReplacementString(TubeTrussStatString.v_W1, nfr(nfu(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_Wpl1, (object)nfs(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Diag1).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_Diag1Sect, (object)((EC3.Data.ProfileResultData)nfu(resultData)).SectionName, (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_Diag1Mat, (object)((EC3.Data.ProfileResultData)nfu(resultData)).MaterialName, (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_h1, (object)nfl(nfu(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_b1, (object)nfm(resultData.Diag1).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_t1, (object)nfn(nfu(resultData)).ToString(), (object)null);
+                diag1Data.AddReplacementString(TubeTrussStatString.v_A1, nfo(nfu(resultData)).ToString(), null);
+                diag1Data.AddReplacementString(TubeTrussStatString.v_Iy1, nfp(nfu(resultData)).ToString(), null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_fy1, (object)nfq(nfu(resultData)).ToString(), (object)null);
+                diag1Data.AddReplacementString(TubeTrussStatString.v_W1, nfr(nfu(resultData)).ToString(), null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_Wpl1, (object)nfs(resultData.Diag1).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.IsDiag1Data, diag1Data);
             }
 
             // Same pattern as the first diagonal: the block is added only when the second diagonal
             // is present.
-            if (nfv(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC))
+            if (nfv(resultData))
             {
                 StringReplacer diag2Data = new StringReplacer();
-                diag2Data.AddReplacementString(TubeTrussStatString.v_Diag2Sect, (string)nfj(nfw(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_Diag2Mat, nfk(nfw(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_h2, (object)nfl(nfw(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_b2, (object)nfm(nfw(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_t2, (object)nfn(nfw(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_A2, (object)nfo(nfw(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_Iy2, (object)nfp(nfw(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_fy2, (object)((EC3.Data.ProfileResultData)nfw(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).Fyb.ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_W2, (object)nfr(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Diag2).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_Wpl2, (object)nfs(nfw(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
+                diag2Data.AddReplacementString(TubeTrussStatString.v_Diag2Sect, (string)nfj(nfw(resultData)), null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_Diag2Mat, nfk(nfw(resultData)), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_h2, (object)nfl(nfw(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_b2, (object)nfm(nfw(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_t2, (object)nfn(nfw(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_A2, (object)nfo(nfw(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_Iy2, (object)nfp(nfw(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_fy2, (object)((EC3.Data.ProfileResultData)nfw(resultData)).Fyb.ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_W2, (object)nfr(resultData.Diag2).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_Wpl2, (object)nfs(nfw(resultData)).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.IsDiag2Data, diag2Data);
             }
 
             // The third diagonal follows the same rule; its placeholders are left out entirely
             // when it is absent.
-            if (nfx(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC))
+            if (nfx(resultData))
             {
                 StringReplacer diag3Data = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Diag3Sect, nfj(nfy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Diag3Mat, nfk(nfy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)), (object)null);
-                diag3Data.AddReplacementString(TubeTrussStatString.v_h3, nfl(nfy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_b3, (object)nfm(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Diag3).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_t3, (object)nfn(nfy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_A3, (object)nfo(nfy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Iy3, (object)nfp(nfy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_fy3, (object)nfq(nfy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_W3, (object)nfr(nfy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Wpl3, (object)nfs(nfy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Diag3Sect, nfj(nfy(resultData)), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Diag3Mat, nfk(nfy(resultData)), (object)null);
+                diag3Data.AddReplacementString(TubeTrussStatString.v_h3, nfl(nfy(resultData)).ToString(), null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_b3, (object)nfm(resultData.Diag3).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_t3, (object)nfn(nfy(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_A3, (object)nfo(nfy(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Iy3, (object)nfp(nfy(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_fy3, (object)nfq(nfy(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_W3, (object)nfr(nfy(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Wpl3, (object)nfs(nfy(resultData)).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.IsDiag3Data, diag3Data);
             }
 
             // Plate details appear only when the joint has a horizontal plate.
-            if (nfz(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC))
+            if (nfz(resultData))
             {
                 StringReplacer horizontalPlate = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)horizontalPlate, (object)TubeTrussStatString.v_HorPlateMat, ngb(nga(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)), (object)null);
-                horizontalPlate.AddReplacementString(TubeTrussStatString.v_hph, ngc(nga(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)horizontalPlate, (object)TubeTrussStatString.v_bph, (object)ngd(nga(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                horizontalPlate.AddReplacementString(TubeTrussStatString.v_tph, ((EC3.Data.PlateResultData)nga(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).Tp.ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)horizontalPlate, (object)TubeTrussStatString.v_fyph, (object)nge(nga(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)horizontalPlate, (object)TubeTrussStatString.v_HorPlateMat, ngb(nga(resultData)), (object)null);
+                horizontalPlate.AddReplacementString(TubeTrussStatString.v_hph, ngc(nga(resultData)).ToString(), null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)horizontalPlate, (object)TubeTrussStatString.v_bph, (object)ngd(nga(resultData)).ToString(), (object)null);
+                horizontalPlate.AddReplacementString(TubeTrussStatString.v_tph, ((EC3.Data.PlateResultData)nga(resultData)).Tp.ToString(), null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)horizontalPlate, (object)TubeTrussStatString.v_fyph, (object)nge(nga(resultData)).ToString(), (object)null);
                 stringReplacer.AddDynamicBlock(TubeTrussStatString.IsHorizontalPlate, horizontalPlate);
             }
 
             // The vertical plate block is independent of the horizontal one, so a joint may show
             // either, both or neither.
-            if (ngf(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC))
+            if (ngf(resultData))
             {
                 StringReplacer verticalPlate = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_VerPlateMat, ngb(ngg(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_hpv, (object)ngc(ngg(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_bpv, (object)ngd(ngg(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_tpv, (object)ngh(ngg(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_fypv, (object)nge(ngg(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_VerPlateMat, ngb(ngg(resultData)), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_hpv, (object)ngc(ngg(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_bpv, (object)ngd(ngg(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_tpv, (object)ngh(ngg(resultData)).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_fypv, (object)nge(ngg(resultData)).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.IsVerticalPlate, verticalPlate);
             }
 
@@ -134,7 +134,7 @@ namespace EC3.Reports
             if (ngi(resultData))
             {
                 StringReplacer e0Param = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)e0Param, (object)TubeTrussStatString.v_e0, (object)ngj(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)e0Param, (object)TubeTrussStatString.v_e0, (object)ngj(resultData).ToString(), (object)null);
                 stringReplacer.AddDynamicBlock(TubeTrussStatString.is_e0_Param, e0Param);
             }
 
@@ -143,21 +143,21 @@ namespace EC3.Reports
             if (ngk(resultData))
             {
                 StringReplacer g1Param = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)g1Param, (object)TubeTrussStatString.v_g1, (object)BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.g1.ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)g1Param, (object)TubeTrussStatString.v_g1, (object)resultData.g1.ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.is_g1_Param, g1Param);
             }
 
             if (ngl(resultData))
             {
                 StringReplacer g2Param = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)g2Param, (object)TubeTrussStatString.v_g2, (object)ngm(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)g2Param, (object)TubeTrussStatString.v_g2, (object)ngm(resultData).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.is_g2_Param, g2Param);
             }
 
             if (ngn(resultData))
             {
                 StringReplacer gParam = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)gParam, (object)TubeTrussStatString.v_g, (object)ngo(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)gParam, (object)TubeTrussStatString.v_g, (object)ngo(resultData).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.is_g_Param, gParam);
             }
 
@@ -166,105 +166,105 @@ namespace EC3.Reports
             if (nft(resultData))
             {
                 StringReplacer diag1Weld = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Weld, (object)TubeTrussStatString.v_aw1, (object)BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.aw1.ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Weld, (object)TubeTrussStatString.v_aw1, (object)resultData.aw1.ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.Diag1Weld, diag1Weld);
             }
 
             if (nfv(resultData))
             {
                 StringReplacer diag2Weld = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Weld, (object)TubeTrussStatString.v_aw2, (object)ngp(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Weld, (object)TubeTrussStatString.v_aw2, (object)ngp(resultData).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.Diag2Weld, diag2Weld);
             }
 
             if (nfx(resultData))
             {
                 StringReplacer diag3Weld = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Weld, (object)TubeTrussStatString.v_aw3, (object)ngq(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Weld, (object)TubeTrussStatString.v_aw3, (object)ngq(resultData).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.Diag3Weld, diag3Weld);
             }
 
             // Partial safety factors and chord forces are written for every joint, unlike the
             // per-diagonal forces below.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_gammaM0, (object)ngr(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_gammaM1, (object)ngs(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
-            stringReplacer.AddReplacementString(TubeTrussStatString.v_gammaM5, ngt(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_ForceName, ngu(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_N01Ed, (object)ngv(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_M01Ed, (object)BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.M01Ed.ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_N02Ed, (object)ngw(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_M02Ed, (object)ngx(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_gammaM0, (object)ngr(resultData).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_gammaM1, (object)ngs(resultData).ToString(), (object)null);
+            stringReplacer.AddReplacementString(TubeTrussStatString.v_gammaM5, ngt(resultData).ToString(), null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_ForceName, ngu(resultData), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_N01Ed, (object)ngv(resultData).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_M01Ed, (object)resultData.M01Ed.ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_N02Ed, (object)ngw(resultData).ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_M02Ed, (object)ngx(resultData).ToString(), (object)null);
 
             // Diagonal forces are again split into one block per present diagonal, mirroring the
             // section data above.
-            if (nft(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC))
+            if (nft(resultData))
             {
                 StringReplacer diag1Forces = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Forces, (object)TubeTrussStatString.v_N1Ed, (object)BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.N1Ed.ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Forces, (object)TubeTrussStatString.v_M1Ed, (object)ngy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Forces, (object)TubeTrussStatString.v_N1Ed, (object)resultData.N1Ed.ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Forces, (object)TubeTrussStatString.v_M1Ed, (object)ngy(resultData).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.IsDiag1Forces, diag1Forces);
             }
 
-            if (nfv(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC))
+            if (nfv(resultData))
             {
                 StringReplacer diag2Forces = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Forces, (object)TubeTrussStatString.v_N2Ed, (object)ngz(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Forces, (object)TubeTrussStatString.v_M2Ed, (object)nha(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Forces, (object)TubeTrussStatString.v_N2Ed, (object)ngz(resultData).ToString(), (object)null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Forces, (object)TubeTrussStatString.v_M2Ed, (object)nha(resultData).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.IsDiag2Forces, diag2Forces);
             }
 
-            if (nfx(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC))
+            if (nfx(resultData))
             {
                 StringReplacer diag3Forces = new StringReplacer();
-                diag3Forces.AddReplacementString(TubeTrussStatString.v_N3Ed, nhb(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Forces, (object)TubeTrussStatString.v_M3Ed, (object)nhc(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC).ToString(), (object)null);
+                diag3Forces.AddReplacementString(TubeTrussStatString.v_N3Ed, nhb(resultData).ToString(), null);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Forces, (object)TubeTrussStatString.v_M3Ed, (object)nhc(resultData).ToString(), (object)null);
                 nhn(stringReplacer, TubeTrussStatString.IsDiag3Forces, diag3Forces);
             }
 
             // Each coefficient is written twice: its value and the number of the code table it
             // came from.
-            stringReplacer.AddReplacementString(TubeTrussStatString.v_Beta, BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Beta.ToString(), null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_Beta_Table, (object)BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Beta.TableNumber, (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_gamma, (object)BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.gamma.ToString(), (object)null);
-            stringReplacer.AddReplacementString(TubeTrussStatString.v_gamma_Table, BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.gamma.TableNumber, null);
+            stringReplacer.AddReplacementString(TubeTrussStatString.v_Beta, resultData.Beta.ToString(), null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_Beta_Table, (object)resultData.Beta.TableNumber, (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_gamma, (object)resultData.gamma.ToString(), (object)null);
+            stringReplacer.AddReplacementString(TubeTrussStatString.v_gamma_Table, resultData.gamma.TableNumber, null);
             // Only the first entry of kn is reported, so the collection must hold at least one
             // item or this line throws.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_kn, (object)BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.kn[0].ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_kn_Table, (object)BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.kn[0].TableNumber, (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_kn, (object)resultData.kn[0].ToString(), (object)null);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_kn_Table, (object)resultData.kn[0].TableNumber, (object)null);
 
             // The verdict flag is set to true before the section helpers run and is read only
             // after all of them. Keep this assignment above the calls, and keep the calls above
             // the verdict, or a result they record would be overwritten or ignored.
-            FIAPLFPJJMNCEDGEAOOLIKPJEEDGFJIICBFH = true;
+            isActive = true;
             // These helpers all write into the same root replacer; their order decides the order
             // in which they touch the shared flag and the replacer.
-            ANOIHDPJJCKDGMBCJIDMNGBDKIJKIAIILOGO(stringReplacer);
-            JCKKHDCHCEBJEFMBBDGEKOEPGPODNBBILHAL(stringReplacer);
-            EEDHBFBECCCBFFDGKNFMDJLCPBBHOLKICKJD(stringReplacer);
-            EFILBCFJOAFCBKFLGLLKJPOHNOJPGBPPGOHI(stringReplacer);
-            GHHDBMNIFDJJOOCODDMILGEPAOJLOBCGEPKF(stringReplacer);
-            GIANJOFBCFJKCFJMAFPCCIJPGLOAJHFLLDJA(stringReplacer);
-            KMMLEIEJONLDIPBMIPOJNGOJLFEHFNJMFAIE(stringReplacer);
-            ILHPLBHAJNDKKMIMBECMANKLDHEKNKFFAMCM(stringReplacer);
-            PCHGKPBPKBIBNCLBNDFJKKMMJIJFCFGIFGOA(stringReplacer);
-            ONOGMIKOCICGFMFKEAPNLGCGCGNDOIJNHPAP(stringReplacer);
-            FCLJLKPPPLOALPJIHCANJCICIAHBOMJBFJJE(stringReplacer);
-            MFMGNDAMCGCMPOONFFICBKAKOLKMAJAJAIIE(stringReplacer);
-            MDOIMKPOAHJEEDOJFGJHIOKGJFICMLAMPELB(stringReplacer);
+            ConfigureReportData(stringReplacer);
+            AddPunchingShearFailureStrings(stringReplacer);
+            AddBraceFailureReplacements(stringReplacer);
+            raChordShearDiag(stringReplacer);
+            raChordSideWallBuckling(stringReplacer);
+            raChordSideWallCrushing(stringReplacer);
+            AddWeldReplacements(stringReplacer);
+            AddChordFaceFailureTexts(stringReplacer);
+            AddPunchingShearFailureTexts(stringReplacer);
+            AddBraceFailureResults(stringReplacer);
+            AddChordShearFailureResults(stringReplacer);
+            AddChordSideWallBucklingResults(stringReplacer);
+            AddChordSideWallCrushingResults(stringReplacer);
             KOEHLHFFIPJFPBAMENJJPKPHONOPCLDGAHOP(stringReplacer);
 
             string connectVeri;
             int color;
             // The verdict text and its colour depend only on the flag left by the helpers above.
             // Both branches format the text with the element of the current issue.
-            if (FIAPLFPJJMNCEDGEAOOLIKPJEEDGFJIICBFH)
+            if (isActive)
             {
-                connectVeri = (string)nho((object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128276), nfa(), nhe(nhd(NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.Element)));
+                connectVeri = (string)nho((object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128276), nfa(), nhe(nhd(issueData.Element)));
                 color = 32768;
             }
             else
             {
-                connectVeri = (string)nho((object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128300), nfb(), nhe(nhd(NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.Element)));
+                connectVeri = (string)nho((object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128300), nfb(), nhe(nhd(issueData.Element)));
                 color = 16711680;
             }
             // The colour is passed with the verdict so the template can style it apart from the
@@ -275,18 +275,18 @@ namespace EC3.Reports
             // The warnings block always gets its caption entry, even when there are no warnings.
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)rep, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128324), nfc(), (object)null);
             // With zero warnings the loop is skipped and the block holds only the caption.
-            if (nhg(nhf(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)) > 0)
+            if (nhg(nhf(resultData)) > 0)
             {
                 List<StringReplacer> replacers = new List<StringReplacer>();
                 // One child replacer per warning keeps each message in its own repeated row of the
                 // template.
-                for (int index = 0; index < nhg(nhf(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC)); index++)
+                for (int index = 0; index < nhg(nhf(resultData)); index++)
                 {
                     replacers.Add(new StringReplacer());
                     string warningFormat = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128350);
                     // Warnings are numbered from 1 for display while the list is read from index
                     // 0, so a list of three gives rows 1, 2 and 3.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)replacers[index], (object)TubeTrussStatString.v_WarningMessage, nho((object)warningFormat, (object)(index + 1).ToString(), (object)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(nhf(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC), index).ToString()), (object)null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)replacers[index], (object)TubeTrussStatString.v_WarningMessage, nho((object)warningFormat, (object)(index + 1).ToString(), (object)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(nhf(resultData), index).ToString()), (object)null);
                     nhn(rep, TubeTrussStatString.WarMes, replacers[index]);
                 }
             }
@@ -296,10 +296,10 @@ namespace EC3.Reports
 
             // The issue ratio is set from the truss ratio before the status test, because the test
             // on the next line reads the value written here.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG, AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio, 2));
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)issueData, AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(issueData.TubeTrussRatio, 2));
             // The issue passes only when the ratio is strictly below 1; a ratio of exactly 1.00
             // counts as not passing.
-            nhl(NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG, nhh(NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG) < 1d);
+            nhl(issueData, nhh(issueData) < 1d);
             // The project data is marked as changed so that the updated ratio and status are
             // picked up as unsaved edits.
             nhm(App.mainProject.Data, true);

@@ -20,8 +20,8 @@ namespace EC3.Reports
 
             // A zero count for both force and moment means neither check applies, so the block is
             // left out of the report.
-            if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nForcePunchingShearFailure > 0 ||
-                BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nMomentPunchingShearFailure > 0)
+            if (resultData.nForcePunchingShearFailure > 0 ||
+                resultData.nMomentPunchingShearFailure > 0)
             {
                 BraveRex.Reporting.StringReplacer IsPunchingShearFailureSR = new BraveRex.Reporting.StringReplacer();
                 // Index selects the array slot and Index_1 is the one-based number placed into the
@@ -43,153 +43,153 @@ namespace EC3.Reports
                     BraveRex.Reporting.StringReplacer diagSR = new BraveRex.Reporting.StringReplacer();
                     // A diagonal with neither resistance present adds no block, so its IsDiag_PSF
                     // key gets no content.
-                    if (!BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdPSF[Index].Exist &&
-                        !BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdPSF[Index].Exist)
+                    if (!resultData.NRdPSF[Index].Exist &&
+                        !resultData.MRdPSF[Index].Exist)
                         continue;
 
                     // NEd / NRd
-                    if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdPSF[Index].Exist)
+                    if (resultData.NRdPSF[Index].Exist)
                     {
                         BraveRex.Reporting.StringReplacer diagForceSR = new BraveRex.Reporting.StringReplacer();
-                        AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_NRd_PSF, Index_1),
-                            BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdPSF[Index].ToString(), null);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceSR, string.Format(TubeTrussStatString.v_NRd_PSF, Index_1),
+                            resultData.NRdPSF[Index].ToString(), null);
                         diagForceSR.AddReplacementString(string.Format(TubeTrussStatString.v_NRd_PSF_Table, Index_1),
-                            BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdPSF[Index].TableNumber, (BraveRex.Reporting.UnitsConverter)null);
+                            resultData.NRdPSF[Index].TableNumber, (BraveRex.Reporting.UnitsConverter)null);
                         // The utilisation is stored as a whole-number percentage for display. For
                         // example, 0.876 becomes "88" and 1.004 becomes "100". At 1.004 the cell
                         // reads 100 yet the check still fails, because the test below uses the
                         // unrounded value.
-                        CINENMMBKFLMLADDFBMIBPPNFGLLGFHBNLIM[Index] =
-                            Math.Round(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdPSF[Index].Value * 100d, 0).ToString();
+                        check1Remark[Index] =
+                            Math.Round(resultData.ratNEdNRdPSF[Index].Value * 100d, 0).ToString();
 
                         // A ratio of exactly 1 fails, since only values strictly below 1 pass.
-                        if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdPSF[Index].Value < 1)
+                        if (resultData.ratNEdNRdPSF[Index].Value < 1)
                         {
-                            BCGLDJPPHPEKHMNAGMGBAPKHDMOPBMEOLLNC[Index] = EC3.Properties.Resources.ConditionSatisfied;
+                            check1Caption[Index] = EC3.Properties.Resources.ConditionSatisfied;
                             // The colours are RGB integers, green for a pass and red for a
                             // failure. The same value colours both the condition text and the
                             // percentage.
-                            GLOKMCCLJKBGMPEOEOOOHEMCHKBKCCJAGGBJ[Index] = 0x008000;
-                            JHOFBADFABMBMLEPHHNLHBHGMIKEPHGBCIOB[Index] = EPMPNCFCJHIFJLELALKANBMDMPBMEIEAEMJE;
-                            GPDLECIOHCHAFKHILCGNJJJCNJJDFENMBFKH[Index] = false;
+                            check1State[Index] = 0x008000;
+                            check1Value[Index] = firstDefaultText;
+                            check1Shown[Index] = false;
                         }
                         else
                         {
-                            BCGLDJPPHPEKHMNAGMGBAPKHDMOPBMEOLLNC[Index] = EC3.Properties.Resources.ErrorRed;
-                            GLOKMCCLJKBGMPEOEOOOHEMCHKBKCCJAGGBJ[Index] = 0xFF0000;
-                            JHOFBADFABMBMLEPHHNLHBHGMIKEPHGBCIOB[Index] = POIPLEHMDPBPJENJAKJJNKCCNCJMJDPAHFFJ;
-                            GPDLECIOHCHAFKHILCGNJJJCNJJDFENMBFKH[Index] = true;
+                            check1Caption[Index] = EC3.Properties.Resources.ErrorRed;
+                            check1State[Index] = 0xFF0000;
+                            check1Value[Index] = secondDefaultText;
+                            check1Shown[Index] = true;
                             // This flag is only ever cleared here, never set back to true. One
                             // failing check anywhere therefore marks the whole result as failed.
-                            FIAPLFPJJMNCEDGEAOOLIKPJEEDGFJIICBFH = false;
+                            isActive = false;
                         }
 
-                        AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_NEd_NRd_PSF, Index_1, Index_1),
-                            BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdPSF[Index].ToString(), null);
-                        AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_arrowDiagForce_PSF, Index_1),
-                            JHOFBADFABMBMLEPHHNLHBHGMIKEPHGBCIOB[Index], null);
-                        AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_isCondDiagForce_PSF, Index_1),
-                            BCGLDJPPHPEKHMNAGMGBAPKHDMOPBMEOLLNC[Index], GLOKMCCLJKBGMPEOEOOOHEMCHKBKCCJAGGBJ[Index]);
-                        AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_propDiagForce_PSF, Index_1),
-                            CINENMMBKFLMLADDFBMIBPPNFGLLGFHBNLIM[Index], GLOKMCCLJKBGMPEOEOOOHEMCHKBKCCJAGGBJ[Index]);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceSR, string.Format(TubeTrussStatString.v_NEd_NRd_PSF, Index_1, Index_1),
+                            resultData.ratNEdNRdPSF[Index].ToString(), null);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceSR, string.Format(TubeTrussStatString.v_arrowDiagForce_PSF, Index_1),
+                            check1Value[Index], null);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceSR, string.Format(TubeTrussStatString.v_isCondDiagForce_PSF, Index_1),
+                            check1Caption[Index], check1State[Index]);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceSR, string.Format(TubeTrussStatString.v_propDiagForce_PSF, Index_1),
+                            check1Remark[Index], check1State[Index]);
                         diagSR.AddDynamicBlock(string.Format(TubeTrussStatString.IsDiagForce_PSF, Index_1), diagForceSR);
 
                         // This keeps the maximum across all diagonals and all three checks. It
                         // only ever grows, so whatever value it holds on entry acts as the floor.
                         // For example, ratios of 0.6, 0.9 and 0.7 leave 0.9, provided the starting
                         // value is below that.
-                        NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio =
-                                BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdPSF[Index].Value > NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio ?
-                                      BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdPSF[Index].Value : NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio;
+                        issueData.TubeTrussRatio =
+                                resultData.ratNEdNRdPSF[Index].Value > issueData.TubeTrussRatio ?
+                                      resultData.ratNEdNRdPSF[Index].Value : issueData.TubeTrussRatio;
                     }
 
                     // MEd / MRd
-                    if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdPSF[Index].Exist)
+                    if (resultData.MRdPSF[Index].Exist)
                     {
                         BraveRex.Reporting.StringReplacer diagMSR = new BraveRex.Reporting.StringReplacer();
-                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_MRd_PSF, Index_1),
-                            BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdPSF[Index].ToString(), null);
-                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_MRd_PSF_Table, Index_1),
-                            BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdPSF[Index].TableNumber, null);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_MRd_PSF, Index_1),
+                            resultData.MRdPSF[Index].ToString(), null);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_MRd_PSF_Table, Index_1),
+                            resultData.MRdPSF[Index].TableNumber, null);
                         // Same rounding as the force check. The moment ratio 0.449 shows as "45".
-                        PJJNLFKAKONIBAPFEIEDBHNBBKLLCDJGLDMC[Index] =
-                            Math.Round(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratMEdMRdPSF[Index].Value * 100d, 0).ToString();
+                        check2Remark[Index] =
+                            Math.Round(resultData.ratMEdMRdPSF[Index].Value * 100d, 0).ToString();
 
                         // As with the force check, exactly 1 counts as a failure.
-                        if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratMEdMRdPSF[Index].Value < 1)
+                        if (resultData.ratMEdMRdPSF[Index].Value < 1)
                         {
-                            AAJMBIDHDOFBDCHLFALJEICAIKMPIEIHKFID[Index] = EC3.Properties.Resources.ConditionSatisfied;
-                            JCJHOKMOEBCDMNFIAEAEHHHOMMNABAJANLFD[Index] = 0x008000;
-                            EMBHOLLLMHHCFLBMNPEKDBLJMFHNLGNHLJGA[Index] = EPMPNCFCJHIFJLELALKANBMDMPBMEIEAEMJE;
-                            FPCBBMLIIBHGOJOEIKBPMEJIGDPDDCOECNCA[Index] = false;
+                            check2Caption[Index] = EC3.Properties.Resources.ConditionSatisfied;
+                            check2State[Index] = 0x008000;
+                            check2Value[Index] = firstDefaultText;
+                            check2Shown[Index] = false;
                         }
                         else
                         {
-                            AAJMBIDHDOFBDCHLFALJEICAIKMPIEIHKFID[Index] = EC3.Properties.Resources.ErrorRed;
-                            JCJHOKMOEBCDMNFIAEAEHHHOMMNABAJANLFD[Index] = 0xFF0000;
-                            EMBHOLLLMHHCFLBMNPEKDBLJMFHNLGNHLJGA[Index] = POIPLEHMDPBPJENJAKJJNKCCNCJMJDPAHFFJ;
-                            FPCBBMLIIBHGOJOEIKBPMEJIGDPDDCOECNCA[Index] = true;
-                            FIAPLFPJJMNCEDGEAOOLIKPJEEDGFJIICBFH = false;
+                            check2Caption[Index] = EC3.Properties.Resources.ErrorRed;
+                            check2State[Index] = 0xFF0000;
+                            check2Value[Index] = secondDefaultText;
+                            check2Shown[Index] = true;
+                            isActive = false;
                         }
 
-                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_MEd_MRd_PSF, Index_1, Index_1),
-                            BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratMEdMRdPSF[Index].ToString(), null);
-                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_arrowDiagMoment_PSF, Index_1),
-                            EMBHOLLLMHHCFLBMNPEKDBLJMFHNLGNHLJGA[Index], null);
-                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_isCondDiagMoment_PSF, Index_1),
-                            AAJMBIDHDOFBDCHLFALJEICAIKMPIEIHKFID[Index], JCJHOKMOEBCDMNFIAEAEHHHOMMNABAJANLFD[Index]);
-                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_propDiagMoment_PSF, Index_1),
-                            PJJNLFKAKONIBAPFEIEDBHNBBKLLCDJGLDMC[Index], JCJHOKMOEBCDMNFIAEAEHHHOMMNABAJANLFD[Index]);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_MEd_MRd_PSF, Index_1, Index_1),
+                            resultData.ratMEdMRdPSF[Index].ToString(), null);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_arrowDiagMoment_PSF, Index_1),
+                            check2Value[Index], null);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_isCondDiagMoment_PSF, Index_1),
+                            check2Caption[Index], check2State[Index]);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_propDiagMoment_PSF, Index_1),
+                            check2Remark[Index], check2State[Index]);
                         diagSR.AddDynamicBlock(string.Format(TubeTrussStatString.IsDiagMoment_PSF, Index_1), diagMSR);
 
-                        NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio =
-                                BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratMEdMRdPSF[Index].Value > NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio ?
-                                      BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratMEdMRdPSF[Index].Value : NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio;
+                        issueData.TubeTrussRatio =
+                                resultData.ratMEdMRdPSF[Index].Value > issueData.TubeTrussRatio ?
+                                      resultData.ratMEdMRdPSF[Index].Value : issueData.TubeTrussRatio;
                     }
 
                     // NEd / NRd + MEd / MRd
-                    if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdPSF[Index].Exist &&
-                        BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdPSF[Index].Exist)
+                    if (resultData.NRdPSF[Index].Exist &&
+                        resultData.MRdPSF[Index].Exist)
                     {
                         BraveRex.Reporting.StringReplacer diagForceMomentSR = new BraveRex.Reporting.StringReplacer();
                         // The combined ratio is read from its own field and is not summed here.
                         // The percentage and the pass test both rely on that stored value.
-                        JEFAAGFAKOMNJFIOBMKGMHPEDLLHGFOIHJLL[Index] =
-                            Math.Round(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdMEdMRdPSF[Index].Value * 100d, 0).ToString();
+                        check3Remark[Index] =
+                            Math.Round(resultData.ratNEdNRdMEdMRdPSF[Index].Value * 100d, 0).ToString();
 
                         // Same strict limit as the single checks. A combined ratio of 1.0 fails.
-                        if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdMEdMRdPSF[Index].Value < 1)
+                        if (resultData.ratNEdNRdMEdMRdPSF[Index].Value < 1)
                         {
-                            FNPLOBFBFKDANNELNHKGCAIOAIIEKBMCFAKP[Index] = EC3.Properties.Resources.ConditionSatisfied;
-                            MCHMLJNLDEFJLMONNDNDGLLCMAMLOHEBEEHF[Index] = 0x008000;
-                            KFDMCPFKJCFKCGFEPBDEHPHGEAJCJCPCFCFH[Index] = EPMPNCFCJHIFJLELALKANBMDMPBMEIEAEMJE;
-                            FKCJOECGPINHLJOFCNFPEAIMPICLJMCEOLFF[Index] = false;
+                            check3Caption[Index] = EC3.Properties.Resources.ConditionSatisfied;
+                            check3State[Index] = 0x008000;
+                            check3Value[Index] = firstDefaultText;
+                            check3Shown[Index] = false;
                         }
                         else
                         {
-                            FNPLOBFBFKDANNELNHKGCAIOAIIEKBMCFAKP[Index] = EC3.Properties.Resources.ErrorRed;
-                            MCHMLJNLDEFJLMONNDNDGLLCMAMLOHEBEEHF[Index] = 0xFF0000;
-                            KFDMCPFKJCFKCGFEPBDEHPHGEAJCJCPCFCFH[Index] = POIPLEHMDPBPJENJAKJJNKCCNCJMJDPAHFFJ;
-                            FKCJOECGPINHLJOFCNFPEAIMPICLJMCEOLFF[Index] = true;
-                            FIAPLFPJJMNCEDGEAOOLIKPJEEDGFJIICBFH = false;
+                            check3Caption[Index] = EC3.Properties.Resources.ErrorRed;
+                            check3State[Index] = 0xFF0000;
+                            check3Value[Index] = secondDefaultText;
+                            check3Shown[Index] = true;
+                            isActive = false;
                         }
 
                         // This key template takes the number four times, so all four placeholders
                         // must receive the same diagonal number.
-                        AddReplacementString(diagForceMomentSR,
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceMomentSR,
                             string.Format(TubeTrussStatString.v_NEd_NRd_MEd_MRd_PSF, Index_1, Index_1, Index_1, Index_1),
-                            BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdMEdMRdPSF[Index].ToString(), null);
+                            resultData.ratNEdNRdMEdMRdPSF[Index].ToString(), null);
                         diagForceMomentSR.AddReplacementString(string.Format(TubeTrussStatString.v_arrowDiagForceMoment_PSF, Index_1),
-                            KFDMCPFKJCFKCGFEPBDEHPHGEAJCJCPCFCFH[Index], (BraveRex.Reporting.UnitsConverter)null);
-                        AddReplacementString(diagForceMomentSR, string.Format(TubeTrussStatString.v_isCondDiagForceMoment_PSF, Index_1),
-                            FNPLOBFBFKDANNELNHKGCAIOAIIEKBMCFAKP[Index], MCHMLJNLDEFJLMONNDNDGLLCMAMLOHEBEEHF[Index]);
-                        AddReplacementString(diagForceMomentSR, string.Format(TubeTrussStatString.v_propDiagForceMoment_PSF, Index_1),
-                            JEFAAGFAKOMNJFIOBMKGMHPEDLLHGFOIHJLL[Index], MCHMLJNLDEFJLMONNDNDGLLCMAMLOHEBEEHF[Index]);
+                            check3Value[Index], (BraveRex.Reporting.UnitsConverter)null);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceMomentSR, string.Format(TubeTrussStatString.v_isCondDiagForceMoment_PSF, Index_1),
+                            check3Caption[Index], check3State[Index]);
+                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceMomentSR, string.Format(TubeTrussStatString.v_propDiagForceMoment_PSF, Index_1),
+                            check3Remark[Index], check3State[Index]);
                         diagSR.AddDynamicBlock(string.Format(TubeTrussStatString.IsDiagForceMoment_PSF, Index_1), diagForceMomentSR);
 
-                        NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio =
-                                BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdMEdMRdPSF[Index].Value > NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio ?
-                                      BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdMEdMRdPSF[Index].Value : NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio;
+                        issueData.TubeTrussRatio =
+                                resultData.ratNEdNRdMEdMRdPSF[Index].Value > issueData.TubeTrussRatio ?
+                                      resultData.ratNEdNRdMEdMRdPSF[Index].Value : issueData.TubeTrussRatio;
                     }
 
                     // Each diagonal's sub-blocks are grouped under its own numbered key before

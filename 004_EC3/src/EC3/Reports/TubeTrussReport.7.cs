@@ -45,7 +45,7 @@ namespace EC3.Reports
                         break;
                 }
 
-                var weld = BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.Welds[weldIndex];
+                var weld = resultData.Welds[weldIndex];
                 // A weld that does not exist gets no replacer and no dynamic block, and its slots
                 // in the result arrays keep whatever they already held.
                 if (!weld.Exist)
@@ -76,67 +76,67 @@ namespace EC3.Reports
                     // The percentage is rounded with Math.Round's default midpoint rule, which
                     // rounds to even. For example, 0.856 becomes "86" and 0.125 becomes "12", not
                     // "13".
-                    KGAEEOONLBLGKLPGKIDDJADCIMLGPDBAPCCA[weldIndex, i] = Math.Round(ratioSqrtSig * 100d, 0).ToString();
+                    detailARemark[weldIndex, i] = Math.Round(ratioSqrtSig * 100d, 0).ToString();
                     // A ratio of exactly 1.0 counts as a failure. Only values strictly below 1
                     // pass.
                     if (ratioSqrtSig < 1d)
                     {
-                        LCBALHIGACNNKJKONMOCOIJKCABPDLPGLGDD[weldIndex, i] = nfd();
-                        IMMAGIAAJDKHMKNMBPJPJKHBIBNDKCOOJOKO[weldIndex, i] = okColor;
-                        HPAFEIFNAKBMDPPBFAONMKFJEPAEMOCCINIF[weldIndex, i] = EPMPNCFCJHIFJLELALKANBMDMPBMEIEAEMJE;
-                        OPADKKOIEDPLJCHFIOGPCHIDCPJILNJOENKC[weldIndex, i] = false;
+                        detailACaption[weldIndex, i] = (string)nfd();
+                        detailAState[weldIndex, i] = okColor;
+                        detailAValue[weldIndex, i] = firstDefaultText;
+                        detailAShown[weldIndex, i] = false;
                     }
                     else
                     {
-                        LCBALHIGACNNKJKONMOCOIJKCABPDLPGLGDD[weldIndex, i] = nfe();
-                        IMMAGIAAJDKHMKNMBPJPJKHBIBNDKCOOJOKO[weldIndex, i] = failColor;
-                        HPAFEIFNAKBMDPPBFAONMKFJEPAEMOCCINIF[weldIndex, i] = POIPLEHMDPBPJENJAKJJNKCCNCJMJDPAHFFJ;
-                        OPADKKOIEDPLJCHFIOGPCHIDCPJILNJOENKC[weldIndex, i] = true;
+                        detailACaption[weldIndex, i] = (string)nfe();
+                        detailAState[weldIndex, i] = failColor;
+                        detailAValue[weldIndex, i] = secondDefaultText;
+                        detailAShown[weldIndex, i] = true;
                         // This flag is only ever cleared here, never set back to true. One failing
                         // side of any weld therefore marks the whole check as failed.
-                        FIAPLFPJJMNCEDGEAOOLIKPJEEDGFJIICBFH = false;
+                        isActive = false;
                     }
 
                     weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_SqrtSig, number, side), weld.SqrtSig[i].ToString(), noConverter);
-                    weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_arrowSqrtSig, number, side), HPAFEIFNAKBMDPPBFAONMKFJEPAEMOCCINIF[weldIndex, i].ToString(), noConverter);
+                    weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_arrowSqrtSig, number, side), detailAValue[weldIndex, i].ToString(), noConverter);
                     weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_forceSqrtSig, number), weld.ratio_fu_BetaW_gM2.ToString(), noConverter);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_isCondSqrtSig, number, side), LCBALHIGACNNKJKONMOCOIJKCABPDLPGLGDD[weldIndex, i], IMMAGIAAJDKHMKNMBPJPJKHBIBNDKCOOJOKO[weldIndex, i]);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_propSqrtSig, number, side), KGAEEOONLBLGKLPGKIDDJADCIMLGPDBAPCCA[weldIndex, i], IMMAGIAAJDKHMKNMBPJPJKHBIBNDKCOOJOKO[weldIndex, i]);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_isCondSqrtSig, number, side), detailACaption[weldIndex, i], detailAState[weldIndex, i]);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_propSqrtSig, number, side), detailARemark[weldIndex, i], detailAState[weldIndex, i]);
 
                     // Running maximum across all welds, sides and both checks. It is read and
                     // written back on every pass, so the stored value ends up as the largest ratio
                     // seen. For example, 0.7, then 1.2, then 0.9 leaves 1.2.
-                    double maxRatio = nhh(NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG, ratioSqrtSig > maxRatio ? ratioSqrtSig : maxRatio);
+                    double maxRatio = nhh(issueData);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(issueData, ratioSqrtSig > maxRatio ? ratioSqrtSig : maxRatio);
 
                     // The second check mirrors the first: the same pass/fail threshold, colours
                     // and failure flag, but written into its own set of arrays.
                     double ratioSig = weld.ratioSig_I_[i];
-                    ICCPFBJOPIOIDLKMKOFBIHHHNEFALKLNIBDN[weldIndex, i] = Math.Round(ratioSig * 100d, 0).ToString();
+                    detailBRemark[weldIndex, i] = Math.Round(ratioSig * 100d, 0).ToString();
                     if (ratioSig < 1d)
                     {
-                        MOPJMDNBDNDHGAADNEHFDGGAPKHPLABLPMBE[weldIndex, i] = nfd();
-                        MGJOFJLOLACECIELAKJJBLBHLJFEELEIFFAN[weldIndex, i] = okColor;
-                        EMADAOCGOCDCGBODHNILBHMLJLMONFFEGHLD[weldIndex, i] = EPMPNCFCJHIFJLELALKANBMDMPBMEIEAEMJE;
-                        FEBKDKABFFMHJFIIDGKMHFHPANDDPLNPEAGB[weldIndex, i] = false;
+                        detailBCaption[weldIndex, i] = (string)nfd();
+                        detailBState[weldIndex, i] = okColor;
+                        detailBValue[weldIndex, i] = firstDefaultText;
+                        detailBShown[weldIndex, i] = false;
                     }
                     else
                     {
-                        MOPJMDNBDNDHGAADNEHFDGGAPKHPLABLPMBE[weldIndex, i] = nfe();
-                        MGJOFJLOLACECIELAKJJBLBHLJFEELEIFFAN[weldIndex, i] = failColor;
-                        EMADAOCGOCDCGBODHNILBHMLJLMONFFEGHLD[weldIndex, i] = POIPLEHMDPBPJENJAKJJNKCCNCJMJDPAHFFJ;
-                        FEBKDKABFFMHJFIIDGKMHFHPANDDPLNPEAGB[weldIndex, i] = true;
-                        FIAPLFPJJMNCEDGEAOOLIKPJEEDGFJIICBFH = false;
+                        detailBCaption[weldIndex, i] = (string)nfe();
+                        detailBState[weldIndex, i] = failColor;
+                        detailBValue[weldIndex, i] = secondDefaultText;
+                        detailBShown[weldIndex, i] = true;
+                        isActive = false;
                     }
 
                     weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_Sig_I_, number, side), weld.Sig_I_[i].ToString(), noConverter);
-                    weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_arrowSig_I_, number, side), EMADAOCGOCDCGBODHNILBHMLJLMONFFEGHLD[weldIndex, i].ToString(), noConverter);
+                    weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_arrowSig_I_, number, side), detailBValue[weldIndex, i].ToString(), noConverter);
                     weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_forceSig_I_, number), weld.ratio_fu_gM2.ToString(), noConverter);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_isCondSig_I_, number, side), MOPJMDNBDNDHGAADNEHFDGGAPKHPLABLPMBE[weldIndex, i], MGJOFJLOLACECIELAKJJBLBHLJFEELEIFFAN[weldIndex, i]);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_propSig_I_, number, side), ICCPFBJOPIOIDLKMKOFBIHHHNEFALKLNIBDN[weldIndex, i], MGJOFJLOLACECIELAKJJBLBHLJFEELEIFFAN[weldIndex, i]);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_isCondSig_I_, number, side), detailBCaption[weldIndex, i], detailBState[weldIndex, i]);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_propSig_I_, number, side), detailBRemark[weldIndex, i], detailBState[weldIndex, i]);
 
-                    maxRatio = nhh(NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG, ratioSig > maxRatio ? ratioSig : maxRatio);
+                    maxRatio = nhh(issueData);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(issueData, ratioSig > maxRatio ? ratioSig : maxRatio);
                 }
 
                 // Each existing weld gets its own dynamic block, keyed by its report number. The

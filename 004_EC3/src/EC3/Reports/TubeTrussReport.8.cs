@@ -28,7 +28,7 @@ namespace EC3.Reports
 
 			// With no force and no moment chord face failure counted, no placeholders are added,
 			// and the template's Is... keys for this check stay unset.
-			if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nForceChordFaceFailure <= 0 && BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nMomentChordFaceFailure <= 0)
+			if (resultData.nForceChordFaceFailure <= 0 && resultData.nMomentChordFaceFailure <= 0)
 				return;
 
 			// Each step covers one brace position. Every case assigns all four variables, so no
@@ -43,59 +43,59 @@ namespace EC3.Reports
 					case 0:
 						resultIndex = 1;
 						chordBreakingOperLoc = 1;
-						NEd = (double)BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.N1Ed;
-						MEd = (double)nhj(ngy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+						NEd = (double)resultData.N1Ed;
+						MEd = (double)nhj(ngy(resultData));
 						break;
 					case 1:
 						resultIndex = 0;
 						chordBreakingOperLoc = 2;
-						NEd = (double)nhj(ngz(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
-						MEd = (double)nhj(nha(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+						NEd = (double)nhj(ngz(resultData));
+						MEd = (double)nhj(nha(resultData));
 						break;
 					case 2:
 						resultIndex = 2;
 						chordBreakingOperLoc = 3;
-						NEd = (double)(EC3.Data.ResultDouble)nhb(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC);
-						MEd = (double)nhj(nhc(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+						NEd = (double)(EC3.Data.ResultDouble)nhb(resultData);
+						MEd = (double)nhj(nhc(resultData));
 						break;
 				}
 
 				// The forces-only block exists only when a chord face failure force resistance was
 				// computed for this index. Otherwise the Is... key for it is never added.
-				if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHFF[resultIndex].Exist)
+				if (resultData.NRdCHFF[resultIndex].Exist)
 				{
 					ttC = new BraveRex.Reporting.StringReplacer();
 					// Placeholder keys end in the location number 1 to 3, so the template can hold
 					// one set per position. The values are converted with the default
 					// double.ToString, which uses the current culture.
 					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttC, nhp(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttC, nhp(TubeTrussStatString.v_NRd_CHFF, chordBreakingOperLoc.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHFF[resultIndex].ToString(), null);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttC, nhp(TubeTrussStatString.v_NRd_CHFF, chordBreakingOperLoc.ToString()), resultData.NRdCHFF[resultIndex].ToString(), null);
 					// The two proportion values come from parallel arrays read at the same result
 					// index as the resistance.
-					ttC.AddReplacementString((string)nhp(TubeTrussStatString.v_propDiagForce_CHFF, chordBreakingOperLoc.ToString()), JOEMJNFHEJOBFAAFJBCDNGHEMHEKICANGOKP[resultIndex], POPLADDDOEGDMJLFELGELDHJHGHOLKGIAGDO[resultIndex]);
+					ttC.AddReplacementString((string)nhp(TubeTrussStatString.v_propDiagForce_CHFF, chordBreakingOperLoc.ToString()), check7Remark[resultIndex], check7State[resultIndex]);
 					nhn(b, nhp(TubeTrussStatString.IsDiagForce_CHFF, chordBreakingOperLoc.ToString()), ttC);
 				}
 
-				if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHFF[resultIndex].Exist)
+				if (resultData.MRdCHFF[resultIndex].Exist)
 				{
 					ftM = new BraveRex.Reporting.StringReplacer();
 					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_MRd_CHFF, chordBreakingOperLoc.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHFF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_propDiagMoment_CHFF, chordBreakingOperLoc.ToString()), HNLAIAFAEGBKFCNPKEBIDFFBACILEGDLADGM[resultIndex], GPOABCHMNOJBGBEBLGAFOABNDPPOHCLCHHKK[resultIndex]);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_MRd_CHFF, chordBreakingOperLoc.ToString()), resultData.MRdCHFF[resultIndex].ToString(), null);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_propDiagMoment_CHFF, chordBreakingOperLoc.ToString()), check8Remark[resultIndex], check8State[resultIndex]);
 					nhn(b, nhp(TubeTrussStatString.IsDiagMoment_CHFF, chordBreakingOperLoc.ToString()), ftM);
 				}
 
 				// A location with both resistances gets three blocks: forces only, moment only and
 				// the combined one. The report template picks among them through the separate
 				// Is... placeholders.
-				if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHFF[resultIndex].Exist && BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHFF[resultIndex].Exist)
+				if (resultData.NRdCHFF[resultIndex].Exist && resultData.MRdCHFF[resultIndex].Exist)
 				{
 					ftC = new BraveRex.Reporting.StringReplacer();
 					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, nhp(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
 					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, nhp(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, nhp(TubeTrussStatString.v_NRd_CHFF, chordBreakingOperLoc.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHFF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, string.Format(TubeTrussStatString.v_MRd_CHFF, chordBreakingOperLoc.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHFF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, nhp(TubeTrussStatString.v_propDiagForceMoment_CHFF, chordBreakingOperLoc.ToString()), CKLPLPDCEDELCNBOKGBCNFEDOHOHNJOFMEKG[resultIndex], EMONKLDBNKFFPCLJLADFBHHMHCLFAOLGGBHE[resultIndex]);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, nhp(TubeTrussStatString.v_NRd_CHFF, chordBreakingOperLoc.ToString()), resultData.NRdCHFF[resultIndex].ToString(), null);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, string.Format(TubeTrussStatString.v_MRd_CHFF, chordBreakingOperLoc.ToString()), resultData.MRdCHFF[resultIndex].ToString(), null);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, nhp(TubeTrussStatString.v_propDiagForceMoment_CHFF, chordBreakingOperLoc.ToString()), check9Remark[resultIndex], check9State[resultIndex]);
 					nhn(b, nhp(TubeTrussStatString.IsDiagForceMoment_CHFF, chordBreakingOperLoc.ToString()), ftC);
 				}
 			}
@@ -125,7 +125,7 @@ namespace EC3.Reports
 				return;
 
 			// If neither force nor moment punching shear failures are counted, nothing is added.
-			if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nForcePunchingShearFailure <= 0 && BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nMomentPunchingShearFailure <= 0)
+			if (resultData.nForcePunchingShearFailure <= 0 && resultData.nMomentPunchingShearFailure <= 0)
 				return;
 
 			// There are three brace positions, and every case sets all four variables before they
@@ -141,54 +141,54 @@ namespace EC3.Reports
 					case 0:
 						resultIndex = 1;
 						chordBreakingOperLoc = 1;
-						NEd = (double)nhj(nhk(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
-						MEd = (double)(EC3.Data.ResultDouble)ngy(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC);
+						NEd = (double)nhj(nhk(resultData));
+						MEd = (double)(EC3.Data.ResultDouble)ngy(resultData);
 						break;
 					case 1:
 						resultIndex = 0;
 						chordBreakingOperLoc = 2;
-						NEd = (double)nhj(ngz(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
-						MEd = (double)nhj(nha(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+						NEd = (double)nhj(ngz(resultData));
+						MEd = (double)nhj(nha(resultData));
 						break;
 					case 2:
 						resultIndex = 2;
 						chordBreakingOperLoc = 3;
-						NEd = (double)nhj(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.N3Ed);
-						MEd = (double)nhj(nhc(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+						NEd = (double)nhj(resultData.N3Ed);
+						MEd = (double)nhj(nhc(resultData));
 						break;
 				}
 
 				// The forces-only punching shear block depends only on the force resistance
 				// existing at this index.
-				if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdPSF[resultIndex].Exist)
+				if (resultData.NRdPSF[resultIndex].Exist)
 				{
 					ttP = new BraveRex.Reporting.StringReplacer();
 					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttP, nhp(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttP, nhp(TubeTrussStatString.v_NRd_PSF, chordBreakingOperLoc.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdPSF[resultIndex].ToString(), null);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttP, nhp(TubeTrussStatString.v_NRd_PSF, chordBreakingOperLoc.ToString()), resultData.NRdPSF[resultIndex].ToString(), null);
 					// The two proportion arrays are read at the same index as NRdPSF.
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttP, string.Format(TubeTrussStatString.v_propDiagForce_PSF, chordBreakingOperLoc.ToString()), CINENMMBKFLMLADDFBMIBPPNFGLLGFHBNLIM[resultIndex], GLOKMCCLJKBGMPEOEOOOHEMCHKBKCCJAGGBJ[resultIndex]);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttP, string.Format(TubeTrussStatString.v_propDiagForce_PSF, chordBreakingOperLoc.ToString()), check1Remark[resultIndex], check1State[resultIndex]);
 					nhn(b, nhp(TubeTrussStatString.IsDiagForce_PSF, chordBreakingOperLoc.ToString()), ttP);
 				}
 
-				if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdPSF[resultIndex].Exist)
+				if (resultData.MRdPSF[resultIndex].Exist)
 				{
 					ftM = new BraveRex.Reporting.StringReplacer();
 					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_MRd_PSF, chordBreakingOperLoc.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdPSF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_propDiagMoment_PSF, chordBreakingOperLoc.ToString()), PJJNLFKAKONIBAPFEIEDBHNBBKLLCDJGLDMC[resultIndex], JCJHOKMOEBCDMNFIAEAEHHHOMMNABAJANLFD[resultIndex]);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_MRd_PSF, chordBreakingOperLoc.ToString()), resultData.MRdPSF[resultIndex].ToString(), null);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_propDiagMoment_PSF, chordBreakingOperLoc.ToString()), check2Remark[resultIndex], check2State[resultIndex]);
 					nhn(b, nhp(TubeTrussStatString.IsDiagMoment_PSF, chordBreakingOperLoc.ToString()), ftM);
 				}
 
 				// When both punching shear resistances exist, all three blocks are added for this
 				// location, the combined one as well as the two single ones.
-				if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdPSF[resultIndex].Exist && BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdPSF[resultIndex].Exist)
+				if (resultData.NRdPSF[resultIndex].Exist && resultData.MRdPSF[resultIndex].Exist)
 				{
 					ftP = new BraveRex.Reporting.StringReplacer();
 					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
 					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_NRd_PSF, chordBreakingOperLoc.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdPSF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_MRd_PSF, chordBreakingOperLoc.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdPSF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_propDiagForceMoment_PSF, chordBreakingOperLoc.ToString()), JEFAAGFAKOMNJFIOBMKGMHPEDLLHGFOIHJLL[resultIndex], MCHMLJNLDEFJLMONNDNDGLLCMAMLOHEBEEHF[resultIndex]);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_NRd_PSF, chordBreakingOperLoc.ToString()), resultData.NRdPSF[resultIndex].ToString(), null);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_MRd_PSF, chordBreakingOperLoc.ToString()), resultData.MRdPSF[resultIndex].ToString(), null);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_propDiagForceMoment_PSF, chordBreakingOperLoc.ToString()), check3Remark[resultIndex], check3State[resultIndex]);
 					nhn(b, nhp(TubeTrussStatString.IsDiagForceMoment_PSF, chordBreakingOperLoc.ToString()), ftP);
 				}
 			}

@@ -15,7 +15,7 @@ namespace EC3.Reports
                 return;
             // Skip the whole section when neither a force nor a moment brace-failure check was
             // counted. A count of zero or less means there is nothing to report.
-            if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nForceBraceFailure <= 0 && this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nMomentBraceFailure <= 0)
+            if (this.resultData.nForceBraceFailure <= 0 && this.resultData.nMomentBraceFailure <= 0)
                 return;
 
             byte index = 0;
@@ -36,62 +36,62 @@ namespace EC3.Reports
                         number = 1;
                         // Diagonal 1 reads its force and moment through nhk and ngy. The other
                         // cases read their own sources for the same report slot.
-                        force = (double)nhj(nhk(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
-                        moment = (double)nhj(ngy(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        force = (double)nhj(nhk(this.resultData));
+                        moment = (double)nhj(ngy(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
-                        force = (double)nhj(ngz(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        force = (double)nhj(ngz(this.resultData));
                         // This moment is cast straight from nha as ResultDouble, without passing
                         // through nhj like the other diagonals.
-                        moment = (double)(ResultDouble)nha(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC);
+                        moment = (double)(ResultDouble)nha(this.resultData);
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        force = (double)nhj(nhb(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
-                        moment = (double)nhj(nhc(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        force = (double)nhj(nhb(this.resultData));
+                        moment = (double)nhj(nhc(this.resultData));
                         break;
                 }
 
                 // A missing resistance for a slot leaves that diagonal's force section out of the
                 // report.
-                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdBF[index].Exist)
+                if (this.resultData.NRdBF[index].Exist)
                 {
                     StringReplacer forceReplacer = new StringReplacer();
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NRd_BF, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdBF[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NRd_BF, number.ToString()), this.resultData.NRdBF[index].ToString(), null);
                     // The last two arguments come from parallel arrays indexed by the same slot as
                     // NRdBF, so they must have at least three entries.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_propDiagForce_BF, number.ToString()), this.KBLCIFJBKKPPLPBJKIDOHGGKAKLOLDKEEAAD[index], this.FENIKGMNKJFMPGLEIEGBEOOMOEOEDDOOCMIN[index]);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_propDiagForce_BF, number.ToString()), this.check4Remark[index], this.check4State[index]);
                     // The filled section is attached under the diagonal's Is... key. A diagonal
                     // whose resistance does not exist never gets that key.
                     nhn(report, nhp(TubeTrussStatString.IsDiagForce_BF, number.ToString()), forceReplacer);
                 }
 
-                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdBF[index].Exist)
+                if (this.resultData.MRdBF[index].Exist)
                 {
                     StringReplacer momentReplacer = new StringReplacer();
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MRd_BF, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdBF[index].ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_propDiagMoment_BF, number.ToString()), this.LABPOJINLHCOOGOKGLGOHFCPNICDLJMMAKKK[index], this.NCNCMNDGLJPEMDGJMEACIECCPLIDAHLKLHDP[index]);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MRd_BF, number.ToString()), this.resultData.MRdBF[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_propDiagMoment_BF, number.ToString()), this.check5Remark[index], this.check5State[index]);
                     nhn(report, nhp(TubeTrussStatString.IsDiagMoment_BF, number.ToString()), momentReplacer);
                 }
 
                 // The combined force-and-moment section is added only when both resistances exist
                 // for this slot. It repeats the force and moment values so that its nested
                 // template can be filled on its own.
-                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdBF[index].Exist && this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdBF[index].Exist)
+                if (this.resultData.NRdBF[index].Exist && this.resultData.MRdBF[index].Exist)
                 {
                     // Each section gets a fresh replacer. Sharing one would let one diagonal's
                     // values fill another diagonal's placeholders.
                     StringReplacer combinedReplacer = new StringReplacer();
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, string.Format(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, string.Format(TubeTrussStatString.v_NRd_BF, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdBF[index].ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_MRd_BF, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdBF[index].ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_propDiagForceMoment_BF, number.ToString()), this.LLNJECBAJPGOEBEBNOKKFLFBJJFAFIBHBBGO[index], this.IKBJKIDOOHOLBADGCIIAKDEKJKBNHDNJEAMJ[index]);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, string.Format(TubeTrussStatString.v_NRd_BF, number.ToString()), this.resultData.NRdBF[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_MRd_BF, number.ToString()), this.resultData.MRdBF[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_propDiagForceMoment_BF, number.ToString()), this.check6Remark[index], this.check6State[index]);
                     nhn(report, nhp(TubeTrussStatString.IsDiagForceMoment_BF, number.ToString()), combinedReplacer);
                 }
             }
@@ -103,7 +103,7 @@ namespace EC3.Reports
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2796))
                 return;
             // Without a chord shear force count, no chord shear entries are written.
-            if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nForceChordShearFailure <= 0)
+            if (this.resultData.nForceChordShearFailure <= 0)
                 return;
 
             byte index = 0;
@@ -117,28 +117,28 @@ namespace EC3.Reports
                     case 0:
                         index = 1;
                         number = 1;
-                        force = (double)nhj(nhk(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        force = (double)nhj(nhk(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
-                        force = (double)nhj(ngz(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        force = (double)nhj(ngz(this.resultData));
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        force = (double)nhj(nhb(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        force = (double)nhj(nhb(this.resultData));
                         break;
                 }
 
-                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHS[index].Exist)
+                if (this.resultData.NRdCHS[index].Exist)
                 {
                     StringReplacer forceReplacer = new StringReplacer();
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_NRd_CHS, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHS[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_NRd_CHS, number.ToString()), this.resultData.NRdCHS[index].ToString(), null);
                     // This adds the ratio directly on the replacer rather than through the helper
                     // used elsewhere. It takes the same key and two per-slot values.
-                    forceReplacer.AddReplacementString((string)nhp(TubeTrussStatString.v_propDiagForce_CHS, number.ToString()), this.GCEKCLMCLPNPEFFBFFIHDPHBMKGCFKOAIBKB[index], this.LFDJCANENEHIGNCCFGLEIEKBKIAACHNMDMDE[index]);
+                    forceReplacer.AddReplacementString((string)nhp(TubeTrussStatString.v_propDiagForce_CHS, number.ToString()), this.check10Remark[index], this.check10State[index]);
                     nhn(report, nhp(TubeTrussStatString.IsDiagForce_CHS, number.ToString()), forceReplacer);
                 }
             }
@@ -150,7 +150,7 @@ namespace EC3.Reports
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2800))
                 return;
             // The section is skipped when no chord side-wall buckling force was counted.
-            if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nForceChordSideWallBuckling <= 0)
+            if (this.resultData.nForceChordSideWallBuckling <= 0)
                 return;
 
             byte index = 0;
@@ -163,28 +163,28 @@ namespace EC3.Reports
                     case 0:
                         index = 1;
                         number = 1;
-                        force = (double)nhj(nhk(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        force = (double)nhj(nhk(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
                         // Diagonal 2 reads N2Ed directly instead of through an accessor.
-                        force = (double)nhj(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.N2Ed);
+                        force = (double)nhj(this.resultData.N2Ed);
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        force = (double)nhj(nhb(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        force = (double)nhj(nhb(this.resultData));
                         break;
                 }
 
                 // Only slots with a side-wall buckling resistance produce a section.
-                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHSWB[index].Exist)
+                if (this.resultData.NRdCHSWB[index].Exist)
                 {
                     StringReplacer forceReplacer = new StringReplacer();
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NRd_CHSWB, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHSWB[index].ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_propDiagForce_CHSWB, number.ToString()), this.CDAPPHMDEHODLLHCPJAKALHNGIMOJOPABANP[index], this.PJGFMANBPJJOODIGIJKBJMHDPNDGPJFBGEBJ[index]);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NRd_CHSWB, number.ToString()), this.resultData.NRdCHSWB[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_propDiagForce_CHSWB, number.ToString()), this.check11Remark[index], this.check11State[index]);
                     nhn(report, nhp(TubeTrussStatString.IsDiagForce_CHSWB, number.ToString()), forceReplacer);
                 }
             }
@@ -196,7 +196,7 @@ namespace EC3.Reports
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2804))
                 return;
             // The section is skipped when no chord side-wall crushing moment was counted.
-            if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nMomentChordSideWallCrushing <= 0)
+            if (this.resultData.nMomentChordSideWallCrushing <= 0)
                 return;
 
             byte index = 0;
@@ -211,27 +211,27 @@ namespace EC3.Reports
                     case 0:
                         index = 1;
                         number = 1;
-                        moment = (double)nhj(ngy(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        moment = (double)nhj(ngy(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
-                        moment = (double)nhj(nha(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        moment = (double)nhj(nha(this.resultData));
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        moment = (double)nhj(nhc(this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC));
+                        moment = (double)nhj(nhc(this.resultData));
                         break;
                 }
 
                 // Only slots with a side-wall crushing resistance produce a section.
-                if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHSWC[index].Exist)
+                if (this.resultData.MRdCHSWC[index].Exist)
                 {
                     StringReplacer momentReplacer = new StringReplacer();
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, string.Format(TubeTrussStatString.v_NiEd, number.ToString()), moment.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MRd_CHSWC, number.ToString()), this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHSWC[index].ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_propDiagMoment_CHSWC, number.ToString()), this.MOPPJLKAMFLOFGNHNPIFNPAJMJPLNAHACNBC[index], this.JAEFJFPHAAJCBOMNFJKNPKPIECNNAOHNMMJA[index]);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MRd_CHSWC, number.ToString()), this.resultData.MRdCHSWC[index].ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_propDiagMoment_CHSWC, number.ToString()), this.check12Remark[index], this.check12State[index]);
                     nhn(report, nhp(TubeTrussStatString.IsDiagMoment_CHSWC, number.ToString()), momentReplacer);
                 }
             }

@@ -50,14 +50,14 @@ namespace EC3.Reports
 
             // If this global setting is on, the whole chord face failure section is left out of
             // the report.
-            if (verifications.GlbRes.IsTrue(2756))
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2756))
             {
                 return;
             }
 
             // Nothing is reported when neither a force nor a moment chord face check was counted.
             // Zero or negative counts both skip the section.
-            if (this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nForceChordFaceFailure <= 0 && this.BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.nMomentChordFaceFailure <= 0)
+            if (this.resultData.nForceChordFaceFailure <= 0 && this.resultData.nMomentChordFaceFailure <= 0)
             {
                 return;
             }
@@ -93,141 +93,141 @@ namespace EC3.Reports
 
                 // A diagonal with neither a force nor a moment resistance adds nothing, not even
                 // an empty block. Its per-slot arrays keep whatever values they held before.
-                if (!BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHFF[indexDiag].Exist && !BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHFF[indexDiag].Exist)
+                if (!resultData.NRdCHFF[indexDiag].Exist && !resultData.MRdCHFF[indexDiag].Exist)
                 {
                     continue;
                 }
 
                 //Diagonal force
-                if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHFF[indexDiag].Exist)
+                if (resultData.NRdCHFF[indexDiag].Exist)
                 {
                     subSection_LabelDiagForce = new StringReplacer();
 
-                    subSection_LabelDiagForce.AddReplacementString(TubeTrussStatString.v_NRd_CHFF.ToString(numDiag.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHFF[indexDiag].ToString());
-                    subSection_LabelDiagForce.AddReplacementString(TubeTrussStatString.v_NRd_CHFF_Table.ToString(numDiag.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHFF[indexDiag].TableNumber);
+                    subSection_LabelDiagForce.AddReplacementString(string.Format(TubeTrussStatString.v_NRd_CHFF, numDiag.ToString()), resultData.NRdCHFF[indexDiag].ToString());
+                    subSection_LabelDiagForce.AddReplacementString(string.Format(TubeTrussStatString.v_NRd_CHFF_Table, numDiag.ToString()), resultData.NRdCHFF[indexDiag].TableNumber);
 
                     // Stored as a whole percentage string for display. For example, a ratio of
                     // 0.846 becomes "85" and 1.005 becomes "101".
-                    JOEMJNFHEJOBFAAFJBCDNGHEMHEKICANGOKP[indexDiag] = Math.Round(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdCHFF[indexDiag].Value * 100d, 0).ToString();
+                    check7Remark[indexDiag] = Math.Round(resultData.ratNEdNRdCHFF[indexDiag].Value * 100d, 0).ToString();
 
                     // A check passes only when the ratio is strictly below 1. A ratio of exactly
                     // 1.0 takes the failure branch.
-                    if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdCHFF[indexDiag].Value < 1)
+                    if (resultData.ratNEdNRdCHFF[indexDiag].Value < 1)
                     {
-                        BJLDLNJCJINCIIHBLJFPEONENKCCKDDKHIOO[indexDiag] = verifications.GlbRes.Str(3194);
-                        POPLADDDOEGDMJLFELGELDHJHGHOLKGIAGDO[indexDiag] = 32768;
-                        ABHNCILKLLMDGNNLAFKFNIOJLOBADIJJGEAN[indexDiag] = EPMPNCFCJHIFJLELALKANBMDMPBMEIEAEMJE;
-                        CKMALCIMNLAEPCLIALLJMNNCAEBGPBPEPAEN[indexDiag] = false;
+                        check7Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3194);
+                        check7State[indexDiag] = 32768;
+                        check7Value[indexDiag] = firstDefaultText;
+                        check7Shown[indexDiag] = false;
                     }
                     else
                     {
-                        BJLDLNJCJINCIIHBLJFPEONENKCCKDDKHIOO[indexDiag] = verifications.GlbRes.Str(3192);
-                        POPLADDDOEGDMJLFELGELDHJHGHOLKGIAGDO[indexDiag] = 16711680;
-                        ABHNCILKLLMDGNNLAFKFNIOJLOBADIJJGEAN[indexDiag] = POIPLEHMDPBPJENJAKJJNKCCNCJMJDPAHFFJ;
-                        CKMALCIMNLAEPCLIALLJMNNCAEBGPBPEPAEN[indexDiag] = true;
+                        check7Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3192);
+                        check7State[indexDiag] = 16711680;
+                        check7Value[indexDiag] = secondDefaultText;
+                        check7Shown[indexDiag] = true;
                         // This flag is only ever cleared in this method, never set back to true.
                         // One failed check among any diagonal or kind leaves it false for the
                         // whole report.
-                        FIAPLFPJJMNCEDGEAOOLIKPJEEDGFJIICBFH = false;
+                        isActive = false;
                     }
 
                     // The numbered label takes the diagonal number twice, for the numerator and
                     // the denominator symbols.
-                    subSection_LabelDiagForce.AddReplacementString(TubeTrussStatString.v_NEd_NRd_CHFF.ToString(numDiag.ToString(), numDiag.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdCHFF[indexDiag].ToString());
-                    subSection_LabelDiagForce.AddReplacementString(TubeTrussStatString.v_arrowDiagForce_CHFF.ToString(numDiag.ToString()), ABHNCILKLLMDGNNLAFKFNIOJLOBADIJJGEAN[indexDiag]);
+                    subSection_LabelDiagForce.AddReplacementString(string.Format(TubeTrussStatString.v_NEd_NRd_CHFF, numDiag.ToString(), numDiag.ToString()), resultData.ratNEdNRdCHFF[indexDiag].ToString());
+                    subSection_LabelDiagForce.AddReplacementString(string.Format(TubeTrussStatString.v_arrowDiagForce_CHFF, numDiag.ToString()), check7Value[indexDiag]);
                     // The pass or fail text and the percentage share one colour value, so both
                     // show in the same colour.
-                    subSection_LabelDiagForce.AddReplacementString(TubeTrussStatString.v_isCondDiagForce_CHFF.ToString(numDiag.ToString()), BJLDLNJCJINCIIHBLJFPEONENKCCKDDKHIOO[indexDiag], POPLADDDOEGDMJLFELGELDHJHGHOLKGIAGDO[indexDiag]);
-                    subSection_LabelDiagForce.AddReplacementString(TubeTrussStatString.v_propDiagForce_CHFF.ToString(numDiag.ToString()), JOEMJNFHEJOBFAAFJBCDNGHEMHEKICANGOKP[indexDiag], POPLADDDOEGDMJLFELGELDHJHGHOLKGIAGDO[indexDiag]);
+                    subSection_LabelDiagForce.AddReplacementString(string.Format(TubeTrussStatString.v_isCondDiagForce_CHFF, numDiag.ToString()), check7Caption[indexDiag], check7State[indexDiag]);
+                    subSection_LabelDiagForce.AddReplacementString(string.Format(TubeTrussStatString.v_propDiagForce_CHFF, numDiag.ToString()), check7Remark[indexDiag], check7State[indexDiag]);
 
-                    srDirection.AddReplacementString(TubeTrussStatString.IsDiagForce_CHFF.ToString(numDiag.ToString()), subSection_LabelDiagForce);
+                    srDirection.AddDynamicBlock(string.Format(TubeTrussStatString.IsDiagForce_CHFF, numDiag.ToString()), subSection_LabelDiagForce);
 
                     // Keeps the issue ratio as a running maximum. It is never reset here, so it
                     // also keeps any higher value that was already stored before this section ran.
-                    NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio = BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdCHFF[indexDiag].Value > NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio ? BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdCHFF[indexDiag].Value : NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio;
+                    issueData.TubeTrussRatio = resultData.ratNEdNRdCHFF[indexDiag].Value > issueData.TubeTrussRatio ? resultData.ratNEdNRdCHFF[indexDiag].Value : issueData.TubeTrussRatio;
                 }
 
                 //Diagonal moment
-                if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHFF[indexDiag].Exist)
+                if (resultData.MRdCHFF[indexDiag].Exist)
                 {
                     subSection_LabelDiagMoment = new StringReplacer();
 
-                    subSection_LabelDiagMoment.AddReplacementString(TubeTrussStatString.v_MRd_CHFF.ToString(numDiag.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHFF[indexDiag].ToString());
-                    subSection_LabelDiagMoment.AddReplacementString(TubeTrussStatString.v_MRd_CHFF_Table.ToString(numDiag.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHFF[indexDiag].TableNumber);
+                    subSection_LabelDiagMoment.AddReplacementString(string.Format(TubeTrussStatString.v_MRd_CHFF, numDiag.ToString()), resultData.MRdCHFF[indexDiag].ToString());
+                    subSection_LabelDiagMoment.AddReplacementString(string.Format(TubeTrussStatString.v_MRd_CHFF_Table, numDiag.ToString()), resultData.MRdCHFF[indexDiag].TableNumber);
 
                     // Same whole-percentage rounding as for the force ratio, applied to the moment
                     // ratio.
-                    HNLAIAFAEGBKFCNPKEBIDFFBACILEGDLADGM[indexDiag] = Math.Round(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratMEdMRdCHFF[indexDiag].Value * 100d, 0).ToString();
+                    check8Remark[indexDiag] = Math.Round(resultData.ratMEdMRdCHFF[indexDiag].Value * 100d, 0).ToString();
 
-                    if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratMEdMRdCHFF[indexDiag].Value < 1)
+                    if (resultData.ratMEdMRdCHFF[indexDiag].Value < 1)
                     {
-                        MDCBLBLPFOFKEOOBOJLDFAGDALOMFDDMAJCA[indexDiag] = verifications.GlbRes.Str(3194);
-                        GPOABCHMNOJBGBEBLGAFOABNDPPOHCLCHHKK[indexDiag] = 32768;
-                        EKHNNJFEMBKNJBODABNDGGPHMFHGJNMFFFLG[indexDiag] = EPMPNCFCJHIFJLELALKANBMDMPBMEIEAEMJE;
-                        DAELNBOMGECNDJAGDCHGDCHAIEHGPGEAKEHI[indexDiag] = false;
+                        check8Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3194);
+                        check8State[indexDiag] = 32768;
+                        check8Value[indexDiag] = firstDefaultText;
+                        check8Shown[indexDiag] = false;
                     }
                     else
                     {
-                        MDCBLBLPFOFKEOOBOJLDFAGDALOMFDDMAJCA[indexDiag] = verifications.GlbRes.Str(3192);
-                        GPOABCHMNOJBGBEBLGAFOABNDPPOHCLCHHKK[indexDiag] = 16711680;
-                        EKHNNJFEMBKNJBODABNDGGPHMFHGJNMFFFLG[indexDiag] = POIPLEHMDPBPJENJAKJJNKCCNCJMJDPAHFFJ;
-                        DAELNBOMGECNDJAGDCHGDCHAIEHGPGEAKEHI[indexDiag] = true;
-                        FIAPLFPJJMNCEDGEAOOLIKPJEEDGFJIICBFH = false;
+                        check8Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3192);
+                        check8State[indexDiag] = 16711680;
+                        check8Value[indexDiag] = secondDefaultText;
+                        check8Shown[indexDiag] = true;
+                        isActive = false;
                     }
 
-                    subSection_LabelDiagMoment.AddReplacementString(TubeTrussStatString.v_MEd_MRd_CHFF.ToString(numDiag.ToString(), numDiag.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratMEdMRdCHFF[indexDiag].ToString());
-                    subSection_LabelDiagMoment.AddReplacementString(TubeTrussStatString.v_arrowDiagMoment_CHFF.ToString(numDiag.ToString()), EKHNNJFEMBKNJBODABNDGGPHMFHGJNMFFFLG[indexDiag]);
-                    subSection_LabelDiagMoment.AddReplacementString(TubeTrussStatString.v_isCondDiagMoment_CHFF.ToString(numDiag.ToString()), MDCBLBLPFOFKEOOBOJLDFAGDALOMFDDMAJCA[indexDiag], GPOABCHMNOJBGBEBLGAFOABNDPPOHCLCHHKK[indexDiag]);
-                    subSection_LabelDiagMoment.AddReplacementString(TubeTrussStatString.v_propDiagMoment_CHFF.ToString(numDiag.ToString()), HNLAIAFAEGBKFCNPKEBIDFFBACILEGDLADGM[indexDiag], GPOABCHMNOJBGBEBLGAFOABNDPPOHCLCHHKK[indexDiag]);
+                    subSection_LabelDiagMoment.AddReplacementString(string.Format(TubeTrussStatString.v_MEd_MRd_CHFF, numDiag.ToString(), numDiag.ToString()), resultData.ratMEdMRdCHFF[indexDiag].ToString());
+                    subSection_LabelDiagMoment.AddReplacementString(string.Format(TubeTrussStatString.v_arrowDiagMoment_CHFF, numDiag.ToString()), check8Value[indexDiag]);
+                    subSection_LabelDiagMoment.AddReplacementString(string.Format(TubeTrussStatString.v_isCondDiagMoment_CHFF, numDiag.ToString()), check8Caption[indexDiag], check8State[indexDiag]);
+                    subSection_LabelDiagMoment.AddReplacementString(string.Format(TubeTrussStatString.v_propDiagMoment_CHFF, numDiag.ToString()), check8Remark[indexDiag], check8State[indexDiag]);
 
-                    srDirection.AddReplacementString(TubeTrussStatString.IsDiagMoment_CHFF.ToString(numDiag.ToString()), subSection_LabelDiagMoment);
+                    srDirection.AddDynamicBlock(string.Format(TubeTrussStatString.IsDiagMoment_CHFF, numDiag.ToString()), subSection_LabelDiagMoment);
 
-                    NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio = BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratMEdMRdCHFF[indexDiag].Value > NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio ? BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratMEdMRdCHFF[indexDiag].Value : NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio;
+                    issueData.TubeTrussRatio = resultData.ratMEdMRdCHFF[indexDiag].Value > issueData.TubeTrussRatio ? resultData.ratMEdMRdCHFF[indexDiag].Value : issueData.TubeTrussRatio;
                 }
 
                 //Diagonal force and moment
-                if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.NRdCHFF[indexDiag].Exist && BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.MRdCHFF[indexDiag].Exist)
+                if (resultData.NRdCHFF[indexDiag].Exist && resultData.MRdCHFF[indexDiag].Exist)
                 {
                     subSection_LabelDiagForceMoment = new StringReplacer();
 
-                    CKLPLPDCEDELCNBOKGBCNFEDOHOHNJOFMEKG[indexDiag] = Math.Round(BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdMEdMRdCHFF[indexDiag].Value * 100d, 0).ToString();
+                    check9Remark[indexDiag] = Math.Round(resultData.ratNEdNRdMEdMRdCHFF[indexDiag].Value * 100d, 0).ToString();
 
-                    if (BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdMEdMRdCHFF[indexDiag].Value < 1)
+                    if (resultData.ratNEdNRdMEdMRdCHFF[indexDiag].Value < 1)
                     {
-                        KCJMOABBLBHCAGPEGOHFLKPPJPHBJCENDINM[indexDiag] = verifications.GlbRes.Str(3194);
-                        EMONKLDBNKFFPCLJLADFBHHMHCLFAOLGGBHE[indexDiag] = 32768;
-                        JAJMEBAMNKEFKAANCBPJLMELIKDHNKLHBCGG[indexDiag] = EPMPNCFCJHIFJLELALKANBMDMPBMEIEAEMJE;
-                        LKBNJJLOGPPCFMNABGDAIPOFELINPOCLICDG[indexDiag] = false;
+                        check9Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3194);
+                        check9State[indexDiag] = 32768;
+                        check9Value[indexDiag] = firstDefaultText;
+                        check9Shown[indexDiag] = false;
                     }
                     else
                     {
-                        KCJMOABBLBHCAGPEGOHFLKPPJPHBJCENDINM[indexDiag] = verifications.GlbRes.Str(3192);
-                        EMONKLDBNKFFPCLJLADFBHHMHCLFAOLGGBHE[indexDiag] = 16711680;
-                        JAJMEBAMNKEFKAANCBPJLMELIKDHNKLHBCGG[indexDiag] = POIPLEHMDPBPJENJAKJJNKCCNCJMJDPAHFFJ;
-                        LKBNJJLOGPPCFMNABGDAIPOFELINPOCLICDG[indexDiag] = true;
-                        FIAPLFPJJMNCEDGEAOOLIKPJEEDGFJIICBFH = false;
+                        check9Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3192);
+                        check9State[indexDiag] = 16711680;
+                        check9Value[indexDiag] = secondDefaultText;
+                        check9Shown[indexDiag] = true;
+                        isActive = false;
                     }
 
                     // The label template takes the diagonal number four times, once for each
                     // symbol in the combined ratio.
-                    subSection_LabelDiagForceMoment.AddReplacementString(TubeTrussStatString.v_NEd_NRd_MEd_MRd_CHFF.ToString(numDiag.ToString(), numDiag.ToString(), numDiag.ToString(), numDiag.ToString()), BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdMEdMRdCHFF[indexDiag].ToString());
-                    subSection_LabelDiagForceMoment.AddReplacementString(TubeTrussStatString.v_arrowDiagForceMoment_CHFF.ToString(numDiag.ToString()), JAJMEBAMNKEFKAANCBPJLMELIKDHNKLHBCGG[indexDiag]);
-                    subSection_LabelDiagForceMoment.AddReplacementString(TubeTrussStatString.v_isCondDiagForceMoment_CHFF.ToString(numDiag.ToString()), KCJMOABBLBHCAGPEGOHFLKPPJPHBJCENDINM[indexDiag], EMONKLDBNKFFPCLJLADFBHHMHCLFAOLGGBHE[indexDiag]);
-                    subSection_LabelDiagForceMoment.AddReplacementString(TubeTrussStatString.v_propDiagForceMoment_CHFF.ToString(numDiag.ToString()), CKLPLPDCEDELCNBOKGBCNFEDOHOHNJOFMEKG[indexDiag], EMONKLDBNKFFPCLJLADFBHHMHCLFAOLGGBHE[indexDiag]);
+                    subSection_LabelDiagForceMoment.AddReplacementString(string.Format(TubeTrussStatString.v_NEd_NRd_MEd_MRd_CHFF, numDiag.ToString(), numDiag.ToString(), numDiag.ToString(), numDiag.ToString()), resultData.ratNEdNRdMEdMRdCHFF[indexDiag].ToString());
+                    subSection_LabelDiagForceMoment.AddReplacementString(string.Format(TubeTrussStatString.v_arrowDiagForceMoment_CHFF, numDiag.ToString()), check9Value[indexDiag]);
+                    subSection_LabelDiagForceMoment.AddReplacementString(string.Format(TubeTrussStatString.v_isCondDiagForceMoment_CHFF, numDiag.ToString()), check9Caption[indexDiag], check9State[indexDiag]);
+                    subSection_LabelDiagForceMoment.AddReplacementString(string.Format(TubeTrussStatString.v_propDiagForceMoment_CHFF, numDiag.ToString()), check9Remark[indexDiag], check9State[indexDiag]);
 
-                    srDirection.AddReplacementString(TubeTrussStatString.IsDiagForceMoment_CHFF.ToString(numDiag.ToString()), subSection_LabelDiagForceMoment);
+                    srDirection.AddDynamicBlock(string.Format(TubeTrussStatString.IsDiagForceMoment_CHFF, numDiag.ToString()), subSection_LabelDiagForceMoment);
 
-                    NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio = BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdMEdMRdCHFF[indexDiag].Value > NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio ? BFGPABNPLLGBMOICGIMOMFJNAHMPOMCLHFDC.ratNEdNRdMEdMRdCHFF[indexDiag].Value : NDLGLJNNNFMFLEFEGKCKNOCBABGALPACAGOG.TubeTrussRatio;
+                    issueData.TubeTrussRatio = resultData.ratNEdNRdMEdMRdCHFF[indexDiag].Value > issueData.TubeTrussRatio ? resultData.ratNEdNRdMEdMRdCHFF[indexDiag].Value : issueData.TubeTrussRatio;
                 }
 
                 // Nests this diagonal's force, moment and combined blocks under its numbered
                 // diagonal label. If none of them exist, the label is added with an empty
                 // replacer.
-                subSection_LabelDiag.AddReplacementString(TubeTrussStatString.IsDiag_CHFF.ToString(numDiag.ToString()), srDirection);
+                subSection_LabelDiag.AddDynamicBlock(string.Format(TubeTrussStatString.IsDiag_CHFF, numDiag.ToString()), srDirection);
             }
 
             //Setting values for report
-            sr.AddReplacementString(TubeTrussStatString.IsChordFaceFailure, subSection_LabelDiag);
+            sr.AddDynamicBlock(TubeTrussStatString.IsChordFaceFailure, subSection_LabelDiag);
         }
         #endregion
     }
