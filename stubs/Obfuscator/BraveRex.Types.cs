@@ -18,3 +18,30 @@ namespace ResourceSupport
         }
     }
 }
+
+namespace BraveRex.Reporting.PreviewControl
+{
+    public partial class PreviewControl
+    {
+        private static void axh(object instance)
+        {
+        }
+    }
+}
+
+namespace BraveRex.Converters
+{
+    public partial class MediaElelemntAvailabilityToVisibility
+    {
+        private static void InitializeInstance(object instance)
+        {
+        }
+    }
+
+    public partial class SetOfBoolToColorConverter
+    {
+        private static void InitializeInstance(object instance)
+        {
+        }
+    }
+}
