@@ -330,18 +330,18 @@ namespace EC3.Reports
                 // 12.
                 tensionRatio = Math.Round((double)resultData.TensionConditionProportion * 100, 0).ToString();
                 // Tension passes only when strictly below 1. A ratio of exactly 1 takes the
-                // failing branch and prints GreaterSign.
+                // failing branch and prints the greater sign.
                 if ((double)resultData.TensionConditionProportion < 1)
                 {
                     tensionCondition = EC3.Properties.Resources.ConditionSatisfied;
                     tensionColor = GreenColor;
-                    tensionArrow = LowerSign;
+                    tensionArrow = ratio14Text1;
                 }
                 else
                 {
                     tensionCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                     tensionColor = RedColor;
-                    tensionArrow = GreaterSign;
+                    tensionArrow = ratio14Text2;
                     tensionOk = false;
                     allChecksOk = false;
                 }
@@ -360,20 +360,20 @@ namespace EC3.Reports
                 BraveRex.Reporting.StringReplacer CompressionCap = new BraveRex.Reporting.StringReplacer();
                 CompressionCap.AddReplacementString(APXStatString.v_NcRd, resultData.NcRd.ToString());
                 compressionRatio = Math.Round((double)resultData.CompressionConditionProportion * 100, 0).ToString();
-                // Compression passes up to and including 1. Exactly 1 is green with EqualSign, and
+                // Compression passes up to and including 1. Exactly 1 is green with the equal sign, and
                 // anything above 1 fails.
                 if ((double)resultData.CompressionConditionProportion <= 1)
                 {
                     compressionCondition = EC3.Properties.Resources.ConditionSatisfied;
                     compressionColor = GreenColor;
-                    // At the limit the sign printed is EqualSign rather than LowerSign.
-                    compressionArrow = (double)resultData.CompressionConditionProportion < 1 ? LowerSign : EqualSign;
+                    // At the limit the sign printed is the equal sign rather than the lower sign.
+                    compressionArrow = (double)resultData.CompressionConditionProportion < 1 ? ratio14Text1 : ratio14Text3;
                 }
                 else
                 {
                     compressionCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                     compressionColor = RedColor;
-                    compressionArrow = GreaterSign;
+                    compressionArrow = ratio14Text2;
                     compressionOk = false;
                     allChecksOk = false;
                 }
@@ -401,13 +401,13 @@ namespace EC3.Reports
                     {
                         upperCondition = EC3.Properties.Resources.ConditionSatisfied;
                         upperColor = GreenColor;
-                        upperArrow = (double)resultData.CompressionUpperConditionProportion < 1 ? LowerSign : EqualSign;
+                        upperArrow = (double)resultData.CompressionUpperConditionProportion < 1 ? ratio14Text1 : ratio14Text3;
                     }
                     else
                     {
                         upperCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                         upperColor = RedColor;
-                        upperArrow = GreaterSign;
+                        upperArrow = ratio14Text2;
                         upperFlangeOk = false;
                         allChecksOk = false;
                     }
@@ -431,13 +431,13 @@ namespace EC3.Reports
                     {
                         lowerCondition = EC3.Properties.Resources.ConditionSatisfied;
                         lowerColor = GreenColor;
-                        lowerArrow = (double)resultData.CompressionLowerConditionProportion < 1 ? LowerSign : EqualSign;
+                        lowerArrow = (double)resultData.CompressionLowerConditionProportion < 1 ? ratio14Text1 : ratio14Text3;
                     }
                     else
                     {
                         lowerCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                         lowerColor = RedColor;
-                        lowerArrow = GreaterSign;
+                        lowerArrow = ratio14Text2;
                         lowerFlangeOk = false;
                         allChecksOk = false;
                     }
@@ -552,13 +552,13 @@ namespace EC3.Reports
                 {
                     bendingCondition = EC3.Properties.Resources.ConditionSatisfied;
                     bendingColor = GreenColor;
-                    bendingArrow = (double)resultData.BendingConditionProportion < 1 ? LowerSign : EqualSign;
+                    bendingArrow = (double)resultData.BendingConditionProportion < 1 ? ratio14Text1 : ratio14Text3;
                 }
                 else
                 {
                     bendingCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                     bendingColor = RedColor;
-                    bendingArrow = GreaterSign;
+                    bendingArrow = ratio14Text2;
                     bendingOk = false;
                     allChecksOk = false;
                 }
@@ -579,13 +579,13 @@ namespace EC3.Reports
                     {
                         mPlusNCondition = EC3.Properties.Resources.ConditionSatisfied;
                         mPlusNColor = GreenColor;
-                        mPlusNArrow = (double)resultData.NMConditionProportion < 1 ? LowerSign : EqualSign;
+                        mPlusNArrow = (double)resultData.NMConditionProportion < 1 ? ratio14Text1 : ratio14Text3;
                     }
                     else
                     {
                         mPlusNCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                         mPlusNColor = RedColor;
-                        mPlusNArrow = GreaterSign;
+                        mPlusNArrow = ratio14Text2;
                         mPlusNOk = false;
                         allChecksOk = false;
                     }
@@ -651,13 +651,13 @@ namespace EC3.Reports
                 {
                     shearCondition = EC3.Properties.Resources.ConditionSatisfied;
                     shearColor = GreenColor;
-                    shearArrow = LowerSign;
+                    shearArrow = ratio14Text1;
                 }
                 else
                 {
                     shearCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                     shearColor = RedColor;
-                    shearArrow = GreaterSign;
+                    shearArrow = ratio14Text2;
                     shearOk = false;
                     allChecksOk = false;
                 }
@@ -685,13 +685,13 @@ namespace EC3.Reports
                     {
                         slipCondition = EC3.Properties.Resources.ConditionSatisfied;
                         slipColor = GreenColor;
-                        slipArrow = LowerSign;
+                        slipArrow = ratio14Text1;
                     }
                     else
                     {
                         slipCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                         slipColor = RedColor;
-                        slipArrow = GreaterSign;
+                        slipArrow = ratio14Text2;
                         slipOk = false;
                         allChecksOk = false;
                     }
@@ -716,13 +716,13 @@ namespace EC3.Reports
                         {
                             slipCCondition = EC3.Properties.Resources.ConditionSatisfied;
                             slipCColor = GreenColor;
-                            slipCArrow = LowerSign;
+                            slipCArrow = ratio14Text1;
                         }
                         else
                         {
                             slipCCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                             slipCColor = RedColor;
-                            slipCArrow = GreaterSign;
+                            slipCArrow = ratio14Text2;
                             slipCOk = false;
                             allChecksOk = false;
                         }
@@ -749,18 +749,18 @@ namespace EC3.Reports
             forces12Ratio = Math.Round((double)resultData.WeldsConditionProportion2 * 100, 0).ToString();
             forces34Ratio = Math.Round((double)resultData.WeldsConditionProportion1 * 100, 0).ToString();
             // The verdict here comes from comparing Nb1 with Nb2 rather than from Nb12Proportion.
-            // Equal forces pass and print EqualSign.
+            // Equal forces pass and print the equal sign.
             if ((double)resultData.WVarSqrt <= (double)resultData.WFuBwYm2)
             {
                 forces12Condition = EC3.Properties.Resources.ConditionSatisfied;
                 forces12Color = GreenColor;
-                forces12Arrow = (double)resultData.WVarSqrt < (double)resultData.WFuBwYm2 ? LowerSign : EqualSign;
+                forces12Arrow = (double)resultData.WVarSqrt < (double)resultData.WFuBwYm2 ? ratio14Text1 : ratio14Text3;
             }
             else
             {
                 forces12Condition = EC3.Properties.Resources.ConditionNotSatisfied;
                 forces12Color = RedColor;
-                forces12Arrow = GreaterSign;
+                forces12Arrow = ratio14Text2;
                 forces12Ok = false;
                 allChecksOk = false;
             }
@@ -777,13 +777,13 @@ namespace EC3.Reports
             {
                 forces34Condition = EC3.Properties.Resources.ConditionSatisfied;
                 forces34Color = GreenColor;
-                forces34Arrow = (double)resultData.WTperp < (double)resultData.WFuYm2 ? LowerSign : EqualSign;
+                forces34Arrow = (double)resultData.WTperp < (double)resultData.WFuYm2 ? ratio14Text1 : ratio14Text3;
             }
             else
             {
                 forces34Condition = EC3.Properties.Resources.ConditionNotSatisfied;
                 forces34Color = RedColor;
-                forces34Arrow = GreaterSign;
+                forces34Arrow = ratio14Text2;
                 forces34Ok = false;
                 allChecksOk = false;
             }
@@ -809,13 +809,13 @@ namespace EC3.Reports
                 {
                     nntCondition = EC3.Properties.Resources.ConditionSatisfied;
                     nntColor = GreenColor;
-                    nntArrow = (double)resultData.NNtRdProportion < 1 ? LowerSign : EqualSign;
+                    nntArrow = (double)resultData.NNtRdProportion < 1 ? ratio14Text1 : ratio14Text3;
                 }
                 else
                 {
                     nntCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                     nntColor = RedColor;
-                    nntArrow = GreaterSign;
+                    nntArrow = ratio14Text2;
                     nntOk = false;
                     // These internal-force checks feed the critical list but do not change
                     // allChecksOk or ApexRatio. They therefore never affect the printed verdict or
@@ -833,13 +833,13 @@ namespace EC3.Reports
                 {
                     nncCondition = EC3.Properties.Resources.ConditionSatisfied;
                     nncColor = GreenColor;
-                    nncArrow = (double)resultData.NNcRdProportion < 1 ? LowerSign : EqualSign;
+                    nncArrow = (double)resultData.NNcRdProportion < 1 ? ratio14Text1 : ratio14Text3;
                 }
                 else
                 {
                     nncCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                     nncColor = RedColor;
-                    nncArrow = GreaterSign;
+                    nncArrow = ratio14Text2;
                     nncOk = false;
                     internalForcesOk = false;
                 }
@@ -858,13 +858,13 @@ namespace EC3.Reports
                 {
                     mmcCondition = EC3.Properties.Resources.ConditionSatisfied;
                     mmcColor = GreenColor;
-                    mmcArrow = (double)resultData.MMcRdProportion < 1 ? LowerSign : EqualSign;
+                    mmcArrow = (double)resultData.MMcRdProportion < 1 ? ratio14Text1 : ratio14Text3;
                 }
                 else
                 {
                     mmcCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                     mmcColor = RedColor;
-                    mmcArrow = GreaterSign;
+                    mmcArrow = ratio14Text2;
                     mmcOk = false;
                     internalForcesOk = false;
                 }
@@ -879,13 +879,13 @@ namespace EC3.Reports
                 {
                     vvcCondition = EC3.Properties.Resources.ConditionSatisfied;
                     vvcColor = GreenColor;
-                    vvcArrow = (double)resultData.VVcRdProportion < 1 ? LowerSign : EqualSign;
+                    vvcArrow = (double)resultData.VVcRdProportion < 1 ? ratio14Text1 : ratio14Text3;
                 }
                 else
                 {
                     vvcCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                     vvcColor = RedColor;
-                    vvcArrow = GreaterSign;
+                    vvcArrow = ratio14Text2;
                     vvcOk = false;
                     internalForcesOk = false;
                 }

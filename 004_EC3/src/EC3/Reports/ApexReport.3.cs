@@ -69,9 +69,9 @@ namespace EC3.Reports
 			this.ratio12Text2 = string.Empty;
 			this.ratio13Text1 = string.Empty;
 			this.ratio13Text2 = string.Empty;
-			this.LowerSign = GetAllSmallerText();
-			this.GreaterSign = GetAllBiggestText();
-			this.EqualSign = GetAllEqualText();
+			this.ratio14Text1 = GetAllSmallerText();
+			this.ratio14Text2 = GetAllBiggestText();
+			this.ratio14Text3 = GetAllEqualText();
 		}
 
 		/// <summary>

@@ -117,13 +117,6 @@ namespace EC3.Reports
         private string ratio14Text3;
         #endregion
     
-        /// <summary>
-        /// The comparison signs a check prints between its two sides.
-        /// </summary>
-        private string LowerSign;
-        private string GreaterSign;
-        private string EqualSign;
-
         private static readonly string encodedText = @"OjYVEA53OgAXCTYVEA4SMEpySXAGAG9jb2JpRX5lcG1pcnRzLjIucmVkb2Mua3JidG4vcC8vLy1hZWM4LWJiMT81OWUg";
     }
 }

@@ -13,84 +13,80 @@ namespace EC3.Reports
         /// </summary>
         public BBClipReport() : base()
         {
-            // If this check fails, the constructor returns before any field is set or mnd runs, so
+            // If this check fails, the constructor returns before any field is set, so
             // the object stays in its default state with null strings and a false flag.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2584))
             {
                 return;
             }
-            // mno runs before anything else in the constructor, the same as in the static
-            // constructor, so whatever it prepares is in place before the fields are touched.
-            mno();
-            HKNIFMHHMJNDJMHLIJKIOLOBGBGICBIKDFBB = true;
-            KKDFNLDCCGBHDGPGJPELBAMAIDCFBCBKKMOD = string.Empty;
-            HLIMNHBCPCKKECIIGGBFIGEDDMJKMFNBIFIP = string.Empty;
-            GMAPMDLBPAKGHAGAOOPKKCBAJMFDIJCNGBFB = string.Empty;
-            BKELPPBPDGBPMIONODNDEBCPAFDAANLOPPLG = string.Empty;
-            NMPBCCAOPENBKMKBHILKHHMNDHHNHPFDNGNK = string.Empty;
-            AGFLELMJOPBBDBCOPMPNIFLOOCFDOKIFDCAE = string.Empty;
-            PJGLGAELPLNMFDGJECODAFGEDMDLPFBNMOIF = string.Empty;
-            PPFJFJNEPGJNFMECHMEGCJOCFKNKNGANOHOJ = string.Empty;
-            OKMDFCFDCALAPCFIGAAPOMGBNFHNGJIFADDH = string.Empty;
-            DCNELFIGHKEJGJEGCABMLJKNBGKGOEALFJBM = string.Empty;
-            AANEEMHOFBDNAJLICAFADIIOCDHPPIHAHAHA = string.Empty;
-            DCPMBIJNGCMNLGFJKEGIJFPIGJDLHCBCJEKO = string.Empty;
-            DPEEIGPGDFOJGEPIIEGHOODBJGGFHIIAGICP = string.Empty;
-            CDKOIONKCJCCKMNECJNAJINADHIBKLHNEBED = string.Empty;
-            BKOOPFILAFBOCHMJPPKINMKCADAIIAACKFJN = string.Empty;
-            PJCFPPLJEMCCDOHFICNCBFAEHEMMLJOADLHK = string.Empty;
-            JFFANFBAPDOGMHPELHGJBMBKECKANPCKBCBG = string.Empty;
-            IIKPOLLKIJGFHOGOBKBHJCPPBDIHNKNCPGMI = string.Empty;
-            DPLDGKMDJAFPGDKGNHIEOCDFOGCEIJCPAKEJ = string.Empty;
-            EGDEGFBHELMIBIDJNLDNFKGPABICCNAECDCF = string.Empty;
-            PNKHFNAFCHFAHNAFALCJOIKLIIIIFJCLMHPL = string.Empty;
-            JAOFBKKIAHNDAOJGMMCFKHKJPAHKFJBLDEFJ = string.Empty;
-            DDLMAFMNELMLHPAEDNPLCFOAKNGOECFGBNDF = string.Empty;
-            IAJPAPEBPMIJOIAAOJKILJFENNGAMAICPJOL = string.Empty;
-            KKFBEICIMCILCNFFGOHNADFIANFKDMMFAFGK = string.Empty;
-            PKEIJGGDEDEBCNGBBMANMLPPFLNONIOICMAG = string.Empty;
-            HHDJIMAAMBOPGJEPBOONJKFIEOJJCAGAMINI = string.Empty;
-            JAGMBPHBOGGFDCDHMELOEPOBJINLCMOLDCMJ = string.Empty;
-            PAABFBBIJPJPIAMKACBLECICIALOPBAHDODC = string.Empty;
-            LIOGJMPJCJBBNPADEEEBKNCEMIMBPAAFLMLJ = string.Empty;
-            EIIJICGHCJHEOGIAPABKLLJEHKCEDFLIBCDE = string.Empty;
-            EFHDLJMBEHKMHJMFGBEOKBPEOLEJOPONBOMP = string.Empty;
-            GHOOLPNMKGAGIGMDLMOOOMNBCEPKKBMHJMEE = string.Empty;
-            AHKLMDFGEIJLPIEKNBELMJAJMHJEHIEDCDAH = string.Empty;
-            CMFOHONDGEHDEJGDJNGIOMMMMNHBGJOCCPPM = string.Empty;
-            GCIKCPFEHENOFGEEPGCKOCPGKANPBNJGKNHH = string.Empty;
-            HELADCKIAKEDNMPNMPAELHOIPDBIAGBMHAFC = string.Empty;
-            MGGGKFHFPJEBHOFCMOELBAKFGFDPFALDHMKJ = string.Empty;
-            MBFMDJIGDCNJKCIMGKCAHPHEJNGJGJDBPOCC = string.Empty;
-            OEJGLBKJMKADLLHNPDHCABLPGIMCFNOIEBGB = string.Empty;
-            KNCFOPNLPHKEAOJNDKKLLKHHIOKOOMJBENJK = string.Empty;
-            HPJKLHELHHMKFMCMKFIFLLJKOBHGJJCIMPBB = string.Empty;
-            GBMDJINJCIBOIOELFOFDLIFABCJGKONINGPI = string.Empty;
-            PEFLNMJEKKJKGFPFFGEOEKABDIGMKGJINKAD = string.Empty;
-            DLCKBFPEJDBODJKCCPOEPBPKOMFNJKCBFIII = string.Empty;
-            LGNCGFAOGCPPJAJDMNLHAGELOKCENJFNOHML = string.Empty;
-            PNLKFKJKKMHMHKCEAFCLNGJHOIABKGLFOLDA = string.Empty;
-            KNKCKNAIALFFJICNJOOOGPEABGINIHABGJLL = string.Empty;
-            NJGFJBNJMLKAGAKIJHECBLHBLAHGAGDNLEJO = string.Empty;
-            DBBAHMJBANNIGFHBLEOALDOMECAIFFBILIGF = string.Empty;
-            OLGNKGNBMBILHKMNPIEFPGLMBIAHMPBCDKOO = string.Empty;
-            LDAJACKLNNCPKECAIBCECDBHFMLGNJLPIFKN = string.Empty;
-            BCDFMPMDPKEDJGDHHNPBOKIJHPGKAFBCIJFG = string.Empty;
-            BGHNMCPBAEGOPMPOIBJDGOOOAFDGLIFKALNN = string.Empty;
-            ACOFHNIPDGBALPJCBGACNGCNDAIHFDJPLLLN = string.Empty;
-            KHGEPGEIFPOJGCFPFBBJNEMJHPLNGGPILHEG = string.Empty;
-            ADCHJOGLENAMLGNIMJFLIOOCOMMMFIPPDFMN = string.Empty;
-            LCHPOPCBMCKOAGOBPGGJHJBICNFADGJCIKIO = string.Empty;
-            IOJECHELGLFFDICHGNDMFACFGJJPOGFGIGHF = string.Empty;
-            CEEJCMMPIIPNOFIEMAGGFFDAKAILCPGGAEPO = string.Empty;
-            // These three fields take the string results of mnp, mnq and mnr. The casts throw
-            // InvalidCastException if those calls return a non-string object.
-            EPMPNCFCJHIFJLELALKANBMDMPBMEIEAEMJE = (string)mnp();
-            POIPLEHMDPBPJENJAKJJNKCCNCJMJDPAHFFJ = (string)mnq();
-            HFODCBPNOCLAEMDMLGJMBCFFPEDBOEJEBBMI = (string)mnr();
-            // mnd gets the instance only after every field above has its starting value, so it
-            // never sees a half-set report.
-            mnd(this);
+            // The start-up call runs before anything else in the constructor, the same as in the
+            // static constructor.
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+            option1 = true;
+            text1 = string.Empty;
+            text2 = string.Empty;
+            text3 = string.Empty;
+            text4 = string.Empty;
+            text5 = string.Empty;
+            text6 = string.Empty;
+            text7 = string.Empty;
+            text8 = string.Empty;
+            text9 = string.Empty;
+            text10 = string.Empty;
+            text11 = string.Empty;
+            text12 = string.Empty;
+            text13 = string.Empty;
+            text14 = string.Empty;
+            text15 = string.Empty;
+            text16 = string.Empty;
+            text17 = string.Empty;
+            text18 = string.Empty;
+            text19 = string.Empty;
+            text20 = string.Empty;
+            text21 = string.Empty;
+            text22 = string.Empty;
+            text23 = string.Empty;
+            text24 = string.Empty;
+            text25 = string.Empty;
+            text26 = string.Empty;
+            text27 = string.Empty;
+            text28 = string.Empty;
+            text29 = string.Empty;
+            text30 = string.Empty;
+            text31 = string.Empty;
+            text32 = string.Empty;
+            text33 = string.Empty;
+            text34 = string.Empty;
+            text35 = string.Empty;
+            text36 = string.Empty;
+            text37 = string.Empty;
+            text38 = string.Empty;
+            text39 = string.Empty;
+            text40 = string.Empty;
+            text41 = string.Empty;
+            text42 = string.Empty;
+            text43 = string.Empty;
+            text44 = string.Empty;
+            text45 = string.Empty;
+            text46 = string.Empty;
+            text47 = string.Empty;
+            text48 = string.Empty;
+            text49 = string.Empty;
+            text50 = string.Empty;
+            text51 = string.Empty;
+            text52 = string.Empty;
+            text53 = string.Empty;
+            text54 = string.Empty;
+            text55 = string.Empty;
+            text56 = string.Empty;
+            text57 = string.Empty;
+            text58 = string.Empty;
+            text59 = string.Empty;
+            text60 = string.Empty;
+            // These three fields take the comparison signs (lower, greater, equal).
+            text61 = Resources.All_smaller;
+            text62 = Resources.All_biggest;
+            text63 = Resources.All_equalse;
         }
 
         /// <summary>
@@ -99,8 +95,8 @@ namespace EC3.Reports
         /// </summary>
         static BBClipReport()
         {
-            mno();
-            NDCAICAPNIBAEDCJPEGLEJHDGGOIPEOMIFFO = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(41358);
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+            sharedText = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(41358);
         }
 
         /// <summary>

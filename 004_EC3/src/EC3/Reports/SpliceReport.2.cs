@@ -10,12 +10,11 @@ namespace EC3.Reports
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static SpliceReport()
 		{
-			// muy() must keep running before the field assignment below. Reordering the two
-			// changes what state exists when that assignment runs.
-			muy();
+			// The start-up call runs before the field assignment below.
+			PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
 			// The int argument is passed through as it stands. Changing it changes what this field
 			// holds for every report built in the process.
-			NDCAICAPNIBAEDCJPEGLEJHDGGOIPEOMIFFO = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127156);
+			sharedText = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127156);
 		}
 
 		/// <summary>
