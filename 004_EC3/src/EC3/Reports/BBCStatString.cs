@@ -631,5 +631,15 @@ namespace EC3.Reports
         public static readonly string v_05;
 
         public static readonly string ReportStiffenerFileName;
+
+        /// <summary>
+        /// The keys' texts are hidden (the obfuscator's string method gives no text), so every key
+        /// is empty.
+        /// </summary>
+        static BBCStatString()
+        {
+            foreach (System.Reflection.FieldInfo field in typeof(BBCStatString).GetFields())
+                field.SetValue(null, string.Empty);
+        }
     }
 }

@@ -3,28 +3,12 @@ using System.Collections.Generic;
 using BraveRex.Reporting;
 using EC3.Data;
 using EC3.Properties;
+using Check = EC3.Reports.ReportCheck;
 
 namespace EC3.Reports
 {
     public partial class BCFReport
     {
-        private const int GreenColor = 32768;
-        private const int RedColor = 16711680;
-
-        /// <summary>
-        /// One check as the note prints it: the ratio, its percentage, the verdict with its colour
-        /// and the sign between the two sides.
-        /// </summary>
-        private class Check
-        {
-            public ResultDouble Ratio;
-            public string Percent;
-            public string Condition;
-            public string Arrow;
-            public int Color;
-            public bool Ok = true;
-        }
-
         /// <summary>
         /// The comparison signs a check prints between its two sides, as the other reports keep
         /// them in their last three text fields.
@@ -442,7 +426,7 @@ namespace EC3.Reports
 
             // The verdict of the whole connection, then the checks that failed.
             bool allOk = critical.TrueForAll(check => check.Value.Ok);
-            root.AddReplacementString(BCFStatString.v_conectVeri, allOk ? Resources.ConnectionSatisfied : Resources.ConnectionNotSatisfied, allOk ? GreenColor : RedColor);
+            root.AddReplacementString(BCFStatString.v_conectVeri, allOk ? Resources.ConnectionSatisfied : Resources.ConnectionNotSatisfied, allOk ? Check.GreenColor : Check.RedColor);
             if (!allOk)
             {
                 StringReplacer marker = new StringReplacer();
@@ -635,36 +619,23 @@ namespace EC3.Reports
         }
 
         /// <summary>
-        /// The verdict of one check; a strict check passes only below 1, the others up to 1. Each
-        /// check raises the issue's ratio to its own.
+        /// The verdict of one check; each check raises the issue's ratio to its own.
         /// </summary>
         private Check Verify(ResultDouble ratio, bool inclusive)
         {
-            Check check = new Check();
-            check.Ratio = ratio ?? new ResultDouble();
-            double value = check.Ratio;
-            check.Percent = Round(value * 100, 0).ToString();
-            check.Ok = inclusive ? value <= 1 : value < 1;
-            check.Condition = (string)(check.Ok ? GetConditionSatisfied() : GetConditionNotSatisfied());
-            check.Color = check.Ok ? GreenColor : RedColor;
-            check.Arrow = !check.Ok ? text59 : value < 1 ? text58 : text60;
-            issueData.BCFRatio = Math.Max(issueData.BCFRatio, value);
+            Check check = new Check(ratio, inclusive, text58, text59, text60);
+            issueData.BCFRatio = Math.Max(issueData.BCFRatio, check.Value);
             return check;
         }
 
         private static void AddCheck(StringReplacer sr, Check check, string ratioKey, string arrowKey, string conditionKey, string percentKey)
         {
-            if (ratioKey != null)
-                sr.AddReplacementString(ratioKey, check.Ratio.ToString());
-            sr.AddReplacementString(arrowKey, check.Arrow);
-            sr.AddReplacementString(conditionKey, check.Condition, check.Color);
-            if (percentKey != null)
-                sr.AddReplacementString(percentKey, check.Percent, check.Color);
+            check.AddTo(sr, ratioKey, arrowKey, conditionKey, percentKey);
         }
 
         private static string ToText(ResultDouble value)
         {
-            return value == null ? string.Empty : value.ToString();
+            return Check.ToText(value);
         }
     }
 }

@@ -932,5 +932,15 @@ namespace EC3.Reports
         public static readonly string Crit13;
 
         public static readonly string Crit14;
+
+        /// <summary>
+        /// The keys' texts are hidden (the obfuscator's string method gives no text), so every key
+        /// is empty.
+        /// </summary>
+        static CLBStatString()
+        {
+            foreach (System.Reflection.FieldInfo field in typeof(CLBStatString).GetFields())
+                field.SetValue(null, string.Empty);
+        }
     }
 }

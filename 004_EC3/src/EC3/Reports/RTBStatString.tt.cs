@@ -483,5 +483,15 @@ namespace EC3.Reports
         public static readonly string Crit12;
         public static readonly string Crit13;
         public static readonly string Crit14;
+
+        /// <summary>
+        /// The keys' texts are hidden (the obfuscator's string method gives no text), so every key
+        /// is empty.
+        /// </summary>
+        static RTBStatString()
+        {
+            foreach (System.Reflection.FieldInfo field in typeof(RTBStatString).GetFields())
+                field.SetValue(null, string.Empty);
+        }
     }
 }
