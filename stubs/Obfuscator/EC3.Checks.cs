@@ -56,6 +56,13 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             2440, // EC3/Draw/Profile.8.cs
             2664, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3NGR.TubeTrussDraw.cs
             2668, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN.2.cs
+            2584, // EC3/Reports/BBClipReport.3.cs
+            2760, // EC3/Reports/TubeTrussReport.4.cs
+            2764, // EC3/Reports/TubeTrussReport.5.cs
+            2772, // EC3/Reports/TubeTrussReport.6.cs
+            2784, // EC3/Reports/TubeTrussReport.8.cs
+            2792, // EC3/Reports/TubeTrussReport.9.cs
+            2796, // EC3/Reports/TubeTrussReport.9.cs
         };
     }
 }
