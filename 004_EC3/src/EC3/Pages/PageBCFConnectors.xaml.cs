@@ -15,7 +15,7 @@ namespace EC3.Pages {
     /// <summary>
     /// PageBCFConnectors
     /// </summary>
-    public partial class PageBCFConnectors : System.Windows.Controls.Page, System.Windows.Markup.IComponentConnector {
+    public partial class PageBCFConnectors : System.Windows.Controls.Page {
 
 
         /// <summary>

@@ -3,7 +3,7 @@ namespace EC3.Pages {
     /// <summary>
     /// PageRTubeBaseForces
     /// </summary>
-    public partial class PageRTubeBaseForces : System.Windows.Controls.Page, System.Windows.Markup.IComponentConnector {
+    public partial class PageRTubeBaseForces : System.Windows.Controls.Page {
 
         /// <summary>
         /// PageRTubeBaseForces

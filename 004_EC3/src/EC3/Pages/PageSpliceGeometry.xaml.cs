@@ -18,7 +18,7 @@ namespace EC3.Pages
     /// IComponentConnector.Connect while the markup loads, so they stay null until
     /// InitializeComponent has run.
     /// </summary>
-    public partial class PageSpliceGeometry : Page, IComponentConnector
+    public partial class PageSpliceGeometry : Page
     {
         public Image img;
 

@@ -5,7 +5,7 @@ namespace EC3.Pages {
     /// <summary>
     /// PageTubeTrussGeometry
     /// </summary>
-    public partial class PageTubeTrussGeometry : System.Windows.Controls.Page, System.Windows.Markup.IComponentConnector {
+    public partial class PageTubeTrussGeometry : System.Windows.Controls.Page {
 
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification="Generated code.")]
         [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode", Justification="Generated Code")]
@@ -93,8 +93,6 @@ namespace EC3.Pages {
             App.SectionManager.ShowDialog(((EC3.Data.TubeTrussData)(App.mainProject.Data.Element.TubeTrussData)).ChordSection);
         }
 
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1033:InterfaceMethodsShouldBeCallableByChildTypes", Justification="Unable to change without breaking binary compatibility with older versions of the CC" +
-            "E.")]
     }
 }
 
