@@ -6,11 +6,63 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
     {
         private static readonly System.Collections.Generic.HashSet<int> TrueAt = new System.Collections.Generic.HashSet<int>
         {
+            20, // EC3/App.2.cs
             1000, // EC3/Data/BoltsAnchorsDatabase.cs
             1004, // EC3/Data/BoltsAnchorsDatabase.cs
             136, // EC3/Calc/CalcHelper/CalcHelperBase.cs
             100, // EC3/Calc/ApexCalc.3.cs
             104, // EC3/Calc/ApexCalc.4.cs
+            1136, // EC3/Draw/BCFDraw.cs
+            1140, // EC3/Draw/BCFDraw.cs
+            1168, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/ColumnBaseDrawBase.cs
+            1184, // EC3SC/Drawing/ColumnBaseDrawing.cs
+            1208, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN.4.cs
+            1216, // EC3SC/Draws/CWeldBothSideWShearConnectionBaseDraw.cs
+            1236, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.cs
+            1252, // EC3/DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.cs
+            1256, // EC3/DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.cs
+            1284, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.5.cs
+            1288, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.5.cs
+            1300, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.6.cs
+            1396, // EC3/Draw/GapLine.cs
+            1412, // EC3/Draw/ApexImageGenerator.5.cs
+            1416, // EC3/Draw/ApexImageGenerator.5.cs
+            1424, // EC3/Draw/BCFImageGenerator.2.cs
+            1440, // EC3/Draw/BCFImageGenerator.6.cs
+            1444, // EC3/Draw/BCFImageGenerator.6.cs
+            1532, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3.Draw_NOHEPMIDNPJKGELEJAONDIGLJDELAEDIOJNF.cs
+            1540, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3.Draw_NOHEPMIDNPJKGELEJAONDIGLJDELAEDIOJNF.cs
+            1544, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3.Draw_NOHEPMIDNPJKGELEJAONDIGLJDELAEDIOJNF.cs
+            1552, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3.Draw_NOHEPMIDNPJKGELEJAONDIGLJDELAEDIOJNF.cs
+            1556, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3.Draw_NOHEPMIDNPJKGELEJAONDIGLJDELAEDIOJNF.cs
+            1648, // EC3SC/Splice/SpliceDrawing.cs
+            1652, // EC3SC/Drawing/SpliceGeometryDrawing.cs
+            1660, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ.cs
+            1684, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/KNJEPEBOILCNFGNHCNEJCGDNOKLLDPBHMBBC.2.cs
+            1692, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/KNJEPEBOILCNFGNHCNEJCGDNOKLLDPBHMBBC.3.cs
+            1700, // EC3SC/Drawings/RTubeEndplateDrawing.cs
+            1716, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN.cs
+            1724, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN.cs
+            1748, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN.3.cs
+            2068, // EC3/Draw/ApexDraw.cs
+            2072, // EC3/Draw/ApexDraw.cs
+            2076, // EC3/Draw/ApexDraw.2.cs
+            2080, // EC3/Draw/ApexDraw.3.cs
+            2352, // EC3/Draw/Profile11.cs
+            2400, // EC3/Draw/Profile.5.cs
+            2404, // EC3/Draw/Profile.5.cs
+            2412, // EC3/Draw/Profile.5.cs
+            2416, // EC3/Draw/Profile.6.cs
+            2440, // EC3/Draw/Profile.8.cs
+            2664, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3NGR.TubeTrussDraw.cs
+            2668, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN.2.cs
+            2584, // EC3/Reports/BBClipReport.3.cs
+            2760, // EC3/Reports/TubeTrussReport.4.cs
+            2764, // EC3/Reports/TubeTrussReport.5.cs
+            2772, // EC3/Reports/TubeTrussReport.6.cs
+            2784, // EC3/Reports/TubeTrussReport.8.cs
+            2792, // EC3/Reports/TubeTrussReport.9.cs
+            2796, // EC3/Reports/TubeTrussReport.9.cs
         };
     }
 }

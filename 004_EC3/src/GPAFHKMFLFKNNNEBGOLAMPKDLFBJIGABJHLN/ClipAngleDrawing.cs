@@ -41,19 +41,19 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         
         private double topScale;
         
-        private EC3.Draw.Profile profile1;
+        private BraveRex.OldControls.Profile profile1;
         
-        private EC3.Draw.Profile profile2;
+        private BraveRex.OldControls.Profile profile2;
         
-        private EC3.Draw.Profile profile3;
+        private BraveRex.OldControls.Profile profile3;
         
-        private EC3.Draw.Profile profile4;
+        private BraveRex.OldControls.Profile profile4;
         
-        private EC3.Draw.Profile profile5;
+        private BraveRex.OldControls.Profile profile5;
         
-        private EC3.Draw.Profile profile6;
+        private BraveRex.OldControls.Profile profile6;
         
-        private EC3.Draw.Profile profile7;
+        private BraveRex.OldControls.Profile profile7;
         
         private EC3.Draw.Plate plate1;
         
@@ -107,15 +107,15 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         
         private EC3.Draw.Dimension dimension21;
         
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label1;
+        private BraveRex.OldControls.Marks label1;
 
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label2;
+        private BraveRex.OldControls.Marks label2;
 
-        private EC3.Draw.Forces forces1;
+        private BraveRex.OldControls.Forces forces1;
 
-        private EC3.Draw.Forces forces2;
+        private BraveRex.OldControls.Forces forces2;
 
-        private EC3.Draw.Forces forces3;
+        private BraveRex.OldControls.Forces forces3;
 
         private System.Windows.Shapes.Polyline polyline1;
         

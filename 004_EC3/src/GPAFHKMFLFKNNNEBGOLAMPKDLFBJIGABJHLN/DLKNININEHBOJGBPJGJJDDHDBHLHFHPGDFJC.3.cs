@@ -8,9 +8,10 @@ using System.Windows.Shapes;
 using EC3.Data;
 using EC3.Draw;
 using EC3.Properties;
+using Profile = BraveRex.OldControls.Profile;
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : ColumnBaseDrawBase
     {
         /// <summary>
         /// These accessors take object and cast inside, so passing the wrong type throws
@@ -217,8 +218,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AttachDimensionControl(object b, object c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b)
-                .EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)c);
+            ((BraveRex.OldControls.Marks)b)
+                .TextBoxControl = (Control)c;
         }
 
         /// <summary>
@@ -228,7 +229,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDimensionFirstValue(object b, double c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(c);
+            ((BraveRex.OldControls.Marks)b).TextScale = c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -240,7 +241,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDimensionPoint(object b, Point c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).BAIBDHDEKNKGELJIICJEEFGLPPPFGKMJNJOI(c);
+            ((BraveRex.OldControls.Marks)b).ScaleTransOrigin = c;
         }
 
         /// <summary>
@@ -248,15 +249,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// already on the canvas.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawDimension(object b, object c)
-        {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).Draw((Canvas)c);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDimensionSecondValue(object b, double c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).GBFECBMCLIOCPPFINCEPLACLNNLHENKGAFPA(c);
+            ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -287,7 +282,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             double l
         )
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)b)
+            ((DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC)b)
                 .DrawColumn((Canvas)c, d, e, (SolidColorBrush)g, h, i, l);
         }
 
@@ -419,7 +414,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             double i
         )
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)b)
+            ((DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC)b)
                 .DrawColumn((Canvas)c, d, (SolidColorBrush)e, g, h, i);
         }
 
@@ -439,7 +434,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         internal static void AttachForcesControl(object b, object c)
         {
             ((Forces)b)
-                .EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)c);
+                .TextBoxControl = (Control)c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

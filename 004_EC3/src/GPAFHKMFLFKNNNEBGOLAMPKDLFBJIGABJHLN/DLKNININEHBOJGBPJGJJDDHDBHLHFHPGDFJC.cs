@@ -6,29 +6,30 @@ using D = BraveRex.Data;
 using EC3.Data;
 using EC3.App;
 using EC3.Draw;
+using Profile = BraveRex.OldControls.Profile;
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : ColumnBaseDrawBase
     {
-        protected override void HKKDCBFBFCHJIECDLNJGCMDGCMKANCALCGJC()
+        protected override void DrawFifthView()
         {
             // Skips all force drawing when the check fails, leaving only the geometry.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1236))
             {
                 return;
             }
-            glp(glo(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE));
-            if (MNGMKJONNKICGNMLMPDPNCICNJCABHNPKEDN == ForcesApply.Flange)
+            glp(glo(fifthCanvas));
+            if (forces == ForcesApply.Flange)
             {
                 // The flag is raised only for the duration of the next call so that DrawColumn
                 // picks the top view and the wedge height; it is cleared right after, so later
                 // redraws fall back to the side view.
-                DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF = true;
+                drawFlag = true;
             }
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE, false, gjw(), NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE.Width / 2 - DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, 0, 1);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, fifthCanvas, false, gjw(), fifthCanvas.Width / 2 - DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, 0, 1);
             // Must be reset after the draw call, otherwise a later draw with a different force
             // setting would still use the top view.
-            DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF = false;
+            drawFlag = false;
             Point point = gma(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG);
             double x = point.X;
             Point point2 = gma(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG);
@@ -38,17 +39,17 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             Point location = new Point(x, point2.Y - gmn(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG) / 2 + 50);
             // The two moment arrows sit 30 left of the tension arrow, one 30 below and one 50
             // above it, so the labels do not overlap.
-            Forces forces = new Forces(new Point(location.X - 30, location.Y + 30), Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Bending_moment, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Up, (string)gkm());
+            Forces forces = new Forces(new Point(location.X - 30, location.Y + 30), Forces.Direction.Up, Forces.FType.Moment, (string)gkm());
             goh(forces, CTubeBaseForcesPage.txtVb);
-            goi(forces, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
-            Forces forces2 = new Forces(new Point(location.X, location.Y), Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Tension, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Up, (string)gkn());
+            goi(forces, fifthCanvas);
+            Forces forces2 = new Forces(new Point(location.X, location.Y), Forces.Direction.Up, Forces.FType.LineForce, (string)gkn());
             goh(forces2, CTubeBaseForcesPage.txtNb);
-            goi(forces2, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
-            Forces forces3 = new Forces(new Point(location.X - 30, location.Y - 50), Forces.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB.Bending_moment, Forces.GFPEDPMMBOBENBFOIFBAOLPFJHJEDABBEBJP.Left, (string)gko());
+            goi(forces2, fifthCanvas);
+            Forces forces3 = new Forces(new Point(location.X - 30, location.Y - 50), Forces.Direction.Left, Forces.FType.Moment, (string)gko());
             // This arrow takes its text through its own method instead of the shared helper used
             // for the other two arrows.
-            forces3.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(CTubeBaseForcesPage.txtMb);
-            goi(forces3, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            forces3.TextBoxControl = CTubeBaseForcesPage.txtMb;
+            goi(forces3, fifthCanvas);
         }
         protected override void DrawColumn(Canvas canvas, bool designBuckleY, bool flipX, SolidColorBrush color, double heightColumn, double heightProfile, double scale)
         {
@@ -91,7 +92,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // own length, so a value of 0.5 draws as 0.2 and 0.15 draws as 0.15.
             BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.Length = ((gms(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) <= 0.2) ? gms(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) : 0.2) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, Profile.Direction.Left);
-            if (DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF)
+            if (drawFlag)
             {
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, Profile.ViewType.Top);
             }
@@ -110,7 +111,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // Offset to the inner face: the section height minus two wall thicknesses, halved and
             // scaled, so a height of 100 with walls of 10 gives 40 before scaling.
             double offsetX = (glj(gli(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - 2 * gmr(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column)) / 2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(platePoint.X - offsetX, platePoint.Y - gmt(gli(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale + 30), new Point(platePoint.X - offsetX, platePoint.Y - ((ProfileData)gli(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Length * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 40), (string)gkp());
+            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(platePoint.X - offsetX, platePoint.Y - gmt(gli(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale + 30), new Point(platePoint.X - offsetX, platePoint.Y - ((ProfileData)gli(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Length * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 40), (string)gkp());
             goe(label, CTubeBaseGeometryPage.cmbSectionBeam1);
             gof(label, canvas);
             AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE = new Plate(platePoint, gld(glb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, gld(glb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ((PlateData)glb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, Plate.PlateType.Circle);
@@ -150,7 +151,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 Point point2 = gma(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI);
                 // In the top view the wedge height replaces the section height in the vertical
                 // shift.
-                got(profile, new Point(x, point2.Y + (DGLFHMACEIEMKKMLOIKMDPLLDFFBOIPCOCGF ? gmp(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) : glj(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2));
+                got(profile, new Point(x, point2.Y + (drawFlag ? gmp(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) : glj(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2));
             }
             else
             {
@@ -167,7 +168,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             gok(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, canvas);
             // Same inner-face offset as for the column, now taken from the second member.
             offsetX = (glj(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - 2 * gmr(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) / 2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            label = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(platePoint.X - offsetX, platePoint.Y + gmp(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 30), new Point(platePoint.X - offsetX - 40, platePoint.Y + gmt(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 30), (string)gkq());
+            label = new BraveRex.OldControls.Marks(new Point(platePoint.X - offsetX, platePoint.Y + gmp(glk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 30), new Point(platePoint.X - offsetX - 40, platePoint.Y + gmt(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 30), (string)gkq());
             goe(label, ColBaseGeometryPage.cmbSectionWedge);
             gof(label, canvas);
         }

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
@@ -20,7 +21,7 @@ namespace EC3.Draw
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DrawApex(Canvas b, ApexData c)
         {
-            if (!ModuleChecker.Instance.IsEnabled(1412))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1412))
                 return;
 
             // A zero section height means no haunch; the beam height is used and the offset below
@@ -208,7 +209,7 @@ namespace EC3.Draw
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ComputeCanvasSize(Canvas b, ApexData c)
         {
-            if (!ModuleChecker.Instance.IsEnabled(1416))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1416))
                 return;
 
             // Height

@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Windows;
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
@@ -46,7 +47,7 @@ namespace EC3.Draw
         private Dimension _firstDimension;
         private Dimension _secondDimension;
         private Dimension _thirdDimension;
-        private GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF _dimensionSettings;
+        private BraveRex.OldControls.Marks _dimensionSettings;
         private Dimension _fourthDimension;
         private Dimension _fifthDimension;
         private Dimension _sixthDimension;
@@ -68,25 +69,5 @@ namespace EC3.Draw
         private double _fourthOffset;
         private Boltmap _firstBoltmap;
         private Boltmap _secondBoltmap;
-
-        /// <summary>
-        /// NoInlining keeps this conversion as its own call frame. It changes nothing in the
-        /// result.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private double ConvertAngle(double angle, bool toDegrees)
-        {
-            // The flag picks the direction. True reads the input as radians and returns degrees,
-            // false does the reverse.
-            if (toDegrees)
-            {
-                // Degrees come from radians times 180/π, so π/2 gives 90. The literal is the
-                // double nearest π, which is Math.PI's value.
-                return angle * 180.0 / 3.141592653589793;
-            }
-            // Radians come from degrees times π/180, so 180 gives about 3.14159. Multiplying
-            // before dividing keeps 180 exactly π.
-            return angle * 3.141592653589793 / 180.0;
-        }
     }
 }

@@ -1,8 +1,8 @@
 using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows.Media.Media3D;
-using EC3.Collections;
 using System.Windows;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {

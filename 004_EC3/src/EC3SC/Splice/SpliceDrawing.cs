@@ -3,8 +3,8 @@ using EC3.Data;
 using System.Windows;
 using System;
 using System.Windows.Controls;
-using EC3.Item;
 using EC3;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace EC3SC.Splice
 {
@@ -68,8 +68,8 @@ namespace EC3SC.Splice
         private Dimension dimension24;
         private Dimension dimension25;
         private Dimension dimension26;
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF drawHelper;
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF secondDrawHelper;
+        private BraveRex.OldControls.Marks drawHelper;
+        private BraveRex.OldControls.Marks secondDrawHelper;
 
         public SpliceDrawing(Canvas mainView, Canvas secondView, Canvas sideView)
         {
