@@ -10,6 +10,7 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             1000, // EC3/Data/BoltsAnchorsDatabase.cs
             1004, // EC3/Data/BoltsAnchorsDatabase.cs
             136, // EC3/Calc/CalcHelper/CalcHelperBase.cs
+            348, // EC3/Calc/BCFCalc.4.cs
             100, // EC3/Calc/ApexCalc.3.cs
             104, // EC3/Calc/ApexCalc.4.cs
             1136, // EC3/Draw/BCFDraw.cs

@@ -495,7 +495,7 @@ namespace EC3.Calc
           PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
       }
 
-      private partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+      internal partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
       {
           public BraveRex.Data.Section MainSection;
           public BraveRex.Data.Material MainMaterial;

@@ -16,7 +16,7 @@ namespace EC3.Calc
         /// it, and the last row uses the spacing below it. A row whose spacing crosses a limit uses
         /// only its lower spacing. Any other row averages both, for example 60 and 80 give 70.
         /// </summary>
-        private double GetRowSpacing(List<SpacingRow> rows, int index, double lowerLimit, double upperLimit, ref bool exceedsLimit, ref bool isOutside)
+        private double GetRowSpacing(List<BoltPitch> rows, int index, double lowerLimit, double upperLimit, ref bool exceedsLimit, ref bool isOutside)
         {
             // With no rows there is nothing to measure, so the lower limit itself is returned.
             if (rows.Count < 1)
@@ -64,60 +64,60 @@ namespace EC3.Calc
 
         private double GetWebResistance(BraveRex.Data.Section section, BraveRex.Data.Material material, double effectiveWidth, double gamma)
         {
-            double tw = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)section.ST);
-            double shearArea = ConvertArea((double)(DataCell)section.Avz);
+            double tw = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)section.EA);
+            double shearArea = ToSquareMilli((double)(DataCell)section.Avz);
             // The reduction factor omega falls as the effective width times the web thickness
             // grows relative to the shear area. A width of 0 gives omega equal to 1.
             double omega = 1d / Math.Sqrt(1d + 1.3 * (effectiveWidth * tw / shearArea) * (effectiveWidth * tw / shearArea));
             // Dividing by 1000 converts the product to the force unit that callers use.
-            return omega * ConvertLength(effectiveWidth) * (double)(DataCell)section.ST * (double)(DataCell)material.Fy / gamma / 1000d;
+            return omega * MilliToValue(effectiveWidth) * (double)(DataCell)section.EA * (double)(DataCell)material.Resistance / gamma / 1000d;
         }
 
-        private void CheckStiffeners(ref StiffenerCheck check, BCFData data, BCFForces forces, double gammaM0, double gammaM1)
+        private void CheckStiffeners(ref GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI check, BCFData data, BCFForces forces, double gammaM0, double gammaM1)
         {
-            bool upperActive = data.StiffenerUpper.IsPresent && data.StiffenerUpper.IsActive;
-            bool lowerActive = data.StiffenerLower.IsPresent && data.StiffenerLower.IsActive;
+            bool upperActive = data.StiffenerUpper.IsPresent;
+            bool lowerActive = data.StiffenerLower.IsPresent;
 
             if (data.BeamSection.Selected == null)
                 return;
             if (data.ColumnSection.Selected == null)
                 return;
-            if (data.Material.Selected == null)
+            if (data.BeamMaterial.Selected == null)
                 return;
-            if (data.WebMaterial.Selected == null)
+            if (data.ColumnMaterial.Selected == null)
                 return;
             // Only a negative Vy is checked. The flange-force formulas below negate Vy, so the
             // shear terms come out positive.
-            if (forces.BeamForces.Vy >= 0d)
+            if (forces.BeamForces.VBarForce >= 0d)
                 return;
 
-            double fy = GetYieldStrength(data.Material.Selected, data.BeamSection.Selected);
-            double e = (double)(DataCell)data.Material.Selected.E;
+            double fy = GetResistance(data.BeamMaterial.Selected, data.BeamSection.Selected);
+            double e = (double)data.BeamMaterial.Selected.Young;
             double h = (double)(DataCell)data.BeamSection.Selected.H;
             double r = (double)(DataCell)data.BeamSection.Selected.RA;
-            int type = data.BeamSection.Selected.TID;
+            int type = data.BeamSection.Selected.Type;
             // When TID is -1, the root radius is scaled by the square root of 2 before it enters
             // the clear web depth.
             if (type == -1)
                 r *= Math.Sqrt(2d);
-            double tf = (double)(DataCell)data.BeamSection.Selected.FL;
-            double tw = (double)(DataCell)data.BeamSection.Selected.ST;
+            double tf = (double)(DataCell)data.BeamSection.Selected.ES;
+            double tw = (double)(DataCell)data.BeamSection.Selected.EA;
             double webDepth = h - 2d * (tf + r);
 
             double upperHeight = 0d, lowerHeight = 0d;
             double maxThickness = tf;
             double leverArm = h;
-            if (data.StiffenerUpper.IsPresent && data.StiffenerUpper.IsActive)
+            if (data.StiffenerUpper.IsPresent)
             {
                 upperHeight = data.StiffenerUpper.Height;
                 leverArm += data.StiffenerUpper.Height;
                 maxThickness = Math.Max(maxThickness, data.StiffenerUpper.Thickness);
             }
-            if (data.StiffenerLower.IsPresent && data.StiffenerLower.IsActive)
+            if (data.StiffenerLower.IsPresent)
             {
-                lowerHeight = data.StiffenerUpper.Height;
-                leverArm += data.StiffenerUpper.Height;
-                maxThickness = Math.Max(maxThickness, data.StiffenerUpper.Thickness);
+                lowerHeight = data.StiffenerLower.Height;
+                leverArm += data.StiffenerLower.Height;
+                maxThickness = Math.Max(maxThickness, data.StiffenerLower.Thickness);
             }
             // The lever arm starts at the beam height and grows by each active stiffener height.
             // It then loses the thickest of the flange and stiffener plates, which approximates
@@ -131,14 +131,14 @@ namespace EC3.Calc
             // couple from the moment plus the shear times the stiffener eccentricity, divided by
             // the lever arm. For example, shear magnitude 100, eccentricity 0 and moment 0 give
             // half of 100 on each flange before the division.
-            double upperFlangeForce = ConvertForce(-forces.BeamForces.Vy / 2d - (-forces.BeamForces.Vy * eccentricity + forces.BeamForces.Mx)) / leverArm;
-            double lowerFlangeForce = ConvertForce(-forces.BeamForces.Vy / 2d + (-forces.BeamForces.Vy * eccentricity + forces.BeamForces.Mx)) / leverArm;
+            double upperFlangeForce = ToKilo(-forces.BeamForces.VBarForce / 2d - (-forces.BeamForces.VBarForce * eccentricity + forces.BeamForces.Moment)) / leverArm;
+            double lowerFlangeForce = ToKilo(-forces.BeamForces.VBarForce / 2d + (-forces.BeamForces.VBarForce * eccentricity + forces.BeamForces.Moment)) / leverArm;
 
-            double webAngle = ToRadians(data.BetaWebAngle, false);
+            double webAngle = ConvertAngle(data.alpha, false);
 
             if (lowerActive)
             {
-                double angle = ToRadians(90d - data.AngleLower, false);
+                double angle = ConvertAngle(90d - data.gammaLow, false);
                 double bEff = data.StiffenerLower.Thickness + 2d * Math.Sqrt(2d) * data.WeldThickStiffLower + 5d * tf + r;
                 double omega = 1d / Math.Sqrt(1d + 5.2 * (bEff * tw / fy));
                 double rho = 1d;
@@ -154,12 +154,12 @@ namespace EC3.Calc
                 double buckling = omega * bEff * rho * tw * fy / gammaM1 * Math.Cos(angle) / Math.Cos(Math.Abs(angle - webAngle));
                 double flange = leverArm * tw * fy * Math.Cos(angle) / gammaM0;
 
-                check.LowerRd1 = ConvertForce(crushing);
-                check.LowerRd2 = ConvertForce(buckling);
-                check.LowerRd3 = ConvertForce(flange);
+                check.LowerRd1 = ToKilo(crushing);
+                check.LowerRd2 = ToKilo(buckling);
+                check.LowerRd3 = ToKilo(flange);
                 // The stored resistance is the smallest of crushing, buckling and flange
                 // resistance. A zero here would make the ratio on the next line divide by zero.
-                check.LowerRd = ConvertForce(Math.Min(Math.Min(crushing, buckling), flange));
+                check.LowerRd = ToKilo(Math.Min(Math.Min(crushing, buckling), flange));
                 double ratio = lowerFlangeForce / check.LowerRd;
                 check.LowerEd = lowerFlangeForce;
                 check.LowerRatio = ratio;
@@ -167,8 +167,8 @@ namespace EC3.Calc
 
             if (upperActive)
             {
-                double angle = ToRadians(90d - data.AngleUpper, false);
-                double bEff = data.StiffenerLower.Thickness + 2d * Math.Sqrt(2d) * data.WeldThickStiffUpper + 5d * tf + r;
+                double angle = ConvertAngle(90d - data.gammaUp, false);
+                double bEff = data.StiffenerUpper.Thickness + 2d * Math.Sqrt(2d) * data.WeldThickStiffUpper + 5d * tf + r;
                 double omega = 1d / Math.Sqrt(1d + 5.2 * (bEff * tw / fy));
                 double rho = 1d;
                 double lambda = 0.932 * Math.Sqrt(bEff * webDepth * fy / (e * Math.Pow(tw, 2d)));
@@ -179,10 +179,10 @@ namespace EC3.Calc
                 double buckling = omega * bEff * rho * tw * fy / gammaM1 * Math.Cos(angle) / Math.Cos(Math.Abs(angle - webAngle));
                 double flange = leverArm * tw * fy * Math.Cos(angle) / gammaM0;
 
-                check.UpperRd1 = ConvertForce(crushing);
-                check.UpperRd2 = ConvertForce(buckling);
-                check.UpperRd3 = ConvertForce(flange);
-                check.UpperRd = ConvertForce(Math.Min(Math.Min(crushing, buckling), flange));
+                check.UpperRd1 = ToKilo(crushing);
+                check.UpperRd2 = ToKilo(buckling);
+                check.UpperRd3 = ToKilo(flange);
+                check.UpperRd = ToKilo(Math.Min(Math.Min(crushing, buckling), flange));
                 double ratio = upperFlangeForce / check.UpperRd;
                 check.UpperEd = upperFlangeForce;
                 check.UpperRatio = ratio;
@@ -192,13 +192,13 @@ namespace EC3.Calc
         private void GetEffectiveWidth(BraveRex.Data.Section section, double beamFlangeThickness, double plateThickness, double plateOverhang, double weldThroat, out double effectiveWidth, out double webDepth)
         {
             double height = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)section.H);
-            double flangeThickness = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)section.FL);
+            double flangeThickness = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)section.ES);
             double rootRadius = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)section.RA);
 
             double dispersion = 0d;
             // Load dispersion through the plate applies only with an overhang. It is capped at
             // twice the plate thickness.
-            if (calcData.HasPlateOverhang)
+            if (calcData.IsEndPlate)
                 dispersion = Math.Min(plateThickness + plateOverhang, 2d * plateThickness);
 
             // Effective width is the beam flange, plus two weld legs as throat times the square
@@ -210,16 +210,16 @@ namespace EC3.Calc
 
         private double GetStiffenedWebResistance(StiffenerData stiffener, BraveRex.Data.Section column, BraveRex.Data.Section beam, BraveRex.Data.Material material, BraveRex.Data.Material stiffenerMaterial, PlateData plate, double stiffenerHeight, double weldThroat, bool withStiffener, double stiffenerFactor, double gamma, double extra1, double extra2)
         {
-            double tf = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.FL);
-            double tw = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.ST);
+            double tf = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.ES);
+            double tw = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.EA);
             double r = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.RA);
             double h = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.H);
-            double bf = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.FW);
-            double tfb = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)beam.FL);
-            double twb = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)beam.ST);
+            double bf = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.B);
+            double tfb = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)beam.ES);
+            double twb = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)beam.EA);
 
             // An active stiffener replaces the beam flange thickness in the effective width.
-            if (stiffener.IsPresent && stiffener.IsActive)
+            if (stiffener.IsPresent)
                 tfb = BraveRex.Converters.Units.ValueToMilli(stiffener.Thickness);
 
             double tp = BraveRex.Converters.Units.ValueToMilli(plate.Thickness);
@@ -232,11 +232,11 @@ namespace EC3.Calc
             double webDepth = h - 2d * (tf + r);
             // For TID -1 sections, the web depth subtracts the root radius times the square root
             // of 2 instead of twice the flange thickness plus the root radius.
-            if (column.TID == -1)
+            if (column.Type == -1)
                 webDepth = h - Math.Sqrt(2d) * r;
 
-            double fy = ConvertStress((double)(DataCell)material.Fy);
-            double fyStiffener = ConvertStress((double)(DataCell)stiffenerMaterial.Fy);
+            double fy = ToMega((double)(DataCell)material.Resistance);
+            double fyStiffener = ToMega((double)(DataCell)stiffenerMaterial.Resistance);
 
             double stiffenerForce = 0d;
             // The stiffener adds half of the flange width times the web thickness, scaled by the

@@ -25,38 +25,38 @@ namespace EC3.Calc
         [MethodImpl(MethodImplOptions.NoInlining)]	
         private double WebCompressionResistance(StiffenerData sti, Section column, Section beam, Material columnMaterial, Material stiffenerMaterial, PlateData plate, double overhang, double plateWeld, double flangeWeld, bool bStiffened, double stiffenerFactor, double gammaM, double spare1, double spare2)
         {
-            double tfc = bfb((double)(DataCell)azi(column));
-            double twc = bfb((double)azf(column.EA));
-            double rc = bfb((double)azf(column.RA));
-            double columnWidth = bfb((double)azf(azg(column)));
-            double tfb = bfb((double)azf(azi(beam)));
+            double tfc = ToMilli((double)(DataCell)GetSectionES(column));
+            double twc = ToMilli((double)ToDouble(column.EA));
+            double rc = ToMilli((double)ToDouble(column.RA));
+            double columnWidth = ToMilli((double)ToDouble(GetSectionB(column)));
+            double tfb = ToMilli((double)ToDouble(GetSectionES(beam)));
             double aWeld = BraveRex.Converters.Units.ValueToMilli(flangeWeld);
             // The stiffener values replace the beam flange thickness and weld before beff is
             // formed. Moving this below beff would leave them unused.
-            if (sti.IsPresent && bau(sti))
+            if (sti.IsPresent && GetStiffenerIsFlange(sti))
             {
-                tfb = bfb(azq(sti));
-                aWeld = plateWeld;
+                tfb = ToMilli(GetStiffenerThickness(sti));
+                aWeld = ToMilli(plateWeld);
             }
 
-            double tp = bfb(ayj(plate));
+            double tp = ToMilli(GetPlateThickness(plate));
             double plateLength;
             // When that check holds, the stiffener value is subtracted from the overhang before
             // the plate term is built.
-            if (bat(sti))
-                plateLength = bfb(overhang - azp(sti));
+            if (GetStiffenerIsPresent(sti))
+                plateLength = ToMilli(overhang - GetStiffenerHeight(sti));
             else
-                plateLength = bfb(overhang);
+                plateLength = ToMilli(overhang);
 
             double sp = 0.0;
             // The plate spread term is only added when the data flag is set. Otherwise sp stays
             // 0.0.
-            if (bba(m_data))
-                sp = bml(tp + plateLength - aWeld, 2.0 * tp);
-            double beff = tfb + 2.0 * bfg(2.0) * aWeld + 5.0 * (tfc + rc) + sp;
+            if (GetIsEndPlate(m_data))
+                sp = Minimum(tp + plateLength - aWeld, 2.0 * tp);
+            double beff = tfb + 2.0 * SquareRoot(2.0) * aWeld + 5.0 * (tfc + rc) + sp;
 
-            double fyc = bfh((double)azf(bar(columnMaterial)));
-            double fys = BraveRex.Converters.Units.ValueToMega((double)azf(bar(stiffenerMaterial)));
+            double fyc = ToMega((double)ToDouble(GetMaterialResistance(columnMaterial)));
+            double fys = BraveRex.Converters.Units.ValueToMega((double)ToDouble(GetMaterialResistance(stiffenerMaterial)));
 
             double stiffenerPart = 0.0;
             // Example: with a factor of 1, a width of 200 and a thickness of 10, the stiffener
@@ -66,8 +66,8 @@ namespace EC3.Calc
 
             // kwc is held at 1.0, so no longitudinal stress reduction is applied.
             double kwc = 1.0;
-            double avc = bfn((double)column.Avy);
-            double omega = 1.0 / bfg(1.0 + 1.3 * System.Math.Pow(beff * twc / avc, 2.0));
+            double avc = ToSquareMilli((double)column.Avy);
+            double omega = 1.0 / SquareRoot(1.0 + 1.3 * System.Math.Pow(beff * twc / avc, 2.0));
 
             return omega * kwc * beff * twc * fyc / gammaM + stiffenerPart * fys / gammaM;
         }
@@ -78,55 +78,55 @@ namespace EC3.Calc
         [MethodImpl(MethodImplOptions.NoInlining)]	
         private double WebCompressionBucklingResistance(StiffenerData sti, Section column, Section beam, Material columnMaterial, Material stiffenerMaterial, PlateData plate, double overhang, double plateWeld, double flangeWeld, bool bStiffened, double stiffenerFactor, double gammaM, double spare1, double spare2)
         {
-            double tfc = bfb((double)(DataCell)azi(column));
-            double twc = bfb((double)azf(azj(column)));
-            double rc = BraveRex.Converters.Units.ValueToMilli((double)azf(azh(column)));
-            double hc = bfb((double)(DataCell)aze(column));
-            double columnWidth = bfb((double)(DataCell)azg(column));
-            double tfb = bfb((double)azf(azi(beam)));
+            double tfc = ToMilli((double)(DataCell)GetSectionES(column));
+            double twc = ToMilli((double)ToDouble(GetSectionEA(column)));
+            double rc = BraveRex.Converters.Units.ValueToMilli((double)ToDouble(GetSectionRA(column)));
+            double hc = ToMilli((double)(DataCell)GetSectionH(column));
+            double columnWidth = ToMilli((double)(DataCell)GetSectionB(column));
+            double tfb = ToMilli((double)ToDouble(GetSectionES(beam)));
             double aWeld = BraveRex.Converters.Units.ValueToMilli(flangeWeld);
-            if (bat(sti) && bau(sti))
+            if (GetStiffenerIsPresent(sti) && GetStiffenerIsFlange(sti))
             {
-                tfb = bfb(azq(sti));
-                aWeld = bfb(plateWeld);
+                tfb = ToMilli(GetStiffenerThickness(sti));
+                aWeld = ToMilli(plateWeld);
             }
 
-            double tp = BraveRex.Converters.Units.ValueToMilli(ayj(plate));
+            double tp = BraveRex.Converters.Units.ValueToMilli(GetPlateThickness(plate));
             double plateLength;
-            if (bat(sti))
-                plateLength = BraveRex.Converters.Units.ValueToMilli(overhang - azp(sti));
+            if (GetStiffenerIsPresent(sti))
+                plateLength = BraveRex.Converters.Units.ValueToMilli(overhang - GetStiffenerHeight(sti));
             else
                 plateLength = BraveRex.Converters.Units.ValueToMilli(overhang);
 
             double sp = 0.0;
-            if (bba(m_data))
-                sp = bml(tp + plateLength - aWeld, 2.0 * tp);
-            double beff = tfb + 2.0 * bfg(2.0) * aWeld + 5.0 * (tfc + rc) + sp;
+            if (GetIsEndPlate(m_data))
+                sp = Minimum(tp + plateLength - aWeld, 2.0 * tp);
+            double beff = tfb + 2.0 * SquareRoot(2.0) * aWeld + 5.0 * (tfc + rc) + sp;
 
             // Example: with hc = 300, tfc = 20 and rc = 15, dwc = 300 − 2 × 35 = 230.
             double dwc = hc - 2.0 * (tfc + rc);
             // Columns flagged −1 use the alternative web depth formula instead.
-            if (bfa(column) == -1)
-                dwc = hc - bfg(2.0) * rc;
+            if (GetSectionType(column) == -1)
+                dwc = hc - SquareRoot(2.0) * rc;
 
-            double fyc = bfh((double)azf(bar(columnMaterial)));
-            double fys = bfh((double)azf(bar(stiffenerMaterial)));
-            double E = bfh((double)azf(bck(columnMaterial)));
+            double fyc = ToMega((double)ToDouble(GetMaterialResistance(columnMaterial)));
+            double fys = ToMega((double)ToDouble(GetMaterialResistance(stiffenerMaterial)));
+            double E = ToMega((double)ToDouble(GetYoung(columnMaterial)));
 
-            double lambda = 0.932 * bfg(beff * dwc * fyc / (E * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(twc, 2.0)));
+            double lambda = 0.932 * SquareRoot(beff * dwc * fyc / (E * Power(twc, 2.0)));
             double rho = 1.0;
             // rho stays 1.0 for lambda up to and including 0.72. The reduction only applies above
             // it.
             if (lambda > 0.72)
-                rho = (lambda - 0.2) / AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(lambda, 2.0);
+                rho = (lambda - 0.2) / Power(lambda, 2.0);
 
             double stiffenerPart = 0.0;
             if (bStiffened)
                 stiffenerPart = stiffenerFactor * 1.0 / 2.0 * (columnWidth * twc);
 
             double kwc = 1.0;
-            double avc = bfn((double)azf(azn(column)));
-            double omega = 1.0 / bfg(1.0 + 1.3 * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(beff * twc / avc, 2.0));
+            double avc = ToSquareMilli((double)ToDouble(GetSectionAvy(column)));
+            double omega = 1.0 / SquareRoot(1.0 + 1.3 * Power(beff * twc / avc, 2.0));
 
             return omega * kwc * rho * beff * twc * fyc / gammaM + stiffenerPart * fys / gammaM;
         }
@@ -156,15 +156,15 @@ namespace EC3.Calc
                     // When the flag is set, an automatically placed row is treated as an end row.
                     // Otherwise it is treated as an inner row.
                     if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
-                        return bml(4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, 2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                        return Minimum(4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, 2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                     return 4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
-                    return bml(4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, 2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                    return Minimum(4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, 2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener:
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
                     // Both stiffener-adjacent cases share one result: the first value times the
                     // helper's factor.
-                    return AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+                    return GetCoefficientA(data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
                     // Example: with 30 and 40 for the first two values, 4 × 30 + 1.25 × 40 = 170.
                     return 4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
@@ -185,14 +185,14 @@ namespace EC3.Calc
             {
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Auto:
                     if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
-                        return bml(2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                        return Minimum(2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                     // Example: with 30 for the first value, 2π × 30 ≈ 188.5.
                     return 2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
                 // Unlike the non-circular case, an end row next to a stiffener uses the plain
                 // end-row formula here.
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener:
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
-                    return bml(2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                    return Minimum(2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
                     return 2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
@@ -213,7 +213,7 @@ namespace EC3.Calc
             {
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Auto:
                     if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
-                        return bml(2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
+                        return Minimum(2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
                     return data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
                     return System.Math.Min(2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
@@ -223,7 +223,7 @@ namespace EC3.Calc
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
                     // Adds half the group value to the stiffener-adjacent length, less the
                     // half-row term 2m + 0.625e.
-                    return 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG - (2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
+                    return 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD + GetCoefficientA(data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG - (2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
                 case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
                     return data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
                 default:

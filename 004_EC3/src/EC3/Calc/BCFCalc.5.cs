@@ -51,9 +51,9 @@ namespace EC3.Calc
             // order of the four terms does not change the result. For m = 30, e = 40, e1 = 50, p =
             // 80 and pNext = 70 the candidates are 170, 135, 40 and 120.
             double length = 4.0 * m + 1.25 * e;
-            length = Governing(length, e1 + 2.0 * m + 0.625 * e);
-            length = Governing(length, 0.5 * p);
-            length = Governing(length, 0.5 * pNext + 2.0 * m + 0.625 * e);
+            length = Minimum(length, e1 + 2.0 * m + 0.625 * e);
+            length = Minimum(length, 0.5 * p);
+            length = Minimum(length, 0.5 * pNext + 2.0 * m + 0.625 * e);
 
             return length;
         }
@@ -69,8 +69,8 @@ namespace EC3.Calc
             // For m = 30, p = 80 and e1 = 50 the three candidates are about 188.5, 174.2 and
             // 194.2. Governing picks among them.
             double length = 2.0 * System.Math.PI * m;
-            length = Governing(length, System.Math.PI * m + p);
-            length = Governing(length, System.Math.PI * m + 2.0 * e1);
+            length = Minimum(length, System.Math.PI * m + p);
+            length = Minimum(length, System.Math.PI * m + 2.0 * e1);
 
             return length;
         }
@@ -82,7 +82,7 @@ namespace EC3.Calc
         [System.Runtime.CompilerServices.MethodImpl(
  				System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        private List<RowData> BoltRowSpacing(CalcData d)
+        private List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> BoltRowSpacing(CalcData d)
         {
             List<double> pitches = new List<double>();
             bool fromUpper;
@@ -279,7 +279,7 @@ namespace EC3.Calc
                 boltPitches.Add(new BoltPitch(pitches[pitches.Count - 1], cDistance, lastEdge));
             }
 
-            List<RowData> resultList = new List<RowData>();
+            List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> resultList = new List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP>();
 
             double dimensionofplatemin = 0.0;
             for (int i = 0; i < pitches.Count + 1; i++)
@@ -287,7 +287,7 @@ namespace EC3.Calc
                 bool resultBy_e3 = false;
                 bool resultBy_e1 = false;
 
-                dimensionofplatemin = GetMinimumLength(boltPitches, i, e1, p2, ref resultBy_e3, ref resultBy_e1);
+                dimensionofplatemin = GetRowSpacing(boltPitches, i, e1, p2, ref resultBy_e3, ref resultBy_e1);
 
                 // With no pitches there is a single row, and it is placed at firstEdge.
                 if (pitches.Count == 0)//field is emty
@@ -296,36 +296,36 @@ namespace EC3.Calc
                 }
                 else
                 {
-                    p1 = boltPitches[i].Distance;
+                    p1 = boltPitches[i].Position;
                 }
 
-                RowData result = new RowData();
+                KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP result = new KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP();
 
-                result.PlateResult = CalcBCF(p1, e1, pp1, p2, firstEdge, h, plateWidth, e2, dimensionsofplate, dimensionofplatemin,
+                result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC = CalcRowBounds(p1, e1, pp1, p2, firstEdge, h, plateWidth, e2, dimensionsofplate, dimensionofplatemin,
                     d.FlangeThickness, d.ColumnWebThickness);
 
-                result.CheckResult = CalcCheckBF(p1, e1, p2, h, isRibUpper, isRibLower, ribWidth, dimensionofplatemin,
+                result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL = CalcEdgeBounds(p1, e1, p2, h, isRibUpper, isRibLower, ribWidth, dimensionofplatemin,
                     (d.ColumnFlangeWidth - d.ColumnWebThickness) / 2, d.ColumnWebThickness);
 
                 // The same value is written to both results. For p2 = 300, a web weld of 5, p1 =
                 // 40 and e3 = 10 it is 300 - 5 - 40 - 5 = 250.
-                result.CheckResult.RemainingDistance = result.PlateResult.RemainingDistance = p2 - CalcUtils.GetWeldWidth(d.WebWeld) - p1 - e3 / 2;
+                result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.RemainingDistance = result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.RemainingDistance = p2 - CalcUtils.GetWeldWidth(d.WebWeld) - p1 - e3 / 2;
 
-                result.PlateResult.ResultByE3 = resultBy_e3;
-                result.PlateResult.ResultByE1 = resultBy_e1;
+                result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.ResultByE3 = resultBy_e3;
+                result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.ResultByE1 = resultBy_e1;
                 // A row counts as closer to the start when e1 + p1 is less than the span p2 - p1
                 // left before the far end.
-                result.CheckResult.IsCloserToStart = result.PlateResult.IsCloserToStart = (e1 + p1) < (p2 - p1);
+                result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.IsCloserToStart = result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.IsCloserToStart = (e1 + p1) < (p2 - p1);
 
                 if (i == 0)
                 {
-                    result.CheckResult.EndDistance = result.PlateResult.EndDistance = p1;
+                    result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = p1;
                 }
                 // When there is only one row, both conditions hold and lastEdge overwrites the p1
                 // set just above.
                 if (i == pitches.Count)
                 {
-                    result.CheckResult.EndDistance = result.PlateResult.EndDistance = lastEdge;
+                    result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = lastEdge;
                 }
 
                 resultList.Add(result);
@@ -341,7 +341,7 @@ namespace EC3.Calc
         [System.Runtime.CompilerServices.MethodImpl(
  				System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        private void MarkGoverningRows(List<RowData> rowDataList)
+        private void MarkGoverningRows(List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> rowDataList)
         {
             if (rowDataList.Count < 1)
                 return;
@@ -356,20 +356,20 @@ namespace EC3.Calc
 
             // The first row's margin acts as a switch. If it is exactly 0.0, no row is searched
             // for this margin and both indices stay -1.
-            if (rowDataList[0].CheckResult.MarginY != 0.0)
+            if (rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ != 0.0)
             {
                 for (int i = 0; i < rowDataList.Count; i++)
                 {
                     // cyput tracks the smallest positive margin and cmin tracks the negative
                     // margin closest to zero. A margin of exactly 0.0 is never chosen.
-                    if (rowDataList[i].CheckResult.MarginY > 0.0 && rowDataList[i].CheckResult.MarginY < minput)
+                    if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ > 0.0 && rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ < minput)
                     {
-                        minput = rowDataList[i].CheckResult.MarginY;
+                        minput = rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
                         cyput = i;
                     }
-                    if (rowDataList[i].CheckResult.MarginY < 0.0 && rowDataList[i].CheckResult.MarginY > minult)
+                    if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ < 0.0 && rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ > minult)
                     {
-                        minult = rowDataList[i].CheckResult.MarginY;
+                        minult = rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
                         cmin = i;
                     }
 
@@ -382,18 +382,18 @@ namespace EC3.Calc
             int c3min = -1;
             double min3ult = -100000;
 
-            if (rowDataList[0].CheckResult.Margin3 != 0.0)
+            if (rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM != 0.0)
             {
                 for (int i = 0; i < rowDataList.Count; i++)
                 {
-                    if (rowDataList[i].CheckResult.Margin3 > 0.0 && rowDataList[i].CheckResult.Margin3 < min3put)
+                    if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM > 0.0 && rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM < min3put)
                     {
-                        min3put = rowDataList[i].CheckResult.Margin3;
+                        min3put = rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
                         c3put = i;
                     }
-                    if (rowDataList[i].CheckResult.Margin3 < 0.0 && rowDataList[i].CheckResult.Margin3 > min3ult)
+                    if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM < 0.0 && rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM > min3ult)
                     {
-                        min3ult = rowDataList[i].CheckResult.Margin3;
+                        min3ult = rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
                         c3min = i;
                     }
                 }
@@ -404,12 +404,12 @@ namespace EC3.Calc
             // left as they are.
             for (int i = 0; i < rowDataList.Count; i++)
             {
-                if (rowDataList[i].CheckResult.Kind == RowKind.None)
+                if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO == BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.None)
                 {
                     if (i == 0 || i == rowDataList.Count - 1)
-                        rowDataList[i].CheckResult.Kind = RowKind.End;
+                        rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow;
                     else
-                        rowDataList[i].CheckResult.Kind = RowKind.Inner;
+                        rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow;
                 }
             }
 
@@ -418,56 +418,56 @@ namespace EC3.Calc
             // the inner ones.
             if (cyput > 0)
             {
-                rowDataList[cyput].CheckResult.Kind = RowKind.GoverningInner;
+                rowDataList[cyput].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener;
             }
             if (cmin > 0)
             {
-                rowDataList[cmin].CheckResult.Kind = RowKind.GoverningInner;
+                rowDataList[cmin].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener;
             }
             if (c3put > 0)
             {
-                rowDataList[c3put].CheckResult.Kind = RowKind.GoverningInner;
+                rowDataList[c3put].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener;
             }
             if (c3min > 0)
             {
-                rowDataList[c3min].CheckResult.Kind = RowKind.GoverningInner;
+                rowDataList[c3min].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener;
             }
             // An index of -1 never matches 0 or Count - 1 when rows exist, so an unfound margin
             // changes nothing.
             if (cyput == 0 || cyput == rowDataList.Count - 1)
             {
-                rowDataList[cyput].CheckResult.Kind = RowKind.GoverningEnd;
+                rowDataList[cyput].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener;
             }
             if (cmin == 0 || cmin == rowDataList.Count - 1)
             {
-                rowDataList[cmin].CheckResult.Kind = RowKind.GoverningEnd;
+                rowDataList[cmin].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener;
             }
             if (c3put == 0 || c3put == rowDataList.Count - 1)
             {
-                rowDataList[c3put].CheckResult.Kind = RowKind.GoverningEnd;
+                rowDataList[c3put].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener;
             }
             if (c3min == 0 || c3min == rowDataList.Count - 1)
             {
-                rowDataList[c3min].CheckResult.Kind = RowKind.GoverningEnd;
+                rowDataList[c3min].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener;
             }
 
             // The first row is marked unless it is a governing end row.
-            if (rowDataList.Count >= 0 && rowDataList[0].CheckResult.Kind != RowKind.GoverningEnd)
+            if (rowDataList.Count >= 0 && rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO != BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener)
             {
-                rowDataList[0].CheckResult.IsMarked = true;
+                rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = true;
             }
             // The last row is marked only when there are at least two rows. A single row is
             // already covered by the check above.
             if (rowDataList.Count - 1 > 0)
             {
-                rowDataList[rowDataList.Count - 1].CheckResult.IsMarked = true;
+                rowDataList[rowDataList.Count - 1].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = true;
             }
             // Among the inner rows, only those of kind Other are marked.
             for (int i = 1; i < rowDataList.Count - 1; i++)
             {
-                if (rowDataList[i].CheckResult.Kind == RowKind.Other)
+                if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO == BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Limited)
                 {
-                    rowDataList[i].CheckResult.IsMarked = true;
+                    rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = true;
                 }
             }
         }

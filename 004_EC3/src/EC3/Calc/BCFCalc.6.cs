@@ -59,7 +59,7 @@ namespace EC3.Calc {
             FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC r;
             // Base arm is half the gap between n and i, passed through bfi. It is set before the
             // early return, so it is filled in even when the edge is unbounded.
-            p = bfi(n / 2 - i / 2);
+            p = Absolute(n / 2 - i / 2);
             r = default(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
             r.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD = l;
             r.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP = m;
@@ -81,26 +81,20 @@ namespace EC3.Calc {
             if (g) {
                 // The c-side distance is c - b. For example, c = 120 and b = 30 give 90.
                 r.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ = c - b;
-                s = bfi(c - b);
+                s = Absolute(c - b);
             }
             if (h) {
                 // The d-side distance is d - b. The value passed to bml here is built from -c - b,
                 // not from d - b, and it is combined with whatever the c side left in s (or with
                 // the sentinel if g was false).
                 r.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM = d - b;
-                s = bml(s, bfi(-c - b));
+                s = Minimum(s, Absolute(-c - b));
             }
             // Only a value below the sentinel is stored, so this field stays 0 whenever s ends at
             // 1E5 or above.
             if (s < 1E5)
                 r.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA = s;
             return r;
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private double Minimum(double b, double c) {
-            // Thin wrapper kept so that callers go through a named method.
-            return bml(b, c);
         }
         #endregion
 

@@ -27,15 +27,15 @@ namespace EC3.Calc
         {
             ((BendingCapacityRow)b).Ft1fcRdT3 = (ResultDouble)c;
         }
-        internal static void SetFt1epRdT1(object b, object c)
+        internal static void SetBendingFt1epRdT1(object b, object c)
         {
             ((BendingCapacityRow)b).Ft1epRdT1 = (ResultDouble)c;
         }
-        internal static void SetFt1epRdT2(object b, object c)
+        internal static void SetBendingFt1epRdT2(object b, object c)
         {
             ((BendingCapacityRow)b).Ft1epRdT2 = (ResultDouble)c;
         }
-        internal static void SetFt1epRdT3(object b, object c)
+        internal static void SetBendingFt1epRdT3(object b, object c)
         {
             ((BendingCapacityRow)b).Ft1epRdT3 = (ResultDouble)c;
         }
@@ -47,7 +47,7 @@ namespace EC3.Calc
         {
             ((BendingCapacityRow)b).Ft1RdR = (ResultDouble)c;
         }
-        internal static object GetFtwbRd(object b)
+        internal static object GetBendingFtwbRd(object b)
         {
             return ((BendingCapacityRow)b).FtwbRd;
         }
@@ -55,7 +55,7 @@ namespace EC3.Calc
         {
             ((BendingCapacityRow)b).FcFbRd = (ResultDouble)c;
         }
-        internal static void SetFt1Rd(object b, object c)
+        internal static void SetBendingFt1Rd(object b, object c)
         {
             ((BendingCapacityRow)b).Ft1Rd = (ResultDouble)c;
         }
@@ -90,7 +90,7 @@ namespace EC3.Calc
         /// The argument must be a ResultDouble instance. The object-to-ResultDouble cast is a
         /// reference cast only, and the conversion to Double is left to ResultDouble itself.
         /// </summary>
-        internal static double ToDouble(object b)
+        internal static double ResultToDouble(object b)
         {
             return (Double)(ResultDouble)b;
         }

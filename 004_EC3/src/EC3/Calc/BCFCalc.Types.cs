@@ -6,20 +6,30 @@ namespace EC3.Calc
 {
     public partial class BCFCalc
     {
-        internal partial class BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF
+        internal enum BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF
         {
-            public double Auto;
-            public double EndRow;
-            public double EndRowAdjacentToStiffener;
-            public double InnerRow;
-            public double Limited;
-            public EC3.Calc.BCFCalc.BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF None;
-            public double RowAdjacentToStiffener;
+            None,
+            Auto,
+            EndRow,
+            EndRowAdjacentToStiffener,
+            RowAdjacentToStiffener,
+            InnerRow,
+            Limited
         }
 
+        /// <summary>A bolt row's place in the plate and its spacings to the rows below and above it.</summary>
         internal partial class BoltPitch
         {
-            public double Distance;
+            public double SpacingBelow;
+            public double Position;
+            public double SpacingAbove;
+
+            public BoltPitch(double spacingBelow, double position, double spacingAbove)
+            {
+                SpacingBelow = spacingBelow;
+                Position = position;
+                SpacingAbove = spacingAbove;
+            }
         }
 
         internal partial class CalcData
@@ -57,9 +67,9 @@ namespace EC3.Calc
 
         internal partial struct FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC
         {
-            public int ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
+            public double ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
             public EC3.Calc.BCFCalc.BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO;
-            public int DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
+            public double DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
             public double FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
             public double GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
             public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;
@@ -70,10 +80,55 @@ namespace EC3.Calc
             public bool PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
             public double PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC;
             public bool DACCFDNDELLCCCDNIGHPCFEHFOBGIIINCJHO;
+            // Set by BoltRowSpacing for the row's geometry.
+            public double RemainingDistance;
+            public bool ResultByE3;
+            public bool ResultByE1;
+            public bool IsCloserToStart;
         }
 
+        /// <summary>
+        /// The column web checks at the beam's compression flanges (stiffeners): for each of the
+        /// lower and upper flange the crushing, buckling and web resistances, the governing
+        /// resistance, the flange force and its ratio (filled by CheckStiffeners).
+        /// </summary>
         internal partial class GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI
         {
+            public double LowerRd1;
+            public double LowerRd2;
+            public double LowerRd3;
+            public double LowerRd;
+            public double LowerRatio;
+            public double LowerEd;
+            public double UpperRd1;
+            public double UpperRd2;
+            public double UpperRd3;
+            public double UpperRd;
+            public double UpperRatio;
+            public double UpperEd;
+
+            public double POLLFAOEDFBGCKDEBDDPNEIOOAGEIOFJCKJO() { return LowerRd1; }
+            public double MLBMNBONDADDCAFBMEOIJKPCFNODLKIGFPFG() { return LowerRd2; }
+            public double KPNFAKKOJFFBHLPGHNBKAIHCEEJGFCMHIMBB() { return LowerRd3; }
+            public double EGBPLDANACKMAMPDDFLBGNNCALHGIIABMBAM() { return LowerRd; }
+            public double NJIEADLIGFEOMMFODKEKGFIPFANMAFEAMJDH() { return LowerRatio; }
+            public double NGFKJLDPACDDEEKGLIHEJFFIMFJHEKLOPKKG() { return LowerEd; }
+            public double CHNIPICEANKEKEKHOHBMGGCOPOJNKIJCILFB() { return UpperRd2; }
+            public double MLAHCPIKOHLNENPCMIOMENNILAAECCECHCIM() { return UpperRd3; }
+            public double IIEPEJNLAKFNBCDEMHHNCLGMJCOHOLJELELA() { return UpperRd; }
+
+            public void CJFMICLAMCMPLIACCDGJNHEJDBHEHKFDHIGF(double value) { LowerRd1 = value; }
+            public void IBHDDNLEAKHKDMPCKEPMEPBKODOMCFDKANKN(double value) { LowerRd2 = value; }
+            public void KKPIFOMKFJPNJIHFOJLIHGGKCIDIJNGNNOOK(double value) { LowerRd3 = value; }
+            public void JBJDOMPHGBOBJOLBFKCKIHMPBBDGBOJNFNPK(double value) { LowerRd = value; }
+            public void LMEPEHNDBDANMBNHBPBMFPIDLLLKCBMKFGIK(double value) { LowerRatio = value; }
+            public void GGOEDAJICDAHOAFHGLEMOCIIOCIEKJACHBKM(double value) { LowerEd = value; }
+            public void LKKNPMGPAAEBMOKMFIEMAPFKGFOHLDOPFHCM(double value) { UpperRd1 = value; }
+            public void NDMNNJIHMPPLDHKDHAMLGHKFPEPDPDNMLHOC(double value) { UpperRd2 = value; }
+            public void LNEKFFMKILAJGIGJDPGAECIGGIJCMNKHBHKH(double value) { UpperRd3 = value; }
+            public void IKCIJHMPDNKCALIJNHCAEHMBBCOBPIIOCNBA(double value) { UpperRd = value; }
+            public void PMIPIAJIKMLBLFOGAMHLJAGFOGMNPNFPPJBH(double value) { UpperRatio = value; }
+            public void ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(double value) { UpperEd = value; }
         }
 
         internal partial struct IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF
@@ -98,27 +153,69 @@ namespace EC3.Calc
             public double PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD;
             public double BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE;
             public double BOCMJMEKOCLPBNOJEMMLGGMMDOKADOLGGJFC;
-            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> DIKJOBEBAKGPGBADMDOKCMMCGNMHNNIDKKBB;
+            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> DIKJOBEBAKGPGBADMDOKCMMCGNMHNNIDKKBB = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
             public double DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA;
             public double FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ;
             public double HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH;
             public double ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI;
-            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK;
-            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> JPNCKOGPGIBIACFNOHJMEIFGEGFNALEEFMLF;
+            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
+            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> JPNCKOGPGIBIACFNOHJMEIFGEGFNALEEFMLF = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
             public double LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
             public double OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG;
             public double ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL;
             public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
         }
 
+        /// <summary>
+        /// The values the bolt rows' T-stub checks read (CalculateRowsResistance): lengths in mm,
+        /// the bolts' strength in MPa and area in mm2 (their product in N), the column web's yield
+        /// strength in Pa as the data holds it, the plates' in MPa.
+        /// </summary>
         internal partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
         {
+            /// <summary>Column web thickness (mm).</summary>
             public double BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF;
+            /// <summary>Partial factor of the bolts (gamma M2).</summary>
             public double BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
+            /// <summary>Tensile stress area of a bolt (mm2).</summary>
             public double FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI;
+            /// <summary>Partial factor of the plates and sections (gamma M0).</summary>
             public double LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            /// <summary>Yield strength of the column web (Pa).</summary>
             public double OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG;
+            /// <summary>Ultimate strength of the bolts (MPa).</summary>
             public double OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD;
+            public double PlateThickness;
+            public double PlateYieldStrength;
+            public double FlangeThickness;
+            public double FlangeYieldStrength;
+        }
+
+        /// <summary>
+        /// Plastic moment of the end plate's T-stub flange over the given effective length (EN
+        /// 1993-1-8, table 6.2: 0.25 leff tp2 fy / gamma M0), in kN mm.
+        /// </summary>
+        private double PlatePlasticMoment(double effectiveLength, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
+        {
+            return 0.25 * effectiveLength * Power(data.PlateThickness, 2.0) * data.PlateYieldStrength / data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
+        }
+
+        /// <summary>The same for the column flange's T-stub, in kN mm.</summary>
+        private double FlangePlasticMoment(double effectiveLength, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
+        {
+            return 0.25 * effectiveLength * Power(data.FlangeThickness, 2.0) * data.FlangeYieldStrength / data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
+        }
+
+        /// <summary>The factor of a stress as given.</summary>
+        private static double GetFactor(double factor)
+        {
+            return factor;
+        }
+
+        /// <summary>A stress as computed.</summary>
+        private static double ToResult(double stress)
+        {
+            return stress;
         }
 
         internal partial class KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE
@@ -134,6 +231,12 @@ namespace EC3.Calc
             public EC3.Calc.BCFCalc.JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB;
             public KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE;
             public EC3.Calc.BCFCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB;
+
+            public KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP()
+            {
+                JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB = new JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB();
+                KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE = new KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE();
+            }
         }
 
         internal partial class LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL
@@ -144,6 +247,22 @@ namespace EC3.Calc
             public double JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
             public double KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF;
             public bool PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
+            public int Index;
+
+            /// <summary>
+            /// A row taken into the group checks: its flag, index, accepted resistance, circular and
+            /// non-circular lengths, lever arm m and edge distance n.
+            /// </summary>
+            public LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL(bool isActive, int index, double resistance, double circularLength, double nonCircularLength, double m, double n)
+            {
+                PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = isActive;
+                Index = index;
+                IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA = resistance;
+                BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL = circularLength;
+                KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF = nonCircularLength;
+                JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG = m;
+                BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD = n;
+            }
         }
 
         internal partial class ResistanceSet
@@ -156,27 +275,6 @@ namespace EC3.Calc
             public double Rd6;
         }
 
-        internal partial class SpacingRow
-        {
-            public double Position;
-            public double SpacingAbove;
-            public double SpacingBelow;
-        }
 
-        internal partial class StiffenerCheck
-        {
-            public double LowerEd;
-            public double LowerRatio;
-            public double LowerRd;
-            public double LowerRd1;
-            public double LowerRd2;
-            public double LowerRd3;
-            public double UpperEd;
-            public double UpperRatio;
-            public double UpperRd;
-            public double UpperRd1;
-            public double UpperRd2;
-            public double UpperRd3;
-        }
     }
 }

@@ -31,36 +31,36 @@ namespace EC3.Calc
                 // The plate edge value is capped at 1.25 times the plate lever arm. With an edge
                 // of 60 and an arm of 40, it becomes min(60, 50) = 50.
                 double plateN = Math.Min(minEdgeDistance, 1.25 * rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ = this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(plateLength1, bCFDATA);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI = this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(plateLength2, bCFDATA);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ = FlangePlasticMoment(plateLength1, bCFDATA);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI = FlangePlasticMoment(plateLength2, bCFDATA);
                 // Mode 1 for the plate is 4 times the moment over the arm. A zero or negative
                 // result is set to NaN so GetRowResistance can leave it out of the minimum.
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = (4.0 * this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(plateLength1, bCFDATA) / rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = (4.0 * FlangePlasticMoment(plateLength1, bCFDATA) / rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
                 if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD <= 0.0)
                 {
                     rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = double.NaN;
                 }
                 // Mode 2 for the plate shares the moment with two bolts acting at the edge value:
                 // (2M + n*2B)/(m + n).
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = (2.0 * this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(plateLength2, bCFDATA) + plateN * (boltResistance * 2.0)) / (rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + plateN);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = (2.0 * FlangePlasticMoment(plateLength2, bCFDATA) + plateN * (boltResistance * 2.0)) / (rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + plateN);
                 if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC <= 0.0)
                 {
                     rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = double.NaN;
                 }
                 flangeLength1 = rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
                 flangeLength2 = rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF;
-                double flangeM = this.EBGONHHKAOBFPMKIEBFOOIGHGAGGBJMMGIPK(rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
+                double flangeM = GetEffectiveM(rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
                 // The flange uses the same 1.25 cap but with its own lever arm, while still using
                 // the smaller edge distance of plate and flange.
                 double flangeN = Math.Min(minEdgeDistance, 1.25 * flangeM);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(flangeLength1, bCFDATA);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE = this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(flangeLength2, bCFDATA);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = (4.0 * this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(flangeLength1, bCFDATA) / flangeM);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = PlatePlasticMoment(flangeLength1, bCFDATA);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE = PlatePlasticMoment(flangeLength2, bCFDATA);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = (4.0 * PlatePlasticMoment(flangeLength1, bCFDATA) / flangeM);
                 if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK <= 0.0)
                 {
                     rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = double.NaN;
                 }
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = (2.0 * this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(flangeLength2, bCFDATA) + flangeN * (boltResistance * 2.0)) / (flangeM + flangeN);
+                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = (2.0 * PlatePlasticMoment(flangeLength2, bCFDATA) + flangeN * (boltResistance * 2.0)) / (flangeM + flangeN);
                 if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE <= 0.0)
                 {
                     rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = double.NaN;
@@ -169,8 +169,8 @@ namespace EC3.Calc
                 sumCircular += internalFtRd[i].BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
                 // Mode 1 uses the smaller of the summed lengths; mode 2 uses only the non-circular
                 // sum.
-                double mode1Moment = this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(Math.Min(sumNonCircular, sumCircular), bCFDATA);
-                double mode2Moment = this.FPIIJCIMILKOBIFENKCMKDEGDIJNLMGCAFFL(sumNonCircular, bCFDATA);
+                double mode1Moment = FlangePlasticMoment(Math.Min(sumNonCircular, sumCircular), bCFDATA);
+                double mode2Moment = FlangePlasticMoment(sumNonCircular, bCFDATA);
                 // Mode 1 and mode 2 take their lever values from the uppermost row reached so far,
                 // not from the current row.
                 double mode1 = (4.0 * mode1Moment) / internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
@@ -206,8 +206,8 @@ namespace EC3.Calc
                 sumCircular += internalFtRd[i].BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
                 // Same three-mode check as the plate variant, but the moment comes from the flange
                 // helper and its values.
-                double mode1Moment = this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(Math.Min(sumNonCircular, sumCircular), bCFDATA);
-                double mode2Moment = this.FPKADCNELBKPKCCCKKNNLBPFLNFKILKIAGHG(sumNonCircular, bCFDATA);
+                double mode1Moment = PlatePlasticMoment(Math.Min(sumNonCircular, sumCircular), bCFDATA);
+                double mode2Moment = PlatePlasticMoment(sumNonCircular, bCFDATA);
                 double mode1 = (4.0 * mode1Moment) / internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
                 double mode2 = (2.0 * mode2Moment + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD * boltCount * boltResistance) / (internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD);
                 double mode3 = boltCount * boltResistance;
@@ -226,32 +226,32 @@ namespace EC3.Calc
             double result = 0.0;
             // If flange mode 1 is skipped, result stays 0.0, and the later minimum steps keep it
             // at zero unless bml treats zero specially.
-            if (!this.bfm(flangeMode1))
+            if (!IsNotANumber(flangeMode1))
             {
                 result = flangeMode1;
             }
-            if (!this.bfm(plateMode1))
+            if (!IsNotANumber(plateMode1))
             {
-                result = this.bml(result, plateMode1);
+                result = Minimum(result, plateMode1);
             }
-            if (!this.bfm(flangeMode2))
+            if (!IsNotANumber(flangeMode2))
             {
                 result = Math.Min(result, flangeMode2);
             }
             // Plate mode 2 is checked with IsNaN directly, whereas the others go through bfm.
             if (!double.IsNaN(plateMode2))
             {
-                result = this.bml(result, plateMode2);
+                result = Minimum(result, plateMode2);
             }
-            if (!this.bfm(boltMode3))
+            if (!IsNotANumber(boltMode3))
             {
-                result = this.bml(result, boltMode3);
+                result = Minimum(result, boltMode3);
             }
             // The flange group limit is combined only for rows that form part of a group;
             // otherwise it may hold a stale value.
             if (semiCompact)
             {
-                result = this.bml(result, flangeGroup);
+                result = Minimum(result, flangeGroup);
             }
             return result;
         }
