@@ -1,10 +1,132 @@
+using System.Collections;
+
 namespace EC3.Data
 {
     /// <summary>
-    /// Result data of the circular tube column base; its figures are the ones the CTubeBase
-    /// calculation fills.
+    /// Result data of the circular tube column base: the figures the CTubeBase calculation fills
+    /// (its setters) and its report reads.
     /// </summary>
     public class CTubeBaseResultData : BraveRex.Data.BaseData
     {
+        public ResultDouble A { get; set; }
+        public ResultDouble Acn { get; set; }
+        public ResultDouble Acnb { get; set; }
+        public int AnchBoltNum { get; set; }
+        public ResultDouble AngelAnchBolt { get; set; }
+        public ResultDouble Ash { get; set; }
+        public ResultDouble Asv { get; set; }
+        public ResultDouble Awd { get; set; }
+        public ProfileResultData Beam { get; set; }
+        public ResultDouble beff { get; set; }
+        public byte bendingCase { get; set; }
+        public ResultDouble BendingConditionProportion { get; set; }
+        public ResultDouble bj { get; set; }
+        public AncBoltResultData Bolt { get; set; }
+        public ResultDouble BpRd { get; set; }
+        public ResultDouble Bw { get; set; }
+        public ResultDouble c { get; set; }
+        public ArrayList colWarning { get; set; }
+        public ResultDouble CompressionConditionProportion { get; set; }
+        public ResultDouble deffmax { get; set; }
+        public ResultDouble deffmin { get; set; }
+        public ResultDouble dp1eff { get; set; }
+        public ResultDouble e { get; set; }
+        public ResultDouble eeff { get; set; }
+        public ResultDouble Ep1 { get; set; }
+        public ResultDouble F12TRd { get; set; }
+        public ResultDouble F1TRd { get; set; }
+        public ResultDouble F2TRd { get; set; }
+        public ResultDouble f3 { get; set; }
+        public ResultDouble F3TRd { get; set; }
+        public ResultDouble FbRd { get; set; }
+        public ResultDouble fcd { get; set; }
+        public ResultDouble FCfcRd { get; set; }
+        public ResultDouble FClRd { get; set; }
+        public ResultDouble FCrRd { get; set; }
+        public ResultDouble FfRd { get; set; }
+        public ResultDouble fj { get; set; }
+        public ResultDouble fjd { get; set; }
+        public string ForceName { get; set; }
+        public ResultDouble Frdu { get; set; }
+        public ResultDouble Frdub { get; set; }
+        public ResultDouble FTlRd { get; set; }
+        public ResultDouble FtRd { get; set; }
+        public ResultDouble FtRdp { get; set; }
+        public ResultDouble FTrRd { get; set; }
+        public ResultDouble FtwcRd { get; set; }
+        public ResultDouble FundCoeffGrout { get; set; }
+        public ResultDouble FundHf { get; set; }
+        public ResultDouble FundLf { get; set; }
+        public ResultDouble FundResFoot { get; set; }
+        public ResultDouble FundResGrout { get; set; }
+        public ResultDouble FundTg { get; set; }
+        public ResultDouble FundWf { get; set; }
+        public ResultDouble FundYc { get; set; }
+        public ResultDouble FvjRd { get; set; }
+        public ResultDouble FvjRd1 { get; set; }
+        public ResultDouble FvRd { get; set; }
+        public ResultDouble FvRd1wgy { get; set; }
+        public ResultDouble FvRd2wgy { get; set; }
+        public ResultDouble FvRdwgy { get; set; }
+        public ResultDouble fy { get; set; }
+        public bool isFtwcRd { get; set; }
+        public bool isStiffWeb { get; set; }
+        public bool isWedge { get; set; }
+        public ResultDouble k1 { get; set; }
+        public ResultDouble k3 { get; set; }
+        public ResultDouble M { get; set; }
+        public ResultDouble McRd { get; set; }
+        public ResultDouble MMcRdProportion { get; set; }
+        public ResultDouble MRd { get; set; }
+        public ResultDouble MRd1 { get; set; }
+        public ResultDouble MRd2 { get; set; }
+        public ResultDouble N { get; set; }
+        public ResultDouble NcRd { get; set; }
+        public ResultDouble NcRdAdd { get; set; }
+        public ResultDouble NjRd { get; set; }
+        public ResultDouble NNcRdProportion { get; set; }
+        public ResultDouble NNtRdProportion { get; set; }
+        public ResultDouble NtRd { get; set; }
+        public ResultDouble omega { get; set; }
+        public PlateResultData Plate { get; set; }
+        public ResultDouble R { get; set; }
+        public ResultDouble r { get; set; }
+        public ResultDouble r1 { get; set; }
+        public ResultDouble r2 { get; set; }
+        public ResultDouble r3 { get; set; }
+        public ResultDouble ReductCoeffBeta { get; set; }
+        public ResultDouble SectionClass { get; set; }
+        public ResultDouble ShearConditionProportion { get; set; }
+        public ResultDouble StiffES { get; set; }
+        public ResultDouble StiffH { get; set; }
+        public ResultDouble StiffH1 { get; set; }
+        public ResultDouble StiffL1 { get; set; }
+        public string StiffMat { get; set; }
+        public ResultDouble StiffWebThick { get; set; }
+        public ResultDouble sumFtpln { get; set; }
+        public ResultDouble Sx { get; set; }
+        public ResultDouble TensionConditionColumnWebProportion { get; set; }
+        public ResultDouble TensionConditionProportion { get; set; }
+        public ResultDouble V { get; set; }
+        public ResultDouble VcRd { get; set; }
+        public ResultDouble VjRd { get; set; }
+        public ResultDouble VVcRdProportion { get; set; }
+        public ResultDouble WAw { get; set; }
+        public ResultDouble WAwy { get; set; }
+        public ProfileResultData Wedge { get; set; }
+        public ResultDouble WeldsConditionProportion1 { get; set; }
+        public ResultDouble WeldsConditionProportion2 { get; set; }
+        public ResultDouble WFuBwYm2 { get; set; }
+        public ResultDouble WFuYm2 { get; set; }
+        public ResultDouble WIwy { get; set; }
+        public ResultDouble WTpar { get; set; }
+        public ResultDouble WTperp { get; set; }
+        public ResultDouble WVarSqrt { get; set; }
+        public ResultDouble ym0 { get; set; }
+        public ResultDouble ym1 { get; set; }
+        public ResultDouble ym2 { get; set; }
+        public ResultDouble ym3 { get; set; }
+        public ResultDouble Z { get; set; }
+        public ResultDouble Zc { get; set; }
     }
 }

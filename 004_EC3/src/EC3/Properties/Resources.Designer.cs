@@ -415,6 +415,78 @@ namespace EC3.Properties {
                 return ResourceManager.GetString("ValueMustBeSmallerThan0", resourceCulture);
             }
         }
+        
+        public static string ErrorRed {
+            get {
+                return ResourceManager.GetString("ErrorRed", resourceCulture);
+            }
+        }
+        
+        public static string ApplicationTitle {
+            get {
+                return ResourceManager.GetString("ApplicationTitle", resourceCulture);
+            }
+        }
+        
+        public static string APlus2108 {
+            get {
+                return ResourceManager.GetString("APlus2108", resourceCulture);
+            }
+        }
+        
+        public static string Main_Anex {
+            get {
+                return ResourceManager.GetString("Main_Anex", resourceCulture);
+            }
+        }
+        
+        public static string BS_Anex {
+            get {
+                return ResourceManager.GetString("BS_Anex", resourceCulture);
+            }
+        }
+        
+        public static string NF_Anex {
+            get {
+                return ResourceManager.GetString("NF_Anex", resourceCulture);
+            }
+        }
+        
+        public static string PN_Anex {
+            get {
+                return ResourceManager.GetString("PN_Anex", resourceCulture);
+            }
+        }
+        
+        public static string Import_Material {
+            get {
+                return ResourceManager.GetString("Import_Material", resourceCulture);
+            }
+        }
+        
+        public static string Import_Section {
+            get {
+                return ResourceManager.GetString("Import_Section", resourceCulture);
+            }
+        }
+        
+        public static string Instruction_CN {
+            get {
+                return ResourceManager.GetString("Instruction_CN", resourceCulture);
+            }
+        }
+        
+        public static string Import_CaseNumber {
+            get {
+                return ResourceManager.GetString("Import_CaseNumber", resourceCulture);
+            }
+        }
+        
+        public static string Import_CodeCombination {
+            get {
+                return ResourceManager.GetString("Import_CodeCombination", resourceCulture);
+            }
+        }
     }
 }
 

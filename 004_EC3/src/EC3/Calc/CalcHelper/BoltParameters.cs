@@ -74,6 +74,15 @@ namespace EC3.Calc.CalcHelper
 			this.width = width;
 		}
 
+		/// <summary>
+		/// The layout of the given bolts: their end distances, side distances (right, left), gauge
+		/// and the row and column spacing lists.
+		/// </summary>
+		public BoltParameters(EC3.Data.BoltData bd)
+			: this(bd.DistanceUpper, bd.DistanceLower, bd.DistanceSideRight, bd.DistanceSide, bd.Width, bd.ListSpaces, bd.ListSpacesColumn)
+		{
+		}
+
 		#endregion
 	}
 }
