@@ -1,3 +1,5 @@
+using System;
+
 namespace EC3.Calc
 {
     /// <summary>
@@ -6,15 +8,15 @@ namespace EC3.Calc
     public partial class CalcUtils
     {
         /// <summary>
-        /// 限制 b 小于等于 axe(a - c)
+        /// 限制 b 小于等于 Math.Abs(a - c)
         /// </summary>
         /// <returns>修改了 true</returns>
         private static bool Limit(ref double b, double a, double c)
         {
             // A value exactly equal to the bound is left unchanged and reports false.
-            if (b > axe(a - c))
+            if (b > Math.Abs(a - c))
             {
-                b = axe(a - c);
+                b = Math.Abs(a - c);
                 return true;
             }
             else
@@ -28,7 +30,7 @@ namespace EC3.Calc
         /// </summary>
         private static double Limit726(double a, double b, double c, double d, double n)
         {
-            return b + c * a / Pow(1 + Pow(d * a, n), 1 / n);
+            return b + c * a / Math.Pow(1 + Math.Pow(d * a, n), 1 / n);
         }
     }
 }

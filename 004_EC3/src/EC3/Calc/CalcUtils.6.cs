@@ -20,24 +20,24 @@ namespace EC3.Calc
             // gives 0.9, so callers always receive a usable factor.
             try
             {
-                string key = material.Key.ToString();
-                if (key == s0(257))
+                string key = material.Name;
+                if (key == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(257))
                 {
                     value = 0.8;
                 }
-                else if (key == s0(171))
+                else if (key == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(171))
                 {
                     value = 0.85;
                 }
-                else if (key == s0(207))
+                else if (key == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(207))
                 {
                     value = 0.9;
                 }
-                else if (key == s0(191))
+                else if (key == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(191))
                 {
                     value = 1.0;
                 }
-                else if (key == s0(275))
+                else if (key == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(275))
                 {
                     value = 1.0;
                 }

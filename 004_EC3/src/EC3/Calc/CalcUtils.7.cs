@@ -52,7 +52,7 @@ namespace EC3.Calc
             List<int> boxTypes = new List<int> { 31, 35, 47 };
             List<int> tubeTypes = new List<int> { 36 };
 
-            double resistance = axg(ToDouble(material.Resistance));
+            double resistance = BraveRex.Converters.Units.ValueToMega(ToDouble(material.Resistance));
             // The grade key is the formatted double from axg, so a lookup hits only when that text
             // equals a table key exactly. Any other value goes to the fallback formula.
             string grade = resistance.ToString();
@@ -72,15 +72,15 @@ namespace EC3.Calc
             double width = 0d;
             double thickness = 0d;
 
-            if (webAndFlangeTypes.Contains(auf(section)))
+            if (webAndFlangeTypes.Contains(GetSectionTypeId(section)))
             {
                 int webClass;
                 int flangeClass;
 
                 // Web clear depth: the overall depth minus both flange thicknesses and both root
                 // radii. It is then divided by the web thickness awo.
-                width = ToDouble(awl(section)) - ToDouble(awm(section)) * 2d - ToDouble(awn(section)) * 2d;
-                thickness = ToDouble(awo(section));
+                width = ToDouble(GetSectionHeight(section)) - ToDouble(GetSectionFlangeThickness(section)) * 2d - ToDouble(GetSectionRootRadius(section)) * 2d;
+                thickness = ToDouble(GetSectionWebThickness(section));
                 // The limits 72/83/124 times epsilon apply the Eurocode internal-part limits to
                 // the web. The flange below uses the outstand limits 9/10/14 times epsilon. A
                 // ratio equal to a limit still counts as the lower class.
@@ -103,8 +103,8 @@ namespace EC3.Calc
 
                 // Flange outstand: half of (B minus the web thickness), less one root radius. It
                 // is then divided by the flange thickness awm.
-                width = ((double)section.B - ToDouble(awo(section))) / 2d - ToDouble(awn(section));
-                thickness = ToDouble(awm(section));
+                width = ((double)section.B - ToDouble(GetSectionWebThickness(section))) / 2d - ToDouble(GetSectionRootRadius(section));
+                thickness = ToDouble(GetSectionFlangeThickness(section));
                 if (width / thickness <= 9d * epsilon)
                 {
                     flangeClass = 1;
@@ -124,25 +124,25 @@ namespace EC3.Calc
 
                 // The web and flange classes are combined into one class here. With the usual
                 // Eurocode rule, the section takes the worse (higher) of the two parts.
-                sectionClass = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(webClass, flangeClass);
+                sectionClass = Math.Max(webClass, flangeClass);
             }
 
             // The type lists are checked one after another and not with else. If a type code ever
             // appeared in more than one list, the last matching block would decide the class.
-            if (singlePartTypes.Contains(auf(section)))
+            if (singlePartTypes.Contains(GetSectionTypeId(section)))
             {
                 // Any setting other than Web measures the flange part: its width less the root
                 // radius, over the flange thickness. Web measures the clear height: H minus the
                 // flange thickness and the root radius, over the web thickness.
                 if (forcesApply != ForcesApply.Web)
                 {
-                    width = ToDouble(awp(section)) - ToDouble(awn(section));
-                    thickness = ToDouble(awm(section));
+                    width = ToDouble(GetSectionWidth(section)) - ToDouble(GetSectionRootRadius(section));
+                    thickness = ToDouble(GetSectionFlangeThickness(section));
                 }
                 else
                 {
-                    width = ToDouble(section.H) - ToDouble(awm(section)) - ToDouble(section.RA);
-                    thickness = ToDouble(awo(section));
+                    width = ToDouble(section.H) - ToDouble(GetSectionFlangeThickness(section)) - ToDouble(section.RA);
+                    thickness = ToDouble(GetSectionWebThickness(section));
                 }
 
                 if (width / thickness <= 72d * epsilon)
@@ -163,19 +163,19 @@ namespace EC3.Calc
                 }
             }
 
-            if (boxTypes.Contains(auf(section)))
+            if (boxTypes.Contains(GetSectionTypeId(section)))
             {
                 // For box types the flange-side width takes off both web thicknesses and both
                 // radii, because the flange spans between two webs.
                 if (forcesApply != ForcesApply.Web)
                 {
-                    width = ToDouble(awp(section)) - ToDouble(awo(section)) * 2d - ToDouble(awn(section)) * 2d;
-                    thickness = ToDouble(awm(section));
+                    width = ToDouble(GetSectionWidth(section)) - ToDouble(GetSectionWebThickness(section)) * 2d - ToDouble(GetSectionRootRadius(section)) * 2d;
+                    thickness = ToDouble(GetSectionFlangeThickness(section));
                 }
                 else
                 {
-                    width = ToDouble(awl(section)) - ToDouble(awm(section)) * 2d - ToDouble(awn(section)) * 2d;
-                    thickness = ToDouble(awo(section));
+                    width = ToDouble(GetSectionHeight(section)) - ToDouble(GetSectionFlangeThickness(section)) * 2d - ToDouble(GetSectionRootRadius(section)) * 2d;
+                    thickness = ToDouble(GetSectionWebThickness(section));
                 }
 
                 if (width / thickness <= 72d * epsilon)
@@ -196,7 +196,7 @@ namespace EC3.Calc
                 }
             }
 
-            if (tubeTypes.Contains(auf(section)))
+            if (tubeTypes.Contains(GetSectionTypeId(section)))
             {
                 double epsilonSquared;
                 if (epsilonSquaredTable.ContainsKey(grade))
@@ -208,11 +208,11 @@ namespace EC3.Calc
                     // This fallback passes the resistance through axg and not through ValueToMega,
                     // as the epsilon fallback does. It only matches 235 / fy in MPa when axg gives
                     // the same units.
-                    epsilonSquared = 235d / axg(ToDouble(material.Resistance));
+                    epsilonSquared = 235d / BraveRex.Converters.Units.ValueToMega(ToDouble(material.Resistance));
                 }
 
-                width = ToDouble(awl(section));
-                thickness = ToDouble(awo(section));
+                width = ToDouble(GetSectionHeight(section));
+                thickness = ToDouble(GetSectionWebThickness(section));
                 // Round tubes use the d/t limits 50/70/90 times epsilon squared, not epsilon. With
                 // epsilon squared = 0.85, class 1 allows d/t up to 42.5.
                 if (width / thickness <= 50d * epsilonSquared)
@@ -252,7 +252,7 @@ namespace EC3.Calc
                     // The resistance is taken in the units of the stored modulus and resistance,
                     // with no conversion. For example, 1000 cm³ × 235 MPa / 1.1 is about 213.6
                     // kNm.
-                    value = ToDouble(awq(section)) * ToDouble(material.Resistance) / yM0;
+                    value = ToDouble(GetSectionPlasticModulusZ(section)) * ToDouble(material.Resistance) / yM0;
                 }
                 else
                 {
@@ -263,7 +263,7 @@ namespace EC3.Calc
             {
                 if (forcesApply != ForcesApply.Web)
                 {
-                    value = ToDouble(awr(section)) * ToDouble(material.Resistance) / yM0;
+                    value = ToDouble(GetSectionElasticModulusZ(section)) * ToDouble(material.Resistance) / yM0;
                 }
                 else
                 {
@@ -307,7 +307,7 @@ namespace EC3.Calc
 
         internal static bool EvaluateCondition(double b, double c, double d, double e)
         {
-            return GGEMIGEIMNMCBMMNJMDECEHPCFLDLCFMEANG(b, c, d, e);
+            return CheckDistance(b, c, d, e);
         }
 
         internal static int GetCount(object list)
@@ -322,7 +322,7 @@ namespace EC3.Calc
 
         internal static double ParseValue(object text)
         {
-            return BIDLMKJMCMODPAAMALMLADDECLGJKDAEHNBD((string)text);
+            return double.Parse((string)text);
         }
 
         internal static double GetBoltDm(object bolt)
@@ -400,7 +400,7 @@ namespace EC3.Calc
 
         internal static double EvaluateFunction(double b, double c, double d, double e, double g)
         {
-            return EODHOKKILLPPJACGNBMHCIDGLBBJMLHKNIIJ(b, c, d, e, g);
+            return AlphaCurve(b, c, d, e, g);
         }
 
         internal static double Absolute(double value)

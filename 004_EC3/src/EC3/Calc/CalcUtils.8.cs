@@ -9,20 +9,6 @@ namespace EC3.Calc
 {
     public partial class CalcUtils
     {
-        public class BoltDataVerifycation
-        {
-            public IssueData issueData;
-            public double tickPlate;
-            public double distUpper;
-            public double distLower;
-            public double boltDiam;
-            public double blotDiamHole;
-            public double distSide;
-            public double distSideRight;
-            public List<double> ListSpaces;
-            public List<double> ListColumnSpaces;
-        }
-
         /// <summary>
         /// Rectangle spanned by two corner points, plus a caller-supplied flag. Width and height
         /// are absolute, so corner order does not matter for them, but it does matter for the area.

@@ -54,7 +54,7 @@ namespace EC3.Calc {
 			// Indexes
 			int iSpace;
 			int iColumnSpace;
-			switch(objBolt.issueData.Element.CorrosiveCondition) {
+			switch(objBolt.issueData.Element.CodeParameters.CorrosiveCondition) {
 				case EC3.Data.CorrosiveCondition.ExposeAtmospheric:
 					// Acciaio esposto agli agenti atmosferici
 					edgeMax1 = 4.0 * dblTickness + 40.0;
@@ -119,7 +119,7 @@ namespace EC3.Calc {
 			double ftRd;
 			// The diameter is not squared, so this is 0.9 * fub * pi * d / gammaM2; for fub 800, d
 			// 20, gammaM2 1.25 this gives 0.9*800*62.83/1.25 ≈ 36191.
-			ftRd = 0.9 * GetFub(bolt.Material) * Math.PI * bolt.Diameter / _yM2;
+			ftRd = 0.9 * GetFub(bolt.Class) * Math.PI * bolt.Diameter / _yM2;
 			return ftRd;
 		}
 		/// <summary>
@@ -132,7 +132,7 @@ namespace EC3.Calc {
 			double bpRd;
 			// The result is 0.6 * pi * d * width * Tk / gammaM2, with plate.Width as the
 			// thickness-like term.
-			bpRd = 0.6 * Math.PI * bolt.Diameter * plate.Width * (double)plateMaterial.Resistance.Tk / _yM2;
+			bpRd = 0.6 * Math.PI * bolt.Diameter * plate.Width * (double)plateMaterial.Resistance / _yM2;
 			return bpRd;
 		}
 		/// <summary>
@@ -143,7 +143,7 @@ namespace EC3.Calc {
 		public static double GetNcbRd(EC3.Data.ProfileData profile, BraveRex.Data.Material profileMaterial) {
 			double ncbRd;
 			// The plastic section resistance A * Tk / gammaM0; no buckling reduction is applied.
-			ncbRd = profile.A * (double)profileMaterial.Resistance.Tk / _yM0;
+			ncbRd = profile.A * (double)profileMaterial.Resistance / _yM0;
 			return ncbRd;
 		}
 		/// <summary>
@@ -155,7 +155,7 @@ namespace EC3.Calc {
 			double mcRd;
 			// Plastic modulus times Tk over gammaM0, valid only for sections that can reach
 			// plastic resistance.
-			mcRd = profile.Wpl * (double)profileMaterial.Resistance.Tk / _yM0;
+			mcRd = profile.WyPL * (double)profileMaterial.Resistance / _yM0;
 			return mcRd;
 		}
 		/// <summary>
@@ -238,38 +238,38 @@ namespace EC3.Calc {
 			double lambda1 = m / (m + e);
 			double lambda2 = m2 / (m + e);
 			// Curve dei coefficienti alpha in funzione di lambda2
-			double curve8 = EODHOKKILLPPJACGNBMHCIDGLBBJMLHKNIIJ(lambda2, 0.9625419, -3.6454601, 5.0308278, 3.0586037);
+			double curve8 = AlphaCurve(lambda2, 0.9625419, -3.6454601, 5.0308278, 3.0586037);
 			// Each curve gives the lambda1 value of one alpha curve at the given lambda2; the
 			// coefficient lists stay paired with the alpha values assigned below.
-			double curve7 = EODHOKKILLPPJACGNBMHCIDGLBBJMLHKNIIJ(lambda2, 0.9636739, -2.6572564, 3.9919931, 2.9602062);
-			double curve2Pi = EODHOKKILLPPJACGNBMHCIDGLBBJMLHKNIIJ(lambda2, 0.9726341, -1.9932994, 3.2341635, 2.7782066);
-			double curve6 = EODHOKKILLPPJACGNBMHCIDGLBBJMLHKNIIJ(lambda2, 0.9496498, -1.480309, 2.6267325, 3.1078904);
-			double curve55 = EODHOKKILLPPJACGNBMHCIDGLBBJMLHKNIIJ(lambda2, 0.9785034, -1.1933579, 2.3203117, 2.9238812);
-			double curve5 = EODHOKKILLPPJACGNBMHCIDGLBBJMLHKNIIJ(lambda2, 0.9637229, -0.7743167, 1.9115241, 2.9607118);
-			double curve475 = EODHOKKILLPPJACGNBMHCIDGLBBJMLHKNIIJ(lambda2, 0.9946669, -0.7516043, 1.9434759, 1.9056765);
-			double curve45 = EODHOKKILLPPJACGNBMHCIDGLBBJMLHKNIIJ(lambda2, 1.2055126, -3.8888717, 7.1149599, 0.9088292);
-			double curve445 = EODHOKKILLPPJACGNBMHCIDGLBBJMLHKNIIJ(lambda2, 1.2265766, -3.2360189, 6.2854489, 1.0927973);
+			double curve7 = AlphaCurve(lambda2, 0.9636739, -2.6572564, 3.9919931, 2.9602062);
+			double curve2Pi = AlphaCurve(lambda2, 0.9726341, -1.9932994, 3.2341635, 2.7782066);
+			double curve6 = AlphaCurve(lambda2, 0.9496498, -1.480309, 2.6267325, 3.1078904);
+			double curve55 = AlphaCurve(lambda2, 0.9785034, -1.1933579, 2.3203117, 2.9238812);
+			double curve5 = AlphaCurve(lambda2, 0.9637229, -0.7743167, 1.9115241, 2.9607118);
+			double curve475 = AlphaCurve(lambda2, 0.9946669, -0.7516043, 1.9434759, 1.9056765);
+			double curve45 = AlphaCurve(lambda2, 1.2055126, -3.8888717, 7.1149599, 0.9088292);
+			double curve445 = AlphaCurve(lambda2, 1.2265766, -3.2360189, 6.2854489, 1.0927973);
 			// Si parte dalla curva alpha = 8
 			returnAlpha = 8.0;
 			minDist = Math.Abs(curve8 - lambda1);
 			// Each call below replaces the current best only when its curve lies closer to
 			// lambda1, so on a tie the earlier (higher) alpha is kept; reordering the calls
 			// changes which alpha wins ties.
-			if(LKKIFCLKCLMKHFBGEJKBMCJJPCJBKIGCGMBA(ref minDist, curve7, lambda1))
+			if(IsCloser(ref minDist, curve7, lambda1))
 				returnAlpha = 7.0;
-			if(LKKIFCLKCLMKHFBGEJKBMCJJPCJBKIGCGMBA(ref minDist, curve2Pi, lambda1))
+			if(IsCloser(ref minDist, curve2Pi, lambda1))
 				returnAlpha = 2 * Math.PI;
-			if(LKKIFCLKCLMKHFBGEJKBMCJJPCJBKIGCGMBA(ref minDist, curve6, lambda1))
+			if(IsCloser(ref minDist, curve6, lambda1))
 				returnAlpha = 6.0;
-			if(LKKIFCLKCLMKHFBGEJKBMCJJPCJBKIGCGMBA(ref minDist, curve55, lambda1))
+			if(IsCloser(ref minDist, curve55, lambda1))
 				returnAlpha = 5.5;
-			if(LKKIFCLKCLMKHFBGEJKBMCJJPCJBKIGCGMBA(ref minDist, curve5, lambda1))
+			if(IsCloser(ref minDist, curve5, lambda1))
 				returnAlpha = 5.0;
-			if(LKKIFCLKCLMKHFBGEJKBMCJJPCJBKIGCGMBA(ref minDist, curve475, lambda1))
+			if(IsCloser(ref minDist, curve475, lambda1))
 				returnAlpha = 4.75;
-			if(LKKIFCLKCLMKHFBGEJKBMCJJPCJBKIGCGMBA(ref minDist, curve45, lambda1))
+			if(IsCloser(ref minDist, curve45, lambda1))
 				returnAlpha = 4.5;
-			if(LKKIFCLKCLMKHFBGEJKBMCJJPCJBKIGCGMBA(ref minDist, curve445, lambda1))
+			if(IsCloser(ref minDist, curve445, lambda1))
 				returnAlpha = 4.45;
 			return returnAlpha;
 		}
