@@ -11,6 +11,8 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             1004, // EC3/Data/BoltsAnchorsDatabase.cs
             136, // EC3/Calc/CalcHelper/CalcHelperBase.cs
             348, // EC3/Calc/BCFCalc.4.cs
+            392, // EC3/Calc/ColBaseCalc.4.cs
+            416, // EC3/Calc/ColBaseCalc.7.cs
             100, // EC3/Calc/ApexCalc.3.cs
             104, // EC3/Calc/ApexCalc.4.cs
             1136, // EC3/Draw/BCFDraw.cs

@@ -478,7 +478,7 @@ namespace EC3.Calc
 		{
 			// The argument must be of the exact nested type named in the cast, or
 			// InvalidCastException is thrown before the call is made.
-			return ((AHEPMLPOEDILPLAFHKNIBNAAKOGMAEIFGNMJ.CMJMMOBOCLPACCOHPMFMPBPOMIMFIEPEBFFB)instance).EPPELCNIBIHHIHFGEPKCGBDIEJEOFNAMCGKI();
+			return ((CalcHelper.CalcHelperColBase)instance).GetResultWelding();
 		}
 
 

@@ -92,7 +92,7 @@ namespace EC3.Calc
         /// </summary>
         private struct ZoneValues
         {
-            public ColBaseCalc.PlateData Data;
+            public EC3.Data.PlateData Data;
             public double Value1;
             public double Value2;
             public double Value3;

@@ -23,7 +23,7 @@ namespace EC3.Calc
 			bool addWebStiffeners;
 			// When this feature is on, the zeroing and the length stiffeners are skipped, and web
 			// stiffeners are always added whatever input.IncludeWebStiffeners says.
-			if (FeatureSettings.Current.IsEnabled(388))
+			if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(388))
 			{
 				addWebStiffeners = true;
 			}

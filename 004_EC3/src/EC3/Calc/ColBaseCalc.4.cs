@@ -27,7 +27,7 @@ namespace EC3.Calc
             ColBaseCalc.PitchSearch pitch;
             List<double> spacings;
 
-            if (!Licensing.Current.HasModule(392))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(392))
             {
                 return;
             }
@@ -62,7 +62,7 @@ namespace EC3.Calc
                 beta = 1d;
                 // Under the BS annex the concrete strength used for lug bearing is reduced to 0.85
                 // of its input value. Every other annex uses it unchanged.
-                if (NationalAnnexOf(App.mainProject.Data.Element.CodeParameters) == EC3.Data.NadionalAnex.BS_Anex)
+                if (GetNationalAnnex(App.mainProject.Data.Element.CodeParameters) == EC3.Data.NadionalAnex.BS_Anex)
                 {
                     beta = 0.85;
                 }
@@ -75,14 +75,14 @@ namespace EC3.Calc
                 // fields.
                 if (concreteBearingPlate == null)
                 {
-                    concreteBearingPlate = new Func<double, double, double, double, double>(ConcreteBearingPlate);
+                    concreteBearingPlate = new Func<double, double, double, double, double>(ComputeFactoredResistance);
                 }
 
                 bearingPlate = concreteBearingPlate;
 
                 if (concreteBearingProfile == null)
                 {
-                    concreteBearingProfile = new Func<double, double, double, double, double>(ConcreteBearingProfile);
+                    concreteBearingProfile = new Func<double, double, double, double, double>(ComputeHalfResistance);
                 }
 
                 bearingProfile = concreteBearingProfile;
@@ -109,7 +109,7 @@ namespace EC3.Calc
 
                 if (steelShear == null)
                 {
-                    steelShear = new Func<double, double, double, double, double>(SteelShear);
+                    steelShear = new Func<double, double, double, double, double>(ComputeShearResistance);
                 }
 
                 lugSteelShear = steelShear;

@@ -9,7 +9,7 @@ namespace EC3.Calc
 
     public partial class ColBaseCalc : BaseCalc
     {
-        private BoltGroupCalculator groupCalculator;
+        private CalcHelper.CalcHelperColBase groupCalculator;
 
         private double CalculateGoverningResistance(int side, ColumnBaseData data)
         {
@@ -61,11 +61,11 @@ namespace EC3.Calc
             List<CalcHelper.GroupCalcData> groups;
             if (data.IsAlternativeLayout)
             {
-                groups = groupCalculator.GetAlternativeGroups();
+                groups = groupCalculator.GetcompressGroupData();
             }
             else
             {
-                groups = groupCalculator.GetStandardGroups();
+                groups = groupCalculator.GetpullGroupData();
             }
 
             data.BoltGroups = BuildBoltGroups(data, groups, false);
@@ -162,7 +162,7 @@ namespace EC3.Calc
             double eta1 = 1d;
             double plateSize = 3d * ConvertLength(data.BoltDiameter);
             double annexFactor = 1d;
-            if (GetNationalAnnex(App.mainProject.Data.Element) == NadionalAnex.BS_Anex)
+            if (GetNationalAnnex(App.mainProject.Data.Element.CodeParameters) == NadionalAnex.BS_Anex)
             {
                 annexFactor = 0.85;
             }
@@ -179,7 +179,7 @@ namespace EC3.Calc
                 eta2 = (132d - data.BoltDiameter) / 100d;
             }
 
-            if (GetAnchorBoltType(data.AnchorBolt) == AnchorBoltType.Hook)
+            if (GetAnchorType(data.AnchorBolt) == AnchorBoltType.Hook)
             {
                 eta1 = 1.4285714285714286;
             }
@@ -189,7 +189,7 @@ namespace EC3.Calc
             double fbd = 0.36 * eta1 * eta2 * Math.Sqrt(fck) / gammaC;
             group.Anchor.BondResistance = ConvertForce(Math.PI * ConvertLength(data.BoltDiameter) * Units.MilliToValue(data.AnchorageLength) * fbd);
 
-            if (GetAnchorBoltType(data.AnchorBolt) == AnchorBoltType.Plate)
+            if (GetAnchorType(data.AnchorBolt) == AnchorBoltType.Plate)
             {
                 // Plate anchors replace the bond value with the smaller of plate bearing and
                 // concrete tension along the anchorage. The plate side is taken as three bolt

@@ -12,7 +12,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CalculateBearingCapacity(ColBaseCalc.ColumnBaseData data)
 		{
-			if (!CalcOptions.Current.Contains(416))
+			if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(416))
 			{
 				return;
 			}
@@ -20,7 +20,7 @@ namespace EC3.Calc
 			// remain.
 			data.Bearing = default(ColBaseCalc.BearingData);
 			double concreteFactor = 1.0;
-			if (ToNationalAnex(Resolve((object)App.mainProject.Data.Element)) == NadionalAnex.BS_Anex)
+			if (GetNationalAnnex(App.mainProject.Data.Element.CodeParameters) == NadionalAnex.BS_Anex)
 			{
 				// The BS annex applies an extra 0.85 reduction to the concrete design strength.
 				concreteFactor = 0.85;
@@ -102,7 +102,7 @@ namespace EC3.Calc
 			double spreadWidth = 0.0;
 			double spreadLength = 0.0;
 			double loadedArea = 0.0;
-			if (!CalcOptions.Current.Contains(420))
+			if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(420))
 			{
 				loadedArea = width * length;
 				// The patch is widened by twice the foundation depth over the spread-angle factor

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using BraveRex.Data;
 using EC3.Data;
@@ -163,10 +164,6 @@ namespace EC3.Calc
             public double YieldStrength;
         }
 
-        internal partial class BoltGroupCalculator
-        {
-        }
-
         internal partial struct BoltGroupResult
         {
             public EC3.Calc.ColBaseCalc.AnchorBoltResult Anchor;
@@ -307,9 +304,7 @@ namespace EC3.Calc
             public double MomentResistance;
         }
 
-        internal partial class CheckFunction
-        {
-        }
+        internal delegate double CheckFunction(CheckArgument argument);
 
         internal partial class CheckItem
         {
@@ -326,7 +321,7 @@ namespace EC3.Calc
         internal partial class ColumnBaseData
         {
             public double AnchorageLength;
-            public double AnchorBolt;
+            public EC3.Data.AnchorBoltData AnchorBolt;
             public double AxialForce;
             public double BasePlateLength;
             public double BasePlateWidth;
@@ -368,6 +363,14 @@ namespace EC3.Calc
             public double WebSpacing;
             public double WebTensionRatio;
             public double WebThickness;
+            // The moment resistance of the joint (CalcResistance1 to 4): the lever arms from the
+            // column's axis to the tension and compression sides, each side's resistance and the
+            // eccentricity M/N.
+            public double LeverArmTension;
+            public double LeverArmCompression;
+            public double TensionResistance;
+            public double CompressionResistance;
+            public double Eccentricity;
         }
 
         internal partial class DetailingChecks
@@ -418,7 +421,7 @@ namespace EC3.Calc
         {
             public double ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH;
             public double BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG;
-            public double CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK;
+            public int CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK;
             public double GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
             public double HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA;
             public double IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
@@ -436,17 +439,15 @@ namespace EC3.Calc
         {
         }
 
+        /// <summary>The smallest of the bolt pitches seen (Update).</summary>
         internal partial class PitchSearch
         {
             public double Pitch;
-            public double Update;
-        }
 
-        internal partial class PlateData
-        {
-            public double Height;
-            public double Thickness;
-            public double Width;
+            public void Update(double pitch)
+            {
+                Pitch = Math.Min(Pitch, pitch);
+            }
         }
 
         internal partial class ShearCalcParam
@@ -521,7 +522,7 @@ namespace EC3.Calc
             public bool IncludeWebStiffeners;
             public bool IncludeWidthStiffeners;
             public double Length;
-            public double Section;
+            public BraveRex.Data.Section Section;
         }
 
         internal partial struct StiffenerProperties
@@ -531,6 +532,91 @@ namespace EC3.Calc
             public double ModulusZ;
             public double ShearAreaY;
             public double ShearAreaZ;
+        }
+
+        /// <summary>A length in mm as a length of the data (m).</summary>
+        private static double ToLength(double value) { return BraveRex.Converters.Units.MilliToValue(value); }
+        private static double ConvertLength(double value) { return BraveRex.Converters.Units.MilliToValue(value); }
+        /// <summary>A stress of the data (Pa) in MPa.</summary>
+        private static double ToStress(double value) { return BraveRex.Converters.Units.ValueToMega(value); }
+        private static double ConvertStress(double value) { return BraveRex.Converters.Units.ValueToMega(value); }
+        /// <summary>A force from MPa times m2 (MN) in kN.</summary>
+        private static double ToForce(double value) { return value * 1000.0; }
+        private static double ConvertForce(double value) { return value * 1000.0; }
+        private static double Absolute(double value) { return Math.Abs(value); }
+        private static double Magnitude(double value) { return Math.Abs(value); }
+        private static double MinOf(double first, double second) { return Math.Min(first, second); }
+        private static double Lesser(double first, double second) { return Math.Min(first, second); }
+        /// <summary>A force or ratio to three decimals, as the results show it.</summary>
+        private static double Rounded(double value) { return Math.Round(value, 3); }
+        private static double RoundRatio(double value) { return Math.Round(value, 3); }
+        private static double ToRatio(double value) { return Math.Round(value, 3); }
+        private static bool IsUndefined(double value) { return double.IsNaN(value); }
+        private static bool IsUnbounded(double value) { return double.IsInfinity(value); }
+        /// <summary>The larger of the two (a dimension held at zero or more, the stronger material).</summary>
+        private static double Resolve(double first, double second) { return Math.Max(first, second); }
+        private static double Resolve(double value) { return value; }
+        private static double Resolve(double angle, bool toDegrees) { return Utils.ConvertAngle(angle, toDegrees); }
+        /// <summary>The spread of the load through the foundation's depth: tan of the spread angle.</summary>
+        private static double AngleFactor(double angle) { return Math.Tan(angle); }
+        /// <summary>The value held between the minimum and the maximum.</summary>
+        private static double Limit(double maximum, double value, double minimum) { return Math.Max(minimum, Math.Min(maximum, value)); }
+        private static object GetBasePlate(ColBaseData data) { return data.EndPlate; }
+        /// <summary>The base plate's length (its height in the plate data).</summary>
+        private static double GetPlateLength(object plate) { return ((PlateData)plate).Height; }
+        private static object GetLengthCell(Section section) { return section.H; }
+        private static object GetWidthCell(Section section) { return section.B; }
+        private static object GetStiffener(ColBaseData data) { return data.FlangeStiffeners; }
+        private static double GetCutSize(object stiffener) { return ((StiffenerCutData)stiffener).Es; }
+
+        // The moment resistance of the base for the four cases of EN 1993-1-8, table 6.7, with
+        // the same resistance and lever arm on both sides (z = zT + zC, e = M / N, N positive in
+        // tension, M taken positive with the left side in tension). A case that the forces don't
+        // give has no resistance of its own (positive infinity), so the least of the cases
+        // CalculateGoverningResistance compares is the one that applies.
+        private static bool IsTension(ColumnBaseData data) { return data.AxialForce > 0.0; }
+
+        /// <summary>Left side in tension, right side in compression.</summary>
+        private double CalcResistance1(ColumnBaseData data)
+        {
+            double e = data.Eccentricity;
+            bool applies = IsTension(data) ? e > data.LeverArmTension : e <= -data.LeverArmCompression;
+            if (!applies)
+                return double.PositiveInfinity;
+            double z = data.LeverArmTension + data.LeverArmCompression;
+            return Math.Min(data.TensionResistance * z / (data.LeverArmCompression / e + 1.0), data.CompressionResistance * z / (1.0 - data.LeverArmTension / e));
+        }
+
+        /// <summary>Both sides in tension.</summary>
+        private double CalcResistance2(ColumnBaseData data)
+        {
+            double e = data.Eccentricity;
+            if (!IsTension(data) || e < 0.0 || e > data.LeverArmTension)
+                return double.PositiveInfinity;
+            double z = 2.0 * data.LeverArmTension;
+            return Math.Min(data.TensionResistance * z / (data.LeverArmTension / e + 1.0), data.TensionResistance * z / (data.LeverArmTension / e - 1.0));
+        }
+
+        /// <summary>Left side in compression, right side in tension: case 1 mirrored (e to -e).</summary>
+        private double CalcResistance3(ColumnBaseData data)
+        {
+            double e = -data.Eccentricity;
+            bool applies = IsTension(data) ? e > data.LeverArmTension : e <= -data.LeverArmCompression;
+            if (!applies)
+                return double.PositiveInfinity;
+            double z = data.LeverArmTension + data.LeverArmCompression;
+            return Math.Min(data.TensionResistance * z / (data.LeverArmCompression / e + 1.0), data.CompressionResistance * z / (1.0 - data.LeverArmTension / e));
+        }
+
+        /// <summary>Both sides in compression.</summary>
+        private double CalcResistance4(ColumnBaseData data)
+        {
+            double e = data.Eccentricity;
+            if (IsTension(data) || e < -data.LeverArmCompression || e > data.LeverArmCompression)
+                return double.PositiveInfinity;
+            double z = 2.0 * data.LeverArmCompression;
+            double ratio = data.LeverArmCompression / Math.Abs(e);
+            return Math.Min(data.CompressionResistance * z / (ratio - 1.0), data.CompressionResistance * z / (ratio + 1.0));
         }
     }
 }

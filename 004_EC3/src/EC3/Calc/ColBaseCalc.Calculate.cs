@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using BraveRex.Converters;
+using BraveRex.Data;
+using EC3.Data;
+
+namespace EC3.Calc
+{
+    public partial class ColBaseCalc : BaseCalc
+    {
+        /// <summary>
+        /// Checks the column base for the issue's forces, or for each of its load cases (EN
+        /// 1993-1-8, 6.2.6 to 6.2.8): the concrete under the plate in compression
+        /// (CalculateBearingCapacity), the anchor bolts' T-stub groups in tension
+        /// (CalculateTensionRatios, on the rows and groups CalcHelperColBase lays out), the moment
+        /// resistance from both (CalculateGoverningResistance) and the base in shear (the shear
+        /// check of the bolts, the shear key and the friction). Returns the result of the
+        /// governing case; its ratio is set on the issue.
+        /// </summary>
+        public override BaseData Calculate(ProjectData data)
+        {
+            IssueData issue = data.Issue;
+            colBaseData = data.Element.ColBaseData;
+            CodeParametersData code = data.Element.CodeParameters;
+            SetColBaseRatio(issue, 0.0);
+
+            List<ColBaseForces> cases = new List<ColBaseForces>(issue.ColBaseCases.Cases.Items);
+            if (cases.Count == 0)
+                cases.Add(issue.ColBaseForces);
+
+            ColBaseResultData result = null;
+            foreach (ColBaseForces forces in cases)
+            {
+                double ratio;
+                ColBaseResultData caseResult = CalculateCase(forces, code, out ratio);
+                if (result != null && ratio <= issue.ColBaseRatio)
+                    continue;
+                SetColBaseRatio(issue, ratio);
+                result = caseResult;
+            }
+            issue.IsColBaseRatio = true;
+            return result;
+        }
+
+        private ColBaseResultData CalculateCase(ColBaseForces forces, CodeParametersData code, out double ratio)
+        {
+            Section section = colBaseData.ColumnSection.Selected;
+            Material columnMaterial = colBaseData.ColumnMaterial.Selected;
+            Material plateMaterial = colBaseData.PlateMaterial.Selected;
+            AnchorBoltData anchors = colBaseData.AnchorBolts;
+            Bolt bolt = anchors.BoltDiameter.Selected;
+            BoltClass boltClass = anchors.BoltClass.Selected;
+            PlateData plate = colBaseData.EndPlate;
+            ForcesData f = forces.Forces;
+
+            // Forces in kN, the moment in kN mm (its value in N m), lengths in mm.
+            double axialForce = Units.ValueToKilo(f.NBarForce);
+            double shearForce = Units.ValueToKilo(f.VBarForce);
+            double moment = Math.Abs(f.Moment);
+
+            // The anchor bolts' rows and T-stub groups.
+            var input = new CalcHelper.CalcHelperInputColBase();
+            input.CodeParameters = new CalcHelper.CodeParameters(code);
+            input.Profile = new CalcHelper.Profile(section, columnMaterial);
+            input.Plate = new CalcHelper.Plate(plate.Width, plate.Height, plate.Thickness, plateMaterial);
+            input.Welding = new CalcHelper.Welding(colBaseData.WeldThickWeb, colBaseData.WeldThickFlange);
+            input.Forces = new CalcHelper.Forces(f.Moment, f.MomentY, f.NBarForce, f.VBarForce, f.VBarForceY);
+            input.AnchorBolt = new CalcHelper.Bolt(anchors);
+            input.Shiftting = new CalcHelper.Shiftting(anchors.DistanceUpper, anchors.DistanceLower, anchors.DistanceSideRight, anchors.DistanceSide);
+            input.ColBaseStiffeners = new CalcHelper.ColBaseStiffeners(colBaseData.IsWebStiffenersPresent, colBaseData.IsFlangeStiffenersPresent,
+                colBaseData.IsTrapezStiffenersPresent, colBaseData.WebStiffeners.Es, colBaseData.WebStiffeners.Thickness,
+                colBaseData.WeldThickStiffHor, colBaseData.WeldThickStiffVer);
+            groupCalculator = new CalcHelper.CalcHelperColBase(input);
+            groupCalculator.Calculate();
+
+            ColumnBaseData d = new ColumnBaseData();
+            d.AxialForce = axialForce;
+            d.BasePlateWidth = Units.ValueToMilli(plate.Width);
+            d.BasePlateLength = Units.ValueToMilli(plate.Height);
+            d.PlateThicknessInput = Units.ValueToMilli(plate.Thickness);
+            d.PlateYieldStrength = plateMaterial.GetResistance(plate.Thickness);
+            d.ColumnDepth = Units.ValueToMilli((double)section.H);
+            d.ColumnWidth = Units.ValueToMilli((double)section.B);
+            d.FlangeThickness = Units.ValueToMilli((double)section.ES);
+            d.WebThickness = Units.ValueToMilli((double)section.EA);
+            // The web's T-stub spans the web (its spacing) with the bearing width on both sides.
+            d.WebSpacing = d.WebThickness;
+            d.HasStiffeners = colBaseData.IsStiffenersPresent;
+            d.ConcreteStrength = colBaseData.CharResistFoot;
+            d.GroutStrength = colBaseData.CharResistGrout;
+            d.ConcreteSafetyFactor = colBaseData.Gamma;
+            d.GammaC = colBaseData.Gamma;
+            d.SteelSafetyFactor = code.PartialSafetyCoeffM0;
+            d.GammaM2 = code.PartialSafetyCoeffM2;
+            d.FoundationWidth = Units.ValueToMilli(colBaseData.FoundPlate.Width);
+            d.FoundationLength = Units.ValueToMilli(colBaseData.FoundPlate.Height);
+            d.FoundationDepth = Units.ValueToMilli(colBaseData.FoundPlate.Thickness);
+            d.AnchorBolt = anchors;
+            d.BoltDiameter = bolt.Diameter;
+            d.BoltStressArea = bolt.SectionEff;
+            d.BoltUltimateStrength = Units.MegaToValue(boltClass.TensRes);
+            d.BoltFactor = 1.0;
+            d.AnchorageLength = Units.ValueToMilli(anchors.HeightEffective);
+
+            CalculateBearingCapacity(d);
+            CalculateTensionRatios(d);
+
+            // The moment resistance: one side's bolts (the tension flange's group) against the
+            // other side's flange in bearing, over their lever arms to the column's axis.
+            d.LeverArmTension = d.BasePlateLength / 2.0 - Units.ValueToMilli(anchors.DistanceUpper);
+            d.LeverArmCompression = (d.ColumnDepth - d.FlangeThickness) / 2.0;
+            d.TensionResistance = d.BoltGroups.Count > 0 ? d.BoltGroups[0].FtRd : 0.0;
+            d.CompressionResistance = d.Bearing.FlangeArea * d.Bearing.FlangeBearingStrength * 1000.0;
+            d.Eccentricity = moment / axialForce;
+            // Both flanges in compression (case 4 of table 6.7) is the second option; the others
+            // are the least of cases 1 and 2.
+            d.UseSecondOption = axialForce <= 0.0 && d.Eccentricity > -d.LeverArmCompression;
+            double momentResistance = CalculateGoverningResistance(1, d);
+
+            ShearCalcParam shear = new ShearCalcParam();
+            shear.AxialForce = axialForce;
+            shear.ShearForce = shearForce;
+            shear.BoltCount = anchors.RowsCount * anchors.ColumnCount;
+            shear.BoltDiameter = bolt.Diameter;
+            shear.HoleDiameter = bolt.HoleDiameter;
+            shear.BoltUltimateStrength = Units.MegaToValue(boltClass.TensRes);
+            shear.BoltYieldStrength = Units.MegaToValue(boltClass.PlastLim);
+            shear.ShearPlane = EffectiveAreaOfBoltForShear.PlanePass;
+            shear.PlateThickness = d.PlateThicknessInput;
+            shear.PlateUltimateStrength = plateMaterial.GetMaximum(plate.Thickness);
+            shear.EdgeDistance1 = Units.ValueToMilli(anchors.DistanceUpper);
+            shear.EdgeDistance2 = Units.ValueToMilli(anchors.DistanceSide);
+            shear.MajorAxisSpacings = new List<double>();
+            foreach (double space in anchors.ListSpaces)
+                shear.MajorAxisSpacings.Add(Units.ValueToMilli(space));
+            shear.MinorAxisSpacings = new List<double>();
+            foreach (double space in anchors.ListSpacesColumn)
+                shear.MinorAxisSpacings.Add(Units.ValueToMilli(space));
+            shear.ShearInMajorAxis = true;
+            shear.FrictionCoefficient = colBaseData.FrictCoeffGrout;
+            shear.GammaM2 = code.PartialSafetyCoeffM2;
+            shear.ConcreteStrength = colBaseData.CharResistFoot;
+            shear.ConcreteSafetyFactor = colBaseData.Gamma;
+            shear.GroutThickness = Units.ValueToMilli(colBaseData.Tg);
+            shear.HasShearLug = colBaseData.IsWedgePresent;
+            if (shear.HasShearLug)
+            {
+                Section lug = colBaseData.WedgeSection.Selected;
+                shear.LugProfile = lug;
+                shear.IsPlateLug = false;
+                shear.LugLength = Units.ValueToMilli(colBaseData.WedgeLength);
+                shear.LugProfileHeight = Units.ValueToMilli((double)lug.H);
+                shear.LugWidth = Units.ValueToMilli((double)lug.B);
+                shear.LugFlangeThickness = Units.ValueToMilli((double)lug.ES);
+                shear.LugWebThickness = Units.ValueToMilli((double)lug.EA);
+                shear.LugWallThickness = Units.ValueToMilli((double)lug.EA);
+                shear.LugUltimateStrength = colBaseData.WedgeMaterial.Selected.GetMaximum(lug);
+            }
+            Calculate(shear);
+
+            double bendingRatio = moment / momentResistance;
+            double compressionRatio = axialForce < 0.0 ? d.Utilization : 0.0;
+            double tensionRatio = axialForce > 0.0 ? d.TensionRatio : 0.0;
+            double webRatio = axialForce > 0.0 ? d.WebTensionRatio : 0.0;
+
+            ratio = 0.0;
+            foreach (double value in new double[] { compressionRatio, tensionRatio, webRatio, bendingRatio, shear.ShearRatio })
+                if (!IsNotANumber(value) && !IsInfinite(value))
+                    ratio = Math.Max(ratio, value);
+
+            ColBaseResultData result = new ColBaseResultData();
+            SetForceName(result, forces.Name);
+            result.N = axialForce;
+            result.M = Units.ValueToKilo(f.Moment);
+            result.V = shearForce;
+            result.ym0 = code.PartialSafetyCoeffM0;
+            result.ym2 = code.PartialSafetyCoeffM2;
+            result.NcRd = d.BearingCapacity;
+            SetCompressionConditionProportion(result, (ResultDouble)compressionRatio);
+            result.FTRd = d.TotalTensionResistance;
+            result.TensionConditionProportion = tensionRatio;
+            SetTensionConditionColumnWebProportion(result, (ResultDouble)webRatio);
+            SetMRd(result, (ResultDouble)Units.ValueToKilo(momentResistance));
+            SetZ(result, (ResultDouble)(d.LeverArmTension + d.LeverArmCompression));
+            SetE(result, (ResultDouble)d.Eccentricity);
+            SetBendingConditionProportion(result, (ResultDouble)(IsNotANumber(bendingRatio) || IsInfinite(bendingRatio) ? 0.0 : bendingRatio));
+            SetFvRd(result, (ResultDouble)shear.Shear.BoltShearResistance);
+            SetFbRd(result, (ResultDouble)shear.Shear.BearingResistance);
+            SetFfRd(result, (ResultDouble)shear.Shear.FrictionResistance);
+            SetVjRd(result, (ResultDouble)shear.ShearResistance);
+            SetShearConditionProportion(result, (ResultDouble)shear.ShearRatio);
+            return result;
+        }
+    }
+}
