@@ -12,6 +12,9 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             136, // EC3/Calc/CalcHelper/CalcHelperBase.cs
             348, // EC3/Calc/BCFCalc.4.cs
             392, // EC3/Calc/ColBaseCalc.4.cs
+            440, // EC3/Calc/BBClipCalc.4.cs
+            444, // EC3/Calc/BBClipCalc.4.cs
+            448, // EC3/Calc/BBClipCalc.5.cs
             416, // EC3/Calc/ColBaseCalc.7.cs
             100, // EC3/Calc/ApexCalc.3.cs
             104, // EC3/Calc/ApexCalc.4.cs

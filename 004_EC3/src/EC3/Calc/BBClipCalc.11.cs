@@ -255,7 +255,7 @@ namespace EC3.Calc
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static bool EvaluateClipData(object data)
       {
-          return ((BBClipData)data).AGBCKDLNDOAKLCOGFDFCAPCCEKPLALAIGLMO();
+          return ((BBClipData)data).IsClipAngel;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]

@@ -12,7 +12,7 @@ namespace EC3.Calc
         {
             // When the feature is disabled the method returns before results is replaced, so the
             // caller keeps whatever it passed in.
-            if (LicenseCheck.Instance.IsFeatureDisabled(436))
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(436))
             {
                 return;
             }
@@ -288,13 +288,13 @@ namespace EC3.Calc
             forces.LeverArmSquareSum = 0d;
             if (forMainBolts)
             {
-                forces.LeverArm = GetLeverArm(ClipInput.BoltMain);
-                forces.LeverArmSquareSum = forces.LeverArmSquareSum + GetLeverArmSquareSum(ClipInput.BoltMain);
+                forces.LeverArm = GetGravityDistanceBeam(ClipInput.BoltMain);
+                forces.LeverArmSquareSum = forces.LeverArmSquareSum + GetSquaredDistanceSumBeam(ClipInput.BoltMain);
             }
             else
             {
-                forces.LeverArm = GetLeverArm(ClipInput.BoltSecond);
-                forces.LeverArmSquareSum = forces.LeverArmSquareSum + GetLeverArmSquareSum(ClipInput.BoltSecond);
+                forces.LeverArm = GetGravityDistanceBeam(ClipInput.BoltSecond);
+                forces.LeverArmSquareSum = forces.LeverArmSquareSum + GetSquaredDistanceSumBeam(ClipInput.BoltSecond);
             }
 
             // With one row the loop does not run, so DistanceSquareSum stays 0 and MomentForceY is
@@ -303,13 +303,13 @@ namespace EC3.Calc
             {
                 if (forMainBolts)
                 {
-                    forces.MaxDistance = GetMaxBoltDistance(ClipInput.BoltMain);
+                    forces.MaxDistance = GetGravityDistanceColumn(ClipInput.BoltMain);
                     // Each term is the squared distance from the eccentricity to a row pitch.
                     forces.DistanceSquareSum = forces.DistanceSquareSum + Math.Pow(Math.Abs(geometry.MainEccentricity - geometry.MainRowPitches[row]), 2d);
                 }
                 else
                 {
-                    forces.MaxDistance = GetMaxBoltDistance(ClipInput.BoltSecond);
+                    forces.MaxDistance = GetGravityDistanceColumn(ClipInput.BoltSecond);
                     forces.DistanceSquareSum = forces.DistanceSquareSum + Math.Pow(Math.Abs(geometry.SecondEccentricity - geometry.SecondRowPitches[row]), 2d);
                 }
             }
@@ -367,24 +367,24 @@ namespace EC3.Calc
                 forces.DirectForceX = Units.ValueToKilo(geometry.AxialForce) / (results.BoltRowCount * results.BoltColumnCount);
                 // The second group divides by the polar sum of squares instead of the lever arm
                 // sum. A zero sum gives no moment force.
-                if (GetPolarSquareSum(ClipInput.BoltSecond) == 0d)
+                if (SumOfSquaredDistances(ClipInput.BoltSecond) == 0d)
                 {
                     forces.MomentForceX = 0d;
                 }
                 else
                 {
-                    forces.MomentForceX = forces.Moment * ToLengthUnit(forces.LeverArm) / ToLengthUnit(GetPolarSquareSum(ClipInput.BoltSecond));
+                    forces.MomentForceX = forces.Moment * ToLengthUnit(forces.LeverArm) / ToLengthUnit(SumOfSquaredDistances(ClipInput.BoltSecond));
                 }
 
                 forces.TotalForceX = forces.MomentForceX + Math.Abs(forces.DirectForceX);
                 forces.DirectForceY = Units.ValueToKilo(geometry.ShearForce) / (results.BoltRowCount * results.BoltColumnCount);
-                if (GetPolarSquareSum(ClipInput.BoltSecond) == 0d)
+                if (SumOfSquaredDistances(ClipInput.BoltSecond) == 0d)
                 {
                     forces.MomentForceY = 0d;
                 }
                 else
                 {
-                    forces.MomentForceY = forces.Moment * ToLengthUnit(forces.MaxDistance) / ToLengthUnit(GetPolarSquareSum(ClipInput.BoltSecond));
+                    forces.MomentForceY = forces.Moment * ToLengthUnit(forces.MaxDistance) / ToLengthUnit(SumOfSquaredDistances(ClipInput.BoltSecond));
                 }
 
                 forces.TotalForceY = Math.Abs(forces.DirectForceY) + forces.MomentForceY;

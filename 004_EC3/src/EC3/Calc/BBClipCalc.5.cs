@@ -6,7 +6,7 @@ namespace EC3.Calc {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ComputeBoltForce(ClipInput b,bool secondSide,ref ClipResult d)
 		{
-			if(!ModuleAccess.Current.IsAvailable(448))
+			if(!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(448))
 				return;
 			// Resets every field so nothing from an earlier call carries over.
 			d=default(ClipResult);

@@ -48,7 +48,7 @@ namespace EC3.Calc
                 // The last half-gap is seeded separately from the first because the helper below
                 // works on both ends by ref.
                 lastA += listMmaxConsti[listMmaxConsti.Count - 1];
-                while (NFIBDEFAHGHOBOPBMOPOIBOAPHGCDILBJKAH(ref listMmaxConsti, ref lastA, ref firstA)) ;
+                while (ReduceToMidpoints(ref listMmaxConsti, ref lastA, ref firstA)) ;
             }
  
             // A new list is needed because the row list went to the helper by ref. Reusing it
@@ -66,7 +66,7 @@ namespace EC3.Calc
                 // The ref arguments are passed in the order first then last here, the reverse of
                 // the row call above. Keep each order as it stands when editing either call.
                 do { }
-                while (NFIBDEFAHGHOBOPBMOPOIBOAPHGCDILBJKAH(ref listMmaxConsti, ref firstN, ref lastN));
+                while (ReduceToMidpoints(ref listMmaxConsti, ref firstN, ref lastN));
             }
  
             // listA always starts with lastA and listN with firstN, so each list holds one more
@@ -81,13 +81,13 @@ namespace EC3.Calc
             for (c = 0; c < bolt.ListSpaces.Count; c++)//Sum A
             {
                 SumA += bolt.ListSpaces[c];
-                listA.Add(cgb(lastA - SumA));
+                listA.Add(Math.Abs(lastA - SumA));
             }
             // Column positions are measured the same way, but starting from firstN.
             for (c = 0; c < bolt.ListSpacesColumn.Count; c++)//Sum N
             {
                 SumN += bolt.ListSpacesColumn[c];
-                listN.Add(cgb(firstN - SumN));
+                listN.Add(Math.Abs(firstN - SumN));
             }
  
             // Both lists are seeded above, so neither is ever empty and this branch is the one
@@ -102,7 +102,7 @@ namespace EC3.Calc
                     {
                         // The row term uses Math.Pow while the column term goes through ckl. Keep
                         // this form unless the two are shown to agree.
-                        sum += Math.Pow(listA[j], 2) + ckl(listN[k], 2);
+                        sum += Math.Pow(listA[j], 2) + Math.Pow(listN[k], 2);
                     }
                 }
             }
@@ -110,14 +110,14 @@ namespace EC3.Calc
             {
                 for (j = 0; j < listA.Count; j++)
                 {
-                    sum += ckl(listA[j], 2);
+                    sum += Math.Pow(listA[j], 2);
                 }
             }
             else if (listN.Count > 0)
             {
                 for (k = 0; k < listN.Count; k++)
                 {
-                    sum += ckl(listN[k], 2);
+                    sum += Math.Pow(listN[k], 2);
                 }
             }
             return sum;
@@ -128,7 +128,7 @@ namespace EC3.Calc
         /// </summary>
         public BBClipCalc()
         {
-            OLEMOMCIOKMKLFJFBGMFNOGAFOIGDFLEBGBJ();
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
         }
  
         private static double Difference(double value, double subtrahend)
@@ -155,12 +155,12 @@ namespace EC3.Calc
         }
  
         /// <summary>
-        /// The divisor combines cgd(3) with the safety coefficient, so the coefficient must be
+        /// The divisor combines Math.Sqrt(3) with the safety coefficient, so the coefficient must be
         /// nonzero.
         /// </summary>
         private static double ShearResistance(double strength, double area, double safetyCoeff)
         {
-            return strength * area / (cgd(3) * safetyCoeff);
+            return strength * area / (Math.Sqrt(3) * safetyCoeff);
         }
  
         /// <summary>
@@ -178,7 +178,7 @@ namespace EC3.Calc
         /// </summary>
         private static double SecondShearResistance(double strength, double area, double safetyCoeff)
         {
-            return strength * area / (cgd(3) * safetyCoeff);
+            return strength * area / (Math.Sqrt(3) * safetyCoeff);
         }
  
         /// <summary>
@@ -197,7 +197,7 @@ namespace EC3.Calc
         /// </summary>
         private static double ReducedByShear(double strength, double shearForce, double shearResistance)
         {
-            return strength * (1 - ckl(2 * shearForce / shearResistance - 1, 2));
+            return strength * (1 - Math.Pow(2 * shearForce / shearResistance - 1, 2));
         }
  
         /// <summary>
@@ -245,12 +245,12 @@ namespace EC3.Calc
  
         internal static Section GetBeam1Section(BBClipData data)
         {
-            return data.Beam1Section;
+            return data.Beam1Section.Selected;
         }
  
         internal static Material GetBeam1Material(BBClipData data)
         {
-            return data.Beam1Material;
+            return data.Beam1Material.Selected;
         }
  
         /// <summary>
@@ -331,12 +331,12 @@ namespace EC3.Calc
  
         internal static Section GetBeam2Section(BBClipData data)
         {
-            return data.Beam2Section;
+            return data.Beam2Section.Selected;
         }
  
         internal static Material GetBeam2Material(BBClipData data)
         {
-            return data.Beam2Material;
+            return data.Beam2Material.Selected;
         }
  
         internal static DataCell GetSectionH(Section section)
@@ -346,12 +346,12 @@ namespace EC3.Calc
  
         internal static Section GetClipSection(BBClipData data)
         {
-            return data.ClipSection;
+            return data.ClipSection.Selected;
         }
  
         internal static Material GetClipMaterial(BBClipData data)
         {
-            return data.ClipMaterial;
+            return data.ClipMaterial.Selected;
         }
  
         internal static double GetClipLength(BBClipData data)
@@ -425,7 +425,7 @@ namespace EC3.Calc
  
         internal static Bolt GetBoltSize(BoltData bolt)
         {
-            return bolt.BoltDiameter;
+            return bolt.BoltDiameter.Selected;
         }
  
         internal static double GetSectionEff(Bolt bolt)
@@ -440,7 +440,7 @@ namespace EC3.Calc
  
         internal static BoltClass GetBoltClass(BoltData bolt)
         {
-            return bolt.BoltClass;
+            return bolt.BoltClass.Selected;
         }
  
         internal static double GetPlastLim(BoltClass boltClass)
@@ -615,7 +615,7 @@ namespace EC3.Calc
         /// </summary>
         internal static Collection<BBClipForces> GetBBClipCases(IssueData issue)
         {
-            return issue.BBClipCases;
+            return issue.BBClipCases.Cases.Items;
         }
  
         internal static int GetCaseCount(Collection<BBClipForces> cases)

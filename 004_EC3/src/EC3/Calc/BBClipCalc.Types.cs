@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using BraveRex.Data;
 using EC3.Data;
@@ -314,46 +315,11 @@ namespace EC3.Calc
             public double SecondStressArea;
             public double ShearForce;
             public double ShortLegThickness;
+            public EC3.Data.LongLeg LongLegTo;
+
+            public EC3.Data.LongLeg GetLongLeg() { return LongLegTo; }
         }
 
-        internal partial class ClipInput
-        {
-            public double AngleHeight;
-            public double AngleShear;
-            public double BoltMain;
-            public double Bolts;
-            public double BoltSecond;
-            public double BottomEnd;
-            public double BottomExtension;
-            public double BottomLimit;
-            public double Clearance;
-            public double Columns;
-            public double Diameter;
-            public double FirstLegEdge;
-            public double FirstLegThickness;
-            public System.Collections.Generic.List<double> Gauges;
-            public double HorizontalLever;
-            public bool IsAngle;
-            public int Moment;
-            public double Offset;
-            public double Pitch;
-            public double PlateEdge;
-            public double PlateHeight;
-            public double PlateShear;
-            public double PlateThickness;
-            public double Rows;
-            public double SecondLegEdge;
-            public double SecondLegThickness;
-            public System.Collections.Generic.List<double> Spacings;
-            public double TopEnd;
-            public double TopExtension;
-            public double TopLimit;
-            public double VerticalLever;
-            public double WebBolts;
-            public double WebOffset;
-            public double WebShear;
-            public double WebThickness;
-        }
 
         internal partial struct ClipResult
         {
@@ -426,6 +392,17 @@ namespace EC3.Calc
 
         internal partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
         {
+            // How the clip is joined to the main beam and to the second beam, and which of its legs
+            // is the long one (SetMainConnection, SetSecondConnection, SetLongLeg in .9).
+            private EC3.Data.ConectType mainConnection;
+            private EC3.Data.ConectType secondConnection;
+            private EC3.Data.LongLeg longLeg;
+            public void DEJICINHNLABDFDMDFPNJHFBPIKIGFGOCAPO(EC3.Data.ConectType type) { mainConnection = type; }
+            public EC3.Data.ConectType PMMNOMMILCFMPFAACDGFICILCGONLBHFNMEP() { return mainConnection; }
+            public void EEICPDCDNLPKMHMOEMFPJGJEPJCFDFAAEAKE(EC3.Data.ConectType type) { secondConnection = type; }
+            public EC3.Data.ConectType ONLMNKLPAHNEOPAHHJHKNMLBOPKFBMMGLMBF() { return secondConnection; }
+            public void JEBBIHNNGCELCCCNELEMDDHIGIBOLINEICAL(EC3.Data.LongLeg leg) { longLeg = leg; }
+            public EC3.Data.LongLeg CAECINMNBPFFNFGDAMLOPFAFAPFAFHHOBOPN() { return longLeg; }
             public bool AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI;
             public double AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP;
             public double APNMHLPMGAECBPKOBEPFKIDCNOCEEFABAKFM;
@@ -478,5 +455,80 @@ namespace EC3.Calc
             public double PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB;
             public double PLOCOACKPLACLAFJHAHJDLNIMGGAMMINEPMC;
         }
+
+        /// <summary>The clip's input of the current calculation (its bolts and layout).</summary>
+        private ClipInput ClipInput;
+
+        /// <summary>A length in mm in the data's length (m).</summary>
+        private static double ToLength(double value) { return BraveRex.Converters.Units.MilliToValue(value); }
+        private static double ToLengthUnit(double value) { return BraveRex.Converters.Units.MilliToValue(value); }
+        /// <summary>A strength of the data (Pa) in MPa.</summary>
+        private static double ToStrength(double value) { return BraveRex.Converters.Units.ValueToMega(value); }
+        private static double ToNumber(DataCell value) { return (double)value; }
+        /// <summary>A force from the bolt arms (kN mm over mm) in kN.</summary>
+        private static double ToForce(double value) { return value; }
+        private static int Count(List<double> values) { return values == null ? 0 : values.Count; }
+        private static double CountOf(double count) { return count; }
+        private static int ToInt(double value) { return (int)value; }
+        private static double Factor(int value) { return Math.Sqrt(value); }
+        private static bool IsLongLegToMain(ClipGeometry geometry) { return geometry.LongLegTo == EC3.Data.LongLeg.ToMain; }
+        private static EC3.Data.LongLeg GetLongLeg(ClipInput input) { return input.LongLegTo; }
+        private static bool IsDoubleClip(ClipInput input) { return input.TwoSideClip; }
+        private static EC3.Data.ClipAngelPlateType GetPlateType(ClipInput input) { return input.ToClipAngelPlate; }
+        /// <summary>The main bolts of a clip on both sides of the web carry half the forces each.</summary>
+        private double ForceFactor { get { return IsDoubleClip(ClipInput) && GetPlateType(ClipInput) != EC3.Data.ClipAngelPlateType.ToStiffener ? 0.5 : 1.0; } }
+        /// <summary>The second bolts of a clip on both sides of the web are in double shear.</summary>
+        private double ShearPlanes { get { return IsDoubleClip(ClipInput) && GetPlateType(ClipInput) != EC3.Data.ClipAngelPlateType.ToStiffener ? 2.0 : 1.0; } }
+        /// <summary>The bolts' shear plane passes through their thread (EN 1993-1-8, table 3.4).</summary>
+        private static bool IsShearPlaneThroughThread(CodeParametersData code) { return code.EffectiveAreaOfBoltForShear == EffectiveAreaOfBoltForShear.PlanePass; }
+        private static bool NamesEqual(string first, string second) { return first == second; }
+        private static string GetClassName(BoltClass boltClass) { return boltClass.Name; }
+        // The bolt classes whose threaded shear plane takes alpha v = 0.6 (EN 1993-1-8, table 3.4).
+        private static string FirstFullShearBoltClass() { return EC3.Properties.Resources.All_46; }
+        private static string SecondFullShearBoltClass() { return EC3.Properties.Resources.All_56; }
+        private static string ThirdFullShearBoltClass() { return EC3.Properties.Resources.All_88; }
+    }
+
+    /// <summary>The input of a clip calculation: its bolts and the bolt layout (BBClipCalc).</summary>
+    internal partial class ClipInput
+    {
+        public double AngleHeight;
+        public double AngleShear;
+        public EC3.Data.BoltData BoltMain;
+        public double Bolts;
+        public EC3.Data.BoltData BoltSecond;
+        public double BottomEnd;
+        public double BottomExtension;
+        public double BottomLimit;
+        public double Clearance;
+        public double Columns;
+        public double Diameter;
+        public double FirstLegEdge;
+        public double FirstLegThickness;
+        public System.Collections.Generic.List<double> Gauges;
+        public double HorizontalLever;
+        public bool IsAngle;
+        public int Moment;
+        public double Offset;
+        public double Pitch;
+        public double PlateEdge;
+        public double PlateHeight;
+        public double PlateShear;
+        public double PlateThickness;
+        public double Rows;
+        public double SecondLegEdge;
+        public double SecondLegThickness;
+        public System.Collections.Generic.List<double> Spacings;
+        public double TopEnd;
+        public double TopExtension;
+        public double TopLimit;
+        public double VerticalLever;
+        public double WebBolts;
+        public double WebOffset;
+        public double WebShear;
+        public double WebThickness;
+        public bool TwoSideClip;
+        public EC3.Data.ClipAngelPlateType ToClipAngelPlate;
+        public EC3.Data.LongLeg LongLegTo;
     }
 }
