@@ -18,11 +18,11 @@ namespace EC3.Calc
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsOutsideBeamMainFlanges(BBClipData b)
         {
-            if (!cfm(b) && !cfn(b))
+            if (!IsOneSideClip(b) && !IsTwoSideClip(b))
                 return false;
-            if (cdw(b) < ((ProfileData)cfo(b)).FlangeThickness)
+            if (GetUpperDistance(b) < ((ProfileData)GetMainBeam(b)).FlangeThickness)
                 return true;
-            return cdx(b) < ((ProfileData)cfo(b)).FlangeThickness;
+            return GetLowerDistance(b) < ((ProfileData)GetMainBeam(b)).FlangeThickness;
         }
         /// <summary>
         /// Check if the cross-beam is not placed between the inside flanges of the column
@@ -32,11 +32,11 @@ namespace EC3.Calc
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsOutsideColumnFlanges(BBClipData b)
         {
-            if (!cfm(b) && !cfn(b))
+            if (!IsOneSideClip(b) && !IsTwoSideClip(b))
                 return false;
-            if (cdw(b) < cfq(cfp(b)))
+            if (GetUpperDistance(b) < GetFlangeThickness(GetSecondBeam(b)))
                 return true;
-            return cdx(b) < cfq(cfp(b));
+            return GetLowerDistance(b) < GetFlangeThickness(GetSecondBeam(b));
         }
         /// <summary>
         /// Check if the cross-beam is placed at a minimal distance from the end of the beam main web
@@ -46,17 +46,17 @@ namespace EC3.Calc
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsAtMinimalDistanceFromBeamMainWebEnd(BBClipData b)
         {
-            if (cec(b) < 0d)
+            if (GetClearance(b) < 0d)
                 return true;
-            if (cea(b) < cfq(cfo(b)) && cec(b) < 0.5 * (cfr(cfo(b)) - ((ProfileData)cfo(b)).WebThickness))
+            if (GetUpperCopeDepth(b) < GetFlangeThickness(GetMainBeam(b)) && GetClearance(b) < 0.5 * (GetProfileWidth(GetMainBeam(b)) - ((ProfileData)GetMainBeam(b)).WebThickness))
                 return true;
-            if (cdy(b) < 0.5 * (cfr(cfo(b)) - cfs(cfo(b))) - cec(b))
+            if (GetUpperCopeLength(b) < 0.5 * (GetProfileWidth(GetMainBeam(b)) - GetWebThickness(GetMainBeam(b))) - GetClearance(b))
                 return true;
-            if (cdz(b) < 0.5 * (cfr(cfo(b)) - cfs(cfo(b))) - cec(b)
-                && cft(cfp(b)) > cft(b.BeamMain) - cfq(cfo(b)))
+            if (GetLowerCopeLength(b) < 0.5 * (GetProfileWidth(GetMainBeam(b)) - GetWebThickness(GetMainBeam(b))) - GetClearance(b)
+                && GetProfileHeight(GetSecondBeam(b)) > GetProfileHeight(b.BeamMain) - GetFlangeThickness(GetMainBeam(b)))
                 return true;
-            if (((ProfileData)cfp(b)).Height - ceb(b) > b.BeamMain.Height - cfq(cfo(b))
-                && cec(b) < 0.5 * (cfr(cfo(b)) - cfs(cfo(b))))
+            if (((ProfileData)GetSecondBeam(b)).Height - GetLowerCopeDepth(b) > b.BeamMain.Height - GetFlangeThickness(GetMainBeam(b))
+                && GetClearance(b) < 0.5 * (GetProfileWidth(GetMainBeam(b)) - GetWebThickness(GetMainBeam(b))))
                 return true;
             return false;
         }
@@ -89,7 +89,7 @@ namespace EC3.Calc
             while (ReduceToMidpoints(ref positions, ref firstSum, ref secondSum))
             {
             }
-            return ckn(firstSum, secondSum);
+            return Math.Max(firstSum, secondSum);
         }
         /// <summary>
         /// Calculate the distance to center of gravity for the bolt section minimal 
@@ -115,7 +115,7 @@ namespace EC3.Calc
             while (ReduceToMidpoints(ref positions, ref firstSum, ref secondSum))
             {
             }
-            return ckn(firstSum, secondSum);
+            return Math.Max(firstSum, secondSum);
         }
         /// <summary>
         /// Replace the values by the midpoints of each pair of consecutive values
@@ -181,7 +181,7 @@ namespace EC3.Calc
                 distances.Add(Math.Abs(secondSum - offset));
             }
             for (int index = 0; index < distances.Count; index++)
-                result += ckl(distances[index], 2d);
+                result += Math.Pow(distances[index], 2d);
             return result;
         }
         /// <summary>
@@ -222,7 +222,7 @@ namespace EC3.Calc
                 distances.Add(Math.Abs(firstSum - offset));
             }
             for (int index = 0; index < distances.Count; index++)
-                result += ckl(distances[index], 2d);
+                result += Math.Pow(distances[index], 2d);
             return result;
         }
         #endregion

@@ -374,6 +374,31 @@ namespace EC3.Calc
 
         internal partial struct OPJEPLMKJEBKCNKPCKNIEOBJAIAEMCGMNFAG
         {
+            public double AAHDAIPFNJLODOOOIKFBIFFNLCJEGHFGFNAK;
+            public double ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE;
+            public double AIKFCLJOHEBNMDFCLPFGNGPBOLKDIJHEHOKM;
+            public double AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC;
+            public double AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP;
+            public double DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB;
+            public double DDIDMILOFAEHPNPJCJBJMKDCPKAPCBOHHNCK;
+            public double FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA;
+            public double FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED;
+            public double GKNCPNKBJFKHLPOMOOILKDGLKPFHKJNCFLKK;
+            public double HKKKLDHDCMFAPPOFEBMJEDHAJIMAOGNCEAFM;
+            public double HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM;
+            public double IKBAKMNENCJMCPBPMMFJFBNGNPAFHOJBAGFL;
+            public double IPGIHBIGKMMAPLJFJIGMCMKOFNBAHAHEGPOL;
+            public double JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF;
+            public double KPDLFNFNMANOMDFOOIMCPKHNCHGOBKPMBKBG;
+            public double MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA;
+            public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
+            public double MNDLBPHOBKCGDEMNAAMKDDDBBKMECHHKHCEJ;
+            public double NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB;
+            public double NMEPOGFFGACKJGEGPKCFJFJKDPPLEFGKBDPA;
+            public double OGAHNPFKFJNNPAMMLLFPKPEPBCIBMDLMBDAJ;
+            public double OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP;
+            public double OOKIHJLNNPJIDKCJNLBANNNKKBBGLDEBDMLO;
+            public double PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI;
         }
 
         internal partial struct ShearResult
@@ -414,7 +439,7 @@ namespace EC3.Calc
             public double CJBCDNJMKCABHEKHIFIDPCMDBLHOECFOEEDP;
             public double COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP;
             public double CPKHOBIPPFOANLBFIBPHNGAJBMOHGIGNMCHJ;
-            public double DBIFFMPGAEMOIFBGGMIFLGOFJBDNJJKLOJCC;
+            public BraveRex.Data.Section DBIFFMPGAEMOIFBGGMIFLGOFJBDNJJKLOJCC;
             public double DDAGHAGPEKMGLKIPAFBLNLPDGEACJMELDNHO;
             public double DKBAOEIJENKMJDDIPEOBLLPCJIHGPKGFBNPF;
             public double DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI;
@@ -456,6 +481,51 @@ namespace EC3.Calc
             public double PLOCOACKPLACLAFJHAHJDLNIMGGAMMINEPMC;
         }
 
+        // The clip's geometry as the placement checks read it (BBClipData): the cross-beam's
+        // distances from the main beam's top and bottom (Du, Dl), its copes at the top (depth Au,
+        // length Bu) and bottom (Al, Bl) and its clearance from the main beam's web (C).
+        private static bool IsOneSideClip(BBClipData data) { return data.OneSideClip; }
+        private static ProfileData GetMainBeam(BBClipData data) { return data.BeamMain; }
+        private static ProfileData GetSecondBeam(BBClipData data) { return data.BeamSecond; }
+        private static double GetProfileWidth(object profile) { return ((ProfileData)profile).Width; }
+        private static double GetProfileHeight(object profile) { return ((ProfileData)profile).Height; }
+        private static double GetUpperDistance(BBClipData data) { return data.Du; }
+        private static double GetLowerDistance(BBClipData data) { return data.Dl; }
+        private static double GetUpperCopeDepth(BBClipData data) { return data.Au; }
+        private static double GetUpperCopeLength(BBClipData data) { return data.Bu; }
+        private static double GetLowerCopeDepth(BBClipData data) { return data.Al; }
+        private static double GetLowerCopeLength(BBClipData data) { return data.Bl; }
+        private static double GetClearance(BBClipData data) { return data.C; }
+
+        /// <summary>The clip connection's data of the current calculation.</summary>
+        private BBClipData IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ;
+
+        // The cached delegates of the clip's section checks (CalculateClipResistances).
+        private static Func<double, double, double, double, double> MILHAGECDJLBKFALCDHKNIKKNKHNJNGLDNCM;
+        private static Func<double, double, double, double> JFFPEHKMIMNMBDALMMCBFJEMODALKNBCCLKL;
+        private static Func<double, double, double, double> MAMKMFODGEDJJIIEKPIOPJDDBDPHGAAMHIPO;
+        private static Func<double, double, double, double> JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE;
+        private static Func<double, double, double, double> HJJAOKJOPDPHJODILLNKNBICPDGEKEIOOPGH;
+        private static Func<double, double, double, double> JDGDCMMIGNBKIEOLDKGAGPDGNJHKACANLMDC;
+        private static Func<double, double, double, double> HFFCEAJCKMPBOMMPCLMJCHDFGEAPEAMJEJMN;
+
+        /// <summary>The net area of a leg: thickness times its length less the holes (count times diameter).</summary>
+        private static double NetArea(double thickness, double length, double holes, double holeDiameter)
+        {
+            return thickness * (length - holes * holeDiameter);
+        }
+
+        /// <summary>One clip, or two on both sides of the web.</summary>
+        private double ClipCount { get { return IsDoubleClip(ClipInput) && GetPlateType(ClipInput) != EC3.Data.ClipAngelPlateType.ToStiffener ? 2.0 : 1.0; } }
+        /// <summary>A force or stress of the data in kilo units.</summary>
+        private static double ToKiloUnit(double value) { return BraveRex.Converters.Units.ValueToKilo(value); }
+        private static double ToNumber(object value) { return value is DataCell ? (double)(DataCell)value : Convert.ToDouble(value); }
+        private static double AsDouble(double value) { return value; }
+        private static DataCell GetSectionHeight(Section section) { return section.H; }
+        private static DataCell GetSectionInertia(Section section) { return section.IY; }
+        /// <summary>A second moment of area of the data (m4) in mm4.</summary>
+        private static double ToQuarticMilli(double value) { return value * 1e12; }
+
         /// <summary>The clip's input of the current calculation (its bolts and layout).</summary>
         private ClipInput ClipInput;
 
@@ -470,7 +540,7 @@ namespace EC3.Calc
         private static int Count(List<double> values) { return values == null ? 0 : values.Count; }
         private static double CountOf(double count) { return count; }
         private static int ToInt(double value) { return (int)value; }
-        private static double Factor(int value) { return Math.Sqrt(value); }
+        private static double Factor(double value) { return Math.Sqrt(value); }
         private static bool IsLongLegToMain(ClipGeometry geometry) { return geometry.LongLegTo == EC3.Data.LongLeg.ToMain; }
         private static EC3.Data.LongLeg GetLongLeg(ClipInput input) { return input.LongLegTo; }
         private static bool IsDoubleClip(ClipInput input) { return input.TwoSideClip; }
