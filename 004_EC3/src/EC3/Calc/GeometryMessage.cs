@@ -27,6 +27,21 @@ namespace EC3.Calc
         }
 
         /// <summary>
+        /// A message for a checked value and its limit: the check's id, the value, its title, the
+        /// kind of limit, the limit's value and its text, and the unit both are shown in.
+        /// </summary>
+        public GeometryMessage(int id, double value, string title, LimitType limitType, double valueLeft, string conditionLeft, UnitType unitType)
+        {
+            m_id = id;
+            m_value = value;
+            m_title = title;
+            m_limitType = limitType;
+            m_valueLeft = valueLeft;
+            m_conditionLeft = conditionLeft;
+            m_unitType = unitType;
+        }
+
+        /// <summary>
         /// Gets the condition text.
         /// </summary>
         /// <returns></returns>

@@ -7,6 +7,13 @@ namespace EC3.Data
 {
     public class BBClipForces : ForceData
     {
+        /// <summary>A new case holds its own forces, all zero.</summary>
+        public BBClipForces()
+        {
+            Forces = new ForcesData();
+            ForcesMain = new ForcesData();
+        }
+
         #region Fields
         /// <summary>
         /// Both force sets start null. Only whole-object replacement through the setters raises a

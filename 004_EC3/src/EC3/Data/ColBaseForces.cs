@@ -7,6 +7,12 @@ namespace EC3.Data
 {
     public class ColBaseForces : ForceData, IConnectionBases
     {
+        /// <summary>A new case holds its own forces, all zero.</summary>
+        public ColBaseForces()
+        {
+            Forces = new ForcesData();
+        }
+
         #region Fields
 
         /// <summary>

@@ -61,6 +61,13 @@ namespace EC3.Data
 
     public class ApexForces : ForceData
     {
+        /// <summary>A new case holds its own forces, all zero.</summary>
+        public ApexForces()
+        {
+            Forces = new ForcesData();
+            ForcesLeft = new ForcesData();
+        }
+
         ForcesData m_ForceData;
         ForcesData m_ForceDataLeft;
         double m_Angle;
@@ -190,6 +197,14 @@ namespace EC3.Data
 
     public class BCFForces : ForceData
     {
+        /// <summary>A new case holds its own forces, all zero.</summary>
+        public BCFForces()
+        {
+            BeamForces = new ForcesData();
+            UpForces = new ForcesData();
+            LowForces = new ForcesData();
+        }
+
         ForcesData m_MidForces;
         ForcesData m_UpForces;
         ForcesData m_LowForces;

@@ -6,6 +6,12 @@ namespace EC3.Data
     public interface ILoadCasesList
     {
         void Clear();
+
+        /// <summary>Adds or sets the case of that name from an import's primary and secondary N, V, M.</summary>
+        void SetForces(string name, double primN, double primV, double primM, double secN, double secV, double secM);
+
+        /// <summary>Adds or sets the case of that name from an import's reactions.</summary>
+        void SetReactions(string name, double N, double Vy, double Vz, double My, double Mz);
     }
 
     /// <summary>
@@ -33,5 +39,7 @@ namespace EC3.Data
     /// </summary>
     public interface IConnectionEndplates
     {
+        /// <summary>Sets the case's forces.</summary>
+        void SetForces(double N, double V, double M);
     }
 }

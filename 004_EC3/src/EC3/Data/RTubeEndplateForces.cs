@@ -7,6 +7,13 @@ namespace EC3.Data
 {
     public class RTubeEndplateForces : ForceData, IConnectionEndplates
     {
+        /// <summary>A new case holds its own forces, all zero.</summary>
+        public RTubeEndplateForces()
+        {
+            Forces = new ForcesData();
+            ForcesLeft = new ForcesData();
+        }
+
         #region Fields
         /// <summary>
         /// Both start null. Only replacing the whole object through a setter notifies listeners.
@@ -73,6 +80,13 @@ namespace EC3.Data
     /// </summary>
     public class CTubeEndplateForces : ForceData, IConnectionEndplates
     {
+        /// <summary>A new case holds its own forces, all zero.</summary>
+        public CTubeEndplateForces()
+        {
+            Forces = new ForcesData();
+            ForcesLeft = new ForcesData();
+        }
+
         #region Fields
         ForcesData forcesLeft;
         ForcesData forces;
@@ -138,6 +152,12 @@ namespace EC3.Data
     /// </summary>
     public class RTubeBaseForces : ForceData, IConnectionBases
     {
+        /// <summary>A new case holds its own forces, all zero.</summary>
+        public RTubeBaseForces()
+        {
+            Forces = new ForcesData();
+        }
+
         #region Fields
 
         ForcesData forces;
@@ -183,6 +203,12 @@ namespace EC3.Data
 
     public class CTubeBaseForces : ForceData, IConnectionBases
     {
+        /// <summary>A new case holds its own forces, all zero.</summary>
+        public CTubeBaseForces()
+        {
+            Forces = new ForcesData();
+        }
+
         #region Fields
 
         ForcesData forces;

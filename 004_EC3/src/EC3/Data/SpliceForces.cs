@@ -7,6 +7,13 @@ namespace EC3.Data
 {
     public class SpliceForces : ForceData
     {
+        /// <summary>A new case holds its own forces, all zero.</summary>
+        public SpliceForces()
+        {
+            Forces = new ForcesData();
+            ForcesLeft = new ForcesData();
+        }
+
         #region Fields
         /// <summary>
         /// Both force sets start null and are replaced only as whole objects through their setters.

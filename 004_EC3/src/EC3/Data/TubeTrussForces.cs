@@ -8,6 +8,16 @@ namespace EC3.Data
 	/// </summary>
     public class TubeTrussForces:ForceData
     {
+        /// <summary>A new case holds its own forces, all zero.</summary>
+        public TubeTrussForces()
+        {
+            Chord1Forces = new ForcesData();
+            Chord2Forces = new ForcesData();
+            Diag1Forces = new ForcesData();
+            Diag2Forces = new ForcesData();
+            Diag3Forces = new ForcesData();
+        }
+
         /// <summary>
         /// Type is derived from the class and has no setter, so it is kept out of the XML and comes
         /// back through the class itself on load.

@@ -23,6 +23,16 @@ namespace EC3.Data
         {
             get { return new int[2] { -1, 36 }; }
         }
+        /// <summary>The section types of the tubes (rectangular 31, 35, 47 and circular 36).</summary>
+        public static int[] SectionTubeFilter
+        {
+            get { return new int[] { 31, 35, 36, 47 }; }
+        }
+        /// <summary>The section types of the angles.</summary>
+        public static int[] SectionLFilter
+        {
+            get { return new int[] { 1, 2, 3, 4 }; }
+        }
         /// <summary>
         /// Change bolts dist property
         /// </summary>
