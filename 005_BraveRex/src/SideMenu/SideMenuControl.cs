@@ -547,6 +547,9 @@ namespace BraveRex.SideMenu
         /// <param name="pageName">Имя страницы</param>
         public void SelectPage(string pageName)
         {
+            // A page without a name is never asked for, so an empty name selects nothing.
+            if (string.IsNullOrEmpty(pageName))
+                return;
             foreach (UIElement child in mainControlStack.Children)
             {
                 SideMenuGroup group = child as SideMenuGroup;
