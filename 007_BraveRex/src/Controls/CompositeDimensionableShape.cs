@@ -11,7 +11,7 @@ namespace BraveRex.Controls
     ///  Represents a shape that is a combination of other shapes and contains
     ///  a visualization of <see cref="DimensionBase"/> objects.
     /// </summary>
-    public abstract class CompositeDimensionableShape : CompositeScalableShape
+    public abstract partial class CompositeDimensionableShape : CompositeScalableShape
     {
         /// <summary>
         ///  The protuberance used by the dimension drawer.

@@ -4,9 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-using BraveRex.Common.DataModel;
 using BraveRex.Controls.Primitives;
-using BraveRex.Controls.Styles;
 
 using Dxf=netDxf;
 using DxfEnt=netDxf.Entities;
@@ -18,7 +16,7 @@ namespace BraveRex.Controls
     /// Base for shapes that draw dimension lines. It keeps a dimension pen mirrored from its
     /// dependency properties and exports contours, dimensions and labels to DXF, scaled by coeff.
     /// </summary>
-    public abstract class DimensionableShape : ScalableShape
+    public abstract partial class DimensionableShape : ScalableShape
     {
         #region Constants
 

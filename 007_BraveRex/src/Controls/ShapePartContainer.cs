@@ -17,7 +17,17 @@ namespace BraveRex.Controls
     public class ShapePartContainer<T> : IList, IList<T>, IShapePartContainer<T>
         where T : class, IShapePart
     {
-        ContainerVisual IShapePartContainer<T>.Container { [MethodImpl(MethodImplOptions.NoInlining)] get { return _visual; } }
+        public ContainerVisual Container { [MethodImpl(MethodImplOptions.NoInlining)] get { return _visual; } }
+
+        public ShapePartContainer()
+        {
+            _shapePartVisuals = _visual.Children;
+        }
+
+        public ContainerVisual GetContainerVisual()
+        {
+            return _visual;
+        }
         internal ContainerVisual Visual { [MethodImpl(MethodImplOptions.NoInlining)] get { return _visual; } }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

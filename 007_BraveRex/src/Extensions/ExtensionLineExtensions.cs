@@ -11,7 +11,7 @@ namespace BraveRex.Extensions
         /// Moves the extension line, its connection points and its geometry
         /// along the extension line direction by the given distance.
         /// </summary>
-        internal static void Move( this ExtensionLine extensionLine, double distance )
+        internal static void Move( this IDimensionSegment extensionLine, double distance )
         {
             Vector direction = DimensionBase.GetExtensionLineVector( extensionLine.Orientation );
             // A negative distance moves against the direction vector, and zero leaves everything
@@ -19,10 +19,10 @@ namespace BraveRex.Extensions
             Vector offset = direction * distance;
 
             ConnectionPoint connectionPoint1 = extensionLine.ConnectionPoint1;
-            connectionPoint1.SetLocation( connectionPoint1.GetLocation() + offset );
+            connectionPoint1.Point = connectionPoint1.Point + offset;
 
             ConnectionPoint connectionPoint2 = extensionLine.ConnectionPoint2;
-            connectionPoint2.SetLocation( connectionPoint2.GetLocation() + offset );
+            connectionPoint2.Point = connectionPoint2.Point + offset;
 
             // Both ends take the same offset, so the line keeps its length and stays aligned with
             // the moved connection points.

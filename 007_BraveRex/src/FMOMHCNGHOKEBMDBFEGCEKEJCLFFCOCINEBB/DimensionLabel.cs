@@ -1,6 +1,7 @@
 namespace FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB
 {
     using System;
+    using GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK = BraveRex.Controls.Primitives.IDimensionSegment;
     using System.Windows;
     using System.Windows.Media;
     using System.Windows.Media.Animation;

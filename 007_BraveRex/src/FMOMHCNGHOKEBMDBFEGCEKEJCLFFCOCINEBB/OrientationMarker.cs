@@ -1,4 +1,5 @@
 using System;
+using GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK = BraveRex.Controls.Primitives.IDimensionSegment;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Animation;

@@ -1,4 +1,5 @@
 using BraveRex.Extensions;
+using GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK = BraveRex.Controls.Primitives.IDimensionSegment;
 using System;
 using System.Windows;
 using System.Windows.Media;

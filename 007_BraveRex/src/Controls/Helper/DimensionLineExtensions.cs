@@ -7,7 +7,7 @@ namespace BraveRex.Controls.Helper
         #region Extension methods
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Offset(this Primitives.DimensionLine e, double o)
+        internal static void Offset(this Primitives.IDimensionSegment e, double o)
         {
             // The shift runs along the extension line vector derived from Orientation, scaled by
             // o. A negative o moves the line the other way, and zero leaves it in place. If that
@@ -19,7 +19,7 @@ namespace BraveRex.Controls.Helper
             // keeps its length and shape.
             SetPosition(cp1, Add(GetPosition(cp1), x));
             var cp = e.ConnectionPoint2;
-            SetPosition(cp, Add(cp.GetPosition(), x));
+            SetPosition(cp, Add(cp.Point, x));
             // Geometry must be a LineGeometry and the connection points must be ConnectionPoint
             // objects, or the helper casts throw InvalidCastException.
             var start = GetGeometry(e);
@@ -39,19 +39,19 @@ namespace BraveRex.Controls.Helper
         internal static System.Windows.Vector Multiply(System.Windows.Vector e, double o) => e * o;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetConnectionPoint1(object e) => ((Primitives.DimensionLine)e).ConnectionPoint1;
+        internal static object GetConnectionPoint1(object e) => ((Primitives.IDimensionSegment)e).ConnectionPoint1;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static System.Windows.Point GetPosition(object e) => ((Primitives.ConnectionPoint)e).GetPosition();
+        internal static System.Windows.Point GetPosition(object e) => ((Primitives.ConnectionPoint)e).Point;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Windows.Point Add(System.Windows.Point e, System.Windows.Vector o) => e + o;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPosition(object e, System.Windows.Point o) => ((Primitives.ConnectionPoint)e).SetPosition(o);
+        internal static void SetPosition(object e, System.Windows.Point o) => ((Primitives.ConnectionPoint)e).Point = o;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetGeometry(object e) => ((Primitives.DimensionLine)e).Geometry;
+        internal static object GetGeometry(object e) => ((Primitives.IDimensionSegment)e).Geometry;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Windows.Point GetStartPoint(object e) => ((System.Windows.Media.LineGeometry)e).StartPoint;

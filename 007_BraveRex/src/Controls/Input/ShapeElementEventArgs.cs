@@ -13,6 +13,18 @@ namespace BraveRex.Controls.Input
         /// <summary>
         /// Source stays null here; RaiseEvent fills it with the raising element.
         /// </summary>
+        /// <summary>
+        /// Raised by a shape for one of its parts: source is the shape, element the visual that was
+        /// hit.
+        /// </summary>
+        public ShapeElementEventArgs(RoutedEvent routedEvent, object source, object element, string elementName)
+            : this(routedEvent, source, elementName)
+        {
+            this.Element = element;
+        }
+
+        public object Element { get; private set; }
+
         public ShapeElementEventArgs(RoutedEvent routedEvent, string elementName)
             : this(routedEvent, null, elementName)
         {

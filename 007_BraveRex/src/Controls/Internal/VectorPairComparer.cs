@@ -6,11 +6,11 @@ namespace BraveRex.Controls.Internal
     /// <summary>
     /// Orders pairs by the longer of their two vectors' squared lengths.
     /// </summary>
-    internal class VectorPairComparer : IComparer<VectorPair>
+    internal class VectorPairComparer : IComparer<Primitives.ConnectionPoint>
     {
         #region IComparer
 
-        public int Compare(VectorPair first, VectorPair second)
+        public int Compare(Primitives.ConnectionPoint first, Primitives.ConnectionPoint second)
         {
             if (first == null || second == null)
                 throw new ArgumentNullException();
@@ -25,7 +25,7 @@ namespace BraveRex.Controls.Internal
 
             // With equal lengths, a pair missing a vector sorts after the other; otherwise -1 is
             // returned, so two distinct pairs never compare equal here.
-            if (first.GetFirst() == null || first.GetSecond() == null)
+            if (first.Incoming == null || first.Outgoing == null)
                 return 1;
 
             return -1;
@@ -35,19 +35,19 @@ namespace BraveRex.Controls.Internal
 
         #region Helpers
 
-        private static double GetLongestSquaredLength(VectorPair pair)
+        private static double GetLongestSquaredLength(Primitives.ConnectionPoint pair)
         {
-            var hasFirst = pair.GetFirst() != null;
-            var hasSecond = pair.GetSecond() != null;
+            var hasFirst = pair.Incoming != null;
+            var hasSecond = pair.Outgoing != null;
 
             if (hasFirst && hasSecond)
-                return Math.Max(pair.GetFirst().Vector.LengthSquared, pair.GetSecond().Vector.LengthSquared);
+                return Math.Max(pair.Incoming.Vector.LengthSquared, pair.Outgoing.Vector.LengthSquared);
 
             if (hasFirst)
-                return pair.GetFirst().Vector.LengthSquared;
+                return pair.Incoming.Vector.LengthSquared;
 
             if (hasSecond)
-                return pair.GetSecond().Vector.LengthSquared;
+                return pair.Outgoing.Vector.LengthSquared;
 
             // A pair with neither vector cannot be ranked and throws.
             throw new ArgumentException();

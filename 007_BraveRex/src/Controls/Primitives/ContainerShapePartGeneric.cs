@@ -23,5 +23,14 @@ namespace BraveRex.Controls.Primitives {
 		}
 
 		public ShapePartContainer<T> Children { get; private set; }
+
+		public ContainerShapePartGeneric() : this(null) {
+		}
+
+		public ContainerShapePartGeneric(string name) {
+			Name = name;
+			Children = new ShapePartContainer<T>();
+			Visual = Children.Container;
+		}
 	}
 }

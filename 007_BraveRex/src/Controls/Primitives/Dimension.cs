@@ -8,7 +8,7 @@ using System.Windows.Media;
 namespace BraveRex.Controls.Primitives
 {
     /// <summary>Represents a measurement comprising a name, text, pin points, protuberance and a dimension line with callouts and tick marks.</summary>
-    public partial class Dimension : ExtendedDimension, Interfaces.Implementations.IDimensionSegment
+    public partial class Dimension : ExtendedDimension, IDimensionSegment
     {
         #region private readonly fields
         private readonly bool freeOrientation;
@@ -171,7 +171,7 @@ namespace BraveRex.Controls.Primitives
             // drawn, is edited towards them with Duration and EasingFunction.
             displayLine.Edit(dimensionLine.StartPoint, dimensionLine.EndPoint, Duration, EasingFunction);
         }
-        void Interfaces.Implementations.IDimensionSegment.InitializeDimensionSegment()
+        void IDimensionSegment.InitializeDimensionSegment()
         {
             // IsInitialized is set only by InitializeGeometries, so repeated calls before that
             // rebuild the extension and connection points.
@@ -199,13 +199,13 @@ namespace BraveRex.Controls.Primitives
 
             EL1(new ExtensionLine(first, extLineVector, freeOrientation));
             ConnectionPoint connectionPoint = new ConnectionPoint(first.Point, 3d);
-            connectionPoint.SetOwner(this);
+            connectionPoint.Outgoing = this;
             CP1(connectionPoint);
             EL1().ConnectionPoints.Add(CP1());
 
             EL2(new ExtensionLine(second, extLineVector, freeOrientation));
             connectionPoint = new ConnectionPoint(second.Point, 3d);
-            connectionPoint.SetSegment(this);
+            connectionPoint.Incoming = this;
             CP2(connectionPoint);
             EL2().ConnectionPoints.Add(CP2());
         }
@@ -314,17 +314,17 @@ namespace BraveRex.Controls.Primitives
         #endregion
         #endregion
 
-        #region Interfaces.Implementations.IDimensionSegment implementation
+        #region IDimensionSegment implementation
         /// <summary>
         /// Exposes the target line, not the animated displayLine.
         /// </summary>
-        LineGeometry Interfaces.Implementations.IDimensionSegment.Geometry => dimensionLine;
-        ConnectionPoint Interfaces.Implementations.IDimensionSegment.ConnectionPoint1 { get => CP1(); set => CP1(value); }
-        ConnectionPoint Interfaces.Implementations.IDimensionSegment.ConnectionPoint2 { get => CP2(); set => CP2(value); }
-        ExtensionLine Interfaces.Implementations.IDimensionSegment.ExtensionLine1 { get => EL1(); set => EL1(value); }
-        ExtensionLine Interfaces.Implementations.IDimensionSegment.ExtensionLine2 { get => EL2(); set => EL2(value); }
-        Vector Interfaces.Implementations.IDimensionSegment.Vector => Vector;
-        bool Interfaces.Implementations.IDimensionSegment.RearrangeConnectionPoints(double distance, double protuberance) => RearrangeConnectionPoints(distance, protuberance);
+        LineGeometry IDimensionSegment.Geometry => dimensionLine;
+        ConnectionPoint IDimensionSegment.ConnectionPoint1 { get => CP1(); set => CP1(value); }
+        ConnectionPoint IDimensionSegment.ConnectionPoint2 { get => CP2(); set => CP2(value); }
+        ExtensionLine IDimensionSegment.ExtensionLine1 { get => EL1(); set => EL1(value); }
+        ExtensionLine IDimensionSegment.ExtensionLine2 { get => EL2(); set => EL2(value); }
+        Vector IDimensionSegment.Vector => Vector;
+        bool IDimensionSegment.RearrangeConnectionPoints(double distance, double protuberance) => RearrangeConnectionPoints(distance, protuberance);
         #endregion
     }
 }

@@ -8,6 +8,7 @@ namespace BraveRex.Controls.Primitives
     using System.Windows.Media;
     using System.Windows.Media.Animation;
     using BraveRex.Extensions;
+    using BraveRex.Controls.Helper;
 
     public class DimensionDrawer
     {
@@ -21,7 +22,7 @@ namespace BraveRex.Controls.Primitives
         };
 
         private readonly List<KeyValuePair<string, Geometry>> geometryList = new List<KeyValuePair<string, Geometry>>();
-        private List<DimensionSegment> segments = new List<DimensionSegment>(0);
+        private List<IDimensionSegment> segments = new List<IDimensionSegment>(0);
         private readonly HashSet<ExtensionLine> extensionLines = new HashSet<ExtensionLine>();
         private bool needToInitializeDimensions = true;
         private Duration animationDuration;
@@ -189,7 +190,7 @@ namespace BraveRex.Controls.Primitives
             {
                 dimension.Duration = Duration;
                 dimension.EasingFunction = EasingFunction;
-                var segment = dimension as DimensionSegment;
+                var segment = dimension as IDimensionSegment;
                 if (segment != null)
                 {
                     var line = segment.ExtensionLine1;
@@ -226,7 +227,7 @@ namespace BraveRex.Controls.Primitives
             // Segments are visited shortest first, so when several segments share an extension
             // line, the instance kept in the set comes from the shortest one and the longer ones
             // attach their connection points to it.
-            var orderedSegments = Dimensions.OfType<DimensionSegment>().OrderBy(segment => segment.Vector.LengthSquared);
+            var orderedSegments = Dimensions.OfType<IDimensionSegment>().OrderBy(segment => segment.Vector.LengthSquared);
             foreach (var segment in orderedSegments)
             {
                 segment.InitializeDimensionSegment();
@@ -369,14 +370,14 @@ namespace BraveRex.Controls.Primitives
             }
         }
 
-        private static List<DimensionSegment> CollectSegments(ISet<DimensionBase> dimensions)
+        private static List<IDimensionSegment> CollectSegments(ISet<DimensionBase> dimensions)
         {
-            var result = new List<DimensionSegment>(dimensions.Count);
+            var result = new List<IDimensionSegment>(dimensions.Count);
             foreach (var dimension in dimensions)
             {
-                if (dimension is DimensionSegment)
+                if (dimension is IDimensionSegment)
                 {
-                    result.Add(dimension as DimensionSegment);
+                    result.Add(dimension as IDimensionSegment);
                 }
                 else if (dimension is MultiDimension)
                 {
@@ -395,7 +396,7 @@ namespace BraveRex.Controls.Primitives
         /// contains the other, half a Padding when they intersect. Any other result leaves it in
         /// place.
         /// </summary>
-        private bool ResolveSegmentOverlaps(List<DimensionSegment> dimensionSegments)
+        private bool ResolveSegmentOverlaps(List<IDimensionSegment> dimensionSegments)
         {
             // With Padding 10, the pen is 11 wide, so the widened stroke reaches slightly past one
             // padding.
@@ -410,11 +411,11 @@ namespace BraveRex.Controls.Primitives
                     switch (detail)
                     {
                         case IntersectionDetail.FullyContains:
-                            segment.ScaleAlongSegment(Padding);
+                            segment.Offset(Padding);
                             changed = true;
                             break;
                         case IntersectionDetail.Intersects:
-                            segment.ScaleAlongSegment(Padding / 2d);
+                            segment.Offset(Padding / 2d);
                             changed = true;
                             break;
                     }
@@ -449,7 +450,7 @@ namespace BraveRex.Controls.Primitives
         /// = -7, so the first sorts earlier. A difference under 0.5 rounds to 0 and the two compare
         /// as equal.
         /// </summary>
-        private static int CompareSegmentLengths(DimensionSegment first, DimensionSegment second)
+        private static int CompareSegmentLengths(IDimensionSegment first, IDimensionSegment second)
         {
             return Convert.ToInt32(first.Vector.LengthSquared - second.Vector.LengthSquared);
         }

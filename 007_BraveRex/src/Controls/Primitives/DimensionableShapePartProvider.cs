@@ -9,7 +9,7 @@ namespace BraveRex.Controls.Primitives
     /// <summary>
     /// Provides a drawing element that can be panned/zoomed around and draws common CAD formatted data.
     /// </summary>
-    public abstract class DimensionableShapePartProvider : ScalableShapePartProvider
+    public abstract partial class DimensionableShapePartProvider : ScalableShapePartProvider
     {
         #region Fields
 

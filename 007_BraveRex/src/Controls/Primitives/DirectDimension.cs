@@ -1,6 +1,5 @@
 using BraveRex.Controls.Primitives;
 using BraveRex.Extensions;
-using BraveRex.Utilities;
 
 using System;
 using System.Windows;
@@ -9,7 +8,7 @@ using System.Collections.Generic;
 
 namespace BraveRex.Controls.Primitives
 {
-    public partial class DirectDimension : DimensionBase, IConnectableDimension
+    public partial class DirectDimension : DimensionBase, IDimensionSegment
     {
         // Fields
 
@@ -153,7 +152,7 @@ namespace BraveRex.Controls.Primitives
             LineGeometry_.Edit(ExtensionGeometry.StartPoint, ExtensionGeometry.EndPoint, Duration, EasingFunction);
         }
 
-        void IConnectableDimension.InitializeDimensionSegment()
+        void IDimensionSegment.InitializeDimensionSegment()
         {
             // Once InitializeGeometries has run, the segment is frozen and this does nothing.
             if (IsInitialized)
@@ -193,11 +192,11 @@ namespace BraveRex.Controls.Primitives
             Vector extensionLineVector = GetExtensionLineVector(Vector);
 
             var newConnectionPoint1 = new ConnectionPoint(pinPoint1.Point, 3);
-            newConnectionPoint1.SetDimension1(this);
+            newConnectionPoint1.Outgoing = this;
             ConnectionPoint1 = newConnectionPoint1;
 
             var newConnectionPoint2 = new ConnectionPoint(pinPoint2.Point, 3);
-            newConnectionPoint2.SetDimension2(this);
+            newConnectionPoint2.Incoming = this;
             ConnectionPoint2 = newConnectionPoint2;
 
             // Aligned dimensions stop here, so they get no extension line and their connection
@@ -261,9 +260,9 @@ namespace BraveRex.Controls.Primitives
                 ConnectionPoint2.Initialize(protuberance);
 
             // Keyed by the dimension recorded on the point, which can be another dimension if the
-            // point was replaced through IConnectableDimension.
-            geometries.Add(new KeyValuePair<string, Geometry>(ConnectionPoint1.GetDimension1().Name, ConnectionPoint1.GetGeometry()));
-            geometries.Add(new KeyValuePair<string, Geometry>(ConnectionPoint2.GetDimension2().Name, ConnectionPoint2.GetGeometry()));
+            // point was replaced through IDimensionSegment.
+            geometries.Add(new KeyValuePair<string, Geometry>(ConnectionPoint1.Outgoing.Name, ConnectionPoint1.Geometry));
+            geometries.Add(new KeyValuePair<string, Geometry>(ConnectionPoint2.Incoming.Name, ConnectionPoint2.Geometry));
 
             Label.AreaHeight = padding;
             Label.StartPoint = ConnectionPoint1.GetPoint();
@@ -399,7 +398,7 @@ namespace BraveRex.Controls.Primitives
             return isAffected;
         }
 
-        LineGeometry IConnectableDimension.Geometry
+        LineGeometry IDimensionSegment.Geometry
         {
             get
             {
@@ -407,7 +406,7 @@ namespace BraveRex.Controls.Primitives
             }
         }
 
-        ConnectionPoint IConnectableDimension.ConnectionPoint1
+        ConnectionPoint IDimensionSegment.ConnectionPoint1
         {
             get
             {
@@ -420,7 +419,7 @@ namespace BraveRex.Controls.Primitives
             }
         }
 
-        ConnectionPoint IConnectableDimension.ConnectionPoint2
+        ConnectionPoint IDimensionSegment.ConnectionPoint2
         {
             get
             {
@@ -433,7 +432,7 @@ namespace BraveRex.Controls.Primitives
             }
         }
 
-        ExtensionLine IConnectableDimension.ExtensionLine1
+        ExtensionLine IDimensionSegment.ExtensionLine1
         {
             get
             {
@@ -446,7 +445,7 @@ namespace BraveRex.Controls.Primitives
             }
         }
 
-        ExtensionLine IConnectableDimension.ExtensionLine2
+        ExtensionLine IDimensionSegment.ExtensionLine2
         {
             get
             {
@@ -459,7 +458,7 @@ namespace BraveRex.Controls.Primitives
             }
         }
 
-        Vector IConnectableDimension.Vector
+        Vector IDimensionSegment.Vector
         {
             get
             {
@@ -467,7 +466,7 @@ namespace BraveRex.Controls.Primitives
             }
         }
 
-        bool IConnectableDimension.RearrangeConnectionPoints(double distance, double protuberance)
+        bool IDimensionSegment.RearrangeConnectionPoints(double distance, double protuberance)
         {
             return RearrangeConnectionPoints(distance, protuberance);
         }

@@ -13,7 +13,7 @@ namespace BraveRex.Controls.Primitives
 	/// Edit state for one end of a connector dragged from Pin. The connection points are kept in
 	/// comparer order and chained from the pin along SourceDelta, ending in a tail line.
 	/// </summary>
-	internal class GeometryEditViewModel : IEquatable<GeometryEditViewModel>
+	public partial class ExtensionLine : IEquatable<ExtensionLine>
 	{
 		private Duration duration;
 
@@ -94,14 +94,14 @@ namespace BraveRex.Controls.Primitives
 		private LineGeometry tailLine;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal GeometryEditViewModel(PinPoint pin, Vector sourceDelta, bool isSource)
+		internal ExtensionLine(PinPoint pin, Vector sourceDelta, bool isSource)
 		{
 			HelperLines = new Dictionary<ConnectionPoint, LineGeometry>();
 			geometries = new List<KeyValuePair<string, Geometry>>();
 			Pin = pin;
 			this.sourceDelta = sourceDelta;
 			this.isSource = isSource;
-			ConnectionPoints = new SortedSet<ConnectionPoint>(new ConnectionPointComparer());
+			ConnectionPoints = new SortedSet<ConnectionPoint>(new Internal.VectorPairComparer());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -116,7 +116,7 @@ namespace BraveRex.Controls.Primitives
 			for (var i = 0; i < points.Count; i++)
 			{
 				var point = points[i];
-				point.CloneGeometry(length);
+				point.Initialize(length);
 				// Each helper line runs from the previous point, or from the pin for the first
 				// point, to this point.
 				var helperLine = new LineGeometry(startPoint, point.Point);
@@ -174,13 +174,13 @@ namespace BraveRex.Controls.Primitives
 
 				var previous = enumerator.Current;
 				GeometryAnimationExtensions.Edit(HelperLines[previous], Pin.Point + SourceDelta * offset, previous.Point, Duration, null);
-				previous.MoveGeometry(length, Duration, EasingFunction);
+				previous.Edit(length, Duration, EasingFunction);
 
 				while (enumerator.MoveNext())
 				{
 					var current = enumerator.Current;
 					GeometryAnimationExtensions.Edit(HelperLines[current], previous.Point, current.Point, Duration, null);
-					current.MoveGeometry(length, Duration, EasingFunction);
+					current.Edit(length, Duration, EasingFunction);
 					previous = current;
 				}
 
@@ -303,11 +303,11 @@ namespace BraveRex.Controls.Primitives
 				return true;
 			if (GetType() != obj.GetType())
 				return false;
-			return Equals(obj as GeometryEditViewModel);
+			return Equals(obj as ExtensionLine);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public Boolean Equals(GeometryEditViewModel that)
+		public Boolean Equals(ExtensionLine that)
 		{
 			// A source edit state never equals another through this overload. Equals(object) still
 			// returns true for the same instance.

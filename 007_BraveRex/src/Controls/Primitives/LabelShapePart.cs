@@ -16,7 +16,7 @@ namespace BraveRex.Controls.Primitives
     /// EndPoint, AreaHeight or ShiftDirection recomputes the rotation and placement; the other
     /// properties do not.
     /// </summary>
-    public class LabelShapePart : DependencyObject, ILabelShapePart
+    public class LabelShapePart : DependencyObject, ILabelShapePart, ILabel
     {
         protected static readonly Vector axisXVector = new Vector(1, 0);
         /// <summary>

@@ -7,7 +7,7 @@ namespace BraveRex.Controls.Primitives
     /// <summary>
     /// Dimension annotation spanning several parts, described by its Figures.
     /// </summary>
-    public class MultiDimension : ExtendedDimension
+    public partial class MultiDimension : ExtendedDimension
     {
         #region ExtendedDimension
 

@@ -22,20 +22,20 @@ namespace System.Diagnostics.Contracts
     /// framework's contract attribute of the same name.
     /// </summary>
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
-    public sealed class ContractArgumentValidatorAttribute : Attribute
+    internal sealed class ContractArgumentValidatorAttribute : Attribute
     {
         [MethodImplAttribute(MethodImplOptions.NoInlining)] public ContractArgumentValidatorAttribute() { }
     }
 
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
-    public sealed class ContractAbbreviatorAttribute : Attribute
+    internal sealed class ContractAbbreviatorAttribute : Attribute
     {
         [MethodImplAttribute(MethodImplOptions.NoInlining)] public ContractAbbreviatorAttribute() { }
     }
 
     // Custom attributes for configuring contract behavior and checking modes.
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
-    public sealed class ContractOptionAttribute : Attribute
+    internal sealed class ContractOptionAttribute : Attribute
     {
         /// <summary>
         /// The constructor stores nothing; category, setting and toggle exist only in the attribute

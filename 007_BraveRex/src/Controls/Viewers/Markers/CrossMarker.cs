@@ -1,4 +1,5 @@
 using System.Windows.Media;
+using GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK = BraveRex.Controls.Primitives.IDimensionSegment;
 using System.Windows;
 using System;
 using BraveRex.Extensions;

@@ -1,0 +1,12 @@
+// The numbers at which this part's bool check answers true (worked out from each call site:
+// `if (!check(n)) return;` wants true, `if (check(n)) return;` wants false).
+namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
+{
+    internal static partial class BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG
+    {
+        private static readonly System.Collections.Generic.HashSet<int> TrueAt = new System.Collections.Generic.HashSet<int>
+        {
+            16, // Controls/Viewers/Markers/CrossMarker.cs
+        };
+    }
+}
