@@ -8,6 +8,19 @@ namespace BraveRex.OldControls
 {
     public partial class Profile
     {
+        /// <summary>
+        /// A profile of the given shape and section (height, width, web and flange thickness), as
+        /// the drawings of the connections create their members.
+        /// </summary>
+        public Profile(Point insertPoint, ProfileType type, double height, double width, double tw, double tf)
+            : this(insertPoint, type)
+        {
+            this.height = height;
+            this.width = width;
+            this.webThickness = tw;
+            this.flangeThickness = tf;
+        }
+
         // The obfuscator's small helpers that the pieces call: the start-up call, the default
         // brushes, the path's mouse handlers and the figure and segment additions.
 
