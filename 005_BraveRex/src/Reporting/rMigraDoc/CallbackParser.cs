@@ -1,6 +1,6 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,11 +8,9 @@ using System.Drawing.Imaging;
 
 #region using_depends
 
-using Chars = MigraDoc.DocumentObjectModel.SpecialChars;
-using PColor = MigraDoc.DocumentObjectModel.Color;
-using Unit = MigraDoc.DocumentObjectModel.Unit;
-using MigraDoc.Rendering;
-using BraveRex.Common.Util;
+using PColor = MigraDocCore.DocumentObjectModel.Color;
+using Unit = MigraDocCore.DocumentObjectModel.Unit;
+using MigraDocCore.Rendering;
 
 #endregion
 
@@ -35,14 +33,14 @@ namespace BraveRex.Reporting.rMigraDoc
 
         #region const
 
-        static private readonly char _TAB = Convert.ToChar("");
+        static private readonly char _TAB = '\t';
 
         #endregion
 
         #region state
 
         private Reporter _currentReport;
-        private Stack<ParserFrame> _frames;
+        private Stack<ParsedTag> _frames;
         /// <summary>
         /// Static, so the image and picture counters are shared by all CallbackParser instances and
         /// keep counting across parses.
@@ -110,9 +108,6 @@ namespace BraveRex.Reporting.rMigraDoc
             set
             {
                 curretRep = value;
-                // In debug mode every non-null assignment dumps the report; assigning null skips
-                // the dump.
-                if (isDebugMode() && curretRep != null) { debugOut((Document)curretRep); }
             }
         }
 

@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using System.Windows;
 using System.Windows.Media;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.Rendering;
 using MigraDoc.RtfRendering;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.Security;
+using PdfSharpCore.Drawing;
+using PdfSharpCore.Pdf;
+using PdfSharpCore.Pdf.Security;
 using System.Runtime.CompilerServices;
 
 namespace BraveRex.Reporting.rMigraDoc
@@ -31,6 +31,9 @@ namespace BraveRex.Reporting.rMigraDoc
         {
             AdditionLeadingPDF = 0f;
             IsDebugWatermark = false;
+            // PdfSharpCore reads the pictures of a document through ImageSharp.
+            MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.ImageSourceImpl =
+                new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
         }
 
         public bool IsInitialised { get; private set; }
@@ -59,9 +62,6 @@ namespace BraveRex.Reporting.rMigraDoc
             mPageSetup.LeftMargin = 72;
             mPageSetup.RightMargin = 36;
 
-            // Unicode output is turned on just above, so with this embedding setting the text can
-            // carry non-Latin characters.
-            Embedding = PdfSharp.Pdf.PdfFontEmbedding.Default;
 
             IsInitialised = false;
         }
@@ -123,7 +123,6 @@ namespace BraveRex.Reporting.rMigraDoc
         // PDF Font
         //==============================
         public bool Unicode { get; set; }
-        public PdfFontEmbedding Embedding { get; set; }
 
         private bool IsDisposed;
 
@@ -149,7 +148,7 @@ namespace BraveRex.Reporting.rMigraDoc
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool RenderPDF(string path)
         {
-            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(Unicode, Embedding);
+            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(Unicode);
             pdfRenderer.Document = mDocument;
             pdfRenderer.RenderDocument();
 
@@ -202,7 +201,7 @@ namespace BraveRex.Reporting.rMigraDoc
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool RenderPDF(Stream stream)
         {
-            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(Unicode, Embedding);
+            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(Unicode);
             pdfRenderer.Document = mDocument;
             pdfRenderer.RenderDocument();
             // The stream overload never adds the watermark or permissions, unlike the path
@@ -295,7 +294,7 @@ namespace BraveRex.Reporting.rMigraDoc
                         if (IsDebugWatermark)
                         {
                             gfx.DrawArc(pen, xStart - 5.0, yStart - 5.0, 10.0, 10.0, 0.0, 360.0);
-                            gfx.DrawLine(pen, new System.Windows.Point(xStart, yStart), new System.Windows.Point(xStart + width, yStart));
+                            gfx.DrawLine(pen, new XPoint(xStart, yStart), new XPoint(xStart + width, yStart));
                             string mark = string.Format("{0}-{1}", row, col);
                             gfx.DrawString(mark, font1, brush1, new XPoint(xStart + 10.0, yStart - 10.0), format);
                         }

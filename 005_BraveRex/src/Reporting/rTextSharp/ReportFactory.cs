@@ -12,8 +12,6 @@ using System.Windows;
 using System.Windows.Input;
 using BraveRex.Converters;
 using BraveRex.Data.Personalization;
-using BraveRex.Reporting.SQLite.Repositories;
-using BraveRex.Reporting.HTML;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.CompilerServices;
 using Image = System.Windows.Controls.Image;
@@ -59,6 +57,7 @@ namespace BraveRex.Reporting.rTextSharp
         private Reporter mCurrentReportSimple = null;
         private CallbackParser.eGenerate mETypeOfGenerate;
 
+        private static readonly string sArialFontFilename = "arial.ttf";
         private static FontsCash mFontsTemp = null;
         private static FontsCash mFonts = null;
 
@@ -680,12 +679,12 @@ namespace BraveRex.Reporting.rTextSharp
                     mCurrentReport.CreateHeader();
                     mCurrentReport.Header.Font = GetFont(12, 0);
                     mCurrentReport.Header.Border = 15;
-                    mCurrentReport.Header.BorderColor = new iTextSharp.text.Color(128, 128, 128);
+                    mCurrentReport.Header.BorderColor = new iTextSharp.text.BaseColor(128, 128, 128);
                     mCurrentReport.Header.BorderWidth = 1.0f;
                     mCurrentReport.CreateFooter();
                     mCurrentReport.Footer.Font = GetFont(12, 0);
                     mCurrentReport.Footer.Border = 15;
-                    mCurrentReport.Footer.BorderColor = new iTextSharp.text.Color(128, 128, 128);
+                    mCurrentReport.Footer.BorderColor = new iTextSharp.text.BaseColor(128, 128, 128);
                     mCurrentReport.Footer.BorderWidth = 1.0f;
                     mCurrentReport.Header.CreateColumn();
                     mCurrentReport.Header.CreateColumn();
@@ -747,7 +746,7 @@ namespace BraveRex.Reporting.rTextSharp
                         if (piTemp.ItemType == typeof(DateTime))
                         {
                             DateTimeToStringConverter datetimeNew = new DateTimeToStringConverter();
-                            datetimeNew.FormatType = "dd MMMM yyyy'" + Parser.commentSymbol + "'г.'";
+                            datetimeNew.FormatType = "dd MMMM yyyy' 'г.'";
                             string datenew = (string)datetimeNew.Convert(piTemp.Date, typeof(string), null, null);
                             footerOrHeader[headerOrFooter].AddText(kvp.Key, datenew);
                             continue;
@@ -824,7 +823,7 @@ namespace BraveRex.Reporting.rTextSharp
                         mCurrentReport.CreateHeader();
                         mCurrentReport.Header.Font = GetFont(12, 0);
                         mCurrentReport.Header.Border = 15;
-                        mCurrentReport.Header.BorderColor = new iTextSharp.text.Color(128, 128, 128);
+                        mCurrentReport.Header.BorderColor = new iTextSharp.text.BaseColor(128, 128, 128);
                         mCurrentReport.Header.BorderWidth = 1.0f;
                         mCurrentReport.Header.CreateColumn();
                         mCurrentReport.Header.CreateColumn();
@@ -835,7 +834,7 @@ namespace BraveRex.Reporting.rTextSharp
                         mCurrentReport.CreateFooter();
                         mCurrentReport.Footer.Font = GetFont(12, 0);
                         mCurrentReport.Footer.Border = 15;
-                        mCurrentReport.Footer.BorderColor = new iTextSharp.text.Color(128, 128, 128);
+                        mCurrentReport.Footer.BorderColor = new iTextSharp.text.BaseColor(128, 128, 128);
                         mCurrentReport.Footer.BorderWidth = 1.0f;
                         mCurrentReport.Footer.CreateColumn();
                         mCurrentReport.Footer.CreateColumn();
@@ -896,7 +895,7 @@ namespace BraveRex.Reporting.rTextSharp
                         if (piTemp.ItemType == typeof(DateTime))
                         {
                             DateTimeToStringConverter datetimeNew = new DateTimeToStringConverter();
-                            datetimeNew.FormatType = "dd MMMM yyyy'" + Parser.commentSymbol + "'г.'";
+                            datetimeNew.FormatType = "dd MMMM yyyy' 'г.'";
                             string datenew = (string)datetimeNew.Convert(piTemp.Date, typeof(string), null, null);
                             footerOrHeader[headerOrFooter].AddText(kvp.Key, datenew);
                             continue;

@@ -1,12 +1,7 @@
-extern alias CM_PdfSharp;
-extern alias CM_MigraDoc_Rendering;
-extern alias CM_MigraDoc_DocumentObjectModel;
-extern alias CM_MigraDoc_RtfRendering;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.IO;
-using CM_PdfSharp::PdfSharp.Pdf;
 using System.Drawing;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -45,6 +40,11 @@ namespace BraveRex.Reporting.rTextSharp
             m_Leading = (Font.Size * 1.5f);
             VAlign = 5;
             HAlign = 1;
+        }
+        public StemElement(ColumnElement Owner, ElementType Type, string ControlMark)
+            : this(Owner, ControlMark)
+        {
+            m_eType = Type;
         }
         public ColumnElement Owner
         {
