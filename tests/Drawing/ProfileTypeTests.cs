@@ -33,8 +33,8 @@ namespace EC3.Tests.Drawing
         }
 
         /// <summary>
-        /// The constructor stores the sizes under Profile.css names and Draw reads them under the
-        /// obfuscators names: both must be the same fields.
+        /// The constructor stores the sizes under Profile.cs's names and Draw reads them under the
+        /// obfuscator's names: both must be the same fields.
         /// </summary>
         [Fact]
         public void SectionSizesReachTheMembersDrawRead()
