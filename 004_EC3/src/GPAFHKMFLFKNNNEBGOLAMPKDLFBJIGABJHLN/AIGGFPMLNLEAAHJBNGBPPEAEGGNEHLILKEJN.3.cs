@@ -232,7 +232,7 @@ internal partial class AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN {
         return global::EC3.Properties.Resources.ApexGeom_Endplates;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,bool c) {
-        ((BraveRex.OldControls.Marks)b).GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(c);}
+        ((BraveRex.OldControls.Marks)b).IsSensitive = c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object ipx(object b) {
         return ((RTubeEndplateData)b).Bolts;}

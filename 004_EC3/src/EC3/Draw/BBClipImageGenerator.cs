@@ -398,7 +398,7 @@ namespace EC3.Draw
 			// The section line sits past the farthest of au, al and the connected leg width, so
 			// that it clears the notch and the clip.
 			double markX = insertPoint.X + Math.Max(Math.Max(c.Au, c.Al), legWidth) * scale;
-			Annotation sectionMark = new Annotation(new Point(markX, insertPoint.Y - c.BeamMain.Height * scale / 2.0 - 40.0), new Point(markX, insertPoint.Y + c.BeamMain.Height * scale / 2.0 + 40.0), ProtectedStrings.Get(14820), Annotation.AnnotationKind.SectionLine);
+			Marks sectionMark = new Marks(new Point(markX, insertPoint.Y - c.BeamMain.Height * scale / 2.0 - 40.0), new Point(markX, insertPoint.Y + c.BeamMain.Height * scale / 2.0 + 40.0), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14820), Marks.Position.Left);
 			sectionMark.Draw(b);
 			if (c.Beam1Section.Selected != null)
 			{
@@ -433,7 +433,7 @@ namespace EC3.Draw
 				secondBeamSide.StrockeThickness = strokeThickness;
 				secondBeamSide.Draw(b);
 				double labelX = mainOrigin.X + mainBeamWidth / 2.0 + 100.0;
-				Annotation secondLabel = new Annotation(new Point(labelX, secondPoint.Y - (c.BeamSecond.Height - 2.0 * c.BeamSecond.FlangeThickness) * scale / 2.0), new Point(labelX, secondPoint.Y - c.BeamSecond.Height * scale / 2.0 - 40.0), EC3.Properties.Resources.BBClip_SecondaryBeam);
+				Marks secondLabel = new Marks(new Point(labelX, secondPoint.Y - (c.BeamSecond.Height - 2.0 * c.BeamSecond.FlangeThickness) * scale / 2.0), new Point(labelX, secondPoint.Y - c.BeamSecond.Height * scale / 2.0 - 40.0), EC3.Properties.Resources.BBClip_SecondaryBeam);
 				secondLabel.Draw(b);
 			}
 			// CreateNotchFigure clears and refills cutPoints on every call, so calling it twice
@@ -575,7 +575,7 @@ namespace EC3.Draw
 			rightClip.Y += clipDrop;
 			rightClip.X += clipOffset;
 			insertPoint = new Point(secondOrigin.X, secondOrigin.Y);
-			Annotation sectionLabel = new Annotation(new Point(insertPoint.X, insertPoint.Y - c.BeamMain.Height * scale / 2.0 - 40.0), ProtectedStrings.Get(14826));
+			Marks sectionLabel = new Marks(new Point(insertPoint.X, insertPoint.Y - c.BeamMain.Height * scale / 2.0 - 40.0), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14826));
 			sectionLabel.Draw(b);
 			if (c.Beam1Section.Selected != null)
 			{
@@ -723,7 +723,7 @@ namespace EC3.Draw
 			double labelX = secondOrigin.X + secondBeamWidth / 2.0 + 70.0;
 			Point labelStart = new Point(labelX, secondPoint.Y - (c.BeamSecond.Height - 2.0 * c.BeamSecond.FlangeThickness) * scale / 2.0);
 			Point labelEnd = new Point(labelX, secondPoint.Y - c.BeamSecond.Height * scale / 2.0 - 40.0);
-			Annotation mainLabel = new Annotation(labelStart, labelEnd, EC3.Properties.Resources.BBClip_MainBeam);
+			Marks mainLabel = new Marks(labelStart, labelEnd, EC3.Properties.Resources.BBClip_MainBeam);
 			mainLabel.Draw(b);
 			double thickness = 0.0;
 			string text = string.Empty;
@@ -757,8 +757,8 @@ namespace EC3.Draw
 				labelStart = new Point(secondOrigin.X + thickness * scale * 0.8 + c.BeamSecond.WebThickness * scale / 2.0, labelY);
 				labelEnd = new Point(labelStart.X + 1.0, topY);
 			}
-			Annotation typeLabel = new Annotation(labelStart, labelEnd, text);
-			typeLabel.AttachControl(App.BBClipGeometryPage.cmbSectionClipAngel);
+			Marks typeLabel = new Marks(labelStart, labelEnd, text);
+			typeLabel.TextBoxControl = App.BBClipGeometryPage.cmbSectionClipAngel;
 			typeLabel.Draw(b);
 		}
 

@@ -218,6 +218,19 @@ namespace EC3.Draw
             _TheBoltmap.MouseLeftButtonUp += new MouseButtonEventHandler(TheBoltmap_MouseLeftButtonUp);
         }
 
+        //! @brief Builds a map from its insertion point, its type, the gaps between its rows and
+        //! between its columns, and the bolt diameter (bolt and hole alike).
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Boltmap(Point insertion, BoltmapType type, EC3Collection<double> rowsDist, EC3Collection<double> columnsDist, double diam)
+            : this()
+        {
+            InsertionPoint = new Point(insertion.X, insertion.Y);
+            _Type = type;
+            _RowsDist = rowsDist;
+            _ColumnsDist = columnsDist;
+            _HoleDiam = _BoltDiam = diam;
+        }
+
         #endregion
 
         #region Metodi

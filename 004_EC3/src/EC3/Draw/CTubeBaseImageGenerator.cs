@@ -138,7 +138,7 @@ namespace EC3.Draw
             Point p, pPlate, pWedge, pLeft, pRight;
             double hh;
             double offset;
-            Leaders.LeaderLine leaderLine;
+            Marks leaderLine;
 
             /// расчет координаты начала рисования колонны
             if (this.tubeData.IsWedgePresent)
@@ -173,7 +173,7 @@ namespace EC3.Draw
 
             /// линия выноски колонны
             hh = (((ProfileData)this.tubeData.Column).Height - 2 * ((ProfileData)this.tubeData.Column).FlangeThickness) / 2 * k * scaleFact;
-            leaderLine = new Leaders.LeaderLine(new Point(pPlate.X - hh, pPlate.Y - ((ProfileData)this.tubeData.Column).Length * k * scaleFact + 30),
+            leaderLine = new Marks(new Point(pPlate.X - hh, pPlate.Y - ((ProfileData)this.tubeData.Column).Length * k * scaleFact + 30),
                                                 new Point(pPlate.X - hh, pPlate.Y - ((ProfileData)this.tubeData.Column).Length * k * scaleFact - 40),
                                                 EC3.Properties.Resources.All_Column);
             leaderLine.Draw(cvs);
@@ -227,10 +227,10 @@ namespace EC3.Draw
 
                 /// линия выноски упора
                 hh = (((ProfileData)this.tubeData.Wedge).Height - 2 * ((ProfileData)this.tubeData.Wedge).FlangeThickness) / 2 * k * scaleFact;
-                leaderLine = new Leaders.LeaderLine(new Point(pPlate.X - hh, pPlate.Y + ((ProfileData)this.tubeData.Wedge).Width * k * scaleFact - 30),
+                leaderLine = new Marks(new Point(pPlate.X - hh, pPlate.Y + ((ProfileData)this.tubeData.Wedge).Width * k * scaleFact - 30),
                                                     new Point(pPlate.X - hh - 40, pPlate.Y + ((ProfileData)this.tubeData.Wedge).Length * k * scaleFact - 30),
                                                     EC3.Properties.Resources.ColBase_Wedge);
-                leaderLine.SetTextBoxControl(App.ColBaseGeometryPage.cmbSectionWedge);
+                leaderLine.TextBoxControl = App.ColBaseGeometryPage.cmbSectionWedge;
                 leaderLine.Draw(cvs);
             }
 
@@ -263,7 +263,7 @@ namespace EC3.Draw
         protected override void DrawSection(Canvas cvs, SolidColorBrush columnColor, double dx, double dy, double scaleFact)
         {
             Point p;
-            Leaders.LeaderLine leaderLine;
+            Marks leaderLine;
 
             /// расчет координаты начала рисования сечения
             p = new Point(this.sectPoint.X - 100, this.sectPoint.Y);
@@ -282,7 +282,7 @@ namespace EC3.Draw
             endPlateFront.Draw(cvs);
 
             /// линия выноски плиты
-            leaderLine = new Leaders.LeaderLine(new Point(p.X + ((PlateData)this.tubeData.EndPlate).Diameter / 2 * k * scaleFact - 10, p.Y),
+            leaderLine = new Marks(new Point(p.X + ((PlateData)this.tubeData.EndPlate).Diameter / 2 * k * scaleFact - 10, p.Y),
                                                 new Point(p.X + ((PlateData)this.tubeData.EndPlate).Diameter / 2 * k * scaleFact - 10, p.Y - ((PlateData)this.tubeData.EndPlate).Diameter * k * scaleFact / 2 - 40),
                                                 EC3.Properties.Resources.ColBase_Endplate);
             leaderLine.Draw(cvs);

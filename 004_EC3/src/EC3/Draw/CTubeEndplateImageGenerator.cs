@@ -46,7 +46,7 @@ namespace EC3.Draw
 		private Dimension m_dimEdgeDistance2;
 		private Dimension m_dimPlateDiameter;
 
-		private Annotation m_weldAnnotation;
+		private Marks m_weldAnnotation;
 
 		private void CalculateLayout(Canvas canvas, EC3.Data.CTubeEndplateData endplateData)
 		{
@@ -158,10 +158,10 @@ namespace EC3.Draw
 			double labelFactor = 0.6000000000000001;
 			double topLabelFactor = 6.0 / 11.0;
 			// Labels and edge dimensions flip to the side of the larger column.
-			Annotation.Placement placement = endplateData.IsLowColumnLarge ? Annotation.Placement.Below : Annotation.Placement.Above;
-			Annotation plateLabel = new Annotation(new Point(m_frontViewOrigin.X - plateWidth * labelFactor, m_frontViewOrigin.Y - plateThickness), new Point(m_frontViewOrigin.X + plateWidth * labelFactor, m_frontViewOrigin.Y - plateThickness), "", placement);
+			Marks.Position placement = endplateData.IsLowColumnLarge ? Marks.Position.CenterDown : Marks.Position.CenterUp;
+			Marks plateLabel = new Marks(new Point(m_frontViewOrigin.X - plateWidth * labelFactor, m_frontViewOrigin.Y - plateThickness), new Point(m_frontViewOrigin.X + plateWidth * labelFactor, m_frontViewOrigin.Y - plateThickness), "", placement);
 			plateLabel.Draw(canvas);
-			Annotation topViewLabel = new Annotation(new Point(m_topViewOrigin.X, m_frontViewOrigin.Y - plateWidth * topLabelFactor), "");
+			Marks topViewLabel = new Marks(new Point(m_topViewOrigin.X, m_frontViewOrigin.Y - plateWidth * topLabelFactor), "");
 			topViewLabel.Draw(canvas);
 
 			// Plate diameter
@@ -205,17 +205,16 @@ namespace EC3.Draw
 			end.Y -= plateWidth / 2;
 			end.X += plateWidth / 2;
 			// The weld leader starts on the wall of the large column in the top view.
-			m_weldAnnotation = new Annotation(start, start, end, EC3.Properties.Resources.TubeSplice_a, false);
-			m_weldAnnotation.SetTextScale(m_textScale);
-			m_weldAnnotation.SetLineScale(m_lineScale);
+			m_weldAnnotation = new Marks(start, start, end, EC3.Properties.Resources.TubeSplice_a, false);
+			m_weldAnnotation.TextScale = m_textScale;
+			m_weldAnnotation.StrockeThickness = m_lineScale;
 			m_weldAnnotation.Draw(canvas);
 
 			// The plate annotation reuses the weld annotation's points and shifts them left, so it
 			// must follow the weld annotation.
 			start.X = start.X - plateWidth / 2 * labelFactor;
 			end.X = end.X - plateWidth;
-			Annotation plateAnnotation = new Annotation(new Point(start.X, start.Y), new Point(end.X, end.Y), EC3.Properties.Resources.ApexGeom_Endplates);
-			plateAnnotation.SetArrowVisible(false);
+			Marks plateAnnotation = new Marks(new Point(start.X, start.Y), new Point(end.X, end.Y), EC3.Properties.Resources.ApexGeom_Endplates);
 			plateAnnotation.Draw(canvas);
 
 			// Plate thicknesses
@@ -290,12 +289,12 @@ namespace EC3.Draw
 			// Section labels
 			double labelFactor = 5.0 / 6.0;
 			// The label leader ends at 1.1 times the column length, just past the column end.
-			Annotation upperLabel = new Annotation(new Point(origin.X - endplateData.ColumnUp.Width * MmFactor / 2 * labelFactor, origin.Y - m_upperColumnSide.Length), new Point(origin.X - endplateData.ColumnUp.Width * MmFactor * labelFactor, origin.Y - m_upperColumnSide.Length * 1.1), EC3.Properties.Resources.TubeSplice_ProfUp);
-			upperLabel.LinkToControl(App.CTubeEndplateGeometryPage.cmbSectionBeamUp);
+			Marks upperLabel = new Marks(new Point(origin.X - endplateData.ColumnUp.Width * MmFactor / 2 * labelFactor, origin.Y - m_upperColumnSide.Length), new Point(origin.X - endplateData.ColumnUp.Width * MmFactor * labelFactor, origin.Y - m_upperColumnSide.Length * 1.1), EC3.Properties.Resources.TubeSplice_ProfUp);
+			upperLabel.TextBoxControl = App.CTubeEndplateGeometryPage.cmbSectionBeamUp;
 			upperLabel.Draw(canvas);
 
-			Annotation lowerLabel = new Annotation(new Point(origin.X - endplateData.ColumnLow.Width * MmFactor / 2 * labelFactor, origin.Y + m_lowerColumnSide.Length), new Point(origin.X - endplateData.ColumnLow.Width * MmFactor * labelFactor, origin.Y + m_lowerColumnSide.Length * 1.1), EC3.Properties.Resources.TubeSplice_ProfLow);
-			lowerLabel.LinkToControl(App.CTubeEndplateGeometryPage.cmbSectionBeamLow);
+			Marks lowerLabel = new Marks(new Point(origin.X - endplateData.ColumnLow.Width * MmFactor / 2 * labelFactor, origin.Y + m_lowerColumnSide.Length), new Point(origin.X - endplateData.ColumnLow.Width * MmFactor * labelFactor, origin.Y + m_lowerColumnSide.Length * 1.1), EC3.Properties.Resources.TubeSplice_ProfLow);
+			lowerLabel.TextBoxControl = App.CTubeEndplateGeometryPage.cmbSectionBeamLow;
 			lowerLabel.Draw(canvas);
 		}
 

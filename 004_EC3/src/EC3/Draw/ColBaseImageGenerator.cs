@@ -196,7 +196,7 @@ namespace EC3.Draw
             Point pos;
             double panWidth;
             double webHalf;
-            TextArrow label;
+            Marks label;
 
             #region Position
             if (_mj.IsWedgePresent)
@@ -245,7 +245,7 @@ namespace EC3.Draw
             _pfColumn.RotationAngle = 90;
 
             webHalf = (_mj.Column.Height - 2 * _mj.Column.FlangeThickness) / 2 * _scale * scaleFact;
-            label = new TextArrow(new Point(posPlate.X - webHalf, posPlate.Y - _mj.Column.Length * _scale * scaleFact + 30),
+            label = new Marks(new Point(posPlate.X - webHalf, posPlate.Y - _mj.Column.Length * _scale * scaleFact + 30),
                                   new Point(posPlate.X - webHalf, posPlate.Y - _mj.Column.Length * _scale * scaleFact - 40), Resources.All_Column);
             label.Draw(cvs);
             #endregion
@@ -300,7 +300,7 @@ namespace EC3.Draw
                 _pfWedge.Draw(cvs);
 
                 webHalf = (_mj.Wedge.Height - 2 * _mj.Wedge.FlangeThickness) / 2 * _scale * scaleFact;
-                label = new TextArrow(new Point(posPlate.X - webHalf, posPlate.Y + _mj.Wedge.Width * _scale * scaleFact - 30),
+                label = new Marks(new Point(posPlate.X - webHalf, posPlate.Y + _mj.Wedge.Width * _scale * scaleFact - 30),
                                       new Point(posPlate.X - webHalf - 40, posPlate.Y + _mj.Wedge.Length * _scale * scaleFact - 30), Resources.ColBase_Wedge);
                 label.Draw(cvs);
             }
@@ -353,7 +353,7 @@ namespace EC3.Draw
             _plEplateSection.StrockeThickness = _strokeThick;
             _plEplateSection.Draw(cvs);
 
-            TextArrow label = new TextArrow(new Point(pos.X + _mj.EndPlate.Width / 2 * _scale * scaleFact - 10, pos.Y - _mj.EndPlate.Height * _scale * scaleFact / 2 + 30),
+            Marks label = new Marks(new Point(pos.X + _mj.EndPlate.Width / 2 * _scale * scaleFact - 10, pos.Y - _mj.EndPlate.Height * _scale * scaleFact / 2 + 30),
                                             new Point(pos.X + _mj.EndPlate.Width / 2 * _scale * scaleFact - 10, pos.Y - _mj.EndPlate.Height * _scale * scaleFact / 2 - 40), Resources.ColBase_Endplate);
             label.Draw(cvs);
 

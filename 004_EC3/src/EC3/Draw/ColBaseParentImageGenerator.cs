@@ -3,6 +3,7 @@ using BraveRex.Data;
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Media;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
@@ -84,16 +85,16 @@ namespace EC3.Draw
                 Dx = plate.Width;
 
             // The line sits on the plate's top face, half its thickness above the insertion point.
-            DrawingLine line = new DrawingLine(new System.Windows.Point(plate.InsertionPoint.X - Dx * coeff, plate.InsertionPoint.Y - plate.Thick / 2),
+            Marks line = new Marks(new System.Windows.Point(plate.InsertionPoint.X - Dx * coeff, plate.InsertionPoint.Y - plate.Thick / 2),
                     new System.Windows.Point(plate.InsertionPoint.X + Dx * coeff, plate.InsertionPoint.Y - plate.Thick / 2),
-                    StringTable.Language(StringTable.st_LineText), DrawingLine.LineMode.Section);
+                    OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14720), (Marks.Position)1);
             line.Draw(canvas);
         }
         protected void DrawSectionLabel(Plate plate, Canvas canvas, double coeff)
         {
             // The label is placed above the insertion point at plate height times coeff.
-            DrawingLine line = new DrawingLine(new System.Windows.Point(plate.InsertionPoint.X, plate.InsertionPoint.Y - plate.Height * coeff),
-            StringTable.Language(StringTable.st_Name));
+            Marks line = new Marks(new System.Windows.Point(plate.InsertionPoint.X, plate.InsertionPoint.Y - plate.Height * coeff),
+            OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14726));
             line.Draw(canvas);
         }
     }

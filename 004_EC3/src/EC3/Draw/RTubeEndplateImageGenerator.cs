@@ -271,7 +271,7 @@ namespace EC3.Draw
           // column extend up and the lower one down.
           location.Y -= rTubeEndplateData.EndPlate.Thickness / 2 * lgop;
           profileColumnUp = new Profile(location, Profile.ProfileType.D_Shape, rTubeEndplateData.ColumnUp.Height * lgop, rTubeEndplateData.ColumnUp.Width * lgop, rTubeEndplateData.ColumnUp.WebThickness * lgop, rTubeEndplateData.ColumnUp.FlangeThickness * lgop);
-          profileColumnUp.View = rTubeEndplateData.ColumnRotated ? Profile.ViewType.Front : Profile.ViewType.Side;
+          profileColumnUp.View = rTubeEndplateData.ColumnRotated ? Profile.ViewType.Top : Profile.ViewType.Side;
           profileColumnUp.SideDirection = Profile.Direction.Right;
           // Both columns are drawn with ColumnLarge.Length, matching the canvas height computed in
           // DrawView.
@@ -289,7 +289,7 @@ namespace EC3.Draw
 
           location.Y += rTubeEndplateData.EndPlate.Thickness / 2 * lgop;
           profileColumnLow = new Profile(location, Profile.ProfileType.D_Shape, rTubeEndplateData.ColumnLow.Height * lgop, rTubeEndplateData.ColumnLow.Width * lgop, rTubeEndplateData.ColumnLow.WebThickness * lgop, rTubeEndplateData.ColumnLow.FlangeThickness * lgop);
-          profileColumnLow.View = rTubeEndplateData.ColumnRotated ? Profile.ViewType.Front : Profile.ViewType.Side;
+          profileColumnLow.View = rTubeEndplateData.ColumnRotated ? Profile.ViewType.Top : Profile.ViewType.Side;
           profileColumnLow.SideDirection = Profile.Direction.Right;
           profileColumnLow.Length = rTubeEndplateData.ColumnLarge.Length * lgop;
           profileColumnLow.RotationAngle = 90;

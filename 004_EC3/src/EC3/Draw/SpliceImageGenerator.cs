@@ -174,12 +174,10 @@ namespace EC3.Draw {
 
             P0_L = new System.Windows.Point(P.X, P.Y);
             // Dashed line at the top of the beam. It runs 5 units past both beam ends.
-            Ds axis = new Ds(
+            DashedLine axis = new DashedLine(
                 new System.Windows.Point(P0_L.X - (plateExtent + 100d + currSpiData.A * SRF / 2d) - 5d, P0_L.Y - beam.Height * SRF / 2d),
-                new System.Windows.Point(P0_L.X + (plateExtent + 100d + currSpiData.A * SRF / 2d) + 5d, P0_L.Y - beam.Height * SRF / 2d),
-                "",
-                Ds.LineType.Dash);
-            axis.Draw(cv);
+                new System.Windows.Point(P0_L.X + (plateExtent + 100d + currSpiData.A * SRF / 2d) + 5d, P0_L.Y - beam.Height * SRF / 2d));
+            cv.Children.Add(axis);
 
             P0_L = Center;
             // The left beam end stops half the gap left of centre and is drawn extending to the
@@ -252,7 +250,7 @@ namespace EC3.Draw {
             webSplicePlate.StrockeThickness = strokeThickness;
             webSplicePlate.Draw(cv);
 
-            Ds label = new Ds(
+            Marks label = new Marks(
                 new System.Windows.Point(P.X - (plateExtent + 100d), P.Y - (beam.Height - 2d * beam.FlangeThickness) * SRF / 2d),
                 new System.Windows.Point(P.X - (plateExtent + 100d), P.Y - beam.Height * SRF / 2d - 40d),
                 EC3.Properties.Resources.ApexGeom_Beam1);
@@ -261,14 +259,14 @@ namespace EC3.Draw {
             label.TextBoxControl = App.SpliceGeometryPage.cmbSectionBeam;
             label.Draw(cv);
 
-            label = new Ds(
+            label = new Marks(
                 new System.Windows.Point(P.X + (plateExtent + 100d), P.Y - (beam.Height - 2d * beam.FlangeThickness) * SRF / 2d),
                 new System.Windows.Point(P.X + (plateExtent + 100d), P.Y - beam.Height * SRF / 2d - 40d),
                 EC3.Properties.Resources.ApexGeom_Beam2);
             label.TextBoxControl = App.SpliceGeometryPage.cmbSectionBeam;
             label.Draw(cv);
 
-            label = new Ds(
+            label = new Marks(
                 new System.Windows.Point(P.X + (web.Width - currSpiData.A) / 2d * SRF, P.Y - (web.Height - 2d * web.Thickness) * SRF / 2d),
                 new System.Windows.Point(P.X + (web.Width - currSpiData.A) / 2d * SRF, P.Y - beam.Height * SRF / 2d - 40d),
                 EC3.Properties.Resources.Splice_WebSplices);
@@ -286,7 +284,7 @@ namespace EC3.Draw {
             EC3.Data.PlateData flange = (EC3.Data.PlateData)currSpiData.SplicesFlange;
 
             P0_L = new System.Windows.Point(PH.X, PH.Y);
-            Ds axis = new Ds(new System.Windows.Point(P0_L.X, P0_L.Y - beam.Height * SRF / 2d), "");
+            Marks axis = new Marks(new System.Windows.Point(P0_L.X, P0_L.Y - beam.Height * SRF / 2d), "");
             axis.Draw(cv);
 
             // Stub length beyond the flange plate edge. For example, flange width 300, gap 10 and
@@ -330,7 +328,7 @@ namespace EC3.Draw {
             topFlangePlate.StrockeThickness = strokeThickness;
             topFlangePlate.Draw(cv);
 
-            Ds label = new Ds(
+            Marks label = new Marks(
                 new System.Windows.Point(P0_L.X + (flange.Width - currSpiData.A) / 2d * SRF, P0_L.Y - (flange.Height - 2d * flange.Thickness) * SRF / 2d),
                 new System.Windows.Point(P0_L.X + (flange.Width - currSpiData.A) / 2d * SRF, P0_L.Y - beam.Height * SRF / 2d - 40d),
                 EC3.Properties.Resources.Splice_FlangeSplices);

@@ -125,18 +125,18 @@ namespace EC3.Draw
 			vPlateWidth = trussData.IsVerticalPlateExist ? UnitFactor * trussData.VerticalPlate.Width : 0;
 			vPlateHeight = trussData.IsVerticalPlateExist ? UnitFactor * trussData.VerticalPlate.Height : 0;
 			// Chord and braces are rotated by swapping height and width when their position is not
-			// Start. All later geometry uses these swapped values.
-			chordHeight = UnitFactor * (trussData.ChordPosition == TubeTrussData.SectionPosition.Start ? trussData.Chord.Height : trussData.Chord.Width);
-			chordWidth = UnitFactor * (trussData.ChordPosition == TubeTrussData.SectionPosition.Start ? trussData.Chord.Width : trussData.Chord.Height);
+			// Position_0. All later geometry uses these swapped values.
+			chordHeight = UnitFactor * (trussData.ChordPosition == TubeTrussData.SectionPosition.Position_0 ? trussData.Chord.Height : trussData.Chord.Width);
+			chordWidth = UnitFactor * (trussData.ChordPosition == TubeTrussData.SectionPosition.Position_0 ? trussData.Chord.Width : trussData.Chord.Height);
 			chordWebThickness = UnitFactor * trussData.Chord.WebThickness;
-			diag1Height = UnitFactor * (trussData.Diag1Position == TubeTrussData.SectionPosition.Start ? trussData.Diag1.Height : trussData.Diag1.Width);
-			diag1Width = UnitFactor * (trussData.Diag1Position == TubeTrussData.SectionPosition.Start ? trussData.Diag1.Width : trussData.Diag1.Height);
+			diag1Height = UnitFactor * (trussData.Diag1Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag1.Height : trussData.Diag1.Width);
+			diag1Width = UnitFactor * (trussData.Diag1Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag1.Width : trussData.Diag1.Height);
 			diag1WebThickness = UnitFactor * trussData.Diag1.WebThickness;
-			diag2Height = UnitFactor * (trussData.Diag2Position == TubeTrussData.SectionPosition.Start ? trussData.Diag2.Height : trussData.Diag2.Width);
-			diag2Width = UnitFactor * (trussData.Diag2Position == TubeTrussData.SectionPosition.Start ? trussData.Diag2.Width : trussData.Diag2.Height);
+			diag2Height = UnitFactor * (trussData.Diag2Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag2.Height : trussData.Diag2.Width);
+			diag2Width = UnitFactor * (trussData.Diag2Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag2.Width : trussData.Diag2.Height);
 			diag2WebThickness = UnitFactor * trussData.Diag2.WebThickness;
-			diag3Height = UnitFactor * (trussData.Diag3Position == TubeTrussData.SectionPosition.Start ? trussData.Diag3.Height : trussData.Diag3.Width);
-			diag3Width = UnitFactor * (trussData.Diag3Position == TubeTrussData.SectionPosition.Start ? trussData.Diag3.Width : trussData.Diag3.Height);
+			diag3Height = UnitFactor * (trussData.Diag3Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag3.Height : trussData.Diag3.Width);
+			diag3Width = UnitFactor * (trussData.Diag3Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag3.Width : trussData.Diag3.Height);
 			diag3WebThickness = UnitFactor * trussData.Diag3.WebThickness;
 			// Eccentricity counts only when it is switched on. It can be negative, which moves the
 			// braces the other way and flips the e0 dimension below.
@@ -702,7 +702,7 @@ namespace EC3.Draw
 			end = start;
 			end.Offset(0, 0.1 * chordHeight);
 			label = new BraveRex.OldControls.Marks(start, end, Resources.Chord);
-			label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
+			label.IsSensitive = true;
 			label.TextBoxControl = App.TubeTrussGeometryPage.cmbSectionChord;
 			label.Draw(canvas);
 		}
@@ -790,7 +790,7 @@ namespace EC3.Draw
 				end = start;
 				end.Offset(0.5 * diag1Height / sin1, 0);
 				label = new BraveRex.OldControls.Marks(start, end, Resources.Diagonal1);
-				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
+				label.IsSensitive = true;
 				label.TextBoxControl = App.TubeTrussDiagonalsPage.cmbSectionDiag1;
 				label.Draw(canvas);
 
@@ -809,7 +809,7 @@ namespace EC3.Draw
 				}
 				start.Offset(origin.X - diag1Shift, origin.Y);
 				label = new BraveRex.OldControls.Marks(start, end, Resources.Tube_Q1, BraveRex.OldControls.Marks.Position.Left);
-				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
+				label.IsSensitive = true;
 				label.TextBoxControl = App.TubeTrussDiagonalsPage.txtAngDiag1;
 				label.Draw(canvas);
 			}
@@ -823,7 +823,7 @@ namespace EC3.Draw
 				end = start;
 				end.Offset(diag2Height, 0);
 				label = new BraveRex.OldControls.Marks(start, end, Resources.Diagonal2);
-				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
+				label.IsSensitive = true;
 				label.TextBoxControl = App.TubeTrussDiagonalsPage.cmbSectionDiag2;
 				label.Draw(canvas);
 
@@ -832,7 +832,7 @@ namespace EC3.Draw
 				end = new Point(origin.X, origin.Y);
 				end.Offset(diag2Height / sin2, -0.5 * chordHeight);
 				label = new BraveRex.OldControls.Marks(end, start, Resources.Tube_Q2, BraveRex.OldControls.Marks.Position.Right);
-				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
+				label.IsSensitive = true;
 				label.TextBoxControl = App.TubeTrussDiagonalsPage.txtAngDiag2;
 				label.Draw(canvas);
 			}
@@ -844,7 +844,7 @@ namespace EC3.Draw
 				end = start;
 				end.Offset(0.5 * diag3Height, 0);
 				label = new BraveRex.OldControls.Marks(start, end, Resources.Diagonal3);
-				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
+				label.IsSensitive = true;
 				label.TextBoxControl = App.TubeTrussDiagonalsPage.cmbSectionDiag3;
 				label.Draw(canvas);
 			}
