@@ -196,6 +196,20 @@ protected ColumnBaseDrawBase() {
             gep(this);
         }
 
+        /// <summary>
+        /// The canvases of the five input pages, in the order the draw manager hands them over:
+        /// geometry, stiffeners, connectors, foundation and forces.
+        /// </summary>
+        protected ColumnBaseDrawBase(Canvas geometry, Canvas stiffeners, Canvas connectors, Canvas foundation, Canvas forces)
+            : this()
+        {
+            firstCanvas = geometry;
+            secondCanvas = stiffeners;
+            thirdCanvas = connectors;
+            fourthCanvas = foundation;
+            fifthCanvas = forces;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
         void InvokePrepareDrawing(object b)

@@ -84,6 +84,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         private double OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB;
         private double CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD;
 
+        public DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN(System.Windows.Controls.Canvas geometry, System.Windows.Controls.Canvas stiffeners, System.Windows.Controls.Canvas connectors, System.Windows.Controls.Canvas foundation, System.Windows.Controls.Canvas forces)
+            : base(geometry, stiffeners, connectors, foundation, forces)
+        {
+        }
+
         protected override System.Windows.Point InsertPoint
         {
             get

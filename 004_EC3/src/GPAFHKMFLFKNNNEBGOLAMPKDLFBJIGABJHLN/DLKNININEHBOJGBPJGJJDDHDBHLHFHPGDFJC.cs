@@ -7,10 +7,16 @@ using EC3.Data;
 using EC3.App;
 using EC3.Draw;
 using Profile = BraveRex.OldControls.Profile;
+using Forces = BraveRex.OldControls.Forces;
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
     internal partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : ColumnBaseDrawBase
     {
+        public DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC(System.Windows.Controls.Canvas geometry, System.Windows.Controls.Canvas stiffeners, System.Windows.Controls.Canvas connectors, System.Windows.Controls.Canvas foundation, System.Windows.Controls.Canvas forces)
+            : base(geometry, stiffeners, connectors, foundation, forces)
+        {
+        }
+
         protected override void DrawFifthView()
         {
             // Skips all force drawing when the check fails, leaving only the geometry.

@@ -10,6 +10,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
 	internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : ColumnBaseDrawBase
 	{
+		public FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ(System.Windows.Controls.Canvas geometry, System.Windows.Controls.Canvas stiffeners, System.Windows.Controls.Canvas connectors, System.Windows.Controls.Canvas foundation, System.Windows.Controls.Canvas forces)
+		    : base(geometry, stiffeners, connectors, foundation, forces)
+		{
+		}
+
 		/// <summary>
 		/// Scale factor applied to every design-data dimension before it enters the layout sums, so
 		/// those dimensions are taken to be in units 1000 times larger than the drawing units.

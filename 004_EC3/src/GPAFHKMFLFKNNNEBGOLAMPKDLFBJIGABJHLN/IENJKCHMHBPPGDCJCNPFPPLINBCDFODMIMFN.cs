@@ -6,6 +6,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
     using EC3.Data;
     using EC3.Draw;
     using Profile = BraveRex.OldControls.Profile;
+    using Forces = BraveRex.OldControls.Forces;
 
     internal partial class IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN
     {

@@ -3,6 +3,7 @@ using System.Windows.Controls;
 
 using System.Windows;
 using EC3.Draw;
+using Forces = BraveRex.OldControls.Forces;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Profile = BraveRex.OldControls.Profile;
+using Forces = BraveRex.OldControls.Forces;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {

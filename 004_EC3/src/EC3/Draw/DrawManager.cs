@@ -5,6 +5,14 @@ namespace EC3.Draw
     using EC3.Controls;
     using EC3.Data;
     using BraveRex.OldControls;
+    using BBClipDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.KNJEPEBOILCNFGNHCNEJCGDNOKLLDPBHMBBC;
+    using ColBaseDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN;
+    using RTubeEndplateDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN;
+    using CTubeEndplateDraw = EC3.Sketches.CTubeEndplateSketch;
+    using RTubeBaseDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ;
+    using CTubeBaseDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC;
+    using SpliceDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ;
+    using TubeTrussDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN;
     using GeomArray = System.Windows.Media.Media3D.Point3DCollection;
     using Matrix3 = System.Windows.Media.Media3D.Matrix3D;
 
@@ -137,14 +145,14 @@ namespace EC3.Draw
                                 RTubeEndplateData rTubeEndplate = id as RTubeEndplateData;
                                 if (rTubeEndplate != null)
                                 {
-                                    this.RTubeEndplate.ApplyEdata(rTubeEndplate);
+                                    this.RTubeEndplate.Draw(rTubeEndplate);
                                 }
                                 else
                                 {
                                     CTubeEndplateData cTubeEndplate = id as CTubeEndplateData;
                                     if (cTubeEndplate != null)
                                     {
-                                        this.CTubeEndplate.ApplyEdata(cTubeEndplate);
+                                        this.CTubeEndplate.Draw(cTubeEndplate);
                                     }
                                     else
                                     {

@@ -102,11 +102,11 @@ namespace EC3.Sketches
 
         private EC3.Draw.Dimension endPlateWidthDimension;
 
-        private Annotation weldAnnotation;
+        private BraveRex.OldControls.Marks weldAnnotation;
 
-        private Annotation stiffenerVerticalWeldAnnotation;
+        private BraveRex.OldControls.Marks stiffenerVerticalWeldAnnotation;
 
-        private Annotation stiffenerHorizontalWeldAnnotation;
+        private BraveRex.OldControls.Marks stiffenerHorizontalWeldAnnotation;
 
         private EC3.Draw.Dimension stiffenerL1Dimension;
 
@@ -257,14 +257,14 @@ namespace EC3.Sketches
             // the text at labelFactor times the full width. For example, a 200-unit column puts
             // the tip about 83 units left and the text about 167 units left.
             double labelFactor = 0.8333333333333333;
-            Annotation upperLabel = new Annotation(new System.Windows.Point(origin.X - data.ColumnUp.Width * MillimetersPerMeter / 2.0 * labelFactor, origin.Y - upperColumn.Length), new System.Windows.Point(origin.X - data.ColumnUp.Width * MillimetersPerMeter * labelFactor, origin.Y - upperColumn.Length * 1.1), EC3.Properties.Resources.TubeSplice_ProfUp);
-            upperLabel.SetControl(EC3.App.CTubeEndplateGeometryPage.cmbSectionBeamUp);
+            BraveRex.OldControls.Marks upperLabel = new BraveRex.OldControls.Marks(new System.Windows.Point(origin.X - data.ColumnUp.Width * MillimetersPerMeter / 2.0 * labelFactor, origin.Y - upperColumn.Length), new System.Windows.Point(origin.X - data.ColumnUp.Width * MillimetersPerMeter * labelFactor, origin.Y - upperColumn.Length * 1.1), EC3.Properties.Resources.TubeSplice_ProfUp);
+            upperLabel.TextBoxControl = EC3.App.CTubeEndplateGeometryPage.cmbSectionBeamUp;
             upperLabel.Draw(canvas);
 
             // This uses upperColumn.Length for the lower stub as well. Both lengths are set from
             // the same expression above.
-            Annotation lowerLabel = new Annotation(new System.Windows.Point(origin.X - data.ColumnLow.Width * MillimetersPerMeter / 2.0 * labelFactor, origin.Y + upperColumn.Length), new System.Windows.Point(origin.X - data.ColumnLow.Width * MillimetersPerMeter * labelFactor, origin.Y + upperColumn.Length * 1.1), EC3.Properties.Resources.TubeSplice_ProfLow);
-            lowerLabel.SetControl(EC3.App.CTubeEndplateGeometryPage.cmbSectionBeamLow);
+            BraveRex.OldControls.Marks lowerLabel = new BraveRex.OldControls.Marks(new System.Windows.Point(origin.X - data.ColumnLow.Width * MillimetersPerMeter / 2.0 * labelFactor, origin.Y + upperColumn.Length), new System.Windows.Point(origin.X - data.ColumnLow.Width * MillimetersPerMeter * labelFactor, origin.Y + upperColumn.Length * 1.1), EC3.Properties.Resources.TubeSplice_ProfLow);
+            lowerLabel.TextBoxControl = EC3.App.CTubeEndplateGeometryPage.cmbSectionBeamLow;
             lowerLabel.Draw(canvas);
         }
 
@@ -509,11 +509,11 @@ namespace EC3.Sketches
 
             double plateLabelFactor = 0.6000000000000001;
             double planLabelFactor = 0.5454545454545454;
-            Annotation.TextSide side = data.IsLowColumnLarge ? Annotation.TextSide.Right : Annotation.TextSide.Left;
-            Annotation plateLabel = new Annotation(new System.Windows.Point(sideViewOrigin.X - plate.Width * MillimetersPerMeter * plateLabelFactor, sideViewOrigin.Y - plate.Thickness * MillimetersPerMeter), new System.Windows.Point(sideViewOrigin.X + plate.Width * MillimetersPerMeter * plateLabelFactor, sideViewOrigin.Y - plate.Thickness * MillimetersPerMeter), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14736), side);
+            BraveRex.OldControls.Marks.Position side = data.IsLowColumnLarge ? BraveRex.OldControls.Marks.Position.Right : BraveRex.OldControls.Marks.Position.Left;
+            BraveRex.OldControls.Marks plateLabel = new BraveRex.OldControls.Marks(new System.Windows.Point(sideViewOrigin.X - plate.Width * MillimetersPerMeter * plateLabelFactor, sideViewOrigin.Y - plate.Thickness * MillimetersPerMeter), new System.Windows.Point(sideViewOrigin.X + plate.Width * MillimetersPerMeter * plateLabelFactor, sideViewOrigin.Y - plate.Thickness * MillimetersPerMeter), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14736), side);
             plateLabel.Draw(connectorsCanvas);
 
-            Annotation planLabel = new Annotation(new System.Windows.Point(planViewOrigin.X, sideViewOrigin.Y - plate.Width * MillimetersPerMeter * planLabelFactor), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14742));
+            BraveRex.OldControls.Marks planLabel = new BraveRex.OldControls.Marks(new System.Windows.Point(planViewOrigin.X, sideViewOrigin.Y - plate.Width * MillimetersPerMeter * planLabelFactor), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14742));
             planLabel.Draw(connectorsCanvas);
 
             // Edge dimensions go below the view when the lower column is the large one, and above
@@ -551,17 +551,17 @@ namespace EC3.Sketches
             start.Y -= data.ColumnLarge.Height * MillimetersPerMeter / 2.0;
             end.Y -= plate.Width * MillimetersPerMeter / 2.0;
             end.X += plate.Width * MillimetersPerMeter / 2.0;
-            weldAnnotation = new Annotation(start, start, end, EC3.Properties.Resources.TubeSplice_a, true);
-            weldAnnotation.SetControl(EC3.App.CTubeEndplateConnectorsPage.txta);
-            weldAnnotation.SetTextScale(textScale);
-            weldAnnotation.SetStrokeThickness(strokeThickness);
+            weldAnnotation = new BraveRex.OldControls.Marks(start, start, end, EC3.Properties.Resources.TubeSplice_a, true);
+            weldAnnotation.TextBoxControl = EC3.App.CTubeEndplateConnectorsPage.txta;
+            weldAnnotation.TextScale = textScale;
+            weldAnnotation.StrockeThickness = strokeThickness;
             weldAnnotation.Draw(connectorsCanvas);
 
             // This reuses the weld leader points, shifted left, so the end-plate label sits on the
             // opposite side.
             start.X = start.X - plate.Width * MillimetersPerMeter / 2.0 * plateLabelFactor;
             end.X = end.X - plate.Width * MillimetersPerMeter;
-            Annotation endPlatesLabel = new Annotation(new System.Windows.Point(start.X, start.Y), new System.Windows.Point(end.X, end.Y), EC3.Properties.Resources.ApexGeom_Endplates);
+            BraveRex.OldControls.Marks endPlatesLabel = new BraveRex.OldControls.Marks(new System.Windows.Point(start.X, start.Y), new System.Windows.Point(end.X, end.Y), EC3.Properties.Resources.ApexGeom_Endplates);
             endPlatesLabel.Draw(connectorsCanvas);
 
             // Both stiffener weld annotations connect the left and right upper stiffeners, so they
@@ -574,20 +574,20 @@ namespace EC3.Sketches
             System.Windows.Point rightPoint = new System.Windows.Point(upperRightStiffener.PathPoints[3].X, upperRightStiffener.PathPoints[3].Y + upperRightStiffener.Height / 2.0);
             System.Windows.Point leftPoint = new System.Windows.Point(upperLeftStiffener.PathPoints[3].X, upperLeftStiffener.PathPoints[3].Y + upperLeftStiffener.Height / 2.0);
             System.Windows.Point textPoint = new System.Windows.Point(upperEndPlate.PathPoints[0].X, upperEndPlate.PathPoints[0].Y - upperRightStiffener.Height - upperEndPlate.Thick / 2.0);
-            stiffenerVerticalWeldAnnotation = new Annotation(rightPoint, leftPoint, textPoint, EC3.Properties.Resources.ColBase_asv, false);
-            stiffenerVerticalWeldAnnotation.SetControl(EC3.App.RTubeEndplateConnectorsPage.txtasv);
-            stiffenerVerticalWeldAnnotation.SetTextScale(textScale);
+            stiffenerVerticalWeldAnnotation = new BraveRex.OldControls.Marks(rightPoint, leftPoint, textPoint, EC3.Properties.Resources.ColBase_asv, false);
+            stiffenerVerticalWeldAnnotation.TextBoxControl = EC3.App.RTubeEndplateConnectorsPage.txtasv;
+            stiffenerVerticalWeldAnnotation.TextScale = textScale;
 
             rightPoint = new System.Windows.Point(upperRightStiffener.PathPoints[2].X, upperRightStiffener.PathPoints[4].Y);
             leftPoint = new System.Windows.Point(upperLeftStiffener.PathPoints[2].X, upperLeftStiffener.PathPoints[4].Y);
             textPoint = new System.Windows.Point(upperEndPlate.PathPoints[0].X, upperEndPlate.PathPoints[0].Y - upperRightStiffener.Height / 2.0 - upperEndPlate.Thick / 2.0);
-            stiffenerHorizontalWeldAnnotation = new Annotation(rightPoint, leftPoint, textPoint, EC3.Properties.Resources.ColBase_ash, false);
-            stiffenerHorizontalWeldAnnotation.SetControl(EC3.App.RTubeEndplateConnectorsPage.txtash);
-            stiffenerHorizontalWeldAnnotation.SetTextScale(textScale);
+            stiffenerHorizontalWeldAnnotation = new BraveRex.OldControls.Marks(rightPoint, leftPoint, textPoint, EC3.Properties.Resources.ColBase_ash, false);
+            stiffenerHorizontalWeldAnnotation.TextBoxControl = EC3.App.RTubeEndplateConnectorsPage.txtash;
+            stiffenerHorizontalWeldAnnotation.TextScale = textScale;
 
-            stiffenerVerticalWeldAnnotation.SetStrokeThickness(strokeThickness);
+            stiffenerVerticalWeldAnnotation.StrockeThickness = strokeThickness;
             stiffenerVerticalWeldAnnotation.Draw(connectorsCanvas);
-            stiffenerHorizontalWeldAnnotation.SetStrokeThickness(strokeThickness);
+            stiffenerHorizontalWeldAnnotation.StrockeThickness = strokeThickness;
             stiffenerHorizontalWeldAnnotation.Draw(connectorsCanvas);
         }
 
@@ -691,16 +691,16 @@ namespace EC3.Sketches
             // Shear is offset 30 left and 30 down, and the moment 50 up.
             System.Windows.Point forcesPoint = new System.Windows.Point(origin.X, origin.Y - data.EndPlate.Thickness / 2.0 * MillimetersPerMeter - LargeOffset - 20.0 - 20.0);
 
-            BraveRex.OldControls.Forces shear = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y + 30.0), BraveRex.OldControls.Forces.ArrowDirection.Horizontal, BraveRex.OldControls.Forces.ForceType.Force, EC3.Properties.Resources.All_V);
-            shear.SetControl(EC3.App.CTubeEndplateForcesPage.txtBarV);
+            BraveRex.OldControls.Forces shear = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y + 30.0), BraveRex.OldControls.Forces.Direction.Right, BraveRex.OldControls.Forces.FType.LineForce, EC3.Properties.Resources.All_V);
+            shear.TextBoxControl = EC3.App.CTubeEndplateForcesPage.txtBarV;
             shear.Draw(forcesCanvas);
 
-            BraveRex.OldControls.Forces axial = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X, forcesPoint.Y), BraveRex.OldControls.Forces.ArrowDirection.Vertical, BraveRex.OldControls.Forces.ForceType.Force, EC3.Properties.Resources.All_N);
-            axial.SetControl(EC3.App.CTubeEndplateForcesPage.txtBarN);
+            BraveRex.OldControls.Forces axial = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X, forcesPoint.Y), BraveRex.OldControls.Forces.Direction.Down, BraveRex.OldControls.Forces.FType.LineForce, EC3.Properties.Resources.All_N);
+            axial.TextBoxControl = EC3.App.CTubeEndplateForcesPage.txtBarN;
             axial.Draw(forcesCanvas);
 
-            BraveRex.OldControls.Forces moment = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y - LargeOffset), BraveRex.OldControls.Forces.ArrowDirection.Horizontal, BraveRex.OldControls.Forces.ForceType.Moment, EC3.Properties.Resources.All_M);
-            moment.SetControl(EC3.App.CTubeEndplateForcesPage.txtBarM);
+            BraveRex.OldControls.Forces moment = new BraveRex.OldControls.Forces(new System.Windows.Point(forcesPoint.X - 30.0, forcesPoint.Y - LargeOffset), BraveRex.OldControls.Forces.Direction.Right, BraveRex.OldControls.Forces.FType.Moment, EC3.Properties.Resources.All_M);
+            moment.TextBoxControl = EC3.App.CTubeEndplateForcesPage.txtBarM;
             moment.Draw(forcesCanvas);
         }
 
