@@ -8,7 +8,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
     using System.Windows.Shapes;
     
     
-    internal partial class ClipAngleDrawing
+    internal partial class KNJEPEBOILCNFGNHCNEJCGDNOKLLDPBHMBBC
     {
         
         private const double ReferenceWidth = 840;
@@ -159,7 +159,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             }
         }
         
-        public ClipAngleDrawing(System.Windows.Controls.Canvas frontCanvas, System.Windows.Controls.Canvas sideCanvas, System.Windows.Controls.Canvas topCanvas)
+        public KNJEPEBOILCNFGNHCNEJCGDNOKLLDPBHMBBC(System.Windows.Controls.Canvas frontCanvas, System.Windows.Controls.Canvas sideCanvas, System.Windows.Controls.Canvas topCanvas)
         {
             this.frontCanvas = frontCanvas;
             this.sideCanvas = sideCanvas;

@@ -128,7 +128,7 @@ namespace EC3.Draw
                         BBClipData bbClip = id as BBClipData;
                         if (bbClip != null)
                         {
-                            this.BBClip.ApplyEdata(bbClip);
+                            this.BBClip.Draw(bbClip);
                         }
                         else
                         {
@@ -180,7 +180,7 @@ namespace EC3.Draw
                                                     SpliceData splice = id as SpliceData;
                                                     if (splice != null)
                                                     {
-                                                        this.Splice.ApplyEdata(splice);
+                                                        this.Splice.DrawSplice(splice);
                                                     }
                                                     else
                                                     {

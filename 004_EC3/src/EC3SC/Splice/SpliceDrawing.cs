@@ -6,9 +6,9 @@ using System.Windows.Controls;
 using EC3;
 using Profile = BraveRex.OldControls.Profile;
 
-namespace EC3SC.Splice
+namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    internal partial class SpliceDrawing
+    internal partial class KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ
     {
         private const double ReferenceWidth = 840;
         private const double ReferenceHeight = 300;
@@ -71,7 +71,7 @@ namespace EC3SC.Splice
         private BraveRex.OldControls.Marks drawHelper;
         private BraveRex.OldControls.Marks secondDrawHelper;
 
-        public SpliceDrawing(Canvas mainView, Canvas secondView, Canvas sideView)
+        public KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ(Canvas mainView, Canvas secondView, Canvas sideView)
         {
             PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             unitScale = 1000;
