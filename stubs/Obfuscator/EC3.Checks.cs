@@ -11,9 +11,7 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             1136, // EC3/Draw/BCFDraw.cs
             1140, // EC3/Draw/BCFDraw.cs
             1168, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/ColumnBaseDrawBase.cs
-            1184, // EC3SC/Drawing/ColumnBaseDrawing.cs
             1208, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN.4.cs
-            1216, // EC3SC/Draws/CWeldBothSideWShearConnectionBaseDraw.cs
             1236, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.cs
             1252, // EC3/DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.cs
             1256, // EC3/DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.cs
@@ -44,12 +42,6 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             2072, // EC3/Draw/ApexDraw.cs
             2076, // EC3/Draw/ApexDraw.2.cs
             2080, // EC3/Draw/ApexDraw.3.cs
-            2352, // EC3/Draw/Profile11.cs
-            2400, // EC3/Draw/Profile.5.cs
-            2404, // EC3/Draw/Profile.5.cs
-            2412, // EC3/Draw/Profile.5.cs
-            2416, // EC3/Draw/Profile.6.cs
-            2440, // EC3/Draw/Profile.8.cs
             2664, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3NGR.TubeTrussDraw.cs
             2668, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN.2.cs
         };
