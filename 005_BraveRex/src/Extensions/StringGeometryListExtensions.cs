@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using BraveRex.OldControls.Primitives;
+using BraveRex.Controls.OldPrimitives;
 
 namespace BraveRex.Extensions
 {

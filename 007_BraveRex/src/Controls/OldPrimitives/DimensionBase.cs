@@ -50,7 +50,7 @@ namespace BraveRex.Controls.OldPrimitives
 
         protected void label_SpaceChanged(Object sender, EventArgs e)
         {
-            var dimension  = this as LinearDimension;
+            var dimension  = this as IDimensionSegment;
             var label      = sender as LabelDescription;
             var width      = label.CurrentWidth;
             var startPoint = dimension.ConnectionPoint1.Point;
@@ -108,29 +108,13 @@ namespace BraveRex.Controls.OldPrimitives
         /// Rounding to 11 places removes trig residue such as cos(90°) ≈ 6e-17.
         /// </summary>
         internal static readonly Int32 decimals = 11;
+        public static Int32 Precision { get { return decimals; } }
         protected static RotateTransform transform = new RotateTransform(-90);
         protected Double protuberance;
 
         protected DimensionBase()
         {
             axisXVector = new Vector(1, 0);
-        }
-
-        #endregion
-    }
-
-    public abstract class ExtendedDimension : DimensionBase
-    {
-        #region Public properties
-
-        public Geometry AvoidableGeometry { get; set; }
-
-        #endregion
-
-        #region Private constructor
-
-        protected ExtendedDimension()
-        {
         }
 
         #endregion

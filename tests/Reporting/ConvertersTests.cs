@@ -1,0 +1,32 @@
+using System.Globalization;
+using BraveRex.Converters;
+using BraveRex.Data;
+using Xunit;
+
+namespace EC3.Tests.Reporting
+{
+    public class ConvertersTests
+    {
+        [Fact]
+        public void ValueShownInTheConvertersUnitAndReadBack()
+        {
+            // An input page shows 0.0125 m in millimetres and reads what the user types back in
+            // metres, with either decimal separator.
+            DoubleDataToStringConverter converter = new DoubleDataToStringConverter("ValueToMilli", "MilliToValue");
+
+            Assert.Contains((string)converter.Convert(new DataCell(0.0125)), new[] { "12.5", "12,5" });
+            DataCell back = (DataCell)converter.ConvertBack("12,5", typeof(DataCell), null, CultureInfo.InvariantCulture);
+            Assert.Equal(0.0125, back.Value, 9);
+            Assert.Equal(0.0125, (double)converter.ConvertBack("12.5", typeof(string), null, CultureInfo.InvariantCulture), 9);
+        }
+
+        [Fact]
+        public void NameThatIsNoConversionKeepsTheFactor()
+        {
+            Assert.True(double.IsNaN(Units.Convert("NoSuchUnit", 1.0)));
+            DoubleDataToStringConverter converter = new DoubleDataToStringConverter("NoSuchUnit");
+            Assert.Equal(string.Empty, converter.DataConverter);
+            Assert.Contains((string)converter.Convert(2.5), new[] { "2.5", "2,5" });
+        }
+    }
+}
