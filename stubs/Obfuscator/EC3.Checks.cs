@@ -6,8 +6,12 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
     {
         private static readonly System.Collections.Generic.HashSet<int> TrueAt = new System.Collections.Generic.HashSet<int>
         {
+            20, // EC3/App.2.cs
             1000, // EC3/Data/BoltsAnchorsDatabase.cs
             1004, // EC3/Data/BoltsAnchorsDatabase.cs
+            136, // EC3/Calc/CalcHelper/CalcHelperBase.cs
+            100, // EC3/Calc/ApexCalc.3.cs
+            104, // EC3/Calc/ApexCalc.4.cs
             1136, // EC3/Draw/BCFDraw.cs
             1140, // EC3/Draw/BCFDraw.cs
             1168, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/ColumnBaseDrawBase.cs
@@ -44,6 +48,13 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             2080, // EC3/Draw/ApexDraw.3.cs
             2664, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3NGR.TubeTrussDraw.cs
             2668, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN.2.cs
+            2584, // EC3/Reports/BBClipReport.3.cs
+            2760, // EC3/Reports/TubeTrussReport.4.cs
+            2764, // EC3/Reports/TubeTrussReport.5.cs
+            2772, // EC3/Reports/TubeTrussReport.6.cs
+            2784, // EC3/Reports/TubeTrussReport.8.cs
+            2792, // EC3/Reports/TubeTrussReport.9.cs
+            2796, // EC3/Reports/TubeTrussReport.9.cs
         };
     }
 }
