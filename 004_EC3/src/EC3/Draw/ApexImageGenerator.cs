@@ -51,7 +51,6 @@ namespace EC3.Draw
         private Dimension dimension2;
         private Dimension dimension3;
         private Dimension dimension4;
-        private DrawingSymbols.Symbol levelSymbol;
         private Dimension dimension5;
         private Dimension dimension6;
         private Dimension dimension7;
