@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BraveRex.Reporting;
 using EC3.Data;
 using EC3.Properties;
@@ -60,6 +61,55 @@ namespace EC3.Reports
         public static string ToText(ResultDouble value)
         {
             return value == null ? string.Empty : value.ToString();
+        }
+
+        /// <summary>
+        /// Writes the values under their keys, given as key and value pairs; a number is written
+        /// as the report shows it.
+        /// </summary>
+        public static void Add(StringReplacer sr, params object[] keysAndValues)
+        {
+            for (int index = 0; index + 1 < keysAndValues.Length; index += 2)
+            {
+                object value = keysAndValues[index + 1];
+                sr.AddReplacementString((string)keysAndValues[index], value as string ?? ToText(value as ResultDouble));
+            }
+        }
+
+        /// <summary>
+        /// The verdict of the whole connection, the checks that failed and the warnings of the
+        /// calculation.
+        /// </summary>
+        public static void AddVerdict(StringReplacer root, List<KeyValuePair<string, ReportCheck>> critical, System.Collections.ArrayList warnings,
+            string verdictKey, string criticalBlock, string criticalKey, string ratioKey, string arrowKey, string conditionKey, string percentKey,
+            string warningKey, string warningFormat, string warningBlock, string warningsBlock)
+        {
+            bool allOk = critical.TrueForAll(check => check.Value.Ok);
+            root.AddReplacementString(verdictKey, allOk ? Resources.ConnectionSatisfied : Resources.ConnectionNotSatisfied, allOk ? GreenColor : RedColor);
+            if (!allOk)
+            {
+                StringReplacer marker = new StringReplacer();
+                marker.AddReplacementString(criticalKey, string.Empty);
+                root.AddDynamicBlock(criticalBlock, marker);
+                foreach (KeyValuePair<string, ReportCheck> check in critical)
+                {
+                    if (check.Value.Ok)
+                        continue;
+                    StringReplacer row = new StringReplacer();
+                    check.Value.AddTo(row, ratioKey, arrowKey, conditionKey, percentKey);
+                    root.AddDynamicBlock(check.Key, row);
+                }
+            }
+            if (warnings == null || warnings.Count == 0)
+                return;
+            StringReplacer warningsCap = new StringReplacer();
+            for (int index = 0; index < warnings.Count; index++)
+            {
+                StringReplacer warning = new StringReplacer();
+                warning.AddReplacementString(warningKey, string.Concat(string.Format(warningFormat, index + 1), warnings[index]));
+                warningsCap.AddDynamicBlock(warningBlock, warning);
+            }
+            root.AddDynamicBlock(warningsBlock, warningsCap);
         }
     }
 }
