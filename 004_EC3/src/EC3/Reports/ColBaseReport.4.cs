@@ -207,7 +207,7 @@ namespace EC3.Reports
             return root;
         }
 
-        private static string BendingCase(byte bendingCase, string case1, string case2, string case3, string case4)
+        internal static string BendingCase(byte bendingCase, string case1, string case2, string case3, string case4)
         {
             switch (bendingCase)
             {
