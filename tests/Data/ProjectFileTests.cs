@@ -1,5 +1,6 @@
 using System.Xml.Serialization;
 using BraveRex.Data;
+using BraveRex.Data.Personalization;
 using BraveRex.Serialize;
 using Xunit;
 
@@ -50,6 +51,25 @@ namespace EC3.Tests.Data
             Assert.Equal(Material.MaterialType.Steel, material.Type);
             Assert.Equal(355e6, (double)material.Resistance);
             Assert.True(material.IsEurocode);
+        }
+
+        [Fact]
+        public void ProjectPersonalizationReadsBack()
+        {
+            var personalization = new PersonalizationData { HeaderOnEachPage = true };
+            personalization["Company"].Text = "Steelworks";
+            personalization["Company"].Placement = Location.Header;
+            personalization["Company"].Align = Alignment.Right;
+            personalization["Designer"].Text = "J. Smith";
+            personalization["Designer"].Placement = Location.Footer;
+
+            PersonalizationData read = DeepCloner.XMLClone(personalization);
+
+            Assert.True(read.HeaderOnEachPage);
+            Assert.Equal("Steelworks", read["Company"].Text);
+            Assert.Equal(Alignment.Right, read["Company"].Align);
+            // The report prints the placed items header first.
+            Assert.Equal(new[] { "Company", "Designer" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(read.GetData().Values, pair => pair.Key)));
         }
 
         [Fact]
