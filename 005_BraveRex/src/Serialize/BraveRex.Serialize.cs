@@ -331,6 +331,48 @@ namespace BraveRex.Serialize
 		}
 
 		/// <summary>
+		/// Создает новый проект без шаблона.
+		/// </summary>
+		/// <remarks>
+		/// Новые данные заполняет инициализатор программы. Предварительно проверяется 
+		/// наличие несохраненных изменений в старом проекте.
+		/// </remarks>
+		public Nullable<Boolean> CreateNew(Action initializer)
+		{
+			TProject newData;
+
+			if (AbortClosing())
+			{
+				return null;
+			}
+
+			// As after a read, the settings and the report factory carry over from the current
+			// project, and the bound view is switched to the new data.
+			newData = new TProject();
+			newData.ApplicationSettings = _data.ApplicationSettings;
+			newData.ReportFactory = _data.ReportFactory;
+			_data = newData;
+			if (this.BoundedElement != null)
+			{
+				this.BoundedElement.DataContext = _data;
+			}
+
+			// The initializer fills the new data through Data.
+			if (initializer != null)
+			{
+				initializer();
+			}
+
+			// The project has no file yet, so the first Save goes through SaveAs.
+			_isNewlyCreated = true;
+			this.InvokeFileNameChanged(String.Empty);
+			Data.LoadSettings();
+			this.IsModified = false;
+
+			return true;
+		}
+
+		/// <summary>
 		/// Открывает ранее созданный проект.
 		/// </summary>
 		/// <remarks>
