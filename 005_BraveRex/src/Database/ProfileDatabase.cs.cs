@@ -141,9 +141,13 @@ namespace BraveRex.Database
         private static readonly string UnitsQuery = "SELECT * FROM CUnit";
 
         /// <summary>
-        /// The database query for the profiles of a type, given by its name
+        /// The database query for the profiles of a type
         /// </summary>
-        private static readonly string ProfileQuery = "SELECT * FROM CHSet_Pros WHERE TYPE = (SELECT TYPE FROM CHSet_Prop WHERE VALUE = @type)";
+        private static readonly string ProfileQuery = "SELECT * FROM CHSet_Pros WHERE TYPE = @type";
+        /// <summary>
+        /// The database query for the id of a type, given by its name
+        /// </summary>
+        private static readonly string TypeIdQuery = "SELECT TYPE FROM CHSet_Prop WHERE VALUE = @type";
 
         /// <summary>
         /// The parameter of the profile query holding the type
@@ -867,12 +871,22 @@ namespace BraveRex.Database
                 {
                     connection.ConnectionString = dataSource.ToString();
                     connection.Open();
+                    // The profiles name their type by its id: the selected type's name is looked up.
+                    object typeId;
+                    using (var selection = new cmd(TypeIdQuery, connection))
+                    {
+                        selection.Parameters.AddWithValue(TypeParameter, _selectedType);
+                        using (var reader = selection.ExecuteReader())
+                        {
+                            typeId = reader.Read() ? reader[TypeColumn] : null;
+                        }
+                    }
                     using (var selection = new cmd(ProfileQuery, connection))
                     {
                         selection.CommandType = CommandType.Text;
                         // The type is bound as a parameter, so the selected type text is never
                         // spliced into the SQL.
-                        selection.Parameters.AddWithValue(TypeParameter, _selectedType);
+                        selection.Parameters.AddWithValue(TypeParameter, typeId);
                         using (var reader = selection.ExecuteReader())
                         {
                             while (reader.Read())
