@@ -11,11 +11,8 @@ using BraveRex;
 using BraveRex.Data;
 using BraveRex.Serialize;
 using BraveRex.SideMenu;
-using BraveRex.SideMenu.Data;
 using BraveRex.Dialogs;
-using BraveRex.WPFComponents;
 using BraveRex.Reporting;
-using BraveRex.Persistence;
 
 using EC3.Data;
 using EC3.Pages;
@@ -155,7 +152,7 @@ namespace EC3
 
             // Only the preview page triggers a report. It is built in partial mode, refreshed,
             // then shown, and this order is kept.
-            if (e.Page.GetType() == typeof(PreviewPage))
+            if (e.NextPage.GetType() == typeof(PreviewPage))
             {
                 App.ReportFactory.PreviewModeIsPartial = true;
                 App.ReportFactory.Refresh(true);

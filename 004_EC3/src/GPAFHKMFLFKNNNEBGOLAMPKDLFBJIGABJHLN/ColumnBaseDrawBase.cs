@@ -25,39 +25,40 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         protected const double ReferenceHeight = 300.0;
         protected bool drawFlag;
 
-        protected abstract Point InsertPoint { get; }
+        // A drawing overrides the steps and views it has; one it has no part for draws nothing.
+        protected virtual Point InsertPoint { get { return new Point(); } }
 
-        protected abstract void PrepareDrawing();
+        protected virtual void PrepareDrawing() { }
 
-        protected abstract void DrawFirstView();
+        protected virtual void DrawFirstView() { }
 
-        protected abstract void DrawSecondView();
+        protected virtual void DrawSecondView() { }
 
-        protected abstract void DrawThirdView();
+        protected virtual void DrawThirdView() { }
 
-        protected abstract void DrawFourthView();
+        protected virtual void DrawFourthView() { }
 
-        protected abstract void DrawFifthView();
+        protected virtual void DrawFifthView() { }
 
         /// <summary>
         /// The two bools select drawing options; the last three doubles carry the x offset, y
         /// offset and length multiplier.
         /// </summary>
-        protected abstract void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5, double p6);
+        protected virtual void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5, double p6) { }
 
-        protected abstract void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5);
+        protected virtual void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5) { }
 
-        protected abstract void DrawSection(System.Windows.Controls.Canvas p0, System.Windows.Media.SolidColorBrush p1, double p2, double p3, double p4);
+        protected virtual void DrawSection(System.Windows.Controls.Canvas p0, System.Windows.Media.SolidColorBrush p1, double p2, double p3, double p4) { }
 
         protected abstract void DrawStif(Point p0, double p1, int p2, ref EC3.Draw.Plate p3, System.Windows.Controls.Canvas p4, SolidColorBrush p5);
 
-        protected abstract void DrawSectionStiffeners(System.Windows.Controls.Canvas p0);
+        protected virtual void DrawSectionStiffeners(System.Windows.Controls.Canvas p0) { }
 
         /// <summary>
         /// The first argument is not stored or used here; only the forces are kept for the views.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void Draw(EC3.Data.ColBaseParentData b, EC3.Data.ForcesApply c)
+        public virtual void ApplyEdata(EC3.Data.ColBaseParentData b, EC3.Data.ForcesApply c)
         {
 
             this.forces = c;
@@ -171,7 +172,7 @@ protected void DrawPlateLine(EC3.Draw.Plate b, Canvas c, bool d, double e) {
             double x2 = insertionPoint2.X + halfLength * num;
             Point insertionPoint3 = GetPlateInsertionPoint(plate);
             Point point2 = new Point(x2, insertionPoint3.Y - GetPlateThick(plate) / 2.0);
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF shape = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(point1, point2, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14720), (PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK)1);
+            BraveRex.OldControls.Marks shape = new BraveRex.OldControls.Marks(point1, point2, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14720), (BraveRex.OldControls.Marks.Position)1);
             DrawShape(shape, canvas);
         }
 
@@ -186,7 +187,7 @@ protected void DrawPlatePoint(EC3.Draw.Plate b, Canvas c, double d) {
             // The point is placed one scaled plate height above the insertion point. For example,
             // a height of 200 at a scale of 0.1 gives a point 20 above it.
             double y = insertionPoint2.Y - plate.Height * num;
-            PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF shape = new PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(new Point(x, y), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14726));
+            BraveRex.OldControls.Marks shape = new BraveRex.OldControls.Marks(new Point(x, y), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14726));
             DrawShape((object)shape, (object)canvas);
         }
 
@@ -194,6 +195,20 @@ protected void DrawPlatePoint(EC3.Draw.Plate b, Canvas c, double d) {
 protected ColumnBaseDrawBase() {
             InitializeRuntime();
             gep(this);
+        }
+
+        /// <summary>
+        /// The canvases of the five input pages, in the order the draw manager hands them over:
+        /// geometry, stiffeners, connectors, foundation and forces.
+        /// </summary>
+        protected ColumnBaseDrawBase(Canvas geometry, Canvas stiffeners, Canvas connectors, Canvas foundation, Canvas forces)
+            : this()
+        {
+            firstCanvas = geometry;
+            secondCanvas = stiffeners;
+            thirdCanvas = connectors;
+            fourthCanvas = foundation;
+            fifthCanvas = forces;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -287,7 +302,7 @@ internal static
 internal static
         void DrawShape(object b, object c)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)b).Draw((System.Windows.Controls.Canvas)c);
+            ((BraveRex.OldControls.Marks)b).Draw((System.Windows.Controls.Canvas)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

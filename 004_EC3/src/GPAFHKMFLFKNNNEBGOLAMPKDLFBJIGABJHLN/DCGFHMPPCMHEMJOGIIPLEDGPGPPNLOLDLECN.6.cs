@@ -9,8 +9,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
     using System.Windows.Controls;
     using System.Windows.Media;
     using System.Windows.Shapes;
+    using Profile = BraveRex.OldControls.Profile;
 
-    internal partial class DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN : CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA
+    internal partial class DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN : ColumnBaseDrawBase
     {
         /// <summary>
         /// Every member takes and returns object so that callers need no compile-time reference to
@@ -20,7 +21,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void CallDrawSectionStiffeners(object target, object canvas)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSectionStiffeners((Canvas)canvas);
+            ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)target).DrawSectionStiffeners((Canvas)canvas);
         }
         /// <summary>
         /// The two end plates are read separately. Either value may be shown independently of the
@@ -54,10 +55,6 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         internal static object GetEndPlate1Text() { return Resources.ColBase_ep1; }
         internal static object GetPlateWidthText() { return Resources.All_wp; }
         internal static object GetPlateHeightText() { return Resources.All_hp; }
-        internal static double GetPlateHeight(object target)
-        {
-            return ((Plate)target).Height;
-        }
         internal static double GetPlateThick(object target)
         {
             return ((Plate)target).Thick;
@@ -68,7 +65,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static Point GetInsertPoint(object target)
         {
-            return ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).InsertPoint;
+            return ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)target).InsertPoint;
         }
         internal static void SetDimensionScaleTransOrigin(object target, Point value)
         {
@@ -88,13 +85,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         internal static object GetGrayBrush() { return Brushes.Gray; }
         internal static void CallDrawSection(object target, object canvas, object brush, double first, double second, double third)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, first, second, third);
+            ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, first, second, third);
         }
         /// <summary>
         /// The view must be set before DrawProfile. Draw reads the properties at the moment it is
         /// called, and a later change does not redraw what is already on the canvas.
         /// </summary>
-        internal static void SetProfileView(object target, EC3.Draw.Profile.ViewType value)
+        internal static void SetProfileView(object target, BraveRex.OldControls.Profile.ViewType value)
         {
             ((Profile)target).View = value;
         }
@@ -211,10 +208,6 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         {
             return ((Profile)target).InsertionPoint;
         }
-        internal static double GetProfileHeight(object target)
-        {
-            return ((Profile)target).Height;
-        }
         internal static double GetProfileWidth(object target)
         {
             return ((Profile)target).Width;
@@ -326,24 +319,24 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void SetAnnotationControl(object target, object control)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)control);
+            ((BraveRex.OldControls.Marks)target).TextBoxControl = (Control)control;
         }
         internal static object GetAshText() { return Resources.ColBase_ash; }
         internal static void SetAnnotationFirstValue(object target, double value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).CBLAFJBHNNNINPMNKOAPHOFECDPNDAFJENCP(value);
+            ((BraveRex.OldControls.Marks)target).TextScale = value;
         }
         internal static void SetAnnotationPoint(object target, Point value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).BAIBDHDEKNKGELJIICJEEFGLPPPFGKMJNJOI(value);
+            ((BraveRex.OldControls.Marks)target).ScaleTransOrigin = value;
         }
         internal static void SetAnnotationSecondValue(object target, double value)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).GBFECBMCLIOCPPFINCEPLACLNNLHENKGAFPA(value);
+            ((BraveRex.OldControls.Marks)target).StrockeThickness = value;
         }
         internal static void DrawAnnotation(object target, object canvas)
         {
-            ((PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF)target).Draw((Canvas)canvas);
+            ((BraveRex.OldControls.Marks)target).Draw((Canvas)canvas);
         }
         internal static object GetAwdText() { return Resources.ColBase_awd; }
         internal static double GetProfileTf(object target)
@@ -366,7 +359,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void CallDrawColumn(object target, object canvas, bool first, bool second, object brush, double x, double y, double z)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawColumn((Canvas)canvas, first, second, (SolidColorBrush)brush, x, y, z);
+            ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)target).DrawColumn((Canvas)canvas, first, second, (SolidColorBrush)brush, x, y, z);
         }
         internal static object GetProfileAxisX(object target)
         {
@@ -425,7 +418,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void CallDrawColumn(object target, object canvas, bool flag, object brush, double x, double y, double z)
         {
-            ((CDDCHPLCOJHCIDNACHNLILMCPIHANDCNGILA)target).DrawColumn((Canvas)canvas, flag, (SolidColorBrush)brush, x, y, z);
+            ((DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN)target).DrawColumn((Canvas)canvas, flag, (SolidColorBrush)brush, x, y, z);
         }
         internal static double GetProfileLength(object target)
         {
@@ -437,7 +430,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void SetForcesControl(object target, object control)
         {
-            ((Forces)target).EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA((Control)control);
+            ((Forces)target).TextBoxControl = (Control)control;
         }
         internal static void DrawForces(object target, object canvas)
         {
@@ -469,7 +462,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         {
             return ((ColBaseParentData)target).ColumnLength;
         }
-        internal static void SetProfileSideDirection(object target, EC3.Draw.Profile.Direction value)
+        internal static void SetProfileSideDirection(object target, BraveRex.OldControls.Profile.Direction value)
         {
             ((Profile)target).SideDirection = value;
         }

@@ -6,8 +6,8 @@ using System.Windows.Media.Effects;
 using System.Windows.Shapes;
 using System.ComponentModel;
 using EC3.Data;
-using EC3.Draw.Attributes;
 using EC3.Draw;
+using BraveRex.OldControls;
 
 namespace EC3.Controls
 {
@@ -311,7 +311,7 @@ namespace EC3.Controls
                 }
 
                 //  For Gap Lines...
-                GapLine glLine = element as GapLine;
+                EC3.Draw.GapLine glLine = element as EC3.Draw.GapLine;
                 if (glLine != null)
                 {
                     glLine.Stroke = DrawSettings.GapLineBrush;
@@ -329,7 +329,7 @@ namespace EC3.Controls
                 }
 
                 //  For Axis Lines...
-                DashedLine axisLine = element as DashedLine;
+                EC3.Draw.DashedLine axisLine = element as EC3.Draw.DashedLine;
                 if (axisLine != null)
                 {
                     axisLine.Stroke = DrawSettings.AxisLineBrush;

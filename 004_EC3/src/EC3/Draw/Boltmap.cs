@@ -8,6 +8,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
@@ -217,6 +218,19 @@ namespace EC3.Draw
             _TheBoltmap.MouseLeftButtonUp += new MouseButtonEventHandler(TheBoltmap_MouseLeftButtonUp);
         }
 
+        //! @brief Builds a map from its insertion point, its type, the gaps between its rows and
+        //! between its columns, and the bolt diameter (bolt and hole alike).
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Boltmap(Point insertion, BoltmapType type, EC3Collection<double> rowsDist, EC3Collection<double> columnsDist, double diam)
+            : this()
+        {
+            InsertionPoint = new Point(insertion.X, insertion.Y);
+            _Type = type;
+            _RowsDist = rowsDist;
+            _ColumnsDist = columnsDist;
+            _HoleDiam = _BoltDiam = diam;
+        }
+
         #endregion
 
         #region Metodi
@@ -272,8 +286,8 @@ namespace EC3.Draw
             _TransGrpBoltmap.Children.Add(_ScaleTransBoltMap);
             _TransGrpBoltmap.Children.Add(_RotTransBoltmap);
 
-            _TheBoltmap.Tag = EC3.Data.ShapeNames.BoltMap;
-            _TheFrame.Tag = EC3.Data.ShapeNames.BoltMap;
+            _TheBoltmap.Tag = BraveRex.OldControls.ShapeNames.BoltMap;
+            _TheFrame.Tag = BraveRex.OldControls.ShapeNames.BoltMap;
             // A WPF element can have only one parent, so both paths must be removed from their
             // previous canvas before Draw is called again.
             c.Children.Add(_TheBoltmap);

@@ -4,11 +4,12 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using BraveRex.Data;
 using EC3.Data;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
-    using TextLabel = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF;
-    using TextLabelDirection = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK;
+    using TextLabel = BraveRex.OldControls.Marks;
+    using TextLabelDirection = BraveRex.OldControls.Marks.Position;
     using LabelTexts = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG;
 
     /// <summary>
@@ -167,7 +168,7 @@ namespace EC3.Draw
 
           // The section-cut arrow points toward the smaller column. The ep2 dimensions below flip
           // on the same flag, so that side stays free.
-          TextLabelDirection direction = rTubeEndplateData.IsLowColumnLarge ? TextLabelDirection.Down : TextLabelDirection.Up;
+          TextLabelDirection direction = rTubeEndplateData.IsLowColumnLarge ? TextLabelDirection.CenterDown : TextLabelDirection.CenterUp;
           TextLabel sectionCut = new TextLabel(
             new Point(point1OffsetLocation.X - rTubeEndplateData.EndPlate.Width * lgop * labelScale, point1OffsetLocation.Y - rTubeEndplateData.EndPlate.Thickness * lgop),
             new Point(point1OffsetLocation.X + rTubeEndplateData.EndPlate.Width * lgop * labelScale, point1OffsetLocation.Y - rTubeEndplateData.EndPlate.Thickness * lgop),
@@ -270,7 +271,7 @@ namespace EC3.Draw
           // column extend up and the lower one down.
           location.Y -= rTubeEndplateData.EndPlate.Thickness / 2 * lgop;
           profileColumnUp = new Profile(location, Profile.ProfileType.D_Shape, rTubeEndplateData.ColumnUp.Height * lgop, rTubeEndplateData.ColumnUp.Width * lgop, rTubeEndplateData.ColumnUp.WebThickness * lgop, rTubeEndplateData.ColumnUp.FlangeThickness * lgop);
-          profileColumnUp.View = rTubeEndplateData.ColumnRotated ? Profile.ViewType.Front : Profile.ViewType.Side;
+          profileColumnUp.View = rTubeEndplateData.ColumnRotated ? Profile.ViewType.Top : Profile.ViewType.Side;
           profileColumnUp.SideDirection = Profile.Direction.Right;
           // Both columns are drawn with ColumnLarge.Length, matching the canvas height computed in
           // DrawView.
@@ -288,7 +289,7 @@ namespace EC3.Draw
 
           location.Y += rTubeEndplateData.EndPlate.Thickness / 2 * lgop;
           profileColumnLow = new Profile(location, Profile.ProfileType.D_Shape, rTubeEndplateData.ColumnLow.Height * lgop, rTubeEndplateData.ColumnLow.Width * lgop, rTubeEndplateData.ColumnLow.WebThickness * lgop, rTubeEndplateData.ColumnLow.FlangeThickness * lgop);
-          profileColumnLow.View = rTubeEndplateData.ColumnRotated ? Profile.ViewType.Front : Profile.ViewType.Side;
+          profileColumnLow.View = rTubeEndplateData.ColumnRotated ? Profile.ViewType.Top : Profile.ViewType.Side;
           profileColumnLow.SideDirection = Profile.Direction.Right;
           profileColumnLow.Length = rTubeEndplateData.ColumnLarge.Length * lgop;
           profileColumnLow.RotationAngle = 90;
@@ -303,14 +304,14 @@ namespace EC3.Draw
             new Point(origin.X - rTubeEndplateData.ColumnUp.Width * lgop / 2 * labelScale, origin.Y - rTubeEndplateData.ColumnLarge.Length * lgop),
             new Point(origin.X - rTubeEndplateData.ColumnUp.Width * lgop * labelScale, origin.Y - rTubeEndplateData.ColumnLarge.Length * lgop * 1.1),
             EC3.Properties.Resources.TubeSplice_ProfUp);
-          labelColumnUp.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.RTubeEndplateGeometryPage.cmbSectionBeamUp);
+          labelColumnUp.TextBoxControl = App.RTubeEndplateGeometryPage.cmbSectionBeamUp;
           labelColumnUp.Draw(c);
 
           TextLabel labelColumnLow = new TextLabel(
             new Point(origin.X - rTubeEndplateData.ColumnLow.Width * lgop / 2 * labelScale, origin.Y + rTubeEndplateData.ColumnLarge.Length * lgop),
             new Point(origin.X - rTubeEndplateData.ColumnLow.Width * lgop * labelScale, origin.Y + rTubeEndplateData.ColumnLarge.Length * lgop * 1.1),
             EC3.Properties.Resources.TubeSplice_ProfLow);
-          labelColumnLow.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.RTubeEndplateGeometryPage.cmbSectionBeamLow);
+          labelColumnLow.TextBoxControl = App.RTubeEndplateGeometryPage.cmbSectionBeamLow;
           labelColumnLow.Draw(c);
         }
 

@@ -7,6 +7,7 @@ using Point = System.Windows.Point;
 using Size = System.Windows.Size;
 using System.Runtime.CompilerServices;
 using EC3.Properties;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
@@ -124,18 +125,18 @@ namespace EC3.Draw
 			vPlateWidth = trussData.IsVerticalPlateExist ? UnitFactor * trussData.VerticalPlate.Width : 0;
 			vPlateHeight = trussData.IsVerticalPlateExist ? UnitFactor * trussData.VerticalPlate.Height : 0;
 			// Chord and braces are rotated by swapping height and width when their position is not
-			// Start. All later geometry uses these swapped values.
-			chordHeight = UnitFactor * (trussData.ChordPosition == TubeTrussData.SectionPosition.Start ? trussData.Chord.Height : trussData.Chord.Width);
-			chordWidth = UnitFactor * (trussData.ChordPosition == TubeTrussData.SectionPosition.Start ? trussData.Chord.Width : trussData.Chord.Height);
+			// Position_0. All later geometry uses these swapped values.
+			chordHeight = UnitFactor * (trussData.ChordPosition == TubeTrussData.SectionPosition.Position_0 ? trussData.Chord.Height : trussData.Chord.Width);
+			chordWidth = UnitFactor * (trussData.ChordPosition == TubeTrussData.SectionPosition.Position_0 ? trussData.Chord.Width : trussData.Chord.Height);
 			chordWebThickness = UnitFactor * trussData.Chord.WebThickness;
-			diag1Height = UnitFactor * (trussData.Diag1Position == TubeTrussData.SectionPosition.Start ? trussData.Diag1.Height : trussData.Diag1.Width);
-			diag1Width = UnitFactor * (trussData.Diag1Position == TubeTrussData.SectionPosition.Start ? trussData.Diag1.Width : trussData.Diag1.Height);
+			diag1Height = UnitFactor * (trussData.Diag1Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag1.Height : trussData.Diag1.Width);
+			diag1Width = UnitFactor * (trussData.Diag1Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag1.Width : trussData.Diag1.Height);
 			diag1WebThickness = UnitFactor * trussData.Diag1.WebThickness;
-			diag2Height = UnitFactor * (trussData.Diag2Position == TubeTrussData.SectionPosition.Start ? trussData.Diag2.Height : trussData.Diag2.Width);
-			diag2Width = UnitFactor * (trussData.Diag2Position == TubeTrussData.SectionPosition.Start ? trussData.Diag2.Width : trussData.Diag2.Height);
+			diag2Height = UnitFactor * (trussData.Diag2Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag2.Height : trussData.Diag2.Width);
+			diag2Width = UnitFactor * (trussData.Diag2Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag2.Width : trussData.Diag2.Height);
 			diag2WebThickness = UnitFactor * trussData.Diag2.WebThickness;
-			diag3Height = UnitFactor * (trussData.Diag3Position == TubeTrussData.SectionPosition.Start ? trussData.Diag3.Height : trussData.Diag3.Width);
-			diag3Width = UnitFactor * (trussData.Diag3Position == TubeTrussData.SectionPosition.Start ? trussData.Diag3.Width : trussData.Diag3.Height);
+			diag3Height = UnitFactor * (trussData.Diag3Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag3.Height : trussData.Diag3.Width);
+			diag3Width = UnitFactor * (trussData.Diag3Position == TubeTrussData.SectionPosition.Position_0 ? trussData.Diag3.Width : trussData.Diag3.Height);
 			diag3WebThickness = UnitFactor * trussData.Diag3.WebThickness;
 			// Eccentricity counts only when it is switched on. It can be negative, which moves the
 			// braces the other way and flips the e0 dimension below.
@@ -616,7 +617,7 @@ namespace EC3.Draw
 		{
 			Point start;
 			Point end;
-			GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label;
+			BraveRex.OldControls.Marks label;
 
 			if (trussData.ExistEccentricity)
 			{
@@ -700,9 +701,9 @@ namespace EC3.Draw
 			start.Offset(0.9 * rightExtent, 0.45 * chordHeight);
 			end = start;
 			end.Offset(0, 0.1 * chordHeight);
-			label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(start, end, Resources.Chord);
-			label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-			label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussGeometryPage.cmbSectionChord);
+			label = new BraveRex.OldControls.Marks(start, end, Resources.Chord);
+			label.IsSensitive = true;
+			label.TextBoxControl = App.TubeTrussGeometryPage.cmbSectionChord;
 			label.Draw(canvas);
 		}
 
@@ -713,7 +714,7 @@ namespace EC3.Draw
 			double diag2Shift = eccentricity / tan2;
 			Point start;
 			Point end;
-			GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF label;
+			BraveRex.OldControls.Marks label;
 
 			if (trussData.Node == TubeTrussData.NodeType.NodeKT)
 			{
@@ -788,9 +789,9 @@ namespace EC3.Draw
 				start.Offset(origin.X - diag1Shift, origin.Y);
 				end = start;
 				end.Offset(0.5 * diag1Height / sin1, 0);
-				label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(start, end, Resources.Diagonal1);
-				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-				label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussDiagonalsPage.cmbSectionDiag1);
+				label = new BraveRex.OldControls.Marks(start, end, Resources.Diagonal1);
+				label.IsSensitive = true;
+				label.TextBoxControl = App.TubeTrussDiagonalsPage.cmbSectionDiag1;
 				label.Draw(canvas);
 
 				end = new Point(origin.X, origin.Y);
@@ -807,9 +808,9 @@ namespace EC3.Draw
 					start = new Point(-0.5 * diag1Length * cos1, -0.5 * diag1Length * sin1);
 				}
 				start.Offset(origin.X - diag1Shift, origin.Y);
-				label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(start, end, GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK.Left, Resources.Tube_Q1);
-				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-				label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussDiagonalsPage.txtAngDiag1);
+				label = new BraveRex.OldControls.Marks(start, end, Resources.Tube_Q1, BraveRex.OldControls.Marks.Position.Left);
+				label.IsSensitive = true;
+				label.TextBoxControl = App.TubeTrussDiagonalsPage.txtAngDiag1;
 				label.Draw(canvas);
 			}
 
@@ -821,18 +822,18 @@ namespace EC3.Draw
 				start.Offset(origin.X + diag2Shift, origin.Y);
 				end = start;
 				end.Offset(diag2Height, 0);
-				label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(start, end, Resources.Diagonal2);
-				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-				label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussDiagonalsPage.cmbSectionDiag2);
+				label = new BraveRex.OldControls.Marks(start, end, Resources.Diagonal2);
+				label.IsSensitive = true;
+				label.TextBoxControl = App.TubeTrussDiagonalsPage.cmbSectionDiag2;
 				label.Draw(canvas);
 
 				start = new Point(0.5 * diag2Length * cos2, -0.5 * diag2Length * sin2);
 				start.Offset(origin.X + diag2Shift, origin.Y);
 				end = new Point(origin.X, origin.Y);
 				end.Offset(diag2Height / sin2, -0.5 * chordHeight);
-				label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(end, start, GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF.OGHLENIIJGNLFHBFEMNGCNHFBFHMDKECIBAK.Right, Resources.Tube_Q2);
-				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-				label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussDiagonalsPage.txtAngDiag2);
+				label = new BraveRex.OldControls.Marks(end, start, Resources.Tube_Q2, BraveRex.OldControls.Marks.Position.Right);
+				label.IsSensitive = true;
+				label.TextBoxControl = App.TubeTrussDiagonalsPage.txtAngDiag2;
 				label.Draw(canvas);
 			}
 
@@ -842,9 +843,9 @@ namespace EC3.Draw
 				start.Offset(0, -0.85 * diag3Length);
 				end = start;
 				end.Offset(0.5 * diag3Height, 0);
-				label = new GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF(start, end, Resources.Diagonal3);
-				label.GDDOAHLBNINCPKBAIMKOJHOCJKNIMDLOAHDO(true);
-				label.EKEMOPBOOKPDEOENLHDFDMKGMFDOKMDIBAHA(App.TubeTrussDiagonalsPage.cmbSectionDiag3);
+				label = new BraveRex.OldControls.Marks(start, end, Resources.Diagonal3);
+				label.IsSensitive = true;
+				label.TextBoxControl = App.TubeTrussDiagonalsPage.cmbSectionDiag3;
 				label.Draw(canvas);
 			}
 		}

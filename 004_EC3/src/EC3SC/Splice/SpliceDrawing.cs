@@ -3,12 +3,12 @@ using EC3.Data;
 using System.Windows;
 using System;
 using System.Windows.Controls;
-using EC3.Item;
 using EC3;
+using Profile = BraveRex.OldControls.Profile;
 
-namespace EC3SC.Splice
+namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    internal partial class SpliceDrawing
+    internal partial class KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ
     {
         private const double ReferenceWidth = 840;
         private const double ReferenceHeight = 300;
@@ -68,10 +68,10 @@ namespace EC3SC.Splice
         private Dimension dimension24;
         private Dimension dimension25;
         private Dimension dimension26;
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF drawHelper;
-        private PAIGPMOBOHMGPJJILPIFLJOFCHDGLNLKGIAF secondDrawHelper;
+        private BraveRex.OldControls.Marks drawHelper;
+        private BraveRex.OldControls.Marks secondDrawHelper;
 
-        public SpliceDrawing(Canvas mainView, Canvas secondView, Canvas sideView)
+        public KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ(Canvas mainView, Canvas secondView, Canvas sideView)
         {
             PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             unitScale = 1000;
