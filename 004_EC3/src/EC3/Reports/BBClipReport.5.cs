@@ -23,7 +23,6 @@ namespace EC3.Reports
             BBClipResultData r = resultData;
             issueData = App.mainProject.Data.Issue;
             SetBBClipRatio(issueData, 0);
-            ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(r);
 
             StringReplacer root = new StringReplacer();
             SetIsSimpleReport(root, !GetIsFullMode(App.ReportFactory.CalcNotePage));

@@ -32,7 +32,6 @@ namespace EC3.Reports
                 return null;
             issueData = App.mainProject.Data.Issue;
             issueData.BCFRatio = 0;
-            ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(resultData);
 
             StringReplacer root = new StringReplacer();
             root.IsSimpleReport = !GetIsFullMode(GetCalcNotePage(App.ReportFactory));

@@ -36,7 +36,6 @@ namespace EC3.Reports
             CTubeEndplateResultData r = m_resultData;
             m_issueData = App.mainProject.Data.Issue;
             m_issueData.CTubeEndplateRatio = 0;
-            ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(r);
 
             StringReplacer root = new StringReplacer();
             root.IsSimpleReport = !App.ReportFactory.CalcNotePage.IsFullMode;

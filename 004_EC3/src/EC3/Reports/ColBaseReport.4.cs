@@ -35,7 +35,6 @@ namespace EC3.Reports
                 return null;
             issueData = App.mainProject.Data.Issue;
             issueData.ColBaseRatio = 0;
-            ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(r);
 
             StringReplacer root = new StringReplacer();
             root.IsSimpleReport = !App.ReportFactory.CalcNotePage.IsFullMode;

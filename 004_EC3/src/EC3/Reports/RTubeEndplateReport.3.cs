@@ -35,7 +35,6 @@ namespace EC3.Reports
                 return null;
             issueData = App.mainProject.Data.Issue;
             issueData.RTubeEndplateRatio = 0;
-            ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(resultData);
 
             StringReplacer root = new StringReplacer();
             SetIsSimpleReport(root, !((CalculationNotePage)GetCalcNotePage(App.ReportFactory)).IsFullMode);

@@ -34,7 +34,6 @@ namespace EC3.Reports
             SpliceResultData r = spliceResult;
             issue = App.mainProject.Data.Issue;
             issue.SpliceRatio = 0;
-            ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(r);
 
             StringReplacer root = new StringReplacer();
             root.IsSimpleReport = !App.ReportFactory.CalcNotePage.IsFullMode;
