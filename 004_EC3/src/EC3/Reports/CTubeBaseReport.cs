@@ -209,7 +209,7 @@ namespace EC3.Reports
             replacer.AddReplacementString(CTBStatString.v_Anc_heff, result.Bolt.Heff.ToString(), null);
             replacer.AddReplacementString(CTBStatString.v_Anc_n, result.AnchBoltNum.ToString(), null);
             replacer.AddReplacementString(CTBStatString.v_Anc_d1, result.Bolt.D1.ToString(), null);
-            replacer.AddReplacementString(CTBStatString.v_Anc_d2, result.Bolt.D3.ToString(), null);
+            replacer.AddReplacementString(CTBStatString.v_Anc_d2, result.Bolt.D2.ToString(), null);
             replacer.AddReplacementString(CTBStatString.v_Anc_p, result.AngelAnchBolt.ToString(), null);
             replacer.AddReplacementString(CTBStatString.v_weld_a, result.A.ToString(), null);
 
