@@ -13,7 +13,7 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
         /// <param name="shapeType">Type of profile shape.</param>
         /// <returns>True if the current profile corresponds to the type, otherwise false.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override bool MBFFDKNEHDHBNMIANGMGDJKPJGPNLACKEIGK(RobotOM.IRobotBarSectionShapeType shapeType)
+        public override bool IsCorrectShapeType(RobotOM.IRobotBarSectionShapeType shapeType)
         {
             // The result starts as false, so the empty default branch leaves every shape other
             // than I_BSST_TUBE and I_BSST_TRON reported as not circular.

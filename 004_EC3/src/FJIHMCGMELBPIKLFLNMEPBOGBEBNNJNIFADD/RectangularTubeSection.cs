@@ -13,7 +13,7 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
         /// <param name="shapeType">Type of profile shape.</param>
         /// <returns>True if the current profile corresponds to the type, otherwise false.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override bool MBFFDKNEHDHBNMIANGMGDJKPJGPNLACKEIGK(RobotOM.IRobotBarSectionShapeType shapeType)
+        public override bool IsCorrectShapeType(RobotOM.IRobotBarSectionShapeType shapeType)
         {
             // The rectangular matcher accepts I_BSST_TREC, I_BSST_TCAR, I_BSST_TRND and
             // I_BSST_RECT; every other shape, including the circular tube shapes, returns false.

@@ -1,9 +1,9 @@
 using EC3.Calc;
 using EC3.Data;
 
-namespace TubeEndplate
+namespace EC3.Calc
 {
-    partial class TubeEndplateCalc : BaseCalc
+    partial class RTubeEndplateCalc : BaseCalc
     {
         #region Private Fields
         /// <summary>

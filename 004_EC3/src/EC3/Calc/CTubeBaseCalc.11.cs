@@ -1,7 +1,3 @@
-using BaseCalcN;
-using OperationsN;
-using BaseDataN;
-using ExceptionHandlingN;
 
 namespace EC3.Calc
 {

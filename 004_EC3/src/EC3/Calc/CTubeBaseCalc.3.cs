@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using CommunicationLibrary;
-using CommunicationLibrary.Base;
 using BraveRex.Converters;
 
 namespace EC3.Calc

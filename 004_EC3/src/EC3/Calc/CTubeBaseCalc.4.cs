@@ -1,11 +1,7 @@
 namespace EC3.Calc
 {
-    using CfgApp;
     using BraveRex;
-    using EC3.Common;
     using EC3.Data;
-    using SBIM.NETData.Projet.Proxy;
-    using RMA.Data;
     using System;
     
     

@@ -1,9 +1,5 @@
 using System;
 
-using MPaModelClassesNS;
-using MPaModelClassesNS.EC.EN1993_1_1_2022_;
-using MPaModelClassesNS.EC.EN1993_1_1_2022_.Tubes_2_;
-using MPaModelClassesNS.EC.EN1993_1_1_2022_.Sections_33_;
 using System.Windows.Controls;
 
 namespace EC3.Calc

@@ -2,11 +2,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using EC3.Data;
-using EC3.Data.UI;
-using EC3.Base;
-using EC3.Calc.Extentions;
 using BraveRex.Data;
-using BraveRex.Data.Extentions;
 using EC3.Properties;
 
 namespace EC3.Calc

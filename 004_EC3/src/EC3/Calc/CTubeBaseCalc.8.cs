@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 
-using GraitecInfo;
 using EC3.Data;
 
 namespace EC3.Calc

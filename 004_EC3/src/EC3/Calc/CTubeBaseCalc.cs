@@ -1,6 +1,4 @@
 using BIMCommonUtils;
-using CommonComponentsEC3.Utility;
-using CommonComponentsEC3.Utility.Geometry;
 using EC3.Data;
 using System;
 
@@ -10,7 +8,6 @@ namespace EC3.Calc
     {
         private EC3.Data.CTubeBaseData data;
         private EC3.Data.IssueData issueData;
-        private IIP pres;
 
         /// <summary>
         /// Pluggable three-argument formula; its result depends on whatever function is assigned

@@ -1,6 +1,6 @@
 namespace EC3.Calc
-{   namespace TubeEndplate
-    {   internal partial class TubeEndplateCalc: BaseCalc
+{
+    internal partial class CTubeEndplateCalc : BaseCalc
         {
             /// <summary>
             /// The accessors below cast without a type check. A wrong object type throws
@@ -480,7 +480,7 @@ namespace EC3.Calc
 
                 public double Value59;
 
-                public TubeEndplateCalc.CalcOptions Options;
+                public CTubeEndplateCalc.CalcOptions Options;
 
 
                 /// <summary>
@@ -497,7 +497,7 @@ namespace EC3.Calc
 
             private sealed partial class Formulas
             {
-                public TubeEndplateCalc.InputData IDat;
+                public CTubeEndplateCalc.InputData IDat;
 
                 /// <summary>
                 /// The same order as InputData applies here. InitializeRuntime runs before
@@ -619,5 +619,5 @@ namespace EC3.Calc
                     RuntimeSupport.Loader.Initialize();
                 }
             }
-        }   }
+        }
 }

@@ -5,10 +5,8 @@ using EC3.Data;
 using BraveRex;
 using CommonComponentsEC3;
 using System.Xml.Serialization;
-using EC3.Util;
 using EC3.Calc.CalcHelper;
 using System.Runtime.CompilerServices;
-using EC3.Calc.Model;
 
 namespace EC3.Calc
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Linq;
-using WelvidexInfo;
-using BIMInfo;
-using XLog;
 namespace EC3.Calc
 {
     public partial class RTubeBaseCalc : BaseCalc

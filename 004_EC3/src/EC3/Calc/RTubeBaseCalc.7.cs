@@ -1,41 +1,5 @@
 using System.Runtime.CompilerServices;
-using CommonDefinitionsEC3;
-using EC3.Geom.SubGeom;
-using EC3.Geom.SubGeom.Shadow;
-using static BaseFE.MathEC.FiniteElements;
-using static Welvidex.Maths.Functions;
-using static CommonDefinitionsEC3.Calcul.Param.Norms;
-using static BaseFE.MathEC.Meshing.Mesh;
 using static EC3.Calc.BaseCalc;
-using BaseFE.Beam;
-using BaseFE.Diagram;
-using BaseFE.Interfaces.CrossSections;
-using static Welvidex.Geom.MathGeom;
-using Welvidex.Maths;
-using BaseFE.MathEC;
-using static Welvidex.Geom.Lines;
-using static BaseFE.MathEC.Meshing.GeomTri;
-using CommonDefinitionsEC3.Calcul;
-using EC3.Calc.SubCalc;
-using Welvidex.Info.Base;
-using BaseFE.Properties;
-using BaseFE.FemMesh.Containers;
-using static BaseFE.Node.NodeBaseFE;
-using static BaseFE.MathEC.Meshing.CircularSurface;
-using EC3.Geom.SubGeom.Shadow.Position;
-using static BaseFE.CalcULS.ULSAxialBucklingData;
-using CommonDefinitionsEC3.Tables;
-using static BaseFE.CalcULS.ULSBucklingData;
-using Welvidex.Tools;
-using BaseFE.ProdParam.Component.Beam;
-using static BaseFE.ProdParam.Component.Beam.ProGeom;
-using BaseFE.Beam.BeamBoundEC3;
-using static CommonDefinitionsEC3.BolandParameters;
-using BaseFE.Interfaces;
-using EC3.Geom.Shadow.JoinElt;
-using EC3.FEAArea;
-using Welvidex.Models;
-using static BaseFE.ProdParam.Component.Beam.ProGeom.PRectangularTube;
 
 namespace EC3.Calc
 {

@@ -1,6 +1,6 @@
 using System;
 using EC3.Calc;
-using EC3.Data.TubeTrussData;
+using static EC3.Data.TubeTrussData;
 
 namespace EC3.Calc
 {

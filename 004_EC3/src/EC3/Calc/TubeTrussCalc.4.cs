@@ -1,7 +1,6 @@
 namespace EC3.Calc
 {
     using System.Runtime.CompilerServices;
-    using BEBGNEKNMACJNCMDHHNCOFLMBLIEGBLKJPGA;
     using EC3.Data;
 
     public partial class TubeTrussCalc : BaseCalc

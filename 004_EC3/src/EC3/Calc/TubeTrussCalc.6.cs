@@ -1,8 +1,4 @@
-using EC3.Center;
 using EC3.Data;
-using EC3.Data.Settings;
-using EC3.Gui;
-using EC3.Table;
 using System;
 
 namespace EC3.Calc

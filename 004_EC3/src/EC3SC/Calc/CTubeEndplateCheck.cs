@@ -4,9 +4,9 @@ using BraveRex.Converters;
 using EC3.Calc;
 using EC3.Data;
 
-namespace EC3SC.Calc
+namespace EC3.Calc
 {
-  internal partial class CTubeEndplateCheck : BaseCalc
+  internal partial class CTubeEndplateCalc : BaseCalc
   {
     internal bool IsLimitExceeded(CTubeEndplateResultData result, ref double limit)
     {
@@ -85,7 +85,7 @@ namespace EC3SC.Calc
       data.DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA = data.DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF * 2d * data.DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK / data.DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
     }
 
-    public CTubeEndplateCheck()
+    public CTubeEndplateCalc()
     {
       dsv();
     }

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using EC3.Data;
 
-namespace EC3SC.Calc
+namespace EC3.Calc
 {
     using EC3.Calc.CalcHelper;
     internal partial class RTubeEndplateCalc : EC3.Calc.BaseCalc

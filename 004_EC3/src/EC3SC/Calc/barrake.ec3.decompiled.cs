@@ -1,10 +1,9 @@
-using System.ServiceModel;
 using EC3;
 using EC3.Data;
 
-namespace EC3SC.Calc
+namespace EC3.Calc
 {
-	internal partial class TubeEndplateCalc : EC3.Calc.BaseCalc
+	internal partial class CTubeEndplateCalc : EC3.Calc.BaseCalc
 	{
 		/// <summary>
 		/// Input data for the tube-to-end-plate connection being checked.

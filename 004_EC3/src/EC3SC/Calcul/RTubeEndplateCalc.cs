@@ -4,7 +4,7 @@ using BraveRex;
 using EC3;
 using EC3.Data;
 using EC3.Calc.CalcHelper;
-namespace EC3SC.Calcul {
+namespace EC3.Calc {
 	internal partial class RTubeEndplateCalc : EC3.Calc.BaseCalc {
 		/// <summary>
 		/// These static accessors take and return object, so the caller must pass the exact runtime

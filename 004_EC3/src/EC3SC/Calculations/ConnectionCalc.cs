@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
-namespace EC3SC.Calculations
+namespace EC3.Calc
 {
-    internal partial class ConnectionCalc : EC3.Calc.BaseCalc
+    internal partial class CTubeEndplateCalc : EC3.Calc.BaseCalc
     {
         private sealed partial class CalcContext
         {
@@ -138,7 +138,7 @@ namespace EC3SC.Calculations
             /// The shared calculation context whose IDat supplies the input values used by the
             /// formulas.
             /// </summary>
-            public ConnectionCalc.CalcContext context;
+            public CTubeEndplateCalc.CalcContext context;
             public Func<double, double, double> Eeff;
             public Func<double, double, double, double> R1;
             public Func<double, double, double> R2;

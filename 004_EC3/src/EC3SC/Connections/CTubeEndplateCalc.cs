@@ -1,6 +1,6 @@
 using EC3.Calc;
 
-namespace EC3SC.Connections
+namespace EC3.Calc
 {
     internal partial class CTubeEndplateCalc : BaseCalc
     {
