@@ -110,7 +110,7 @@ namespace EC3.Calc
         }
         internal static object cow(object b)
         {
-            return ((AHEPMLPOEDILPLAFHKNIBNAAKOGMAEIFGNMJ.IINDBCIMJPKEBMMILAOAAMHHKOPFFFKFHKII)b).EPPELCNIBIHHIHFGEPKCGBDIEJEOFNAMCGKI();
+            return ((CalcHelper.CalcHelperCTubeBase)b).getResultWelding();
         }
         /// <summary>
         /// The weld getters below read plain doubles from a CalcHelper.ResultWelding. The caller
@@ -607,7 +607,7 @@ namespace EC3.Calc
             /// </summary>
             public JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP()
             {
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
+                cvi();
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);
             }
         }

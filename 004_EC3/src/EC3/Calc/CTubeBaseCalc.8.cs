@@ -22,7 +22,7 @@ namespace EC3.Calc
 				// Returning here means the final comparison with b below is skipped for this
 				// branch. The result is b itself, so the outcome equals b whether or not b is
 				// smaller than c.
-				if (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+				if (IsFalse())
 				{
 					c = b;
 					return c;
@@ -42,7 +42,7 @@ namespace EC3.Calc
 		{
 		     // Falls back to 1 when coh reports false. The cast to int truncates any fractional
 		     // part of com's value before it is widened back to double.
-		     return ( coh(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ) ) ? (int)com(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ) : 1;
+		     return ( IsStiffenersPresent(this.data) ) ? (int)GetStiffenersNumber(this.data) : 1;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -50,14 +50,14 @@ namespace EC3.Calc
 		{
 			// Gives two thirds of the difference of the two cubed terms. It is negative when c
 			// exceeds b.
-			return 2 * (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(b, 3) - AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(c, 3)) / 3;
+			return 2 * (Pow(b, 3) - Pow(c, 3)) / 3;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static double HalfRingArea(double b, double c)
 		{
 			// Divides by 2, whereas RingArea divides by 4.
-			return Math.PI * (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(b, 2) - AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(c, 2)) / 2;
+			return Math.PI * (Pow(b, 2) - Pow(c, 2)) / 2;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -65,7 +65,7 @@ namespace EC3.Calc
 		{
 			// Returns 0 when the two squared terms are equal, which keeps the final division from
 			// hitting a zero denominator. Equal b and c always take this branch.
-			return (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(b, 2) - AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(c, 2)) == 0 ? 0 : 4 * (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(b, 3) - AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(c, 3)) / (3 * Math.PI * (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(b, 2) - Math.Pow(c, 2)));
+			return (Pow(b, 2) - Pow(c, 2)) == 0 ? 0 : 4 * (Pow(b, 3) - Pow(c, 3)) / (3 * Math.PI * (Pow(b, 2) - Math.Pow(c, 2)));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -83,7 +83,7 @@ namespace EC3.Calc
 			double value = Math.PI / b;
 			// For b up to 2 the result is c + 2·d with no angular term. For example, c = 50 and d
 			// = 10 give 70. Above 2, twice (c + d) is scaled by cqc of π / b.
-			return b <= 2 ? c + 2 * d : 2 * (c + d) * cqc(value);
+			return b <= 2 ? c + 2 * d : 2 * (c + d) * Sin(value);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -115,14 +115,14 @@ namespace EC3.Calc
 		{
 			// Divides by 2·b, so b must not be zero. Only the plus sign is taken, which gives one
 			// of the two roots.
-			return 1 / (2 * b) * (c + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(c, 2) - 4 * b, 0.5));
+			return 1 / (2 * b) * (c + Pow(Pow(c, 2) - 4 * b, 0.5));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static double BoltMomentTerm(double b, double c, double d, double e)
 		{
 			// Divides by 2·e, so e must be nonzero.
-			return AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(b, 2) * c * Math.PI * d / (2 * e);
+			return Pow(b, 2) * c * Math.PI * d / (2 * e);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -168,7 +168,7 @@ namespace EC3.Calc
 		{
 			// Uses the fixed coefficient 0.21 and exponent 2/3. The exponent is written as 2.0 /
 			// 3.0 so it stays a double; integer 2 / 3 would be 0.
-			return 0.21 * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(b, 2.0 / 3.0) / c;
+			return 0.21 * Pow(b, 2.0 / 3.0) / c;
 		}
 		#endregion ANCHOR bolt
 
@@ -192,13 +192,13 @@ namespace EC3.Calc
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static double CircleArea(double b)
 		{
-			return Math.PI * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(b, 2) / 4;
+			return Math.PI * Pow(b, 2) / 4;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static double BoltArea(double b)
 		{
-			return Math.PI * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(b, 2) / 4;
+			return Math.PI * Pow(b, 2) / 4;
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -206,14 +206,14 @@ namespace EC3.Calc
 		{
 			// Divides b·c by π·d²/4 built inline, the same expression CircleArea uses. A zero d
 			// gives an infinite result.
-			return b * c / (Math.PI * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(d, 2) / 4);
+			return b * c / (Math.PI * Pow(d, 2) / 4);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static double RootTerm(double b, double c, double d, double e)
 		{
 			// c is divided by 3·d·e before cpx is applied, so both d and e must be nonzero.
-			return b * cpx(c / (3 * d * e));
+			return b * Sqrt(c / (3 * d * e));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -228,14 +228,14 @@ namespace EC3.Calc
 		static double SumFunction(double b, double c, double d)
 		{
 			// cur receives b widened by 2·c on both sides, together with d.
-			return cur(b + 2 * c, d);
+			return Min(b + 2 * c, d);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static double RingArea(double b, double c)
 		{
 			// Divides by 4, whereas HalfRingArea divides by 2, so the two are not interchangeable
 			// for the same arguments.
-			return Math.PI * (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(b, 2) - AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(c, 2)) / 4;
+			return Math.PI * (Pow(b, 2) - Pow(c, 2)) / 4;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -245,7 +245,7 @@ namespace EC3.Calc
 		}
 
 		/// <summary>
-		/// With the flag method false on entry, the result is the smaller of b·c·cpx(d / b) and
+		/// With the flag method false on entry, the result is the smaller of b·c·Sqrt(d / b) and
 		/// 3·c·b. For example, b = 2 and c = 10 give a limit of 60, so any larger product comes
 		/// back as 60.
 		/// </summary>
@@ -256,9 +256,9 @@ namespace EC3.Calc
 			double limit;
 			// When the flag is true on entry, result stays 0 and the first comparison returns 0
 			// whenever the limit is zero or positive.
-			if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+			if (!IsFalse())
 			{
-				result = b * c * cpx(d / b);
+				result = b * c * Sqrt(d / b);
 			}
 			// The loop only runs again when result exceeds the limit and the flag is true at that
 			// moment. In that case result is recomputed and compared against the recomputed limit.
@@ -271,11 +271,11 @@ namespace EC3.Calc
 				}
 				// The flag is read again on each pass rather than cached, so its value at this
 				// point decides between returning the limit and recomputing.
-				if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+				if (!IsFalse())
 				{
 					return limit;
 				}
-				result = b * c * cpx(d / b);
+				result = b * c * Sqrt(d / b);
 			}
 		}
 
