@@ -5,6 +5,14 @@ namespace EC3.Draw
     using EC3.Controls;
     using EC3.Data;
     using BraveRex.OldControls;
+    using BBClipDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.KNJEPEBOILCNFGNHCNEJCGDNOKLLDPBHMBBC;
+    using ColBaseDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN;
+    using RTubeEndplateDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN;
+    using CTubeEndplateDraw = EC3.Sketches.CTubeEndplateSketch;
+    using RTubeBaseDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ;
+    using CTubeBaseDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC;
+    using SpliceDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ;
+    using TubeTrussDraw = GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN.IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN;
     using GeomArray = System.Windows.Media.Media3D.Point3DCollection;
     using Matrix3 = System.Windows.Media.Media3D.Matrix3D;
 
@@ -120,7 +128,7 @@ namespace EC3.Draw
                         BBClipData bbClip = id as BBClipData;
                         if (bbClip != null)
                         {
-                            this.BBClip.ApplyEdata(bbClip);
+                            this.BBClip.Draw(bbClip);
                         }
                         else
                         {
@@ -137,14 +145,14 @@ namespace EC3.Draw
                                 RTubeEndplateData rTubeEndplate = id as RTubeEndplateData;
                                 if (rTubeEndplate != null)
                                 {
-                                    this.RTubeEndplate.ApplyEdata(rTubeEndplate);
+                                    this.RTubeEndplate.Draw(rTubeEndplate);
                                 }
                                 else
                                 {
                                     CTubeEndplateData cTubeEndplate = id as CTubeEndplateData;
                                     if (cTubeEndplate != null)
                                     {
-                                        this.CTubeEndplate.ApplyEdata(cTubeEndplate);
+                                        this.CTubeEndplate.Draw(cTubeEndplate);
                                     }
                                     else
                                     {
@@ -172,7 +180,7 @@ namespace EC3.Draw
                                                     SpliceData splice = id as SpliceData;
                                                     if (splice != null)
                                                     {
-                                                        this.Splice.ApplyEdata(splice);
+                                                        this.Splice.DrawSplice(splice);
                                                     }
                                                     else
                                                     {
