@@ -1,0 +1,350 @@
+using System.Collections;
+using System.Collections.ObjectModel;
+using BraveRex.Data;
+using EC3.Calc.CalcHelper;
+using EC3.Data;
+
+namespace EC3.Calc
+{
+    public partial class CTubeBaseCalc : BaseCalc
+    {
+        /// <summary>
+        /// Checks the circular tube column base for the issue's forces, or for each of its load
+        /// cases and once more for the governing one (EN 1993-1-8, 6.2.5 to 6.2.8): the base
+        /// under compression (JBOBFBJ...), the anchor bolts and plate in tension
+        /// (ComputeSectionRatio), the column wall in tension (ComputeBucklingRatio), the base
+        /// under bending (Calc), the shear and the column section. Returns the result of the
+        /// governing case; its ratio is set on the issue.
+        /// </summary>
+        public override BaseData Calculate(ProjectData data)
+        {
+            issueData = data.Issue;
+            SetCTubeBaseRatio(issueData, 0d);
+            this.data = (CTubeBaseData)GetCTubeBaseData(data.Element);
+            CodeParametersData code = (CodeParametersData)GetCodeParameters(data.Element);
+            Section column = ((Selector<Section>)GetColumnSection(this.data)).Selected;
+            Material columnMaterial = ((Selector<Material>)GetColumnMaterial(this.data)).Selected;
+            PlateData plate = (PlateData)GetEndPlate(this.data);
+            Material plateMaterial = ((Selector<Material>)GetPlateMaterial(this.data)).Selected;
+            AnchorBoltData anchors = (AnchorBoltData)GetAnchorBolts(this.data);
+            StiffenerCutData stiffeners = (StiffenerCutData)GetWebStiffeners(this.data);
+            BoxData foundation = (BoxData)GetFoundPlate(this.data);
+            ForcesData issueForces = (ForcesData)GetForces(GetCTubeBaseForces(issueData));
+
+            // The helper works out the column-to-plate welds.
+            CalcHelperInputCTubeBase helperInput = new CalcHelperInputCTubeBase();
+            helperInput.CodeParameters = new CodeParameters(code);
+            helperInput.Profile = new Profile(column, columnMaterial);
+            helperInput.Plate = new Plate(plate.Diameter, plate.Diameter, GetPlateThickness(plate), plateMaterial);
+            helperInput.Welding = new Welding(GetWeldThickWeb(this.data));
+            helperInput.Forces = new Forces(issueForces.Moment, 0d, issueForces.NBarForce, issueForces.VBarForce, 0d);
+            helperInput.ColBaseStiffeners = new ColBaseStiffeners(GetIsWebStiffenersPresent(this.data), false, false,
+                GetStiffenerCutEs(stiffeners), GetStiffenerThickness(stiffeners), 0d, 0d, GetWeldThickStiffHor(this.data),
+                GetWeldThickStiffVer(this.data), GetStiffenerHeight(stiffeners), 0d, 0d, GetCountOrOne());
+            CalcHelperCTubeBase helper = new CalcHelperCTubeBase(helperInput);
+
+            JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP d = new JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP();
+            // Partial factors.
+            d.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = GetEffectiveAreaOfBoltForShear(code);
+            d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = GetPartialSafetyCoeffM0(code);
+            d.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = GetPartialSafetyCoeffM1(code);
+            d.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = GetPartialSafetyCoeffM2(code);
+            d.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = GetPartialSafetyCoeffM3(code);
+
+            // Column (mm, mm², mm³, Pa): the tube's diameter, wall and section values.
+            d.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = column;
+            d.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = columnMaterial;
+            d.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = GetColumnRotated(this.data);
+            d.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF = ValueToMilli(GetCellValue(GetSectionH(column)));
+            d.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG = ValueToMilli(GetCellValue(GetSectionB(column)));
+            d.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ = ValueToMilli(GetColumnLength(this.data));
+            d.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ = ValueToMilli(GetCellValue(GetSectionRA(column)));
+            d.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH = ValueToMilli(GetCellValue(GetSectionES(column)));
+            d.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH = ValueToMilli(GetCellValue(GetSectionEA(column)));
+            d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = GetSectionResistance(columnMaterial, column);
+            d.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(column, columnMaterial, issueForces.ForcesWebFlange);
+            // The web stiffeners (mm, Pa) and what they add to the column's section.
+            d.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = ((Selector<Material>)GetStiffMaterial(this.data)).Selected;
+            d.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH = GetIsWebStiffenersPresent(this.data);
+            d.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = ValueToMilli(GetStiffenerHeight(stiffeners));
+            d.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = ValueToMilli(stiffeners.H1);
+            d.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC = ValueToMilli(GetStiffenerCutEs(stiffeners));
+            d.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = ValueToMilli(stiffeners.L1);
+            d.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = ValueToMilli(GetStiffenerThickness(stiffeners));
+            d.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = GetThicknessResistance(d.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG, GetStiffenerThickness(stiffeners));
+            d.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME = HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(d);
+            d.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli(GetCellValue(GetSectionSX(column)) + d.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli(GetCellValue(GetSectionAvy(column)) + d.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK);
+            d.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli(GetCellValue(GetSectionMSY(column)) + d.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+
+            // Shear key (wedge) under the plate (mm, Pa).
+            d.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = GetIsWedgePresent(this.data);
+            d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = ((Selector<Section>)GetWedgeSection(this.data)).Selected;
+            d.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = this.data.WedgeMaterial.Selected;
+            d.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = ValueToMilli(GetCellValue(GetSectionH(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            d.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = ValueToMilli(GetCellValue(GetSectionB(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            d.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = ValueToMilli(GetWedgeLength(this.data));
+            d.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP = ValueToMilli(GetCellValue(GetSectionRA(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            d.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = ValueToMilli(GetCellValue(GetSectionES(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            d.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = ValueToMilli(GetCellValue(GetSectionEA(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            d.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = GetSectionResistance(d.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB, d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF);
+
+            // Foundation and grout (mm, Pa).
+            d.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = ValueToMilli(foundation.Thickness);
+            d.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = ValueToMilli(GetBoxWidth(foundation));
+            d.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = ValueToMilli(GetBoxHeight(foundation));
+            d.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM = ValueToMilli(this.data.Tg);
+            d.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB = GetCharResistFoot(this.data);
+            d.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC = GetCharResistGrout(this.data);
+            d.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = GetGamma(this.data);
+            d.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = this.data.FrictCoeffGrout;
+
+            // Base plate (mm, Pa).
+            d.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = plateMaterial;
+            d.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP = ValueToMilli(GetPlateDiameter(plate));
+            d.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH = ValueToMilli(GetEndPlate1(this.data));
+            d.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM = ValueToMilli(this.data.EndPlate2);
+            d.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = ValueToMilli(GetPlateThickness(plate));
+            d.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = GetThicknessResistance(plateMaterial, GetPlateThickness(plate));
+            d.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = GetThicknessMaximum(plateMaterial, GetPlateThickness(plate));
+
+            // Anchor bolts on a circle (mm, Pa): their number, the distances from the column face
+            // to a bolt and from a bolt to the plate edge.
+            Data.Bolt bolt = ((Selector<Data.Bolt>)GetBoltDiameter(anchors)).Selected;
+            BoltClass boltClass = ((Selector<BoltClass>)GetBoltClass(anchors)).Selected;
+            d.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = anchors;
+            d.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK = GetBoltRowsCount(anchors);
+            d.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = anchors.Diameter;
+            d.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = GetBoltSectionEff(bolt);
+            d.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = GetBoltHoleDiameter(bolt);
+            d.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = GetBoltClassTensRes(boltClass);
+            d.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = boltClass.PlastLim;
+            d.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = GetReductCoeffBeta(this.data);
+            d.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = ValueToMilli(GetAnchorBoltHeightEffective(anchors));
+            d.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ = ValueToMilli(GetBoltDistanceUpper(anchors));
+            d.DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI = ValueToMilli(GetBoltDistanceLower(anchors));
+
+            // Welds (mm).
+            d.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = ValueToMilli(GetWeldThickWeb(this.data));
+            d.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = ValueToMilli(GetWeldThickStiffVer(this.data));
+            d.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = ValueToMilli(GetWeldThickStiffHor(this.data));
+            d.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN = ValueToMilli(GetWeldThickWedge(this.data));
+
+            // With no load cases the issue's own forces are checked once (index -1); with cases,
+            // one more pass after the last recomputes the governing case, so the result returned
+            // holds its values.
+            Collection<CTubeBaseForces> cases = ((CTubeBaseLoadCasesList)GetCTubeBaseCases(issueData)).Cases.Items;
+            int first = -1;
+            int end = GetForcesCount(cases);
+            if (end > 0)
+            {
+                first = 0;
+                end++;
+            }
+            int governingCase = 0;
+            CTubeBaseResultData result = null;
+            for (int caseIndex = first; caseIndex < end; caseIndex++)
+            {
+                object forcesCase = caseIndex == -1 ? GetCTubeBaseForces(issueData) : cases[caseIndex < GetForcesCount(cases) ? caseIndex : governingCase];
+                object forces = GetForces(forcesCase);
+                d.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)GetForceName(forcesCase);
+                d.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(forces);
+                d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(forces);
+                d.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMoment(forces);
+
+                // Each case's resistances and ratios start from zero.
+                d.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP = 0d;
+                d.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0d;
+                d.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = 0d;
+                d.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = 0d;
+                d.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = 0d;
+                d.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = 0d;
+                d.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = 0d;
+                d.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM = 0d;
+                d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE = 0d;
+
+                // Compression first: the bearing width c it finds is read by the other checks.
+                JBOBFBJEBHBJDOHEALKCKOCNCACDNANLOOBP(d);
+                ComputeSectionRatio(d);
+                ComputeBucklingRatio(d);
+                Calc(d);
+                CalculateShearResistance(d);
+
+                // The column section: tension, shear and bending resistances and their ratios.
+                d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = SquareMilliToValue(d.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+                d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = ZeroIfNotFinite(Abs(ValueToKilo(d.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
+                d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = SquareMilliToValue(d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / Sqrt(3d)) / d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+                d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = ZeroIfNotFinite(Abs(ValueToKilo(d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
+                d.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
+                d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = ZeroIfNotFinite(Abs(ValueToKilo(d.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / d.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP));
+
+                result = new CTubeBaseResultData();
+                double ratio = FillResult(d, helper, result);
+                // Only a real case can govern; ties keep the earlier case.
+                if (caseIndex < GetForcesCount(cases) && GetCTubeBaseRatio(issueData) < ratio)
+                {
+                    SetCTubeBaseRatio(issueData, ratio);
+                    governingCase = caseIndex;
+                }
+            }
+            return result;
+        }
+
+        /// <summary>A ratio that came out NaN or infinite (a zero resistance) is reported as 0.</summary>
+        private static double ZeroIfNotFinite(double ratio)
+        {
+            return IsNaN(ratio) || IsInfinity(ratio) ? 0d : ratio;
+        }
+
+        /// <summary>
+        /// Writes one case's input, resistances and ratios into the result through its setters
+        /// and returns the case's largest ratio.
+        /// </summary>
+        private double FillResult(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP d, CalcHelperCTubeBase helper, CTubeBaseResultData result)
+        {
+            // Geometry and materials.
+            SetIsWedge(result, d.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE);
+            SetIsStiffWeb(result, d.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH);
+            SetBeam(result, new ProfileResultData(d.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, d.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ForcesApply.Web));
+            SetSectionClass(result, ToResultDouble(d.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF));
+            if (d.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE)
+                SetWedge(result, new ProfileResultData(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF, d.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB, ForcesApply.Web));
+            SetPlate(result, new PlateResultData((PlateData)GetEndPlate(data), d.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE));
+            SetEp1(result, ToResultDouble(d.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH));
+            SetStiffMat(result, GetMaterialName(d.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG));
+            SetStiffH(result, ToResultDouble(d.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI));
+            SetStiffH1(result, ToResultDouble(d.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG));
+            SetStiffL1(result, ToResultDouble(d.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM));
+            SetStiffES(result, ToResultDouble(d.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC));
+            SetStiffWebThick(result, ToResultDouble(d.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM));
+            SetAnchBoltNum(result, d.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK);
+            SetBolt(result, new AncBoltResultData(d.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA));
+            SetBoltMat(GetBolt(result), GetBoltClassName(((Selector<BoltClass>)GetBoltClass(d.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA)).Selected));
+            SetReductCoeffBeta(result, ToResultDouble(d.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE));
+            SetAsv(result, ToResultDouble(d.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC));
+            SetAsh(result, ToResultDouble(d.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC));
+            SetAwd(result, ToResultDouble(d.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN));
+            SetFundHf(result, ToResultDouble(d.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL));
+            SetFundWf(result, ToResultDouble(d.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE));
+            SetFundLf(result, ToResultDouble(d.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB));
+            SetFundTg(result, ToResultDouble(d.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM));
+            SetFundResGrout(result, ToResultDouble(ValueToMega(d.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC)));
+            SetFundYc(result, ToResultDouble(d.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ));
+            SetFundCoeffGrout(result, ToResultDouble(d.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM));
+            SetYm0(result, ToResultDouble(d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE));
+            SetYm1(result, ToResultDouble(d.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH));
+            SetYm2(result, ToResultDouble(d.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC));
+            SetYm3(result, ToResultDouble(d.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB));
+
+            // Forces (kN, kNm).
+            SetForceName(result, d.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC);
+            SetN(result, ToResultDouble(ValueToKilo(d.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK)));
+            SetM(result, ToResultDouble(ValueToKilo(d.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP)));
+            SetV(result, ToResultDouble(ValueToKilo(d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA)));
+
+            // Tension: the T-stub of the ring plate in its three modes and the anchor bolts.
+            SetFtRd(result, ToResultDouble(d.KLDIGMALIPCAGOBLLAKFHGADKOANAOCPJDMO.CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH));
+            SetFtRdp(result, ToResultDouble(d.POMNBAFCLDFHIFGJAGDPKMILDCJAGKBHEAIJ.GLFMONFOOBJDFFIGKIGEBEHNBFONJHGMFGDD));
+            SetF1TRd(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA));
+            SetF2TRd(result, ToResultDouble(d.KLDIGMALIPCAGOBLLAKFHGADKOANAOCPJDMO.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA));
+            SetF3TRd(result, ToResultDouble(d.POMNBAFCLDFHIFGJAGDPKMILDCJAGKBHEAIJ.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA));
+            SetF12TRd(result, ToResultDouble(d.DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA));
+            SetF3(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK));
+            SetK1(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF));
+            SetK3(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.CFBPLMCOJAOIIKGEJOPAPPOJPOFNIGFBMLJD));
+            SetR1(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI));
+            SetR2(result, ToResultDouble(d.KLDIGMALIPCAGOBLLAKFHGADKOANAOCPJDMO.CICIDDBKLODKPOIIDGLNOBGGGLAEHLPNHJBN));
+            SetR3(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.MDBJCKLLMLLDFJPHDKJNBIPCNCAOHOJLBLHL));
+            SetEeff(result, ToResultDouble(d.KLDIGMALIPCAGOBLLAKFHGADKOANAOCPJDMO.CIFJIHENOPOAMBLLKEOJMFPBHOPLPNHLOGDH));
+            SetBpRd(result, ToResultDouble(d.POMNBAFCLDFHIFGJAGDPKMILDCJAGKBHEAIJ.EHDHINPGGIACHLBLLKOMJELDGFFOPMIPEPBO));
+            SetNjRd(result, ToResultDouble(d.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP));
+            SetTensionConditionProportion(result, ToResultDouble(d.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB));
+            // The column wall in tension.
+            cuu(result, true);
+            ctk(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ));
+            ctl(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.MCGOBPEJALMCCDOABICAHACMGAGGOGHPFOGP));
+            ctm(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL));
+            ctn(result, ToResultDouble(d.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED));
+
+            // Compression: the bearing width c, the joint coefficient, the bearing strengths and
+            // the effective ring.
+            SetC(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED));
+            SetBj(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI));
+            SetFy(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI));
+            SetFj(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO));
+            SetFjd(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK));
+            cti(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON));
+            ctj(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF));
+            SetAcn(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML));
+            SetDeffmin(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ));
+            SetDp1eff(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF));
+            SetNcRd(result, ToResultDouble(d.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH));
+            SetCompressionConditionProportion(result, ToResultDouble(d.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN));
+
+            // Bending: the T-stubs on the tension side, the compressed parts, the lever arm and
+            // the joint's moment resistance.
+            SetFTlRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP));
+            SetFTrRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.KFMOFNEKHIKJMHCIBJNNIHKKHFAIBEEBPELF));
+            SetFClRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF));
+            SetFCrRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.CGBGNOOLEMBLCJEMJILGLKKBPGNBDHPPFIEP));
+            SetFCfcRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC));
+            SetMcRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP));
+            SetMRd1(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP));
+            SetMRd2(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK));
+            SetZ(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM));
+            SetE(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ));
+            SetZc(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.BKLGEPKDBEGKNHIEAAPEILCOFINGNGPCCJMH));
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(result, (byte)d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI);
+            cto(result, ToResultDouble(d.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE));
+
+            // Shear: friction, the anchor bolts in shear and bearing, and the joint's resistance.
+            ctp(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
+            ctq(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.MJCHFGPJHGKNIPJDCPJCJIOMJJHFKKGMMKOF));
+            ctr(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM));
+            cts(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK));
+            ctt(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL));
+            ctu(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG));
+            ctv(result, ToResultDouble(d.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM));
+            ctw(result, ToResultDouble(d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE));
+
+            // Welds of the column to the plate, as the helper works them out.
+            object welds = cow(helper);
+            if (welds != null)
+            {
+                ctx(result, ToResultDouble(ValueToSquareCenti(cox(welds))));
+                cty(result, ToResultDouble(ValueToSquareCenti(coy(welds))));
+                ctz(result, ToResultDouble(coz(welds)));
+                cua(result, ToResultDouble(ValueToMega(((ResultWelding)welds).Tparz)));
+                cub(result, ToResultDouble(ValueToMega(cpa(welds))));
+                ((CTubeBaseResultData)result).WeldsConditionProportion1 = (ResultDouble)cpb(welds);
+                cuc(result, ToResultDouble(cpc(welds)));
+                cud(result, ToResultDouble(ValueToMega(cpe(welds))));
+                cue(result, ToResultDouble(ValueToMega(cpf(welds))));
+                cuf(result, ToResultDouble(ValueToMega(cpg(welds))));
+                ((CTubeBaseResultData)result).Bw = (ResultDouble)cph(welds);
+            }
+
+            // The column section.
+            cug(result, ToResultDouble(d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
+            cuh(result, ToResultDouble(d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
+            cui(result, ToResultDouble(d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
+            cuj(result, ToResultDouble(d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
+            cuk(result, ToResultDouble(d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO));
+            cul(result, ToResultDouble(d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
+            cum(result, ToResultDouble(d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM));
+            cun(result, new ArrayList());
+
+            // The case's governing ratio.
+            double ratio = 0d;
+            foreach (double value in new double[] {
+                d.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN, d.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB,
+                d.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED, d.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE,
+                d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE, d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND,
+                d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM, d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO })
+                ratio = Max(ratio, value);
+            if (welds != null)
+                ratio = Max(ratio, Max(ToDouble(cpi(result)), ToDouble(cpj(result))));
+            return ratio;
+        }
+    }
+}
