@@ -117,8 +117,8 @@ namespace EC3.Calc
             d.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = anchors.Diameter;
             d.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = GetBoltSectionEff(bolt);
             d.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = GetBoltHoleDiameter(bolt);
-            d.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = GetBoltClassTensRes(boltClass);
-            d.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = boltClass.PlastLim;
+            d.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = MegaToValue(GetBoltClassTensRes(boltClass));
+            d.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = MegaToValue(boltClass.PlastLim);
             d.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = GetReductCoeffBeta(this.data);
             d.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = ValueToMilli(GetAnchorBoltHeightEffective(anchors));
             d.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ = ValueToMilli(GetBoltDistanceUpper(anchors));

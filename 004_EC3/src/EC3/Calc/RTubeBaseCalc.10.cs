@@ -41,7 +41,7 @@ namespace EC3.Calc
     /// </summary>
     internal static object GetForceName(object force)
     {
-      return ((ForceData)force).Name;
+      return ((EC3.Data.ForceData)force).Name;
     }
 
     internal static double GetVBarForce(object forces)
@@ -152,11 +152,11 @@ namespace EC3.Calc
     }
 
     /// <summary>
-    /// Only a List&lt;BoltRow&gt; passes the cast. An array or another collection of rows throws.
+    /// Only a List&lt;double&gt; (a pitch list) passes the cast; another collection throws.
     /// </summary>
     internal static int GetBoltRowCount(object rows)
     {
-      return ((List<RTubeBaseCalc.BoltRow>)rows).Count;
+      return ((List<double>)rows).Count;
     }
 
     internal static double CubicMilliToValue(double value)
@@ -175,7 +175,7 @@ namespace EC3.Calc
     /// </summary>
     internal static double InvokeRowResistance(object func, object args)
     {
-      return ((RTubeBaseCalc.RowResistance)func).Invoke((RTubeBaseCalc.RowResistanceArgs)args);
+      return ((BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME)func).Invoke((JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP)args);
     }
 
     /// <summary>

@@ -239,7 +239,7 @@ namespace EC3.Calc
                 // Runs before the next call so this step happens before anything else touches the
                 // new instance.
                 InitializeRuntime();
-                RTubeBaseCalc.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+                RTubeBaseCalc.InitializeRuntime();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -769,7 +769,7 @@ namespace EC3.Calc
                 // Same order as in InputData: this call comes first, then the shared call on the
                 // new instance.
                 InitializeRuntime();
-                RTubeBaseCalc.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+                RTubeBaseCalc.InitializeRuntime();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

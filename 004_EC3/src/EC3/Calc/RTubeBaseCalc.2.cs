@@ -31,26 +31,26 @@ namespace EC3.Calc
             int boltCount, governingCase, firstCase, caseEnd;
             double maxRatio;
 
-            LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG = data.Issue;
+            mIssue = data.Issue;
             // The stored ratio is reset so that the first case with a positive maximum ratio
             // becomes governing. Ratios carried over from an earlier run cannot hide the current
             // cases.
-            LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.RTubeBaseRatio = 0d;
-            IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ = (EC3.Data.RTubeBaseData)cvy((object)data.Element);
+            mIssue.RTubeBaseRatio = 0d;
+            mRTubeBase = (EC3.Data.RTubeBaseData)cvy((object)data.Element);
             state = default(EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA);
 
             // This helper input is built once from the element and the issue. It is not rebuilt
             // per load case, so only the values set on primary and secondary change between cases.
             helperInput = new EC3.Calc.CalcHelper.CalcHelperInputRTubeBase();
-            helperInput.CodeParameters = new EC3.Calc.CalcHelper.CodeParameters((EC3.Data.CodeParametersData)cvz((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.Element));
-            helperInput.Profile = new EC3.Calc.CalcHelper.Profile(((BraveRex.Data.Selector<BraveRex.Data.Section>)cwa((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected, ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected);
-            helperInput.Plate = new EC3.Calc.CalcHelper.Plate(cvx((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.EndPlate), cvp(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cwc((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.EndPlate), ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected);
-            helperInput.Welding = new EC3.Calc.CalcHelper.Welding(cwe((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
-            helperInput.Forces = new EC3.Calc.CalcHelper.Forces(cwh(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG))), cwi(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG))), cwj(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG))), ((EC3.Data.ForcesData)cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG))).VBarForce, cwk(cwg((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.RTubeBaseForces)));
-            helperInput.ColBaseStiffeners = new EC3.Calc.CalcHelper.ColBaseStiffeners(cwl((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cwm((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cwm((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cvw(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cvv(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cvv(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cvv(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cwo((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cwp((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cwq(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cwq(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cwq(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), 1d);
-            helperInput.Shiftting = new EC3.Calc.CalcHelper.Shiftting(cwr((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), cws((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ), 0d, 0d);
-            helperInput.AnchorBolt = new EC3.Calc.CalcHelper.Bolt((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
-            PPINPEKMNEKLAAGABBPBHHKIGCKAALJJOJPH = new EC3.Calc.CalcHelper.CalcHelperRTubeBase(helperInput);
+            helperInput.CodeParameters = new EC3.Calc.CalcHelper.CodeParameters((EC3.Data.CodeParametersData)cvz((object)mIssue.Element));
+            helperInput.Profile = new EC3.Calc.CalcHelper.Profile(((BraveRex.Data.Selector<BraveRex.Data.Section>)cwa((object)mRTubeBase)).Selected, ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)mRTubeBase)).Selected);
+            helperInput.Plate = new EC3.Calc.CalcHelper.Plate(cvx((object)mRTubeBase.EndPlate), cvp(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)), cwc((object)mRTubeBase.EndPlate), ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)mRTubeBase)).Selected);
+            helperInput.Welding = new EC3.Calc.CalcHelper.Welding(cwe((object)mRTubeBase));
+            helperInput.Forces = new EC3.Calc.CalcHelper.Forces(cwh(cwg(cwf((object)mIssue))), cwi(cwg(cwf((object)mIssue))), cwj(cwg(cwf((object)mIssue))), ((EC3.Data.ForcesData)cwg(cwf((object)mIssue))).VBarForce, cwk(cwg((object)mIssue.RTubeBaseForces)));
+            helperInput.ColBaseStiffeners = new EC3.Calc.CalcHelper.ColBaseStiffeners(cwl((object)mRTubeBase), cwm((object)mRTubeBase), cwm((object)mRTubeBase), cvw(cvu((object)mRTubeBase)), cvv(cvu((object)mRTubeBase)), cvv(cwn((object)mRTubeBase)), cvv(cwn((object)mRTubeBase)), cwo((object)mRTubeBase), cwp((object)mRTubeBase), cwq(cvu((object)mRTubeBase)), cwq(cwn((object)mRTubeBase)), cwq(cwn((object)mRTubeBase)), 1d);
+            helperInput.Shiftting = new EC3.Calc.CalcHelper.Shiftting(cwr((object)mRTubeBase), cws((object)mRTubeBase), 0d, 0d);
+            helperInput.AnchorBolt = new EC3.Calc.CalcHelper.Bolt((EC3.Data.BoltData)cwt((object)mRTubeBase));
+            mCalcHelper = new EC3.Calc.CalcHelper.CalcHelperRTubeBase(helperInput);
 
             // Two check objects share almost every input. Values are read into primary, then
             // copied to secondary, so the two differ only where a line assigns secondary directly.
@@ -59,21 +59,21 @@ namespace EC3.Calc
 
             primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = cwu(cvz((object)data.Element));
             secondary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG;
-            primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = cwv(cvz((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.Element));
-            primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = cww(cvz((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.Element));
-            primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = cwx(cvz((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.Element));
-            primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = cwy((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.Element.CodeParameters);
+            primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = cwv(cvz((object)mIssue.Element));
+            primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = cww(cvz((object)mIssue.Element));
+            primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = cwx(cvz((object)mIssue.Element));
+            primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = cwy((object)mIssue.Element.CodeParameters);
             secondary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
             secondary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH;
             secondary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
             secondary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB;
 
-            primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = ((BraveRex.Data.Selector<BraveRex.Data.Section>)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.ColumnSection).Selected;
-            primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected;
-            primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = cwz((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
+            primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.ColumnSection).Selected;
+            primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)mRTubeBase)).Selected;
+            primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = cwz((object)mRTubeBase);
             primary.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF = dbc((double)(BraveRex.Data.DataCell)cvr((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO));
             primary.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG = dbc((double)cvt(cvq((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ = dbc(cxa((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ = dbc(cxa((object)mRTubeBase));
             primary.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ = dbc((double)cvt(cxb((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
             primary.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH = dbc((double)cvt(cxc((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
             primary.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH = dbc((double)cvt(cxd((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
@@ -81,8 +81,8 @@ namespace EC3.Calc
             primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = dbe((double)cvt(cxf((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
             primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = dbe((double)cvt(cxg((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
             primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = dbe((double)cvt(cxh((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)cwa((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected);
-            primary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ((EC3.Data.ForcesData)cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG))).ForcesWebFlange);
+            primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)cwa((object)mRTubeBase)).Selected);
+            primary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ((EC3.Data.ForcesData)cwg(cwf((object)mIssue))).ForcesWebFlange);
             secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO;
             secondary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG;
             secondary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG;
@@ -101,8 +101,8 @@ namespace EC3.Calc
             // web/flange setting from the forces data.
             secondary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, EC3.Data.ForcesApply.Flange);
 
-            primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = ((BraveRex.Data.Selector<BraveRex.Data.Section>)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WedgeSection).Selected;
-            primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cxi((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected;
+            primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.WedgeSection).Selected;
+            primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cxi((object)mRTubeBase)).Selected;
             // A cxj value from 1 to 4 selects the first mapping of wedge dimensions, which takes
             // the length from WedgeLength. Any other value, including 0 or negative, takes the
             // dimensions from the wedge section itself.
@@ -110,19 +110,19 @@ namespace EC3.Calc
             {
                 primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = dbc((double)cvt(cvq((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
                 primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = dbc((double)cvt(cvr((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-                primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = dbc(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WedgeLength);
+                primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = dbc(mRTubeBase.WedgeLength);
             }
             else
             {
                 primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = dbc((double)cvt(cvr((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-                primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = dbc(cxk((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+                primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = dbc(cxk((object)mRTubeBase));
                 primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = dbc((double)cvt(cvq((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
             }
             primary.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP = dbc((double)cvt(cxb((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
             primary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = dbc((double)cvt(cxc((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
             primary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = dbc((double)cvt(cxd((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = dbz((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cxi((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)cxl((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected);
-            primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.IsWedgePresent;
+            primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = dbz((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cxi((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)cxl((object)mRTubeBase)).Selected);
+            primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = mRTubeBase.IsWedgePresent;
             secondary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF;
             secondary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB;
             secondary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL;
@@ -134,14 +134,14 @@ namespace EC3.Calc
             secondary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME;
             secondary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE;
 
-            primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = dbc(cxn(cxm((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
-            primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = dbc(cxo(cxm((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
-            primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = dbc(cxp(cxm((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
-            primary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM = dbc(cxq((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
-            primary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB = cxr((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
-            primary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC = cxs((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
-            primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = cxt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
-            primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = cxu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
+            primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = dbc(cxn(cxm((object)mRTubeBase)));
+            primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = dbc(cxo(cxm((object)mRTubeBase)));
+            primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = dbc(cxp(cxm((object)mRTubeBase)));
+            primary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM = dbc(cxq((object)mRTubeBase));
+            primary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB = cxr((object)mRTubeBase);
+            primary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC = cxs((object)mRTubeBase);
+            primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = cxt((object)mRTubeBase);
+            primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = cxu((object)mRTubeBase);
             secondary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL;
             secondary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE;
             secondary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB;
@@ -151,14 +151,14 @@ namespace EC3.Calc
             secondary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
             secondary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM;
 
-            primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected;
-            primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = BraveRex.Converters.Units.ValueToMilli(cvp(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
-            primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = dbc(cvx(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
-            primary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH = dbc(cwr((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
-            primary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM = dbc(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.EndPlate2);
-            primary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = dbc(((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Thickness);
-            primary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.PlateMaterial).Selected, ((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Thickness);
-            primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = djb((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected, cwc(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)mRTubeBase)).Selected;
+            primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = BraveRex.Converters.Units.ValueToMilli(cvp(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
+            primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = dbc(cvx(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
+            primary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH = dbc(cwr((object)mRTubeBase));
+            primary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM = dbc(mRTubeBase.EndPlate2);
+            primary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = dbc(((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
+            primary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.PlateMaterial).Selected, ((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
+            primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = djb((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)mRTubeBase)).Selected, cwc(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
             secondary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE;
             secondary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK;
             secondary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ;
@@ -168,16 +168,16 @@ namespace EC3.Calc
             secondary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = primary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP;
             secondary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP;
 
-            primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.StiffMaterial).Selected;
-            primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = dbc(cwq(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
-            primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = dbc(((EC3.Data.StiffenerCutData)cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).H1);
-            primary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC = dbc(cvw(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
-            primary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = dbc(cxv(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
-            primary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cxw((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).Selected, dbx(cvv(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)), cvv(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))));
-            primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH = cxx((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.WebStiffeners);
-            primary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = dbc(cvv(cvu((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
-            primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP = cxx(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
-            primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = dbc(cvv(cwn((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.StiffMaterial).Selected;
+            primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = dbc(cwq(cvu((object)mRTubeBase)));
+            primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = dbc(((EC3.Data.StiffenerCutData)cvu((object)mRTubeBase)).H1);
+            primary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC = dbc(cvw(cvu((object)mRTubeBase)));
+            primary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = dbc(cxv(cvu((object)mRTubeBase)));
+            primary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cxw((object)mRTubeBase)).Selected, dbx(cvv(cvu((object)mRTubeBase)), cvv(cwn((object)mRTubeBase))));
+            primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH = cxx((object)mRTubeBase.WebStiffeners);
+            primary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = dbc(cvv(cvu((object)mRTubeBase)));
+            primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP = cxx(cwn((object)mRTubeBase));
+            primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = dbc(cvv(cwn((object)mRTubeBase)));
             // The stiffener contribution depends on the stiffener fields set just above. It must
             // be computed after them and before the section values below add it in.
             primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME = HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(primary);
@@ -207,18 +207,18 @@ namespace EC3.Calc
             secondary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = dbd((double)(BraveRex.Data.DataCell)cxe((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
             secondary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = dbd((double)cvt(cxy((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
 
-            primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = (EC3.Data.AnchorBoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
-            primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = cxz((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.AnchorBolts);
-            primary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = cya((object)((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).BoltDiameter.Selected);
-            primary.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = cyb((object)((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).BoltDiameter.Selected);
-            primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF = cyc(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
-            primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF = cyd(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
-            primary.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dbc(cye(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))), 1);
-            primary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dbc(cyf(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))), 1);
-            primary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = dbf(cyh((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)cyg(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))).Selected));
-            primary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = dbf(cyi((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)cyg(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))).Selected));
-            primary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = cyj((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ);
-            primary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = dbc(cyk(cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)));
+            primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = (EC3.Data.AnchorBoltData)cwt((object)mRTubeBase);
+            primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = cxz((object)mRTubeBase.AnchorBolts);
+            primary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = cya((object)((EC3.Data.BoltData)cwt((object)mRTubeBase)).BoltDiameter.Selected);
+            primary.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = cyb((object)((EC3.Data.BoltData)cwt((object)mRTubeBase)).BoltDiameter.Selected);
+            primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF = cyc(cwt((object)mRTubeBase));
+            primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF = cyd(cwt((object)mRTubeBase));
+            primary.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dbc(cye(cwt((object)mRTubeBase))), 1);
+            primary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dbc(cyf(cwt((object)mRTubeBase))), 1);
+            primary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = dbf(cyh((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)cyg(cwt((object)mRTubeBase))).Selected));
+            primary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = dbf(cyi((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)cyg(cwt((object)mRTubeBase))).Selected));
+            primary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = cyj((object)mRTubeBase);
+            primary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = dbc(cyk(cwt((object)mRTubeBase)));
             secondary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA;
             secondary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
             secondary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = primary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM;
@@ -235,18 +235,18 @@ namespace EC3.Calc
             primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
             secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
             // Both lists get their own values, so a change to one list never affects the other.
-            for (int spaceIndex = 0; spaceIndex < ((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpaces.Count; spaceIndex++)
+            for (int spaceIndex = 0; spaceIndex < ((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpaces.Count; spaceIndex++)
             {
-                primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(dbc(((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpaces[spaceIndex]));
-                secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(dbc(((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpaces[spaceIndex]));
+                primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(dbc(((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpaces[spaceIndex]));
+                secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(dbc(((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpaces[spaceIndex]));
             }
 
             primary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC = new List<double>();
             secondary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC = new List<double>();
-            for (int columnIndex = 0; columnIndex < cyl((object)((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpacesColumn); columnIndex++)
+            for (int columnIndex = 0; columnIndex < GetBoltRowCount((object)((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpacesColumn); columnIndex++)
             {
-                primary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(dbc(((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpacesColumn[columnIndex]));
-                secondary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)cwt((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ)).ListSpacesColumn[columnIndex]));
+                primary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(dbc(((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
+                secondary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
             }
 
             // A single line in one direction means the bolt count is the count in the other
@@ -268,10 +268,10 @@ namespace EC3.Calc
             primary.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK = boltCount;
             secondary.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK = boltCount;
 
-            primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = dbc(cwe((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
-            primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = dbc(cwp((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
-            primary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = dbc(cwo((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
-            primary.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN = BraveRex.Converters.Units.ValueToMilli(cym((object)IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ));
+            primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = dbc(cwe((object)mRTubeBase));
+            primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = dbc(cwp((object)mRTubeBase));
+            primary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = dbc(cwo((object)mRTubeBase));
+            primary.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN = BraveRex.Converters.Units.ValueToMilli(GetWeldThickWedge((object)mRTubeBase));
             secondary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH;
             secondary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC;
             secondary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = primary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC;
@@ -287,7 +287,7 @@ namespace EC3.Calc
             // With no load cases, the loop runs only index -1, which uses the forces stored
             // directly on the issue. When cases exist, -1 is skipped and the loop starts at 0.
             firstCase = -1;
-            caseEnd = cyo((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items);
+            caseEnd = GetCaseCount((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items);
             // caseEnd is raised by one so that after the last case a final pass reruns the
             // governing case. The result returned is then the one for that case. For example, with
             // 3 cases the indices are 0, 1, 2 and then 3, and 3 reloads governingCase.
@@ -305,33 +305,33 @@ namespace EC3.Calc
                 // This branch is reached only when the case list is empty.
                 if (caseIndex == -1)
                 {
-                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)cyp(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG));
-                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
-                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cyq(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
-                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwh(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
-                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
-                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cwk(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
-                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg(cwf((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)));
+                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)GetForceName(cwf((object)mIssue));
+                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg(cwf((object)mIssue)));
+                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(cwg(cwf((object)mIssue)));
+                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwh(cwg(cwf((object)mIssue)));
+                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg(cwf((object)mIssue)));
+                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cwk(cwg(cwf((object)mIssue)));
+                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg(cwf((object)mIssue)));
                 }
-                else if (caseIndex < cyo((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items))
+                else if (caseIndex < GetCaseCount((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items))
                 {
-                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)cyp((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex]);
-                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex]));
-                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cyq(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex]));
-                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = ((EC3.Data.ForcesData)cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex])).Moment;
-                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.RTubeBaseCases.Cases.Items[caseIndex]));
-                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cwk(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex]));
-                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[caseIndex]));
+                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)GetForceName((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]);
+                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = ((EC3.Data.ForcesData)cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex])).Moment;
+                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)mIssue.RTubeBaseCases.Cases.Items[caseIndex]));
+                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cwk(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
                 }
                 else
                 {
-                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)cyp((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]);
-                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]));
-                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cyq(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]));
-                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwh(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]));
-                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]));
-                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = ((EC3.Data.ForcesData)cwg((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG.RTubeBaseCases.Cases.Items[governingCase])).VBarForceY;
-                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items[governingCase]));
+                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)GetForceName((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]);
+                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwh(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = ((EC3.Data.ForcesData)cwg((object)mIssue.RTubeBaseCases.Cases.Items[governingCase])).VBarForceY;
+                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
                 }
 
                 // Per-case outputs are cleared before the checks run, so no value from the
@@ -369,34 +369,34 @@ namespace EC3.Calc
                 NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(primary);
                 NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(secondary);
                 BGJBPGKAFPMDCCPFOPLFJKPEKNLJDENEDDCJ(primary);
-                NPFEPAHPEDNBOHMBBPBCCCNEGLDDMMKEFBNP(primary);
+                CalculateShearResistance(primary);
                 BGJBPGKAFPMDCCPFOPLFJKPEKNLJDENEDDCJ(secondary);
-                NPFEPAHPEDNBOHMBBPBCCCNEGLDDMMKEFBNP(secondary);
+                CalculateShearResistance(secondary);
 
                 // These resistances and ratios are computed on primary only, from the values the
                 // checks just produced.
-                primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = dbg(primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * BraveRex.Converters.Units.ValueToKilo(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
-                primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = dbi(dbh(primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF);
+                primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = CubicCentiToValue(primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * BraveRex.Converters.Units.ValueToKilo(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+                primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = Abs(ValueToKilo(primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF);
                 // When the resistance is zero, the division gives NaN or infinity. The ratio is
                 // then forced to 0, so such a case can never become governing through this ratio.
-                if (dbj(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND) || dbk(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND))
+                if (IsNaN(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND) || IsInfinity(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND))
                     primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = 0d;
 
                 // The flag chooses one of the two stiffened section values as the shear area. The
                 // yield value divided by the square root of 3 and by the factor gives the
                 // resistance. For example, 355 / 1.732 gives about 205 before the factor is
                 // applied.
-                primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = dbl(primary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP : primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK) * dbh(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / dbm(3d)) / primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+                primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = SquareMilliToValue(primary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP : primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK) * ValueToKilo(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / Sqrt(3d)) / primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
                 // The absolute value makes the ratio independent of the sign of the force.
-                primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = System.Math.Abs(dbh(primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE);
-                if (dbj(primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM) || dbk(primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM))
+                primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = System.Math.Abs(ValueToKilo(primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE);
+                if (IsNaN(primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM) || IsInfinity(primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM))
                     primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = 0d;
 
                 // This value is taken from a sub-object that the checks above must already have
                 // filled. Moving this line before them would read a stale or default value.
                 primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = primary.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
-                primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = dbi(dbh(primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP);
-                if (double.IsNaN(primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO) || dbk(primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO))
+                primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = Abs(ValueToKilo(primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP);
+                if (double.IsNaN(primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO) || IsInfinity(primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO))
                     primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = 0d;
 
                 // A fresh result is made for every pass. Writes from one case never mix with
@@ -409,10 +409,10 @@ namespace EC3.Calc
                 // Only real case indices can update the governing case. The extra pass and the -1
                 // pass never change it. A case governs only when it pushes maxRatio above the
                 // stored value, so ties keep the earlier case.
-                if (caseIndex < cyo((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)cyn((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG)).Cases.Items)
-                    && cyr((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG) < maxRatio)
+                if (caseIndex < GetCaseCount((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items)
+                    && GetRTubeBaseRatio((object)mIssue) < maxRatio)
                 {
-                    djc((object)LGFMDNPNFAAOAJPDEKHEONNHIMKKCFDAILLG, maxRatio);
+                    SetRTubeBaseRatio((object)mIssue, maxRatio);
                     governingCase = caseIndex;
                 }
             }

@@ -34,12 +34,12 @@ namespace EC3.Calc
                         stressFunction = new BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME(DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF);
                 }
 
-                result = dca(stressFunction, c);
+                result = InvokeRowResistance(stressFunction, c);
             }
 
             // This reduction runs even when the switch skipped the stress function and result is
             // still 0.
-            result -= c.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH * 0.8 * dbt(result);
+            result -= c.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH * 0.8 * Sign(result);
 
             return result;
         }
@@ -56,11 +56,11 @@ namespace EC3.Calc
             // The flag selects which of the two tension-capacity variants fills the rows.
             if (b.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO)
             {
-                tensionCapacityHelper = PPINPEKMNEKLAAGABBPBHHKIGCKAALJJOJPH.FillBaseTensionCapacity();
+                tensionCapacityHelper = mCalcHelper.FillBaseTensionCapacity();
             }
             else
             {
-                tensionCapacityHelper = PPINPEKMNEKLAAGABBPBHHKIGCKAALJJOJPH.FillBaseTensionCapacityMy();
+                tensionCapacityHelper = mCalcHelper.FillBaseTensionCapacityMy();
             }
 
             b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG = FillDetailStatus(b, tensionCapacityHelper);
@@ -79,16 +79,16 @@ namespace EC3.Calc
                 return;
             }
 
-            b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = dbi(dbh(b.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / b.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP);
+            b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = Abs(ValueToKilo(b.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / b.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP);
             // A ratio rejected by these checks is stored as 0, so it is not passed on to later
             // results.
-            if (dbj(b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB) || dbk(b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB))
+            if (IsNaN(b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB) || IsInfinity(b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB))
                 b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0;
 
             // Row index 1 is used, so this step needs at least two rows in the list.
-            b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = dbi(BraveRex.Converters.Units.ValueToKilo(b.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK)
+            b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = Abs(BraveRex.Converters.Units.ValueToKilo(b.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK)
                 / b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[1].CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ);
-            if (double.IsNaN(b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED) || dbk(b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED))
+            if (double.IsNaN(b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED) || IsInfinity(b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED))
                 b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = 0;
         }
 
@@ -197,12 +197,12 @@ namespace EC3.Calc
                 bErection.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA = default(EPAEOJOFJIGMJPFNOFNKKNDONJKGNNFCDDHH);
 
                 resistance = cData.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
-                collar = dbo(cData.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB);
+                collar = ValueToMega(cData.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB);
                 // Worked example: with collar = 27, the power term is 9, so the result is 0.21 × 9
                 // / 1.5 = 1.26 for a resistance of 1.5.
                 plateFactor = 0.21 * System.Math.Pow(collar, 2.0 / 3.0) / resistance;
                 ns = 1;
-                plateSize = 3 * dbn(cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE);
+                plateSize = 3 * MilliToValue(cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE);
 
                 // ks stays 1 up to 32. Above that it falls linearly, so 40 gives (132 − 40) / 100
                 // = 0.92.
@@ -216,23 +216,23 @@ namespace EC3.Calc
                 }
             }
 
-            if (cyu(cData.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Hook)
+            if (GetAnchorType(cData.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Hook)
             {
                 // This value equals 1 / 0.7 and raises the bond stress for hook anchors only.
                 ns = 1.4285714285714286;
             }
 
-            bondStress = 0.36 * ns * ks * dbm(collar) / resistance;
+            bondStress = 0.36 * ns * ks * Sqrt(collar) / resistance;
 
             bErection.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP =
-                dbp(System.Math.PI * dbn(cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) * dbn(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF) * bondStress);
+                KiloToValue(System.Math.PI * MilliToValue(cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) * MilliToValue(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF) * bondStress);
 
             // For plate anchors, the bond-based value set just above is always replaced.
-            if (cyu(cData.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Plate)
+            if (GetAnchorType(cData.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Plate)
             {
                 bErection.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP =
-                    dbp(dby(2 * plateSize * plateSize * collar / resistance,
-                        3 * plateSize * plateFactor * dbn(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF)));
+                    KiloToValue(Min(2 * plateSize * plateSize * collar / resistance,
+                        3 * plateSize * plateFactor * MilliToValue(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF)));
             }
 
             return bErection;

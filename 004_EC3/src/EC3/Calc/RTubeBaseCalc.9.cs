@@ -123,8 +123,8 @@ namespace EC3.Calc
 
         private static double ReductCoeffBeta2(double b, double c, double d, double e)
         {
-            // Root(3d) is the square root of 3.
-            return b * c * d / (Root(3d) * e);
+            // Sqrt(3d) is the square root of 3.
+            return b * c * d / (Sqrt(3d) * e);
         }
     }
 }
