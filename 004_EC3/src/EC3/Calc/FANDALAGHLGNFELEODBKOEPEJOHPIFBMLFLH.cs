@@ -267,7 +267,7 @@ namespace EC3.Calc
                 return ((EC3.Data.CTubeEndplateResultData)data).VjRd;
             }
 
-            internal static object GetEndPlate(object data)
+            internal static object GetResultEndPlate(object data)
             {
                 return ((EC3.Data.CTubeEndplateResultData)data).EndPlate;
             }
@@ -297,7 +297,7 @@ namespace EC3.Calc
                 return ((EC3.Data.ProfileResultData)profile).Hb1;
             }
 
-            internal static object GetE1(object data)
+            internal static object GetResultE1(object data)
             {
                 return ((EC3.Data.CTubeEndplateResultData)data).E1;
             }
@@ -310,7 +310,7 @@ namespace EC3.Calc
                 return ((EC3.Data.CTubeEndplateResultData)data).AnchBoltNum;
             }
 
-            internal static object GetBolts(object data)
+            internal static object GetResultBolts(object data)
             {
                 return ((EC3.Data.CTubeEndplateResultData)data).Bolts;
             }
@@ -342,7 +342,7 @@ namespace EC3.Calc
 
             internal static void InitializeRuntime()
             {
-                RuntimeSupport.Loader.Initialize();
+                PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             }
 
             private partial class InputData
@@ -489,7 +489,7 @@ namespace EC3.Calc
                 /// </summary>
                 public InputData()
                     {
-                        RuntimeSupport.Loader.Initialize();
+                        PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
 
                         Register(this);
                     }
@@ -538,14 +538,14 @@ namespace EC3.Calc
                     // The axial force and moment enter by magnitude, so signs never reduce this
                     // value. It works out to |N| + |M| * SX / Wyp. Example: |N| 100, |M| 20, SX
                     // 10, Wyp 5 gives (10 + 4) * 10 = 140.
-                    return (Magnitude(IDat.AxialForce) / prfSX + Magnitude(IDat.BendingMoment) / prfWyp) * prfSX;
+                    return (Abs(IDat.AxialForce) / prfSX + Abs(IDat.BendingMoment) / prfWyp) * prfSX;
                 }
 
                 public double GetMinEdgeForce(double prfSX, double prfWyp)
                 {
                     // Uses the same magnitudes as the maximum, so the result is |N| - |M| * SX /
                     // Wyp. It turns negative when the moment term is larger than the axial term.
-                    return (Magnitude(IDat.AxialForce) / prfSX - Magnitude(IDat.BendingMoment) / prfWyp) * prfSX;
+                    return (Abs(IDat.AxialForce) / prfSX - Abs(IDat.BendingMoment) / prfWyp) * prfSX;
                 }
 
                 public double GetAlphaD()
@@ -557,9 +557,9 @@ namespace EC3.Calc
 
                 public double GetK1()
                 {
-                    // Computes 2.8 * e / d0 - 1.7, capped at 2.5 through Cap. Example: e 30, d0 18
+                    // Computes 2.8 * e / d0 - 1.7, capped at 2.5 through Min. Example: e 30, d0 18
                     // gives 2.8*1.667 - 1.7 ≈ 2.97, so the result is 2.5.
-                    return Cap(2.8 * (IDat.EdgeDistance / IDat.HoleDiameter) - 1.7, 2.5);
+                    return Min(2.8 * (IDat.EdgeDistance / IDat.HoleDiameter) - 1.7, 2.5);
                 }
 
                 public double GetBoltShearResistance(double av)
@@ -571,25 +571,25 @@ namespace EC3.Calc
 
                 public double GetAxialResistance(double prfA, double prfResist)
                 {
-                    // The gammaM0 division runs before Adjust and ScaleValue, so any rounding
-                    // inside Adjust applies to the unscaled value. Swapping the order would change
+                    // The gammaM0 division runs before Round and ValueToKilo, so any rounding
+                    // inside Round applies to the unscaled value. Swapping the order would change
                     // the result.
-                    return ScaleValue(Adjust(prfA * prfResist / IDat.GammaM0, 2));
+                    return ValueToKilo(Round(prfA * prfResist / IDat.GammaM0, 2));
                 }
 
                 public double GetBendingResistance(double prfWy, double prfMatRes)
                 {
-                    // Only the material value passes through ScaleValue here, while the axial
+                    // Only the material value passes through ValueToKilo here, while the axial
                     // resistance scales the full product. Keep this difference in mind when
                     // changing units.
-                    return prfWy * ScaleValue(prfMatRes) / IDat.GammaM0;
+                    return prfWy * ValueToKilo(prfMatRes) / IDat.GammaM0;
                 }
 
                 public double GetShearResistance(double prfAvy, double prfResist)
                 {
                     // This is the plastic shear resistance Av * (fy / √3) / gammaM0, converted by
                     // ValueToKilo.
-                    return BraveRex.Converters.Units.ValueToKilo(prfAvy * (prfResist / SquareRoot(3d)) / IDat.GammaM0);
+                    return BraveRex.Converters.Units.ValueToKilo(prfAvy * (prfResist / System.Math.Sqrt(3d)) / IDat.GammaM0);
                 }
 
                 public double GetStress(double prfA, double prfW)
@@ -607,16 +607,16 @@ namespace EC3.Calc
                 }
 
                 /// <summary>
-                /// Combines Value11 and Value20 through Combine.
+                /// Combines Value11 and Value20 through Min (the smaller of the two).
                 /// </summary>
                 public double GetCombinedValue()
                 {
-                    return Combine(IDat.Value11, IDat.Value20);
+                    return Min(IDat.Value11, IDat.Value20);
                 }
 
                 internal static void InitializeRuntime()
                 {
-                    RuntimeSupport.Loader.Initialize();
+                    PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
                 }
             }
         }

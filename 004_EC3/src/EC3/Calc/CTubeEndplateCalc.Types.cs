@@ -1,0 +1,64 @@
+namespace EC3.Calc
+{
+    internal partial class CTubeEndplateCalc
+    {
+        /// <summary>The obfuscator's start-up call for a new working object; it does nothing.</summary>
+        private static void Register(object instance)
+        {
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+        }
+
+        /// <summary>The obfuscator's start-up call for a new working object; it does nothing.</summary>
+        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+            Register(instance);
+        }
+
+        /// <summary>The options an input set is worked out with (none are read).</summary>
+        internal struct CalcOptions
+        {
+        }
+
+        private sealed partial class CalcContext
+        {
+            public JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP IDat;
+        }
+
+        /// <summary>The working state of the ring plate's check.</summary>
+        private sealed partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+        {
+            public double BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
+            public double BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
+            public ABDOOOILNIBJMLAHNNJKGAPMJDEAEBCEEDPL DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL;
+            public double ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE;
+            public double JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA;
+            public double JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG;
+            public int LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO;
+            public double LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            public double OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD;
+            public double OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD;
+            public double OOPJJAJOOOHBDKJMJPIMGFHPMMNKLOEKKBJK;
+        }
+
+        private struct ABDOOOILNIBJMLAHNNJKGAPMJDEAEBCEEDPL
+        {
+            public double AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP;
+            public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
+            public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
+            public double CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA;
+            public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
+            public double EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
+            public double ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA;
+            public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
+            public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;
+            public double HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP;
+            public double HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH;
+            public double JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+            public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
+            public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
+            public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
+            public double PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC;
+            public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
+        }
+    }
+}
