@@ -14,50 +14,50 @@ namespace EC3.Draw
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2076))
                 return;
 
-            GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(
-                MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO().X - kpa(koz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM,
-                MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO().Y + BBKEHHNMKMFJIFIDOLGKOIDEHGLOFOCNNFDD * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD);
+            origin = new Point(
+                JointPosition.X - kpa(koz(apexData)) * zoom * unitFactor,
+                JointPosition.Y + offset * zoom);
             // The sign of this value decides which way the pivot moves: above zero it rises by
             // half the scaled depth, otherwise it drops by the same amount. A zero value takes the
             // else branch.
-            if (EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED > 0d)
-                GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y -= koq(kop(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2d;
+            if (apexValue1 > 0d)
+                origin.Y -= GetProfileHeight(GetBeam1(apexData)) * zoom * unitFactor / 2d;
             else
-                GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y += koq(kop(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2d;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(CPJBKHKJOGNMKAPNCPOBOLFOILJHOKBPBMDJ, GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH);
+                origin.Y += GetProfileHeight(GetBeam1(apexData)) * zoom * unitFactor / 2d;
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(profile1, origin);
 
             // The clip width is this value plus a 120 margin. With a value of 300 the clip is 420
             // wide.
-            JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 120d;
-            AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = KGHMFOGJOHKDFLOAFKMKBKJKCNBEBDNGKAIH / kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED, false));
+            JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = stiffenerExtent + 120d;
+            AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = canvasHeight / kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
             // The clip rectangle runs from -1000 with a height of 3000, so vertically it covers
             // the whole apex. Its left edge is pulled back by the scaled offset, the 120 margin
             // and the scaled plate thickness, so the left rafter is cut at the plate face.
             RectangleGeometry clip = new RectangleGeometry(new Rect(
-                DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP - HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD - 120d - ((PlateData)koz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD,
+                jointX - stiffenerExtent * zoom - 120d - ((PlateData)koz(apexData)).Thickness * unitFactor * zoom,
                 -1000d, JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000d), 0d, 0d);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(CPJBKHKJOGNMKAPNCPOBOLFOILJHOKBPBMDJ, clip);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(profile1, clip);
 
-            GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(
-                MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO().X + kpa(koz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM,
-                MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO().Y + BBKEHHNMKMFJIFIDOLGKOIDEHGLOFOCNNFDD * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD);
-            // Same slope-sign rule as the left side, but the half-height now comes from kor rather
-            // than kop, so each rafter pivots on its own section depth.
-            if (EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED > 0d)
-                GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y -= koq(kor(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2d;
+            origin = new Point(
+                JointPosition.X + kpa(koz(apexData)) * zoom * unitFactor,
+                JointPosition.Y + offset * zoom);
+            // Same slope-sign rule as the left side, but the half-height now comes from GetBeam2 rather
+            // than GetBeam1, so each rafter pivots on its own section depth.
+            if (apexValue1 > 0d)
+                origin.Y -= GetProfileHeight(GetBeam2(apexData)) * zoom * unitFactor / 2d;
             else
-                GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y += koq(kor(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2d;
-            OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM.TransformOrigin = GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH;
+                origin.Y += GetProfileHeight(GetBeam2(apexData)) * zoom * unitFactor / 2d;
+            profile2.TransformOrigin = origin;
 
-            JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 120d;
-            AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = KGHMFOGJOHKDFLOAFKMKBKJKCNBEBDNGKAIH / kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED, false));
-            Point center = MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO();
+            JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = stiffenerExtent + 120d;
+            AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = canvasHeight / kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
+            Point center = JointPosition;
             // The right rafter's clip starts at the centre plus the scaled offset, so this rafter
             // only shows on the far side of the joint.
             clip = new RectangleGeometry(new Rect(
-                center.X + kpa(koz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD,
+                center.X + kpa(koz(apexData)) * unitFactor * zoom,
                 -1000d, JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000d), 0d, 0d);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM, clip);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(profile2, clip);
         }
     }
 }

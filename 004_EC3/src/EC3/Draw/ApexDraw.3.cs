@@ -3,6 +3,7 @@ using EC3.Properties;
 using System;
 using System.Windows;
 using EC3.Licensing;
+using BraveRex.OldControls;
 
 namespace EC3.Draw
 {
@@ -19,20 +20,20 @@ namespace EC3.Draw
             // The canvas is emptied and the members and plates are redrawn first, so repeated
             // calls never stack duplicate dimensions and every dimension sits on top of the
             // geometry.
-            ClearCollection ( GetCanvasChildren ( drawingCanvas ) );
-            DrawMembers ( drawingCanvas );
-            DrawPlates ( drawingCanvas );
+            kpf ( kpe ( geometryCanvas ) );
+            DrawMembers ( geometryCanvas );
+            DrawPlates ( geometryCanvas );
 
             // Math.Cos and Math.Sin expect radians, so this converted value feeds every
             // trigonometric call below.
-            double slope = Utils.ConvertAngle ( slopeAngle, false );
+            double slope = Utils.ConvertAngle ( apexValue1, false );
             // A profile of height h cut along a slope has a vertical depth of h / cos(slope). Half
             // of the extra depth, scaled, gives the vertical shift of the angle mark. For example,
-            // h = 300, slope = 10° and drawingScale = 0.5 give (304.6 - 300) * 0.5 / 2 ≈ 1.15.
-            double shift = ( ProfileHeight ( MainProfile ( apexData ) ) / Math.Cos ( slope ) - ProfileHeight ( MainProfile ( apexData ) ) ) * drawingScale / 2;
+            // h = 300, slope = 10° and unitFactor = 0.5 give (304.6 - 300) * 0.5 / 2 ≈ 1.15.
+            double shift = ( GetProfileHeight ( GetBeam1 ( apexData ) ) / Math.Cos ( slope ) - GetProfileHeight ( GetBeam1 ( apexData ) ) ) * unitFactor / 2;
             // A negative slope mirrors the joint, so the shift changes sign to stay on the same
             // side of the beam.
-            if ( slopeAngle < 0 )
+            if ( apexValue1 < 0 )
                 shift = -shift;
 
             // These offsets are set only inside the flanged branches below and are read by the end
@@ -45,264 +46,264 @@ namespace EC3.Draw
             System.Windows.Point epoint;
 
             //End plate upper
-            spoint = new System.Windows.Point ( firstEndPlate.PathPoints[1].X - StiffenerLength ( UpperStiffener ( apexData ) ) * drawingScale, firstEndPlate.PathPoints[1].Y );
-            epoint = new System.Windows.Point ( firstEndPlate.PathPoints[1].X - ( (StiffenerData)UpperStiffener ( apexData ) ).Length * 1.7 * drawingScale, firstEndPlate.PathPoints[1].Y + apexData.EndPlateUpper * drawingScale );
+            spoint = new System.Windows.Point ( plate2.PathPoints[1].X - koy ( GetStiffenerUpper ( apexData ) ) * unitFactor, plate2.PathPoints[1].Y );
+            epoint = new System.Windows.Point ( plate2.PathPoints[1].X - ( (StiffenerData)GetStiffenerUpper ( apexData ) ).Length * 1.7 * unitFactor, plate2.PathPoints[1].Y + apexData.EndPlateUpper * unitFactor );
             // Each fixed distance is in canvas units and is not scaled, so labels keep their
             // spacing at any zoom.
             dist = 50;
-            endPlateUpperDimension = new Dimension ( epoint, spoint, dist, (string)EndPlateUpperLabel (), Dimension.DimmLocation.VerticalLeft );
-            SetDimmLocation ( endPlateUpperDimension, Dimension.DimmLocation.VerticalLeft );
-            endPlateUpperDimension.TextScale = textScale;
-            endPlateUpperDimension.TextBoxControl = App.ApexGeometryPage.txtEPU;
-            endPlateUpperDimension.ScaleTransOrigin = ScaleOrigin ( );
-            endPlateUpperDimension.StrockeThickness = strokeThickness;
-            endPlateUpperDimension.Draw ( drawingCanvas );
+            dimension1 = new Dimension ( epoint, spoint, dist, (string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL (), Dimension.DimmLocation.VerticalLeft );
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension1, Dimension.DimmLocation.VerticalLeft );
+            dimension1.TextScale = geometryScale;
+            dimension1.TextBoxControl = App.ApexGeometryPage.txtEPU;
+            dimension1.ScaleTransOrigin = JointPosition;
+            dimension1.StrockeThickness = forceScale;
+            dimension1.Draw ( geometryCanvas );
 
             //End plate lower
-            epoint = new System.Windows.Point ( secondEndPlate.PathPoints[1].X - StiffenerLength ( UpperStiffener ( apexData ) ) * drawingScale, secondEndPlate.PathPoints[4].Y );
-            spoint = new System.Windows.Point ( secondEndPlate.PathPoints[1].X - StiffenerLength ( UpperStiffener ( apexData ) ) * 1.7 * drawingScale, secondEndPlate.PathPoints[4].Y - LowerProjection ( apexData ) * drawingScale );
+            epoint = new System.Windows.Point ( plate1.PathPoints[1].X - koy ( GetStiffenerUpper ( apexData ) ) * unitFactor, plate1.PathPoints[4].Y );
+            spoint = new System.Windows.Point ( plate1.PathPoints[1].X - koy ( GetStiffenerUpper ( apexData ) ) * 1.7 * unitFactor, plate1.PathPoints[4].Y - kpg ( apexData ) * unitFactor );
             // This distance is larger than the upper end plate's 50, so the two vertical
             // dimensions on the left do not overlap.
             dist = 100;
-            endPlateLowerDimension = new Dimension ( epoint, spoint, dist, (string)EndPlateLowerLabel (), Dimension.DimmLocation.VerticalLeft );
-            SetDimmLocation ( endPlateLowerDimension, Dimension.DimmLocation.VerticalLeft );
-            endPlateLowerDimension.TextScale = textScale;
-            endPlateLowerDimension.TextBoxControl = App.ApexGeometryPage.txtEPL;
-            endPlateLowerDimension.ScaleTransOrigin = ScaleOrigin ( );
-            endPlateLowerDimension.StrockeThickness = strokeThickness;
-            endPlateLowerDimension.Draw ( drawingCanvas );
+            dimension2 = new Dimension ( epoint, spoint, dist, (string)kry (), Dimension.DimmLocation.VerticalLeft );
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension2, Dimension.DimmLocation.VerticalLeft );
+            dimension2.TextScale = geometryScale;
+            dimension2.TextBoxControl = App.ApexGeometryPage.txtEPL;
+            dimension2.ScaleTransOrigin = JointPosition;
+            dimension2.StrockeThickness = forceScale;
+            dimension2.Draw ( geometryCanvas );
 
             //End plate thickness
-            spoint = new System.Windows.Point ( secondEndPlate.PathPoints[3].X, secondEndPlate.PathPoints[4].Y );
-            epoint = new System.Windows.Point ( secondEndPlate.PathPoints[4].X, secondEndPlate.PathPoints[4].Y );
+            spoint = new System.Windows.Point ( plate1.PathPoints[3].X, plate1.PathPoints[4].Y );
+            epoint = new System.Windows.Point ( plate1.PathPoints[4].X, plate1.PathPoints[4].Y );
             dist = 20;
-            endPlateThicknessDimension = new Dimension ( epoint, spoint, dist, (string)EndPlateThicknessLabel (), Dimension.DimmLocation.HorizontDown );
-            SetDimmLocation ( endPlateThicknessDimension, Dimension.DimmLocation.HorizontDown );
-            SetLocation ( endPlateThicknessDimension, Dimension.Location.Down );
-            endPlateThicknessDimension.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
-            endPlateThicknessDimension.TextScale = textScale;
-            endPlateThicknessDimension.ScaleTransOrigin = ScaleOrigin ( );
-            endPlateThicknessDimension.StrockeThickness = strokeThickness;
-            endPlateThicknessDimension.Draw ( drawingCanvas );
+            dimension3 = new Dimension ( epoint, spoint, dist, (string)krz (), Dimension.DimmLocation.HorizontDown );
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension3, Dimension.DimmLocation.HorizontDown );
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension3, Dimension.Location.Down );
+            dimension3.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
+            dimension3.TextScale = geometryScale;
+            dimension3.ScaleTransOrigin = JointPosition;
+            dimension3.StrockeThickness = forceScale;
+            dimension3.Draw ( geometryCanvas );
 
             // Both end plates share one thickness field, so the two thickness dimensions are tied
             // to the same control.
-            spoint = new System.Windows.Point ( firstEndPlate.PathPoints[3].X, firstEndPlate.PathPoints[4].Y );
-            epoint = new System.Windows.Point ( firstEndPlate.PathPoints[4].X, firstEndPlate.PathPoints[4].Y );
+            spoint = new System.Windows.Point ( plate2.PathPoints[3].X, plate2.PathPoints[4].Y );
+            epoint = new System.Windows.Point ( plate2.PathPoints[4].X, plate2.PathPoints[4].Y );
             dist = 20;
-            secondEndPlateThicknessDimension = new Dimension ( epoint, spoint, dist, (string)EndPlateThicknessLabel (), Dimension.DimmLocation.HorizontDown );
-            SetDimmLocation ( secondEndPlateThicknessDimension, Dimension.DimmLocation.HorizontDown );
-            SetLocation ( secondEndPlateThicknessDimension, Dimension.Location.Down );
-            secondEndPlateThicknessDimension.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
-            secondEndPlateThicknessDimension.TextScale = textScale;
-            secondEndPlateThicknessDimension.ScaleTransOrigin = ScaleOrigin ( );
-            secondEndPlateThicknessDimension.StrockeThickness = strokeThickness;
-            secondEndPlateThicknessDimension.Draw ( drawingCanvas );
+            dimension4 = new Dimension ( epoint, spoint, dist, (string)krz (), Dimension.DimmLocation.HorizontDown );
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension4, Dimension.DimmLocation.HorizontDown );
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension4, Dimension.Location.Down );
+            dimension4.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
+            dimension4.TextScale = geometryScale;
+            dimension4.ScaleTransOrigin = JointPosition;
+            dimension4.StrockeThickness = forceScale;
+            dimension4.Draw ( geometryCanvas );
 
             //Slope angle
-            spoint = new System.Windows.Point ( AnchorPoint ( rightBeam ).X + 50 * ( 1 - Math.Pow ( Math.Sin ( slope ), 2 ) ), AnchorPoint ( rightBeam ).Y + shift + 50 * Math.Cos ( slope ) * Math.Sin ( slope ) );
+            spoint = new System.Windows.Point ( kph ( profile2 ).X + 50 * ( 1 - Math.Pow ( Math.Sin ( slope ), 2 ) ), kph ( profile2 ).Y + shift + 50 * Math.Cos ( slope ) * Math.Sin ( slope ) );
             // This mirrors the right-hand point. X is subtracted from the left beam anchor and the
             // same vertical offset is kept, so the angle mark stays symmetric about the apex.
-            epoint = new System.Windows.Point ( AnchorPoint ( leftBeam ).X - 50 * ( 1 - Math.Pow ( Math.Sin ( slope ), 2 ) ), AnchorPoint ( leftBeam ).Y + shift + 50 * Math.Cos ( slope ) * Math.Sin ( slope ) );
+            epoint = new System.Windows.Point ( kph ( profile1 ).X - 50 * ( 1 - Math.Pow ( Math.Sin ( slope ), 2 ) ), kph ( profile1 ).Y + shift + 50 * Math.Cos ( slope ) * Math.Sin ( slope ) );
             // The angle mark is labelled with the alpha resource text and bound to the angle input
             // field below.
-            apexAngle = new AngleMark ( epoint, spoint, AngleMark.AngleMarkType.Beam, EC3.Properties.Resources.All_alpha );
-            SetAngleTextBox ( apexAngle, App.ApexGeometryPage.txtAng );
-            SetAngleTextScale ( apexAngle, textScale );
-            SetAngleScaleOrigin ( apexAngle, ScaleOrigin ( ) );
-            SetAngleStrokeThickness ( apexAngle, strokeThickness );
-            DrawAngle ( apexAngle, drawingCanvas );
+            marker1 = new Marks ( epoint, spoint, EC3.Properties.Resources.All_alpha ) { MarkType = Marks.MType.Angle };
+            kro ( marker1, App.ApexGeometryPage.txtAng );
+            kqq ( marker1, geometryScale );
+            krg ( marker1, JointPosition );
+            kqr ( marker1, forceScale );
+            krp ( marker1, geometryCanvas );
 
             //Upper stiffener
-            if ( IsStiffenerActive ( UpperStiffener ( apexData ) ) )
+            if ( IsStiffenerPresent ( GetStiffenerUpper ( apexData ) ) )
             {
                 // The web thickness is measured across the top edge of the web, lowered by half
                 // the plate height so the dimension sits at mid-depth.
-                spoint = new System.Windows.Point ( upperStiffenerWeb.PathPoints[2].X, upperStiffenerWeb.PathPoints[2].Y + PlateHeight ( upperStiffenerWeb ) / 2 );
-                epoint = new System.Windows.Point ( upperStiffenerWeb.PathPoints[1].X, upperStiffenerWeb.PathPoints[1].Y + PlateHeight ( upperStiffenerWeb ) / 2 );
+                spoint = new System.Windows.Point ( plate3.PathPoints[2].X, plate3.PathPoints[2].Y + kpi ( plate3 ) / 2 );
+                epoint = new System.Windows.Point ( plate3.PathPoints[1].X, plate3.PathPoints[1].Y + kpi ( plate3 ) / 2 );
                 // The extension line is offset by half the scaled stiffener height plus a 20 unit
                 // margin, so the dimension clears the stiffener drawing however tall it is.
-                dist = StiffenerHeight ( UpperStiffener ( apexData ) ) * drawingScale / 2 + 20;
-                upperStiffenerWebDimension = new Dimension ( epoint, spoint, dist, (string)UpperWebThicknessLabel (), Dimension.DimmLocation.HorizontUp );
-                SetDimmLocation ( upperStiffenerWebDimension, Dimension.DimmLocation.HorizontUp );
-                SetPosition ( upperStiffenerWebDimension, Dimension.Position.Right );
+                dist = kou ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2 + 20;
+                dimension5 = new Dimension ( epoint, spoint, dist, (string)ksa (), Dimension.DimmLocation.HorizontUp );
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension5, Dimension.DimmLocation.HorizontUp );
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension5, Dimension.Position.Right );
                 // The text is placed 30 units out to the right so it stays clear of the narrow
                 // web.
-                SetTextDistance ( upperStiffenerWebDimension, 30 );
-                upperStiffenerWebDimension.TextScale = textScale;
-                upperStiffenerWebDimension.TextBoxControl = App.ApexGeometryPage.cmbTwsu;
-                upperStiffenerWebDimension.ScaleTransOrigin = ScaleOrigin ( );
-                upperStiffenerWebDimension.StrockeThickness = strokeThickness;
-                upperStiffenerWebDimension.Draw ( drawingCanvas );
-                upperStiffenerDiagonal = Math.Sqrt ( Math.Pow ( StiffenerHeight ( UpperStiffener ( apexData ) ) * drawingScale, 2 ) + Math.Pow ( StiffenerLength ( UpperStiffener ( apexData ) ) * drawingScale, 2 ) );
+                kqs ( dimension5, 30 );
+                dimension5.TextScale = geometryScale;
+                dimension5.TextBoxControl = App.ApexGeometryPage.cmbTwsu;
+                dimension5.ScaleTransOrigin = JointPosition;
+                dimension5.StrockeThickness = forceScale;
+                dimension5.Draw ( geometryCanvas );
+                extraValue1 = Math.Sqrt ( Math.Pow ( kou ( GetStiffenerUpper ( apexData ) ) * unitFactor, 2 ) + Math.Pow ( koy ( GetStiffenerUpper ( apexData ) ) * unitFactor, 2 ) );
 
-                spoint = new System.Windows.Point ( secondEndPlate.PathPoints[1].X, secondEndPlate.PathPoints[1].Y );
+                spoint = new System.Windows.Point ( plate1.PathPoints[1].X, plate1.PathPoints[1].Y );
                 // The end point is pulled back a further 5 units and lowered by half the
                 // difference between plate height and beam height, which places it on the beam
                 // flange line.
-                epoint = new System.Windows.Point ( secondEndPlate.PathPoints[1].X - apexData.StiffenerUpper.Length * drawingScale - 5, secondEndPlate.PathPoints[1].Y + PlateHeight ( secondEndPlate ) / 2 - BeamHeight ( leftBeam ) / 2 );
+                epoint = new System.Windows.Point ( plate1.PathPoints[1].X - apexData.StiffenerUpper.Length * unitFactor - 5, plate1.PathPoints[1].Y + kpi ( plate1 ) / 2 - kpj ( profile1 ) / 2 );
                 dist = 65;
-                upperStiffenerLengthDimension = new Dimension ( epoint, spoint, dist, (string)UpperLengthLabel (), Dimension.DimmLocation.HorizontUp );
-                SetDimmLocation ( upperStiffenerLengthDimension, Dimension.DimmLocation.HorizontUp );
-                upperStiffenerLengthDimension.TextScale = textScale;
-                upperStiffenerLengthDimension.TextBoxControl = App.ApexGeometryPage.txtLsu;
-                upperStiffenerLengthDimension.ScaleTransOrigin = ScaleOrigin ( );
-                upperStiffenerLengthDimension.StrockeThickness = strokeThickness;
-                upperStiffenerLengthDimension.Draw ( drawingCanvas );
+                dimension6 = new Dimension ( epoint, spoint, dist, (string)ksb (), Dimension.DimmLocation.HorizontUp );
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension6, Dimension.DimmLocation.HorizontUp );
+                dimension6.TextScale = geometryScale;
+                dimension6.TextBoxControl = App.ApexGeometryPage.txtLsu;
+                dimension6.ScaleTransOrigin = JointPosition;
+                dimension6.StrockeThickness = forceScale;
+                dimension6.Draw ( geometryCanvas );
 
-                epoint = new System.Windows.Point ( firstEndPlate.PathPoints[2].X + StiffenerLength ( LowerStiffener ( apexData ) ) * drawingScale, firstEndPlate.PathPoints[2].Y + UpperProjection ( apexData ) * drawingScale - StiffenerHeight ( UpperStiffener ( apexData ) ) * drawingScale );
-                upperStiffenerProjection = StiffenerSize ( UpperStiffener ( apexData ) ) / Math.Cos ( Utils.ConvertAngle ( rafterAngle, false ) );
-                spoint = new System.Windows.Point ( firstEndPlate.PathPoints[2].X + ( (StiffenerData)LowerStiffener ( apexData ) ).Length * drawingScale + 5, firstEndPlate.PathPoints[2].Y + UpperProjection ( apexData ) * drawingScale );
+                epoint = new System.Windows.Point ( plate2.PathPoints[2].X + koy ( kow ( apexData ) ) * unitFactor, plate2.PathPoints[2].Y + kpk ( apexData ) * unitFactor - kou ( GetStiffenerUpper ( apexData ) ) * unitFactor );
+                extraValue2 = kqh ( GetStiffenerUpper ( apexData ) ) / Math.Cos ( Utils.ConvertAngle ( gammaLow, false ) );
+                spoint = new System.Windows.Point ( plate2.PathPoints[2].X + ( (StiffenerData)kow ( apexData ) ).Length * unitFactor + 5, plate2.PathPoints[2].Y + kpk ( apexData ) * unitFactor );
                 dist = 100;
-                upperStiffenerHeightDimension = new Dimension ( epoint, spoint, dist, (string)UpperHeightLabel (), Dimension.DimmLocation.VerticalRight );
+                dimension7 = new Dimension ( epoint, spoint, dist, (string)ksc (), Dimension.DimmLocation.VerticalRight );
                 // An offset of 0 starts the extension lines at the measured points themselves.
-                upperStiffenerHeightDimension.OffsetFromOrigin = 0;
-                SetDimmLocation ( upperStiffenerHeightDimension, Dimension.DimmLocation.VerticalRight );
-                upperStiffenerHeightDimension.TextScale = textScale;
-                upperStiffenerHeightDimension.TextBoxControl = App.ApexGeometryPage.txtHsu;
-                upperStiffenerHeightDimension.ScaleTransOrigin = ScaleOrigin ( );
-                upperStiffenerHeightDimension.StrockeThickness = strokeThickness;
-                upperStiffenerHeightDimension.Draw ( drawingCanvas );
+                dimension7.OffsetFromOrigin = 0;
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension7, Dimension.DimmLocation.VerticalRight );
+                dimension7.TextScale = geometryScale;
+                dimension7.TextBoxControl = App.ApexGeometryPage.txtHsu;
+                dimension7.ScaleTransOrigin = JointPosition;
+                dimension7.StrockeThickness = forceScale;
+                dimension7.Draw ( geometryCanvas );
 
                 // Flange dimensions are added only for a flanged stiffener, and only then does the
                 // flange offset become non-zero.
-                if ( IsFlanged ( UpperStiffener ( apexData ) ) )
+                if ( kpl ( GetStiffenerUpper ( apexData ) ) )
                 {
                     // Half the scaled flange thickness is kept to widen the clearance of the end
                     // plates height dimension.
-                    upperFlangeOffset = FlangeThickness ( UpperStiffener ( apexData ) ) * drawingScale / 2;
+                    upperFlangeOffset = kov ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2;
 
-                    spoint = new System.Windows.Point ( upperStiffenerFlange.PathPoints[2].X, upperStiffenerFlange.PathPoints[2].Y );
-                    epoint = new System.Windows.Point ( upperStiffenerFlange.PathPoints[1].X, upperStiffenerFlange.PathPoints[1].Y );
+                    spoint = new System.Windows.Point ( plate4.PathPoints[2].X, plate4.PathPoints[2].Y );
+                    epoint = new System.Windows.Point ( plate4.PathPoints[1].X, plate4.PathPoints[1].Y );
                     dist = 55;
-                    upperStiffenerFlangeWidthDimension = new Dimension ( epoint, spoint, dist, (string)UpperFlangeWidthLabel (), Dimension.DimmLocation.HorizontUp );
-                    SetDimmLocation ( upperStiffenerFlangeWidthDimension, Dimension.DimmLocation.HorizontUp );
-                    upperStiffenerFlangeWidthDimension.TextScale = textScale;
-                    upperStiffenerFlangeWidthDimension.TextBoxControl = App.ApexGeometryPage.txtBfsu;
-                    upperStiffenerFlangeWidthDimension.ScaleTransOrigin = ScaleOrigin ( );
-                    upperStiffenerFlangeWidthDimension.StrockeThickness = strokeThickness;
-                    upperStiffenerFlangeWidthDimension.Draw ( drawingCanvas );
+                    dimension8 = new Dimension ( epoint, spoint, dist, (string)ksd (), Dimension.DimmLocation.HorizontUp );
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension8, Dimension.DimmLocation.HorizontUp );
+                    dimension8.TextScale = geometryScale;
+                    dimension8.TextBoxControl = App.ApexGeometryPage.txtBfsu;
+                    dimension8.ScaleTransOrigin = JointPosition;
+                    dimension8.StrockeThickness = forceScale;
+                    dimension8.Draw ( geometryCanvas );
 
-                    spoint = new System.Windows.Point ( upperStiffenerFlange.PathPoints[2].X, upperStiffenerFlange.PathPoints[2].Y );
-                    epoint = new System.Windows.Point ( upperStiffenerFlange.PathPoints[3].X, upperStiffenerFlange.PathPoints[3].Y );
+                    spoint = new System.Windows.Point ( plate4.PathPoints[2].X, plate4.PathPoints[2].Y );
+                    epoint = new System.Windows.Point ( plate4.PathPoints[3].X, plate4.PathPoints[3].Y );
                     dist = 50;
-                    upperStiffenerFlangeThicknessDimension = new Dimension ( epoint, spoint, dist, (string)UpperFlangeThicknessLabel (), Dimension.DimmLocation.VerticalRight );
-                    SetDimmLocation ( upperStiffenerFlangeThicknessDimension, Dimension.DimmLocation.VerticalRight );
-                    upperStiffenerFlangeThicknessDimension.TextScale = textScale;
-                    upperStiffenerFlangeThicknessDimension.TextBoxControl = App.ApexGeometryPage.cmbTfsu;
-                    upperStiffenerFlangeThicknessDimension.ScaleTransOrigin = ScaleOrigin ( );
-                    upperStiffenerFlangeThicknessDimension.StrockeThickness = strokeThickness;
-                    upperStiffenerFlangeThicknessDimension.Draw ( drawingCanvas );
+                    dimension9 = new Dimension ( epoint, spoint, dist, (string)kse (), Dimension.DimmLocation.VerticalRight );
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension9, Dimension.DimmLocation.VerticalRight );
+                    dimension9.TextScale = geometryScale;
+                    dimension9.TextBoxControl = App.ApexGeometryPage.cmbTfsu;
+                    dimension9.ScaleTransOrigin = JointPosition;
+                    dimension9.StrockeThickness = forceScale;
+                    dimension9.Draw ( geometryCanvas );
                 }
             }
 
             //Lower stiffener
-            if ( IsStiffenerActive ( LowerStiffener ( apexData ) ) )
+            if ( IsStiffenerPresent ( kow ( apexData ) ) )
             {
-                spoint = new System.Windows.Point ( firstEndPlate.PathPoints[2].X + ( (StiffenerData)LowerStiffener ( apexData ) ).Length * drawingScale, firstEndPlate.PathPoints[3].Y - LowerProjection ( apexData ) * drawingScale + StiffenerHeight ( LowerStiffener ( apexData ) ) * drawingScale );
-                epoint = new System.Windows.Point ( firstEndPlate.PathPoints[2].X + StiffenerLength ( LowerStiffener ( apexData ) ) * drawingScale + 5, firstEndPlate.PathPoints[3].Y - LowerProjection ( apexData ) * drawingScale );
+                spoint = new System.Windows.Point ( plate2.PathPoints[2].X + ( (StiffenerData)kow ( apexData ) ).Length * unitFactor, plate2.PathPoints[3].Y - kpg ( apexData ) * unitFactor + kou ( kow ( apexData ) ) * unitFactor );
+                epoint = new System.Windows.Point ( plate2.PathPoints[2].X + koy ( kow ( apexData ) ) * unitFactor + 5, plate2.PathPoints[3].Y - kpg ( apexData ) * unitFactor );
                 dist = 100;
-                lowerStiffenerHeightDimension = new Dimension ( epoint, spoint, dist, (string)LowerHeightLabel (), Dimension.DimmLocation.VerticalRight );
+                dimension10 = new Dimension ( epoint, spoint, dist, (string)ksf (), Dimension.DimmLocation.VerticalRight );
                 // An offset of 0 starts the extension lines at the measured points themselves.
-                SetOffsetFromOrigin ( lowerStiffenerHeightDimension, 0 );
-                SetDimmLocation ( lowerStiffenerHeightDimension, Dimension.DimmLocation.VerticalRight );
-                lowerStiffenerHeightDimension.TextScale = textScale;
-                lowerStiffenerHeightDimension.TextBoxControl = App.ApexGeometryPage.txtHsl;
-                lowerStiffenerHeightDimension.ScaleTransOrigin = ScaleOrigin ( );
-                lowerStiffenerHeightDimension.StrockeThickness = strokeThickness;
-                lowerStiffenerHeightDimension.Draw ( drawingCanvas );
+                kqt ( dimension10, 0 );
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension10, Dimension.DimmLocation.VerticalRight );
+                dimension10.TextScale = geometryScale;
+                dimension10.TextBoxControl = App.ApexGeometryPage.txtHsl;
+                dimension10.ScaleTransOrigin = JointPosition;
+                dimension10.StrockeThickness = forceScale;
+                dimension10.Draw ( geometryCanvas );
 
-                spoint = new System.Windows.Point ( secondEndPlate.PathPoints[4].X, secondEndPlate.PathPoints[4].Y );
+                spoint = new System.Windows.Point ( plate1.PathPoints[4].X, plate1.PathPoints[4].Y );
                 // This mirrors the upper length dimension. It is 5 units beyond the stiffener end
                 // and raised by half the difference between plate height and beam height.
-                epoint = new System.Windows.Point ( secondEndPlate.PathPoints[4].X - StiffenerLength ( LowerStiffener ( apexData ) ) * drawingScale - 5, secondEndPlate.PathPoints[4].Y - PlateHeight ( secondEndPlate ) / 2 + BeamHeight ( leftBeam ) / 2 );
+                epoint = new System.Windows.Point ( plate1.PathPoints[4].X - koy ( kow ( apexData ) ) * unitFactor - 5, plate1.PathPoints[4].Y - kpi ( plate1 ) / 2 + kpj ( profile1 ) / 2 );
                 dist = 70;
-                lowerStiffenerLengthDimension = new Dimension ( epoint, spoint, dist, (string)LowerLengthLabel (), Dimension.DimmLocation.HorizontDown );
-                SetDimmLocation ( lowerStiffenerLengthDimension, Dimension.DimmLocation.HorizontDown );
-                lowerStiffenerLengthDimension.TextScale = textScale;
-                lowerStiffenerLengthDimension.TextBoxControl = App.ApexGeometryPage.txtLsl;
-                lowerStiffenerLengthDimension.ScaleTransOrigin = ScaleOrigin ( );
-                lowerStiffenerLengthDimension.StrockeThickness = strokeThickness;
-                lowerStiffenerLengthDimension.Draw ( drawingCanvas );
+                dimension11 = new Dimension ( epoint, spoint, dist, (string)ksg (), Dimension.DimmLocation.HorizontDown );
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension11, Dimension.DimmLocation.HorizontDown );
+                dimension11.TextScale = geometryScale;
+                dimension11.TextBoxControl = App.ApexGeometryPage.txtLsl;
+                dimension11.ScaleTransOrigin = JointPosition;
+                dimension11.StrockeThickness = forceScale;
+                dimension11.Draw ( geometryCanvas );
 
-                spoint = new System.Windows.Point ( lowerStiffenerWeb.PathPoints[2].X, lowerStiffenerWeb.PathPoints[2].Y + PlateHeight ( lowerStiffenerWeb ) / 2 );
-                epoint = new System.Windows.Point ( lowerStiffenerWeb.PathPoints[1].X, lowerStiffenerWeb.PathPoints[1].Y + PlateHeight ( lowerStiffenerWeb ) / 2 );
-                dist = StiffenerHeight ( UpperStiffener ( apexData ) ) * drawingScale / 2 + 20;
-                lowerStiffenerWebDimension = new Dimension ( epoint, spoint, dist, (string)LowerWebThicknessLabel (), Dimension.DimmLocation.HorizontDown );
-                SetDimmLocation ( lowerStiffenerWebDimension, Dimension.DimmLocation.HorizontDown );
-                SetPosition ( lowerStiffenerWebDimension, Dimension.Position.Right );
+                spoint = new System.Windows.Point ( plate5.PathPoints[2].X, plate5.PathPoints[2].Y + kpi ( plate5 ) / 2 );
+                epoint = new System.Windows.Point ( plate5.PathPoints[1].X, plate5.PathPoints[1].Y + kpi ( plate5 ) / 2 );
+                dist = kou ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2 + 20;
+                dimension12 = new Dimension ( epoint, spoint, dist, (string)ksh (), Dimension.DimmLocation.HorizontDown );
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension12, Dimension.DimmLocation.HorizontDown );
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension12, Dimension.Position.Right );
                 // The text is placed 30 units out to the right so it stays clear of the narrow
                 // web.
-                SetTextDistance ( lowerStiffenerWebDimension, 30 );
-                lowerStiffenerWebDimension.TextScale = textScale;
-                lowerStiffenerWebDimension.TextBoxControl = App.ApexGeometryPage.cmbTwsl;
-                lowerStiffenerWebDimension.ScaleTransOrigin = ScaleOrigin ( );
-                lowerStiffenerWebDimension.StrockeThickness = strokeThickness;
-                lowerStiffenerWebDimension.Draw ( drawingCanvas );
+                kqs ( dimension12, 30 );
+                dimension12.TextScale = geometryScale;
+                dimension12.TextBoxControl = App.ApexGeometryPage.cmbTwsl;
+                dimension12.ScaleTransOrigin = JointPosition;
+                dimension12.StrockeThickness = forceScale;
+                dimension12.Draw ( geometryCanvas );
 
-                if ( ( (StiffenerData)LowerStiffener ( apexData ) ).IsFalnge )
+                if ( ( (StiffenerData)kow ( apexData ) ).IsFalnge )
                 {
                     // Half the scaled flange thickness is kept to widen the clearance of the end
                     // plates height dimension.
-                    lowerFlangeOffset = FlangeThickness ( LowerStiffener ( apexData ) ) * drawingScale / 2;
+                    lowerFlangeOffset = kov ( kow ( apexData ) ) * unitFactor / 2;
 
-                    spoint = new System.Windows.Point ( lowerStiffenerFlange.PathPoints[3].X, lowerStiffenerFlange.PathPoints[3].Y );
-                    epoint = new System.Windows.Point ( lowerStiffenerFlange.PathPoints[4].X, lowerStiffenerFlange.PathPoints[4].Y );
+                    spoint = new System.Windows.Point ( plate6.PathPoints[3].X, plate6.PathPoints[3].Y );
+                    epoint = new System.Windows.Point ( plate6.PathPoints[4].X, plate6.PathPoints[4].Y );
                     dist = 50;
-                    lowerStiffenerFlangeWidthDimension = new Dimension ( epoint, spoint, dist, (string)LowerFlangeWidthLabel (), Dimension.DimmLocation.HorizontDown );
-                    SetDimmLocation ( lowerStiffenerFlangeWidthDimension, Dimension.DimmLocation.HorizontDown );
-                    SetLocation ( lowerStiffenerFlangeWidthDimension, Dimension.Location.Down );
-                    lowerStiffenerFlangeWidthDimension.TextScale = textScale;
-                    lowerStiffenerFlangeWidthDimension.TextBoxControl = App.ApexGeometryPage.txtBfsl;
-                    lowerStiffenerFlangeWidthDimension.ScaleTransOrigin = ScaleOrigin ( );
-                    lowerStiffenerFlangeWidthDimension.StrockeThickness = strokeThickness;
-                    lowerStiffenerFlangeWidthDimension.Draw ( drawingCanvas );
+                    dimension13 = new Dimension ( epoint, spoint, dist, (string)ksi (), Dimension.DimmLocation.HorizontDown );
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension13, Dimension.DimmLocation.HorizontDown );
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension13, Dimension.Location.Down );
+                    dimension13.TextScale = geometryScale;
+                    dimension13.TextBoxControl = App.ApexGeometryPage.txtBfsl;
+                    dimension13.ScaleTransOrigin = JointPosition;
+                    dimension13.StrockeThickness = forceScale;
+                    dimension13.Draw ( geometryCanvas );
 
-                    spoint = new System.Windows.Point ( lowerStiffenerFlange.PathPoints[2].X, lowerStiffenerFlange.PathPoints[2].Y );
-                    epoint = new System.Windows.Point ( lowerStiffenerFlange.PathPoints[3].X, lowerStiffenerFlange.PathPoints[3].Y );
+                    spoint = new System.Windows.Point ( plate6.PathPoints[2].X, plate6.PathPoints[2].Y );
+                    epoint = new System.Windows.Point ( plate6.PathPoints[3].X, plate6.PathPoints[3].Y );
                     dist = 50;
-                    lowerStiffenerFlangeThicknessDimension = new Dimension ( epoint, spoint, dist, (string)LowerFlangeThicknessLabel (), Dimension.DimmLocation.VerticalRight );
-                    SetDimmLocation ( lowerStiffenerFlangeThicknessDimension, Dimension.DimmLocation.VerticalRight );
-                    lowerStiffenerFlangeThicknessDimension.TextScale = textScale;
-                    lowerStiffenerFlangeThicknessDimension.TextBoxControl = App.ApexGeometryPage.cmbTfsl;
-                    lowerStiffenerFlangeThicknessDimension.ScaleTransOrigin = ScaleOrigin ( );
-                    lowerStiffenerFlangeThicknessDimension.StrockeThickness = strokeThickness;
-                    lowerStiffenerFlangeThicknessDimension.Draw ( drawingCanvas );
+                    dimension14 = new Dimension ( epoint, spoint, dist, (string)ksj (), Dimension.DimmLocation.VerticalRight );
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension14, Dimension.DimmLocation.VerticalRight );
+                    dimension14.TextScale = geometryScale;
+                    dimension14.TextBoxControl = App.ApexGeometryPage.cmbTfsl;
+                    dimension14.ScaleTransOrigin = JointPosition;
+                    dimension14.StrockeThickness = forceScale;
+                    dimension14.Draw ( geometryCanvas );
                 }
             }
 
             //End plates
-            spoint = new System.Windows.Point ( endPlatesOutline.PathPoints[3].X, endPlatesOutline.PathPoints[3].Y );
-            epoint = new System.Windows.Point ( endPlatesOutline.PathPoints[2].X, endPlatesOutline.PathPoints[2].Y );
+            spoint = new System.Windows.Point ( plate11.PathPoints[3].X, plate11.PathPoints[3].Y );
+            epoint = new System.Windows.Point ( plate11.PathPoints[2].X, plate11.PathPoints[2].Y );
             // The height dimension moves out by the larger half flange thickness so it clears
             // whichever stiffener flange protrudes further. Both offsets stay 0 when neither
             // stiffener is flanged or active, which leaves the base distance of 50.
-            dist = 50 + GreaterOf ( lowerFlangeOffset, upperFlangeOffset );
-            endPlatesHeightDimension = new Dimension ( epoint, spoint, dist, (string)EndPlatesHeightLabel (), Dimension.DimmLocation.VerticalRight );
-            SetDimmLocation ( endPlatesHeightDimension, Dimension.DimmLocation.VerticalRight );
-            endPlatesHeightDimension.TextScale = textScale;
-            endPlatesHeightDimension.TextBoxControl = App.ApexGeometryPage.txtHPEndPlates;
-            endPlatesHeightDimension.ScaleTransOrigin = ScaleOrigin ( );
-            endPlatesHeightDimension.StrockeThickness = strokeThickness;
-            endPlatesHeightDimension.Draw ( drawingCanvas );
+            dist = 50 + Max ( lowerFlangeOffset, upperFlangeOffset );
+            dimension15 = new Dimension ( epoint, spoint, dist, (string)ksk (), Dimension.DimmLocation.VerticalRight );
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension15, Dimension.DimmLocation.VerticalRight );
+            dimension15.TextScale = geometryScale;
+            dimension15.TextBoxControl = App.ApexGeometryPage.txtHPEndPlates;
+            dimension15.ScaleTransOrigin = JointPosition;
+            dimension15.StrockeThickness = forceScale;
+            dimension15.Draw ( geometryCanvas );
 
-            epoint = new System.Windows.Point ( endPlatesOutline.PathPoints[3].X, endPlatesOutline.PathPoints[3].Y );
-            spoint = new System.Windows.Point ( endPlatesOutline.PathPoints[4].X, endPlatesOutline.PathPoints[4].Y );
+            epoint = new System.Windows.Point ( plate11.PathPoints[3].X, plate11.PathPoints[3].Y );
+            spoint = new System.Windows.Point ( plate11.PathPoints[4].X, plate11.PathPoints[4].Y );
             // With a lower stiffener, the width dimension is pushed below the part of the
             // stiffener that hangs under the plate. For example, height 200, lower projection 50
             // and scale 0.5 give 80 + 150 * 0.5 = 155. Without a lower stiffener it stays at 50.
-            dist = IsStiffenerActive ( LowerStiffener ( apexData ) ) ? 80 + ( StiffenerHeight ( LowerStiffener ( apexData ) ) - LowerProjection ( apexData ) ) * drawingScale : 50;
-            endPlatesWidthDimension = new Dimension ( spoint, epoint, dist, (string)EndPlatesWidthLabel (), Dimension.DimmLocation.HorizontDown );
-            SetDimmLocation ( endPlatesWidthDimension, Dimension.DimmLocation.HorizontDown );
-            SetLocation ( endPlatesWidthDimension, Dimension.Location.Down );
-            endPlatesWidthDimension.TextScale = textScale;
-            endPlatesWidthDimension.TextBoxControl = App.ApexGeometryPage.txtWPEndPlates;
-            endPlatesWidthDimension.ScaleTransOrigin = ScaleOrigin ( );
-            endPlatesWidthDimension.StrockeThickness = strokeThickness;
-            endPlatesWidthDimension.Draw ( drawingCanvas );
+            dist = IsStiffenerPresent ( kow ( apexData ) ) ? 80 + ( kou ( kow ( apexData ) ) - kpg ( apexData ) ) * unitFactor : 50;
+            dimension16 = new Dimension ( spoint, epoint, dist, (string)ksl (), Dimension.DimmLocation.HorizontDown );
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension16, Dimension.DimmLocation.HorizontDown );
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension16, Dimension.Location.Down );
+            dimension16.TextScale = geometryScale;
+            dimension16.TextBoxControl = App.ApexGeometryPage.txtWPEndPlates;
+            dimension16.ScaleTransOrigin = JointPosition;
+            dimension16.StrockeThickness = forceScale;
+            dimension16.Draw ( geometryCanvas );
 
             // Called last, after every dimension has been added to the canvas.
-            FinishDrawing ( );
+            UpdateCanvas ( geometryCanvas );
         }
     }
 }

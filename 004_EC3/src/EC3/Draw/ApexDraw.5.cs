@@ -22,40 +22,40 @@ namespace EC3.Draw
 
             // The canvas is cleared and the section redrawn before any force symbol is added, so
             // the symbols are placed over the new drawing.
-            kpf(kpe(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE));
-            JFLDFHCLGOPLCBCLNAOMGADGHMAOOHBECEKE(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE, true);
+            kpf(kpe(forceCanvas));
+            JFLDFHCLGOPLCBCLNAOMGADGHMAOOHBECEKE(forceCanvas, true);
 
-            Point firstPoint = OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM.PathPoints[0];
+            Point firstPoint = profile2.PathPoints[0];
             double x = firstPoint.X + 40.0;
-            Point pathPoint = OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM.PathPoints[0];
+            Point pathPoint = profile2.PathPoints[0];
             // The axial symbol is placed 40 units right of the first path point and halfway down
             // the height kpj returns for that path.
-            Point ptLeft = new Point(x, pathPoint.Y + kpj(OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM) / 2.0);
+            Point ptLeft = new Point(x, pathPoint.Y + kpj(profile2) / 2.0);
 
             Forces forceN = new Forces(ptLeft, Forces.Direction.Right, Forces.FType.LineForce, (string)kst());
             krr(forceN, App.ApexForcesPage.txtBarN);
-            kri(forceN, MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO());
+            kri(forceN, JointPosition);
             // Each symbol is flipped by the sign of the same value: positive when kqb of the
             // member exceeds the converted right angle (1.5707963267948966 rad, π/2), negative
             // otherwise, so N, V and M point the same way.
-            kqy(forceN, kqb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(1.5707963267948966, true) ? EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED : -EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED);
-            krs(forceN, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            kqy(forceN, kqb(apexData) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(1.5707963267948966, true) ? apexValue1 : -apexValue1);
+            krs(forceN, forceCanvas);
 
             // The shear symbol sits 80 units right of and 30 units above the axial one; the moment
             // symbol then sits a further 30 units right at the same height.
             Point ptLoad = new Point(ptLeft.X + 20.0 + 60.0, ptLeft.Y - 30.0);
             Forces forceV = new Forces(ptLoad, Forces.Direction.Down, Forces.FType.LineForce, (string)ksu());
             krr(forceV, App.ApexForcesPage.txtBarV);
-            forceV.HMINEEHLIMMLENCPGAIDEEHCMKELMELBMEJF(MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO());
-            kqy(forceV, kqb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) > EC3.Data.Utils.ConvertAngle(1.5707963267948966, true) ? EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED : -EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED);
-            krs(forceV, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            forceV.TransformOrigin = JointPosition;
+            kqy(forceV, kqb(apexData) > EC3.Data.Utils.ConvertAngle(1.5707963267948966, true) ? apexValue1 : -apexValue1);
+            krs(forceV, forceCanvas);
 
             Point ptMoment = new Point(ptLoad.X + 30.0, ptLoad.Y);
             Forces forceM = new Forces(ptMoment, Forces.Direction.Down, Forces.FType.Moment, (string)ksv());
             krr(forceM, App.ApexForcesPage.txtBarM);
-            kri(forceM, MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO());
-            kqy(forceM, kqb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(1.5707963267948966, true) ? EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED : -EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED);
-            krs(forceM, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            kri(forceM, JointPosition);
+            kqy(forceM, kqb(apexData) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(1.5707963267948966, true) ? apexValue1 : -apexValue1);
+            krs(forceM, forceCanvas);
 
             JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK();
         }

@@ -54,7 +54,7 @@ namespace EC3.Draw
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void UpdateCanvas(object canvas)
         {
-            EC3.Tools.DrawManager.UpdateCanvas((System.Windows.Controls.Canvas)canvas);
+            DrawManager.UpdateCanvas((System.Windows.Controls.Canvas)canvas);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetBeam1(object apexData)

@@ -595,7 +595,7 @@ namespace EC3.Draw
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void kri(object b, Point c)
         {
-            ((Forces)b).HMINEEHLIMMLENCPGAIDEEHCMKELMELBMEJF(c);
+            ((Forces)b).TransformOrigin = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -609,7 +609,7 @@ namespace EC3.Draw
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void kqy(object b, double c)
         {
-            ((Forces)b).NLMDNBMBFIDMIMKKLNPMBIKODIOEFGBOGPLL(c);
+            ((Forces)b).RotationAngle = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

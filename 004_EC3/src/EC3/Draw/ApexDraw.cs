@@ -32,13 +32,13 @@ namespace EC3.Draw
 			}
 			double depth = 0.0;
 			// Depth starts as twice one value taken from two beam quantities, then adds stiffener
-			// contributions only when each stiffener passes the kot check.
-			depth += 2.0 * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(koq(kop(this.apexData)), koq(kor(this.apexData)));
-			if (kot(kos(this.apexData)))
+			// contributions only when each stiffener passes the IsStiffenerPresent check.
+			depth += 2.0 * Max(GetProfileHeight(GetBeam1(this.apexData)), GetProfileHeight(GetBeam2(this.apexData)));
+			if (IsStiffenerPresent(GetStiffenerUpper(this.apexData)))
 			{
-				depth += kou(kos(this.apexData)) + kov(this.apexData.StiffenerUpper);
+				depth += kou(GetStiffenerUpper(this.apexData)) + kov(this.apexData.StiffenerUpper);
 			}
-			if (kot(this.apexData.StiffenerLower))
+			if (IsStiffenerPresent(this.apexData.StiffenerLower))
 			{
 				depth += this.apexData.StiffenerLower.Height + kov(kow(this.apexData));
 			}
@@ -48,7 +48,7 @@ namespace EC3.Draw
 			// Canvas height is the larger of four thirds of the Plate1 value and the sloped depth,
 			// scaled by unitFactor plus a fixed 130 margin. For example, a value of 0.3 gives 0.4,
 			// and 0.4 * 1000 + 130 = 530 when depth is smaller.
-			this.canvasHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(kox(this.apexData.Plate1) / 3.0 * 4.0, depth) * this.unitFactor + 130.0;
+			this.canvasHeight = Max(kox(this.apexData.Plate1) / 3.0 * 4.0, depth) * this.unitFactor + 130.0;
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.geometryCanvas, this.canvasHeight);
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.connectionCanvas, this.canvasHeight);
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.forceCanvas, this.canvasHeight);
@@ -56,7 +56,7 @@ namespace EC3.Draw
 			double axisX = 0.0;
 			// The stiffener extent is the largest of the stiffener length, a kow value and a beam
 			// value, all in drawing units. It fixes both the canvas width and the joint position.
-			this.stiffenerExtent = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(((EC3.Data.StiffenerData)kos(this.apexData)).Length * this.unitFactor, koy(kow(this.apexData)) * this.unitFactor), 1.0 * koq(kop(this.apexData)) * this.unitFactor);
+			this.stiffenerExtent = Max(Max(((EC3.Data.StiffenerData)GetStiffenerUpper(this.apexData)).Length * this.unitFactor, koy(kow(this.apexData)) * this.unitFactor), 1.0 * GetProfileHeight(GetBeam1(this.apexData)) * this.unitFactor);
 			// The left part of the width reserves the stiffener extent plus 100 on each side, then
 			// 100 more and twice the plate value.
 			width = 2.0 * (this.stiffenerExtent + 100.0);
@@ -66,9 +66,9 @@ namespace EC3.Draw
 			// later shifted by half the larger section value.
 			axisX = width;
 			width += 50.0;
-			width += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(((EC3.Data.PlateData)koz(this.apexData)).Width, ((EC3.Data.ProfileData)kop(this.apexData)).Width) * this.unitFactor;
+			width += Max(((EC3.Data.PlateData)koz(this.apexData)).Width, ((EC3.Data.ProfileData)GetBeam1(this.apexData)).Width) * this.unitFactor;
 			// When no stiffener applies, a fixed 150 is reserved instead of the stiffener values.
-			width += kot(kos(this.apexData)) | ((EC3.Data.StiffenerData)kos(this.apexData)).IsPresent ? AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(kpb(kos(this.apexData)), kpb(kow(this.apexData))) * this.unitFactor : 150.0;
+			width += IsStiffenerPresent(GetStiffenerUpper(this.apexData)) | ((EC3.Data.StiffenerData)GetStiffenerUpper(this.apexData)).IsPresent ? Max(kpb(GetStiffenerUpper(this.apexData)), kpb(kow(this.apexData))) * this.unitFactor : 150.0;
 			this.canvasWidth = width;
 			kqn(this.geometryCanvas, this.canvasWidth);
 			kqn(this.connectionCanvas, this.canvasWidth);
@@ -76,15 +76,15 @@ namespace EC3.Draw
 			// The joint sits 150 past the stiffener extent plus the Plate1 value. This lies inside
 			// the left margin reserved above.
 			this.jointX = this.stiffenerExtent + 150.0 + kpa(this.apexData.Plate1) * this.unitFactor;
-			axisX += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(kpc(koz(this.apexData)), kpd(kop(this.apexData))) * this.unitFactor / 2.0;
+			axisX += Max(kpc(koz(this.apexData)), kpd(GetBeam1(this.apexData))) * this.unitFactor / 2.0;
 			// Both reference points lie on the vertical middle of the canvas.
 			this.jointPoint = new Point(this.jointX, this.canvasHeight / 2.0);
 			this.axisPoint = new Point(axisX, this.canvasHeight / 2.0);
 			// Both scales are the larger of the width and height ratios to the 840 by 300
 			// reference, rounded to two places. For example, a 1680 by 450 canvas gives max(2.00,
 			// 1.50) = 2.00.
-			this.geometryScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasHeight / ReferenceHeight, 2));
-			this.forceScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasHeight / ReferenceHeight, 2));
+			this.geometryScale = Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasHeight / ReferenceHeight, 2));
+			this.forceScale = Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasHeight / ReferenceHeight, 2));
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Update(EC3.Data.ApexData apd)
@@ -104,20 +104,20 @@ namespace EC3.Draw
 			// the canvas sizes set while those values are taken and refreshes them afterwards.
 			this.ComputeLayout();
 			this.zoom = 1.0;
-			this.apexValue1 = kol(this.apexData);
-			this.apexValue2 = kom(this.apexData);
+			this.apexValue1 = GetAlpha(this.apexData);
+			this.apexValue2 = GetGammaUp(this.apexData);
 			this.betaUp = this.apexData.betaUp;
-			this.gammaLow = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.apexData.gammaLow);
-			this.apexValue3 = kon(this.apexData);
+			this.gammaLow = Abs(this.apexData.gammaLow);
+			this.apexValue3 = GetBetaLow(this.apexData);
 			this.ComputeLayout();
 			// These three calls run after the second layout, so they see the final sizes and
 			// scales.
-			this.BKOBADBFMIEOFJDIGADPPAPGHAOCDAPAAPJO();
-			this.ONNLGDMCGCPBBGPBGHIHNNIGANDPBMOAEGNH();
-			this.IFAOELKBDNKNMGNBPIPFLDKIPJFLAEBICFHE();
+			this.DrawDimensions();
+			this.DrawBoltmap();
+			this.DrawForces();
 			DrawManager.UpdateCanvas(this.geometryCanvas);
-			koo(this.connectionCanvas);
-			koo(this.forceCanvas);
+			UpdateCanvas(this.connectionCanvas);
+			UpdateCanvas(this.forceCanvas);
 		}
 		private Point JointPosition
 		{
