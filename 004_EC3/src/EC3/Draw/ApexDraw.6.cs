@@ -23,14 +23,13 @@ namespace EC3.Draw
         }
 
         /// <summary>
-        /// The two beams in side view, each running from its end plate away from the joint; they
-        /// are placed and clipped once drawn.
+        /// The two beams in side view, each running from its end plate away from the joint; each
+        /// drawing places and clips them at its end (JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK).
         /// </summary>
         private void DrawMembers(Canvas canvas, bool sensitive = true)
         {
             profile1 = SideBeam(apexData.Beam1, -1.0, canvas, sensitive);
             profile2 = SideBeam(apexData.Beam2, 1.0, canvas, sensitive);
-            JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK();
         }
 
         private Profile SideBeam(ProfileData beam, double side, Canvas canvas, bool sensitive)
@@ -155,6 +154,7 @@ namespace EC3.Draw
                 plate11.PathPoints[1].Y + bolt.DistanceUpper * unitFactor + rowsLength / 2.0);
             boltmap1 = BoltView(side, Boltmap.ViewType.Left, rows, columns, (kpa(koz(apexData)) + kpa(kpt(apexData))) * unitFactor);
             boltmap2 = BoltView(front, Boltmap.ViewType.Front, rows, columns, 0.0);
+            JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK();
         }
 
         private Boltmap BoltView(Point insertion, Boltmap.ViewType view, EC3Collection<double> rows, EC3Collection<double> columns, double length)

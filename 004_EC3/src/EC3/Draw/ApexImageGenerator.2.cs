@@ -2,6 +2,7 @@ using EC3.Data;
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using BraveRex.OldControls;
 
 
 namespace EC3.Draw
@@ -14,7 +15,7 @@ namespace EC3.Draw
         /// Builds every dimension of the apex sketch on the canvas and ties each one to its input
         /// box on the geometry page. Shapes such as the end plates, beams, haunch webs and flanges
         /// must already have their path points, because every dimension is placed from them.
-        /// Offsets are in canvas units; model lengths are scaled by Multiplicateur first.
+        /// Offsets are in canvas units; model lengths are scaled by marginTop first.
         /// </summary>
         private void GenerateGraphic(Canvas canvas, ApexData apex)
         {
@@ -26,7 +27,7 @@ namespace EC3.Draw
             double lowerFlangeOffset;
 
             // Feature 1400 gates the whole sketch: when it is disabled, no dimension is drawn and
-            // DrawEndPlateDetails is not called.
+            // SetProfilesPositionAndClipping is not called.
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1400))
                 return;
 
@@ -34,15 +35,15 @@ namespace EC3.Draw
             // negative one. The right beam's height is used here and the left beam's in the other
             // branch, and the sign flips, so the angle marker shifts toward the side the slope
             // raises.
-            if (!(SlopeAngle >= 0d))
+            if (!(beamAngle >= 0d))
             {
                 // Half the extra depth a profile shows when cut at the slope. For example, height
-                // 400 at 10 degrees gives 400 / 0.985 - 400 = 6.2, times Multiplicateur, halved.
-                haunchOffset = -(apex.Beam2.ProfileHeight / Math.Cos(Utils.ConvertAngle(SlopeAngle, false)) - apex.Beam2.ProfileHeight) * Multiplicateur / 2d;
+                // 400 at 10 degrees gives 400 / 0.985 - 400 = 6.2, times marginTop, halved.
+                haunchOffset = -(apex.Beam2.Height / Math.Cos(Utils.ConvertAngle(beamAngle, false)) - apex.Beam2.Height) * marginTop / 2d;
             }
             else
             {
-                haunchOffset = (apex.Beam1.ProfileHeight / Math.Cos(Utils.ConvertAngle(SlopeAngle, false)) - apex.Beam1.ProfileHeight) * Multiplicateur / 2d;
+                haunchOffset = (apex.Beam1.Height / Math.Cos(Utils.ConvertAngle(beamAngle, false)) - apex.Beam1.Height) * marginTop / 2d;
             }
             // Both stay zero unless a haunch with a flange is drawn below; the end plate height
             // dimension reads them to clear the flange.
@@ -54,34 +55,34 @@ namespace EC3.Draw
             // The upper extension is measured at point 1 of the right end plate, pulled back along
             // the haunch length. The second point sits 1.7 stiffener lengths back, so the
             // dimension's two ends are staggered and do not coincide.
-            point2 = new Point(RightEndPlate.PathPoints[1].X - ((StiffenerData)apex.UpperHaunch).Length * Multiplicateur,
-                RightEndPlate.PathPoints[1].Y);
-            point1 = new Point(RightEndPlate.PathPoints[1].X - apex.StiffenerUpper.Length * 1.7 * Multiplicateur,
-                RightEndPlate.PathPoints[1].Y + apex.EndPlateUpper * Multiplicateur);
+            point2 = new Point(rightPlate.PathPoints[1].X - ((StiffenerData)apex.StiffenerUpper).Length * marginTop,
+                rightPlate.PathPoints[1].Y);
+            point1 = new Point(rightPlate.PathPoints[1].X - apex.StiffenerUpper.Length * 1.7 * marginTop,
+                rightPlate.PathPoints[1].Y + apex.EndPlateUpper * marginTop);
             offset = 50d;
-            DimEpu = new Dimension(point1, point2, offset, GetEpuText(), Dimension.DimmLocation.VerticalLeft);
-            DimEpu.Location1 = Dimension.DimmLocation.VerticalLeft;
-            DimEpu.TextScale = TextScaleFactor;
-            DimEpu.TextBoxControl = App.ApexGeometryPage.txtEPU;
-            DimEpu.ScaleTransOrigin = OriginFieldDouble();
-            DimEpu.StrockeThickness = Thickness;
-            DimEpu.Draw(canvas);
+            dimension1 = new Dimension(point1, point2, offset, (string)GetEpuLabel(), Dimension.DimmLocation.VerticalLeft);
+            dimension1.Location1 = Dimension.DimmLocation.VerticalLeft;
+            dimension1.TextScale = spanLeft;
+            dimension1.TextBoxControl = App.ApexGeometryPage.txtEPU;
+            dimension1.ScaleTransOrigin = RotatePoint;
+            dimension1.StrockeThickness = spanRight;
+            dimension1.Draw(canvas);
 
             // The lower extension mirrors the upper one on the left plate, but starts from point 4
             // (the plate bottom) and measures downward. Its larger offset keeps it clear of the
             // upper one.
-            point1 = new Point(LeftEndPlate.PathPoints[1].X - apex.UpperHaunch.Length * Multiplicateur,
-                LeftEndPlate.PathPoints[4].Y);
-            point2 = new Point(LeftEndPlate.PathPoints[1].X - apex.UpperHaunch.Length * 1.7 * Multiplicateur,
-                LeftEndPlate.PathPoints[4].Y - apex.EndPlateLower * Multiplicateur);
+            point1 = new Point(leftPlate.PathPoints[1].X - apex.StiffenerUpper.Length * marginTop,
+                leftPlate.PathPoints[4].Y);
+            point2 = new Point(leftPlate.PathPoints[1].X - apex.StiffenerUpper.Length * 1.7 * marginTop,
+                leftPlate.PathPoints[4].Y - apex.EndPlateLower * marginTop);
             offset = 100d;
-            DimEpl = new Dimension(point1, point2, offset, GetEplText(), Dimension.DimmLocation.VerticalLeft);
-            DimEpl.Location1 = Dimension.DimmLocation.VerticalLeft;
-            DimEpl.TextScale = TextScaleFactor;
-            DimEpl.TextBoxControl = App.ApexGeometryPage.txtEPL;
-            DimEpl.ScaleTransOrigin = OriginFieldDouble();
-            DimEpl.StrockeThickness = Thickness;
-            DimEpl.Draw(canvas);
+            dimension2 = new Dimension(point1, point2, offset, (string)GetEplLabel(), Dimension.DimmLocation.VerticalLeft);
+            dimension2.Location1 = Dimension.DimmLocation.VerticalLeft;
+            dimension2.TextScale = spanLeft;
+            dimension2.TextBoxControl = App.ApexGeometryPage.txtEPL;
+            dimension2.ScaleTransOrigin = RotatePoint;
+            dimension2.StrockeThickness = spanRight;
+            dimension2.Draw(canvas);
 
             #endregion
 
@@ -89,29 +90,29 @@ namespace EC3.Draw
 
             // Left and right plates both show the same thickness and both bind to cmbTEndPlates,
             // so editing either one opens the same combo box.
-            point2 = new Point(LeftEndPlate.PathPoints[3].X, LeftEndPlate.PathPoints[4].Y);
-            point1 = LeftEndPlate.PathPoints[4];
+            point2 = new Point(leftPlate.PathPoints[3].X, leftPlate.PathPoints[4].Y);
+            point1 = leftPlate.PathPoints[4];
             offset = 20d;
-            DimTpLeft = new Dimension(point1, point2, offset, GetTpText(), Dimension.DimmLocation.HorizontDown);
-            DimTpLeft.Location1 = Dimension.DimmLocation.HorizontDown;
-            DimTpLeft.TextLocation = Dimension.Location.Down;
-            DimTpLeft.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
-            DimTpLeft.TextScale = TextScaleFactor;
-            DimTpLeft.ScaleTransOrigin = OriginFieldDouble();
-            DimTpLeft.StrockeThickness = Thickness;
-            DimTpLeft.Draw(canvas);
+            dimension3 = new Dimension(point1, point2, offset, (string)GetTLabel(), Dimension.DimmLocation.HorizontDown);
+            dimension3.Location1 = Dimension.DimmLocation.HorizontDown;
+            dimension3.TextLocation = Dimension.Location.Down;
+            dimension3.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
+            dimension3.TextScale = spanLeft;
+            dimension3.ScaleTransOrigin = RotatePoint;
+            dimension3.StrockeThickness = spanRight;
+            dimension3.Draw(canvas);
 
-            point2 = new Point(RightEndPlate.PathPoints[3].X, RightEndPlate.PathPoints[4].Y);
-            point1 = RightEndPlate.PathPoints[4];
+            point2 = new Point(rightPlate.PathPoints[3].X, rightPlate.PathPoints[4].Y);
+            point1 = rightPlate.PathPoints[4];
             offset = 20d;
-            DimTpRight = new Dimension(point1, point2, offset, GetTpText(), Dimension.DimmLocation.HorizontDown);
-            DimTpRight.Location1 = Dimension.DimmLocation.HorizontDown;
-            DimTpRight.TextLocation = Dimension.Location.Down;
-            DimTpRight.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
-            DimTpRight.TextScale = TextScaleFactor;
-            DimTpRight.ScaleTransOrigin = OriginFieldDouble();
-            DimTpRight.StrockeThickness = Thickness;
-            DimTpRight.Draw(canvas);
+            dimension4 = new Dimension(point1, point2, offset, (string)GetTLabel(), Dimension.DimmLocation.HorizontDown);
+            dimension4.Location1 = Dimension.DimmLocation.HorizontDown;
+            dimension4.TextLocation = Dimension.Location.Down;
+            dimension4.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
+            dimension4.TextScale = spanLeft;
+            dimension4.ScaleTransOrigin = RotatePoint;
+            dimension4.StrockeThickness = spanRight;
+            dimension4.Draw(canvas);
 
             #endregion
 
@@ -121,104 +122,104 @@ namespace EC3.Draw
             // cos^2, so the step is 50*cos^2 in x and 50*cos*sin in y, which means it follows the
             // slope direction scaled by cos. haunchOffset then lifts both points by the same
             // amount so the arc sits on the sloped beam faces.
-            point2 = new Point(RightBeam.InsertionPoint.X + 50d * (1d - Math.Pow(Math.Sin(Utils.ConvertAngle(SlopeAngle, false)), 2d)),
-                RightBeam.InsertionPoint.Y + haunchOffset + 50d * Math.Cos(Utils.ConvertAngle(SlopeAngle, false)) * Math.Sin(Utils.ConvertAngle(SlopeAngle, false)));
-            point1 = new Point(LeftBeam.InsertionPoint.X - 50d * (1d - Math.Pow(Math.Sin(Utils.ConvertAngle(SlopeAngle, false)), 2d)),
-                LeftBeam.InsertionPoint.Y + haunchOffset + 50d * Math.Cos(Utils.ConvertAngle(SlopeAngle, false)) * Math.Sin(Utils.ConvertAngle(SlopeAngle, false)));
-            DimAngle = new AngleDimension(point1, point2, AngleDimension.ArcSide.Outside, GetAngleText());
-            DimAngle.TextBoxControl = App.ApexGeometryPage.txtAng;
-            DimAngle.TextScale = TextScaleFactor;
-            DimAngle.ScaleTransOrigin = OriginFieldDouble();
-            DimAngle.SetStrokeThickness(Thickness);
-            DimAngle.Draw(canvas);
+            point2 = new Point(rightProfile.InsertionPoint.X + 50d * (1d - Math.Pow(Math.Sin(Utils.ConvertAngle(beamAngle, false)), 2d)),
+                rightProfile.InsertionPoint.Y + haunchOffset + 50d * Math.Cos(Utils.ConvertAngle(beamAngle, false)) * Math.Sin(Utils.ConvertAngle(beamAngle, false)));
+            point1 = new Point(leftProfile.InsertionPoint.X - 50d * (1d - Math.Pow(Math.Sin(Utils.ConvertAngle(beamAngle, false)), 2d)),
+                leftProfile.InsertionPoint.Y + haunchOffset + 50d * Math.Cos(Utils.ConvertAngle(beamAngle, false)) * Math.Sin(Utils.ConvertAngle(beamAngle, false)));
+            levelSymbol = new Marks(point1, point2, (string)GetAlphaLabel()) { MarkType = Marks.MType.Angle };
+            levelSymbol.TextBoxControl = App.ApexGeometryPage.txtAng;
+            levelSymbol.TextScale = spanLeft;
+            levelSymbol.ScaleTransOrigin = RotatePoint;
+            levelSymbol.StrockeThickness = spanRight;
+            levelSymbol.Draw(canvas);
 
             #endregion
 
             #region Upper haunch
 
-            if (apex.UpperHaunch.IsDefined)
+            if (apex.StiffenerUpper.IsPresent)
             {
-                point2 = new Point(UpperHaunchWeb.PathPoints[2].X, UpperHaunchWeb.PathPoints[2].Y + UpperHaunchWeb.Height / 2d);
-                point1 = new Point(UpperHaunchWeb.PathPoints[1].X, UpperHaunchWeb.PathPoints[1].Y + UpperHaunchWeb.Height / 2d);
+                point2 = new Point(cornerPlate1.PathPoints[2].X, cornerPlate1.PathPoints[2].Y + cornerPlate1.Height / 2d);
+                point1 = new Point(cornerPlate1.PathPoints[1].X, cornerPlate1.PathPoints[1].Y + cornerPlate1.Height / 2d);
                 // The web thickness dimension sits half the haunch height plus 20 units away, so
                 // it lies beyond the haunch outline.
-                offset = apex.UpperHaunch.Height * Multiplicateur / 2d + 20d;
-                DimTwsu = new Dimension(point1, point2, offset, GetTwsuText(), Dimension.DimmLocation.HorizontUp);
-                DimTwsu.Location1 = Dimension.DimmLocation.HorizontUp;
-                DimTwsu.TextPosition = Dimension.Position.Right;
-                DimTwsu.TextOffset = 30d;
-                DimTwsu.TextScale = TextScaleFactor;
-                DimTwsu.TextBoxControl = App.ApexGeometryPage.cmbTwsu;
-                DimTwsu.ScaleTransOrigin = OriginFieldDouble();
-                DimTwsu.StrockeThickness = Thickness;
-                DimTwsu.Draw(canvas);
+                offset = apex.StiffenerUpper.Height * marginTop / 2d + 20d;
+                dimension5 = new Dimension(point1, point2, offset, (string)GetTwsuLabel(), Dimension.DimmLocation.HorizontUp);
+                dimension5.Location1 = Dimension.DimmLocation.HorizontUp;
+                dimension5.TextPosition = Dimension.Position.Right;
+                dimension5.ExtBeyondTicks = 30d;
+                dimension5.TextScale = spanLeft;
+                dimension5.TextBoxControl = App.ApexGeometryPage.cmbTwsu;
+                dimension5.ScaleTransOrigin = RotatePoint;
+                dimension5.StrockeThickness = spanRight;
+                dimension5.Draw(canvas);
 
-                // HaunchDiagonal is a stored result: the hypotenuse of the stiffener height and
+                // scaleY is a stored result: the hypotenuse of the stiffener height and
                 // the haunch length, both scaled. For example, 300 and 400 give 500.
-                HaunchDiagonal = Math.Sqrt(Math.Pow(apex.StiffenerUpper.Height * Multiplicateur, 2d) + Math.Pow(apex.UpperHaunch.Length * Multiplicateur, 2d));
+                scaleY = Math.Sqrt(Math.Pow(apex.StiffenerUpper.Height * marginTop, 2d) + Math.Pow(apex.StiffenerUpper.Length * marginTop, 2d));
 
-                point2 = LeftEndPlate.PathPoints[1];
+                point2 = leftPlate.PathPoints[1];
                 // The extra 5 units push the start point past the haunch tip so the extension line
                 // does not touch the outline. The y value is shifted by half the plate height
                 // minus half the beam height, which brings it to the beam edge.
-                point1 = new Point(LeftEndPlate.PathPoints[1].X - apex.UpperHaunch.Length * Multiplicateur - 5d,
-                    LeftEndPlate.PathPoints[1].Y + LeftEndPlate.Height / 2d - LeftBeam.Height / 2d);
+                point1 = new Point(leftPlate.PathPoints[1].X - apex.StiffenerUpper.Length * marginTop - 5d,
+                    leftPlate.PathPoints[1].Y + leftPlate.Height / 2d - leftProfile.Height / 2d);
                 offset = 65d;
-                DimLsu = new Dimension(point1, point2, offset, GetLsuText(), Dimension.DimmLocation.HorizontUp);
-                DimLsu.Location1 = Dimension.DimmLocation.HorizontUp;
-                DimLsu.TextScale = TextScaleFactor;
-                DimLsu.TextBoxControl = App.ApexGeometryPage.txtLsu;
-                DimLsu.ScaleTransOrigin = OriginFieldDouble();
-                DimLsu.StrockeThickness = Thickness;
-                DimLsu.Draw(canvas);
+                dimension6 = new Dimension(point1, point2, offset, (string)GetLsuLabel(), Dimension.DimmLocation.HorizontUp);
+                dimension6.Location1 = Dimension.DimmLocation.HorizontUp;
+                dimension6.TextScale = spanLeft;
+                dimension6.TextBoxControl = App.ApexGeometryPage.txtLsu;
+                dimension6.ScaleTransOrigin = RotatePoint;
+                dimension6.StrockeThickness = spanRight;
+                dimension6.Draw(canvas);
 
-                point1 = new Point(RightEndPlate.PathPoints[2].X + apex.LowerHaunch.Length * Multiplicateur,
-                    RightEndPlate.PathPoints[2].Y + apex.EndPlateUpper * Multiplicateur - apex.UpperHaunch.Height * Multiplicateur);
-                // HaunchSlopedDepth is stored for the text builders. The depth is divided by the
-                // cosine of ApexAngle, so it grows as the angle steepens and is unbounded near 90
+                point1 = new Point(rightPlate.PathPoints[2].X + apex.StiffenerLower.Length * marginTop,
+                    rightPlate.PathPoints[2].Y + apex.EndPlateUpper * marginTop - apex.StiffenerUpper.Height * marginTop);
+                // leftLength is stored for the text builders. The depth is divided by the
+                // cosine of rafterAngle, so it grows as the angle steepens and is unbounded near 90
                 // degrees.
-                HaunchSlopedDepth = apex.UpperHaunch.Depth / Math.Cos(Utils.ConvertAngle(ApexAngle, false));
-                point2 = new Point(RightEndPlate.PathPoints[2].X + apex.StiffenerLower.Length * Multiplicateur + 5d,
-                    RightEndPlate.PathPoints[2].Y + apex.EndPlateUpper * Multiplicateur);
+                leftLength = apex.StiffenerUpper.Thickness / Math.Cos(Utils.ConvertAngle(rafterAngle, false));
+                point2 = new Point(rightPlate.PathPoints[2].X + apex.StiffenerLower.Length * marginTop + 5d,
+                    rightPlate.PathPoints[2].Y + apex.EndPlateUpper * marginTop);
                 offset = 100d;
-                DimHsu = new Dimension(point1, point2, offset, GetHsuText(), Dimension.DimmLocation.VerticalRight);
+                dimension7 = new Dimension(point1, point2, offset, (string)GetHsuLabel(), Dimension.DimmLocation.VerticalRight);
                 // Zero origin offset makes the extension lines start right at the measured points.
-                DimHsu.OffsetFromOrigin = 0d;
-                DimHsu.Location1 = Dimension.DimmLocation.VerticalRight;
-                DimHsu.TextScale = TextScaleFactor;
-                DimHsu.TextBoxControl = App.ApexGeometryPage.txtHsu;
-                DimHsu.ScaleTransOrigin = OriginFieldDouble();
-                DimHsu.StrockeThickness = Thickness;
-                DimHsu.Draw(canvas);
+                dimension7.OffsetFromOrigin = 0d;
+                dimension7.Location1 = Dimension.DimmLocation.VerticalRight;
+                dimension7.TextScale = spanLeft;
+                dimension7.TextBoxControl = App.ApexGeometryPage.txtHsu;
+                dimension7.ScaleTransOrigin = RotatePoint;
+                dimension7.StrockeThickness = spanRight;
+                dimension7.Draw(canvas);
 
-                if (apex.UpperHaunch.HasFlange)
+                if (apex.StiffenerUpper.IsFalnge)
                 {
                     // Half the flange width is recorded so the end plate height dimension can be
                     // pushed out past the widest flange.
-                    upperFlangeOffset = apex.UpperHaunch.FlangeWidth * Multiplicateur / 2d;
+                    upperFlangeOffset = apex.StiffenerUpper.FlangeWidth * marginTop / 2d;
 
-                    point2 = UpperHaunchFlange.PathPoints[2];
-                    point1 = UpperHaunchFlange.PathPoints[1];
+                    point2 = cornerPlate2.PathPoints[2];
+                    point1 = cornerPlate2.PathPoints[1];
                     offset = 55d;
-                    DimBfsu = new Dimension(point1, point2, offset, GetBfsuText(), Dimension.DimmLocation.HorizontUp);
-                    DimBfsu.Location1 = Dimension.DimmLocation.HorizontUp;
-                    DimBfsu.TextScale = TextScaleFactor;
-                    DimBfsu.TextBoxControl = App.ApexGeometryPage.txtBfsu;
-                    DimBfsu.ScaleTransOrigin = OriginFieldDouble();
-                    DimBfsu.StrockeThickness = Thickness;
-                    DimBfsu.Draw(canvas);
+                    dimension8 = new Dimension(point1, point2, offset, (string)GetBfsuLabel(), Dimension.DimmLocation.HorizontUp);
+                    dimension8.Location1 = Dimension.DimmLocation.HorizontUp;
+                    dimension8.TextScale = spanLeft;
+                    dimension8.TextBoxControl = App.ApexGeometryPage.txtBfsu;
+                    dimension8.ScaleTransOrigin = RotatePoint;
+                    dimension8.StrockeThickness = spanRight;
+                    dimension8.Draw(canvas);
 
-                    point2 = UpperHaunchFlange.PathPoints[2];
-                    point1 = UpperHaunchFlange.PathPoints[3];
+                    point2 = cornerPlate2.PathPoints[2];
+                    point1 = cornerPlate2.PathPoints[3];
                     offset = 50d;
                     // The label is a fixed resource string and not a computed text.
-                    DimTfsu = new Dimension(point1, point2, offset, EC3.Properties.Resources.All_tfsu, Dimension.DimmLocation.VerticalRight);
-                    DimTfsu.Location1 = Dimension.DimmLocation.VerticalRight;
-                    DimTfsu.TextScale = TextScaleFactor;
-                    DimTfsu.TextBoxControl = App.ApexGeometryPage.cmbTfsu;
-                    DimTfsu.ScaleTransOrigin = OriginFieldDouble();
-                    DimTfsu.StrockeThickness = Thickness;
-                    DimTfsu.Draw(canvas);
+                    dimension9 = new Dimension(point1, point2, offset, EC3.Properties.Resources.All_tfsu, Dimension.DimmLocation.VerticalRight);
+                    dimension9.Location1 = Dimension.DimmLocation.VerticalRight;
+                    dimension9.TextScale = spanLeft;
+                    dimension9.TextBoxControl = App.ApexGeometryPage.cmbTfsu;
+                    dimension9.ScaleTransOrigin = RotatePoint;
+                    dimension9.StrockeThickness = spanRight;
+                    dimension9.Draw(canvas);
                 }
             }
 
@@ -226,75 +227,75 @@ namespace EC3.Draw
 
             #region Lower haunch
 
-            if (apex.LowerHaunch.IsDefined)
+            if (apex.StiffenerLower.IsPresent)
             {
-                point2 = new Point(RightEndPlate.PathPoints[2].X + apex.StiffenerLower.Length * Multiplicateur,
-                    RightEndPlate.PathPoints[3].Y - apex.EndPlateLower * Multiplicateur + apex.StiffenerLower.Height * Multiplicateur);
-                point1 = new Point(RightEndPlate.PathPoints[2].X + apex.LowerHaunch.Length * Multiplicateur + 5d,
-                    RightEndPlate.PathPoints[3].Y - apex.EndPlateLower * Multiplicateur);
+                point2 = new Point(rightPlate.PathPoints[2].X + apex.StiffenerLower.Length * marginTop,
+                    rightPlate.PathPoints[3].Y - apex.EndPlateLower * marginTop + apex.StiffenerLower.Height * marginTop);
+                point1 = new Point(rightPlate.PathPoints[2].X + apex.StiffenerLower.Length * marginTop + 5d,
+                    rightPlate.PathPoints[3].Y - apex.EndPlateLower * marginTop);
                 offset = 100d;
-                DimHsl = new Dimension(point1, point2, offset, GetHslText(), Dimension.DimmLocation.VerticalRight);
-                DimHsl.OffsetFromOrigin = 0d;
-                DimHsl.Location1 = Dimension.DimmLocation.VerticalRight;
-                DimHsl.TextScale = TextScaleFactor;
-                DimHsl.TextBoxControl = App.ApexGeometryPage.txtHsl;
-                DimHsl.ScaleTransOrigin = OriginFieldDouble();
-                DimHsl.StrockeThickness = Thickness;
-                DimHsl.Draw(canvas);
+                dimension10 = new Dimension(point1, point2, offset, (string)GetHslLabel(), Dimension.DimmLocation.VerticalRight);
+                dimension10.OffsetFromOrigin = 0d;
+                dimension10.Location1 = Dimension.DimmLocation.VerticalRight;
+                dimension10.TextScale = spanLeft;
+                dimension10.TextBoxControl = App.ApexGeometryPage.txtHsl;
+                dimension10.ScaleTransOrigin = RotatePoint;
+                dimension10.StrockeThickness = spanRight;
+                dimension10.Draw(canvas);
 
-                point2 = LeftEndPlate.PathPoints[4];
-                point1 = new Point(LeftEndPlate.PathPoints[4].X - apex.LowerHaunch.Length * Multiplicateur - 5d,
-                    LeftEndPlate.PathPoints[4].Y - LeftEndPlate.Height / 2d + LeftBeam.Height / 2d);
+                point2 = leftPlate.PathPoints[4];
+                point1 = new Point(leftPlate.PathPoints[4].X - apex.StiffenerLower.Length * marginTop - 5d,
+                    leftPlate.PathPoints[4].Y - leftPlate.Height / 2d + leftProfile.Height / 2d);
                 offset = 70d;
-                DimLsl = new Dimension(point1, point2, offset, GetLslText(), Dimension.DimmLocation.HorizontDown);
-                DimLsl.Location1 = Dimension.DimmLocation.HorizontDown;
-                DimLsl.TextScale = TextScaleFactor;
-                DimLsl.TextBoxControl = App.ApexGeometryPage.txtLsl;
-                DimLsl.ScaleTransOrigin = OriginFieldDouble();
-                DimLsl.StrockeThickness = Thickness;
-                DimLsl.Draw(canvas);
+                dimension11 = new Dimension(point1, point2, offset, (string)GetLslLabel(), Dimension.DimmLocation.HorizontDown);
+                dimension11.Location1 = Dimension.DimmLocation.HorizontDown;
+                dimension11.TextScale = spanLeft;
+                dimension11.TextBoxControl = App.ApexGeometryPage.txtLsl;
+                dimension11.ScaleTransOrigin = RotatePoint;
+                dimension11.StrockeThickness = spanRight;
+                dimension11.Draw(canvas);
 
-                point2 = new Point(LowerHaunchWeb.PathPoints[2].X, LowerHaunchWeb.PathPoints[2].Y + LowerHaunchWeb.Height / 2d);
-                point1 = new Point(LowerHaunchWeb.PathPoints[1].X, LowerHaunchWeb.PathPoints[1].Y + LowerHaunchWeb.Height / 2d);
+                point2 = new Point(cornerPlate3.PathPoints[2].X, cornerPlate3.PathPoints[2].Y + cornerPlate3.Height / 2d);
+                point1 = new Point(cornerPlate3.PathPoints[1].X, cornerPlate3.PathPoints[1].Y + cornerPlate3.Height / 2d);
                 // The offset reuses the upper haunch height, so the lower web dimension's spacing
                 // follows the upper haunch and not the lower one.
-                offset = apex.UpperHaunch.Height * Multiplicateur / 2d + 20d;
-                DimTwsl = new Dimension(point1, point2, offset, GetTwslText(), Dimension.DimmLocation.HorizontDown);
-                DimTwsl.Location1 = Dimension.DimmLocation.HorizontDown;
-                DimTwsl.TextPosition = Dimension.Position.Right;
-                DimTwsl.TextOffset = 30d;
-                DimTwsl.TextScale = TextScaleFactor;
-                DimTwsl.TextBoxControl = App.ApexGeometryPage.cmbTwsl;
-                DimTwsl.ScaleTransOrigin = OriginFieldDouble();
-                DimTwsl.StrockeThickness = Thickness;
-                DimTwsl.Draw(canvas);
+                offset = apex.StiffenerUpper.Height * marginTop / 2d + 20d;
+                dimension12 = new Dimension(point1, point2, offset, (string)GetTwslLabel(), Dimension.DimmLocation.HorizontDown);
+                dimension12.Location1 = Dimension.DimmLocation.HorizontDown;
+                dimension12.TextPosition = Dimension.Position.Right;
+                dimension12.ExtBeyondTicks = 30d;
+                dimension12.TextScale = spanLeft;
+                dimension12.TextBoxControl = App.ApexGeometryPage.cmbTwsl;
+                dimension12.ScaleTransOrigin = RotatePoint;
+                dimension12.StrockeThickness = spanRight;
+                dimension12.Draw(canvas);
 
-                if (apex.LowerHaunch.HasFlange)
+                if (apex.StiffenerLower.IsFalnge)
                 {
-                    lowerFlangeOffset = apex.LowerHaunch.FlangeWidth * Multiplicateur / 2d;
+                    lowerFlangeOffset = apex.StiffenerLower.FlangeWidth * marginTop / 2d;
 
-                    point2 = LowerHaunchFlange.PathPoints[3];
-                    point1 = LowerHaunchFlange.PathPoints[4];
+                    point2 = cornerPlate4.PathPoints[3];
+                    point1 = cornerPlate4.PathPoints[4];
                     offset = 50d;
-                    DimBfsl = new Dimension(point1, point2, offset, GetBfslText(), Dimension.DimmLocation.HorizontDown);
-                    DimBfsl.Location1 = Dimension.DimmLocation.HorizontDown;
-                    DimBfsl.TextLocation = Dimension.Location.Down;
-                    DimBfsl.TextScale = TextScaleFactor;
-                    DimBfsl.TextBoxControl = App.ApexGeometryPage.txtBfsl;
-                    DimBfsl.ScaleTransOrigin = OriginFieldDouble();
-                    DimBfsl.StrockeThickness = Thickness;
-                    DimBfsl.Draw(canvas);
+                    dimension13 = new Dimension(point1, point2, offset, (string)GetBfslLabel(), Dimension.DimmLocation.HorizontDown);
+                    dimension13.Location1 = Dimension.DimmLocation.HorizontDown;
+                    dimension13.TextLocation = Dimension.Location.Down;
+                    dimension13.TextScale = spanLeft;
+                    dimension13.TextBoxControl = App.ApexGeometryPage.txtBfsl;
+                    dimension13.ScaleTransOrigin = RotatePoint;
+                    dimension13.StrockeThickness = spanRight;
+                    dimension13.Draw(canvas);
 
-                    point2 = LowerHaunchFlange.PathPoints[2];
-                    point1 = LowerHaunchFlange.PathPoints[3];
+                    point2 = cornerPlate4.PathPoints[2];
+                    point1 = cornerPlate4.PathPoints[3];
                     offset = 50d;
-                    DimTfsl = new Dimension(point1, point2, offset, GetTfslText(), Dimension.DimmLocation.VerticalRight);
-                    DimTfsl.Location1 = Dimension.DimmLocation.VerticalRight;
-                    DimTfsl.TextScale = TextScaleFactor;
-                    DimTfsl.TextBoxControl = App.ApexGeometryPage.cmbTfsl;
-                    DimTfsl.ScaleTransOrigin = OriginFieldDouble();
-                    DimTfsl.StrockeThickness = Thickness;
-                    DimTfsl.Draw(canvas);
+                    dimension14 = new Dimension(point1, point2, offset, (string)GetTfslLabel(), Dimension.DimmLocation.VerticalRight);
+                    dimension14.Location1 = Dimension.DimmLocation.VerticalRight;
+                    dimension14.TextScale = spanLeft;
+                    dimension14.TextBoxControl = App.ApexGeometryPage.cmbTfsl;
+                    dimension14.ScaleTransOrigin = RotatePoint;
+                    dimension14.StrockeThickness = spanRight;
+                    dimension14.Draw(canvas);
                 }
             }
 
@@ -302,43 +303,43 @@ namespace EC3.Draw
 
             #region End plate height and width
 
-            point2 = EndPlateView.PathPoints[3];
-            point1 = EndPlateView.PathPoints[2];
+            point2 = extraPlate9.PathPoints[3];
+            point1 = extraPlate9.PathPoints[2];
             // The base offset of 50 grows by the larger of the two half flange widths. Without
             // this, the height dimension would cross a flange.
             offset = 50d + Math.Max(lowerFlangeOffset, upperFlangeOffset);
-            DimHp = new Dimension(point1, point2, offset, GetHpText(), Dimension.DimmLocation.VerticalRight);
-            DimHp.Location1 = Dimension.DimmLocation.VerticalRight;
-            DimHp.TextScale = TextScaleFactor;
-            DimHp.TextBoxControl = App.ApexGeometryPage.txtHPEndPlates;
-            DimHp.ScaleTransOrigin = OriginFieldDouble();
-            DimHp.StrockeThickness = Thickness;
-            DimHp.Draw(canvas);
+            dimension15 = new Dimension(point1, point2, offset, (string)GetHpLabel(), Dimension.DimmLocation.VerticalRight);
+            dimension15.Location1 = Dimension.DimmLocation.VerticalRight;
+            dimension15.TextScale = spanLeft;
+            dimension15.TextBoxControl = App.ApexGeometryPage.txtHPEndPlates;
+            dimension15.ScaleTransOrigin = RotatePoint;
+            dimension15.StrockeThickness = spanRight;
+            dimension15.Draw(canvas);
 
-            point1 = EndPlateView.PathPoints[3];
-            point2 = EndPlateView.PathPoints[4];
+            point1 = extraPlate9.PathPoints[3];
+            point2 = extraPlate9.PathPoints[4];
             // With a lower haunch present, the width dimension drops below the stiffener's
             // overhang past the lower plate extension. The overhang is StiffenerLower.Height minus
             // EndPlateLower, scaled, plus 80 units.
-            if (apex.LowerHaunch.IsDefined)
-                offset = 80d + (apex.StiffenerLower.Height - apex.EndPlateLower) * Multiplicateur;
+            if (apex.StiffenerLower.IsPresent)
+                offset = 80d + (apex.StiffenerLower.Height - apex.EndPlateLower) * marginTop;
             else
                 offset = 50d;
             // The points are passed in reverse order compared with the height dimension, so the
             // direction the text and arrows face depends on this order.
-            DimWp = new Dimension(point2, point1, offset, GetWpText(), Dimension.DimmLocation.HorizontDown);
-            DimWp.Location1 = Dimension.DimmLocation.HorizontDown;
-            DimWp.TextLocation = Dimension.Location.Down;
-            DimWp.TextScale = TextScaleFactor;
-            DimWp.TextBoxControl = App.ApexGeometryPage.txtWPEndPlates;
-            DimWp.ScaleTransOrigin = OriginFieldDouble();
-            DimWp.StrockeThickness = Thickness;
-            DimWp.Draw(canvas);
+            dimension16 = new Dimension(point2, point1, offset, (string)GetWpLabel(), Dimension.DimmLocation.HorizontDown);
+            dimension16.Location1 = Dimension.DimmLocation.HorizontDown;
+            dimension16.TextLocation = Dimension.Location.Down;
+            dimension16.TextScale = spanLeft;
+            dimension16.TextBoxControl = App.ApexGeometryPage.txtWPEndPlates;
+            dimension16.ScaleTransOrigin = RotatePoint;
+            dimension16.StrockeThickness = spanRight;
+            dimension16.Draw(canvas);
 
             #endregion
 
             // End plate details are drawn only after every dimension has been placed.
-            DrawEndPlateDetails(apex);
+            SetProfilesPositionAndClipping(apex);
         }
         #endregion
     }

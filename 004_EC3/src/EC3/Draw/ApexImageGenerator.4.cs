@@ -19,7 +19,7 @@ namespace EC3.Draw
         {
             // Returns a new Point built from X and Y each time, so callers never share a mutable
             // point with the source member.
-            get { return new Point(DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.Y); }
+            get { return new Point(startPoint.X, startPoint.Y); }
         }
 
         #endregion
@@ -35,10 +35,10 @@ namespace EC3.Draw
         {
             //远离支撑构件一侧的螺栓孔的定位点
             Point startPointOnRib = new Point();
-            startPointOnRib.X = ICAKPGCDGLEBDEJDEMBJJDJPJDJNAIILNMJN.PathPoints[1].X;
+            startPointOnRib.X = leftPlate.PathPoints[1].X;
             // Side view starts at the second path point of the rib shape, moved down by the scaled
             // YDist.
-            startPointOnRib.Y = ICAKPGCDGLEBDEJDEMBJJDJPJDJNAIILNMJN.PathPoints[1].Y + apexData.Bolt.YDist * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM;
+            startPointOnRib.Y = leftPlate.PathPoints[1].Y + apexData.Bolt.DistanceUpper * marginTop;
 
             // Both views reuse these two lists: the first holds the scaled spacings in order, the
             // second a single entry, the scaled minimum edge distance.
@@ -46,49 +46,49 @@ namespace EC3.Draw
             EC3Collection<double> spaceFromSecondEdge = new EC3Collection<double>();
             for (int i = 0; i < apexData.Bolt.ListSpaces.Count; ++i)
             {
-                spaceFromFirstEdge.Add(apexData.Bolt.ListSpaces[i] * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM);
+                spaceFromFirstEdge.Add(apexData.Bolt.ListSpaces[i] * marginTop);
             }
-            spaceFromSecondEdge.Add(apexData.Bolt.MinEdge * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM);
+            spaceFromSecondEdge.Add(apexData.Bolt.Width * marginTop);
 
-            EGIFAAJLJBFOMAGEOABKGPPEKNHFJIHOAFMK = new Boltmap(startPointOnRib, Boltmap.BoltmapType.IrregularMap,
-                spaceFromFirstEdge, spaceFromSecondEdge, apexData.Bolt.BoltInfo);
-            EGIFAAJLJBFOMAGEOABKGPPEKNHFJIHOAFMK.BoltInfo = apexData.Bolt.BoltInfo;
-            EGIFAAJLJBFOMAGEOABKGPPEKNHFJIHOAFMK.HoleDiameter = apexData.Bolt.HoleDiameter;
-            EGIFAAJLJBFOMAGEOABKGPPEKNHFJIHOAFMK.HeadDiameter = apexData.Bolt.HeadDiameter;
+            leftBoltmap = new Boltmap(startPointOnRib, Boltmap.BoltmapType.IrregularMap,
+                spaceFromFirstEdge, spaceFromSecondEdge, apexData.Bolt.Diameter);
+            leftBoltmap.BoltDiam = apexData.Bolt.Diameter;
+            leftBoltmap.HoleDiam = apexData.Bolt.Diameter;
+            leftBoltmap.HeadDiam = apexData.Bolt.HeadDiameter;
             // Grip length is the sum of both clamped plate thicknesses, each scaled to the
             // drawing. Example: 10 and 12 at scale 0.5 give 11.
-            EGIFAAJLJBFOMAGEOABKGPPEKNHFJIHOAFMK.GripLength = apexData.Plate1.Thickness * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM +
-                                                               apexData.Plate2.Thickness * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM;
-            EGIFAAJLJBFOMAGEOABKGPPEKNHFJIHOAFMK.View = Boltmap.ViewType.Left;
+            leftBoltmap.Length = apexData.Plate1.Thickness * marginTop +
+                                                               apexData.Plate2.Thickness * marginTop;
+            leftBoltmap.View = Boltmap.ViewType.Left;
             // Both patterns rotate about the same centre so they stay aligned with each other.
-            EGIFAAJLJBFOMAGEOABKGPPEKNHFJIHOAFMK.RotateCenter = RotatePoint;
-            EGIFAAJLJBFOMAGEOABKGPPEKNHFJIHOAFMK.DimLength = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            EGIFAAJLJBFOMAGEOABKGPPEKNHFJIHOAFMK.Draw(canvas);
+            leftBoltmap.ScaleTransOrigin = RotatePoint;
+            leftBoltmap.StrockeThickness = spanRight;
+            leftBoltmap.Draw(canvas);
 
             //靠近支撑构件一侧的螺栓孔的定位点
-            Point startPoint = new Point(EFMJFGGHECFGDMEHFIJBMOBLHDAOHLIBCCLA.PathPoints[1].X, EFMJFGGHECFGDMEHFIJBMOBLHDAOHLIBCCLA.PathPoints[1].Y);
-            double edgeSpace = apexData.Bolt.MinEdge * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM;
+            Point startPoint = new Point(extraPlate9.PathPoints[1].X, extraPlate9.PathPoints[1].Y);
+            double edgeSpace = apexData.Bolt.Width * marginTop;
 
             // Total scaled spacing across all holes, used to centre the front view pattern. Zero
             // when there are no spacings.
             double leftSpace = 0;
             for (int i = 0; i < apexData.Bolt.ListSpaces.Count; ++i)
             {
-                leftSpace += apexData.Bolt.ListSpaces[i] * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM;
+                leftSpace += apexData.Bolt.ListSpaces[i] * marginTop;
             }
             // Front view is offset by the scaled XDist/YDist plus half the edge and half the total
             // spacing. Example: spaces 60 and 80 at scale 0.5 give leftSpace 70, so Y shifts by 35
             // more.
-            startPoint.X += apexData.Bolt.XDist * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM + edgeSpace / 2;
-            startPoint.Y += apexData.Bolt.YDist * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM + leftSpace / 2;
+            startPoint.X += apexData.Bolt.DistanceSide * marginTop + edgeSpace / 2;
+            startPoint.Y += apexData.Bolt.DistanceUpper * marginTop + leftSpace / 2;
 
-            IOMPMJBNBJEDBKBOAIMLELIEAKALEECHFGJP = new Boltmap(startPoint, Boltmap.BoltmapType.IrregularMap,
-                spaceFromFirstEdge, spaceFromSecondEdge, apexData.Bolt.BoltInfo);
-            IOMPMJBNBJEDBKBOAIMLELIEAKALEECHFGJP.BoltInfo = apexData.Bolt.BoltInfo;
-            IOMPMJBNBJEDBKBOAIMLELIEAKALEECHFGJP.View = Boltmap.ViewType.Front;
-            IOMPMJBNBJEDBKBOAIMLELIEAKALEECHFGJP.RotateCenter = RotatePoint;
-            IOMPMJBNBJEDBKBOAIMLELIEAKALEECHFGJP.DimLength = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            IOMPMJBNBJEDBKBOAIMLELIEAKALEECHFGJP.Draw(canvas);
+            rightBoltmap = new Boltmap(startPoint, Boltmap.BoltmapType.IrregularMap,
+                spaceFromFirstEdge, spaceFromSecondEdge, apexData.Bolt.Diameter);
+            rightBoltmap.BoltDiam = apexData.Bolt.Diameter;
+            rightBoltmap.View = Boltmap.ViewType.Front;
+            rightBoltmap.ScaleTransOrigin = RotatePoint;
+            rightBoltmap.StrockeThickness = spanRight;
+            rightBoltmap.Draw(canvas);
         }
 
         #endregion

@@ -26,179 +26,179 @@ namespace EC3.Draw
 
             // A zero section height means no haunch; the beam height is used and the offset below
             // becomes zero. This writes back into the apex data.
-            if (c.SectionHeight == 0d)
-                c.SectionHeight = c.Beam1.Height;
+            if (c.Beam1HeightAngle == 0d)
+                c.Beam1HeightAngle = c.Beam1.Height;
 
             // Haunch offset, only 50% because the insertion point is located at the center of the beam
-            double d = (c.SectionHeight - c.Beam1.Height) / 2d * ScaleFactor;
+            double d = (c.Beam1HeightAngle - c.Beam1.Height) / 2d * marginTop;
             // Above 180° the haunch grows the other way, so the offset flips sign.
             if (c.Angle > 180d)
                 d *= -1d;
 
-            Point e = new Point(GetRotationCenter().X, GetRotationCenter().Y + d);
+            Point e = new Point(RotatePoint.X, RotatePoint.Y + d);
 
             // End plate
-            EndPlatePoint = new Point(BeamInsertionPoint.X,
-                BeamInsertionPoint.Y - (c.TopExtension * ScaleFactor - c.BottomExtension * ScaleFactor) / 2d);
+            referencePoint = new Point(endPoint.X,
+                endPoint.Y - (c.EndPlateUpper * marginTop - c.EndPlateLower * marginTop) / 2d);
             // The plate is shifted by the haunch offset after being centred between its top and
             // bottom extensions.
-            EndPlatePoint.Y += d;
-            EndPlate = new Plate(EndPlatePoint,
-                c.Plate1.Height * ScaleFactor,
-                c.Plate1.Width * ScaleFactor,
-                c.Plate1.Thickness * ScaleFactor,
+            referencePoint.Y += d;
+            extraPlate9 = new Plate(referencePoint,
+                c.Plate1.Height * marginTop,
+                c.Plate1.Width * marginTop,
+                c.Plate1.Thickness * marginTop,
                 Plate.PlateType.Rectangle);
             // The plate and the beam are scaled around the shifted centre e, while the stiffeners
             // use the unshifted rotation centre.
-            EndPlate.ScaleTransOrigin = e;
-            EndPlate.StrockeThickness = StrokeThickness;
-            EndPlate.Draw(b);
+            extraPlate9.ScaleTransOrigin = e;
+            extraPlate9.StrockeThickness = spanRight;
+            extraPlate9.Draw(b);
 
             // Dimension line
-            double startX = EndPlate.PathPoints[2].X - EndPlate.Width;
-            Point sectionTop = SectionShape.TopPoint;
-            Point start = new Point(startX, sectionTop.Y - SectionShape.Width / 2d + 2d * SectionShape.Margin);
-            double endX = EndPlate.PathPoints[2].X - EndPlate.Width;
-            Point sectionInsertion = SectionShape.InsertionPoint;
-            Point end = new Point(endX, sectionInsertion.Y - 2d * Math.Max(Math.Max(OtherSectionShape.Width, SectionShape.Width), BoltShape.Length) / 3d);
-            DimensionLine dimension = new DimensionLine(start, end, DimensionText);
+            double startX = extraPlate9.PathPoints[2].X - extraPlate9.Width;
+            Point sectionTop = leftProfile.InsertionPoint;
+            Point start = new Point(startX, sectionTop.Y - leftProfile.Height / 2d + 2d * leftProfile.tf);
+            double endX = extraPlate9.PathPoints[2].X - extraPlate9.Width;
+            Point sectionInsertion = leftProfile.InsertionPoint;
+            Point end = new Point(endX, sectionInsertion.Y - 2d * Math.Max(Math.Max(rightProfile.Height, leftProfile.Height), extraPlate9.Height) / 3d);
+            Marks dimension = new Marks(start, end, EC3.Properties.Resources.ApexGeom_Endplates);
             dimension.Draw(b);
 
             // Beam section
-            BeamProfile = new Profile(new Point(BeamInsertionPoint.X, BeamInsertionPoint.Y + d),
+            apexProfile = new Profile(new Point(endPoint.X, endPoint.Y + d),
                 Profile.ProfileType.H_Shape,
-                c.SectionHeight * ScaleFactor,
-                c.Beam1.Width * ScaleFactor,
-                c.Beam1.WebThickness * ScaleFactor,
-                c.Beam1.FlangeThickness * ScaleFactor);
-            BeamProfile.FillColor = FillBrush;
-            BeamProfile.ScaleTransOrigin = e;
-            BeamProfile.StrockeThickness = StrokeThickness;
-            BeamProfile.Draw(b);
+                c.Beam1HeightAngle * marginTop,
+                c.Beam1.Width * marginTop,
+                c.Beam1.WebThickness * marginTop,
+                c.Beam1.FlangeThickness * marginTop);
+            apexProfile.FillColor = System.Windows.Media.Brushes.Gray;
+            apexProfile.ScaleTransOrigin = e;
+            apexProfile.StrockeThickness = spanRight;
+            apexProfile.Draw(b);
 
             // Upper stiffener
             if (c.StiffenerUpper.IsPresent)
             {
-                Point h = new Point(BeamInsertionPoint.X, BeamInsertionPoint.Y);
+                Point h = new Point(endPoint.X, endPoint.Y);
                 if (c.Angle > 180d)
                     h.Y += d * 2d;
-                h.Y -= SectionShape.Height / 2d;
+                h.Y -= leftProfile.Height / 2d;
 
-                if (c.StiffenerUpper.HasFlange)
+                if (c.StiffenerUpper.IsFalnge)
                 {
                     // With a flange, the plate height excludes the flange thickness so plate and
                     // flange together take the stiffener height.
-                    h.Y -= (c.StiffenerUpper.Height * ScaleFactor - c.StiffenerUpper.FlangeThickness * ScaleFactor) / 2d;
-                    UpperStiffener = new Plate(h,
-                        c.StiffenerUpper.Height * ScaleFactor - c.StiffenerUpper.FlangeThickness * ScaleFactor,
-                        c.StiffenerUpper.Width * ScaleFactor,
-                        c.StiffenerUpper.Thickness * ScaleFactor,
+                    h.Y -= (c.StiffenerUpper.Height * marginTop - c.StiffenerUpper.FlangeThickness * marginTop) / 2d;
+                    cornerPlate1 = new Plate(h,
+                        c.StiffenerUpper.Height * marginTop - c.StiffenerUpper.FlangeThickness * marginTop,
+                        c.StiffenerUpper.Length * marginTop,
+                        c.StiffenerUpper.Thickness * marginTop,
                         Plate.PlateType.Rectangle);
                 }
                 else
                 {
-                    h.Y -= c.StiffenerUpper.Height * ScaleFactor / 2d;
-                    UpperStiffener = new Plate(h,
-                        c.StiffenerUpper.Height * ScaleFactor,
-                        c.StiffenerUpper.Width * ScaleFactor,
-                        c.StiffenerUpper.Thickness * ScaleFactor,
+                    h.Y -= c.StiffenerUpper.Height * marginTop / 2d;
+                    cornerPlate1 = new Plate(h,
+                        c.StiffenerUpper.Height * marginTop,
+                        c.StiffenerUpper.Length * marginTop,
+                        c.StiffenerUpper.Thickness * marginTop,
                         Plate.PlateType.Rectangle);
                 }
 
-                UpperStiffener.View = Plate.ViewType.Left;
-                UpperStiffener.FillColor = FillBrush;
-                UpperStiffener.ScaleTransOrigin = GetRotationCenter();
-                UpperStiffener.StrockeThickness = StrokeThickness;
-                UpperStiffener.Draw(b);
+                cornerPlate1.View = Plate.ViewType.Left;
+                cornerPlate1.FillColor = System.Windows.Media.Brushes.Gray;
+                cornerPlate1.ScaleTransOrigin = RotatePoint;
+                cornerPlate1.StrockeThickness = spanRight;
+                cornerPlate1.Draw(b);
 
-                if (c.StiffenerUpper.HasFlange)
+                if (c.StiffenerUpper.IsFalnge)
                 {
                     // Moves the point further out by half the stiffener height, then the flange is
                     // drawn there with the flange thickness as its height and width and the flange
                     // width as its depth.
-                    h.Y -= c.StiffenerUpper.Height * ScaleFactor / 2d;
-                    UpperStiffenerFlange = new Plate(h,
-                        c.StiffenerUpper.FlangeThickness * ScaleFactor,
-                        c.StiffenerUpper.FlangeThickness * ScaleFactor,
-                        c.StiffenerUpper.FlangeWidth * ScaleFactor,
+                    h.Y -= c.StiffenerUpper.Height * marginTop / 2d;
+                    cornerPlate2 = new Plate(h,
+                        c.StiffenerUpper.FlangeThickness * marginTop,
+                        c.StiffenerUpper.FlangeThickness * marginTop,
+                        c.StiffenerUpper.FlangeWidth * marginTop,
                         Plate.PlateType.Rectangle);
-                    UpperStiffenerFlange.View = Plate.ViewType.Left;
-                    UpperStiffenerFlange.FillColor = FillBrush;
-                    UpperStiffenerFlange.ScaleTransOrigin = GetRotationCenter();
-                    UpperStiffenerFlange.StrockeThickness = StrokeThickness;
-                    UpperStiffenerFlange.Draw(b);
+                    cornerPlate2.View = Plate.ViewType.Left;
+                    cornerPlate2.FillColor = System.Windows.Media.Brushes.Gray;
+                    cornerPlate2.ScaleTransOrigin = RotatePoint;
+                    cornerPlate2.StrockeThickness = spanRight;
+                    cornerPlate2.Draw(b);
                 }
                 else
                 {
-                    UpperStiffenerFlange = null;
+                    cornerPlate2 = null;
                 }
             }
             else
             {
                 // Cleared so a previous drawing's stiffener does not remain when none is present.
-                UpperStiffener = null;
-                UpperStiffenerFlange = null;
+                cornerPlate1 = null;
+                cornerPlate2 = null;
             }
 
             // Lower stiffener
             if (!c.StiffenerLower.IsPresent)
             {
-                LowerStiffener = null;
-                LowerStiffenerFlange = null;
+                cornerPlate3 = null;
+                cornerPlate4 = null;
                 // Returns early; nothing else is drawn after the lower stiffener.
                 return;
             }
 
-            Point i = new Point(BeamInsertionPoint.X, BeamInsertionPoint.Y);
+            Point i = new Point(endPoint.X, endPoint.Y);
             // Below 180° the haunch lies on the lower side, the mirror of the upper stiffener
             // case.
             if (c.Angle < 180d)
                 i.Y += d * 2d;
-            i.Y += SectionShape.Height / 2d;
+            i.Y += leftProfile.Height / 2d;
 
-            if (c.StiffenerLower.HasFlange)
+            if (c.StiffenerLower.IsFalnge)
             {
-                i.Y += (c.StiffenerLower.Height * ScaleFactor - c.StiffenerLower.FlangeThickness * ScaleFactor) / 2d;
-                LowerStiffener = new Plate(i,
-                    c.StiffenerLower.Height * ScaleFactor - c.StiffenerLower.FlangeThickness * ScaleFactor,
-                    c.StiffenerLower.Width * ScaleFactor,
-                    c.StiffenerLower.Thickness * ScaleFactor,
+                i.Y += (c.StiffenerLower.Height * marginTop - c.StiffenerLower.FlangeThickness * marginTop) / 2d;
+                cornerPlate3 = new Plate(i,
+                    c.StiffenerLower.Height * marginTop - c.StiffenerLower.FlangeThickness * marginTop,
+                    c.StiffenerLower.Length * marginTop,
+                    c.StiffenerLower.Thickness * marginTop,
                     Plate.PlateType.Rectangle);
             }
             else
             {
-                i.Y += c.StiffenerLower.Height * ScaleFactor / 2d;
-                LowerStiffener = new Plate(i,
-                    c.StiffenerLower.Height * ScaleFactor,
-                    c.StiffenerLower.Width * ScaleFactor,
-                    c.StiffenerLower.Thickness * ScaleFactor,
+                i.Y += c.StiffenerLower.Height * marginTop / 2d;
+                cornerPlate3 = new Plate(i,
+                    c.StiffenerLower.Height * marginTop,
+                    c.StiffenerLower.Length * marginTop,
+                    c.StiffenerLower.Thickness * marginTop,
                     Plate.PlateType.Rectangle);
             }
 
-            LowerStiffener.View = Plate.ViewType.Left;
-            LowerStiffener.FillColor = FillBrush;
-            LowerStiffener.ScaleTransOrigin = GetRotationCenter();
-            LowerStiffener.StrockeThickness = StrokeThickness;
-            LowerStiffener.Draw(b);
+            cornerPlate3.View = Plate.ViewType.Left;
+            cornerPlate3.FillColor = System.Windows.Media.Brushes.Gray;
+            cornerPlate3.ScaleTransOrigin = RotatePoint;
+            cornerPlate3.StrockeThickness = spanRight;
+            cornerPlate3.Draw(b);
 
-            if (!c.StiffenerLower.HasFlange)
+            if (!c.StiffenerLower.IsFalnge)
             {
-                LowerStiffenerFlange = null;
+                cornerPlate4 = null;
                 return;
             }
 
             // The lower flange is placed outward in +Y, the mirror of the upper flange.
-            i.Y += c.StiffenerLower.Height * ScaleFactor / 2d;
-            LowerStiffenerFlange = new Plate(i,
-                c.StiffenerLower.FlangeThickness * ScaleFactor,
-                c.StiffenerLower.FlangeThickness * ScaleFactor,
-                c.StiffenerLower.FlangeWidth * ScaleFactor,
+            i.Y += c.StiffenerLower.Height * marginTop / 2d;
+            cornerPlate4 = new Plate(i,
+                c.StiffenerLower.FlangeThickness * marginTop,
+                c.StiffenerLower.FlangeThickness * marginTop,
+                c.StiffenerLower.FlangeWidth * marginTop,
                 Plate.PlateType.Rectangle);
-            LowerStiffenerFlange.View = Plate.ViewType.Left;
-            LowerStiffenerFlange.FillColor = FillBrush;
-            LowerStiffenerFlange.ScaleTransOrigin = GetRotationCenter();
-            LowerStiffenerFlange.StrockeThickness = StrokeThickness;
-            LowerStiffenerFlange.Draw(b);
+            cornerPlate4.View = Plate.ViewType.Left;
+            cornerPlate4.FillColor = System.Windows.Media.Brushes.Gray;
+            cornerPlate4.ScaleTransOrigin = RotatePoint;
+            cornerPlate4.StrockeThickness = spanRight;
+            cornerPlate4.Draw(b);
         }
 
         /// <summary>
@@ -223,46 +223,46 @@ namespace EC3.Draw
             // Dividing by the cosine of alpha enlarges the height for a sloped beam, e.g. a 1000
             // total at 30° gives about 1155. At 90° the cosine is zero and the height becomes
             // unbounded.
-            d /= Math.Cos(MathHelper.ToRadians(c.alpha, false));
+            d /= Math.Cos(ConvertAngle(c.alpha, false));
 
             // The end plate needs four thirds of its height; the larger of that and the frame
             // height is scaled, plus a fixed 130 of margin.
-            ImageHeight = Math.Max(c.Plate1.Height / 3d * 4d, d) * ScaleFactor + 130d;
-            b.Height = ImageHeight;
+            offsetY = Math.Max(c.Plate1.Height / 3d * 4d, d) * marginTop + 130d;
+            b.Height = offsetY;
 
             // Width
             double g = 0d;
-            MaxSectionWidth = Math.Max(Math.Max(c.StiffenerUpper.Width * ScaleFactor, c.StiffenerLower.Width * ScaleFactor),
-                1d * c.Beam1.Height * ScaleFactor);
-            double e = 2d * (MaxSectionWidth + 100d);
+            labelHeight = Math.Max(Math.Max(c.StiffenerUpper.Length * marginTop, c.StiffenerLower.Length * marginTop),
+                1d * c.Beam1.Height * marginTop);
+            double e = 2d * (labelHeight + 100d);
             e += 100d;
-            e += 2d * c.Plate1.Thickness * ScaleFactor;
+            e += 2d * c.Plate1.Thickness * marginTop;
             // g keeps the width up to the end plate, before the gap and the beam width are added,
             // so the beam insertion point sits just right of the plate.
             g = e;
             e += 50d;
-            e += Math.Max(c.Plate1.Width, c.Beam1.Width) * ScaleFactor;
+            e += Math.Max(c.Plate1.Width, c.Beam1.Width) * marginTop;
             // With any stiffener present the widest stiffener flange is reserved, otherwise a
             // fixed 150.
             e += c.StiffenerUpper.IsPresent || c.StiffenerLower.IsPresent
-                ? Math.Max(c.StiffenerUpper.FlangeWidth, c.StiffenerLower.FlangeWidth) * ScaleFactor
+                ? Math.Max(c.StiffenerUpper.FlangeWidth, c.StiffenerLower.FlangeWidth) * marginTop
                 : 150d;
 
-            ImageWidth = e;
-            b.Width = ImageWidth;
+            offsetX = e;
+            b.Width = offsetX;
 
             // Insertion points
-            EndPlateX = MaxSectionWidth + 150d + c.Plate1.Thickness * ScaleFactor;
+            labelWidth = labelHeight + 150d + c.Plate1.Thickness * marginTop;
             // Centres the beam over the wider of plate and beam.
-            g += Math.Max(c.Plate1.Width, c.Beam1.Width) * ScaleFactor / 2d;
-            EndPlateInsertionPoint = new Point(EndPlateX, ImageHeight / 2d);
-            BeamInsertionPoint = new Point(g, ImageHeight / 2d);
+            g += Math.Max(c.Plate1.Width, c.Beam1.Width) * marginTop / 2d;
+            startPoint = new Point(labelWidth, offsetY / 2d);
+            endPoint = new Point(g, offsetY / 2d);
 
             // Both ratios use the larger of the width and height ratios against the reference
             // size, rounded to two decimals, so a larger canvas gets proportionally thicker
             // strokes.
-            ZoomRatio = Math.Max(Math.Round(ImageWidth / ReferenceWidth, 2), Math.Round(ImageHeight / ReferenceHeight, 2));
-            StrokeThickness = Math.Max(Math.Round(ImageWidth / ReferenceWidth, 2), Math.Round(ImageHeight / ReferenceHeight, 2));
+            spanLeft = Math.Max(Math.Round(offsetX / DefaultWidth, 2), Math.Round(offsetY / DefaultHeight, 2));
+            spanRight = Math.Max(Math.Round(offsetX / DefaultWidth, 2), Math.Round(offsetY / DefaultHeight, 2));
 
             // Too large canvas: reduce the scale and compute again
             double h = Math.Max(b.Width, b.Height);
@@ -270,8 +270,8 @@ namespace EC3.Draw
             // recursive call overwrites all of them with values for the new scale.
             if (h > 30000d)
             {
-                ScaleFactor = 10d;
-                // Retries with ScaleFactor fixed at 10; if the canvas still exceeds 30000 with
+                marginTop = 10d;
+                // Retries with marginTop fixed at 10; if the canvas still exceeds 30000 with
                 // that scale, this recursion never stops because the limit and the scale do not
                 // change between calls.
                 ComputeCanvasSize(b, c);

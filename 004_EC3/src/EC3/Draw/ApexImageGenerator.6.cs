@@ -34,50 +34,50 @@ namespace EC3.Draw
             // The first beam sits left of the apex point, shifted by the end plate thickness
             // converted to drawing units by the two scale factors, and lowered by the vertical
             // offset scaled the same way.
-            this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(this.MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO().X - (((PlateData)apexData.Plate1).Thickness) * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, this.MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO().Y + this.BBKEHHNMKMFJIFIDOLGKOIDEHGLOFOCNNFDD * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD);
+            this.referencePoint = new Point(this.RotatePoint.X - (((PlateData)apexData.Plate1).Thickness) * this.marginLeft * this.marginTop, this.RotatePoint.Y + this.scaleX * this.marginLeft);
             // The sign of the slope decides which way half the beam height is applied. A positive
             // value moves the insertion point up by half of Beam1's height, otherwise it moves
             // down, so the beam axis lines up with the end plate on either kind of slope.
-            if (this.EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED > 0)
-                this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y = this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y - (((ProfileData)apexData.Beam1).Height * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2);
+            if (this.beamAngle > 0)
+                this.referencePoint.Y = this.referencePoint.Y - (((ProfileData)apexData.Beam1).Height * this.marginLeft * this.marginTop / 2);
             else
-                this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y = this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y + (((ProfileData)apexData.Beam1).Height * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2);
+                this.referencePoint.Y = this.referencePoint.Y + (((ProfileData)apexData.Beam1).Height * this.marginLeft * this.marginTop / 2);
 
-            hfb(this.CPJBKHKJOGNMKAPNCPOBOLFOILJHOKBPBMDJ, this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH);
+            SetProfileTransformOrigin(this.leftProfile, this.referencePoint);
             // The clip width is the stored length plus a fixed margin of 120 drawing units. For
             // example, a length of 400 gives a clip width of 520.
-            this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = this.HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 120;
+            this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = this.labelHeight + 120;
             // Dividing by the cosine of the slope gives the length measured along the sloped beam.
             // For example, 300 at a 60 degree slope gives 600. At a slope of plus or minus 90
             // degrees the cosine is zero, so the result is not finite.
-            this.AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = (this.KGHMFOGJOHKDFLOAFKMKBKJKCNBEBDNGKAIH) / Math.Cos(Data.Utils.ConvertAngle(this.EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED, false));
+            this.AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = (this.offsetY) / Math.Cos(Data.Utils.ConvertAngle(this.beamAngle, false));
             // The clip rectangle ends on the left side of the plate, so the first beam never shows
             // past the end plate. Its left edge is moved back by the scaled length, the 120 margin
             // and the scaled plate thickness. The fixed top of -1000 and height of 3000 leave the
             // vertical extent open, so only the horizontal cut takes effect.
-            clipGeometry = new RectangleGeometry(new Rect(this.DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP - this.HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD - 120d - (((PlateData)apexData.Plate1).Thickness) * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD, -1000d, this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000d), 0, 0);
-            hfl(this.CPJBKHKJOGNMKAPNCPOBOLFOILJHOKBPBMDJ, clipGeometry);
+            clipGeometry = new RectangleGeometry(new Rect(this.labelWidth - this.labelHeight * this.marginLeft - 120d - (((PlateData)apexData.Plate1).Thickness) * this.marginTop * this.marginLeft, -1000d, this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000d), 0, 0);
+            SetProfileCutObject(this.leftProfile, clipGeometry);
 
             // This mirrors the first beam on the right side of the apex point, using the same
             // Plate1 thickness. Both beams therefore sit one plate thickness away from the centre
             // line.
-            this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(this.MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO().X + (((PlateData)apexData.Plate1).Thickness) * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, this.MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO().Y + this.BBKEHHNMKMFJIFIDOLGKOIDEHGLOFOCNNFDD * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD);
+            this.referencePoint = new Point(this.RotatePoint.X + (((PlateData)apexData.Plate1).Thickness) * this.marginLeft * this.marginTop, this.RotatePoint.Y + this.scaleX * this.marginLeft);
             // The same slope sign rule applies, but this branch uses Beam2's height, so the two
             // beams can have different depths.
-            if (this.EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED > 0)
-                this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y = this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y - (((ProfileData)apexData.Beam2).Height * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2);
+            if (this.beamAngle > 0)
+                this.referencePoint.Y = this.referencePoint.Y - (((ProfileData)apexData.Beam2).Height * this.marginLeft * this.marginTop / 2);
             else
-                this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y = this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y + (((ProfileData)apexData.Beam2).Height * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2);
+                this.referencePoint.Y = this.referencePoint.Y + (((ProfileData)apexData.Beam2).Height * this.marginLeft * this.marginTop / 2);
 
             // The second beam has to be placed after its insertion point is final. The field is
             // shared with the first beam and was just overwritten.
-            hfb(this.OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM, this.GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH);
-            this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = this.HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 120;
-            this.AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = (this.KGHMFOGJOHKDFLOAFKMKBKJKCNBEBDNGKAIH) / Math.Cos(Data.Utils.ConvertAngle(this.EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED, false));
+            SetProfileTransformOrigin(this.rightProfile, this.referencePoint);
+            this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = this.labelHeight + 120;
+            this.AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = (this.offsetY) / Math.Cos(Data.Utils.ConvertAngle(this.beamAngle, false));
             // The second clip starts exactly on the right side of the plate and runs to the right.
             // This keeps the second beam out of the plate area and off the first beam.
-            clipGeometry = new RectangleGeometry(new Rect(this.MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO().X + (((PlateData)apexData.Plate1).Thickness) * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD, -1000d, this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000d), 0, 0);
-            hfl(this.OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM, clipGeometry);
+            clipGeometry = new RectangleGeometry(new Rect(this.RotatePoint.X + (((PlateData)apexData.Plate1).Thickness) * this.marginTop * this.marginLeft, -1000d, this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000d), 0, 0);
+            SetProfileCutObject(this.rightProfile, clipGeometry);
         }
         #endregion
         #region Protected
@@ -99,18 +99,18 @@ namespace EC3.Draw
 
             // These two drawing steps fill the canvas before it is wrapped. The viewbox below is
             // sized from what the canvas holds at that point.
-            KJPOLHCBEFMMENCOCMFIONGDMOPIMEMIIOBP(canvas, apexData);
+            ComputeCanvasSize(canvas, apexData);
 
-            ANOJKGFJFDFMDJOOPPNADPNPCIEPJEDPHGMM(canvas, apexData);
+            DrawApexConnection(canvas, apexData);
 
             Viewbox svbImage = GetViewboxFromCanvas(canvas);
             // The output size is taken from the viewbox, so it follows the drawn content and is
             // not a fixed value.
-            Size size = new Size(hde(svbImage), hdf(svbImage));
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(svbImage, size);
+            Size size = new Size(svbImage.Width, svbImage.Height);
+            svbImage.Measure(size);
             // The same size is applied a second time as a rectangle starting at the origin, before
             // the view is turned into bytes.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(svbImage, new Rect(size));
+            svbImage.Arrange(new Rect(size));
             return SaveCanvasToByteArray(svbImage);
         }
 
@@ -510,6 +510,16 @@ namespace EC3.Draw
         internal static void SetProfileRotationAngle(object profile, double value)
         {
             ((Profile)profile).RotationAngle = value;
+        }
+
+        internal static void SetProfileTransformOrigin(object profile, Point value)
+        {
+            ((Profile)profile).TransformOrigin = value;
+        }
+
+        internal static void SetProfileCutObject(object profile, object geometry)
+        {
+            ((Profile)profile).CutObject = (Geometry)geometry;
         }
 
         internal static void SetProfileScaleTransOrigin(object profile, Point value)

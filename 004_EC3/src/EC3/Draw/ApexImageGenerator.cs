@@ -51,6 +51,7 @@ namespace EC3.Draw
         private Dimension dimension2;
         private Dimension dimension3;
         private Dimension dimension4;
+        private Marks levelSymbol;
         private Dimension dimension5;
         private Dimension dimension6;
         private Dimension dimension7;
@@ -70,6 +71,19 @@ namespace EC3.Draw
         private double labelHeight;
         private Boltmap leftBoltmap;
         private Boltmap rightBoltmap;
+        // Clip width and sloped canvas height of the beams (SetProfilesPositionAndClipping).
+        private double JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM;
+        private double AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ;
+
+        public ApexImageGenerator()
+        {
+            // Unit zoom and stroke scales and 1000 drawing units to the metre, until the canvas is
+            // sized (ComputeCanvasSize).
+            spanLeft = 1d;
+            spanRight = 1d;
+            marginLeft = 1d;
+            marginTop = 1000d;
+        }
 
         /// <summary>
         /// Reads the joint's angles and heights into fields before any drawing, so the draw steps
@@ -77,20 +91,19 @@ namespace EC3.Draw
         /// </summary>
         private void DrawApexConnection(Canvas canvas, ApexData data)
         {
-            beamAngle = ComputeAngle(data);
+            beamAngle = GetAlpha(data);
             gammaUp = data.gammaUp;
-            beamHeight = GetBeamHeight(data);
-            // Uses the ComputeAngle overload that takes the rafter slope, not the ApexData one
-            // used for beamAngle, so the two angles can differ.
-            rafterAngle = ComputeAngle(GetRafterSlope(data));
-            rafterHeight = GetRafterHeight(data);
+            beamHeight = GetBetaUp(data);
+            // The lower stiffener's angle is kept as a magnitude.
+            rafterAngle = GetAbs(GetGammaLow(data));
+            rafterHeight = GetBetaLow(data);
             // Profiles are drawn first, then plates, bolts and dimensions. On a WPF Canvas with
             // equal ZIndex, children added later render on top, so this order keeps bolts and
             // dimensions visible over the members.
             DrawProfiles(canvas, data);
-            DrawPlates(canvas, data);
-            DrawBolts(canvas, data);
-            DrawDimensions(canvas, data);
+            DrawApex(canvas, data);
+            AddDimensions(canvas, data);
+            GenerateGraphic(canvas, data);
         }
     }
 }
