@@ -26,9 +26,9 @@ namespace EC3.Draw
             // The canvas is cleared and the base elements and axes are redrawn before any
             // dimension. The dimensions are drawn on top of them and read the path points they
             // produce.
-            cnvMain.Children.Clear();
-            DrawElements(cnvMain, false);
-            DrawAxisLines(cnvMain);
+            geometryCanvas.Children.Clear();
+            DrawElements(geometryCanvas, false);
+            DrawAxisLines(geometryCanvas);
 
             // This is the base clearance, in drawing units, between the geometry and the end plate
             // offset lines.
@@ -37,73 +37,73 @@ namespace EC3.Draw
             lowerFlangeOffset = 0;
 
             #region Торцевая пластина
-            if (bcf.HasEndPlates)
+            if (data.IsEndPlate)
             {
-                end = endPlatePath.PathPoints[1];
-                start = columnPath.PathPoints[0];
+                end = plate9.PathPoints[1];
+                start = profile3.PathPoints[0];
                 // The upper offset is measured from the column's edge. Half the width difference
                 // is added so the line clears the wider end plate. Example: plate 300 and column
                 // 200 give 50 + 50 = 100.
-                d = (endPlatePath.Width - columnPath.Width) / 2 + offset;
-                dimEPU = new Dimension(start, end, d, EC3.Properties.Resources.All_epu, Dimension.DimmLocation.VerticalLeft);
-                dimEPU.Location1 = Dimension.DimmLocation.VerticalLeft;
-                dimEPU.TextBoxControl = App.BCFGeometryPage.txtEPU;
-                dimEPU.ScaleTransOrigin = GetScaleOrigin();
-                dimEPU.TextScale = textScale;
-                dimEPU.ArrowScale = arrowScale;
-                dimEPU.Draw(cnvMain);
+                d = (plate9.Width - profile3.Width) / 2 + offset;
+                dimension1 = new Dimension(start, end, d, EC3.Properties.Resources.All_epu, Dimension.DimmLocation.VerticalLeft);
+                dimension1.Location1 = Dimension.DimmLocation.VerticalLeft;
+                dimension1.TextBoxControl = App.BCFGeometryPage.txtEPU;
+                dimension1.ScaleTransOrigin = FirstOriginPoint;
+                dimension1.TextScale = scaleRounded;
+                dimension1.StrockeThickness = scale;
+                dimension1.Draw(geometryCanvas);
 
-                start = endPlatePath.PathPoints[4];
-                end = columnPath.PathPoints[11];
+                start = plate9.PathPoints[4];
+                end = profile3.PathPoints[11];
                 d = offset;
-                dimEPL = new Dimension(start, end, d, EC3.Properties.Resources.All_epl, Dimension.DimmLocation.VerticalLeft);
-                dimEPL.Location1 = Dimension.DimmLocation.VerticalLeft;
-                dimEPL.TextBoxControl = App.BCFGeometryPage.txtEPL;
-                dimEPL.ScaleTransOrigin = GetScaleOrigin();
-                dimEPL.TextScale = textScale;
-                dimEPL.ArrowScale = arrowScale;
-                dimEPL.Draw(cnvMain);
+                dimension2 = new Dimension(start, end, d, EC3.Properties.Resources.All_epl, Dimension.DimmLocation.VerticalLeft);
+                dimension2.Location1 = Dimension.DimmLocation.VerticalLeft;
+                dimension2.TextBoxControl = App.BCFGeometryPage.txtEPL;
+                dimension2.ScaleTransOrigin = FirstOriginPoint;
+                dimension2.TextScale = scaleRounded;
+                dimension2.StrockeThickness = scale;
+                dimension2.Draw(geometryCanvas);
 
                 // The plate thickness is measured horizontally. The x of point 3 is used at the y
                 // of point 4 so the two ends share one level.
-                end = new Point(beamPath.PathPoints[3].X, beamPath.PathPoints[4].Y);
-                start = beamPath.PathPoints[4];
+                end = new Point(plate1.PathPoints[3].X, plate1.PathPoints[4].Y);
+                start = plate1.PathPoints[4];
                 d = 20;
-                dimTEndPlates = new Dimension(start, end, d, EC3.Properties.Resources.All_tendplates, Dimension.DimmLocation.HorizontDown);
-                dimTEndPlates.Location1 = Dimension.DimmLocation.HorizontDown;
-                dimTEndPlates.Location2 = Dimension.Location.Down;
-                dimTEndPlates.TextPosition = Dimension.Position.Right;
-                dimTEndPlates.TextBoxControl = App.BCFGeometryPage.cmbTEndPlates;
-                dimTEndPlates.ScaleTransOrigin = GetScaleOrigin();
-                dimTEndPlates.TextScale = textScale;
-                dimTEndPlates.ArrowScale = arrowScale;
-                dimTEndPlates.Draw(cnvMain);
+                dimension3 = new Dimension(start, end, d, EC3.Properties.Resources.All_t, Dimension.DimmLocation.HorizontDown);
+                dimension3.Location1 = Dimension.DimmLocation.HorizontDown;
+                dimension3.TextLocation = Dimension.Location.Down;
+                dimension3.TextPosition = Dimension.Position.Right;
+                dimension3.TextBoxControl = App.BCFGeometryPage.cmbTEndPlates;
+                dimension3.ScaleTransOrigin = FirstOriginPoint;
+                dimension3.TextScale = scaleRounded;
+                dimension3.StrockeThickness = scale;
+                dimension3.Draw(geometryCanvas);
             }
             #endregion
 
             #region Угол наклона
-            // The rotation sign flips once bcf.Angle passes the right-angle value. The axis copy
+            // The rotation sign flips once data.Angle passes the right-angle value. The axis copy
             // therefore always leans the same way as the drawn beam on both sides of vertical. The
             // boundary itself (equal) takes the positive rotation.
-            if (bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true))
-                rotation = angle;
+            if (data.Angle <= Utils.ConvertAngle(Math.PI / 2, true))
+                rotation = alphaAngle;
             else
-                rotation = -1 * angle;
+                rotation = -1 * alphaAngle;
 
             // The axis is rotated about its second path point, so that point stays fixed. Only the
-            // transformed copy is used, for the intersections below. axisPath itself is not
+            // transformed copy is used, for the intersections below. profile1 itself is not
             // changed.
-            RotateTransform rotate = new RotateTransform(rotation, axisPath.PathPoints[1].X, axisPath.PathPoints[1].Y);
-            Point axisStart = rotate.Transform(axisPath.AxisLine.StartPoint);
-            Point axisEnd = rotate.Transform(axisPath.AxisLine.EndPoint);
+            RotateTransform rotate = new RotateTransform(rotation, profile1.PathPoints[1].X, profile1.PathPoints[1].Y);
+            Point axisStart = rotate.Transform(profile1.AxisX.StartPoint);
+            Point axisEnd = rotate.Transform(profile1.AxisX.EndPoint);
             Line axis = new Line();
             axis.X1 = axisStart.X;
             axis.Y1 = axisStart.Y;
             axis.X2 = axisEnd.X;
             axis.Y2 = axisEnd.Y;
 
-            Point top = new Point(GetScaleOrigin().X - bounds.Width / 2, GetScaleOrigin().Y - bounds.Height / 2);
-            Point bottom = new Point(GetScaleOrigin().X - bounds.Width / 2, GetScaleOrigin().Y + bounds.Height / 2);
+            Point top = new Point(FirstOriginPoint.X - profile2.Height / 2, FirstOriginPoint.Y - profile2.Length / 2);
+            Point bottom = new Point(FirstOriginPoint.X - profile2.Height / 2, FirstOriginPoint.Y + profile2.Length / 2);
             Line vertical = new Line();
             vertical.X1 = top.X;
             vertical.Y1 = top.Y;
@@ -114,285 +114,285 @@ namespace EC3.Draw
             // thickness, divided by the cosine so the shift follows the slope. With thickness 2,
             // this is 4 at rotation 0 and 8 at 60°. If there is no crossing, the start point sits
             // at the left edge, 2 × thickness below the origin.
-            if (GeometryEC3Point.TryGetIntersection(axis, vertical, out start))
-                start.Y += 2 * bounds.Thickness / Math.Cos(Utils.ConvertAngle(rotation, false));
+            if (GetIntersection(axis, vertical, out start))
+                start.Y += 2 * profile2.tf / Math.Cos(Utils.ConvertAngle(rotation, false));
             else
-                start = new Point(GetScaleOrigin().X - bounds.Width / 2, GetScaleOrigin().Y + 2 * bounds.Thickness);
+                start = new Point(FirstOriginPoint.X - profile2.Height / 2, FirstOriginPoint.Y + 2 * profile2.tf);
 
             // The second probe line is at a third of the width, not at the left edge. The two
             // intersections give the two points that span the angle arc.
-            top = new Point(GetScaleOrigin().X - bounds.Width / 3, GetScaleOrigin().Y - bounds.Height / 2);
-            bottom = new Point(GetScaleOrigin().X - bounds.Width / 3, GetScaleOrigin().Y + bounds.Height / 2);
+            top = new Point(FirstOriginPoint.X - profile2.Height / 3, FirstOriginPoint.Y - profile2.Length / 2);
+            bottom = new Point(FirstOriginPoint.X - profile2.Height / 3, FirstOriginPoint.Y + profile2.Length / 2);
             vertical = new Line();
             vertical.X1 = top.X;
             vertical.Y1 = top.Y;
             vertical.X2 = bottom.X;
             vertical.Y2 = bottom.Y;
-            if (!GeometryEC3Point.TryGetIntersection(axis, vertical, out end))
+            if (!GetIntersection(axis, vertical, out end))
             {
-                double radians = Utils.ConvertAngle(angle, false);
+                double radians = Utils.ConvertAngle(alphaAngle, false);
                 // This fallback is used only when the axis misses the vertical line at a third of
                 // the width. It places the end point from the profile height, the profile width,
-                // the beam angle and d1. At an angle of 0 (sin 0, cos 1) with height 200, width
-                // 100 and d1 = 1, the point is (+200, +50) from the scale origin.
-                end = new Point(GetScaleOrigin().X + bcf.Profile.Height * (1 - Math.Pow(Math.Sin(radians), 2)) * d1 / 2,
-                                GetScaleOrigin().Y + bcf.Profile.Width * d1 / 2 / Math.Cos(radians) * (1 + Math.Cos(radians) * Math.Sin(radians)));
+                // the beam angle and unitFactor. At an angle of 0 (sin 0, cos 1) with height 200, width
+                // 100 and unitFactor = 1, the point is (+200, +50) from the scale origin.
+                end = new Point(FirstOriginPoint.X + data.Beam.Height * (1 - Math.Pow(Math.Sin(radians), 2)) * unitFactor / 2,
+                                FirstOriginPoint.Y + data.Beam.Width * unitFactor / 2 / Math.Cos(radians) * (1 + Math.Cos(radians) * Math.Sin(radians)));
             }
 
             // For an angle below the right-angle threshold, the angle's start point is moved to
             // the level of the end point. This gives a horizontal reference ray for the arc. At or
             // above the threshold, the start keeps the lifted intersection point found earlier.
-            start.Y = bcf.Angle < Utils.ConvertAngle(Math.PI / 2, true) ? end.Y : start.Y;
-            dimAngle = new AngleDimension(start, end, AngleDimension.ArcType.Outer, EC3.Properties.Resources.All_ang);
-            dimAngle.TextBoxControl = App.BCFGeometryPage.txtAng;
-            dimAngle.SetScaleTransOrigin(GetScaleOrigin());
-            dimAngle.TextScale = textScale;
-            dimAngle.ArrowScale = arrowScale;
-            dimAngle.Draw(cnvMain);
+            start.Y = data.Angle < Utils.ConvertAngle(Math.PI / 2, true) ? end.Y : start.Y;
+            dimensionElement1 = new Marks(start, end, EC3.Properties.Resources.All_alpha) { MarkType = Marks.MType.Angle };
+            dimensionElement1.TextBoxControl = App.BCFGeometryPage.txtAng;
+            dimensionElement1.ScaleTransOrigin = FirstOriginPoint;
+            dimensionElement1.TextScale = scaleRounded;
+            dimensionElement1.StrockeThickness = scale;
+            dimensionElement1.Draw(geometryCanvas);
             #endregion
 
             #region Верхнее ребро
-            if (bcf.StiffenerUpper.Exists)
+            if (data.StiffenerUpper.IsPresent)
             {
-                end = new Point(upperWebPath.PathPoints[2].X, upperWebPath.PathPoints[2].Y + upperWebPath.Height / 2);
-                start = new Point(upperWebPath.PathPoints[1].X, upperWebPath.PathPoints[1].Y + upperWebPath.Height / 2);
+                end = new Point(plate10.PathPoints[2].X, plate10.PathPoints[2].Y + plate10.Height / 2);
+                start = new Point(plate10.PathPoints[1].X, plate10.PathPoints[1].Y + plate10.Height / 2);
                 // The thickness label is lifted by half the stiffener height plus 20, so it sits
                 // above the stiffener body.
-                d = bcf.StiffenerUpper.Height * d1 / 2 + 20;
-                dimTwsu = new Dimension(start, end, d, EC3.Properties.Resources.All_twsu, Dimension.DimmLocation.HorizontUp);
-                dimTwsu.Location1 = Dimension.DimmLocation.HorizontUp;
-                dimTwsu.TextPosition = Dimension.Position.Right;
-                dimTwsu.TextOffset = 30;
-                dimTwsu.TextBoxControl = App.BCFGeometryPage.cmbTwsu;
-                dimTwsu.ScaleTransOrigin = GetScaleOrigin();
-                dimTwsu.TextScale = textScale;
-                dimTwsu.ArrowScale = arrowScale;
-                dimTwsu.Draw(cnvMain);
+                d = data.StiffenerUpper.Height * unitFactor / 2 + 20;
+                dimension4 = new Dimension(start, end, d, EC3.Properties.Resources.All_twsu, Dimension.DimmLocation.HorizontUp);
+                dimension4.Location1 = Dimension.DimmLocation.HorizontUp;
+                dimension4.TextPosition = Dimension.Position.Right;
+                dimension4.ExtBeyondTicks = 30;
+                dimension4.TextBoxControl = App.BCFGeometryPage.cmbTwsu;
+                dimension4.ScaleTransOrigin = FirstOriginPoint;
+                dimension4.TextScale = scaleRounded;
+                dimension4.StrockeThickness = scale;
+                dimension4.Draw(geometryCanvas);
 
-                if (bcf.HasEndPlates)
+                if (data.IsEndPlate)
                 {
                     // The diagonal is the hypotenuse of the scaled height and length of the upper
-                    // stiffener. Height 30 and length 40 with d1 = 1 give 50. It is only computed
+                    // stiffener. Height 30 and length 40 with unitFactor = 1 give 50. It is only computed
                     // when end plates exist.
-                    upperStiffenerDiagonal = Math.Sqrt(Math.Pow(bcf.StiffenerUpper.Height * d1, 2) + Math.Pow(bcf.StiffenerUpper.Length * d1, 2));
+                    auxValue1 = Math.Sqrt(Math.Pow(data.StiffenerUpper.Height * unitFactor, 2) + Math.Pow(data.StiffenerUpper.Length * unitFactor, 2));
 
-                    start = new Point(beamPath.PathPoints[2].X, beamPath.PathPoints[1].Y);
-                    end = new Point(beamPath.PathPoints[2].X + bcf.StiffenerUpper.Length * d1,
-                                    beamPath.PathPoints[1].Y + beamPath.Height / 2 - axisPath.Width / 2);
+                    start = new Point(plate1.PathPoints[2].X, plate1.PathPoints[1].Y);
+                    end = new Point(plate1.PathPoints[2].X + data.StiffenerUpper.Length * unitFactor,
+                                    plate1.PathPoints[1].Y + plate1.Height / 2 - profile1.Width / 2);
                     d = 20;
-                    dimLsu = new Dimension(start, end, d, EC3.Properties.Resources.All_lsu, Dimension.DimmLocation.HorizontUp);
-                    dimLsu.Location1 = Dimension.DimmLocation.HorizontUp;
-                    dimLsu.TextBoxControl = App.BCFGeometryPage.txtLsu;
-                    dimLsu.ScaleTransOrigin = GetScaleOrigin();
-                    dimLsu.TextScale = textScale;
-                    dimLsu.ArrowScale = arrowScale;
-                    dimLsu.Draw(cnvMain);
+                    dimension5 = new Dimension(start, end, d, EC3.Properties.Resources.All_lsu, Dimension.DimmLocation.HorizontUp);
+                    dimension5.Location1 = Dimension.DimmLocation.HorizontUp;
+                    dimension5.TextBoxControl = App.BCFGeometryPage.txtLsu;
+                    dimension5.ScaleTransOrigin = FirstOriginPoint;
+                    dimension5.TextScale = scaleRounded;
+                    dimension5.StrockeThickness = scale;
+                    dimension5.Draw(geometryCanvas);
 
                     // The projection is the width divided by the cosine of the stiffener angle. It
                     // grows without bound as that angle nears 90°.
-                    upperStiffenerProjection = bcf.StiffenerUpper.Width / Math.Cos(Utils.ConvertAngle(stiffenerAngle, false));
+                    auxValue2 = data.StiffenerUpper.Thickness / Math.Cos(Utils.ConvertAngle(gammaLow, false));
 
                     // The height dimension spans from the end plate's upper overhang, measured
                     // down by the stiffener height. This ties the stiffener to the plate edge, not
                     // to the beam flange.
-                    start = new Point(beamPath.PathPoints[2].X, beamPath.PathPoints[2].Y + bcf.EndPlateUpper * d1 - bcf.StiffenerUpper.Height * d1);
-                    end = new Point(beamPath.PathPoints[2].X, beamPath.PathPoints[2].Y + bcf.EndPlateUpper * d1);
+                    start = new Point(plate1.PathPoints[2].X, plate1.PathPoints[2].Y + data.EndPlateUpper * unitFactor - data.StiffenerUpper.Height * unitFactor);
+                    end = new Point(plate1.PathPoints[2].X, plate1.PathPoints[2].Y + data.EndPlateUpper * unitFactor);
                     // The stiffener heights are drawn to the right, past the longer of the two
                     // stiffeners, with 50 units of clearance. The lower stiffener height line uses
                     // the same offset, so the two dimension lines stay aligned.
-                    d = Math.Max(bcf.StiffenerLower.Length, bcf.StiffenerUpper.Length) * d1 + 50;
-                    dimHsu = new Dimension(start, end, d, EC3.Properties.Resources.All_hsu, Dimension.DimmLocation.VerticalRight);
-                    dimHsu.Location1 = Dimension.DimmLocation.VerticalRight;
-                    dimHsu.TextBoxControl = App.BCFGeometryPage.txtHsu;
-                    dimHsu.ScaleTransOrigin = GetScaleOrigin();
-                    dimHsu.TextScale = textScale;
-                    dimHsu.ArrowScale = arrowScale;
-                    dimHsu.Draw(cnvMain);
+                    d = Math.Max(data.StiffenerLower.Length, data.StiffenerUpper.Length) * unitFactor + 50;
+                    dimension6 = new Dimension(start, end, d, EC3.Properties.Resources.All_hsu, Dimension.DimmLocation.VerticalRight);
+                    dimension6.Location1 = Dimension.DimmLocation.VerticalRight;
+                    dimension6.TextBoxControl = App.BCFGeometryPage.txtHsu;
+                    dimension6.ScaleTransOrigin = FirstOriginPoint;
+                    dimension6.TextScale = scaleRounded;
+                    dimension6.StrockeThickness = scale;
+                    dimension6.Draw(geometryCanvas);
                 }
 
-                if (bcf.StiffenerUpper.IsFalnge)
+                if (data.StiffenerUpper.IsFalnge)
                 {
                     // This value is kept so the end plate height dimension can clear the flange
                     // later.
-                    upperFlangeOffset = bcf.StiffenerUpper.FlangeWidth * d1 / 2;
+                    upperFlangeOffset = data.StiffenerUpper.FlangeWidth * unitFactor / 2;
 
-                    end = upperFlangePath.PathPoints[2];
-                    start = upperFlangePath.PathPoints[1];
+                    end = plate11.PathPoints[2];
+                    start = plate11.PathPoints[1];
                     d = 55;
-                    dimHfsu = new Dimension(start, end, d, EC3.Properties.Resources.All_hfsu, Dimension.DimmLocation.HorizontUp);
-                    dimHfsu.Location1 = Dimension.DimmLocation.HorizontUp;
-                    dimHfsu.TextBoxControl = App.BCFGeometryPage.txtHfsu;
-                    dimHfsu.ScaleTransOrigin = GetScaleOrigin();
-                    dimHfsu.TextScale = textScale;
-                    dimHfsu.ArrowScale = arrowScale;
-                    dimHfsu.Draw(cnvMain);
+                    dimension7 = new Dimension(start, end, d, EC3.Properties.Resources.All_bfsu, Dimension.DimmLocation.HorizontUp);
+                    dimension7.Location1 = Dimension.DimmLocation.HorizontUp;
+                    dimension7.TextBoxControl = App.BCFGeometryPage.txtHfsu;
+                    dimension7.ScaleTransOrigin = FirstOriginPoint;
+                    dimension7.TextScale = scaleRounded;
+                    dimension7.StrockeThickness = scale;
+                    dimension7.Draw(geometryCanvas);
 
-                    end = upperFlangePath.PathPoints[2];
-                    start = upperFlangePath.PathPoints[3];
+                    end = plate11.PathPoints[2];
+                    start = plate11.PathPoints[3];
                     d = 50;
-                    dimTfsu = new Dimension(start, end, d, EC3.Properties.Resources.All_tfsu, Dimension.DimmLocation.VerticalRight);
-                    dimTfsu.Location1 = Dimension.DimmLocation.VerticalRight;
-                    dimTfsu.TextPosition = Dimension.Position.Right;
-                    dimTfsu.TextBoxControl = App.BCFGeometryPage.cmbTfsu;
-                    dimTfsu.ScaleTransOrigin = GetScaleOrigin();
-                    dimTfsu.TextScale = textScale;
-                    dimTfsu.ArrowScale = arrowScale;
-                    dimTfsu.Draw(cnvMain);
+                    dimension8 = new Dimension(start, end, d, EC3.Properties.Resources.All_tfsu, Dimension.DimmLocation.VerticalRight);
+                    dimension8.Location1 = Dimension.DimmLocation.VerticalRight;
+                    dimension8.TextPosition = Dimension.Position.Right;
+                    dimension8.TextBoxControl = App.BCFGeometryPage.cmbTfsu;
+                    dimension8.ScaleTransOrigin = FirstOriginPoint;
+                    dimension8.TextScale = scaleRounded;
+                    dimension8.StrockeThickness = scale;
+                    dimension8.Draw(geometryCanvas);
                 }
             }
             #endregion
 
             #region Нижнее ребро
-            if (bcf.StiffenerLower.Exists)
+            if (data.StiffenerLower.IsPresent)
             {
-                if (bcf.HasEndPlates)
+                if (data.IsEndPlate)
                 {
-                    end = new Point(beamPath.PathPoints[2].X,
-                                    beamPath.PathPoints[3].Y - bcf.EndPlateLower * d1 + bcf.StiffenerLower.Height * d1);
-                    start = new Point(beamPath.PathPoints[2].X, beamPath.PathPoints[3].Y - bcf.EndPlateLower * d1);
-                    d = Math.Max(bcf.StiffenerLower.Length, bcf.StiffenerUpper.Length) * d1 + 50;
-                    dimHsl = new Dimension(start, end, d, EC3.Properties.Resources.All_hsl, Dimension.DimmLocation.VerticalRight);
-                    dimHsl.Location1 = Dimension.DimmLocation.VerticalRight;
-                    dimHsl.TextBoxControl = App.BCFGeometryPage.txtHsl;
-                    dimHsl.ScaleTransOrigin = GetScaleOrigin();
-                    dimHsl.TextScale = textScale;
-                    dimHsl.ArrowScale = arrowScale;
-                    dimHsl.Draw(cnvMain);
+                    end = new Point(plate1.PathPoints[2].X,
+                                    plate1.PathPoints[3].Y - data.EndPlateLower * unitFactor + data.StiffenerLower.Height * unitFactor);
+                    start = new Point(plate1.PathPoints[2].X, plate1.PathPoints[3].Y - data.EndPlateLower * unitFactor);
+                    d = Math.Max(data.StiffenerLower.Length, data.StiffenerUpper.Length) * unitFactor + 50;
+                    dimension9 = new Dimension(start, end, d, EC3.Properties.Resources.All_hsl, Dimension.DimmLocation.VerticalRight);
+                    dimension9.Location1 = Dimension.DimmLocation.VerticalRight;
+                    dimension9.TextBoxControl = App.BCFGeometryPage.txtHsl;
+                    dimension9.ScaleTransOrigin = FirstOriginPoint;
+                    dimension9.TextScale = scaleRounded;
+                    dimension9.StrockeThickness = scale;
+                    dimension9.Draw(geometryCanvas);
 
-                    start = new Point(beamPath.PathPoints[3].X, beamPath.PathPoints[4].Y);
-                    end = new Point(beamPath.PathPoints[3].X + bcf.StiffenerLower.Length * d1,
-                                    beamPath.PathPoints[4].Y - beamPath.Height / 2 + axisPath.Width / 2);
+                    start = new Point(plate1.PathPoints[3].X, plate1.PathPoints[4].Y);
+                    end = new Point(plate1.PathPoints[3].X + data.StiffenerLower.Length * unitFactor,
+                                    plate1.PathPoints[4].Y - plate1.Height / 2 + profile1.Width / 2);
                     d = 20;
-                    dimLsl = new Dimension(start, end, d, EC3.Properties.Resources.All_lsl, Dimension.DimmLocation.HorizontDown);
-                    dimLsl.Location1 = Dimension.DimmLocation.HorizontDown;
-                    dimLsl.Location2 = Dimension.Location.Down;
-                    dimLsl.TextBoxControl = App.BCFGeometryPage.txtLsl;
-                    dimLsl.ScaleTransOrigin = GetScaleOrigin();
-                    dimLsl.TextScale = textScale;
-                    dimLsl.ArrowScale = arrowScale;
-                    dimLsl.Draw(cnvMain);
+                    dimension10 = new Dimension(start, end, d, EC3.Properties.Resources.All_lsl, Dimension.DimmLocation.HorizontDown);
+                    dimension10.Location1 = Dimension.DimmLocation.HorizontDown;
+                    dimension10.TextLocation = Dimension.Location.Down;
+                    dimension10.TextBoxControl = App.BCFGeometryPage.txtLsl;
+                    dimension10.ScaleTransOrigin = FirstOriginPoint;
+                    dimension10.TextScale = scaleRounded;
+                    dimension10.StrockeThickness = scale;
+                    dimension10.Draw(geometryCanvas);
                 }
 
-                end = new Point(lowerWebPath.PathPoints[2].X, lowerWebPath.PathPoints[2].Y + lowerWebPath.Height / 2);
-                start = new Point(lowerWebPath.PathPoints[1].X, lowerWebPath.PathPoints[1].Y + lowerWebPath.Height / 2);
-                d = bcf.StiffenerUpper.Height * d1 / 2 + 20;
-                dimTwsl = new Dimension(start, end, d, EC3.Properties.Resources.All_twsl, Dimension.DimmLocation.HorizontDown);
-                dimTwsl.Location1 = Dimension.DimmLocation.HorizontDown;
-                dimTwsl.TextPosition = Dimension.Position.Right;
-                dimTwsl.TextOffset = 30;
-                dimTwsl.TextBoxControl = App.BCFGeometryPage.cmbTwsl;
-                dimTwsl.ScaleTransOrigin = GetScaleOrigin();
-                dimTwsl.TextScale = textScale;
-                dimTwsl.ArrowScale = arrowScale;
-                dimTwsl.Draw(cnvMain);
+                end = new Point(plate12.PathPoints[2].X, plate12.PathPoints[2].Y + plate12.Height / 2);
+                start = new Point(plate12.PathPoints[1].X, plate12.PathPoints[1].Y + plate12.Height / 2);
+                d = data.StiffenerUpper.Height * unitFactor / 2 + 20;
+                dimension11 = new Dimension(start, end, d, EC3.Properties.Resources.All_twsl, Dimension.DimmLocation.HorizontDown);
+                dimension11.Location1 = Dimension.DimmLocation.HorizontDown;
+                dimension11.TextPosition = Dimension.Position.Right;
+                dimension11.ExtBeyondTicks = 30;
+                dimension11.TextBoxControl = App.BCFGeometryPage.cmbTwsl;
+                dimension11.ScaleTransOrigin = FirstOriginPoint;
+                dimension11.TextScale = scaleRounded;
+                dimension11.StrockeThickness = scale;
+                dimension11.Draw(geometryCanvas);
 
-                if (bcf.StiffenerLower.IsFalnge)
+                if (data.StiffenerLower.IsFalnge)
                 {
-                    lowerFlangeOffset = bcf.StiffenerLower.FlangeWidth * d1 / 2;
+                    lowerFlangeOffset = data.StiffenerLower.FlangeWidth * unitFactor / 2;
 
-                    end = lowerFlangePath.PathPoints[3];
-                    start = lowerFlangePath.PathPoints[4];
+                    end = plate13.PathPoints[3];
+                    start = plate13.PathPoints[4];
                     d = 50;
-                    dimBfsl = new Dimension(start, end, d, EC3.Properties.Resources.All_bfsl, Dimension.DimmLocation.HorizontDown);
-                    dimBfsl.Location1 = Dimension.DimmLocation.HorizontDown;
-                    dimBfsl.Location2 = Dimension.Location.Down;
-                    dimBfsl.TextBoxControl = App.BCFGeometryPage.txtBfsl;
-                    dimBfsl.ScaleTransOrigin = GetScaleOrigin();
-                    dimBfsl.TextScale = textScale;
-                    dimBfsl.ArrowScale = arrowScale;
-                    dimBfsl.Draw(cnvMain);
+                    dimension12 = new Dimension(start, end, d, EC3.Properties.Resources.All_bfsl, Dimension.DimmLocation.HorizontDown);
+                    dimension12.Location1 = Dimension.DimmLocation.HorizontDown;
+                    dimension12.TextLocation = Dimension.Location.Down;
+                    dimension12.TextBoxControl = App.BCFGeometryPage.txtBfsl;
+                    dimension12.ScaleTransOrigin = FirstOriginPoint;
+                    dimension12.TextScale = scaleRounded;
+                    dimension12.StrockeThickness = scale;
+                    dimension12.Draw(geometryCanvas);
 
-                    end = lowerFlangePath.PathPoints[2];
-                    start = lowerFlangePath.PathPoints[3];
+                    end = plate13.PathPoints[2];
+                    start = plate13.PathPoints[3];
                     d = 50;
-                    dimTfsl = new Dimension(start, end, d, EC3.Properties.Resources.All_tfsl, Dimension.DimmLocation.VerticalRight);
-                    dimTfsl.Location1 = Dimension.DimmLocation.VerticalRight;
-                    dimTfsl.TextPosition = Dimension.Position.Left;
-                    dimTfsl.TextBoxControl = App.BCFGeometryPage.cmbTfsl;
-                    dimTfsl.ScaleTransOrigin = GetScaleOrigin();
-                    dimTfsl.TextScale = textScale;
-                    dimTfsl.ArrowScale = arrowScale;
-                    dimTfsl.Draw(cnvMain);
+                    dimension13 = new Dimension(start, end, d, EC3.Properties.Resources.All_tfsl, Dimension.DimmLocation.VerticalRight);
+                    dimension13.Location1 = Dimension.DimmLocation.VerticalRight;
+                    dimension13.TextPosition = Dimension.Position.Left;
+                    dimension13.TextBoxControl = App.BCFGeometryPage.cmbTfsl;
+                    dimension13.ScaleTransOrigin = FirstOriginPoint;
+                    dimension13.TextScale = scaleRounded;
+                    dimension13.StrockeThickness = scale;
+                    dimension13.Draw(geometryCanvas);
                 }
             }
             #endregion
 
             #region Размеры торцевой пластины
-            if (bcf.HasEndPlates)
+            if (data.IsEndPlate)
             {
-                end = endPlatePath.PathPoints[3];
-                start = endPlatePath.PathPoints[2];
+                end = plate9.PathPoints[3];
+                start = plate9.PathPoints[2];
                 // The plate height dimension is pushed out past the wider stiffener flange, if
                 // there is one. Both flange offsets start at 0 and are only set inside the flange
                 // branches above, so this region must stay after them. Example: flange widths 120
-                // and 80 with d1 = 1 give offsets 60 and 40, so d = 160.
+                // and 80 with unitFactor = 1 give offsets 60 and 40, so d = 160.
                 d = 100 + Math.Max(lowerFlangeOffset, upperFlangeOffset);
-                dimHPEndPlates = new Dimension(start, end, d, EC3.Properties.Resources.All_hpendplates, Dimension.DimmLocation.VerticalRight);
-                dimHPEndPlates.Location1 = Dimension.DimmLocation.VerticalRight;
-                dimHPEndPlates.TextBoxControl = App.BCFGeometryPage.txtHPEndPlates;
-                dimHPEndPlates.ScaleTransOrigin = GetScaleOrigin();
-                dimHPEndPlates.TextScale = textScale;
-                dimHPEndPlates.ArrowScale = arrowScale;
-                dimHPEndPlates.Draw(cnvMain);
+                dimension14 = new Dimension(start, end, d, EC3.Properties.Resources.All_hp, Dimension.DimmLocation.VerticalRight);
+                dimension14.Location1 = Dimension.DimmLocation.VerticalRight;
+                dimension14.TextBoxControl = App.BCFGeometryPage.txtHPEndPlates;
+                dimension14.ScaleTransOrigin = FirstOriginPoint;
+                dimension14.TextScale = scaleRounded;
+                dimension14.StrockeThickness = scale;
+                dimension14.Draw(geometryCanvas);
 
-                start = endPlatePath.PathPoints[3];
-                end = endPlatePath.PathPoints[4];
+                start = plate9.PathPoints[3];
+                end = plate9.PathPoints[4];
                 // With a lower stiffener, the plate width line goes below the stiffener's overhang
-                // past the end plate. With stiffener height 100, EndPlateLower 40 and d1 = 1, d =
+                // past the end plate. With stiffener height 100, EndPlateLower 40 and unitFactor = 1, d =
                 // 80 + 60 = 140. Without a lower stiffener, a fixed 50 is used.
-                d = bcf.StiffenerLower.Exists ? 80 + (bcf.StiffenerLower.Height - bcf.EndPlateLower) * d1 : 50;
+                d = data.StiffenerLower.IsPresent ? 80 + (data.StiffenerLower.Height - data.EndPlateLower) * unitFactor : 50;
                 // The end and start arguments are passed in reverse order here, unlike the other
                 // dimensions.
-                dimWPEndPlates = new Dimension(end, start, d, EC3.Properties.Resources.All_wpendplates, Dimension.DimmLocation.HorizontDown);
-                dimWPEndPlates.Location1 = Dimension.DimmLocation.HorizontDown;
-                dimWPEndPlates.Location2 = Dimension.Location.Down;
-                dimWPEndPlates.TextBoxControl = App.BCFGeometryPage.txtWPEndPlates;
-                dimWPEndPlates.ScaleTransOrigin = GetScaleOrigin();
-                dimWPEndPlates.TextScale = textScale;
-                dimWPEndPlates.ArrowScale = arrowScale;
-                dimWPEndPlates.Draw(cnvMain);
+                dimension15 = new Dimension(end, start, d, EC3.Properties.Resources.All_wp, Dimension.DimmLocation.HorizontDown);
+                dimension15.Location1 = Dimension.DimmLocation.HorizontDown;
+                dimension15.TextLocation = Dimension.Location.Down;
+                dimension15.TextBoxControl = App.BCFGeometryPage.txtWPEndPlates;
+                dimension15.ScaleTransOrigin = FirstOriginPoint;
+                dimension15.TextScale = scaleRounded;
+                dimension15.StrockeThickness = scale;
+                dimension15.Draw(geometryCanvas);
             }
             #endregion
 
             #region Пластины
-            if (bcf.HasUpperPlate)
+            if (data.IsRibUpper)
             {
-                end = new Point(upperPlatePath.PathPoints[0].X, upperPlatePath.PathPoints[0].Y - bcf.Plate.Thickness * d1 / 2);
-                start = new Point(upperPlatePath.PathPoints[0].X, upperPlatePath.PathPoints[0].Y + bcf.Plate.Thickness * d1 / 2);
+                end = new Point(plate2.PathPoints[0].X, plate2.PathPoints[0].Y - data.Rib.Thickness * unitFactor / 2);
+                start = new Point(plate2.PathPoints[0].X, plate2.PathPoints[0].Y + data.Rib.Thickness * unitFactor / 2);
                 // The plate thickness line is offset by a quarter of the plate's drawn height.
-                d = upperPlatePath.Height / 4;
-                dimTrUpper = new Dimension(start, end, d, EC3.Properties.Resources.All_tr, Dimension.DimmLocation.VerticalLeft);
-                dimTrUpper.TextPosition = Dimension.Position.Right;
-                dimTrUpper.Location2 = Dimension.Location.Down;
+                d = plate2.Height / 4;
+                dimension16 = new Dimension(start, end, d, EC3.Properties.Resources.All_tr, Dimension.DimmLocation.VerticalLeft);
+                dimension16.TextPosition = Dimension.Position.Right;
+                dimension16.TextLocation = Dimension.Location.Down;
                 // Both plates are linked to the same input box, because they share a single
-                // bcf.Plate thickness.
-                dimTrUpper.TextBoxControl = App.BCFGeometryPage.cbotr;
-                dimTrUpper.ScaleTransOrigin = GetScaleOrigin();
-                dimTrUpper.TextScale = textScale;
-                dimTrUpper.ArrowScale = arrowScale;
-                dimTrUpper.Draw(cnvMain);
+                // bcf.Rib thickness.
+                dimension16.TextBoxControl = App.BCFGeometryPage.cbotr;
+                dimension16.ScaleTransOrigin = FirstOriginPoint;
+                dimension16.TextScale = scaleRounded;
+                dimension16.StrockeThickness = scale;
+                dimension16.Draw(geometryCanvas);
             }
 
-            if (bcf.HasLowerPlate)
+            if (data.IsRibLower)
             {
-                end = new Point(lowerPlatePath.PathPoints[0].X, lowerPlatePath.PathPoints[0].Y - bcf.Plate.Thickness * d1 / 2);
-                start = new Point(lowerPlatePath.PathPoints[0].X, lowerPlatePath.PathPoints[0].Y + bcf.Plate.Thickness * d1 / 2);
-                d = lowerPlatePath.Height / 4;
-                dimTrLower = new Dimension(start, end, d, EC3.Properties.Resources.All_tr, Dimension.DimmLocation.VerticalLeft);
-                dimTrLower.TextPosition = Dimension.Position.Left;
-                dimTrLower.Location2 = Dimension.Location.Down;
-                dimTrLower.TextBoxControl = App.BCFGeometryPage.cbotr;
-                dimTrLower.ScaleTransOrigin = GetScaleOrigin();
-                dimTrLower.TextScale = textScale;
-                dimTrLower.ArrowScale = arrowScale;
-                dimTrLower.Draw(cnvMain);
+                end = new Point(plate3.PathPoints[0].X, plate3.PathPoints[0].Y - data.Rib.Thickness * unitFactor / 2);
+                start = new Point(plate3.PathPoints[0].X, plate3.PathPoints[0].Y + data.Rib.Thickness * unitFactor / 2);
+                d = plate3.Height / 4;
+                dimension17 = new Dimension(start, end, d, EC3.Properties.Resources.All_tr, Dimension.DimmLocation.VerticalLeft);
+                dimension17.TextPosition = Dimension.Position.Left;
+                dimension17.TextLocation = Dimension.Location.Down;
+                dimension17.TextBoxControl = App.BCFGeometryPage.cbotr;
+                dimension17.ScaleTransOrigin = FirstOriginPoint;
+                dimension17.TextScale = scaleRounded;
+                dimension17.StrockeThickness = scale;
+                dimension17.Draw(geometryCanvas);
             }
             #endregion
 
             // Refresh and the scale update run after every dimension exists, so the new dimensions
             // are scaled together with the drawing.
-            bcf.Refresh();
-            UpdateScale();
+            DrawManager.UpdateCanvas(geometryCanvas);
+            PlaceProfile();
         }
 
     }

@@ -13,38 +13,39 @@ namespace EC3.Draw
             GTPointWPF position;
 
             double inclinationOffset;
-            if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.IsInclined)
+            if (data.IsEndPlate)
             {
-                inclinationOffset = Math.Sin(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.InclinationAngle);
+                inclinationOffset = data.EndPlate.Thickness;
             }
             else
             {
                 inclinationOffset = 0;
             }
-            // Math.Sin takes radians; with an angle of π/6 the shift is 0.5 times both drawing
-            // factors. A non-inclined member keeps the insertion point's X.
-            double positionX = GetInsertionPoint().X + inclinationOffset * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM;
+            // With an end plate the beam starts one plate thickness, times both drawing factors,
+            // from the insertion point; without one it keeps the insertion point's X.
+            double positionX = FirstOriginPoint.X + inclinationOffset * zoom * unitFactor;
             // Point is a struct, so later Y changes alter only this local copy until it is passed
             // on.
-            position = new GTPointWPF(positionX, GetInsertionPoint().Y);
+            position = new GTPointWPF(positionX, FirstOriginPoint.Y);
 
             // Half the scaled section height is subtracted at or below the converted quarter-turn
             // angle and added above it, so the profile shifts one way or the other about the
             // insertion point.
-            if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.RotationAngle <= Utils.ConvertAngle(Math.PI / 2, true))
+            if (data.Angle <= Utils.ConvertAngle(Math.PI / 2, true))
             {
-                position.Y -= BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Section.GetBounds().Height * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2 * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD;
+                position.Y -= data.Beam.Height * unitFactor / 2 * zoom;
             }
-            else if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.RotationAngle > Utils.ConvertAngle(Math.PI / 2, true))
+            else if (data.Angle > Utils.ConvertAngle(Math.PI / 2, true))
             {
-                position.Y += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Section.GetBounds().Height * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2 * PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD;
+                position.Y += data.Beam.Height * unitFactor / 2 * zoom;
             }
             else
             {
-                position.Y -= BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Section.GetBounds().Height * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2;
+                position.Y -= data.Beam.Height * unitFactor / 2;
             }
 
-            ProfilePlacement.SetPosition(CDDPBECKNOAFOCLBFGPELDNAFCAAGPOHCAJB, position);
+            profile1.TransformOrigin = position;
+            profile1.CutObject = Clipping(position);
         }
     }
 }

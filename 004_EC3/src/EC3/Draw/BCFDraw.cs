@@ -120,10 +120,10 @@ namespace EC3.Draw
                 return;
             }
             this.drawingWidth = this.geometryCanvas.Width;
-            this.drawingHeight = this.gaa(this.geometryCanvas);
+            this.drawingHeight = this.geometryCanvas.Height;
             // The angle computed here is only an intermediate value; it is overwritten from
             // data.alpha further down.
-            this.alphaAngle = (180.0 - this.gab(this.data)) / 2.0;
+            this.alphaAngle = (180.0 - this.data.Angle) / 2.0;
             this.CalculateLayout();
             // CalculateLayout runs twice, the second time with shiftValue reset to zero, so the
             // final canvas sizes and origins are those computed with no shift.
@@ -133,16 +133,16 @@ namespace EC3.Draw
             this.CalculateLayout();
             this.zoom = 1.0;
             this.alphaAngle = this.data.alpha;
-            this.derivedValue = this.gac(this.data);
-            this.baseValue = this.gad(this.data);
+            this.derivedValue = this.data.gammaUp;
+            this.baseValue = this.data.betaUp;
             this.gammaLow = Math.Abs(this.data.gammaLow);
             this.betaLow = this.data.betaLow;
-            this.OGINNMMJLCKGHFHFOBOGMKJDKFBEEHCEFDKO();
-            this.GPNNKCACOJONMCCJGOCCLLOEINDPMPMDAANA();
-            this.ECHAELDLGEJJCNKKJJOLMPNGLMCIEFMNIHFL();
-            this.gae(this.geometryCanvas);
+            this.DrawPartsBCF();
+            this.DrawBoltmap();
+            this.DrawForces();
+            DrawManager.UpdateCanvas(this.geometryCanvas);
             DrawManager.UpdateCanvas(this.connectionCanvas);
-            this.gae(this.forcesCanvas);
+            DrawManager.UpdateCanvas(this.forcesCanvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -153,58 +153,58 @@ namespace EC3.Draw
                 return;
             }
             double height = 0.0;
-            height += this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.gag(this.gaf(this.data)), 2.0 * this.gai(this.gah(this.data)));
-            if (this.gak(this.gaj(this.data)))
+            height += Math.Max(this.data.EndPlate.Height, 2.0 * this.data.Beam.Height);
+            if (this.data.StiffenerUpper.IsPresent)
             {
-                height += this.gal(this.data.StiffenerUpper) + this.gam(this.gaj(this.data));
+                height += this.data.StiffenerUpper.Height + this.data.StiffenerUpper.FlangeThickness;
             }
-            if (this.gak(this.gan(this.data)))
+            if (this.data.StiffenerLower.IsPresent)
             {
-                height += this.gal(this.gan(this.data)) + this.gam(this.gan(this.data));
+                height += this.data.StiffenerLower.Height + this.data.StiffenerLower.FlangeThickness;
             }
-            height /= this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.gao(this.data), false));
+            height /= Math.Cos(Utils.ConvertAngle(this.data.alpha, false));
             // Sizes from the data are multiplied by unitFactor (1000) to get canvas units. The
             // height is enlarged by four thirds plus a fixed 150 margin, so a combined depth of
             // 0.3 after the division above gives 0.3 / 3 * 4 * 1000 + 150 = 550.
             this.drawingHeight = height / 3.0 * 4.0 * this.unitFactor + 150.0;
-            this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object) this.geometryCanvas, this.drawingHeight);
+            this.geometryCanvas.Height = this.drawingHeight;
             this.connectionCanvas.Height = this.drawingHeight;
             // The forces canvas is 70 units taller than the other two canvases.
-            this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object) this.forcesCanvas, this.drawingHeight + 70.0);
+            this.forcesCanvas.Height = this.drawingHeight + 70.0;
             double width = 0.0;
             double x = 0.0;
-            double leftWidth = this.gap(this.data) ? this.gaq(this.gaf(this.data)) : 0.0;
-            this.sideMargin = this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Max(this.gar(this.data.StiffenerUpper) * this.unitFactor, this.gar(this.gan(this.data)) * this.unitFactor), 1.0 * this.gai(this.gah(this.data)) * this.unitFactor);
+            double leftWidth = this.data.IsEndPlate ? this.data.EndPlate.Thickness : 0.0;
+            this.sideMargin = Math.Max(Math.Max(this.data.StiffenerUpper.Length * this.unitFactor, this.data.StiffenerLower.Length * this.unitFactor), 1.0 * this.data.Beam.Height * this.unitFactor);
             // The width is assembled from left to right: side margin, two fixed 100 gaps, the left
             // part and the next profile part. The running total at that point becomes the base of
             // the second origin.
             width = this.sideMargin + 100.0;
             width += 100.0;
             width += leftWidth * this.unitFactor;
-            width += this.gai(this.gas(this.data)) * this.unitFactor;
+            width += this.data.Column.Height * this.unitFactor;
             x = width;
-            width += this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.gat(this.gaf(this.data)), this.gau(this.gah(this.data))) * this.unitFactor;
+            width += Math.Max(this.data.EndPlate.Width, this.data.Beam.Width) * this.unitFactor;
             width += 200.0;
             // When no stiffener is present, a fixed 100 stands in for the stiffener extent on the
             // right.
-            width += this.gak(this.data.StiffenerUpper) | ((StiffenerData) this.gaj(this.data)).IsPresent ? this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.gav(this.gaj(this.data)), this.gav(this.gan(this.data))) * this.unitFactor : 100.0;
+            width += this.data.StiffenerUpper.IsPresent | ((StiffenerData) this.data.StiffenerUpper).IsPresent ? Math.Max(this.data.StiffenerUpper.FlangeWidth, this.data.StiffenerLower.FlangeWidth) * this.unitFactor : 100.0;
             this.drawingWidth = width;
-            this.gcm(this.geometryCanvas, this.drawingWidth);
-            this.gcm(this.connectionCanvas, this.drawingWidth);
-            this.gcm(this.forcesCanvas, this.drawingWidth);
+            this.geometryCanvas.Width = this.drawingWidth;
+            this.connectionCanvas.Width = this.drawingWidth;
+            this.forcesCanvas.Width = this.drawingWidth;
             // The first origin lies right after the left 100 gap, the left part and the next
             // profile part, and it does not include the side margin.
-            this.firstOriginX = 100.0 + leftWidth * this.unitFactor + this.gai(this.gas(this.data)) * this.unitFactor;
+            this.firstOriginX = 100.0 + leftWidth * this.unitFactor + this.data.Column.Height * this.unitFactor;
             // The second origin sits at the centre of the wider of the two parts, plus a 100
             // offset.
-            x += Math.Max(this.gat(this.gaf(this.data)), ((ProfileData) this.gah(this.data)).Width) * this.unitFactor / 2.0 + 100.0;
+            x += Math.Max(this.data.EndPlate.Width, ((ProfileData) this.data.Beam).Width) * this.unitFactor / 2.0 + 100.0;
             // Both origins lie on the vertical mid-line of the canvas.
             this.firstOrigin = new Point(this.firstOriginX, this.drawingHeight / 2.0);
             this.secondOrigin = new Point(x, this.drawingHeight / 2.0);
             // The drawing size is compared with an 840 x 300 reference, with each ratio rounded to
             // two places. For example, a 1680 x 450 drawing gives ratios of 2.00 and 1.50.
-            this.scaleRounded = this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.drawingWidth / ReferenceWidth, 2), Math.Round(this.drawingHeight / ReferenceHeight, 2));
-            this.scale = this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.drawingWidth / ReferenceWidth, 2), this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.drawingHeight / ReferenceHeight, 2));
+            this.scaleRounded = Math.Max(Math.Round(this.drawingWidth / ReferenceWidth, 2), Math.Round(this.drawingHeight / ReferenceHeight, 2));
+            this.scale = Math.Max(Math.Round(this.drawingWidth / ReferenceWidth, 2), Math.Round(this.drawingHeight / ReferenceHeight, 2));
         }
 
         private Point FirstOriginPoint
