@@ -69,7 +69,7 @@ namespace EC3.Draw
                 // whichever element is taller.
                 Point textEnd = new Point(plate9.PathPoints[2].X - plate9.Width, profile1.InsertionPoint.Y - 2.0 * Math.Max(profile1.Height, plate1.Height) / 3.0);
                 BraveRex.OldControls.Marks materialLabel = new BraveRex.OldControls.Marks(textStart, textEnd, (string)GetApexEndplatesImage());
-                materialLabel.TextBoxControl = App.ApexGeometryPage.cmbMaterialEndplats;
+                materialLabel.TextBoxControl = App.BCFGeometryPage.cmbMaterialEndplats;
                 materialLabel.Draw(canvas);
             }
 

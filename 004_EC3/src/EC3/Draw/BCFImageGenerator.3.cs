@@ -13,27 +13,27 @@ namespace EC3.Draw
     {
         private void PlotSJ(Canvas cnv, BCFData bcf)
         {
-            Point origin = GetOrigin();
+            Point origin = GetPlateOrigin();
 
             double sectionOffset = 0;
             if (bcf.BeamSection.Selected != null)
             {
                 // Vertical span of the section thickness when measured across the inclined beam;
                 // the column stiffeners are shifted by half of it.
-                sectionOffset = bcf.BeamSection.Selected.ES.Thickness * scale / Math.Cos(Utils.ConvertAngle(beamAngle, false));
+                sectionOffset = (double)bcf.BeamSection.Selected.ES * _secondOffset / Math.Cos(Utils.ConvertAngle(_firstLine, false));
             }
 
             // A zero connection height is treated as unset and replaced by the beam height. This
             // writes back into bcf, so later draws see the filled-in value.
-            if (bcf.ConnectionHeight == 0)
+            if (bcf.BeamHeightAngle == 0)
             {
-                bcf.ConnectionHeight = bcf.Beam.Height;
+                bcf.BeamHeightAngle = bcf.Beam.Height;
             }
 
             // Extra vertical depth the beam gains when cut at beamAngle, halved so it splits
             // between top and bottom edges. Example: a 300 beam at 30 degrees has a vertical cut
             // of 300 / cos 30 ≈ 346.4, so h ≈ 23.2 * scale.
-            double h = (bcf.Beam.Height / Math.Cos(Utils.ConvertAngle(beamAngle, false)) - bcf.Beam.Height) * scale / 2;
+            double h = (bcf.Beam.Height / Math.Cos(Utils.ConvertAngle(_firstLine, false)) - bcf.Beam.Height) * _secondOffset / 2;
             // Above the right-angle threshold the beam slopes the other way, so the shift flips
             // sign.
             h *= bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true) ? 1 : -1;
@@ -51,67 +51,66 @@ namespace EC3.Draw
             }
 
             // End plate axis
-            insertionPoint = new Point(origin.X + i * scale, origin.Y - (bcf.EndPlateUpper * scale - bcf.EndPlateLower * scale) / 2 + verticalOffset + h);
+            _centerPoint = new Point(origin.X + i * _secondOffset, origin.Y - (bcf.EndPlateUpper * _secondOffset - bcf.EndPlateLower * _secondOffset) / 2 + _secondLine + h);
             // The axis line reaches 3/5 of the plate height above and below, so it overhangs the
             // plate by a tenth of the height at each end.
-            Annotation axis = new Annotation(new Point(insertionPoint.X, insertionPoint.Y - bcf.EndPlate.Height * scale / 5 * 3),
-                new Point(insertionPoint.X, insertionPoint.Y + bcf.EndPlate.Height * scale / 5 * 3),
-                EncryptedStrings.Get(14804), Annotation.AnnotationType.Axis);
-            axis.Draw(cnv);
+            DashedLine axis = new DashedLine(new Point(_centerPoint.X, _centerPoint.Y - bcf.EndPlate.Height * _secondOffset / 5 * 3),
+                new Point(_centerPoint.X, _centerPoint.Y + bcf.EndPlate.Height * _secondOffset / 5 * 3));
+            cnv.Children.Add(axis);
 
             // End plate
-            insertionPoint = new Point(origin.X + i * scale / 2, origin.Y - (bcf.EndPlateUpper * scale - bcf.EndPlateLower * scale) / 2);
+            _centerPoint = new Point(origin.X + i * _secondOffset / 2, origin.Y - (bcf.EndPlateUpper * _secondOffset - bcf.EndPlateLower * _secondOffset) / 2);
             if (bcf.IsEndPlate)
             {
-                endPlate = new Plate(insertionPoint, bcf.EndPlate.Height * scale, bcf.EndPlate.Width * scale, bcf.EndPlate.Thickness * scale, Plate.PlateType.Rectangle);
-                endPlate.View = Plate.ViewType.Left;
-                endPlate.IsHatched = false;
-                endPlate.ScaleTransOrigin = origin;
-                endPlate.StrockeThickness = strokeThickness;
-                endPlate.Draw(cnv);
+                _firstPlate = new Plate(_centerPoint, bcf.EndPlate.Height * _secondOffset, bcf.EndPlate.Width * _secondOffset, bcf.EndPlate.Thickness * _secondOffset, Plate.PlateType.Rectangle);
+                _firstPlate.View = Plate.ViewType.Left;
+                _firstPlate.FillColor = System.Windows.Media.Brushes.White;
+                _firstPlate.ScaleTransOrigin = origin;
+                _firstPlate.StrockeThickness = _eleventhLine;
+                _firstPlate.Draw(cnv);
             }
 
             // Beam
-            insertionPoint = new Point(origin.X + i * scale, origin.Y);
-            beamProfile = new Profile(insertionPoint, Profile.ProfileType.H_Shape, bcf.Beam.Height * scale, bcf.Beam.Width * scale, bcf.Beam.WebThickness * scale, bcf.Beam.FlangeThickness * scale);
-            beamProfile.View = Profile.ViewType.Side;
-            beamProfile.SideDirection = Profile.Direction.Right;
-            beamProfile.StrokeColor = All.Stroke_Profile;
-            beamProfile.FillColor = All.Fill_Profile;
-            beamProfile.ShowAxis = false;
+            _centerPoint = new Point(origin.X + i * _secondOffset, origin.Y);
+            _firstProfile = new Profile(_centerPoint, Profile.ProfileType.H_Shape, bcf.Beam.Height * _secondOffset, bcf.Beam.Width * _secondOffset, bcf.Beam.WebThickness * _secondOffset, bcf.Beam.FlangeThickness * _secondOffset);
+            _firstProfile.View = Profile.ViewType.Side;
+            _firstProfile.SideDirection = Profile.Direction.Right;
+            _firstProfile.StrokeColor = System.Windows.Media.Brushes.Black;
+            _firstProfile.FillColor = System.Windows.Media.Brushes.LightGray;
+            _firstProfile.IsStartGaped = false;
             // The extra 100 makes the beam run on past the drawn length.
-            beamProfile.Length = beamLength + 100;
+            _firstProfile.Length = _fourthOffset + 100;
             // The beam is mirrored for angles above a right angle.
-            beamProfile.Rotation = bcf.Angle > Utils.ConvertAngle(Math.PI / 2, true) ? -beamAngle : beamAngle;
-            beamProfile.ScaleTransOrigin = origin;
-            beamProfile.StrockeThickness = strokeThickness;
+            _firstProfile.RotationAngle = bcf.Angle > Utils.ConvertAngle(Math.PI / 2, true) ? -_firstLine : _firstLine;
+            _firstProfile.ScaleTransOrigin = origin;
+            _firstProfile.StrockeThickness = _eleventhLine;
             // The beam drawing starts two thirds of the column depth away from its insertion
             // point.
-            beamProfile.Offset = 2 * bcf.Column.Height * scale / 3;
-            beamProfile.Draw(cnv);
+            _firstProfile.StratAxisLength = 2 * bcf.Column.Height * _secondOffset / 3;
+            _firstProfile.Draw(cnv);
 
             // Column
-            double columnLength = bcf.ConnectionHeight * scale;
+            double columnLength = bcf.BeamHeightAngle * _secondOffset;
             double upperExtent;
             if (bcf.StiffenerUpper.IsPresent)
             {
                 // The column must reach past whichever is taller, the haunch stiffener or the end
                 // plate extension.
-                upperExtent = Math.Max(bcf.StiffenerUpper.Height * scale, bcf.EndPlateUpper * scale);
+                upperExtent = Math.Max(bcf.StiffenerUpper.Height * _secondOffset, bcf.EndPlateUpper * _secondOffset);
             }
             else
             {
-                upperExtent = bcf.EndPlateUpper * scale;
+                upperExtent = bcf.EndPlateUpper * _secondOffset;
             }
 
             double lowerExtent;
             if (bcf.StiffenerLower.IsPresent)
             {
-                lowerExtent = Math.Max(bcf.StiffenerLower.Height * scale, bcf.EndPlateLower * scale);
+                lowerExtent = Math.Max(bcf.StiffenerLower.Height * _secondOffset, bcf.EndPlateLower * _secondOffset);
             }
             else
             {
-                lowerExtent = bcf.EndPlateLower * scale;
+                lowerExtent = bcf.EndPlateLower * _secondOffset;
             }
 
             // A fixed 50 margin at each end keeps the column running past the connection parts.
@@ -123,19 +122,19 @@ namespace EC3.Draw
 
             // Shifting by half the extent difference centres the unequal extensions on the origin.
             // Example: upper 150 and lower 100 move the top up by a further 25.
-            insertionPoint = new Point(origin.X - bcf.Column.Height * scale / 2, origin.Y - columnLength / 2 - extentDifference / 2);
-            columnProfile = new Profile(insertionPoint, Profile.ProfileType.H_Shape, bcf.Column.Height * scale, bcf.Column.Width * scale, bcf.Column.WebThickness * scale, bcf.Column.FlangeThickness * scale);
-            columnProfile.View = Profile.ViewType.Side;
-            columnProfile.SideDirection = Profile.Direction.Right;
-            columnProfile.StrokeColor = All.Stroke_Profile;
-            columnProfile.FillColor = All.Fill_Profile;
-            columnProfile.IsColumn = true;
-            columnProfile.Length = columnLength;
-            columnProfile.ScaleTransOrigin = insertionPoint;
-            columnProfile.RotationCenter = insertionPoint;
-            columnProfile.StrockeThickness = strokeThickness;
-            columnProfile.Draw(cnv);
-            columnProfile.Rotation = 90;
+            _centerPoint = new Point(origin.X - bcf.Column.Height * _secondOffset / 2, origin.Y - columnLength / 2 - extentDifference / 2);
+            _secondProfile = new Profile(_centerPoint, Profile.ProfileType.H_Shape, bcf.Column.Height * _secondOffset, bcf.Column.Width * _secondOffset, bcf.Column.WebThickness * _secondOffset, bcf.Column.FlangeThickness * _secondOffset);
+            _secondProfile.View = Profile.ViewType.Side;
+            _secondProfile.SideDirection = Profile.Direction.Right;
+            _secondProfile.StrokeColor = System.Windows.Media.Brushes.Black;
+            _secondProfile.FillColor = System.Windows.Media.Brushes.LightGray;
+            _secondProfile.IsEndGaped = true;
+            _secondProfile.Length = columnLength;
+            _secondProfile.ScaleTransOrigin = _centerPoint;
+            _secondProfile.TransformOrigin = _centerPoint;
+            _secondProfile.StrockeThickness = _eleventhLine;
+            _secondProfile.Draw(cnv);
+            _secondProfile.RotationAngle = 90;
 
             // Beam label
             if (bcf.BeamSection.Selected != null)
@@ -143,48 +142,48 @@ namespace EC3.Draw
                 double labelLength;
                 if (bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true))
                 {
-                    labelLength = 2 * beamProfile.Length;
+                    labelLength = 2 * _firstProfile.Length;
                 }
                 else
                 {
-                    labelLength = beamProfile.Length;
+                    labelLength = _firstProfile.Length;
                 }
 
                 // The label sits a third of the way along labelLength, and g raises it to follow
                 // the beam's slope there.
-                double g = labelLength / 3 * Math.Tan(Utils.ConvertAngle(beamAngle, false));
+                double g = labelLength / 3 * Math.Tan(Utils.ConvertAngle(_firstLine, false));
                 g *= bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true) ? 1 : -1;
 
-                Func<double, double, double> labelEndOffset = GetLabelEndOffset;
-                Func<double, double, double> labelStartOffset = GetLabelStartOffset;
+                Func<double, double, double> labelEndOffset = CalculateOffset;
+                Func<double, double, double> labelStartOffset = CalculateFlangeDistance;
 
-                Point beamInsertion = beamProfile.InsertionPoint;
+                Point beamInsertion = _firstProfile.InsertionPoint;
                 // The label arrow runs from inside the beam flange to a point past the end plate,
                 // at two thirds of the beam length.
-                Point labelStart = new Point(beamInsertion.X + 2 * beamProfile.Length / 3, beamProfile.InsertionPoint.Y - labelStartOffset(beamProfile.Height, beamProfile.tf) + g);
-                Point labelEnd = new Point(beamProfile.InsertionPoint.X + 2 * beamProfile.Length / 3, beamProfile.InsertionPoint.Y - labelEndOffset(beamProfile.Height, bcf.IsEndPlate ? endPlate.Thickness : 0));
-                Annotation beamLabel = new Annotation(labelStart, labelEnd, Resources.All_Beam);
+                Point labelStart = new Point(beamInsertion.X + 2 * _firstProfile.Length / 3, _firstProfile.InsertionPoint.Y - labelStartOffset(_firstProfile.Height, _firstProfile.tf) + g);
+                Point labelEnd = new Point(_firstProfile.InsertionPoint.X + 2 * _firstProfile.Length / 3, _firstProfile.InsertionPoint.Y - labelEndOffset(_firstProfile.Height, bcf.IsEndPlate ? _firstPlate.Thick : 0));
+                Marks beamLabel = new Marks(labelStart, labelEnd, Resources.All_Beam);
                 // Linking the label to the beam section selector connects the drawing to that
                 // input control.
-                beamLabel.LinkedControl = App.BCFGeometryPage.cmbSectionBeam2;
+                beamLabel.TextBoxControl = App.BCFGeometryPage.cmbSectionBeam2;
                 beamLabel.Draw(cnv);
             }
 
             // Column label
             if (bcf.ColumnSection.Selected != null)
             {
-                Point columnInsertion = columnProfile.InsertionPoint;
+                Point columnInsertion = _secondProfile.InsertionPoint;
                 // The column label is placed two flange thicknesses inside the column face,
                 // spanning vertically around its insertion point.
-                Point labelStart = new Point(columnInsertion.X - columnProfile.Height / 2 + columnProfile.tf * 2, columnProfile.InsertionPoint.Y + columnProfile.tf * 2);
-                Point labelEnd = new Point(columnProfile.InsertionPoint.X - columnProfile.Height / 2 + columnProfile.tf * 2, columnProfile.InsertionPoint.Y - columnProfile.tf * 2);
-                Annotation columnLabel = new Annotation(labelStart, labelEnd, Resources.All_Column);
+                Point labelStart = new Point(columnInsertion.X - _secondProfile.Height / 2 + _secondProfile.tf * 2, _secondProfile.InsertionPoint.Y + _secondProfile.tf * 2);
+                Point labelEnd = new Point(_secondProfile.InsertionPoint.X - _secondProfile.Height / 2 + _secondProfile.tf * 2, _secondProfile.InsertionPoint.Y - _secondProfile.tf * 2);
+                Marks columnLabel = new Marks(labelStart, labelEnd, Resources.All_Column);
                 columnLabel.Draw(cnv);
             }
 
             // Shared reference for both haunch stiffeners: the beam start plus the vertical shift.
-            double left = origin.X + i * scale;
-            double top = origin.Y + verticalOffset;
+            double left = origin.X + i * _secondOffset;
+            double top = origin.Y + _secondLine;
 
             // Stiffener upper
             if (bcf.StiffenerUpper.IsPresent)
@@ -195,121 +194,121 @@ namespace EC3.Draw
                 // slope is mirrored.
                 if (bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true))
                 {
-                    w = beamAngle;
+                    w = _firstLine;
                     x = 0;
-                    y = beamProfile.Height / 2;
+                    y = _firstProfile.Height / 2;
                 }
                 else
                 {
-                    w = -beamAngle;
+                    w = -_firstLine;
                     // For the mirrored slope the web starts from the lower end of the inclined
                     // cut, a full vertical beam depth (Height / cos w) away from the top edge.
-                    x = beamProfile.Height / Math.Cos(Utils.ConvertAngle(w, false));
-                    y = beamProfile.Height / 2 * -1;
+                    x = _firstProfile.Height / Math.Cos(Utils.ConvertAngle(w, false));
+                    y = _firstProfile.Height / 2 * -1;
                 }
 
-                upperStiffenerWeb = new Plate();
-                upperStiffenerWeb.Type = Plate.PlateType.FreeShape;
-                upperStiffenerWeb.InsertionPoint = new Point(left, top - y - x);
-                upperStiffenerWeb.FreeShapePoints.Add(new Point(left, top - y - x));
+                _fourthPlate = new Plate();
+                _fourthPlate.Type = Plate.PlateType.FreeShape;
+                _fourthPlate.InsertionPoint = new Point(left, top - y - x);
+                _fourthPlate.FreeShapePoints.Add(new Point(left, top - y - x));
 
-                if (upper.HasFlange)
+                if (upper.IsFalnge)
                 {
                     // Second web corner stops short of the full stiffener height by the flange
                     // thickness projected onto the flange's incline, so web and flange meet
                     // without overlap.
-                    upperStiffenerWeb.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * scale + upper.FlangeThickness * scale / Math.Sin(Utils.ConvertAngle(upperFlangeAngle, false))));
+                    _fourthPlate.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * _secondOffset + upper.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_sixthLine, false))));
 
                     if (bcf.Angle < Utils.ConvertAngle(Math.PI / 2, true))
                     {
                         // Web end sits back along the slope by the flange thickness divided by
                         // sin(upperEndAngle), split into x (cos w) and y (sin w) parts, so it
                         // meets the inner face of the sloped flange.
-                        upperStiffenerWeb.FreeShapePoints.Add(new Point(
-                            left + upper.Length * scale - upper.FlangeThickness * scale * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(upperEndAngle, false)),
-                            top - beamProfile.Height / 2 + (upper.Length * scale * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * scale * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(upperEndAngle, false)))));
+                        _fourthPlate.FreeShapePoints.Add(new Point(
+                            left + upper.Length * _secondOffset - upper.FlangeThickness * _secondOffset * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)),
+                            top - _firstProfile.Height / 2 + (upper.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * _secondOffset * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)))));
                     }
                     else if (bcf.Angle > Utils.ConvertAngle(Math.PI / 2, true))
                     {
-                        upperStiffenerWeb.FreeShapePoints.Add(new Point(
-                            left + upper.Length * scale - upper.FlangeThickness * scale * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(upperEndAngle, false)),
-                            top - y - x + (upper.Length * scale * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * scale * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(upperEndAngle, false)))));
+                        _fourthPlate.FreeShapePoints.Add(new Point(
+                            left + upper.Length * _secondOffset - upper.FlangeThickness * _secondOffset * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)),
+                            top - y - x + (upper.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * _secondOffset * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)))));
                     }
                     else
                     {
                         // Exactly at the right angle neither sloped branch applies; this adds the
                         // second corner again and then a horizontal end point.
-                        upperStiffenerWeb.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * scale + upper.FlangeThickness * scale / Math.Sin(Utils.ConvertAngle(upperFlangeAngle, false))));
-                        upperStiffenerWeb.FreeShapePoints.Add(new Point(left + upper.Length * scale - upper.FlangeThickness * scale / Math.Cos(Utils.ConvertAngle(upperFlangeAngle, false)), top - y));
+                        _fourthPlate.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * _secondOffset + upper.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_sixthLine, false))));
+                        _fourthPlate.FreeShapePoints.Add(new Point(left + upper.Length * _secondOffset - upper.FlangeThickness * _secondOffset / Math.Cos(Utils.ConvertAngle(_sixthLine, false)), top - y));
                     }
                 }
                 else
                 {
-                    upperStiffenerWeb.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * scale));
+                    _fourthPlate.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * _secondOffset));
                     // A zero slope skips the tangent term, so the end point stays level with the
                     // beam's top edge.
                     if (w == 0)
                     {
-                        upperStiffenerWeb.FreeShapePoints.Add(new Point(left + upper.Length * scale, top - beamProfile.Height / 2));
+                        _fourthPlate.FreeShapePoints.Add(new Point(left + upper.Length * _secondOffset, top - _firstProfile.Height / 2));
                     }
                     else
                     {
-                        upperStiffenerWeb.FreeShapePoints.Add(new Point(left + upper.Length * scale, top - y - x + upper.Length * scale * Math.Tan(Utils.ConvertAngle(w, false))));
+                        _fourthPlate.FreeShapePoints.Add(new Point(left + upper.Length * _secondOffset, top - y - x + upper.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(w, false))));
                     }
                 }
 
-                upperStiffenerWeb.View = Plate.ViewType.Front;
-                upperStiffenerWeb.ScaleTransOrigin = origin;
-                upperStiffenerWeb.StrockeThickness = strokeThickness;
-                upperStiffenerWeb.Draw(cnv);
+                _fourthPlate.View = Plate.ViewType.Front;
+                _fourthPlate.ScaleTransOrigin = origin;
+                _fourthPlate.StrockeThickness = _eleventhLine;
+                _fourthPlate.Draw(cnv);
 
-                if (upper.HasFlange)
+                if (upper.IsFalnge)
                 {
                     // The flange is placed from the end plate thickness directly instead of from
                     // i, so it does not follow the i = 0 case used for the web.
-                    double flangeLeft = origin.X + bcf.EndPlate.Thickness * scale;
-                    double flangeTop = top - y - x - upper.Height * scale + upper.FlangeThickness * scale / Math.Sin(Utils.ConvertAngle(upperFlangeAngle, false));
+                    double flangeLeft = origin.X + bcf.EndPlate.Thickness * _secondOffset;
+                    double flangeTop = top - y - x - upper.Height * _secondOffset + upper.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_sixthLine, false));
 
-                    upperStiffenerFlange = new Plate();
-                    upperStiffenerFlange.Type = Plate.PlateType.FreeShape;
-                    upperStiffenerFlange.InsertionPoint = new Point(flangeLeft, flangeTop);
-                    upperStiffenerFlange.FreeShapePoints.Add(new Point(flangeLeft, flangeTop));
-                    upperStiffenerFlange.FreeShapePoints.Add(new Point(flangeLeft, top - y - x - upper.Height * scale));
+                    _fifthPlate = new Plate();
+                    _fifthPlate.Type = Plate.PlateType.FreeShape;
+                    _fifthPlate.InsertionPoint = new Point(flangeLeft, flangeTop);
+                    _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft, flangeTop));
+                    _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft, top - y - x - upper.Height * _secondOffset));
 
                     // A level beam gets a horizontal flange end; otherwise the end follows the
                     // slope w.
-                    if (beamAngle == 0)
+                    if (_firstLine == 0)
                     {
-                        upperStiffenerFlange.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * scale, top - y - x));
-                        upperStiffenerFlange.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * scale - upper.FlangeThickness * scale / Math.Cos(Utils.ConvertAngle(upperFlangeAngle, false)), top - y - x));
+                        _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * _secondOffset, top - y - x));
+                        _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * _secondOffset - upper.FlangeThickness * _secondOffset / Math.Cos(Utils.ConvertAngle(_sixthLine, false)), top - y - x));
                     }
                     else
                     {
-                        upperStiffenerFlange.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * scale, top - y - x + upper.Length * scale * Math.Tan(Utils.ConvertAngle(w, false))));
-                        upperStiffenerFlange.FreeShapePoints.Add(new Point(
-                            flangeLeft + upper.Length * scale - upper.FlangeThickness * scale * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(upperEndAngle, false)),
-                            top - y - x + (upper.Length * scale * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * scale * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(upperEndAngle, false)))));
+                        _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * _secondOffset, top - y - x + upper.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(w, false))));
+                        _fifthPlate.FreeShapePoints.Add(new Point(
+                            flangeLeft + upper.Length * _secondOffset - upper.FlangeThickness * _secondOffset * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)),
+                            top - y - x + (upper.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * _secondOffset * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)))));
                     }
 
                     // The first point is repeated to close the flange outline.
-                    upperStiffenerFlange.FreeShapePoints.Add(new Point(flangeLeft, flangeTop));
-                    upperStiffenerFlange.View = Plate.ViewType.Front;
-                    upperStiffenerFlange.ScaleTransOrigin = origin;
-                    upperStiffenerFlange.StrockeThickness = strokeThickness;
-                    upperStiffenerFlange.Draw(cnv);
+                    _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft, flangeTop));
+                    _fifthPlate.View = Plate.ViewType.Front;
+                    _fifthPlate.ScaleTransOrigin = origin;
+                    _fifthPlate.StrockeThickness = _eleventhLine;
+                    _fifthPlate.Draw(cnv);
                 }
                 else
                 {
                     // Fields are reset when a part is absent so a previous draw's shapes are not
                     // kept.
-                    upperStiffenerFlange = null;
+                    _fifthPlate = null;
                 }
             }
             else
             {
                 // Fields are reset when a part is absent so a previous draw's shapes are not kept.
-                upperStiffenerWeb = null;
-                upperStiffenerFlange = null;
+                _fourthPlate = null;
+                _fifthPlate = null;
             }
 
             // Stiffener lower
@@ -319,120 +318,120 @@ namespace EC3.Draw
                 double ab;
                 if (bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true))
                 {
-                    ab = beamAngle;
+                    ab = _firstLine;
                 }
                 else
                 {
-                    ab = -beamAngle;
+                    ab = -_firstLine;
                 }
 
                 double ad = 0;
                 // Zero or negative slope keeps the web start at the beam's nominal lower edge.
                 if (ab <= 0)
                 {
-                    ad = beamProfile.Height / 2;
+                    ad = _firstProfile.Height / 2;
                 }
                 else
                 {
                     // With a positive slope the lower flange edge at the plate is lower by the
                     // extra vertical depth of the inclined beam: Height / cos(ab) - Height / 2.
-                    ad = -beamProfile.Height / 2 + beamProfile.Height / Math.Cos(Utils.ConvertAngle(ab, false));
+                    ad = -_firstProfile.Height / 2 + _firstProfile.Height / Math.Cos(Utils.ConvertAngle(ab, false));
                 }
 
-                lowerStiffenerWeb = new Plate();
-                lowerStiffenerWeb.Type = Plate.PlateType.FreeShape;
-                lowerStiffenerWeb.InsertionPoint = new Point(left, top + ad);
-                lowerStiffenerWeb.FreeShapePoints.Add(new Point(left, top + ad));
+                _sixthPlate = new Plate();
+                _sixthPlate.Type = Plate.PlateType.FreeShape;
+                _sixthPlate.InsertionPoint = new Point(left, top + ad);
+                _sixthPlate.FreeShapePoints.Add(new Point(left, top + ad));
 
-                if (lower.HasFlange)
+                if (lower.IsFalnge)
                 {
                     // Web height is cut back by the flange thickness projected onto
                     // lowerFlangeAngle, mirroring the upper stiffener below the beam.
-                    lowerStiffenerWeb.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * scale - lower.FlangeThickness * scale / Math.Sin(Utils.ConvertAngle(lowerFlangeAngle, false))));
-                    if (beamAngle == 0)
+                    _sixthPlate.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * _secondOffset - lower.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_eighthLine, false))));
+                    if (_firstLine == 0)
                     {
-                        lowerStiffenerWeb.FreeShapePoints.Add(new Point(left + lower.Length * scale - lower.FlangeThickness * scale / Math.Cos(Utils.ConvertAngle(lowerFlangeAngle, false)), top + ad));
+                        _sixthPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset - lower.FlangeThickness * _secondOffset / Math.Cos(Utils.ConvertAngle(_eighthLine, false)), top + ad));
                     }
                     else
                     {
                         // Same end-face recess as the upper stiffener, measured from the lower
                         // start point and the lower end angle.
-                        lowerStiffenerWeb.FreeShapePoints.Add(new Point(
-                            left + lower.Length * scale - lower.FlangeThickness * scale / Math.Sin(Utils.ConvertAngle(lowerEndAngle, false)) * Math.Cos(Utils.ConvertAngle(ab, false)),
-                            top + ad + (lower.Length * scale * Math.Tan(Utils.ConvertAngle(ab, false)) - lower.FlangeThickness * scale * Math.Sin(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(lowerEndAngle, false)))));
+                        _sixthPlate.FreeShapePoints.Add(new Point(
+                            left + lower.Length * _secondOffset - lower.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_ninthLine, false)) * Math.Cos(Utils.ConvertAngle(ab, false)),
+                            top + ad + (lower.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(ab, false)) - lower.FlangeThickness * _secondOffset * Math.Sin(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(_ninthLine, false)))));
                     }
                 }
                 else
                 {
-                    lowerStiffenerWeb.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * scale));
-                    if (beamAngle == 0)
+                    _sixthPlate.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * _secondOffset));
+                    if (_firstLine == 0)
                     {
-                        lowerStiffenerWeb.FreeShapePoints.Add(new Point(left + lower.Length * scale, top + ad));
+                        _sixthPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset, top + ad));
                     }
                     else
                     {
-                        lowerStiffenerWeb.FreeShapePoints.Add(new Point(left + lower.Length * scale, top + ad + lower.Length * scale * Math.Tan(Utils.ConvertAngle(ab, false))));
+                        _sixthPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset, top + ad + lower.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(ab, false))));
                     }
                 }
 
-                lowerStiffenerWeb.View = Plate.ViewType.Front;
-                lowerStiffenerWeb.ScaleTransOrigin = origin;
-                lowerStiffenerWeb.StrockeThickness = strokeThickness;
-                lowerStiffenerWeb.Draw(cnv);
+                _sixthPlate.View = Plate.ViewType.Front;
+                _sixthPlate.ScaleTransOrigin = origin;
+                _sixthPlate.StrockeThickness = _eleventhLine;
+                _sixthPlate.Draw(cnv);
 
-                if (lower.HasFlange)
+                if (lower.IsFalnge)
                 {
                     // The flange outline starts where the web's second corner ends, so both plates
                     // share that edge.
-                    double flangeTop = top + ad + lower.Height * scale - lower.FlangeThickness * scale / Math.Sin(Utils.ConvertAngle(lowerFlangeAngle, false));
+                    double flangeTop = top + ad + lower.Height * _secondOffset - lower.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_eighthLine, false));
 
-                    lowerStiffenerFlange = new Plate();
-                    lowerStiffenerFlange.Type = Plate.PlateType.FreeShape;
-                    lowerStiffenerFlange.InsertionPoint = new Point(left, flangeTop);
-                    lowerStiffenerFlange.FreeShapePoints.Add(new Point(left, flangeTop));
-                    lowerStiffenerFlange.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * scale));
+                    _seventhPlate = new Plate();
+                    _seventhPlate.Type = Plate.PlateType.FreeShape;
+                    _seventhPlate.InsertionPoint = new Point(left, flangeTop);
+                    _seventhPlate.FreeShapePoints.Add(new Point(left, flangeTop));
+                    _seventhPlate.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * _secondOffset));
 
                     // A level beam takes the lower flange end to the beam's nominal lower edge.
-                    if (beamAngle == 0)
+                    if (_firstLine == 0)
                     {
-                        lowerStiffenerFlange.FreeShapePoints.Add(new Point(left + lower.Length * scale, top + beamProfile.Height / 2));
-                        lowerStiffenerFlange.FreeShapePoints.Add(new Point(left + lower.Length * scale - lower.FlangeThickness * scale / Math.Cos(Utils.ConvertAngle(lowerFlangeAngle, false)), top + beamProfile.Height / 2));
+                        _seventhPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset, top + _firstProfile.Height / 2));
+                        _seventhPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset - lower.FlangeThickness * _secondOffset / Math.Cos(Utils.ConvertAngle(_eighthLine, false)), top + _firstProfile.Height / 2));
                     }
                     else
                     {
-                        lowerStiffenerFlange.FreeShapePoints.Add(new Point(left + lower.Length * scale, top + ad + lower.Length * scale * Math.Tan(Utils.ConvertAngle(ab, false))));
-                        lowerStiffenerFlange.FreeShapePoints.Add(new Point(
-                            left + lower.Length * scale - lower.FlangeThickness * scale * Math.Cos(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(lowerEndAngle, false)),
-                            top + ad + (lower.Length * scale * Math.Tan(Utils.ConvertAngle(ab, false)) - lower.FlangeThickness * scale * Math.Sin(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(lowerEndAngle, false)))));
+                        _seventhPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset, top + ad + lower.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(ab, false))));
+                        _seventhPlate.FreeShapePoints.Add(new Point(
+                            left + lower.Length * _secondOffset - lower.FlangeThickness * _secondOffset * Math.Cos(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(_ninthLine, false)),
+                            top + ad + (lower.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(ab, false)) - lower.FlangeThickness * _secondOffset * Math.Sin(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(_ninthLine, false)))));
                     }
 
                     // The first point is repeated to close the flange outline.
-                    lowerStiffenerFlange.FreeShapePoints.Add(new Point(left, flangeTop));
-                    lowerStiffenerFlange.View = Plate.ViewType.Front;
-                    lowerStiffenerFlange.ScaleTransOrigin = origin;
-                    lowerStiffenerFlange.StrockeThickness = strokeThickness;
-                    lowerStiffenerFlange.Draw(cnv);
+                    _seventhPlate.FreeShapePoints.Add(new Point(left, flangeTop));
+                    _seventhPlate.View = Plate.ViewType.Front;
+                    _seventhPlate.ScaleTransOrigin = origin;
+                    _seventhPlate.StrockeThickness = _eleventhLine;
+                    _seventhPlate.Draw(cnv);
                 }
                 else
                 {
-                    lowerStiffenerFlange = null;
+                    _seventhPlate = null;
                 }
             }
             else
             {
-                lowerStiffenerWeb = null;
-                lowerStiffenerFlange = null;
+                _sixthPlate = null;
+                _seventhPlate = null;
             }
 
             // Column stiffeners
-            double stiffenerSpan = Utils.ConvertAngle(bcf.Angle, false) > Math.PI / 2 ? bcf.ConnectionHeight * scale : beamProfile.Height;
+            double stiffenerSpan = Utils.ConvertAngle(bcf.Angle, false) > Math.PI / 2 ? bcf.BeamHeightAngle * _secondOffset : _firstProfile.Height;
             // Half the gap between the connection height and the beam depth, in canvas units.
             // Example: 400 connection and 300 beam give 50 * scale.
-            double heightDifference = (bcf.ConnectionHeight - bcf.Beam.Height) / 2 * scale;
+            double heightDifference = (bcf.BeamHeightAngle - bcf.Beam.Height) / 2 * _secondOffset;
             // The column stiffener fills the clear space between the two column flanges.
-            double stiffenerLength = bcf.Column.Height * scale - bcf.Column.FlangeThickness * scale * 2;
+            double stiffenerLength = bcf.Column.Height * _secondOffset - bcf.Column.FlangeThickness * _secondOffset * 2;
 
-            if (bcf.HasUpperColumnStiffener)
+            if (bcf.IsRibUpper)
             {
                 Point upperPoint = new Point(origin.X, origin.Y);
                 if (Utils.ConvertAngle(bcf.Angle, false) > Math.PI / 2)
@@ -444,7 +443,7 @@ namespace EC3.Draw
                 {
                     // With a haunch present the stiffener moves up past it so it lines up with the
                     // haunch tip.
-                    upperPoint.Y -= stiffenerSpan / 2 + bcf.StiffenerUpper.Height * scale;
+                    upperPoint.Y -= stiffenerSpan / 2 + bcf.StiffenerUpper.Height * _secondOffset;
                 }
                 else
                 {
@@ -456,23 +455,23 @@ namespace EC3.Draw
                 upperPoint.Y += sectionOffset / 2;
                 // These two X steps cancel the end plate thickness, leaving the stiffener one
                 // column flange thickness left of the origin, centred on its own length.
-                upperPoint.X += bcf.EndPlate.Thickness * scale;
-                upperPoint.X -= bcf.EndPlate.Thickness * scale + bcf.Column.FlangeThickness * scale;
+                upperPoint.X += bcf.EndPlate.Thickness * _secondOffset;
+                upperPoint.X -= bcf.EndPlate.Thickness * _secondOffset + bcf.Column.FlangeThickness * _secondOffset;
                 upperPoint.X -= stiffenerLength / 2;
 
-                upperColumnStiffener = new Plate(upperPoint, stiffenerLength, bcf.ColumnStiffener.Width * scale, bcf.ColumnStiffener.Thickness * scale, Plate.PlateType.Rectangle);
-                upperColumnStiffener.View = Plate.ViewType.Left;
-                upperColumnStiffener.ScaleTransOrigin = origin;
-                upperColumnStiffener.StrockeThickness = strokeThickness;
-                upperColumnStiffener.Draw(cnv);
-                upperColumnStiffener.Rotation = 90;
+                _secondPlate = new Plate(upperPoint, stiffenerLength, bcf.Rib.Width * _secondOffset, bcf.Rib.Thickness * _secondOffset, Plate.PlateType.Rectangle);
+                _secondPlate.View = Plate.ViewType.Left;
+                _secondPlate.ScaleTransOrigin = origin;
+                _secondPlate.StrockeThickness = _eleventhLine;
+                _secondPlate.Draw(cnv);
+                _secondPlate.RotationAngle = 90;
             }
             else
             {
-                upperColumnStiffener = null;
+                _secondPlate = null;
             }
 
-            if (bcf.HasLowerColumnStiffener)
+            if (bcf.IsRibLower)
             {
                 Point lowerPoint = new Point(origin.X, origin.Y);
                 if (Utils.ConvertAngle(bcf.Angle, false) < Math.PI / 2)
@@ -488,7 +487,7 @@ namespace EC3.Draw
 
                 if (bcf.StiffenerLower.IsPresent)
                 {
-                    lowerPoint.Y += stiffenerSpan / 2 + bcf.StiffenerLower.Height * scale;
+                    lowerPoint.Y += stiffenerSpan / 2 + bcf.StiffenerLower.Height * _secondOffset;
                 }
                 else
                 {
@@ -498,20 +497,20 @@ namespace EC3.Draw
                 lowerPoint.Y -= sectionOffset / 2;
                 // As with the upper stiffener, the i terms cancel, leaving only the column flange
                 // offset.
-                lowerPoint.X += i * scale;
-                lowerPoint.X -= i * scale + bcf.Column.FlangeThickness * scale;
+                lowerPoint.X += i * _secondOffset;
+                lowerPoint.X -= i * _secondOffset + bcf.Column.FlangeThickness * _secondOffset;
                 lowerPoint.X -= stiffenerLength / 2;
 
-                lowerColumnStiffener = new Plate(lowerPoint, stiffenerLength, bcf.ColumnStiffener.Width * scale, bcf.ColumnStiffener.Thickness * scale, Plate.PlateType.Rectangle);
-                lowerColumnStiffener.View = Plate.ViewType.Left;
-                lowerColumnStiffener.ScaleTransOrigin = origin;
-                lowerColumnStiffener.StrockeThickness = strokeThickness;
-                lowerColumnStiffener.Draw(cnv);
-                lowerColumnStiffener.Rotation = 90;
+                _thirdPlate = new Plate(lowerPoint, stiffenerLength, bcf.Rib.Width * _secondOffset, bcf.Rib.Thickness * _secondOffset, Plate.PlateType.Rectangle);
+                _thirdPlate.View = Plate.ViewType.Left;
+                _thirdPlate.ScaleTransOrigin = origin;
+                _thirdPlate.StrockeThickness = _eleventhLine;
+                _thirdPlate.Draw(cnv);
+                _thirdPlate.RotationAngle = 90;
             }
             else
             {
-                lowerColumnStiffener = null;
+                _thirdPlate = null;
             }
         }
     }

@@ -1,6 +1,111 @@
+using System.Windows;
+using System.Windows.Controls;
+using EC3.Data;
+using BraveRex.OldControls;
+
 namespace EC3.Draw
 {
     public partial class BCFImageGenerator : ImageGeneratorBase
     {
+        // Clip width of the beam (CreateBeamClip).
+        private double JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM;
+
+        public BCFImageGenerator()
+        {
+            // Unit zoom and stroke scales and 1000 drawing units to the metre, until the canvas is
+            // sized (SetupCanvas).
+            _tenthLine = 1d;
+            _eleventhLine = 1d;
+            _firstOffset = 1d;
+            _secondOffset = 1000d;
+        }
+
+        /// <summary>
+        /// The picture, from the joint's angles: the side view, the front view, the bolts and the
+        /// dimensions (which place and clip the beam at their end).
+        /// </summary>
+        private void DrawConnection(Canvas canvas, BCFData bcf)
+        {
+            _firstLine = GetAlpha(bcf);
+            _sixthLine = GetGammaUp(bcf);
+            _seventhLine = GetBetaUp(bcf);
+            _eighthLine = Abs(GetGammaLow(bcf));
+            _ninthLine = GetBetaLow(bcf);
+            PlotSJ(canvas, bcf);
+            DrawFrontView(canvas, bcf);
+            if (bcf.IsEndPlate)
+                DrawBolts(canvas, bcf);
+            CreateDimmensions(canvas, bcf);
+        }
+
+        /// <summary>
+        /// The front view at the second point: the end plate, the beam section and the stiffeners
+        /// above and below it.
+        /// </summary>
+        private void DrawFrontView(Canvas canvas, BCFData bcf)
+        {
+            // Half the extra depth of the inclined cut, mirrored above 90 degrees.
+            double d = (bcf.BeamHeightAngle - bcf.Beam.Height) / 2d * _secondOffset;
+            if (bcf.Angle > 90d)
+                d *= -1d;
+            Point origin = new Point(GetPlateOrigin().X, GetPlateOrigin().Y + d);
+            _eighthPlate = null;
+            if (bcf.IsEndPlate)
+            {
+                _eighthPlate = new Plate(new Point(_secondPoint.X, _secondPoint.Y - (bcf.EndPlateUpper - bcf.EndPlateLower) * _secondOffset / 2d + d),
+                    bcf.EndPlate.Height * _secondOffset, bcf.EndPlate.Width * _secondOffset, bcf.EndPlate.Thickness * _secondOffset, Plate.PlateType.Rectangle);
+                FrontPlate(_eighthPlate, Plate.ViewType.Front, origin, canvas);
+            }
+            _thirdProfile = new Profile(new Point(_secondPoint.X, _secondPoint.Y + d), Profile.ProfileType.H_Shape, bcf.BeamHeightAngle * _secondOffset,
+                bcf.Beam.Width * _secondOffset, bcf.Beam.WebThickness * _secondOffset, bcf.Beam.FlangeThickness * _secondOffset);
+            _thirdProfile.FillColor = System.Windows.Media.Brushes.Gray;
+            _thirdProfile.ScaleTransOrigin = origin;
+            _thirdProfile.StrockeThickness = _eleventhLine;
+            _thirdProfile.Draw(canvas);
+
+            // Upper stiffener above the section, lower one below it, each with its flange outside.
+            _ninthPlate = _tenthPlate = _eleventhPlate = _twelfthPlate = null;
+            for (int side = -1; side <= 1; side += 2)
+            {
+                StiffenerData stiffener = side < 0 ? bcf.StiffenerUpper : bcf.StiffenerLower;
+                if (!stiffener.IsPresent)
+                    continue;
+                Point point = new Point(_secondPoint.X, _secondPoint.Y);
+                if (bcf.Angle > 90d == side < 0)
+                    point.Y += d * 2d;
+                double flange = stiffener.IsFalnge ? stiffener.FlangeThickness * _secondOffset : 0d;
+                double height = stiffener.Height * _secondOffset - flange;
+                point.Y += side * (_firstProfile.Height + height) / 2d;
+                Plate web = FrontPlate(new Plate(point, height, stiffener.Length * _secondOffset, stiffener.Thickness * _secondOffset, Plate.PlateType.Rectangle),
+                    Plate.ViewType.Left, GetPlateOrigin(), canvas);
+                Plate flangePlate = null;
+                if (stiffener.IsFalnge)
+                {
+                    point.Y += side * stiffener.Height * _secondOffset / 2d;
+                    flangePlate = FrontPlate(new Plate(point, flange, flange, stiffener.FlangeWidth * _secondOffset, Plate.PlateType.Rectangle),
+                        Plate.ViewType.Left, GetPlateOrigin(), canvas);
+                }
+                if (side < 0)
+                {
+                    _ninthPlate = web;
+                    _tenthPlate = flangePlate;
+                }
+                else
+                {
+                    _eleventhPlate = web;
+                    _twelfthPlate = flangePlate;
+                }
+            }
+        }
+
+        private Plate FrontPlate(Plate plate, Plate.ViewType view, Point origin, Canvas canvas)
+        {
+            plate.View = view;
+            plate.FillColor = System.Windows.Media.Brushes.Gray;
+            plate.ScaleTransOrigin = origin;
+            plate.StrockeThickness = _eleventhLine;
+            plate.Draw(canvas);
+            return plate;
+        }
     }
 }

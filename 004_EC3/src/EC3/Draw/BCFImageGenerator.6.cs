@@ -26,16 +26,16 @@ namespace EC3.Draw
             // points set here.
             Canvas canvas = new Canvas();
             SetupCanvas(canvas, _BCFData);
-            ANOJKGFJFDFMDJOOPPNADPNPCIEPJEDPHGMM(canvas, _BCFData);
+            DrawConnection(canvas, _BCFData);
             Viewbox viewbox = GetViewboxFromCanvas(canvas);
             // The width is read through the helper, while the height comes straight from the
             // Viewbox.
-            Size size = new Size(hhp(viewbox), viewbox.Height);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)viewbox, size);
+            Size size = new Size(viewbox.Width, viewbox.Height);
+            viewbox.Measure(size);
             // The same size is applied a second time as a rectangle at the origin, before the
             // Viewbox is turned into bytes.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)viewbox, new Rect(size));
-            return (byte[])hhr(viewbox);
+            viewbox.Arrange(new Rect(size));
+            return (byte[])SaveCanvasToByteArray(viewbox);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -51,14 +51,14 @@ namespace EC3.Draw
             double height = 0.0;
             // The base height takes the larger of the end-plate value and twice the beam height.
             // Stiffener contributions are added only for stiffeners that are present.
-            height += hjy(hgw(hgv(data)), 2.0 * ((ProfileData)data.Beam).Height);
+            height += Math.Max(data.EndPlate.Height, (2.0 * ((ProfileData)data.Beam).Height));
             if (((StiffenerData)data.StiffenerUpper).IsPresent)
             {
-                height += hgh(data.StiffenerUpper) + hgj(data.StiffenerUpper);
+                height += data.StiffenerUpper.Height + data.StiffenerUpper.FlangeThickness;
             }
-            if (((StiffenerData)hgl(data)).IsPresent)
+            if (((StiffenerData)data.StiffenerLower).IsPresent)
             {
-                height += hgh(hgl(data)) + hgj(hgl(data));
+                height += data.StiffenerLower.Height + data.StiffenerLower.FlangeThickness;
             }
             // The height is stretched by 1/cos of the converted alpha. At 60° it doubles. Near 90°
             // it grows without bound, which later forces the rescale branch below.
@@ -66,51 +66,51 @@ namespace EC3.Draw
 
             // Canvas height is the angled total height, enlarged by 4/3, times the scale, plus a
             // 150 margin. For example, height 600 at scale 1 gives 600/3*4 + 150 = 950.
-            this.KGHMFOGJOHKDFLOAFKMKBKJKCNBEBDNGKAIH = height / 3.0 * 4.0 * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM + 150.0;
-            hjg(canvas, this.KGHMFOGJOHKDFLOAFKMKBKJKCNBEBDNGKAIH);
+            this._secondScale = height / 3.0 * 4.0 * this._secondOffset + 150.0;
+            canvas.Height = this._secondScale;
 
             double width = 0.0;
             double beamX = 0.0;
             // The first column is as wide as the widest of the two stiffener values and the beam
             // height, all at drawing scale.
-            this.HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB = hjy(Math.Max(hgi(data.StiffenerUpper) * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, hgi(hgl(data)) * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM), 1.0 * ((ProfileData)data.Beam).Height * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM);
+            this._fourthOffset = Math.Max(Math.Max(data.StiffenerUpper.Length * this._secondOffset, data.StiffenerLower.Length * this._secondOffset), (1.0 * ((ProfileData)data.Beam).Height * this._secondOffset));
             // Fixed 100 gaps separate the parts of the drawing horizontally.
-            width = this.HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 100.0;
+            width = this._fourthOffset + 100.0;
             width += 100.0;
-            width += hgr(hgv(data)) * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM;
-            width += ((ProfileData)hhb(data)).Height * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM;
+            width += data.EndPlate.Thickness * this._secondOffset;
+            width += ((ProfileData)data.Column).Height * this._secondOffset;
             // beamX is captured here, before the beam/plate width and right margin are added. It
             // is adjusted again further down.
             beamX = width;
-            width += hjy(hgx(hgv(data)), hgy(data.Beam)) * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM;
+            width += Math.Max(data.EndPlate.Width, data.Beam.Width) * this._secondOffset;
             width += 200.0;
             // The trailing width uses the stiffener sizes when a stiffener is present, otherwise a
             // fixed 100.
             width += ((StiffenerData)data.StiffenerUpper).IsPresent | ((StiffenerData)data.StiffenerUpper).IsPresent
-                ? hjy(hgn(data.StiffenerUpper), ((StiffenerData)hgl(data)).FlangeWidth) * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM
+                ? Math.Max(data.StiffenerUpper.FlangeWidth, (((StiffenerData)data.StiffenerLower).FlangeWidth)) * this._secondOffset
                 : 100.0;
-            this.ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP = width;
-            hjh(canvas, this.ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
+            this._scale = width;
+            canvas.Width = this._scale;
 
             // Without an end plate, the plate length contributes nothing to the horizontal start.
-            double plateLength = data.IsEndPlate ? hgr(hgv(data)) : 0.0;
-            this.DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP = 100.0 + plateLength * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM + ((ProfileData)hhb(data)).Height * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM;
+            double plateLength = data.IsEndPlate ? data.EndPlate.Thickness : 0.0;
+            this._thirdOffset = 100.0 + plateLength * this._secondOffset + ((ProfileData)data.Column).Height * this._secondOffset;
             // This moves beamX by half of the larger of the end-plate and beam values, plus a 100
             // gap.
-            beamX += hjy(hgx(data.EndPlate), hgy(data.Beam)) * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2.0 + 100.0;
+            beamX += Math.Max(data.EndPlate.Width, data.Beam.Width) * this._secondOffset / 2.0 + 100.0;
             // Both reference points sit at half the canvas height, so the sketch is centred
             // vertically.
-            this.DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI = new Point(this.DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP, this.KGHMFOGJOHKDFLOAFKMKBKJKCNBEBDNGKAIH / 2.0);
-            this.BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK = new Point(beamX, this.KGHMFOGJOHKDFLOAFKMKBKJKCNBEBDNGKAIH / 2.0);
-            this.OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB = hjy(Math.Pow(this.ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / PGDPLGBEPAHJFEHKGJGGNFONFONDHPOCDFKM, 2), Math.Pow(this.KGHMFOGJOHKDFLOAFKMKBKJKCNBEBDNGKAIH / GCJKPPIKJEACJJGHFFNPPDHHAOKJLIENFDLN, 2));
-            this.LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = hjy(Math.Pow(this.ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / PGDPLGBEPAHJFEHKGJGGNFONFONDHPOCDFKM, 2), Math.Pow(this.KGHMFOGJOHKDFLOAFKMKBKJKCNBEBDNGKAIH / GCJKPPIKJEACJJGHFFNPPDHHAOKJLIENFDLN, 2));
+            this._firstPoint = new Point(this._thirdOffset, this._secondScale / 2.0);
+            this._secondPoint = new Point(beamX, this._secondScale / 2.0);
+            this._tenthLine = Math.Max(Math.Pow(this._scale / DefaultLength, 2), Math.Pow(this._secondScale / DefaultWidth, 2));
+            this._eleventhLine = Math.Max(Math.Pow(this._scale / DefaultLength, 2), Math.Pow(this._secondScale / DefaultWidth, 2));
 
-            double canvasSize = hjy(hhp(canvas), hhq(canvas));
+            double canvasSize = Math.Max(canvas.Width, canvas.Height);
             // The limit is applied to the larger of the canvas width and height, as set just
             // above.
             if (canvasSize > 30000.0)
             {
-                this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM = 10.0;
+                this._secondOffset = 10.0;
                 // A canvas wider or taller than 30000 is redrawn with the scale fixed at 10. The
                 // whole sizing pass reruns so that every derived field and point is computed from
                 // the new scale.
@@ -127,10 +127,10 @@ namespace EC3.Draw
                 return;
             }
             // The beam is shifted right by the plate length only for end-plate connections.
-            double offset = data.IsEndPlate ? hgr(hgv(data)) : 0.0;
-            Point origin = this.MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO();
-            double x = origin.X + offset * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM;
-            Point reference = this.MOBEHJJHEEHDHEDMIJPAIAGBNNKCAOEOBLFO();
+            double offset = data.IsEndPlate ? data.EndPlate.Thickness : 0.0;
+            Point origin = GetPlateOrigin();
+            double x = origin.X + offset * this._firstOffset * this._secondOffset;
+            Point reference = GetPlateOrigin();
             Point point = new Point(x, reference.Y);
             // The angle is compared with a right angle converted into the units of data.Angle. The
             // final else branch is reached only when Angle is NaN, because both comparisons are
@@ -139,26 +139,26 @@ namespace EC3.Draw
             {
                 // For angles up to a right angle, the beam is raised by half its scaled height
                 // times the extra factor. Beyond a right angle it is lowered by the same amount.
-                point.Y -= ((ProfileData)data.Beam).Height * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2.0 * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD;
+                point.Y -= ((ProfileData)data.Beam).Height * this._secondOffset / 2.0 * this._firstOffset;
             }
             else if (data.Angle > EC3.Data.Utils.ConvertAngle(1.5707963267948966, true))
             {
-                point.Y += ((ProfileData)data.Beam).Height * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2.0 * this.PBECMDFDFFPPFIIGLFIAEPINMEGLAONEOCOD;
+                point.Y += ((ProfileData)data.Beam).Height * this._secondOffset / 2.0 * this._firstOffset;
             }
             else
             {
-                point.Y -= ((ProfileData)data.Beam).Height * this.ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2.0;
+                point.Y -= ((ProfileData)data.Beam).Height * this._secondOffset / 2.0;
             }
             // The position is set before the clip is built, and the clip is built from that same
             // point.
-            hij(this.CDDPBECKNOAFOCLBFGPELDNAFCAAGPOHCAJB, point);
-            hif(this.CDDPBECKNOAFOCLBFGPELDNAFCAAGPOHCAJB, this.CreateBeamClip(point, data));
+            this._firstProfile.TransformOrigin = point;
+            this._firstProfile.CutObject = this.CreateBeamClip(point, data);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private RectangleGeometry CreateBeamClip(Point start, BCFData data)
         {
-            this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = this.HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 120.0;
+            this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = this._fourthOffset + 120.0;
             // The clip starts at the beam's X and spans from -1000 to 2000 vertically, so only the
             // horizontal extent really clips. Its width is the stored first-column width plus 120.
             return new RectangleGeometry(new Rect(start.X, -1000.0, this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000.0), 0.0, 0.0);
@@ -168,7 +168,7 @@ namespace EC3.Draw
         private double CalculateOffset(double first, double second)
         {
             // This is two thirds of the larger input, scaled by the function of the stored angle.
-            return 2.0 * hhv(EC3.Data.Utils.ConvertAngle(this.EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED, false)) * hjy(first, second) / 3.0;
+            return 2.0 * Math.Cos(EC3.Data.Utils.ConvertAngle(this._firstLine, false)) * Math.Max(first, second) / 3.0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -176,7 +176,7 @@ namespace EC3.Draw
         {
             // The result is half the profile height less two flange thicknesses, scaled by the
             // function of the stored angle. Neither argument is used.
-            return (this.CDDPBECKNOAFOCLBFGPELDNAFCAAGPOHCAJB.Height / 2.0 - 2.0 * this.CDDPBECKNOAFOCLBFGPELDNAFCAAGPOHCAJB.tf) * hhv(EC3.Data.Utils.ConvertAngle(this.EBIEHEGIGBCLEEMHFHIPNHHPCPIGLJOADOED, false));
+            return (this._firstProfile.Height / 2.0 - 2.0 * this._firstProfile.tf) * Math.Cos(EC3.Data.Utils.ConvertAngle(this._firstLine, false));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

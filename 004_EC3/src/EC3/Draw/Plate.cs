@@ -98,6 +98,9 @@ namespace EC3.Draw
         /// <param name="type">
         /// The type of the Shape
         /// </param>
+        public Plate() : this(new Point(), 0, 0, 0, PlateType.Rectangle)
+        {
+        }
         public Plate(Point insertPoint,double height,double width,double thick,PlateType type)
         {
             // The free shape collection starts empty so Count is 0 rather than a null reference
