@@ -23,6 +23,13 @@ namespace EC3.Draw
 		/// values depend on it being set before CalculateLayout runs.
 		/// </summary>
 		private double scale;
+
+		public BBClipImageGenerator()
+		{
+			// 1000 drawing units to the metre, until the canvas turns out too large.
+			scale = 1000.0;
+		}
+
 		private Point mainOrigin;
 		private Point secondOrigin;
 		private Point insertPoint;

@@ -33,6 +33,13 @@ namespace EC3.Draw
         private double imageWidth;
         private double imageHeight;
         private double k;
+
+        public CTubeBaseImageGenerator()
+        {
+            // 1000 drawing units to the metre, until the canvas turns out too large.
+            k = 1000;
+        }
+
         private double textScale;
         private double strokeThickness;
         //размеры профилей

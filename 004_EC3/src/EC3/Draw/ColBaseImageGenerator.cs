@@ -28,6 +28,13 @@ namespace EC3.Draw
         private double _canvasWidth;
         private double _canvasHeight;
         private double _scale;
+
+        public ColBaseImageGenerator()
+        {
+            // 1000 drawing units to the metre, until the canvas turns out too large.
+            _scale = 1000;
+        }
+
         private double _finalZoom;
         private double _strokeThick;
         private double _wedgeLength;

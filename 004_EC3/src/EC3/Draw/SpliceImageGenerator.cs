@@ -31,10 +31,10 @@ namespace EC3.Draw {
         /// </summary>
         System.Windows.Point P0_L;
         /// <summary>
-        /// Factor applied to every input length before it is drawn. It starts at 1 and InitCanvas
-        /// raises it to 10 when the canvas would be too large.
+        /// Factor applied to every input length before it is drawn: 1000 drawing units to the
+        /// metre, which InitCanvas lowers to 10 when the canvas would be too large.
         /// </summary>
-        double SRF = 1;
+        double SRF = 1000;
         double textScale;
         double strokeThickness;
         double QH;
