@@ -75,7 +75,7 @@ namespace EC3.Draw
                     point.Y += d * 2d;
                 double flange = stiffener.IsFalnge ? stiffener.FlangeThickness * _secondOffset : 0d;
                 double height = stiffener.Height * _secondOffset - flange;
-                point.Y += side * (_firstProfile.Height + height) / 2d;
+                point.Y += side * (_thirdProfile.Height + height) / 2d;
                 Plate web = FrontPlate(new Plate(point, height, stiffener.Length * _secondOffset, stiffener.Thickness * _secondOffset, Plate.PlateType.Rectangle),
                     Plate.ViewType.Left, GetPlateOrigin(), canvas);
                 Plate flangePlate = null;
