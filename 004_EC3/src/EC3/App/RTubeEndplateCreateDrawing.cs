@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.CompilerServices;
-namespace EC3.App
+namespace EC3.Sketches
 {
     internal partial class RTubeEndplateCreateDrawing
     {
