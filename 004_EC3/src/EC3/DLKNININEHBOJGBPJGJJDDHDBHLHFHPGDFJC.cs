@@ -37,7 +37,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 return;
 
             height = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            cutHeight = gmu(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
+            cutHeight = GetStiffenerCutH1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
             cutLength = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.L1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
             offset = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Es * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
             length = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - offset;
@@ -60,7 +60,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // FreeShapePoints is filled in order, and later steps read entries 2 and 3 by index.
             // Inserting or reordering points shifts those indices and distorts the outline.
-            plate = new Plate(origin, height, length, gmv(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners), Plate.PlateType.FreeShape);
+            plate = new Plate(origin, height, length, GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners), Plate.PlateType.FreeShape);
             plate.FreeShapePoints.Add(origin);
 
             // Canvas Y grows downward, so subtracting from Y draws upward. This first edge is only
@@ -87,11 +87,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // Styling, positioning and adding to the canvas happen in this order, after the
             // outline is complete.
-            gol(plate, stroke);
+            SetPlateStrokeColor(plate, stroke);
             // Positioning uses the InsertPoint property, not the insertPoint parameter.
-            gos(plate, InsertPoint);
-            gnv(plate, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            gog(plate, canvas);
+            SetPlateScaleTransOrigin(plate, InsertPoint);
+            SetPlateStrokeThickness(plate, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            DrawPlate(plate, canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -109,7 +109,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // This value is passed as the stiffener's height argument, while the
             // WebStiffeners.Height value goes in a later argument. It is worked out before the
             // IsPresent check but is only used once that check passes.
-            height = gmv(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            height = GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
 
             if (!BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.IsPresent)
                 return;
@@ -117,8 +117,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // The centre starts from the section point and is then shifted by half the end plate
             // diameter in both X and Y. So the point used for the centre is taken from the plate's
             // bounding-box corner.
-            center = new GeometryEC3Point(gma(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC));
-            center = new GeometryEC3Point(gmw(center) + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Diameter * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2, gmx(center) + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Diameter * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2);
+            center = new GeometryEC3Point(GetProfileInsertionPoint(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC));
+            center = new GeometryEC3Point(GetPointX(center) + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Diameter * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2, GetPointY(center) + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Diameter * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2);
 
             // Radial length of each stiffener: the gap between the tube face and the end plate
             // edge, minus the Es inset. Example: diameter 400, tube height 200, Es 20 gives (400 -
@@ -126,15 +126,15 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             offset = (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Diameter * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Height) / 2 - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Es * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
             // The angle starts at -90, and the step is one full turn divided by the stiffener
             // count. The stiffeners are therefore spread evenly around the tube.
-            angle = -90 + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(2 * Math.PI / gmy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA), true);
+            angle = -90 + ConvertAngle(2 * Math.PI / GetStiffenersNumber(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA), true);
 
             // Half the tube height is passed as the inner radius, so the stiffeners start on the
             // tube face. The count is truncated to int, and it must match the count used for the
             // angle step above.
-            stiffener = new EC3.Draw.Stiffener(gma(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC), height, offset, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, angle, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Height / 2, (int)gmy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA));
+            stiffener = new EC3.Draw.Stiffener(GetProfileInsertionPoint(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC), height, offset, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, angle, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Height / 2, (int)GetStiffenersNumber(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA));
             // The line thickness comes from a separate setting, not from the plate thickness.
             ApplyStiffenerStroke(stiffener, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
-            gon(stiffener, canvas);
+            DrawStiffener(stiffener, canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -154,12 +154,12 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // Width and height are taken from the column separately, so a tube with unequal sides
             // gives an elliptical ring.
             height = data.Column.Height * scale;
-            width = gmp(data.Column) * scale;
+            width = GetSectionWidth(data.Column) * scale;
 
             // The weld size is added on both sides. Example: a 200 x 200 tube with a weld of 5 at
             // scale 1 gives a 210 x 210 ring.
-            height += gmz(data) * 2 * scale;
-            width += gmz(data) * 2 * scale;
+            height += GetWeldThickWeb(data) * 2 * scale;
+            width += GetWeldThickWeb(data) * 2 * scale;
 
             weld = new System.Windows.Shapes.Ellipse();
             weld.Height = height;
@@ -167,16 +167,16 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // The ellipse is placed by its top-left corner through the margin. Subtracting half
             // the size centres it on the given centre.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weld, new Thickness(position.X - width / 2, position.Y - height / 2, 0, 0));
+            SetMargin(weld, new Thickness(position.X - width / 2, position.Y - height / 2, 0, 0));
 
             // The stroke thickness equals the scaled weld size, so the drawn ring shows the weld
             // thickness.
-            gnl(weld, gmz(data) * scale);
+            SetStrokeThickness(weld, GetWeldThickWeb(data) * scale);
             weld.Stroke = Brushes.Black;
             // The weld ring is named so it can be found on the canvas later.
-            gob(weld, ShapeNames.Weld);
+            SetTag(weld, ShapeNames.Weld);
 
-            goc(canvas.Children, weld);
+            AddChild(canvas.Children, weld);
         }
 
         #endregion Public methods
@@ -190,8 +190,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplyStiffenerStroke(EC3.Draw.Stiffener stiffener, double thickness)
         {
-            goo(stiffener, System.Windows.Media.Brushes.Black);
-            gnx(stiffener, thickness);
+            SetStiffenerFillColor(stiffener, System.Windows.Media.Brushes.Black);
+            SetStiffenerStrokeThickness(stiffener, thickness);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -199,9 +199,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         {
             // If the condition holds, the count comes from the data, truncated to int. Otherwise a
             // single stiffener is assumed.
-            if (gna(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            if (GetIsStiffenersPresent(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
             {
-                return (int)gmy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
+                return (int)GetStiffenersNumber(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
             }
             return 1;
         }

@@ -199,15 +199,18 @@ protected ColumnBaseDrawBase() {
 
         /// <summary>
         /// The canvases of the five input pages, in the order the draw manager hands them over:
-        /// geometry, stiffeners, connectors, foundation and forces.
+        /// geometry, stiffeners, connectors, foundation and forces. The views draw them as the
+        /// layout sizes them: the first view the geometry, the second the connectors (elevation
+        /// height), the third the foundation (foundation plate and grout), the fourth the
+        /// stiffeners (three times scale), the fifth the forces.
         /// </summary>
         protected ColumnBaseDrawBase(Canvas geometry, Canvas stiffeners, Canvas connectors, Canvas foundation, Canvas forces)
             : this()
         {
             firstCanvas = geometry;
-            secondCanvas = stiffeners;
-            thirdCanvas = connectors;
-            fourthCanvas = foundation;
+            secondCanvas = connectors;
+            thirdCanvas = foundation;
+            fourthCanvas = stiffeners;
             fifthCanvas = forces;
         }
 

@@ -17,17 +17,17 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // The canvas setup and the helper calls run before any dimension is built, because the
             // path corners read below must already exist.
-            ggq(ggp(firstCanvas));
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, firstCanvas, false, geq());
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, firstCanvas, geq());
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, firstCanvas);
+            ClearChildren(GetChildren(firstCanvas));
+            CallDrawColumn(this, firstCanvas, false, GetBlackBrush());
+            CallDrawSection(this, firstCanvas, GetBlackBrush());
+            CallDrawSectionStiffeners(this, firstCanvas);
 
             // First end-plate width dimension: runs from path corner 1 across EndPlate2 and down
-            // EndPlatethickness, both multiplied by the shared drawing scale, so it spans the
+            // EndPlate.Thickness, both multiplied by the shared drawing scale, so it spans the
             // plate's corner diagonal. The fixed 15 is its offset distance.
             HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP = new Dimension(new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].X, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].Y),
-                    new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].X + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].Y + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlatethickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN),
-                    15, (string)ger(), Dimension.DimmLocation.HorizontUp);
+                    new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].X + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].Y + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN),
+                    15, (string)GetEndPlate2Text(), Dimension.DimmLocation.HorizontUp);
             HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.OffsetFromOrigin = 5;
             HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep2;
             HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.TextScale = OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
@@ -36,9 +36,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // offset adds the scaled thickness to 15 so its line sits clear of the plate edge. For
             // example, a thickness of 20 at scale 0.5 gives an offset of 10 + 15 = 25.
             DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP = new Dimension(new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2].X - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 *
-                JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2].Y + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlatethickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN),
+                JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2].Y + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN),
                 new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2].X, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2].Y),
-                BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlatethickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 15, (string)ger(), Dimension.DimmLocation.HorizontUp);
+                BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 15, (string)GetEndPlate2Text(), Dimension.DimmLocation.HorizontUp);
             DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP.OffsetFromOrigin = 5;
             // Both horizontal dimensions above point at txtep2, so editing either label edits the
             // same input value.
@@ -48,9 +48,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // Vertical-left pair for EndPlate1: the offset grows with the scaled EndPlate1 plus
             // 20, which keeps the label outside the measured span.
             BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN = new Dimension(new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].X + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 *
-                JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].Y + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlatethickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN),
+                JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].Y + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN),
                 new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].X, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].Y),
-                BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 20, (string)ges(), Dimension.DimmLocation.VerticalLeft);
+                BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 20, (string)GetEndPlate1Text(), Dimension.DimmLocation.VerticalLeft);
             BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.OffsetFromOrigin = 10;
             BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep1;
             BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.TextScale = OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
@@ -59,7 +59,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // instead of one that grows with the plate size.
             KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE = new Dimension(new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4].X, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4].Y),
                 new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4].X + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN,
-                BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4].Y - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlatethickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN), (20), (string)ges(), Dimension.DimmLocation.VerticalLeft);
+                BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4].Y - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN), (20), (string)GetEndPlate1Text(), Dimension.DimmLocation.VerticalLeft);
             KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.OffsetFromOrigin = 10;
             // Bound to txtep1, the same field as the dimension above.
             KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep1;
@@ -67,7 +67,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // Overall plate width, measured between path corners 4 and 3 along the bottom edge.
             KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB = new Dimension(new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4].X,BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4].Y),
-                    new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[3].X, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[3].Y), 40, (string)geu(), Dimension.DimmLocation.HorizontDown);
+                    new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[3].X, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[3].Y), 40, (string)GetPlateWidthText(), Dimension.DimmLocation.HorizontDown);
             KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.OffsetFromOrigin = 10;
             KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.TextBoxControl = EC3.App.ColBaseGeometryPage.txtwp;
             KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.TextScale = OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
@@ -75,7 +75,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // Overall plate height, measured between path corners 2 and 3 on the right side.
             GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO = new Dimension(new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2].X, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2].Y),
                     new System.Windows.Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[3].X, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[3].Y),
-                    30, (string)gev(), Dimension.DimmLocation.VerticalRight);
+                    30, (string)GetPlateHeightText(), Dimension.DimmLocation.VerticalRight);
             GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.OffsetFromOrigin = 10;
             GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.TextBoxControl = EC3.App.ColBaseGeometryPage.txthp;
             GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.TextScale = OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
@@ -83,9 +83,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // Thickness dimension for the second path. It is centred horizontally on the path's
             // first point and spans half its vertical extent above and half below. The label comes
             // from a fixed resource string, not from a formatter call.
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH = new Dimension(new System.Windows.Point(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].X + ggt(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2,
-                AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].Y - ggu(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2), new System.Windows.Point(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].X + ggt(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2,
-                AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].Y + ggu(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2), 30, EC3.Properties.Resources.All_t, Dimension.DimmLocation.VerticalRight);
+            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH = new Dimension(new System.Windows.Point(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].X + ColumnBaseDrawBase.GetPlateHeight(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2,
+                AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].Y - GetPlateThick(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2), new System.Windows.Point(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].X + ColumnBaseDrawBase.GetPlateHeight(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2,
+                AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].Y + GetPlateThick(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2), 30, EC3.Properties.Resources.All_t, Dimension.DimmLocation.VerticalRight);
             FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.OffsetFromOrigin = 10;
             // Linked to a combo box rather than a text box, unlike the other dimensions.
             FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.TextBoxControl = EC3.App.ColBaseGeometryPage.cmbt;
@@ -94,38 +94,38 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // The scale origin and stroke thickness are copied only after all dimensions are
             // built. Each dimension must then receive the page's current origin and line width
             // before it is added to the canvas, or it would not line up with the plates.
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.ScaleTransOrigin = this.ScaleTransOrigin;
+            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.ScaleTransOrigin = this.InsertPoint;
             HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            gjb(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, firstCanvas);
+            DrawDimension(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, firstCanvas);
 
-            DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP.ScaleTransOrigin = this.ScaleTransOrigin;
+            DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP.ScaleTransOrigin = this.InsertPoint;
             DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            gjb(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, firstCanvas);
+            DrawDimension(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, firstCanvas);
 
-            BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.ScaleTransOrigin = this.ScaleTransOrigin;
+            BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.ScaleTransOrigin = this.InsertPoint;
             BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            gjb(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, firstCanvas);
+            DrawDimension(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, firstCanvas);
 
-            KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.ScaleTransOrigin = this.ScaleTransOrigin;
+            KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.ScaleTransOrigin = this.InsertPoint;
             KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            gjb(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, firstCanvas);
+            DrawDimension(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, firstCanvas);
 
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.ScaleTransOrigin = this.ScaleTransOrigin;
+            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.ScaleTransOrigin = this.InsertPoint;
             KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            gjb(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, firstCanvas);
+            DrawDimension(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, firstCanvas);
 
-            GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.ScaleTransOrigin = this.ScaleTransOrigin;
+            GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.ScaleTransOrigin = this.InsertPoint;
             GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            gjb(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, firstCanvas);
+            DrawDimension(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, firstCanvas);
 
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.ScaleTransOrigin = this.ScaleTransOrigin;
+            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.ScaleTransOrigin = this.InsertPoint;
             FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            gjb(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, firstCanvas);
+            DrawDimension(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, firstCanvas);
 
             // The plates are drawn after the dimensions, each with its own fixed scale factor, 2/3
             // and 6/11.
-            OGLPAHGKFDPEOKMPLCBEIHFHHGLLDOCNCBDO(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, firstCanvas, 2.0 / 3.0);
-            JNAGDNBABMCEBOOHNOJAEKAIBIMELMEMPHPK(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, firstCanvas, 6.0 / 11.0);
+            DrawPlateLine(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, firstCanvas, 2.0 / 3.0);
+            DrawPlatePoint(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, firstCanvas, 6.0 / 11.0);
         }
     }
     #endregion   

@@ -21,35 +21,35 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             point.X += offsetX;
             point.Y += offsetY;
 
-            BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ = new EC3.Draw.Plate(point, gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ggl(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ggc(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, EC3.Draw.Plate.PlateType.Rectangle);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, EC3.Draw.Plate.ViewType.Front);
-            gjn(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, brush);
-            gju(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, ggv(this));
-            gix(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            gjk(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, canvas);
+            BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ = new EC3.Draw.Plate(point, GetPlateHeight(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetPlateWidth(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetPlateThickness(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, EC3.Draw.Plate.PlateType.Rectangle);
+            SetPlateView(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, EC3.Draw.Plate.ViewType.Front);
+            SetPlateStrokeColor(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, brush);
+            SetPlateScaleTransOrigin(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, GetInsertPoint(this));
+            SetPlateStrokeThickness(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            DrawPlate(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, canvas);
 
             // The label gets two points. The second sits 70 units above the first and uses the
             // plate width rather than the end-plate value for its horizontal position.
-            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(point.X + ggl(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 + 30.0), new Point(point.X + ((PlateData)ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - gge(ggd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 - 40.0), (string)gfs());
-            gji(label, EC3.App.ColBaseGeometryPage.cmbEndplateMAterial);
-            gjj(label, canvas);
+            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(point.X + GetPlateWidth(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - GetPlateHeight(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 + 30.0), new Point(point.X + ((PlateData)GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - GetPlateHeight(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 - 40.0), (string)GetEndplateText());
+            SetAnnotationControl(label, EC3.App.ColBaseGeometryPage.cmbEndplateMAterial);
+            DrawAnnotation(label, canvas);
 
             // With no section selected, the plate and its label stay on the canvas and only the
             // column profile is skipped.
-            if (((BraveRex.Data.Selector<BraveRex.Data.Section>)ghx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected == null)
+            if (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected == null)
             {
                 return;
             }
 
-            HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC = new BraveRex.OldControls.Profile(point, gfu(((BraveRex.Data.Selector<BraveRex.Data.Section>)ghx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), ggj(ggi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ghy(ggi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ghz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, gia(ggi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
+            HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC = new BraveRex.OldControls.Profile(point, GetSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), GetProfileHeight(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionWidth(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionWebThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionFlangeThickness(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
             // The view type is set before the styling calls and before the profile is added to the
             // canvas.
             HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.View = BraveRex.OldControls.Profile.ViewType.Section;
-            gjo(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, gew());
-            gjc(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, brush);
-            gjq(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, ggv(this));
-            gik(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            gjd(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, canvas);
+            SetProfileFillColor(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, GetGrayBrush());
+            SetProfileStrokeColor(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, brush);
+            SetProfileScaleTransOrigin(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, GetInsertPoint(this));
+            SetProfileStrokeThickness(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            DrawProfile(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -62,11 +62,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 return;
             }
 
-            double width = ggb(gga(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            double cornerHeight = ggy(gga(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            double cornerLength = ggw(gga(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            double offset = ggx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            double length = ggr(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - offset;
+            double width = GetStiffenerHeight(GetWebStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
+            double cornerHeight = GetStiffenerCutH1(GetWebStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
+            double cornerLength = GetStiffenerCutL1(GetWebStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
+            double offset = GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
+            double length = GetEndPlate1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - offset;
             // The straight length is taken before the sign is applied. For example, a scaled
             // length of 200 with an offset of 20 gives 180, and a corner length of 30 then leaves
             // 150.
@@ -79,7 +79,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             straightLength *= direction;
 
             Point start = new Point(origin.X + offset, origin.Y);
-            plate = new EC3.Draw.Plate(start, width, length, ((StiffenerData)gga(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness, EC3.Draw.Plate.PlateType.FreeShape);
+            plate = new EC3.Draw.Plate(start, width, length, ((StiffenerData)GetWebStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness, EC3.Draw.Plate.PlateType.FreeShape);
             // The outline order matters. Points 3 and 4 are built from the points before them, so
             // inserting a point earlier shifts these indices.
             plate.FreeShapePoints.Add(start);
@@ -90,10 +90,10 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // The stiffener uses the same styling, layer and canvas steps as the end plate in
             // DrawSection.
-            gjn(plate, brush);
-            gju(plate, ggv(this));
-            gix(plate, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            gjk(plate, canvas);
+            SetPlateStrokeColor(plate, brush);
+            SetPlateScaleTransOrigin(plate, GetInsertPoint(this));
+            SetPlateStrokeThickness(plate, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            DrawPlate(plate, canvas);
         }
     }
 }

@@ -38,23 +38,23 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // Every length and depth here is multiplied by the same factor, so all plates share
             // one drawing scale. Any new dimension added below must use that factor too.
-            webLength = ggr(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - ggx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            webLength = GetEndPlate1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
             // The side length is the end plate height minus twice the ggx value. For example, a
             // height of 400, a ggx value of 10 and a factor of 0.5 give 400*0.5 - 2*10*0.5 = 190.
-            sideLength = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - 2 * ggx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            flangeLength = ggs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - ggx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            webDepth = gid(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            sideDepth = gid(ggz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            flangeDepth = gid(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            sideLength = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - 2 * GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            flangeLength = GetEndPlate2(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            webDepth = GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            sideDepth = GetStiffenerThickness(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            flangeDepth = GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
             // This stays 0 unless side stiffeners are drawn. The flange stiffeners then sit
             // directly against PathPoints[0] and PathPoints[1] rather than being pushed out.
             sideOffset = 0;
 
             // When side stiffeners are present, the flange stiffeners are shortened by the side
             // stiffener depth so the total outward reach stays the same.
-            if (gha(ggz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
+            if (IsStiffenerPresent(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
             {
-                flangeLength -= gid(ggz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+                flangeLength -= GetStiffenerThickness(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
             }
             // The lengths above do not read this field, but everything below reads its PathPoints,
             // so the null check must come before any plate is placed.
@@ -64,27 +64,27 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             }
 
             // Side stiffeners
-            if (gha(ggz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
+            if (IsStiffenerPresent(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
             {
                 // The left side stiffener is centred half its depth outside PathPoints[0].X, so
                 // its inner face touches that point.
-                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X - sideDepth / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + ghe(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2);
-                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = new Plate(insert, GetStiffenerHeight(ggz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, sideLength, sideDepth, Plate.PlateType.Rectangle);
+                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X - sideDepth / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2);
+                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, sideLength, sideDepth, Plate.PlateType.Rectangle);
                 LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA.FillColor = Brushes.Black;
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, Plate.ViewType.Top);
-                gju(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, ggv(this));
-                gix(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
-                gjk(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, b);
+                SetPlateView(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, Plate.ViewType.Top);
+                SetPlateScaleTransOrigin(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, GetInsertPoint(this));
+                SetPlateStrokeThickness(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, b);
 
                 // This mirrors the left plate. It sits half a depth outside PathPoints[1].X, but
                 // it takes Y from PathPoints[0] so both side plates are at the same height.
-                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[1].X + sideDepth / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + ghe(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2);
-                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = new Plate(insert, GetStiffenerHeight(ggz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, sideLength, sideDepth, Plate.PlateType.Rectangle);
-                gjp(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Brushes.Black);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Plate.ViewType.Top);
-                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA.ScaleTransOrigin = ggv(this);
-                gix(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
-                gjk(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, b);
+                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[1].X + sideDepth / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2);
+                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, sideLength, sideDepth, Plate.PlateType.Rectangle);
+                FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.SetPlateFillColor(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Brushes.Black);
+                SetPlateView(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Plate.ViewType.Top);
+                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA.ScaleTransOrigin = GetInsertPoint(this);
+                SetPlateStrokeThickness(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, b);
 
                 // The flange stiffeners below shift outward by this amount so they do not overlap
                 // the side stiffeners.
@@ -99,28 +99,28 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             }
 
             // Web stiffeners
-            if (gha(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners))
+            if (IsStiffenerPresent(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners))
             {
                 // The first web stiffener is centred on X at half the ghf value from
                 // PathPoints[0]. It sits half its length above PathPoints[0].Y, so it ends at that
                 // edge.
-                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X + ghf(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y - webLength / 2);
+                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X + GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y - webLength / 2);
                 HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP = new Plate(insert, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, webLength, webDepth, Plate.PlateType.Rectangle);
-                gjp(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, Brushes.Black);
+                FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.SetPlateFillColor(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, Brushes.Black);
                 HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.View = Plate.ViewType.Top;
-                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.ScaleTransOrigin = ggv(this);
-                gix(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
-                gjk(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, b);
+                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.ScaleTransOrigin = GetInsertPoint(this);
+                SetPlateStrokeThickness(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, b);
 
                 // The second web stiffener starts at the opposite edge, the height of that same
                 // object past PathPoints[0].Y, and extends outward by the same rule.
-                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X + ghf(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Height + webLength / 2);
+                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X + GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Height + webLength / 2);
                 OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN = new Plate(insert, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, webLength, webDepth, Plate.PlateType.Rectangle);
-                gjp(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Brushes.Black);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Plate.ViewType.Top);
-                gju(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, ggv(this));
-                gix(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
-                gjk(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, b);
+                FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.SetPlateFillColor(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Brushes.Black);
+                SetPlateView(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Plate.ViewType.Top);
+                SetPlateScaleTransOrigin(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, GetInsertPoint(this));
+                SetPlateStrokeThickness(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, b);
             }
             else
             {
@@ -131,55 +131,55 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             }
 
             // Flange stiffeners
-            if (gha(gie(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
+            if (IsStiffenerPresent(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners))
             {
                 // The first flange stiffener lies to the left of PathPoints[0].X, beyond any side
                 // stiffener. Its centre is offset half a flange depth in Y.
                 insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X - sideOffset - flangeLength / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + flangeDepth / 2);
-                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP = new Plate(insert, GetStiffenerHeight(gie(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP = new Plate(insert, GetStiffenerHeight(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
                 IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP.FillColor = Brushes.Black;
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, Plate.ViewType.Top);
+                SetPlateView(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, Plate.ViewType.Top);
                 // Each flange stiffener is turned 90 degrees, so its length and depth are swapped
                 // on the canvas compared with how they are passed to the Plate.
-                giz(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, 90.0);
-                gju(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, InsertPoint);
-                gix(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                SetPlateRotationAngle(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, 90.0);
+                SetPlateScaleTransOrigin(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, InsertPoint);
+                SetPlateStrokeThickness(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
                 IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP.Draw(b);
 
                 // This moves down to the far edge and keeps the plate inside it by one flange
                 // depth. For example, a ghe value of 200 and a depth of 10 move it by 190.
-                insert.Y += ghe(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) - flangeDepth;
-                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG = new Plate(insert, GetStiffenerHeight(gie(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                insert.Y += DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) - flangeDepth;
+                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG = new Plate(insert, GetStiffenerHeight(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
                 CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG.FillColor = Brushes.Black;
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, Plate.ViewType.Top);
-                giz(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, 90.0);
-                gju(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, ggv(this));
-                gix(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
-                gjk(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, b);
+                SetPlateView(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, Plate.ViewType.Top);
+                SetPlateRotationAngle(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, 90.0);
+                SetPlateScaleTransOrigin(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, GetInsertPoint(this));
+                SetPlateStrokeThickness(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, b);
 
                 // This jumps across to the right-hand side. If X0 is PathPoints[0].X, the left
                 // centre X0 - s - L/2 moves to X0 + ghf + s + L/2, which mirrors it about X0 +
                 // ghf/2. For example, with ghf 100, L 80 and s 10 the shift is 100 + 80 + 20 =
                 // 200.
-                insert.X += ghf(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) + flangeLength + sideOffset * 2;
-                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP = new Plate(insert, GetStiffenerHeight(gie(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
-                gjp(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Brushes.Black);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Plate.ViewType.Top);
-                giz(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, 90.0);
-                gju(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, ggv(this));
-                gix(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                insert.X += GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) + flangeLength + sideOffset * 2;
+                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP = new Plate(insert, GetStiffenerHeight(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.SetPlateFillColor(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Brushes.Black);
+                SetPlateView(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Plate.ViewType.Top);
+                SetPlateRotationAngle(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, 90.0);
+                SetPlateScaleTransOrigin(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, GetInsertPoint(this));
+                SetPlateStrokeThickness(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
                 CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP.Draw(b);
 
                 // This moves back up by the same amount as before, so the fourth plate takes the
                 // remaining corner: right side, first edge.
-                insert.Y -= ghe(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) - flangeDepth;
-                CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG = new Plate(insert, GetStiffenerHeight(gie(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
-                gjp(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Brushes.Black);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Plate.ViewType.Top);
-                giz(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, 90.0);
-                gju(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, ggv(this));
-                gix(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
-                gjk(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, b);
+                insert.Y -= DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) - flangeDepth;
+                CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG = new Plate(insert, GetStiffenerHeight(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.SetPlateFillColor(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Brushes.Black);
+                SetPlateView(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Plate.ViewType.Top);
+                SetPlateRotationAngle(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, 90.0);
+                SetPlateScaleTransOrigin(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, GetInsertPoint(this));
+                SetPlateStrokeThickness(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, b);
             }
             else
             {

@@ -430,11 +430,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         internal static void SetForcesControl(object target, object control)
         {
-            ((Forces)target).TextBoxControl = (Control)control;
+            ((BraveRex.OldControls.Forces)target).TextBoxControl = (Control)control;
         }
         internal static void DrawForces(object target, object canvas)
         {
-            ((Forces)target).Draw((Canvas)canvas);
+            ((BraveRex.OldControls.Forces)target).Draw((Canvas)canvas);
         }
         internal static object GetNText() { return Resources.All_N; }
         internal static object GetMText() { return Resources.All_M; }

@@ -126,20 +126,20 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 return;
             }
 
-            if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            if (GetIsWedgePresent((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
             {
                 // The section value is taken from the selected section only when a selection
                 // exists and both of its type tests pass. In every other case the fallback on the
                 // data object is used.
-                if (gft((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) != null
-                    && (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)gft((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected != null
-                    && (((BraveRex.Data.Selector<BraveRex.Data.Section>)gft((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected.Type >= 1 & gfu((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)gft((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected) <= 4))
+                if (GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) != null
+                    && (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected != null
+                    && (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected.Type >= 1 & GetSectionType((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected) <= 4))
                 {
-                    BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = (double)gfw(gfv((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)gft((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected));
+                    BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = (double)ToDouble(GetSectionH((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected));
                 }
                 else
                 {
-                    BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = gfx((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
+                    BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = GetWedgeLength((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
                 }
             }
 
@@ -150,42 +150,42 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             height = 0;
             height += 50;
 
-            if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            if (GetIsWedgePresent((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
             {
-                height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE, gfz(gfy((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+                height += Maximum(BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE, GetAnchorBoltHeight(GetAnchorBolts((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
             }
             else
             {
-                height += gfz(gfy((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+                height += GetAnchorBoltHeight(GetAnchorBolts((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
             }
 
             // Each term from the data is multiplied by the 1000 factor before a fixed margin is
             // added. For example, a data value of 0.3 gives 300, and that term is then compared
             // with 200.
-            height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(200d, ggb(gga((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
-            height += ggc((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            height += Maximum(200d, GetStiffenerHeight(GetWebStiffeners((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+            height += GetPlateThickness((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
 
             // This stores the front canvas height. The three canvases set just below all use this
             // value, so it must be computed before them. The side canvas uses sideWidth instead.
-            IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(height, gge(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 100) + 100;
+            IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF = Maximum(height, GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 100) + 100;
 
             // Both thickness terms are tripled before they are compared with the plate height, and
             // 100 is then added as a margin.
-            sideWidth = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ggb(gga((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3 + ggc(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3, ((EC3.Data.PlateData)ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+            sideWidth = Maximum(GetStiffenerHeight(GetWebStiffeners((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3 + GetPlateThickness(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3, ((EC3.Data.PlateData)GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
             sideWidth += 100;
 
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)firstCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)secondCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)fifthCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)fourthCanvas, sideWidth);
+            SetHeight((object)firstCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
+            SetHeight((object)secondCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
+            SetHeight((object)fifthCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
+            SetHeight((object)fourthCanvas, sideWidth);
 
             // The height keeps growing after the canvas heights have been stored, so these extra
             // terms affect only planHeight and totalHeight and not the canvases set above.
-            height += ggg(ggf((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            height += GetBoxThickness(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
             height += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Tg * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            planHeight += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(height, ggh(ggf((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 150);
-            totalHeight += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(planHeight, gge(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 150);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)thirdCanvas, totalHeight + 100);
+            planHeight += Maximum(height, GetBoxHeight(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 150);
+            totalHeight += Maximum(planHeight, GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 150);
+            SetHeight((object)thirdCanvas, totalHeight + 100);
 
             width = 0;
             offset = 0;
@@ -193,45 +193,45 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // This value holds the widest of three section values, scaled by 1000. The total
             // width, the horizontal insertion point and the plan offsets all build on it, so it
             // must be set before them.
-            HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ggj(ggi((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), ggj(ggk((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))), gge(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB = Maximum(Maximum(GetProfileHeight(GetColumn((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), GetProfileHeight(GetWedge((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))), GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
 
             // Width is built from left to right: a 100 margin, the widest section, another 100
             // margin with the plate term, then the column term and a final 100 margin.
             width += 100;
             width += HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB;
-            width += 100 + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gge(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), ((EC3.Data.PlateData)ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            width += 100 + Maximum(GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), ((EC3.Data.PlateData)GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
             // The offset is captured before the column term is added. It therefore marks the left
             // edge of the column region, and half of that column term is added to it further down.
             offset = width;
-            width += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ggj((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column), ggl(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            width += Maximum(GetProfileHeight((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
             width += 100;
 
             // One width is shared by all four canvases, so every view panel has the same
             // horizontal size.
             ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP = width;
             firstCanvas.Width = ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
-            gif((object)secondCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
+            SetWidth((object)secondCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
             fifthCanvas.Width = ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
-            gif((object)fourthCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
+            SetWidth((object)fourthCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
 
             // planHeight is reused here for a new total. Its earlier value is overwritten, and the
             // partial sum after the first two terms is saved separately before the last term is
             // added.
-            planHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB, ggm(ggf((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
-            planHeight += 100 + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gge((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate), ggl(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            planHeight = Maximum(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB, GetBoxWidth(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+            planHeight += 100 + Maximum(GetPlateHeight((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
             OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB = planHeight;
-            planHeight += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gge(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), ggl(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))), ggm(ggf((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 100;
-            gif((object)thirdCanvas, planHeight);
+            planHeight += Maximum(Maximum(GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))), GetBoxWidth(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 100;
+            SetWidth((object)thirdCanvas, planHeight);
             // The horizontal insertion point is the widest section plus 150.
             DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP = HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 150;
 
             // Adding half of the column term places the second view's X at the centre of the
             // column region.
-            offset += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ggj((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column), ggl(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2;
+            offset += Maximum(GetProfileHeight((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2;
             // Half of the larger of the foundation plate width and the plate term is added, so the
             // saved value marks the middle of the wider of the two.
-            OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB += System.Math.Max(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FoundPlate.Width, ggl(ggd((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2;
-            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 50, ggm(ggf((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2 + 150);
+            OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB += System.Math.Max(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FoundPlate.Width, GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2;
+            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Maximum(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 50, GetBoxWidth(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2 + 150);
 
             // Both views on the front canvas are centred vertically at half of the front canvas
             // height.
@@ -242,19 +242,19 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // The third point sits 50 to the right of the first one. Its Y is half of the height
             // read back from the canvas that was just sized.
             KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC =
-                new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP + 50, ggn((object)thirdCanvas) / 2);
+                new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP + 50, GetHeight((object)thirdCanvas) / 2);
             NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP =
-                new Point(offset, ggn((object)thirdCanvas) / 2);
+                new Point(offset, GetHeight((object)thirdCanvas) / 2);
 
             // For each canvas, its width and height are each divided by a panel dimension and
             // rounded to 2 decimals. This field keeps the larger of the two ratios. For example,
             // 1200/600 = 2.00 and 900/600 = 1.50, so the result is 2.00.
-            OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB = System.Math.Max(System.Math.Round(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
-            LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
+            OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB = System.Math.Max(System.Math.Round(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), RoundTo(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
+            LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = Maximum(RoundTo(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), RoundTo(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
             // The side canvas ratios are taken from that canvas's own dimensions as read back, and
             // not from the shared width.
-            CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ggo((object)fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ggn((object)fourthCanvas) / ReferenceHeight, 2));
-            NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG = System.Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ggo((object)fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ggn((object)fourthCanvas) / ReferenceHeight, 2));
+            CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ = Maximum(RoundTo(GetWidth((object)fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight((object)fourthCanvas) / ReferenceHeight, 2));
+            NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG = System.Math.Max(RoundTo(GetWidth((object)fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight((object)fourthCanvas) / ReferenceHeight, 2));
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Windows.Media;
 using System.Windows;
 using EC3.Draw;
 using EC3.Data;
-using EC3.App;
+using static EC3.App;
 using Profile = BraveRex.OldControls.Profile;
 
 
@@ -26,21 +26,21 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
          left.Y += y_shift;
          BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ = new Plate(left, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Width * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, Plate.PlateType.Rectangle);
          BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.View = Plate.ViewType.Front;
-         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.SetFill(brush);
-         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.DimSet = DimSet;
-         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.Rotation = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
+         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.StrokeColor = brush;
+         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.ScaleTransOrigin = InsertPoint;
+         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
          BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.Draw(cnv);
          // The label leader runs vertically 10 units left of the plate centre, from 30 below the
          // top edge to 40 above it.
          BraveRex.OldControls.Marks file = new BraveRex.OldControls.Marks(new Point(left.X + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Width / 2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10, left.Y - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2 + 30), new Point(left.X + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Width / 2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10, left.Y - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2 - 40), EC3.Properties.Resources.ColBase_Endplate);
-         file.Target = ColBaseGeometryPage.cmbEndplateMAterial;
+         file.TextBoxControl = ColBaseGeometryPage.cmbEndplateMAterial;
          file.Draw(cnv);
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC = new Profile(left, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.CrossSection.Selected as Section, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.CrossSection.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.CrossSection.Width * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.CrossSection.Tw * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.CrossSection.Tf * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
+         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC = new Profile(left, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.ColumnSection.Selected.Type, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column.Width * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column.WebThickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column.FlangeThickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
          HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.View = Profile.ViewType.Section;
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.DimStyle = ColBase.DimSet;
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.SetFill(brush);
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.DimSet = DimSet;
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Rotation = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
+         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.FillColor = Brushes.Gray;
+         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.StrokeColor = brush;
+         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.ScaleTransOrigin = InsertPoint;
+         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
          HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Draw(cnv);
       }
 
@@ -54,13 +54,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
          Point basepoint, p_temp;
          if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1300))
             return;
-         stif_height1 = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Stiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-         endshift = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Stiffeners.CutLength * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
+         stif_height1 = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
+         endshift = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.H1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
          stif_width = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-         stif_width1 = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Stiffeners.Width * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
+         stif_width1 = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Es * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
          // The stiffener length includes stif_width1, which is subtracted here because the outline
          // starts stif_width1 away from p.
-         stif_height = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.StiffenerLength * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - stif_width1;
+         stif_height = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - stif_width1;
          // Offset of the inner edge so that the top edge of width stif_width ends exactly at
          // stif_height; with a height of 80 and a width of 10 the top runs from 70 to 80.
          stif_in_shift = stif_height - stif_width;
@@ -71,7 +71,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
          stif_height *= xdirection;
          stif_in_shift *= xdirection;
          basepoint = new Point(p.X + stif_width1, p.Y);
-         stif = new Plate(basepoint, stif_height1, stif_height, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Stiffeners.CutAngle, Plate.PlateType.FreeShape);
+         stif = new Plate(basepoint, stif_height1, stif_height, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Thickness, Plate.PlateType.FreeShape);
          stif.FreeShapePoints.Add(basepoint);
          // The cut edge rises by the cut length at the base point before slanting toward the top
          // corner.
@@ -87,9 +87,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
          stif.FreeShapePoints.Add(p_temp);
          p_temp = new Point(stif.FreeShapePoints[3].X, stif.FreeShapePoints[3].Y + stif_height1);
          stif.FreeShapePoints.Add(p_temp);
-         stif.SetFill(brush);
-         stif.DimSet = DimSet;
-         stif.Rotation = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
+         stif.StrokeColor = brush;
+         stif.ScaleTransOrigin = InsertPoint;
+         stif.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
          stif.Draw(cnv);
       }
    }

@@ -28,11 +28,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // Column profile height and width, in model units, turned into canvas units by the
             // drawing scale.
             double height = gqj(gqi(data)) * scale;
-            double width = grx(gqi(data)) * scale;
+            double width = GetProfileDataWidth(gqi(data)) * scale;
             // The outline grows by the value from gsd on each side, so it is added twice to each
             // dimension. Example: a 300 by 150 profile with 10 at scale 0.5 gives 160 by 85.
-            height += gsd(data) * 2 * scale;
-            width += gsd(data) * 2 * scale;
+            height += GetWeldThickWeb(data) * 2 * scale;
+            width += GetWeldThickWeb(data) * 2 * scale;
             // A WPF Rectangle sized to the grown profile, so its edge lies beyond the section
             // outline.
             Rectangle weld = new Rectangle();
@@ -45,11 +45,11 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weld, new Thickness(center.X - width / 2, center.Y - height / 2, 0, 0));
             // The stroke thickness is the same gsd value at the same scale, so the drawn line
             // width matches the amount the outline grew on each side.
-            gsn(weld, gsd(data) * scale);
+            gsn(weld, GetWeldThickWeb(data) * scale);
             gtf(weld, gou());
             // The shape is tagged as a weld so code reading the canvas children can find it by its
             // tag.
-            gtd(weld, ShapeNames.Weld);
+            gtd(weld, BraveRex.OldControls.ShapeNames.Weld);
             // Adds the outline as a new child and leaves the existing children in place. Each call
             // adds one more rectangle.
             gte(gqp(canvas), weld);

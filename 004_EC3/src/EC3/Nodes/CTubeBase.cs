@@ -3,161 +3,161 @@ using System.Windows.Media;
 using EC3.Data;
 using EC3.Draw;
 
-namespace EC3.Nodes
+namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-    partial class CTubeBase : CBaseNode
+    partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : ColumnBaseDrawBase
     {
         #region Methods
 
-        protected override void MakeOutLine()
+        protected override void DrawFirstView()
         {
             double B;
             Point startdimmP;
             Point enddimmP;
 
-            glp(glo(GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE));
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE, false, gjw());
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE, gjw());
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE);
+            ClearChildren(GetChildren(firstCanvas));
+            InvokeDrawColumn(this, firstCanvas, false, GetBlackBrush());
+            InvokeDrawSection(this, firstCanvas, GetBlackBrush());
+            InvokeDrawSectionStiffeners(this, firstCanvas);
 
             // The width is stored in meters and converted here, so every offset below is in
             // millimetres.
-            B = gld(glb(_data)) * _meter2mm;
+            B = GetPlateDiameter(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
 
             // The ep dimension runs from the plate edge (centre minus B/2) to the tube face
             // (centre minus half the section size), so it measures the edge distance, not the
             // whole plate.
-            startdimmP = new Point(_TopPlate.PathPoints[0].X - B / 2, _TopPlate.PathPoints[0].Y);
-            enddimmP = new Point(_TopPlate.PathPoints[0].X - glq(_section2) / 2, _TopPlate.PathPoints[0].Y);
+            startdimmP = new Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].X - B / 2, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].Y);
+            enddimmP = new Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].X - GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].Y);
             // The text offset of B/2 + 20 puts the label beyond the plate outline. dp below uses
             // B/2 + 40 so the two horizontal labels stay 20 apart.
-            _DimmBlength = new Dimension(startdimmP, enddimmP, B / 2 + 20, EC3.Properties.Resources.All_ep, Dimension.DimmLocation.HorizontUp);
-            _DimmBlength.OffsetFromOrigin = 10;
+            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP = new Dimension(startdimmP, enddimmP, B / 2 + 20, EC3.Properties.Resources.All_ep, Dimension.DimmLocation.HorizontUp);
+            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.OffsetFromOrigin = 10;
             // The Name must match the input field on the geometry page, which is how a dimension
             // is tied to its field.
-            _DimmBlength.Name = App.CTubeBaseGeometryPage.txtep;
-            gnd(_DimmBlength, _TopPlateLength);
+            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.TextBoxControl = App.CTubeBaseGeometryPage.txtep;
+            SetDimensionTextScale(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
 
-            startdimmP = new Point(_TopPlate.PathPoints[0].X - B / 2, _TopPlate.PathPoints[0].Y);
+            startdimmP = new Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].X - B / 2, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].Y);
             // dp spans the full width, from centre minus B/2 to centre plus B/2.
-            enddimmP = new Point(_TopPlate.PathPoints[0].X + B / 2, _TopPlate.PathPoints[0].Y);
-            _DimmTopPlateLength = new Dimension(startdimmP, enddimmP, B / 2 + 40, EC3.Properties.Resources.All_dp, Dimension.DimmLocation.HorizontDown);
-            _DimmTopPlateLength.OffsetFromOrigin = 10;
-            _DimmTopPlateLength.Name = App.CTubeBaseGeometryPage.txtdp;
-            gnd(_DimmTopPlateLength, _TopPlateLength);
+            enddimmP = new Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].X + B / 2, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].Y);
+            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB = new Dimension(startdimmP, enddimmP, B / 2 + 40, EC3.Properties.Resources.All_dp, Dimension.DimmLocation.HorizontDown);
+            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.OffsetFromOrigin = 10;
+            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.TextBoxControl = App.CTubeBaseGeometryPage.txtdp;
+            SetDimensionTextScale(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
 
             // The vertical bp dimension is centred on the bottom plate's first path point,
-            // reaching half of glr(_BottomPlate) above and below it.
-            startdimmP = new Point(_BottomPlate.PathPoints[0].X + B / 2, _BottomPlate.PathPoints[0].Y - glr(_BottomPlate) / 2);
-            enddimmP = new Point(_BottomPlate.PathPoints[0].X + B / 2, _BottomPlate.PathPoints[0].Y + glr(_BottomPlate) / 2);
-            _DimmTopPlateWidth = new Dimension(startdimmP, enddimmP, 30, EC3.Properties.Resources.All_bp, Dimension.DimmLocation.VerticalRight);
-            _DimmTopPlateWidth.OffsetFromOrigin = 10;
-            _DimmTopPlateWidth.Name = App.CTubeBaseGeometryPage.cmbt;
-            gnd(_DimmTopPlateWidth, _TopPlateLength);
+            // reaching half of GetPlateThick(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) above and below it.
+            startdimmP = new Point(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].X + B / 2, AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].Y - GetPlateThick(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2);
+            enddimmP = new Point(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].X + B / 2, AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].Y + GetPlateThick(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2);
+            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH = new Dimension(startdimmP, enddimmP, 30, EC3.Properties.Resources.All_t, Dimension.DimmLocation.VerticalRight);
+            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.OffsetFromOrigin = 10;
+            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.TextBoxControl = App.CTubeBaseGeometryPage.cmbt;
+            SetDimensionTextScale(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
 
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(_DimmBlength, gls(this));
-            gne(_DimmBlength, _BottomPlateWith);
-            gnz(_DimmBlength, GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE);
+            SetDimensionScaleOrigin(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, GetInsertPoint(this));
+            SetDimensionStrokeThickness(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            DrawDimension(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, firstCanvas);
 
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(_DimmTopPlateLength, gls(this));
-            gne(_DimmTopPlateLength, _BottomPlateWith);
-            gnz(_DimmTopPlateLength, GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE);
+            SetDimensionScaleOrigin(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, GetInsertPoint(this));
+            SetDimensionStrokeThickness(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            DrawDimension(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, firstCanvas);
 
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(_DimmTopPlateWidth, gls(this));
-            gne(_DimmTopPlateWidth, _BottomPlateWith);
-            gnz(_DimmTopPlateWidth, GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE);
+            SetDimensionScaleOrigin(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, GetInsertPoint(this));
+            SetDimensionStrokeThickness(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            DrawDimension(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, firstCanvas);
 
             // The bottom plate and top plate are handled with different fractions, 2/3 and 6/11.
-            OGLPAHGKFDPEOKMPLCBEIHFHHGLLDOCNCBDO(_BottomPlate, GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE, 2.0 / 3.0);
-            JNAGDNBABMCEBOOHNOJAEKAIBIMELMEMPHPK(_TopPlate, GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE, 6.0 / 11.0);
+            DrawPlateLine(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, firstCanvas, 2.0 / 3.0);
+            DrawPlatePoint(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, firstCanvas, 6.0 / 11.0);
         }
 
-        protected override void MakeInLine()
+        protected override void DrawFourthView()
         {
             Point P0;
             Point startdimmP;
             Point enddimmP;
 
-            glp(glo(drawingContext));
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, drawingContext, gjz(), 0, glm(drawingContext) / 2 - _P0.Y, 1);
+            ClearChildren(GetChildren(fourthCanvas));
+            InvokeDrawSectionScaled(this, fourthCanvas, GetGrayBrush(), 0, GetHeight(fourthCanvas) / 2 - BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y, 1);
 
             #region Profile
             // P0 is set from the bottom of the drawing area. The plate thickness is scaled by 3
             // here, matching the factor of 3 used for the profile below.
-            P0 = new Point(100, glm(drawingContext) - _BottomPlate.Thick * 3 - 50);
-            DrawStif(P0, 3, 1, ref _StiffUp, drawingContext, (SolidColorBrush)gjw());
-            // The profile is glr(_BottomPlate) * 3 deep and starts half that depth below P0, so it
+            P0 = new Point(100, GetHeight(fourthCanvas) - AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Thick * 3 - 50);
+            DrawStif(P0, 3, 1, ref IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD, fourthCanvas, (SolidColorBrush)GetBlackBrush());
+            // The profile is GetPlateThick(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) * 3 deep and starts half that depth below P0, so it
             // sits centred on P0.Y.
-            _section = new Profile(new Point(P0.X, P0.Y + glr(_BottomPlate) * 3 / 2), Profile.ProfileType.H_Shape, 40, glr(_BottomPlate) * 3, 5, 5);
-            _section.View = Profile.ViewType.Top;
-            gnf(_section, glt(_data) * _meter2mm * 3 + 30);
-            _section.StrokeColor = (SolidColorBrush)gjz();
-            gop(_section, gls(this));
-            gng(_section, _BottomPlateLength);
-            _section.Draw(drawingContext);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, drawingContext);
+            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM = new Profile(new Point(P0.X, P0.Y + GetPlateThick(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) * 3 / 2), Profile.ProfileType.H_Shape, 40, GetPlateThick(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) * 3, 5, 5);
+            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.View = Profile.ViewType.Top;
+            SetProfileLength(OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM, GetEndPlate1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3 + 30);
+            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.StrokeColor = (SolidColorBrush)GetGrayBrush();
+            SetProfileScaleOrigin(OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM, GetInsertPoint(this));
+            SetProfileStrokeThickness(OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.Draw(fourthCanvas);
+            InvokeDrawSectionStiffeners(this, fourthCanvas);
             #endregion
 
             #region Stiffeners
-            startdimmP = _StiffUp.PathPoints[2];
-            enddimmP = _StiffUp.PathPoints[3];
+            startdimmP = IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[2];
+            enddimmP = IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[3];
             // The stiffener length dimension is drawn only when its value is nonzero, so a zero
             // hides it.
-            if (glu(_data.C1) != 0)
+            if (GetCutL1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.C1) != 0)
             {
-                _DimmL1 = new Dimension(startdimmP, enddimmP, 20, EC3.Properties.Resources.All_l, Dimension.DimmLocation.HorizontUp);
-                _DimmL1.OffsetFromOrigin = 10;
-                _DimmL1.Name = App.CTubeBaseStiffenersPage.txtl1;
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(_DimmL1, gls(this));
-                gnd(_DimmL1, _TopPlateWith);
-                gne(_DimmL1, _BottomPlateLength);
-                _DimmL1.Draw(drawingContext);
+                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK = new Dimension(startdimmP, enddimmP, 20, EC3.Properties.Resources.ColBase_l1, Dimension.DimmLocation.HorizontUp);
+                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK.OffsetFromOrigin = 10;
+                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK.TextBoxControl = App.CTubeBaseStiffenersPage.txtl1;
+                SetDimensionScaleOrigin(GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK, GetInsertPoint(this));
+                SetDimensionTextScale(GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK, CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ);
+                SetDimensionStrokeThickness(GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK.Draw(fourthCanvas);
             }
 
-            if (glv(_data.C1) != 0)
+            if (GetCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.C1) != 0)
             {
-                startdimmP = new Point(P0.X, _StiffUp.PathPoints[0].Y);
-                enddimmP = new Point(_StiffUp.PathPoints[1].X, _StiffUp.PathPoints[1].Y);
-                _DimmInterdistanceStiff = new Dimension(startdimmP, enddimmP, glw(_StiffUp) + 20, EC3.Properties.Resources.All_es, Dimension.DimmLocation.HorizontUp);
+                startdimmP = new Point(P0.X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[0].Y);
+                enddimmP = new Point(IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[1].X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[1].Y);
+                HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC = new Dimension(startdimmP, enddimmP, GetPlateHeight(IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD) + 20, EC3.Properties.Resources.ColBase_es, Dimension.DimmLocation.HorizontUp);
                 // For negative spacing the endpoints are swapped so the dimension still runs start
                 // to end. The dimension built just above is then replaced, not drawn.
-                if (glv(_data.C1) < 0)
-                    _DimmInterdistanceStiff = new Dimension(enddimmP, startdimmP, glw(_StiffUp) + 20, EC3.Properties.Resources.All_es, Dimension.DimmLocation.HorizontUp);
-                _DimmInterdistanceStiff.OffsetFromOrigin = 20;
-                _DimmInterdistanceStiff.Name = App.CTubeBaseStiffenersPage.txtes;
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(_DimmInterdistanceStiff, gls(this));
-                gnd(_DimmInterdistanceStiff, _TopPlateWith);
-                gne(_DimmInterdistanceStiff, _BottomPlateLength);
-                gnz(_DimmInterdistanceStiff, drawingContext);
+                if (GetCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.C1) < 0)
+                    HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC = new Dimension(enddimmP, startdimmP, GetPlateHeight(IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD) + 20, EC3.Properties.Resources.ColBase_es, Dimension.DimmLocation.HorizontUp);
+                HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC.OffsetFromOrigin = 20;
+                HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC.TextBoxControl = App.CTubeBaseStiffenersPage.txtes;
+                SetDimensionScaleOrigin(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, GetInsertPoint(this));
+                SetDimensionTextScale(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ);
+                SetDimensionStrokeThickness(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawDimension(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, fourthCanvas);
             }
 
             // This cast requires C1 to be a StiffenerCutData, and throws InvalidCastException for
             // any other type.
-            if (((StiffenerCutData)(_data.C1)).H1 != 0)
+            if (((StiffenerCutData)(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.C1)).H1 != 0)
             {
-                startdimmP = new Point(P0.X, _StiffUp.PathPoints[0].Y);
-                enddimmP = new Point(startdimmP.X, _StiffUp.PathPoints[1].Y);
-                _DimmH1 = new Dimension(startdimmP, enddimmP, 30, EC3.Properties.Resources.DimmM1, Dimension.DimmLocation.VerticalLeft);
-                _DimmH1.OffsetFromOrigin = 10;
-                _DimmH1.Name = App.CTubeBaseStiffenersPage.txth1;
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(_DimmH1, gls(this));
-                gnd(_DimmH1, _TopPlateWith);
-                _DimmH1.StrockeThickness = _BottomPlateLength;
-                _DimmH1.Draw(drawingContext);
+                startdimmP = new Point(P0.X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[0].Y);
+                enddimmP = new Point(startdimmP.X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[1].Y);
+                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA = new Dimension(startdimmP, enddimmP, 30, EC3.Properties.Resources.ColBase_h1, Dimension.DimmLocation.VerticalLeft);
+                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.OffsetFromOrigin = 10;
+                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.TextBoxControl = App.CTubeBaseStiffenersPage.txth1;
+                SetDimensionScaleOrigin(DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA, GetInsertPoint(this));
+                SetDimensionTextScale(DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA, CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ);
+                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.StrockeThickness = NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
+                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.Draw(fourthCanvas);
             }
 
             // Unlike l, es and the cut, the stiffener height h is drawn unconditionally.
-            startdimmP = new Point(P0.X, _StiffUp.PathPoints[0].Y);
-            enddimmP = new Point(_StiffUp.PathPoints[2].X, _StiffUp.PathPoints[2].Y);
+            startdimmP = new Point(P0.X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[0].Y);
+            enddimmP = new Point(IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[2].X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[2].Y);
             // The offset of 60 against 30 for the cut dimension keeps the two left-hand vertical
             // dimensions from overlapping.
-            _DimmH = new Dimension(startdimmP, enddimmP, 60, EC3.Properties.Resources.ColBase_h, Dimension.DimmLocation.VerticalLeft);
-            _DimmH.OffsetFromOrigin = 10;
-            _DimmH.Name = App.CTubeBaseStiffenersPage.txth;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(_DimmH, gls(this));
-            gnd(_DimmH, _TopPlateWith);
-            gne(_DimmH, _BottomPlateLength);
-            gnz(_DimmH, drawingContext);
+            LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB = new Dimension(startdimmP, enddimmP, 60, EC3.Properties.Resources.ColBase_h, Dimension.DimmLocation.VerticalLeft);
+            LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB.OffsetFromOrigin = 10;
+            LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB.TextBoxControl = App.CTubeBaseStiffenersPage.txth;
+            SetDimensionScaleOrigin(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, GetInsertPoint(this));
+            SetDimensionTextScale(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ);
+            SetDimensionStrokeThickness(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+            DrawDimension(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, fourthCanvas);
             #endregion
         }
         #endregion
