@@ -117,7 +117,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // The centre starts from the section point and is then shifted by half the end plate
             // diameter in both X and Y. So the point used for the centre is taken from the plate's
             // bounding-box corner.
-            center = new GeometryEC3Point(GetProfileInsertionPoint(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC));
+            center = new GeometryEC3Point(GetProfileInsertionPoint(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC).X, GetProfileInsertionPoint(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC).Y);
             center = new GeometryEC3Point(GetPointX(center) + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Diameter * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2, GetPointY(center) + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Diameter * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2);
 
             // Radial length of each stiffener: the gap between the tube face and the end plate
@@ -174,7 +174,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             SetStrokeThickness(weld, GetWeldThickWeb(data) * scale);
             weld.Stroke = Brushes.Black;
             // The weld ring is named so it can be found on the canvas later.
-            SetTag(weld, ShapeNames.Weld);
+            SetTag(weld, BraveRex.OldControls.ShapeNames.Weld);
 
             AddChild(canvas.Children, weld);
         }

@@ -433,14 +433,14 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AttachForcesControl(object b, object c)
         {
-            ((Forces)b)
+            ((BraveRex.OldControls.Forces)b)
                 .TextBoxControl = (Control)c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DrawForces(object b, object c)
         {
-            ((Forces)b).Draw((Canvas)c);
+            ((BraveRex.OldControls.Forces)b).Draw((Canvas)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

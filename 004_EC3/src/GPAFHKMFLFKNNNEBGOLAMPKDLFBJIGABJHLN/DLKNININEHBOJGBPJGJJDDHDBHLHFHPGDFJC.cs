@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using D = BraveRex.Data;
 using EC3.Data;
-using EC3.App;
+using static EC3.App;
 using EC3.Draw;
 using Profile = BraveRex.OldControls.Profile;
 using Forces = BraveRex.OldControls.Forces;
@@ -15,6 +15,167 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         public DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC(System.Windows.Controls.Canvas geometry, System.Windows.Controls.Canvas stiffeners, System.Windows.Controls.Canvas connectors, System.Windows.Controls.Canvas foundation, System.Windows.Controls.Canvas forces)
             : base(geometry, stiffeners, connectors, foundation, forces)
         {
+        }
+
+        /// <summary>
+        /// Scale factor of the design data (metres) to the drawing units.
+        /// </summary>
+        protected const double JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN = 1000.0;
+
+            protected CTubeBaseData BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA;
+
+            protected Point DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI;
+            protected Point BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK;
+            protected Point KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC;
+            protected Point NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP;
+
+            protected double ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
+            protected double IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
+            protected double OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
+            protected double CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ;
+            protected double NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
+            protected double LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
+            protected double BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE;
+
+            protected EC3.Draw.Plate AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE;
+            protected EC3.Draw.Plate BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ;
+            protected EC3.Draw.Plate IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD;
+            protected EC3.Draw.Plate HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP;
+            protected EC3.Draw.Plate OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN;
+            protected EC3.Draw.Plate GAKCDGKPJMDNIFGGFLJJEJPMLLADOKIIBLJO;
+            protected EC3.Draw.Plate APCDDMCMKFOPFKGEEIJFAKCNJFLHBAACPACH;
+            protected EC3.Draw.Plate JGMLBIIDIOOEIFFAADFALGKMENFBADPBOGCH;
+            protected EC3.Draw.Plate DMLMBFLLODAJKKJLPOOKAFHNDNJAPDHEANJO;
+            protected EC3.Draw.Plate LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA;
+            protected EC3.Draw.Plate FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA;
+            protected EC3.Draw.Plate JFHEFLFGGNEFLJIFGIPHGKHLFOAPKINHNNFA;
+            protected EC3.Draw.Plate MAALJGKJAHGIOJPLEBGKAKIFCANFHKHGBCHN;
+            protected EC3.Draw.Plate GFNLNCDIPHJBMGCODGOFDOKLEAPBLPKGMKBH;
+            protected EC3.Draw.Plate BAJAHMPAIJCPGJHJPALEOFEHFCKOMBHNMIAE;
+            protected EC3.Draw.Plate KLGFNEDKELADOKPHDPKDHPCDHKEGCBBLOJEA;
+
+            protected BraveRex.OldControls.Profile OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM;
+            protected BraveRex.OldControls.Profile MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI;
+            protected BraveRex.OldControls.Profile BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG;
+            protected BraveRex.OldControls.Profile HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC;
+
+            protected EC3.Draw.Dimension HHPMAPPMDBAHCBPNMDLFGDHOPLKHBCDKNKAO;
+            protected EC3.Draw.Dimension POFIIPMPNEEEEDOIOJCLEGHOGDEHEMCHNJEF;
+            protected EC3.Draw.Dimension BCOPAHFPEMJHFCBEIEGEKODEHDJIKMNLCODG;
+            protected EC3.Draw.Dimension CDPGILAPBLJFODPNFEFEFABDPONCFAAFOCAD;
+            protected EC3.Draw.Dimension HMBDOFHNIFDPFJPKFOBLLJEOADILPBLMMAHC;
+            protected EC3.Draw.Dimension IJMALECAIKDKFFPJDHGJANIMDHBCALHEIJNA;
+            protected EC3.Draw.Dimension GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK;
+            protected EC3.Draw.Dimension HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC;
+            protected EC3.Draw.Dimension LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB;
+            protected EC3.Draw.Dimension DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA;
+            protected EC3.Draw.Dimension CEPPBHLKKEEPEDBKOOKHMOJHMGEIEOFKLNLK;
+            protected EC3.Draw.Dimension FKKJJJEDBNLPAJBNLLEDHFMNDINFOOOJAFLP;
+            protected EC3.Draw.Dimension ACNFDADFGOFKEKDPKJMEGGHCADJOPPJHEMHA;
+            protected EC3.Draw.Dimension ENIEKAGNEFICNBJEAEAEBBEBMICMLGKDKGCA;
+            protected EC3.Draw.Dimension HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP;
+            protected EC3.Draw.Dimension DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP;
+            protected EC3.Draw.Dimension BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN;
+            protected EC3.Draw.Dimension KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE;
+            protected EC3.Draw.Dimension KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB;
+            protected EC3.Draw.Dimension GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO;
+            protected EC3.Draw.Dimension FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH;
+
+            protected BraveRex.OldControls.Marks GNGHKNJKGJGHHBFBNIMCEEEDDKNGOEODGDLA;
+            protected BraveRex.OldControls.Marks EOOGFCMCMICMOGEJFBKOMOCMBOCBHBCHBPJA;
+            protected BraveRex.OldControls.Marks EGAJIBFDKAFAKOANLBFKPFMFIKCJPLPPIDBP;
+            protected BraveRex.OldControls.Marks LNNFABFPDJKDLCKGLOCONKALKOOGLPLINHDC;
+
+            protected System.Windows.Shapes.Line PEBLKFFNHOEEONCBHCGIDFCKNPFPJDLBNNIN;
+            protected System.Windows.Shapes.Line EOAKBHCPLOPFCPABGEBCNIHLJLIBDKNBKBKN;
+            protected System.Windows.Shapes.Line CFOGIIJPBAMAGEJONOJAPFLMINBNOHGBCADE;
+            protected System.Windows.Shapes.Line JJOILBNBBKFHDJHFIHAHCPLPGCKKJMMFFMBE;
+            protected System.Windows.Shapes.Line JJHFOIHIEFBEOCOBAJKOFDNAPBONINDLLIPA;
+
+            protected System.Collections.Generic.List<System.Windows.Shapes.Line> HABKHBMCEMBLBOHOAJMFGEHELBKEPMKJADNL;
+
+            private double DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP;
+            private double HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB;
+            private double OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB;
+            private double CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD;
+
+        protected override Point InsertPoint
+        {
+            get { return new Point(DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.Y); }
+        }
+
+        /// <summary>
+        /// Keeps the data only when it is a CTubeBaseData, as the other column-base drawings do.
+        /// </summary>
+        public override void ApplyEdata(ColBaseParentData colBaseParentData, ForcesApply forcesApply)
+        {
+            BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA = colBaseParentData as CTubeBaseData;
+            if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA != null)
+            {
+                base.ApplyEdata(colBaseParentData, forcesApply);
+            }
+        }
+
+        /// <summary>
+        /// Sizes the five canvases and places the insertion points and scales, as the column-base
+        /// drawing does, with the round end plate's diameter for its height and width.
+        /// </summary>
+        protected override void PrepareDrawing()
+        {
+            CTubeBaseData data = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA;
+            double k = JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            double plate = data.EndPlate.Diameter;
+            double height, planHeight, stiffenerHeight, width, offset;
+
+            if (data.IsWedgePresent)
+            {
+                D.Section wedge = data.WedgeSection == null ? null : data.WedgeSection.Selected;
+                BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = wedge != null && wedge.Type >= 1 && wedge.Type <= 4 ? (double)wedge.H : data.WedgeLength;
+            }
+
+            height = 50;
+            height += (data.IsWedgePresent ? Math.Max(BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE, data.AnchorBolts.Height) : data.AnchorBolts.Height) * k;
+            height += Math.Max(200, data.WebStiffeners.Height * k);
+            height += data.EndPlate.Thickness * k;
+            IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF = Math.Max(height, plate * k + 100) + 100;
+            stiffenerHeight = Math.Max(data.WebStiffeners.Height * k * 3 + data.EndPlate.Thickness * k * 3, plate * k) + 100;
+            firstCanvas.Height = IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
+            secondCanvas.Height = IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
+            fifthCanvas.Height = IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
+            fourthCanvas.Height = stiffenerHeight;
+
+            height += data.FoundPlate.Thickness * k + data.Tg * k;
+            planHeight = Math.Max(Math.Max(height, data.FoundPlate.Height * k + 150), plate * k + 150);
+            thirdCanvas.Height = planHeight + 100;
+
+            HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB = Math.Max(Math.Max(data.Column.Height, data.Wedge.Height), plate) * k;
+            width = 100 + HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 100 + plate * k;
+            offset = width;
+            width += Math.Max(data.Column.Height, plate) * k + 100;
+            ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP = width;
+            firstCanvas.Width = width;
+            secondCanvas.Width = width;
+            fifthCanvas.Width = width;
+            fourthCanvas.Width = width;
+
+            planHeight = Math.Max(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB, data.FoundPlate.Width * k) + 100 + plate * k;
+            OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB = planHeight;
+            planHeight += Math.Max(plate, data.FoundPlate.Width) * k + 100;
+            thirdCanvas.Width = planHeight;
+            DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP = HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 150;
+            offset += Math.Max(data.Column.Height, plate) * k / 2;
+            OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB += Math.Max(data.FoundPlate.Width, plate) * k / 2;
+            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Math.Max(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 50, data.FoundPlate.Width * k / 2 + 150);
+
+            DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI = new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
+            BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK = new Point(offset, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
+            KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC = new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP + 50, thirdCanvas.Height / 2);
+            NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP = new Point(offset, thirdCanvas.Height / 2);
+
+            OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB = Math.Max(Math.Round(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), Math.Round(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
+            LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
+            CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ = Math.Max(Math.Round(fourthCanvas.Width / ReferenceWidth, 2), Math.Round(fourthCanvas.Height / ReferenceHeight, 2));
+            NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG = CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ;
         }
 
         protected override void DrawFifthView()
@@ -45,9 +206,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             Point location = new Point(x, point2.Y - GetProfileLength(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG) / 2 + 50);
             // The two moment arrows sit 30 left of the tension arrow, one 30 below and one 50
             // above it, so the labels do not overlap.
-            Forces forces = new Forces(new Point(location.X - 30, location.Y + 30), Forces.Direction.Up, Forces.FType.Moment, (string)GetAllVText());
-            AttachForcesControl(forces, CTubeBaseForcesPage.txtVb);
-            DrawForces(forces, fifthCanvas);
+            Forces forces1 = new Forces(new Point(location.X - 30, location.Y + 30), Forces.Direction.Up, Forces.FType.Moment, (string)GetAllVText());
+            AttachForcesControl(forces1, CTubeBaseForcesPage.txtVb);
+            DrawForces(forces1, fifthCanvas);
             Forces forces2 = new Forces(new Point(location.X, location.Y), Forces.Direction.Up, Forces.FType.LineForce, (string)GetAllNText());
             AttachForcesControl(forces2, CTubeBaseForcesPage.txtNb);
             DrawForces(forces2, fifthCanvas);

@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Media;
 using EC3.Data;
 using EC3.Draw;
+using Profile = BraveRex.OldControls.Profile;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
@@ -35,7 +36,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.OffsetFromOrigin = 10;
             // The Name must match the input field on the geometry page, which is how a dimension
             // is tied to its field.
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.TextBoxControl = App.CTubeBaseGeometryPage.txtep;
+            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.TextBoxControl = EC3.App.CTubeBaseGeometryPage.txtep;
             SetDimensionTextScale(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
 
             startdimmP = new Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].X - B / 2, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].Y);
@@ -43,7 +44,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             enddimmP = new Point(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].X + B / 2, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0].Y);
             KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB = new Dimension(startdimmP, enddimmP, B / 2 + 40, EC3.Properties.Resources.All_dp, Dimension.DimmLocation.HorizontDown);
             KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.OffsetFromOrigin = 10;
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.TextBoxControl = App.CTubeBaseGeometryPage.txtdp;
+            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.TextBoxControl = EC3.App.CTubeBaseGeometryPage.txtdp;
             SetDimensionTextScale(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
 
             // The vertical bp dimension is centred on the bottom plate's first path point,
@@ -52,7 +53,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             enddimmP = new Point(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].X + B / 2, AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].Y + GetPlateThick(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2);
             FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH = new Dimension(startdimmP, enddimmP, 30, EC3.Properties.Resources.All_t, Dimension.DimmLocation.VerticalRight);
             FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.OffsetFromOrigin = 10;
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.TextBoxControl = App.CTubeBaseGeometryPage.cmbt;
+            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.TextBoxControl = EC3.App.CTubeBaseGeometryPage.cmbt;
             SetDimensionTextScale(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
 
             SetDimensionScaleOrigin(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, GetInsertPoint(this));
@@ -103,28 +104,28 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             enddimmP = IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[3];
             // The stiffener length dimension is drawn only when its value is nonzero, so a zero
             // hides it.
-            if (GetCutL1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.C1) != 0)
+            if (GetCutL1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) != 0)
             {
                 GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK = new Dimension(startdimmP, enddimmP, 20, EC3.Properties.Resources.ColBase_l1, Dimension.DimmLocation.HorizontUp);
                 GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK.OffsetFromOrigin = 10;
-                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK.TextBoxControl = App.CTubeBaseStiffenersPage.txtl1;
+                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txtl1;
                 SetDimensionScaleOrigin(GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK, GetInsertPoint(this));
                 SetDimensionTextScale(GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK, CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ);
                 SetDimensionStrokeThickness(GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
                 GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK.Draw(fourthCanvas);
             }
 
-            if (GetCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.C1) != 0)
+            if (GetCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) != 0)
             {
                 startdimmP = new Point(P0.X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[0].Y);
                 enddimmP = new Point(IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[1].X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[1].Y);
                 HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC = new Dimension(startdimmP, enddimmP, GetPlateHeight(IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD) + 20, EC3.Properties.Resources.ColBase_es, Dimension.DimmLocation.HorizontUp);
                 // For negative spacing the endpoints are swapped so the dimension still runs start
                 // to end. The dimension built just above is then replaced, not drawn.
-                if (GetCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.C1) < 0)
+                if (GetCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) < 0)
                     HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC = new Dimension(enddimmP, startdimmP, GetPlateHeight(IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD) + 20, EC3.Properties.Resources.ColBase_es, Dimension.DimmLocation.HorizontUp);
                 HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC.OffsetFromOrigin = 20;
-                HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC.TextBoxControl = App.CTubeBaseStiffenersPage.txtes;
+                HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txtes;
                 SetDimensionScaleOrigin(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, GetInsertPoint(this));
                 SetDimensionTextScale(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ);
                 SetDimensionStrokeThickness(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
@@ -133,13 +134,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // This cast requires C1 to be a StiffenerCutData, and throws InvalidCastException for
             // any other type.
-            if (((StiffenerCutData)(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.C1)).H1 != 0)
+            if (((StiffenerCutData)(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners)).H1 != 0)
             {
                 startdimmP = new Point(P0.X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[0].Y);
                 enddimmP = new Point(startdimmP.X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[1].Y);
                 DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA = new Dimension(startdimmP, enddimmP, 30, EC3.Properties.Resources.ColBase_h1, Dimension.DimmLocation.VerticalLeft);
                 DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.OffsetFromOrigin = 10;
-                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.TextBoxControl = App.CTubeBaseStiffenersPage.txth1;
+                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txth1;
                 SetDimensionScaleOrigin(DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA, GetInsertPoint(this));
                 SetDimensionTextScale(DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA, CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ);
                 DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.StrockeThickness = NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
@@ -153,7 +154,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // dimensions from overlapping.
             LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB = new Dimension(startdimmP, enddimmP, 60, EC3.Properties.Resources.ColBase_h, Dimension.DimmLocation.VerticalLeft);
             LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB.OffsetFromOrigin = 10;
-            LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB.TextBoxControl = App.CTubeBaseStiffenersPage.txth;
+            LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txth;
             SetDimensionScaleOrigin(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, GetInsertPoint(this));
             SetDimensionTextScale(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ);
             SetDimensionStrokeThickness(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
