@@ -193,9 +193,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             this.HJICINPLLJAIKJEBPBILLPINCDPLPLOCFHAB();
             this.PENIJLMDOLKEKNMMJODFGJFEJNKGJJMPNPKL();
             this.NOFOIOJLAMBAMGIINHAJJFMBDPEHBOLDLAGJ();
-            this.ijv(this.frontCanvas);
-            this.ijv(this.sideCanvas);
-            this.ijv(this.topCanvas);
+            ijv(this.frontCanvas);
+            ijv(this.sideCanvas);
+            ijv(this.topCanvas);
         }
         
         private void CalculateLayout()
@@ -212,39 +212,39 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             height = 0;
             // Data dimensions are multiplied by 1000 before they are compared with the fixed pixel
             // margins below. A height change in the data therefore moves every view.
-            height += this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.ijx(this.ijw(this.clipData)) * UnitScale), (this.ijx(this.ijy(this.clipData)) * UnitScale));
+            height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((ijx(ijw(this.clipData)) * UnitScale), (ijx(ijy(this.clipData)) * UnitScale));
             // This adds a fixed 200 around the larger content so dimensions and labels have room.
             height += 200;
             this.drawingHeight = height;
             // All three canvases get the same height, so the views stay aligned.
-            this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.frontCanvas, this.drawingHeight);
-            this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.sideCanvas, this.drawingHeight);
-            this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.topCanvas, this.drawingHeight);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.frontCanvas, this.drawingHeight);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.sideCanvas, this.drawingHeight);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.topCanvas, this.drawingHeight);
             width = 0;
             boltOffset = 0;
             // This is half the first member's scaled width plus a 25 margin. It becomes the
             // horizontal origin, so the first member starts 25 in from the left.
-            this.clipHalfWidth = (((this.ijz(this.ijw(this.clipData)) * UnitScale) 
+            this.clipHalfWidth = (((ijz(ijw(this.clipData)) * UnitScale) 
                         / 2) 
                         + 25);
             // Width is built up as a margin of 50, a term from the third data item's dimensions,
             // both member widths, and a fixed 410 for annotation space.
             width += (50 
-                        + (this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.ijx(this.ikb(this.clipData)), this.ijz(this.ikb(this.clipData))) 
+                        + (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ijx(ikb(this.clipData)), ijz(ikb(this.clipData))) 
                         * UnitScale));
-            width += (this.ijz(this.ijw(this.clipData)) * UnitScale);
-            width += (this.ijz(this.ijy(this.clipData)) * UnitScale);
+            width += (ijz(ijw(this.clipData)) * UnitScale);
+            width += (ijz(ijy(this.clipData)) * UnitScale);
             width += 410;
             this.drawingWidth = width;
-            this.imb(this.frontCanvas, this.drawingWidth);
-            this.imb(this.sideCanvas, this.drawingWidth);
-            this.imb(this.topCanvas, this.drawingWidth);
+            imb(this.frontCanvas, this.drawingWidth);
+            imb(this.sideCanvas, this.drawingWidth);
+            imb(this.topCanvas, this.drawingWidth);
             this.offsetX = this.clipHalfWidth;
             // The bolt origin is measured back from the right edge: the full width, less half the
             // second member's width, less 160. For example, a width of 1500 and a member width of
             // 200 place it at 1500 - 100 - 160 = 1240.
             boltOffset += (this.drawingWidth 
-                        - (((this.ijz(this.ijy(this.clipData)) * UnitScale) 
+                        - (((ijz(ijy(this.clipData)) * UnitScale) 
                         / 2) 
                         + 160));
             // Both origins sit at half the drawing height, so content is centred vertically before
@@ -253,10 +253,10 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             this.boltOrigin = new System.Windows.Point(boltOffset, (this.drawingHeight / 2));
             // The scale is built from the width ratio to 840 and the height ratio to 300. For
             // example, a width of 1260 gives a width ratio of 1.5.
-            this.frontScale = this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingWidth / ReferenceWidth), 2), this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingHeight / ReferenceHeight), 2));
+            this.frontScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingWidth / ReferenceWidth), 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingHeight / ReferenceHeight), 2));
             // The top view uses the same expression as the front view, so the two scales always
             // match.
-            this.topScale = this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingWidth / ReferenceWidth), 2), this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingHeight / ReferenceHeight), 2));
+            this.topScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingWidth / ReferenceWidth), 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingHeight / ReferenceHeight), 2));
             // The side view is tied to the front scale, so all three views share one scale after
             // layout.
             this.sideScale = this.frontScale;
@@ -264,9 +264,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // never carried over.
             this.frontOffsetY = 0;
             this.topOffsetY = 0;
-            this.profileHeight = (((EC3.Data.ProfileData)(this.ijw(this.clipData))).Height 
+            this.profileHeight = (((EC3.Data.ProfileData)(ijw(this.clipData))).Height 
                         * UnitScale);
-            this.boltSpan = (this.ijx(this.ijy(this.clipData)) * UnitScale);
+            this.boltSpan = (ijx(ijy(this.clipData)) * UnitScale);
             // When the bolt span is taller than the profile, the front and top views are shifted
             // by half the difference so both fit. For example, a profile of 300 and a span of 400
             // give an offset of -50. Otherwise both offsets stay 0.

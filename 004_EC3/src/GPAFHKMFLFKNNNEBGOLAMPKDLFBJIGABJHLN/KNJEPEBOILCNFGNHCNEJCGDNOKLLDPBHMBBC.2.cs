@@ -1,3 +1,4 @@
+using static EC3SC.Accessors.BBClipDrawingAccessors;
 using EC3.Draw;
 using GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN;
 using System.Runtime.CompilerServices;
@@ -20,46 +21,46 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 return;
             }
 
-            ikd(ikc(this.NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE));
-            this.NHHGFNAIEGICDEICMPNNFMHCMGMLCAPKNHKL(this.NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE, true, (SolidColorBrush)this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(), this.BDEOIKAPKBAHDHJFCAJFOPOBLFPCINPBKPOO, this.PDKMPCMNJOMDOPOHOOLLKLIFDOEEPJBPOKIB, true);
-            this.LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(this.NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE, (SolidColorBrush)this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL());
+            ikd(ikc(this.topCanvas));
+            this.NHHGFNAIEGICDEICMPNNFMHCMGMLCAPKNHKL(this.topCanvas, true, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(), this.auxiliaryOffset, this.topOffsetY, true);
+            this.LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(this.topCanvas, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL());
 
             // Without an outline there is no anchor for the arrows, so only the section is drawn.
-            if (this.FGEGKPHMPGHCJNKNPMNJEKHAKKBKILMJAFCI == null)
+            if (this.profile1 == null)
             {
                 return;
             }
 
-            Point point = this.FGEGKPHMPGHCJNKNPMNJEKHAKKBKILMJAFCI.PathPoints[0];
+            Point point = this.profile1.PathPoints[0];
             double x = point.X;
-            point = this.FGEGKPHMPGHCJNKNPMNJEKHAKKBKILMJAFCI.PathPoints[0];
+            point = this.profile1.PathPoints[0];
             // Point is a struct, so shifting pointProfile never alters the outline's PathPoints.
             Point pointProfile = new Point(x, point.Y);
 
             // The anchor starts at the first outline point, moves down half the section height,
             // then up 30; for a height of 200 that is y + 100 - 30 = y + 70.
-            pointProfile.Y += Profile.MaxDimensions(this.FGEGKPHMPGHCJNKNPMNJEKHAKKBKILMJAFCI).Height / 2.0;
+            pointProfile.Y += Profile.MaxDimensions(this.profile1).Height / 2.0;
             pointProfile.Y -= 30.0;
 
             pointProfile.X += 30.0;
-            this.PCELINHLJFBODPIECAMGAJGAMJPCGAJCPLEG = new Forces(pointProfile, (Forces.Direction)3, (Forces.FType)1, (string)inf());
+            this.forces1 = new Forces(pointProfile, (Forces.Direction)3, (Forces.FType)1, (string)GetAllVResource());
             // Each arrow is first linked to its input field and then placed on the canvas.
-            Draw.AddToCanvas(this.PCELINHLJFBODPIECAMGAJGAMJPCGAJCPLEG, EC3.App.BBClipForcesPage.txtVb);
-            Draw.AddToCanvas(this.PCELINHLJFBODPIECAMGAJGAMJPCGAJCPLEG, this.NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            SetForcesControl(this.forces1, EC3.App.BBClipForcesPage.txtVb);
+            DrawForces(this.forces1, this.topCanvas);
 
             pointProfile.X += 30.0;
             pointProfile.Y += 30.0;
-            this.NIIAEMNCOMNIKIMMCLMDKJMGNNFGKOPGCBMM = new Forces(pointProfile, (Forces.Direction)1, (Forces.FType)1, EC3.Properties.Resources.All_N);
-            Draw.AddToCanvas(this.NIIAEMNCOMNIKIMMCLMDKJMGNNFGKOPGCBMM, EC3.App.BBClipForcesPage.txtNb);
-            Draw.AddToCanvas(this.NIIAEMNCOMNIKIMMCLMDKJMGNNFGKOPGCBMM, this.NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            this.forces2 = new Forces(pointProfile, (Forces.Direction)1, (Forces.FType)1, EC3.Properties.Resources.All_N);
+            SetForcesControl(this.forces2, EC3.App.BBClipForcesPage.txtNb);
+            DrawForces(this.forces2, this.topCanvas);
 
             // The moment arrow ends 60 right of the axial arrow and back on the shear arrow's row,
             // giving x + 120, y + h/2 - 30 from the outline point.
             pointProfile.X += 60.0;
             pointProfile.Y -= 30.0;
-            this.OGLPGMMCLMINIKJBMKIAAFBJNDJIHNNKHCJJ = new Forces(pointProfile, (Forces.Direction)3, (Forces.FType)0, (string)ing());
-            Draw.AddToCanvas(this.OGLPGMMCLMINIKJBMKIAAFBJNDJIHNNKHCJJ, EC3.App.BBClipForcesPage.txtMb);
-            Draw.AddToCanvas(this.OGLPGMMCLMINIKJBMKIAAFBJNDJIHNNKHCJJ, this.NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            this.forces3 = new Forces(pointProfile, (Forces.Direction)3, (Forces.FType)0, (string)GetAllMResource());
+            SetForcesControl(this.forces3, EC3.App.BBClipForcesPage.txtMb);
+            DrawForces(this.forces3, this.topCanvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -67,6 +68,12 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         {
             // Both doubles default to zero and the last flag to false.
             this.NHHGFNAIEGICDEICMPNNFMHCMGMLCAPKNHKL(canvas, enabled, brush, 0.0, 0.0, false);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(Canvas canvas, SolidColorBrush brush)
+        {
+            this.LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(canvas, brush, 0.0, 0.0);
         }
     }
 }

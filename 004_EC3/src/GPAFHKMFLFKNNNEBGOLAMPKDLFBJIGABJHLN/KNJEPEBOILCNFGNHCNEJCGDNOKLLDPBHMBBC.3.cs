@@ -1,3 +1,4 @@
+using static EC3SC.Accessors.BBClipDrawingAccessors;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows;
@@ -17,20 +18,20 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
       if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1692))
         return;
 
-      // Each size is multiplied by DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH, so every later offset
+      // Each size is multiplied by UnitScale, so every later offset
       // mixes these canvas-unit values with fixed pixel margins such as 40, 70 and 80.
-      double mainHeight = ijx(ijw(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double mainWidth = ijz(ijw(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double mainWeb = ikt(ijw(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double mainFlange = ilg(ijw(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double secondHeight = ijx(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double secondWidth = ijz(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double secondWeb = ikt(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double secondFlange = ilg(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double angleHeight = ((EC3.Data.ProfileData)ikb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double angleWidth = ijz(ikb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double angleWeb = ikt(ikb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      double angleFlange = ilg(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.ClipAngle) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+      double mainHeight = ijx(ijw(clipData)) * UnitScale;
+      double mainWidth = ijz(ijw(clipData)) * UnitScale;
+      double mainWeb = ikt(ijw(clipData)) * UnitScale;
+      double mainFlange = GetFlangeThickness(ijw(clipData)) * UnitScale;
+      double secondHeight = ijx(ijy(clipData)) * UnitScale;
+      double secondWidth = ijz(ijy(clipData)) * UnitScale;
+      double secondWeb = ikt(ijy(clipData)) * UnitScale;
+      double secondFlange = GetFlangeThickness(ijy(clipData)) * UnitScale;
+      double angleHeight = ((EC3.Data.ProfileData)ikb(clipData)).Height * UnitScale;
+      double angleWidth = ijz(ikb(clipData)) * UnitScale;
+      double angleWeb = ikt(ikb(clipData)) * UnitScale;
+      double angleFlange = GetFlangeThickness(clipData.ClipAngle) * UnitScale;
       double rotation = 0;
       double verticalOffset = 0;
       double lowerOffset = 0;
@@ -38,19 +39,19 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
       // The main beam sits left of the anchor by half the secondary width plus 80. For example, a
       // secondary width of 200 puts it 180 to the left.
-      Point mainOrigin = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X + offsetX - secondWidth / 2 - 80, BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y + offsetY);
+      Point mainOrigin = new Point(boltOrigin.X + offsetX - secondWidth / 2 - 80, boltOrigin.Y + offsetY);
       // This aligns the top of the secondary beam with the top of the main beam. With a main
       // height of 400 and a secondary height of 300, the centre ends up 200 - 150 = 50 above
       // mainOrigin.Y.
-      Point secondOrigin = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X + offsetX, mainOrigin.Y - mainHeight / 2 + secondHeight / 2);
+      Point secondOrigin = new Point(boltOrigin.X + offsetX, mainOrigin.Y - mainHeight / 2 + secondHeight / 2);
       // Both angle anchors start on the secondary web faces, level with the main beam's top edge.
       // Each is then lowered by its own gap, ilk on the left and Du on the right.
       Point leftPoint = new Point(secondOrigin.X - secondWeb / 2, mainOrigin.Y - mainHeight / 2);
       Point rightPoint = new Point(secondOrigin.X + secondWeb / 2, mainOrigin.Y - mainHeight / 2);
-      leftPoint.Y += ilk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-      rightPoint.Y += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Du * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+      leftPoint.Y += GetDu(clipData) * UnitScale;
+      rightPoint.Y += clipData.Du * UnitScale;
 
-      EC3.Data.LongLeg longLeg = ikp(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
+      EC3.Data.LongLeg longLeg = ikp(clipData);
       // The default branch repeats ToSecond, so any other LongLeg value is drawn like ToSecond.
       // ToMain fills lowerOffset, which moves the left point. The other cases fill verticalOffset,
       // which moves the right point. The rotation sign flips to match.
@@ -58,17 +59,17 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
       {
         case EC3.Data.LongLeg.ToMain:
           horizontalOffset += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(angleWidth, angleHeight) / 2;
-          lowerOffset = ikk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+          lowerOffset = ikk(clipData) * UnitScale;
           rotation = 90;
           break;
         case EC3.Data.LongLeg.ToSecond:
           horizontalOffset += ima(angleWidth, angleHeight) / 2;
-          verticalOffset = ikk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+          verticalOffset = ikk(clipData) * UnitScale;
           rotation = -90;
           break;
         default:
           horizontalOffset += ima(angleWidth, angleHeight) / 2;
-          verticalOffset = ikk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+          verticalOffset = ikk(clipData) * UnitScale;
           rotation = -90;
           break;
       }
@@ -81,110 +82,110 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
       // In the stiffener layout the label anchor moves 40 to the left. All other types use the
       // anchor unchanged.
-      if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.ToClipAngelPlate != EC3.Data.ClipAngelPlateType.ToStiffener)
-        GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X, BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y);
+      if (clipData.ToClipAngelPlate != EC3.Data.ClipAngelPlateType.ToStiffener)
+        secondaryOrigin = new Point(boltOrigin.X, boltOrigin.Y);
       else
-        GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X - 40, BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y);
+        secondaryOrigin = new Point(boltOrigin.X - 40, boltOrigin.Y);
 
       // The label sits half the main beam height plus 40 above the anchor, which places it just
       // over the main profile.
-      BraveRex.OldControls.Marks mainLabel = new BraveRex.OldControls.Marks(new Point(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X, GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y - ijx(ijw(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 - 40), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14934));
+      BraveRex.OldControls.Marks mainLabel = new BraveRex.OldControls.Marks(new Point(secondaryOrigin.X, secondaryOrigin.Y - ijx(ijw(clipData)) * UnitScale / 2 - 40), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14934));
       inq(mainLabel, canvas);
 
       // With no section selected the main profile is skipped, but the label above is still drawn.
-      if (((BraveRex.Data.Selector<BraveRex.Data.Section>)ilo(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected != null)
+      if (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetBeam1Section(clipData)).Selected != null)
       {
-        BNPKNACIGLLFOPGFDMHJMJJLLIGLMBBLFNGF = new Profile(mainOrigin, ((BraveRex.Data.Selector<BraveRex.Data.Section>)ilo(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected.Type, mainHeight, mainWidth, mainWeb, mainFlange);
+        profile3 = new Profile(mainOrigin, ((BraveRex.Data.Selector<BraveRex.Data.Section>)GetBeam1Section(clipData)).Selected.Type, mainHeight, mainWidth, mainWeb, mainFlange);
         // 160 is twice the 80 margin used for mainOrigin, so the side view extends by the same
         // amount on both sides of the secondary width.
-        imm(BNPKNACIGLLFOPGFDMHJMJJLLIGLMBBLFNGF, secondWidth + 160);
-        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BNPKNACIGLLFOPGFDMHJMJJLLIGLMBBLFNGF, Profile.ViewType.Side);
-        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BNPKNACIGLLFOPGFDMHJMJJLLIGLMBBLFNGF, Profile.Direction.Right);
-        inv(BNPKNACIGLLFOPGFDMHJMJJLLIGLMBBLFNGF, brush);
-        iml(BNPKNACIGLLFOPGFDMHJMJJLLIGLMBBLFNGF, EHPMEBKEDBLJGEOLCPEDMGGHMCIPLEHOOGGL);
-        iml(BNPKNACIGLLFOPGFDMHJMJJLLIGLMBBLFNGF, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-        ioe(BNPKNACIGLLFOPGFDMHJMJJLLIGLMBBLFNGF, true);
-        inx(BNPKNACIGLLFOPGFDMHJMJJLLIGLMBBLFNGF, canvas);
+        SetProfileLength(profile3, secondWidth + 160);
+        SetProfileView(profile3, Profile.ViewType.Side);
+        SetProfileSideDirection(profile3, Profile.Direction.Right);
+        SetProfileStrokeColor(profile3, brush);
+        SetProfileStrokeThickness(profile3, sideScale);
+        SetProfileStrokeThickness(profile3, frontScale);
+        SetProfileStartGaped(profile3, true);
+        DrawProfile(profile3, canvas);
       }
 
-      if (ika(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) == EC3.Data.ClipAngelPlateType.ToStiffener)
+      if (ika(clipData) == EC3.Data.ClipAngelPlateType.ToStiffener)
       {
         // The stiffener is centred on the secondary height less its own iki size. It is lowered by
         // the main flange thickness and moved right by half its ild size, off the right web face.
-        GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(secondOrigin.X + secondWeb / 2, secondOrigin.Y - (secondHeight - iki(ikh(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH) / 2);
-        GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y += mainFlange;
-        GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X += ild(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Stiffener) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2;
-        EHLHGBLDIJPOPFBNILKAPKAPCLJFPBLCICFN = new Plate(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH, iki(ikh(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH, ikg(ikh(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH, ild(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Stiffener) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH, Plate.PlateType.Rectangle);
-        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(EHLHGBLDIJPOPFBNILKAPKAPCLJFPBLCICFN, Plate.ViewType.Left);
-        iny(EHLHGBLDIJPOPFBNILKAPKAPCLJFPBLCICFN, brush);
-        iod(EHLHGBLDIJPOPFBNILKAPKAPCLJFPBLCICFN, false);
-        imo(EHLHGBLDIJPOPFBNILKAPKAPCLJFPBLCICFN, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-        inz(EHLHGBLDIJPOPFBNILKAPKAPCLJFPBLCICFN, canvas);
+        secondaryOrigin = new Point(secondOrigin.X + secondWeb / 2, secondOrigin.Y - (secondHeight - iki(ikh(clipData)) * UnitScale) / 2);
+        secondaryOrigin.Y += mainFlange;
+        secondaryOrigin.X += ild(clipData.Stiffener) * UnitScale / 2;
+        plate1 = new Plate(secondaryOrigin, iki(ikh(clipData)) * UnitScale, ikg(ikh(clipData)) * UnitScale, ild(clipData.Stiffener) * UnitScale, Plate.PlateType.Rectangle);
+        SetPlateView(plate1, Plate.ViewType.Left);
+        SetPlateStrokeColor(plate1, brush);
+        SetPlateSensitive(plate1, false);
+        SetPlateStrokeThickness(plate1, frontScale);
+        DrawPlate(plate1, canvas);
       }
 
-      if (((BraveRex.Data.Selector<BraveRex.Data.Section>)ilp(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected != null)
+      if (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetBeam2Section(clipData)).Selected != null)
       {
         // The type here comes from Beam2Section through ilq, while the null check above is made on
         // ilp.
-        OLJNEGFCIFJOFOAICHAODIGLHDIJBGEAGMHG = new Profile(secondOrigin, ilq(((BraveRex.Data.Selector<BraveRex.Data.Section>)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beam2Section).Selected), secondHeight, secondWidth, secondWeb, secondFlange);
-        imm(OLJNEGFCIFJOFOAICHAODIGLHDIJBGEAGMHG, mainWidth / 2 + 50);
-        OLJNEGFCIFJOFOAICHAODIGLHDIJBGEAGMHG.StrokeColor = brush;
-        iml(OLJNEGFCIFJOFOAICHAODIGLHDIJBGEAGMHG, EHPMEBKEDBLJGEOLCPEDMGGHMCIPLEHOOGGL);
-        iml(OLJNEGFCIFJOFOAICHAODIGLHDIJBGEAGMHG, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-        inw(OLJNEGFCIFJOFOAICHAODIGLHDIJBGEAGMHG, imx());
-        inx(OLJNEGFCIFJOFOAICHAODIGLHDIJBGEAGMHG, canvas);
+        profile4 = new Profile(secondOrigin, GetSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)clipData.Beam2Section).Selected), secondHeight, secondWidth, secondWeb, secondFlange);
+        SetProfileLength(profile4, mainWidth / 2 + 50);
+        profile4.StrokeColor = brush;
+        SetProfileStrokeThickness(profile4, sideScale);
+        SetProfileStrokeThickness(profile4, frontScale);
+        SetProfileFillColor(profile4, imx());
+        DrawProfile(profile4, canvas);
       }
 
-      EC3.Data.ClipAngelPlateType plateType = ika(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
+      EC3.Data.ClipAngelPlateType plateType = ika(clipData);
       switch (plateType)
       {
         case EC3.Data.ClipAngelPlateType.ToClipAngel:
           // Both angles depend on this selection. The outline points below are rebuilt even when
           // it is null.
-          if (((BraveRex.Data.Selector<BraveRex.Data.Section>)ilt(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected != null)
+          if (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetClipSection(clipData)).Selected != null)
           {
-            KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB = new Profile(rightPoint, ((BraveRex.Data.Selector<BraveRex.Data.Section>)ilt(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected.Type, angleHeight, angleWidth, angleWeb, angleFlange);
-            imm(KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB, ikk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH);
-            inv(KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB, brush);
-            iml(KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB, EHPMEBKEDBLJGEOLCPEDMGGHMCIPLEHOOGGL);
-            IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI = new Profile(leftPoint, ilq(((BraveRex.Data.Selector<BraveRex.Data.Section>)ilt(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), angleHeight, angleWidth, angleWeb, angleFlange);
-            imm(IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI, ikk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH);
-            inv(IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI, brush);
-            iml(IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI, EHPMEBKEDBLJGEOLCPEDMGGHMCIPLEHOOGGL);
+            profile5 = new Profile(rightPoint, ((BraveRex.Data.Selector<BraveRex.Data.Section>)GetClipSection(clipData)).Selected.Type, angleHeight, angleWidth, angleWeb, angleFlange);
+            SetProfileLength(profile5, ikk(clipData) * UnitScale);
+            SetProfileStrokeColor(profile5, brush);
+            SetProfileStrokeThickness(profile5, sideScale);
+            profile6 = new Profile(leftPoint, GetSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetClipSection(clipData)).Selected), angleHeight, angleWidth, angleWeb, angleFlange);
+            SetProfileLength(profile6, ikk(clipData) * UnitScale);
+            SetProfileStrokeColor(profile6, brush);
+            SetProfileStrokeThickness(profile6, sideScale);
             // The angles show their top view unless the long leg is on the main beam, in which
             // case both show their side view.
-            if (ikp(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) != EC3.Data.LongLeg.ToMain)
+            if (ikp(clipData) != EC3.Data.LongLeg.ToMain)
             {
-              KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB.View = Profile.ViewType.Top;
-              AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI, Profile.ViewType.Top);
+              profile5.View = Profile.ViewType.Top;
+              SetProfileView(profile6, Profile.ViewType.Top);
             }
             else
             {
-              AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB, Profile.ViewType.Side);
-              AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI, Profile.ViewType.Side);
+              SetProfileView(profile5, Profile.ViewType.Side);
+              SetProfileView(profile6, Profile.ViewType.Side);
             }
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB, Profile.Direction.Right);
-            imn(KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB, rotation);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI, Profile.Direction.Right);
+            SetProfileSideDirection(profile5, Profile.Direction.Right);
+            SetProfileRotationAngle(profile5, rotation);
+            SetProfileSideDirection(profile6, Profile.Direction.Right);
             // The left angle turns by the opposite angle to the right one, so the pair are mirror
             // images.
-            imn(IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI, rotation * -1);
-            iml(KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB, false);
+            SetProfileRotationAngle(profile6, rotation * -1);
+            SetProfileStrokeThickness(profile5, frontScale);
+            SetProfileEndGaped(profile5, false);
             // Only the right angle depends on iky. The left angle is always drawn once this block
             // is reached.
-            if (iky(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
-              inx(KAIMJMCCNCPNLCGOBMFGJHMBCKPDMGDHCGEB, canvas);
-            iml(IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI, false);
-            inx(IOGHKCGKFAKEIEBDIMFKHFJKOIMLDALEMHHI, canvas);
+            if (iky(clipData))
+              DrawProfile(profile5, canvas);
+            SetProfileStrokeThickness(profile6, frontScale);
+            SetProfileEndGaped(profile6, false);
+            DrawProfile(profile6, canvas);
           }
 
           // The outline corners start from the angle anchors and are moved back inward by half the
           // leg size, undoing the outward shift made earlier.
           Point rightOutline = new Point(rightPoint.X, rightPoint.Y);
           Point leftOutline = new Point(leftPoint.X, leftPoint.Y);
-          EC3.Data.LongLeg outlineLeg = ikp(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
+          EC3.Data.LongLeg outlineLeg = ikp(clipData);
           switch (outlineLeg)
           {
             // This branch sets lowerOffset, which the ToSecond case left at 0 above. Without it
@@ -192,7 +193,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             case EC3.Data.LongLeg.ToSecond:
               rightOutline.X -= Math.Min(angleWidth, angleHeight) / 2;
               leftOutline.X += Math.Min(angleWidth, angleHeight) / 2;
-              lowerOffset = ikk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+              lowerOffset = ikk(clipData) * UnitScale;
               rightOutline.Y -= verticalOffset;
               break;
             // In the same way, verticalOffset is set here because the ToMain case above left it at
@@ -200,7 +201,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             case EC3.Data.LongLeg.ToMain:
               rightOutline.X -= AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(angleWidth, angleHeight) / 2;
               leftOutline.X += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(angleWidth, angleHeight) / 2;
-              verticalOffset = ikk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+              verticalOffset = ikk(clipData) * UnitScale;
               leftOutline.Y -= lowerOffset;
               break;
             default:
@@ -213,50 +214,50 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
           // Both point lists are emptied first, so redrawing does not add corners to those left
           // over from the previous pass.
-          ilu(BJBAPGFCDFDCGILDBDJIIINEINLLCHGGIMMI);
-          ilu(CDBNJOKBMBCPIEFPDHBOJONLJBNGLBCPHFMH);
+          ClearPoints(points2);
+          ClearPoints(points3);
           // Each list gets four corners traced in order around a rectangle that is 2 *
           // horizontalOffset wide. The rectangle's height is verticalOffset on the right and
           // lowerOffset on the left.
-          BJBAPGFCDFDCGILDBDJIIINEINLLCHGGIMMI.Add(new Point(rightOutline.X, rightOutline.Y));
+          points2.Add(new Point(rightOutline.X, rightOutline.Y));
           rightOutline.X += horizontalOffset * 2;
-          BJBAPGFCDFDCGILDBDJIIINEINLLCHGGIMMI.Add(new Point(rightOutline.X, rightOutline.Y));
+          points2.Add(new Point(rightOutline.X, rightOutline.Y));
           rightOutline.Y += verticalOffset;
-          BJBAPGFCDFDCGILDBDJIIINEINLLCHGGIMMI.Add(new Point(rightOutline.X, rightOutline.Y));
+          points2.Add(new Point(rightOutline.X, rightOutline.Y));
           rightOutline.X -= horizontalOffset * 2;
-          BJBAPGFCDFDCGILDBDJIIINEINLLCHGGIMMI.Add(new Point(rightOutline.X, rightOutline.Y));
-          CDBNJOKBMBCPIEFPDHBOJONLJBNGLBCPHFMH.Add(new Point(leftOutline.X, leftOutline.Y));
+          points2.Add(new Point(rightOutline.X, rightOutline.Y));
+          points3.Add(new Point(leftOutline.X, leftOutline.Y));
           leftOutline.X -= horizontalOffset * 2;
-          CDBNJOKBMBCPIEFPDHBOJONLJBNGLBCPHFMH.Add(new Point(leftOutline.X, leftOutline.Y));
+          points3.Add(new Point(leftOutline.X, leftOutline.Y));
           leftOutline.Y += lowerOffset;
-          CDBNJOKBMBCPIEFPDHBOJONLJBNGLBCPHFMH.Add(new Point(leftOutline.X, leftOutline.Y));
+          points3.Add(new Point(leftOutline.X, leftOutline.Y));
           leftOutline.X += horizontalOffset * 2;
-          CDBNJOKBMBCPIEFPDHBOJONLJBNGLBCPHFMH.Add(new Point(leftOutline.X, leftOutline.Y));
+          points3.Add(new Point(leftOutline.X, leftOutline.Y));
           break;
 
         case EC3.Data.ClipAngelPlateType.ToPlate:
           // The first plate sits on the left web face, moved out by half its ild size and lowered
           // by the ilk gap. The matching plate on the right face is added only when iky is true.
-          GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(secondOrigin.X - secondWeb / 2, secondOrigin.Y - (secondHeight - iki(ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH) / 2);
-          GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y += ilk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-          GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X -= ild(ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2;
-          JMMJKOBFAJOEHLLGCNADLHCEJEFJKKKKCPII = new Plate(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH, iki(ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH, ikg(ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH, ild(ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH, Plate.PlateType.Rectangle);
-          AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(JMMJKOBFAJOEHLLGCNADLHCEJEFJKKKKCPII, Plate.ViewType.Left);
-          iny(JMMJKOBFAJOEHLLGCNADLHCEJEFJKKKKCPII, brush);
-          iod(JMMJKOBFAJOEHLLGCNADLHCEJEFJKKKKCPII, false);
-          JMMJKOBFAJOEHLLGCNADLHCEJEFJKKKKCPII.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-          inz(JMMJKOBFAJOEHLLGCNADLHCEJEFJKKKKCPII, canvas);
-          if (iky(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+          secondaryOrigin = new Point(secondOrigin.X - secondWeb / 2, secondOrigin.Y - (secondHeight - iki(ikf(clipData)) * UnitScale) / 2);
+          secondaryOrigin.Y += GetDu(clipData) * UnitScale;
+          secondaryOrigin.X -= ild(ikf(clipData)) * UnitScale / 2;
+          plate2 = new Plate(secondaryOrigin, iki(ikf(clipData)) * UnitScale, ikg(ikf(clipData)) * UnitScale, ild(ikf(clipData)) * UnitScale, Plate.PlateType.Rectangle);
+          SetPlateView(plate2, Plate.ViewType.Left);
+          SetPlateStrokeColor(plate2, brush);
+          SetPlateSensitive(plate2, false);
+          plate2.StrockeThickness = frontScale;
+          DrawPlate(plate2, canvas);
+          if (iky(clipData))
           {
-            GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(secondOrigin.X + secondWeb / 2, secondOrigin.Y - (secondHeight - iki(ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH) / 2);
-            GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y += ilk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-            GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X += ((EC3.Data.PlateData)ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2;
-            CKNNFOOGGNOBNAFODMKBIIBNODGPOAKNMBCO = new Plate(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH, iki(ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH, ikg(ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH, ild(ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH, Plate.PlateType.Rectangle);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(CKNNFOOGGNOBNAFODMKBIIBNODGPOAKNMBCO, Plate.ViewType.Left);
-            iny(CKNNFOOGGNOBNAFODMKBIIBNODGPOAKNMBCO, brush);
-            iod(CKNNFOOGGNOBNAFODMKBIIBNODGPOAKNMBCO, false);
-            imo(CKNNFOOGGNOBNAFODMKBIIBNODGPOAKNMBCO, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            inz(CKNNFOOGGNOBNAFODMKBIIBNODGPOAKNMBCO, canvas);
+            secondaryOrigin = new Point(secondOrigin.X + secondWeb / 2, secondOrigin.Y - (secondHeight - iki(ikf(clipData)) * UnitScale) / 2);
+            secondaryOrigin.Y += GetDu(clipData) * UnitScale;
+            secondaryOrigin.X += ((EC3.Data.PlateData)ikf(clipData)).Thickness * UnitScale / 2;
+            plate3 = new Plate(secondaryOrigin, iki(ikf(clipData)) * UnitScale, ikg(ikf(clipData)) * UnitScale, ild(ikf(clipData)) * UnitScale, Plate.PlateType.Rectangle);
+            SetPlateView(plate3, Plate.ViewType.Left);
+            SetPlateStrokeColor(plate3, brush);
+            SetPlateSensitive(plate3, false);
+            SetPlateStrokeThickness(plate3, frontScale);
+            DrawPlate(plate3, canvas);
           }
           break;
       }
@@ -264,47 +265,47 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
       // This dimension runs 70 beyond the right edge of the secondary beam. It spans from the
       // inside face of the top flange, which is half of (height - 2 * flange), up to 40 above the
       // beam top.
-      Point dimStart = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X + secondWidth / 2 + 70, secondOrigin.Y - (ijx(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - 2 * ((EC3.Data.ProfileData)ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).FlangeThickness) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2);
-      Point dimEnd = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X + secondWidth / 2 + 70, secondOrigin.Y - ijx(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 - 40);
+      Point dimStart = new Point(boltOrigin.X + secondWidth / 2 + 70, secondOrigin.Y - (ijx(ijy(clipData)) - 2 * ((EC3.Data.ProfileData)ijy(clipData)).FlangeThickness) * UnitScale / 2);
+      Point dimEnd = new Point(boltOrigin.X + secondWidth / 2 + 70, secondOrigin.Y - ijx(ijy(clipData)) * UnitScale / 2 - 40);
       // This label is tied to cmbSectionMainBeam, although the dimension measures the secondary
       // beam.
-      BraveRex.OldControls.Marks secondDimension = new BraveRex.OldControls.Marks(dimStart, dimEnd, (string)ini());
+      BraveRex.OldControls.Marks secondDimension = new BraveRex.OldControls.Marks(dimStart, dimEnd, (string)GetMainBeamResource());
       inp(secondDimension, EC3.App.BBClipGeometryPage.cmbSectionMainBeam);
       inq(secondDimension, canvas);
 
       double dimOffset;
       string dimText;
-      EC3.Data.ClipAngelPlateType dimPlateType = ika(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
+      EC3.Data.ClipAngelPlateType dimPlateType = ika(clipData);
       switch (dimPlateType)
       {
         case EC3.Data.ClipAngelPlateType.ToPlate:
-          dimOffset = ((EC3.Data.PlateData)ikf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness;
-          dimText = (string)ink();
+          dimOffset = ((EC3.Data.PlateData)ikf(clipData)).Thickness;
+          dimText = (string)GetToPlateResource();
           // The dimension is set left of the web by 0.8 of the plate thickness after scaling. It
           // starts at the flange inside face, lowered by the ilk gap.
-          dimStart = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X - dimOffset * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH * 0.8 - ikt(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2, secondOrigin.Y - (ijx(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - 2 * ilg(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 + ilk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH);
+          dimStart = new Point(boltOrigin.X - dimOffset * UnitScale * 0.8 - ikt(ijy(clipData)) * UnitScale / 2, secondOrigin.Y - (ijx(ijy(clipData)) - 2 * GetFlangeThickness(ijy(clipData))) * UnitScale / 2 + GetDu(clipData) * UnitScale);
           // The end point's X differs from the start by 1, so the two ends are never at exactly
           // the same X.
-          dimEnd = new Point(dimStart.X - 1, secondOrigin.Y - ijx(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 - 40);
+          dimEnd = new Point(dimStart.X - 1, secondOrigin.Y - ijx(ijy(clipData)) * UnitScale / 2 - 40);
           break;
         case EC3.Data.ClipAngelPlateType.ToClipAngel:
           // The clip angle's ijx value is used unless the long leg goes to the secondary beam, in
           // which case the ijz value of ikb is used.
-          if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.LongLegTo != EC3.Data.LongLeg.ToSecond)
-            dimOffset = ijx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.ClipAngle);
+          if (clipData.LongLegTo != EC3.Data.LongLeg.ToSecond)
+            dimOffset = ijx(clipData.ClipAngle);
           else
-            dimOffset = ijz(ikb(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA));
-          dimText = (string)inj();
-          dimStart = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X - dimOffset * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH * 0.8 - ikt(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2, secondOrigin.Y - (ijx(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - 2 * ilg(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 + ilk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH);
-          dimEnd = new Point(dimStart.X - 1, secondOrigin.Y - ijx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.BeamSecond) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 - 40);
+            dimOffset = ijz(ikb(clipData));
+          dimText = (string)GetToClipAngleResource();
+          dimStart = new Point(boltOrigin.X - dimOffset * UnitScale * 0.8 - ikt(ijy(clipData)) * UnitScale / 2, secondOrigin.Y - (ijx(ijy(clipData)) - 2 * GetFlangeThickness(ijy(clipData))) * UnitScale / 2 + GetDu(clipData) * UnitScale);
+          dimEnd = new Point(dimStart.X - 1, secondOrigin.Y - ijx(clipData.BeamSecond) * UnitScale / 2 - 40);
           break;
         // The remaining layout places this dimension to the right of the web instead of the left,
         // with the same 0.8 scaling and a +1 end offset.
         default:
-          dimOffset = ild(ikh(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA));
-          dimText = (string)inl();
-          dimStart = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X + dimOffset * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH * 0.8 + ((EC3.Data.ProfileData)ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).WebThickness * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2, secondOrigin.Y - (ijx(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - 2 * ilg(ijy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 + ilk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH);
-          dimEnd = new Point(dimStart.X + 1, secondOrigin.Y - ijx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.BeamSecond) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH / 2 - 40);
+          dimOffset = ild(ikh(clipData));
+          dimText = (string)GetToStiffenerResource();
+          dimStart = new Point(boltOrigin.X + dimOffset * UnitScale * 0.8 + ((EC3.Data.ProfileData)ijy(clipData)).WebThickness * UnitScale / 2, secondOrigin.Y - (ijx(ijy(clipData)) - 2 * GetFlangeThickness(ijy(clipData))) * UnitScale / 2 + GetDu(clipData) * UnitScale);
+          dimEnd = new Point(dimStart.X + 1, secondOrigin.Y - ijx(clipData.BeamSecond) * UnitScale / 2 - 40);
           break;
       }
 

@@ -1,3 +1,4 @@
+using static EC3SC.Accessors.BBClipDrawingAccessors;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,10 +27,10 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1696))
             {
                 // Runs before the null check below, so it happens even when no figure is returned.
-                ilu(PIDCOLKGPPJBBBBBAGKLBIHHAPNEIKCJEJCO);
+                ClearPoints(points1);
                 // With this field null there is nothing to trace, and the caller gets null instead
                 // of a figure.
-                if (PKDFFFIGNACGPGPCDAKCLKJFILOHHDOALLDK == null)
+                if (profile2 == null)
                 {
                     return null;
                 }
@@ -39,88 +40,88 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 // The start X is half of ilv's value from origin, pushed out by the C offset and
                 // iln's offset, both scaled by the same factor. With origin.X 100, a half-width of
                 // 50, C 10, iln 5 and factor 2, this gives 100 + 50 + 20 + 10 = 180.
-                current.X = origin.X + ilv(PKDFFFIGNACGPGPCDAKCLKJFILOHHDOALLDK) / 2d;
-                current.X += ike(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-                current.X += iln(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(figure, new Point(current.X, current.Y));
+                current.X = origin.X + GetProfileWebThickness(profile2) / 2d;
+                current.X += ike(clipData) * UnitScale;
+                current.X += GetAu(clipData) * UnitScale;
+                SetFigureStartPoint(figure, new Point(current.X, current.Y));
                 // The vertical reference comes from ilw, and the start is placed half of ilj's
                 // value above it.
-                Point upperOrigin = ilw(FGEGKPHMPGHCJNKNPMNJEKHAKKBKILMJAFCI);
+                Point upperOrigin = GetProfileInsertionPoint(profile1);
                 current.Y = upperOrigin.Y;
-                current.Y -= ilj(FGEGKPHMPGHCJNKNPMNJEKHAKKBKILMJAFCI) / 2d;
+                current.Y -= GetProfileHeight(profile1) / 2d;
                 // The segment end is stepped back down by ilh's offset. The corner recorded below
                 // is taken before that step, so the two points differ in Y by exactly that scaled
                 // offset.
-                current.Y += ilh(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+                current.Y += GetBu(clipData) * UnitScale;
                 corner = new Point(current.X, current.Y);
-                corner.Y -= ilh(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+                corner.Y -= GetBu(clipData) * UnitScale;
                 // Corner points are appended in trace order, so anything reading them by index
                 // depends on this sequence.
-                PIDCOLKGPPJBBBBBAGKLBIHHAPNEIKCJEJCO.Add(new Point(corner.X, corner.Y));
+                points1.Add(new Point(corner.X, corner.Y));
                 segment = new LineSegment(new Point(current.X, current.Y), true);
-                ((PathSegmentCollection)ilx(figure)).Add(segment);
+                ((PathSegmentCollection)GetSegments(figure)).Add(segment);
                 // The second corner sits at the segment end, directly below the first one.
                 corner.Y = current.Y;
-                PIDCOLKGPPJBBBBBAGKLBIHHAPNEIKCJEJCO.Add(new Point(corner.X, corner.Y));
+                points1.Add(new Point(corner.X, corner.Y));
                 // X jumps back to half of ilv's value for the upper reference, without the C
                 // offset; C is added only to the recorded corner below.
-                current.X = origin.X + ilv(FGEGKPHMPGHCJNKNPMNJEKHAKKBKILMJAFCI) / 2d;
+                current.X = origin.X + GetProfileWebThickness(profile1) / 2d;
                 segment = new LineSegment(new Point(current.X, current.Y), true);
-                ((PathSegmentCollection)ilx(figure)).Add(segment);
-                corner.X = current.X + ike(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+                ((PathSegmentCollection)GetSegments(figure)).Add(segment);
+                corner.X = current.X + ike(clipData) * UnitScale;
                 corner.Y = current.Y;
-                PIDCOLKGPPJBBBBBAGKLBIHHAPNEIKCJEJCO.Add(new Point(corner.X, corner.Y));
+                points1.Add(new Point(corner.X, corner.Y));
                 // The same ilw reference is read again. Here the Y moves half of ilj's value the
                 // other way, then is pulled back by ili's offset, mirroring the upper side.
-                Point lowerOrigin = ilw(FGEGKPHMPGHCJNKNPMNJEKHAKKBKILMJAFCI);
+                Point lowerOrigin = GetProfileInsertionPoint(profile1);
                 current.Y = lowerOrigin.Y;
-                current.Y += ilj(FGEGKPHMPGHCJNKNPMNJEKHAKKBKILMJAFCI) / 2d;
-                current.Y -= ili(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+                current.Y += GetProfileHeight(profile1) / 2d;
+                current.Y -= GetBl(clipData) * UnitScale;
                 segment = new LineSegment(new Point(current.X, current.Y), true);
             }
             // Adds the segment prepared in the block above, or the default null one when the block
             // was skipped.
-            ioc(ilx(figure), segment);
+            AddSegment(GetSegments(figure), segment);
             // The corner is offset by C from the segment end, matching the upper corner at step
             // 55.
-            corner.X = current.X + ike(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+            corner.X = current.X + ike(clipData) * UnitScale;
             corner.Y = current.Y;
-            PIDCOLKGPPJBBBBBAGKLBIHHAPNEIKCJEJCO.Add(new Point(corner.X, corner.Y));
+            points1.Add(new Point(corner.X, corner.Y));
             // X returns to the start position but uses ilm's offset in place of iln's, so this
             // edge can end at a different X than where the figure began.
-            current.X = origin.X + ilv(PKDFFFIGNACGPGPCDAKCLKJFILOHHDOALLDK) / 2d;
-            current.X += ike(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-            current.X += ilm(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+            current.X = origin.X + GetProfileWebThickness(profile2) / 2d;
+            current.X += ike(clipData) * UnitScale;
+            current.X += GetAl(clipData) * UnitScale;
             segment = new LineSegment(new Point(current.X, current.Y), true);
-            ioc(ilx(figure), segment);
+            AddSegment(GetSegments(figure), segment);
             // This corner is recorded at the segment end itself, with no C shift.
             corner.X = current.X;
             corner.Y = current.Y;
-            PIDCOLKGPPJBBBBBAGKLBIHHAPNEIKCJEJCO.Add(new Point(corner.X, corner.Y));
+            points1.Add(new Point(corner.X, corner.Y));
             // The outline runs down to a Y taken from the canvas, so the fill reaches that edge
             // rather than stopping at the beam.
-            current.Y = ily(canvas);
+            current.Y = GetElementHeight(canvas);
             segment = new LineSegment(new Point(current.X, current.Y), true);
-            ioc(ilx(figure), segment);
+            AddSegment(GetSegments(figure), segment);
             // This corner is recorded ili's offset below the point where the line turned, not at
             // the canvas edge.
-            corner.Y += ili(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-            PIDCOLKGPPJBBBBBAGKLBIHHAPNEIKCJEJCO.Add(new Point(corner.X, corner.Y));
+            corner.Y += GetBl(clipData) * UnitScale;
+            points1.Add(new Point(corner.X, corner.Y));
             // The outline crosses to a canvas-derived X and then climbs to Y 0. Together these
             // close the shape around the canvas edge; no corners are recorded for them.
-            current.X = ilz(canvas);
+            current.X = GetElementWidth(canvas);
             segment = new LineSegment(new Point(current.X, current.Y), true);
-            ioc(ilx(figure), segment);
+            AddSegment(GetSegments(figure), segment);
             current.Y = 0d;
             segment = new LineSegment(new Point(current.X, current.Y), true);
-            ioc(figure.Segments, segment);
+            AddSegment(figure.Segments, segment);
             // The last segment returns to the start X computed at step 37, so the figure closes
             // where it began.
-            current.X = origin.X + ilv(PKDFFFIGNACGPGPCDAKCLKJFILOHHDOALLDK) / 2d;
-            current.X += ike(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-            current.X += iln(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+            current.X = origin.X + GetProfileWebThickness(profile2) / 2d;
+            current.X += ike(clipData) * UnitScale;
+            current.X += GetAu(clipData) * UnitScale;
             segment = new LineSegment(new Point(current.X, current.Y), true);
-            ioc(ilx(figure), segment);
+            AddSegment(GetSegments(figure), segment);
             return figure;
         }
 
