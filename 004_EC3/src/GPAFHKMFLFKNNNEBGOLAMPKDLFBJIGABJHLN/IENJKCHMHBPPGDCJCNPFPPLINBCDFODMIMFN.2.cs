@@ -1,3 +1,4 @@
+using static EC3.Shape.TubeTrussAccessors;
 using System.Drawing.Drawing2D;
 using EC3.Data;
 using EC3.Draw;
@@ -5,7 +6,6 @@ using EC3.Properties;
 using GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN;
 using System.Windows;
 using System.Windows.Controls;
-using DiagonalsPage = EC3.App.TubeTrussDiagonalsPage;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
@@ -28,7 +28,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             double firstShift = BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE / FKAOBCEHEBNCMFGOLNPHOJKLHBHFBCLPHGLD;
             double secondShift = BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE / KLPFINNEMGHKLKOFMOMEJBHDEIBBOJLKCFOG;
             // Размеры
-            if (mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeKT)
+            if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeKT)
             {
                 startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
                 // Every gap dimension line sits at the same height above the joint, 1.5 times half
@@ -41,19 +41,19 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 // dimension back on itself.
                 if (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK > 0)
                 {
-                    ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(startPoint, endPoint, 50, (string)mxj(), Dimension.DimmLocation.HorizontUp);
+                    ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(startPoint, endPoint, 50, (string)GetTubeG1Text(), Dimension.DimmLocation.HorizontUp);
                 }
                 else
                 {
-                    ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(endPoint, startPoint, 50, (string)mxj(), Dimension.DimmLocation.HorizontUp);
+                    ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(endPoint, startPoint, 50, (string)GetTubeG1Text(), Dimension.DimmLocation.HorizontUp);
                 }
-                mzx(ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE, DiagonalsPage.txtg1);
-                mzw(ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE, b);
+                SetDimensionTextBoxControl(ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE, EC3.App.TubeTrussDiagonalsPage.txtg1);
+                DrawDimension(ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE, b);
             }
             // For a K joint one gap spans from the first offset on the left to the second on the
             // right, measured from the joint point itself, and not from the middle of the third
             // member as in a KT joint.
-            if (mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeK)
+            if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeK)
             {
                 startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
                 startPoint.Offset(-BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
@@ -68,14 +68,14 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 }
                 else
                 {
-                    ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB = new Dimension(endPoint, startPoint, 50, (string)mxk(), Dimension.DimmLocation.HorizontUp);
+                    ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB = new Dimension(endPoint, startPoint, 50, (string)GetTubeGText(), Dimension.DimmLocation.HorizontUp);
                 }
-                mzx(ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB, DiagonalsPage.txtg);
-                mzw(ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB, b);
+                SetDimensionTextBoxControl(ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB, EC3.App.TubeTrussDiagonalsPage.txtg);
+                DrawDimension(ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB, b);
             }
             // A KT joint gets both this gap and the one on the left, so it falls into two of these
             // blocks. An N joint gets only this one.
-            if (mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeN || mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeKT)
+            if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeN || GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeKT)
             {
                 startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
                 startPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
@@ -83,21 +83,21 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 endPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI + NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
                 if (NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP > 0)
                 {
-                    FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(startPoint, endPoint, 50, (string)mxl(), Dimension.DimmLocation.HorizontUp);
+                    FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(startPoint, endPoint, 50, (string)GetTubeG2Text(), Dimension.DimmLocation.HorizontUp);
                 }
                 else
                 {
-                    FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(endPoint, startPoint, 50, (string)mxl(), Dimension.DimmLocation.HorizontUp);
+                    FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(endPoint, startPoint, 50, (string)GetTubeG2Text(), Dimension.DimmLocation.HorizontUp);
                 }
-                mzx(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, DiagonalsPage.txtg2);
-                mzw(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, b);
+                SetDimensionTextBoxControl(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, EC3.App.TubeTrussDiagonalsPage.txtg2);
+                DrawDimension(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, b);
             }
             // Первый раскос
             if (FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK.IsDiag1Exist)
             {
                 // For an X joint the first diagonal is drawn mirrored to the other side of the
                 // chord, so its label point flips the sign of the vertical offset.
-                if (mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) != TubeTrussData.NodeType.NodeX)
+                if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) != TubeTrussData.NodeType.NodeX)
                 {
                     // At 0.95 of the member length along its direction, the label sits near the
                     // far end of the diagonal. The angle arc further on uses 0.5, which keeps it
@@ -113,13 +113,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 // The label's horizontal extent grows as the member gets more vertical, because it
                 // divides by the direction component. A zero component gives an infinite extent.
                 endPoint.Offset(0.5 * FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO / IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB, 0);
-                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)mxm());
-                mzr(symbol, true);
-                mzy(symbol, DiagonalsPage.cmbSectionDiag1);
+                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal1Text());
+                SetLaceDimensionIsSensitive(symbol, true);
+                SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag1);
                 symbol.Draw(b);
                 // Угол первого раскоса
                 endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                if (mza(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeX)
+                if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeX)
                 {
                     endPoint.Offset(0, 0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
                     startPoint = new Point(-0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, 0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
@@ -134,24 +134,24 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X - firstShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
                 // This call puts the text on the left for the first diagonal. The second diagonal
                 // puts it on the right.
-                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)mxn(), BraveRex.OldControls.Marks.Position.Left);
-                mzr(symbol, true);
+                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetTubeQ1Text(), BraveRex.OldControls.Marks.Position.Left);
+                SetLaceDimensionIsSensitive(symbol, true);
                 // This label is bound to the angle field through its own method, whereas the other
                 // items go through a helper.
-                symbol.TextBoxControl = DiagonalsPage.txtAngDiag1;
-                mzz(symbol, b);
+                symbol.TextBoxControl = EC3.App.TubeTrussDiagonalsPage.txtAngDiag1;
+                DrawLaceDimension(symbol, b);
             }
             // Второй раскос
-            if (mzc(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK))
+            if (GetIsDiag2Exist(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK))
             {
                 startPoint = new Point(0.75 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE, -0.75 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE);
                 startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X + secondShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
                 endPoint = startPoint;
                 endPoint.Offset(DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL, 0);
-                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)mxo());
-                mzr(symbol, true);
-                symbol.TextBoxControl = DiagonalsPage.cmbSectionDiag2;
-                mzz(symbol, b);
+                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal2Text());
+                SetLaceDimensionIsSensitive(symbol, true);
+                symbol.TextBoxControl = EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag2;
+                DrawLaceDimension(symbol, b);
                 //  Угол второго раскоса
                 startPoint = new Point(0.5 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE, -0.5 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE);
                 startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X + secondShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
@@ -159,23 +159,23 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 endPoint.Offset(DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL / AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
                 // The points are given reversed, with the chord end first, so that the arc is
                 // measured from the chord side.
-                symbol = new BraveRex.OldControls.Marks(endPoint, startPoint, (string)mxp(), BraveRex.OldControls.Marks.Position.Right);
-                mzr(symbol, true);
-                mzy(symbol, DiagonalsPage.txtAngDiag2);
-                mzz(symbol, b);
+                symbol = new BraveRex.OldControls.Marks(endPoint, startPoint, (string)GetTubeQ2Text(), BraveRex.OldControls.Marks.Position.Right);
+                SetLaceDimensionIsSensitive(symbol, true);
+                SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.txtAngDiag2);
+                DrawLaceDimension(symbol, b);
             }
             // Третий раскос
-            if (!mzd(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK)) return;
+            if (!GetIsDiag3Exist(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK)) return;
             startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
             // The third member is labelled on the vertical through the joint, at 0.85 of its
             // length below the joint.
             startPoint.Offset(0, -0.85 * IPJDPEPKMEFDDFNNFMABFLHPJEOIEKOLKIPF);
             endPoint = startPoint;
             endPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, 0);
-            symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)mxq());
-            mzr(symbol, true);
-            mzy(symbol, DiagonalsPage.cmbSectionDiag3);
-            mzz(symbol, b);
+            symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal3Text());
+            SetLaceDimensionIsSensitive(symbol, true);
+            SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag3);
+            DrawLaceDimension(symbol, b);
         }
         /// <summary>
         /// The order of these steps matters. The canvas is cleared, then the base drawing is
@@ -183,7 +183,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         /// </summary>
         private void IKOGNHBGADDIHKJIEMBPFHPADLJKIOICNMPA()
         {
-            mzg(mzf(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG));
+            ClearChildren(GetChildren(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG));
             CPLABEIKLDFDFOBMMPNGFDPPKFOPDENFNFLI(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG, true);
             EDBMAKGPIIEICFELBHIKEFMMPNMCHKOCJFLN(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG);
         }

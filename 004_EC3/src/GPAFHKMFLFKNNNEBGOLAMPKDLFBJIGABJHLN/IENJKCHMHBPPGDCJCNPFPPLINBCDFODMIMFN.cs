@@ -1,3 +1,4 @@
+using static EC3.Shape.TubeTrussAccessors;
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
     using System.Runtime.CompilerServices;

@@ -291,25 +291,24 @@ namespace EC3.Shape
     }
 
     /// <summary>
-    /// Lace dimensions are configured through methods rather than properties, and the object must
-    /// be a LaceDimension, not a plain Dimension.
+    /// Lace dimensions are the truss drawing's labels along the laces (drawing marks).
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetLaceDimensionIsSensitive(object dimension, bool value)
     {
-      ((LaceDimension)dimension).SetIsSensitive(value);
+      ((BraveRex.OldControls.Marks)dimension).IsSensitive = value;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetLaceDimensionTextBoxControl(object dimension, object control)
     {
-      ((LaceDimension)dimension).SetTextBoxControl((Control)control);
+      ((BraveRex.OldControls.Marks)dimension).TextBoxControl = (Control)control;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void DrawLaceDimension(object dimension, object canvas)
     {
-      ((LaceDimension)dimension).Draw((Canvas)canvas);
+      ((BraveRex.OldControls.Marks)dimension).Draw((Canvas)canvas);
     }
 
     #endregion
@@ -319,13 +318,13 @@ namespace EC3.Shape
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetForcesTextBoxControl(object forces, object control)
     {
-      ((Forces)forces).SetTextBoxControl((Control)control);
+      ((BraveRex.OldControls.Forces)forces).TextBoxControl = (Control)control;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void DrawForces(object forces, object canvas)
     {
-      ((Forces)forces).Draw((Canvas)canvas);
+      ((BraveRex.OldControls.Forces)forces).Draw((Canvas)canvas);
     }
 
     /// <summary>
@@ -334,13 +333,13 @@ namespace EC3.Shape
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetForcesScale(object forces, double value)
     {
-      ((Forces)forces).SetScale(value);
+      ((BraveRex.OldControls.Forces)forces).ScaleFactor = value;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetForcesOrigin(object forces, Point origin)
     {
-      ((Forces)forces).SetOrigin(origin);
+      ((BraveRex.OldControls.Forces)forces).TransformOrigin = origin;
     }
 
     /// <summary>
@@ -349,7 +348,7 @@ namespace EC3.Shape
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void SetForcesSweepDirection(object forces, SweepDirection direction)
     {
-      ((Forces)forces).SetSweepDirection(direction);
+      ((BraveRex.OldControls.Forces)forces).MomentDirection = direction;
     }
 
     #endregion
