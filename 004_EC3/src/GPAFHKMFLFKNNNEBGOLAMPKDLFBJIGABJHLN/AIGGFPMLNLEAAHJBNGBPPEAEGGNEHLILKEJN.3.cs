@@ -24,60 +24,60 @@ internal partial class AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN {
         }
         // The first path point is the reference corner. It is shifted back by half of each extent
         // so that the pieces are placed around it instead of starting at it.
-        Point origin=this.DGDKJMKJEJBAINFJFDBKALALCNGGOBINPDGC.PathPoints[0];
+        Point origin=this.profile1.PathPoints[0];
         // For example, if iqx gives 200 and PathPoints[0].X is 500, origin.X becomes 400, and the
         // right-hand piece then sits at 600.
-        origin.X-=iqx(this.DGDKJMKJEJBAINFJFDBKALALCNGGOBINPDGC)/2;
-        origin.Y-=iqt(this.DGDKJMKJEJBAINFJFDBKALALCNGGOBINPDGC)/2;
+        origin.X-=this.profile1.Width/2;
+        origin.Y-=this.profile1.Height/2;
         // The right-hand corner is one full iqx step from the shifted origin on the same row.
         Point right=new Point(
-                origin.X+iqx(this.DGDKJMKJEJBAINFJFDBKALALCNGGOBINPDGC),
+                origin.X+this.profile1.Width,
                 origin.Y);
         // The lower row sits two iqt steps below the origin. Half a step was already taken off
         // above, so it ends one and a half steps below the first path point.
         Point below=new Point(
                 origin.X,
-                origin.Y+iqt(this.DGDKJMKJEJBAINFJFDBKALALCNGGOBINPDGC)*2);
+                origin.Y+this.profile1.Height*2);
         // This is built from right, not from origin, so the lower-right piece shares its X with
         // the upper-right piece.
         Point belowRight=new Point(
                 right.X,
-                right.Y+iqt(this.DGDKJMKJEJBAINFJFDBKALALCNGGOBINPDGC)*2);
+                right.Y+this.profile1.Height*2);
         // The second operand reads WebStiffeners. The pieces are drawn when either check passes,
         // and otherwise the corner references are cleared.
-        if(iqu(iqy(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))||iqu(ipi(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) {
+        if(this.endplateData.TrapezStiffeners.IsPresent||((StiffenerData)ipi(this.endplateData)).IsPresent) {
             // Sign pair (1,1) means no mirroring. Each call gets its own field by ref so the
             // callee can store or replace the element it draws there.
-            this.EPCFENOGDBENFEMIDHHCCNHNEGANFADPFONI(
-                    origin,1.0,1,1,(ProfileData)ipo(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA),
-                    ref this.OCMBEMLLKBCLMLHBEJDJAFHLPFKAAJPCHDCE,
-                    canvas,(SolidColorBrush)iox(),enabled);
+            this.DrawStiffenerPlate(
+                    origin,1.0,1,1,(ProfileData)ipo(this.endplateData),
+                    ref this.plate1,
+                    canvas,(SolidColorBrush)ioo(),enabled);
             // X sign -1 mirrors the upper-right piece horizontally against the upper-left one.
             // Both upper pieces use ColumnUp.
-            this.EPCFENOGDBENFEMIDHHCCNHNEGANFADPFONI(
-                    right,1.0,-1,1,(ProfileData)ipo(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA),
-                    ref this.LGJHMCJFFDAFIENFPPGPLFKGCMDLEMGKKLON,
-                    canvas,(SolidColorBrush)iox(),enabled);
+            this.DrawStiffenerPlate(
+                    right,1.0,-1,1,(ProfileData)ipo(this.endplateData),
+                    ref this.plate2,
+                    canvas,(SolidColorBrush)ioo(),enabled);
             // Y sign -1 mirrors the lower pieces vertically. The lower row uses ColumnLow instead
             // of ColumnUp, so the two column sizes can differ.
-            this.EPCFENOGDBENFEMIDHHCCNHNEGANFADPFONI(
-                    below,1.0,1,-1,(ProfileData)ipr(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA),
-                    ref this.LHDLIFNFIFPKNHPNNNFHKNIBOJIFDIBBFEHO,
-                    canvas,(SolidColorBrush)iox(),enabled);
+            this.DrawStiffenerPlate(
+                    below,1.0,1,-1,(ProfileData)ipr(this.endplateData),
+                    ref this.plate3,
+                    canvas,(SolidColorBrush)ioo(),enabled);
             // Both signs negative give the point-mirrored lower-right piece. It stays consistent
             // with the other three only if the sign pairs keep this order.
-            this.EPCFENOGDBENFEMIDHHCCNHNEGANFADPFONI(
-                    belowRight,1.0,-1,-1,(ProfileData)ipr(this.BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA),
-                    ref this.ANPBACDJPKGMIBJCNFBONFKPMEGLJLNLFKFI,
-                    canvas,(SolidColorBrush)iox(),enabled);
+            this.DrawStiffenerPlate(
+                    belowRight,1.0,-1,-1,(ProfileData)ipr(this.endplateData),
+                    ref this.plate4,
+                    canvas,(SolidColorBrush)ioo(),enabled);
         }
         else {
             // All four references are cleared together, so that code reading them later sees null
             // rather than pieces from an earlier drawing.
-            this.OCMBEMLLKBCLMLHBEJDJAFHLPFKAAJPCHDCE=null;
-            this.LGJHMCJFFDAFIENFPPGPLFKGCMDLEMGKKLON=null;
-            this.LHDLIFNFIFPKNHPNNNFHKNIBOJIFDIBBFEHO=null;
-            this.ANPBACDJPKGMIBJCNFBONFKPMEGLJLNLFKFI=null;
+            this.plate1=null;
+            this.plate2=null;
+            this.plate3=null;
+            this.plate4=null;
         }
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -28,29 +28,29 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 position = new Point(origin.X, origin.Y);
                 spaces = new EC3Collection<double>();
                 rowSpaces = new EC3Collection<double>();
-                // RowsLength is NumberRows times the scale, not a sum of row spacings; the same
+                // RowsLength is RowsCount times the scale, not a sum of row spacings; the same
                 // product is the single entry of rowSpaces.
-                rowsLength = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Bolts.NumberRows * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+                rowsLength = endplateData.Bolts.RowsCount * UnitScale;
                 spacesLength = 0;
 
                 // SpacesLength is the scaled sum of all spaces. An empty ListSpaces leaves it at
                 // 0, and the centring offset then has no spacing term.
-                for (index = 0; index < BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Bolts.ListSpaces.Count; index++)
+                for (index = 0; index < endplateData.Bolts.ListSpaces.Count; index++)
                 {
-                    spaces.Add(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Bolts.ListSpaces[index] * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH);
-                    spacesLength += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Bolts.ListSpaces[index] * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+                    spaces.Add(endplateData.Bolts.ListSpaces[index] * UnitScale);
+                    spacesLength += endplateData.Bolts.ListSpaces[index] * UnitScale;
                 }
 
-                rowSpaces.Add(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Bolts.NumberRows * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH);
+                rowSpaces.Add(endplateData.Bolts.RowsCount * UnitScale);
 
                 // The map origin moves from the given origin by the scaled column count plus half
                 // of rowsLength.
-                position.X += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Bolts.NumberColumns * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH + rowsLength / 2;
-                position.Y += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Bolts.NumberRows * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH + spacesLength / 2;
+                position.X += endplateData.Bolts.ColumnCount * UnitScale + rowsLength / 2;
+                position.Y += endplateData.Bolts.RowsCount * UnitScale + spacesLength / 2;
 
-                boltmap = new Boltmap(position, Boltmap.BoltmapType.IrregularMap, spaces, rowSpaces, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Bolts.NumberColumns);
-                boltmap.Scale = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-                boltmap.BoltmapGroup = HLPNOPAHCGEDJLHKACCEDFJJGOLEGCDCFGJO;
+                boltmap = new Boltmap(position, Boltmap.BoltmapType.IrregularMap, spaces, rowSpaces, endplateData.Bolts.Diameter * UnitScale);
+                boltmap.StrockeThickness = mainScale;
+                boltmap.Draw(canvas);
             }
         }
 
@@ -69,17 +69,17 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 return;
             }
 
-            width = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Width * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH * direction * orientation;
-            height = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH * direction * orientation;
-            thickness = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Thickness * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH * direction;
-            position = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Position * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH * direction;
+            width = endplateData.WebStiffeners.Length * UnitScale * direction * orientation;
+            height = endplateData.WebStiffeners.Height * UnitScale * direction * orientation;
+            thickness = endplateData.WebStiffeners.Thickness * UnitScale * direction;
+            position = endplateData.WebStiffeners.Es * UnitScale * direction;
 
             profileSize = alongHeight ? profile.Height : profile.Width;
-            plateSize = alongHeight ? BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height : BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Width;
+            plateSize = alongHeight ? endplateData.EndPlate.Height : endplateData.EndPlate.Width;
             // Overhang is half the end plate's excess over the profile, less the stiffener
             // position, all scaled. Example with scale 1, direction 1: plate 300, profile 200,
             // position 10 gives (300-200)/2 - 10 = 40.
-            overhang = (plateSize * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH - profileSize * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH) / 2 * direction - position;
+            overhang = (plateSize * UnitScale - profileSize * UnitScale) / 2 * direction - position;
             // Gap is taken before the side flip, so both values flip together. With overhang 40
             // and thickness 10 the gap is 30.
             gap = overhang - thickness;
@@ -91,7 +91,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             start = new Point(origin.X + position, origin.Y);
 
-            plate = new Plate(start, width, overhang, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Thickness, Plate.PlateType.FreeShape);
+            plate = new Plate(start, width, overhang, endplateData.WebStiffeners.Thickness, Plate.PlateType.FreeShape);
             plate.FreeShapePoints.Add(start);
 
             corner = new Point(start.X, start.Y - height);
@@ -113,9 +113,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             plate.FreeShapePoints.Add(corner);
 
             plate.FillColor = fill;
-            plate.ReferencePoint = DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI;
-            plate.Scale = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            plate.Group = canvas;
+            plate.ScaleTransOrigin = leftCenter;
+            plate.StrockeThickness = mainScale;
+            plate.Draw(canvas);
         }
 
 
@@ -133,21 +133,21 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             position = new Point(origin.X, origin.Y);
 
             // For IPE beams, Width and Height are swapped before the weld rectangle is sized.
-            if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.BeamData.IsIPE)
+            if (endplateData.ColumnRotated)
             {
-                height = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.BeamData.Width * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-                width = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.BeamData.Height * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+                height = endplateData.ColumnUp.Width * UnitScale;
+                width = endplateData.ColumnUp.Height * UnitScale;
             }
             else
             {
-                height = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.BeamData.Height * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-                width = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.BeamData.Width * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+                height = endplateData.ColumnUp.Height * UnitScale;
+                width = endplateData.ColumnUp.Width * UnitScale;
             }
 
             // Twice the stiffener thickness is added to each side length. Example with scale 1:
             // 200 wide and 10 thick gives 220.
-            height += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Thickness * 2 * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
-            width += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Thickness * 2 * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+            height += endplateData.WebStiffeners.Thickness * 2 * UnitScale;
+            width += endplateData.WebStiffeners.Thickness * 2 * UnitScale;
 
             weld = new Rectangle();
             weld.Width = width;
@@ -156,9 +156,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // The margin centres the rectangle on the origin by moving it back half its size on
             // each axis.
             weld.Margin = new Thickness(position.X - width / 2, position.Y - height / 2, 0, 0);
-            weld.StrokeThickness = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Thickness * DJMEIGIDMHAJOLIFEHCKDEGNIAIKFMNEGJBH;
+            weld.StrokeThickness = endplateData.WebStiffeners.Thickness * UnitScale;
             weld.Stroke = Brushes.Black;
-            weld.Tag = ShapeNames.Weld;
+            weld.Tag = BraveRex.OldControls.ShapeNames.Weld;
             canvas.Children.Add(weld);
         }
     }
