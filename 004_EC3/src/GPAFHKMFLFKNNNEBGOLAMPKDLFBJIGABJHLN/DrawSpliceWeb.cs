@@ -8,7 +8,7 @@ using Profile = BraveRex.OldControls.Profile;
 
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-  partial class DrawSpliceWeb
+  partial class KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ
   {
     #region Methods
 
@@ -16,68 +16,68 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
     {
       // Every part is positioned from a fresh copy of the base point, so shifts made for one part
       // never carry into the next.
-      GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(this.BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X, this.BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y);
+      thirdOrigin = new Point(this.secondOrigin.X, this.secondOrigin.Y);
       // The web marker is placed half the scaled beam height above the base point.
-      SpliceMap spliceMapWeb = new SpliceMap(new Point(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X, GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beams.Height * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2), "");
+      BraveRex.OldControls.Marks spliceMapWeb = new BraveRex.OldControls.Marks(new Point(thirdOrigin.X, thirdOrigin.Y - spliceData.Beams.Height * unitScale / 2), "");
       spliceMapWeb.Draw(cv);
 
       // Half of the plate width beyond the gap A, in drawing units, plus a 40 unit margin; with
       // Width 300, A 10 and scale 1 this gives 185.
-      double length = (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.SplicesFlange.Width - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.A) * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2 + 40;
+      double length = (spliceData.SplicesFlange.Width - spliceData.A) * unitScale / 2 + 40;
 
-      GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(this.BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X, this.BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y);
+      thirdOrigin = new Point(this.secondOrigin.X, this.secondOrigin.Y);
       // The left beam end is shifted by half the gap A so the two ends leave a drawn gap of A
       // times the scale between them.
-      GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X -= BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.A * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2;
-      CCEMNIFGKAILOFBPJGDAIPMOGAEKPFPMCGIC = new Profile(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH, Profile.ProfileType.H_Shape, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beams.Height * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beams.b * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beams.WebThickness * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beams.FlangeThickness * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM);
-      CCEMNIFGKAILOFBPJGDAIPMOGAEKPFPMCGIC.SetLabels(Profile.ViewType.Top);
-      CCEMNIFGKAILOFBPJGDAIPMOGAEKPFPMCGIC.SetLabels(Profile.Direction.Left);
-      CCEMNIFGKAILOFBPJGDAIPMOGAEKPFPMCGIC.SetStroke(br);
-      CCEMNIFGKAILOFBPJGDAIPMOGAEKPFPMCGIC.IsSensitive = false;
+      thirdOrigin.X -= spliceData.A * unitScale / 2;
+      profile3 = new Profile(thirdOrigin, Profile.ProfileType.H_Shape, spliceData.Beams.Height * unitScale, spliceData.Beams.Width * unitScale, spliceData.Beams.WebThickness * unitScale, spliceData.Beams.FlangeThickness * unitScale);
+      profile3.View = Profile.ViewType.Top;
+      profile3.SideDirection = Profile.Direction.Left;
+      profile3.StrokeColor = br;
+      profile3.IsSensitive = false;
       // Both beam ends use the same drawn length so they stay symmetric about the joint, 30 units
       // longer than the plate overhang.
-      CCEMNIFGKAILOFBPJGDAIPMOGAEKPFPMCGIC.Height = length + 30;
-      CCEMNIFGKAILOFBPJGDAIPMOGAEKPFPMCGIC.DistanceForDims = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-      CCEMNIFGKAILOFBPJGDAIPMOGAEKPFPMCGIC.Draw(cv);
+      profile3.Length = length + 30;
+      profile3.StrockeThickness = scaleFactor;
+      profile3.Draw(cv);
 
-      GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(this.BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X, this.BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y);
+      thirdOrigin = new Point(this.secondOrigin.X, this.secondOrigin.Y);
       // Mirror of the left end: shifted right by the same half gap.
-      GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.A * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2;
-      AEBGLMAAINFIEAHMBOCMGPMHIDLNJILJHFNH = new Profile(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH, Profile.ProfileType.H_Shape, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beams.Height * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beams.b * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beams.WebThickness * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beams.FlangeThickness * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM);
-      AEBGLMAAINFIEAHMBOCMGPMHIDLNJILJHFNH.SetLabels(Profile.ViewType.Top);
-      AEBGLMAAINFIEAHMBOCMGPMHIDLNJILJHFNH.SetLabels(Profile.Direction.Right);
-      AEBGLMAAINFIEAHMBOCMGPMHIDLNJILJHFNH.SetStroke(br);
-      AEBGLMAAINFIEAHMBOCMGPMHIDLNJILJHFNH.SetLabels(false);
-      AEBGLMAAINFIEAHMBOCMGPMHIDLNJILJHFNH.Height = length + 30;
-      AEBGLMAAINFIEAHMBOCMGPMHIDLNJILJHFNH.DistanceForDims = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-      AEBGLMAAINFIEAHMBOCMGPMHIDLNJILJHFNH.Draw(cv);
+      thirdOrigin.X += spliceData.A * unitScale / 2;
+      profile4 = new Profile(thirdOrigin, Profile.ProfileType.H_Shape, spliceData.Beams.Height * unitScale, spliceData.Beams.Width * unitScale, spliceData.Beams.WebThickness * unitScale, spliceData.Beams.FlangeThickness * unitScale);
+      profile4.View = Profile.ViewType.Top;
+      profile4.SideDirection = Profile.Direction.Right;
+      profile4.StrokeColor = br;
+      profile4.IsSensitive = false;
+      profile4.Length = length + 30;
+      profile4.StrockeThickness = scaleFactor;
+      profile4.Draw(cv);
 
       // Without flange cover plates the stored plate is cleared so no earlier plate lingers in the
       // field after this drawing.
-      if (!BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.IsFlangeSlices)
+      if (!spliceData.IsFlangeSlices)
       {
-        OAGKPPFCCNCLBFJIDAGMAHMGHKFMHAKMICBD = null;
+        plate3 = null;
         return;
       }
 
       // The origin is reset because the point was moved for the right beam end; the plate is
       // centred on the joint.
-      GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH = new Point(this.BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X, this.BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y);
-      OAGKPPFCCNCLBFJIDAGMAHMGHKFMHAKMICBD = new Plate(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.SplicesFlange.Height * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.SplicesFlange.Width * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.SplicesFlange.Thickness * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, Plate.PlateType.Rectangle);
-      OAGKPPFCCNCLBFJIDAGMAHMGHKFMHAKMICBD.SetLabels(Plate.ViewType.Front);
-      OAGKPPFCCNCLBFJIDAGMAHMGHKFMHAKMICBD.SetStroke(br);
-      OAGKPPFCCNCLBFJIDAGMAHMGHKFMHAKMICBD.IsSensitive = false;
-      OAGKPPFCCNCLBFJIDAGMAHMGHKFMHAKMICBD.DistanceForDims = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-      OAGKPPFCCNCLBFJIDAGMAHMGHKFMHAKMICBD.Draw(cv);
+      thirdOrigin = new Point(this.secondOrigin.X, this.secondOrigin.Y);
+      plate3 = new Plate(thirdOrigin, spliceData.SplicesFlange.Height * unitScale, spliceData.SplicesFlange.Width * unitScale, spliceData.SplicesFlange.Thickness * unitScale, Plate.PlateType.Rectangle);
+      plate3.View = Plate.ViewType.Front;
+      plate3.StrokeColor = br;
+      plate3.IsSensitive = false;
+      plate3.StrockeThickness = scaleFactor;
+      plate3.Draw(cv);
 
       // The marker arrow runs from just below the cover plate's inner face, (Height -
       // 2*Thickness)/2 above the origin, up to 40 units past the beam's top edge; both points sit
       // half the clear gap (Width - A)/2 right of centre, so with Width 300, A 10 and scale 1 the
       // x offset is 145.
-      SpliceMap spliceMapFlange = new SpliceMap(new Point(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X + (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.SplicesFlange.Width - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.A) / 2 * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y - (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.SplicesFlange.Height - 2 * BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.SplicesFlange.Thickness) * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2), new Point(GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.X + (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.SplicesFlange.Width - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.A) / 2 * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM, GFIBABFDOHPEKJIJBNKDMNPKKFBGAGMPPNGH.Y - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Beams.Height * ELBIGBEOIGDKKGCODKJHEINJGABAEBCMPGEM / 2 - 40), (string)EC3.App.SpliceGeometryPage.cmbMaterialsFS.SelectedItem);
+      BraveRex.OldControls.Marks spliceMapFlange = new BraveRex.OldControls.Marks(new Point(thirdOrigin.X + (spliceData.SplicesFlange.Width - spliceData.A) / 2 * unitScale, thirdOrigin.Y - (spliceData.SplicesFlange.Height - 2 * spliceData.SplicesFlange.Thickness) * unitScale / 2), new Point(thirdOrigin.X + (spliceData.SplicesFlange.Width - spliceData.A) / 2 * unitScale, thirdOrigin.Y - spliceData.Beams.Height * unitScale / 2 - 40), (string)EC3.App.SpliceGeometryPage.cmbMaterialsFS.SelectedItem);
       // The marker takes its material from the same combo box as its label, so the combo box must
       // already hold a string selection.
-      spliceMapFlange.SetSpliceMaterial(EC3.App.SpliceGeometryPage.cmbMaterialsFS);
+      spliceMapFlange.TextBoxControl = EC3.App.SpliceGeometryPage.cmbMaterialsFS;
       spliceMapFlange.Draw(cv);
     }
     #endregion

@@ -21,19 +21,19 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 return;
 
             // Clearing first keeps each redraw from stacking new symbols over old ones.
-            NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE.Children.Clear();
+            sideCanvas.Children.Clear();
 
-            JFLDFHCLGOPLCBCLNAOMGADGHMAOOHBECEKE(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(), true);
+            DrawPlates(sideCanvas, Brushes.Black, true);
 
             // Anchor sits 40 right of the first path point and 30 above its vertical midpoint;
             // e.g. point (0,0) with height 100 gives (40,20).
-            System.Windows.Point P = new System.Windows.Point(OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM.PathPoints[0].X + 40, OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM.PathPoints[0].Y + iho(OCJLADDAPFMLCOPIMEKJLLLBLGOGHAGLEPGM) / 2 - 30);
+            System.Windows.Point P = new System.Windows.Point(profile1.PathPoints[0].X + 40, profile1.PathPoints[0].Y + iho(profile1) / 2 - 30);
 
             Forces V = new Forces(P, Forces.Direction.Down, Forces.FType.LineForce, (string)ijc());
 
             // Linking ties each symbol to its field on the splice forces page.
             ijn(V, EC3.App.SpliceForcesPage.txtVb);
-            ijo(V, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            ijo(V, sideCanvas);
 
             // Offsets place N 20 right and 30 below V, and M 80 right at V's height.
             System.Windows.Point P1 = new System.Windows.Point(P.X + 20, P.Y + 30);
@@ -44,7 +44,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 (string)ijd());
 
             ijn(N, EC3.App.SpliceForcesPage.txtNb);
-            ijo(N, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            ijo(N, sideCanvas);
 
             System.Windows.Point P2 = new System.Windows.Point(P.X + 20 + 60, P.Y);
 
@@ -54,7 +54,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 EC3.Properties.Resources.All_M);
 
             ijn(M, EC3.App.SpliceForcesPage.txtMb);
-            ijo(M, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+            ijo(M, sideCanvas);
         }
     }
 }

@@ -104,12 +104,12 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 return;
             }
             ComputeLayout();
-            GIMHADABHPBGHAKCGHEOIFMLMAKCCBCDCLKG();
+            CreateDimms();
             BAEEEIELJNALHMLDDHKHHIIFFCLFIIONGKCE();
-            EEOIKKGCJIOHGOAMHLHFFCGOPOANHJCKCNKJ();
-            igf(mainCanvas);
-            igf(secondCanvas);
-            igf(sideCanvas);
+            DrawEffortOnSplice();
+            EC3.Draw.DrawManager.UpdateCanvas(mainCanvas);
+            EC3.Draw.DrawManager.UpdateCanvas(secondCanvas);
+            EC3.Draw.DrawManager.UpdateCanvas(sideCanvas);
         }
 
         /// <summary>
@@ -130,56 +130,154 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             }
             // Only when this condition holds does the height get two extra plate thicknesses, one
             // for each side of the profile.
-            if (igg(spliceData))
+            if (spliceData.IsFlangeSlices)
             {
-                height += 2 * igi(igh(spliceData)) * unitScale;
+                height += 2 * spliceData.SplicesFlange.Thickness * unitScale;
             }
-            height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(((ProfileData)igj(spliceData)).Height, igl(igk(spliceData))) * unitScale;
+            height += System.Math.Max(((ProfileData)spliceData.Beams).Height, spliceData.SplicesWeb.Height) * unitScale;
             // Fixed margin of 160 units that is added on top of the scaled geometry.
             height += 160;
-            height += igm(spliceData) * unitScale + 2 * igi(igk(spliceData)) * unitScale + ign(igj(spliceData)) * unitScale;
+            height += spliceData.WeldThickWeb * unitScale + 2 * spliceData.SplicesWeb.Thickness * unitScale + spliceData.Beams.WebThickness * unitScale;
             // The same height is used for all three canvases, so the views line up vertically.
             canvasHeight = height;
             mainCanvas.Height = canvasHeight;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(secondCanvas, canvasHeight);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(sideCanvas, canvasHeight);
+            secondCanvas.Height = canvasHeight;
+            sideCanvas.Height = canvasHeight;
 
-            if (igg(spliceData))
+            if (spliceData.IsFlangeSlices)
             {
-                halfWidth = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(((PlateData)igh(spliceData)).Width, igo(igk(spliceData))), igp(igj(spliceData))) * unitScale / 2 + 30;
+                halfWidth = System.Math.Max(System.Math.Max(((PlateData)spliceData.SplicesFlange).Width, spliceData.SplicesWeb.Width), spliceData.Beams.Width) * unitScale / 2 + 30;
             }
             else
             {
-                halfWidth = System.Math.Max(igo(igk(spliceData)), igp(igj(spliceData))) * unitScale / 2 + 30;
+                halfWidth = System.Math.Max(spliceData.SplicesWeb.Width, spliceData.Beams.Width) * unitScale / 2 + 30;
             }
             // Half of spliceData.A is subtracted, so a gap of 0.01 takes 5 units off halfWidth.
             halfWidth -= spliceData.A * unitScale / 2;
             width += 2 * halfWidth;
-            width += igq(spliceData) * unitScale;
+            width += spliceData.A * unitScale;
             width += 200;
-            width += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(30 + igq(spliceData) * unitScale / 2, igo(igh(spliceData)) * unitScale / 2) + 30;
-            width += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(((ProfileData)igj(spliceData)).Height * unitScale, 200);
+            width += System.Math.Max(30 + spliceData.A * unitScale / 2, spliceData.SplicesFlange.Width * unitScale / 2) + 30;
+            width += System.Math.Max(((ProfileData)spliceData.Beams).Height * unitScale, 200);
             // The side view starts at this point, after everything the main view needs and before
             // the side view's own extent.
             sideStart = width;
-            width += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(30 + igq(spliceData) * unitScale / 2, igo(igh(spliceData)) * unitScale / 2);
+            width += System.Math.Max(30 + spliceData.A * unitScale / 2, spliceData.SplicesFlange.Width * unitScale / 2);
             width += 270;
             canvasWidth = width;
-            ihq(mainCanvas, canvasWidth);
-            ihq(secondCanvas, canvasWidth);
+            mainCanvas.Width = canvasWidth;
+            secondCanvas.Width = canvasWidth;
             // The side canvas gets two thirds of the width, so a width of 1260 gives 840.
-            ihq(sideCanvas, canvasWidth * 2 / 3);
+            sideCanvas.Width = canvasWidth * 2 / 3;
 
             // The profile starts 130 units beyond halfWidth; the main origin sits a further 30
             // units plus half of the scaled igq value to the right, at mid-height.
             profileOffset = halfWidth + 130;
-            mainOrigin = new Point(profileOffset + 30 + igq(spliceData) * unitScale / 2, canvasHeight / 2);
+            mainOrigin = new Point(profileOffset + 30 + spliceData.A * unitScale / 2, canvasHeight / 2);
             secondOrigin = new Point(sideStart + 30, canvasHeight / 2);
             // The width and height ratios are taken against the 840 by 300 reference size.
             // zoomFactor and scaleFactor are built the same way from these ratios and the constant
             // 2.
-            zoomFactor = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasHeight / ReferenceHeight, 2));
-            scaleFactor = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasHeight / ReferenceHeight, 2));
+            zoomFactor = System.Math.Max(System.Math.Round(canvasWidth / ReferenceWidth, 2), System.Math.Round(canvasHeight / ReferenceHeight, 2));
+            scaleFactor = System.Math.Max(System.Math.Round(canvasWidth / ReferenceWidth, 2), System.Math.Round(canvasHeight / ReferenceHeight, 2));
+        }
+            /// <summary>
+        /// The connectors view: the splice in plan with its plates and bolt groups.
+        /// </summary>
+        private void BAEEEIELJNALHMLDDHKHHIIFFCLFIIONGKCE()
+        {
+            secondCanvas.Children.Clear();
+            DrawSpliceEx(secondCanvas, System.Windows.Media.Brushes.Black);
+        }
+
+        /// <summary>
+        /// Draws the two beams end to end across the gap a and the web splice plate over the joint
+        /// (elevation), and with flange splices the flange splice plate in plan beside them.
+        /// </summary>
+        private void DrawPlates(Canvas canvas, System.Windows.Media.SolidColorBrush brush, bool sensitive)
+        {
+            if (spliceData.BeamSection.Selected == null)
+            {
+                return;
+            }
+            double length = (spliceData.SplicesWeb.Width + spliceData.A) * unitScale / 2 + 60;
+            profile1 = DrawBeam(canvas, brush, new Point(mainOrigin.X - spliceData.A * unitScale / 2, mainOrigin.Y), Profile.Direction.Left, length);
+            profile2 = DrawBeam(canvas, brush, new Point(mainOrigin.X + spliceData.A * unitScale / 2, mainOrigin.Y), Profile.Direction.Right, length);
+            plate2 = DrawSplicePlate(canvas, brush, mainOrigin, spliceData.SplicesWeb, sensitive);
+            plate1 = spliceData.IsFlangeSlices ? DrawSplicePlate(canvas, brush, secondOrigin, spliceData.SplicesFlange, sensitive) : null;
+        }
+
+        private Profile DrawBeam(Canvas canvas, System.Windows.Media.SolidColorBrush brush, Point end, Profile.Direction direction, double length)
+        {
+            ProfileData beam = spliceData.Beams;
+            Profile profile = new Profile(end, spliceData.BeamSection.Selected.Type, beam.Height * unitScale, beam.Width * unitScale, beam.WebThickness * unitScale, beam.FlangeThickness * unitScale);
+            profile.View = Profile.ViewType.Side;
+            profile.SideDirection = direction;
+            profile.Length = length;
+            profile.StrokeColor = brush;
+            profile.ScaleTransOrigin = MainPosition;
+            profile.StrockeThickness = scaleFactor;
+            profile.Draw(canvas);
+            return profile;
+        }
+
+        private Plate DrawSplicePlate(Canvas canvas, System.Windows.Media.SolidColorBrush brush, Point center, PlateData data, bool sensitive)
+        {
+            Plate plate = new Plate(center, data.Height * unitScale, data.Width * unitScale, data.Thickness * unitScale, Plate.PlateType.Rectangle);
+            plate.View = Plate.ViewType.Front;
+            plate.StrokeColor = brush;
+            plate.IsSensitive = sensitive;
+            plate.ScaleTransOrigin = MainPosition;
+            plate.StrockeThickness = scaleFactor;
+            plate.Draw(canvas);
+            return plate;
+        }
+
+        /// <summary>
+        /// Draws the bolt groups on both sides of the joint: on the web splice plate from its ends
+        /// and upper edge (eswh, eswu), and on the flange splice plate from its ends and sides
+        /// (esf2, esf1).
+        /// </summary>
+        private void DrawBolts(Canvas canvas, System.Windows.Media.SolidColorBrush brush)
+        {
+            if (plate2 == null)
+            {
+                return;
+            }
+            boltmap1 = DrawBoltGroup(canvas, brush, plate2, spliceData.BoltWeb, spliceData.Eswh, spliceData.Eswu, -1);
+            boltmap2 = DrawBoltGroup(canvas, brush, plate2, spliceData.BoltWeb, spliceData.Eswh, spliceData.Eswu, 1);
+            if (plate1 == null)
+            {
+                boltmap3 = boltmap4 = null;
+                return;
+            }
+            boltmap3 = DrawBoltGroup(canvas, brush, plate1, spliceData.BoltFlange, spliceData.Esf2, spliceData.Esf1, -1);
+            boltmap4 = DrawBoltGroup(canvas, brush, plate1, spliceData.BoltFlange, spliceData.Esf2, spliceData.Esf1, 1);
+        }
+
+        private Boltmap DrawBoltGroup(Canvas canvas, System.Windows.Media.SolidColorBrush brush, Plate plate, BoltData bolts, double endDistance, double edgeDistance, int side)
+        {
+            EC3Collection<double> rows = new EC3Collection<double>();
+            EC3Collection<double> columns = new EC3Collection<double>();
+            double height = 0, width = 0;
+            foreach (double space in bolts.ListSpaces)
+            {
+                rows.Add(space * unitScale);
+                height += space * unitScale;
+            }
+            foreach (double space in bolts.ListSpacesColumn)
+            {
+                columns.Add(space * unitScale);
+                width += space * unitScale;
+            }
+            Point end = side < 0 ? plate.PathPoints[1] : plate.PathPoints[2];
+            Point center = new Point(end.X - side * (endDistance * unitScale + width / 2), end.Y + edgeDistance * unitScale + height / 2);
+            Boltmap boltmap = new Boltmap(center, Boltmap.BoltmapType.IrregularMap, rows, columns, bolts.Diameter * unitScale);
+            boltmap.StrokeColor = brush;
+            boltmap.ScaleTransOrigin = MainPosition;
+            boltmap.StrockeThickness = scaleFactor;
+            boltmap.Draw(canvas);
+            return boltmap;
         }
     }
 }
