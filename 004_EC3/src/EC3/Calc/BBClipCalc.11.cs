@@ -255,7 +255,7 @@ namespace EC3.Calc
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal static bool EvaluateClipData(object data)
       {
-          return ((BBClipData)data).AGBCKDLNDOAKLCOGFDFCAPCCEKPLALAIGLMO();
+          return ((BBClipData)data).IsClipAngel;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -495,7 +495,7 @@ namespace EC3.Calc
           PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
       }
 
-      private partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+      internal partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
       {
           public BraveRex.Data.Section MainSection;
           public BraveRex.Data.Material MainMaterial;
