@@ -334,6 +334,16 @@ namespace RobotOM
         /// <summary>The bar's rotation about its axis, in degrees.</summary>
         public double Gamma { get; set; }
 
+        /// <summary>The distance between the bar's nodes.</summary>
+        public double Length
+        {
+            get
+            {
+                IRobotNode start = (IRobotNode)nodes.Get(StartNode), end = (IRobotNode)nodes.Get(EndNode);
+                return Math.Sqrt(Math.Pow(end.X - start.X, 2) + Math.Pow(end.Y - start.Y, 2) + Math.Pow(end.Z - start.Z, 2));
+            }
+        }
+
         public IRobotLabel GetLabel(IRobotLabelType type)
         {
             IRobotLabel label;

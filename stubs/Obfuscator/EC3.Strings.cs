@@ -14,3 +14,10 @@ internal static class EncodedStrings
 {
     internal static string DecodeStringW(this byte[] data, int length) => string.Empty;
 }
+
+// The string method under the name EC3's section dialog calls (SectionData's number formats): no
+// hidden text.
+internal static class Conversions
+{
+    internal static string FromBase64(string data) => string.Empty;
+}

@@ -146,8 +146,9 @@ namespace EC3
             previewPage = null;
             // ReportFactory, the deserialization reactor and BoltsAnchors are created eagerly
             // here. The pages, project and managers are left null and must be assigned later
-            // before use.
-            ReportFactory = new BraveRex.Reporting.ReportFactory();
+            // before use. The factory is the iTextSharp one: the base class previews and exports
+            // nothing.
+            ReportFactory = new BraveRex.Reporting.rTextSharp.ReportFactory();
             IssueSelectorPage = null;
             CodeParametersPage = null;
             DBCMOPKJGMPLIDPPKEABDKNADENGFFPCMLFD = new EC3DeserializationReactor();

@@ -60,19 +60,19 @@ namespace EC3
                 materialNew = new BraveRex.Data.Material();
                 materialNew.Name = MLMHNNONINPIFIDGAKNNDDPHDAOPNOFEMPAE;
                 materialNew.Type = BraveRex.Data.Material.MaterialType.Steel;
-                materialNew.MaterialStandard = DNFPBBJCJAJHLDKBGALAMBEKFGKCGKHHIIJM;
+                materialNew.Database = DNFPBBJCJAJHLDKBGALAMBEKFGKCGKHHIIJM;
                 // Strengths and moduli are in pascals, so 245000000 is 245 MPa and 205000000000 is
                 // 205 GPa.
-                materialNew.YieldStrength = 245000000;
-                materialNew.UltimateStrength = 430000000;
-                materialNew.Elasticity = 205000000000;
+                materialNew.Resistance = 245000000;
+                materialNew.Maximum = 430000000;
+                materialNew.Young = 205000000000;
                 materialNew.Poissons = 0.30;
                 // These values satisfy G = E / (2(1 + nu)), since 205e9 / 2.6 is about 78.8e9,
-                // rounded here to 80e9. A change to Elasticity or Poissons leaves this value as it
+                // rounded here to 80e9. A change to Young or Poissons leaves this value as it
                 // stands.
-                materialNew.TransverseElasticity = 80000000000;
+                materialNew.Kirchoffs = 80000000000;
                 // The density is given as a weight per volume (N/m3), not a mass per volume.
-                materialNew.Density = 77010;
+                materialNew.SelfWeight = 77010;
 
                 pData.General.Materials.Items.Add(materialNew);
             }
@@ -81,55 +81,31 @@ namespace EC3
             {
                 // Default
                 sectionNew = new BraveRex.Data.Section();
-                sectionNew.EpLim = 10;
                 sectionNew.Name = EMADJJJLIJPBIHGIMMHIAKMNLEGADPHAFPAL;
-                sectionNew.SheetPath = EAFGDCCIECCOKDCEPHEEPBLOKBGPGFFBGGIF;
-                sectionNew.OrientSheet = 100.0;
-                sectionNew.EpLeft = 0.0;
-                sectionNew.EpRight = 0.0;
-                // Section dimensions are in metres, so H = 0.096 is 96 mm and TW = 0.005 is 5 mm.
+                // Section dimensions are in metres, so H = 0.096 is 96 mm and EA (the web) = 0.005 is 5 mm.
                 sectionNew.H = 0.096;
                 sectionNew.B = 0.1;
-                sectionNew.TW = 0.005;
-                sectionNew.TF = 0.008;
-                sectionNew.R1 = 0.0;
-                sectionNew.R2 = 0.0;
+                sectionNew.EA = 0.005;
+                sectionNew.ES = 0.008;
                 sectionNew.RA = 0.012;
-                sectionNew.TAXT = 0.0;
-                sectionNew.TAXB = 0.0;
                 sectionNew.VY = 0.05;
                 sectionNew.VPY = 0.05;
                 sectionNew.VZ = 0.048;
                 sectionNew.VPZ = 0.048;
-                sectionNew.D = 0.0;
-                sectionNew.E = 0.0;
-                sectionNew.F = 0.0;
-                sectionNew.WY = 0.0;
-                sectionNew.WZ = 0.0;
-                sectionNew.WPY = 0.0;
-                sectionNew.WPZ = 0.0;
-                sectionNew.IW = 0.0;
-                sectionNew.IYZ = 0.0;
+                sectionNew.IOMEGA = 0.0;
                 sectionNew.SY = 0.0;
                 sectionNew.SZ = 0.0;
-                sectionNew.Surface = 0.5614;
-                // With Area at 0.0021 m2 and Density at 77010 N/m3 the weight is about 161.7 N/m,
-                // which is about 16.5 kgf/m. This is close to Weight, so a change to Area or
-                // Density should be checked against Weight.
-                sectionNew.Area = 0.0021;
-                sectionNew.YC = 0.0;
-                sectionNew.ZC = 0.0;
-                sectionNew.Alpha = 0.0;
+                sectionNew.SURF = 0.5614;
+                // With SX (the area) at 0.0021 m2 and SelfWeight at 77010 N/m3 the weight is about 161.7 N/m,
+                // which is about 16.5 kgf/m. This is close to MASS, so a change to SX or
+                // SelfWeight should be checked against MASS.
+                sectionNew.SX = 0.0021;
+                sectionNew.GAMMA = 0.0;
                 sectionNew.TORS = 0.0;
-                sectionNew.Iy = 0.0016;
-                sectionNew.Iz = 0.0005;
-                sectionNew.A = 0.0001;
-                sectionNew.AY = 0.0;
-                sectionNew.AZ = 0.0011;
-                sectionNew.It = 0.0004;
-                sectionNew.Weight = 16.6703;
-                sectionNew.Beta = 0.0;
-                sectionNew.IsCustom = false;
+                sectionNew.IY = 0.0016;
+                sectionNew.IZ = 0.0005;
+                sectionNew.IX = 0.0004;
+                sectionNew.MASS = 16.6703;
 
                 pData.General.Sections.Items.Add(sectionNew);
             }
@@ -142,7 +118,7 @@ namespace EC3
 
             // The pages are attached before the factory is handed to the project data, so the
             // factory has its targets when it is used.
-            ReportFactory.CalculationNotePage = calcNotePage;
+            ReportFactory.CalcNotePage = calcNotePage;
             ReportFactory.PreviewPage = previewPage;
 
             ((EC3.Data.ProjectData)(App.mainProject.Data)).ReportFactory = ReportFactory;
@@ -152,11 +128,10 @@ namespace EC3
 
             // Only the preview page triggers a report. It is built in partial mode, refreshed,
             // then shown, and this order is kept.
-            if (e.NextPage.GetType() == typeof(PreviewPage))
+            if (e.NextPage != null && e.NextPage.GetType() == typeof(PreviewPage))
             {
                 App.ReportFactory.PreviewModeIsPartial = true;
-                App.ReportFactory.Refresh(true);
-                App.ReportFactory.Preview();
+                App.ReportFactory.GeneratePreviewDocument();
             }
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -137,7 +137,8 @@ namespace EC3
         /// <returns></returns>
         public static bool CheckData(ProjectData data)
         {
-            // Checking page enabled or disabled status
+            // Checking page enabled or disabled status: the first page of the connection that
+            // holds an input its validation rules rejected (ConnData.ValidateDictionary)
             Page page;
             string[] errorMessage;
 
@@ -145,7 +146,7 @@ namespace EC3
             // two cases apart by the result.
             if (data == null)
                 return false;
-            else if ((page = GetPageByName(data.Element.Type)) != null)
+            else if ((page = data.Element.ConnData.CheckValidation()) != null)
             {
                 // The five parts are joined with no separator, so any spacing between them has to
                 // come from the strings themselves.
@@ -248,8 +249,7 @@ namespace EC3
         /// <returns></returns>
         public static Page GetPageByName(string name)
         {
-            // Returns null for any name not listed, including null; CheckData treats null as
-            // meaning the page is available.
+            // Returns null for any name not listed, including null.
             Page result;
 
             if (name == Data.DataStrings.ApexGeometry)

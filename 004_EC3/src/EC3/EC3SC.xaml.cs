@@ -54,12 +54,12 @@ namespace EC3
 
         public static void SavePlatformMenuExecute(object sender, ExecutedRoutedEventArgs e)
         {
-            mainProject.SavePlatform(OpenPlatformDialog.SelectedPlatfoorm);
+            mainProject.SaveAsPlatform(OpenPlatformDialog.SelectedPlatfoorm.CalculationUnitId);
         }
 
         public static void BrowseePlatformMenuExecute(object sender, ExecutedRoutedEventArgs e)
         {
-            mainProject.OpenPlatformFolder();
+            mainProject.BrowsePlatform();
         }
 
         /// <summary>
@@ -126,21 +126,22 @@ namespace EC3
             {
                 CoefficientsDialog cd = new CoefficientsDialog();
                 cd.Owner = mainWindow;
-                cd.DialogResource = mainProject.Data.Element.CodeParameters;
+                cd.Init(mainProject.Data.Element.CodeParameters);
                 bool? showDialogResult = cd.ShowDialog();
                 // A null result counts as cancel, the same as false.
                 if (!(showDialogResult == true))
                 {
                     break;
                 }
-                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM0 = (cd.DataContext as CoefficientsDialogViewModel).M0;
-                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM1 = (cd.DataContext as CoefficientsDialogViewModel).M1;
-                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM2 = (cd.DataContext as CoefficientsDialogViewModel).M2;
-                (mainProject.Data.Element.CodeParameters as CodeParametersData).PartialSafetyCoeffM3 = (cd.DataContext as CoefficientsDialogViewModel).M3;
-                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM3ser = (cd.DataContext as CoefficientsDialogViewModel).M3ser;
-                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffMfr = (cd.DataContext as CoefficientsDialogViewModel).Mf;
-                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffMfatigue = (cd.DataContext as CoefficientsDialogViewModel).Mfatigue;
-                mainProject.Data.Element.CodeParameters.SafetyClassConsequence = (cd.DataContext as CoefficientsDialogViewModel).SafetyClass_Consequences;
+                // The dialog edits the coefficients that Init gave it and the national annex.
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM0 = (cd.DataContext as CoefficientsDialogViewModel).GammaM0;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM1 = (cd.DataContext as CoefficientsDialogViewModel).GammaM1;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM2 = (cd.DataContext as CoefficientsDialogViewModel).GammaM2;
+                (mainProject.Data.Element.CodeParameters as CodeParametersData).PartialSafetyCoeffM3 = (cd.DataContext as CoefficientsDialogViewModel).GammaM3;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM3ser = (cd.DataContext as CoefficientsDialogViewModel).GammaM3ser;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM5 = (cd.DataContext as CoefficientsDialogViewModel).GammaM5;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffC = (cd.DataContext as CoefficientsDialogViewModel).GammaC;
+                mainProject.Data.Element.CodeParameters.NadAnex = (cd.DataContext as CoefficientsDialogViewModel).NadAnex;
 
                 // Unsubscribing stops the national annex assignments below from re-entering
                 // Button_Culture_Changed, which would overwrite the NadAnex the user just chose
@@ -184,7 +185,7 @@ namespace EC3
             if (e.NextCulture == null)
                 return;
 
-            ReportFactory.Update();
+            ReportFactory.GeneratePreviewDocument();
 
             // Recalculation is switched off while windows, resources or the annex change, and
             // switched back on at the end.
@@ -252,34 +253,17 @@ namespace EC3
         private void UnlockProgramm(bool b)
         {
 
-            mainProject.Data.Element.ConnData.IsReCalc = b;
-
-            mainProject.Data.Element.ColBase.IsReCalc = b;
-            mainProject.Data.Element.CBCfg.IsReCalc = b;
-            mainProject.Data.Element.ColBaseData.IsReCalc = b;
-            mainProject.Data.Element.ApexData.IsReCalc = b;
-            mainProject.Data.Element.StiffnData.IsReCalc = b;
-            mainProject.Data.Element.SplData.IsReCalc = b;
-            mainProject.Data.Element.CBoltData1.IsReCalc = b;
-            mainProject.Data.Element.CrossBeamData.IsReCalc = b;
-            mainProject.Data.Element.PlateData.IsReCalc = b;
-
-            // Validation results are cleared only on re-enable, so results gathered before the
-            // switch stay readable while recalculation is off.
-            if (b)
+            // The data of every connection type the element holds, not only the current one.
+            foreach (ConnectionType type in Enum.GetValues(typeof(ConnectionType)))
             {
-                mainProject.Data.Element.ColBase.ValidateDictionary.Clear();
-                mainProject.Data.Element.CBCfg.ValidateDictionary.Clear();
-                mainProject.Data.Element.ElData.ValidateDictionary.Clear();
-                mainProject.Data.Element.BCFData.ValidateDictionary.Clear();
+                mainProject.Data.Element[type].IsReCalc = b;
 
-                mainProject.Data.Element.ConnData.ValidateDictionary.Clear();
-                mainProject.Data.Element.CBoltData1.ValidateDictionary.Clear();
-                mainProject.Data.Element.CrossBeamData.ValidateDictionary.Clear();
-                mainProject.Data.Element.SplData.ValidateDictionary.Clear();
-                mainProject.Data.Element.StiffnData.ValidateDictionary.Clear();
-
-                mainProject.Data.Element.EBCfg.ValidateDictionary.Clear();
+                // Validation results are cleared only on re-enable, so results gathered before the
+                // switch stay readable while recalculation is off.
+                if (b)
+                {
+                    mainProject.Data.Element[type].ValidateDictionary.Clear();
+                }
             }
         }
 
@@ -307,7 +291,7 @@ namespace EC3
         { 
             // TubeTruss projects open a different geometry side-menu item from every other
             // connection type.
-            switch (mainProject.Data.Element.ProjectType)           
+            switch (mainProject.Data.Element.Type)           
             {
                 case ConnectionType.TubeTruss:
 
@@ -328,9 +312,9 @@ namespace EC3
         {
             // This handler assumes it fires only on a real type change; the report factory is
             // refreshed so reports follow the new project type.
-            Debug.Assert(e.OldType != e.NewType);
+            Debug.Assert(e.PreviousType != e.NextType);
 
-            ReportFactory.Update();
+            ReportFactory.GeneratePreviewDocument();
         }
        
         

@@ -14,6 +14,7 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
     using EC3.Properties;
     using RobotOM;
     using Section = BraveRex.Data.Section;
+    using Material = BraveRex.Data.Material;
     using Vector3D = System.Windows.Media.Media3D.Vector3D;
 
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
+using EC3.Internationalize;
 
 namespace EC3.Converters
 {

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
+using EC3.Data;
 
 namespace EC3.Converters
 {

@@ -13,9 +13,9 @@ namespace EC3.Dialogs
     {
         public SectionDataCollection(Section section)
         {
-            // Returns before any row is added when option 1128 is granted, so the collection stays
-            // empty; callers must handle a list with no rows.
-            if (MTNetServicesContext.Instance.Validator.IsAccessGranted(1128))
+            // Returns before any row is added when the obfuscator's check 1128 answers true, so the
+            // collection stays empty; callers must handle a list with no rows.
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1128))
                 return;
 
             // The base constructor has already run and nothing has been added yet, so this Clear
@@ -52,9 +52,9 @@ namespace EC3.Dialogs
 
         public SectionDataCollection(Section section, bool isWelded)
         {
-            // This overload checks option 1132 rather than 1128, so the two constructors can grant
-            // and deny independently.
-            if (MTNetServicesContext.Instance.Validator.IsAccessGranted(1132))
+            // This overload asks check 1132 rather than 1128, so the two constructors can answer
+            // independently.
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1132))
                 return;
 
             Clear();

@@ -10,7 +10,7 @@ namespace EC3.Dialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NumWeldRule() : base()
         {
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             // Also validates when the bound source value reaches the control, so a bad weld size
             // is flagged as soon as it is loaded, not only after the user edits it.
             this.ValidatesOnTargetUpdated = true;

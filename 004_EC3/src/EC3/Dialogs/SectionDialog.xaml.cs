@@ -6,6 +6,9 @@ using System.Windows.Media;
 using EC3.Draw;
 using EC3.Data;
 using Section = BraveRex.Data.Section;
+using Profile = BraveRex.OldControls.Profile;
+using Forces = BraveRex.OldControls.Forces;
+using Marks = BraveRex.OldControls.Marks;
 
 namespace EC3.Dialogs
 {
@@ -23,7 +26,7 @@ namespace EC3.Dialogs
     private Point FCenterPoint;
     private List<Section> FNewSections;
     private Dimension FDimW, FDimH, FDimTw, FDimTf;
-    private WeldDimension FDimA;
+    private Marks FDimA;
     private Forces FAxisY, FAxisZ;
     private double FUnitFactor, FTextScale, FLineScale;
 
@@ -36,9 +39,8 @@ namespace EC3.Dialogs
       FTextScale = 1;
       FLineScale = 1;
 
-      // InitializeWindow runs before InitializeComponent, so any window setup it applies is in
-      // place before the XAML loads.
-      InitializeWindow(this);
+      // The obfuscator's start-up call (it does nothing; see stubs/Obfuscator/Helpers.cs).
+      PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
       InitializeComponent();
     }
 
@@ -454,10 +456,8 @@ namespace EC3.Dialogs
 
 
     private Plate DrawWeld(Point lCorner, double dX, double dY) {
-      Plate lWeld = new Plate();
+      Plate lWeld = new Plate(lCorner, 0, 0, 0, Plate.PlateType.FreeShape);
 
-      lWeld.Type = Plate.PlateType.FreeShape;
-      lWeld.InsertionPoint = lCorner;
       // The first point is repeated at the end to close the triangle.
       lWeld.FreeShapePoints.Add(new Point(lCorner.X, lCorner.Y));
       lWeld.FreeShapePoints.Add(new Point(lCorner.X + dX, lCorner.Y));
@@ -476,8 +476,8 @@ namespace EC3.Dialogs
       Point lPoint, lStart, lEnd;
 
       //!Axes------------------------------------------------------------
-      FAxisY = DrawAxis(new Point(CenterPoint.X / 3, CenterPoint.Y), Forces.FplaneType.Y, cvsSection.Width * 0.8);
-      FAxisZ = DrawAxis(new Point(CenterPoint.X, CenterPoint.Y * 1.8), Forces.FplaneType.Z, cvsSection.Height * 0.9);
+      FAxisY = DrawAxis(new Point(CenterPoint.X / 3, CenterPoint.Y), Forces.Direction.Right, cvsSection.Width * 0.8);
+      FAxisZ = DrawAxis(new Point(CenterPoint.X, CenterPoint.Y * 1.8), Forces.Direction.Up, cvsSection.Height * 0.9);
 
       Section section = SelectedSection;
 
@@ -587,30 +587,29 @@ namespace EC3.Dialogs
         lPoint.X += lThroat;
         lEnd = lPoint;
 
-        FDimA = new WeldDimension(lStart, lEnd, new Point(lPoint.X + 30, lPoint.Y + 30), Properties.Resources.SectionDialog_a, false);
-        FDimA.SetTextBoxControl(txtA);
-        FDimA.SetDimensionType(WeldDimension.DimensionType.Fillet);
-        FDimA.SetScaleTransOrigin(CenterPoint);
-        FDimA.SetTextScale(FTextScale);
-        FDimA.SetStrokeColor(Brushes.Gray);
-        FDimA.SetStrokeThickness(FLineScale);
+        // A weld mark (Marks.MType.Weld) showing the throat.
+        FDimA = new Marks(lStart, lEnd, new Point(lPoint.X + 30, lPoint.Y + 30), Properties.Resources.SectionDialog_a, false);
+        FDimA.TextBoxControl = txtA;
+        FDimA.ScaleTransOrigin = CenterPoint;
+        FDimA.TextScale = FTextScale;
+        FDimA.StrokeColor = Brushes.Gray;
+        FDimA.StrockeThickness = FLineScale;
         FDimA.Draw(cvsSection);
       }
     }
 
 
-    private Forces DrawAxis(Point lOrigin, Forces.FplaneType plane, double length) {
-      Forces lAxis = new Forces(lOrigin, plane, Forces.DirectionType.Positive, String.Empty);
+    //!An axis is drawn as a dashed line force arrow without text, pointing along the axis.
+    private Forces DrawAxis(Point lOrigin, Forces.Direction direction, double length) {
+      Forces lAxis = new Forces(lOrigin, direction, Forces.FType.LineForce, String.Empty);
 
-      lAxis.SetForceType(Forces.ForceType.Axis);
-      lAxis.SetLength(length);
-      lAxis.SetDashArray(new List<double>());
-      lAxis.GetDashArray().Add(15);
-      lAxis.GetDashArray().Add(5);
-      lAxis.SetStrokeColor(Brushes.DarkGray);
-      lAxis.SetShowText(false);
-      lAxis.SetShowArrow(true);
-      lAxis.SetStrokeThickness(FLineScale);
+      lAxis.Size = length;
+      lAxis.DashArray = new List<double>();
+      lAxis.DashArray.Add(15);
+      lAxis.DashArray.Add(5);
+      lAxis.StrokeColor = Brushes.DarkGray;
+      lAxis.Thickness = 1;
+      lAxis.StrockeThickness = FLineScale;
       lAxis.Draw(cvsSection);
 
       return lAxis;

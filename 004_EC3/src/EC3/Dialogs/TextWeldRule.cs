@@ -14,5 +14,12 @@ namespace EC3.Dialogs
             else
                 return new ValidationResult(false, PL.IncorrectValue + braverex184());
         }
+
+        // The obfuscator's string method under the name this rule calls: no hidden text (see
+        // stubs/Obfuscator/Helpers.cs).
+        private static string braverex184()
+        {
+            return OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(184);
+        }
     }
 }

@@ -5,6 +5,7 @@ using EC3.Data;
 using BraveRex.Converters;
 using RobotOM;
 using System.Windows.Media.Media3D;
+using Material = BraveRex.Data.Material;
 
 namespace EC3.ImportRSA
 {

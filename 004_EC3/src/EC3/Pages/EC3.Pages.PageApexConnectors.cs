@@ -7,9 +7,8 @@ namespace EC3.Pages
     {
         public PageApexConnectors()
         {
-            // PreparePage runs before InitializeComponent, so anything it sets up exists before
-            // the XAML elements are created and wired.
-            PreparePage(this);
+            // The obfuscator's start-up call (it does nothing; see stubs/Obfuscator/Helpers.cs).
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             this.InitializeComponent();
             // Title is set here and again on Loaded, so the page carries the resource title both
             // before and after it is shown.

@@ -22,7 +22,8 @@ namespace EC3.Pages {
         /// PageBCFConnectors Constructor
         /// </summary>
         public PageBCFConnectors() {
-            FunctionProfilerManager.LogFunctionStart1((Object)this, new object[] {});
+            // The obfuscator's start-up call (it does nothing; see stubs/Obfuscator/Helpers.cs).
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             InitializeComponent();
             string pageTitle = EC3.Properties.Resources.Connectors;
             this.Title = pageTitle;

@@ -12,9 +12,8 @@ namespace EC3.Pages
         /// </summary>
         public PageColBaseConnectors()
         {
-            // Runs before InitializeComponent, so it acts on the page before any of the
-            // XAML-defined controls exist.
-            PageUtils.InitializeMinMaxAttributes(this);
+            // The obfuscator's start-up call (it does nothing; see stubs/Obfuscator/Helpers.cs).
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
 
             InitializeComponent();
             this.Title = EC3.Properties.Resources.Connectors;

@@ -11,9 +11,8 @@ namespace EC3.Pages
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PageSpliceConnectors()
 		{
-            // PreparePage runs before InitializeComponent, so it acts on the page before any named
-            // control from the XAML exists.
-            PreparePage(this);
+            // The obfuscator's start-up call (it does nothing; see stubs/Obfuscator/Helpers.cs).
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             InitializeComponent();
             Title = EC3.Properties.Resources.Connectors;
         }

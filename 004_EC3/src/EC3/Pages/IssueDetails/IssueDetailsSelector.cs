@@ -23,14 +23,14 @@ namespace EC3.Pages.IssueDetails
                     switch (element.Type)
                     {
                         case ConnectionType.Apex: return typeof(ApexDetails);
-                        case ConnectionType.BCF: return typeof(BCFConDetails);
+                        case ConnectionType.BCF: return typeof(BCFDetails);
                         case ConnectionType.BBClip: return typeof(BBClipDetails);
                         case ConnectionType.Splice: return typeof(SpliceDetails);
                         case ConnectionType.RTubeEndplate: return typeof(RTubeEndplateDetails);
                         case ConnectionType.CTubeEndplate: return typeof(CTubeEndplateDetails);
                         case ConnectionType.CTubeBase: return typeof(CTubeBaseDetails);
                         case ConnectionType.RTubeBase: return typeof(RTubeBaseDetails);
-                        case ConnectionType.ColBase: return typeof(ColumnBaseDetails);
+                        case ConnectionType.ColBase: return typeof(ColBaseDetails);
                         case ConnectionType.TubeTruss: return typeof(TubeTrussDetails);
                     }
                     // Connection types without a case fall back to the general message page.
