@@ -435,8 +435,8 @@ namespace EC3
         private bool? OpenProject(string fileName)
         {
             bool? result = mainProject.Open(fileName);
-            // User and report factory are reattached after every open, since the loaded data
-            // replaces what was set before.
+            // User, report factory and settings are reattached after every open, since the loaded
+            // data replaces what was set before.
             AttachProjectData();
             return result;
         }
@@ -445,6 +445,8 @@ namespace EC3
         {
             mainProject.Data.User = BraveRex.Workspace.User;
             mainProject.Data.ReportFactory = ReportFactory;
+            // The program's settings keep the note's personalization (LoadSettings/SaveSettings).
+            mainProject.Data.ApplicationSettings = EC3.Properties.Settings.Default;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnApplicationClosing(object sender, CancelEventArgs e)

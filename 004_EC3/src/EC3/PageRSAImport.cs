@@ -10,6 +10,10 @@ namespace EC3
 		/// </summary>
 		public partial class PageRSAImport : Page
 		{
+			public PageRSAImport()
+			{
+				InitializeComponent();
+			}
 			private void btnImportRSA_Click(object b, RoutedEventArgs c)
 			{
 				// The cast yields null when DataContext is not ProjectData, and that null is

@@ -6,6 +6,10 @@ namespace EC3.Pages {
     using System.Windows.Controls;
 
     public partial class PageCTubeBaseForces : Page {
+        public PageCTubeBaseForces() {
+            InitializeComponent();
+        }
+
         public Canvas GetViewCanvas() {
             return this.PageDrawControl.GetCanvas();
         }

@@ -10,6 +10,11 @@ namespace EC3.Pages
     /// </summary>
     public partial class PageRTubeBaseGeometry : Page
     {
+        public PageRTubeBaseGeometry()
+        {
+            InitializeComponent();
+        }
+
         public Image img;
 
         public Canvas GetViewCanvas()

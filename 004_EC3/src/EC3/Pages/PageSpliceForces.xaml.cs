@@ -10,6 +10,11 @@ namespace EC3.Pages
  /// </summary>
  public partial class PageSpliceForces : Page
  {
+  public PageSpliceForces()
+  {
+   InitializeComponent();
+  }
+
   public Canvas GetViewCanvas()
   {
    return PageDrawControl.GetCanvas();

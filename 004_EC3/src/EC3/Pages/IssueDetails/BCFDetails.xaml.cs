@@ -15,5 +15,12 @@ namespace EC3.Pages.IssueDetails
     /// </summary>
     public partial class BCFDetails : System.Windows.Controls.Page
     {
+        /// <summary>
+        /// BCFDetails Constructor
+        /// </summary>
+        public BCFDetails()
+        {
+            InitializeComponent();
+        }
     }
 }
