@@ -16,3 +16,10 @@ internal static class EncodedStrings
 
     internal static string DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP(this string data) => string.Empty;
 }
+
+// The string method under the name EC3's section dialog calls (SectionData's number formats): no
+// hidden text.
+internal static class Conversions
+{
+    internal static string FromBase64(string data) => string.Empty;
+}
