@@ -1,3 +1,4 @@
+using static EC3.Shape.TubeTrussAccessors;
 namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
     using System.Runtime.CompilerServices;
@@ -6,6 +7,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
     using EC3.Data;
     using EC3.Draw;
     using Profile = BraveRex.OldControls.Profile;
+    using Forces = BraveRex.OldControls.Forces;
 
     internal partial class IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN
     {
