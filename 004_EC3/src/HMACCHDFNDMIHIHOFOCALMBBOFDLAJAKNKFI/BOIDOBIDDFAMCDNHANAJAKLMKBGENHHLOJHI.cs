@@ -4,9 +4,9 @@ using System.Runtime.CompilerServices;
 using EC3.Calc;
 using EC3.Data;
 
-namespace HMACCHDFNDMIHIHOFOCALMBBOFDLAJAKNKFI;
+namespace EC3.Calc;
 
-internal partial class BOIDOBIDDFAMCDNHANAJAKLMKBGENHHLOJHI : BaseCalc
+internal partial class RTubeEndplateCalc : BaseCalc
 {
     /// <summary>
     /// Every accessor here takes and returns plain objects and casts on entry. Passing the wrong

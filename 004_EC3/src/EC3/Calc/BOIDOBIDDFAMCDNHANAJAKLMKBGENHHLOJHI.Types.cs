@@ -4,17 +4,18 @@ using EC3.Data;
 
 namespace EC3.Calc
 {
-    public partial class BOIDOBIDDFAMCDNHANAJAKLMKBGENHHLOJHI
+    internal partial class RTubeEndplateCalc
     {
-        internal partial class CalcHelper
-        {
-        }
-
         internal partial struct FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC
         {
         }
 
         internal partial struct IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF
+        {
+        }
+
+        /// <summary>The obfuscator's start-up call for an instance, which does nothing.</summary>
+        private static void InitializeInstance(object instance)
         {
         }
     }

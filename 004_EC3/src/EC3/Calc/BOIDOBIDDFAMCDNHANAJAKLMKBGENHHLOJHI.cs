@@ -4,7 +4,7 @@ using EC3.Data;
 using BraveRex.Converters;
 using BraveRex.Data;
 namespace EC3.Calc {
-  partial class BOIDOBIDDFAMCDNHANAJAKLMKBGENHHLOJHI:EC3.Calc.BaseCalc {
+  partial class RTubeEndplateCalc:EC3.Calc.BaseCalc {
     private partial class InputData {
       public Section Section1;
       public Material Material1;
@@ -84,12 +84,12 @@ namespace EC3.Calc {
     }
 
     private partial class ResultData {
-      public BOIDOBIDDFAMCDNHANAJAKLMKBGENHHLOJHI.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC FirstResults;
-      public BOIDOBIDDFAMCDNHANAJAKLMKBGENHHLOJHI.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC SecondResults;
-      public BOIDOBIDDFAMCDNHANAJAKLMKBGENHHLOJHI.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF FirstChecks;
-      public BOIDOBIDDFAMCDNHANAJAKLMKBGENHHLOJHI.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF SecondChecks;
-      public BOIDOBIDDFAMCDNHANAJAKLMKBGENHHLOJHI.GroupCapacities Groups;
-      public BOIDOBIDDFAMCDNHANAJAKLMKBGENHHLOJHI.AdditionalData Additional;
+      public RTubeEndplateCalc.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC FirstResults;
+      public RTubeEndplateCalc.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC SecondResults;
+      public RTubeEndplateCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF FirstChecks;
+      public RTubeEndplateCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF SecondChecks;
+      public RTubeEndplateCalc.GroupCapacities Groups;
+      public RTubeEndplateCalc.AdditionalData Additional;
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public ResultData() {
         InitializeRuntime();
@@ -147,7 +147,7 @@ namespace EC3.Calc {
       public InputData Input;
       public double prf1Width;
       public double prf2Width;
-      public BOIDOBIDDFAMCDNHANAJAKLMKBGENHHLOJHI Calc;
+      public RTubeEndplateCalc Calc;
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public CapacityContext() {
         PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
@@ -197,14 +197,14 @@ namespace EC3.Calc {
         // This is half the difference between the bolt spacing, converted to millimetres, and the
         // wider of the two profile widths. It goes negative when the bolts sit inside the wider
         // profile.
-        return ((ToMilli(GetBoltWidth(GetBolts(Calc.FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK)))) - Larger(prf1Width, prf2Width)) / 2;
+        return ((ToMilli(GetBoltWidth(GetBolts(Calc.tubeEndplateData)))) - Larger(prf1Width, prf2Width)) / 2;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public double PlateEdgeDistance() {
         // The plate width is taken as millimetres, since the bolt width is converted to
         // millimetres before the subtraction. Example: (300 - 200) / 2 = 50.
-        return (Input.PlateWidth - ToMilli(GetBoltWidth(GetBolts(Calc.FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK)))) / 2;
+        return (Input.PlateWidth - ToMilli(GetBoltWidth(GetBolts(Calc.tubeEndplateData)))) / 2;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -8,12 +8,6 @@ namespace EC3.Calc
 {
     internal partial class RTubeEndplateCalc : EC3.Calc.BaseCalc
     {
-        /// <summary>The obfuscator's start-up call for a new calculation; it does nothing.</summary>
-        private static void eok()
-        {
-            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
-        }
-
         /// <summary>
         /// Checks the rectangular tube end plate splice for the forces, or for each of its
         /// load cases and once more for the governing one: the class's helper

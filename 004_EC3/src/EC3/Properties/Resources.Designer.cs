@@ -487,6 +487,12 @@ namespace EC3.Properties {
                 return ResourceManager.GetString("Import_CodeCombination", resourceCulture);
             }
         }
+        
+        public static string ColBase_es_Negative {
+            get {
+                return ResourceManager.GetString("ColBase_es_Negative", resourceCulture);
+            }
+        }
     }
 }
 

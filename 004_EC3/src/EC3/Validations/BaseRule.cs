@@ -96,7 +96,7 @@ namespace EC3.Validations
             // message when it also fails.
             if (!CustomRuleBase.CheckValue(PageKey, ControlKey, CheckSeparator(value.ToString())))
             {
-                result = new ValidationResult(false, Resources.IncorrectValue + BraveRex.Language.Current.Values[129084]);
+                result = new ValidationResult(false, Resources.IncorrectValue + OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(129084));
             }
             CheckValidation(result);
             return result;
@@ -180,13 +180,13 @@ namespace EC3.Validations
 
             // Input decimal marks are replaced by the current UI culture's separator unless that
             // separator already matches, so the custom check sees one consistent form.
-            if (format.NumberDecimalSeparator != BraveRex.Language.Current.Values[129090])
+            if (format.NumberDecimalSeparator != OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(129090))
             {
-                result = result.Replace(BraveRex.Language.Current.Values[129096], format.NumberDecimalSeparator);
+                result = result.Replace(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(129096), format.NumberDecimalSeparator);
             }
-            if (format.NumberDecimalSeparator != BraveRex.Language.Current.Values[129102])
+            if (format.NumberDecimalSeparator != OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(129102))
             {
-                result = result.Replace(BraveRex.Language.Current.Values[129108], format.NumberDecimalSeparator);
+                result = result.Replace(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(129108), format.NumberDecimalSeparator);
             }
             return result;
         }

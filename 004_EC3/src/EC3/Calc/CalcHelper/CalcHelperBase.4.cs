@@ -102,12 +102,12 @@ namespace EC3.Calc.CalcHelper
 				}
 				// Rows with zero or negative capacity or lever arm add nothing to the moment sum,
 				// so a fully used compression flange yields no further moment.
-				if (capacity[i].FtjRdM > 0.0 && Converters.Units.ValueToMilli(table[i].Hj) > 0.0)
+				if (capacity[i].FtjRdM > 0.0 && BraveRex.Converters.Units.ValueToMilli(table[i].Hj) > 0.0)
 				{
-					num += Converters.Units.ValueToMilli(table[i].Hj) * capacity[i].FtjRdM;
+					num += BraveRex.Converters.Units.ValueToMilli(table[i].Hj) * capacity[i].FtjRdM;
 				}
 			}
-			return Converters.Units.ValueToKilo(num);
+			return BraveRex.Converters.Units.ValueToKilo(num);
 		}
 
 		/// <summary>
@@ -119,7 +119,7 @@ namespace EC3.Calc.CalcHelper
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected double GetFtRd(Bolt bolt, CodeParameters cp)
 		{
-			return Converters.Units.ValueToKilo(0.9 * bolt.Fub * bolt.As / cp.Ym2);
+			return BraveRex.Converters.Units.ValueToKilo(0.9 * bolt.Fub * bolt.As / cp.Ym2);
 		}
 
 		/// <summary>
@@ -139,10 +139,10 @@ namespace EC3.Calc.CalcHelper
 			// Shear uses the tensile stress area by default. The zero setting of
 			// EffectiveAreaOfBoltForShear switches to the gross area with a 0.6 factor for every
 			// bolt class.
-			double num2 = Math.Round(Converters.Units.ValueToKilo(num * bolt.Fub * bolt.As / cp.Ym2), 2);
+			double num2 = Math.Round(BraveRex.Converters.Units.ValueToKilo(num * bolt.Fub * bolt.As / cp.Ym2), 2);
 			if ((int)cp.EffectiveAreaOfBoltForShear == 0)
 			{
-				num2 = Math.Round(Converters.Units.ValueToKilo(0.6 * bolt.Fub * bolt.A / cp.Ym2), 2);
+				num2 = Math.Round(BraveRex.Converters.Units.ValueToKilo(0.6 * bolt.Fub * bolt.A / cp.Ym2), 2);
 			}
 			return num2;
 		}
@@ -167,11 +167,11 @@ namespace EC3.Calc.CalcHelper
 				return num2;
 			}
 			// Uses the pitch of the second row as the spacing for the inner-bolt alpha factor.
-			double num3 = Converters.Units.ValueToMilli(rowsData[1].P) / (3.0 * bolt.D0) - 0.0;
-			num = Math.Min(num3, bolt.Fub / Converters.Units.ValueToMega(plate.Maximum));
+			double num3 = BraveRex.Converters.Units.ValueToMilli(rowsData[1].P) / (3.0 * bolt.D0) - 0.0;
+			num = Math.Min(num3, bolt.Fub / BraveRex.Converters.Units.ValueToMega(plate.Maximum));
 			num = Math.Min(num, 1.0);
-			double num4 = Math.Min(1.4 * Converters.Units.ValueToMilli(bolt.Parameters.Width) / bolt.D0 - 1.7, 2.5);
-			num2 = Math.Round(Converters.Units.ValueToKilo(num4 * num * Converters.Units.ValueToMega(plate.Maximum) * bolt.Diameter * Converters.Units.ValueToMilli(plate.T) / cp.Ym2), 2);
+			double num4 = Math.Min(1.4 * BraveRex.Converters.Units.ValueToMilli(bolt.Parameters.Width) / bolt.D0 - 1.7, 2.5);
+			num2 = Math.Round(BraveRex.Converters.Units.ValueToKilo(num4 * num * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * bolt.Diameter * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2), 2);
 			return num2;
 		}
 
@@ -193,11 +193,11 @@ namespace EC3.Calc.CalcHelper
 				return num2;
 			}
 			// The smaller end distance of the first and last rows governs the outer bolts.
-			double num3 = Converters.Units.ValueToMilli(Math.Min(rowsData[0].E1, rowsData[rowsData.Count - 1].E1)) / (3.0 * bolt.D0);
-			num = Math.Min(num3, bolt.Fub / Converters.Units.ValueToMega(plate.Maximum));
+			double num3 = BraveRex.Converters.Units.ValueToMilli(Math.Min(rowsData[0].E1, rowsData[rowsData.Count - 1].E1)) / (3.0 * bolt.D0);
+			num = Math.Min(num3, bolt.Fub / BraveRex.Converters.Units.ValueToMega(plate.Maximum));
 			num = Math.Min(num, 1.0);
-			double num4 = Math.Min(2.8 * Converters.Units.ValueToMilli(rowsData[0].E) / bolt.D0 - 1.7, 2.5);
-			num2 = Math.Round(Converters.Units.ValueToKilo(num4 * num * Converters.Units.ValueToMega(plate.Maximum) * bolt.Diameter * Converters.Units.ValueToMilli(plate.T) / cp.Ym2), 2);
+			double num4 = Math.Min(2.8 * BraveRex.Converters.Units.ValueToMilli(rowsData[0].E) / bolt.D0 - 1.7, 2.5);
+			num2 = Math.Round(BraveRex.Converters.Units.ValueToKilo(num4 * num * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * bolt.Diameter * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2), 2);
 			return num2;
 		}
 
@@ -211,7 +211,7 @@ namespace EC3.Calc.CalcHelper
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected double GetBpRd(Bolt bolt, Plate plate, CodeParameters cp)
 		{
-			return Converters.Units.ValueToKilo(0.6 * Math.PI * bolt.Dm * Converters.Units.ValueToMega(plate.Maximum) * Converters.Units.ValueToMilli(plate.T) / cp.Ym2);
+			return BraveRex.Converters.Units.ValueToKilo(0.6 * Math.PI * bolt.Dm * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2);
 		}
 
 		/// <summary>
@@ -224,7 +224,7 @@ namespace EC3.Calc.CalcHelper
 		protected double GetBlf(Plate plate, Bolt bolt)
 		{
 			double num = 1.0;
-			double num2 = Converters.Units.ValueToMilli(plate.L - bolt.Parameters.Upper - bolt.Parameters.Lower);
+			double num2 = BraveRex.Converters.Units.ValueToMilli(plate.L - bolt.Parameters.Upper - bolt.Parameters.Lower);
 			// The reduction applies only when the joint is longer than 15d. Example: d = 20 and a
 			// joint of 400 give 1 - (400 - 300) / 4000 = 0.975. The result is not bounded below
 			// here.
@@ -257,22 +257,22 @@ namespace EC3.Calc.CalcHelper
 				capacity[i].FvRd = FvRd * 2.0;
 				if (table[i].IsInternal)
 				{
-					num = 1.4 * Converters.Units.ValueToMilli(bolt.Parameters.Left) / 3.0 * bolt.Diameter - 1.7;
+					num = 1.4 * BraveRex.Converters.Units.ValueToMilli(bolt.Parameters.Left) / 3.0 * bolt.Diameter - 1.7;
 				}
 				else
 				{
-					num = 2.8 * Converters.Units.ValueToMilli(bolt.Parameters.Width) / 3.0 * bolt.Diameter - 1.7;
+					num = 2.8 * BraveRex.Converters.Units.ValueToMilli(bolt.Parameters.Width) / 3.0 * bolt.Diameter - 1.7;
 				}
 				num = Math.Min(num, 2.5);
 				if (table[i].E1 > 0.0)
 				{
-					num2 = Math.Min(Converters.Units.ValueToMilli(table[i].E) / (3.0 * bolt.D0), 1.0);
-					capacity[i].FbRd = Converters.Units.ValueToKilo(num * num2 * Converters.Units.ValueToMega(plate.Maximum) * bolt.D0 * Converters.Units.ValueToMilli(plate.T) / cp.Ym2);
+					num2 = Math.Min(BraveRex.Converters.Units.ValueToMilli(table[i].E) / (3.0 * bolt.D0), 1.0);
+					capacity[i].FbRd = BraveRex.Converters.Units.ValueToKilo(num * num2 * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * bolt.D0 * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2);
 				}
 				else
 				{
-					num2 = Math.Min(Converters.Units.ValueToMilli(table[i].P) / (3.0 * bolt.D0) - 0.0, 1.0);
-					capacity[i].FbRd = Converters.Units.ValueToKilo(num * num2 * Converters.Units.ValueToMega(plate.Maximum) * bolt.D0 * Converters.Units.ValueToMilli(plate.T) / cp.Ym2);
+					num2 = Math.Min(BraveRex.Converters.Units.ValueToMilli(table[i].P) / (3.0 * bolt.D0) - 0.0, 1.0);
+					capacity[i].FbRd = BraveRex.Converters.Units.ValueToKilo(num * num2 * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * bolt.D0 * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2);
 				}
 				// Per-row shear is the smaller of bearing and shear for the two bolts.
 				capacity[i].FvRd1 = Math.Round(Math.Min(capacity[i].FbRd * 2.0, capacity[i].FvRd), 2);
