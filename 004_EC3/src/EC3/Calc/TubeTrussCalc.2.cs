@@ -9,13 +9,13 @@ namespace EC3.Calc
         private bool HasDifferences()
         {
             // Differences at or below the tolerance count as equal.
-            if (Math.Abs(DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN - BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF) > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+            if (Math.Abs(chordHeight - chordWidth) > Tolerance)
                 return true;
 
             // The loop bound comes from the joint type, so an unknown type compares no braces.
-            for (byte i = 0; i < GetBraceCount(COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD); i++)
+            for (byte i = 0; i < GetBraceCount(nodeType); i++)
             {
-                if (Math.Abs(LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[i] - LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[i]) > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                if (Math.Abs(diagHeights[i] - diagWidths[i]) > Tolerance)
                     return true;
             }
             return false;
@@ -43,7 +43,7 @@ namespace EC3.Calc
         {
             // Y, T and X joints, and KT brace 2, keep a gap of 0, so their percentage is always 0.
             double gap = 0.0;
-            switch (COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD)
+            switch (nodeType)
             {
                 case NodeType.NodeKT:
                     // The stored value is negated, so a negative gap gives a positive overlap
@@ -64,7 +64,7 @@ namespace EC3.Calc
             // The contact length is the value divided by the sine of the brace angle, converted
             // from degrees. For example, 100 at 30° gives 100 / 0.5 = 200, and a negated gap of 20
             // gives 10%.
-            double length = LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[brace] / Math.Sin(Deg2Rad * DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[brace]);
+            double length = diagHeights[brace] / Math.Sin(Deg2Rad * diagAngles[brace]);
             return 100.0 * (gap / length);
         }
 
@@ -103,9 +103,9 @@ namespace EC3.Calc
             {
                 case 0:
                     // Brace 0 goes to slot 2 only for T joints, and brace 1 only for N joints.
-                    return COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD == NodeType.NodeT ? (byte)2 : (byte)0;
+                    return nodeType == NodeType.NodeT ? (byte)2 : (byte)0;
                 case 1:
-                    return COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD == NodeType.NodeN ? (byte)2 : brace;
+                    return nodeType == NodeType.NodeN ? (byte)2 : brace;
                 case 2:
                     return 2;
                 default:

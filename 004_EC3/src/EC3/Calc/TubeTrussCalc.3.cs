@@ -21,76 +21,76 @@ namespace EC3.Calc
                 return;
 
             // chord stresses at both ends
-            double sigma1Top = (double)nct(ncu(result)) / LDEFAHAPGEFJMMNKNJNCAHPKHDBBIPNMHNJJ + (double)nct(nda(result)) * 1000d / DENFJEILAHNPAANEAAMBNCNPJHMAECNEEDKF;
+            double sigma1Top = (double)ResultToDouble(GetN01Ed(result)) / chordArea + (double)ResultToDouble(GetM01Ed(result)) * 1000d / chordModulus;
             // Bottom fibre differs from top only in the sign of the bending term, so the two ends
             // bracket the axial stress by plus and minus the bending stress.
-            double sigma1Bottom = (double)nct(ncu(result)) / LDEFAHAPGEFJMMNKNJNCAHPKHDBBIPNMHNJJ - (double)nct(nda(result)) * 1000d / DENFJEILAHNPAANEAAMBNCNPJHMAECNEEDKF;
-            double sigma2Top = (double)nct(ncs(result)) / LDEFAHAPGEFJMMNKNJNCAHPKHDBBIPNMHNJJ + (double)(ResultDouble)ndb(result) * 1000d / DENFJEILAHNPAANEAAMBNCNPJHMAECNEEDKF;
+            double sigma1Bottom = (double)ResultToDouble(GetN01Ed(result)) / chordArea - (double)ResultToDouble(GetM01Ed(result)) * 1000d / chordModulus;
+            double sigma2Top = (double)ResultToDouble(GetN02Ed(result)) / chordArea + (double)(ResultDouble)GetM02Ed(result) * 1000d / chordModulus;
             // This end reads N02Ed directly, while the top line reads the same end through ncs;
             // both feed the same axial term.
-            double sigma2Bottom = (double)nct(result.N02Ed) / LDEFAHAPGEFJMMNKNJNCAHPKHDBBIPNMHNJJ - (double)nct(ndb(result)) * 1000d / DENFJEILAHNPAANEAAMBNCNPJHMAECNEEDKF;
+            double sigma2Bottom = (double)ResultToDouble(result.N02Ed) / chordArea - (double)ResultToDouble(GetM02Ed(result)) * 1000d / chordModulus;
 
             double sigma0Ed;
             // Picks the chord end with the larger stress measure, then keeps that end's top or
             // bottom stress with its sign, so sigma0Ed may be negative.
-            if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ndf(sigma1Top), ndf(sigma1Bottom)) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ndf(sigma2Top), ndf(sigma2Bottom)))
-                sigma0Ed = ndf(sigma1Top) > Math.Abs(sigma1Bottom) ? sigma1Top : sigma1Bottom;
+            if (MathMax(MathAbs(sigma1Top), MathAbs(sigma1Bottom)) > MathMax(MathAbs(sigma2Top), MathAbs(sigma2Bottom)))
+                sigma0Ed = MathAbs(sigma1Top) > Math.Abs(sigma1Bottom) ? sigma1Top : sigma1Bottom;
             else
-                sigma0Ed = ndf(sigma2Top) > ndf(sigma2Bottom) ? sigma2Top : sigma2Bottom;
+                sigma0Ed = MathAbs(sigma2Top) > MathAbs(sigma2Bottom) ? sigma2Top : sigma2Bottom;
             result.Sigma0Ed.Value = sigma0Ed;
 
             // The sign is flipped for non-negative stress, so nVal is positive only when sigma0Ed
             // is negative; the kn reduction below applies only in that case.
             if (result.Sigma0Ed.Value < 0d)
-                result.nVal.Value = ndf(result.Sigma0Ed.Value) / (HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI * NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA);
+                result.nVal.Value = MathAbs(result.Sigma0Ed.Value) / (chordYieldStrength * NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA);
             else
-                result.nVal.Value = -result.Sigma0Ed.Value / (HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI * NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA);
+                result.nVal.Value = -result.Sigma0Ed.Value / (chordYieldStrength * NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA);
 
             // Chord thickness comes from one of two sources chosen by this flag; gamma, bep and
             // beff all use it.
-            double chordThickness = LEGCKBECIJAIKKMLKEHCLBODJMJJBDEIMHDE ? HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN : OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ;
+            double chordThickness = LEGCKBECIJAIKKMLKEHCLBODJMJJBDEIMHDE ? HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN : this.chordThickness;
             // Half chord width over thickness, e.g. width 200 and thickness 10 give gamma 10.
-            result.gamma.Value = BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF / (2d * chordThickness);
+            result.gamma.Value = chordWidth / (2d * chordThickness);
             result.gamma.TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127494);
 
-            double height1 = LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[1];
-            double height0 = LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[0];
-            double height2 = LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[2];
-            double width1 = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[1];
-            double width0 = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[0];
-            double width2 = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[2];
+            double height1 = diagHeights[1];
+            double height0 = diagHeights[0];
+            double height2 = diagHeights[2];
+            double width1 = diagWidths[1];
+            double width0 = diagWidths[0];
+            double width2 = diagWidths[2];
 
             // Beta averages the brace sizes over the chord width; a node type not listed here
             // leaves Beta unchanged.
-            switch (COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD)
+            switch (nodeType)
             {
                 case EC3.Data.TubeTrussData.NodeType.NodeKT:
                     // Example: six sizes of 100 each on a chord width of 200 give Beta 600 / 1200
                     // = 0.5.
-                    result.Beta.Value = (width1 + width0 + width2 + height1 + height0 + height2) / (6d * BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF);
+                    result.Beta.Value = (width1 + width0 + width2 + height1 + height0 + height2) / (6d * chordWidth);
                     break;
                 case EC3.Data.TubeTrussData.NodeType.NodeK:
-                    if (NOBLCHHKPJEKFJMHEJEBJGPIKAEHLCGCPPOF())
-                        result.Beta.Value = (height1 + width1 + height0 + width0) / (4d * BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF);
+                    if (HasDifferences())
+                        result.Beta.Value = (height1 + width1 + height0 + width0) / (4d * chordWidth);
                     else
-                        result.Beta.Value = (width1 + width0) / (2d * BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF);
+                        result.Beta.Value = (width1 + width0) / (2d * chordWidth);
                     break;
                 case EC3.Data.TubeTrussData.NodeType.NodeN:
-                    if (NOBLCHHKPJEKFJMHEJEBJGPIKAEHLCGCPPOF())
-                        result.Beta.Value = (height0 + width0 + height2 + width2) / (4d * BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF);
+                    if (HasDifferences())
+                        result.Beta.Value = (height0 + width0 + height2 + width2) / (4d * chordWidth);
                     else
-                        result.Beta.Value = (width0 + width2) / (2d * BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF);
+                        result.Beta.Value = (width0 + width2) / (2d * chordWidth);
                     break;
                 case EC3.Data.TubeTrussData.NodeType.NodeX:
                     // X nodes use the combination of brace 1 and brace 0 widths given by neu, not
                     // an average.
-                    result.Beta.Value = neu(width1, width0) / BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF;
+                    result.Beta.Value = MathMax(width1, width0) / chordWidth;
                     break;
                 case EC3.Data.TubeTrussData.NodeType.NodeY:
-                    result.Beta.Value = width0 / BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF;
+                    result.Beta.Value = width0 / chordWidth;
                     break;
                 case EC3.Data.TubeTrussData.NodeType.NodeT:
-                    result.Beta.Value = width2 / BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF;
+                    result.Beta.Value = width2 / chordWidth;
                     break;
             }
             result.Beta.TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127516);
@@ -98,28 +98,28 @@ namespace EC3.Calc
             byte overlappedIndex = 0;
             // Brace indices come from the loop counter mapped through
             // NGEBDHMFPHLKCECLGBABHIOKMPCNADELPMDP, so brace is not the counter itself.
-            for (byte braceCounter = 0; braceCounter < GFPJKICODNNCAJABGLMEKGIDGMEFLDIBKJID(COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD); braceCounter++)
+            for (byte braceCounter = 0; braceCounter < GetBraceCount(nodeType); braceCounter++)
             {
-                byte brace = NGEBDHMFPHLKCECLGBABHIOKMPCNADELPMDP(braceCounter);
+                byte brace = GetBraceSlotForNode(braceCounter);
                 byte overlappingBrace = brace;
-                double braceHeight = LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[brace];
-                double braceWidth = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[brace];
+                double braceHeight = diagHeights[brace];
+                double braceWidth = diagWidths[brace];
 
-                switch (COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD)
+                switch (nodeType)
                 {
                     case EC3.Data.TubeTrussData.NodeType.NodeN:
                         // Above the overlap limit the effective overlap width is taken with brace
                         // 0 as the overlapping member and brace 2 as the overlapped one.
-                        if (result.lambdaOv.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                        if (result.lambdaOv.Value > Tolerance)
                         {
                             overlappingBrace = 0;
                             overlappedIndex = 2;
                         }
                         break;
                     case EC3.Data.TubeTrussData.NodeType.NodeK:
-                        if (result.lambdaOv.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                        if (result.lambdaOv.Value > Tolerance)
                         {
-                            switch (INMMFMNJCLIEMCFOOFDFBCMMGDHHMKJHOKDG)
+                            switch (diagOverlapType)
                             {
                                 // Which diagonal overlaps decides which brace supplies width,
                                 // thickness and yield for beff and beov.
@@ -152,23 +152,23 @@ namespace EC3.Calc
                 }
                 result.kn[brace].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127538);
 
-                result.n_[brace].Value = braceHeight / BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF;
+                result.n_[brace].Value = braceHeight / chordWidth;
                 result.n_[brace].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127554);
 
                 // Same as 10 * braceWidth * t0 / b0, capped at the brace width.
-                result.bep[brace].Value = 10d * braceWidth / (BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF / chordThickness);
+                result.bep[brace].Value = 10d * braceWidth / (chordWidth / chordThickness);
                 if (result.bep[brace].Value > braceWidth) result.bep[brace].Value = braceWidth;
                 result.bep[brace].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127576);
 
                 // From here on, width, thickness and yield come from the overlapping brace, so
                 // beff and beov use it instead of the current brace.
-                braceWidth = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[overlappingBrace];
-                double braceThickness = GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[overlappingBrace];
-                double braceYield = PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI[overlappingBrace];
+                braceWidth = diagWidths[overlappingBrace];
+                double braceThickness = diagThicknesses[overlappingBrace];
+                double braceYield = diagYieldStrengths[overlappingBrace];
 
                 // Example: b0/t0 = 20, chord fy*t0 = 2350, brace fy*t = 1175 and width 100 give
                 // 0.5 * 2 * 100 = 100, the cap.
-                result.beff[brace].Value = 10d / (BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF / chordThickness) * (HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI * chordThickness / (braceYield * braceThickness)) * braceWidth;
+                result.beff[brace].Value = 10d / (chordWidth / chordThickness) * (chordYieldStrength * chordThickness / (braceYield * braceThickness)) * braceWidth;
                 if (result.beff[brace].Value > braceWidth) result.beff[brace].Value = braceWidth;
                 result.beff[brace].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127592);
 
@@ -185,9 +185,9 @@ namespace EC3.Calc
                 }
                 else
                 {
-                    overlappedWidth = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[overlappedIndex];
-                    overlappedThickness = GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[overlappedIndex];
-                    overlappedYield = PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI[overlappedIndex];
+                    overlappedWidth = diagWidths[overlappedIndex];
+                    overlappedThickness = diagThicknesses[overlappedIndex];
+                    overlappedYield = diagYieldStrengths[overlappedIndex];
                 }
 
                 result.beov[brace].Value = 10d / (overlappedWidth / overlappedThickness) * (overlappedYield * overlappedThickness / (braceYield * braceThickness)) * braceWidth;

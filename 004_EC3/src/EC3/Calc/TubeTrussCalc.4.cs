@@ -11,7 +11,7 @@ namespace EC3.Calc
         {
             byte count = 0;
             byte index = 0;
-            switch (this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD)
+            switch (this.nodeType)
             {
                 case TubeTrussData.NodeType.NodeKT:
                 {
@@ -20,7 +20,7 @@ namespace EC3.Calc
                 }
                 case TubeTrussData.NodeType.NodeK:
                 {
-                    switch (this.INMMFMNJCLIEMCFOOFDFBCMMGDHHMKJHOKDG)
+                    switch (this.diagOverlapType)
                     {
                         case TubeTrussData.DiagOverlapType.Diag1_Overlap:
                             index = 1;
@@ -41,10 +41,10 @@ namespace EC3.Calc
             // The height, width, thickness and yield strength are read once, from the brace chosen
             // above, and both passes below use them. Only the effective and overlap widths change
             // with the brace index.
-            double height = this.LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[index];
-            double width = this.LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[index];
-            double thickness = this.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[index];
-            double yieldStrength = this.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI[index];
+            double height = this.diagHeights[index];
+            double width = this.diagWidths[index];
+            double thickness = this.diagThicknesses[index];
+            double yieldStrength = this.diagYieldStrengths[index];
             // There are exactly two passes, first for firstBrace and then for secondBrace. The
             // method therefore returns 0, 1 or 2.
             for (byte pass = 0; pass <= 1; pass++)
@@ -53,9 +53,9 @@ namespace EC3.Calc
                 // The overlap is split into three bands: above the threshold and below 50, 50 up
                 // to 80, and 80 or more. An overlap at or below the threshold matches no band, so
                 // no value is written for it.
-                if ((overlap.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ) && (overlap.Value < 50.0))
+                if ((overlap.Value > Tolerance) && (overlap.Value < 50.0))
                 {
-                    if (this.HIDOHFBBAHHOOCMHMFLKGJJOCIFIGDICELBP(index))
+                    if (this.IsCircular(index))
                     {
                         // In the lowest band the 2·height term grows linearly with the overlap.
                         // For example, height 100 at overlap 25 adds 100, while at 50 or more it
@@ -69,7 +69,7 @@ namespace EC3.Calc
                 }
                 else if ((overlap.Value >= 50.0) && (overlap.Value < 80.0))
                 {
-                    if (this.HIDOHFBBAHHOOCMHMFLKGJJOCIFIGDICELBP(index))
+                    if (this.IsCircular(index))
                     {
                         resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
                     }
@@ -80,7 +80,7 @@ namespace EC3.Calc
                 }
                 else if (overlap.Value >= 80.0)
                 {
-                    if (this.HIDOHFBBAHHOOCMHMFLKGJJOCIFIGDICELBP(index))
+                    if (this.IsCircular(index))
                     {
                         // From 80 upward, the width of the brace read above replaces the effective
                         // width of this brace.
@@ -93,7 +93,7 @@ namespace EC3.Calc
                 }
                 // Exist is set and the count raised only when the overlap is above the threshold,
                 // which is the same condition that let one of the bands run.
-                if (overlap.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                if (overlap.Value > Tolerance)
                 {
                     resistances[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127752);
                     resistances[index].Exist = true;
@@ -121,13 +121,13 @@ namespace EC3.Calc
                     TubeVariable overlap = new TubeVariable();
                     // If the value for index 2 is below the threshold, the node is handled as a K
                     // node on the same arrays.
-                    if (ndf(this.HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[2]) < LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                    if (MathAbs(this.diagAxialForces[2]) < Tolerance)
                     {
                         count = this.DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, resistances);
                         return count;
                     }
-                    overlap.Value = this.FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(0);
-                    if (overlap.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                    overlap.Value = this.GetOverlapPercent(0);
+                    if (overlap.Value > Tolerance)
                     {
                         // The first overlap is evaluated on braces 0 and 2 and written into
                         // resistances.
@@ -137,10 +137,10 @@ namespace EC3.Calc
                     {
                         count = this.DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, resistances);
                     }
-                    overlap.Value = this.FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(1);
-                    if (overlap.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                    overlap.Value = this.GetOverlapPercent(1);
+                    if (overlap.Value > Tolerance)
                     {
-                        overlap.Value = this.FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(1);
+                        overlap.Value = this.GetOverlapPercent(1);
                         // The second overlap is evaluated on braces 1 and 2 and written into
                         // overlapResistances.
                         count = this.GHOAFNNGLHGMFMNCCDHGOKFPFFDGBAMIHBCD(TubeTrussData.NodeType.NodeK, 1, 2, effectiveWidths, overlap, overlapWidths, overlapResistances);
@@ -165,19 +165,19 @@ namespace EC3.Calc
                 {
                     // A positive overlap sends K and N nodes to the overlap rule. Otherwise the
                     // gap formula below runs, but only when the guard is true.
-                    if (overlapRatio.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+                    if (overlapRatio.Value > Tolerance)
                     {
                         count = this.GHOAFNNGLHGMFMNCCDHGOKFPFFDGBAMIHBCD(nodeType, 0, 1, effectiveWidths, overlapRatio, overlapWidths, resistances);
                     }
-                    else if (this.NOBLCHHKPJEKFJMHEJEBJGPIKAEHLCGCPPOF())
+                    else if (this.HasDifferences())
                     {
-                        for (byte k = 0; k < this.GFPJKICODNNCAJABGLMEKGIDGMEFLDIBKJID(this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD); k++)
+                        for (byte k = 0; k < this.GetBraceCount(this.nodeType); k++)
                         {
-                            byte index = this.NGEBDHMFPHLKCECLGBABHIOKMPCNADELPMDP(k);
-                            double height = this.LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[index];
-                            double thickness = this.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[index];
-                            double yieldStrength = this.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI[index];
-                            if (this.HIDOHFBBAHHOOCMHMFLKGJJOCIFIGDICELBP(index))
+                            byte index = this.GetBraceSlotForNode(k);
+                            double height = this.diagHeights[index];
+                            double thickness = this.diagThicknesses[index];
+                            double yieldStrength = this.diagYieldStrengths[index];
+                            if (this.IsCircular(index))
                             {
                                 // The gap formula counts the effective width once, plus 2·height −
                                 // 4·thickness.
@@ -198,20 +198,20 @@ namespace EC3.Calc
                 case TubeTrussData.NodeType.NodeY:
                 case TubeTrussData.NodeType.NodeT:
                 {
-                    if (this.NOBLCHHKPJEKFJMHEJEBJGPIKAEHLCGCPPOF())
+                    if (this.HasDifferences())
                     {
-                        for (byte k = 0; k < this.GFPJKICODNNCAJABGLMEKGIDGMEFLDIBKJID(this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD); k++)
+                        for (byte k = 0; k < this.GetBraceCount(this.nodeType); k++)
                         {
-                            byte index = this.NGEBDHMFPHLKCECLGBABHIOKMPCNADELPMDP(k);
+                            byte index = this.GetBraceSlotForNode(k);
                             // The 0.849999999999 limit lets a ratio of 0.85 that carries
                             // floating-point round-off still pass. Below that limit a brace gets
                             // no value and is not counted.
                             if (widthRatio.Value >= 0.849999999999)
                             {
-                                double height = this.LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[index];
-                                double thickness = this.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[index];
-                                double yieldStrength = this.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI[index];
-                                if (this.HIDOHFBBAHHOOCMHMFLKGJJOCIFIGDICELBP(index))
+                                double height = this.diagHeights[index];
+                                double thickness = this.diagThicknesses[index];
+                                double yieldStrength = this.diagYieldStrengths[index];
+                                if (this.IsCircular(index))
                                 {
                                     // This formula counts the effective width twice, where the gap
                                     // case above counts it once. For example, height 150,
@@ -240,15 +240,15 @@ namespace EC3.Calc
         {
             byte count = 0;
             // Only T and X nodes are checked. Every other node type returns 0.
-            if ((this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD == TubeTrussData.NodeType.NodeT) || (this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD == TubeTrussData.NodeType.NodeX))
+            if ((this.nodeType == TubeTrussData.NodeType.NodeT) || (this.nodeType == TubeTrussData.NodeType.NodeX))
             {
-                for (byte k = 0; k < this.GFPJKICODNNCAJABGLMEKGIDGMEFLDIBKJID(this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD); k++)
+                for (byte k = 0; k < this.GetBraceCount(this.nodeType); k++)
                 {
-                    byte index = this.NGEBDHMFPHLKCECLGBABHIOKMPCNADELPMDP(k);
-                    double height = this.LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[index];
-                    double width = this.LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[index];
-                    double thickness = this.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[index];
-                    double yieldStrength = this.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI[index];
+                    byte index = this.GetBraceSlotForNode(k);
+                    double height = this.diagHeights[index];
+                    double width = this.diagWidths[index];
+                    double thickness = this.diagThicknesses[index];
+                    double yieldStrength = this.diagYieldStrengths[index];
                     // Both bounds carry a tolerance, so ratios of exactly 0.85 and 1.0 that come
                     // from floating-point arithmetic stay inside the range.
                     if ((widthRatio.Value >= 0.849999999999) && (widthRatio.Value <= 1.000000000001))

@@ -19,56 +19,56 @@ namespace EC3.Calc
 			switch (pos)
 			{
 				case TubeTrussData.NodeType.NodeK:
-					load = MaxOf(HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[0] * Math.Sin(Deg2Rad * DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[0]), HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[1] * Math.Sin(Deg2Rad * DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[1]));
+					load = MathMax(diagAxialForces[0] * Math.Sin(Deg2Rad * diagAngles[0]), diagAxialForces[1] * Math.Sin(Deg2Rad * diagAngles[1]));
 					break;
 				case TubeTrussData.NodeType.NodeN:
-					load = MaxOf(HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[2], HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[0] * Math.Sin(Deg2Rad * DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[0]));
+					load = MathMax(diagAxialForces[2], diagAxialForces[0] * Math.Sin(Deg2Rad * diagAngles[0]));
 					break;
 				case TubeTrussData.NodeType.NodeKT:
-					load = MaxOf(MaxOf(HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[0] * Math.Sin(Deg2Rad * DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[0]), HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[1] * Math.Sin(Deg2Rad * DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[1])), HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[2]);
+					load = MathMax(MathMax(diagAxialForces[0] * Math.Sin(Deg2Rad * diagAngles[0]), diagAxialForces[1] * Math.Sin(Deg2Rad * diagAngles[1])), diagAxialForces[2]);
 					break;
 				case TubeTrussData.NodeType.NodeY:
-					load = HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[0] * Math.Sin(Deg2Rad * DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[0]);
+					load = diagAxialForces[0] * Math.Sin(Deg2Rad * diagAngles[0]);
 					break;
 				case TubeTrussData.NodeType.NodeT:
-					load = HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[2];
+					load = diagAxialForces[2];
 					break;
 			}
 			// Every brace receives the same governing load before any per-brace check. This means
 			// shearLoad is set even for braces that exit early.
 			for (byte count = 0; count < GetBraceCount(pos); count++)
 			{
-				byte index = GetBraceIndex(count);
+				byte index = GetBraceSlotForNode(count);
 				shearLoad[index].Value = load;
 			}
 			for (byte count = 0; count < GetBraceCount(pos); count++)
 			{
-				byte index = GetBraceIndex(count);
-				sinphi = Math.Sin(DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[index] * Deg2Rad);
+				byte index = GetBraceSlotForNode(count);
+				sinphi = Math.Sin(diagAngles[index] * Deg2Rad);
 				switch (pos)
 				{
 					case TubeTrussData.NodeType.NodeKT:
 						// In a KT node, only the first two braces skip on overlap. The third brace
 						// still receives a shear area.
-						if (index < 2 && overlap.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+						if (index < 2 && overlap.Value > Tolerance)
 							return 0;
 						if (IsCircular(index))
 							alpha.Value = 0.0;
 						else
-							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK + LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[2] + NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP) * (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK + LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[2] + NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP) / (3.0 * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN))));
-						shearArea[index].Value = (2.0 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + alpha.Value * BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF) * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN);
+							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK + diagHeights[2] + NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP) * (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK + diagHeights[2] + NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP) / (3.0 * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN))));
+						shearArea[index].Value = (2.0 * chordHeight + alpha.Value * chordWidth) * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN);
 						break;
 					case TubeTrussData.NodeType.NodeK:
 					case TubeTrussData.NodeType.NodeN:
-						if (overlap.Value > LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+						if (overlap.Value > Tolerance)
 							return 0;
 						if (IsCircular(index))
 							alpha.Value = 0.0;
 						else if (pos == TubeTrussData.NodeType.NodeK)
-							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP * BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP / (3.0 * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN))));
+							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP * BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP / (3.0 * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN))));
 						else
-							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP * NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP / (3.0 * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN))));
-						shearArea[index].Value = (2.0 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + alpha.Value * BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF) * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN);
+							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP * NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP / (3.0 * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN))));
+						shearArea[index].Value = (2.0 * chordHeight + alpha.Value * chordWidth) * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN);
 						break;
 					case TubeTrussData.NodeType.NodeX:
 					case TubeTrussData.NodeType.NodeY:
@@ -80,35 +80,35 @@ namespace EC3.Calc
 							if (beta.Value < 0.85)
 								return ret;
 						}
-						else if (DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[index] > 90.0)
+						else if (diagAngles[index] > 90.0)
 						{
 							return ret;
 						}
-						shearArea[index].Value = 2.0 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN);
+						shearArea[index].Value = 2.0 * chordHeight * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN);
 						break;
 				}
 				braceResistance[index].Exist = true;
 				// Brace resistance from chord shear: yield times shear area over root 3, divided
 				// by sin of the brace angle and the partial factor. At 90 degrees sin is 1; at 30
 				// degrees it is 0.5, doubling the result.
-				braceResistance[index].Value = HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI * shearArea[index].Value / (Math.Sqrt(3.0) * sinphi) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
-				shearResistance[index].Value = shearArea[index].Value * (HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI / Math.Sqrt(3.0)) / GEGCFIAHGCECHFMDMBHBPBNPOADOAJENEOIP;
-				braceResistance[index].TableNumber = ResourceStrings.Instance.GetString(127816);
+				braceResistance[index].Value = chordYieldStrength * shearArea[index].Value / (Math.Sqrt(3.0) * sinphi) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+				shearResistance[index].Value = shearArea[index].Value * (chordYieldStrength / Math.Sqrt(3.0)) / GEGCFIAHGCECHFMDMBHBPBNPOADOAJENEOIP;
+				braceResistance[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127816);
 				shearLoad[index].Value = load;
 				chordResistance[index].Exist = true;
-				chordResistance[index].TableNumber = ResourceStrings.Instance.GetString(127832);
+				chordResistance[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127832);
 				if (shearLoad[index].Value < shearResistance[index].Value)
 				{
 					// Chord axial resistance reduced by shear: the shear area keeps only sqrt(1 -
 					// (V/Vpl)^2) of its yield. At V/Vpl = 0.6 the factor is 0.8; at zero load it
 					// is the full area times yield.
-					chordResistance[index].Value = ((LDEFAHAPGEFJMMNKNJNCAHPKHDBBIPNMHNJJ - shearArea[index].Value) * HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI + shearArea[index].Value * HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI * Math.Sqrt(1.0 - shearLoad[index].Value / shearResistance[index].Value * (shearLoad[index].Value / shearResistance[index].Value))) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+					chordResistance[index].Value = ((chordArea - shearArea[index].Value) * chordYieldStrength + shearArea[index].Value * chordYieldStrength * Math.Sqrt(1.0 - shearLoad[index].Value / shearResistance[index].Value * (shearLoad[index].Value / shearResistance[index].Value))) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
 				}
 				else
 				{
 					// Once the load reaches the shear resistance, the shear area is dropped
 					// entirely. The floor of 1E-05 keeps the value positive for any later ratio.
-					chordResistance[index].Value = Math.Max((LDEFAHAPGEFJMMNKNJNCAHPKHDBBIPNMHNJJ - shearArea[index].Value) * HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA, 1E-05);
+					chordResistance[index].Value = Math.Max((chordArea - shearArea[index].Value) * chordYieldStrength / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA, 1E-05);
 				}
 				ret++;
 			}
@@ -139,29 +139,29 @@ namespace EC3.Calc
 				return count;
 			for (byte brace = 0; brace < GetBraceCount(pos); brace++)
 			{
-				byte index = GetBraceIndex(brace);
+				byte index = GetBraceSlotForNode(brace);
 				phi[index].Value = 0.0;
 				lambda[index].Value = 1.0;
 				chi[index].Value = 1.0;
-				fb[index].Value = HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI;
-				height = LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[index];
+				fb[index].Value = chordYieldStrength;
+				height = diagHeights[index];
 				// The side-wall check needs beta above 0.85. Below that the defaults remain, and
 				// resistance is never set for the brace.
 				if (!(beta.Value > 0.85))
 					continue;
-				sinphi = Math.Sin(Deg2Rad * DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[index]);
+				sinphi = Math.Sin(Deg2Rad * diagAngles[index]);
 				// The buckling reduction applies only when the brace force is below a small
 				// negative tolerance. Otherwise fb stays at the full yield value.
-				if (HIPFEBIGJBMJCAODEGOLDFOADJFBALBCDCFL[index] < -1E-12)
+				if (diagAxialForces[index] < -1E-12)
 				{
 					if (JKOHECOODOKGAGJJJFIEOOAKKKAMAJNAFKNL)
-						lambda[index].Value = 3.46 * (DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN / (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) - 2.0) * Math.Sqrt(1.0 / sinphi) / (Math.PI * Math.Sqrt(JDBBEPOBOHMMAEAJHGPHKNJDDIGAJNCAIMFD / HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI));
+						lambda[index].Value = 3.46 * (chordHeight / (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) - 2.0) * Math.Sqrt(1.0 / sinphi) / (Math.PI * Math.Sqrt(JDBBEPOBOHMMAEAJHGPHKNJDDIGAJNCAIMFD / chordYieldStrength));
 					else
-						lambda[index].Value = 3.46 * (DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN / OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ - 2.0) * Math.Sqrt(1.0 / sinphi) / (Math.PI * Math.Sqrt(JDBBEPOBOHMMAEAJHGPHKNJDDIGAJNCAIMFD / HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI));
+						lambda[index].Value = 3.46 * (chordHeight / chordThickness - 2.0) * Math.Sqrt(1.0 / sinphi) / (Math.PI * Math.Sqrt(JDBBEPOBOHMMAEAJHGPHKNJDDIGAJNCAIMFD / chordYieldStrength));
 					lambda[index].Exist = true;
 					// The first curve's alpha is 0.13 only when the yield value lies within the
 					// tolerance of 460; otherwise it is 0.21.
-					if (Math.Abs(HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI - 460.0) < LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+					if (Math.Abs(chordYieldStrength - 460.0) < Tolerance)
 						alphas[0] = 0.13;
 					else
 						alphas[0] = 0.21;
@@ -191,11 +191,11 @@ namespace EC3.Calc
 						fb[index].Value *= 0.8 * sinphi;
 				}
 				if (JKOHECOODOKGAGJJJFIEOOAKKKAMAJNAFKNL)
-					resistance[index].Value = fb[index].Value * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) / sinphi * (2.0 * height / sinphi + 10.0 * (OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN)) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+					resistance[index].Value = fb[index].Value * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) / sinphi * (2.0 * height / sinphi + 10.0 * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN)) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
 				else
-					resistance[index].Value = fb[index].Value * OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ / sinphi * (2.0 * height / sinphi + 10.0 * OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+					resistance[index].Value = fb[index].Value * chordThickness / sinphi * (2.0 * height / sinphi + 10.0 * chordThickness) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
 				resistance[index].Exist = true;
-				resistance[index].TableNumber = ResourceStrings.Instance.GetString(127848);
+				resistance[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127848);
 				count++;
 				// Circular braces take pi/4 of the rectangular result, about 0.785. This is
 				// applied after the count is taken.

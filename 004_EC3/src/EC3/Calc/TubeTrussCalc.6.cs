@@ -16,21 +16,21 @@ namespace EC3.Calc
 			{
 			case TubeTrussData.NodeType.NodeX:
 			case TubeTrussData.NodeType.NodeT:
-				for (byte i = 0; i < this.GFPJKICODNNCAJABGLMEKGIDGMEFLDIBKJID(nodeType); i++)
+				for (byte i = 0; i < this.GetBraceCount(nodeType); i++)
 				{
-					byte index = this.NGEBDHMFPHLKCECLGBABHIOKMPCNADELPMDP(i);
+					byte index = this.GetBraceSlotForNode(i);
 					// Beta outside 0.85..1.0, widened by the tolerance on both ends, skips the
 					// slot, so it keeps its previous Value and Exist.
-					if (beta.Value < 0.85 - LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ || beta.Value > 1.0 + LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+					if (beta.Value < 0.85 - Tolerance || beta.Value > 1.0 + Tolerance)
 					{
 						continue;
 					}
 					// X joints take 0.8 of the strength value; T joints take it unreduced.
-					double strength = (nodeType == TubeTrussData.NodeType.NodeX) ? 0.8 * this.HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI : this.HCAAKJHBENJFPACAGCNGFKBIAEMGGPAMHOGI;
-					double height = this.LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[(int)index];
+					double strength = (nodeType == TubeTrussData.NodeType.NodeX) ? 0.8 * this.chordYieldStrength : this.chordYieldStrength;
+					double height = this.diagHeights[(int)index];
 					// The bracket term is squared, so a height of 100 with a wall of 4 gives (100
 					// + 20)^2 = 14400 before the other factors.
-					results[(int)index].Value = APAAFFGKKKDAMEJFBIOENGCNKEFFGMANBHMJ * (0.5 * strength * this.OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ * (height + 5.0 * this.OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ) * (height + 5.0 * this.OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ)) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+					results[(int)index].Value = APAAFFGKKKDAMEJFBIOENGCNKEFFGMANBHMJ * (0.5 * strength * this.chordThickness * (height + 5.0 * this.chordThickness) * (height + 5.0 * this.chordThickness)) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
 					results[(int)index].Exist = true;
 					results[(int)index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127864);
 					count++;
@@ -56,14 +56,14 @@ namespace EC3.Calc
 		{
 			// Only T, Y and X joints get transition values; any other type leaves results
 			// unchanged.
-			if (this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD != TubeTrussData.NodeType.NodeT && this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD != TubeTrussData.NodeType.NodeY && this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD != TubeTrussData.NodeType.NodeX)
+			if (this.nodeType != TubeTrussData.NodeType.NodeT && this.nodeType != TubeTrussData.NodeType.NodeY && this.nodeType != TubeTrussData.NodeType.NodeX)
 			{
 				return;
 			}
-			for (byte i = 0; i < this.GFPJKICODNNCAJABGLMEKGIDGMEFLDIBKJID(this.COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD); i++)
+			for (byte i = 0; i < this.GetBraceCount(this.nodeType); i++)
 			{
-				byte index = this.NGEBDHMFPHLKCECLGBABHIOKMPCNADELPMDP(i);
-				results[(int)index].Value = this.InterpolateBeta(beta.Value, faceValues[(int)index].Value, neu(firstWallValues[(int)index].Value, secondWallValues[(int)index].Value));
+				byte index = this.GetBraceSlotForNode(i);
+				results[(int)index].Value = this.InterpolateBeta(beta.Value, faceValues[(int)index].Value, MathMax(firstWallValues[(int)index].Value, secondWallValues[(int)index].Value));
 				results[(int)index].Exist = true;
 				results[(int)index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127880);
 			}
@@ -77,7 +77,7 @@ namespace EC3.Calc
 			neutralAxis = thickness * (lengths[0] * 0.5 * lengths[0] + lengths[1] * 0.5 * lengths[1] + lengths[2] * (-thickness / 2.0) + 2.0 * lengths[3] * (lengths[0] + thickness / 2.0));
 			// The total area must be nonzero, so a zero thickness or all-zero lengths gives NaN.
 			neutralAxis = neutralAxis / (thickness * (lengths[0] + lengths[1] + lengths[2] + 2.0 * lengths[3]));
-			double inertia = nev(lengths[0], 3.0) * thickness / 12.0 + lengths[0] * thickness * (0.5 * lengths[0] - neutralAxis) * (0.5 * lengths[0] - neutralAxis) + nev(lengths[1], 3.0) * thickness / 12.0 + lengths[1] * thickness * (0.5 * lengths[1] - neutralAxis) * (0.5 * lengths[1] - neutralAxis) + lengths[2] * thickness * thickness * thickness / 12.0 + lengths[2] * thickness * (0.5 * thickness + neutralAxis) * (0.5 * thickness + neutralAxis) + 2.0 * (lengths[3] * thickness * thickness * thickness / 12.0 + lengths[3] * thickness * (lengths[0] + 0.5 * thickness - neutralAxis) * (lengths[0] + 0.5 * thickness - neutralAxis));
+			double inertia = MathPow(lengths[0], 3.0) * thickness / 12.0 + lengths[0] * thickness * (0.5 * lengths[0] - neutralAxis) * (0.5 * lengths[0] - neutralAxis) + MathPow(lengths[1], 3.0) * thickness / 12.0 + lengths[1] * thickness * (0.5 * lengths[1] - neutralAxis) * (0.5 * lengths[1] - neutralAxis) + lengths[2] * thickness * thickness * thickness / 12.0 + lengths[2] * thickness * (0.5 * thickness + neutralAxis) * (0.5 * thickness + neutralAxis) + 2.0 * (lengths[3] * thickness * thickness * thickness / 12.0 + lengths[3] * thickness * (lengths[0] + 0.5 * thickness - neutralAxis) * (lengths[0] + 0.5 * thickness - neutralAxis));
 			lowerModulus = inertia / (neutralAxis + 0.5 * thickness);
 			upperModulus = inertia / (lengths[0] + 0.5 * thickness - neutralAxis);
 		}
@@ -86,7 +86,7 @@ namespace EC3.Calc
 		{
 			// Keys closer than the tolerance would divide by almost zero, so the mean of the two
 			// values is returned instead.
-			if (Math.Abs(upperKey - lowerKey) < LHODFEPHHFGCJGIIACIDMPFEDNAGOADPNGAJ)
+			if (Math.Abs(upperKey - lowerKey) < Tolerance)
 			{
 				return (lowerValue + upperValue) / 2.0;
 			}

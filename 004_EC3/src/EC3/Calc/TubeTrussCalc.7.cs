@@ -8,9 +8,9 @@ namespace EC3.Calc
     {
         private void CheckWelds(TubeBarWeldsResult[] results, ref double ratioMax)
         {
-            // Without this feature the method returns before writing anything, so the results and
+            // When this check fails the method returns before writing anything, so the results and
             // ratioMax keep their incoming values.
-            if (!ProductLicense.Current.HasFeature(0x2AB4))
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(10932))
                 return;
 
             double[] h = new double[4];
@@ -27,13 +27,13 @@ namespace EC3.Calc
             double[] sqrtRatio = new double[4];
             double centroid = 0, modulusB = 0, modulusJ = 0;
 
-            for (byte index = 0; index < GetBarCount(CurrentNodeType); index++)
+            for (byte index = 0; index < GetBraceCount(nodeType); index++)
             {
-                byte bar = GetBarIndex(index);
+                byte bar = GetBraceSlotForNode(index);
                 // The weaker of the member and chord ultimate strengths governs the weld, and
                 // betaW is taken from that same value.
-                double fu = Math.Min(BarFu[bar], ChordFu);
-                double betaW = GetBetaW(fu);
+                double fu = Math.Min(braceMaximum[bar], chordMaximum);
+                double betaW = GetReductionFactor(fu);
 
                 // The arrays are reused for each member. The switch below does not always set h[2]
                 // and h[3], for example a simple node under the width-ratio limit, so they must
@@ -46,28 +46,28 @@ namespace EC3.Calc
                 }
 
                 // The angle is clamped to the range 50 to 60 degrees, so 45 becomes 50 and 70
-                // becomes 60. Every length and stress below uses the clamped value, not BarAngle.
-                double angle = Math.Max(50, Math.Min(60, BarAngle[bar]));
+                // becomes 60. Every length and stress below uses the clamped value, not diagAngles.
+                double angle = Math.Max(50, Math.Min(60, diagAngles[bar]));
                 double sinA = Math.Sin(angle * Deg2Rad);
                 double cosA = Math.Cos(angle * Deg2Rad);
-                double a = WeldThickness[bar];
+                double a = weldThickness[bar];
                 // The two side welds run along the member depth projected onto the chord face, so
                 // depth 100 at 60 degrees gives about 115.5.
-                h[0] = h[1] = BarDepth[bar] / sinA;
+                h[0] = h[1] = diagHeights[bar] / sinA;
 
-                switch (CurrentNodeType)
+                switch (nodeType)
                 {
                     case TubeTrussData.NodeType.NodeX:
                     case TubeTrussData.NodeType.NodeY:
                     case TubeTrussData.NodeType.NodeT:
-                        if (BarWidth[bar] / ChordWidth >= 0.85 && angle <= 50)
+                        if (diagWidths[bar] / chordWidth >= 0.85 && angle <= 50)
                         {
-                            h[2] = BarWidth[bar];
+                            h[2] = diagWidths[bar];
                             // The end-weld share falls linearly from half the width at 50 degrees
                             // to zero at 60 degrees. Width 100 at 55 degrees gives 25.
                             h[3] = 0.5 * h[2] * (60 - angle) / 10;
                         }
-                        CalcWeldSection(a, h, out centroid, out modulusB, out modulusJ);
+                        CalculateSectionProperties(a, h, out centroid, out modulusB, out modulusJ);
                         DistributeForces(bar, h, sinA, cosA, forces);
                         break;
 
@@ -75,14 +75,14 @@ namespace EC3.Calc
                         {
                             double overlap = 0;
                             byte overlapBar = 0;
-                            switch (DiagOverlap)
+                            switch (diagOverlapType)
                             {
                                 case TubeTrussData.DiagOverlapType.Diag2_Overlap:
-                                    overlap = GetOverlap(0);
+                                    overlap = GetOverlapPercent(0);
                                     overlapBar = 1;
                                     break;
                                 case TubeTrussData.DiagOverlapType.Diag1_Overlap:
-                                    overlap = GetOverlap(1);
+                                    overlap = GetOverlapPercent(1);
                                     overlapBar = 0;
                                     break;
                             }
@@ -96,13 +96,13 @@ namespace EC3.Calc
                                     // The overlapping member keeps only the width beyond the
                                     // overlapped one. It is clamped at zero when that one is
                                     // wider.
-                                    h[2] = Math.Max(BarWidth[bar] - BarWidth[overlapBar], 0);
-                                    h[3] = 0.5 * BarWidth[bar];
+                                    h[2] = Math.Max(diagWidths[bar] - diagWidths[overlapBar], 0);
+                                    h[3] = 0.5 * diagWidths[bar];
                                 }
                                 else
-                                    SetOverlapLengths(bar, sinA, OverlapValue, h);
+                                    SetOverlapLengths(bar, sinA, BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP, h);
 
-                                CalcWeldSection(a, h, out centroid, out modulusB, out modulusJ);
+                                CalculateSectionProperties(a, h, out centroid, out modulusB, out modulusJ);
                                 DistributeForces(bar, h, sinA, cosA, forces);
                             }
                             else
@@ -114,17 +114,17 @@ namespace EC3.Calc
                     case TubeTrussData.NodeType.NodeN:
                         // A gap under Tolerance, including a negative value, takes the overlap
                         // branch.
-                        if (GapValue < Tolerance)
+                        if (NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP < Tolerance)
                         {
                             if (bar == 0)
-                                SetOverlapLengths(bar, sinA, GapValue, h);
+                                SetOverlapLengths(bar, sinA, NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP, h);
                             else
                             {
-                                h[2] = Math.Max(BarWidth[1] - BarWidth[0], 0);
-                                h[3] = 0.5 * BarWidth[bar];
+                                h[2] = Math.Max(diagWidths[1] - diagWidths[0], 0);
+                                h[3] = 0.5 * diagWidths[bar];
                             }
 
-                            CalcWeldSection(a, h, out centroid, out modulusB, out modulusJ);
+                            CalculateSectionProperties(a, h, out centroid, out modulusB, out modulusJ);
                             DistributeForces(bar, h, sinA, cosA, forces);
                         }
                         else
@@ -158,9 +158,9 @@ namespace EC3.Calc
                 tauPerp[0, 2] = stress[0, 2] * Math.Cos(halfAngle);
                 tauPerp[0, 3] = stress[0, 3] * Math.Cos(halfRest);
 
-                bool simpleNode = CurrentNodeType == TubeTrussData.NodeType.NodeX
-                    || CurrentNodeType == TubeTrussData.NodeType.NodeY
-                    || CurrentNodeType == TubeTrussData.NodeType.NodeT;
+                bool simpleNode = nodeType == TubeTrussData.NodeType.NodeX
+                    || nodeType == TubeTrussData.NodeType.NodeY
+                    || nodeType == TubeTrussData.NodeType.NodeT;
 
                 if (simpleNode)
                 {
@@ -168,13 +168,13 @@ namespace EC3.Calc
                     {
                         // The moment term takes the sign of the normal force, so it adds to
                         // tension and is subtracted otherwise.
-                        stress[1, 0] = forces[1, 0] / (a * h[0]) + BarMoment[bar] / modulusB;
-                        stress[1, 1] = forces[1, 1] / (a * h[1]) + BarMoment[bar] / modulusJ;
+                        stress[1, 0] = forces[1, 0] / (a * h[0]) + braceMEd[bar] / modulusB;
+                        stress[1, 1] = forces[1, 1] / (a * h[1]) + braceMEd[bar] / modulusJ;
                     }
                     else
                     {
-                        stress[1, 0] = forces[1, 0] / (a * h[0]) - BarMoment[bar] / modulusB;
-                        stress[1, 1] = forces[1, 1] / (a * h[1]) - BarMoment[bar] / modulusJ;
+                        stress[1, 0] = forces[1, 0] / (a * h[0]) - braceMEd[bar] / modulusB;
+                        stress[1, 1] = forces[1, 1] / (a * h[1]) - braceMEd[bar] / modulusJ;
                     }
                 }
                 else
@@ -187,8 +187,8 @@ namespace EC3.Calc
                 // centroid. The normal component of the member force times this arm adds a moment
                 // on the end welds.
                 double offset = 0.5 * h[0] - centroid;
-                stress[1, 2] = h[2] < Tolerance ? 0 : forces[1, 2] / (a * h[2]) + BarMoment[bar] / modulusB + offset * BarForce[bar] * sinA / modulusB;
-                stress[1, 3] = h[3] < Tolerance ? 0 : forces[1, 3] / (a * h[3]) - BarMoment[bar] / modulusJ - offset * BarForce[bar] * sinA / modulusJ;
+                stress[1, 2] = h[2] < Tolerance ? 0 : forces[1, 2] / (a * h[2]) + braceMEd[bar] / modulusB + offset * diagAxialForces[bar] * sinA / modulusB;
+                stress[1, 3] = h[3] < Tolerance ? 0 : forces[1, 3] / (a * h[3]) - braceMEd[bar] / modulusJ - offset * diagAxialForces[bar] * sinA / modulusJ;
 
                 tauParallel[1, 0] = 0;
                 tauParallel[1, 1] = 0;
@@ -246,32 +246,32 @@ namespace EC3.Calc
                         }
                     }
 
-                    // The normal stress alone is checked against 0.9 fu / GammaM2.
-                    sigmaRatio[e] = Math.Abs(sigma[e]) / (0.9 * fu / GammaM2);
+                    // The normal stress alone is checked against 0.9 fu / gammaM2.
+                    sigmaRatio[e] = Math.Abs(sigma[e]) / (0.9 * fu / gammaM2);
                     // This is the directional-method combined stress: the square root of sigma
                     // squared plus three times the sum of both shear stresses squared.
                     sqrtSig[e] = Math.Sqrt(sigma[e] * sigma[e] + 3 * (tau[e] * tau[e] + tauPar[e] * tauPar[e]));
-                    sqrtRatio[e] = sqrtSig[e] / (fu / (betaW * GammaM2));
+                    sqrtRatio[e] = sqrtSig[e] / (fu / (betaW * gammaM2));
 
                     // Stresses are scaled by 1000 for the stored results. The ratios are stored
                     // unscaled.
-                    results[bar].Sig_I_[e] = (ResultDouble)RoundResult(sigma[e] * 1000);
-                    results[bar].ratioSig_I_[e] = (ResultDouble)RoundResult(sigmaRatio[e]);
+                    results[bar].Sig_I_[e] = (ResultDouble)MathRound(sigma[e] * 1000);
+                    results[bar].ratioSig_I_[e] = (ResultDouble)MathRound(sigmaRatio[e]);
                     // ratioMax is a running maximum across all members and welds, so the caller
                     // must seed it.
-                    ratioMax = Math.Max(ToDouble(results[bar].ratioSig_I_[e]), ratioMax);
-                    results[bar].Tau_I_[e] = (ResultDouble)RoundResult(tau[e] * 1000);
-                    results[bar].TauII[e] = (ResultDouble)RoundResult(tauPar[e] * 1000);
-                    results[bar].SqrtSig[e] = (ResultDouble)RoundResult(sqrtSig[e] * 1000);
-                    results[bar].ratioSqrtSig[e] = (ResultDouble)RoundResult(sqrtRatio[e]);
+                    ratioMax = Math.Max(ResultToDouble(results[bar].ratioSig_I_[e]), ratioMax);
+                    results[bar].Tau_I_[e] = (ResultDouble)MathRound(tau[e] * 1000);
+                    results[bar].TauII[e] = (ResultDouble)MathRound(tauPar[e] * 1000);
+                    results[bar].SqrtSig[e] = (ResultDouble)MathRound(sqrtSig[e] * 1000);
+                    results[bar].ratioSqrtSig[e] = (ResultDouble)MathRound(sqrtRatio[e]);
                     ratioMax = Math.Max((double)results[bar].ratioSqrtSig[e], ratioMax);
                 }
 
                 // Only members reached by this loop are marked Exist.
                 results[bar].Exist = true;
-                results[bar].BetaW = (ResultDouble)RoundResult(betaW);
-                results[bar].ratio_fu_gM2 = (ResultDouble)RoundResult(0.9 * fu / GammaM2 * 1000);
-                results[bar].ratio_fu_BetaW_gM2 = (ResultDouble)RoundResult(fu / (betaW * GammaM2) * 1000);
+                results[bar].BetaW = (ResultDouble)MathRound(betaW);
+                results[bar].ratio_fu_gM2 = (ResultDouble)MathRound(0.9 * fu / gammaM2 * 1000);
+                results[bar].ratio_fu_BetaW_gM2 = (ResultDouble)MathRound(fu / (betaW * gammaM2) * 1000);
             }
         }
 
@@ -282,18 +282,18 @@ namespace EC3.Calc
             double sum = h[0] + h[1] + h[2] + 2 * h[3];
             for (byte e = 0; e < 4; e++)
             {
-                forces[0, e] = h[e] * BarForce[bar] * cosA / sum;
-                forces[1, e] = BarForce[bar] * sinA * h[e] / sum;
+                forces[0, e] = h[e] * diagAxialForces[bar] * cosA / sum;
+                forces[1, e] = diagAxialForces[bar] * sinA * h[e] / sum;
             }
         }
 
         private void DistributeSideWeldForces(byte bar, double angle, double sinA, double cosA, double[] h, double[,] forces, out double centroid, out double modulusB, out double modulusJ)
         {
-            h[2] = BarWidth[bar];
+            h[2] = diagWidths[bar];
             h[3] = 0.5 * h[2] * (60 - angle) / 10;
             // ratio equals (60 - angle) / 10, so it is 1 at 50 degrees and 0.5 at 55 degrees.
             double ratio = 2 * h[3] / h[2];
-            CalcWeldSection(WeldThickness[bar], h, out centroid, out modulusB, out modulusJ);
+            CalculateSectionProperties(weldThickness[bar], h, out centroid, out modulusB, out modulusJ);
 
             // Since the angle is clamped, angle > 50 gives ratio < 1, which keeps 1 - ratio
             // positive in the division below.
@@ -301,11 +301,11 @@ namespace EC3.Calc
             double sum = h[0] + h[1] + h[2] + 2 * h[3];
             for (byte e = 0; e < 4; e++)
             {
-                forces[0, e] = h[e] * BarForce[bar] * cosA / sum;
+                forces[0, e] = h[e] * diagAxialForces[bar] * cosA / sum;
                 if (reduced)
-                    forces[1, e] = BarForce[bar] * sinA / (h[0] * (1 - ratio));
+                    forces[1, e] = diagAxialForces[bar] * sinA / (h[0] * (1 - ratio));
                 else
-                    forces[1, e] = BarForce[bar] * sinA * h[e] / sum;
+                    forces[1, e] = diagAxialForces[bar] * sinA * h[e] / sum;
             }
 
             if (reduced)
@@ -322,13 +322,13 @@ namespace EC3.Calc
         private void SetOverlapLengths(byte bar, double sinA, double overlap, double[] h)
         {
             // The side weld is shortened by the overlap. The remaining depth is projected through
-            // the angle between this member and the next, so BarAngle[bar + 1] must exist.
-            double length = BarDepth[bar] / sinA - Math.Abs(overlap);
-            double rest = BarDepth[bar] - length * sinA;
-            rest /= Math.Cos(Deg2Rad * (90 - BarAngle[bar] - BarAngle[bar + 1]));
+            // the angle between this member and the next, so diagAngles[bar + 1] must exist.
+            double length = diagHeights[bar] / sinA - Math.Abs(overlap);
+            double rest = diagHeights[bar] - length * sinA;
+            rest /= Math.Cos(Deg2Rad * (90 - diagAngles[bar] - diagAngles[bar + 1]));
             h[0] = h[1] = length + rest;
-            h[2] = BarWidth[bar];
-            h[3] = 0.5 * BarWidth[bar];
+            h[2] = diagWidths[bar];
+            h[3] = 0.5 * diagWidths[bar];
         }
     }
 }

@@ -39,7 +39,7 @@ namespace EC3.Calc
             if (failed)
             {
                 GeometryMessage message = new GeometryMessage(type, ratio, str, limit, value2, name, unit);
-                CMHGFELMHMJCJEEGKPJCFKDNJLCNKNJDDPKD.Add(message);
+                geometryMessages.Add(message);
             }
         }
 
@@ -59,7 +59,7 @@ namespace EC3.Calc
             // 2.
             bool[] direction = new bool[3];
 
-            TubeTrussData.NodeType node = COGEDKNILCHEBPEEPHLCLHICNINGPLLFOKPD;
+            TubeTrussData.NodeType node = nodeType;
 
             direction[1] = (node == TubeTrussData.NodeType.NodeK || node == TubeTrussData.NodeType.NodeKT || node == TubeTrussData.NodeType.NodeX);
             direction[0] = !(node == TubeTrussData.NodeType.NodeT);
@@ -69,12 +69,12 @@ namespace EC3.Calc
             lowerLimit = 30d;
             if (direction[1])
             {
-                ratio = DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[1];
+                ratio = diagAngles[1];
                 AddGeometryMessage(1, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127906), LimitType.Limit_GT, lowerLimit, string.Empty, UnitType.Unit_Angle);
             }
             if (direction[0])
             {
-                ratio = DOCNLHDHECHPNFFNIIIALPFKOCPAIGEAIBCA[0];
+                ratio = diagAngles[0];
                 AddGeometryMessage(2, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127914), LimitType.Limit_GT, lowerLimit, string.Empty, UnitType.Unit_Angle);
             }
 
@@ -87,19 +87,19 @@ namespace EC3.Calc
             {
                 // Both bounds are tested separately, so a single value can add at most one of the
                 // two messages, never both, since the bounds do not overlap.
-                ratio = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[1] / BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF;
+                ratio = diagWidths[1] / chordWidth;
                 AddGeometryMessage(3, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127922), LimitType.Limit_GT, lowerLimit, string.Empty, UnitType.Unit_None);
                 AddGeometryMessage(4, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127936), LimitType.Limit_LE, upperLimit, string.Empty, UnitType.Unit_None);
             }
             if (direction[0])
             {
-                ratio = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[0] / BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF;
+                ratio = diagWidths[0] / chordWidth;
                 AddGeometryMessage(5, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127950), LimitType.Limit_GT, lowerLimit, string.Empty, UnitType.Unit_None);
                 AddGeometryMessage(6, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127964), LimitType.Limit_LE, upperLimit, string.Empty, UnitType.Unit_None);
             }
             if (direction[2])
             {
-                ratio = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[2] / BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF;
+                ratio = diagWidths[2] / chordWidth;
                 AddGeometryMessage(7, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127978), LimitType.Limit_GT, lowerLimit, string.Empty, UnitType.Unit_None);
                 AddGeometryMessage(8, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127992), LimitType.Limit_LE, upperLimit, string.Empty, UnitType.Unit_None);
             }
@@ -109,17 +109,17 @@ namespace EC3.Calc
             upperLimit = 35d;
             if (direction[1])
             {
-                ratio = LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[1] / GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[1];
+                ratio = diagHeights[1] / diagThicknesses[1];
                 AddGeometryMessage(9, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128006), LimitType.Limit_LE, upperLimit, string.Empty, UnitType.Unit_None);
             }
             if (direction[0])
             {
-                ratio = LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[0] / GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[0];
+                ratio = diagHeights[0] / diagThicknesses[0];
                 AddGeometryMessage(10, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128020), LimitType.Limit_LE, upperLimit, string.Empty, UnitType.Unit_None);
             }
             if (direction[2])
             {
-                ratio = LKCILHGFIIPNFJANIKIFDAIHOMPHKGMAIMJP[2] / GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[2];
+                ratio = diagHeights[2] / diagThicknesses[2];
                 AddGeometryMessage(11, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128034), LimitType.Limit_LE, upperLimit, string.Empty, UnitType.Unit_None);
             }
 
@@ -128,17 +128,17 @@ namespace EC3.Calc
             upperLimit = 35d;
             if (direction[1])
             {
-                ratio = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[1] / GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[1];
+                ratio = diagWidths[1] / diagThicknesses[1];
                 AddGeometryMessage(12, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128048), LimitType.Limit_LE, upperLimit, string.Empty, UnitType.Unit_None);
             }
             if (direction[0])
             {
-                ratio = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[0] / GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[0];
+                ratio = diagWidths[0] / diagThicknesses[0];
                 AddGeometryMessage(13, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128062), LimitType.Limit_LE, upperLimit, string.Empty, UnitType.Unit_None);
             }
             if (direction[2])
             {
-                ratio = LPIOIPGAOHCCOJCMHONIDADJBGFJBKLEEHHA[2] / GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[2];
+                ratio = diagWidths[2] / diagThicknesses[2];
                 AddGeometryMessage(14, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128076), LimitType.Limit_LE, upperLimit, string.Empty, UnitType.Unit_None);
             }
 
@@ -155,26 +155,26 @@ namespace EC3.Calc
                     if (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK < 0d)
                     {
                         lowerLimit = 25d;
-                        ratio = FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(1);
+                        ratio = GetOverlapPercent(1);
                         AddGeometryMessage(17, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128192), LimitType.Limit_GT, lowerLimit, string.Empty, UnitType.Unit_Percent);
                     }
                     else
                     {
                         ratio = BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK;
-                        lowerLimit = GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[1] + GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[2];
+                        lowerLimit = diagThicknesses[1] + diagThicknesses[2];
                         AddGeometryMessage(20, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128212), LimitType.Limit_GT, lowerLimit, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128220), UnitType.Unit_SteelConnect);
                     }
 
                     if (NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP < 0d)
                     {
                         lowerLimit = 25d;
-                        ratio = FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(0);
+                        ratio = GetOverlapPercent(0);
                         AddGeometryMessage(18, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128234), LimitType.Limit_GT, lowerLimit, string.Empty, UnitType.Unit_Percent);
                     }
                     else
                     {
                         ratio = NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP;
-                        lowerLimit = GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[2] + GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[0];
+                        lowerLimit = diagThicknesses[2] + diagThicknesses[0];
                         AddGeometryMessage(21, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128254), LimitType.Limit_GT, lowerLimit, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128262), UnitType.Unit_SteelConnect);
                     }
                     break;
@@ -186,14 +186,14 @@ namespace EC3.Calc
                         // For a K node the overlap percentage comes from whichever brace
                         // DiagOverlapType names as overlapping; any other value of that type adds
                         // no overlap message.
-                        switch (INMMFMNJCLIEMCFOOFDFBCMMGDHHMKJHOKDG)
+                        switch (diagOverlapType)
                         {
                             case TubeTrussData.DiagOverlapType.Diag1_Overlap:
-                                ratio = FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(1);
+                                ratio = GetOverlapPercent(1);
                                 AddGeometryMessage(15, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128090), LimitType.Limit_GT, lowerLimit, string.Empty, UnitType.Unit_Percent);
                                 break;
                             case TubeTrussData.DiagOverlapType.Diag2_Overlap:
-                                ratio = FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(0);
+                                ratio = GetOverlapPercent(0);
                                 AddGeometryMessage(16, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128110), LimitType.Limit_GT, lowerLimit, string.Empty, UnitType.Unit_Percent);
                                 break;
                         }
@@ -201,7 +201,7 @@ namespace EC3.Calc
                     else
                     {
                         ratio = BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP;
-                        lowerLimit = GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[1] + GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[0];
+                        lowerLimit = diagThicknesses[1] + diagThicknesses[0];
                         AddGeometryMessage(19, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128130), LimitType.Limit_GT, lowerLimit, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128136), UnitType.Unit_SteelConnect);
                     }
                     break;
@@ -212,19 +212,19 @@ namespace EC3.Calc
                     if (NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP < 0d)
                     {
                         lowerLimit = 25d;
-                        ratio = FOPKOGJNICIBAFJLNNGNDMKIILDGNEOAHHLK(0);
+                        ratio = GetOverlapPercent(0);
                         AddGeometryMessage(18, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128150), LimitType.Limit_GT, lowerLimit, string.Empty, UnitType.Unit_Percent);
                     }
                     else
                     {
                         ratio = NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP;
-                        lowerLimit = GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[2] + GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ[0];
+                        lowerLimit = diagThicknesses[2] + diagThicknesses[0];
                         AddGeometryMessage(21, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128170), LimitType.Limit_GT, lowerLimit, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128178), UnitType.Unit_SteelConnect);
                     }
                     break;
             }
 
-            return CMHGFELMHMJCJEEGKPJCFKDNJLCNKNJDDPKD.Count > 0;
+            return geometryMessages.Count > 0;
         }
     }
 }

@@ -25,25 +25,33 @@ namespace EC3.Calc
             int count;
 
             // Data
-            connData = data.Element.ConnData as TubeTrussData;
+            connData = data.Element.TubeTrussData;
             issue = data.Issue;
-            // SigmaMax is cleared before any load case is evaluated.
-            issue.SigmaMax = 0;
+            // The ratio is cleared before any load case is evaluated.
+            issue.TubeTrussRatio = 0;
             if (connData != null)
             {
+                diagAngles = new double[3];
+                diagWidths = new double[3];
+                diagHeights = new double[3];
+                diagThicknesses = new double[3];
+                diagDiameters = new double[3];
+                diagYieldStrengths = new double[3];
+                diagAxialForces = new double[3];
+                CPINCAMGHMIGKNIGNNNBHMMOOPOBIDKGPHLK = new double[3];
+                braceMaximum = new double[3];
+                braceMEd = new double[3];
+                weldThickness = new double[3];
+                geometryMessages = new System.Collections.Generic.List<GeometryMessage>();
                 #region Node and plates
-                nodeType = connData.Type;
-                configuration = connData.Configuration;
-                isHorizontalPlate = connData.IsHorizontalPlateExist;
+                nodeType = connData.Node;
+                diagOverlapType = connData.DiagOverlap;
+                LEGCKBECIJAIKKMLKEHCLBODJMJJBDEIMHDE = connData.IsHorizontalPlateExist;
                 // Plate dimensions are zero when the plate is absent. This keeps later formulas
                 // defined without a separate presence test.
-                horizontalPlateLength = connData.IsHorizontalPlateExist ? Units.ValueToMilli(connData.HorizontalPlate.Length) : 0d;
-                horizontalPlateWidth = connData.IsHorizontalPlateExist ? Units.ValueToMilli(connData.HorizontalPlate.Width) : 0d;
-                horizontalPlateThickness = connData.IsHorizontalPlateExist ? Units.ValueToMilli(connData.HorizontalPlate.Thickness) : 0d;
-                isVerticalPlate = connData.IsVerticalPlateExist;
-                verticalPlateLength = connData.IsVerticalPlateExist ? Units.ValueToMilli(connData.VerticalPlate.Length) : 0d;
-                verticalPlateWidth = connData.IsVerticalPlateExist ? Units.ValueToMilli(connData.VerticalPlate.Width) : 0d;
-                verticalPlateThickness = connData.IsVerticalPlateExist ? Units.ValueToMilli(connData.VerticalPlate.Thickness) : 0d;
+                HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN = connData.IsHorizontalPlateExist ? Units.ValueToMilli(connData.HorizontalPlate.Thickness) : 0d;
+                JKOHECOODOKGAGJJJFIEOOAKKKAMAJNAFKNL = connData.IsVerticalPlateExist;
+                APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN = connData.IsVerticalPlateExist ? Units.ValueToMilli(connData.VerticalPlate.Thickness) : 0d;
                 #endregion
 
                 #region Chord
@@ -51,81 +59,85 @@ namespace EC3.Calc
                 // across the chord face in the joint plane.
                 chordWidth = (int)connData.ChordPosition == 0 ? Units.ValueToMilli(connData.Chord.Height) : Units.ValueToMilli(connData.Chord.Width);
                 chordHeight = (int)connData.ChordPosition == 0 ? Units.ValueToMilli(connData.Chord.Width) : Units.ValueToMilli(connData.Chord.Height);
-                chordThickness = Units.ValueToMilli(connData.Chord.Thickness);
+                chordThickness = Units.ValueToMilli(connData.Chord.WebThickness);
                 // Section values are scaled by powers of 1000 per dimension: area by 1e6, modulus
                 // by 1e9. This puts them on the same millimetre basis as the geometry.
-                chordArea = connData.ChordSection.Selected.GetA().Value * 1000d * 1000d;
-                chordModulus = connData.ChordSection.Selected.GetWpl().Value * 1000d * 1000d * 1000d;
+                chordArea = CellToDouble(GetSectionSX(connData.ChordSection.Selected)) * 1000d * 1000d;
+                chordModulus = CellToDouble(GetSectionWyp(connData.ChordSection.Selected)) * 1000d * 1000d * 1000d;
                 // Strengths are multiplied by 1e-9. For example, 235e6 becomes 0.235, which is
                 // consistent with kN forces over mm² areas.
-                chordResistance = connData.ChordMaterial.Selected.GetResistance(connData.ChordSection.Selected) * 1e-09;
+                chordYieldStrength = connData.ChordMaterial.Selected.GetResistance(connData.ChordSection.Selected) * 1e-09;
                 chordMaximum = connData.ChordMaterial.Selected.GetMaximum(connData.ChordSection.Selected) * 1e-09;
-                chordElasticity = connData.ChordMaterial.Selected.E.Value * 1e-09;
+                JDBBEPOBOHMMAEAJHGPHKNJDDIGAJNCAIMFD = CellToDouble(GetMaterialYoung(connData.ChordMaterial.Selected)) * 1e-09;
                 #endregion
 
                 #region Characteristics of diagonals
                 // Same swap rule as the chord: position 0 exchanges the section's width and
                 // height.
-                braceWidth[0] = (int)connData.Diag2Position == 0 ? Units.ValueToMilli(connData.Diag2.Height) : Units.ValueToMilli(connData.Diag2.Width);
-                braceHeight[0] = (int)connData.Diag2Position == 0 ? Units.ValueToMilli(connData.Diag2.Width) : Units.ValueToMilli(connData.Diag2.Height);
-                braceThickness[0] = Units.ValueToMilli(connData.Diag2.Thickness);
-                braceModulus[0] = connData.Diag2Section.Selected.GetWel().Value * 1000d * 1000d * 1000d;
-                braceResistance[0] = connData.Diag2Material.Selected.GetResistance(connData.Diag2Section.Selected) * 1e-09;
+                diagWidths[0] = (int)connData.Diag2Position == 0 ? Units.ValueToMilli(connData.Diag2.Height) : Units.ValueToMilli(connData.Diag2.Width);
+                diagHeights[0] = (int)connData.Diag2Position == 0 ? Units.ValueToMilli(connData.Diag2.Width) : Units.ValueToMilli(connData.Diag2.Height);
+                diagThicknesses[0] = Units.ValueToMilli(connData.Diag2.WebThickness);
+                CPINCAMGHMIGKNIGNNNBHMMOOPOBIDKGPHLK[0] = CellToDouble(GetSectionWyp(connData.Diag2Section.Selected)) * 1000d * 1000d * 1000d;
+                diagYieldStrengths[0] = connData.Diag2Material.Selected.GetResistance(connData.Diag2Section.Selected) * 1e-09;
                 braceMaximum[0] = connData.Diag2Material.Selected.GetMaximum(connData.Diag2Section.Selected) * 1e-09;
-                braceAngle[0] = connData.Diag2Angle;
-                weldThickness[0] = Units.ValueToMilli(connData.Diag2Weld);
+                diagAngles[0] = GetQ2(connData);
+                weldThickness[0] = Units.ValueToMilli(GetWeldThickDiag2(connData));
 
-                braceWidth[1] = (int)connData.Diag1Position == 0 ? Units.ValueToMilli(connData.Diag1.Height) : Units.ValueToMilli(connData.Diag1.Width);
-                braceHeight[1] = (int)connData.Diag1Position == 0 ? Units.ValueToMilli(connData.Diag1.Width) : Units.ValueToMilli(connData.Diag1.Height);
-                braceThickness[1] = Units.ValueToMilli(connData.Diag1.Thickness);
-                braceResistance[1] = connData.Diag1Material.Selected.GetResistance(connData.Diag1Section.Selected) * 1e-09;
+                diagWidths[1] = (int)connData.Diag1Position == 0 ? Units.ValueToMilli(connData.Diag1.Height) : Units.ValueToMilli(connData.Diag1.Width);
+                diagHeights[1] = (int)connData.Diag1Position == 0 ? Units.ValueToMilli(connData.Diag1.Width) : Units.ValueToMilli(connData.Diag1.Height);
+                diagThicknesses[1] = Units.ValueToMilli(connData.Diag1.WebThickness);
+                diagYieldStrengths[1] = connData.Diag1Material.Selected.GetResistance(connData.Diag1Section.Selected) * 1e-09;
                 braceMaximum[1] = connData.Diag1Material.Selected.GetMaximum(connData.Diag1Section.Selected) * 1e-09;
-                braceAngle[1] = connData.Diag1Angle;
-                weldThickness[1] = Units.ValueToMilli(connData.Diag1Weld);
+                diagAngles[1] = GetQ1(connData);
+                weldThickness[1] = Units.ValueToMilli(GetWeldThickDiag1(connData));
 
-                braceWidth[2] = (int)connData.Diag3Position == 0 ? Units.ValueToMilli(connData.Diag3.Height) : Units.ValueToMilli(connData.Diag3.Width);
-                braceHeight[2] = (int)connData.Diag3Position == 0 ? Units.ValueToMilli(connData.Diag3.Width) : Units.ValueToMilli(connData.Diag3.Height);
-                braceThickness[2] = Units.ValueToMilli(connData.Diag3.Thickness);
-                braceResistance[2] = connData.Diag3Material.Selected.GetResistance(connData.Diag3Section.Selected) * 1e-09;
+                diagWidths[2] = (int)connData.Diag3Position == 0 ? Units.ValueToMilli(connData.Diag3.Height) : Units.ValueToMilli(connData.Diag3.Width);
+                diagHeights[2] = (int)connData.Diag3Position == 0 ? Units.ValueToMilli(connData.Diag3.Width) : Units.ValueToMilli(connData.Diag3.Height);
+                diagThicknesses[2] = Units.ValueToMilli(connData.Diag3.WebThickness);
+                diagYieldStrengths[2] = connData.Diag3Material.Selected.GetResistance(connData.Diag3Section.Selected) * 1e-09;
                 braceMaximum[2] = connData.Diag3Material.Selected.GetMaximum(connData.Diag3Section.Selected) * 1e-09;
                 // Diag3 is always taken at 90 degrees to the chord, whatever its input angle.
-                braceAngle[2] = 90d;
-                weldThickness[2] = Units.ValueToMilli(connData.Diag3Weld);
+                diagAngles[2] = 90d;
+                weldThickness[2] = Units.ValueToMilli(GetWeldThickDiag3(connData));
+                // A circular member keeps its diameter (0 for a rectangular one).
+                diagDiameters[0] = IsCircularSection(connData.Diag2Section.Selected) ? diagWidths[0] : 0d;
+                diagDiameters[1] = IsCircularSection(connData.Diag1Section.Selected) ? diagWidths[1] : 0d;
+                diagDiameters[2] = IsCircularSection(connData.Diag3Section.Selected) ? diagWidths[2] : 0d;
+                isCircularChord = IsCircularSection(connData.ChordSection.Selected);
                 #endregion
 
                 #region Eccentricity, gaps and safety factors
-                e0 = Units.ValueToMilli(connData.e0);
-                gap1 = Units.ValueToMilli(connData.Gap1);
-                gap2 = Units.ValueToMilli(connData.Gap2);
-                gap3 = Units.ValueToMilli(connData.Gap3);
-                gammaM0 = issue.Element.SafetyFactors.GammaM0;
-                gammaM1 = issue.Element.SafetyFactors.GammaM1;
-                gammaM2 = issue.Element.SafetyFactors.GammaM2;
-                gammaM5 = issue.Element.SafetyFactors.GammaM5;
+                eccentricity = Units.ValueToMilli(connData.e0);
+                BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP = Units.ValueToMilli(GetG(connData));
+                BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK = Units.ValueToMilli(GetG1(connData));
+                NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP = Units.ValueToMilli(GetG2(connData));
+                GEGCFIAHGCECHFMDMBHBPBNPOADOAJENEOIP = GetGammaM0(GetCodeParameters(data.Element));
+                gammaM1 = GetGammaM1(GetCodeParameters(data.Element));
+                gammaM2 = GetGammaM2(GetCodeParameters(data.Element));
+                NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA = GetGammaM5(GetCodeParameters(data.Element));
                 #endregion
             }
 
             #region Results
             result = new TubeTrussResultData();
-            // These flags group node types so that result fields can be shown or hidden per joint
-            // family. K, Y and N share one group, and the T node is excluded by IsNotNodeT.
-            result.IsNodeKYN = nodeType == TubeTrussData.NodeType.NodeK || nodeType == TubeTrussData.NodeType.NodeY || nodeType == TubeTrussData.NodeType.NodeN;
-            result.IsNodeK = nodeType == TubeTrussData.NodeType.NodeK;
-            result.IsNodeKT = nodeType == TubeTrussData.NodeType.NodeKT;
-            result.IsNodeYN = nodeType == TubeTrussData.NodeType.NodeY || nodeType == TubeTrussData.NodeType.NodeN;
-            result.IsNodeKYX = nodeType == TubeTrussData.NodeType.NodeK || nodeType == TubeTrussData.NodeType.NodeY || nodeType == TubeTrussData.NodeType.NodeX;
-            result.IsNotNodeT = !(nodeType == TubeTrussData.NodeType.NodeT);
-            result.IsNodeYTN = nodeType == TubeTrussData.NodeType.NodeY || nodeType == TubeTrussData.NodeType.NodeT || nodeType == TubeTrussData.NodeType.NodeN;
-            result.HasHorizontalPlate = isHorizontalPlate;
-            result.HasVerticalPlate = isVerticalPlate;
-            result.e0 = (ResultDouble)e0;
-            result.g1 = (ResultDouble)gap1;
-            result.g2 = (ResultDouble)gap2;
-            result.g3 = (ResultDouble)gap3;
-            result.gammaM0 = (ResultDouble)gammaM0;
+            // The flags tell which of the joint's dimensions and members the note shows.
+            SetIsE0(result, connData != null && connData.ExistEccentricity);
+            SetIsG(result, nodeType == TubeTrussData.NodeType.NodeK);
+            SetIsG1(result, nodeType == TubeTrussData.NodeType.NodeKT);
+            SetIsG2(result, nodeType == TubeTrussData.NodeType.NodeKT || nodeType == TubeTrussData.NodeType.NodeN);
+            SetIsDiag1(result, connData != null && connData.IsDiag1Exist);
+            SetIsDiag2(result, connData != null && connData.IsDiag2Exist);
+            SetIsDiag3(result, connData != null && connData.IsDiag3Exist);
+            result.Is_HorPlate = LEGCKBECIJAIKKMLKEHCLBODJMJJBDEIMHDE;
+            result.Is_VerPlate = JKOHECOODOKGAGJJJFIEOOAKKKAMAJNAFKNL;
+            result.e0 = (ResultDouble)eccentricity;
+            result.g = (ResultDouble)BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP;
+            result.g1 = (ResultDouble)BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK;
+            result.g2 = (ResultDouble)NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP;
+            result.gammaM0 = (ResultDouble)GEGCFIAHGCECHFMDMBHBPBNPOADOAJENEOIP;
             result.gammaM1 = (ResultDouble)gammaM1;
             result.gammaM2 = (ResultDouble)gammaM2;
-            result.gammaM5 = (ResultDouble)gammaM5;
+            result.gammaM5 = (ResultDouble)NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
             // aw1 reads slot 1 and aw2 reads slot 0, because slot 0 holds Diag2 and slot 1 holds
             // Diag1.
             result.aw1 = (ResultDouble)weldThickness[1];
@@ -167,10 +179,10 @@ namespace EC3.Calc
                 result.ForceName = forces.Name;
                 // Forces are converted to kilo units, matching the 1e-9 strength scaling above.
                 result.N01Ed = (ResultDouble)Units.ValueToKilo(forces.Chord1Forces.NBarForce);
-                result.V01Ed = (ResultDouble)Units.ValueToKilo(forces.Chord1Forces.ShearForce);
+                result.V01Ed = (ResultDouble)Units.ValueToKilo(forces.Chord1Forces.VBarForce);
                 result.M01Ed = (ResultDouble)Units.ValueToKilo(forces.Chord1Forces.Moment);
                 result.N02Ed = (ResultDouble)Units.ValueToKilo(forces.Chord2Forces.NBarForce);
-                result.V02Ed = (ResultDouble)Units.ValueToKilo(forces.Chord2Forces.ShearForce);
+                result.V02Ed = (ResultDouble)Units.ValueToKilo(forces.Chord2Forces.VBarForce);
                 result.M02Ed = (ResultDouble)Units.ValueToKilo(forces.Chord2Forces.Moment);
                 result.N1Ed = (ResultDouble)Units.ValueToKilo(forces.Diag1Forces.NBarForce);
                 result.M1Ed = (ResultDouble)Units.ValueToKilo(forces.Diag1Forces.Moment);
@@ -182,11 +194,11 @@ namespace EC3.Calc
                 // Brace slots are ordered Diag2, Diag1, Diag3. Slot 0 is Diag2 and slot 1 is
                 // Diag1, matching the geometry arrays filled above, so every per-brace index i
                 // refers to the same member.
-                braceNEd[0] = result.N2Ed.Value;
+                diagAxialForces[0] = result.N2Ed.Value;
                 braceMEd[0] = result.M2Ed.Value;
-                braceNEd[1] = result.N1Ed.Value;
+                diagAxialForces[1] = result.N1Ed.Value;
                 braceMEd[1] = result.M1Ed.Value;
-                braceNEd[2] = result.N3Ed.Value;
+                diagAxialForces[2] = result.N3Ed.Value;
                 braceMEd[2] = result.M3Ed.Value;
                 #endregion
 
@@ -194,18 +206,18 @@ namespace EC3.Calc
                 // ComputeResistances must run first. The Count* calls and the ratios below read
                 // the Beta, gamma, n_ and resistance values it stores on result for the current
                 // forces.
-                ComputeResistances(result);
+                CalcUnityFactor(result);
                 result.nForceChordFaceFailure = CountForceChordFaceFailure(nodeType, result.Beta, result.gamma, result.kn, result.n_, result.lambdaOv, result.NRdCHFF);
                 result.nMomentChordFaceFailure = CountMomentChordFaceFailure(nodeType, result.Beta, result.kn, result.n_, result.MRdCHFF);
                 result.nForcePunchingShearFailure = CountForcePunchingShearFailure(nodeType, result.Beta, result.gamma, result.bep, result.lambdaOv, result.NRdPSF);
-                result.nForceBraceFailure = CountForceBraceFailure(nodeType, result.Beta, result.beff, result.lambdaOv, result.beov, result.NRdBF);
-                result.nMomentBraceFailure = CountMomentBraceFailure(result.Beta, result.beff, result.MRdBF);
-                result.nForceChordShearFailure = CountForceChordShearFailure(nodeType, result.Beta, result.lambdaOv, result.VEd, result.alpha, result.Av, result.VplRd, result.N0Rd, result.NRdCHS);
-                result.nForceChordSideWallBuckling = CountForceChordSideWallBuckling(nodeType, result.Beta, result.oIo, result.X, result.Lambda, result.fb, result.NRdCHSWB);
-                result.nMomentChordSideWallCrushing = CountMomentChordSideWallCrushing(nodeType, result.Beta, result.MRdCHSWC);
+                result.nForceBraceFailure = DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(nodeType, result.Beta, result.beff, result.lambdaOv, result.beov, result.NRdBF);
+                result.nMomentBraceFailure = JCNNBAOBJDNAJPCFAAKAJKPFPEDHDMPNIJCF(result.Beta, result.beff, result.MRdBF);
+                result.nForceChordShearFailure = CalcChordShear(nodeType, result.Beta, result.lambdaOv, result.VEd, result.alpha, result.Av, result.VplRd, result.N0Rd, result.NRdCHS);
+                result.nForceChordSideWallBuckling = CalcChordSideWall(nodeType, result.Beta, result.oIo, result.X, result.Lambda, result.fb, result.NRdCHSWB);
+                result.nMomentChordSideWallCrushing = CalculateSideWallMoments(nodeType, result.Beta, result.MRdCHSWC);
                 // This runs after the individual modes are counted, because it combines their
                 // resistances per brace.
-                CombineResistances(result.Beta, result.NRdCHFF, result.NRdCHSWB, result.NRdCHS, result.NRdINT);
+                CalculateTransitionValues(result.Beta, result.NRdCHFF, result.NRdCHSWB, result.NRdCHS, result.NRdINT);
                 #endregion
 
                 #region Ratios
@@ -217,7 +229,7 @@ namespace EC3.Calc
                         // resistance. A ratio is written only when its mode applies (count above
                         // zero) and its resistance exists. Otherwise the slot keeps whatever value
                         // it already held.
-                        result.ratNEdNRdCHFF[i].Value = Math.Abs(braceNEd[i]) / result.NRdCHFF[i].Value;
+                        result.ratNEdNRdCHFF[i].Value = Math.Abs(diagAxialForces[i]) / result.NRdCHFF[i].Value;
                         ratioMax = Math.Max(result.ratNEdNRdCHFF[i].Value, ratioMax);
                     }
                     if (result.nMomentChordFaceFailure > 0 && result.MRdCHFF[i].Exist)
@@ -235,12 +247,12 @@ namespace EC3.Calc
                     }
                     if (result.nForcePunchingShearFailure > 0 && result.NRdPSF[i].Exist)
                     {
-                        result.ratNEdNRdPSF[i].Value = Math.Abs(braceNEd[i]) / result.NRdPSF[i].Value;
+                        result.ratNEdNRdPSF[i].Value = Math.Abs(diagAxialForces[i]) / result.NRdPSF[i].Value;
                         ratioMax = Math.Max(result.ratNEdNRdPSF[i].Value, ratioMax);
                     }
                     if (result.nForceBraceFailure > 0 && result.NRdBF[i].Exist)
                     {
-                        result.ratNEdNRdBF[i].Value = Math.Abs(braceNEd[i]) / result.NRdBF[i].Value;
+                        result.ratNEdNRdBF[i].Value = Math.Abs(diagAxialForces[i]) / result.NRdBF[i].Value;
                         ratioMax = Math.Max(result.ratNEdNRdBF[i].Value, ratioMax);
                     }
                     if (result.nMomentBraceFailure > 0 && result.MRdBF[i].Exist)
@@ -259,7 +271,7 @@ namespace EC3.Calc
                     {
                         if (result.NRdCHS[i].Exist)
                         {
-                            result.ratNEdNRdCHS[i].Value = Math.Abs(braceNEd[i]) / result.NRdCHS[i].Value;
+                            result.ratNEdNRdCHS[i].Value = Math.Abs(diagAxialForces[i]) / result.NRdCHS[i].Value;
                             ratioMax = Math.Max(result.ratNEdNRdCHS[i].Value, ratioMax);
                         }
                         if (result.N0Rd[i].Exist)
@@ -269,7 +281,7 @@ namespace EC3.Calc
                             switch (i)
                             {
                                 case 0:
-                                    result.ratN0EdN0Rd[i].Value = Math.Abs(result.N0Ed.Value) / result.N0Rd[i].Value;
+                                    result.ratN0EdN0Rd[i].Value = Math.Abs(Math.Max(Math.Abs(result.N01Ed.Value), Math.Abs(result.N02Ed.Value))) / result.N0Rd[i].Value;
                                     break;
                                 case 1:
                                     result.ratN0EdN0Rd[i].Value = Math.Abs(result.N02Ed.Value) / result.N0Rd[i].Value;
@@ -291,12 +303,12 @@ namespace EC3.Calc
                     }
                     if (result.nForceChordSideWallBuckling > 0 && result.NRdCHSWB[i].Exist)
                     {
-                        result.ratNEdNRdCHSWB[i].Value = Math.Abs(braceNEd[i]) / result.NRdCHSWB[i].Value;
+                        result.ratNEdNRdCHSWB[i].Value = Math.Abs(diagAxialForces[i]) / result.NRdCHSWB[i].Value;
                         ratioMax = Math.Max(result.ratNEdNRdCHSWB[i].Value, ratioMax);
                     }
                     if (result.nForceChordWebYielding > 0 && result.NRdCHWY[i].Exist)
                     {
-                        result.ratNEdNRdCHWY[i].Value = Math.Abs(braceNEd[i]) / result.NRdCHWY[i].Value;
+                        result.ratNEdNRdCHWY[i].Value = Math.Abs(diagAxialForces[i]) / result.NRdCHWY[i].Value;
                         ratioMax = Math.Max(result.ratNEdNRdCHWY[i].Value, ratioMax);
                     }
                     if (result.nMomentChordSideWallCrushing > 0 && result.MRdCHSWC[i].Exist)
@@ -308,7 +320,7 @@ namespace EC3.Calc
                     // CombineResistances produced a resistance for the brace.
                     if (result.NRdINT[i].Exist)
                     {
-                        result.ratNEdNRdINT[i].Value = Math.Abs(braceNEd[i]) / result.NRdINT[i].Value;
+                        result.ratNEdNRdINT[i].Value = Math.Abs(diagAxialForces[i]) / result.NRdINT[i].Value;
                         ratioMax = Math.Max(result.ratNEdNRdINT[i].Value, ratioMax);
                     }
                 }
@@ -322,9 +334,9 @@ namespace EC3.Calc
                 // Only real load cases may become the governing case. The extra last pass (index
                 // Count) is excluded so it cannot overwrite worstCase. The single pass at -1 is
                 // included, because -1 is less than a count of zero.
-                if (caseIndex < issue.TubeTrussCases.Cases.Items.Count && issue.Ratio < ratioMax)
+                if (caseIndex < issue.TubeTrussCases.Cases.Items.Count && issue.TubeTrussRatio < ratioMax)
                 {
-                    issue.Ratio = ratioMax;
+                    issue.TubeTrussRatio = ratioMax;
                     worstCase = caseIndex;
                 }
                 #endregion
@@ -337,21 +349,21 @@ namespace EC3.Calc
             #region TubeTrussCloseConn results
             // Geometry messages collected during the calculation are copied into the result as
             // text.
-            if (HasGeometryMessages())
+            if (CheckGeometry())
             {
                 foreach (GeometryMessage message in geometryMessages)
                 {
-                    result.Messages.Add(message.Text);
+                    result.Warnings.Add(message.GetConditionText());
                 }
             }
             // Profile and plate summaries are built once, after the loop, from the input
             // selections. They do not depend on the governing load case.
-            result.ChordResult = new ProfileResultData(connData.ChordSection.Selected, connData.ChordMaterial.Selected, ForcesApply.Web);
-            result.Diag1Result = new ProfileResultData(connData.Diag1Section.Selected, connData.Diag1Material.Selected, ForcesApply.Web);
-            result.Diag2Result = new ProfileResultData(connData.Diag2Section.Selected, connData.Diag2Material.Selected, ForcesApply.Web);
-            result.Diag3Result = new ProfileResultData(connData.Diag3Section.Selected, connData.Diag3Material.Selected, ForcesApply.Web);
-            result.HorizontalPlateResult = new PlateResultData(connData.HorizontalPlate, connData.HorizontalPlateMaterial.Selected);
-            result.VerticalPlateResult = new PlateResultData(connData.VerticalPlate, connData.VerticalPlateMaterial.Selected);
+            result.Chord = new ProfileResultData(connData.ChordSection.Selected, connData.ChordMaterial.Selected, ForcesApply.Web);
+            result.Diag1 = new ProfileResultData(connData.Diag1Section.Selected, connData.Diag1Material.Selected, ForcesApply.Web);
+            result.Diag2 = new ProfileResultData(connData.Diag2Section.Selected, connData.Diag2Material.Selected, ForcesApply.Web);
+            result.Diag3 = new ProfileResultData(connData.Diag3Section.Selected, connData.Diag3Material.Selected, ForcesApply.Web);
+            result.HorPlate = new PlateResultData(connData.HorizontalPlate, connData.HorizontalPlateMaterial.Selected);
+            result.VerPlate = new PlateResultData(connData.VerticalPlate, connData.VerticalPlateMaterial.Selected);
             #endregion
             return result;
         }
