@@ -126,7 +126,7 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
             //Connection constains endplate
             data.Element.ConnData.IsReCalc = false;
             MultiSelectableCollection<Section> sections = (MultiSelectableCollection<Section>)data.General.Sections;
-            MultiSelectableCollection<Material> materials = (MultiSelectableCollection<Material>)data.General.Materials;
+            MultiSelectableCollection<BraveRex.Data.Material> materials = (MultiSelectableCollection<BraveRex.Data.Material>)data.General.Materials;
 
             // Sections are matched by name. An existing entry with the same name is reused and its
             // index assigned; otherwise the new section is appended and gets the last index.
@@ -152,7 +152,7 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
                 endPl.SetColumnLow(sections.Items.Count - 1);
             }
 
-            Material material = CreateNewMaterialFromRSA(matsLocal[0]);
+            BraveRex.Data.Material material = CreateNewMaterialFromRSA(matsLocal[0]);
             int mat1 = -1;
             for (int l = 0; l < materials.Items.Count; l++)
             {
@@ -192,7 +192,7 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
                 endPl.SetColumnUp(sections.Items.Count - 1);
             }
 
-            Material material2 = CreateNewMaterialFromRSA(matsLocal[1]);
+            BraveRex.Data.Material material2 = CreateNewMaterialFromRSA(matsLocal[1]);
             int mat2 = -1;
             for (int l = 0; l < materials.Items.Count; l++)
             {
@@ -344,8 +344,8 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
             }
             string primaryNumber = data.Element.ResultsImport.PrimaryNumber;
             string secondaryNumber = data.Element.ResultsImport.SecondaryNumber;
-            MKCPGBGLBKLHFFDPEFHBKNIPEJKBKMFEMEGH.CLGJFJNEIMNLOOCPPOGKJMHPAPOCGLNLOOMP force =
-                data.Issue.CurrentForce as MKCPGBGLBKLHFFDPEFHBKNIPEJKBKMFEMEGH.CLGJFJNEIMNLOOCPPOGKJMHPAPOCGLNLOOMP;
+            EC3.Data.IConnectionEndplates force =
+                data.Issue.CurrentForce as EC3.Data.IConnectionEndplates;
             if (force == null)
             {
                 return;
