@@ -61,6 +61,11 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             2784, // EC3/Reports/TubeTrussReport.8.cs
             2792, // EC3/Reports/TubeTrussReport.9.cs
             2796, // EC3/Reports/TubeTrussReport.9.cs
+            496, // EC3/Calc/CTubeBaseCalc.3.cs
+            504, // EC3/Calc/CTubeBaseCalc.4.cs
+            516, // EC3/Calc/CTubeBaseCalc.5.cs
+            556, // EC3/Calc/RTubeBaseCalc.5.cs
+            10932, // EC3/Calc/TubeTrussCalc.7.cs
         };
     }
 }
