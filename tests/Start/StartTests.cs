@@ -11,8 +11,16 @@ using Xunit;
 namespace EC3.Tests.Start
 {
     /// <summary>
-    /// The program's start (App.ApplicationStartup, which App.xaml runs) and its New command. App's
-    /// fields are static, so the tests that use them run one at a time.
+    /// The tests that run the program's App: its fields are static and its start subscribes to the
+    /// culture change, so they run alone.
+    /// </summary>
+    [CollectionDefinition("App", DisableParallelization = true)]
+    public class AppCollection
+    {
+    }
+
+    /// <summary>
+    /// The program's start (App.ApplicationStartup, which App.xaml runs) and its New command.
     /// </summary>
     [Collection("App")]
     public class StartTests
@@ -28,6 +36,7 @@ namespace EC3.Tests.Start
             var arguments = (StartupEventArgs)FormatterServices.GetUninitializedObject(typeof(StartupEventArgs));
 
             Exception stop = Record.Exception(() => startup.Invoke(app, new object[] { app, arguments }));
+            BraveRex.Culture.CultureChanging -= (EventHandler<BraveRex.CultureChangingEventArgs>)Delegate.CreateDelegate(typeof(EventHandler<BraveRex.CultureChangingEventArgs>), app, "Button_Culture_Changed");
 
             // WPF doesn't run here: the Application.Current that a refused start shuts down is null,
             // so the shutdown call fails, in the start method itself. Had the licence passed, the
