@@ -273,12 +273,12 @@ namespace EC3
             // language changes more than once.
             this.Resources.MergedDictionaries.Clear();
 
-            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/BoltLine/BoltLineDictionary.xaml");
-            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/BoltRectangle/BoltRectangleDictionary.xaml");
-            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/Stif_Oval/StiffenerOvalTypeView.xaml");
-            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/Stif_Ring/StiffenerRingTypeView.xaml");
-            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/Stif_L/StiffenerColumnLTypeView.xaml");
-            this.AddResourseDictionary("/EC3SC;component/Whole/Controls/Stif_I/StiffenerColumnITypeView.xaml");
+            this.AddResourseDictionary("/EC3;component/Whole/Controls/BoltLine/BoltLineDictionary.xaml");
+            this.AddResourseDictionary("/EC3;component/Whole/Controls/BoltRectangle/BoltRectangleDictionary.xaml");
+            this.AddResourseDictionary("/EC3;component/Whole/Controls/Stif_Oval/StiffenerOvalTypeView.xaml");
+            this.AddResourseDictionary("/EC3;component/Whole/Controls/Stif_Ring/StiffenerRingTypeView.xaml");
+            this.AddResourseDictionary("/EC3;component/Whole/Controls/Stif_L/StiffenerColumnLTypeView.xaml");
+            this.AddResourseDictionary("/EC3;component/Whole/Controls/Stif_I/StiffenerColumnITypeView.xaml");
         }
 
         private void AddResourseDictionary(string path)
