@@ -182,8 +182,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             CalculateLayout();
             GPGCFMBALNJNKCCGMKGBJKHPDNEKNKHNCNPA();
             BJFHAAELIBDLCHHPHLENKLNOHLMJCBPFKAKF();
-            PICHCNMEFKMFOFAOKLIBFNLICIJFKINPGIME();
-            JEHPBPGACONGKBONCCPCHADCDOCGBNEMEOGP();
+            BitacoraDrawsMonitorForces();
+            DrawRTubeEndplateStiffeners();
 
             // Placement follows canvas order first, second, fourth, third; the third canvas is the
             // narrow view.
@@ -250,6 +250,49 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // so they must come after the sizing calls above.
             sideScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ipm(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ipn(fourthCanvas) / 300, 2));
             sideHeightScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ipm(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(fourthCanvas.Height / 300, 2));
+        }
+            /// <summary>
+        /// The geometry view: the joint in elevation with the end plates' thickness and width
+        /// dimensions, as the circular tube end plate drawing has it.
+        /// </summary>
+        private void GPGCFMBALNJNKCCGMKGBJKHPDNEKNKHNCNPA()
+        {
+            PlateData plate = endplateData.EndPlate;
+            Point origin = new Point(firstCanvas.Width / 2, firstCanvas.Height / 2);
+            firstCanvas.Children.Clear();
+            CreateColumnSupDraw(origin, firstCanvas, false);
+
+            Point start = new Point(origin.X + plate.Width / 2 * UnitScale, origin.Y - plate.Thickness * UnitScale);
+            Point end = new Point(start.X, origin.Y);
+            dimension1 = DrawGeometryDimension(start, end, 20, EC3.Properties.Resources.All_t, Dimension.DimmLocation.VerticalRight, EC3.App.RTubeEndplateGeometryPage.cmbt);
+            start = new Point(end.X, origin.Y + plate.Thickness * UnitScale);
+            dimension2 = DrawGeometryDimension(end, start, 20, EC3.Properties.Resources.All_t, Dimension.DimmLocation.VerticalRight, EC3.App.RTubeEndplateGeometryPage.cmbt);
+            end = new Point(start.X - plate.Width * UnitScale, start.Y);
+            dimension3 = DrawGeometryDimension(end, start, 70, EC3.Properties.Resources.All_wp, Dimension.DimmLocation.HorizontDown, EC3.App.RTubeEndplateGeometryPage.txtwp);
+        }
+
+        private Dimension DrawGeometryDimension(Point start, Point end, double distance, string text, Dimension.DimmLocation location, Control control)
+        {
+            Dimension dimension = new Dimension(start, end, distance, text, location);
+            dimension.TextScale = mainScale;
+            dimension.StrockeThickness = mainScale;
+            dimension.TextBoxControl = control;
+            dimension.Draw(firstCanvas);
+            return dimension;
+        }
+
+        /// <summary>
+        /// The connectors view: the joint in elevation and in plan with the bolt map, the weld
+        /// around the tube and the stiffeners, as the circular tube end plate drawing has it.
+        /// </summary>
+        private void BJFHAAELIBDLCHHPHLENKLNOHLMJCBPFKAKF()
+        {
+            secondCanvas.Children.Clear();
+            CreateColumnSupDraw(leftCenter, secondCanvas, false);
+            CreateBackColumnSupDraw(rightCenter, secondCanvas, true);
+            DrawBoltmap(rightCenter, secondCanvas);
+            DrawWeld(rightCenter, secondCanvas);
+            IEAOOOMEGLGAMNEBBFJBFODPBFLILFHPACJO(secondCanvas, true);
         }
     }
 }
