@@ -18,6 +18,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         private double canvasWidth;
         private double canvasHeight;
         private double scale;
+
+        public RTubeBaseImageGenerator()
+        {
+            // 1000 drawing units to the metre, until the canvas turns out too large.
+            scale = 1000;
+        }
+
         private double textScale;
         private double strokeThickness;
         private double wedgeHeight;
