@@ -3,18 +3,18 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-namespace ConnectionDrawing
+namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 {
-	internal partial class CanvasDrawer
+	internal partial class KNJEPEBOILCNFGNHCNEJCGDNOKLLDPBHMBBC
     {
         /// <summary>
         /// Convenience overload that draws with no offset, forwarding zeros for both offset values.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Draw(Canvas canvas, SolidColorBrush brush)
+        private void LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(Canvas canvas, SolidColorBrush brush)
         {
             // Both offsets are zero, so drawing starts at the canvas origin.
-            Draw(canvas, brush, 0d, 0d);
+            LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(canvas, brush, 0d, 0d);
         }
     }
 }

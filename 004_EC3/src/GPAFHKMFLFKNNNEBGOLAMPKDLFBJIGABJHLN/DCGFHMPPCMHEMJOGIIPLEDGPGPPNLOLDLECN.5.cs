@@ -80,7 +80,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 // it takes Y from PathPoints[0] so both side plates are at the same height.
                 insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[1].X + sideDepth / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2);
                 FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, sideLength, sideDepth, Plate.PlateType.Rectangle);
-                FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.SetPlateFillColor(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Brushes.Black);
+                SetPlateFillColor(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Brushes.Black);
                 SetPlateView(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Plate.ViewType.Top);
                 FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA.ScaleTransOrigin = GetInsertPoint(this);
                 SetPlateStrokeThickness(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
@@ -106,7 +106,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 // edge.
                 insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X + GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y - webLength / 2);
                 HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP = new Plate(insert, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, webLength, webDepth, Plate.PlateType.Rectangle);
-                FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.SetPlateFillColor(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, Brushes.Black);
+                SetPlateFillColor(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, Brushes.Black);
                 HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.View = Plate.ViewType.Top;
                 HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.ScaleTransOrigin = GetInsertPoint(this);
                 SetPlateStrokeThickness(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
@@ -116,7 +116,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 // object past PathPoints[0].Y, and extends outward by the same rule.
                 insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X + GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Height + webLength / 2);
                 OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN = new Plate(insert, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, webLength, webDepth, Plate.PlateType.Rectangle);
-                FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.SetPlateFillColor(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Brushes.Black);
+                SetPlateFillColor(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Brushes.Black);
                 SetPlateView(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Plate.ViewType.Top);
                 SetPlateScaleTransOrigin(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, GetInsertPoint(this));
                 SetPlateStrokeThickness(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
@@ -131,12 +131,12 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             }
 
             // Flange stiffeners
-            if (IsStiffenerPresent(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners))
+            if (IsStiffenerPresent(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
             {
                 // The first flange stiffener lies to the left of PathPoints[0].X, beyond any side
                 // stiffener. Its centre is offset half a flange depth in Y.
                 insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X - sideOffset - flangeLength / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + flangeDepth / 2);
-                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP = new Plate(insert, GetStiffenerHeight(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
                 IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP.FillColor = Brushes.Black;
                 SetPlateView(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, Plate.ViewType.Top);
                 // Each flange stiffener is turned 90 degrees, so its length and depth are swapped
@@ -149,7 +149,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 // This moves down to the far edge and keeps the plate inside it by one flange
                 // depth. For example, a ghe value of 200 and a depth of 10 move it by 190.
                 insert.Y += DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) - flangeDepth;
-                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG = new Plate(insert, GetStiffenerHeight(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
                 CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG.FillColor = Brushes.Black;
                 SetPlateView(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, Plate.ViewType.Top);
                 SetPlateRotationAngle(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, 90.0);
@@ -162,8 +162,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 // ghf/2. For example, with ghf 100, L 80 and s 10 the shift is 100 + 80 + 20 =
                 // 200.
                 insert.X += GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) + flangeLength + sideOffset * 2;
-                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP = new Plate(insert, GetStiffenerHeight(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
-                FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.SetPlateFillColor(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Brushes.Black);
+                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Brushes.Black);
                 SetPlateView(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Plate.ViewType.Top);
                 SetPlateRotationAngle(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, 90.0);
                 SetPlateScaleTransOrigin(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, GetInsertPoint(this));
@@ -173,8 +173,8 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
                 // This moves back up by the same amount as before, so the fourth plate takes the
                 // remaining corner: right side, first edge.
                 insert.Y -= DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) - flangeDepth;
-                CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG = new Plate(insert, GetStiffenerHeight(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
-                FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.SetPlateFillColor(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Brushes.Black);
+                CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Brushes.Black);
                 SetPlateView(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Plate.ViewType.Top);
                 SetPlateRotationAngle(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, 90.0);
                 SetPlateScaleTransOrigin(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, GetInsertPoint(this));

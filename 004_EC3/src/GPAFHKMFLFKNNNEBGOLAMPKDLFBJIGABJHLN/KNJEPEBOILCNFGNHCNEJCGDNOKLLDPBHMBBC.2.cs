@@ -69,11 +69,5 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             // Both doubles default to zero and the last flag to false.
             this.NHHGFNAIEGICDEICMPNNFMHCMGMLCAPKNHKL(canvas, enabled, brush, 0.0, 0.0, false);
         }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(Canvas canvas, SolidColorBrush brush)
-        {
-            this.LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(canvas, brush, 0.0, 0.0);
-        }
     }
 }
