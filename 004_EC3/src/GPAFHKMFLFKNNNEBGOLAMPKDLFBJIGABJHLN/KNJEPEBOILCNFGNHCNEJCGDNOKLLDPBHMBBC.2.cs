@@ -39,7 +39,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // The anchor starts at the first outline point, moves down half the section height,
             // then up 30; for a height of 200 that is y + 100 - 30 = y + 70.
-            pointProfile.Y += Profile.MaxDimensions(this.profile1).Height / 2.0;
+            pointProfile.Y += this.profile1.Height / 2.0;
             pointProfile.Y -= 30.0;
 
             pointProfile.X += 30.0;
