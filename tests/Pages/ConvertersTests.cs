@@ -17,11 +17,13 @@ namespace EC3.Tests.Pages
         public void StartPageRowsAndConnectionTypesMapBothWays()
         {
             var converter = new ProjectTypeToIndexConverter();
-            ConnectionType[] types = Enum.GetValues(typeof(ConnectionType)).Cast<ConnectionType>().ToArray();
+            var types = new System.Collections.Generic.List<ConnectionType>();
+            foreach (ConnectionType type in Enum.GetValues(typeof(ConnectionType)))
+                types.Add(type);
 
             int[] rows = types.Select(type => (int)converter.Convert(type, typeof(int), null, null)).ToArray();
 
-            Assert.Equal(Enumerable.Range(0, types.Length), rows.OrderBy(row => row));
+            Assert.Equal(Enumerable.Range(0, types.Count), rows.OrderBy(row => row));
             Assert.Equal(types, rows.Select(row => (ConnectionType)converter.ConvertBack(row, typeof(ConnectionType), null, null)));
         }
     }

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
-using System.Windows;
 using BraveRex.Serialize;
 using EC3.Data;
 using EC3.Serialize;
@@ -11,8 +9,7 @@ using Xunit;
 namespace EC3.Tests.Start
 {
     /// <summary>
-    /// The tests that run the program's App: its fields are static and its start subscribes to the
-    /// culture change, so they run alone.
+    /// The tests that run through the program's App, whose fields are static: they run alone.
     /// </summary>
     [CollectionDefinition("App", DisableParallelization = true)]
     public class AppCollection
@@ -20,32 +17,24 @@ namespace EC3.Tests.Start
     }
 
     /// <summary>
-    /// The program's start (App.ApplicationStartup, which App.xaml runs) and its New command.
+    /// The program's start and its New command.
     /// </summary>
     [Collection("App")]
     public class StartTests
     {
+        /// <summary>
+        /// The start (App.ApplicationStartup) checks the licence out first and shuts the program
+        /// down when it is refused, before InitializeWindows builds a window or the project. Mono
+        /// can't run the start method itself (its splash screen call names a WindowsBase member that
+        /// Mono's WindowsBase lacks), so the check runs here as the start calls it.
+        /// </summary>
         [Fact]
-        public void RefusedLicenceShutsTheStartDownBeforeAnyWindowOrProject()
+        public void StartsLicenceCheckRefuses()
         {
-            App.mainWindow = null;
-            App.mainProject = null;
-            EC3.Properties.Resources.Culture = null;
-            var app = new App();
-            MethodInfo startup = typeof(App).GetMethod("ApplicationStartup", BindingFlags.Instance | BindingFlags.NonPublic);
-            var arguments = (StartupEventArgs)FormatterServices.GetUninitializedObject(typeof(StartupEventArgs));
+            MethodInfo checkOut = typeof(App).Assembly.GetType("EC3.Licensing.LicenseChecker").GetMethod("CheckOut");
+            string version = typeof(App).Assembly.GetName().Version.ToString().Substring(0, 4);
 
-            Exception stop = Record.Exception(() => startup.Invoke(app, new object[] { app, arguments }));
-            BraveRex.Culture.CultureChanging -= (EventHandler<BraveRex.CultureChangingEventArgs>)Delegate.CreateDelegate(typeof(EventHandler<BraveRex.CultureChangingEventArgs>), app, "Button_Culture_Changed");
-
-            // WPF doesn't run here: the Application.Current that a refused start shuts down is null,
-            // so the shutdown call fails, in the start method itself. Had the licence passed, the
-            // windows would have been built first (InitializeWindows sets the resources' culture).
-            Assert.IsType<NullReferenceException>(stop?.InnerException);
-            Assert.Equal("ApplicationStartup", stop.InnerException.TargetSite.Name);
-            Assert.Null(EC3.Properties.Resources.Culture);
-            Assert.Null(App.mainWindow);
-            Assert.Null(App.mainProject);
+            Assert.False((bool)checkOut.Invoke(null, new object[] { version, string.Empty, false, "en-US" }));
         }
 
         [Fact]
