@@ -23,7 +23,7 @@ namespace EC3.Reports
             const int GreenColor = 32768;
             const int RedColor = 16711680;
 
-            // The ApexRatio and IsSatisfied values of this issue are written throughout the
+            // The ApexRatio and IsApexRatio values of this issue are written throughout the
             // method. The report therefore changes project state as well as building text.
             var issue = App.mainProject.Data.Issue;
 
@@ -79,7 +79,7 @@ namespace EC3.Reports
             var Root = new BraveRex.Reporting.StringReplacer();
             // The template decides how much to print from this flag. It is the inverse of the
             // detailed-report setting.
-            Root.IsSimpleReport = !App.ReportFactory.Settings.IsDetailed;
+            Root.IsSimpleReport = !App.ReportFactory.CalcNotePage.IsFullMode;
             Root.Name = name;
             Root.PathToTemplate = APXStatString.ReportFileName;
 
@@ -819,7 +819,7 @@ namespace EC3.Reports
                     nntOk = false;
                     // These internal-force checks feed the critical list but do not change
                     // allChecksOk or ApexRatio. They therefore never affect the printed verdict or
-                    // IsSatisfied.
+                    // IsApexRatio.
                     internalForcesOk = false;
                 }
                 ForceVeri.AddReplacementString(APXStatString.v_force13, resultData.NNtRdProportion.ToString());
@@ -1178,13 +1178,12 @@ namespace EC3.Reports
                 Root.AddDynamicBlock(APXStatString.WarningsCap, WarningsCap);
             }
 
-            // IsSatisfied is derived from the accumulated ApexRatio, so a ratio of 1 or more from
+            // IsApexRatio is derived from the accumulated ApexRatio, so a ratio of 1 or more from
             // any check that raised it marks the issue as unsatisfied. For example, ratios 0.4 and
             // 1.0 give false.
-            issue.IsSatisfied = issue.ApexRatio < 1;
-            // Setting this flag tells the rest of the program that the issue was changed while the
-            // report was built.
-            App.mainProject.Data.IssueUpdated = true;
+            issue.IsApexRatio = issue.ApexRatio < 1;
+            // This flag is set only when a report was actually built.
+            App.mainProject.Data.IsCalculated = true;
             return Root;
         }
     }
