@@ -63,7 +63,7 @@ namespace EC3.Calc
 			}
 			tf = (double)sec.ES;
 			tw = (double)sec.EA;
-			d_wc = h - 2d * (tf * r_c);
+			d_wc = h - 2d * (tf + r_c);
 
 			stiffHeight = 0d;
 			offset = 0d;
@@ -75,9 +75,9 @@ namespace EC3.Calc
 				thick = Math.Max(thick, data.StiffenerUpper.FlangeThickness);
 			}
 			if (data.StiffenerLower.IsPresent && data.StiffenerLower.IsFalnge) {
-				offset = data.StiffenerUpper.Height;
-				leverArm += data.StiffenerUpper.Height;
-				thick = Math.Max(thick, data.StiffenerUpper.FlangeThickness);
+				offset = data.StiffenerLower.Height;
+				leverArm += data.StiffenerLower.Height;
+				thick = Math.Max(thick, data.StiffenerLower.FlangeThickness);
 			}
 			// The lever arm is reduced by the thickest flange in play, which is the section flange
 			// or a stiffener flange.
@@ -130,8 +130,8 @@ namespace EC3.Calc
 
 			if (upperFlange) {
 				beta_Rad = Utils.ConvertAngle(90d - data.gammaUp, false);
-				t_fb = data.StiffenerLower.FlangeThickness;
-				data.StiffenerLower.Refresh();
+				t_fb = data.StiffenerUpper.FlangeThickness;
+				data.StiffenerUpper.Refresh();
 
 				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.WeldThickStiffUpper + 5d * tf + r_c;
 				omega = 1d / Math.Sqrt(1d + 5.2 * (b_eff * tw / fy));

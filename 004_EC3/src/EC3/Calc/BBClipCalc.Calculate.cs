@@ -30,6 +30,8 @@ namespace EC3.Calc
             issue.BBClipRatio = 0;
 
             List<BBClipForces> cases = new List<BBClipForces>(issue.BBClipCases.Cases.Items);
+            // Only load cases carry a name; the issue's own forces are shown without one.
+            bool named = cases.Count > 0;
             if (cases.Count == 0)
                 cases.Add(issue.BBClipForces);
 
@@ -37,7 +39,7 @@ namespace EC3.Calc
             foreach (BBClipForces forces in cases)
             {
                 double ratio;
-                BBClipResultData caseResult = CalculateCase(clip, forces, data, out ratio);
+                BBClipResultData caseResult = CalculateCase(clip, forces, data, named, out ratio);
                 if (result != null && ratio <= issue.BBClipRatio)
                     continue;
                 issue.BBClipRatio = ratio;
@@ -47,7 +49,7 @@ namespace EC3.Calc
             return result;
         }
 
-        private BBClipResultData CalculateCase(BBClipData clip, BBClipForces forces, ProjectData project, out double ratio)
+        private BBClipResultData CalculateCase(BBClipData clip, BBClipForces forces, ProjectData project, bool named, out double ratio)
         {
             CodeParametersData code = project.Element.CodeParameters;
             ForcesData f = forces.Forces;
@@ -59,7 +61,7 @@ namespace EC3.Calc
             CalculateBoltResistances(geometry, false, ref second, project);
 
             BBClipResultData result = new BBClipResultData();
-            result.ForceName = forces.Name;
+            result.ForceName = named ? forces.Name : null;
             result.N = Units.ValueToKilo(f.NBarForce);
             result.V = Units.ValueToKilo(f.VBarForce);
             result.M = Units.ValueToKilo(f.Moment);

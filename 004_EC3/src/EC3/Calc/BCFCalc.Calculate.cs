@@ -24,6 +24,8 @@ namespace EC3.Calc
             currentIssue.BCFRatio = 0;
 
             List<BCFForces> cases = new List<BCFForces>(currentIssue.BCFCases.Cases.Items);
+            // Only load cases carry a name; the issue's own forces are shown without one.
+            bool named = cases.Count > 0;
             if (cases.Count == 0)
                 cases.Add(currentIssue.BCFForces);
 
@@ -31,7 +33,7 @@ namespace EC3.Calc
             foreach (BCFForces forces in cases)
             {
                 double ratio;
-                BCFResultData caseResult = CalculateCase(forces, code, out ratio);
+                BCFResultData caseResult = CalculateCase(forces, code, named, out ratio);
                 if (result != null && ratio <= currentIssue.BCFRatio)
                     continue;
                 currentIssue.BCFRatio = ratio;
@@ -41,7 +43,7 @@ namespace EC3.Calc
             return result;
         }
 
-        private BCFResultData CalculateCase(BCFForces forces, CodeParametersData code, out double ratio)
+        private BCFResultData CalculateCase(BCFForces forces, CodeParametersData code, bool named, out double ratio)
         {
             Section column = bcfData.ColumnSection.Selected;
             Section beam = bcfData.BeamSection.Selected;
@@ -175,7 +177,7 @@ namespace EC3.Calc
                     ratio = Max(ratio, value);
 
             BCFResultData result = new BCFResultData();
-            SetForceName(result, forces.Name);
+            SetForceName(result, named ? forces.Name : null);
             SetMB(result, ToResultDouble(ToKilo(moment)));
             SetVB(result, ToResultDouble(ToKilo(shear)));
             SetNB(result, ToResultDouble(ToKilo(forces.BeamForces.NBarForce)));

@@ -25,6 +25,8 @@ namespace EC3.Calc
             SetColBaseRatio(issue, 0.0);
 
             List<ColBaseForces> cases = new List<ColBaseForces>(issue.ColBaseCases.Cases.Items);
+            // Only load cases carry a name; the issue's own forces are shown without one.
+            bool named = cases.Count > 0;
             if (cases.Count == 0)
                 cases.Add(issue.ColBaseForces);
 
@@ -32,7 +34,7 @@ namespace EC3.Calc
             foreach (ColBaseForces forces in cases)
             {
                 double ratio;
-                ColBaseResultData caseResult = CalculateCase(forces, code, out ratio);
+                ColBaseResultData caseResult = CalculateCase(forces, code, named, out ratio);
                 if (result != null && ratio <= issue.ColBaseRatio)
                     continue;
                 SetColBaseRatio(issue, ratio);
@@ -42,7 +44,7 @@ namespace EC3.Calc
             return result;
         }
 
-        private ColBaseResultData CalculateCase(ColBaseForces forces, CodeParametersData code, out double ratio)
+        private ColBaseResultData CalculateCase(ColBaseForces forces, CodeParametersData code, bool named, out double ratio)
         {
             Section section = colBaseData.ColumnSection.Selected;
             Material columnMaterial = colBaseData.ColumnMaterial.Selected;
@@ -169,7 +171,7 @@ namespace EC3.Calc
                     ratio = Math.Max(ratio, value);
 
             ColBaseResultData result = new ColBaseResultData();
-            SetForceName(result, forces.Name);
+            SetForceName(result, named ? forces.Name : null);
             result.N = axialForce;
             result.M = Units.ValueToKilo(f.Moment);
             result.V = shearForce;

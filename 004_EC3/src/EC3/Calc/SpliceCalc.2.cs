@@ -25,6 +25,8 @@ namespace EC3.Calc
             double gammaM2 = data.Element.CodeParameters.PartialSafetyCoeffM2;
 
             var cases = new System.Collections.Generic.List<SpliceForces>(m_Issue.SpliceCases.Cases.Items);
+            // Only load cases carry a name; the issue's own forces are shown without one.
+            bool named = cases.Count > 0;
             if (cases.Count == 0)
                 cases.Add(m_Issue.SpliceForces);
 
@@ -36,7 +38,13 @@ namespace EC3.Calc
                 double webHole = webBolts.BoltDiameter.Selected.HoleDiameter;
                 var web = new SpliceBendingIF();
                 getNetSectionResistance(f.NBarForce, webHole, webBolts.RowsCount, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
-                getNetSection(f.NBarForce, f.VBarForce, f.Moment, webBolts, webHole, webBolts.RowsCount, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
+                // The web cover plates carry the shear and the web's share of the moment (its
+                // inertia over the beam's), in kN and kN m as getNetSection reads them.
+                ProfileData beam = m_Data.Beams;
+                double webDepth = beam.Height - 2d * beam.FlangeThickness;
+                double beamInertia = beam.Ly;
+                double webShare = beamInertia > 0 ? beam.WebThickness * Math.Pow(webDepth, 3) / 12d / beamInertia : 1d;
+                getNetSection(ToForceUnit(f.NBarForce), ToForceUnit(f.VBarForce), ToForceUnit(f.Moment * webShare), webBolts, webHole, webBolts.RowsCount, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
 
                 int webBoltCount = webBolts.RowsCount * webBolts.ColumnCount;
                 double bearing = getBoltDesign(webBolts, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM2);
@@ -60,7 +68,7 @@ namespace EC3.Calc
 
                 m_Issue.SpliceRatio = ratio;
                 result = new SpliceResultData();
-                result.ForceName = forces.Name;
+                result.ForceName = named ? forces.Name : null;
                 result.N = f.NBarForce;
                 result.M = f.Moment;
                 result.V = f.VBarForce;

@@ -8,6 +8,27 @@ namespace EC3.Data
 {
 	public class ApexData : ConnData
 	{
+		/// <summary>
+		/// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+		/// with no page or control to report to).
+		/// </summary>
+		public ApexData()
+		{
+			plate = new PlateData();
+			stiffenerUpper = new StiffenerData();
+			stiffenerLower = new StiffenerData();
+			bolt = new BoltData();
+			endPlateUpperMinRule = new EC3.Validations.CustomRule(string.Empty, string.Empty);
+			endPlateLowerMinRule = new EC3.Validations.CustomRule(string.Empty, string.Empty);
+			beam1FlangeMinRule = new EC3.Validations.CustomRule(string.Empty, string.Empty);
+			beam2FlangeMinRule = new EC3.Validations.CustomRule(string.Empty, string.Empty);
+			beam1Material = new BraveRex.Data.MaterialSelector();
+			beam2Material = new BraveRex.Data.MaterialSelector();
+			plateMaterial = new BraveRex.Data.MaterialSelector();
+			beam1Section = new BraveRex.Data.ProfileSelector();
+			beam2Section = new BraveRex.Data.ProfileSelector();
+		}
+
 		PlateData plate;
 		StiffenerData stiffenerUpper;
 		StiffenerData stiffenerLower;

@@ -14,6 +14,36 @@ namespace EC3.Data
     /// </summary>
     public class BBClipData : ConnData
     {
+        /// <summary>
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+        /// with no page or control to report to).
+        /// </summary>
+        public BBClipData()
+        {
+            beam1Data = new ProfileData();
+            beam2Data = new ProfileData();
+            clipData = new ProfileData();
+            plate1 = new PlateData();
+            stiffener = new PlateData();
+            boltMain = new BoltData();
+            boltSecond = new BoltData();
+            ruleSecondWebHeight = new CustomRule(string.Empty, string.Empty);
+            ruleClipLeg = new CustomRule(string.Empty, string.Empty);
+            ruleExtra = new CustomRule(string.Empty, string.Empty);
+            ruleMainFlange = new CustomRule(string.Empty, string.Empty);
+            ruleMainFlangeNotched = new CustomRule(string.Empty, string.Empty);
+            ruleMainFlangeDistance = new CustomRule(string.Empty, string.Empty);
+            ruleMainFlangeDistanceLower = new CustomRule(string.Empty, string.Empty);
+            ruleMainFlangeDistanceClip = new CustomRule(string.Empty, string.Empty);
+            ruleNotch = new CustomRule(string.Empty, string.Empty);
+            beam1Material = new BraveRex.Data.MaterialSelector();
+            beam2Material = new BraveRex.Data.MaterialSelector();
+            clipMaterial = new BraveRex.Data.MaterialSelector();
+            beam1Section = new BraveRex.Data.ProfileSelector();
+            beam2Section = new BraveRex.Data.ProfileSelector();
+            clipSection = new BraveRex.Data.ProfileSelector();
+        }
+
         #region Members
 
         private ProfileData beam1Data;

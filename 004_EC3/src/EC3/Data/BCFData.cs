@@ -16,6 +16,28 @@ namespace EC3.Data
     /// </summary>
     public class BCFData : ConnData
     {
+        /// <summary>
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+        /// with no page or control to report to).
+        /// </summary>
+        public BCFData()
+        {
+            endPlate = new PlateData();
+            rib = new PlateData();
+            stiffenerUpper = new StiffenerData();
+            stiffenerLower = new StiffenerData();
+            bolt = new BoltData();
+            ruleStiffenerUpper = new CustomRule(string.Empty, string.Empty);
+            ruleStiffenerLower = new CustomRule(string.Empty, string.Empty);
+            ruleUpperLength = new CustomRule(string.Empty, string.Empty);
+            ruleLowerLength = new CustomRule(string.Empty, string.Empty);
+            beamMaterial = new MaterialSelector();
+            columnMaterial = new MaterialSelector();
+            plateMaterial = new MaterialSelector();
+            beamSection = new ProfileSelector();
+            columnSection = new ProfileSelector();
+        }
+
         #region Элементы
 
         private PlateData endPlate;

@@ -11,6 +11,19 @@ namespace EC3.Data
 {
     public class CTubeBaseData : ColBaseParentData
     {
+        /// <summary>
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+        /// with no page or control to report to).
+        /// </summary>
+        public CTubeBaseData()
+        {
+            m_StiffenersRule = new StiffenersRule(string.Empty, string.Empty);
+            m_MinHeffRule = new CustomRule(string.Empty, string.Empty);
+            m_MaxHeffRule = new CustomRule(string.Empty, string.Empty);
+            m_StiffenerSpaceRule = new CustomRule(string.Empty, string.Empty);
+            m_WebStiffenersHOffsetMaxRule = new CustomRule(string.Empty, string.Empty);
+        }
+
         private LocationStiffeners m_sLocation;
         double m_StiffenersNumber;
         /// <summary>

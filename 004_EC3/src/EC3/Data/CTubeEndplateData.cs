@@ -11,6 +11,18 @@ namespace EC3.Data
 {
     public class CTubeEndplateData : ConnData, ITubeEndPlateImport
     {
+        /// <summary>
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+        /// with no page or control to report to).
+        /// </summary>
+        public CTubeEndplateData()
+        {
+            propertyWidth = new CustomRule(string.Empty, string.Empty);
+            propertyStiffEs = new CustomRule(string.Empty, string.Empty);
+            propertyStiffL1 = new CustomRule(string.Empty, string.Empty);
+            propertyStiffHeight = new CustomRule(string.Empty, string.Empty);
+        }
+
         public ClassVersion<CTubeEndplateData> _CTubeEndplateDataVersion = new ClassVersion<CTubeEndplateData>(CurrentVersion, false);
         private MaterialSelector m_ColumnUpMaterial = new MaterialSelector();
         private MaterialSelector m_ColumnLowMaterial = new MaterialSelector();

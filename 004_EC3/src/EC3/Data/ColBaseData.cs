@@ -10,6 +10,16 @@ namespace EC3.Data
 {
     public class ColBaseData : ColBaseParentData
     {
+        /// <summary>
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+        /// with no page or control to report to).
+        /// </summary>
+        public ColBaseData()
+        {
+            _flangeStiffeners = new StiffenerCutData();
+            _trapezStiffeners = new StiffenerCutData();
+        }
+
         private StiffenerCutData _flangeStiffeners, _trapezStiffeners;
 
         protected double _weldThickFlange;

@@ -20,6 +20,32 @@ namespace EC3.Data
     /// </summary>
     public class ColBaseParentData : ConnData
     {
+        /// <summary>
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+        /// with no page or control to report to).
+        /// </summary>
+        public ColBaseParentData()
+        {
+            _wedge = new ProfileData();
+            _column = new ProfileData();
+            _endPlate = new PlateData();
+            _foundPlate = new BoxData();
+            _webStiffeners = new StiffenerCutData();
+            _anchorBolts = new AnchorBoltData();
+            txtHeffRule = new CustomRule(string.Empty, string.Empty);
+            txtd1 = new CustomRule(string.Empty, string.Empty);
+            txtd2 = new CustomRule(string.Empty, string.Empty);
+            m_ColumnMaterial = new MaterialSelector();
+            m_FundationMaterial = new MaterialSelector();
+            m_GruotMaterial = new MaterialSelector();
+            m_ColumnSection = new ProfileSelector();
+            m_WedgeMaterial = new MaterialSelector();
+            m_WedgeSection = new ProfileSelector();
+            m_PlateMaterial = new MaterialSelector();
+            m_BoltMaterial = new MaterialSelector();
+            m_StiffMaterial = new MaterialSelector();
+        }
+
         protected ProfileData _wedge;
         protected ProfileData _column;
         protected PlateData _endPlate;

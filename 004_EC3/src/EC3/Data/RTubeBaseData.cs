@@ -11,6 +11,16 @@ namespace EC3.Data
 {
     public class RTubeBaseData : ColBaseParentData
     {
+        /// <summary>
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+        /// with no page or control to report to).
+        /// </summary>
+        public RTubeBaseData()
+        {
+            stiffenersWeb = new EC3Collection<EC3Collection<Point>>();
+            _trapezStiffeners = new StiffenerCutData();
+        }
+
         public EC3Collection<EC3Collection<Point>> stiffenersWeb;
 
         private StiffenerCutData _trapezStiffeners;

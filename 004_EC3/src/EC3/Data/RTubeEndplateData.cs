@@ -14,6 +14,30 @@ namespace EC3.Data
 
     public class RTubeEndplateData : ConnData, ITubeEndPlateImport
     {
+        /// <summary>
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+        /// with no page or control to report to).
+        /// </summary>
+        public RTubeEndplateData()
+        {
+            m_ProfileFirst = new ProfileData();
+            m_ProfileSecond = new ProfileData();
+            m_ColumnLarge = new ProfileData();
+            m_ColumnSmall = new ProfileData();
+            m_EndPlate = new PlateData();
+            m_Bolts = new BoltData();
+            m_WebStiffeners = new StiffenerCutData();
+            m_TrapezStiffeners = new StiffenerCutData();
+            stiffenersWeb = new EC3Collection<EC3Collection<System.Windows.Point>>();
+            m_StiffMaterial = new MaterialSelector();
+            m_ColumnUpMaterial = new MaterialSelector();
+            m_ColumnUpSection = new ProfileSelector();
+            m_ColumnLowMaterial = new MaterialSelector();
+            m_ColumnLowSection = new ProfileSelector();
+            m_PlateMaterial = new MaterialSelector();
+            m_BoltMaterial = new MaterialSelector();
+        }
+
         #region Fields
         private ProfileData m_ProfileFirst;
         private ProfileData m_ProfileSecond;

@@ -20,6 +20,27 @@ namespace EC3.Data
     /// </summary>
     public class SpliceData : ConnData
     {
+        /// <summary>
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+        /// with no page or control to report to).
+        /// </summary>
+        public SpliceData()
+        {
+            beamProfile = new ProfileData();
+            splicesWeb = new PlateData();
+            splicesFlange = new PlateData();
+            boltWeb = new BoltData();
+            boltFlange = new BoltData();
+            clearHeightRule = new CustomRule(string.Empty, string.Empty);
+            webWidthRule = new CustomRule(string.Empty, string.Empty);
+            flangeEdgeRule = new CustomRule(string.Empty, string.Empty);
+            webEdgeRule = new CustomRule(string.Empty, string.Empty);
+            beamMaterial = new MaterialSelector();
+            webSpliceMaterial = new MaterialSelector();
+            flangeSpliceMaterial = new MaterialSelector();
+            beamSection = new ProfileSelector();
+        }
+
         public enum ConnectType
         {
             Bolted,

@@ -7,6 +7,32 @@ namespace EC3.Data
 {
   public class TubeTrussData : ConnData
   {
+    /// <summary>
+    /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
+    /// with no page or control to report to).
+    /// </summary>
+    public TubeTrussData()
+    {
+        _horizontalPlate = new PlateData();
+        _verticalPlate = new PlateData();
+        _CrossPlate_diag12 = new PlateData();
+        _CrossPlate_diag13 = new PlateData();
+        _CrossPlate_diag32 = new PlateData();
+        _chordMaterial = new BraveRex.Data.MaterialSelector();
+        _diag1Material = new BraveRex.Data.MaterialSelector();
+        _diag2Material = new BraveRex.Data.MaterialSelector();
+        _diag3Material = new BraveRex.Data.MaterialSelector();
+        _chordSection = new BraveRex.Data.ProfileSelector();
+        _diag1Section = new BraveRex.Data.ProfileSelector();
+        _diag2Section = new BraveRex.Data.ProfileSelector();
+        _diag3Section = new BraveRex.Data.ProfileSelector();
+        _horizontalPlateMaterial = new BraveRex.Data.MaterialSelector();
+        _verticalPlateMaterial = new BraveRex.Data.MaterialSelector();
+        _crossPlateDiag12Material = new BraveRex.Data.MaterialSelector();
+        _crossPlateDiag13Material = new BraveRex.Data.MaterialSelector();
+        _crossPlateDiag32Material = new BraveRex.Data.MaterialSelector();
+    }
+
     #region Fields
     private const double Deg2Rad = 0.017453292519943295;
 
