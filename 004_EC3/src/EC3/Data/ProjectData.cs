@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
@@ -34,9 +36,24 @@ namespace EC3.Data
         /// </summary>
         private void InitializeDefaultData()
         {
+            // Filling the catalogues makes the connections' bolt selectors pick their first
+            // entries; that is setting up, not an edit to recalculate and redraw, so the
+            // connections don't react to it (IsReCalc off, as the imports do while they fill data).
+            var connections = new List<ConnData>();
+            foreach (ConnectionType type in Enum.GetValues(typeof(ConnectionType)))
+            {
+                ConnData connection = Element[type];
+                if (connection != null && connection.IsReCalc && !connections.Contains(connection))
+                {
+                    connection.IsReCalc = false;
+                    connections.Add(connection);
+                }
+            }
             BoltUtils.FillBoltList(General.DiameterList);
             BoltUtils.FillBoltClassList(General.ClassList);
             BoltUtils.FillBoltClassList(General.AnchorClassList);
+            foreach (ConnData connection in connections)
+                connection.IsReCalc = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
