@@ -171,6 +171,31 @@ public class ElementData : ElementBase<ProjectData, GeneralData, ElementData, Is
 		}
 	#endregion Properties
 
+	/// <summary>
+	/// After the element's type changed (App.ProjectChanged): each section selector of the current
+	/// type's data whose section is not one its filter shows takes the first section of the
+	/// project's list that it shows; a selector whose section fits keeps it. Nothing names the
+	/// original's choice, so this is the plainest reset that leaves no section of the wrong shape.
+	/// </summary>
+	public void SetSteelSections() {
+		var project = MainProject as ProjectData;
+		if (project == null || project.General == null || project.General.Sections == null)
+			return;
+		var sections = project.General.Sections.Items;
+		const System.Reflection.BindingFlags fields = System.Reflection.BindingFlags.Instance
+			| System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic
+			| System.Reflection.BindingFlags.DeclaredOnly;
+		ConnData conn = ConnData;
+		for (Type t = conn.GetType(); t != null && t != typeof(ConnData); t = t.BaseType)
+			foreach (var f in t.GetFields(fields)) {
+				var selector = f.GetValue(conn) as ProfileSelector;
+				if (selector == null || (selector.Selected != null && selector.CheckFilter(this, selector.Selected)))
+					continue;
+				foreach (var section in sections)
+					if (selector.CheckFilter(this, section)) { selector.Selected = section; break; }
+			}
+	}
+
 	// Attaching and Detaching Selector Managment for each connection part
 	protected override void OnProjectDetached(BraveRex.Data.CommonData value) {
 

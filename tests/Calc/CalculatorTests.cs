@@ -1,0 +1,288 @@
+using System;
+using BraveRex.Data;
+using BraveRex.Serialize;
+using EC3.Calc;
+using EC3.Data;
+using EC3.Serialize;
+using EC3.Validations;
+using Xunit;
+
+namespace EC3.Tests.Calc
+{
+    /// <summary>
+    /// The check of each connection type as ProjectData.Calculate runs it (Calculator picks the
+    /// type's calculation and gives it the project), on the program's project (App.mainProject,
+    /// whose data the column base reads its national annex from). The connections' data is set
+    /// with their recalculation off, as the imports set it.
+    /// </summary>
+    [Collection("App")]
+    public class CalculatorTests
+    {
+        [Fact]
+        public void BeamToColumnEndPlateRatioGrowsWithTheMoment()
+        {
+            Func<double, double> ratio = factor =>
+            {
+                ProjectData data = NewProject(ConnectionType.BCF);
+                BCFData bcf = data.Element.BCFData;
+                bcf.BeamSection.Index = 0;
+                bcf.ColumnSection.Index = 1;
+                bcf.EndPlate.Width = 0.15;
+                bcf.EndPlate.Height = 0.42;
+                bcf.EndPlate.Thickness = 0.02;
+                bcf.EndPlateUpper = 0.06;
+                bcf.EndPlateLower = 0.06;
+                Bolts(bcf.Bolt, 7, 0.09, 0.18, 0.09);
+                bcf.Bolt.Width = 0.09;
+                bcf.Bolt.DistanceUpper = 0.03;
+                bcf.Bolt.DistanceLower = 0.03;
+                bcf.WeldThickFlange = 0.006;
+                bcf.WeldThickWeb = 0.004;
+                data.Issue.BCFForces.BeamForces.Moment = 60e3 * factor;
+                data.Issue.BCFForces.BeamForces.VBarForce = 50e3 * factor;
+
+                var result = (BCFResultData)new Calculator().Calculate(data).BCFResultData;
+
+                // An extended end plate of an IPE 300 on an HEB 300 with M24 10.9 bolts: four
+                // rows, the column web limiting their sum.
+                Assert.Equal(4, result.TensionCapacityRows.Count);
+                Assert.InRange((double)result.MjRd, 50.0, 500.0);
+                return data.Issue.BCFRatio;
+            };
+
+            AssertRatioGrows(ratio);
+        }
+
+        [Fact]
+        public void ColumnBaseRatioGrowsWithTheForces()
+        {
+            Func<double, double> ratio = factor =>
+            {
+                ProjectData data = NewProject(ConnectionType.ColBase);
+                ColBaseData colBase = data.Element.ColBaseData;
+                colBase.CharResistFoot = 25e6;
+                colBase.CharResistGrout = 25e6;
+                // Setting the concrete's strength turns recalculation back on.
+                colBase.IsReCalc = false;
+                colBase.Gamma = 1.5;
+                colBase.FrictCoeffGrout = 0.2;
+                colBase.ColumnSection.Index = 1;
+                colBase.EndPlate.Width = 0.5;
+                colBase.EndPlate.Height = 0.5;
+                colBase.EndPlate.Thickness = 0.03;
+                colBase.FoundPlate.Width = 1.5;
+                colBase.FoundPlate.Height = 1.5;
+                colBase.FoundPlate.Thickness = 1.0;
+                AnchorBoltData anchors = colBase.AnchorBolts;
+                Bolts(anchors, 7, 0.4);
+                anchors.ListSpacesColumn.Clear();
+                anchors.ListSpacesColumn.Add(0.4);
+                anchors.RowsCount = 2;
+                anchors.ColumnCount = 2;
+                anchors.DistanceUpper = 0.05;
+                anchors.DistanceLower = 0.05;
+                anchors.DistanceSide = 0.05;
+                anchors.DistanceSideRight = 0.05;
+                anchors.HeightEffective = 0.5;
+                colBase.WeldThickWeb = 0.006;
+                colBase.WeldThickFlange = 0.008;
+                data.Issue.ColBaseForces.Forces.NBarForce = 100e3 * factor;
+                data.Issue.ColBaseForces.Forces.VBarForce = 30e3 * factor;
+                data.Issue.ColBaseForces.Forces.Moment = 50e3 * factor;
+
+                var result = (ColBaseResultData)new Calculator().Calculate(data).ColBaseResultData;
+
+                Assert.True((double)result.MRd > 0);
+                Assert.True((double)result.FTRd > 0);
+                return data.Issue.ColBaseRatio;
+            };
+
+            AssertRatioGrows(ratio);
+        }
+
+        [Fact]
+        public void BeamToBeamClipRatioGrowsWithTheShear()
+        {
+            Func<double, double> ratio = factor =>
+            {
+                ProjectData data = NewProject(ConnectionType.BBClip);
+                BBClipData clip = data.Element.BBClipData;
+                clip.Beam1Section.Index = 1;
+                clip.Beam2Section.Index = 0;
+                clip.ClipSection.Index = 0;
+                foreach (BoltData bolts in new[] { clip.BoltMain, clip.BoltSecond })
+                {
+                    Bolts(bolts, 5, 0.07, 0.07);
+                    bolts.ListSpacesColumn.Clear();
+                    bolts.ColumnCount = 1;
+                    bolts.RowsCount = 3;
+                    bolts.DistanceUpper = 0.04;
+                    bolts.DistanceLower = 0.04;
+                    bolts.DistanceSide = 0.035;
+                    bolts.DistanceSideRight = 0.035;
+                }
+                clip.Plate1.Thickness = 0.01;
+                data.Issue.BBClipForces.Forces.VBarForce = 80e3 * factor;
+                data.Issue.BBClipForces.Forces.NBarForce = 5e3 * factor;
+
+                var result = (BBClipResultData)new Calculator().Calculate(data).BBClipResultData;
+
+                // Three bolts share the shear on each side.
+                Assert.Equal(80.0 * factor / 3, (double)result.Fz_m, 6);
+                return data.Issue.BBClipRatio;
+            };
+
+            AssertRatioGrows(ratio);
+        }
+
+        [Fact]
+        public void ApexRatioGrowsWithTheCompression()
+        {
+            Func<double, double> ratio = factor =>
+            {
+                ProjectData data = NewProject(ConnectionType.Apex);
+                ApexData apex = data.Element.ApexData;
+                apex.Beam1Section.Index = 0;
+                apex.Beam2Section.Index = 0;
+                foreach (StiffenerData stiffener in new[] { apex.StiffenerLower, apex.StiffenerUpper })
+                {
+                    stiffener.IsPresent = true;
+                    stiffener.IsFalnge = true;
+                    stiffener.FlangeThickness = 0.012;
+                    stiffener.Thickness = 0.01;
+                    stiffener.Height = 0.1;
+                }
+                data.Issue.ApexForces.Forces.Moment = 80e3 * factor;
+                data.Issue.ApexForces.Forces.VBarForce = -40e3 * factor;
+                data.Issue.ApexForces.Forces.NBarForce = -200e3 * factor;
+
+                Assert.NotNull(new Calculator().Calculate(data).ApexResultData);
+                return data.Issue.ApexRatio;
+            };
+
+            AssertRatioGrows(ratio);
+        }
+
+        [Fact]
+        public void SpliceRatioGrowsWithTheMoment()
+        {
+            Func<double, double> ratio = factor =>
+            {
+                ProjectData data = NewProject(ConnectionType.Splice);
+                SpliceData splice = data.Element.SpliceData;
+                splice.BeamSection.Index = 0;
+                Bolts(splice.BoltWeb, 5, 0.05, 0.05, 0.05);
+                Bolts(splice.BoltFlange, 5, 0.05, 0.05, 0.05);
+                splice.SplicesWeb.Thickness = 0.008;
+                splice.SplicesWeb.Height = 0.2;
+                splice.SplicesWeb.Width = 0.2;
+                splice.SplicesFlange.Thickness = 0.012;
+                splice.SplicesFlange.Width = 0.15;
+                splice.SplicesFlange.Height = 0.4;
+                data.Issue.SpliceForces.Forces.Moment = 50e3 * factor;
+                data.Issue.SpliceForces.Forces.VBarForce = 40e3 * factor;
+
+                Assert.NotNull(new Calculator().Calculate(data).SpliceResultData);
+                return data.Issue.SpliceRatio;
+            };
+
+            AssertRatioGrows(ratio);
+        }
+
+        [Fact]
+        public void InputBelowItsRulesMinimumIsRejected()
+        {
+            // A rule registered for a page's control holds that control's limits; the validation
+            // of a typed value asks the rules of its page and control.
+            var rule = new CustomRule("CalculatorTestsPage", "PlateThickness");
+            rule.Min = 10;
+            rule.Max = double.NaN; // a rule's limits start at 0; NaN lifts the upper one
+
+            Assert.False(CustomRuleBase.CheckValue("CalculatorTestsPage", "PlateThickness", "8"));
+            Assert.True(CustomRuleBase.CheckValue("CalculatorTestsPage", "PlateThickness", "12"));
+        }
+
+        private static void AssertRatioGrows(Func<double, double> ratio)
+        {
+            double once = ratio(1);
+            double twice = ratio(2);
+
+            Assert.True(once > 0);
+            Assert.True(twice > once, twice + " should be larger than " + once);
+        }
+
+        /// <summary>
+        /// A new program project of the given type with an S235 steel (every material selector of
+        /// the connections takes it) and an IPE 300 and an HEB 300.
+        /// </summary>
+        private static ProjectData NewProject(ConnectionType type)
+        {
+            App.mainProject = new ProjectSerializer<ProjectData, GeneralData, ElementData, IssueData>(App.ProgExt, App.ProgDesc, new EC3DeserializationReactor());
+            App.mainProject.CreateNew(() => { });
+            ProjectData data = App.mainProject.Data;
+            foreach (ConnectionType each in Enum.GetValues(typeof(ConnectionType)))
+                if (data.Element[each] != null)
+                    data.Element[each].IsReCalc = false;
+
+            var steel = new Material();
+            steel.Name = "S235";
+            steel.Type = Material.MaterialType.Steel;
+            steel.Resistance = 235e6;
+            steel.Maximum = 360e6;
+            steel.Young = 210e9;
+            data.General.Materials.Items.Add(steel);
+            data.General.Sections.Items.Add(ISection("IPE 300", 0.3, 0.15, 0.0071, 0.0107, 0.015, 8.36e-5));
+            data.General.Sections.Items.Add(ISection("HEB 300", 0.3, 0.3, 0.011, 0.019, 0.027, 2.517e-4));
+            // The built-in bolt classes take their names from hidden texts; the bolt checks look
+            // classes up by name, so these get plain ones.
+            foreach (BoltClass boltClass in data.General.ClassList.Items)
+                boltClass.Name = boltClass.TensRes + "/" + boltClass.PlastLim;
+            data.Element.Type = type;
+            CodeParametersData code = data.Element.CodeParameters;
+            code.PartialSafetyCoeffM0 = 1.0;
+            code.PartialSafetyCoeffM1 = 1.0;
+            code.PartialSafetyCoeffM2 = 1.25;
+            return data;
+        }
+
+        private static Section ISection(string name, double h, double b, double tw, double tf, double r, double iy)
+        {
+            var section = new Section();
+            section.Name = name;
+            section.Type = 10;
+            section.H = h;
+            section.B = b;
+            section.EA = tw;
+            section.ES = tf;
+            section.RA = r;
+            section.SX = 2 * b * tf + (h - 2 * tf) * tw;
+            section.IY = iy;
+            section.IZ = 2 * tf * b * b * b / 12;
+            section.IX = 1e-7;
+            section.MSY = iy / (h / 2) * 1.14;
+            section.MSZ = tf * b * b / 2;
+            section.SY = iy / (h / 2);
+            section.SZ = tf * b * b / 3;
+            section.VY = b / 2;
+            section.VPY = b / 2;
+            section.VZ = h / 2;
+            section.VPZ = h / 2;
+            section.SURF = 1;
+            section.MASS = 40;
+            section.GAMMA = 0;
+            section.TORS = 0;
+            section.IOMEGA = 0;
+            return section;
+        }
+
+        /// <summary>M16 (size 5) or M24 (7) bolts of class 10.9, with the given row spacings.</summary>
+        private static void Bolts(BoltData bolts, int size, params double[] spacings)
+        {
+            bolts.BoltDiameter.Index = size;
+            bolts.BoltClass.Index = 8;
+            bolts.ListSpaces.Clear();
+            foreach (double spacing in spacings)
+                bolts.ListSpaces.Add(spacing);
+        }
+    }
+}
