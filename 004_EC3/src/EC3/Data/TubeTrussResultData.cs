@@ -177,6 +177,85 @@ namespace EC3.Data
         public ArrayList Warnings { get; set; }
         
         /// <summary>
+        /// Every value exists from the start, as the calculation writes into them: the joint-wide
+        /// values, three slots per member array (one per diagonal), three weld results (each with
+        /// its four welds) and an empty warning list.
+        /// </summary>
+        public TubeTrussResultData()
+        {
+            Sigma0Ed = new TubeVariable();
+            SigmapEd = new TubeVariable();
+            Beta = new TubeVariable();
+            gamma = new TubeVariable();
+            kg = new TubeVariable();
+            alpha = new TubeVariable();
+            lambdaOv = new TubeVariable();
+            np = new TubeVariable();
+            nVal = new TubeVariable();
+            MRdBF = Variables();
+            MRdCHFF = Variables();
+            MRdCHSWC = Variables();
+            MRdCHWY = Variables();
+            MRdPSF = Variables();
+            N0Rd = Variables();
+            NRdBF = Variables();
+            NRdCHFF = Variables();
+            NRdCHS = Variables();
+            NRdCHSWB = Variables();
+            NRdCHWY = Variables();
+            NRdINT = Variables();
+            NRdPSF = Variables();
+            NRdPl = Variables();
+            NRdShear = Variables();
+            VEd = Variables();
+            VplRd = Variables();
+            oIo = Variables();
+            X = Variables();
+            fb = Variables();
+            Lambda = Variables();
+            kp = Variables();
+            kn = Variables();
+            n_ = Variables();
+            beff = Variables();
+            beov = Variables();
+            bep = Variables();
+            peff = Variables();
+            peffs = Variables();
+            bw = Variables();
+            Av = Variables();
+            ratMEdMRdBF = Ratios();
+            ratMEdMRdCHFF = Ratios();
+            ratMEdMRdCHSWC = Ratios();
+            ratMEdMRdCHWY = Ratios();
+            ratMEdMRdPSF = Ratios();
+            ratN0EdN0Rd = Ratios();
+            ratNEdNRdBF = Ratios();
+            ratNEdNRdCHFF = Ratios();
+            ratNEdNRdCHS = Ratios();
+            ratNEdNRdCHSWB = Ratios();
+            ratNEdNRdCHWY = Ratios();
+            ratNEdNRdINT = Ratios();
+            ratNEdNRdMEdMRdBF = Ratios();
+            ratNEdNRdMEdMRdCHFF = Ratios();
+            ratNEdNRdMEdMRdCHWY = Ratios();
+            ratNEdNRdMEdMRdPSF = Ratios();
+            ratNEdNRdPSF = Ratios();
+            ratVEdVplRd = Ratios();
+            Welds = new TubeBarWeldsResult[] { new TubeBarWeldsResult(), new TubeBarWeldsResult(), new TubeBarWeldsResult() };
+            Warnings = new ArrayList();
+        }
+
+        private static TubeVariable[] Variables()
+        {
+            return new TubeVariable[] { new TubeVariable(), new TubeVariable(), new TubeVariable() };
+        }
+
+        private static ResultDouble[] Ratios()
+        {
+            return new ResultDouble[] { new ResultDouble(), new ResultDouble(), new ResultDouble() };
+        }
+
+        /// <summary>
         /// Resets all failure flags to zero.
         /// </summary>
         public void Reset()
