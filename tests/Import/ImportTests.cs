@@ -2,7 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using BraveRex.Reporting;
+using BraveRex.Serialize;
 using EC3.Data;
+using EC3.Serialize;
 using RobotOM;
 using Xunit;
 
@@ -31,8 +34,7 @@ namespace EC3.Tests.Import
             forces.Set(2, 1, new RobotBarForceData(-80e3, 0, 60e3, 0, -150e3, 0), new RobotBarForceData(-65e3, 0, -12e3, 0, 25e3, 0));
             model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
             model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
-            var data = new ProjectData();
-            data.Element.Type = ConnectionType.Apex;
+            ProjectData data = NewProject(ConnectionType.Apex);
 
             using (AnalysisProgramRuns())
                 App.ImportFromRSA(data);
@@ -59,8 +61,7 @@ namespace EC3.Tests.Import
             ((RobotReactionServer)model.Results.Nodes.Reactions).Set(1, 1, new RobotBarForceData(5e3, 2e3, 300e3, 1e3, 40e3, 0));
             model.Selections.Get(IRobotObjectType.I_OT_NODE).AddOne(1);
             model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
-            var data = new ProjectData();
-            data.Element.Type = ConnectionType.ColBase;
+            ProjectData data = NewProject(ConnectionType.ColBase);
 
             using (AnalysisProgramRuns())
                 App.ImportFromRSA(data);
@@ -77,8 +78,7 @@ namespace EC3.Tests.Import
         [Fact]
         public void WithoutTheProgramTheImportSaysSoAndChangesNothing()
         {
-            var data = new ProjectData();
-            data.Element.Type = ConnectionType.Apex;
+            ProjectData data = NewProject(ConnectionType.Apex);
             int sections = data.General.Sections.Items.Count;
 
             App.ImportFromRSA(data);
@@ -86,6 +86,19 @@ namespace EC3.Tests.Import
             Assert.Equal(new[] { EC3.Properties.Resources.Import_RSAIsNoRun }, data.Element.ResultsImport.ListErrors);
             Assert.Equal(sections, data.General.Sections.Items.Count);
             Assert.Empty(data.Issue.ApexCases.Cases.Items);
+        }
+
+        /// <summary>
+        /// The program's project as its start makes it (App.mainProject, whose data the connection
+        /// data redraws), with the preview page that the start hands the report factory.
+        /// </summary>
+        private static ProjectData NewProject(ConnectionType type)
+        {
+            App.mainProject = new ProjectSerializer<ProjectData, GeneralData, ElementData, IssueData>(App.ProgExt, App.ProgDesc, new EC3DeserializationReactor());
+            App.ReportFactory.PreviewPage = new PreviewPage(null);
+            ProjectData data = App.mainProject.Data;
+            data.Element.Type = type;
+            return data;
         }
 
         private static RobotStructure OpenModel()
