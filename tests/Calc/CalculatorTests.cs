@@ -215,7 +215,7 @@ namespace EC3.Tests.Calc
         /// A new program project of the given type with an S235 steel (every material selector of
         /// the connections takes it) and an IPE 300 and an HEB 300.
         /// </summary>
-        private static ProjectData NewProject(ConnectionType type)
+        internal static ProjectData NewProject(ConnectionType type)
         {
             App.mainProject = new ProjectSerializer<ProjectData, GeneralData, ElementData, IssueData>(App.ProgExt, App.ProgDesc, new EC3DeserializationReactor());
             App.mainProject.CreateNew(() => { });
@@ -276,7 +276,7 @@ namespace EC3.Tests.Calc
         }
 
         /// <summary>M16 (size 5) or M24 (7) bolts of class 10.9, with the given row spacings.</summary>
-        private static void Bolts(BoltData bolts, int size, params double[] spacings)
+        internal static void Bolts(BoltData bolts, int size, params double[] spacings)
         {
             bolts.BoltDiameter.Index = size;
             bolts.BoltClass.Index = 8;
