@@ -21,16 +21,18 @@ namespace EC3.Data
 		private ResultDouble _ft1TcRdT3;
 
 		/// <summary>
-		/// FtwbRd uses its own FtwbRdValue type, unlike the other ResultDouble results.
+		/// FtwbRd uses its own FtwbRdValue type, unlike the other ResultDouble results; it exists
+		/// from the start, with an empty value (the tube end plate's calculation sets its parts on
+		/// a new row).
 		/// </summary>
-		private FtwbRdValue _ftwbRd;
+		private FtwbRdValue _ftwbRd = new FtwbRdValue { Value = new ResultDouble() };
 
 		/// <summary>
-		/// These group lists start null rather than empty, so a reader has to check for null before
-		/// iterating. The setters store the caller's list reference, so later changes to that list
-		/// show through here.
+		/// The web's group list exists from the start (the tube end plate's calculation adds to it
+		/// on a new row); the other two start null. The setters store the caller's list
+		/// reference, so later changes to that list show through here.
 		/// </summary>
-		private List<GroupCapacityRow> _ftwbRdG;
+		private List<GroupCapacityRow> _ftwbRdG = new List<GroupCapacityRow>();
 
 		private List<GroupCapacityRow> _ft1RdG;
 

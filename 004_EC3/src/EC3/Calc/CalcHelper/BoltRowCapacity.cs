@@ -245,12 +245,12 @@ namespace EC3.Calc.CalcHelper
         /// </summary>
         public double FtWbRdGMin;
         /// <summary>
-        /// The three group lists start as null, not empty, so they must be assigned before items
-        /// are added or enumerated.
+        /// The group modes' rows (FillcapacityOfRows adds one per group a row belongs to); the
+        /// lists exist from the start, empty.
         /// </summary>
-        public List<EC3.Data.GroupCapacityRow> Ft1RdGList;
-        public List<EC3.Data.GroupCapacityRow> Ft2RdGList;
-        public List<EC3.Data.GroupCapacityRow> FtWbRdGList;
+        public List<EC3.Data.GroupCapacityRow> Ft1RdGList = new List<EC3.Data.GroupCapacityRow>();
+        public List<EC3.Data.GroupCapacityRow> Ft2RdGList = new List<EC3.Data.GroupCapacityRow>();
+        public List<EC3.Data.GroupCapacityRow> FtWbRdGList = new List<EC3.Data.GroupCapacityRow>();
         /// <summary>
         /// Compression resistance of flange/stiffener/bearing plates
         /// </summary>

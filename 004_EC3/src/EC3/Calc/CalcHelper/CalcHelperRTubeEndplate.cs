@@ -4,19 +4,47 @@ using System.Collections.Generic;
 namespace EC3.Calc.CalcHelper
 {
     /// <summary>
-    /// Results for an end plate joining two tube profiles; values are read straight from fields, so
-    /// each stays 0 until something assigns it.
+    /// Results for an end plate joining two tube profiles, worked out by the constructor; the
+    /// getters read the stored fields.
     /// </summary>
     public class CalcHelperRTubeEndplate : CalcHelperBase< CalcHelperInputRTubeEndplate > 
     {
+        /// <summary>
+        /// Works out the joint's resistances (kN, kNm) from the input: the bolts' own (tension,
+        /// shear, punching), then for the upper tube (Profile1) and the lower one (Profile2, the
+        /// "Low" values) the bolt rows along the plate, their tension capacities with the joint's
+        /// tension resistance NjRd (axial force alone: no group modes), and MjRd and VjRd from the
+        /// rows' capacities under bending. The resistances are set before the rows, which read
+        /// them (FtRd, BpRd, FvRd).
+        /// </summary>
         public CalcHelperRTubeEndplate(CalcHelperInputRTubeEndplate input) : base(input)
         {
+            CodeParameters cp = input.CodeParameters;
+            fTRd = GetFtRd(input.Bolt, cp);
+            fVRd = GetFvRd(input.Bolt, cp);
+            bpRd = GetBpRd(input.Bolt, input.Plate, cp);
+            blf = GetBlf(input.Plate, input.Bolt);
+
+            boltTable1 = FillBoltsListTable(input.Profile1, input.Plate, input.Forces, input.Bolt, input.Welding, input.Shiftting, input.ColBaseStiffeners) ?? new List<BoltRowData>();
+            boltTable2 = FillBoltsListTable(input.Profile2, input.Plate, input.Forces, input.Bolt, input.Welding, input.Shiftting, input.ColBaseStiffeners) ?? new List<BoltRowData>();
+            fbRd = GetFbRd(boltTable1, input.Bolt, input.Plate, cp);
+            fbRdExt = GetFbRdExt(boltTable1, input.Bolt, input.Plate, cp);
+
+            FillcapacityOfRows(out njRd, boltTable1, input.Bolt, input.Profile1, input.Plate, cp, true);
+            capacityOfRows = FillcapacityOfRows(out double unused, boltTable1, input.Bolt, input.Profile1, input.Plate, cp);
+            mjRd = GetMjRd(ref capacityOfRows, boltTable1, input.Profile1, cp);
+            vjRd = GetVjRd(ref capacityOfRows, boltTable1, input.Plate, input.Bolt, cp, input.Forces);
+
+            FillcapacityOfRows(out njRdLow, boltTable2, input.Bolt, input.Profile2, input.Plate, cp, true);
+            capacityOfRowsLow = FillcapacityOfRows(out unused, boltTable2, input.Bolt, input.Profile2, input.Plate, cp);
+            mjRdLow = GetMjRd(ref capacityOfRowsLow, boltTable2, input.Profile2, cp);
+            vjRdLow = GetVjRd(ref capacityOfRowsLow, boltTable2, input.Plate, input.Bolt, cp, input.Forces);
         }
 
-        private List<BoltRowData> boltTable1 = new List<BoltRowData>();
-        private List<BoltRowData> boltTable2 = new List<BoltRowData>();
-        private List<BoltRowCapacity> capacityOfRows = new List<BoltRowCapacity>();
-        private List<BoltRowCapacity> capacityOfRowsLow = new List<BoltRowCapacity>();
+        private List<BoltRowData> boltTable1;
+        private List<BoltRowData> boltTable2;
+        private List<BoltRowCapacity> capacityOfRows;
+        private List<BoltRowCapacity> capacityOfRowsLow;
         private double njRd;
         private double vjRd;
         private double mjRd;
@@ -30,10 +58,11 @@ namespace EC3.Calc.CalcHelper
         private double fTRd;
         private double fVRd;
         /// <summary>
-        /// The "Low" results are held apart from the main ones, each in its own ResultWelding.
+        /// The "Low" results are held apart from the main ones, each in its own ResultWelding,
+        /// worked out when first asked for (the tube's welds with its stiffeners), then kept.
         /// </summary>
-        ResultWelding resultWelding = new ResultWelding();
-        ResultWelding resultWeldingLow = new ResultWelding();
+        ResultWelding resultWelding;
+        ResultWelding resultWeldingLow;
 
 
 
@@ -42,11 +71,15 @@ namespace EC3.Calc.CalcHelper
 
         public ResultWelding getResultWelding()
         {
+            if (resultWelding == null)
+                resultWelding = WeldingCalc(input.Profile1, input.Plate, input.Welding, input.Forces, input.CodeParameters, input.ColBaseStiffeners, true);
             return resultWelding;
         }
 
         public ResultWelding getResultWeldingLow()
         {
+            if (resultWeldingLow == null)
+                resultWeldingLow = WeldingCalc(input.Profile2, input.Plate, input.Welding, input.Forces, input.CodeParameters, input.ColBaseStiffeners, true);
             return resultWeldingLow;
         }
 
