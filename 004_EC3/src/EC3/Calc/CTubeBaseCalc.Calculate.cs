@@ -147,7 +147,8 @@ namespace EC3.Calc
             {
                 object forcesCase = caseIndex == -1 ? GetCTubeBaseForces(issueData) : cases[caseIndex < GetForcesCount(cases) ? caseIndex : governingCase];
                 object forces = GetForces(forcesCase);
-                d.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)GetForceName(forcesCase);
+                // As in the other connections' checks, only load cases give the result a name (a lone force set's default name is made from a hidden text).
+                d.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = caseIndex == -1 ? null : (string)GetForceName(forcesCase);
                 d.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(forces);
                 d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(forces);
                 d.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMoment(forces);
@@ -307,7 +308,9 @@ namespace EC3.Calc
             ctv(result, ToResultDouble(d.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM));
             ctw(result, ToResultDouble(d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE));
 
-            // Welds of the column to the plate, as the helper works them out.
+            // Welds of the column to the plate, as the helper works them out. The helper gives
+            // their utilisations in percent; the result holds ratios, as the note reads them (it
+            // shows them times 100 and checks them against 1).
             object welds = cow(helper);
             if (welds != null)
             {
@@ -316,8 +319,8 @@ namespace EC3.Calc
                 ctz(result, ToResultDouble(coz(welds)));
                 cua(result, ToResultDouble(ValueToMega(((ResultWelding)welds).Tparz)));
                 cub(result, ToResultDouble(ValueToMega(cpa(welds))));
-                ((CTubeBaseResultData)result).WeldsConditionProportion1 = (ResultDouble)cpb(welds);
-                cuc(result, ToResultDouble(cpc(welds)));
+                ((CTubeBaseResultData)result).WeldsConditionProportion1 = (ResultDouble)(cpb(welds) / 100d);
+                cuc(result, ToResultDouble(cpc(welds) / 100d));
                 cud(result, ToResultDouble(ValueToMega(cpe(welds))));
                 cue(result, ToResultDouble(ValueToMega(cpf(welds))));
                 cuf(result, ToResultDouble(ValueToMega(cpg(welds))));

@@ -94,7 +94,8 @@ namespace EC3.Calc
             {
                 object forcesCase = caseIndex == -1 ? GetCTubeEndplateForces(issueData) : cases[caseIndex < GetForcesCount(cases) ? caseIndex : governingCase];
                 object forces = GetForces(forcesCase);
-                input.Label = (string)GetForceName(forcesCase);
+                // As in the other connections' checks, only load cases give the result a name (a lone force set's default name is made from a hidden text).
+                input.Label = caseIndex == -1 ? null : (string)GetForceName(forcesCase);
                 input.AxialForce = ValueToKilo(GetNBarForce(forces));
                 input.BendingMoment = ValueToKilo(GetMoment(forces));
                 double shear = ValueToKilo(GetVBarForce(forces));

@@ -305,7 +305,8 @@ namespace EC3.Calc
                 // This branch is reached only when the case list is empty.
                 if (caseIndex == -1)
                 {
-                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)GetForceName(cwf((object)mIssue));
+                    // As in the other connections' checks, only load cases give the result a name (a lone force set's default name is made from a hidden text).
+                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = null;
                     primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg(cwf((object)mIssue)));
                     primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(cwg(cwf((object)mIssue)));
                     primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwh(cwg(cwf((object)mIssue)));

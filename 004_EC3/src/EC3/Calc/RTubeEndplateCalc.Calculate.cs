@@ -73,7 +73,8 @@ namespace EC3.Calc
                 SetYm2(result, ToResultDouble(GetPartialSafetyCoeffM2(code)));
                 SetSectionClass(result, CalcUtils.GetSectionClass(upper, upperMaterial));
                 SetSectionClassLow(result, CalcUtils.GetSectionClass(lower, lowerMaterial));
-                SetResultForceName(result, GetForceName(forcesCase));
+                // As in the other connections' checks, only load cases give the result a name (a lone force set's default name is made from a hidden text).
+                SetResultForceName(result, caseIndex == -1 ? null : GetForceName(forcesCase));
                 SetResultN(result, ToResultDouble(ToKilo(axial)));
                 SetResultM(result, ToResultDouble(ToKilo(moment)));
                 SetResultV(result, ToResultDouble(ToKilo(shear)));

@@ -176,7 +176,8 @@ namespace EC3.Calc
                     forces = issue.TubeTrussCases.Cases.Items[worstCase];
 
                 #region Forces in diagonal and chord
-                result.ForceName = forces.Name;
+                // As in the other connections' checks, only load cases give the result a name (a lone force set's default name is made from a hidden text).
+                result.ForceName = caseIndex == -1 ? null : forces.Name;
                 // Forces are converted to kilo units, matching the 1e-9 strength scaling above.
                 result.N01Ed = (ResultDouble)Units.ValueToKilo(forces.Chord1Forces.NBarForce);
                 result.V01Ed = (ResultDouble)Units.ValueToKilo(forces.Chord1Forces.VBarForce);

@@ -12,12 +12,13 @@ namespace EC3.Data
     public class CTubeBaseData : ColBaseParentData
     {
         /// <summary>
-        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
-        /// with no page or control to report to).
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules: the
+        /// number of stiffeners is checked under its control on the stiffeners page (as the base
+        /// class registers its rules); the other rules name no control of the pages.
         /// </summary>
         public CTubeBaseData()
         {
-            m_StiffenersRule = new StiffenersRule(string.Empty, string.Empty);
+            m_StiffenersRule = new StiffenersRule(DataStrings.CTubeBaseStiffeners, "txtStifNum");
             m_MinHeffRule = new CustomRule(string.Empty, string.Empty);
             m_MaxHeffRule = new CustomRule(string.Empty, string.Empty);
             m_StiffenerSpaceRule = new CustomRule(string.Empty, string.Empty);

@@ -805,6 +805,10 @@ namespace EC3.Data
             data.General.Materials.Selectors.Add(m_ColumnLowMaterial);
             data.General.Materials.Selectors.Add(m_PlateMaterial);
             data.General.Materials.Selectors.Add(m_BoltMaterial);
+            // The stiffeners' material is listed with the project's materials like the other
+            // parts' (else only its setter lists it, when a project is read, and a new project's
+            // stiffeners have no material).
+            data.General.Materials.Selectors.Add(m_StiffMaterial);
             data.General.Sections.Selectors.Add(m_ColumnUpSection);
             data.General.Sections.Selectors.Add(m_ColumnLowSection);
             data.General.DiameterList.Selectors.Add(bolts.BoltDiameter);
@@ -838,6 +842,7 @@ namespace EC3.Data
             data.General.Materials.Selectors.Remove(m_ColumnLowMaterial);
             data.General.Materials.Selectors.Remove(m_PlateMaterial);
             data.General.Materials.Selectors.Remove(m_BoltMaterial);
+            data.General.Materials.Selectors.Remove(m_StiffMaterial);
             data.General.Sections.Selectors.Remove(m_ColumnUpSection);
             data.General.Sections.Selectors.Remove(m_ColumnLowSection);
             data.General.DiameterList.Selectors.Remove(bolts.BoltDiameter);

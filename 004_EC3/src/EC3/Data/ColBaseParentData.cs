@@ -21,8 +21,12 @@ namespace EC3.Data
     public class ColBaseParentData : ConnData
     {
         /// <summary>
-        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules (the rules
-        /// with no page or control to report to).
+        /// A new connection holds its own plates, bolts, stiffeners, selectors and input rules. A
+        /// rule is registered under the page that shows its control and that control's name (the
+        /// page names App.GetPageByName takes, the names the pages give their controls), where the
+        /// input check looks it up: the anchors' effective height on the type's foundation page,
+        /// the edge distances d1 and d2 on its connectors page (the circular base places its
+        /// anchors by e1 and e2, so there d1 and d2 have no control).
         /// </summary>
         public ColBaseParentData()
         {
@@ -32,9 +36,11 @@ namespace EC3.Data
             _foundPlate = new BoxData();
             _webStiffeners = new StiffenerCutData();
             _anchorBolts = new AnchorBoltData();
-            txtHeffRule = new CustomRule(string.Empty, string.Empty);
-            txtd1 = new CustomRule(string.Empty, string.Empty);
-            txtd2 = new CustomRule(string.Empty, string.Empty);
+            bool circular = Type == ConnectionType.CTubeBase;
+            string connectors = Type == ConnectionType.RTubeBase ? DataStrings.RTubeBaseConnectors : DataStrings.ColBaseConnectors;
+            txtHeffRule = new CustomRule(circular ? DataStrings.CTubeBaseFoundation : Type == ConnectionType.RTubeBase ? DataStrings.RTubeBaseFoundation : DataStrings.ColBaseFoundation, "txtheff");
+            txtd1 = circular ? new CustomRule(string.Empty, string.Empty) : new CustomRule(connectors, "txtD1");
+            txtd2 = circular ? new CustomRule(string.Empty, string.Empty) : new CustomRule(connectors, "txtD2");
             m_ColumnMaterial = new MaterialSelector();
             m_FundationMaterial = new MaterialSelector();
             m_GruotMaterial = new MaterialSelector();
@@ -586,6 +592,10 @@ namespace EC3.Data
             data.General.Materials.Selectors.Add(m_WedgeMaterial);
             data.General.Materials.Selectors.Add(m_PlateMaterial);
             data.General.Materials.Selectors.Add(m_BoltMaterial);
+            // The stiffeners' material is listed with the project's materials like the other
+            // parts' (else only its setter lists it, when a project is read, and a new project's
+            // stiffeners have no material).
+            data.General.Materials.Selectors.Add(m_StiffMaterial);
             data.General.Concretes.Selectors.Add(m_FundationMaterial);
             data.General.Concretes.Selectors.Add(m_GruotMaterial);
             data.General.Sections.Selectors.Add(m_ColumnSection);
@@ -630,6 +640,7 @@ namespace EC3.Data
             data.General.Materials.Selectors.Remove(m_WedgeMaterial);
             data.General.Materials.Selectors.Remove(m_PlateMaterial);
             data.General.Materials.Selectors.Remove(m_BoltMaterial);
+            data.General.Materials.Selectors.Remove(m_StiffMaterial);
             data.General.Sections.Selectors.Remove(m_ColumnSection);
             data.General.Sections.Selectors.Remove(m_WedgeSection);
             data.General.DiameterList.Selectors.Remove(_anchorBolts.BoltDiameter);

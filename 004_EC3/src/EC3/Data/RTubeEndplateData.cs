@@ -1025,6 +1025,10 @@ namespace EC3.Data
             data.General.Materials.Selectors.Add(this.ColumnLowMaterial);
             data.General.Materials.Selectors.Add(this.PlateMaterial);
             data.General.Materials.Selectors.Add(this.BoltMaterial);
+            // The stiffeners' material is listed with the project's materials like the other
+            // parts' (else only its setter lists it, when a project is read, and a new project's
+            // stiffeners have no material).
+            data.General.Materials.Selectors.Add(this.StiffMaterial);
             data.General.Sections.Selectors.Add(this.ColumnUpSection);
             data.General.Sections.Selectors.Add(this.ColumnLowSection);
             data.General.DiameterList.Selectors.Add(this.Bolts.BoltDiameter);
@@ -1060,6 +1064,7 @@ namespace EC3.Data
             data.General.Materials.Selectors.Remove(this.ColumnLowMaterial);
             data.General.Materials.Selectors.Remove(this.PlateMaterial);
             data.General.Materials.Selectors.Remove(this.BoltMaterial);
+            data.General.Materials.Selectors.Remove(this.StiffMaterial);
             data.General.Sections.Selectors.Remove(this.ColumnUpSection);
             data.General.Sections.Selectors.Remove(this.ColumnLowSection);
             data.General.DiameterList.Selectors.Remove(this.Bolts.BoltDiameter);

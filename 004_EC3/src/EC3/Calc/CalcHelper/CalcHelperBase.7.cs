@@ -448,13 +448,15 @@ namespace EC3.Calc.CalcHelper
         private static double GetMaxBw(string matrProf, string bpmatr)
         {
             // Correlation factor bw for each steel grade. Higher grades get larger factors, and
-            // unlisted grades default to 0.8.
+            // unlisted grades default to 0.8. The table is set by key, as the section class's
+            // grade tables are: grade texts that are hidden read alike (null, taken as empty) and
+            // make one entry, which leaves every grade at the default.
             Dictionary<string, double> su = new Dictionary<string, double>();
-            su.Add(EC3.Properties.Resources.All_235, 0.8);
-            su.Add(EC3.Properties.Resources.All_275, 0.85);
-            su.Add(EC3.Properties.Resources.All_355, 0.9);
-            su.Add(EC3.Properties.Resources.All_420, 1);
-            su.Add(EC3.Properties.Resources.All_460, 1);
+            su[EC3.Properties.Resources.All_235 ?? string.Empty] = 0.8;
+            su[EC3.Properties.Resources.All_275 ?? string.Empty] = 0.85;
+            su[EC3.Properties.Resources.All_355 ?? string.Empty] = 0.9;
+            su[EC3.Properties.Resources.All_420 ?? string.Empty] = 1;
+            su[EC3.Properties.Resources.All_460 ?? string.Empty] = 1;
 
             string csuMatPr = string.Empty;
             string csuMatBp = string.Empty;

@@ -1,0 +1,315 @@
+using System;
+using BraveRex.Data;
+using BraveRex.Serialize;
+using EC3.Calc;
+using EC3.Data;
+using EC3.Serialize;
+using EC3.Validations;
+using Xunit;
+
+namespace EC3.Tests.Calc
+{
+    /// <summary>
+    /// The check of each tube connection type as ProjectData.Calculate runs it (Calculator picks
+    /// the type's calculation), on the program's project with a CHS 219.1x10, an SHS 200x10 and
+    /// an SHS 100x5 in S235; the connections' data is set with their recalculation off, as the
+    /// imports set it.
+    /// </summary>
+    [Collection("App")]
+    public class TubeCalculatorTests
+    {
+        private const double Fy = 235.0, Fub = 1000.0, As16 = 157.0, GammaM2 = 1.25;
+        private const double ChsArea = Math.PI * (219.1 - 10.0) * 10.0, ShsArea = 2.0 * (200.0 + 200.0 - 20.0) * 10.0;
+
+        [Fact]
+        public void CircularTubeBaseRatioGrowsWithTheForces()
+        {
+            Func<double, double> ratio = factor =>
+            {
+                ProjectData data = NewProject(ConnectionType.CTubeBase);
+                CTubeBaseData tubeBase = data.Element.CTubeBaseData;
+                tubeBase.ColumnSection.Index = 0;
+                tubeBase.WedgeSection.Index = 0;
+                tubeBase.EndPlate.Diameter = 0.45;
+                tubeBase.EndPlate.Thickness = 0.025;
+                Foundation(tubeBase);
+                tubeBase.AnchorBolts.RowsCount = 6;
+                tubeBase.AnchorBolts.DistanceUpper = 0.06;
+                tubeBase.AnchorBolts.DistanceLower = 0.055;
+                data.Issue.CTubeBaseForces.Forces.NBarForce = 100e3 * factor;
+                data.Issue.CTubeBaseForces.Forces.Moment = 20e3 * factor;
+                data.Issue.CTubeBaseForces.Forces.VBarForce = 30e3 * factor;
+
+                var result = (CTubeBaseResultData)new Calculator().Calculate(data).CTubeBaseResultData;
+
+                // The column's tension resistance A fy / γM0 (kN), and its ratio to N.
+                Assert.Equal(ChsArea * Fy / 1000.0, (double)result.NtRd, 1);
+                Assert.Equal(100.0 * factor / (ChsArea * Fy / 1000.0), (double)result.NNtRdProportion, 2);
+                return data.Issue.CTubeBaseRatio;
+            };
+
+            AssertRatioGrows(ratio);
+        }
+
+        [Fact]
+        public void RectangularTubeBaseTensionIsTakenByItsAnchorRows()
+        {
+            Func<double, double> ratio = factor =>
+            {
+                ProjectData data = NewProject(ConnectionType.RTubeBase);
+                RTubeBaseData tubeBase = data.Element.RTubeBaseData;
+                tubeBase.ColumnSection.Index = 1;
+                tubeBase.WedgeSection.Index = 1;
+                tubeBase.EndPlate.Width = 0.4;
+                tubeBase.EndPlate.Height = 0.4;
+                tubeBase.EndPlate.Thickness = 0.025;
+                Foundation(tubeBase);
+                AnchorBoltData anchors = tubeBase.AnchorBolts;
+                anchors.ListSpaces.Clear();
+                anchors.ListSpaces.Add(0.3);
+                anchors.ListSpacesColumn.Clear();
+                anchors.ListSpacesColumn.Add(0.3);
+                anchors.RowsCount = 2;
+                anchors.ColumnCount = 2;
+                anchors.DistanceUpper = 0.05;
+                anchors.DistanceLower = 0.05;
+                anchors.DistanceSide = 0.05;
+                anchors.DistanceSideRight = 0.05;
+                data.Issue.RTubeBaseForces.Forces.NBarForce = 100e3 * factor;
+                data.Issue.RTubeBaseForces.Forces.Moment = 20e3 * factor;
+                data.Issue.RTubeBaseForces.Forces.VBarForce = 30e3 * factor;
+
+                var result = (RTubeBaseResultData)new Calculator().Calculate(data).RTubeBaseResultData;
+
+                // The plate's T-stubs over the two anchor rows outside the tube take the tension.
+                Assert.True((double)result.NjRd > 0);
+                Assert.Equal(100.0 * factor / (double)result.NjRd, (double)result.TensionConditionProportion, 2);
+                Assert.Equal(ShsArea * Fy / 1000.0, (double)result.NtRd, 1);
+                return data.Issue.RTubeBaseRatio;
+            };
+
+            AssertRatioGrows(ratio);
+        }
+
+        [Fact]
+        public void CircularTubeEndPlateRatioGrowsWithTheForces()
+        {
+            Func<double, double> ratio = factor =>
+            {
+                ProjectData data = NewProject(ConnectionType.CTubeEndplate);
+                CTubeEndplateData splice = data.Element.CTubeEndplateData;
+                splice.ColumnUpSection.Index = 0;
+                splice.ColumnLowSection.Index = 0;
+                splice.EndPlate.Diameter = 0.38;
+                splice.EndPlate.Thickness = 0.02;
+                splice.E1 = 0.04;
+                splice.E2 = 0.04;
+                Bolts(splice.Bolts);
+                splice.BoltCount = 8;
+                splice.WeldThick = 0.006;
+                data.Issue.CTubeEndplateForces.Forces.NBarForce = 300e3 * factor;
+                data.Issue.CTubeEndplateForces.Forces.Moment = 20e3 * factor;
+                data.Issue.CTubeEndplateForces.Forces.VBarForce = 40e3 * factor;
+
+                var result = (CTubeEndplateResultData)new Calculator().Calculate(data).CTubeEndplateResultData;
+
+                // A bolt's tension resistance 0.9 fub As / γM2, the tube's A fy / γM0 (kN).
+                Assert.Equal(0.9 * Fub * As16 / GammaM2 / 1000.0, (double)result.FtRd, 2);
+                Assert.Equal(ChsArea * Fy / 1000.0, (double)result.NtRd, 1);
+                return data.Issue.CTubeEndplateRatio;
+            };
+
+            AssertRatioGrows(ratio);
+        }
+
+        [Fact]
+        public void RectangularTubeEndPlateRatioGrowsWithTheForces()
+        {
+            Func<double, double> ratio = factor =>
+            {
+                ProjectData data = NewProject(ConnectionType.RTubeEndplate);
+                RTubeEndplateData splice = data.Element.RTubeEndplateData;
+                splice.ColumnUpSection.Index = 1;
+                splice.ColumnLowSection.Index = 1;
+                splice.EndPlate.Width = 0.32;
+                splice.EndPlate.Height = 0.32;
+                splice.EndPlate.Thickness = 0.02;
+                BoltData bolts = splice.Bolts;
+                Bolts(bolts);
+                bolts.ListSpaces.Clear();
+                bolts.ListSpaces.Add(0.26);
+                bolts.ListSpacesColumn.Clear();
+                bolts.ListSpacesColumn.Add(0.26);
+                bolts.RowsCount = 2;
+                bolts.ColumnCount = 2;
+                bolts.DistanceUpper = 0.03;
+                bolts.DistanceLower = 0.03;
+                bolts.DistanceSide = 0.03;
+                bolts.DistanceSideRight = 0.03;
+                splice.WeldThick = 0.006;
+                data.Issue.RTubeEndplateForces.Forces.NBarForce = 100e3 * factor;
+                data.Issue.RTubeEndplateForces.Forces.Moment = 20e3 * factor;
+                data.Issue.RTubeEndplateForces.Forces.VBarForce = 40e3 * factor;
+
+                var result = (RTubeEndplateResultData)new Calculator().Calculate(data).RTubeEndplateResultData;
+
+                // Two bolt rows outside the tube, each of two bolts of 0.9 fub As / γM2.
+                Assert.Equal(2, result.TensionCapacityRows.Count);
+                Assert.Equal(0.9 * Fub * As16 / GammaM2 / 1000.0, (double)result.FtRd, 2);
+                Assert.True((double)result.NjRd > 0 && (double)result.NjRd <= 4 * (double)result.FtRd + 1e-6);
+                return data.Issue.RTubeEndplateRatio;
+            };
+
+            AssertRatioGrows(ratio);
+        }
+
+        [Fact]
+        public void TubeTrussBraceIsCheckedAgainstTheChordFace()
+        {
+            Func<double, double> ratio = factor =>
+            {
+                ProjectData data = NewProject(ConnectionType.TubeTruss);
+                TubeTrussData truss = data.Element.TubeTrussData;
+                truss.Node = TubeTrussData.NodeType.NodeY;
+                truss.ChordSection.Index = 1;
+                truss.Diag2Section.Index = 2;
+                truss.Q2 = 45;
+                truss.WeldThickDiag2 = 0.005;
+                data.Issue.TubeTrussForces.Diag2Forces.NBarForce = -100e3 * factor;
+                data.Issue.TubeTrussForces.Chord1Forces.NBarForce = -300e3 * factor;
+
+                var result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+                // EN 1993-1-8 table 7.11, a Y joint of square hollow sections (β = b1/b0 = 0.5,
+                // η = h1/b0): the chord face fails at kn fy0 t0² / ((1 - β) sin θ1)
+                // (2η / sin θ1 + 4 √(1 - β)) / γM5, kn = 1 for this chord stress.
+                double beta = 100.0 / 200.0, sin = Math.Sin(Math.PI / 4);
+                double chordFace = Fy * 10.0 * 10.0 / ((1 - beta) * sin) * (2 * beta / sin + 4 * Math.Sqrt(1 - beta)) / 1000.0;
+                Assert.Equal(beta, result.Beta.Value, 6);
+                Assert.Equal(chordFace, result.NRdCHFF[0].Value, 1);
+                Assert.Equal(100.0 * factor / chordFace, result.ratNEdNRdCHFF[0].Value, 3);
+                return data.Issue.TubeTrussRatio;
+            };
+
+            AssertRatioGrows(ratio);
+        }
+
+        [Fact]
+        public void TubeBaseAnchorLongerThanItsFoundationIsRejected()
+        {
+            // The input check of a typed value asks the rule registered for its page and
+            // control; the data keeps the effective height's limit at the foundation's depth.
+            ProjectData data = NewProject(ConnectionType.CTubeBase);
+            data.Element.CTubeBaseData.FoundPlate.Thickness = 0.8;
+
+            Assert.False(CustomRuleBase.CheckValue(DataStrings.CTubeBaseFoundation, "txtheff", "900"));
+            Assert.True(CustomRuleBase.CheckValue(DataStrings.CTubeBaseFoundation, "txtheff", "500"));
+        }
+
+        private static void AssertRatioGrows(Func<double, double> ratio)
+        {
+            double once = ratio(1);
+            double twice = ratio(2);
+
+            Assert.True(once > 0);
+            Assert.True(twice > once, twice + " should be larger than " + once);
+        }
+
+        /// <summary>A concrete block under the plate and M24 10.9 anchors 0.5 m deep.</summary>
+        private static void Foundation(ColBaseParentData tubeBase)
+        {
+            tubeBase.CharResistFoot = 25e6;
+            tubeBase.CharResistGrout = 25e6;
+            // Setting the concrete's strength turns recalculation back on.
+            tubeBase.IsReCalc = false;
+            tubeBase.Gamma = 1.5;
+            tubeBase.FrictCoeffGrout = 0.2;
+            tubeBase.FoundPlate.Width = 1.2;
+            tubeBase.FoundPlate.Height = 1.2;
+            tubeBase.FoundPlate.Thickness = 0.8;
+            tubeBase.AnchorBolts.BoltDiameter.Index = 7;
+            tubeBase.AnchorBolts.BoltClass.Index = 8;
+            tubeBase.AnchorBolts.HeightEffective = 0.5;
+            tubeBase.ReductCoeffBeta = 0.85;
+            tubeBase.WeldThickWeb = 0.006;
+        }
+
+        /// <summary>M16 bolts of class 10.9.</summary>
+        private static void Bolts(BoltData bolts)
+        {
+            bolts.BoltDiameter.Index = 5;
+            bolts.BoltClass.Index = 8;
+        }
+
+        /// <summary>
+        /// A new program project of the given type with an S235 steel (every material selector of
+        /// the connections takes it) and the three tubes.
+        /// </summary>
+        private static ProjectData NewProject(ConnectionType type)
+        {
+            App.mainProject = new ProjectSerializer<ProjectData, GeneralData, ElementData, IssueData>(App.ProgExt, App.ProgDesc, new EC3DeserializationReactor());
+            App.mainProject.CreateNew(() => { });
+            ProjectData data = App.mainProject.Data;
+            foreach (ConnectionType each in Enum.GetValues(typeof(ConnectionType)))
+                if (data.Element[each] != null)
+                    data.Element[each].IsReCalc = false;
+
+            var steel = new Material();
+            steel.Name = "S235";
+            steel.Description = "S235";
+            steel.Type = Material.MaterialType.Steel;
+            steel.Resistance = Fy * 1e6;
+            steel.Maximum = 360e6;
+            steel.Young = 210e9;
+            data.General.Materials.Items.Add(steel);
+            data.General.Sections.Items.Add(Tube("CHS 219.1x10", 36, 0.2191, 0.01));
+            data.General.Sections.Items.Add(Tube("SHS 200x10", 31, 0.2, 0.01));
+            data.General.Sections.Items.Add(Tube("SHS 100x5", 31, 0.1, 0.005));
+            // The built-in bolt classes take their names from hidden texts; the bolt checks look
+            // classes up by name, so these get plain ones.
+            foreach (BoltClass boltClass in data.General.ClassList.Items)
+                boltClass.Name = boltClass.TensRes + "/" + boltClass.PlastLim;
+            data.Element.Type = type;
+            CodeParametersData code = data.Element.CodeParameters;
+            code.PartialSafetyCoeffM0 = 1.0;
+            code.PartialSafetyCoeffM1 = 1.0;
+            code.PartialSafetyCoeffM2 = GammaM2;
+            code.PartialSafetyCoeffM5 = 1.0;
+            return data;
+        }
+
+        /// <summary>A circular (type 36) or square (31) hollow section of width h and wall t (m).</summary>
+        private static Section Tube(string name, int type, double h, double t)
+        {
+            bool circular = type == 36;
+            double inner = h - 2 * t;
+            var section = new Section();
+            section.Name = name;
+            section.Type = type;
+            section.H = h;
+            section.B = h;
+            section.EA = t;
+            section.ES = t;
+            section.RA = 0;
+            section.SX = circular ? Math.PI * (h - t) * t : h * h - inner * inner;
+            section.IY = circular ? Math.PI / 64 * (Math.Pow(h, 4) - Math.Pow(inner, 4)) : (Math.Pow(h, 4) - Math.Pow(inner, 4)) / 12;
+            section.IZ = (double)section.IY;
+            section.IX = 2 * (double)section.IY;
+            section.SY = (double)section.IY / (h / 2);
+            section.SZ = (double)section.SY;
+            section.VY = h / 2;
+            section.VPY = h / 2;
+            section.VZ = h / 2;
+            section.VPZ = h / 2;
+            // Zero plastic moduli: the section works them out from its dimensions.
+            section.MSY = 0;
+            section.MSZ = 0;
+            section.SURF = 1;
+            section.MASS = 50;
+            section.GAMMA = 0;
+            section.TORS = 0;
+            section.IOMEGA = 0;
+            return section;
+        }
+    }
+}
