@@ -126,7 +126,8 @@ namespace EC3.Data
     }
 
     /// <summary>
-    /// How the tube profile of an end plate connection is joined; no value is named yet.
+    /// How the tube profile of an end plate connection is joined; no value is named yet, so the
+    /// project file doesn't hold it (the tube end plates' ProfType).
     /// </summary>
     public enum ConnectProfileType
     {

@@ -282,6 +282,7 @@ namespace EC3.Data
         /// <summary>
         /// Тип фасонки
         /// </summary>
+        [XmlIgnore]
         public ConnectProfileType ProfType
         {
             get { return this.m_ProfType; }
