@@ -43,6 +43,15 @@ namespace EC3.Data
 			}
 		}
 
+		/// <summary>
+		/// A result without a number is stored without one (XmlSerializer asks this before it
+		/// reads Value), so it reads back cleared.
+		/// </summary>
+		public bool ShouldSerializeValue()
+		{
+			return !isNull;
+		}
+
 		[XmlIgnore]
 		public bool IsValid
 		{
