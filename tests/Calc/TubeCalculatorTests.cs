@@ -216,7 +216,7 @@ namespace EC3.Tests.Calc
         }
 
         /// <summary>A concrete block under the plate and M24 10.9 anchors 0.5 m deep.</summary>
-        private static void Foundation(ColBaseParentData tubeBase)
+        internal static void Foundation(ColBaseParentData tubeBase)
         {
             tubeBase.CharResistFoot = 25e6;
             tubeBase.CharResistGrout = 25e6;
@@ -245,7 +245,7 @@ namespace EC3.Tests.Calc
         /// A new program project of the given type with an S235 steel (every material selector of
         /// the connections takes it) and the three tubes.
         /// </summary>
-        private static ProjectData NewProject(ConnectionType type)
+        internal static ProjectData NewProject(ConnectionType type)
         {
             App.mainProject = new ProjectSerializer<ProjectData, GeneralData, ElementData, IssueData>(App.ProgExt, App.ProgDesc, new EC3DeserializationReactor());
             App.mainProject.CreateNew(() => { });

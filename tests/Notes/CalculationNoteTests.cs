@@ -7,6 +7,7 @@ using EC3.Data;
 using EC3.Reports;
 using Xunit;
 using Project = EC3.Tests.Calc.CalculatorTests;
+using TubeProject = EC3.Tests.Calc.TubeCalculatorTests;
 
 namespace EC3.Tests.Notes
 {
@@ -32,8 +33,35 @@ namespace EC3.Tests.Notes
             // keeps the last text written, a check's percentage.
             Assert.Equal(calculated, data.Issue.ColBaseRatio, 9);
             Assert.True(calculated > 1);
-            Assert.Contains(Math.Round(calculated * 100).ToString(), Texts(note));
+            Assert.Contains(Math.Round(calculated * 100).ToString(), Texts(note).Select(text => text.Value));
             Assert.Equal(data.Element.Name, note.Name);
+        }
+
+        [Fact]
+        public void TubeTrussNoteHoldsTheBracesChordFaceCheck()
+        {
+            ProjectData data = TubeProject.NewProject(ConnectionType.TubeTruss);
+            TubeTrussData truss = data.Element.TubeTrussData;
+            truss.Node = TubeTrussData.NodeType.NodeY;
+            truss.ChordSection.Index = 1;
+            truss.Diag2Section.Index = 2;
+            truss.Q2 = 45;
+            truss.WeldThickDiag2 = 0.005;
+            data.Issue.TubeTrussForces.Diag2Forces.NBarForce = -100e3;
+            data.Issue.TubeTrussForces.Chord1Forces.NBarForce = -300e3;
+            data.Issue.ResultData = new Calculator().Calculate(data);
+            TubeTrussResultData result = data.Issue.ResultData.TubeTrussResultData;
+
+            StringReplacer note = Note(() => new TubeTrussReport().CreateReplacer(result, data.Element.Name, null));
+
+            // The truss note's keys are plain: the chord, and the chord face check of the brace (a
+            // Y joint's second diagonal) with its resistance and percentage as the note prints them.
+            ILookup<string, string> texts = Texts(note).ToLookup(text => text.Key, text => text.Value);
+            Assert.Equal("SHS 200x10", texts["ChordSect"].Single());
+            Assert.Equal(result.NRdCHFF[0].ToString(), texts["NRd_CHFF2"].First());
+            Assert.Equal("282", texts["NRd_CHFF2"].First());
+            Assert.Equal(Math.Round(result.ratNEdNRdCHFF[0].Value * 100).ToString(), texts["propDiagForce_CHFF2"].First());
+            Assert.Equal(Math.Round(result.ratNEdNRdCHFF[0].Value, 2), data.Issue.TubeTrussRatio);
         }
 
         /// <summary>
@@ -86,10 +114,11 @@ namespace EC3.Tests.Notes
             return report();
         }
 
-        private static IEnumerable<string> Texts(StringReplacer note)
+        /// <summary>The note's keys and texts, its blocks' included.</summary>
+        private static IEnumerable<KeyValuePair<string, string>> Texts(StringReplacer note)
         {
-            IEnumerable<string> blocks = Enumerable.Range(0, note.GetDynamicBlockCount()).SelectMany(i => Texts(note.GetDynamicBlockByNum(i)));
-            return note.Select(pair => pair.Second.ToString()).Concat(blocks);
+            IEnumerable<KeyValuePair<string, string>> blocks = Enumerable.Range(0, note.GetDynamicBlockCount()).SelectMany(i => Texts(note.GetDynamicBlockByNum(i)));
+            return note.Select(pair => new KeyValuePair<string, string>(pair.First, pair.Second.ToString())).Concat(blocks);
         }
     }
 }

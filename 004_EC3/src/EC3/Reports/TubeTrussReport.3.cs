@@ -14,7 +14,7 @@ namespace EC3.Reports
             // The current issue is cached in a field before the null check, so it is replaced even
             // when this call returns null.
             issueData = App.mainProject.Data.Issue;
-            resultData = resultData;
+            this.resultData = resultData;
             // With no result data there is nothing to report; callers must be ready for a null
             // replacer instead of an empty one.
             if (resultData == null)
