@@ -16,6 +16,8 @@ namespace EC3.Tests.Notes
     /// (ReportFactory.GeneratePreviewPage(Issue.CreatePreviewReplacer())). The report manager draws
     /// the note's picture (WPF) before it hands the results to the type's report class, so the note
     /// is built here by that class as the manager calls it, with the element's name and no picture.
+    /// The note isn't written to PDF here: the export (the note page's command, GeneratePDF) reads
+    /// the page's WPF controls, and the engine reads the templates through hidden element names.
     /// </summary>
     [Collection("App")]
     public class CalculationNoteTests
@@ -26,7 +28,7 @@ namespace EC3.Tests.Notes
             ProjectData data = CalculatedColumnBase();
             double calculated = data.Issue.ColBaseRatio;
 
-            StringReplacer note = Note(() => new ColBaseReport().CreateReplacer(data.Issue.ResultData.ColBaseResultData as ColBaseResultData, data.Element.Name, null));
+            StringReplacer note = Note(() => new ColBaseReport().CreateReplacer(data.Issue.ResultData.ColBaseResultData, data.Element.Name, null));
 
             // The note's checks give the issue its ratio anew: the calculation's governing one.
             // The column base's keys are hidden texts (all empty), so each of the note's blocks
