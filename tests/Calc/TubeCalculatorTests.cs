@@ -127,29 +127,7 @@ namespace EC3.Tests.Calc
         {
             Func<double, double> ratio = factor =>
             {
-                ProjectData data = NewProject(ConnectionType.RTubeEndplate);
-                RTubeEndplateData splice = data.Element.RTubeEndplateData;
-                splice.ColumnUpSection.Index = 1;
-                splice.ColumnLowSection.Index = 1;
-                splice.EndPlate.Width = 0.32;
-                splice.EndPlate.Height = 0.32;
-                splice.EndPlate.Thickness = 0.02;
-                BoltData bolts = splice.Bolts;
-                Bolts(bolts);
-                bolts.ListSpaces.Clear();
-                bolts.ListSpaces.Add(0.26);
-                bolts.ListSpacesColumn.Clear();
-                bolts.ListSpacesColumn.Add(0.26);
-                bolts.RowsCount = 2;
-                bolts.ColumnCount = 2;
-                bolts.DistanceUpper = 0.03;
-                bolts.DistanceLower = 0.03;
-                bolts.DistanceSide = 0.03;
-                bolts.DistanceSideRight = 0.03;
-                splice.WeldThick = 0.006;
-                data.Issue.RTubeEndplateForces.Forces.NBarForce = 100e3 * factor;
-                data.Issue.RTubeEndplateForces.Forces.Moment = 20e3 * factor;
-                data.Issue.RTubeEndplateForces.Forces.VBarForce = 40e3 * factor;
+                ProjectData data = RectangularTubeEndPlate(factor);
 
                 var result = (RTubeEndplateResultData)new Calculator().Calculate(data).RTubeEndplateResultData;
 
@@ -204,6 +182,38 @@ namespace EC3.Tests.Calc
 
             Assert.False(CustomRuleBase.CheckValue(DataStrings.CTubeBaseFoundation, "txtheff", "900"));
             Assert.True(CustomRuleBase.CheckValue(DataStrings.CTubeBaseFoundation, "txtheff", "500"));
+        }
+
+        /// <summary>
+        /// Two SHS 200x10 on a 320 x 320 x 20 plate with four M16 10.9 bolts outside the tubes,
+        /// under N, M and V times the factor.
+        /// </summary>
+        internal static ProjectData RectangularTubeEndPlate(double factor)
+        {
+            ProjectData data = NewProject(ConnectionType.RTubeEndplate);
+            RTubeEndplateData splice = data.Element.RTubeEndplateData;
+            splice.ColumnUpSection.Index = 1;
+            splice.ColumnLowSection.Index = 1;
+            splice.EndPlate.Width = 0.32;
+            splice.EndPlate.Height = 0.32;
+            splice.EndPlate.Thickness = 0.02;
+            BoltData bolts = splice.Bolts;
+            Bolts(bolts);
+            bolts.ListSpaces.Clear();
+            bolts.ListSpaces.Add(0.26);
+            bolts.ListSpacesColumn.Clear();
+            bolts.ListSpacesColumn.Add(0.26);
+            bolts.RowsCount = 2;
+            bolts.ColumnCount = 2;
+            bolts.DistanceUpper = 0.03;
+            bolts.DistanceLower = 0.03;
+            bolts.DistanceSide = 0.03;
+            bolts.DistanceSideRight = 0.03;
+            splice.WeldThick = 0.006;
+            data.Issue.RTubeEndplateForces.Forces.NBarForce = 100e3 * factor;
+            data.Issue.RTubeEndplateForces.Forces.Moment = 20e3 * factor;
+            data.Issue.RTubeEndplateForces.Forces.VBarForce = 40e3 * factor;
+            return data;
         }
 
         private static void AssertRatioGrows(Func<double, double> ratio)

@@ -66,6 +66,22 @@ namespace EC3.Tests.Notes
             Assert.Equal(Math.Round(result.ratNEdNRdCHFF[0].Value, 2), data.Issue.TubeTrussRatio);
         }
 
+        [Fact]
+        public void RectangularTubeEndPlateNoteHoldsTheTubesOwnResistance()
+        {
+            ProjectData data = TubeProject.RectangularTubeEndPlate(1);
+            data.Issue.ResultData = new Calculator().Calculate(data);
+            double calculated = data.Issue.RTubeEndplateRatio;
+
+            StringReplacer note = Note(() => new RTubeEndplateReport().CreateReplacer(data.Issue.ResultData.RTubeEndplateResultData, data.Element.Name, null));
+
+            // Every check of both end plate sides, the welds and the tube is in the note, and they
+            // give the issue the calculation's governing ratio; the upper tube's tension resistance
+            // A fy / γM0 is printed in kN (SHS 200x10: 7600 mm², S235).
+            Assert.Equal(calculated, data.Issue.RTubeEndplateRatio, 9);
+            Assert.Equal("1786", Texts(note).Single(text => text.Key == RTEStatString.v_NtRd).Value);
+        }
+
         /// <summary>
         /// A column base of an HEB 300 on a 500 x 500 x 30 plate with four M24 anchors, calculated
         /// through Calculator as ProjectData.Calculate runs it; its result is the issue's.

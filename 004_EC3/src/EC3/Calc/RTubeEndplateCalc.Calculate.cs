@@ -43,6 +43,18 @@ namespace EC3.Calc
                 GetStiffenerCutEs(webStiffeners), GetStiffenerThickness(webStiffeners), 0d, GetStiffenerThickness(trapezStiffeners),
                 GetWeldThickStiffHor(tubeEndplateData), GetWeldThickStiffVer(tubeEndplateData), GetStiffenerHeight(webStiffeners), 0d, GetStiffenerHeight(trapezStiffeners));
 
+            // The tubes' own resistances (kN, kNm): A fy / γM0, Wpl fy / γM0, Av fy / (√3 γM0).
+            CapacityContext capacity = new CapacityContext();
+            capacity.Input = new InputData();
+            capacity.Input.GammaM0 = code.PartialSafetyCoeffM0;
+            double upperYield = GetMaterialResistanceForSection(upperMaterial, upper);
+            double upperAxial = capacity.AxialResistance(DataCellToDouble(GetSectionSX(upper)), upperYield);
+            double upperBending = capacity.BendingResistance(DataCellToDouble(GetSectionMSY(upper)), upperYield);
+            double upperShear = capacity.ShearResistance(DataCellToDouble(GetSectionAvy(upper)), upperYield);
+            double lowerYield = GetMaterialResistanceForSection(lowerMaterial, lower);
+            double lowerAxial = capacity.AxialResistance(DataCellToDouble(GetSectionSX(lower)), lowerYield);
+            double lowerBending = capacity.BendingResistance(DataCellToDouble(GetSectionMSY(lower)), lowerYield);
+
             Collection<RTubeEndplateForces> cases = ((RTubeEndPlateLoadCasesList)GetRTubeEndPlateCases(issueData)).Cases.Items;
             int first = -1;
             int end = GetForcesCollectionCount(cases);
@@ -69,8 +81,23 @@ namespace EC3.Calc
                 SetEndPlate(result, new PlateResultData(plate, plateMaterial));
                 SetBolts(result, new BoltResultData((BoltData)GetBolts(tubeEndplateData)));
                 SetA(result, ToResultDouble(ToMilli(GetWeldThick(tubeEndplateData))));
+                SetYm0(result, ToResultDouble(code.PartialSafetyCoeffM0));
                 SetYm1(result, ToResultDouble(GetPartialSafetyCoeffM1(code)));
                 SetYm2(result, ToResultDouble(GetPartialSafetyCoeffM2(code)));
+                result.ym3 = (ResultDouble)GetPartialSafetyCoeffM3(code);
+                result.ym3ser = (ResultDouble)code.PartialSafetyCoeffM3ser;
+                // The stiffeners as given (mm).
+                SetIsStiffWeb(result, GetStiffenerIsPresent(webStiffeners));
+                SetIsStiffT(result, GetStiffenerIsPresent(trapezStiffeners));
+                SetStiffMat(result, GetMaterialName(((Selector<Material>)GetStiffMaterial(tubeEndplateData)).Selected));
+                result.StiffH = (ResultDouble)ToMilli(GetStiffenerHeight(webStiffeners));
+                SetStiffH1(result, ToResultDouble(ToMilli(GetStiffenerCutH1(webStiffeners))));
+                SetStiffL1(result, ToResultDouble(ToMilli(GetStiffenerCutL1(webStiffeners))));
+                SetStiffES(result, ToResultDouble(ToMilli(GetStiffenerCutEs(webStiffeners))));
+                SetStiffWebThick(result, ToResultDouble(ToMilli(GetStiffenerThickness(webStiffeners))));
+                SetStiffTThick(result, ToResultDouble(ToMilli(GetStiffenerThickness(trapezStiffeners))));
+                SetAsv(result, ToResultDouble(ToMilli(GetWeldThickStiffVer(tubeEndplateData))));
+                SetAsh(result, ToResultDouble(ToMilli(GetWeldThickStiffHor(tubeEndplateData))));
                 SetSectionClass(result, CalcUtils.GetSectionClass(upper, upperMaterial));
                 SetSectionClassLow(result, CalcUtils.GetSectionClass(lower, lowerMaterial));
                 // As in the other connections' checks, only load cases give the result a name (a lone force set's default name is made from a hidden text).
@@ -82,6 +109,7 @@ namespace EC3.Calc
                 // The helper's resistances (kN, kNm) against the case's forces.
                 SetBpRd(result, ToResultDouble(GetBpRd(helper)));
                 SetFbRd(result, ToResultDouble(GetFbRd(helper)));
+                SetFtRdExt(result, ToResultDouble(helper.FbRdExt));
                 result.FtRd = (ResultDouble)GetFtRd(helper);
                 result.FvRd = (ResultDouble)GetFvRd(helper);
                 SetNjRd(result, ToResultDouble(GetNjRd(helper)));
@@ -91,9 +119,74 @@ namespace EC3.Calc
                 result.NMConditionProportion = (ResultDouble)(ToDouble(GetTensionConditionProportion(result)) + (double)result.BendingConditionProportion);
                 result.VjRd = (ResultDouble)GetVjRd(helper);
                 SetShearConditionProportion(result, ToResultDouble(ZeroIfNotFinite(AbsValue(ToKilo(shear)) / GetVjRd(helper))));
+                SetBLf(result, ToResultDouble(helper.Blf));
+                // The lower tube's side: the same checks against its own resistances.
                 SetNjRdLow(result, ToResultDouble(GetNjRdLow(helper)));
+                result.TensionConditionProportionLow = (ResultDouble)ZeroIfNotFinite(AbsValue(ToKilo(axial)) / GetNjRdLow(helper));
+                result.MjRdLow = (ResultDouble)helper.MjRdLow;
+                SetBendingConditionProportionLow(result, ToResultDouble(ZeroIfNotFinite(AbsValue(ToKilo(moment)) / helper.MjRdLow)));
+                SetNMConditionProportionLow(result, ToResultDouble(ToDouble(GetTensionConditionProportionLow(result)) + ToDouble(GetBendingConditionProportionLow(result))));
                 SetVjRdLow(result, ToResultDouble(GetVjRdLow(helper)));
-                result.colWarning = new ArrayList();
+                SetBLfLow(result, ToResultDouble(helper.Blf));
+                SetShearConditionProportionLow(result, ToResultDouble(ZeroIfNotFinite(AbsValue(ToKilo(shear)) / GetVjRdLow(helper))));
+
+                // In compression the tubes bear on the plate: each side takes its tube's A fy / γM0.
+                emn(result, ToResultDouble(upperAxial));
+                SetCompressionConditionProportion(result, ToResultDouble(ZeroIfNotFinite(AbsValue(ToKilo(axial)) / upperAxial)));
+                emr(result, ToResultDouble(lowerAxial));
+                SetCompressionConditionProportionLow(result, ToResultDouble(ZeroIfNotFinite(AbsValue(ToKilo(axial)) / lowerAxial)));
+                // The upper tube's own resistances to the forces at the joint.
+                emo(result, ToResultDouble(upperAxial));
+                emp(result, ToResultDouble(upperBending));
+                emq(result, ToResultDouble(upperShear));
+                emt(result, ToResultDouble(lowerBending));
+                emw(result, ToResultDouble(ZeroIfNotFinite(AbsValue(ToKilo(axial)) / upperAxial)));
+                emv(result, ToResultDouble(ZeroIfNotFinite(AbsValue(ToKilo(axial)) / upperAxial)));
+                emx(result, ToResultDouble(ZeroIfNotFinite(AbsValue(ToKilo(moment)) / upperBending)));
+                SetVVcRdProportion(result, ToResultDouble(ZeroIfNotFinite(AbsValue(ToKilo(shear)) / upperShear)));
+
+                // The welds of each tube to the plate (and of the stiffeners), as the helper works
+                // them out (cm², cm⁴, MPa); it gives their utilisations in percent, the note reads
+                // ratios.
+                ResultWelding welds = helper.getResultWelding();
+                result.WAw = (ResultDouble)ToSquareCenti(ehz(welds));
+                SetWAwy(result, ToResultDouble(ToSquareCenti(GetWeldAwz(welds))));
+                SetWIwy(result, ToResultDouble(ToTetraCenti(GetWeldIy(welds))));
+                SetWTperp(result, ToResultDouble(ToMega(eia(welds))));
+                elj(result, ToResultDouble(ToMega(ehw(welds))));
+                elk(result, ToResultDouble(ehx(welds)));
+                ell(result, ToResultDouble(ToMega(welds.Sqz)));
+                elm(result, ToResultDouble(ToMega(welds.FuBwYm)));
+                eln(result, ToResultDouble(ToMega(welds.Fu09Ym)));
+                elo(result, ToResultDouble(welds.Prop1z / 100d));
+                result.WeldsConditionProportion2 = (ResultDouble)(welds.Prop2z / 100d);
+                elz(result, ToResultDouble(ToSquareCenti(eid(welds))));
+                ema(result, ToResultDouble(ToKilo(eie(welds))));
+                emb(result, ToResultDouble(ToMega(eif(welds))));
+                emc(result, ToResultDouble(ToMega(eii(welds))));
+                emd(result, ToResultDouble(ToMega(welds.SqColStifz)));
+                eme(result, ToResultDouble(welds.PropColStif1z / 100d));
+                emf(result, ToResultDouble(welds.PropColStif2z / 100d));
+                ResultWelding lowWelds = helper.getResultWeldingLow();
+                elp(result, ToResultDouble(ToSquareCenti(ehz(lowWelds))));
+                elq(result, ToResultDouble(ToSquareCenti(GetWeldAwz(lowWelds))));
+                elr(result, ToResultDouble(ToTetraCenti(GetWeldIy(lowWelds))));
+                els(result, ToResultDouble(ToMega(eia(lowWelds))));
+                elt(result, ToResultDouble(ToMega(ehw(lowWelds))));
+                result.BwLow = (ResultDouble)ehx(lowWelds);
+                elu(result, ToResultDouble(ToMega(lowWelds.Sqz)));
+                elv(result, ToResultDouble(ToMega(lowWelds.FuBwYm)));
+                elw(result, ToResultDouble(ToMega(lowWelds.Fu09Ym)));
+                elx(result, ToResultDouble(lowWelds.Prop1z / 100d));
+                ely(result, ToResultDouble(lowWelds.Prop2z / 100d));
+                emg(result, ToResultDouble(ToSquareCenti(eid(lowWelds))));
+                emh(result, ToResultDouble(ToKilo(eie(lowWelds))));
+                emi(result, ToResultDouble(ToMega(eif(lowWelds))));
+                emj(result, ToResultDouble(ToMega(eii(lowWelds))));
+                emk(result, ToResultDouble(ToMega(lowWelds.SqColStifz)));
+                eml(result, ToResultDouble(lowWelds.PropColStif1z / 100d));
+                emm(result, ToResultDouble(lowWelds.PropColStif2z / 100d));
+                enb(result, new ArrayList());
 
                 // The bolt rows' tension capacities as the helper lists them.
                 System.Collections.Generic.List<BoltRowCapacity> capacities = helper.FillcapacityOfRows();
@@ -101,8 +194,17 @@ namespace EC3.Calc
                 for (int row = 0; row < capacities.Count && row < rows.Count; row++)
                     result.TensionCapacityRows.Add(CreateTensionCapacityRow(capacities, rows, row));
 
-                double ratio = Max(Max(ToDouble(GetTensionConditionProportion(result)), (double)result.BendingConditionProportion),
-                    Max((double)result.NMConditionProportion, ToDouble(GetShearConditionProportion(result))));
+                // The case's governing ratio: every check its note makes (the upper stiffeners' welds
+                // where there are stiffeners).
+                double ratio = 0d;
+                foreach (ResultDouble check in new ResultDouble[] {
+                    result.TensionConditionProportion, result.BendingConditionProportion, result.NMConditionProportion, result.ShearConditionProportion,
+                    result.TensionConditionProportionLow, result.BendingConditionProportionLow, result.NMConditionProportionLow, result.ShearConditionProportionLow,
+                    result.CompressionConditionProportion, result.CompressionConditionProportionLow, result.NNtRdProportion, result.MMcRdProportion, result.VVcRdProportion,
+                    result.WeldsConditionProportion1, result.WeldsConditionProportion2, result.WeldsConditionProportion1Low, result.WeldsConditionProportion2Low })
+                    ratio = Max(ratio, check);
+                if (result.isStiffWeb || result.isStiffT)
+                    ratio = Max(ratio, Max(ToDouble(eig(result)), ToDouble(eih(result))));
                 if (caseIndex < GetForcesCollectionCount(cases) && issueData.RTubeEndplateRatio < ratio)
                 {
                     SetRTubeEndplateRatio(issueData, ratio);
