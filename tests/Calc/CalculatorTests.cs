@@ -23,23 +23,7 @@ namespace EC3.Tests.Calc
         {
             Func<double, double> ratio = factor =>
             {
-                ProjectData data = NewProject(ConnectionType.BCF);
-                BCFData bcf = data.Element.BCFData;
-                bcf.BeamSection.Index = 0;
-                bcf.ColumnSection.Index = 1;
-                bcf.EndPlate.Width = 0.15;
-                bcf.EndPlate.Height = 0.42;
-                bcf.EndPlate.Thickness = 0.02;
-                bcf.EndPlateUpper = 0.06;
-                bcf.EndPlateLower = 0.06;
-                Bolts(bcf.Bolt, 7, 0.09, 0.18, 0.09);
-                bcf.Bolt.Width = 0.09;
-                bcf.Bolt.DistanceUpper = 0.03;
-                bcf.Bolt.DistanceLower = 0.03;
-                bcf.WeldThickFlange = 0.006;
-                bcf.WeldThickWeb = 0.004;
-                data.Issue.BCFForces.BeamForces.Moment = 60e3 * factor;
-                data.Issue.BCFForces.BeamForces.VBarForce = 50e3 * factor;
+                ProjectData data = BeamToColumn(factor);
 
                 var result = (BCFResultData)new Calculator().Calculate(data).BCFResultData;
 
@@ -51,6 +35,32 @@ namespace EC3.Tests.Calc
             };
 
             AssertRatioGrows(ratio);
+        }
+
+        /// <summary>
+        /// An IPE 300 on an HEB 300 with an extended 420 x 150 x 20 end plate and four rows of
+        /// M24 bolts, under a moment of 60 kNm and a shear of 50 kN times the factor.
+        /// </summary>
+        internal static ProjectData BeamToColumn(double factor)
+        {
+            ProjectData data = NewProject(ConnectionType.BCF);
+            BCFData bcf = data.Element.BCFData;
+            bcf.BeamSection.Index = 0;
+            bcf.ColumnSection.Index = 1;
+            bcf.EndPlate.Width = 0.15;
+            bcf.EndPlate.Height = 0.42;
+            bcf.EndPlate.Thickness = 0.02;
+            bcf.EndPlateUpper = 0.06;
+            bcf.EndPlateLower = 0.06;
+            Bolts(bcf.Bolt, 7, 0.09, 0.18, 0.09);
+            bcf.Bolt.Width = 0.09;
+            bcf.Bolt.DistanceUpper = 0.03;
+            bcf.Bolt.DistanceLower = 0.03;
+            bcf.WeldThickFlange = 0.006;
+            bcf.WeldThickWeb = 0.004;
+            data.Issue.BCFForces.BeamForces.Moment = 60e3 * factor;
+            data.Issue.BCFForces.BeamForces.VBarForce = 50e3 * factor;
+            return data;
         }
 
         [Fact]
@@ -226,6 +236,7 @@ namespace EC3.Tests.Calc
 
             var steel = new Material();
             steel.Name = "S235";
+            steel.Description = "S235";
             steel.Type = Material.MaterialType.Steel;
             steel.Resistance = 235e6;
             steel.Maximum = 360e6;

@@ -40,6 +40,27 @@ namespace EC3.Tests.Notes
         }
 
         [Fact]
+        public void BeamToColumnNoteHoldsTheJointsMomentResistanceAndItsPercentage()
+        {
+            ProjectData data = Project.BeamToColumn(1);
+            data.Issue.ResultData = new Calculator().Calculate(data);
+            BCFResultData result = data.Issue.ResultData.BCFResultData;
+            double calculated = data.Issue.BCFRatio;
+
+            StringReplacer note = Note(() => new BCFReport().CreateReplacer(result, data.Element.Name, null));
+
+            // The beam, and the bending check (the governing one here) with the joint's moment
+            // resistance and its percentage as the note prints them; the note's checks give the
+            // issue the calculation's ratio anew.
+            ILookup<string, string> texts = Texts(note).ToLookup(text => text.Key, text => text.Value);
+            Assert.Equal("IPE 300", texts[BCFStatString.v_b2sect].Single());
+            Assert.Equal(result.MjRd.ToString(), texts[BCFStatString.v_MjRd].First());
+            Assert.InRange((double)result.MjRd, 50.0, 500.0);
+            Assert.Equal(Math.Round(calculated * 100).ToString(), texts[BCFStatString.v_proport2].First());
+            Assert.Equal(calculated, data.Issue.BCFRatio, 9);
+        }
+
+        [Fact]
         public void TubeTrussNoteHoldsTheBracesChordFaceCheck()
         {
             ProjectData data = TubeProject.NewProject(ConnectionType.TubeTruss);

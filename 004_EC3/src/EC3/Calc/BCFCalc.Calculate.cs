@@ -11,9 +11,11 @@ namespace EC3.Calc
         /// Checks the beam-to-column end plate joint for the issue's forces, or for each of its
         /// load cases (EN 1993-1-8, 6.2.7): the bolt rows' tension resistances (BoltRowSpacing,
         /// CalcRowsEffectiveLengths, CalculateRowsResistance) limited by the column web in
-        /// compression and shear give the moment resistance; the bolts carry the shear; the web
-        /// at the beam's compression flanges is checked (CheckStiffeners). Returns the result of
-        /// the governing case; its ratio is set on the issue.
+        /// compression and shear give the moment resistance, their sum the tension resistance;
+        /// the bolts carry the shear; the web at the beam's compression flanges is checked
+        /// (CheckStiffeners) and the beam's welds to the plate (CalcHelperBCF). Returns the result
+        /// of the governing case, with the members, plate and bolts as the note shows them; its
+        /// ratio is set on the issue.
         /// </summary>
         public override BaseData Calculate(ProjectData data)
         {
@@ -106,7 +108,8 @@ namespace EC3.Calc
             rowData.FlangeYieldStrength = ToMega(ToDouble(GetMaterialResistance(columnMaterial)));
             // One bolt's tension resistance (EN 1993-1-8, table 3.4: 0.9 fub As / gamma M2), kN.
             boltTensionResistance = ToKilo(0.9 * rowData.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD * rowData.FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI / gammaM2);
-            CalculateRowsResistance(rows, rowData, 0.0);
+            // The rows' own resistances summed: the joint's resistance to a tension in the beam.
+            double tensionResistance = CalculateRowsResistance(rows, rowData, 0.0);
 
             // The web of the column at the beam's compression flange: the lower one for a
             // positive moment, the upper one for a negative one.
@@ -125,6 +128,10 @@ namespace EC3.Calc
             // it carry no more than the web in compression and in shear (6.2.7.2 (7)); the moment
             // resistance sums them over their lever arms to the compression flange.
             List<TensionCapacityRow> tensionRows = new List<TensionCapacityRow>();
+            List<BendingCapacityRow> bendingRows = new List<BendingCapacityRow>();
+            List<TensionForcesInRow> rowForces = new List<TensionForcesInRow>();
+            List<EffLengthRow> plateLengths = new List<EffLengthRow>();
+            List<EffLengthRow> flangeLengths = new List<EffLengthRow>();
             double sum = 0.0;
             double momentResistance = 0.0;
             double limit = Minimum(webCompression, webShear);
@@ -150,8 +157,35 @@ namespace EC3.Calc
                 SetFt1epRdT1(capacity, ToResultDouble(r.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK));
                 SetFt1epRdT2(capacity, ToResultDouble(r.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE));
                 SetFt1epRdT3(capacity, ToResultDouble(r.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB));
-                SetFt1Rd(capacity, ToResultDouble(accepted));
+                SetFt1Rd(capacity, ToResultDouble(r.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ));
                 tensionRows.Add(capacity);
+
+                // Under the moment the same row resistances, with the column web in tension where
+                // the row is checked for it; the row's force is the part of it that is accepted.
+                BendingCapacityRow bending = new BendingCapacityRow();
+                SetBendingMpl1fcRd(bending, capacity.Mpl1fcRd);
+                SetBendingMpl2fcRd(bending, capacity.Mpl2fcRd);
+                SetBendingMpl1epRd(bending, capacity.Mpl1epRd);
+                SetBendingMpl2epRd(bending, capacity.Mpl2epRd);
+                SetFt1fcRdT1(bending, capacity.Ft1tcRdT1);
+                SetFt1fcRdT2(bending, capacity.Ft1tcRdT2);
+                SetFt1fcRdT3(bending, capacity.Ft1tcRdT3);
+                SetBendingFt1epRdT1(bending, capacity.Ft1epRdT1);
+                SetBendingFt1epRdT2(bending, capacity.Ft1epRdT2);
+                SetBendingFt1epRdT3(bending, capacity.Ft1epRdT3);
+                if (row.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                    bending.FtwcRd = (ResultDouble)ToResultDouble(r.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
+                SetBendingFt1Rd(bending, capacity.Ft1Rd);
+                bendingRows.Add(bending);
+                TensionForcesInRow rowForce = new TensionForcesInRow();
+                rowForce.Hj = (ResultDouble)ToResultDouble(leverArm);
+                SetFtjRd(rowForce, ToResultDouble(accepted));
+                rowForces.Add(rowForce);
+
+                // The effective lengths of the T-stubs (EN 1993-1-8, table 6.6): the end plate's
+                // on the plate's row geometry, the column flange's on the flange's.
+                plateLengths.Add(EffectiveLengths(row.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC, row.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF));
+                flangeLengths.Add(EffectiveLengths(row.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL, row.LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB));
             }
             // kN mm to kN m.
             momentResistance /= 1000.0;
@@ -170,9 +204,27 @@ namespace EC3.Calc
             if (rows.Count > 0 && rows[0].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.RemainingDistance > 0.0)
                 panelShear = ToKilo(Absolute(moment)) / MilliToValue(rows[0].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.RemainingDistance);
             double panelRatio = panelShear / webShear;
+            // The column web in compression takes the same flange force (EN 1993-1-8, 6.2.6.2).
+            double webCompressionRatio = panelShear / webCompression;
+            double axialForce = ToKilo(forces.BeamForces.NBarForce);
+            double tensionRatio = axialForce > 0.0 ? axialForce / tensionResistance : 0.0;
+
+            // The welds of the beam to the end plate, as the connection's helper works them out;
+            // it gives their utilisations in percent.
+            CalcHelper.CalcHelperInputBCF input = new CalcHelper.CalcHelperInputBCF();
+            input.Beam = new CalcHelper.Profile(beam, bcfData.BeamMaterial.Selected);
+            input.Plate = new CalcHelper.Plate(bcfData.EndPlate.Width, bcfData.EndPlate.Height, GetPlateThickness(bcfData.EndPlate), plateMaterial);
+            input.Welding = new CalcHelper.Welding(bcfData.WeldThickWeb, bcfData.WeldThickFlange);
+            input.Forces = new CalcHelper.Forces(moment, forces.BeamForces.NBarForce, shear);
+            input.CodeParameters = new CalcHelper.CodeParameters(code);
+            input.UpStiffeners = BeamStiffeners(bcfData.StiffenerUpper, bcfData.WeldThickStiffUpper, GetBetaUp(bcfData));
+            input.BotStiffeners = BeamStiffeners(bcfData.StiffenerLower, bcfData.WeldThickStiffLower, GetBetaLow(bcfData));
+            object welds = GetResultWelding(new CalcHelper.CalcHelperBCF(input));
+            double weldRatio1 = GetWeldProp1z(welds) / 100.0;
+            double weldRatio2 = GetWeldProp2z(welds) / 100.0;
 
             ratio = 0.0;
-            foreach (double value in new double[] { bendingRatio, shearRatio, panelRatio, checks.UpperRatio, checks.LowerRatio })
+            foreach (double value in new double[] { bendingRatio, shearRatio, panelRatio, webCompressionRatio, tensionRatio, weldRatio1, weldRatio2, checks.UpperRatio, checks.LowerRatio })
                 if (!IsNotANumber(value) && !IsInfinite(value))
                     ratio = Max(ratio, value);
 
@@ -181,7 +233,28 @@ namespace EC3.Calc
             SetMB(result, ToResultDouble(ToKilo(moment)));
             SetVB(result, ToResultDouble(ToKilo(shear)));
             SetNB(result, ToResultDouble(ToKilo(forces.BeamForces.NBarForce)));
+            SetNCU(result, ToResultDouble(ToKilo(forces.UpForces.NBarForce)));
+            SetMCU(result, ToResultDouble(ToKilo(forces.UpForces.Moment)));
+            SetVCU(result, ToResultDouble(ToKilo(forces.UpForces.VBarForce)));
+            SetNCL(result, ToResultDouble(ToKilo(forces.LowForces.NBarForce)));
+            SetMCL(result, ToResultDouble(ToKilo(forces.LowForces.Moment)));
+            SetVCL(result, ToResultDouble(ToKilo(forces.LowForces.VBarForce)));
+            SetBeam(result, new ProfileResultData(beam, bcfData.BeamMaterial.Selected));
+            SetColumn(result, new ProfileResultData(column, columnMaterial));
+            SetPlate(result, new PlateResultData(bcfData.EndPlate, plateMaterial));
+            SetBolts(result, new BoltResultData(bcfData.Bolt));
+            if (bcfData.StiffenerUpper.IsPresent)
+                SetUpperStiffener(result, new StiffenersResultData(bcfData.StiffenerUpper, (ResultDouble)ToResultDouble(GetBetaUp(bcfData))));
+            if (bcfData.StiffenerLower.IsPresent)
+                SetLowerStiffener(result, new StiffenersResultData(bcfData.StiffenerLower, (ResultDouble)ToResultDouble(GetBetaLow(bcfData))));
+            // The welds' throats as given (mm).
+            result.Aw = (ResultDouble)ToResultDouble(ToMilli(bcfData.WeldThickWeb));
+            SetAf(result, ToResultDouble(ToMilli(bcfData.WeldThickFlange)));
+            SetAsu(result, ToResultDouble(ToMilli(bcfData.WeldThickStiffUpper)));
+            result.Asl = (ResultDouble)ToResultDouble(ToMilli(bcfData.WeldThickStiffLower));
             SetIsEndPlate(result, bcfData.IsEndPlate);
+            SetIsDiagonalRib(result, GetIsRibDiagonal(bcfData));
+            SetConnectionCategory(result, GetShearCategory(code));
             SetIsUpperStiffener(result, bcfData.StiffenerUpper.IsPresent);
             SetIsLowerStiffener(result, bcfData.StiffenerLower.IsPresent);
             SetIsUpperRib(result, bcfData.IsRibUpper);
@@ -189,10 +262,23 @@ namespace EC3.Calc
             SetYm0(result, ToResultDouble(gammaM0));
             SetYm1(result, ToResultDouble(gammaM1));
             SetYm2(result, ToResultDouble(gammaM2));
+            SetYm3(result, ToResultDouble(GetPartialSafetyCoeffM3(code)));
+            SetYm3ser(result, ToResultDouble(GetPartialSafetyCoeffM3ser(code)));
             SetFtRd(result, ToResultDouble(boltTensionResistance));
             SetFvRd(result, ToResultDouble(boltShear));
             result.TensionCapacityRows = tensionRows;
+            result.BendingCapacityRows = bendingRows;
+            result.TensionForcesInRows = rowForces;
+            result.EffLengthRows = plateLengths;
+            result.EffLengthRowsColumn = flangeLengths;
+            result.NjRd = (ResultDouble)ToResultDouble(tensionResistance);
+            SetTensionConditionProportion(result, ToResultDouble(tensionRatio));
             SetFcwcRd(result, ToResultDouble(webCompression));
+            result.FcwcRd1 = (ResultDouble)ToResultDouble(ToKilo(crushing));
+            result.FcwcRd2 = (ResultDouble)ToResultDouble(ToKilo(buckling));
+            result.Ncwc = (ResultDouble)ToResultDouble(panelShear);
+            SetColumnWebCompConditionProportion(result, ToResultDouble(webCompressionRatio));
+            SetFminRd(result, ToResultDouble(limit));
             SetVwcRd(result, ToResultDouble(webShear));
             SetVwc(result, ToResultDouble(panelShear));
             SetColumnWebShearConditionProportion(result, ToResultDouble(panelRatio));
@@ -204,13 +290,56 @@ namespace EC3.Calc
             SetFcWbRd2Low(result, ToResultDouble(GetHelperValue2(checks)));
             SetFcWbRd3Low(result, ToResultDouble(GetHelperValue3(checks)));
             SetNcLowerRd(result, ToResultDouble(GetHelperValue4(checks)));
+            result.FcWbRdLow = (ResultDouble)ToResultDouble(GetHelperValue4(checks));
             SetCompressionLowerConditionProportion(result, ToResultDouble(GetHelperValue5(checks)));
+            result.FcWbRd1Up = (ResultDouble)ToResultDouble(checks.UpperRd1);
             SetFcWbRd2Up(result, ToResultDouble(GetHelperValue7(checks)));
             SetFcWbRd3Up(result, ToResultDouble(GetHelperValue8(checks)));
             SetNcUpperRd(result, ToResultDouble(GetHelperValue9(checks)));
             SetCompressionUpperConditionProportion(result, ToResultDouble(checks.UpperRatio));
             SetCompressionConditionProportion(result, ToResultDouble(Max(IsNotANumber(checks.UpperRatio) ? 0.0 : checks.UpperRatio, IsNotANumber(checks.LowerRatio) ? 0.0 : checks.LowerRatio)));
+            SetWAw(result, ToResultDouble(ToSquareCenti(GetWeldingAw(welds))));
+            SetWAwy(result, ToResultDouble(ToSquareCenti(GetWeldingAwz(welds))));
+            SetWeldIwy(result, ToResultDouble(ToTetraCenti(GetWeldingIy(welds))));
+            SetWeldTpar(result, ToResultDouble(ToMega(GetWeldTparz(welds))));
+            SetWeldTperp(result, ToResultDouble(ToMega(GetWeldTperpz(welds))));
+            SetWeldVarSqrt(result, ToResultDouble(ToMega(((CalcHelper.ResultWelding)welds).Sqz)));
+            SetWeldFuBwYm2(result, ToResultDouble(ToMega(GetWeldFuBwYm(welds))));
+            SetWeldFuYm2(result, ToResultDouble(ToMega(((CalcHelper.ResultWelding)welds).Fu09Ym)));
+            SetBw(result, ToResultDouble(GetWeldBw(welds)));
+            SetWeldsConditionProportion1(result, ToResultDouble(weldRatio1));
+            SetWeldsConditionProportion2(result, ToResultDouble(weldRatio2));
             return result;
+        }
+
+        /// <summary>
+        /// A row's T-stub geometry and effective lengths (mm): individual circular and
+        /// non-circular patterns, modes 1 and 2, then the same as part of a group.
+        /// </summary>
+        private static EffLengthRow EffectiveLengths(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC geometry, IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF lengths)
+        {
+            EffLengthRow row = new EffLengthRow();
+            SetEffM(row, ToResultDouble(geometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG));
+            SetEffMx(row, ToResultDouble(geometry.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC));
+            SetEffE(row, ToResultDouble(geometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP));
+            SetEffEx(row, ToResultDouble(geometry.LELDEAJEAPOOIMIPAEMNDFGMDBIFHDLEOJNH));
+            SetEffP(row, ToResultDouble(geometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD));
+            SetLEffCp(row, ToResultDouble(lengths.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP));
+            SetLEffNc(row, ToResultDouble(lengths.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA));
+            SetLEff1(row, ToResultDouble(lengths.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA));
+            SetLEff2(row, ToResultDouble(lengths.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF));
+            SetLEffCpG(row, ToResultDouble(lengths.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL));
+            SetLEffNcG(row, ToResultDouble(lengths.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF));
+            SetLEff1G(row, ToResultDouble(lengths.CHCFHFIILKHGCOFKNIHANCPFKMKIEDEFPPHF));
+            SetLEff2G(row, ToResultDouble(lengths.KFFJJCJCJNJMANGKLONCMFLGFJBEJIIFCDOO));
+            return row;
+        }
+
+        /// <summary>A stiffener as the weld calculation reads it, at the given angle (degrees).</summary>
+        private static CalcHelper.BeamStiffeners BeamStiffeners(StiffenerData stiffener, double weld, double angle)
+        {
+            return new CalcHelper.BeamStiffeners(stiffener.IsPresent, stiffener.IsFalnge, stiffener.Height, stiffener.Length, stiffener.Thickness,
+                stiffener.FlangeWidth, stiffener.FlangeThickness, weld, angle);
         }
     }
 }

@@ -103,15 +103,15 @@ namespace EC3.Reports
             root.AddReplacementString(BCFStatString.v_ColLowForc_M, resultData.MCL.ToString());
             root.AddReplacementString(BCFStatString.v_ColLowForc_V, resultData.VCL.ToString());
 
-            root.AddReplacementString(BCFStatString.v_NtRd, resultData.NtRd.ToString());
-            root.AddReplacementString(BCFStatString.v_MbplRd, resultData.MbplRd.ToString());
-            root.AddReplacementString(BCFStatString.v_VcRd, resultData.VcRd.ToString());
+            root.AddReplacementString(BCFStatString.v_NtRd, ToText(resultData.NtRd));
+            root.AddReplacementString(BCFStatString.v_MbplRd, ToText(resultData.MbplRd));
+            root.AddReplacementString(BCFStatString.v_VcRd, ToText(resultData.VcRd));
             root.AddReplacementString(BCFStatString.v_FtRd, resultData.FtRd.ToString());
-            root.AddReplacementString(BCFStatString.v_FbRd, resultData.FbRd.ToString());
-            root.AddReplacementString(BCFStatString.v_FbRdext, resultData.FtRdExt.ToString());
-            root.AddReplacementString(BCFStatString.v_BpRd, resultData.BpRd.ToString());
-            root.AddReplacementString(BCFStatString.v_FbRdcf, resultData.FbRdCf.ToString());
-            root.AddReplacementString(BCFStatString.v_BpRdcf, resultData.BpRdCf.ToString());
+            root.AddReplacementString(BCFStatString.v_FbRd, ToText(resultData.FbRd));
+            root.AddReplacementString(BCFStatString.v_FbRdext, ToText(resultData.FtRdExt));
+            root.AddReplacementString(BCFStatString.v_BpRd, ToText(resultData.BpRd));
+            root.AddReplacementString(BCFStatString.v_FbRdcf, ToText(resultData.FbRdCf));
+            root.AddReplacementString(BCFStatString.v_BpRdcf, ToText(resultData.BpRdCf));
             root.AddReplacementString(BCFStatString.v_McRd_c, resultData.McRdColumn.ToString());
             root.AddReplacementString(BCFStatString.v_ColClass, resultData.SectionClassColumn.ToString());
             root.AddReplacementString(BCFStatString.v_McRd_b, resultData.McRdBeam.ToString());
@@ -122,7 +122,7 @@ namespace EC3.Reports
             StringReplacer fvRd = new StringReplacer();
             fvRd.AddReplacementString(BCFStatString.v_FvRd, resultData.FvRd.ToString());
             StringReplacer fsRd = new StringReplacer();
-            fsRd.AddReplacementString(BCFStatString.v_FsRd, (resultData.ConCat == ConnectionShearCategory.B ? resultData.FsRd_b : resultData.FsRd_c).ToString());
+            fsRd.AddReplacementString(BCFStatString.v_FsRd, ToText(resultData.ConCat == ConnectionShearCategory.B ? resultData.FsRd_b : resultData.FsRd_c));
             if (resultData.ConCat != ConnectionShearCategory.C)
                 root.AddDynamicBlock(BCFStatString.FvRdReplaser, fvRd);
             if (resultData.ConCat != ConnectionShearCategory.A)
@@ -194,15 +194,15 @@ namespace EC3.Reports
             {
                 // Compression, with the beam flange and web checks of the stiffened sides.
                 StringReplacer compressionAll = new StringReplacer();
-                compressionAll.AddReplacementString(BCFStatString.v_NcRd, resultData.NcRd.ToString());
-                compressionAll.AddReplacementString(BCFStatString.v_FcwcRdup, resultData.FcwcRdup.ToString());
-                compressionAll.AddReplacementString(BCFStatString.v_FcwcRdlow, resultData.FcwcRdlow.ToString());
+                compressionAll.AddReplacementString(BCFStatString.v_NcRd, ToText(resultData.NcRd));
+                compressionAll.AddReplacementString(BCFStatString.v_FcwcRdup, ToText(resultData.FcwcRdup));
+                compressionAll.AddReplacementString(BCFStatString.v_FcwcRdlow, ToText(resultData.FcwcRdlow));
                 compression = Verify(resultData.CompressionConditionProportion, true);
                 AddCheck(compressionAll, compression, BCFStatString.v_NNc, BCFStatString.v_arro8, BCFStatString.v_isCond8, BCFStatString.v_proport8);
                 if (resultData.IsUpperStiffener)
                 {
                     StringReplacer up = new StringReplacer();
-                    up.AddReplacementString(BCFStatString.v_FcwbRdup, resultData.FcwbRdup.ToString());
+                    up.AddReplacementString(BCFStatString.v_FcwbRdup, ToText(resultData.FcwbRdup));
                     compressionAll.AddDynamicBlock(BCFStatString.wbRdUpper, up);
                     StringReplacer compressUp = new StringReplacer();
                     compressUp.AddReplacementString(BCFStatString.v_Nupper, resultData.NcUpperRd.ToString());
@@ -216,7 +216,7 @@ namespace EC3.Reports
                 if (resultData.IsLowerStiffener)
                 {
                     StringReplacer low = new StringReplacer();
-                    low.AddReplacementString(BCFStatString.v_FcwbRdlow, resultData.FcwbRdlow.ToString());
+                    low.AddReplacementString(BCFStatString.v_FcwbRdlow, ToText(resultData.FcwbRdlow));
                     compressionAll.AddDynamicBlock(BCFStatString.wbRdLower, low);
                     StringReplacer compressLow = new StringReplacer();
                     compressLow.AddReplacementString(BCFStatString.v_FcwbRdLow, resultData.FcWbRdLow.ToString());
@@ -295,10 +295,10 @@ namespace EC3.Reports
                     force.AddReplacementString(BCFStatString.t_FtjVal, ToText(resultData.TensionForcesInRows[row].FtjRd));
                     bendingAll.AddDynamicBlock(BCFStatString.TensForces, force);
                 }
-                bendingAll.AddReplacementString(BCFStatString.v_FtwcRd, resultData.FtwcRd.ToString());
+                bendingAll.AddReplacementString(BCFStatString.v_FtwcRd, ToText(resultData.FtwcRd));
                 bendingAll.AddReplacementString(BCFStatString.v_FcwcRd, resultData.FcwcRd.ToString());
-                bendingAll.AddReplacementString(BCFStatString.v_FcfbRd, resultData.FcfbRd.ToString());
-                bendingAll.AddReplacementString(BCFStatString.v_FfcRd, resultData.FfcRd.ToString());
+                bendingAll.AddReplacementString(BCFStatString.v_FcfbRd, ToText(resultData.FcfbRd));
+                bendingAll.AddReplacementString(BCFStatString.v_FfcRd, ToText(resultData.FfcRd));
                 bendingAll.AddReplacementString(BCFStatString.v_FminRd, resultData.FminRd.ToString());
                 bendingAll.AddReplacementString(BCFStatString.v_MjRd, resultData.MjRd.ToString());
                 bending = Verify(resultData.BendingConditionProportion, true);
@@ -320,8 +320,8 @@ namespace EC3.Reports
             {
                 StringReplacer shearAll = new StringReplacer();
                 shearAll.AddReplacementString(BCFStatString.v_conCat1, resultData.ConCat.ToString());
-                shearAll.AddReplacementString(BCFStatString.v_bLf, resultData.BLf.ToString());
-                for (int row = 0; row < resultData.ShearCapacityOfRows.Count; row++)
+                shearAll.AddReplacementString(BCFStatString.v_bLf, ToText(resultData.BLf));
+                for (int row = 0; resultData.ShearCapacityOfRows != null && row < resultData.ShearCapacityOfRows.Count; row++)
                 {
                     StringReplacer rowBlock = new StringReplacer();
                     rowBlock.AddReplacementString(BCFStatString.v_n3, (row + 1).ToString());
@@ -337,10 +337,10 @@ namespace EC3.Reports
                 {
                     StringReplacer slipData = new StringReplacer();
                     slipData.AddReplacementString(BCFStatString.v_conCat2, resultData.ConCat.ToString());
-                    slipData.AddReplacementString(BCFStatString.v_Ks, resultData.SlKs.ToString());
-                    slipData.AddReplacementString(BCFStatString.v_M, resultData.SlΜ.ToString());
-                    slipData.AddReplacementString(BCFStatString.v_FpC, resultData.SlFpC.ToString());
-                    slipData.AddReplacementString(BCFStatString.v_VsRdser, resultData.SlVsRdSer.ToString());
+                    slipData.AddReplacementString(BCFStatString.v_Ks, ToText(resultData.SlKs));
+                    slipData.AddReplacementString(BCFStatString.v_M, ToText(resultData.SlΜ));
+                    slipData.AddReplacementString(BCFStatString.v_FpC, ToText(resultData.SlFpC));
+                    slipData.AddReplacementString(BCFStatString.v_VsRdser, ToText(resultData.SlVsRdSer));
                     shearAll.AddDynamicBlock(BCFStatString.SlipBC, slipData);
                     StringReplacer slipCheck = new StringReplacer();
                     slip = Verify(resultData.SlipControlConditionProportion, false);
@@ -349,7 +349,7 @@ namespace EC3.Reports
                     if (resultData.ConCat == ConnectionShearCategory.C)
                     {
                         StringReplacer netData = new StringReplacer();
-                        netData.AddReplacementString(BCFStatString.v_NnetRd, resultData.SlNnetRd.ToString());
+                        netData.AddReplacementString(BCFStatString.v_NnetRd, ToText(resultData.SlNnetRd));
                         shearAll.AddDynamicBlock(BCFStatString.SlipC, netData);
                         StringReplacer netCheck = new StringReplacer();
                         slipC = Verify(resultData.SlipControlConditionProportionC, false);
@@ -612,7 +612,7 @@ namespace EC3.Reports
         {
             StringReplacer summary = new StringReplacer();
             summary.AddReplacementString(forceKey, force.ToString());
-            summary.AddReplacementString(resistanceKey, resistance.ToString());
+            summary.AddReplacementString(resistanceKey, ToText(resistance));
             summary.AddReplacementString(percentKey, check.Percent, check.Color);
             root.AddDynamicBlock(blockName, summary);
         }

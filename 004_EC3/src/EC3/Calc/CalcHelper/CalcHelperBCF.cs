@@ -10,9 +10,12 @@ namespace EC3.Calc.CalcHelper {
 		ResultWelding resultWelding;
 		
 		/// <summary>
-		/// Returns the held object itself, which is null until assigned.
+		/// The welds of the beam to the end plate, with the beam's stiffeners, worked out when
+		/// first asked for, then kept.
 		/// </summary>
 		public ResultWelding getResultWelding() {
+			if (resultWelding == null)
+				resultWelding = WeldingCalc(input.Beam, input.Plate, input.Welding, input.Forces, input.CodeParameters, input.UpStiffeners, input.BotStiffeners);
 			return resultWelding;
 		}
 	}
