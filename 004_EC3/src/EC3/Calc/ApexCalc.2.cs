@@ -12,9 +12,10 @@ namespace EC3.Calc
 	public partial class ApexCalc : BaseCalc
 	{
 		/// <summary>
-		/// Checks the web of the apex stiffener flanges (DoCalc) for the issue's forces, or for
-		/// each of its load cases, and returns the result of the governing case; its ratio is set
-		/// on the issue.
+		/// Checks the web of the apex stiffener flanges (DoCalc) and the first beam's welds to its
+		/// end plate (CalcHelperApex) for the issue's forces, or for each of its load cases, and
+		/// returns the result of the governing case, with the beams, plate, bolts and stiffeners
+		/// as the note shows them; its ratio is set on the issue.
 		/// </summary>
 		public override BaseData Calculate(ProjectData data)
 		{
@@ -25,6 +26,8 @@ namespace EC3.Calc
 			double gammaM1 = data.Element.CodeParameters.PartialSafetyCoeffM1;
 
 			var cases = new System.Collections.Generic.List<ApexForces>(issueData.ApexCases.Cases.Items);
+			// Only load cases carry a name; the issue's own forces are shown without one.
+			bool named = cases.Count > 0;
 			if (cases.Count == 0)
 				cases.Add(issueData.ApexForces);
 
@@ -33,7 +36,10 @@ namespace EC3.Calc
 			{
 				var checks = new GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI();
 				DoCalc(ref checks, apexData, forces, gammaM0, gammaM1);
-				double ratio = RatioOf(checks.UpperRatio, checks.LowerRatio);
+				object welds = GetResultWelding(new CalcHelperApex(WeldingInput(data.Element.CodeParameters, forces.Forces)));
+				double weldRatio1 = ((ResultWelding)welds).Prop1z / 100d;
+				double weldRatio2 = GetWeldProp2z(welds) / 100d;
+				double ratio = Math.Max(RatioOf(checks.UpperRatio, checks.LowerRatio), RatioOf(weldRatio1, weldRatio2));
 				if (result != null && ratio <= issueData.ApexRatio)
 					continue;
 
@@ -51,10 +57,82 @@ namespace EC3.Calc
 				SetFcWbRdLow(result, (ResultDouble)GetHelperValue8(checks));
 				SetNcLowerRd(result, (ResultDouble)GetHelperValue9(checks));
 				SetCompressionLowerConditionProportion(result, (ResultDouble)checks.LowerRatio);
-				SetCompressionConditionProportion(result, (ResultDouble)ratio);
+				SetCompressionConditionProportion(result, (ResultDouble)RatioOf(checks.UpperRatio, checks.LowerRatio));
+				FillInput(result, forces, named, data.Element.CodeParameters);
+				SetWAw(result, ToResultDouble(ToSquareCenti(GetWeldAw(welds))));
+				SetWAwy(result, ToResultDouble(ToSquareCenti(GetWeldAwz(welds))));
+				result.WIwy = BraveRex.Converters.Units.ValueToTetraCenti(GetWeldIy(welds));
+				SetWTpar(result, ToResultDouble(ValueToMega(GetWeldTparz(welds))));
+				SetWTperp(result, ToResultDouble(ValueToMega(GetWeldTperpz(welds))));
+				SetWVarSqrt(result, ToResultDouble(ValueToMega(GetWeldSqz(welds))));
+				SetWFuBwYm2(result, ToResultDouble(ValueToMega(GetWeldFuBwYm(welds))));
+				SetWFuYm2(result, ToResultDouble(ValueToMega(GetWeldFu09Ym(welds))));
+				SetBw(result, ToResultDouble(GetWeldBw(welds)));
+				result.WeldsConditionProportion1 = weldRatio1;
+				SetWeldsConditionProportion2(result, ToResultDouble(weldRatio2));
 			}
 			issueData.IsApexRatio = true;
 			return result;
+		}
+
+		/// <summary>
+		/// The forces, the beams, the end plate, its bolts, the stiffeners (at their edge angles)
+		/// and the welds as the note shows them, and the partial factors.
+		/// </summary>
+		private void FillInput(ApexResultData result, ApexForces forces, bool named, CodeParametersData code)
+		{
+			ForcesData f = forces.Forces;
+			SetForceName(result, named ? forces.Name : null);
+			SetN(result, ToResultDouble(ValueToKilo(f.NNodalForce)));
+			SetM(result, ToResultDouble(ValueToKilo(f.Moment)));
+			SetT(result, ToResultDouble(ValueToKilo(f.VNodalForce)));
+			SetNb(result, ToResultDouble(ValueToKilo(f.NBarForce)));
+			SetMb(result, ToResultDouble(ValueToKilo(f.Moment)));
+			SetVb(result, ToResultDouble(ValueToKilo(f.VBarForce)));
+			SetBeam1(result, new ProfileResultData(apexData.Beam1Section.Selected, apexData.Beam1Material.Selected));
+			SetBeam2(result, new ProfileResultData(apexData.Beam2Section.Selected, apexData.Beam2Material.Selected));
+			SetPlates(result, new PlateResultData(apexData.Plate1, apexData.PlateMaterial.Selected));
+			SetBolts(result, new BoltResultData(apexData.Bolt));
+			if (apexData.StiffenerUpper.IsPresent)
+				SetUpperStiffener(result, new StiffenersResultData(apexData.StiffenerUpper, (ResultDouble)ToResultDouble(GetBetaUp(apexData))));
+			if (apexData.StiffenerLower.IsPresent)
+				result.LowerStiffener = new StiffenersResultData(apexData.StiffenerLower, (ResultDouble)ToResultDouble(GetBetaLow(apexData)));
+			result.IsUpperStiffener = apexData.StiffenerUpper.IsPresent;
+			SetIsLowerStiffener(result, apexData.StiffenerLower.IsPresent);
+			// The welds' throats as given (mm).
+			SetAw(result, ToResultDouble(Units.ValueToMilli(apexData.WeldThickWeb)));
+			SetAf(result, ToResultDouble(Units.ValueToMilli(apexData.WeldThickFlange)));
+			SetAsl(result, ToResultDouble(Units.ValueToMilli(apexData.WeldThickStiffLower)));
+			SetAsu(result, ToResultDouble(Units.ValueToMilli(apexData.WeldThickStiffUpper)));
+			SetYm0(result, ToResultDouble(code.PartialSafetyCoeffM0));
+			SetYm1(result, ToResultDouble(code.PartialSafetyCoeffM1));
+			result.ym2 = code.PartialSafetyCoeffM2;
+			SetYm3(result, ToResultDouble(code.PartialSafetyCoeffM3));
+			SetYm3Ser(result, ToResultDouble(code.PartialSafetyCoeffM3ser));
+			SetConCat(result, GetShearCategory(code));
+		}
+
+		/// <summary>
+		/// The first beam's welds to its end plate as the connection's helper reads them, with the
+		/// stiffeners at their edge angles (degrees).
+		/// </summary>
+		private CalcHelperInputApex WeldingInput(CodeParametersData code, ForcesData f)
+		{
+			var input = new CalcHelperInputApex();
+			input.Profile1 = new Profile(apexData.Beam1Section.Selected, apexData.Beam1Material.Selected);
+			input.Plate = new Plate(apexData.Plate1.Width, apexData.Plate1.Height, apexData.Plate1.Thickness, apexData.PlateMaterial.Selected);
+			input.Welding = new Welding(apexData.WeldThickWeb, apexData.WeldThickFlange);
+			input.Forces = new Forces(f.Moment, f.NBarForce, f.VBarForce);
+			input.CodeParameters = new CodeParameters(code);
+			input.UpStiffeners = Stiffeners(apexData.StiffenerUpper, apexData.WeldThickStiffUpper, GetBetaUp(apexData));
+			input.BotStiffeners = Stiffeners(apexData.StiffenerLower, apexData.WeldThickStiffLower, GetBetaLow(apexData));
+			return input;
+		}
+
+		private static BeamStiffeners Stiffeners(StiffenerData stiffener, double weld, double angle)
+		{
+			return new BeamStiffeners(stiffener.IsPresent, stiffener.IsFalnge, stiffener.Height, stiffener.Length, stiffener.Thickness,
+				stiffener.FlangeWidth, stiffener.FlangeThickness, weld, angle);
 		}
 
 		/// <summary>

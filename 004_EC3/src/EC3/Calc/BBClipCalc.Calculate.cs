@@ -68,6 +68,7 @@ namespace EC3.Calc
             result.ym2 = code.PartialSafetyCoeffM2;
             result.MainBolt = new BoltResultData(clip.BoltMain);
             result.SecondBolt = new BoltResultData(clip.BoltSecond);
+            FillInput(clip, result, code);
 
             ratio = 0.0;
             if (main != null)
@@ -117,6 +118,32 @@ namespace EC3.Calc
                 ratio = Governing(ratio, ratioX, ratioZ);
             }
             return result;
+        }
+
+        /// <summary>
+        /// The members, the clip and its plate, how each side is joined and the partial factors,
+        /// as the note shows them (CheckClip's input part, on this data model).
+        /// </summary>
+        private static void FillInput(BBClipData clip, BBClipResultData result, CodeParametersData code)
+        {
+            result.MainBeam = new ProfileResultData(clip.Beam1Section.Selected, clip.Beam1Material.Selected, ForcesApply.Web);
+            result.SecondBeam = new ProfileResultData(clip.Beam2Section.Selected, clip.Beam2Material.Selected, ForcesApply.Web);
+            result.Angle = new ProfileResultData(clip.ClipSection.Selected, clip.ClipMaterial.Selected, ForcesApply.Web);
+            result.FinPlate = new PlateResultData(clip.Plate1, clip.ClipMaterial.Selected);
+            result.IsAngle = clip.ToClipAngelPlate == ClipAngelPlateType.ToClipAngel;
+            result.IsPlate = clip.ToClipAngelPlate == ClipAngelPlateType.ToPlate;
+            result.IsStiff = clip.ToClipAngelPlate == ClipAngelPlateType.ToStiffener;
+            // A stiffener connection always records a one-sided clip.
+            result.TwoSideClip = !result.IsStiff && clip.TwoSideClip;
+            result.MBeamConType = clip.ToMainBeam;
+            result.SBeamConType = clip.ToSecondBeam;
+            result.LongLegTo = clip.LongLegTo;
+            result.MainBoltCount = clip.BoltMain.RowsCount * clip.BoltMain.ColumnCount;
+            result.SecondBoltCount = clip.BoltSecond.RowsCount * clip.BoltSecond.ColumnCount;
+            result.Am = Units.ValueToMilli(clip.WeldThickMain);
+            result.As = Units.ValueToMilli(clip.WeldThickSecond);
+            result.ym0 = code.PartialSafetyCoeffM0;
+            result.ym3 = code.PartialSafetyCoeffM3;
         }
 
         /// <summary>The largest of the ratios that are numbers.</summary>

@@ -69,9 +69,9 @@ namespace EC3.Calc
                 m_Issue.SpliceRatio = ratio;
                 result = new SpliceResultData();
                 result.ForceName = named ? forces.Name : null;
-                result.N = f.NBarForce;
-                result.M = f.Moment;
-                result.V = f.VBarForce;
+                result.N = ToForceUnit(f.NBarForce);
+                result.M = ToForceUnit(f.Moment);
+                result.V = ToForceUnit(f.VBarForce);
                 result.PlateWebHolesLeft.At = web.GrossArea;
                 result.PlateWebHolesLeft.Atnet = web.NetArea;
                 result.PlateWebHolesLeft.FEd = web.AxialForce;
@@ -96,9 +96,39 @@ namespace EC3.Calc
                 result.PlateFlangeUpperHolesLeft.ratioNplRd = flange.YieldUtilization;
                 result.PlateFlangeUpperHolesLeft.ratioNuRd = flange.FractureUtilization;
                 result.WebBoltsCount = webBoltCount;
+                result.FlangeBoltCount = flangeBolts.RowsCount * flangeBolts.ColumnCount;
+                FillInput(result, data.Element.CodeParameters);
             }
             m_Issue.IsSpliceRatio = true;
             return result;
+        }
+
+        /// <summary>
+        /// The beam, the cover plates and their bolts or welds as the note shows them, which side
+        /// of the joint is bolted (the first beam's on the left, as the drawing has it), and the
+        /// partial factors.
+        /// </summary>
+        private void FillInput(SpliceResultData result, CodeParametersData code)
+        {
+            SetBeams(result, new ProfileResultData(m_Data.BeamSection.Selected, m_Data.BeamMaterial.Selected));
+            SetWebSplices(result, new PlateResultData(m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected));
+            SetFlangeSplices(result, new PlateResultData(m_Data.SplicesFlange, m_Data.FlangeSpliceMaterial.Selected));
+            SetBoltWeb(result, new BoltResultData(m_Data.BoltWeb));
+            SetBoltFlange(result, new BoltResultData(m_Data.BoltFlange));
+            SetAsw(result, ToResultDouble(ToMilli(GetWeldThickWeb(m_Data))));
+            SetAsf(result, ToResultDouble(ToMilli(GetWeldThickFlange(m_Data))));
+            SetIsFlangeSplice(result, GetIsFlangeSlices(m_Data));
+            SetWebSpliceConTypeBl(result, GetSplToWeb1(m_Data));
+            SetWebSpliceConTypeBr(result, GetSplToWeb2(m_Data));
+            SetFlangeUpSpliceConTypeBl(result, GetSplToFlange1(m_Data));
+            SetFlangeUpSpliceConTypeBr(result, GetSplToFlange2(m_Data));
+            SetFlangeLowSpliceConTypeBl(result, GetSplToFlange1(m_Data));
+            SetFlangeLowSpliceConTypeBr(result, GetSplToFlange2(m_Data));
+            SetYm0(result, ToResultDouble(GetPartialSafetyCoeffM0(code)));
+            SetYm1(result, ToResultDouble(GetPartialSafetyCoeffM1(code)));
+            SetYm2(result, ToResultDouble(GetPartialSafetyCoeffM2(code)));
+            SetYm3(result, ToResultDouble(GetPartialSafetyCoeffM3(code)));
+            result.ym3ser = code.PartialSafetyCoeffM3ser;
         }
     }
 }

@@ -22,11 +22,13 @@ namespace EC3.Calc.CalcHelper
 		private Profile profile;
 
 		/// <summary>
-		/// Returns the stored weld result; nothing shown here assigns it, so callers must allow for
-		/// null.
+		/// The welds of the first beam to its end plate, with the stiffeners, worked out when
+		/// first asked for, then kept.
 		/// </summary>
 		public ResultWelding getResultWelding()
 		{
+			if (resultWelding == null)
+				resultWelding = WeldingCalc(input.Profile1, input.Plate, input.Welding, input.Forces, input.CodeParameters, input.UpStiffeners, input.BotStiffeners);
 			return resultWelding;
 		}
 	}
