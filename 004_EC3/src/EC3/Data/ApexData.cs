@@ -27,6 +27,8 @@ namespace EC3.Data
 			plateMaterial = new BraveRex.Data.MaterialSelector();
 			beam1Section = new BraveRex.Data.ProfileSelector();
 			beam2Section = new BraveRex.Data.ProfileSelector();
+			// Angle takes only 120..240 (its setter); an unset 0 is brought to 120, as the setter does.
+			angle = 120;
 		}
 
 		PlateData plate;

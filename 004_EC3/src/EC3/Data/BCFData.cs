@@ -36,6 +36,9 @@ namespace EC3.Data
             plateMaterial = new MaterialSelector();
             beamSection = new ProfileSelector();
             columnSection = new ProfileSelector();
+            // Angle takes only 45..135 (its setter); an unset 0 is brought to 45, as the setter
+            // does, so the default plate is not computed over cos(|0 - 90|).
+            connectionAngle = 45;
         }
 
         #region Элементы

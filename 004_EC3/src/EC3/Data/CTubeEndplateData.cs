@@ -21,9 +21,6 @@ namespace EC3.Data
             propertyStiffEs = new CustomRule(string.Empty, string.Empty);
             propertyStiffL1 = new CustomRule(string.Empty, string.Empty);
             propertyStiffHeight = new CustomRule(string.Empty, string.Empty);
-            // Its dependent values are recomputed only once AttachedSelectors has given it its
-            // sections (IsReCalc on), not while a project file is read into it.
-            isReCalc = false;
         }
 
         public ClassVersion<CTubeEndplateData> _CTubeEndplateDataVersion = new ClassVersion<CTubeEndplateData>(CurrentVersion, false);

@@ -82,9 +82,9 @@ namespace EC3.Data
             : base()
         {
             ValidateDictionary = new Dictionary<string, Page>();
-            // New connections start flagged for recalculation so results are computed before first
-            // use.
-            isReCalc = true;
+            // A new connection recomputes its dependent values only once AttachedSelectors has given
+            // it its project's lists (IsReCalc on), not while a project file is read into it.
+            isReCalc = false;
         }
     }
 }

@@ -66,6 +66,8 @@ namespace EC3.Data
         {
             Forces = new ForcesData();
             ForcesLeft = new ForcesData();
+            // Angle takes only 120..240 (its setter); an unset 0 is brought to 120, as the setter does.
+            Angle = 120;
         }
 
         ForcesData m_ForceData;
