@@ -18,6 +18,8 @@ namespace EC3.Tests.Reporting
             DataCell back = (DataCell)converter.ConvertBack("12,5", typeof(DataCell), null, CultureInfo.InvariantCulture);
             Assert.Equal(0.0125, back.Value, 9);
             Assert.Equal(0.0125, (double)converter.ConvertBack("12.5", typeof(string), null, CultureInfo.InvariantCulture), 9);
+            // A page's length held as a double in metres takes the typed millimetres back as a number.
+            Assert.Equal(0.0125, (double)converter.ConvertBack("12.5", typeof(double), null, CultureInfo.InvariantCulture), 9);
         }
 
         [Fact]

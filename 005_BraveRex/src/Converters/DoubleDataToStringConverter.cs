@@ -186,10 +186,10 @@ namespace BraveRex.Converters
         {
             double internalValue = Double.NaN;
             object result;
-            // Only string or DataCell targets are produced; anything else, or a non-string value,
-            // returns a NaN DataCell.
+            // Only DataCell, string or double targets (an input page's value held as a number) are
+            // produced; anything else, or a non-string value, returns a NaN DataCell.
             bool targetIsDataCell = targetType.Equals(typeof(DataCell)) || targetType.IsSubclassOf(typeof(DataCell));
-            bool supported = targetIsDataCell || targetType.Equals(typeof(String));
+            bool supported = targetIsDataCell || targetType.Equals(typeof(String)) || targetType.Equals(typeof(double));
             if (supported)
             {
                 bool probablyString = value != null && value.GetType().Equals(typeof(string));
