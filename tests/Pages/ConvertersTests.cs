@@ -26,5 +26,21 @@ namespace EC3.Tests.Pages
             Assert.Equal(Enumerable.Range(0, types.Count), rows.OrderBy(row => row));
             Assert.Equal(types, rows.Select(row => (ConnectionType)converter.ConvertBack(row, typeof(ConnectionType), null, null)));
         }
+
+        /// <summary>
+        /// The radio buttons of a group edit one enum choice through EnumBooleanConverter (the clip's
+        /// kind on the clip page): each shows whether the choice is its member, the one the user
+        /// checks sets its member, and the one that the group clears leaves the choice as it is.
+        /// </summary>
+        [Fact]
+        public void RadioButtonsOfAGroupEditTheirEnumChoice()
+        {
+            var converter = new EnumBooleanConverter();
+
+            Assert.Equal(true, converter.Convert(ClipAngelPlateType.ToPlate, typeof(bool?), "ToPlate", null));
+            Assert.Equal(false, converter.Convert(ClipAngelPlateType.ToPlate, typeof(bool?), "ToStiffener", null));
+            Assert.Equal(ClipAngelPlateType.ToStiffener, converter.ConvertBack(true, typeof(ClipAngelPlateType), "ToStiffener", null));
+            Assert.Same(System.Windows.Data.Binding.DoNothing, converter.ConvertBack(false, typeof(ClipAngelPlateType), "ToPlate", null));
+        }
     }
 }

@@ -51,9 +51,11 @@ namespace EC3.Converters
             if (parameterString == null)
                 return DependencyProperty.UnsetValue;
 
-            // Only the checked state is meaningful: the parameter member is returned whether the
-            // incoming bool is true or false. This relies on the binding sending back only the
-            // button that becomes checked.
+            // Only the checked state is meaningful: the button that a check in its group clears
+            // sends false back too, and leaves the source as it is.
+            if (!true.Equals(value))
+                return Binding.DoNothing;
+
             return Enum.Parse(targetType, parameterString);
         }
     }
