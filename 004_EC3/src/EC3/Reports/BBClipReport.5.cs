@@ -24,13 +24,8 @@ namespace EC3.Reports
             issueData = App.mainProject.Data.Issue;
             SetBBClipRatio(issueData, 0);
 
-            StringReplacer root = new StringReplacer();
-            SetIsSimpleReport(root, !GetIsFullMode(App.ReportFactory.CalcNotePage));
-            root.Name = name;
-            root.PathToTemplate = r.IsPlate ? BBCStatString.ReportPlateFileName : BBCStatString.ReportFileName;
-            root.AddReplacementString(BBCStatString.v_IssueID, name);
-            if (image != null)
-                root.AddReplacementImage(BBCStatString.v_GeomIng, ImageStore.PutImage(image));
+            StringReplacer root = Check.CreateRoot(name, r.IsPlate ? BBCStatString.ReportPlateFileName : BBCStatString.ReportFileName,
+                BBCStatString.v_IssueID, BBCStatString.v_GeomIng, image);
 
             AddProfile(root, r.MainBeam, BBCStatString.v_b1sect, BBCStatString.v_b1mat, BBCStatString.v_b1height, BBCStatString.v_b1width, BBCStatString.v_b1twb,
                 BBCStatString.v_b1tfb, BBCStatString.v_b1ab, BBCStatString.v_b1lby, BBCStatString.v_b1fyb);

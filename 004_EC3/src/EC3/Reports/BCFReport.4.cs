@@ -33,13 +33,7 @@ namespace EC3.Reports
             issueData = App.mainProject.Data.Issue;
             issueData.BCFRatio = 0;
 
-            StringReplacer root = new StringReplacer();
-            root.IsSimpleReport = !GetIsFullMode(GetCalcNotePage(App.ReportFactory));
-            root.Name = name;
-            root.PathToTemplate = BCFStatString.ReportFileName;
-            root.AddReplacementString(BCFStatString.v_IssueID, name);
-            if (image != null)
-                root.AddReplacementImage(BCFStatString.v_GeomIng, ImageStore.PutImage(image));
+            StringReplacer root = Check.CreateRoot(name, BCFStatString.ReportFileName, BCFStatString.v_IssueID, BCFStatString.v_GeomIng, image);
 
             AddProfile(root, resultData.Column, BCFStatString.v_b1sect, BCFStatString.v_b1mat, BCFStatString.v_b1height, BCFStatString.v_b1width,
                 BCFStatString.v_b1twb, BCFStatString.v_b1tfb, BCFStatString.v_b1ab, BCFStatString.v_b1lby, BCFStatString.v_b1fyb, BCFStatString.v_W1, BCFStatString.v_Wpl1);

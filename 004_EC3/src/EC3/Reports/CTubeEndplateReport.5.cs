@@ -37,13 +37,7 @@ namespace EC3.Reports
             m_issueData = App.mainProject.Data.Issue;
             m_issueData.CTubeEndplateRatio = 0;
 
-            StringReplacer root = new StringReplacer();
-            root.IsSimpleReport = !App.ReportFactory.CalcNotePage.IsFullMode;
-            root.Name = name;
-            root.PathToTemplate = CTEStatString.ReportFileName;
-            root.AddReplacementString(CTEStatString.v_IssueID, name);
-            if (image != null)
-                root.AddReplacementImage(CTEStatString.v_GeomIng, ImageStore.PutImage(image));
+            StringReplacer root = Check.CreateRoot(name, CTEStatString.ReportFileName, CTEStatString.v_IssueID, CTEStatString.v_GeomIng, image);
 
             Check.Add(root, CTEStatString.v_p1sect, r.Profile1.SectionName, CTEStatString.v_p1mat, r.Profile1.MaterialName, CTEStatString.v_p1diam, r.Profile1.Db1,
                 CTEStatString.v_p1t, r.Profile1.Twb1, CTEStatString.v_p1a, r.Profile1.Ab, CTEStatString.v_p1lby, r.Profile1.Lby, CTEStatString.v_p1fy, r.Profile1.Fyb,

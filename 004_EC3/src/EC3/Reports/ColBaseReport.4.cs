@@ -36,13 +36,7 @@ namespace EC3.Reports
             issueData = App.mainProject.Data.Issue;
             issueData.ColBaseRatio = 0;
 
-            StringReplacer root = new StringReplacer();
-            root.IsSimpleReport = !App.ReportFactory.CalcNotePage.IsFullMode;
-            root.Name = name;
-            root.PathToTemplate = CLBStatString.ReportFileName;
-            root.AddReplacementString(CLBStatString.v_IssueID, name);
-            if (image != null)
-                root.AddReplacementImage(CLBStatString.v_GeomIng, ImageStore.PutImage(image));
+            StringReplacer root = Check.CreateRoot(name, CLBStatString.ReportFileName, CLBStatString.v_IssueID, CLBStatString.v_GeomIng, image);
 
             Check.Add(root, CLBStatString.v_csect, r.Beam.SectionName, CLBStatString.v_cmat, r.Beam.MaterialName);
             Check.Add(root, CLBStatString.v_cheight, r.Beam.Hb1, CLBStatString.v_cwidth, r.Beam.Wb1, CLBStatString.v_ctwb, r.Beam.Twb1, CLBStatString.v_ctfb, r.Beam.Tfb1,

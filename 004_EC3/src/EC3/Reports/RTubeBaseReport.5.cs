@@ -36,13 +36,7 @@ namespace EC3.Reports
             issueData = App.mainProject.Data.Issue;
             issueData.RTubeBaseRatio = 0;
 
-            StringReplacer root = new StringReplacer();
-            root.IsSimpleReport = !App.ReportFactory.CalcNotePage.IsFullMode;
-            root.Name = name;
-            root.PathToTemplate = RTBStatString.ReportFileName;
-            root.AddReplacementString(RTBStatString.v_IssueID, name);
-            if (image != null)
-                root.AddReplacementImage(RTBStatString.v_GeomIng, ImageStore.PutImage(image));
+            StringReplacer root = Check.CreateRoot(name, RTBStatString.ReportFileName, RTBStatString.v_IssueID, RTBStatString.v_GeomIng, image);
 
             Check.Add(root, RTBStatString.v_csect, r.Beam.SectionName, RTBStatString.v_cmat, r.Beam.MaterialName);
             Check.Add(root, RTBStatString.v_cheight, r.Beam.Hb1, RTBStatString.v_cwidth, r.Beam.Wb1, RTBStatString.v_ctwb, r.Beam.Twb1, RTBStatString.v_ctfb, r.Beam.Tfb1,

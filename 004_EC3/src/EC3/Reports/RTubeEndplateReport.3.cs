@@ -36,13 +36,7 @@ namespace EC3.Reports
             issueData = App.mainProject.Data.Issue;
             issueData.RTubeEndplateRatio = 0;
 
-            StringReplacer root = new StringReplacer();
-            SetIsSimpleReport(root, !((CalculationNotePage)GetCalcNotePage(App.ReportFactory)).IsFullMode);
-            root.Name = name;
-            root.PathToTemplate = RTEStatString.ReportFileName;
-            root.AddReplacementString(RTEStatString.v_IssueID, name);
-            if (image != null)
-                root.AddReplacementImage(RTEStatString.v_GeomIng, ImageStore.PutImage(image));
+            StringReplacer root = Check.CreateRoot(name, RTEStatString.ReportFileName, RTEStatString.v_IssueID, RTEStatString.v_GeomIng, image);
 
             AddProfile(root, resultData.Profile1, "b1", RTEStatString.v_W1, RTEStatString.v_Wpl1);
             AddProfile(root, resultData.Profile2, "b2", RTEStatString.v_W2, RTEStatString.v_Wpl2);

@@ -58,6 +58,22 @@ namespace EC3.Reports
                 sr.AddReplacementString(percentKey, Percent, Color);
         }
 
+        /// <summary>
+        /// A note's root: its template, the issue's name and the connection's picture where there
+        /// is one; the note is the short one unless the note page shows the full note.
+        /// </summary>
+        public static StringReplacer CreateRoot(string name, string template, string issueKey, string imageKey, byte[] image)
+        {
+            StringReplacer root = new StringReplacer();
+            root.IsSimpleReport = !App.ReportFactory.CalcNotePage.IsFullMode;
+            root.Name = name;
+            root.PathToTemplate = template;
+            root.AddReplacementString(issueKey, name);
+            if (image != null)
+                root.AddReplacementImage(imageKey, ImageStore.PutImage(image));
+            return root;
+        }
+
         public static string ToText(ResultDouble value)
         {
             return value == null ? string.Empty : value.ToString();

@@ -35,13 +35,7 @@ namespace EC3.Reports
             issue = App.mainProject.Data.Issue;
             issue.SpliceRatio = 0;
 
-            StringReplacer root = new StringReplacer();
-            root.IsSimpleReport = !App.ReportFactory.CalcNotePage.IsFullMode;
-            root.Name = name;
-            root.PathToTemplate = SPLStatString.ReportFileName;
-            root.AddReplacementString(SPLStatString.v_IssueID, name);
-            if (image != null)
-                root.AddReplacementImage(SPLStatString.v_GeomIng, ImageStore.PutImage(image));
+            StringReplacer root = Check.CreateRoot(name, SPLStatString.ReportFileName, SPLStatString.v_IssueID, SPLStatString.v_GeomIng, image);
 
             Check.Add(root, SPLStatString.v_bsect, r.Beams.SectionName, SPLStatString.v_bmat, r.Beams.MaterialName, SPLStatString.v_bheight, r.Beams.Hb1,
                 SPLStatString.v_bwidth, r.Beams.Wb1, SPLStatString.v_btwb, r.Beams.Twb1, SPLStatString.v_btfb, r.Beams.Tfb1, SPLStatString.v_bab, r.Beams.Ab,
