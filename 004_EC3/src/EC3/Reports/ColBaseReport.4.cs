@@ -59,9 +59,9 @@ namespace EC3.Reports
                 StringReplacer stiffener = new StringReplacer();
                 Check.Add(stiffener, CLBStatString.v_StifMat, r.StiffMat);
                 Check.Add(stiffener, CLBStatString.v_Stif_h, r.StiffH, CLBStatString.v_Stif_h1, r.StiffH1, CLBStatString.v_Stif_l1, r.StiffL1, CLBStatString.v_Stif_es, r.StiffES);
-                AddIf(stiffener, r.isStiffFla, CLBStatString.FlangeStifThick, CLBStatString.v_Stif_fst, r.StiffFlaThick);
-                AddIf(stiffener, r.isStiffWeb, CLBStatString.WebStifThick, CLBStatString.v_Stif_wst, r.StiffWebThick);
-                AddIf(stiffener, r.isStiffT, CLBStatString.TrapStifThick, CLBStatString.v_Stif_tst, r.StiffTThick);
+                Check.AddIf(stiffener, r.isStiffFla, CLBStatString.FlangeStifThick, CLBStatString.v_Stif_fst, r.StiffFlaThick);
+                Check.AddIf(stiffener, r.isStiffWeb, CLBStatString.WebStifThick, CLBStatString.v_Stif_wst, r.StiffWebThick);
+                Check.AddIf(stiffener, r.isStiffT, CLBStatString.TrapStifThick, CLBStatString.v_Stif_tst, r.StiffTThick);
                 root.AddDynamicBlock(CLBStatString.StifPresent, stiffener);
                 StringReplacer weld = new StringReplacer();
                 Check.Add(weld, CLBStatString.v_weld_asv, r.Asv, CLBStatString.v_weld_ash, r.Ash);
@@ -227,15 +227,5 @@ namespace EC3.Reports
             AddCheck(row, critical, criticalBlock, ratio, true, ratioKey, arrowKey, conditionKey, null);
             sr.AddDynamicBlock(blockName, row);
         }
-
-        private static void AddIf(StringReplacer sr, bool present, string blockName, string key, ResultDouble value)
-        {
-            if (!present)
-                return;
-            StringReplacer block = new StringReplacer();
-            Check.Add(block, key, value);
-            sr.AddDynamicBlock(blockName, block);
-        }
-
     }
 }

@@ -59,8 +59,8 @@ namespace EC3.Reports
                 StringReplacer stiffener = new StringReplacer();
                 Check.Add(stiffener, RTBStatString.v_StifMat, r.StiffMat);
                 Check.Add(stiffener, RTBStatString.v_Stif_h, r.StiffH, RTBStatString.v_Stif_h1, r.StiffH1, RTBStatString.v_Stif_l1, r.StiffL1, RTBStatString.v_Stif_es, r.StiffES);
-                AddIf(stiffener, r.isStiffWeb, RTBStatString.WebStifThick, RTBStatString.v_Stif_wst, r.StiffWebThick);
-                AddIf(stiffener, r.isStiffT, RTBStatString.TrapStifThick, RTBStatString.v_Stif_tst, r.StiffTThick);
+                Check.AddIf(stiffener, r.isStiffWeb, RTBStatString.WebStifThick, RTBStatString.v_Stif_wst, r.StiffWebThick);
+                Check.AddIf(stiffener, r.isStiffT, RTBStatString.TrapStifThick, RTBStatString.v_Stif_tst, r.StiffTThick);
                 root.AddDynamicBlock(RTBStatString.StifPresent, stiffener);
                 StringReplacer weld = new StringReplacer();
                 Check.Add(weld, RTBStatString.v_weld_asv, r.Asv, RTBStatString.v_weld_ash, r.Ash);
@@ -215,15 +215,5 @@ namespace EC3.Reports
             AddCheck(row, critical, criticalBlock, ratio, true, ratioKey, arrowKey, conditionKey, null);
             sr.AddDynamicBlock(blockName, row);
         }
-
-        private static void AddIf(StringReplacer sr, bool present, string blockName, string key, ResultDouble value)
-        {
-            if (!present)
-                return;
-            StringReplacer block = new StringReplacer();
-            Check.Add(block, key, value);
-            sr.AddDynamicBlock(blockName, block);
-        }
-
     }
 }

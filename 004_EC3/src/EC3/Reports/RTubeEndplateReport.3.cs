@@ -72,9 +72,9 @@ namespace EC3.Reports
                 stiffener.AddReplacementString(RTEStatString.v_Stif_h1, resultData.StiffH1.ToString());
                 stiffener.AddReplacementString(RTEStatString.v_Stif_l1, resultData.StiffL1.ToString());
                 stiffener.AddReplacementString(RTEStatString.v_Stif_es, resultData.StiffES.ToString());
-                AddThickness(stiffener, resultData.isStiffFla, RTEStatString.FlangeStifThick, RTEStatString.v_Stif_fst, resultData.StiffFlaThick);
-                AddThickness(stiffener, resultData.isStiffWeb, RTEStatString.WebStifThick, RTEStatString.v_Stif_wst, resultData.StiffWebThick);
-                AddThickness(stiffener, resultData.isStiffT, RTEStatString.TrapStifThick, RTEStatString.v_Stif_tst, resultData.StiffTThick);
+                Check.AddIf(stiffener, resultData.isStiffFla, RTEStatString.FlangeStifThick, RTEStatString.v_Stif_fst, resultData.StiffFlaThick);
+                Check.AddIf(stiffener, resultData.isStiffWeb, RTEStatString.WebStifThick, RTEStatString.v_Stif_wst, resultData.StiffWebThick);
+                Check.AddIf(stiffener, resultData.isStiffT, RTEStatString.TrapStifThick, RTEStatString.v_Stif_tst, resultData.StiffTThick);
                 root.AddDynamicBlock(RTEStatString.StifPresent, stiffener);
                 StringReplacer weld = new StringReplacer();
                 weld.AddReplacementString(RTEStatString.v_weld_asv, resultData.Asv.ToString());
@@ -334,15 +334,6 @@ namespace EC3.Reports
             sr.AddReplacementString(RTEString.KeyPrefix + prefix + "fyb" + RTEString.Direct, profile.Fyb.ToString());
             sr.AddReplacementString(w, profile.WyMin.ToString());
             sr.AddReplacementString(wpl, profile.WplyMin.ToString());
-        }
-
-        private static void AddThickness(StringReplacer stiffener, bool present, string blockName, string key, ResultDouble thickness)
-        {
-            if (!present)
-                return;
-            StringReplacer block = new StringReplacer();
-            block.AddReplacementString(key, Check.ToText(thickness));
-            stiffener.AddDynamicBlock(blockName, block);
         }
 
         private static void AddEffectiveLengths(StringReplacer root, string blockName, List<EffLengthRow> rows, bool column)

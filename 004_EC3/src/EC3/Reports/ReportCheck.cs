@@ -93,6 +93,18 @@ namespace EC3.Reports
         }
 
         /// <summary>
+        /// A block with one value, written only where the part it tells of is present.
+        /// </summary>
+        public static void AddIf(StringReplacer sr, bool present, string blockName, string key, ResultDouble value)
+        {
+            if (!present)
+                return;
+            StringReplacer block = new StringReplacer();
+            Add(block, key, value);
+            sr.AddDynamicBlock(blockName, block);
+        }
+
+        /// <summary>
         /// The verdict of the whole connection, the checks that failed and the warnings of the
         /// calculation.
         /// </summary>
