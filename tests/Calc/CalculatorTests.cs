@@ -1,9 +1,7 @@
 using System;
 using BraveRex.Data;
-using BraveRex.Serialize;
 using EC3.Calc;
 using EC3.Data;
-using EC3.Serialize;
 using EC3.Validations;
 using Xunit;
 
@@ -222,38 +220,13 @@ namespace EC3.Tests.Calc
         }
 
         /// <summary>
-        /// A new program project of the given type with an S235 steel (every material selector of
-        /// the connections takes it) and an IPE 300 and an HEB 300.
+        /// A new program project of the given type to calculate, with an IPE 300 and an HEB 300.
         /// </summary>
         internal static ProjectData NewProject(ConnectionType type)
         {
-            App.mainProject = new ProjectSerializer<ProjectData, GeneralData, ElementData, IssueData>(App.ProgExt, App.ProgDesc, new EC3DeserializationReactor());
-            App.mainProject.CreateNew(() => { });
-            ProjectData data = App.mainProject.Data;
-            foreach (ConnectionType each in Enum.GetValues(typeof(ConnectionType)))
-                if (data.Element[each] != null)
-                    data.Element[each].IsReCalc = false;
-
-            var steel = new Material();
-            steel.Name = "S235";
-            steel.Description = "S235";
-            steel.Type = Material.MaterialType.Steel;
-            steel.Resistance = 235e6;
-            steel.Maximum = 360e6;
-            steel.Young = 210e9;
-            data.General.Materials.Items.Add(steel);
-            data.General.Sections.Items.Add(ISection("IPE 300", 0.3, 0.15, 0.0071, 0.0107, 0.015, 8.36e-5));
-            data.General.Sections.Items.Add(ISection("HEB 300", 0.3, 0.3, 0.011, 0.019, 0.027, 2.517e-4));
-            // The built-in bolt classes take their names from hidden texts; the bolt checks look
-            // classes up by name, so these get plain ones.
-            foreach (BoltClass boltClass in data.General.ClassList.Items)
-                boltClass.Name = boltClass.TensRes + "/" + boltClass.PlastLim;
-            data.Element.Type = type;
-            CodeParametersData code = data.Element.CodeParameters;
-            code.PartialSafetyCoeffM0 = 1.0;
-            code.PartialSafetyCoeffM1 = 1.0;
-            code.PartialSafetyCoeffM2 = 1.25;
-            return data;
+            return Projects.NewCalculable(type,
+                ISection("IPE 300", 0.3, 0.15, 0.0071, 0.0107, 0.015, 8.36e-5),
+                ISection("HEB 300", 0.3, 0.3, 0.011, 0.019, 0.027, 2.517e-4));
         }
 
         private static Section ISection(string name, double h, double b, double tw, double tf, double r, double iy)

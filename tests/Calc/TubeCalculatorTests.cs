@@ -1,9 +1,7 @@
 using System;
 using BraveRex.Data;
-using BraveRex.Serialize;
 using EC3.Calc;
 using EC3.Data;
-using EC3.Serialize;
 using EC3.Validations;
 using Xunit;
 
@@ -252,40 +250,11 @@ namespace EC3.Tests.Calc
         }
 
         /// <summary>
-        /// A new program project of the given type with an S235 steel (every material selector of
-        /// the connections takes it) and the three tubes.
+        /// A new program project of the given type to calculate, with the three tubes.
         /// </summary>
         internal static ProjectData NewProject(ConnectionType type)
         {
-            App.mainProject = new ProjectSerializer<ProjectData, GeneralData, ElementData, IssueData>(App.ProgExt, App.ProgDesc, new EC3DeserializationReactor());
-            App.mainProject.CreateNew(() => { });
-            ProjectData data = App.mainProject.Data;
-            foreach (ConnectionType each in Enum.GetValues(typeof(ConnectionType)))
-                if (data.Element[each] != null)
-                    data.Element[each].IsReCalc = false;
-
-            var steel = new Material();
-            steel.Name = "S235";
-            steel.Description = "S235";
-            steel.Type = Material.MaterialType.Steel;
-            steel.Resistance = Fy * 1e6;
-            steel.Maximum = 360e6;
-            steel.Young = 210e9;
-            data.General.Materials.Items.Add(steel);
-            data.General.Sections.Items.Add(Tube("CHS 219.1x10", 36, 0.2191, 0.01));
-            data.General.Sections.Items.Add(Tube("SHS 200x10", 31, 0.2, 0.01));
-            data.General.Sections.Items.Add(Tube("SHS 100x5", 31, 0.1, 0.005));
-            // The built-in bolt classes take their names from hidden texts; the bolt checks look
-            // classes up by name, so these get plain ones.
-            foreach (BoltClass boltClass in data.General.ClassList.Items)
-                boltClass.Name = boltClass.TensRes + "/" + boltClass.PlastLim;
-            data.Element.Type = type;
-            CodeParametersData code = data.Element.CodeParameters;
-            code.PartialSafetyCoeffM0 = 1.0;
-            code.PartialSafetyCoeffM1 = 1.0;
-            code.PartialSafetyCoeffM2 = GammaM2;
-            code.PartialSafetyCoeffM5 = 1.0;
-            return data;
+            return Projects.NewCalculable(type, Tube("CHS 219.1x10", 36, 0.2191, 0.01), Tube("SHS 200x10", 31, 0.2, 0.01), Tube("SHS 100x5", 31, 0.1, 0.005));
         }
 
         /// <summary>A circular (type 36) or square (31) hollow section of width h and wall t (m).</summary>

@@ -3,9 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using BraveRex.Reporting;
-using BraveRex.Serialize;
 using EC3.Data;
-using EC3.Serialize;
 using RobotOM;
 using Xunit;
 
@@ -94,7 +92,7 @@ namespace EC3.Tests.Import
         /// </summary>
         private static ProjectData NewProject(ConnectionType type)
         {
-            App.mainProject = new ProjectSerializer<ProjectData, GeneralData, ElementData, IssueData>(App.ProgExt, App.ProgDesc, new EC3DeserializationReactor());
+            Projects.NewProgramProject();
             App.ReportFactory.PreviewPage = new PreviewPage(null);
             ProjectData data = App.mainProject.Data;
             data.Element.Type = type;

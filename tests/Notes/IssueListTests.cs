@@ -1,4 +1,3 @@
-using System.Reflection;
 using EC3.Data;
 using EC3.Pages.IssueDetails;
 using Xunit;
@@ -27,9 +26,7 @@ namespace EC3.Tests.Notes
 
             // A force's default name is a hidden text: the forces get plain ones, as the issue copies
             // store them.
-            foreach (PropertyInfo property in typeof(IssueData).GetProperties())
-                if (typeof(ForceData).IsAssignableFrom(property.PropertyType) && property.CanWrite)
-                    ((ForceData)property.GetValue(data.Issue)).Name = "Case 1";
+            Projects.NameForces(data.Issue);
 
             Assert.False(data.IsIssueExist(first));
             Assert.True(data.AddIssue(first));

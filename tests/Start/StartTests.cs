@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using BraveRex.Serialize;
 using EC3.Data;
-using EC3.Serialize;
 using Xunit;
 
 namespace EC3.Tests.Start
@@ -40,7 +38,7 @@ namespace EC3.Tests.Start
         [Fact]
         public void NewProjectIsNotModifiedAfterwards()
         {
-            App.mainProject = new ProjectSerializer<ProjectData, GeneralData, ElementData, IssueData>(App.ProgExt, App.ProgDesc, new EC3DeserializationReactor());
+            Projects.NewProgramProject();
 
             new App().NewMenuExecute(null, null);
 
