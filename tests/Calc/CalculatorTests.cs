@@ -66,37 +66,7 @@ namespace EC3.Tests.Calc
         {
             Func<double, double> ratio = factor =>
             {
-                ProjectData data = NewProject(ConnectionType.ColBase);
-                ColBaseData colBase = data.Element.ColBaseData;
-                colBase.CharResistFoot = 25e6;
-                colBase.CharResistGrout = 25e6;
-                // Setting the concrete's strength turns recalculation back on.
-                colBase.IsReCalc = false;
-                colBase.Gamma = 1.5;
-                colBase.FrictCoeffGrout = 0.2;
-                colBase.ColumnSection.Index = 1;
-                colBase.EndPlate.Width = 0.5;
-                colBase.EndPlate.Height = 0.5;
-                colBase.EndPlate.Thickness = 0.03;
-                colBase.FoundPlate.Width = 1.5;
-                colBase.FoundPlate.Height = 1.5;
-                colBase.FoundPlate.Thickness = 1.0;
-                AnchorBoltData anchors = colBase.AnchorBolts;
-                Bolts(anchors, 7, 0.4);
-                anchors.ListSpacesColumn.Clear();
-                anchors.ListSpacesColumn.Add(0.4);
-                anchors.RowsCount = 2;
-                anchors.ColumnCount = 2;
-                anchors.DistanceUpper = 0.05;
-                anchors.DistanceLower = 0.05;
-                anchors.DistanceSide = 0.05;
-                anchors.DistanceSideRight = 0.05;
-                anchors.HeightEffective = 0.5;
-                colBase.WeldThickWeb = 0.006;
-                colBase.WeldThickFlange = 0.008;
-                data.Issue.ColBaseForces.Forces.NBarForce = 100e3 * factor;
-                data.Issue.ColBaseForces.Forces.VBarForce = 30e3 * factor;
-                data.Issue.ColBaseForces.Forces.Moment = 50e3 * factor;
+                ProjectData data = ColumnBase(factor);
 
                 var result = (ColBaseResultData)new Calculator().Calculate(data).ColBaseResultData;
 
@@ -106,6 +76,46 @@ namespace EC3.Tests.Calc
             };
 
             AssertRatioGrows(ratio);
+        }
+
+        /// <summary>
+        /// An HEB 300 on a 500 x 500 x 30 plate with four M24 anchors in a concrete block, under an
+        /// axial force of 100 kN, a shear of 30 kN and a moment of 50 kNm times the factor.
+        /// </summary>
+        internal static ProjectData ColumnBase(double factor)
+        {
+            ProjectData data = NewProject(ConnectionType.ColBase);
+            ColBaseData colBase = data.Element.ColBaseData;
+            colBase.CharResistFoot = 25e6;
+            colBase.CharResistGrout = 25e6;
+            // Setting the concrete's strength turns recalculation back on.
+            colBase.IsReCalc = false;
+            colBase.Gamma = 1.5;
+            colBase.FrictCoeffGrout = 0.2;
+            colBase.ColumnSection.Index = 1;
+            colBase.EndPlate.Width = 0.5;
+            colBase.EndPlate.Height = 0.5;
+            colBase.EndPlate.Thickness = 0.03;
+            colBase.FoundPlate.Width = 1.5;
+            colBase.FoundPlate.Height = 1.5;
+            colBase.FoundPlate.Thickness = 1.0;
+            AnchorBoltData anchors = colBase.AnchorBolts;
+            Bolts(anchors, 7, 0.4);
+            anchors.ListSpacesColumn.Clear();
+            anchors.ListSpacesColumn.Add(0.4);
+            anchors.RowsCount = 2;
+            anchors.ColumnCount = 2;
+            anchors.DistanceUpper = 0.05;
+            anchors.DistanceLower = 0.05;
+            anchors.DistanceSide = 0.05;
+            anchors.DistanceSideRight = 0.05;
+            anchors.HeightEffective = 0.5;
+            colBase.WeldThickWeb = 0.006;
+            colBase.WeldThickFlange = 0.008;
+            data.Issue.ColBaseForces.Forces.NBarForce = 100e3 * factor;
+            data.Issue.ColBaseForces.Forces.VBarForce = 30e3 * factor;
+            data.Issue.ColBaseForces.Forces.Moment = 50e3 * factor;
+            return data;
         }
 
         [Fact]

@@ -144,15 +144,7 @@ namespace EC3.Tests.Calc
         {
             Func<double, double> ratio = factor =>
             {
-                ProjectData data = NewProject(ConnectionType.TubeTruss);
-                TubeTrussData truss = data.Element.TubeTrussData;
-                truss.Node = TubeTrussData.NodeType.NodeY;
-                truss.ChordSection.Index = 1;
-                truss.Diag2Section.Index = 2;
-                truss.Q2 = 45;
-                truss.WeldThickDiag2 = 0.005;
-                data.Issue.TubeTrussForces.Diag2Forces.NBarForce = -100e3 * factor;
-                data.Issue.TubeTrussForces.Chord1Forces.NBarForce = -300e3 * factor;
+                ProjectData data = TubeTruss(factor);
 
                 var result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
 
@@ -180,6 +172,24 @@ namespace EC3.Tests.Calc
 
             Assert.False(CustomRuleBase.CheckValue(DataStrings.CTubeBaseFoundation, "txtheff", "900"));
             Assert.True(CustomRuleBase.CheckValue(DataStrings.CTubeBaseFoundation, "txtheff", "500"));
+        }
+
+        /// <summary>
+        /// A Y joint: an SHS 100x5 brace at 45° on an SHS 200x10 chord, the brace under 100 kN and
+        /// the chord under 300 kN of compression times the factor.
+        /// </summary>
+        internal static ProjectData TubeTruss(double factor)
+        {
+            ProjectData data = NewProject(ConnectionType.TubeTruss);
+            TubeTrussData truss = data.Element.TubeTrussData;
+            truss.Node = TubeTrussData.NodeType.NodeY;
+            truss.ChordSection.Index = 1;
+            truss.Diag2Section.Index = 2;
+            truss.Q2 = 45;
+            truss.WeldThickDiag2 = 0.005;
+            data.Issue.TubeTrussForces.Diag2Forces.NBarForce = -100e3 * factor;
+            data.Issue.TubeTrussForces.Chord1Forces.NBarForce = -300e3 * factor;
+            return data;
         }
 
         /// <summary>

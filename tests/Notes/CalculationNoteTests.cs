@@ -63,15 +63,7 @@ namespace EC3.Tests.Notes
         [Fact]
         public void TubeTrussNoteHoldsTheBracesChordFaceCheck()
         {
-            ProjectData data = TubeProject.NewProject(ConnectionType.TubeTruss);
-            TubeTrussData truss = data.Element.TubeTrussData;
-            truss.Node = TubeTrussData.NodeType.NodeY;
-            truss.ChordSection.Index = 1;
-            truss.Diag2Section.Index = 2;
-            truss.Q2 = 45;
-            truss.WeldThickDiag2 = 0.005;
-            data.Issue.TubeTrussForces.Diag2Forces.NBarForce = -100e3;
-            data.Issue.TubeTrussForces.Chord1Forces.NBarForce = -300e3;
+            ProjectData data = TubeProject.TubeTruss(1);
             data.Issue.ResultData = new Calculator().Calculate(data);
             TubeTrussResultData result = data.Issue.ResultData.TubeTrussResultData;
 
@@ -104,41 +96,13 @@ namespace EC3.Tests.Notes
         }
 
         /// <summary>
-        /// A column base of an HEB 300 on a 500 x 500 x 30 plate with four M24 anchors, calculated
-        /// through Calculator as ProjectData.Calculate runs it; its result is the issue's.
+        /// The calculator tests' column base (an HEB 300 on a 500 x 500 x 30 plate with four M24
+        /// anchors), calculated through Calculator as ProjectData.Calculate runs it; its result is
+        /// the issue's.
         /// </summary>
         internal static ProjectData CalculatedColumnBase()
         {
-            ProjectData data = Project.NewProject(ConnectionType.ColBase);
-            ColBaseData colBase = data.Element.ColBaseData;
-            colBase.CharResistFoot = 25e6;
-            colBase.CharResistGrout = 25e6;
-            colBase.IsReCalc = false;
-            colBase.Gamma = 1.5;
-            colBase.FrictCoeffGrout = 0.2;
-            colBase.ColumnSection.Index = 1;
-            colBase.EndPlate.Width = 0.5;
-            colBase.EndPlate.Height = 0.5;
-            colBase.EndPlate.Thickness = 0.03;
-            colBase.FoundPlate.Width = 1.5;
-            colBase.FoundPlate.Height = 1.5;
-            colBase.FoundPlate.Thickness = 1.0;
-            AnchorBoltData anchors = colBase.AnchorBolts;
-            Project.Bolts(anchors, 7, 0.4);
-            anchors.ListSpacesColumn.Clear();
-            anchors.ListSpacesColumn.Add(0.4);
-            anchors.RowsCount = 2;
-            anchors.ColumnCount = 2;
-            anchors.DistanceUpper = 0.05;
-            anchors.DistanceLower = 0.05;
-            anchors.DistanceSide = 0.05;
-            anchors.DistanceSideRight = 0.05;
-            anchors.HeightEffective = 0.5;
-            colBase.WeldThickWeb = 0.006;
-            colBase.WeldThickFlange = 0.008;
-            data.Issue.ColBaseForces.Forces.NBarForce = 100e3;
-            data.Issue.ColBaseForces.Forces.VBarForce = 30e3;
-            data.Issue.ColBaseForces.Forces.Moment = 50e3;
+            ProjectData data = Project.ColumnBase(1);
             data.Issue.ResultData = new Calculator().Calculate(data);
             return data;
         }
