@@ -220,7 +220,10 @@ namespace EC3.Tests.Calc
             Assert.True(CustomRuleBase.CheckValue("CalculatorTestsPage", "PlateThickness", "12"));
         }
 
-        private static void AssertRatioGrows(Func<double, double> ratio)
+        /// <summary>
+        /// The check's ratio is above 0 and grows when the forces double.
+        /// </summary>
+        internal static void AssertRatioGrows(Func<double, double> ratio)
         {
             double once = ratio(1);
             double twice = ratio(2);

@@ -46,7 +46,7 @@ namespace EC3.Tests.Calc
                 return data.Issue.CTubeBaseRatio;
             };
 
-            AssertRatioGrows(ratio);
+            CalculatorTests.AssertRatioGrows(ratio);
         }
 
         [Fact]
@@ -86,7 +86,7 @@ namespace EC3.Tests.Calc
                 return data.Issue.RTubeBaseRatio;
             };
 
-            AssertRatioGrows(ratio);
+            CalculatorTests.AssertRatioGrows(ratio);
         }
 
         [Fact]
@@ -117,7 +117,7 @@ namespace EC3.Tests.Calc
                 return data.Issue.CTubeEndplateRatio;
             };
 
-            AssertRatioGrows(ratio);
+            CalculatorTests.AssertRatioGrows(ratio);
         }
 
         [Fact]
@@ -136,7 +136,7 @@ namespace EC3.Tests.Calc
                 return data.Issue.RTubeEndplateRatio;
             };
 
-            AssertRatioGrows(ratio);
+            CalculatorTests.AssertRatioGrows(ratio);
         }
 
         [Fact]
@@ -159,7 +159,7 @@ namespace EC3.Tests.Calc
                 return data.Issue.TubeTrussRatio;
             };
 
-            AssertRatioGrows(ratio);
+            CalculatorTests.AssertRatioGrows(ratio);
         }
 
         [Fact]
@@ -222,15 +222,6 @@ namespace EC3.Tests.Calc
             data.Issue.RTubeEndplateForces.Forces.Moment = 20e3 * factor;
             data.Issue.RTubeEndplateForces.Forces.VBarForce = 40e3 * factor;
             return data;
-        }
-
-        private static void AssertRatioGrows(Func<double, double> ratio)
-        {
-            double once = ratio(1);
-            double twice = ratio(2);
-
-            Assert.True(once > 0);
-            Assert.True(twice > once, twice + " should be larger than " + once);
         }
 
         /// <summary>A concrete block under the plate and M24 10.9 anchors 0.5 m deep.</summary>
