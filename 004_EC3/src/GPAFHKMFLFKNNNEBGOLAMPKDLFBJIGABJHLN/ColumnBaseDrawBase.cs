@@ -25,34 +25,33 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         protected const double ReferenceHeight = 300.0;
         protected bool drawFlag;
 
-        // A drawing overrides the steps and views it has; one it has no part for draws nothing.
-        protected virtual Point InsertPoint { get { return new Point(); } }
+        protected abstract Point InsertPoint { get; }
 
-        protected virtual void PrepareDrawing() { }
+        protected abstract void PrepareDrawing();
 
-        protected virtual void DrawFirstView() { }
+        protected abstract void DrawFirstView();
 
-        protected virtual void DrawSecondView() { }
+        protected abstract void DrawSecondView();
 
-        protected virtual void DrawThirdView() { }
+        protected abstract void DrawThirdView();
 
-        protected virtual void DrawFourthView() { }
+        protected abstract void DrawFourthView();
 
-        protected virtual void DrawFifthView() { }
+        protected abstract void DrawFifthView();
 
         /// <summary>
         /// The two bools select drawing options; the last three doubles carry the x offset, y
         /// offset and length multiplier.
         /// </summary>
-        protected virtual void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5, double p6) { }
+        protected abstract void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5, double p6);
 
-        protected virtual void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5) { }
+        protected abstract void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5);
 
-        protected virtual void DrawSection(System.Windows.Controls.Canvas p0, System.Windows.Media.SolidColorBrush p1, double p2, double p3, double p4) { }
+        protected abstract void DrawSection(System.Windows.Controls.Canvas p0, System.Windows.Media.SolidColorBrush p1, double p2, double p3, double p4);
 
         protected abstract void DrawStif(Point p0, double p1, int p2, ref EC3.Draw.Plate p3, System.Windows.Controls.Canvas p4, SolidColorBrush p5);
 
-        protected virtual void DrawSectionStiffeners(System.Windows.Controls.Canvas p0) { }
+        protected abstract void DrawSectionStiffeners(System.Windows.Controls.Canvas p0);
 
         /// <summary>
         /// The first argument is not stored or used here; only the forces are kept for the views.

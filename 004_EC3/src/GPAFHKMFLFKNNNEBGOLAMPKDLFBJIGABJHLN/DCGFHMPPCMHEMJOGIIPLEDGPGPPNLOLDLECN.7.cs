@@ -135,5 +135,13 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
             MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.Draw(canvas);
         }
+
+        /// <summary>
+        /// The column view with no scale of its own: drawn at the drawing's scale (1).
+        /// </summary>
+        protected override void DrawColumn(Canvas canvas, bool withoutWedge, bool flip, SolidColorBrush brush, double offsetX, double offsetY)
+        {
+            DrawColumn(canvas, withoutWedge, flip, brush, offsetX, offsetY, 1);
+        }
     }
 }

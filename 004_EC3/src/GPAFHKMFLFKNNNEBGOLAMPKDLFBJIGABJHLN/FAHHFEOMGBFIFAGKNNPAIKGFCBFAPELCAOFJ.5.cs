@@ -183,5 +183,14 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             gth(wedgeLine, EC3.App.ColBaseGeometryPage.cmbSectionWedge);
             gti(wedgeLine, canvasView);
         }
+
+        /// <summary>
+        /// The column view with no scale of its own: drawn at the drawing's scale (1).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void DrawColumn(System.Windows.Controls.Canvas canvasView, bool color, bool flip, SolidColorBrush colorBrush, double xViewOffset, double yViewOffset)
+        {
+            DrawColumn(canvasView, color, flip, colorBrush, xViewOffset, yViewOffset, 1);
+        }
     }
 }
