@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using BraveRex.Data;
 using BraveRex.Serialize;
 using EC3.Data;
@@ -38,7 +37,6 @@ namespace EC3.Tests
 
             var steel = new Material();
             steel.Name = "S235";
-            steel.Description = "S235";
             steel.Type = Material.MaterialType.Steel;
             steel.Resistance = 235e6;
             steel.Maximum = 360e6;
@@ -57,17 +55,6 @@ namespace EC3.Tests
             code.PartialSafetyCoeffM2 = 1.25;
             code.PartialSafetyCoeffM5 = 1.0;
             return data;
-        }
-
-        /// <summary>
-        /// A force's default name is a hidden text: the issue's forces get plain ones, as the
-        /// project file and the issue copies store them.
-        /// </summary>
-        internal static void NameForces(IssueData issue)
-        {
-            foreach (PropertyInfo property in typeof(IssueData).GetProperties())
-                if (typeof(ForceData).IsAssignableFrom(property.PropertyType) && property.CanWrite)
-                    ((ForceData)property.GetValue(issue)).Name = "Case 1";
         }
     }
 }

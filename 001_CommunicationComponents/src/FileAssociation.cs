@@ -9,6 +9,9 @@ namespace CommunicationComponents
     {
         public static void Register(string extension, string progId, string description, string executablePath, string iconPath, int iconIndex)
         {
+            // With no extension there is nothing to associate.
+            if (string.IsNullOrEmpty(extension))
+                return;
             using (RegistryKey classes = Registry.CurrentUser.CreateSubKey(@"Software\Classes"))
             {
                 using (RegistryKey extensionKey = classes.CreateSubKey(extension))

@@ -24,10 +24,6 @@ namespace EC3.Tests.Notes
             string first = data.GetDefaultIssueDescription() + 1;
             string second = data.GetDefaultIssueDescription() + 2;
 
-            // A force's default name is a hidden text: the forces get plain ones, as the issue copies
-            // store them.
-            Projects.NameForces(data.Issue);
-
             Assert.False(data.IsIssueExist(first));
             Assert.True(data.AddIssue(first));
             Assert.True(data.IsIssueExist(first));

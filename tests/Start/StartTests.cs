@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using BraveRex.Data;
+using BraveRex.Reporting;
+using EC3.Calc;
 using EC3.Data;
 using Xunit;
 
@@ -36,9 +39,10 @@ namespace EC3.Tests.Start
         }
 
         [Fact]
-        public void NewProjectIsNotModifiedAfterwards()
+        public void NewProjectIsNotModifiedAndCalculates()
         {
             Projects.NewProgramProject();
+            App.ReportFactory.PreviewPage = new PreviewPage(null);
 
             new App().NewMenuExecute(null, null);
 
@@ -48,6 +52,22 @@ namespace EC3.Tests.Start
             Assert.Equal(18, general.Thicknesses.Items.Count);
             Assert.Equal(245e6, (double)general.Materials.Items.Single().Resistance);
             Assert.Equal(0.096, (double)general.Sections.Items.Single().H);
+
+            // A beam-to-column joint of the new project, in its own steel, calculates.
+            ProjectData data = App.mainProject.Data;
+            data.Element.Type = ConnectionType.BCF;
+            general.Sections.Items.Add(new Section
+            {
+                Name = "IPE 330", Type = 10, H = 0.33, B = 0.16, EA = 0.0075, ES = 0.0115, RA = 0.018, SX = 6.26e-3,
+                IY = 1.177e-4, IZ = 7.88e-6, VY = 3.6e-3, VPY = 3.6e-3, VZ = 3.08e-3, VPZ = 3.08e-3, MSY = 8.04e-4, MSZ = 1.54e-4
+            });
+            data.Element.BCFData.BeamSection.Index = 1;
+            data.Element.BCFData.ColumnSection.Index = 1;
+            data.Issue.BCFForces.BeamForces.Moment = 60e3;
+
+            new Calculator().Calculate(data);
+
+            Assert.True(data.Issue.BCFRatio > 0);
         }
     }
 }

@@ -145,6 +145,7 @@ namespace EC3.Data
             }
         }
 
+        [XmlIgnore]
         public List<double> ListSpaces
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -162,6 +163,18 @@ namespace EC3.Data
             }
         }
 
+        /// <summary>
+        /// ListSpaces as the project file holds it. The XML reader adds to a list it finds, so a
+        /// read would add the saved spacings to a new group's defaults; this one replaces them.
+        /// </summary>
+        [XmlArray("ListSpaces")]
+        public double[] SavedSpaces
+        {
+            get { return _listSpaces.ToArray(); }
+            set { ListSpaces = new List<double>(value); }
+        }
+
+        [XmlIgnore]
         public List<double> ListSpacesColumn
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -175,6 +188,16 @@ namespace EC3.Data
                 this._listSpacesColumn = value;
                 OnPropertyChanged(DataStrings.ListSpacesColumn);
             }
+        }
+
+        /// <summary>
+        /// ListSpacesColumn as the project file holds it, read as SavedSpaces is.
+        /// </summary>
+        [XmlArray("ListSpacesColumn")]
+        public double[] SavedSpacesColumn
+        {
+            get { return _listSpacesColumn.ToArray(); }
+            set { ListSpacesColumn = new List<double>(value); }
         }
 
         public int RowsCount

@@ -323,8 +323,10 @@ namespace EC3.Data
 
         /// <summary>
         /// Recalculation is suppressed while this change is announced, as for the resistance
-        /// values.
+        /// values. It is written when null too (the material chosen from the list), so a read,
+        /// whose resistance setters mark it manual, gives back the flag saved (so IsManualGruot).
         /// </summary>
+        [XmlElement(IsNullable = true)]
         public virtual string IsManualFoot
         {
             get { return m_isManualFoot; }
@@ -379,6 +381,7 @@ namespace EC3.Data
             }
         }
 
+        [XmlElement(IsNullable = true)]
         public virtual string IsManualGruot
         {
             get { return m_isManualGruot; }

@@ -23,7 +23,7 @@ namespace EC3.Data
                 if (string.IsNullOrEmpty(m_Name))
                 {
                     m_Name =
-                        string.Format(EC3.Properties.Resources.All_Case,
+                        string.Format(EC3.Properties.Resources.All_Case ?? string.Empty,
                          EC3.Properties.Resources.All_Case,
                          m_Index.ToString());
                 }

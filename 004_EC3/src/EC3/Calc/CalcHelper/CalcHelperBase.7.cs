@@ -464,10 +464,10 @@ namespace EC3.Calc.CalcHelper
             double buBP = 0.8;
 
             // The grade is matched by substring, and the last key found in dictionary order wins
-            // if several match. matrProf or bpmatr being null throws.
+            // if several match. A material without a description (null) matches no grade.
             foreach (var item in su.Keys)
             {
-                if (matrProf.Contains(item))
+                if (matrProf != null && matrProf.Contains(item))
                 {
                     csuMatPr = item;
                 }
@@ -475,7 +475,7 @@ namespace EC3.Calc.CalcHelper
 
             foreach (var item in su.Keys)
             {
-                if (bpmatr.Contains(item))
+                if (bpmatr != null && bpmatr.Contains(item))
                 {
                     csuMatBp = item;
                 }
