@@ -70,8 +70,8 @@ namespace EC3.ImportRSA
         {
             get
             {
-                Process[] processes = Process.GetProcesses();
-                return processes.FirstOrDefault(p => string.Compare(p.ProcessName, RobotProcessName) == 0) != null;
+                // By name: a process that exits while all of them are read throws on its name.
+                return Process.GetProcessesByName(RobotProcessName).Length > 0;
             }
         }
 
