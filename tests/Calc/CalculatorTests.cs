@@ -72,6 +72,8 @@ namespace EC3.Tests.Calc
 
                 Assert.True((double)result.MRd > 0);
                 Assert.True((double)result.FTRd > 0);
+                // The column's A fy / γM0 (kN), HEB 300 in S235.
+                Assert.Equal((2 * 0.3 * 0.019 + (0.3 - 2 * 0.019) * 0.011) * 235e3, (double)result.NtRd, 1);
                 return data.Issue.ColBaseRatio;
             };
 

@@ -24,19 +24,7 @@ namespace EC3.Tests.Calc
         {
             Func<double, double> ratio = factor =>
             {
-                ProjectData data = NewProject(ConnectionType.CTubeBase);
-                CTubeBaseData tubeBase = data.Element.CTubeBaseData;
-                tubeBase.ColumnSection.Index = 0;
-                tubeBase.WedgeSection.Index = 0;
-                tubeBase.EndPlate.Diameter = 0.45;
-                tubeBase.EndPlate.Thickness = 0.025;
-                Foundation(tubeBase);
-                tubeBase.AnchorBolts.RowsCount = 6;
-                tubeBase.AnchorBolts.DistanceUpper = 0.06;
-                tubeBase.AnchorBolts.DistanceLower = 0.055;
-                data.Issue.CTubeBaseForces.Forces.NBarForce = 100e3 * factor;
-                data.Issue.CTubeBaseForces.Forces.Moment = 20e3 * factor;
-                data.Issue.CTubeBaseForces.Forces.VBarForce = 30e3 * factor;
+                ProjectData data = CircularTubeBase(factor);
 
                 var result = (CTubeBaseResultData)new Calculator().Calculate(data).CTubeBaseResultData;
 
@@ -79,10 +67,14 @@ namespace EC3.Tests.Calc
 
                 var result = (RTubeBaseResultData)new Calculator().Calculate(data).RTubeBaseResultData;
 
-                // The plate's T-stubs over the two anchor rows outside the tube take the tension.
+                // The plate's T-stubs over the two anchor rows outside the tube take the tension;
+                // the joint's moment resistance is theirs over the lever arm z = zT + zC from the
+                // outer rows (150 mm) to the middle of the compressed wall (95 mm), at e = M / N
+                // (EN 1993-1-8 table 6.7).
                 Assert.True((double)result.NjRd > 0);
                 Assert.Equal(100.0 * factor / (double)result.NjRd, (double)result.TensionConditionProportion, 2);
                 Assert.Equal(ShsArea * Fy / 1000.0, (double)result.NtRd, 1);
+                Assert.Equal((double)result.NjRd * 0.245 / (0.095 / 0.2 + 1), (double)result.MRd, 3);
                 return data.Issue.RTubeBaseRatio;
             };
 
@@ -94,20 +86,7 @@ namespace EC3.Tests.Calc
         {
             Func<double, double> ratio = factor =>
             {
-                ProjectData data = NewProject(ConnectionType.CTubeEndplate);
-                CTubeEndplateData splice = data.Element.CTubeEndplateData;
-                splice.ColumnUpSection.Index = 0;
-                splice.ColumnLowSection.Index = 0;
-                splice.EndPlate.Diameter = 0.38;
-                splice.EndPlate.Thickness = 0.02;
-                splice.E1 = 0.04;
-                splice.E2 = 0.04;
-                Bolts(splice.Bolts);
-                splice.BoltCount = 8;
-                splice.WeldThick = 0.006;
-                data.Issue.CTubeEndplateForces.Forces.NBarForce = 300e3 * factor;
-                data.Issue.CTubeEndplateForces.Forces.Moment = 20e3 * factor;
-                data.Issue.CTubeEndplateForces.Forces.VBarForce = 40e3 * factor;
+                ProjectData data = CircularTubeEndPlate(factor, 8);
 
                 var result = (CTubeEndplateResultData)new Calculator().Calculate(data).CTubeEndplateResultData;
 
@@ -118,6 +97,11 @@ namespace EC3.Tests.Calc
             };
 
             CalculatorTests.AssertRatioGrows(ratio);
+
+            // Without bolts the plate takes no tension (NjRd = 0): the loaded joint fails.
+            ProjectData unbolted = CircularTubeEndPlate(1, 0);
+            new Calculator().Calculate(unbolted);
+            Assert.True(unbolted.Issue.CTubeEndplateRatio >= 1, unbolted.Issue.CTubeEndplateRatio.ToString());
         }
 
         [Fact]
@@ -172,6 +156,51 @@ namespace EC3.Tests.Calc
 
             Assert.False(CustomRuleBase.CheckValue(DataStrings.CTubeBaseFoundation, "txtheff", "900"));
             Assert.True(CustomRuleBase.CheckValue(DataStrings.CTubeBaseFoundation, "txtheff", "500"));
+        }
+
+        /// <summary>
+        /// A CHS 219.1x10 on a 450 mm, 25 mm thick ring plate with six anchors on their circle,
+        /// under N, M and V times the factor.
+        /// </summary>
+        internal static ProjectData CircularTubeBase(double factor)
+        {
+            ProjectData data = NewProject(ConnectionType.CTubeBase);
+            CTubeBaseData tubeBase = data.Element.CTubeBaseData;
+            tubeBase.ColumnSection.Index = 0;
+            tubeBase.WedgeSection.Index = 0;
+            tubeBase.EndPlate.Diameter = 0.45;
+            tubeBase.EndPlate.Thickness = 0.025;
+            Foundation(tubeBase);
+            tubeBase.AnchorBolts.RowsCount = 6;
+            tubeBase.AnchorBolts.DistanceUpper = 0.06;
+            tubeBase.AnchorBolts.DistanceLower = 0.055;
+            data.Issue.CTubeBaseForces.Forces.NBarForce = 100e3 * factor;
+            data.Issue.CTubeBaseForces.Forces.Moment = 20e3 * factor;
+            data.Issue.CTubeBaseForces.Forces.VBarForce = 30e3 * factor;
+            return data;
+        }
+
+        /// <summary>
+        /// Two CHS 219.1x10 on a 380 mm, 20 mm thick ring plate with the given number of M16 10.9
+        /// bolts, under N, M and V times the factor.
+        /// </summary>
+        private static ProjectData CircularTubeEndPlate(double factor, int bolts)
+        {
+            ProjectData data = NewProject(ConnectionType.CTubeEndplate);
+            CTubeEndplateData splice = data.Element.CTubeEndplateData;
+            splice.ColumnUpSection.Index = 0;
+            splice.ColumnLowSection.Index = 0;
+            splice.EndPlate.Diameter = 0.38;
+            splice.EndPlate.Thickness = 0.02;
+            splice.E1 = 0.04;
+            splice.E2 = 0.04;
+            Bolts(splice.Bolts);
+            splice.BoltCount = bolts;
+            splice.WeldThick = 0.006;
+            data.Issue.CTubeEndplateForces.Forces.NBarForce = 300e3 * factor;
+            data.Issue.CTubeEndplateForces.Forces.Moment = 20e3 * factor;
+            data.Issue.CTubeEndplateForces.Forces.VBarForce = 40e3 * factor;
+            return data;
         }
 
         /// <summary>

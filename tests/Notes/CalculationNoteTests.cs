@@ -95,6 +95,30 @@ namespace EC3.Tests.Notes
             Assert.Equal("1786", Texts(note).Single(text => text.Key == RTEStatString.v_NtRd).Value);
         }
 
+        [Fact]
+        public void CircularTubeBaseNoteIsBuiltInTensionAndInCompression()
+        {
+            foreach (double factor in new[] { 1.0, -1.0 })
+            {
+                ProjectData data = TubeProject.CircularTubeBase(factor);
+                CTubeBaseData tubeBase = data.Element.CTubeBaseData;
+                tubeBase.IsWedgePresent = true;
+                tubeBase.WedgeLength = 0.15;
+                tubeBase.WeldThickWedge = 0.006;
+                data.Issue.ResultData = new Calculator().Calculate(data);
+                CTubeBaseResultData result = data.Issue.ResultData.CTubeBaseResultData;
+
+                StringReplacer note = Note(() => new CTubeBaseReport().CreateReplacer(result, data.Element.Name, null));
+
+                // The tension block prints the plate's plastic resistance over the anchors, the
+                // compression block the ring's outer diameter, the shear block the key's welds.
+                ILookup<string, string> texts = Texts(note).ToLookup(text => text.Key, text => text.Value);
+                string axial = factor > 0 ? CTBStatString.v_sumFtpln : CTBStatString.v_deffmax;
+                Assert.Equal((factor > 0 ? result.sumFtpln : result.deffmax).ToString(), texts[axial].Single());
+                Assert.Equal(result.FvRd2wgy.ToString(), texts[CTBStatString.v_FvRd2wgy].Single());
+            }
+        }
+
         /// <summary>
         /// The calculator tests' column base (an HEB 300 on a 500 x 500 x 30 plate with four M24
         /// anchors), calculated through Calculator as ProjectData.Calculate runs it; its result is

@@ -8,10 +8,10 @@ namespace EC3.Calc
 
         /// <summary>
         /// The base's shear resistance (EN 1993-1-8, 6.2.2): the friction under a compressive
-        /// axial force plus the anchor bolts, each taking the smaller of its shear resistances
-        /// (6.2.2(7)) and of its bearing on the plate (table 3.4). The bolts stand on a circle, so
-        /// their spacing is the chord between neighbours. The ratio is reset to 0 when it comes out
-        /// NaN or infinite.
+        /// axial force plus the shear key, when there is one, plus the anchor bolts, each taking
+        /// the smaller of its shear resistances (6.2.2(7)) and of its bearing on the plate (table
+        /// 3.4). The bolts stand on a circle, so their spacing is the chord between neighbours.
+        /// The ratio is 0 only when there is neither force nor resistance (NaN).
         /// </summary>
         private void CalculateShearResistance(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
         {
@@ -22,6 +22,20 @@ namespace EC3.Calc
             shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD = data.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM;
             shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN = data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK < 0d ? Abs(ValueToKilo(data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK)) : 0d;
             shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK = shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD * shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
+
+            // The shear key, as the rectangular base checks it about its major axis: the concrete
+            // bears on its depth below the grout over its width, depth b fck / γc, and its welds
+            // take fu a L / (√3 γM2), fu the weaker of plate and key, along both sides of its web
+            // (round its outline for sections of types 1 to 4); the key takes the smaller.
+            if (data.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE)
+            {
+                double length = data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type >= 1 && data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type <= 4
+                    ? 2d * data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL + data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII
+                    : 2d * (data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL - data.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB);
+                shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK = ValueToKilo(MilliToValue(data.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH - data.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM) * MilliToValue(data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII) * data.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB / data.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ);
+                shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP = ValueToKilo(Min(data.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP, data.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME) * MilliToValue(data.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN) * MilliToValue(length) / (Sqrt(3d) * data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC));
+                shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL = Min(shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK, shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP);
+            }
 
             // One anchor bolt in shear: the smaller of alpha_v fub A / gammaM2 and
             // alpha_bc fub A / gammaM2, with alpha_bc = 0.44 - 0.0003 fyb.
@@ -50,10 +64,10 @@ namespace EC3.Calc
             shear.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM = KiloToValue(shear.AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF * shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK * shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ / data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC);
             shear.DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG = Min(shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, shear.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM);
 
-            // Total resistance = count × bolt resistance + friction.
-            shear.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM = data.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK * shear.DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG + shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK;
+            // Total resistance = count × bolt resistance + key + friction.
+            shear.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM = data.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK * shear.DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG + shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL + shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK;
             data.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM = shear.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM;
-            data.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE = ZeroIfNotFinite(Abs(ValueToKilo(data.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / data.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM));
+            data.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE = ZeroIfNaN(Abs(ValueToKilo(data.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / data.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM));
         }
         #endregion
     }

@@ -197,6 +197,9 @@ namespace EC3.Calc
             public double FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM;
             public double DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG;
             public double LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM;
+            public double MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK;
+            public double KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP;
+            public double IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL;
         }
 
         /// <summary>

@@ -149,7 +149,7 @@ namespace EC3.Calc
             SetFT1Rd(result, ToResultDouble(ringRd));
             SetFT3Rd(result, ToResultDouble(input.Number * ftRd));
             SetNjRd(result, ToResultDouble(njRd));
-            SetTensionConditionProportion(result, ToResultDouble(ZeroIfNotFinite(tension / njRd)));
+            SetTensionConditionProportion(result, ToResultDouble(ZeroIfNaN(tension / njRd)));
 
             // Shear: the bolts in shear (αv fub As / γM2) and in bearing on the plate
             // (k1 αb fu d tp / γM2).
@@ -161,7 +161,7 @@ namespace EC3.Calc
             SetFvRd(result, ToResultDouble(fvRd));
             SetFbRd(result, ToResultDouble(fbRd));
             SetVjRd(result, ToResultDouble(vjRd));
-            SetShearConditionProportion(result, ToResultDouble(ZeroIfNotFinite(Abs(shear) / vjRd)));
+            SetShearConditionProportion(result, ToResultDouble(ZeroIfNaN(Abs(shear) / vjRd)));
 
             // The upper tube's section: tension, bending and shear resistances.
             double ntRd = formulas.GetAxialResistance(area, upperYield);
@@ -170,10 +170,10 @@ namespace EC3.Calc
             SetNtRd(result, ToResultDouble(ntRd));
             SetMcRd(result, ToResultDouble(mcRd));
             SetVcRd(result, ToResultDouble(vcRd));
-            SetNNtRdProportion(result, ToResultDouble(ZeroIfNotFinite(Abs(input.AxialForce) / ntRd)));
-            SetNNcRdProportion(result, ToResultDouble(ZeroIfNotFinite(Abs(input.AxialForce) / ntRd)));
-            SetMMcRdProportion(result, ToResultDouble(ZeroIfNotFinite(Abs(input.BendingMoment) / mcRd)));
-            SetVVcRdProportion(result, ToResultDouble(ZeroIfNotFinite(Abs(shear) / vcRd)));
+            SetNNtRdProportion(result, ToResultDouble(ZeroIfNaN(Abs(input.AxialForce) / ntRd)));
+            SetNNcRdProportion(result, ToResultDouble(ZeroIfNaN(Abs(input.AxialForce) / ntRd)));
+            SetMMcRdProportion(result, ToResultDouble(ZeroIfNaN(Abs(input.BendingMoment) / mcRd)));
+            SetVVcRdProportion(result, ToResultDouble(ZeroIfNaN(Abs(shear) / vcRd)));
 
             // The plate thickness that prying asks for (a warning when the plate is thinner).
             ArrayList warnings = new ArrayList();
@@ -196,10 +196,13 @@ namespace EC3.Calc
             return ultimateStrength >= 1000d ? 0.5 : 0.6;
         }
 
-        /// <summary>A ratio that came out NaN or infinite (a zero resistance) is reported as 0.</summary>
-        private static double ZeroIfNotFinite(double ratio)
+        /// <summary>
+        /// A ratio of no force to no resistance (NaN) is reported as 0; a force on a zero
+        /// resistance stays infinite, so its check fails.
+        /// </summary>
+        private static double ZeroIfNaN(double ratio)
         {
-            return double.IsNaN(ratio) || double.IsInfinity(ratio) ? 0d : ratio;
+            return double.IsNaN(ratio) ? 0d : ratio;
         }
     }
 }

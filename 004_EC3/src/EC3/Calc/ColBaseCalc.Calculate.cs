@@ -167,7 +167,7 @@ namespace EC3.Calc
 
             ratio = 0.0;
             foreach (double value in new double[] { compressionRatio, tensionRatio, webRatio, bendingRatio, shear.ShearRatio })
-                if (!IsNotANumber(value) && !IsInfinite(value))
+                if (!IsNotANumber(value))
                     ratio = Math.Max(ratio, value);
 
             ColBaseResultData result = new ColBaseResultData();
@@ -176,6 +176,7 @@ namespace EC3.Calc
             result.M = Units.ValueToKilo(f.Moment);
             result.V = shearForce;
             result.ym0 = code.PartialSafetyCoeffM0;
+            result.ym1 = code.PartialSafetyCoeffM1;
             result.ym2 = code.PartialSafetyCoeffM2;
             result.NcRd = d.BearingCapacity;
             SetCompressionConditionProportion(result, (ResultDouble)compressionRatio);
@@ -185,12 +186,21 @@ namespace EC3.Calc
             SetMRd(result, (ResultDouble)Units.ValueToKilo(momentResistance));
             SetZ(result, (ResultDouble)(d.LeverArmTension + d.LeverArmCompression));
             SetE(result, (ResultDouble)d.Eccentricity);
-            SetBendingConditionProportion(result, (ResultDouble)(IsNotANumber(bendingRatio) || IsInfinite(bendingRatio) ? 0.0 : bendingRatio));
+            SetBendingConditionProportion(result, (ResultDouble)(IsNotANumber(bendingRatio) ? 0.0 : bendingRatio));
             SetFvRd(result, (ResultDouble)shear.Shear.BoltShearResistance);
             SetFbRd(result, (ResultDouble)shear.Shear.BearingResistance);
             SetFfRd(result, (ResultDouble)shear.Shear.FrictionResistance);
             SetVjRd(result, (ResultDouble)shear.ShearResistance);
             SetShearConditionProportion(result, (ResultDouble)shear.ShearRatio);
+
+            // An anchor's tension resistance 0.9 fub As / γM2, and the column's own resistances
+            // (kN, kN m) as the tube bases compute theirs: A fy / γM0, Wpl fy / γM0 and
+            // Av fy / (√3 γM0).
+            SetFtRd(result, (ResultDouble)d.BoltGroups[0].Anchor.TensionResistance);
+            double columnYield = columnMaterial.GetResistance(section);
+            result.NtRd = Units.ValueToKilo((double)section.SX * columnYield / code.PartialSafetyCoeffM0);
+            SetMcRd(result, (ResultDouble)Units.ValueToKilo((double)section.MSY * columnYield / code.PartialSafetyCoeffM0));
+            result.VcRd = Units.ValueToKilo((double)section.Avy * columnYield / (Math.Sqrt(3.0) * code.PartialSafetyCoeffM0));
             return result;
         }
     }

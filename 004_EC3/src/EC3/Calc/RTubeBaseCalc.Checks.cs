@@ -144,7 +144,7 @@ namespace EC3.Calc
             data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML = outerLength * outerWidth - innerLength * innerWidth;
             data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK = ComputeBearingStrength(data, outerWidth, outerLength);
             data.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = KiloToValue(data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML * data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK);
-            data.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = ZeroIfNotFinite(Abs(ValueToKilo(data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / data.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH));
+            data.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = ZeroIfNaN(Abs(ValueToKilo(data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / data.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH));
         }
 
         /// <summary>
@@ -191,13 +191,16 @@ namespace EC3.Calc
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = compression;
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = Min(tension, compression);
             data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
-            data.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = ZeroIfNotFinite(Abs(ValueToKilo(data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF));
+            data.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = ZeroIfNaN(Abs(ValueToKilo(data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF));
         }
 
-        /// <summary>A ratio that came out NaN or infinite (a zero resistance) is reported as 0.</summary>
-        private static double ZeroIfNotFinite(double ratio)
+        /// <summary>
+        /// A ratio of no force to no resistance (NaN) is reported as 0; a force on a zero
+        /// resistance stays infinite, so its check fails.
+        /// </summary>
+        private static double ZeroIfNaN(double ratio)
         {
-            return IsNaN(ratio) || IsInfinity(ratio) ? 0d : ratio;
+            return IsNaN(ratio) ? 0d : ratio;
         }
 
         /// <summary>
@@ -250,7 +253,9 @@ namespace EC3.Calc
             SetMY(result, ToResultDouble(ValueToKilo(secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP)));
             SetVY(result, ToResultDouble(ValueToKilo(secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA)));
 
-            // Tension of the bolt rows.
+            // Tension of the bolt rows, and an anchor's own tension resistance 0.9 fub As / γM2
+            // (each row's, from the tension check).
+            SetFtRd(result, ToResultDouble(primary.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[0].CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL));
             SetNjRd(result, ToResultDouble(primary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP));
             SetNjRdy(result, ToResultDouble(secondary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP));
             SetTensionConditionProportion(result, ToResultDouble(primary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB));
@@ -262,6 +267,8 @@ namespace EC3.Calc
             result.NcRd = (ResultDouble)primary.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH;
             result.CompressionConditionProportion = (ResultDouble)primary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN;
             result.CompressionConditionProportiony = (ResultDouble)secondary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN;
+            result.MRd = (ResultDouble)primary.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
+            result.MRdy = (ResultDouble)secondary.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
             result.BendingConditionProportion = (ResultDouble)primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE;
             result.BendingConditionProportiony = (ResultDouble)secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE;
             result.BiaxialBendingConditionProportion = (ResultDouble)(primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE + secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE);
