@@ -146,11 +146,14 @@ namespace EC3.Calc
             result.ym3 = code.PartialSafetyCoeffM3;
         }
 
-        /// <summary>The largest of the ratios that are numbers.</summary>
+        /// <summary>
+        /// The largest of the ratios that are numbers; a force on a zero resistance (infinite)
+        /// governs, so its check fails.
+        /// </summary>
         private static double Governing(double ratio, params double[] values)
         {
             foreach (double value in values)
-                if (!double.IsNaN(value) && !double.IsInfinity(value))
+                if (!double.IsNaN(value))
                     ratio = Math.Max(ratio, value);
             return ratio;
         }
