@@ -22,13 +22,23 @@ namespace EC3.Tests.Calc
             Func<double, double> ratio = factor =>
             {
                 ProjectData data = BeamToColumn(factor);
+                var s355 = new Material();
+                s355.Name = "S355";
+                s355.Type = Material.MaterialType.Steel;
+                s355.Resistance = 355e6;
+                s355.Maximum = 490e6;
+                s355.Young = 210e9;
+                data.General.Materials.Items.Add(s355);
+                data.Element.BCFData.ColumnMaterial.Index = 1;
 
                 var result = (BCFResultData)new Calculator().Calculate(data).BCFResultData;
 
-                // An extended end plate of an IPE 300 on an HEB 300 with M24 10.9 bolts: four
-                // rows, the column web limiting their sum.
+                // An extended end plate of an IPE 300 on an HEB 300 of S355 with M24 10.9 bolts:
+                // four rows, the beam's flange in compression, Wpl fy / (h - tf), limiting their
+                // sum, so that the joint stays below the beam's plastic moment (635 cm³ x 235 MPa
+                // = 149.3 kN m).
                 Assert.Equal(4, result.TensionCapacityRows.Count);
-                Assert.InRange((double)result.MjRd, 50.0, 500.0);
+                Assert.InRange((double)result.MjRd, 50.0, 149.3);
                 return data.Issue.BCFRatio;
             };
 
@@ -174,7 +184,11 @@ namespace EC3.Tests.Calc
                 data.Issue.ApexForces.Forces.VBarForce = -40e3 * factor;
                 data.Issue.ApexForces.Forces.NBarForce = -200e3 * factor;
 
-                Assert.NotNull(new Calculator().Calculate(data).ApexResultData);
+                var result = (ApexResultData)new Calculator().Calculate(data).ApexResultData;
+
+                // The plate's tension resistance: its four rows of two of the first bolts (As 14.2
+                // mm², fub 300 MPa), each row limited by its bolts' 0.9 fub As / γM2.
+                Assert.Equal(4 * 2 * 0.9 * 300 * 14.2 / 1.25 / 1000, (double)result.NtRd, 2);
                 return data.Issue.ApexRatio;
             };
 
@@ -197,10 +211,14 @@ namespace EC3.Tests.Calc
                 splice.SplicesFlange.Thickness = 0.012;
                 splice.SplicesFlange.Width = 0.15;
                 splice.SplicesFlange.Height = 0.4;
+                splice.BoltWeb.DistanceSide = 0.01;
                 data.Issue.SpliceForces.Forces.Moment = 50e3 * factor;
                 data.Issue.SpliceForces.Forces.VBarForce = 40e3 * factor;
 
-                Assert.NotNull(new Calculator().Calculate(data).SpliceResultData);
+                var result = (SpliceResultData)new Calculator().Calculate(data).SpliceResultData;
+
+                // The web plate's holes 10 mm from its edge: its net section in bending governs.
+                Assert.Equal(data.Issue.SpliceRatio, (double)result.PlateWebHolesLeft.ratioMcRdnet, 9);
                 return data.Issue.SpliceRatio;
             };
 

@@ -68,6 +68,8 @@ namespace EC3.Calc
 				SetWFuBwYm2(result, ToResultDouble(ValueToMega(GetWeldFuBwYm(welds))));
 				SetWFuYm2(result, ToResultDouble(ValueToMega(GetWeldFu09Ym(welds))));
 				SetBw(result, ToResultDouble(GetWeldBw(welds)));
+				SetNtRd(result, ToResultDouble(TensionResistance(forces.Forces.Moment, data.Element.CodeParameters)));
+				SetNNtRdProportion(result, ToResultDouble((double)result.N / (double)result.NtRd));
 				result.WeldsConditionProportion1 = weldRatio1;
 				SetWeldsConditionProportion2(result, ToResultDouble(weldRatio2));
 			}
@@ -127,6 +129,96 @@ namespace EC3.Calc
 			input.UpStiffeners = Stiffeners(apexData.StiffenerUpper, apexData.WeldThickStiffUpper, GetBetaUp(apexData));
 			input.BotStiffeners = Stiffeners(apexData.StiffenerLower, apexData.WeldThickStiffLower, GetBetaLow(apexData));
 			return input;
+		}
+
+		/// <summary>
+		/// The joint's resistance to a tension in the beams (kN, EN 1993-1-8, 6.2.7.2): the end
+		/// plate's bolt rows in mm (Run), their T-stubs' effective lengths (CalculateEffectiveLengths,
+		/// table 6.6: the first row between the flanges is the one next to the tension flange), and
+		/// the rows' tension resistances summed (CalculateRowResistances, table 6.2), each row at
+		/// most its two bolts' 0.9 fub As / γM2, the first beam's web in tension (6.2.6.8) limiting
+		/// the rows between its flanges.
+		/// </summary>
+		private double TensionResistance(double moment, CodeParametersData code)
+		{
+			Section beam = apexData.Beam1Section.Selected;
+			BoltData bolts = apexData.Bolt;
+			ApexData = _apex = apexData;
+			var input = new ApexInput();
+			input.Moment1 = moment;
+			input.StiffenerUpperMoments = new System.Collections.Generic.List<double>();
+			foreach (double space in bolts.ListSpaces)
+				input.StiffenerUpperMoments.Add(Units.ValueToMilli(space));
+			input.BeamHeight = Units.ValueToMilli(bolts.DistanceUpper);
+			input.BeamThickness2 = Units.ValueToMilli(bolts.DistanceLower);
+			input.BeamTypeHeight = input.Beam2Height = Units.ValueToMilli(apexData.Plate1.Height);
+			input.EndPlateUpper = Units.ValueToMilli(apexData.EndPlateUpper);
+			input.KappaUpper = Units.ValueToMilli(apexData.EndPlateLower);
+			input.EdgePlatesHeight = Units.ValueToMilli((double)beam.ES);
+			input.BeamTypeWidth = Units.ValueToMilli((double)beam.EA);
+			input.Beam2EA = Units.ValueToMilli(bolts.Width);
+			input.Beam2ES = Units.ValueToMilli((apexData.Plate1.Width - bolts.Width) / 2);
+			input.StiffenerUpperHeight = Units.ValueToMilli(apexData.StiffenerUpper.Thickness);
+			input.StiffenerUpperThickness = Units.ValueToMilli(apexData.StiffenerUpper.FlangeThickness);
+			input.StiffenerLowerHeight = input.StiffenerLowerWidth = Units.ValueToMilli(apexData.StiffenerLower.Thickness);
+			input.StiffenerLowerThickness = Units.ValueToMilli(apexData.StiffenerLower.FlangeThickness);
+			input.Weld1 = Units.ValueToMilli(apexData.WeldThickFlange);
+			input.Weld4 = Units.ValueToMilli(apexData.WeldThickStiffLower);
+			input.Weld5 = Units.ValueToMilli(apexData.WeldThickStiffUpper);
+			input.Weld6 = Units.ValueToMilli(apexData.WeldThickWeb);
+			var apexRows = Run(input);
+
+			var boltRows = new System.Collections.Generic.List<BoltRow>();
+			foreach (ApexRow apexRow in apexRows)
+			{
+				ApexResult r = apexRow.Result;
+				var row = new BoltRow();
+				row.Input = new BoltRowInput();
+				row.Input.M = r.Offset;
+				row.Input.E = r.Es;
+				row.Input.Mx = r.DistanceM;
+				row.Input.Ex = r.EdgeLength;
+				row.Input.P = r.W;
+				row.Input.M2 = r.M2;
+				row.Input.NextToStiffener = r.IsBetween && !boltRows.Exists(b => b.Input.NextToStiffener);
+				boltRows.Add(row);
+			}
+			CalculateEffectiveLengths(boltRows);
+
+			var rows = new System.Collections.Generic.List<RowData>();
+			for (int i = 0; i < boltRows.Count; i++)
+			{
+				BoltRowInput b = boltRows[i].Input;
+				RowLengths l = boltRows[i].Lengths;
+				var row = new RowData();
+				// A row on a plate's extension is a T-stub of mx and ex (6.2.6.5 (3)).
+				row.Geometry = new RowDataGeometry();
+				row.Geometry.WeldDistance = b.Mx > 0 ? b.Mx : b.M;
+				row.Geometry.EdgeDistance = b.Mx > 0 ? b.Ex : b.E;
+				row.Geometry.InGroup = apexRows[i].Result.IsBetween;
+				row.Geometry.IsFirstInGroup = b.NextToStiffener;
+				row.Lengths = new RowDataLengths();
+				row.Lengths.Mode1Length = row.Lengths.WebEffectiveLength = l.Leff1;
+				row.Lengths.Mode2Length = l.Leff2;
+				row.Lengths.CircularGroupLength = l.GroupLeffCp;
+				row.Lengths.NonCircularGroupLength = l.GroupLeffNc;
+				row.Results = new RowResults();
+				row.Results.GroupRows = new System.Collections.Generic.List<GroupCapacityRow>();
+				row.Results.WebGroupRows = new System.Collections.Generic.List<GroupCapacityRow>();
+				rows.Add(row);
+			}
+
+			var parameters = new ConnectionParameters();
+			parameters.GammaM0 = code.PartialSafetyCoeffM0;
+			parameters.GammaM2 = code.PartialSafetyCoeffM2;
+			parameters.PlateMaterial = apexData.PlateMaterial.Selected;
+			parameters.PlateThickness = Units.ValueToMilli(apexData.Plate1.Thickness);
+			parameters.TensileArea = bolts.BoltDiameter.Selected.SectionEff;
+			parameters.UltimateStrength = bolts.BoltClass.Selected.TensRes;
+			parameters.WebThickness = Units.ValueToMilli((double)beam.EA);
+			parameters.WebYieldStrength = apexData.Beam1Material.Selected.GetResistance(beam);
+			boltTensionResistance = Units.ValueToKilo(0.9 * parameters.UltimateStrength * parameters.TensileArea / parameters.GammaM2);
+			return CalculateRowResistances(rows, parameters, boltTensionResistance);
 		}
 
 		private static BeamStiffeners Stiffeners(StiffenerData stiffener, double weld, double angle)

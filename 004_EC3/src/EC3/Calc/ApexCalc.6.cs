@@ -364,9 +364,9 @@ namespace EC3.Calc
             }
             else if (x > hbl && x < dl)
             {
-                // Inside the free zone, alpha comes from the distances to both plate ends, and no
+                // Inside the free zone, m2 is the distance to the nearer flange's weld, and no
                 // lever distance applies.
-                result.Alpha = arf(x - al, gt - bl - x);
+                result.M2 = arf(x - al, gt - bl - x);
                 result.DistanceM = 0;
                 result.IsBetween = true;
             }

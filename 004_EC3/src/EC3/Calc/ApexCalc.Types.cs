@@ -34,7 +34,7 @@ namespace EC3.Calc
 
         internal partial class ApexResult
         {
-            public double Alpha;
+            public double M2;
             public double DistanceM;
             public double EdgeLength;
             public double Es;
@@ -275,10 +275,13 @@ namespace EC3.Calc
             return BraveRex.Converters.Units.ValueToMega((double)material.Resistance);
         }
 
-        /// <summary>The alpha factor of a row between two stiffening elements (EN 1993-1-8, fig. 6.11).</summary>
+        /// <summary>
+        /// m2 of a row between the flanges: the smaller of its distances to them (EN 1993-1-8,
+        /// fig. 6.11).
+        /// </summary>
         private double arf(double first, double second)
         {
-            return CalcUtils.GetCoefficient_a(first, first, second);
+            return Math.Min(first, second);
         }
     }
 }

@@ -11,7 +11,8 @@ namespace EC3.Calc
         /// Checks the beam-to-column end plate joint for the forces, or for each of its
         /// load cases (EN 1993-1-8, 6.2.7): the bolt rows' tension resistances (BoltRowSpacing,
         /// CalcRowsEffectiveLengths, CalculateRowsResistance) limited by the column web in
-        /// compression and shear give the moment resistance, their sum the tension resistance;
+        /// compression and shear and the beam's flange in compression give the moment
+        /// resistance, their sum the tension resistance;
         /// the bolts carry the shear; the web at the beam's compression flanges is checked
         /// (CheckStiffeners) and the beam's welds to the plate (CalcHelperBCF). Returns the result
         /// of the governing case, with the members, plate and bolts as the note shows them; its
@@ -123,10 +124,15 @@ namespace EC3.Calc
             double webCompression = ToKilo(Minimum(crushing, buckling));
             // The column web panel in shear (EN 1993-1-8, 6.2.6.1): 0.9 fy Avc / (sqrt(3) gamma M0).
             double webShear = ToKilo(0.9 * ToDouble(GetMaterialResistance(columnMaterial)) * ToDouble(GetSectionAvy(column)) / (SquareRoot(3.0) * gammaM0));
+            // The beam's flange and web in compression (EN 1993-1-8, 6.2.6.7): Mc,Rd / (h - tfb),
+            // Mc,Rd the beam's plastic moment Wpl fy / gamma M0.
+            double beamCompression = ToKilo(ToDouble(GetSectionMSY(beam)) * ToDouble(GetMaterialResistance(bcfData.BeamMaterial.Selected)) / gammaM0
+                / (ToDouble(GetSectionH(beam)) - ToDouble(GetSectionES(beam))));
 
             // The rows' resistances from the tension side on, each limited so that the rows up to
-            // it carry no more than the web in compression and in shear (6.2.7.2 (7)); the moment
-            // resistance sums them over their lever arms to the compression flange.
+            // it carry no more than the column web in compression and in shear and the beam's
+            // flange in compression (6.2.7.2 (7)); the moment resistance sums them over their
+            // lever arms to the compression flange.
             List<TensionCapacityRow> tensionRows = new List<TensionCapacityRow>();
             List<BendingCapacityRow> bendingRows = new List<BendingCapacityRow>();
             List<TensionForcesInRow> rowForces = new List<TensionForcesInRow>();
@@ -134,7 +140,7 @@ namespace EC3.Calc
             List<EffLengthRow> flangeLengths = new List<EffLengthRow>();
             double sum = 0.0;
             double momentResistance = 0.0;
-            double limit = Minimum(webCompression, webShear);
+            double limit = Minimum(Minimum(webCompression, webShear), beamCompression);
             foreach (KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP row in rows)
             {
                 JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB r = row.JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB;
@@ -278,6 +284,7 @@ namespace EC3.Calc
             result.FcwcRd2 = (ResultDouble)ToResultDouble(ToKilo(buckling));
             result.Ncwc = (ResultDouble)ToResultDouble(panelShear);
             SetColumnWebCompConditionProportion(result, ToResultDouble(webCompressionRatio));
+            SetFcfbRd(result, ToResultDouble(beamCompression));
             SetFminRd(result, ToResultDouble(limit));
             SetVwcRd(result, ToResultDouble(webShear));
             SetVwc(result, ToResultDouble(panelShear));

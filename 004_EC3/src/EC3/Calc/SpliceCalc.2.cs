@@ -88,6 +88,8 @@ namespace EC3.Calc
                 result.PlateWebHolesLeft.Wynet = web.NetModulus;
                 result.PlateWebHolesLeft.McRd = web.MomentResistance;
                 result.PlateWebHolesLeft.ratioMcRd = web.MomentUtilization;
+                result.PlateWebHolesLeft.McRdnet = web.NetMomentResistance;
+                result.PlateWebHolesLeft.ratioMcRdnet = web.NetMomentUtilization;
                 result.PlateFlangeUpperHolesLeft.At = flange.GrossArea;
                 result.PlateFlangeUpperHolesLeft.Atnet = flange.NetArea;
                 result.PlateFlangeUpperHolesLeft.FEd = flange.AxialForce;
