@@ -182,6 +182,8 @@ namespace EC3.Tests.Calc
                     stiffener.Thickness = 0.01;
                     stiffener.Height = 0.1;
                 }
+                // Welds with a throat: one of none under a force fails its check.
+                apex.WeldThickWeb = apex.WeldThickFlange = apex.WeldThickStiffUpper = apex.WeldThickStiffLower = 0.006;
                 data.Issue.ApexForces.Forces.Moment = 80e3 * factor;
                 data.Issue.ApexForces.Forces.VBarForce = -40e3 * factor;
                 data.Issue.ApexForces.Forces.NBarForce = -200e3 * factor;

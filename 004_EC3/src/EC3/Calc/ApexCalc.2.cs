@@ -228,15 +228,15 @@ namespace EC3.Calc
 		}
 
 		/// <summary>
-		/// The larger of the two side ratios; a side that is not checked leaves its ratio at 0, and
-		/// a resistance of 0 gives no ratio either.
+		/// The larger of the two side ratios; a side that is not checked leaves its ratio at 0 (NaN),
+		/// and a force on a resistance of 0 (infinite) governs, so its check fails.
 		/// </summary>
 		private static double RatioOf(double upper, double lower)
 		{
 			double ratio = 0;
-			if (!double.IsNaN(upper) && !double.IsInfinity(upper))
+			if (!double.IsNaN(upper))
 				ratio = Math.Max(ratio, upper);
-			if (!double.IsNaN(lower) && !double.IsInfinity(lower))
+			if (!double.IsNaN(lower))
 				ratio = Math.Max(ratio, lower);
 			return ratio;
 		}
