@@ -88,8 +88,6 @@ namespace EC3.Tests.Calc
             ColBaseData colBase = data.Element.ColBaseData;
             colBase.CharResistFoot = 25e6;
             colBase.CharResistGrout = 25e6;
-            // Setting the concrete's strength turns recalculation back on.
-            colBase.IsReCalc = false;
             colBase.Gamma = 1.5;
             colBase.FrictCoeffGrout = 0.2;
             colBase.ColumnSection.Index = 1;

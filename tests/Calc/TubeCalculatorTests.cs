@@ -229,8 +229,6 @@ namespace EC3.Tests.Calc
         {
             tubeBase.CharResistFoot = 25e6;
             tubeBase.CharResistGrout = 25e6;
-            // Setting the concrete's strength turns recalculation back on.
-            tubeBase.IsReCalc = false;
             tubeBase.Gamma = 1.5;
             tubeBase.FrictCoeffGrout = 0.2;
             tubeBase.FoundPlate.Width = 1.2;

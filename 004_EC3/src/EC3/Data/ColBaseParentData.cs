@@ -313,11 +313,13 @@ namespace EC3.Data
                 _charResistFoot = value;
                 // A value typed in by the user marks the foundation resistance as manual.
                 // Recalculation is off while the change is announced, so listeners see the new
-                // value without redrawing or rebuilding the preview.
+                // value without redrawing or rebuilding the preview; then it is as it was (off
+                // while a project file is read).
                 IsManualFoot = DataStrings.Manual;
+                bool reCalc = IsReCalc;
                 IsReCalc = false;
                 OnPropertyChanged(DataStrings.CharResistFoot);
-                IsReCalc = true;
+                IsReCalc = reCalc;
             }
         }
 
@@ -333,9 +335,10 @@ namespace EC3.Data
             set
             {
                 m_isManualFoot = value;
+                bool reCalc = IsReCalc;
                 IsReCalc = false;
                 OnPropertyChanged(DataStrings.IsManualFoot);
-                IsReCalc = true;
+                IsReCalc = reCalc;
             }
         }
 
@@ -375,9 +378,10 @@ namespace EC3.Data
                 // A value typed in by the user marks the grout resistance as manual, with
                 // recalculation suppressed while it is announced.
                 IsManualGruot = DataStrings.Manual;
+                bool reCalc = IsReCalc;
                 IsReCalc = false;
                 OnPropertyChanged(DataStrings.CharResistGrout);
-                IsReCalc = true;
+                IsReCalc = reCalc;
             }
         }
 
@@ -388,9 +392,10 @@ namespace EC3.Data
             set
             {
                 m_isManualGruot = value;
+                bool reCalc = IsReCalc;
                 IsReCalc = false;
                 OnPropertyChanged(DataStrings.IsManualGruot);
-                IsReCalc = true;
+                IsReCalc = reCalc;
             }
         }
 
