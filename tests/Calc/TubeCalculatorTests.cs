@@ -102,6 +102,14 @@ namespace EC3.Tests.Calc
             ProjectData unbolted = CircularTubeEndPlate(1, 0);
             new Calculator().Calculate(unbolted);
             Assert.True(unbolted.Issue.CTubeEndplateRatio >= 1, unbolted.Issue.CTubeEndplateRatio.ToString());
+
+            // Edited as the pages edit it (the drawing reads the columns), the columns' length
+            // follows the web stiffeners' height.
+            App.ReportFactory.PreviewPage = new BraveRex.Reporting.PreviewPage(null);
+            Assert.NotNull(unbolted.Element.CTubeEndplateData.ColumnUp);
+            unbolted.Element.CTubeEndplateData.IsReCalc = true;
+            unbolted.Element.CTubeEndplateData.WebStiffeners.Height = 0.1;
+            Assert.Equal(0.12, unbolted.Element.CTubeEndplateData.ColumnLarge.Length, 9);
         }
 
         [Fact]

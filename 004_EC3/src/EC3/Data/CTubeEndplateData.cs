@@ -184,8 +184,8 @@ namespace EC3.Data
                 {
                     // The column lengths follow the stiffener height plus 0.02, the same rule used
                     // in GetProfileProperty.
-                    columnUp.Length = WebStiffeners.Height + 0.02;
-                    columnLow.Length = WebStiffeners.Height + 0.02;
+                    columnLarge.Length = WebStiffeners.Height + 0.02;
+                    columnSmall.Length = WebStiffeners.Height + 0.02;
                 }
                 else if (e.PropertyName == DataStrings.Es)
                 {
