@@ -35,10 +35,11 @@ namespace EC3.Tests.Calc
 
                 // An extended end plate of an IPE 300 on an HEB 300 of S355 with M24 10.9 bolts:
                 // four rows, the beam's flange in compression, Wpl fy / (h - tf), limiting their
-                // sum, so that the joint stays below the beam's plastic moment (635 cm³ x 235 MPa
-                // = 149.3 kN m).
+                // sum, so that the joint stays below the beam's plastic moment McRdBeam (635 cm³ x
+                // 235 MPa = 149.3 kN m).
                 Assert.Equal(4, result.TensionCapacityRows.Count);
                 Assert.InRange((double)result.MjRd, 50.0, 149.3);
+                Assert.Equal(149.3, (double)result.McRdBeam, 1);
                 return data.Issue.BCFRatio;
             };
 
@@ -202,9 +203,10 @@ namespace EC3.Tests.Calc
         [Fact]
         public void SpliceRatioGrowsWithTheMoment()
         {
+            ProjectData data = null;
             Func<double, double> ratio = factor =>
             {
-                ProjectData data = NewProject(ConnectionType.Splice);
+                data = NewProject(ConnectionType.Splice);
                 SpliceData splice = data.Element.SpliceData;
                 splice.BeamSection.Index = 0;
                 Bolts(splice.BoltWeb, 5, 0.05, 0.05, 0.05);
@@ -218,15 +220,26 @@ namespace EC3.Tests.Calc
                 splice.BoltWeb.DistanceSide = 0.01;
                 data.Issue.SpliceForces.Forces.Moment = 50e3 * factor;
                 data.Issue.SpliceForces.Forces.VBarForce = 40e3 * factor;
+                data.Issue.SpliceForces.Forces.NBarForce = 200e3 * factor;
 
                 var result = (SpliceResultData)new Calculator().Calculate(data).SpliceResultData;
 
-                // The web plate's holes 10 mm from its edge: its net section in bending governs.
+                // The web plate's holes 10 mm from its edge: its net section in bending governs;
+                // the flange plates' checks count only where the flanges are spliced (not here).
                 Assert.Equal(data.Issue.SpliceRatio, (double)result.PlateWebHolesLeft.ratioMcRdnet, 9);
+                // Its net modulus is the net inertia over the farther fibre, over half its 200 mm.
+                Assert.InRange((double)result.PlateWebHolesLeft.Wynet, 0, (double)result.PlateWebHolesLeft.Iynet / 100);
+                // Its tension resistance A fy / γM0 in kN, as the forces: 200 x 8 mm², 235 MPa.
+                Assert.Equal(200 * 8 * 0.235, (double)result.PlateWebHolesLeft.NplRd, 6);
                 return data.Issue.SpliceRatio;
             };
 
             AssertRatioGrows(ratio);
+
+            // A web plate of a steel without strength: the forces on its zero resistances fail.
+            data.Element.SpliceData.WebSpliceMaterial.Selected.Resistance = 0;
+            new Calculator().Calculate(data);
+            Assert.True(double.IsPositiveInfinity(data.Issue.SpliceRatio), data.Issue.SpliceRatio.ToString());
         }
 
         [Fact]

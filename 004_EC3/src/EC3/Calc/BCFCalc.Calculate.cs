@@ -126,8 +126,8 @@ namespace EC3.Calc
             double webShear = ToKilo(0.9 * ToDouble(GetMaterialResistance(columnMaterial)) * ToDouble(GetSectionAvy(column)) / (SquareRoot(3.0) * gammaM0));
             // The beam's flange and web in compression (EN 1993-1-8, 6.2.6.7): Mc,Rd / (h - tfb),
             // Mc,Rd the beam's plastic moment Wpl fy / gamma M0.
-            double beamCompression = ToKilo(ToDouble(GetSectionMSY(beam)) * ToDouble(GetMaterialResistance(bcfData.BeamMaterial.Selected)) / gammaM0
-                / (ToDouble(GetSectionH(beam)) - ToDouble(GetSectionES(beam))));
+            double beamMoment = ToKilo(ToDouble(GetSectionMSY(beam)) * ToDouble(GetMaterialResistance(bcfData.BeamMaterial.Selected)) / gammaM0);
+            double beamCompression = beamMoment / (ToDouble(GetSectionH(beam)) - ToDouble(GetSectionES(beam)));
 
             // The rows' resistances from the tension side on, each limited so that the rows up to
             // it carry no more than the column web in compression and in shear and the beam's
@@ -285,6 +285,7 @@ namespace EC3.Calc
             result.Ncwc = (ResultDouble)ToResultDouble(panelShear);
             SetColumnWebCompConditionProportion(result, ToResultDouble(webCompressionRatio));
             SetFcfbRd(result, ToResultDouble(beamCompression));
+            SetMcRdBeam(result, ToResultDouble(beamMoment));
             SetFminRd(result, ToResultDouble(limit));
             SetVwcRd(result, ToResultDouble(webShear));
             SetVwc(result, ToResultDouble(panelShear));

@@ -12,9 +12,9 @@ namespace EC3.Calc
         /// <summary>
         /// Checks the cover plates of the splice for the issue's forces, or for each of its load
         /// cases: the web plates for the axial force, moment and shear on their net section
-        /// (getNetSection) and the bearing of the web bolts (getBoltDesign), the flange plates for
-        /// the flange force M/h + N/2 on their net section. Returns the result of the governing
-        /// case; its ratio is set on the issue.
+        /// (getNetSection) and the bearing of the web bolts (getBoltDesign), and where the flanges
+        /// are spliced too, the flange plates for the flange force M/h + N/2 on their net section.
+        /// Returns the result of the governing case; its ratio is set on the issue.
         /// </summary>
         public override BaseData Calculate(ProjectData data)
         {
@@ -37,7 +37,7 @@ namespace EC3.Calc
                 BoltData webBolts = m_Data.BoltWeb;
                 double webHole = webBolts.BoltDiameter.Selected.HoleDiameter;
                 var web = new SpliceBendingIF();
-                getNetSectionResistance(f.NBarForce, webHole, webBolts.RowsCount, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
+                getNetSectionResistance(ToForceUnit(f.NBarForce), webHole, webBolts.RowsCount, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
                 // The web cover plates carry the shear and the web's share of the moment (its
                 // inertia over the beam's), in kN and kN m as getNetSection reads them.
                 ProfileData beam = m_Data.Beams;
@@ -54,13 +54,14 @@ namespace EC3.Calc
                 var flange = new SpliceIF();
                 double height = m_Data.Beams.Height;
                 double flangeForce = (height > 0 ? AbsoluteValue(f.Moment) / height : 0) + AbsoluteValue(f.NBarForce) / 2d;
-                getNetSectionResistance(flangeForce, flangeBolts.BoltDiameter.Selected.HoleDiameter, flangeBolts.ColumnCount, m_Data.SplicesFlange, m_Data.FlangeSpliceMaterial.Selected, gammaM0, gammaM2, flange);
+                if (m_Data.IsFlangeSlices)
+                    getNetSectionResistance(ToForceUnit(flangeForce), flangeBolts.BoltDiameter.Selected.HoleDiameter, flangeBolts.ColumnCount, m_Data.SplicesFlange, m_Data.FlangeSpliceMaterial.Selected, gammaM0, gammaM2, flange);
 
                 double ratio = 0;
                 foreach (double value in new[] { web.YieldUtilization, web.FractureUtilization, web.MomentUtilization, web.NetMomentUtilization, web.ShearUtilization,
                     bearingRatio, flange.YieldUtilization, flange.FractureUtilization })
                 {
-                    if (!double.IsNaN(value) && !double.IsInfinity(value))
+                    if (!double.IsNaN(value))
                         ratio = Math.Max(ratio, value);
                 }
                 if (result != null && ratio <= m_Issue.SpliceRatio)

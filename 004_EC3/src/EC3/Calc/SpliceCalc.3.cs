@@ -158,8 +158,8 @@ namespace EC3.Calc
                 result.NetArea = result.GrossArea - holesInTension * holeDiameter * thickness;
                 result.NetInertia = GetSecondMoment(section);
                 double centroid = section.Getz0();
-                // The modulus uses the distance from the net centroid to the nearer edge.
-                result.NetModulus = result.NetInertia / Minimum(centroid, width - centroid);
+                // The modulus uses the distance from the net centroid to the farther edge.
+                result.NetModulus = result.NetInertia / Math.Max(centroid, width - centroid);
             }
 
             // 抗弯

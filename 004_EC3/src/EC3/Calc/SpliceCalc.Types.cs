@@ -59,8 +59,8 @@ namespace EC3.Calc
         private static double ToMillimeter(double value) { return Units.ValueToMilli(value); }
         private static double ToMilli(double value, int decimals = 2) { return Math.Round(Units.ValueToMilli(value), decimals); }
 
-        /// <summary>A stress of the data (Pa) in MPa.</summary>
-        private static double ConvertStress(double value) { return Units.ValueToMega(value); }
+        /// <summary>A stress of the data (Pa) in kN/mm² (GPa), as the checks take forces in kN.</summary>
+        private static double ConvertStress(double value) { return Units.ValueToGiga(value); }
         private static double ConvertStrength(double value) { return Units.ValueToMega(value); }
 
         /// <summary>A force in N as the results show it (kN).</summary>
