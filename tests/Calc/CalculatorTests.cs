@@ -170,33 +170,44 @@ namespace EC3.Tests.Calc
         {
             Func<double, double> ratio = factor =>
             {
-                ProjectData data = NewProject(ConnectionType.Apex);
-                ApexData apex = data.Element.ApexData;
-                apex.Beam1Section.Index = 0;
-                apex.Beam2Section.Index = 0;
-                foreach (StiffenerData stiffener in new[] { apex.StiffenerLower, apex.StiffenerUpper })
-                {
-                    stiffener.IsPresent = true;
-                    stiffener.IsFalnge = true;
-                    stiffener.FlangeThickness = 0.012;
-                    stiffener.Thickness = 0.01;
-                    stiffener.Height = 0.1;
-                }
-                // Welds with a throat: one of none under a force fails its check.
-                apex.WeldThickWeb = apex.WeldThickFlange = apex.WeldThickStiffUpper = apex.WeldThickStiffLower = 0.006;
-                data.Issue.ApexForces.Forces.Moment = 80e3 * factor;
-                data.Issue.ApexForces.Forces.VBarForce = -40e3 * factor;
-                data.Issue.ApexForces.Forces.NBarForce = -200e3 * factor;
+                ProjectData data = Apex(factor);
 
                 var result = (ApexResultData)new Calculator().Calculate(data).ApexResultData;
 
-                // The plate's tension resistance: its four rows of two of the first bolts (As 14.2
+                // The joint's tension resistance NjRd: its four rows of two of the first bolts (As 14.2
                 // mm², fub 300 MPa), each row limited by its bolts' 0.9 fub As / γM2.
-                Assert.Equal(4 * 2 * 0.9 * 300 * 14.2 / 1.25 / 1000, (double)result.NtRd, 2);
+                Assert.Equal(4 * 2 * 0.9 * 300 * 14.2 / 1.25 / 1000, (double)result.NjRd, 2);
                 return data.Issue.ApexRatio;
             };
 
             AssertRatioGrows(ratio);
+        }
+
+        /// <summary>
+        /// Two IPE 300 at an apex, their end plates with four rows of the first bolts, stiffened
+        /// above and below with flanges, under a moment of 80 kNm, a shear of 40 kN and a
+        /// compression of 200 kN times the factor.
+        /// </summary>
+        internal static ProjectData Apex(double factor)
+        {
+            ProjectData data = NewProject(ConnectionType.Apex);
+            ApexData apex = data.Element.ApexData;
+            apex.Beam1Section.Index = 0;
+            apex.Beam2Section.Index = 0;
+            foreach (StiffenerData stiffener in new[] { apex.StiffenerLower, apex.StiffenerUpper })
+            {
+                stiffener.IsPresent = true;
+                stiffener.IsFalnge = true;
+                stiffener.FlangeThickness = 0.012;
+                stiffener.Thickness = 0.01;
+                stiffener.Height = 0.1;
+            }
+            // Welds with a throat: one of none under a force fails its check.
+            apex.WeldThickWeb = apex.WeldThickFlange = apex.WeldThickStiffUpper = apex.WeldThickStiffLower = 0.006;
+            data.Issue.ApexForces.Forces.Moment = 80e3 * factor;
+            data.Issue.ApexForces.Forces.VBarForce = -40e3 * factor;
+            data.Issue.ApexForces.Forces.NBarForce = -200e3 * factor;
+            return data;
         }
 
         [Fact]

@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Markup;
 using BraveRex.Reporting;
 using EC3.Calc;
 using EC3.Data;
+using EC3.Pages;
 using EC3.Reports;
 using Xunit;
 using Project = EC3.Tests.Calc.CalculatorTests;
@@ -58,6 +61,33 @@ namespace EC3.Tests.Notes
             Assert.InRange((double)result.MjRd, 50.0, 500.0);
             Assert.Equal(Math.Round(calculated * 100).ToString(), texts[BCFStatString.v_proport2].First());
             Assert.Equal(calculated, data.Issue.BCFRatio, 9);
+        }
+
+        [Fact]
+        public void LoadedApexNoteHoldsTheJointsTensionCheck()
+        {
+            ProjectData data = Project.Apex(1);
+            // The forces at the node (a tension and a shear), which the note's checks take.
+            data.Issue.ApexForces.Forces.NNodalForce = 10e3;
+            data.Issue.ApexForces.Forces.VNodalForce = 30e3;
+            data.Issue.ResultData = new Calculator().Calculate(data);
+            ApexResultData result = data.Issue.ResultData.ApexResultData;
+            double calculated = data.Issue.ApexRatio;
+            // The note shows the stiffeners that the geometry page's boxes show: the page as the
+            // start makes it, its two boxes connected as its XAML's loader connects them (ids 61
+            // and 73), which the facades don't run.
+            App.ApexGeometryPage = new PageApexGeometry();
+            ((IComponentConnector)App.ApexGeometryPage).Connect(61, new CheckBox());
+            ((IComponentConnector)App.ApexGeometryPage).Connect(73, new CheckBox());
+
+            StringReplacer note = Note(() => new ApexReport().CreateReplacer(result, data.Element.Name, null));
+
+            // The apex's keys are hidden texts (all alike), so each of the note's blocks keeps the
+            // last text written: the tension block its percentage N / NjRd, NjRd its four rows'
+            // 2 x 0.9 fub As / γM2 (M5, 300 MPa) summed, 10 / 24.54 kN; the note's checks give
+            // the issue the calculation's ratio anew.
+            Assert.Contains("41", Texts(note).Select(text => text.Value));
+            Assert.Equal(calculated, data.Issue.ApexRatio, 9);
         }
 
         [Fact]
