@@ -67,9 +67,11 @@ namespace EC3.Tests.Notes
         public void LoadedApexNoteHoldsTheJointsTensionCheck()
         {
             ProjectData data = Project.Apex(1);
-            // The forces at the node (a tension and a shear), which the note's checks take.
-            data.Issue.ApexForces.Forces.NNodalForce = 10e3;
-            data.Issue.ApexForces.Forces.VNodalForce = 30e3;
+            // The rafter's forces (the apex at 120°, 30° off the node's axes) that give the node,
+            // whose forces the note's checks take, a tension of 10 kN and a shear of 30 kN.
+            data.Issue.ApexForces.Forces.VBarForce = 20980.76;
+            data.Issue.ApexForces.Forces.NBarForce = 23660.25;
+            Assert.Equal(10e3, data.Issue.ApexForces.Forces.NNodalForce, 0);
             data.Issue.ResultData = new Calculator().Calculate(data);
             ApexResultData result = data.Issue.ResultData.ApexResultData;
             double calculated = data.Issue.ApexRatio;

@@ -1111,8 +1111,10 @@ namespace EC3.Data
 			StiffenersLocation = "StiffenersLocation";
 			DoubleHead = "DoubleHead";
 			Manual = "Manual";
-			UpdateShearForceForBCFAndApexTruss = "UpdateShearForceForBCFAndApexTruss";
 			OnlyDiagonalForce = "OnlyDiagonalForce";
+			// The mode in which the apex's bar forces give its nodal forces (ApexForces), the one
+			// mode that any code writes them in.
+			UpdateShearForceForBCFAndApexTruss = OnlyDiagonalForce;
 			IconApexStyle = "IconApexStyle";
 			IconBCFStyle = "IconBCFStyle";
 			IconBBClipStyle = "IconBBClipStyle";
