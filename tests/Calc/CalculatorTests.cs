@@ -74,6 +74,8 @@ namespace EC3.Tests.Calc
                 Assert.True((double)result.FTRd > 0);
                 // The column's A fy / γM0 (kN), HEB 300 in S235.
                 Assert.Equal((2 * 0.3 * 0.019 + (0.3 - 2 * 0.019) * 0.011) * 235e3, (double)result.NtRd, 1);
+                // Its member check under the moment: |M| / Mc,Rd.
+                Assert.Equal(50.0 * factor / (double)result.McRd, (double)result.MMcRdProportion, 3);
                 return data.Issue.ColBaseRatio;
             };
 

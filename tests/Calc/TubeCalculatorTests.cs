@@ -75,6 +75,8 @@ namespace EC3.Tests.Calc
                 Assert.Equal(100.0 * factor / (double)result.NjRd, (double)result.TensionConditionProportion, 2);
                 Assert.Equal(ShsArea * Fy / 1000.0, (double)result.NtRd, 1);
                 Assert.Equal((double)result.NjRd * 0.245 / (0.095 / 0.2 + 1), (double)result.MRd, 3);
+                // The column's own Mc,Rd is kept with its ratio |M| / Mc,Rd.
+                Assert.Equal(20.0 * factor / (double)result.McRd, (double)result.MMcRdProportion, 3);
                 return data.Issue.RTubeBaseRatio;
             };
 

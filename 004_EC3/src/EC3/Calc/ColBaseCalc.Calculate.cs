@@ -13,9 +13,9 @@ namespace EC3.Calc
         /// 1993-1-8, 6.2.6 to 6.2.8): the concrete under the plate in compression
         /// (CalculateBearingCapacity), the anchor bolts' T-stub groups in tension
         /// (CalculateTensionRatios, on the rows and groups CalcHelperColBase lays out), the moment
-        /// resistance from both (CalculateGoverningResistance) and the base in shear (the shear
-        /// check of the bolts, the shear key and the friction). Returns the result of the
-        /// governing case; its ratio is set on the issue.
+        /// resistance from both (CalculateGoverningResistance), the base in shear (the shear
+        /// check of the bolts, the shear key and the friction) and the column's own section.
+        /// Returns the result of the governing case; its ratio is set on the issue.
         /// </summary>
         public override BaseData Calculate(ProjectData data)
         {
@@ -165,8 +165,20 @@ namespace EC3.Calc
             double tensionRatio = axialForce > 0.0 ? d.TensionRatio : 0.0;
             double webRatio = axialForce > 0.0 ? d.WebTensionRatio : 0.0;
 
+            // The column's own resistances (N, N m) as the tube bases compute theirs: A fy / γM0,
+            // Wpl fy / γM0 and Av fy / (√3 γM0); its ratios |N| / Nt,Rd (Nc,Rd alike), |M| / Mc,Rd
+            // and |V| / Vc,Rd join the governing ratio.
+            double columnYield = columnMaterial.GetResistance(section);
+            double columnAxial = (double)section.SX * columnYield / code.PartialSafetyCoeffM0;
+            double columnMoment = (double)section.MSY * columnYield / code.PartialSafetyCoeffM0;
+            double columnShear = (double)section.Avy * columnYield / (Math.Sqrt(3.0) * code.PartialSafetyCoeffM0);
+            double columnAxialRatio = Math.Abs(f.NBarForce) / columnAxial;
+            double columnMomentRatio = moment / columnMoment;
+            double columnShearRatio = Math.Abs(f.VBarForce) / columnShear;
+
             ratio = 0.0;
-            foreach (double value in new double[] { compressionRatio, tensionRatio, webRatio, bendingRatio, shear.ShearRatio })
+            foreach (double value in new double[] { compressionRatio, tensionRatio, webRatio, bendingRatio, shear.ShearRatio,
+                columnAxialRatio, columnMomentRatio, columnShearRatio })
                 if (!IsNotANumber(value))
                     ratio = Math.Max(ratio, value);
 
@@ -194,13 +206,16 @@ namespace EC3.Calc
             SetShearConditionProportion(result, (ResultDouble)shear.ShearRatio);
 
             // An anchor's tension resistance 0.9 fub As / γM2, and the column's own resistances
-            // (kN, kN m) as the tube bases compute theirs: A fy / γM0, Wpl fy / γM0 and
-            // Av fy / (√3 γM0).
+            // (kN, kN m) with their ratios, the axial one under tension or compression as N is.
             SetFtRd(result, (ResultDouble)d.BoltGroups[0].Anchor.TensionResistance);
-            double columnYield = columnMaterial.GetResistance(section);
-            result.NtRd = Units.ValueToKilo((double)section.SX * columnYield / code.PartialSafetyCoeffM0);
-            SetMcRd(result, (ResultDouble)Units.ValueToKilo((double)section.MSY * columnYield / code.PartialSafetyCoeffM0));
-            result.VcRd = Units.ValueToKilo((double)section.Avy * columnYield / (Math.Sqrt(3.0) * code.PartialSafetyCoeffM0));
+            result.NtRd = Units.ValueToKilo(columnAxial);
+            result.NcRdAdd = Units.ValueToKilo(columnAxial);
+            SetMcRd(result, (ResultDouble)Units.ValueToKilo(columnMoment));
+            result.VcRd = Units.ValueToKilo(columnShear);
+            result.NNtRdProportion = axialForce > 0.0 ? columnAxialRatio : 0.0;
+            result.NNcRdProportion = axialForce < 0.0 ? columnAxialRatio : 0.0;
+            result.MMcRdProportion = columnMomentRatio;
+            result.VVcRdProportion = columnShearRatio;
             return result;
         }
     }

@@ -269,6 +269,8 @@ namespace EC3.Calc
             result.CompressionConditionProportiony = (ResultDouble)secondary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN;
             result.MRd = (ResultDouble)primary.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
             result.MRdy = (ResultDouble)secondary.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
+            result.McRd = (ResultDouble)primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
+            result.McRdy = (ResultDouble)secondary.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
             result.BendingConditionProportion = (ResultDouble)primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE;
             result.BendingConditionProportiony = (ResultDouble)secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE;
             result.BiaxialBendingConditionProportion = (ResultDouble)(primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE + secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE);
@@ -285,6 +287,7 @@ namespace EC3.Calc
             SetNNcRdProportion(result, ToResultDouble(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
             SetVcRd(result, ToResultDouble(primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
             SetVVcRdProportion(result, ToResultDouble(primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM));
+            result.MMcRdProportion = (ResultDouble)primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO;
             SetColumnWarnings(result, new ArrayList());
 
             foreach (double ratio in new double[] {
