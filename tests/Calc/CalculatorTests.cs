@@ -240,10 +240,23 @@ namespace EC3.Tests.Calc
                 Assert.InRange((double)result.PlateWebHolesLeft.Wynet, 0, (double)result.PlateWebHolesLeft.Iynet / 100);
                 // Its tension resistance A fy / γM0 in kN, as the forces: 200 x 8 mm², 235 MPa.
                 Assert.Equal(200 * 8 * 0.235, (double)result.PlateWebHolesLeft.NplRd, 6);
+                // Without flange plates it takes the whole moment, 50 kN m times the factor.
+                Assert.Equal(50e3 * factor / (double)result.PlateWebHolesLeft.McRd, (double)result.PlateWebHolesLeft.ratioMcRd, 9);
+                // The right beam's side of the web plate, bolted alike, is the left's mirror.
+                Assert.Equal((double)result.PlateWebHolesLeft.ratioMcRdnet, (double)result.PlateWebHolesRight.ratioMcRdnet);
                 return data.Issue.SpliceRatio;
             };
 
             AssertRatioGrows(ratio);
+
+            // With the flanges spliced, the lower flange plate on the right beam (the upper-left
+            // one's mirror) governs in fracture; the web plate welded to the right beam has no
+            // holes on that side.
+            data.Element.SpliceData.IsFlangeSlices = true;
+            data.Element.SpliceData.SplToWeb2 = SpliceData.ConnectType.Welded;
+            var spliced = (SpliceResultData)new Calculator().Calculate(data).SpliceResultData;
+            Assert.Equal(data.Issue.SpliceRatio, (double)spliced.PlateFlangeLowerHolesRight.ratioNuRd, 9);
+            Assert.Equal((double)spliced.PlateWebHolesRight.At, (double)spliced.PlateWebHolesRight.Atnet);
 
             // A web plate of a steel without strength: the forces on its zero resistances fail.
             data.Element.SpliceData.WebSpliceMaterial.Selected.Resistance = 0;

@@ -11,9 +11,10 @@ namespace EC3.Calc
     {
         /// <summary>
         /// Checks the cover plates of the splice for the issue's forces, or for each of its load
-        /// cases: the web plates for the axial force, moment and shear on their net section
-        /// (getNetSection) and the bearing of the web bolts (getBoltDesign), and where the flanges
-        /// are spliced too, the flange plates for the flange force M/h + N/2 on their net section.
+        /// cases: the web plates on each beam's side for the axial force, moment and shear on their
+        /// net section (getNetSection) and the bearing of the web bolts (getBoltDesign), and where
+        /// the flanges are spliced too, the upper and lower flange plates on each side for the
+        /// flange force M/h + N/2 on their net section.
         /// Returns the result of the governing case; its ratio is set on the issue.
         /// </summary>
         public override BaseData Calculate(ProjectData data)
@@ -34,32 +35,76 @@ namespace EC3.Calc
             foreach (SpliceForces forces in cases)
             {
                 ForcesData f = forces.Forces;
+                var next = new SpliceResultData();
+                var ratios = new System.Collections.Generic.List<double>();
                 BoltData webBolts = m_Data.BoltWeb;
                 double webHole = webBolts.BoltDiameter.Selected.HoleDiameter;
-                var web = new SpliceBendingIF();
-                getNetSectionResistance(ToForceUnit(f.NBarForce), webHole, webBolts.RowsCount, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
                 // The web cover plates carry the shear and the web's share of the moment (its
-                // inertia over the beam's), in kN and kN m as getNetSection reads them.
+                // inertia over the beam's), or the whole moment where the flanges are not spliced,
+                // in kN and kN m as getNetSection reads them.
                 ProfileData beam = m_Data.Beams;
                 double webDepth = beam.Height - 2d * beam.FlangeThickness;
                 double beamInertia = beam.Ly;
-                double webShare = beamInertia > 0 ? beam.WebThickness * Math.Pow(webDepth, 3) / 12d / beamInertia : 1d;
-                getNetSection(ToForceUnit(f.NBarForce), ToForceUnit(f.VBarForce), ToForceUnit(f.Moment * webShare), webBolts, webHole, webBolts.RowsCount, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
+                double webShare = m_Data.IsFlangeSlices && beamInertia > 0 ? beam.WebThickness * Math.Pow(webDepth, 3) / 12d / beamInertia : 1d;
+                // The web plates' sides on the left (first) beam and on the right one, as the
+                // drawing has them: each with the holes and bearing of its bolts where that side is
+                // bolted, without holes where it is welded.
+                PlateWitHolesResults[] webPlates = { next.PlateWebHolesLeft, next.PlateWebHolesRight };
+                SpliceData.ConnectType[] webSides = { m_Data.SplToWeb1, m_Data.SplToWeb2 };
+                for (int side = 0; side < webPlates.Length; side++)
+                {
+                    int rows = webSides[side] == SpliceData.ConnectType.Bolted ? webBolts.RowsCount : 0;
+                    var web = new SpliceBendingIF();
+                    getNetSectionResistance(ToForceUnit(f.NBarForce), webHole, rows, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
+                    getNetSection(ToForceUnit(f.NBarForce), ToForceUnit(f.VBarForce), ToForceUnit(f.Moment * webShare), webBolts, webHole, rows, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
 
-                int webBoltCount = webBolts.RowsCount * webBolts.ColumnCount;
-                double bearing = getBoltDesign(webBolts, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM2);
-                double bearingRatio = webBoltCount > 0 ? AbsoluteValue(ToForceUnit(f.VBarForce)) / (webBoltCount * bearing) : 0;
+                    int sideBoltCount = rows * webBolts.ColumnCount;
+                    double bearing = getBoltDesign(webBolts, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM2);
+                    ratios.AddRange(new[] { web.YieldUtilization, web.FractureUtilization, web.MomentUtilization, web.NetMomentUtilization, web.ShearUtilization,
+                        sideBoltCount > 0 ? AbsoluteValue(ToForceUnit(f.VBarForce)) / (sideBoltCount * bearing) : 0 });
+                    webPlates[side].At = web.GrossArea;
+                    webPlates[side].Atnet = web.NetArea;
+                    webPlates[side].FEd = web.AxialForce;
+                    webPlates[side].NplRd = web.GrossYieldResistance;
+                    webPlates[side].NuRd = web.NetFractureResistance;
+                    webPlates[side].ratioNplRd = web.YieldUtilization;
+                    webPlates[side].ratioNuRd = web.FractureUtilization;
+                    webPlates[side].Av = web.ShearArea;
+                    webPlates[side].Avnet = web.NetShearArea;
+                    webPlates[side].VplRd = web.ShearResistance;
+                    webPlates[side].ratioVplRd = web.ShearUtilization;
+                    webPlates[side].Wy = web.ElasticModulus;
+                    webPlates[side].Iynet = web.NetInertia;
+                    webPlates[side].Wynet = web.NetModulus;
+                    webPlates[side].McRd = web.MomentResistance;
+                    webPlates[side].ratioMcRd = web.MomentUtilization;
+                    webPlates[side].McRdnet = web.NetMomentResistance;
+                    webPlates[side].ratioMcRdnet = web.NetMomentUtilization;
+                }
 
+                // The upper and the lower flange plates, each on the left and the right beam, under
+                // the flange force, with holes where that side is bolted.
                 BoltData flangeBolts = m_Data.BoltFlange;
-                var flange = new SpliceIF();
                 double height = m_Data.Beams.Height;
                 double flangeForce = (height > 0 ? AbsoluteValue(f.Moment) / height : 0) + AbsoluteValue(f.NBarForce) / 2d;
-                if (m_Data.IsFlangeSlices)
-                    getNetSectionResistance(ToForceUnit(flangeForce), flangeBolts.BoltDiameter.Selected.HoleDiameter, flangeBolts.ColumnCount, m_Data.SplicesFlange, m_Data.FlangeSpliceMaterial.Selected, gammaM0, gammaM2, flange);
+                TensionPlateWithHolesResults[] flangePlates = { next.PlateFlangeUpperHolesLeft, next.PlateFlangeUpperHolesRight, next.PlateFlangeLowerHolesLeft, next.PlateFlangeLowerHolesRight };
+                for (int plate = 0; m_Data.IsFlangeSlices && plate < flangePlates.Length; plate++)
+                {
+                    bool bolted = (plate % 2 == 0 ? m_Data.SplToFlange1 : m_Data.SplToFlange2) == SpliceData.ConnectType.Bolted;
+                    var flange = new SpliceIF();
+                    getNetSectionResistance(ToForceUnit(flangeForce), flangeBolts.BoltDiameter.Selected.HoleDiameter, bolted ? flangeBolts.ColumnCount : 0, m_Data.SplicesFlange, m_Data.FlangeSpliceMaterial.Selected, gammaM0, gammaM2, flange);
+                    ratios.AddRange(new[] { flange.YieldUtilization, flange.FractureUtilization });
+                    flangePlates[plate].At = flange.GrossArea;
+                    flangePlates[plate].Atnet = flange.NetArea;
+                    flangePlates[plate].FEd = flange.AxialForce;
+                    flangePlates[plate].NplRd = flange.GrossYieldResistance;
+                    flangePlates[plate].NuRd = flange.NetFractureResistance;
+                    flangePlates[plate].ratioNplRd = flange.YieldUtilization;
+                    flangePlates[plate].ratioNuRd = flange.FractureUtilization;
+                }
 
                 double ratio = 0;
-                foreach (double value in new[] { web.YieldUtilization, web.FractureUtilization, web.MomentUtilization, web.NetMomentUtilization, web.ShearUtilization,
-                    bearingRatio, flange.YieldUtilization, flange.FractureUtilization })
+                foreach (double value in ratios)
                 {
                     if (!double.IsNaN(value))
                         ratio = Math.Max(ratio, value);
@@ -68,37 +113,12 @@ namespace EC3.Calc
                     continue;
 
                 m_Issue.SpliceRatio = ratio;
-                result = new SpliceResultData();
+                result = next;
                 result.ForceName = named ? forces.Name : null;
                 result.N = ToForceUnit(f.NBarForce);
                 result.M = ToForceUnit(f.Moment);
                 result.V = ToForceUnit(f.VBarForce);
-                result.PlateWebHolesLeft.At = web.GrossArea;
-                result.PlateWebHolesLeft.Atnet = web.NetArea;
-                result.PlateWebHolesLeft.FEd = web.AxialForce;
-                result.PlateWebHolesLeft.NplRd = web.GrossYieldResistance;
-                result.PlateWebHolesLeft.NuRd = web.NetFractureResistance;
-                result.PlateWebHolesLeft.ratioNplRd = web.YieldUtilization;
-                result.PlateWebHolesLeft.ratioNuRd = web.FractureUtilization;
-                result.PlateWebHolesLeft.Av = web.ShearArea;
-                result.PlateWebHolesLeft.Avnet = web.NetShearArea;
-                result.PlateWebHolesLeft.VplRd = web.ShearResistance;
-                result.PlateWebHolesLeft.ratioVplRd = web.ShearUtilization;
-                result.PlateWebHolesLeft.Wy = web.ElasticModulus;
-                result.PlateWebHolesLeft.Iynet = web.NetInertia;
-                result.PlateWebHolesLeft.Wynet = web.NetModulus;
-                result.PlateWebHolesLeft.McRd = web.MomentResistance;
-                result.PlateWebHolesLeft.ratioMcRd = web.MomentUtilization;
-                result.PlateWebHolesLeft.McRdnet = web.NetMomentResistance;
-                result.PlateWebHolesLeft.ratioMcRdnet = web.NetMomentUtilization;
-                result.PlateFlangeUpperHolesLeft.At = flange.GrossArea;
-                result.PlateFlangeUpperHolesLeft.Atnet = flange.NetArea;
-                result.PlateFlangeUpperHolesLeft.FEd = flange.AxialForce;
-                result.PlateFlangeUpperHolesLeft.NplRd = flange.GrossYieldResistance;
-                result.PlateFlangeUpperHolesLeft.NuRd = flange.NetFractureResistance;
-                result.PlateFlangeUpperHolesLeft.ratioNplRd = flange.YieldUtilization;
-                result.PlateFlangeUpperHolesLeft.ratioNuRd = flange.FractureUtilization;
-                result.WebBoltsCount = webBoltCount;
+                result.WebBoltsCount = webBolts.RowsCount * webBolts.ColumnCount;
                 result.FlangeBoltCount = flangeBolts.RowsCount * flangeBolts.ColumnCount;
                 FillInput(result, data.Element.CodeParameters);
             }
