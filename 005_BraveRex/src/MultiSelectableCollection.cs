@@ -59,8 +59,12 @@ namespace
       #endregion Constructors
 
       #region Properties
+      /// <summary>
+      /// A new list becomes the view source of the attached selectors too, as it is when they are
+      /// attached (the project reader replaces the bolt lists after its selectors are attached).
+      /// </summary>
       public ObservableCollection<T> Items
-      { get { return items; } set { items = value; } }
+      { get { return items; } set { items = value; foreach (Selector<T> selector in selectors) selector.View.Source = items; } }
 
       [XmlIgnore] 
       public SelectorList<T> Selectors
