@@ -18,6 +18,7 @@ namespace EC3.Tests.Calc
     {
         private const double Fy = 235.0, Fub = 1000.0, As16 = 157.0, GammaM2 = 1.25;
         private const double ChsArea = Math.PI * (219.1 - 10.0) * 10.0, ShsArea = 2.0 * (200.0 + 200.0 - 20.0) * 10.0;
+        private const double ChsModulus = Math.PI / 32 * (219.1 * 219.1 * 219.1 * 219.1 - 199.1 * 199.1 * 199.1 * 199.1) / 219.1;
 
         [Fact]
         public void CircularTubeBaseRatioGrowsWithTheForces()
@@ -95,6 +96,10 @@ namespace EC3.Tests.Calc
                 // A bolt's tension resistance 0.9 fub As / γM2, the tube's A fy / γM0 (kN).
                 Assert.Equal(0.9 * Fub * As16 / GammaM2 / 1000.0, (double)result.FtRd, 2);
                 Assert.Equal(ChsArea * Fy / 1000.0, (double)result.NtRd, 1);
+                // The lower tube's side (the same CHS): its ring plate takes the least of its three
+                // modes (EN 1993-1-8 table 6.2), under Neff = N + M A / W (kN).
+                Assert.Equal(Math.Min(result.FT1RdLow.Value, Math.Min(result.FT2RdLow.Value, result.FT3RdLow.Value)), result.NjRdLow.Value, 6);
+                Assert.Equal((300.0 + 20e3 * ChsArea / ChsModulus) * factor / result.NjRdLow.Value, result.TensionConditionProportionLow.Value, 2);
                 return data.Issue.CTubeEndplateRatio;
             };
 
