@@ -136,34 +136,60 @@ namespace EC3.Tests.Calc
         {
             Func<double, double> ratio = factor =>
             {
-                ProjectData data = NewProject(ConnectionType.BBClip);
-                BBClipData clip = data.Element.BBClipData;
-                clip.Beam1Section.Index = 1;
-                clip.Beam2Section.Index = 0;
-                clip.ClipSection.Index = 0;
-                foreach (BoltData bolts in new[] { clip.BoltMain, clip.BoltSecond })
-                {
-                    Bolts(bolts, 5, 0.07, 0.07);
-                    bolts.ListSpacesColumn.Clear();
-                    bolts.ColumnCount = 1;
-                    bolts.RowsCount = 3;
-                    bolts.DistanceUpper = 0.04;
-                    bolts.DistanceLower = 0.04;
-                    bolts.DistanceSide = 0.035;
-                    bolts.DistanceSideRight = 0.035;
-                }
-                clip.Plate1.Thickness = 0.01;
-                data.Issue.BBClipForces.Forces.VBarForce = 80e3 * factor;
-                data.Issue.BBClipForces.Forces.NBarForce = 5e3 * factor;
+                ProjectData data = BeamToBeamClip(factor);
 
                 var result = (BBClipResultData)new Calculator().Calculate(data).BBClipResultData;
 
                 // Three bolts share the shear on each side.
                 Assert.Equal(80.0 * factor / 3, (double)result.Fz_m, 6);
+                // The second beam's web tears as a block at the second bolts (a regular group
+                // without moment, Veff,1): its tension plane from the beam's end past the bolts,
+                // 35 - 10 mm less half an 18 mm hole, its shear plane up to the cope, 140 + 40 + 10
+                // mm less 2.5 holes, 7.1 mm thick, S235.
+                double ant = 7.1 * (35 - 10 - 0.5 * 18), anv = 7.1 * (140 + 40 + 10 - 2.5 * 18);
+                Assert.Equal((360 * ant / 1.25 + 235 * anv / Math.Sqrt(3)) / 1000, (double)result.VeffRd_b, 6);
+                // The notched end's moment, the shear at the clearance and the cope's length.
+                Assert.Equal(80 * factor * 0.11, (double)result.MEd, 6);
                 return data.Issue.BBClipRatio;
             };
 
             AssertRatioGrows(ratio);
+        }
+
+        /// <summary>
+        /// An IPE 300 on an HEB 300 with a 220 mm clip (an IPE 300's legs), 40 mm below the IPE's
+        /// top, 10 mm off the HEB's web, the IPE coped 100 mm long and 30 mm deep at the top, bolted
+        /// on both sides with three M16 each, under a shear of 80 kN and an axial force of 5 kN
+        /// times the factor.
+        /// </summary>
+        internal static ProjectData BeamToBeamClip(double factor)
+        {
+            ProjectData data = NewProject(ConnectionType.BBClip);
+            BBClipData clip = data.Element.BBClipData;
+            foreach (BoltData bolts in new[] { clip.BoltMain, clip.BoltSecond })
+            {
+                Bolts(bolts, 5, 0.07, 0.07);
+                bolts.ListSpacesColumn.Clear();
+                bolts.ColumnCount = 1;
+                bolts.RowsCount = 3;
+                bolts.DistanceUpper = 0.04;
+                bolts.DistanceLower = 0.04;
+                bolts.DistanceSide = 0.035;
+                bolts.DistanceSideRight = 0.035;
+            }
+            clip.Beam1Section.Index = 1;
+            clip.Beam2Section.Index = 0;
+            clip.ClipSection.Index = 0;
+            clip.Plate1.Thickness = 0.01;
+            clip.L = 0.22;
+            clip.Du = 0.04;
+            clip.Dl = 0.04;
+            clip.C = 0.01;
+            clip.Au = 0.1;
+            clip.Bu = 0.03;
+            data.Issue.BBClipForces.Forces.VBarForce = 80e3 * factor;
+            data.Issue.BBClipForces.Forces.NBarForce = 5e3 * factor;
+            return data;
         }
 
         [Fact]

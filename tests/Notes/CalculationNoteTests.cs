@@ -93,6 +93,26 @@ namespace EC3.Tests.Notes
         }
 
         [Fact]
+        public void BeamToBeamClipNoteGivesTheWeldedClipsRatio()
+        {
+            ProjectData data = Project.BeamToBeamClip(1);
+            data.Element.BBClipData.ToMainBeam = ConectType.Welded;
+            data.Element.BBClipData.WeldThickMain = 0.003;
+            data.Issue.ResultData = new Calculator().Calculate(data);
+            BBClipResultData result = data.Issue.ResultData.BBClipResultData;
+            double calculated = data.Issue.BBClipRatio;
+
+            StringReplacer note = Note(() => new BBClipReport().CreateReplacer(result, data.Element.Name, null));
+
+            // The clip's 3 mm weld to the main beam governs, its stresses together against
+            // fu / (βw γM2); the note's checks (the weld's, the second bolts', the blocks' and the
+            // net sections') give the issue the calculation's ratio anew.
+            Assert.Equal((double)result.WeldsConditionProportion2M, calculated, 9);
+            Assert.Equal(calculated, data.Issue.BBClipRatio, 9);
+            Assert.Equal(data.Element.Name, note.Name);
+        }
+
+        [Fact]
         public void TubeTrussNoteHoldsTheBracesChordFaceCheck()
         {
             ProjectData data = TubeProject.TubeTruss(1);

@@ -107,8 +107,9 @@ namespace EC3.Calc
 		}
 
 		/// <summary>
-		/// Computes the bolt-group eccentricity and moment. The lever arms are measured from the
-		/// row or column centres, which is why the counts below are taken minus 0.5.
+		/// Computes the block tearing resistance of the angle's leg on the main beam (EN 1993-1-8,
+		/// 3.10.2): its tension and shear planes, each less (n - 0.5) holes, which is why the counts
+		/// below are taken minus 0.5.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ComputeClipEccentricity(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data, ref AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH result)

@@ -164,12 +164,12 @@ namespace EC3.Calc
         }
  
         /// <summary>
-        /// The distance is taken off twice, once for each end of the length. With length 200 and
-        /// distance 40, the result is 120.
+        /// The length less a distance at each end (a beam's depth less its two copes). With length
+        /// 200 and distances 40 and 30, the result is 130.
         /// </summary>
         private static double NetLength(double length, double distance, double other)
         {
-            return length - distance - distance;
+            return length - distance - other;
         }
  
         /// <summary>

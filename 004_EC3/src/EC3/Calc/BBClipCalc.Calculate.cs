@@ -71,7 +71,10 @@ namespace EC3.Calc
             FillInput(clip, result, code);
 
             ratio = 0.0;
-            if (main != null)
+            // Each side's bolt checks apply where it is bolted, its weld checks where it is welded.
+            bool mainBolted = clip.ToMainBeam == ConectType.Bolted;
+            bool secondBolted = clip.ToSecondBeam == ConectType.Bolted;
+            if (main != null && mainBolted)
             {
                 BoltForceResult mainForces = main.ForceResults[0];
                 double tension = main.TensionResults[0].Resistance;
@@ -80,7 +83,8 @@ namespace EC3.Calc
                 double ratioZ = mainForces.TotalForceY / main.BoltResistanceSecondDirection;
                 double tensionRatio = Math.Abs(mainForces.SecondaryForce) / tension;
                 // Shear and tension together (table 3.4): Fv / Fv,Rd + Ft / (1.4 Ft,Rd).
-                double combinedRatio = Math.Sqrt(Math.Pow(mainForces.TotalForceX, 2) + Math.Pow(mainForces.TotalForceY, 2)) / shear + Math.Abs(mainForces.SecondaryForce) / (1.4 * tension);
+                double resultant = Math.Sqrt(Math.Pow(mainForces.TotalForceX, 2) + Math.Pow(mainForces.TotalForceY, 2));
+                double combinedRatio = resultant / shear + Math.Abs(mainForces.SecondaryForce) / (1.4 * tension);
                 result.FtRd_m = tension;
                 result.FvRd_m = shear;
                 result.Fvb1xRd_m = main.BearingResults[0].Resistance;
@@ -96,9 +100,15 @@ namespace EC3.Calc
                 result.Ft_m = mainForces.SecondaryForce;
                 result.TensionConditionProportionMBolt = tensionRatio;
                 result.SimultaneousConditionProportionMBolt = combinedRatio;
+                // The shear's lever arm to the bolts and its moment, the moment's and the shear's
+                // shares of a bolt, the lever arm and moment out of the leg's plane, and the bolt's
+                // tension and shear from them.
+                SetValues(result, new Action<object, object>[] { SetE_ms, SetM0_m, SetFMx_m, SetFMz_m, SetFvz_m, SetE_mt, SetM0t_m, SetFv_m },
+                    geometry.MainEccentricity, mainForces.Moment, mainForces.MomentForceX, mainForces.MomentForceY, mainForces.DirectForceY,
+                    geometry.SecondEccentricity, mainForces.SecondaryMoment, resultant);
                 ratio = Governing(ratio, ratioX, ratioZ, tensionRatio, combinedRatio);
             }
-            if (second != null)
+            if (second != null && secondBolted)
             {
                 BoltForceResult secondForces = second.ForceResults[0];
                 double ratioX = secondForces.TotalForceX / second.BoltResistanceFirstDirection;
@@ -115,9 +125,238 @@ namespace EC3.Calc
                 result.FzRd_s = second.BoltResistanceSecondDirection;
                 result.SingleBoltXProportionSBolt = ratioX;
                 result.SingleBoltZProportionSBolt = ratioZ;
-                ratio = Governing(ratio, ratioX, ratioZ);
+                // The second bolts' group has no moment out of its plane (their tension is 0); their
+                // shear and tension together as the main bolts'.
+                double secondShear = Math.Sqrt(Math.Pow(secondForces.TotalForceX, 2) + Math.Pow(secondForces.TotalForceY, 2));
+                result.Ft_s = secondForces.SecondaryForce;
+                SetTensionConditionProportionSBolt(result, ToResultDouble(Math.Abs(secondForces.SecondaryForce) / result.FtRd_s));
+                SetSimultaneousConditionProportionSBolt(result, ToResultDouble(secondShear / result.FvRd_s + Math.Abs(secondForces.SecondaryForce) / (1.4 * result.FtRd_s)));
+                SetValues(result, new Action<object, object>[] { SetE_ss, SetM0_s, SetFMx_s, SetFMz_s, SetFvz_s, SetM0t_s, SetFv_s }, geometry.SecondEccentricity,
+                    secondForces.Moment, secondForces.MomentForceX, secondForces.MomentForceY, secondForces.DirectForceY, secondForces.SecondaryMoment, secondShear);
+                result.e_st = result.e_ss;
+                ratio = Governing(ratio, ratioX, ratioZ, result.TensionConditionProportionSBolt, result.SimultaneousConditionProportionSBolt);
             }
+
+            JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data = GetClipData(clip, f);
+            if (!mainBolted)
+                ratio = Governing(ratio, CheckWeld(result, data, true, ToStrength(clip.Beam1Material.Selected.Maximum), code));
+            if (!secondBolted)
+                ratio = Governing(ratio, CheckWeld(result, data, false, ToStrength(clip.Beam2Material.Selected.Maximum), code));
+            ratio = Governing(ratio, CheckBlockTearing(result, data, clip, Math.Abs(result.V), code), CheckNetSection(result, data, Math.Abs(result.N), Math.Abs(result.V), code));
             return result;
+        }
+
+        /// <summary>
+        /// The clip, its beams, welds and bolts and the case's forces as the clip's section steps
+        /// read them (ComputeClipSection: a leg's welds; ComputeClipEccentricity: the block of the
+        /// angle's leg on the main beam; CalculateClipResistances: the net sections of the second
+        /// beam and of the clip), and the second bolts' blocks as ComputeBoltForce reads them
+        /// (ClipInput): lengths in mm, strengths in MPa, the forces as the data holds them (N, N m).
+        /// </summary>
+        private JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP GetClipData(BBClipData clip, ForcesData f)
+        {
+            var data = new JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP();
+            ProfileData angle = clip.ClipAngle;
+            ProfileData second = clip.BeamSecond;
+            Material steel = clip.ClipMaterial.Selected;
+            Material secondSteel = clip.Beam2Material.Selected;
+            Bolt mainBolt = clip.BoltMain.BoltDiameter.Selected;
+            Bolt secondBolt = clip.BoltSecond.BoltDiameter.Selected;
+            PlateData plate = clip.ToClipAngelPlate == ClipAngelPlateType.ToStiffener ? clip.Stiffener : clip.Plate1;
+            SetLongLeg(data, clip.LongLegTo);
+            // The forces; the shear's sign tells to which end the blocks tear.
+            data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI = ClipInput.IsAngle = clip.IsClipAngel;
+            data.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = ClipInput.Clearance = f.VBarForce;
+            data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = ClipInput.Moment = f.Moment;
+            data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = f.NBarForce;
+            // The clip: its length, the angle's long and short legs (width, thickness), the plate's
+            // (or stiffener's) thickness and width, its steel's fy and fu.
+            data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD = data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = ClipInput.AngleHeight = ClipInput.PlateHeight = ToMilli(clip.L);
+            data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP = ClipInput.SecondLegEdge = ToMilli(Math.Max(angle.Height, angle.Width));
+            data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM = ClipInput.FirstLegEdge = ToMilli(Math.Min(angle.Height, angle.Width));
+            data.BDKFAODFCHAEMKCGEKBCGOKFMNHEOIBKIAEJ = ClipInput.SecondLegThickness = ToMilli(angle.WebThickness);
+            data.CPKHOBIPPFOANLBFIBPHNGAJBMOHGIGNMCHJ = ClipInput.FirstLegThickness = ToMilli(angle.FlangeThickness);
+            data.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = ClipInput.PlateThickness = ToMilli(plate.Thickness);
+            data.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = ClipInput.PlateEdge = ToMilli(plate.Width);
+            data.PAHMDMFBEFPNAEMMGFOPIOGCMONEPNBHMJNM = data.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = ClipInput.AngleShear = ClipInput.PlateShear = ToStrength(steel.Resistance);
+            data.ODHMCCAACCNEDNNILBNHPNAFJEKBCAHGLBMP = ClipInput.Bolts = ToStrength(steel.Maximum);
+            // The welds' throats, the beams' webs and the second beam's clearance from the main web.
+            data.KABDGBPLNFOIDLJIOLNPOBOLONPOIGHMPFAK = ToMilli(clip.WeldThickMain);
+            data.PAPFMJCCBGCLBCKJKLJNMCIBNCHAMMEANGPL = ToMilli(clip.WeldThickSecond);
+            data.BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP = ToMilli(clip.BeamMain.WebThickness);
+            data.JLHKBOPOALFMMOMAEOMOCEMOBNBOFOELPDFJ = ClipInput.WebThickness = ToMilli(second.WebThickness);
+            data.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED = ClipInput.WebOffset = ToMilli(clip.C);
+            // The shear's lever arms: to the centroid of the main leg's welds from the second
+            // beam's web, to the second leg's welds (or the second bolts) from the main beam's web;
+            // a leg's welds run along its edge and across its ends (GetEccentricityX). The welds'
+            // bending stress is taken at half the clip's length.
+            double mainLeg = clip.IsClipAngel ? (clip.LongLegTo == LongLeg.ToMain ? ClipInput.SecondLegEdge : ClipInput.FirstLegEdge) : ClipInput.PlateThickness;
+            double secondLeg = clip.IsClipAngel ? (clip.LongLegTo == LongLeg.ToSecond ? ClipInput.SecondLegEdge : ClipInput.FirstLegEdge) : ClipInput.PlateEdge;
+            data.OPLJPBNCCFNOGHPLHAFHDBPOKAGNPFILNLOA = ClipInput.WebThickness / 2 + mainLeg - GetEccentricityX(ClipInput.AngleHeight, mainLeg);
+            data.NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ = clip.ToSecondBeam == ConectType.Bolted ? ToMilli(clip.BoltSecond.DistanceSide)
+                : data.BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP / 2 + secondLeg - GetEccentricityX(ClipInput.AngleHeight, secondLeg);
+            data.MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG = data.CJBCDNJMKCABHEKHIFIDPCMDBLHOECFOEEDP = ClipInput.AngleHeight / 2;
+            // The main bolts: columns (holes across the leg), rows and their spacings, bolt and
+            // hole, the first column's distance from the heel, the end distances below and above.
+            data.JNLCBCFJNAPJNLACDKICEGFNKGMFOENPEEDN = clip.BoltMain.ColumnCount;
+            data.DKBAOEIJENKMJDDIPEOBLLPCJIHGPKGFBNPF = clip.BoltMain.RowsCount;
+            data.JNKHCLDMAIONFCJPNBPHELCJLNJNOOPDJKJO = ToMilli(clip.BoltMain.ListSpaces);
+            data.LNFNOIBDANMKCOKKDMFECOMHJLJGOIGOEEEN = mainBolt.Diameter;
+            data.OBLHKDKINOJINNIDLLGOFKGIPAPIGFENPOHP = mainBolt.HoleDiameter;
+            data.FILOPFJIIGJLDPLLFHOPBANINCCCGKAIIHFB = ToMilli(clip.BoltMain.DistanceSide);
+            data.LMJAPCGBNHDJKIBCNBGEPBNOIMLCPIILJKBG = ToMilli(clip.BoltMain.DistanceLower);
+            data.DNHJMKFMFNFFLGFCPKKIJDMLDOIHENFDAHON = ToMilli(clip.BoltMain.DistanceUpper);
+            // The second bolts as the blocks read them: columns, rows, their spacings and gauges,
+            // bolt and hole (the planes lose (n - 0.5) holes), the first column's distance from the
+            // heel, the end distances, the web beside the clip above and below (Du, Dl) less the
+            // copes' depths.
+            ClipInput.Columns = clip.BoltSecond.ColumnCount;
+            ClipInput.Rows = clip.BoltSecond.RowsCount;
+            ClipInput.Spacings = ToMilli(clip.BoltSecond.ListSpaces);
+            ClipInput.Gauges = ToMilli(clip.BoltSecond.ListSpacesColumn);
+            ClipInput.Diameter = secondBolt.Diameter;
+            ClipInput.Pitch = data.PLOCOACKPLACLAFJHAHJDLNIMGGAMMINEPMC = secondBolt.HoleDiameter;
+            ClipInput.Offset = ToMilli(clip.BoltSecond.DistanceSide);
+            ClipInput.TopEnd = ToMilli(clip.BoltSecond.DistanceUpper);
+            ClipInput.BottomEnd = ToMilli(clip.BoltSecond.DistanceLower);
+            ClipInput.TopExtension = ToMilli(clip.Du);
+            ClipInput.BottomExtension = ToMilli(clip.Dl);
+            // The second beam: its section, height, area, flange, its copes (depth, length), its
+            // steel, and the second bolts' holes across its web.
+            data.DBIFFMPGAEMOIFBGGMIFLGOFJBDNJJKLOJCC = clip.Beam2Section.Selected;
+            data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL = ToMilli(second.Height);
+            data.JMIAFGJBJBBPECLGKDPFOMJJJLNMMEGFOABI = ToSquareMilli(ToDouble(GetSectionSX(clip.Beam2Section.Selected)));
+            data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI = ToMilli(second.Width);
+            data.EGFBEFLDFMCFABNNOGFCBAPDOOMLHKFMLBGJ = ToMilli(second.FlangeThickness);
+            data.NMPPCEFHMHIALPPPFJNDFDNGINGDFJJBNGMH = ClipInput.TopLimit = ToMilli(GetUpperCopeDepth(clip));
+            data.DDAGHAGPEKMGLKIPAFBLNLPDGEACJMELDNHO = ClipInput.BottomLimit = ToMilli(GetLowerCopeDepth(clip));
+            data.BDDNBPBFENENLBECNOPFFLOHIBJPHEEHOBOF = ToMilli(GetUpperCopeLength(clip));
+            data.APNMHLPMGAECBPKOBEPFKIDCNOCEEFABAKFM = ToMilli(GetLowerCopeLength(clip));
+            // A single cope's depth (the section without copes loses a flange).
+            data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ = data.BDDNBPBFENENLBECNOPFFLOHIBJPHEEHOBOF != 0 ? data.NMPPCEFHMHIALPPPFJNDFDNGINGDFJJBNGMH : data.DDAGHAGPEKMGLKIPAFBLNLPDGEACJMELDNHO;
+            data.EPGGNKBFIIDKDMPJCLFHNGHCINIGEEJDHBOF = data.KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN = ClipInput.WebShear = ToStrength(secondSteel.Resistance);
+            ClipInput.WebBolts = ToStrength(secondSteel.Maximum);
+            data.PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB = clip.ToSecondBeam == ConectType.Bolted ? clip.BoltSecond.RowsCount : 0;
+            data.LHBIJNDGJPMFHFNMGBGNCLHFGKANMFOCDIIL = 1;
+            return data;
+        }
+
+        /// <summary>
+        /// The welds of the clip's leg on the main beam (loaded: the main side) or on the second
+        /// beam (EN 1993-1-8, 4.5.3.2): the leg's weld group (ComputeClipSection) under its share
+        /// of the shear at its lever arm, of the axial force and, on the main side, of the moment
+        /// out of the leg's plane; its stresses together, √(σ² + 3 (τx² + (τz + τv)²)), against
+        /// fu / (βw γM2), and on the main side the normal stress against 0.9 fu / γM2, fu being the
+        /// lesser of the clip's and the beam's (MPa). Returns the larger ratio.
+        /// </summary>
+        private double CheckWeld(BBClipResultData result, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data, bool loaded, double beamStrength, CodeParametersData code)
+        {
+            var weld = default(OAFHONDAJCFFHCGBPGMIENNHENHJKNIAMGGK);
+            data.CDJJNMPJKMPCMOCGHABMMEMOOKLKIMCCNLAM = beamStrength;
+            ComputeClipSection(data, loaded, ref weld);
+            double sigma = loaded ? weld.GKLJILGOFFMFGLHLBKDHJGKCHNGGOHJLGHHO : 0.0;
+            // On the second side the axial force runs along the leg, with the torsion's x part.
+            double tauX = weld.COCFILMEODMHNIIEFFKBJPOLOCANGBLOIBJJ + weld.MGMABIGMCJEEIGLAPFOGLFOFLCCEPHFNFNAC;
+            double stress = Math.Sqrt(Math.Pow(sigma, 2) + 3 * (Math.Pow(tauX, 2) + Math.Pow(weld.PFAPBADEOCAPKJJKCFBJOIFBKIGCDNGDODPP + weld.DEEGEADNCKMLJPNEMLJJKEOKCIGPBIADFLPK, 2)));
+            double limit = weld.AMJHAHEBJNPJNGMIIIDDAAEMJDJOIODDNBEK / (result.Bw * code.PartialSafetyCoeffM2);
+            // The inertias (lx along x, ly along z, their sum the polar one) in cm4, the areas
+            // (all, along z, along x) in cm2, the stresses in MPa.
+            Action<object, object>[] setters = loaded
+                ? new Action<object, object>[] { SetLx_m, (r, v) => result.ly_m = (ResultDouble)v, (r, v) => result.lo_m = (ResultDouble)v, (r, v) => result.Aw_m = (ResultDouble)v,
+                    (r, v) => result.Awz_m = (ResultDouble)v, SetAwx_m, SetTmx_m, (r, v) => result.Tmz_m = (ResultDouble)v, SetTvz_m, SetWVarSqrt_m, SetWFuBwYm2_m }
+                : new Action<object, object>[] { SetLx_s, SetLy_s, (r, v) => result.lo_s = (ResultDouble)v, SetAw_s, (r, v) => result.Awz_s = (ResultDouble)v, SetAwx_s,
+                    SetTmx_s, SetTmz_s, SetTvz_s, SetWVarSqrt_s, SetWFuBwYm2_s };
+            SetValues(result, setters, Units.ValueToTetraCenti(weld.HEANHJIMOIDJOPHKMNPNHCKGJNAKEEBPOKKL), Units.ValueToTetraCenti(weld.GPKPJEKAJLGEGKAJOFIBICBPDEFNPCKFNLJI),
+                Units.ValueToTetraCenti(weld.KDKENNOPOMMIEFCBHPCCLADFBOKEPFPGLOBM), ValueToSquareCenti(weld.BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN),
+                ValueToSquareCenti(weld.OLCNLJEOFNOFDDBGNOOLKOCJNPHOKFNGGKNF), ValueToSquareCenti(weld.MONBDHALFNBONPLKOOPFNDGKKEIHPMBGAILD), weld.COCFILMEODMHNIIEFFKBJPOLOCANGBLOIBJJ,
+                weld.PFAPBADEOCAPKJJKCFBJOIFBKIGCDNGDODPP, weld.DEEGEADNCKMLJPNEMLJJKEOKCIGPBIADFLPK, stress, limit);
+            if (!loaded)
+            {
+                SetWeldsConditionProportion1S(result, ToResultDouble(stress / limit));
+                return stress / limit;
+            }
+            double normalLimit = 0.9 * weld.AMJHAHEBJNPJNGMIIIDDAAEMJDJOIODDNBEK / code.PartialSafetyCoeffM2;
+            SetQ_m(result, ToResultDouble(sigma));
+            result.WFuYm2_m = normalLimit;
+            SetWeldsConditionProportion2M(result, ToResultDouble(stress / limit));
+            SetWeldsConditionProportion1M(result, ToResultDouble(Math.Abs(sigma) / normalLimit));
+            return Governing(0.0, stress / limit, Math.Abs(sigma) / normalLimit);
+        }
+
+        /// <summary>
+        /// Block tearing (EN 1993-1-8, 3.10.2) where a leg is bolted: the clip's leg on the second
+        /// beam and the second beam's web at the second bolts (ComputeBoltForce), the angle's leg on
+        /// the main beam (ComputeClipEccentricity), Veff,1 = fu Ant / γM2 + fy Anv / (√3 γM0) for a
+        /// regular group without moment, Veff,2 with half the tension plane's part else; each clip
+        /// of a pair takes half the shear. Returns the largest ratio V / Veff,Rd.
+        /// </summary>
+        private double CheckBlockTearing(BBClipResultData result, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data, BBClipData clip, double shear, CodeParametersData code)
+        {
+            double ratio = 0.0;
+            ClipInput.HorizontalLever = data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = code.PartialSafetyCoeffM2;
+            ClipInput.VerticalLever = data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = code.PartialSafetyCoeffM0;
+            if (clip.ToSecondBeam == ConectType.Bolted)
+            {
+                var block = default(ClipResult);
+                ComputeBoltForce(ClipInput, false, ref block);
+                ratio = SetBlock(result, block.HorizontalArm, block.VerticalArm, block.Force, ForceFactor * shear, SetAnt_a, SetAnv_a, SetVeffRd_a, SetAngleBlockTreadCondition);
+                ComputeBoltForce(ClipInput, true, ref block);
+                ratio = Governing(ratio, SetBlock(result, block.HorizontalArm, block.VerticalArm, block.Force, shear, SetAntB, SetAnvB, SetVeffRdB, SetBeamBlockTreadCondition));
+            }
+            if (clip.ToMainBeam == ConectType.Bolted && clip.IsClipAngel)
+            {
+                var block = default(AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH);
+                ComputeClipEccentricity(data, ref block);
+                ratio = Governing(ratio, SetBlock(result, block.OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO, block.BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI, block.NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM,
+                    ForceFactor * shear, SetAntAm, SetAnvAm, (r, v) => result.VeffRd_am = (ResultDouble)v, SetAngleToMainBlockTreadCondition));
+            }
+            return ratio;
+        }
+
+        /// <summary>
+        /// One block's planes (m2, in cm2), its resistance (MN, from m2 and MPa, in kN) and the
+        /// ratio of the force (kN) over it, under the note's keys of the block.
+        /// </summary>
+        private static double SetBlock(BBClipResultData result, double tensionArea, double shearArea, double resistance, double force, params Action<object, object>[] setters)
+        {
+            double ratio = force / (resistance * 1e3);
+            SetValues(result, setters, ValueToSquareCenti(tensionArea), ValueToSquareCenti(shearArea), resistance * 1e3, ratio);
+            return ratio;
+        }
+
+        /// <summary>
+        /// The net sections (EN 1993-1-1, 6.2) of the second beam's notched end and of the clip
+        /// (CalculateClipResistances, N and mm): the web's net area An, its neutral axis Zn,
+        /// inertia and elastic modulus, its net shear area Avn and Vn,pl,Rd = Avn fy / (√3 γM0),
+        /// the moment at the cope's end MEd = V (c + cope length) and Mn,el,Rd = Wnet fy / γM0
+        /// (reduced for a shear past half the web's), as the note shows them; the checks of the
+        /// axial force on the web's net and the clip's A fy / γM0 (a clip takes its share), and of
+        /// the shear on the web's and the clips' shear resistances. Returns the largest ratio.
+        /// </summary>
+        private double CheckNetSection(BBClipResultData result, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data, double axial, double shear, CodeParametersData code)
+        {
+            data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = code.PartialSafetyCoeffM0;
+            CalculateClipResistances(data);
+            OPJEPLMKJEBKCNKPCKNIEOBJAIAEMCGMNFAG net = data.FKLHEJLAIPANFBFCCKGBNHKBAMFPBJJJPHOO;
+            double[] ratios = { axial / ValueToKilo(net.HKKKLDHDCMFAPPOFEBMJEDHAJIMAOGNCEAFM), shear / ValueToKilo(net.OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP),
+                ForceFactor * axial / ValueToKilo(net.OGAHNPFKFJNNPAMMLLFPKPEPBCIBMDLMBDAJ), shear / ValueToKilo(net.DDIDMILOFAEHPNPJCJBJMKDCPKAPCBOHHNCK) };
+            // mm2, mm, mm4 and mm3 in cm2, mm, cm4 and cm3; N in kN, N mm in kN m.
+            SetValues(result, new Action<object, object>[] { SetAn, SetZn, SetLn, (r, v) => result.Weln = (ResultDouble)v, SetAvn, SetVEd, SetVnplRd, SetMEd, SetMnelRd,
+                SetNNRdbProportion, SetVVRdbProportion, SetNNRdaProportion, SetVVRdaProportion }, net.KPDLFNFNMANOMDFOOIMCPKHNCHGOBKPMBKBG / 1e2, net.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB,
+                net.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB / 1e4, net.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP / 1e3, net.AAHDAIPFNJLODOOOIKFBIFFNLCJEGHFGFNAK / 1e2, shear,
+                ValueToKilo(net.OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP), net.IKBAKMNENCJMCPBPMMFJFBNGNPAFHOJBAGFL / 1e6, net.NMEPOGFFGACKJGEGPKCFJFJKDPPLEFGKBDPA / 1e6,
+                ratios[0], ratios[1], ratios[2], ratios[3]);
+            return Governing(0.0, ratios);
+        }
+
+        /// <summary>
+        /// Writes the values, each through the setter at its place, as the result's values of the
+        /// note.
+        /// </summary>
+        private static void SetValues(BBClipResultData result, Action<object, object>[] setters, params double[] values)
+        {
+            for (int index = 0; index < setters.Length; index++)
+                setters[index](result, ToResultDouble(values[index]));
         }
 
         /// <summary>
@@ -142,8 +381,16 @@ namespace EC3.Calc
             result.SecondBoltCount = clip.BoltSecond.RowsCount * clip.BoltSecond.ColumnCount;
             result.Am = Units.ValueToMilli(clip.WeldThickMain);
             result.As = Units.ValueToMilli(clip.WeldThickSecond);
+            result.MBoltd2u = result.MainBolt.D2u;
+            result.MBoltd2l = result.MainBolt.D2l;
+            result.SBoltd2u = result.SecondBolt.D2u;
+            result.SBoltd2l = result.SecondBolt.D2l;
             result.ym0 = code.PartialSafetyCoeffM0;
+            SetYm1(result, ToResultDouble(code.PartialSafetyCoeffM1));
             result.ym3 = code.PartialSafetyCoeffM3;
+            result.ym3ser = code.PartialSafetyCoeffM3ser;
+            // The welds' correlation factor βw of the clip's steel (EN 1993-1-8, table 4.1).
+            SetBw(result, ToResultDouble(GetMaterialB(clip.ClipMaterial.Selected)));
         }
 
         /// <summary>

@@ -482,8 +482,9 @@ namespace EC3.Calc
         }
 
         // The clip's geometry as the placement checks read it (BBClipData): the cross-beam's
-        // distances from the main beam's top and bottom (Du, Dl), its copes at the top (depth Au,
-        // length Bu) and bottom (Al, Bl) and its clearance from the main beam's web (C).
+        // distances from the main beam's top and bottom (Du, Dl), its copes at the top (length Au,
+        // depth Bu, as the drawing draws them) and bottom (Al, Bl) and its clearance from the main
+        // beam's web (C).
         private static bool IsOneSideClip(BBClipData data) { return data.OneSideClip; }
         private static ProfileData GetMainBeam(BBClipData data) { return data.BeamMain; }
         private static ProfileData GetSecondBeam(BBClipData data) { return data.BeamSecond; }
@@ -491,10 +492,10 @@ namespace EC3.Calc
         private static double GetProfileHeight(object profile) { return ((ProfileData)profile).Height; }
         private static double GetUpperDistance(BBClipData data) { return data.Du; }
         private static double GetLowerDistance(BBClipData data) { return data.Dl; }
-        private static double GetUpperCopeDepth(BBClipData data) { return data.Au; }
-        private static double GetUpperCopeLength(BBClipData data) { return data.Bu; }
-        private static double GetLowerCopeDepth(BBClipData data) { return data.Al; }
-        private static double GetLowerCopeLength(BBClipData data) { return data.Bl; }
+        private static double GetUpperCopeDepth(BBClipData data) { return data.Bu; }
+        private static double GetUpperCopeLength(BBClipData data) { return data.Au; }
+        private static double GetLowerCopeDepth(BBClipData data) { return data.Bl; }
+        private static double GetLowerCopeLength(BBClipData data) { return data.Al; }
         private static double GetClearance(BBClipData data) { return data.C; }
 
         /// <summary>The clip connection's data of the current calculation.</summary>
@@ -578,7 +579,7 @@ namespace EC3.Calc
         public System.Collections.Generic.List<double> Gauges;
         public double HorizontalLever;
         public bool IsAngle;
-        public int Moment;
+        public double Moment;
         public double Offset;
         public double Pitch;
         public double PlateEdge;
