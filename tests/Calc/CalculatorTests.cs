@@ -40,6 +40,8 @@ namespace EC3.Tests.Calc
                 Assert.Equal(4, result.TensionCapacityRows.Count);
                 Assert.InRange((double)result.MjRd, 50.0, 149.3);
                 Assert.Equal(149.3, (double)result.McRdBeam, 1);
+                // The beam's own A fy / γM0 (kN), IPE 300 in S235, that the note checks it against.
+                Assert.Equal((2 * 0.15 * 0.0107 + (0.3 - 2 * 0.0107) * 0.0071) * 235e3, (double)result.NtRd, 1);
                 return data.Issue.BCFRatio;
             };
 

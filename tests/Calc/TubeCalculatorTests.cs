@@ -127,6 +127,9 @@ namespace EC3.Tests.Calc
                 Assert.Equal(2, result.TensionCapacityRows.Count);
                 Assert.Equal(0.9 * Fub * As16 / GammaM2 / 1000.0, (double)result.FtRd, 2);
                 Assert.True((double)result.NjRd > 0 && (double)result.NjRd <= 4 * (double)result.FtRd + 1e-6);
+                // The slip resistance the note shows: its four bolts' ks μ 0.7 fub As / γM3.
+                CodeParametersData code = data.Element.CodeParameters;
+                Assert.Equal(4 * code.KsCoeff * code.FricttionCoeff * 0.7 * Fub * As16 / code.PartialSafetyCoeffM3 / 1000.0, (double)result.SlVsRdSer, 2);
                 return data.Issue.RTubeEndplateRatio;
             };
 

@@ -46,20 +46,24 @@ namespace EC3.Tests.Notes
         public void BeamToColumnNoteHoldsTheJointsMomentResistanceAndItsPercentage()
         {
             ProjectData data = Project.BeamToColumn(1);
+            // The column below the joint under 3000 kN of compression.
+            data.Issue.BCFForces.LowForces.NBarForce = -3000e3;
             data.Issue.ResultData = new Calculator().Calculate(data);
             BCFResultData result = data.Issue.ResultData.BCFResultData;
             double calculated = data.Issue.BCFRatio;
 
             StringReplacer note = Note(() => new BCFReport().CreateReplacer(result, data.Element.Name, null));
 
-            // The beam, and the bending check (the governing one here) with the joint's moment
-            // resistance and its percentage as the note prints them; the note's checks give the
-            // issue the calculation's ratio anew.
+            // The beam, and the bending check with the joint's moment resistance and its
+            // percentage as the note prints them; the note's checks give the issue the
+            // calculation's ratio anew: the lower column's own, N / (A fy / γM0) of the HEB 300 in
+            // S235, which governs here.
             ILookup<string, string> texts = Texts(note).ToLookup(text => text.Key, text => text.Value);
             Assert.Equal("IPE 300", texts[BCFStatString.v_b2sect].Single());
             Assert.Equal(result.MjRd.ToString(), texts[BCFStatString.v_MjRd].First());
             Assert.InRange((double)result.MjRd, 50.0, 500.0);
-            Assert.Equal(Math.Round(calculated * 100).ToString(), texts[BCFStatString.v_proport2].First());
+            Assert.Equal(Math.Round((double)result.BendingConditionProportion * 100).ToString(), texts[BCFStatString.v_proport2].First());
+            Assert.Equal(3000 / ((2 * 0.3 * 0.019 + (0.3 - 2 * 0.019) * 0.011) * 235e3), calculated, 9);
             Assert.Equal(calculated, data.Issue.BCFRatio, 9);
         }
 

@@ -225,65 +225,36 @@ namespace EC3.Calc
 			parameters.UltimateStrength = bolts.BoltClass.Selected.TensRes;
 			parameters.WebThickness = Units.ValueToMilli((double)beam.EA);
 			parameters.WebYieldStrength = apexData.Beam1Material.Selected.GetResistance(beam);
-			boltTensionResistance = Units.ValueToKilo(0.9 * parameters.UltimateStrength * parameters.TensileArea / parameters.GammaM2);
+			// A bolt's resistances on the plate (EndPlateJoint.Bolts: e2 to the plate's side, e1 of
+			// the end rows to its ends).
+			double tp = parameters.PlateThickness;
+			var boltResistances = new EndPlateJoint.Bolts(bolts, tp, Units.ValueToMega(GetMaterialMaximum(parameters.PlateMaterial, apexData.Plate1.Thickness)),
+				input.Beam2ES, Math.Min(input.BeamHeight, input.BeamThickness2), code.PartialSafetyCoeffM2);
+			boltTensionResistance = boltResistances.FtRd;
 			double njRd = CalculateRowResistances(rows, parameters, boltTensionResistance);
 
-			// The first beam's own resistances: A fy / γM0 in tension and compression (EN 1993-1-1,
-			// 6.2.3, 6.2.4), its class's Mc,Rd (Wpl or Wel fy / γM0, 6.2.5) and Av fy / (√3 γM0) in
-			// shear (6.2.6).
+			// The first beam's own resistances (EndPlateJoint.Member).
 			Material steel = apexData.Beam1Material.Selected;
-			double fy = steel.GetResistance(beam);
-			double ntRd = Units.ValueToKilo((double)beam.SX * fy / code.PartialSafetyCoeffM0);
-			double mbplRd = Units.ValueToKilo(CalcUtils.GetMcRdClass(beam, steel, code.PartialSafetyCoeffM0));
-			double vcRd = Units.ValueToKilo((double)beam.Avy * fy / (Math.Sqrt(3.0) * code.PartialSafetyCoeffM0));
-			SetSectionClass(result, ToResultDouble(CalcUtils.GetSectionClass(beam, steel)));
-			SetNtRd(result, ToResultDouble(ntRd));
-			SetNcRd(result, ToResultDouble(ntRd));
-			SetMbplRd(result, ToResultDouble(mbplRd));
-			SetVcRd(result, ToResultDouble(vcRd));
-
-			// A bolt's resistances (table 3.4): in tension 0.9 fub As / γM2, in shear αv fub As / γM2
-			// (αv 0.6 for classes 4.6, 5.6 and 8.8, else 0.5), in bearing on the plate
-			// k1 αb fu d tp / γM2 (k1 from e2 to the plate's side; αb from e1 to the plate's end for a
-			// bolt of an end row, FbRdext, from p1 for one of an inner row, FbRd) and in punching
-			// 0.6 π dm tp fu / γM2.
-			EC3.Data.Bolt bolt = bolts.BoltDiameter.Selected;
-			BoltClass boltClass = bolts.BoltClass.Selected;
-			double tp = parameters.PlateThickness;
-			double fu = Units.ValueToMega(GetMaterialMaximum(parameters.PlateMaterial, apexData.Plate1.Thickness));
-			double d0 = bolt.HoleDiameter;
-			double alphaV = boltClass.PlastLim < 0.7 * boltClass.TensRes || boltClass.TensRes == 800 ? 0.6 : 0.5;
-			double fvRd = Units.ValueToKilo(alphaV * boltClass.TensRes * bolt.SectionEff / code.PartialSafetyCoeffM2);
-			Func<double, double> bearing = alphaD => Units.ValueToKilo(Math.Min(2.8 * input.Beam2ES / d0 - 1.7, 2.5)
-				* Math.Min(Math.Min(alphaD, boltClass.TensRes / fu), 1.0) * fu * bolt.Diameter * tp / code.PartialSafetyCoeffM2);
-			double fbRdEnd = bearing(Math.Min(input.BeamHeight, input.BeamThickness2) / (3 * d0));
-			double fbRd = input.StiffenerUpperMoments.Count > 1 ? bearing(input.StiffenerUpperMoments.Min() / (3 * d0) - 0.25) : fbRdEnd;
-			double bpRd = Units.ValueToKilo(0.6 * Math.PI * bolt.GetHeadMidDiameter(boltClass) * tp * fu / code.PartialSafetyCoeffM2);
+			var member = new EndPlateJoint.Member(beam, steel, code.PartialSafetyCoeffM0);
+			SetSectionClass(result, ToResultDouble(member.Class));
+			SetNtRd(result, ToResultDouble(member.NRd));
+			SetNcRd(result, ToResultDouble(member.NRd));
+			SetMbplRd(result, ToResultDouble(member.McRd));
+			SetVcRd(result, ToResultDouble(member.VcRd));
 			SetFtRd(result, ToResultDouble(boltTensionResistance));
-			SetFvRd(result, ToResultDouble(fvRd));
-			SetFbRd(result, ToResultDouble(fbRd));
-			result.FtRdExt = (ResultDouble)ToResultDouble(fbRdEnd);
-			SetBpRd(result, ToResultDouble(bpRd));
+			SetFvRd(result, ToResultDouble(boltResistances.FvRd));
+			SetFbRd(result, ToResultDouble(boltResistances.FbRd));
+			result.FtRdExt = (ResultDouble)ToResultDouble(boltResistances.FbRdEnd);
+			SetBpRd(result, ToResultDouble(boltResistances.BpRd));
 
-			// The rows in shear, their bolts' shear resistance reduced for a long joint by βLf (3.8),
-			// Lj the rows' span.
-			double d = bolt.Diameter;
-			double betaLf = Math.Max(0.75, Math.Min(1.0, 1 - (input.StiffenerUpperMoments.Sum() - 15 * d) / (200 * d)));
-			// A row's stiffnesses (table 6.11): the end plate in bending k5 = 0.9 leff tp³ / m³, twice
-			// (both plates), and its bolts in tension k10 = 1.6 As / Lb, Lb the two plates, a washer and
-			// half the head and nut.
-			double k10 = 1.6 * bolt.SectionEff / (2 * tp + bolts.CleatThick + (bolts.HeadHeight + bolts.NutHeight) / 2);
-			var coefficients = new RigidCoefficients();
-			coefficients.CoefficientsRow = new List<RigidCoefficientsRow>();
-			SetK10(coefficients, ToResultDouble(k10));
-			double fcfbRd = mbplRd / ((double)beam.H - (double)beam.ES);
-			double compression = 0, mjRd = 0, vjRd = 0, keffH = 0, keffHh = 0;
-			bool full = true;
+			// The rows' stiffness: the end plate in bending k5, twice (both plates), and the bolts
+			// in tension over the two plates.
+			var stiffness = new EndPlateJoint.Stiffness(bolts, 2 * tp);
+			var under = new EndPlateJoint.RowsUnderMoment(member.FcfbRd);
 			result.EffLengthRows = new List<EffLengthRow>();
 			result.TensionCapacityRows = new List<TensionCapacityRow>();
 			result.BendingCapacityRows = new List<BendingCapacityRow>();
 			result.TensionForcesInRows = new List<TensionForcesInRow>();
-			result.ShearCapacityOfRows = new List<ShearCapacityOfRow>();
 			for (int i = 0; i < rows.Count; i++)
 			{
 				BoltRowInput b = boltRows[i].Input;
@@ -322,18 +293,14 @@ namespace EC3.Calc
 					tension.FtwbRd = null;
 				tension.FtwbRdG = r.WebGroupRows;
 				tension.Ft1RdG = r.GroupRows;
-				SetTensionBpRd(tension, ToResultDouble(2 * bpRd));
+				SetTensionBpRd(tension, ToResultDouble(2 * boltResistances.BpRd));
 				SetTensionFt1Rd(tension, ToResultDouble(r.TensionResistance));
 				result.TensionCapacityRows.Add(tension);
 
 				// Under the moment, the part of the row's resistance that the compression flange
 				// still takes (Ft1RdR where it is less) at its lever arm hj.
 				double leverArm = apexRows[i].Result.FlangeDistance;
-				double accepted = leverArm > 0 ? Math.Max(0, Math.Min(r.TensionResistance, fcfbRd - compression)) : 0;
-				// isNextRow: every row in tension taken in full, the compression flange cutting none.
-				full &= leverArm <= 0 || accepted >= r.TensionResistance;
-				compression += accepted;
-				mjRd += accepted * Math.Max(leverArm, 0) / 1000;
+				double accepted = under.Accept(r.TensionResistance, leverArm);
 				var bending = new BendingCapacityRow();
 				SetBendingMpl1epRd(bending, tension.Mpl1epRd);
 				SetBendingMpl2epRd(bending, tension.Mpl2epRd);
@@ -344,7 +311,7 @@ namespace EC3.Calc
 				bending.FtwbRdG = tension.FtwbRdG;
 				bending.Ft1RdG = tension.Ft1RdG;
 				SetBendingBpRd(bending, tension.BpRd);
-				SetBendingFcFbRd(bending, ToResultDouble(fcfbRd));
+				SetBendingFcFbRd(bending, ToResultDouble(member.FcfbRd));
 				SetBendingFt1Rd(bending, tension.Ft1Rd);
 				if (accepted < r.TensionResistance)
 					SetBendingFt1RdR(bending, ToResultDouble(accepted));
@@ -354,33 +321,14 @@ namespace EC3.Calc
 				SetFtjRd(force, ToResultDouble(accepted));
 				result.TensionForcesInRows.Add(force);
 
-				// The row's effective stiffness keff = 1 / Σ 1/ki (6.3.3.1), for a row in tension.
-				double m = rows[i].Geometry.WeldDistance;
-				double k5 = 0.9 * l.Leff1 * Math.Pow(tp, 3) / Math.Pow(m, 3);
-				double keff = leverArm > 0 ? 1 / (2 / k5 + 1 / k10) : 0;
-				var stiffness = new RigidCoefficientsRow();
-				SetK5(stiffness, ToResultDouble(k5));
-				SetKeff(stiffness, ToResultDouble(keff));
-				SetKeffH(stiffness, ToResultDouble(keff * leverArm));
-				SetKeffHh(stiffness, ToResultDouble(keff * leverArm * leverArm));
-				coefficients.CoefficientsRow.Add(stiffness);
-				keffH += keff * leverArm;
-				keffHh += keff * leverArm * leverArm;
-
-				// The row's two bolts in shear and in bearing (of an end row or an inner one), and
-				// the lesser.
-				var shear = new ShearCapacityOfRow();
-				double rowShear = 2 * betaLf * fvRd;
-				double rowBearing = 2 * (i == 0 || i == rows.Count - 1 ? fbRdEnd : fbRd);
-				SetFvnRd1(shear, ToResultDouble(rowShear));
-				SetFvnRd2(shear, ToResultDouble(rowBearing));
-				SetFvnRd3(shear, ToResultDouble(Math.Min(rowShear, rowBearing)));
-				result.ShearCapacityOfRows.Add(shear);
-				vjRd += Math.Min(rowShear, rowBearing);
+				double k5 = EndPlateJoint.InBending(l.Leff1, tp, rows[i].Geometry.WeldDistance);
+				SetK5(stiffness.Row(leverArm, k5, k5), ToResultDouble(k5));
 			}
 			result.NjRd = (ResultDouble)ToResultDouble(njRd);
-			result.MjRd = mjRd;
-			SetIsNextRow(result, full);
+			result.MjRd = under.MjRd;
+			SetIsNextRow(result, under.Full);
+			double betaLf, vjRd;
+			result.ShearCapacityOfRows = EndPlateJoint.RowsInShear(bolts, rows.Count, boltResistances.FvRd, boltResistances.FbRdEnd, boltResistances.FbRd, out betaLf, out vjRd);
 			SetBLf(result, ToResultDouble(betaLf));
 			SetVjRd(result, ToResultDouble(vjRd));
 
@@ -389,60 +337,35 @@ namespace EC3.Calc
 			double moment = Math.Abs(Units.ValueToKilo(f.Moment));
 			double v = Math.Abs(Units.ValueToKilo(f.VNodalForce));
 
-			// The joint's initial stiffness Sj,ini = E zeq² keq (6.3.1, 6.3.3.1), zeq = Σ keff h² /
-			// Σ keff h, keq = Σ keff h / zeq; its secant stiffness Sj,ini / μ, μ = (1.5 Mj,Ed / Mj,Rd)^2.7
-			// above 2/3 Mj,Rd (table 6.8); the bounds of a pinned joint 0.5 E Ib / Lb and a rigid one
-			// kb E Ib / Lb (5.2.2.5, kb 8 in a braced frame, else 25).
-			double zeq = keffHh / keffH;
-			double keq = keffH / zeq;
-			double sjini = Units.ValueToMega((double)steel.Young) * zeq * zeq * keq / 1e6;
-			double mikro = moment > 2.0 / 3 * mjRd ? Math.Pow(1.5 * moment / mjRd, 2.7) : 1;
-			double beamStiffness = Units.ValueToKilo((double)steel.Young * (double)beam.IY / code.BeamLength);
-			result.RigidCoeffs = coefficients;
-			SetZeq(result, ToResultDouble(zeq));
-			SetKeq(result, ToResultDouble(keq));
-			SetMikro(result, ToResultDouble(mikro));
-			SetSjini(result, ToResultDouble(sjini));
-			SetSj(result, ToResultDouble(sjini / mikro));
-			SetSjpinn(result, ToResultDouble(0.5 * beamStiffness));
-			SetSjrig(result, ToResultDouble((code.FrameType == FrameAnalysisType.Braced ? 8 : 25) * beamStiffness));
+			// The joint's stiffness: the rows' alone.
+			stiffness.Joint(0, beam, steel, moment, under.MjRd, code);
+			result.RigidCoeffs = stiffness.Coefficients;
+			stiffness.Fill(result, SetZeq, SetKeq, SetMikro, SetSjini, SetSj, SetSjpinn, SetSjrig);
 
-			// Slip (3.9.1, one friction surface): ks μ Fp,C / γM3,ser a bolt in category B, / γM3
-			// in C, Fp,C = 0.7 fub As; in category C the plate's net section across its width
-			// (bp - 2 d0) tp fy / γM0 (table 3.2).
-			double fpC = Units.ValueToKilo(0.7 * boltClass.TensRes * bolt.SectionEff);
-			double fsRdSer = code.KsCoeff * code.FricttionCoeff * fpC / code.PartialSafetyCoeffM3ser;
-			double fsRd = code.KsCoeff * code.FricttionCoeff * fpC / code.PartialSafetyCoeffM3;
-			double vsRd = 2 * rows.Count * (code.ShearCaregory == ConnectionShearCategory.B ? fsRdSer : fsRd);
-			double nnetRd = Units.ValueToKilo((Units.ValueToMilli(apexData.Plate1.Width) - 2 * d0) * tp
-				* Units.ValueToMega(parameters.PlateMaterial.GetResistance(apexData.Plate1.Thickness)) / code.PartialSafetyCoeffM0);
-			SetSlKs(result, ToResultDouble(code.KsCoeff));
-			SetSlMu(result, ToResultDouble(code.FricttionCoeff));
-			SetSlFpC(result, ToResultDouble(fpC));
-			SetFsRdB(result, ToResultDouble(fsRdSer));
-			SetFsRdC(result, ToResultDouble(fsRd));
-			SetSlVsRdSer(result, ToResultDouble(vsRd));
-			SetSlNnetRd(result, ToResultDouble(nnetRd));
+			// Slip: two bolts a row; the plate's net section across its two holes.
+			var slip = new EndPlateJoint.Slip(bolts, 2 * rows.Count, apexData.Plate1, 2, parameters.PlateMaterial, code);
+			slip.Fill(result, SetSlKs, SetSlMu, SetSlFpC, SetSlVsRdSer, SetSlNnetRd, SetFsRdB, SetFsRdC);
 
-			// The checks: the joint's (N / NjRd in tension, M / MjRd, M / MjRd + N / NjRd (6.2.7.1
-			// (3), NcRd in compression), V / VjRd, V over the slip and the net section's
-			// resistances) and the beam's (N / NtRd, N / NcRd, M / Mc,Rd, V / Vc,Rd).
+			// The checks: the joint's (N / NjRd in tension, M / MjRd, M / MjRd + N / NjRd (NcRd in
+			// compression), V / VjRd, V over the slip and the net section's resistances) and the
+			// beam's (N / NtRd, N / NcRd, M / Mc,Rd, V / Vc,Rd).
 			double tensionRatio = n > 0 ? n / njRd : 0;
-			double bendingRatio = moment / mjRd;
-			double interaction = bendingRatio + Math.Abs(n) / (n > 0 ? njRd : ntRd);
+			double bendingRatio = moment / under.MjRd;
+			double interaction = EndPlateJoint.Interaction(bendingRatio, n, njRd, member.NRd);
 			double shearRatio = v / vjRd;
-			double slipRatio = v / vsRd;
-			double netRatio = v / nnetRd;
+			double slipRatio = v / slip.VsRd;
+			double netRatio = v / slip.NnetRd;
+			double[] beamRatios = member.Ratios(n, moment, v);
 			SetTensionConditionProportion(result, ToResultDouble(tensionRatio));
 			SetBendingConditionProportion(result, ToResultDouble(bendingRatio));
 			SetNMConditionProportion(result, ToResultDouble(interaction));
 			SetShearConditionProportion(result, ToResultDouble(shearRatio));
 			SetSlipControlConditionProportion(result, ToResultDouble(slipRatio));
 			SetSlipControlConditionProportionC(result, ToResultDouble(netRatio));
-			SetNNtRdProportion(result, ToResultDouble(Math.Abs(n) / ntRd));
-			SetNNcRdProportion(result, ToResultDouble(Math.Abs(n) / ntRd));
-			SetMMcRdProportion(result, ToResultDouble(moment / mbplRd));
-			result.VVcRdProportion = (ResultDouble)ToResultDouble(v / vcRd);
+			SetNNtRdProportion(result, ToResultDouble(beamRatios[0]));
+			SetNNcRdProportion(result, ToResultDouble(beamRatios[0]));
+			SetMMcRdProportion(result, ToResultDouble(beamRatios[1]));
+			result.VVcRdProportion = (ResultDouble)ToResultDouble(beamRatios[2]);
 			SetColWarning(result, new System.Collections.ArrayList());
 
 			// The note checks M + N only under both, the slip in categories B and C, the net section

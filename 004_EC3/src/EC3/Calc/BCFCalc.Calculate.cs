@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BraveRex.Data;
 using EC3.Data;
 
@@ -12,11 +13,13 @@ namespace EC3.Calc
         /// load cases (EN 1993-1-8, 6.2.7): the bolt rows' tension resistances (BoltRowSpacing,
         /// CalcRowsEffectiveLengths, CalculateRowsResistance) limited by the column web in
         /// compression and shear and the beam's flange in compression give the moment
-        /// resistance, their sum the tension resistance;
-        /// the bolts carry the shear; the web at the beam's compression flanges is checked
-        /// (CheckStiffeners) and the beam's welds to the plate (CalcHelperBCF). Returns the result
-        /// of the governing case, with the members, plate and bolts as the note shows them; its
-        /// ratio is set on the issue.
+        /// resistance, their sum the tension resistance; the column web at both beam flanges
+        /// takes a compression; the bolts carry the shear, or their slip resistance in categories
+        /// B and C; the joint's stiffness; the web at the beam's compression flanges is checked
+        /// (CheckStiffeners), the beam's welds to the plate (CalcHelperBCF) and the beam's and
+        /// the column's own resistances (EndPlateJoint holds what the end plate joints share).
+        /// Returns the result of the governing case, with the members, plate and bolts as the
+        /// note shows them; its ratio is set on the issue.
         /// </summary>
         public override BaseData Calculate(ProjectData data)
         {
@@ -52,6 +55,7 @@ namespace EC3.Calc
             Section beam = bcfData.BeamSection.Selected;
             Material columnMaterial = bcfData.ColumnMaterial.Selected;
             Material plateMaterial = bcfData.PlateMaterial.Selected;
+            Material beamMaterial = bcfData.BeamMaterial.Selected;
             Bolt bolt = bcfData.Bolt.BoltDiameter.Selected;
             BoltClass boltClass = bcfData.Bolt.BoltClass.Selected;
             double gammaM0 = code.PartialSafetyCoeffM0;
@@ -107,50 +111,62 @@ namespace EC3.Calc
             rowData.PlateYieldStrength = ToMega(ToDouble(GetMaterialResistance(plateMaterial)));
             rowData.FlangeThickness = ToMilli(ToDouble(GetSectionES(column)));
             rowData.FlangeYieldStrength = ToMega(ToDouble(GetMaterialResistance(columnMaterial)));
-            // One bolt's tension resistance (EN 1993-1-8, table 3.4: 0.9 fub As / gamma M2), kN.
-            boltTensionResistance = ToKilo(0.9 * rowData.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD * rowData.FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI / gammaM2);
+            // A bolt's resistances (EndPlateJoint.Bolts) on the end plate (e2 to its side, e1 of the
+            // end rows to its ends) and on the column flange (e2 to its side; the column runs on).
+            EndPlateJoint.Bolts plateBolts = new EndPlateJoint.Bolts(bcfData.Bolt, rowData.PlateThickness, ToMega(GetMaximumByValue(plateMaterial, GetPlateThickness(bcfData.EndPlate))),
+                d.FlangeThickness, Minimum(d.UpperDistance, d.LowerDistance), gammaM2);
+            EndPlateJoint.Bolts flangeBolts = new EndPlateJoint.Bolts(bcfData.Bolt, rowData.FlangeThickness, ToMega(GetMaximum(columnMaterial, column)),
+                (d.ColumnFlangeWidth - d.ColumnWebThickness) / 2.0, double.PositiveInfinity, gammaM2);
+            boltTensionResistance = plateBolts.FtRd;
             // The rows' own resistances summed: the joint's resistance to a tension in the beam.
             double tensionResistance = CalculateRowsResistance(rows, rowData, 0.0);
 
-            // The web of the column at the beam's compression flange: the lower one for a
-            // positive moment, the upper one for a negative one.
+            // The web of the column at the beam's flanges in compression; under the moment at the
+            // compression flange: the lower one for a positive moment, the upper one for a
+            // negative one.
+            double[] upperWeb = ColumnWebInCompression(false, column, beam, columnMaterial, plateMaterial, gammaM0, gammaM1);
+            double[] lowerWeb = ColumnWebInCompression(true, column, beam, columnMaterial, plateMaterial, gammaM0, gammaM1);
+            double upperCompression = ToKilo(Minimum(upperWeb[0], upperWeb[1]));
+            double lowerCompression = ToKilo(Minimum(lowerWeb[0], lowerWeb[1]));
             bool lowerInCompression = moment >= 0.0;
-            StiffenerData stiffener = lowerInCompression ? bcfData.StiffenerLower : bcfData.StiffenerUpper;
-            double overhang = lowerInCompression ? bcfData.EndPlateLower : bcfData.EndPlateUpper;
-            double stiffenerWeld = lowerInCompression ? bcfData.WeldThickStiffLower : bcfData.WeldThickStiffUpper;
+            double crushing = (lowerInCompression ? lowerWeb : upperWeb)[0];
+            double buckling = (lowerInCompression ? lowerWeb : upperWeb)[1];
+            double webCompression = lowerInCompression ? lowerCompression : upperCompression;
             bool ribbed = lowerInCompression ? bcfData.IsRibLower : bcfData.IsRibUpper;
-            double crushing = WebCompressionResistance(stiffener, column, beam, columnMaterial, plateMaterial, bcfData.EndPlate, overhang, stiffenerWeld, bcfData.WeldThickFlange, ribbed, 1.0, gammaM0, 0.0, 0.0);
-            double buckling = WebCompressionBucklingResistance(stiffener, column, beam, columnMaterial, plateMaterial, bcfData.EndPlate, overhang, stiffenerWeld, bcfData.WeldThickFlange, ribbed, 1.0, gammaM1, 0.0, 0.0);
-            double webCompression = ToKilo(Minimum(crushing, buckling));
+            bool tensionRibbed = lowerInCompression ? bcfData.IsRibUpper : bcfData.IsRibLower;
             // The column web panel in shear (EN 1993-1-8, 6.2.6.1): 0.9 fy Avc / (sqrt(3) gamma M0).
             double webShear = ToKilo(0.9 * ToDouble(GetMaterialResistance(columnMaterial)) * ToDouble(GetSectionAvy(column)) / (SquareRoot(3.0) * gammaM0));
-            // The beam's flange and web in compression (EN 1993-1-8, 6.2.6.7): Mc,Rd / (h - tfb),
-            // Mc,Rd the beam's plastic moment Wpl fy / gamma M0.
-            double beamMoment = ToKilo(ToDouble(GetSectionMSY(beam)) * ToDouble(GetMaterialResistance(bcfData.BeamMaterial.Selected)) / gammaM0);
-            double beamCompression = beamMoment / (ToDouble(GetSectionH(beam)) - ToDouble(GetSectionES(beam)));
+            // The beam's and the column's own resistances (EndPlateJoint.Member), with the beam's
+            // flange and web in compression Mc,Rd / (h - tfb).
+            EndPlateJoint.Member beamMember = new EndPlateJoint.Member(beam, beamMaterial, gammaM0);
+            EndPlateJoint.Member columnMember = new EndPlateJoint.Member(column, columnMaterial, gammaM0);
+            double beamCompression = beamMember.FcfbRd;
 
             // The rows' resistances from the tension side on, each limited so that the rows up to
             // it carry no more than the column web in compression and in shear and the beam's
             // flange in compression (6.2.7.2 (7)); the moment resistance sums them over their
-            // lever arms to the compression flange.
+            // lever arms to the compression flange. With them the joint's stiffness (table 6.11):
+            // the bolts in tension through the plate and the column flange, and each row's column
+            // web in tension k3 = 0.7 beff twc / dc (beff the column flange's effective length;
+            // none where a rib stiffens the web at the tension flange), column flange and end plate
+            // in bending, k4 and k5.
             List<TensionCapacityRow> tensionRows = new List<TensionCapacityRow>();
             List<BendingCapacityRow> bendingRows = new List<BendingCapacityRow>();
             List<TensionForcesInRow> rowForces = new List<TensionForcesInRow>();
             List<EffLengthRow> plateLengths = new List<EffLengthRow>();
             List<EffLengthRow> flangeLengths = new List<EffLengthRow>();
-            double sum = 0.0;
-            double momentResistance = 0.0;
             double limit = Minimum(Minimum(webCompression, webShear), beamCompression);
+            EndPlateJoint.RowsUnderMoment under = new EndPlateJoint.RowsUnderMoment(limit);
+            EndPlateJoint.Stiffness stiffness = new EndPlateJoint.Stiffness(bcfData.Bolt, rowData.PlateThickness + rowData.FlangeThickness);
+            double beff, dc;
+            GetEffectiveWidth(column, ToMilli(ToDouble(GetSectionES(beam))), rowData.PlateThickness, ToMilli(lowerInCompression ? bcfData.EndPlateLower : bcfData.EndPlateUpper),
+                ToMilli(bcfData.WeldThickFlange), out beff, out dc);
             foreach (KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP row in rows)
             {
                 JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB r = row.JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB;
                 double leverArm = row.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.RemainingDistance;
-                double accepted = 0.0;
-                if (leverArm > 0.0 && !IsNotANumber(r.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ))
-                    accepted = Max(0.0, Minimum(r.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ, limit - sum));
+                double accepted = under.Accept(r.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ, leverArm);
                 row.KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ = accepted;
-                sum += accepted;
-                momentResistance += accepted * Max(leverArm, 0.0);
 
                 TensionCapacityRow capacity = new TensionCapacityRow();
                 capacity.Mpl1fcRd = r.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ;
@@ -163,6 +179,7 @@ namespace EC3.Calc
                 SetFt1epRdT1(capacity, ToResultDouble(r.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK));
                 SetFt1epRdT2(capacity, ToResultDouble(r.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE));
                 SetFt1epRdT3(capacity, ToResultDouble(r.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB));
+                SetTensionBpRd(capacity, ToResultDouble(2.0 * Minimum(plateBolts.BpRd, flangeBolts.BpRd)));
                 SetFt1Rd(capacity, ToResultDouble(r.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ));
                 tensionRows.Add(capacity);
 
@@ -181,7 +198,11 @@ namespace EC3.Calc
                 SetBendingFt1epRdT3(bending, capacity.Ft1epRdT3);
                 if (row.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
                     bending.FtwcRd = (ResultDouble)ToResultDouble(r.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
+                bending.BpRd = capacity.BpRd;
+                SetFcFbRd(bending, ToResultDouble(beamCompression));
                 SetBendingFt1Rd(bending, capacity.Ft1Rd);
+                if (accepted < r.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ)
+                    SetFt1RdR(bending, ToResultDouble(accepted));
                 bendingRows.Add(bending);
                 TensionForcesInRow rowForce = new TensionForcesInRow();
                 rowForce.Hj = (ResultDouble)ToResultDouble(leverArm);
@@ -192,13 +213,38 @@ namespace EC3.Calc
                 // on the plate's row geometry, the column flange's on the flange's.
                 plateLengths.Add(EffectiveLengths(row.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC, row.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF));
                 flangeLengths.Add(EffectiveLengths(row.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL, row.LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB));
-            }
-            // kN mm to kN m.
-            momentResistance /= 1000.0;
 
-            // The bolts in shear (EN 1993-1-8, table 3.4: 0.6 fub As / gamma M2), two a row.
-            double boltShear = ToKilo(0.6 * GetTensRes(boltClass) * GetSectionEff(bolt) / gammaM2);
-            double shearResistance = 2.0 * rows.Count * boltShear;
+                double flangeLength = row.LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
+                double k3 = tensionRibbed ? double.PositiveInfinity : 0.7 * flangeLength * d.SectionWidth / dc;
+                double k4 = EndPlateJoint.InBending(flangeLength, rowData.FlangeThickness, row.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
+                double k5 = EndPlateJoint.InBending(row.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA, rowData.PlateThickness, GetEffectiveM(row.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC));
+                RigidCoefficientsRow rowStiffness = stiffness.Row(leverArm, k3, k4, k5);
+                SetRowK3(rowStiffness, ToResultDouble(k3));
+                SetRowK4(rowStiffness, ToResultDouble(k4));
+                SetRowK5(rowStiffness, ToResultDouble(k5));
+            }
+            double momentResistance = under.MjRd;
+
+            // The bolts in shear, two a row, bearing on the plate and on the column flange
+            // (EndPlateJoint.RowsInShear).
+            double betaLf, shearResistance;
+            List<ShearCapacityOfRow> shearRows = EndPlateJoint.RowsInShear(bcfData.Bolt, rows.Count, plateBolts.FvRd,
+                Minimum(plateBolts.FbRdEnd, flangeBolts.FbRdEnd), Minimum(plateBolts.FbRd, flangeBolts.FbRd), out betaLf, out shearResistance);
+
+            // The joint's stiffness (6.3): its rows' and the column web panel in shear
+            // k1 = 0.38 Avc / (β z) (β 1, z = zeq) and the column web in compression
+            // k2 = 0.7 beff twc / dc, each none where a rib stiffens it (the panel a diagonal one).
+            double k1 = GetIsRibDiagonal(bcfData) ? double.PositiveInfinity : 0.38 * ToSquareMilli(ToDouble(GetSectionAvy(column))) / stiffness.Zeq;
+            double k2 = ribbed ? double.PositiveInfinity : 0.7 * beff * d.SectionWidth / dc;
+            stiffness.Joint(1.0 / k1 + 1.0 / k2, beam, beamMaterial, ToKilo(Absolute(moment)), momentResistance, code);
+            SetK1(stiffness.Coefficients, ToResultDouble(k1));
+            SetK1Infinity(stiffness.Coefficients, IsInfinite(k1));
+            SetK2(stiffness.Coefficients, ToResultDouble(k2));
+            SetK2Infinity(stiffness.Coefficients, IsInfinite(k2));
+            SetK3Infinity(stiffness.Coefficients, tensionRibbed);
+
+            // Slip: two bolts a row; the end plate's net section across its two holes.
+            EndPlateJoint.Slip slip = new EndPlateJoint.Slip(bcfData.Bolt, 2 * rows.Count, bcfData.EndPlate, 2, plateMaterial, code);
 
             GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI checks = new GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI();
             CheckStiffeners(ref checks, bcfData, forces, gammaM0, gammaM1);
@@ -214,6 +260,16 @@ namespace EC3.Calc
             double webCompressionRatio = panelShear / webCompression;
             double axialForce = ToKilo(forces.BeamForces.NBarForce);
             double tensionRatio = axialForce > 0.0 ? axialForce / tensionResistance : 0.0;
+            // In compression the beam bears on the column web at both its flanges.
+            double compressionResistance = upperCompression + lowerCompression;
+            double compressionRatio = Absolute(axialForce) / compressionResistance;
+            double interaction = EndPlateJoint.Interaction(bendingRatio, axialForce, tensionResistance, compressionResistance);
+            double slipRatio = ToKilo(Absolute(shear)) / slip.VsRd;
+            double netRatio = ToKilo(Absolute(shear)) / slip.NnetRd;
+            // The members' own checks: the beam's, the column's above and below the joint.
+            double[] beamRatios = beamMember.Ratios(axialForce, ToKilo(moment), ToKilo(shear));
+            double[] upperRatios = columnMember.Ratios(ToKilo(forces.UpForces.NBarForce), ToKilo(forces.UpForces.Moment), ToKilo(forces.UpForces.VBarForce));
+            double[] lowerRatios = columnMember.Ratios(ToKilo(forces.LowForces.NBarForce), ToKilo(forces.LowForces.Moment), ToKilo(forces.LowForces.VBarForce));
 
             // The welds of the beam to the end plate, as the connection's helper works them out;
             // it gives their utilisations in percent.
@@ -229,9 +285,19 @@ namespace EC3.Calc
             double weldRatio1 = GetWeldProp1z(welds) / 100.0;
             double weldRatio2 = GetWeldProp2z(welds) / 100.0;
 
+            // The governing ratio: every check the note makes, where it makes it (tension and
+            // compression under their force, the stiffened flanges' under compression, bending and
+            // M + N under the moment, the slip in categories B and C under a shear); a force on a
+            // zero resistance fails.
+            ConnectionShearCategory category = GetShearCategory(code);
             ratio = 0.0;
-            foreach (double value in new double[] { bendingRatio, shearRatio, panelRatio, webCompressionRatio, tensionRatio, weldRatio1, weldRatio2, checks.UpperRatio, checks.LowerRatio })
-                if (!IsNotANumber(value) && !IsInfinite(value))
+            foreach (double value in new double[] { panelRatio, webCompressionRatio, weldRatio1, weldRatio2,
+                axialForce > 0.0 ? tensionRatio : 0.0, axialForce < 0.0 ? compressionRatio : 0.0,
+                axialForce < 0.0 ? checks.UpperRatio : 0.0, axialForce < 0.0 ? checks.LowerRatio : 0.0,
+                moment != 0.0 ? bendingRatio : 0.0, moment != 0.0 && axialForce != 0.0 ? interaction : 0.0, shear != 0.0 ? shearRatio : 0.0,
+                shear != 0.0 && category != ConnectionShearCategory.A ? slipRatio : 0.0, shear != 0.0 && category == ConnectionShearCategory.C ? netRatio : 0.0 }
+                .Concat(beamRatios).Concat(upperRatios).Concat(lowerRatios))
+                if (!IsNotANumber(value))
                     ratio = Max(ratio, value);
 
             BCFResultData result = new BCFResultData();
@@ -270,8 +336,19 @@ namespace EC3.Calc
             SetYm2(result, ToResultDouble(gammaM2));
             SetYm3(result, ToResultDouble(GetPartialSafetyCoeffM3(code)));
             SetYm3ser(result, ToResultDouble(GetPartialSafetyCoeffM3ser(code)));
+            SetNtRd(result, ToResultDouble(beamMember.NRd));
+            SetMbplRd(result, ToResultDouble(beamMember.McRd));
+            result.VcRd = (ResultDouble)ToResultDouble(beamMember.VcRd);
+            SetSectionClassBeam(result, ToResultDouble(beamMember.Class));
+            SetMcRdColumn(result, ToResultDouble(columnMember.McRd));
+            SetSectionClassColumn(result, ToResultDouble(columnMember.Class));
             SetFtRd(result, ToResultDouble(boltTensionResistance));
-            SetFvRd(result, ToResultDouble(boltShear));
+            SetFvRd(result, ToResultDouble(plateBolts.FvRd));
+            SetFbRd(result, ToResultDouble(plateBolts.FbRd));
+            SetFtRdExt(result, ToResultDouble(plateBolts.FbRdEnd));
+            SetBpRd(result, ToResultDouble(plateBolts.BpRd));
+            result.FbRdCf = (ResultDouble)ToResultDouble(flangeBolts.FbRd);
+            SetBpRdCf(result, ToResultDouble(flangeBolts.BpRd));
             result.TensionCapacityRows = tensionRows;
             result.BendingCapacityRows = bendingRows;
             result.TensionForcesInRows = rowForces;
@@ -279,33 +356,47 @@ namespace EC3.Calc
             result.EffLengthRowsColumn = flangeLengths;
             result.NjRd = (ResultDouble)ToResultDouble(tensionResistance);
             SetTensionConditionProportion(result, ToResultDouble(tensionRatio));
+            SetNcRd(result, ToResultDouble(compressionResistance));
+            SetFcwcRdup(result, ToResultDouble(upperCompression));
+            SetFcwcRdlow(result, ToResultDouble(lowerCompression));
+            SetFcwbRdup(result, ToResultDouble(checks.UpperRd));
+            result.FcwbRdlow = (ResultDouble)ToResultDouble(checks.LowerRd);
+            SetCompressionConditionProportion(result, ToResultDouble(compressionRatio));
             SetFcwcRd(result, ToResultDouble(webCompression));
             result.FcwcRd1 = (ResultDouble)ToResultDouble(ToKilo(crushing));
             result.FcwcRd2 = (ResultDouble)ToResultDouble(ToKilo(buckling));
             result.Ncwc = (ResultDouble)ToResultDouble(panelShear);
             SetColumnWebCompConditionProportion(result, ToResultDouble(webCompressionRatio));
             SetFcfbRd(result, ToResultDouble(beamCompression));
-            SetMcRdBeam(result, ToResultDouble(beamMoment));
+            SetMcRdBeam(result, ToResultDouble(beamMember.McRd));
             SetFminRd(result, ToResultDouble(limit));
             SetVwcRd(result, ToResultDouble(webShear));
             SetVwc(result, ToResultDouble(panelShear));
             SetColumnWebShearConditionProportion(result, ToResultDouble(panelRatio));
             SetMjRd(result, ToResultDouble(momentResistance));
+            SetIsNextRow(result, under.Full);
             SetBendingConditionProportion(result, ToResultDouble(bendingRatio));
+            SetNMConditionProportion(result, ToResultDouble(interaction));
+            SetRigidCoeffs(result, stiffness.Coefficients);
+            stiffness.Fill(result, SetZeq, SetKeq, SetMikro, SetSjini, SetSj, SetSjpinn, SetSjrig);
+            result.ShearCapacityOfRows = shearRows;
+            SetBLf(result, ToResultDouble(betaLf));
             SetVjRd(result, ToResultDouble(shearResistance));
             SetShearConditionProportion(result, ToResultDouble(shearRatio));
+            slip.Fill(result, SetSlKs, SetSlMu, SetSlFpC, SetSlVsRdSer, SetSlNnetRd, SetFsRdB, SetFsRdC);
+            SetSlipControlConditionProportion(result, ToResultDouble(slipRatio));
+            SetSlipControlConditionProportionC(result, ToResultDouble(netRatio));
             SetFcWbRd1Low(result, ToResultDouble(GetHelperValue1(checks)));
             SetFcWbRd2Low(result, ToResultDouble(GetHelperValue2(checks)));
             SetFcWbRd3Low(result, ToResultDouble(GetHelperValue3(checks)));
-            SetNcLowerRd(result, ToResultDouble(GetHelperValue4(checks)));
+            SetNcLowerRd(result, ToResultDouble(GetHelperValue6(checks)));
             result.FcWbRdLow = (ResultDouble)ToResultDouble(GetHelperValue4(checks));
             SetCompressionLowerConditionProportion(result, ToResultDouble(GetHelperValue5(checks)));
             result.FcWbRd1Up = (ResultDouble)ToResultDouble(checks.UpperRd1);
             SetFcWbRd2Up(result, ToResultDouble(GetHelperValue7(checks)));
             SetFcWbRd3Up(result, ToResultDouble(GetHelperValue8(checks)));
-            SetNcUpperRd(result, ToResultDouble(GetHelperValue9(checks)));
+            SetNcUpperRd(result, ToResultDouble(checks.UpperEd));
             SetCompressionUpperConditionProportion(result, ToResultDouble(checks.UpperRatio));
-            SetCompressionConditionProportion(result, ToResultDouble(Max(IsNotANumber(checks.UpperRatio) ? 0.0 : checks.UpperRatio, IsNotANumber(checks.LowerRatio) ? 0.0 : checks.LowerRatio)));
             SetWAw(result, ToResultDouble(ToSquareCenti(GetWeldingAw(welds))));
             SetWAwy(result, ToResultDouble(ToSquareCenti(GetWeldingAwz(welds))));
             SetWeldIwy(result, ToResultDouble(ToTetraCenti(GetWeldingIy(welds))));
@@ -317,7 +408,35 @@ namespace EC3.Calc
             SetBw(result, ToResultDouble(GetWeldBw(welds)));
             SetWeldsConditionProportion1(result, ToResultDouble(weldRatio1));
             SetWeldsConditionProportion2(result, ToResultDouble(weldRatio2));
+            SetNbNtRdProportion(result, ToResultDouble(beamRatios[0]));
+            SetNbNcRdProportion(result, ToResultDouble(beamRatios[0]));
+            result.MbMcRdProportion = (ResultDouble)ToResultDouble(beamRatios[1]);
+            SetVbVcRdProportion(result, ToResultDouble(beamRatios[2]));
+            SetNcuNtRdProportion(result, ToResultDouble(upperRatios[0]));
+            SetNcuNcRdProportion(result, ToResultDouble(upperRatios[0]));
+            SetMcuMcRdProportion(result, ToResultDouble(upperRatios[1]));
+            result.VcuVcRdProportion = (ResultDouble)ToResultDouble(upperRatios[2]);
+            SetNclNtRdProportion(result, ToResultDouble(lowerRatios[0]));
+            SetNclNcRdProportion(result, ToResultDouble(lowerRatios[0]));
+            SetMclMcRdProportion(result, ToResultDouble(lowerRatios[1]));
+            SetVclVcRdProportion(result, ToResultDouble(lowerRatios[2]));
             return result;
+        }
+
+        /// <summary>
+        /// The column web in compression at the beam's lower or upper flange (EN 1993-1-8,
+        /// 6.2.6.2), with that side's stiffener, plate overhang and rib: its crushing and its
+        /// buckling resistance (N).
+        /// </summary>
+        private double[] ColumnWebInCompression(bool lower, Section column, Section beam, Material columnMaterial, Material plateMaterial, double gammaM0, double gammaM1)
+        {
+            StiffenerData stiffener = lower ? bcfData.StiffenerLower : bcfData.StiffenerUpper;
+            double overhang = lower ? bcfData.EndPlateLower : bcfData.EndPlateUpper;
+            double stiffenerWeld = lower ? bcfData.WeldThickStiffLower : bcfData.WeldThickStiffUpper;
+            bool ribbed = lower ? bcfData.IsRibLower : bcfData.IsRibUpper;
+            return new double[] {
+                WebCompressionResistance(stiffener, column, beam, columnMaterial, plateMaterial, bcfData.EndPlate, overhang, stiffenerWeld, bcfData.WeldThickFlange, ribbed, 1.0, gammaM0, 0.0, 0.0),
+                WebCompressionBucklingResistance(stiffener, column, beam, columnMaterial, plateMaterial, bcfData.EndPlate, overhang, stiffenerWeld, bcfData.WeldThickFlange, ribbed, 1.0, gammaM1, 0.0, 0.0) };
         }
 
         /// <summary>

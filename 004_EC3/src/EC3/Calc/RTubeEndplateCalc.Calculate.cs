@@ -13,7 +13,8 @@ namespace EC3.Calc
         /// load cases and once more for the governing one: the class's helper
         /// (CalcHelperRTubeEndplate) works out the joint's resistances to the case's forces (EN
         /// 1993-1-8, 6.2.7: the bolt rows' T-stubs, the bolts in shear and bearing, the welds);
-        /// their ratios to the forces and the rows' capacities go into the result. Returns the
+        /// their ratios to the forces, the bolts' slip (EndPlateJoint.Slip), the rows' capacities
+        /// and whether the moment takes every row in full go into the result. Returns the
         /// result of the governing case; its ratio is set on the issue.
         /// </summary>
         public override BraveRex.Data.BaseData Calculate(ProjectData data)
@@ -120,6 +121,14 @@ namespace EC3.Calc
                 result.VjRd = (ResultDouble)GetVjRd(helper);
                 SetShearConditionProportion(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(shear)) / GetVjRd(helper))));
                 SetBLf(result, ToResultDouble(helper.Blf));
+                // Slip (EndPlateJoint.Slip) of all the bolts; the end plate's net section across its
+                // columns of bolts.
+                BoltData bolts = (BoltData)GetBolts(tubeEndplateData);
+                EndPlateJoint.Slip slip = new EndPlateJoint.Slip(bolts, bolts.RowsCount * bolts.ColumnCount, plate, bolts.ColumnCount, plateMaterial, code);
+                SetConCat(result, GetShearCategory(code));
+                slip.Fill(result, SetSlKs, SetSlMu, SetSlFpC, SetSlVsRdSer, SetSlNnetRd);
+                SetSlipControlConditionProportion(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(shear)) / slip.VsRd)));
+                SetSlipControlConditionProportionC(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(shear)) / slip.NnetRd)));
                 // The lower tube's side: the same checks against its own resistances.
                 SetNjRdLow(result, ToResultDouble(GetNjRdLow(helper)));
                 result.TensionConditionProportionLow = (ResultDouble)ZeroIfNaN(AbsValue(ToKilo(axial)) / GetNjRdLow(helper));
@@ -193,6 +202,9 @@ namespace EC3.Calc
                 System.Collections.Generic.List<BoltRowData> rows = helper.FillBoltsTableProfile1();
                 for (int row = 0; row < capacities.Count && row < rows.Count; row++)
                     result.TensionCapacityRows.Add(CreateTensionCapacityRow(capacities, rows, row));
+                // Whether under the moment every row in tension is taken in full, on each side.
+                SetIsNextRow(result, TakenInFull(capacities, rows));
+                result.isNextRowLow = TakenInFull(helper.FillcapacityOfRowsLow(), helper.FillBoltsTableProfile2());
 
                 // The case's governing ratio: every check its note makes (the upper stiffeners' welds
                 // where there are stiffeners).
@@ -205,6 +217,9 @@ namespace EC3.Calc
                     ratio = Max(ratio, check);
                 if (result.isStiffWeb || result.isStiffT)
                     ratio = Max(ratio, Max(ToDouble(eig(result)), ToDouble(eih(result))));
+                if (result.ConCat != ConnectionShearCategory.A)
+                    ratio = Max(ratio, Max(ToDouble(result.SlipControlConditionProportion),
+                        result.ConCat == ConnectionShearCategory.C ? ToDouble(GetSlipControlConditionProportionC(result)) : 0d));
                 if (caseIndex < GetForcesCollectionCount(cases) && issueData.RTubeEndplateRatio < ratio)
                 {
                     SetRTubeEndplateRatio(issueData, ratio);
@@ -212,6 +227,18 @@ namespace EC3.Calc
                 }
             }
             return result;
+        }
+
+        /// <summary>
+        /// Whether the helper's bolt rows in tension (hj &gt; 0) each take their whole resistance
+        /// FtRd under the moment (FtjRdM, which the compression flange and the rows above may cut).
+        /// </summary>
+        private static bool TakenInFull(System.Collections.Generic.List<BoltRowCapacity> capacities, System.Collections.Generic.List<BoltRowData> rows)
+        {
+            for (int row = 0; row < capacities.Count && row < rows.Count; row++)
+                if (!EndPlateJoint.TakenInFull(rows[row].Hj, capacities[row].FtjRdM, capacities[row].FtRd))
+                    return false;
+            return true;
         }
 
         /// <summary>

@@ -311,9 +311,9 @@ namespace EC3.Data
         {
             // The double-head value applies only when the class name contains the double-head
             // marker and a positive headDiagH was set. A zero or negative headDiagH falls back to
-            // headDiag, so bolts built without the optional values still work. This reads
-            // boltClass.Name directly, so a null boltClass or a null name throws.
-            if (boltClass.Name.Contains(DataStrings.DoubleHead) && this.headDiagH > 0)
+            // headDiag, so bolts built without the optional values still work. A class whose
+            // name is a hidden text (null) reads it as empty; a null boltClass throws.
+            if ((boltClass.Name ?? string.Empty).Contains(DataStrings.DoubleHead) && this.headDiagH > 0)
             {
                 return headDiagH;
             }
@@ -343,7 +343,7 @@ namespace EC3.Data
         {
             // This follows the same rule as GetHeadDiag: keyH is used only for a double-head class
             // and only when it is positive, otherwise key.
-            if (boltClass.Name.Contains(DataStrings.DoubleHead) && this.keyH > 0)
+            if ((boltClass.Name ?? string.Empty).Contains(DataStrings.DoubleHead) && this.keyH > 0)
             {
                 return this.keyH;
             }
