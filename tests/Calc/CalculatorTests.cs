@@ -87,10 +87,23 @@ namespace EC3.Tests.Calc
                 Assert.Equal((2 * 0.3 * 0.019 + (0.3 - 2 * 0.019) * 0.011) * 235e3, (double)result.NtRd, 1);
                 // Its member check under the moment: |M| / Mc,Rd.
                 Assert.Equal(50.0 * factor / (double)result.McRd, (double)result.MMcRdProportion, 3);
+                // The concrete (6.2.5): the block spreads the plate's load to its 1.5 x 1.5 m, so
+                // fj = βj 3 fcd, and the plate's 30 mm add c = tp √(fy / (3 fj γM0)) (mm) round
+                // the column; the tension flange's T-stub has Mpl,Rd = leff tp² fy / (4 γM0).
+                Assert.Equal(2.0 / 3.0 * 3.0 * 25.0 / 1.5, (double)result.fj, 6);
+                Assert.Equal(30.0 * Math.Sqrt(235.0 / (3.0 * (double)result.fj)), (double)result.c, 6);
+                Assert.Equal((double)result.leff1 * 0.03 * 0.03 * 235e3 / 4000.0, (double)result.Mpl1Rd, 6);
                 return data.Issue.ColBaseRatio;
             };
 
             AssertRatioGrows(ratio);
+
+            // Under a moment alone (e infinite: case 3 of table 6.7) the base resists the lesser
+            // of FC,Rd z and FT,Rd z, no longer an infinite moment.
+            ProjectData bent = ColumnBase(1);
+            bent.Issue.ColBaseForces.Forces.NBarForce = 0;
+            var bending = (ColBaseResultData)new Calculator().Calculate(bent).ColBaseResultData;
+            Assert.Equal(Math.Min((double)bending.FClRd, (double)bending.FTrRd) * (double)bending.Z / 1000.0, (double)bending.MRd, 6);
         }
 
         /// <summary>

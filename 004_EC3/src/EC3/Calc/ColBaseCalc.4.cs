@@ -125,7 +125,9 @@ namespace EC3.Calc
                     b.Shear.LugSteelResistance = Absolute(lugSteelShear(b.Shear.UltimateStrength, ToLength(b.LugWallThickness), b.Shear.LugEffectiveWidth, b.GammaM2));
                 }
 
-                b.Shear.LugResistance = MinOf(b.Shear.LugConcreteResistance, b.Shear.LugSteelResistance);
+                // The lug's resistances come in N (from strengths in Pa); the bolts' and the
+                // friction's, which it joins, are in kN.
+                b.Shear.LugResistance = Units.ValueToKilo(MinOf(b.Shear.LugConcreteResistance, b.Shear.LugSteelResistance));
             }
 
             b.Shear.GammaM2 = b.GammaM2;

@@ -33,7 +33,8 @@ namespace EC3.Calc
 			data.Bearing.JointCoefficient = 0.6666666666666666;
 			data.Bearing.BearingStrength = this.GetBearingStrength(data, data.Bearing.PlateWidth, data.Bearing.PlateLength);
 			data.Bearing.YieldStrength = ToStress(data.PlateYieldStrength);
-			data.Bearing.PlateThickness = Units.MilliToValue(data.PlateThicknessInput);
+			// In mm, as the lengths that the bearing width c below is added to.
+			data.Bearing.PlateThickness = data.PlateThicknessInput;
 			// A zero bearing strength would make the square root divide by zero, so the effective
 			// bearing width falls back to 0.
 			if (data.Bearing.BearingStrength != 0.0)

@@ -371,6 +371,9 @@ namespace EC3.Calc
             public double TensionResistance;
             public double CompressionResistance;
             public double Eccentricity;
+            // The two moments of the case that applies: its left side's and its right side's.
+            public double LeftMoment;
+            public double RightMoment;
         }
 
         internal partial class DetailingChecks
@@ -570,53 +573,50 @@ namespace EC3.Calc
         private static double GetCutSize(object stiffener) { return ((StiffenerCutData)stiffener).Es; }
 
         // The moment resistance of the base for the four cases of EN 1993-1-8, table 6.7, with
-        // the same resistance and lever arm on both sides (z = zT + zC, e = M / N, N positive in
-        // tension, M taken positive with the left side in tension). A case that the forces don't
-        // give has no resistance of its own (positive infinity), so the least of the cases
-        // CalculateGoverningResistance compares is the one that applies.
+        // the same resistance and lever arm on both sides (e = M / N, N positive in tension, M
+        // taken positive with the left side in tension; CalcUtils.MomentResistances). A case that
+        // the forces don't give has no resistance of its own (positive infinity), so the least of
+        // the cases CalculateGoverningResistance compares is the one that applies.
         private static bool IsTension(ColumnBaseData data) { return data.AxialForce > 0.0; }
 
         /// <summary>Left side in tension, right side in compression.</summary>
         private double CalcResistance1(ColumnBaseData data)
         {
             double e = data.Eccentricity;
-            bool applies = IsTension(data) ? e > data.LeverArmTension : e <= -data.LeverArmCompression;
-            if (!applies)
-                return double.PositiveInfinity;
-            double z = data.LeverArmTension + data.LeverArmCompression;
-            return Math.Min(data.TensionResistance * z / (data.LeverArmCompression / e + 1.0), data.CompressionResistance * z / (1.0 - data.LeverArmTension / e));
+            return (IsTension(data) ? e > data.LeverArmTension : e <= -data.LeverArmCompression) ? Governing(data, 1) : double.PositiveInfinity;
         }
 
         /// <summary>Both sides in tension.</summary>
         private double CalcResistance2(ColumnBaseData data)
         {
             double e = data.Eccentricity;
-            if (!IsTension(data) || e < 0.0 || e > data.LeverArmTension)
-                return double.PositiveInfinity;
-            double z = 2.0 * data.LeverArmTension;
-            return Math.Min(data.TensionResistance * z / (data.LeverArmTension / e + 1.0), data.TensionResistance * z / (data.LeverArmTension / e - 1.0));
+            return IsTension(data) && e >= 0.0 && e <= data.LeverArmTension ? Governing(data, 2) : double.PositiveInfinity;
         }
 
         /// <summary>Left side in compression, right side in tension: case 1 mirrored (e to -e).</summary>
         private double CalcResistance3(ColumnBaseData data)
         {
             double e = -data.Eccentricity;
-            bool applies = IsTension(data) ? e > data.LeverArmTension : e <= -data.LeverArmCompression;
-            if (!applies)
-                return double.PositiveInfinity;
-            double z = data.LeverArmTension + data.LeverArmCompression;
-            return Math.Min(data.TensionResistance * z / (data.LeverArmCompression / e + 1.0), data.CompressionResistance * z / (1.0 - data.LeverArmTension / e));
+            return (IsTension(data) ? e > data.LeverArmTension : e <= -data.LeverArmCompression) ? Governing(data, 3) : double.PositiveInfinity;
         }
 
         /// <summary>Both sides in compression.</summary>
         private double CalcResistance4(ColumnBaseData data)
         {
             double e = data.Eccentricity;
-            if (IsTension(data) || e < -data.LeverArmCompression || e > data.LeverArmCompression)
-                return double.PositiveInfinity;
-            double z = 2.0 * data.LeverArmCompression;
-            double ratio = data.LeverArmCompression / Math.Abs(e);
-            return Math.Min(data.CompressionResistance * z / (ratio - 1.0), data.CompressionResistance * z / (ratio + 1.0));
+            return !IsTension(data) && e >= -data.LeverArmCompression && e <= data.LeverArmCompression ? Governing(data, 4) : double.PositiveInfinity;
+        }
+
+        /// <summary>
+        /// The case's two moments, which it keeps: its left side's and its right side's; the
+        /// smaller governs.
+        /// </summary>
+        private static double Governing(ColumnBaseData data, byte bendingCase)
+        {
+            double[] moments = CalcUtils.MomentResistances(bendingCase, data.Eccentricity, data.LeverArmTension, data.LeverArmCompression, data.TensionResistance, data.CompressionResistance);
+            data.LeftMoment = moments[0];
+            data.RightMoment = moments[1];
+            return Math.Min(moments[0], moments[1]);
         }
     }
 }

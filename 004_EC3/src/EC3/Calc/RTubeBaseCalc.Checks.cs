@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using BraveRex.Converters;
 using EC3.Data;
 
 namespace EC3.Calc
@@ -151,9 +153,10 @@ namespace EC3.Calc
         /// The base in bending about the direction's axis (EN 1993-1-8, 6.2.8 and table 6.7): the
         /// bolt rows in tension (FT,Rd, the rows' sum from the tension check) with the lever arm
         /// zT from the column's axis to the outer row, the flange in compression (FC,Rd, the
-        /// flange widened by c on the bearing strength fjd) with zC at the flange's middle, and
-        /// the eccentricity e = M / N. The column's own moment resistance Mc,Rd = W fy / γM0 is
-        /// kept with it.
+        /// flange widened by c on the bearing strength fjd, no more than the column's flange and
+        /// web in compression Mc,Rd / (h - t), 6.2.8.3 (3)) with zC at the flange's middle, the
+        /// eccentricity e = M / N and the table's case. The column's own moment resistance
+        /// Mc,Rd = W fy / γM0 is kept with it.
         /// </summary>
         private void BGJBPGKAFPMDCCPFOPLFJKPEKNLJDENEDDCJ(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
         {
@@ -175,21 +178,17 @@ namespace EC3.Calc
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ = data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP / data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK;
 
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP = data.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP;
-            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF = KiloToValue((width + 2d * c) * (flange + 2d * c) * data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK);
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = CubicMilliToValue(major ? data.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ : data.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM) * ValueToKilo(data.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC = CalcUtils.FlangeInCompression(data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP, height, flange);
+            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF = Min(KiloToValue((width + 2d * c) * (flange + 2d * c) * data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK), data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC);
 
-            // Table 6.7: with the eccentricity e, the tension side gives FT,Rd z / (zC / |e| + 1)
-            // and the compression side FC,Rd z / (1 - zT / |e|) once |e| passes zT; pure bending
-            // gives FT,Rd z and FC,Rd z.
-            double e = Abs(data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ);
-            double z = data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM;
-            double zT = data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ;
-            double zC = data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
-            double tension = data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP * z / (IsNaN(zC / e) ? 1d : zC / e + 1d);
-            double compression = e > zT ? data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF * z / (1d - zT / e) : data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF * z;
-            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = tension;
-            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = compression;
-            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = Min(tension, compression);
+            // Table 6.7: the case that the axial force and e give, and its two sides' moments.
+            double e = data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ, zT = data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ, zC = data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = CalcUtils.BendingCase(data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK, e, zT, zC);
+            double[] moments = CalcUtils.MomentResistances(data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI, e, zT, zC, data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP, data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF);
+            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = moments[0];
+            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = moments[1];
+            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = Min(moments[0], moments[1]);
             data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
             data.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = ZeroIfNaN(Abs(ValueToKilo(data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF));
         }
@@ -206,7 +205,8 @@ namespace EC3.Calc
         /// <summary>
         /// Writes one case into the result: the input, the major axis's resistances and ratios
         /// (primary) with their minor-axis twins (secondary, the members ending in y), and raises
-        /// maxRatio to the case's largest ratio.
+        /// maxRatio to the case's largest ratio, of all the checks its note prints (both axes',
+        /// their biaxial sums and the welds').
         /// </summary>
         private void MPGJEIAJBJBAHLMAJMPGPIHBDHKGILPMFLOP(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP primary, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP secondary, RTubeBaseResultData result, EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA state, ref double maxRatio)
         {
@@ -221,6 +221,8 @@ namespace EC3.Calc
             SetEp1(result, ToResultDouble(primary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH));
             SetEp2(result, ToResultDouble(primary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM));
             SetStiffMat(result, GetMaterialName(primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG));
+            result.StiffH = (ResultDouble)primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI;
+            result.StiffES = (ResultDouble)primary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC;
             SetStiffH1(result, ToResultDouble(primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG));
             SetStiffL1(result, ToResultDouble(primary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM));
             SetStiffWebThick(result, ToResultDouble(primary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM));
@@ -244,6 +246,8 @@ namespace EC3.Calc
             SetYm0(result, ToResultDouble(primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE));
             SetYm1(result, ToResultDouble(primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH));
             SetYm2(result, ToResultDouble(primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC));
+            result.ym3 = (ResultDouble)primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB;
+            result.ym3ser = (ResultDouble)mIssue.Element.CodeParameters.PartialSafetyCoeffM3ser;
 
             // Forces (kN, kNm): the major axis's, then the minor axis's.
             SetForceName(result, primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC);
@@ -253,9 +257,14 @@ namespace EC3.Calc
             SetMY(result, ToResultDouble(ValueToKilo(secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP)));
             SetVY(result, ToResultDouble(ValueToKilo(secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA)));
 
-            // Tension of the bolt rows, and an anchor's own tension resistance 0.9 fub As / γM2
-            // (each row's, from the tension check).
-            SetFtRd(result, ToResultDouble(primary.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[0].CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL));
+            // Tension of the bolt rows' T-stubs, and an anchor's own tension resistance
+            // 0.9 fub As / γM2 and its pull-out (bond) resistance (each row's, from the tension
+            // check).
+            List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP> rows = primary.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG, rowsy = secondary.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG;
+            CalcUtils.SetTStubs(result, mCalcHelper.FillBaseTensionCapacity(), rows.ConvertAll(row => row.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE));
+            SetFtRd(result, ToResultDouble(rows[0].CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL));
+            SetFtRdp(result, ToResultDouble(rows[0].CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP));
+            result.FTRd = (ResultDouble)primary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP;
             SetNjRd(result, ToResultDouble(primary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP));
             SetNjRdy(result, ToResultDouble(secondary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP));
             SetTensionConditionProportion(result, ToResultDouble(primary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB));
@@ -263,7 +272,11 @@ namespace EC3.Calc
             result.TensionConditionColumnWebProportion = (ResultDouble)primary.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED;
             result.TensionConditionColumnWebProportiony = (ResultDouble)secondary.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED;
 
-            // Compression, bending and shear of the base.
+            // Compression, bending and shear of the base: the concrete's strengths over the plate
+            // and under the walls' T-stubs, whose area is Acn.
+            OCLNGAFPHHOPDGEALANGDLEBGFCPPJIDPOJA bearing = primary.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH;
+            CalcUtils.SetBearing(result, bearing.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ, Units.ValueToMilli(bearing.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED), bearing.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI, bearing.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI,
+                bearing.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO, bearing.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK, MilliToValue(primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK) * MilliToValue(primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ), bearing.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML);
             result.NcRd = (ResultDouble)primary.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH;
             result.CompressionConditionProportion = (ResultDouble)primary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN;
             result.CompressionConditionProportiony = (ResultDouble)secondary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN;
@@ -274,6 +287,58 @@ namespace EC3.Calc
             result.BendingConditionProportion = (ResultDouble)primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE;
             result.BendingConditionProportiony = (ResultDouble)secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE;
             result.BiaxialBendingConditionProportion = (ResultDouble)(primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE + secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE);
+            // The bending cases of table 6.7 with their e and z (mm), the two sides' moments, the
+            // rows in tension and the compressed walls, the flanges' T-stubs (the first and the
+            // last row group: the base plate in bending with its anchors), and the web's rows with
+            // the wall in tension, its beff (mm) and ω.
+            JIEMLMGDGNHNCBCFNIGMNKEMLOPGIIMIJDMM bending = primary.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO, bendingy = secondary.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO;
+            result.bendingCase = bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
+            result.bendingCasey = bendingy.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
+            result.e = (ResultDouble)Units.ValueToMilli(bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ);
+            result.ey = (ResultDouble)Units.ValueToMilli(bendingy.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ);
+            result.Z = (ResultDouble)Units.ValueToMilli(bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
+            result.Zy = (ResultDouble)Units.ValueToMilli(bendingy.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
+            result.MRd1 = (ResultDouble)bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP;
+            result.MRd1y = (ResultDouble)bendingy.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP;
+            result.MRd2 = (ResultDouble)bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK;
+            result.MRd2y = (ResultDouble)bendingy.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK;
+            result.FTlRd = (ResultDouble)bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP;
+            result.FTlRdy = (ResultDouble)bendingy.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP;
+            result.FTrRd = (ResultDouble)bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP;
+            result.FTrRdy = (ResultDouble)bendingy.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP;
+            result.Ftpl1 = (ResultDouble)rows[0].JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
+            result.Ftpl1y = (ResultDouble)rowsy[0].JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
+            result.Ftpl3 = (ResultDouble)rows[2].JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
+            result.Ftpl3y = (ResultDouble)rowsy[2].JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
+            result.FClRd = (ResultDouble)bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF;
+            result.FCrRd = (ResultDouble)bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF;
+            result.FClRdy = (ResultDouble)bendingy.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF;
+            result.FCrRdy = (ResultDouble)bendingy.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF;
+            result.FCfcRd = (ResultDouble)bending.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC;
+            result.FCfcRdy = (ResultDouble)bendingy.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC;
+            result.FtwcRd = (ResultDouble)rows[1].CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ;
+            result.FtwcRdy = (ResultDouble)rowsy[1].CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ;
+            result.beff = (ResultDouble)Units.ValueToMilli(rows[1].DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL);
+            result.beffy = (ResultDouble)Units.ValueToMilli(rowsy[1].DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL);
+            result.omega = (ResultDouble)rows[1].KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL;
+            result.omegay = (ResultDouble)rowsy[1].KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL;
+            // Shear: an anchor in shear, in bearing and the lesser, friction, the shear key (the
+            // concrete in front of it, its welds, the lesser) and the joint.
+            FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF shear = primary.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC, sheary = secondary.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC;
+            result.FvRd = (ResultDouble)shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
+            result.FvRdy = (ResultDouble)sheary.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
+            result.FbRd = (ResultDouble)shear.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM;
+            result.FbRdy = (ResultDouble)sheary.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM;
+            SetFvjRd(result, ToResultDouble(shear.DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG));
+            result.FvjRd1y = (ResultDouble)sheary.DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG;
+            result.FfRd = (ResultDouble)shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK;
+            result.FfRdy = (ResultDouble)sheary.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK;
+            result.FvRd1wgy = (ResultDouble)shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK;
+            result.FvRd1wgyy = (ResultDouble)sheary.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK;
+            result.FvRd2wgy = (ResultDouble)shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP;
+            result.FvRd2wgyy = (ResultDouble)sheary.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP;
+            result.FvRdwgy = (ResultDouble)shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL;
+            result.FvRdwgyy = (ResultDouble)sheary.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL;
             result.VjRd = (ResultDouble)primary.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM;
             result.VjRdy = (ResultDouble)secondary.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM;
             result.ShearConditionProportion = (ResultDouble)primary.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE;
@@ -290,13 +355,17 @@ namespace EC3.Calc
             result.MMcRdProportion = (ResultDouble)primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO;
             SetColumnWarnings(result, new ArrayList());
 
+            // The tube's welds to the plate (and its stiffeners').
+            double weldRatio = ZeroIfNaN(CalcUtils.SetWelds(result, mCalcHelper.getResultWelding(), primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH || primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP));
+
             foreach (double ratio in new double[] {
                 primary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN, primary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB,
                 primary.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED, primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE,
                 primary.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE, primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND,
                 primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM, primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO,
                 secondary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN, secondary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB,
-                secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE, secondary.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE })
+                secondary.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED, secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE,
+                secondary.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE, result.BiaxialBendingConditionProportion, result.BiaxialShearConditionProportion, weldRatio })
                 maxRatio = Math.Max(maxRatio, ratio);
         }
     }

@@ -3,7 +3,7 @@ using EC3.Reports;
 
 namespace EC3.Data
 {
-    public class ColBaseResultData : BraveRex.Data.BaseData
+    public class ColBaseResultData : BraveRex.Data.BaseData, IBasePlateResultData
     {
         /// <summary>
         /// Gives every result a non-null starting value so report code can read any property

@@ -12,7 +12,7 @@ namespace EC3.Data
     /// before such a change may no longer load.
     /// </summary>
     [Serializable]
-    public class RTubeBaseResultData : BaseData
+    public class RTubeBaseResultData : BaseData, IBasePlateResultData
     {
         public ProfileResultData Beam
         {

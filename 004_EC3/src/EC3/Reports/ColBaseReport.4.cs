@@ -162,20 +162,20 @@ namespace EC3.Reports
                 CLBStatString.v_Tperpz, r.WTperpz, CLBStatString.v_Tpary, r.WTpary, CLBStatString.v_Tparz, r.WTparz, CLBStatString.v_Aw, r.WAw, CLBStatString.v_Bw, r.Bw);
             Check.Add(root, CLBStatString.v_force5_1y, r.WVarSqrty, CLBStatString.v_force5_2y, r.WFuBwYm2, CLBStatString.v_force6_2y, r.WFuYm2,
                 CLBStatString.v_force5_1z, r.WVarSqrtz, CLBStatString.v_force5_2z, r.WFuBwYm2, CLBStatString.v_force6_2z, r.WFuYm2);
-            AddCheck(root, critical, CLBStatString.Crit5_y, r.WeldsConditionProportion2y, true, null, CLBStatString.v_arro5y, CLBStatString.v_isCond5y, CLBStatString.v_proport5y);
-            AddCheck(root, critical, CLBStatString.Crit6_y, r.WeldsConditionProportion1y, true, CLBStatString.v_force6_1y, CLBStatString.v_arro6y, CLBStatString.v_isCond6y, CLBStatString.v_proport6y);
-            AddCheck(root, critical, CLBStatString.Crit5_z, r.WeldsConditionProportion2z, true, null, CLBStatString.v_arro5z, CLBStatString.v_isCond5z, CLBStatString.v_proport5z);
-            AddCheck(root, critical, CLBStatString.Crit6_z, r.WeldsConditionProportion1z, true, CLBStatString.v_force6_1z, CLBStatString.v_arro6z, CLBStatString.v_isCond6z, CLBStatString.v_proport6z);
+            AddCheck(root, critical, CLBStatString.Crit5_y, r.WeldsConditionProportion1y, true, null, CLBStatString.v_arro5y, CLBStatString.v_isCond5y, CLBStatString.v_proport5y);
+            AddCheck(root, critical, CLBStatString.Crit6_y, r.WeldsConditionProportion2y, true, CLBStatString.v_force6_1y, CLBStatString.v_arro6y, CLBStatString.v_isCond6y, CLBStatString.v_proport6y);
+            AddCheck(root, critical, CLBStatString.Crit5_z, r.WeldsConditionProportion1z, true, null, CLBStatString.v_arro5z, CLBStatString.v_isCond5z, CLBStatString.v_proport5z);
+            AddCheck(root, critical, CLBStatString.Crit6_z, r.WeldsConditionProportion2z, true, CLBStatString.v_force6_1z, CLBStatString.v_arro6z, CLBStatString.v_isCond6z, CLBStatString.v_proport6z);
             if (r.isStiffWeb || r.isStiffFla || r.isStiffT)
             {
                 StringReplacer stiffenerWeld = new StringReplacer();
                 Check.Add(stiffenerWeld, CLBStatString.v_Avery, r.WAvery, CLBStatString.v_Averz, r.WAverz, CLBStatString.v_Nfy, r.WNfy, CLBStatString.v_Nfz, r.WNfz,
                     CLBStatString.v_TperpColStify, r.WTperpColStify, CLBStatString.v_TperpColStifz, r.WTperpColStifz, CLBStatString.v_TparColStify, r.WTparColStify,
                     CLBStatString.v_TparColStifz, r.WTparColStifz, CLBStatString.v_force5v_1y, r.WVarSqrtColStify, CLBStatString.v_force5v_1z, r.WVarSqrtColStifz);
-                AddCheck(stiffenerWeld, critical, CLBStatString.Crit5v_y, r.WeldsConditionProportionColStif2y, true, null, CLBStatString.v_arro5vy, CLBStatString.v_isCond5vy, CLBStatString.v_proport5vy);
-                AddCheck(stiffenerWeld, critical, CLBStatString.Crit6v_y, r.WeldsConditionProportionColStif1y, true, null, CLBStatString.v_arro6vy, CLBStatString.v_isCond6vy, CLBStatString.v_proport6vy);
-                AddCheck(stiffenerWeld, critical, CLBStatString.Crit5v_z, r.WeldsConditionProportionColStif2z, true, null, CLBStatString.v_arro5vz, CLBStatString.v_isCond5vz, CLBStatString.v_proport5vz);
-                AddCheck(stiffenerWeld, critical, CLBStatString.Crit6v_z, r.WeldsConditionProportionColStif1z, true, null, CLBStatString.v_arro6vz, CLBStatString.v_isCond6vz, CLBStatString.v_proport6vz);
+                AddCheck(stiffenerWeld, critical, CLBStatString.Crit5v_y, r.WeldsConditionProportionColStif1y, true, null, CLBStatString.v_arro5vy, CLBStatString.v_isCond5vy, CLBStatString.v_proport5vy);
+                AddCheck(stiffenerWeld, critical, CLBStatString.Crit6v_y, r.WeldsConditionProportionColStif2y, true, null, CLBStatString.v_arro6vy, CLBStatString.v_isCond6vy, CLBStatString.v_proport6vy);
+                AddCheck(stiffenerWeld, critical, CLBStatString.Crit5v_z, r.WeldsConditionProportionColStif1z, true, null, CLBStatString.v_arro5vz, CLBStatString.v_isCond5vz, CLBStatString.v_proport5vz);
+                AddCheck(stiffenerWeld, critical, CLBStatString.Crit6v_z, r.WeldsConditionProportionColStif2z, true, null, CLBStatString.v_arro6vz, CLBStatString.v_isCond6vz, CLBStatString.v_proport6vz);
                 root.AddDynamicBlock(CLBStatString.isVerStifPresent, stiffenerWeld);
             }
 

@@ -161,20 +161,20 @@ namespace EC3.Reports
                 RTBStatString.v_Tperpz, r.WTperpz, RTBStatString.v_Tpary, r.WTpary, RTBStatString.v_Tparz, r.WTparz, RTBStatString.v_Aw, r.WAw, RTBStatString.v_Bw, r.Bw);
             Check.Add(root, RTBStatString.v_force5_1y, r.WVarSqrty, RTBStatString.v_force5_2y, r.WFuBwYm2, RTBStatString.v_force6_2y, r.WFuYm2,
                 RTBStatString.v_force5_1z, r.WVarSqrtz, RTBStatString.v_force5_2z, r.WFuBwYm2, RTBStatString.v_force6_2z, r.WFuYm2);
-            AddCheck(root, critical, RTBStatString.Crit5_y, r.WeldsConditionProportion2y, true, null, RTBStatString.v_arro5y, RTBStatString.v_isCond5y, RTBStatString.v_proport5y);
-            AddCheck(root, critical, RTBStatString.Crit6_y, r.WeldsConditionProportion1y, true, RTBStatString.v_force6_1y, RTBStatString.v_arro6y, RTBStatString.v_isCond6y, RTBStatString.v_proport6y);
-            AddCheck(root, critical, RTBStatString.Crit5_z, r.WeldsConditionProportion2z, true, null, RTBStatString.v_arro5z, RTBStatString.v_isCond5z, RTBStatString.v_proport5z);
-            AddCheck(root, critical, RTBStatString.Crit6_z, r.WeldsConditionProportion1z, true, RTBStatString.v_force6_1z, RTBStatString.v_arro6z, RTBStatString.v_isCond6z, RTBStatString.v_proport6z);
+            AddCheck(root, critical, RTBStatString.Crit5_y, r.WeldsConditionProportion1y, true, null, RTBStatString.v_arro5y, RTBStatString.v_isCond5y, RTBStatString.v_proport5y);
+            AddCheck(root, critical, RTBStatString.Crit6_y, r.WeldsConditionProportion2y, true, RTBStatString.v_force6_1y, RTBStatString.v_arro6y, RTBStatString.v_isCond6y, RTBStatString.v_proport6y);
+            AddCheck(root, critical, RTBStatString.Crit5_z, r.WeldsConditionProportion1z, true, null, RTBStatString.v_arro5z, RTBStatString.v_isCond5z, RTBStatString.v_proport5z);
+            AddCheck(root, critical, RTBStatString.Crit6_z, r.WeldsConditionProportion2z, true, RTBStatString.v_force6_1z, RTBStatString.v_arro6z, RTBStatString.v_isCond6z, RTBStatString.v_proport6z);
             if (r.isStiffWeb || r.isStiffT)
             {
                 StringReplacer stiffenerWeld = new StringReplacer();
                 Check.Add(stiffenerWeld, RTBStatString.v_Avery, r.WAvery, RTBStatString.v_Averz, r.WAverz, RTBStatString.v_Nfy, r.WNfy, RTBStatString.v_Nfz, r.WNfz,
                     RTBStatString.v_TperpColStify, r.WTperpColStify, RTBStatString.v_TperpColStifz, r.WTperpColStifz, RTBStatString.v_TparColStify, r.WTparColStify,
                     RTBStatString.v_TparColStifz, r.WTparColStifz, RTBStatString.v_force5v_1y, r.WVarSqrtColStify, RTBStatString.v_force5v_1z, r.WVarSqrtColStifz);
-                AddCheck(stiffenerWeld, critical, RTBStatString.Crit5v_y, r.WeldsConditionProportionColStif2y, true, null, RTBStatString.v_arro5vy, RTBStatString.v_isCond5vy, RTBStatString.v_proport5vy);
-                AddCheck(stiffenerWeld, critical, RTBStatString.Crit6v_y, r.WeldsConditionProportionColStif1y, true, null, RTBStatString.v_arro6vy, RTBStatString.v_isCond6vy, RTBStatString.v_proport6vy);
-                AddCheck(stiffenerWeld, critical, RTBStatString.Crit5v_z, r.WeldsConditionProportionColStif2z, true, null, RTBStatString.v_arro5vz, RTBStatString.v_isCond5vz, RTBStatString.v_proport5vz);
-                AddCheck(stiffenerWeld, critical, RTBStatString.Crit6v_z, r.WeldsConditionProportionColStif1z, true, null, RTBStatString.v_arro6vz, RTBStatString.v_isCond6vz, RTBStatString.v_proport6vz);
+                AddCheck(stiffenerWeld, critical, RTBStatString.Crit5v_y, r.WeldsConditionProportionColStif1y, true, null, RTBStatString.v_arro5vy, RTBStatString.v_isCond5vy, RTBStatString.v_proport5vy);
+                AddCheck(stiffenerWeld, critical, RTBStatString.Crit6v_y, r.WeldsConditionProportionColStif2y, true, null, RTBStatString.v_arro6vy, RTBStatString.v_isCond6vy, RTBStatString.v_proport6vy);
+                AddCheck(stiffenerWeld, critical, RTBStatString.Crit5v_z, r.WeldsConditionProportionColStif1z, true, null, RTBStatString.v_arro5vz, RTBStatString.v_isCond5vz, RTBStatString.v_proport5vz);
+                AddCheck(stiffenerWeld, critical, RTBStatString.Crit6v_z, r.WeldsConditionProportionColStif2z, true, null, RTBStatString.v_arro6vz, RTBStatString.v_isCond6vz, RTBStatString.v_proport6vz);
                 root.AddDynamicBlock(RTBStatString.VerWeldPresent, stiffenerWeld);
             }
 

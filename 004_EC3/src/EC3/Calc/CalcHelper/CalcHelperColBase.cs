@@ -13,7 +13,7 @@ namespace EC3.Calc.CalcHelper {
 		/// <summary>
 		/// Lays out the anchor bolts' rows and their T-stub groups for bending about the major axis
 		/// (pull: the rows on the tension side) and about the minor axis (compress), filling the
-		/// lists the getters hand out.
+		/// lists the getters hand out, and works out the column's welds to the plate.
 		/// </summary>
 		public void Calculate()
 		{
@@ -21,6 +21,7 @@ namespace EC3.Calc.CalcHelper {
 			pullGroupData = pullBoltRows == null ? new List<GroupCalcData>() : FillBaseTensionCapacityOfRows(pullBoltRows, input.Forces, input.AnchorBolt, input.Profile, input.Plate, input.CodeParameters);
 			compressBoltRows = FillBaseBoltsListTable(input.Profile, input.Plate, input.Forces, input.AnchorBolt, input.Welding, input.Shiftting, input.ColBaseStiffeners, true);
 			compressGroupData = compressBoltRows == null ? new List<GroupCalcData>() : FillBaseTensionCapacityOfRows(compressBoltRows, input.Forces, input.AnchorBolt, input.Profile, input.Plate, input.CodeParameters);
+			resultWelding = WeldingCalc(input.Profile, input.Plate, input.Welding, input.Forces, input.CodeParameters, input.ColBaseStiffeners);
 		}
 
 		/// <summary>
