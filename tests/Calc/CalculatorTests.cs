@@ -46,6 +46,15 @@ namespace EC3.Tests.Calc
             };
 
             AssertRatioGrows(ratio);
+
+            // A lower stiffener of its default 50 mm over 100 mm on the beam at 45° leans past the
+            // normal (gammaLow < 0); under a negative shear the web at its flange keeps its
+            // crushing resistance, no longer a negative one that its ratio dropped out with.
+            ProjectData haunched = BeamToColumn(-1);
+            haunched.Element.BCFData.StiffenerLower.IsPresent = true;
+            haunched.Element.BCFData.StiffenerLower.Thickness = 0.01;
+            var haunch = (BCFResultData)new Calculator().Calculate(haunched).BCFResultData;
+            Assert.Equal((double)haunch.FcWbRd1Low, (double)haunch.FcwbRdlow);
         }
 
         /// <summary>
@@ -292,14 +301,20 @@ namespace EC3.Tests.Calc
 
             AssertRatioGrows(ratio);
 
-            // With the flanges spliced, the lower flange plate on the right beam (the upper-left
-            // one's mirror) governs in fracture; the web plate welded to the right beam has no
-            // holes on that side.
+            // With the flanges spliced, the lower flange plate on the right beam is the upper-left
+            // one's mirror; the web plate welded to the right beam has no holes on that side.
             data.Element.SpliceData.IsFlangeSlices = true;
             data.Element.SpliceData.SplToWeb2 = SpliceData.ConnectType.Welded;
             var spliced = (SpliceResultData)new Calculator().Calculate(data).SpliceResultData;
-            Assert.Equal(data.Issue.SpliceRatio, (double)spliced.PlateFlangeLowerHolesRight.ratioNuRd, 9);
+            Assert.Equal((double)spliced.PlateFlangeUpperHolesLeft.ratioNuRd, (double)spliced.PlateFlangeLowerHolesRight.ratioNuRd);
             Assert.Equal((double)spliced.PlateWebHolesRight.At, (double)spliced.PlateWebHolesRight.Atnet);
+
+            // Under the axial force alone (400 kN) the web plate and the two flange plates share
+            // it once, and the web plate's gross area is its own 200 x 8 mm², no longer 0.
+            data.Issue.SpliceForces.Forces.Moment = 0;
+            var axial = (SpliceResultData)new Calculator().Calculate(data).SpliceResultData;
+            Assert.Equal(400, (double)axial.PlateWebHolesLeft.FEd + (double)axial.PlateFlangeUpperHolesLeft.FEd + (double)axial.PlateFlangeLowerHolesLeft.FEd, 1);
+            Assert.Equal(200 * 8, (double)axial.PlateWebHolesLeft.At);
 
             // A web plate of a steel without strength: the forces on its zero resistances fail.
             data.Element.SpliceData.WebSpliceMaterial.Selected.Resistance = 0;

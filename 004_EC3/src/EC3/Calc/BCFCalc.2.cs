@@ -149,10 +149,12 @@ namespace EC3.Calc
                     rho = (lambda - 0.2) / Math.Pow(lambda, 2d);
 
                 // The cosine ratio resolves the stiffener force along its own angle against the
-                // web angle. When both angles are equal, the divisor is 1.
-                double crushing = omega * bEff * tw * fy / gammaM0 * Math.Cos(angle) / Math.Cos(Math.Abs(angle - webAngle));
-                double buckling = omega * bEff * rho * tw * fy / gammaM1 * Math.Cos(angle) / Math.Cos(Math.Abs(angle - webAngle));
-                double flange = leverArm * tw * fy * Math.Cos(angle) / gammaM0;
+                // web angle. When both angles are equal, the divisor is 1. A stiffener shallower
+                // than its length times tan(alpha) leans past the normal (gammaLow < 0), which
+                // turns the cosines' signs, so the resistances take their magnitudes.
+                double crushing = Math.Abs(omega * bEff * tw * fy / gammaM0 * Math.Cos(angle) / Math.Cos(Math.Abs(angle - webAngle)));
+                double buckling = Math.Abs(omega * bEff * rho * tw * fy / gammaM1 * Math.Cos(angle) / Math.Cos(Math.Abs(angle - webAngle)));
+                double flange = Math.Abs(leverArm * tw * fy * Math.Cos(angle) / gammaM0);
 
                 check.LowerRd1 = ToKilo(crushing);
                 check.LowerRd2 = ToKilo(buckling);

@@ -14,7 +14,7 @@ namespace EC3.Calc
         /// cases: the web plates on each beam's side for the axial force, moment and shear on their
         /// net section (getNetSection) and the bearing of the web bolts (getBoltDesign), and where
         /// the flanges are spliced too, the upper and lower flange plates on each side for the
-        /// flange force M/h + N/2 on their net section.
+        /// flange force M/h plus half the flanges' share of N on their net section.
         /// Returns the result of the governing case; its ratio is set on the issue.
         /// </summary>
         public override BaseData Calculate(ProjectData data)
@@ -40,12 +40,15 @@ namespace EC3.Calc
                 BoltData webBolts = m_Data.BoltWeb;
                 double webHole = webBolts.BoltDiameter.Selected.HoleDiameter;
                 // The web cover plates carry the shear and the web's share of the moment (its
-                // inertia over the beam's), or the whole moment where the flanges are not spliced,
-                // in kN and kN m as getNetSection reads them.
+                // inertia over the beam's) and of the axial force (its area over the beam's), or
+                // the whole of both where the flanges are not spliced, in kN and kN m as
+                // getNetSection reads them; the flanges' plates take the rest of the axial force.
                 ProfileData beam = m_Data.Beams;
                 double webDepth = beam.Height - 2d * beam.FlangeThickness;
                 double beamInertia = beam.Ly;
                 double webShare = m_Data.IsFlangeSlices && beamInertia > 0 ? beam.WebThickness * Math.Pow(webDepth, 3) / 12d / beamInertia : 1d;
+                double beamArea = (double)m_Data.BeamSection.Selected.SX;
+                double webAxialShare = m_Data.IsFlangeSlices && beamArea > 0 ? beam.WebThickness * webDepth / beamArea : 1d;
                 // The web plates' sides on the left (first) beam and on the right one, as the
                 // drawing has them: each with the holes and bearing of its bolts where that side is
                 // bolted, without holes where it is welded.
@@ -55,8 +58,8 @@ namespace EC3.Calc
                 {
                     int rows = webSides[side] == SpliceData.ConnectType.Bolted ? webBolts.RowsCount : 0;
                     var web = new SpliceBendingIF();
-                    getNetSectionResistance(ToForceUnit(f.NBarForce), webHole, rows, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
-                    getNetSection(ToForceUnit(f.NBarForce), ToForceUnit(f.VBarForce), ToForceUnit(f.Moment * webShare), webBolts, webHole, rows, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
+                    getNetSectionResistance(ToForceUnit(f.NBarForce * webAxialShare), webHole, rows, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
+                    getNetSection(ToForceUnit(f.NBarForce * webAxialShare), ToForceUnit(f.VBarForce), ToForceUnit(f.Moment * webShare), webBolts, webHole, rows, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
 
                     int sideBoltCount = rows * webBolts.ColumnCount;
                     double bearing = getBoltDesign(webBolts, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM2);
@@ -86,7 +89,7 @@ namespace EC3.Calc
                 // the flange force, with holes where that side is bolted.
                 BoltData flangeBolts = m_Data.BoltFlange;
                 double height = m_Data.Beams.Height;
-                double flangeForce = (height > 0 ? AbsoluteValue(f.Moment) / height : 0) + AbsoluteValue(f.NBarForce) / 2d;
+                double flangeForce = (height > 0 ? AbsoluteValue(f.Moment) / height : 0) + AbsoluteValue(f.NBarForce) * (1d - webAxialShare) / 2d;
                 TensionPlateWithHolesResults[] flangePlates = { next.PlateFlangeUpperHolesLeft, next.PlateFlangeUpperHolesRight, next.PlateFlangeLowerHolesLeft, next.PlateFlangeLowerHolesRight };
                 for (int plate = 0; m_Data.IsFlangeSlices && plate < flangePlates.Length; plate++)
                 {

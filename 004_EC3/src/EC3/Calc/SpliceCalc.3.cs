@@ -91,10 +91,12 @@ namespace EC3.Calc
             double grossArea = width * thickness;
             double elasticModulus = width * width * thickness / 6d;
 
-            // Full net-section properties are rebuilt only when this ratio test fails. The test
-            // reads GrossArea and NetArea already stored on result, so they must be filled before
-            // this call. When the test passes, NetModulus keeps whatever result already holds.
-            if (!(0.9 * result.GrossArea / result.NetArea >= fy * gammaM2 / (fu * gammaM0)))
+            // Full net-section properties are rebuilt only where the holes count, that is unless
+            // 0.9 Anet fu / γM2 >= A fy / γM0 (EN 1993-1-1, 6.2.5(4)). The test reads GrossArea and
+            // NetArea already stored on result, so they must be filled before this call. When the
+            // test passes, the holes need not be allowed for and NetModulus is the gross modulus.
+            result.NetModulus = elasticModulus;
+            if (!(0.9 * result.NetArea / result.GrossArea >= fy * gammaM2 / (fu * gammaM0)))
             {
                 // 受拉区宽度
                 int holesInTension = 0;

@@ -24,10 +24,8 @@ namespace EC3.Calc
         internal partial class SpliceBendingIF : SpliceIF
         {
             public double ElasticModulus;
-            public double GrossArea;
             public double MomentResistance;
             public double MomentUtilization;
-            public double NetArea;
             public double NetInertia;
             public double NetModulus;
             public double NetMomentResistance;
