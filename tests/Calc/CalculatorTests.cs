@@ -106,6 +106,20 @@ namespace EC3.Tests.Calc
             bent.Issue.ColBaseForces.Forces.NBarForce = 0;
             var bending = (ColBaseResultData)new Calculator().Calculate(bent).ColBaseResultData;
             Assert.Equal(Math.Min((double)bending.FClRd, (double)bending.FTrRd) * (double)bending.Z / 1000.0, (double)bending.MRd, 6);
+
+            // With web stiffeners the anchors beside them are the web's T-stubs (the flanges' groups
+            // stay empty): the tension side's rows still resist, so the ratio is finite.
+            ProjectData stiffened = ColumnBase(1);
+            stiffened.Element.ColBaseData.IsWebStiffenersPresent = true;
+            new Calculator().Calculate(stiffened);
+            Assert.False(double.IsInfinity(stiffened.Issue.ColBaseRatio));
+
+            // The anchors' tension is taken with the typed reduction β: at 0.1 the tension
+            // flange's two anchors give 2 β FtRd, below their pull-out resistance.
+            ProjectData reduced = ColumnBase(1);
+            reduced.Element.ColBaseData.ReductCoeffBeta = 0.1;
+            var anchored = (ColBaseResultData)new Calculator().Calculate(reduced).ColBaseResultData;
+            Assert.Equal(2 * 0.1 * (double)anchored.FtRd, (double)anchored.FT1Rd, 6);
         }
 
         /// <summary>
@@ -138,6 +152,7 @@ namespace EC3.Tests.Calc
             anchors.DistanceSide = 0.05;
             anchors.DistanceSideRight = 0.05;
             anchors.HeightEffective = 0.5;
+            colBase.ReductCoeffBeta = 0.85;
             colBase.WeldThickWeb = 0.006;
             colBase.WeldThickFlange = 0.008;
             data.Issue.ColBaseForces.Forces.NBarForce = 100e3 * factor;

@@ -69,13 +69,14 @@ namespace EC3.Tests.Calc
                 var result = (RTubeBaseResultData)new Calculator().Calculate(data).RTubeBaseResultData;
 
                 // The plate's T-stubs over the two anchor rows outside the tube take the tension;
-                // the joint's moment resistance is theirs over the lever arm z = zT + zC from the
-                // outer rows (150 mm) to the middle of the compressed wall (95 mm), at e = M / N
-                // (EN 1993-1-8 table 6.7); its compressed wall is held to the tube's Mc,Rd / (h - t).
+                // the joint's moment resistance is the tension side's row's alone (FT,l,Rd) over
+                // the lever arm z = zT + zC from the outer row (150 mm) to the middle of the
+                // compressed wall (95 mm), at e = M / N (EN 1993-1-8 table 6.7); its compressed
+                // wall is held to the tube's Mc,Rd / (h - t).
                 Assert.True((double)result.NjRd > 0);
                 Assert.Equal(100.0 * factor / (double)result.NjRd, (double)result.TensionConditionProportion, 2);
                 Assert.Equal(ShsArea * Fy / 1000.0, (double)result.NtRd, 1);
-                Assert.Equal((double)result.SummFT3Rd * 0.245 / (0.095 / 0.2 + 1), (double)result.MRd, 3);
+                Assert.Equal((double)result.FT1Rd * 0.245 / (0.095 / 0.2 + 1), (double)result.MRd, 3);
                 Assert.Equal((double)result.McRd / 0.19, (double)result.FCfcRd, 3);
                 // The column's own Mc,Rd is kept with its ratio |M| / Mc,Rd.
                 Assert.Equal(20.0 * factor / (double)result.McRd, (double)result.MMcRdProportion, 3);

@@ -102,7 +102,7 @@ namespace EC3.Calc
             d.BoltDiameter = bolt.Diameter;
             d.BoltStressArea = bolt.SectionEff;
             d.BoltUltimateStrength = Units.MegaToValue(boltClass.TensRes);
-            d.BoltFactor = 1.0;
+            d.BoltFactor = GetReductCoeffBeta(colBaseData);
             d.AnchorageLength = Units.ValueToMilli(anchors.HeightEffective);
 
             CalculateBearingCapacity(d);
@@ -116,13 +116,14 @@ namespace EC3.Calc
             double columnShear = (double)section.Avy * columnYield / (Math.Sqrt(3.0) * code.PartialSafetyCoeffM0);
             double flangeInCompression = Units.ValueToKilo(CalcUtils.FlangeInCompression(columnMoment, (double)section.H, (double)section.ES));
 
-            // The moment resistance: one side's bolts (the tension flange's group) against the
-            // other side's flange in compression, the lesser of the concrete under it and the
-            // column's flange and web (EN 1993-1-8, 6.2.8.3), over their lever arms to the
-            // column's axis.
+            // The moment resistance: one side's bolts (the rows on the tension side alone, in
+            // their groups) against the other side's flange in compression, the lesser of the
+            // concrete under it and the column's flange and web (EN 1993-1-8, 6.2.8.3), over their
+            // lever arms to the column's axis.
             d.LeverArmTension = d.BasePlateLength / 2.0 - Units.ValueToMilli(anchors.DistanceUpper);
             d.LeverArmCompression = (d.ColumnDepth - d.FlangeThickness) / 2.0;
-            d.TensionResistance = d.BoltGroups.Count > 0 ? d.BoltGroups[0].FtRd : 0.0;
+            foreach (BoltGroupResult group in BuildBoltGroups(d, groupCalculator.GetpullSideGroupData()))
+                d.TensionResistance += group.FtRd;
             d.CompressionResistance = Math.Min(d.Bearing.FlangeArea * d.Bearing.FlangeBearingStrength * 1000.0, flangeInCompression);
             d.Eccentricity = moment / axialForce;
             // Both flanges in compression (case 4 of table 6.7) is the second option, the left

@@ -151,12 +151,12 @@ namespace EC3.Calc
 
         /// <summary>
         /// The base in bending about the direction's axis (EN 1993-1-8, 6.2.8 and table 6.7): the
-        /// bolt rows in tension (FT,Rd, the rows' sum from the tension check) with the lever arm
-        /// zT from the column's axis to the outer row, the flange in compression (FC,Rd, the
-        /// flange widened by c on the bearing strength fjd, no more than the column's flange and
-        /// web in compression Mc,Rd / (h - t), 6.2.8.3 (3)) with zC at the flange's middle, the
-        /// eccentricity e = M / N and the table's case. The column's own moment resistance
-        /// Mc,Rd = W fy / γM0 is kept with it.
+        /// bolt rows in tension (FT,Rd, the sum of the rows on the tension side alone, as the
+        /// tension check sums them all) with the lever arm zT from the column's axis to the outer
+        /// row, the flange in compression (FC,Rd, the flange widened by c on the bearing strength
+        /// fjd, no more than the column's flange and web in compression Mc,Rd / (h - t), 6.2.8.3
+        /// (3)) with zC at the flange's middle, the eccentricity e = M / N and the table's case.
+        /// The column's own moment resistance Mc,Rd = W fy / γM0 is kept with it.
         /// </summary>
         private void BGJBPGKAFPMDCCPFOPLFJKPEKNLJDENEDDCJ(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
         {
@@ -177,7 +177,8 @@ namespace EC3.Calc
             // A zero axial force leaves e infinite: pure bending.
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ = data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP / data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK;
 
-            data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP = data.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP;
+            foreach (JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP row in FillDetailStatus(data, mCalcHelper.FillBaseTensionCapacitySide(!major)))
+                data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP += row.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = CubicMilliToValue(major ? data.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ : data.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM) * ValueToKilo(data.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC = CalcUtils.FlangeInCompression(data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP, height, flange);
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF = Min(KiloToValue((width + 2d * c) * (flange + 2d * c) * data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK), data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC);

@@ -83,5 +83,16 @@ namespace EC3.Calc.CalcHelper {
 		{
 			return this.pullGroupData;
 		}
+
+		/// <summary>
+		/// The T-stub groups of the rows on the tension side of the column's axis alone (the side
+		/// the layout begins with: a row there lies farther from the other flange's middle, Hj,
+		/// than the axis, (h - tf) / 2), grouped as all the rows are; their resistance is that
+		/// side's FT,Rd in bending (EN 1993-1-8, 6.2.8.3 and table 6.7).
+		/// </summary>
+		public List<GroupCalcData> GetpullSideGroupData()
+		{
+			return FillBaseTensionCapacityOfRows(pullBoltRows.FindAll(row => row.Hj > (input.Profile.H - input.Profile.Tf) / 2), input.Forces, input.AnchorBolt, input.Profile, input.Plate, input.CodeParameters);
+		}
 	}
 }

@@ -65,5 +65,18 @@ namespace EC3.Calc.CalcHelper
             return tensionCapacityGroupsMy;
         }
 
+        /// <summary>
+        /// The T-stub groups of the rows on the tension side of the column's axis alone, about the
+        /// major axis or ("My") the minor one (the side the layout begins with: a row there lies
+        /// farther from the other wall's middle, Hj, than the axis, (h - t) / 2), grouped as all
+        /// the rows are; their resistance is that side's FT,Rd in bending (EN 1993-1-8, 6.2.8.3
+        /// and table 6.7).
+        /// </summary>
+        public List<GroupCalcData> FillBaseTensionCapacitySide(bool my)
+        {
+            double axis = ((my ? input.Profile.W : input.Profile.H) - input.Profile.Tf) / 2;
+            return FillBaseTensionCapacityOfRows((my ? boltTableMy : boltTable).FindAll(row => row.Hj > axis), input.Forces, input.AnchorBolt, input.Profile, input.Plate, input.CodeParameters);
+        }
+
     }
 }
