@@ -171,16 +171,20 @@ namespace RobotOM
         object Data { get; }
     }
 
+    /// <summary>A label is known by its type and name: the bars that carry one share its id.</summary>
     public class RobotLabel : IRobotLabel
     {
-        private static int lastId;
+        private static readonly Dictionary<Tuple<IRobotLabelType, string>, int> ids = new Dictionary<Tuple<IRobotLabelType, string>, int>();
 
         public RobotLabel(IRobotLabelType type, string name, object data)
         {
             Type = type;
             Name = name;
             Data = data;
-            UniqueId = ++lastId;
+            int id;
+            if (!ids.TryGetValue(Tuple.Create(type, name), out id))
+                ids[Tuple.Create(type, name)] = id = ids.Count + 1;
+            UniqueId = id;
         }
 
         public IRobotLabelType Type { get; private set; }

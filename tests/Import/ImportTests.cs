@@ -74,6 +74,127 @@ namespace EC3.Tests.Import
         }
 
         [Fact]
+        public void BeamToColumnTakesOverTheBeamAndColumnAndTheirForcesAtTheNode()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 0);
+            Node(model, 2, 0, 0, 4);
+            Node(model, 3, 6, 0, 4);
+            Node(model, 4, 0, 0, 8);
+            // The lower column (1) and the beam (2) are selected; the upper column (3) goes on.
+            Bar(model, 1, 1, 2, Section("HEB 300", 0.3, 0.3, 0.011, 0.019), Steel());
+            Bar(model, 2, 2, 3, Section("IPE 400", 0.4, 0.18, 0.0086, 0.0135), Steel());
+            Bar(model, 3, 2, 4, Section("HEB 300", 0.3, 0.3, 0.011, 0.019), Steel());
+            ((RobotCaseServer)model.Cases).Create(1, "G", IRobotCaseType.I_CT_SIMPLE);
+            var forces = (RobotBarForceServer)model.Results.Bars.Forces;
+            forces.Set(1, 1, new RobotBarForceData(400e3, 0, 10e3, 0, -30e3, 0), new RobotBarForceData(390e3, 0, 10e3, 0, 70e3, 0));
+            forces.Set(2, 1, new RobotBarForceData(12e3, 0, 90e3, 0, -120e3, 0), new RobotBarForceData(12e3, 0, -90e3, 0, 0, 0));
+            forces.Set(3, 1, new RobotBarForceData(200e3, 0, -8e3, 0, 50e3, 0), new RobotBarForceData(190e3, 0, -8e3, 0, -20e3, 0));
+            RobotCase code = ((RobotCaseServer)model.Cases).Create(2, "ULS", IRobotCaseType.I_CT_CODE_COMBINATION);
+            code.AddFactors().New(1, 1.35);
+            code.AddFactors().New(1, 1.5);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
+            ProjectData data = NewProject(ConnectionType.BCF);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+
+            Assert.Empty(data.Element.ResultsImport.ListErrors);
+            BCFData bcf = data.Element.BCFData;
+            Assert.Equal(0.3, (double)data.General.Sections.Items[bcf.ColumnSection.Index].H);
+            Assert.Equal(0.4, (double)data.General.Sections.Items[bcf.BeamSection.Index].H);
+            Assert.Equal(235e6, (double)data.General.Materials.Items[bcf.BeamMaterial.Index].Resistance);
+            // Axial force and moment change sign; the beam's shear keeps it at its start, the lower
+            // column's changes.
+            BCFForces bcfForces = data.Issue.BCFCases.Cases.Items[0];
+            Assert.Equal(new[] { -12e3, 90e3, 120e3 }, new[] { bcfForces.BeamForces.NBarForce, bcfForces.BeamForces.VBarForce, bcfForces.BeamForces.Moment });
+            Assert.Equal(new[] { -200e3, -8e3, -50e3 }, new[] { bcfForces.UpForces.NBarForce, bcfForces.UpForces.VBarForce, bcfForces.UpForces.Moment });
+            Assert.Equal(new[] { -390e3, -10e3, -70e3 }, new[] { bcfForces.LowForces.NBarForce, bcfForces.LowForces.VBarForce, bcfForces.LowForces.Moment });
+            // A code combination's component: the column's forces of that component, as the beam's.
+            Assert.Equal(1.5 * -390e3, data.Issue.BCFCases.Cases.Items[2].LowForces.NBarForce);
+        }
+
+        [Fact]
+        public void BeamToBeamTakesOverTheGirderAndBeamAndTheirForcesAtTheNode()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 4);
+            Node(model, 2, 0, 5, 4);
+            Node(model, 3, 6, 5, 4);
+            // The girder (1) and the beam (2) meet at node 2; the deeper one is the girder.
+            Bar(model, 1, 1, 2, Section("IPE 400", 0.4, 0.18, 0.0086, 0.0135), Steel());
+            Bar(model, 2, 3, 2, Section("IPE 240", 0.24, 0.12, 0.0062, 0.0098), Steel());
+            ((RobotCaseServer)model.Cases).Create(1, "G", IRobotCaseType.I_CT_SIMPLE);
+            var forces = (RobotBarForceServer)model.Results.Bars.Forces;
+            forces.Set(1, 1, new RobotBarForceData(0, 0, 30e3, 0, 0, 0), new RobotBarForceData(0, 0, -30e3, 0, 45e3, 0));
+            forces.Set(2, 1, new RobotBarForceData(2e3, 0, 25e3, 0, 0, 0), new RobotBarForceData(2e3, 0, -25e3, 0, 0, 0));
+            RobotCase code = ((RobotCaseServer)model.Cases).Create(2, "ULS", IRobotCaseType.I_CT_CODE_COMBINATION);
+            code.AddFactors().New(1, 1.35);
+            code.AddFactors().New(1, 1.5);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
+            ProjectData data = NewProject(ConnectionType.BBClip);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+
+            Assert.Empty(data.Element.ResultsImport.ListErrors);
+            BBClipData clip = data.Element.BBClipData;
+            Assert.Equal(0.4, (double)data.General.Sections.Items[clip.Beam1Section.Index].H);
+            Assert.Equal(0.24, (double)data.General.Sections.Items[clip.Beam2Section.Index].H);
+            Assert.Equal(235e6, (double)data.General.Materials.Items[clip.Beam2Material.Index].Resistance);
+            // The beam ends at the node: its shear changes sign there.
+            BBClipForces clipForces = data.Issue.BBClipCases.Cases.Items[0];
+            Assert.Equal(new[] { -2e3, 25e3, 0 }, new[] { clipForces.Forces.NBarForce, clipForces.Forces.VBarForce, clipForces.Forces.Moment });
+            Assert.Equal(new[] { 0, 30e3, -45e3 }, new[] { clipForces.ForcesMain.NBarForce, clipForces.ForcesMain.VBarForce, clipForces.ForcesMain.Moment });
+            // A code combination's component: the girder's forces of that component, as the beam's.
+            Assert.Equal(1.5 * -45e3, data.Issue.BBClipCases.Cases.Items[2].ForcesMain.Moment);
+
+            // A beam that goes on in the beam's line, running the other way, meets it at no right angle.
+            Node(model, 4, -6, 5, 4);
+            Bar(model, 3, 4, 2, Section("IPE 240", 0.24, 0.12, 0.0062, 0.0098), Steel());
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).Clear();
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(3);
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+            Assert.Equal(new[] { EC3.Properties.Resources.Import_IncorrectBarsPositions }, data.Element.ResultsImport.ListErrors);
+        }
+
+        [Fact]
+        public void SpliceTakesOverTheBeamsAndTheirForcesAtTheSplice()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 4);
+            Node(model, 2, 4, 0, 4);
+            Node(model, 3, 10, 0, 4);
+            RobotBarSectionData section = Section("IPE 300", 0.3, 0.15, 0.0071, 0.0107);
+            RobotMaterialData steel = Steel();
+            Bar(model, 1, 1, 2, section, steel);
+            Bar(model, 2, 2, 3, section, steel);
+            ((RobotCaseServer)model.Cases).Create(1, "G", IRobotCaseType.I_CT_SIMPLE);
+            var forces = (RobotBarForceServer)model.Results.Bars.Forces;
+            forces.Set(1, 1, new RobotBarForceData(-50e3, 0, 40e3, 0, 0, 0), new RobotBarForceData(-50e3, 0, 10e3, 0, 100e3, 0));
+            forces.Set(2, 1, new RobotBarForceData(-50e3, 0, 10e3, 0, 100e3, 0), new RobotBarForceData(-50e3, 0, -50e3, 0, 0, 0));
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
+            ProjectData data = NewProject(ConnectionType.Splice);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+
+            Assert.Empty(data.Element.ResultsImport.ListErrors);
+            SpliceData splice = data.Element.SpliceData;
+            Assert.Equal(0.3, (double)data.General.Sections.Items[splice.BeamSection.Index].H);
+            Assert.Equal(235e6, (double)data.General.Materials.Items[splice.BeamMaterial.Index].Resistance);
+            // Each beam's forces at the splice: the shear changes sign at the first beam's end.
+            SpliceForces spliceForces = data.Issue.SpliceCases.Cases.Items.Single();
+            Assert.Equal(new[] { 50e3, -10e3, -100e3 }, new[] { spliceForces.Forces.NBarForce, spliceForces.Forces.VBarForce, spliceForces.Forces.Moment });
+            Assert.Equal(new[] { 50e3, 10e3, -100e3 }, new[] { spliceForces.ForcesLeft.NBarForce, spliceForces.ForcesLeft.VBarForce, spliceForces.ForcesLeft.Moment });
+        }
+
+        [Fact]
         public void WithoutTheProgramTheImportSaysSoAndChangesNothing()
         {
             ProjectData data = NewProject(ConnectionType.Apex);
@@ -84,6 +205,12 @@ namespace EC3.Tests.Import
             Assert.Equal(new[] { EC3.Properties.Resources.Import_RSAIsNoRun }, data.Element.ResultsImport.ListErrors);
             Assert.Equal(sections, data.General.Sections.Items.Count);
             Assert.Empty(data.Issue.ApexCases.Cases.Items);
+
+            // The program runs without an open project.
+            new RobotApplication().Project.IsActive = 0;
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+            Assert.Equal(new[] { EC3.Properties.Resources.Import_NoOpenProject }, data.Element.ResultsImport.ListErrors);
         }
 
         /// <summary>

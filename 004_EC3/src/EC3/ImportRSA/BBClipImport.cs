@@ -285,9 +285,8 @@ namespace EC3.ImportRSA
                     case IRobotCaseType.I_CT_CODE_COMBINATION:
                         {
                             IRobotCodeCombination codeCombination = robotCase as IRobotCodeCombination;
-                            // A code combination yields one force entry per component. The beam
-                            // uses ValueEx with the component number, while the girder uses Value
-                            // for the whole case.
+                            // A code combination yields one force entry per component, read with
+                            // ValueEx for both bars.
                             for (Int32 p = 1; p <= codeCombination.Components.Count; p++)
                             {
                                 String name = String.Format("", codeCombination.Name, p.ToString());
@@ -301,7 +300,7 @@ namespace EC3.ImportRSA
                                 }
                                 var forces = new BBClipForces { Name = name };
                                 SetForces(forces.Forces, barsForces.ValueEx(bars[beam].Number, robotCase.Number, p, beamAtStart ? 0d : 1d), beamAtStart);
-                                SetForces(forces.ForcesMain, barsForces.Value(bars[girder].Number, robotCase.Number, girderAtStart ? 0d : 1d), girderAtStart);
+                                SetForces(forces.ForcesMain, barsForces.ValueEx(bars[girder].Number, robotCase.Number, p, girderAtStart ? 0d : 1d), girderAtStart);
                                 projectData.Issue.BBClipCases.Add(forces);
                             }
                         }

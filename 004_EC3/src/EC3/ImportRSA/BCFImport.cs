@@ -409,8 +409,8 @@ namespace EC3.ImportRSA
 						var columnVector = new Vector3D(columnEnd.X - columnStart.X, columnEnd.Y - columnStart.Y, columnEnd.Z - columnStart.Z);
 						var jointVector = new Vector3D(joint.X - columnStart.X, joint.Y - columnStart.Y, joint.Z - columnStart.Z);
 						var position = jointVector.Length / columnVector.Length;
-						var lowForce = barsForces.Value(column.Number, loadCase.Number, position - dx);
-						var upForce = barsForces.Value(column.Number, loadCase.Number, position + dx);
+						var lowForce = codeCombination != null ? barsForces.ValueEx(column.Number, loadCase.Number, component, position - dx) : barsForces.Value(column.Number, loadCase.Number, position - dx);
+						var upForce = codeCombination != null ? barsForces.ValueEx(column.Number, loadCase.Number, component, position + dx) : barsForces.Value(column.Number, loadCase.Number, position + dx);
 						forces.UpForces.NBarForce = -upForce.FX;
 						forces.UpForces.VBarForce = upForce.FZ;
 						forces.UpForces.Moment = -upForce.MY;
@@ -443,7 +443,7 @@ namespace EC3.ImportRSA
 						{
 							// The moment sign follows which end of the upper bar meets the node,
 							// mirroring the beam shear rule.
-							var upForce = barsForces.Value(upperBar.Number, loadCase.Number, upperBar.StartNode == commonNode ? 0d : 1d);
+							var upForce = codeCombination != null ? barsForces.ValueEx(upperBar.Number, loadCase.Number, component, upperBar.StartNode == commonNode ? 0d : 1d) : barsForces.Value(upperBar.Number, loadCase.Number, upperBar.StartNode == commonNode ? 0d : 1d);
 							forces.UpForces.NBarForce = -upForce.FX;
 							forces.UpForces.VBarForce = upForce.FZ;
 							forces.UpForces.Moment = (upperBar.StartNode == commonNode ? -1d : 1d) * upForce.MY;
@@ -456,7 +456,7 @@ namespace EC3.ImportRSA
 						}
 
 						// The lower column is read at the node end of the selected column.
-						var lowForce = barsForces.Value(column.Number, loadCase.Number, column.StartNode == commonNode ? 0d : 1d);
+						var lowForce = codeCombination != null ? barsForces.ValueEx(column.Number, loadCase.Number, component, column.StartNode == commonNode ? 0d : 1d) : barsForces.Value(column.Number, loadCase.Number, column.StartNode == commonNode ? 0d : 1d);
 						forces.LowForces.NBarForce = -lowForce.FX;
 						forces.LowForces.VBarForce = -lowForce.FZ;
 						forces.LowForces.Moment = (column.StartNode == commonNode ? 1d : -1d) * lowForce.MY;

@@ -81,10 +81,9 @@ namespace EC3.ImportRSA
         /// <param name="projectData">The projetc data</param> 
         public bool Initialize(ProjectData projectData)
         {
-            // Starts true, so the method reports success on every path that reaches a return after
-            // the version check unless a later check sets it false; the structure-type and results
-            // checks below only add errors to the list and never clear it, so callers must also
-            // inspect ListErrors.
+            // Without a connection or an open project it reports failure; the structure-type and
+            // results checks below only add errors to the list and never clear it, so callers must
+            // also inspect ListErrors.
             bool result = true;
 
             object subject = null;
@@ -144,17 +143,14 @@ namespace EC3.ImportRSA
             catch
             {
                 projectData.Element.ResultsImport.ListErrors.Add(Resources.Import_ConnectionFailure);
-                // Returns result, which is still true here, so a failed activation is
-                // reported only through ListErrors and rsaApp stays null for the next call.
-                return result;
+                return false;
             }
 
-            // IsActive is a COM integer flag, and 0 means no project is open. Again returns true
-            // with an error in the list.
+            // IsActive is a COM integer flag, and 0 means no project is open.
             if (rsaApp.Project.IsActive == 0)
             {
                 projectData.Element.ResultsImport.ListErrors.Add(Resources.Import_NoOpenProject);
-                return result;
+                return false;
             }
 
             robotType = rsaApp.Project.Type;
@@ -273,10 +269,8 @@ namespace EC3.ImportRSA
 
             double dotPositionsProduct = Vector3D.DotProduct(vector1, vector2);
 
-            // Compared signed, not absolute, so any negative dot product, such as obtuse or
-            // opposite vectors, also counts as perpendicular; for example (1,0,0) and (-1,0,0)
-            // give -1 and return true. The tolerance is absolute and not scaled by vector length.
-            if (dotPositionsProduct < 0.001)
+            // The tolerance is absolute and not scaled by vector length.
+            if (Math.Abs(dotPositionsProduct) < 0.001)
             {
                 are = true;
             }
