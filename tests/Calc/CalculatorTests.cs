@@ -282,25 +282,10 @@ namespace EC3.Tests.Calc
             ProjectData data = null;
             Func<double, double> ratio = factor =>
             {
-                data = NewProject(ConnectionType.Splice);
-                SpliceData splice = data.Element.SpliceData;
-                splice.BeamSection.Index = 0;
-                Bolts(splice.BoltWeb, 5, 0.05, 0.05, 0.05);
-                Bolts(splice.BoltFlange, 5, 0.05, 0.05, 0.05);
-                splice.SplicesWeb.Thickness = 0.008;
-                splice.SplicesWeb.Height = 0.2;
-                splice.SplicesWeb.Width = 0.2;
-                splice.SplicesFlange.Thickness = 0.012;
-                splice.SplicesFlange.Width = 0.15;
-                splice.SplicesFlange.Height = 0.4;
-                splice.BoltWeb.DistanceSide = 0.01;
-                data.Issue.SpliceForces.Forces.Moment = 50e3 * factor;
-                data.Issue.SpliceForces.Forces.VBarForce = 40e3 * factor;
-                data.Issue.SpliceForces.Forces.NBarForce = 200e3 * factor;
-
+                data = Splice(factor);
                 var result = (SpliceResultData)new Calculator().Calculate(data).SpliceResultData;
 
-                // The web plate's holes 10 mm from its edge: its net section in bending governs;
+                // The web plate's holes 25 mm from its edge: its net section in bending governs;
                 // the flange plates' checks count only where the flanges are spliced (not here).
                 Assert.Equal(data.Issue.SpliceRatio, (double)result.PlateWebHolesLeft.ratioMcRdnet, 9);
                 // Its net modulus is the net inertia over the farther fibre, over half its 200 mm.
@@ -311,6 +296,12 @@ namespace EC3.Tests.Calc
                 Assert.Equal(50e3 * factor / (double)result.PlateWebHolesLeft.McRd, (double)result.PlateWebHolesLeft.ratioMcRd, 9);
                 // The right beam's side of the web plate, bolted alike, is the left's mirror.
                 Assert.Equal((double)result.PlateWebHolesLeft.ratioMcRdnet, (double)result.PlateWebHolesRight.ratioMcRdnet);
+                // Its 4 x 4 bolts at 50 mm: their moment, the web's and the shear's at their
+                // centre, goes to the farthest one, 75 mm off, by Ip = Σ (x² + z²) = 100000 mm²; the
+                // two plates' block, 25 mm from their edge past the three spaces, shears on
+                // 2 x 8 (25 + 150 - 3.5 x 18) mm².
+                Assert.Equal((double)result.M0_BWL * 1e3 * 75 / 1e5, (double)result.FMx_BWL, 9);
+                Assert.Equal(2 * 8 * (25 + 150 - 3.5 * 18), (double)result.Anv_BTL, 6);
                 return data.Issue.SpliceRatio;
             };
 
@@ -335,6 +326,31 @@ namespace EC3.Tests.Calc
             data.Element.SpliceData.WebSpliceMaterial.Selected.Resistance = 0;
             new Calculator().Calculate(data);
             Assert.True(double.IsPositiveInfinity(data.Issue.SpliceRatio), data.Issue.SpliceRatio.ToString());
+        }
+
+        /// <summary>
+        /// Two IPE 300 spliced with a 200 x 200 x 8 web plate and 400 x 150 x 12 flange plates,
+        /// both with 4 x 4 M16 bolts at 50 mm, the web's 25 mm from the plate's edge, under a
+        /// moment of 50 kNm, a shear of 40 kN and an axial force of 200 kN times the factor.
+        /// </summary>
+        internal static ProjectData Splice(double factor)
+        {
+            ProjectData data = NewProject(ConnectionType.Splice);
+            SpliceData splice = data.Element.SpliceData;
+            splice.BeamSection.Index = 0;
+            Bolts(splice.BoltWeb, 5, 0.05, 0.05, 0.05);
+            Bolts(splice.BoltFlange, 5, 0.05, 0.05, 0.05);
+            splice.SplicesWeb.Thickness = 0.008;
+            splice.SplicesWeb.Height = 0.2;
+            splice.SplicesWeb.Width = 0.2;
+            splice.SplicesFlange.Thickness = 0.012;
+            splice.SplicesFlange.Width = 0.15;
+            splice.SplicesFlange.Height = 0.4;
+            splice.BoltWeb.DistanceSide = 0.025;
+            data.Issue.SpliceForces.Forces.Moment = 50e3 * factor;
+            data.Issue.SpliceForces.Forces.VBarForce = 40e3 * factor;
+            data.Issue.SpliceForces.Forces.NBarForce = 200e3 * factor;
+            return data;
         }
 
         [Fact]

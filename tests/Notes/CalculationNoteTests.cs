@@ -117,6 +117,29 @@ namespace EC3.Tests.Notes
         }
 
         [Fact]
+        public void SpliceNoteGivesTheWeldedSidesRatio()
+        {
+            ProjectData data = Project.Splice(1);
+            SpliceData splice = data.Element.SpliceData;
+            splice.IsFlangeSlices = true;
+            splice.SplToWeb2 = SpliceData.ConnectType.Welded;
+            splice.SplToFlange2 = SpliceData.ConnectType.Welded;
+            splice.WeldThickWeb = 0.0015;
+            splice.WeldThickFlange = 0.005;
+            data.Issue.ResultData = new Calculator().Calculate(data);
+            SpliceResultData result = data.Issue.ResultData.SpliceResultData;
+            double calculated = data.Issue.SpliceRatio;
+
+            Note(() => new SpliceReport().CreateReplacer(result, data.Element.Name, null));
+
+            // The web plates' 1.5 mm welds to the right beam govern, their stresses together
+            // against fu / (βw γM2); the note's checks (the bolts' and welds' of each side, the
+            // blocks' and the plates') give the issue the calculation's ratio anew.
+            Assert.Equal((double)result.ProportionWeld_WWR, calculated, 9);
+            Assert.Equal(calculated, data.Issue.SpliceRatio, 9);
+        }
+
+        [Fact]
         public void TubeTrussNoteHoldsTheBracesChordFaceCheck()
         {
             ProjectData data = TubeProject.TubeTruss(1);

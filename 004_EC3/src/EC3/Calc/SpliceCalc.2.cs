@@ -12,9 +12,10 @@ namespace EC3.Calc
         /// <summary>
         /// Checks the cover plates of the splice for the issue's forces, or for each of its load
         /// cases: the web plates on each beam's side for the axial force, moment and shear on their
-        /// net section (getNetSection) and the bearing of the web bolts (getBoltDesign), and where
-        /// the flanges are spliced too, the upper and lower flange plates on each side for the
-        /// flange force M/h plus half the flanges' share of N on their net section.
+        /// net section (getNetSection), with that side's web bolts, the block tearing at them of
+        /// the beam's web and of the plates, or its welds, and where the flanges are spliced too,
+        /// the upper and lower flange plates on each side for the flange force M/h plus half the
+        /// flanges' share of N on their net section, with their bolts or welds.
         /// Returns the result of the governing case; its ratio is set on the issue.
         /// </summary>
         public override BaseData Calculate(ProjectData data)
@@ -61,10 +62,20 @@ namespace EC3.Calc
                     getNetSectionResistance(ToForceUnit(f.NBarForce * webAxialShare), webHole, rows, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
                     getNetSection(ToForceUnit(f.NBarForce * webAxialShare), ToForceUnit(f.VBarForce), ToForceUnit(f.Moment * webShare), webBolts, webHole, rows, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
 
-                    int sideBoltCount = rows * webBolts.ColumnCount;
-                    double bearing = getBoltDesign(webBolts, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM2);
-                    ratios.AddRange(new[] { web.YieldUtilization, web.FractureUtilization, web.MomentUtilization, web.NetMomentUtilization, web.ShearUtilization,
-                        sideBoltCount > 0 ? AbsoluteValue(ToForceUnit(f.VBarForce)) / (sideBoltCount * bearing) : 0 });
+                    ratios.AddRange(new[] { web.YieldUtilization, web.FractureUtilization, web.MomentUtilization, web.NetMomentUtilization, web.ShearUtilization });
+                    // That side's bolts with the block tearing of the beam's web and of the two
+                    // cover plates at them, or its welds.
+                    double shear = AbsoluteValue(ToForceUnit(f.VBarForce));
+                    double axial = AbsoluteValue(ToForceUnit(f.NBarForce * webAxialShare));
+                    double moment = AbsoluteValue(ToForceUnit(f.Moment * webShare));
+                    if (webSides[side] == SpliceData.ConnectType.Bolted)
+                    {
+                        ratios.AddRange(CheckWebBolts(next, side, shear, axial, moment, gammaM2, data.Element.CodeParameters));
+                        ratios.Add(CheckBlockTearing(next, WebTearingSetters[side], beam.WebThickness, m_Data.BeamMaterial.Selected, webBolts.DistanceLower, shear, gammaM0, gammaM2));
+                        ratios.Add(CheckBlockTearing(next, PlateTearingSetters[side], 2d * m_Data.SplicesWeb.Thickness, m_Data.WebSpliceMaterial.Selected, webBolts.DistanceUpper, shear, gammaM0, gammaM2));
+                    }
+                    else
+                        ratios.Add(CheckWebWeld(next, side, shear, axial, moment, gammaM2));
                     webPlates[side].At = web.GrossArea;
                     webPlates[side].Atnet = web.NetArea;
                     webPlates[side].FEd = web.AxialForce;
@@ -96,7 +107,8 @@ namespace EC3.Calc
                     bool bolted = (plate % 2 == 0 ? m_Data.SplToFlange1 : m_Data.SplToFlange2) == SpliceData.ConnectType.Bolted;
                     var flange = new SpliceIF();
                     getNetSectionResistance(ToForceUnit(flangeForce), flangeBolts.BoltDiameter.Selected.HoleDiameter, bolted ? flangeBolts.ColumnCount : 0, m_Data.SplicesFlange, m_Data.FlangeSpliceMaterial.Selected, gammaM0, gammaM2, flange);
-                    ratios.AddRange(new[] { flange.YieldUtilization, flange.FractureUtilization });
+                    ratios.AddRange(new[] { flange.YieldUtilization, flange.FractureUtilization, bolted
+                        ? CheckFlangeBolts(next, plate, ToForceUnit(flangeForce), gammaM2, data.Element.CodeParameters) : CheckFlangeWeld(next, plate, ToForceUnit(flangeForce), gammaM2) });
                     flangePlates[plate].At = flange.GrossArea;
                     flangePlates[plate].Atnet = flange.NetArea;
                     flangePlates[plate].FEd = flange.AxialForce;
@@ -141,6 +153,13 @@ namespace EC3.Calc
             SetFlangeSplices(result, new PlateResultData(m_Data.SplicesFlange, m_Data.FlangeSpliceMaterial.Selected));
             SetBoltWeb(result, new BoltResultData(m_Data.BoltWeb));
             SetBoltFlange(result, new BoltResultData(m_Data.BoltFlange));
+            result.WBoltd2u = result.BoltWeb.D2u;
+            result.WBoltd2l = result.BoltWeb.D2l;
+            result.FBoltd4u = result.BoltFlange.D2u;
+            result.FBoltd2l = result.BoltFlange.D2l;
+            // The welds' correlation factor βw (EN 1993-1-8, table 4.1) of the weaker steel joined.
+            SetBww(result, ToResultDouble(GetMaterialB(WeldSteel(m_Data.WebSpliceMaterial.Selected))));
+            SetBwf(result, ToResultDouble(GetMaterialB(WeldSteel(m_Data.FlangeSpliceMaterial.Selected))));
             SetAsw(result, ToResultDouble(ToMilli(GetWeldThickWeb(m_Data))));
             SetAsf(result, ToResultDouble(ToMilli(GetWeldThickFlange(m_Data))));
             SetIsFlangeSplice(result, GetIsFlangeSlices(m_Data));

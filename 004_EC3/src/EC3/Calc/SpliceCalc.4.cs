@@ -80,7 +80,7 @@ namespace EC3.Calc
             foreach (double r in rows)
             {
                 foreach (double c in columns)
-                    p += ToMilli(r, 2) + ToMilli(c, 2);
+                    p += Math.Pow(ToMilli(r), 2) + Math.Pow(ToMilli(c), 2);
             }
 
             return p;
