@@ -341,6 +341,18 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         {
             ((Profile)target).View = value;
         }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Profile.Direction value)
+        {
+            ((Profile)target).SideDirection = value;
+        }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, bool value)
+        {
+            ((Profile)target).IsEndGaped = value;
+        }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Plate.ViewType value)
+        {
+            ((Plate)target).View = value;
+        }
         internal static void gsj(object target, double value)
         {
             ((Profile)target).Length = value;

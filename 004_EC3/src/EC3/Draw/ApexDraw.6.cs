@@ -75,7 +75,7 @@ namespace EC3.Draw
             profile3.Draw(canvas);
 
             // Upper stiffener above the section, lower one below it, each with its flange outside.
-            plate12 = plate13 = plate14 = plate15 = null;
+            plate3 = plate4 = plate5 = plate6 = null;
             for (int side = -1; side <= 1; side += 2)
             {
                 StiffenerData stiffener = side < 0 ? apexData.StiffenerUpper : apexData.StiffenerLower;
@@ -96,13 +96,13 @@ namespace EC3.Draw
                 }
                 if (side < 0)
                 {
-                    plate12 = web;
-                    plate13 = flangePlate;
+                    plate3 = web;
+                    plate4 = flangePlate;
                 }
                 else
                 {
-                    plate14 = web;
-                    plate15 = flangePlate;
+                    plate5 = web;
+                    plate6 = flangePlate;
                 }
             }
         }

@@ -28,6 +28,10 @@ namespace EC3.Draw
 		{
 			// 1000 drawing units to the metre, until the canvas turns out too large.
 			scale = 1000.0;
+			clipSidePoints = new List<Point>();
+			clipFrontPoints = new List<Point>();
+			clipFrontOppositePoints = new List<Point>();
+			cutPoints = new List<Point>();
 		}
 
 		private Point mainOrigin;
