@@ -141,6 +141,12 @@ namespace EC3.Tests.Calc
             };
 
             CalculatorTests.AssertRatioGrows(ratio);
+
+            // One bolt row (no spacing) is laid out and checked too.
+            ProjectData oneRow = RectangularTubeEndPlate(1);
+            oneRow.Element.RTubeEndplateData.Bolts.ListSpaces.Clear();
+            oneRow.Element.RTubeEndplateData.Bolts.RowsCount = 1;
+            Assert.Single(((RTubeEndplateResultData)new Calculator().Calculate(oneRow).RTubeEndplateResultData).TensionCapacityRows);
         }
 
         [Fact]

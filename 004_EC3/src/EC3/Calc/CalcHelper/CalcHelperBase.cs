@@ -135,9 +135,8 @@ namespace EC3.Calc.CalcHelper
                 d += distList[i];
             }
             // The closing row takes the other edge distance e1 as its next spacing. There are
-            // always Count+1 rows.
-            if (distList.Count > 0)
-                tList.Add(new RowDistData(distList[distList.Count - 1], d, e1));
+            // always Count+1 rows; a single row has its edge distance on both sides.
+            tList.Add(new RowDistData(distList.Count > 0 ? distList[distList.Count - 1] : d, d, e1));
 
             List<BoltRowData> boltRowsParamsList = new List<BoltRowData>();
             for (int i = 0; i < distList.Count + 1; i++)
