@@ -290,6 +290,9 @@ namespace EC3.Tests.Calc
                 Assert.Equal(data.Issue.SpliceRatio, (double)result.PlateWebHolesLeft.ratioMcRdnet, 9);
                 // Its net modulus is the net inertia over the farther fibre, over half its 200 mm.
                 Assert.InRange((double)result.PlateWebHolesLeft.Wynet, 0, (double)result.PlateWebHolesLeft.Iynet / 100);
+                // Its section is its depth across the beam (its Height, 200 mm), not its length
+                // along it (its Width, 300 mm): Wy = t h² / 6.
+                Assert.Equal(8 * 200 * 200 / 6d, (double)result.PlateWebHolesLeft.Wy, 6);
                 // Its tension resistance A fy / γM0 in kN, as the forces: 200 x 8 mm², 235 MPa.
                 Assert.Equal(200 * 8 * 0.235, (double)result.PlateWebHolesLeft.NplRd, 6);
                 // Without flange plates it takes the whole moment, 50 kN m times the factor.
@@ -329,9 +332,10 @@ namespace EC3.Tests.Calc
         }
 
         /// <summary>
-        /// Two IPE 300 spliced with a 200 x 200 x 8 web plate and 400 x 150 x 12 flange plates,
-        /// both with 4 x 4 M16 bolts at 50 mm, the web's 25 mm from the plate's edge, under a
-        /// moment of 50 kNm, a shear of 40 kN and an axial force of 200 kN times the factor.
+        /// Two IPE 300 spliced with a web plate 200 deep, 300 long and 8 thick and 400 x 150 x 12
+        /// flange plates, both with 4 x 4 M16 bolts at 50 mm, the web's 25 mm from the plate's
+        /// edge, under a moment of 50 kNm, a shear of 40 kN and an axial force of 200 kN times the
+        /// factor.
         /// </summary>
         internal static ProjectData Splice(double factor)
         {
@@ -342,7 +346,7 @@ namespace EC3.Tests.Calc
             Bolts(splice.BoltFlange, 5, 0.05, 0.05, 0.05);
             splice.SplicesWeb.Thickness = 0.008;
             splice.SplicesWeb.Height = 0.2;
-            splice.SplicesWeb.Width = 0.2;
+            splice.SplicesWeb.Width = 0.3;
             splice.SplicesFlange.Thickness = 0.012;
             splice.SplicesFlange.Width = 0.15;
             splice.SplicesFlange.Height = 0.4;

@@ -124,7 +124,7 @@ namespace EC3.Tests.Notes
             splice.IsFlangeSlices = true;
             splice.SplToWeb2 = SpliceData.ConnectType.Welded;
             splice.SplToFlange2 = SpliceData.ConnectType.Welded;
-            splice.WeldThickWeb = 0.0015;
+            splice.WeldThickWeb = 0.0012;
             splice.WeldThickFlange = 0.005;
             data.Issue.ResultData = new Calculator().Calculate(data);
             SpliceResultData result = data.Issue.ResultData.SpliceResultData;
@@ -132,7 +132,7 @@ namespace EC3.Tests.Notes
 
             Note(() => new SpliceReport().CreateReplacer(result, data.Element.Name, null));
 
-            // The web plates' 1.5 mm welds to the right beam govern, their stresses together
+            // The web plates' 1.2 mm welds to the right beam govern, their stresses together
             // against fu / (βw γM2); the note's checks (the bolts' and welds' of each side, the
             // blocks' and the plates') give the issue the calculation's ratio anew.
             Assert.Equal((double)result.ProportionWeld_WWR, calculated, 9);

@@ -55,12 +55,13 @@ namespace EC3.Calc
                 // bolted, without holes where it is welded.
                 PlateWitHolesResults[] webPlates = { next.PlateWebHolesLeft, next.PlateWebHolesRight };
                 SpliceData.ConnectType[] webSides = { m_Data.SplToWeb1, m_Data.SplToWeb2 };
+                PlateData webPlate = WebPlateAcross();
                 for (int side = 0; side < webPlates.Length; side++)
                 {
                     int rows = webSides[side] == SpliceData.ConnectType.Bolted ? webBolts.RowsCount : 0;
                     var web = new SpliceBendingIF();
-                    getNetSectionResistance(ToForceUnit(f.NBarForce * webAxialShare), webHole, rows, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
-                    getNetSection(ToForceUnit(f.NBarForce * webAxialShare), ToForceUnit(f.VBarForce), ToForceUnit(f.Moment * webShare), webBolts, webHole, rows, m_Data.SplicesWeb, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
+                    getNetSectionResistance(ToForceUnit(f.NBarForce * webAxialShare), webHole, rows, webPlate, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
+                    getNetSection(ToForceUnit(f.NBarForce * webAxialShare), ToForceUnit(f.VBarForce), ToForceUnit(f.Moment * webShare), webBolts, webHole, rows, webPlate, m_Data.WebSpliceMaterial.Selected, gammaM0, gammaM2, web);
 
                     ratios.AddRange(new[] { web.YieldUtilization, web.FractureUtilization, web.MomentUtilization, web.NetMomentUtilization, web.ShearUtilization });
                     // That side's bolts with the block tearing of the beam's web and of the two

@@ -9,7 +9,8 @@ namespace EC3.Calc
     public partial class SpliceCalc
     {
         // The fasteners are read as getNetSection and the bearing helpers read a cover plate and
-        // its bolts: the plate's Width across the beam and its Height along it, the bolt rows
+        // its bolts: the plate's Width across the beam and its Height along it (the web plate's
+        // the other way, WebPlateAcross and CheckWebWeld reading it so), the bolt rows
         // across (ListSpaces; DistanceSide and DistanceSideRight their edge distances), the
         // columns along the beam (ListSpacesColumn; DistanceUpper the end distance to the plate's
         // end, DistanceLower to the beam's end at the joint). Forces in kN, lengths in mm.
@@ -110,7 +111,7 @@ namespace EC3.Calc
             double fz = fMz + shear / count;
             double webDepth = m_Data.Beams.Height - 2d * m_Data.Beams.FlangeThickness;
             double[][] resistances = Array.ConvertAll(new[] { bolts, Across(bolts) },
-                group => BoltResistances(group, m_Data.SplicesWeb, 2, m_Data.WebSpliceMaterial.Selected, m_Data.Beams.WebThickness, webDepth, gammaM2, code));
+                group => BoltResistances(group, WebPlateAcross(), 2, m_Data.WebSpliceMaterial.Selected, m_Data.Beams.WebThickness, webDepth, gammaM2, code));
             double[] along = resistances[0], across = resistances[1];
             Put(result, WebBoltSetters[side], along[0], along[1], along[2], across[1], across[2], fx, fz, e, m0, fMx, fMz, shear / count, axial / count,
                 along[3], across[3], Ratio(fx, along[3]), Ratio(fz, across[3]));
@@ -196,8 +197,8 @@ namespace EC3.Calc
         private double CheckWebWeld(SpliceResultData result, int side, double shear, double axial, double moment, double gammaM2)
         {
             double a = ToDesignLength(m_Data.WeldThickWeb);
-            double length = ToDesignLength((m_Data.SplicesWeb.Height - m_Data.A) / 2d);
-            double height = ToDesignLength(m_Data.SplicesWeb.Width);
+            double length = ToDesignLength((m_Data.SplicesWeb.Width - m_Data.A) / 2d);
+            double height = ToDesignLength(m_Data.SplicesWeb.Height);
             double centre = GetEccentricityX(height, length);
             double awx = 2d * 2d * length * a;
             double awz = 2d * height * a;

@@ -76,5 +76,17 @@ namespace EC3.Calc
         private static double GetSecondEdgeDistance(BoltData bolt) { return bolt.DistanceSideRight; }
         private static double GetSecondMoment(CSection section) { return section.GetJy0(); }
         private static void RemoveShape(CSection section, RectangleShape hole) { section.AddHole(hole); }
+
+        /// <summary>
+        /// The web cover plate as the section and bearing steps read a plate, its Width across the
+        /// force along the beam: its depth is its Height (Eswu + Height + Eswl = the beam's height,
+        /// its bolt rows laid over it), its Width runs along the beam (A + 2 Eswh).
+        /// </summary>
+        private PlateData WebPlateAcross()
+        {
+            PlateData plate = new PlateData();
+            plate.SetDimensions(m_Data.SplicesWeb.Width, m_Data.SplicesWeb.Height, m_Data.SplicesWeb.Thickness);
+            return plate;
+        }
     }
 }
