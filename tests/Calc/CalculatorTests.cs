@@ -285,8 +285,9 @@ namespace EC3.Tests.Calc
                 data = Splice(factor);
                 var result = (SpliceResultData)new Calculator().Calculate(data).SpliceResultData;
 
-                // The web plate's holes 25 mm from its edge: its net section in bending governs;
-                // the flange plates' checks count only where the flanges are spliced (not here).
+                // The web plate's holes 20 mm from its upper edge: its net section in bending
+                // governs; the flange plates' checks count only where the flanges are spliced (not
+                // here).
                 Assert.Equal(data.Issue.SpliceRatio, (double)result.PlateWebHolesLeft.ratioMcRdnet, 9);
                 // Its net modulus is the net inertia over the farther fibre, over half its 200 mm.
                 Assert.InRange((double)result.PlateWebHolesLeft.Wynet, 0, (double)result.PlateWebHolesLeft.Iynet / 100);
@@ -301,10 +302,14 @@ namespace EC3.Tests.Calc
                 Assert.Equal((double)result.PlateWebHolesLeft.ratioMcRdnet, (double)result.PlateWebHolesRight.ratioMcRdnet);
                 // Its 4 x 4 bolts at 50 mm: their moment, the web's and the shear's at their
                 // centre, goes to the farthest one, 75 mm off, by Ip = Σ (x² + z²) = 100000 mm²; the
-                // two plates' block, 25 mm from their edge past the three spaces, shears on
-                // 2 x 8 (25 + 150 - 3.5 x 18) mm².
+                // two plates' block, 20 mm from their upper edge past the three spaces, shears on
+                // 2 x 8 (20 + 150 - 3.5 x 18) mm².
                 Assert.Equal((double)result.M0_BWL * 1e3 * 75 / 1e5, (double)result.FMx_BWL, 9);
-                Assert.Equal(2 * 8 * (25 + 150 - 3.5 * 18), (double)result.Anv_BTL, 6);
+                Assert.Equal(2 * 8 * (20 + 150 - 3.5 * 18), (double)result.Anv_BTL, 6);
+                // Their bearing on the two plates along the beam: k1 from the edge distance across,
+                // 2.8 x 20 / 18 - 1.7 (DistanceUpper, not the 75 mm DistanceSide along the beam), αb
+                // from the columns' 50 mm, 50 / (3 x 18); fu 360 MPa, d 16, t 8, γM2 1.25, in kN.
+                Assert.Equal(2 * (2.8 * 20 / 18 - 1.7) * (50 / 54d) * 0.36 * 16 * 8 / 1.25, (double)result.Fvb1xRd_BWL, 6);
                 return data.Issue.SpliceRatio;
             };
 
@@ -316,6 +321,9 @@ namespace EC3.Tests.Calc
             data.Element.SpliceData.SplToWeb2 = SpliceData.ConnectType.Welded;
             var spliced = (SpliceResultData)new Calculator().Calculate(data).SpliceResultData;
             Assert.Equal((double)spliced.PlateFlangeUpperHolesLeft.ratioNuRd, (double)spliced.PlateFlangeLowerHolesRight.ratioNuRd);
+            // A flange plate's section is its Height across the flange (150 mm) less its two rows'
+            // holes, not its 400 mm Width along the beam less four columns' holes.
+            Assert.Equal((150 - 2 * 18) * 12, (double)spliced.PlateFlangeUpperHolesLeft.Atnet, 6);
             Assert.Equal((double)spliced.PlateWebHolesRight.At, (double)spliced.PlateWebHolesRight.Atnet);
 
             // Under the axial force alone (400 kN) the web plate and the two flange plates share
@@ -332,10 +340,11 @@ namespace EC3.Tests.Calc
         }
 
         /// <summary>
-        /// Two IPE 300 spliced with a web plate 200 deep, 300 long and 8 thick and 400 x 150 x 12
-        /// flange plates, both with 4 x 4 M16 bolts at 50 mm, the web's 25 mm from the plate's
-        /// edge, under a moment of 50 kNm, a shear of 40 kN and an axial force of 200 kN times the
-        /// factor.
+        /// Two IPE 300 spliced with a web plate 200 deep, 300 long and 8 thick, its 4 x 4 M16 bolts
+        /// at 50 mm, 20 mm from its upper edge and 75 mm from its sides, and flange plates 150
+        /// across (the flange's width), 400 long and 12 thick, their 2 rows of 4 M16 bolts 90 mm
+        /// apart across and 50 mm along, under a moment of 50 kNm, a shear of 40 kN and an axial
+        /// force of 200 kN times the factor.
         /// </summary>
         internal static ProjectData Splice(double factor)
         {
@@ -343,14 +352,18 @@ namespace EC3.Tests.Calc
             SpliceData splice = data.Element.SpliceData;
             splice.BeamSection.Index = 0;
             Bolts(splice.BoltWeb, 5, 0.05, 0.05, 0.05);
-            Bolts(splice.BoltFlange, 5, 0.05, 0.05, 0.05);
+            Bolts(splice.BoltFlange, 5, 0.09);
+            splice.BoltFlange.RowsCount = 2;
+            splice.BoltFlange.DistanceUpper = splice.BoltFlange.DistanceLower = 0.03;
+            splice.BoltFlange.DistanceSide = splice.BoltFlange.DistanceSideRight = 0.025;
             splice.SplicesWeb.Thickness = 0.008;
             splice.SplicesWeb.Height = 0.2;
             splice.SplicesWeb.Width = 0.3;
             splice.SplicesFlange.Thickness = 0.012;
-            splice.SplicesFlange.Width = 0.15;
-            splice.SplicesFlange.Height = 0.4;
-            splice.BoltWeb.DistanceSide = 0.025;
+            splice.SplicesFlange.Width = 0.4;
+            splice.SplicesFlange.Height = 0.15;
+            splice.BoltWeb.DistanceUpper = 0.02;
+            splice.BoltWeb.DistanceLower = 0.03;
             data.Issue.SpliceForces.Forces.Moment = 50e3 * factor;
             data.Issue.SpliceForces.Forces.VBarForce = 40e3 * factor;
             data.Issue.SpliceForces.Forces.NBarForce = 200e3 * factor;

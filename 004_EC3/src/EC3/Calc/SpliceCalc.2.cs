@@ -55,7 +55,7 @@ namespace EC3.Calc
                 // bolted, without holes where it is welded.
                 PlateWitHolesResults[] webPlates = { next.PlateWebHolesLeft, next.PlateWebHolesRight };
                 SpliceData.ConnectType[] webSides = { m_Data.SplToWeb1, m_Data.SplToWeb2 };
-                PlateData webPlate = WebPlateAcross();
+                PlateData webPlate = PlateAcross(m_Data.SplicesWeb);
                 for (int side = 0; side < webPlates.Length; side++)
                 {
                     int rows = webSides[side] == SpliceData.ConnectType.Bolted ? webBolts.RowsCount : 0;
@@ -72,8 +72,8 @@ namespace EC3.Calc
                     if (webSides[side] == SpliceData.ConnectType.Bolted)
                     {
                         ratios.AddRange(CheckWebBolts(next, side, shear, axial, moment, gammaM2, data.Element.CodeParameters));
-                        ratios.Add(CheckBlockTearing(next, WebTearingSetters[side], beam.WebThickness, m_Data.BeamMaterial.Selected, webBolts.DistanceLower, shear, gammaM0, gammaM2));
-                        ratios.Add(CheckBlockTearing(next, PlateTearingSetters[side], 2d * m_Data.SplicesWeb.Thickness, m_Data.WebSpliceMaterial.Selected, webBolts.DistanceUpper, shear, gammaM0, gammaM2));
+                        ratios.Add(CheckBlockTearing(next, WebTearingSetters[side], beam.WebThickness, m_Data.BeamMaterial.Selected, webBolts.DistanceSide, shear, gammaM0, gammaM2));
+                        ratios.Add(CheckBlockTearing(next, PlateTearingSetters[side], 2d * m_Data.SplicesWeb.Thickness, m_Data.WebSpliceMaterial.Selected, webBolts.DistanceSideRight, shear, gammaM0, gammaM2));
                     }
                     else
                         ratios.Add(CheckWebWeld(next, side, shear, axial, moment, gammaM2));
@@ -107,7 +107,7 @@ namespace EC3.Calc
                 {
                     bool bolted = (plate % 2 == 0 ? m_Data.SplToFlange1 : m_Data.SplToFlange2) == SpliceData.ConnectType.Bolted;
                     var flange = new SpliceIF();
-                    getNetSectionResistance(ToForceUnit(flangeForce), flangeBolts.BoltDiameter.Selected.HoleDiameter, bolted ? flangeBolts.ColumnCount : 0, m_Data.SplicesFlange, m_Data.FlangeSpliceMaterial.Selected, gammaM0, gammaM2, flange);
+                    getNetSectionResistance(ToForceUnit(flangeForce), flangeBolts.BoltDiameter.Selected.HoleDiameter, bolted ? flangeBolts.RowsCount : 0, PlateAcross(m_Data.SplicesFlange), m_Data.FlangeSpliceMaterial.Selected, gammaM0, gammaM2, flange);
                     ratios.AddRange(new[] { flange.YieldUtilization, flange.FractureUtilization, bolted
                         ? CheckFlangeBolts(next, plate, ToForceUnit(flangeForce), gammaM2, data.Element.CodeParameters) : CheckFlangeWeld(next, plate, ToForceUnit(flangeForce), gammaM2) });
                     flangePlates[plate].At = flange.GrossArea;

@@ -145,7 +145,7 @@ namespace EC3.Calc
             d2 = ToMilli(d2);
 
             double e1 = BraveRex.Converters.Units.ValueToMilli(b.Width);
-            double e2 = ToMilli(Math.Min(b.DistanceSide, b.DistanceSideRight));
+            double e2 = ToMilli(Math.Min(b.DistanceUpper, b.DistanceLower));
             double d0 = b.BoltDiameter.Selected.HoleDiameter;
 
             // With zero spacing this goes negative, and the fallback of 2.5 keeps the spacing term

@@ -8,12 +8,12 @@ namespace EC3.Calc
 {
     public partial class SpliceCalc
     {
-        // The fasteners are read as getNetSection and the bearing helpers read a cover plate and
-        // its bolts: the plate's Width across the beam and its Height along it (the web plate's
-        // the other way, WebPlateAcross and CheckWebWeld reading it so), the bolt rows
-        // across (ListSpaces; DistanceSide and DistanceSideRight their edge distances), the
-        // columns along the beam (ListSpacesColumn; DistanceUpper the end distance to the plate's
-        // end, DistanceLower to the beam's end at the joint). Forces in kN, lengths in mm.
+        // The fasteners are read as SpliceData lays a cover plate and its bolts: the plate's
+        // Height across the beam and its Width along it (PlateAcross hands getNetSection and the
+        // bearing helpers a plate the other way), the bolt rows across (ListSpaces; DistanceUpper
+        // and DistanceLower their edge distances), the columns along the beam (ListSpacesColumn;
+        // DistanceSideRight the end distance to the plate's end, DistanceSide to the beam's end at
+        // the joint). Forces in kN, lengths in mm.
 
         /// <summary>
         /// Where each side's values go, as the note reads them: [0] the left (first) beam's side,
@@ -102,7 +102,7 @@ namespace EC3.Calc
         {
             BoltData bolts = m_Data.BoltWeb;
             int count = bolts.RowsCount * bolts.ColumnCount;
-            double e = ToDesignLength(m_Data.A / 2d + bolts.DistanceLower + ColumnSpacingRule(bolts));
+            double e = ToDesignLength(m_Data.A / 2d + bolts.DistanceSide + ColumnSpacingRule(bolts));
             double m0 = moment + shear * e / 1e3;
             double polar = PolarMoment(bolts);
             double fMx = m0 * 1e3 * ToDesignLength(SpacingRule(bolts)) / polar;
@@ -111,7 +111,7 @@ namespace EC3.Calc
             double fz = fMz + shear / count;
             double webDepth = m_Data.Beams.Height - 2d * m_Data.Beams.FlangeThickness;
             double[][] resistances = Array.ConvertAll(new[] { bolts, Across(bolts) },
-                group => BoltResistances(group, WebPlateAcross(), 2, m_Data.WebSpliceMaterial.Selected, m_Data.Beams.WebThickness, webDepth, gammaM2, code));
+                group => BoltResistances(group, PlateAcross(m_Data.SplicesWeb), 2, m_Data.WebSpliceMaterial.Selected, m_Data.Beams.WebThickness, webDepth, gammaM2, code));
             double[] along = resistances[0], across = resistances[1];
             Put(result, WebBoltSetters[side], along[0], along[1], along[2], across[1], across[2], fx, fz, e, m0, fMx, fMz, shear / count, axial / count,
                 along[3], across[3], Ratio(fx, along[3]), Ratio(fz, across[3]));
@@ -127,7 +127,7 @@ namespace EC3.Calc
         {
             BoltData bolts = m_Data.BoltFlange;
             double fx = force / (bolts.RowsCount * bolts.ColumnCount);
-            double[] along = BoltResistances(bolts, m_Data.SplicesFlange, 1, m_Data.FlangeSpliceMaterial.Selected, m_Data.Beams.FlangeThickness, m_Data.Beams.Width, gammaM2, code);
+            double[] along = BoltResistances(bolts, PlateAcross(m_Data.SplicesFlange), 1, m_Data.FlangeSpliceMaterial.Selected, m_Data.Beams.FlangeThickness, m_Data.Beams.Width, gammaM2, code);
             Put(result, FlangeBoltSetters[plate], along[0], along[1], along[2], fx, along[3], Ratio(fx, along[3]));
             return Ratio(fx, along[3]);
         }
@@ -222,7 +222,7 @@ namespace EC3.Calc
         /// </summary>
         private double CheckFlangeWeld(SpliceResultData result, int plate, double force, double gammaM2)
         {
-            double aw = ToDesignLength(m_Data.WeldThickFlange) * ToDesignLength(m_Data.SplicesFlange.Height - m_Data.A + m_Data.SplicesFlange.Width);
+            double aw = ToDesignLength(m_Data.WeldThickFlange) * ToDesignLength(m_Data.SplicesFlange.Width - m_Data.A + m_Data.SplicesFlange.Height);
             double tPar = 1e3 * force / aw;
             double stress = SquareRoot(3d) * tPar;
             double limit = WeldLimit(m_Data.FlangeSpliceMaterial.Selected, gammaM2);
@@ -262,7 +262,7 @@ namespace EC3.Calc
             BoltData bolts = m_Data.BoltWeb;
             double hole = bolts.BoltDiameter.Selected.HoleDiameter;
             double ant = ToDesignLength(thickness) * (ToDesignLength(endDistance + bolts.ListSpacesColumn.Sum()) - (bolts.ColumnCount - 0.5) * hole);
-            double anv = ToDesignLength(thickness) * (ToDesignLength(Math.Min(bolts.DistanceSide, bolts.DistanceSideRight) + bolts.ListSpaces.Sum()) - (bolts.RowsCount - 0.5) * hole);
+            double anv = ToDesignLength(thickness) * (ToDesignLength(Math.Min(bolts.DistanceUpper, bolts.DistanceLower) + bolts.ListSpaces.Sum()) - (bolts.RowsCount - 0.5) * hole);
             double fu = ConvertStrength(GetQuantityValue(GetUltimateStrength(steel)));
             double shearPart = ConvertStrength(GetQuantityValue(GetYieldStrength(steel))) * anv / (SquareRoot(3d) * gammaM0);
             double veff1 = ToForceUnit(fu * ant / gammaM2 + shearPart);

@@ -70,22 +70,23 @@ namespace EC3.Calc
         private static double GetBoltUltimateStrength(BoltClass boltClass) { return boltClass.TensRes; }
         private static BoltDiameterSelector GetBoltSelector(BoltData bolt) { return bolt.BoltDiameter; }
         private static BoltClassSelector GetBoltClassSelector(BoltData bolt) { return bolt.BoltClass; }
-        private static double GetEndDistance(BoltData bolt) { return bolt.DistanceUpper; }
-        private static double GetOtherEndDistance(BoltData bolt) { return bolt.DistanceLower; }
-        private static double GetFirstEdgeDistance(BoltData bolt) { return bolt.DistanceSide; }
-        private static double GetSecondEdgeDistance(BoltData bolt) { return bolt.DistanceSideRight; }
+        private static double GetEndDistance(BoltData bolt) { return bolt.DistanceSideRight; }
+        private static double GetOtherEndDistance(BoltData bolt) { return bolt.DistanceSide; }
+        private static double GetFirstEdgeDistance(BoltData bolt) { return bolt.DistanceUpper; }
+        private static double GetSecondEdgeDistance(BoltData bolt) { return bolt.DistanceLower; }
         private static double GetSecondMoment(CSection section) { return section.GetJy0(); }
         private static void RemoveShape(CSection section, RectangleShape hole) { section.AddHole(hole); }
 
         /// <summary>
-        /// The web cover plate as the section and bearing steps read a plate, its Width across the
-        /// force along the beam: its depth is its Height (Eswu + Height + Eswl = the beam's height,
-        /// its bolt rows laid over it), its Width runs along the beam (A + 2 Eswh).
+        /// A cover plate as the section and bearing steps read a plate, its Width across the force
+        /// along the beam: its Height runs across the beam (the web plate's Eswu + Height + Eswl =
+        /// the beam's height, the flange plate's Esf1 + Height + Esf1 = the flange's width, its bolt
+        /// rows laid over it), its Width along the beam (A + 2 Eswh or A + 2 Esf2).
         /// </summary>
-        private PlateData WebPlateAcross()
+        private static PlateData PlateAcross(PlateData cover)
         {
             PlateData plate = new PlateData();
-            plate.SetDimensions(m_Data.SplicesWeb.Width, m_Data.SplicesWeb.Height, m_Data.SplicesWeb.Thickness);
+            plate.SetDimensions(cover.Width, cover.Height, cover.Thickness);
             return plate;
         }
     }
