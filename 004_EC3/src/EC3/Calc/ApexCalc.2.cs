@@ -42,7 +42,7 @@ namespace EC3.Calc
 				double weldRatio1 = ((ResultWelding)welds).Prop1z / 100d;
 				double weldRatio2 = GetWeldProp2z(welds) / 100d;
 				var joint = new ApexResultData();
-				double ratio = Math.Max(Math.Max(RatioOf(checks.UpperRatio, checks.LowerRatio), RatioOf(weldRatio1, weldRatio2)),
+				double ratio = CalcUtils.Governing(0, checks.UpperRatio, checks.LowerRatio, weldRatio1, weldRatio2,
 					Joint(joint, forces.Forces, data.Element.CodeParameters));
 				if (result != null && ratio <= issueData.ApexRatio)
 					continue;
@@ -61,7 +61,7 @@ namespace EC3.Calc
 				SetFcWbRdLow(result, (ResultDouble)GetHelperValue8(checks));
 				SetNcLowerRd(result, (ResultDouble)GetHelperValue9(checks));
 				SetCompressionLowerConditionProportion(result, (ResultDouble)checks.LowerRatio);
-				SetCompressionConditionProportion(result, (ResultDouble)RatioOf(checks.UpperRatio, checks.LowerRatio));
+				SetCompressionConditionProportion(result, (ResultDouble)CalcUtils.Governing(0, checks.UpperRatio, checks.LowerRatio));
 				FillInput(result, forces, named, data.Element.CodeParameters);
 				SetWAw(result, ToResultDouble(ToSquareCenti(GetWeldAw(welds))));
 				SetWAwy(result, ToResultDouble(ToSquareCenti(GetWeldAwz(welds))));
@@ -370,28 +370,14 @@ namespace EC3.Calc
 
 			// The note checks M + N only under both, the slip in categories B and C, the net section
 			// in C.
-			return Math.Max(Math.Max(RatioOf(tensionRatio, bendingRatio), RatioOf(moment != 0 && n != 0 ? interaction : 0, shearRatio)),
-				RatioOf(code.ShearCaregory != ConnectionShearCategory.A ? slipRatio : 0, code.ShearCaregory == ConnectionShearCategory.C ? netRatio : 0));
+			return CalcUtils.Governing(0, tensionRatio, bendingRatio, moment != 0 && n != 0 ? interaction : 0, shearRatio,
+				code.ShearCaregory != ConnectionShearCategory.A ? slipRatio : 0, code.ShearCaregory == ConnectionShearCategory.C ? netRatio : 0);
 		}
 
 		private static BeamStiffeners Stiffeners(StiffenerData stiffener, double weld, double angle)
 		{
 			return new BeamStiffeners(stiffener.IsPresent, stiffener.IsFalnge, stiffener.Height, stiffener.Length, stiffener.Thickness,
 				stiffener.FlangeWidth, stiffener.FlangeThickness, weld, angle);
-		}
-
-		/// <summary>
-		/// The larger of the two side ratios; a side that is not checked leaves its ratio at 0 (NaN),
-		/// and a force on a resistance of 0 (infinite) governs, so its check fails.
-		/// </summary>
-		private static double RatioOf(double upper, double lower)
-		{
-			double ratio = 0;
-			if (!double.IsNaN(upper))
-				ratio = Math.Max(ratio, upper);
-			if (!double.IsNaN(lower))
-				ratio = Math.Max(ratio, lower);
-			return ratio;
 		}
 	}
 }

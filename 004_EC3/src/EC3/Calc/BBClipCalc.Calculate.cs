@@ -106,7 +106,7 @@ namespace EC3.Calc
                 SetValues(result, new Action<object, object>[] { SetE_ms, SetM0_m, SetFMx_m, SetFMz_m, SetFvz_m, SetE_mt, SetM0t_m, SetFv_m },
                     geometry.MainEccentricity, mainForces.Moment, mainForces.MomentForceX, mainForces.MomentForceY, mainForces.DirectForceY,
                     geometry.SecondEccentricity, mainForces.SecondaryMoment, resultant);
-                ratio = Governing(ratio, ratioX, ratioZ, tensionRatio, combinedRatio);
+                ratio = CalcUtils.Governing(ratio, ratioX, ratioZ, tensionRatio, combinedRatio);
             }
             if (second != null && secondBolted)
             {
@@ -134,15 +134,15 @@ namespace EC3.Calc
                 SetValues(result, new Action<object, object>[] { SetE_ss, SetM0_s, SetFMx_s, SetFMz_s, SetFvz_s, SetM0t_s, SetFv_s }, geometry.SecondEccentricity,
                     secondForces.Moment, secondForces.MomentForceX, secondForces.MomentForceY, secondForces.DirectForceY, secondForces.SecondaryMoment, secondShear);
                 result.e_st = result.e_ss;
-                ratio = Governing(ratio, ratioX, ratioZ, result.TensionConditionProportionSBolt, result.SimultaneousConditionProportionSBolt);
+                ratio = CalcUtils.Governing(ratio, ratioX, ratioZ, result.TensionConditionProportionSBolt, result.SimultaneousConditionProportionSBolt);
             }
 
             JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data = GetClipData(clip, f);
             if (!mainBolted)
-                ratio = Governing(ratio, CheckWeld(result, data, true, ToStrength(clip.Beam1Material.Selected.Maximum), code));
+                ratio = CalcUtils.Governing(ratio, CheckWeld(result, data, true, ToStrength(clip.Beam1Material.Selected.Maximum), code));
             if (!secondBolted)
-                ratio = Governing(ratio, CheckWeld(result, data, false, ToStrength(clip.Beam2Material.Selected.Maximum), code));
-            ratio = Governing(ratio, CheckBlockTearing(result, data, clip, Math.Abs(result.V), code), CheckNetSection(result, data, Math.Abs(result.N), Math.Abs(result.V), code));
+                ratio = CalcUtils.Governing(ratio, CheckWeld(result, data, false, ToStrength(clip.Beam2Material.Selected.Maximum), code));
+            ratio = CalcUtils.Governing(ratio, CheckBlockTearing(result, data, clip, Math.Abs(result.V), code), CheckNetSection(result, data, Math.Abs(result.N), Math.Abs(result.V), code));
             return result;
         }
 
@@ -280,7 +280,7 @@ namespace EC3.Calc
             result.WFuYm2_m = normalLimit;
             SetWeldsConditionProportion2M(result, ToResultDouble(stress / limit));
             SetWeldsConditionProportion1M(result, ToResultDouble(Math.Abs(sigma) / normalLimit));
-            return Governing(0.0, stress / limit, Math.Abs(sigma) / normalLimit);
+            return CalcUtils.Governing(0.0, stress / limit, Math.Abs(sigma) / normalLimit);
         }
 
         /// <summary>
@@ -301,13 +301,13 @@ namespace EC3.Calc
                 ComputeBoltForce(ClipInput, false, ref block);
                 ratio = SetBlock(result, block.HorizontalArm, block.VerticalArm, block.Force, ForceFactor * shear, SetAnt_a, SetAnv_a, SetVeffRd_a, SetAngleBlockTreadCondition);
                 ComputeBoltForce(ClipInput, true, ref block);
-                ratio = Governing(ratio, SetBlock(result, block.HorizontalArm, block.VerticalArm, block.Force, shear, SetAntB, SetAnvB, SetVeffRdB, SetBeamBlockTreadCondition));
+                ratio = CalcUtils.Governing(ratio, SetBlock(result, block.HorizontalArm, block.VerticalArm, block.Force, shear, SetAntB, SetAnvB, SetVeffRdB, SetBeamBlockTreadCondition));
             }
             if (clip.ToMainBeam == ConectType.Bolted && clip.IsClipAngel)
             {
                 var block = default(AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH);
                 ComputeClipEccentricity(data, ref block);
-                ratio = Governing(ratio, SetBlock(result, block.OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO, block.BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI, block.NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM,
+                ratio = CalcUtils.Governing(ratio, SetBlock(result, block.OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO, block.BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI, block.NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM,
                     ForceFactor * shear, SetAntAm, SetAnvAm, (r, v) => result.VeffRd_am = (ResultDouble)v, SetAngleToMainBlockTreadCondition));
             }
             return ratio;
@@ -346,7 +346,7 @@ namespace EC3.Calc
                 net.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB / 1e4, net.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP / 1e3, net.AAHDAIPFNJLODOOOIKFBIFFNLCJEGHFGFNAK / 1e2, shear,
                 ValueToKilo(net.OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP), net.IKBAKMNENCJMCPBPMMFJFBNGNPAFHOJBAGFL / 1e6, net.NMEPOGFFGACKJGEGPKCFJFJKDPPLEFGKBDPA / 1e6,
                 ratios[0], ratios[1], ratios[2], ratios[3]);
-            return Governing(0.0, ratios);
+            return CalcUtils.Governing(0.0, ratios);
         }
 
         /// <summary>
@@ -391,18 +391,6 @@ namespace EC3.Calc
             result.ym3ser = code.PartialSafetyCoeffM3ser;
             // The welds' correlation factor βw of the clip's steel (EN 1993-1-8, table 4.1).
             SetBw(result, ToResultDouble(GetMaterialB(clip.ClipMaterial.Selected)));
-        }
-
-        /// <summary>
-        /// The largest of the ratios that are numbers; a force on a zero resistance (infinite)
-        /// governs, so its check fails.
-        /// </summary>
-        private static double Governing(double ratio, params double[] values)
-        {
-            foreach (double value in values)
-                if (!double.IsNaN(value))
-                    ratio = Math.Max(ratio, value);
-            return ratio;
         }
 
         /// <summary>

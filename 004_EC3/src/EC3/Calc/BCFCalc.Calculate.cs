@@ -290,15 +290,12 @@ namespace EC3.Calc
             // M + N under the moment, the slip in categories B and C under a shear); a force on a
             // zero resistance fails.
             ConnectionShearCategory category = GetShearCategory(code);
-            ratio = 0.0;
-            foreach (double value in new double[] { panelRatio, webCompressionRatio, weldRatio1, weldRatio2,
+            ratio = CalcUtils.Governing(0.0, new double[] { panelRatio, webCompressionRatio, weldRatio1, weldRatio2,
                 axialForce > 0.0 ? tensionRatio : 0.0, axialForce < 0.0 ? compressionRatio : 0.0,
                 axialForce < 0.0 ? checks.UpperRatio : 0.0, axialForce < 0.0 ? checks.LowerRatio : 0.0,
                 moment != 0.0 ? bendingRatio : 0.0, moment != 0.0 && axialForce != 0.0 ? interaction : 0.0, shear != 0.0 ? shearRatio : 0.0,
                 shear != 0.0 && category != ConnectionShearCategory.A ? slipRatio : 0.0, shear != 0.0 && category == ConnectionShearCategory.C ? netRatio : 0.0 }
-                .Concat(beamRatios).Concat(upperRatios).Concat(lowerRatios))
-                if (!IsNotANumber(value))
-                    ratio = Max(ratio, value);
+                .Concat(beamRatios).Concat(upperRatios).Concat(lowerRatios));
 
             BCFResultData result = new BCFResultData();
             SetForceName(result, named ? forces.Name : null);

@@ -173,11 +173,11 @@ namespace EC3.Calc
 
                 // The column section: tension, shear and bending resistances and their ratios.
                 d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = SquareMilliToValue(d.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
-                d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = ZeroIfNaN(Abs(ValueToKilo(d.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
+                d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
                 d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = SquareMilliToValue(d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / Sqrt(3d)) / d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
-                d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = ZeroIfNaN(Abs(ValueToKilo(d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
+                d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
                 d.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
-                d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = ZeroIfNaN(Abs(ValueToKilo(d.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / d.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP));
+                d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / d.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP));
 
                 result = new CTubeBaseResultData();
                 double ratio = FillResult(d, helper, result);
@@ -191,14 +191,6 @@ namespace EC3.Calc
             return result;
         }
 
-        /// <summary>
-        /// A ratio of no force to no resistance (NaN) is reported as 0; a force on a zero
-        /// resistance stays infinite, so its check fails.
-        /// </summary>
-        private static double ZeroIfNaN(double ratio)
-        {
-            return IsNaN(ratio) ? 0d : ratio;
-        }
 
         /// <summary>
         /// Writes one case's input, resistances and ratios into the result through its setters

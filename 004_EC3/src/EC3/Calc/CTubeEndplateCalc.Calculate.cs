@@ -196,7 +196,7 @@ namespace EC3.Calc
             double area = CellToDouble(GetSX(section));
             double modulus = CellToDouble(section.Wyp);
             double neff = formulas.GetMaxEdgeForce(area, modulus);
-            double tension = ZeroIfNaN(neff / njRd);
+            double tension = CalcUtils.ZeroIfNaN(neff / njRd);
             Set(result, low, SetFtRd, SetFtRdLow, ftRd);
             Set(result, low, SetBpRd, SetBpRdLow, bpRd);
             Set(result, low, SetFT1Rd, SetFT1RdLow, ft1Rd);
@@ -208,8 +208,8 @@ namespace EC3.Calc
             // The tube bears on the plate and takes Neff as a whole: its Nt,Rd = Nc,Rd = A fy / γM0
             // (EN 1993-1-1, 6.2.3 and 6.2.4), with the stresses |N| / A, |M| / W and fy / γM2 (MPa).
             double nRd = formulas.GetAxialResistance(area, yield);
-            double nRatio = ZeroIfNaN(Abs(input.AxialForce) / nRd);
-            double neffRatio = ZeroIfNaN(neff / nRd);
+            double nRatio = CalcUtils.ZeroIfNaN(Abs(input.AxialForce) / nRd);
+            double neffRatio = CalcUtils.ZeroIfNaN(neff / nRd);
             double axialStress = ValueToMega(KiloToValue(Abs(input.AxialForce) / area));
             double bendingStress = ValueToMega(KiloToValue(Abs(input.BendingMoment) / modulus));
             Set(result, low, (r, v) => result.NcRd = (ResultDouble)v, SetNcRdLow, nRd);
@@ -227,7 +227,7 @@ namespace EC3.Calc
             double alphaB = Min(formulas.GetAlphaD(), Min(input.BoltUltimateStrength / input.PlateUltimateStrength, 1d));
             double fbRd = formulas.GetK1() * alphaB * input.PlateUltimateStrength * ring.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE * input.PlateThickness / (input.GammaM2 * 1000d);
             double vjRd = input.Number * Min(fvRd, fbRd);
-            double shearRatio = ZeroIfNaN(Abs(shear) / vjRd);
+            double shearRatio = CalcUtils.ZeroIfNaN(Abs(shear) / vjRd);
             Set(result, low, SetFvRd, SetFvRdLow, fvRd);
             Set(result, low, SetFbRd, SetFbRdLow, fbRd);
             Set(result, low, SetFvjRd, SetFvjRdLow, Min(fvRd, fbRd));
@@ -255,17 +255,17 @@ namespace EC3.Calc
             // 6.2.1 (7)) and the stress |N| / A + |M| / W against fy / γM0.
             double mcRd = formulas.GetBendingResistance(modulus, yield);
             double vcRd = formulas.GetShearResistance(CellToDouble(GetAvy(section)), yield);
-            double mRatio = ZeroIfNaN(Abs(input.BendingMoment) / mcRd);
+            double mRatio = CalcUtils.ZeroIfNaN(Abs(input.BendingMoment) / mcRd);
             Set(result, low, SetNtRd, SetNtRdLow, nRd);
             Set(result, low, SetMcRd, (r, v) => result.McRdLow = (ResultDouble)v, mcRd);
             Set(result, low, SetVcRd, SetVcRdLow, vcRd);
             Set(result, low, SetNNtRdProportion, SetNNtRdProportionLow, nRatio);
             Set(result, low, SetNNcRdProportion, SetNNcRdProportionLow, nRatio);
             Set(result, low, SetMMcRdProportion, SetMMcRdProportionLow, mRatio);
-            Set(result, low, SetVVcRdProportion, SetVVcRdProportionLow, ZeroIfNaN(Abs(shear) / vcRd));
+            Set(result, low, SetVVcRdProportion, SetVVcRdProportionLow, CalcUtils.ZeroIfNaN(Abs(shear) / vcRd));
             Set(result, low, (r, v) => result.MMcNNxRdProportion = (ResultDouble)v, SetMMcNNxRdProportionLow, mRatio + nRatio);
             Set(result, low, SetSigma, SetSigmaLow, axialStress + bendingStress);
-            Set(result, low, SetSigmaProportion, SetSigmaProportionLow, ZeroIfNaN((axialStress + bendingStress) / ValueToMega(yield / input.GammaM0)));
+            Set(result, low, SetSigmaProportion, SetSigmaProportionLow, CalcUtils.ZeroIfNaN((axialStress + bendingStress) / ValueToMega(yield / input.GammaM0)));
 
             double ratio = 0d;
             foreach (double value in new double[] { input.AxialForce > 0 ? tension : nRatio, neffRatio, shearRatio, welds1, welds2 })
@@ -285,13 +285,5 @@ namespace EC3.Calc
             return ultimateStrength >= 1000d ? 0.5 : 0.6;
         }
 
-        /// <summary>
-        /// A ratio of no force to no resistance (NaN) is reported as 0; a force on a zero
-        /// resistance stays infinite, so its check fails.
-        /// </summary>
-        private static double ZeroIfNaN(double ratio)
-        {
-            return double.IsNaN(ratio) ? 0d : ratio;
-        }
     }
 }

@@ -7,6 +7,32 @@ namespace EC3.Calc
 {
     public partial class CalcUtils
     {
+        /// <summary>
+        /// A ratio of no force to no resistance (NaN) is reported as 0; a force on a zero
+        /// resistance stays infinite, so its check fails (the tube calcs' ratios).
+        /// </summary>
+        internal static double ZeroIfNaN(double ratio)
+        {
+            return double.IsNaN(ratio) ? 0d : ratio;
+        }
+
+        /// <summary>
+        /// The largest of the ratio and the values that are numbers (a check not made is NaN); a
+        /// force on a zero resistance (infinite) governs, so its check fails.
+        /// </summary>
+        internal static double Governing(double ratio, IEnumerable<double> values)
+        {
+            foreach (double value in values)
+                if (!double.IsNaN(value))
+                    ratio = Math.Max(ratio, value);
+            return ratio;
+        }
+
+        internal static double Governing(double ratio, params double[] values)
+        {
+            return Governing(ratio, (IEnumerable<double>)values);
+        }
+
         public class BoltDataVerifycation
         {
             public IssueData issueData;

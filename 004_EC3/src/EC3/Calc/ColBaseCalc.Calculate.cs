@@ -304,11 +304,8 @@ namespace EC3.Calc
             result.MMcRdProportion = columnMomentRatio;
             result.VVcRdProportion = columnShearRatio;
 
-            ratio = 0.0;
-            foreach (double value in new double[] { compressionRatio, tensionRatio, webRatio, bendingRatio, shear.ShearRatio,
-                columnAxialRatio, columnMomentRatio, columnShearRatio, weldRatio })
-                if (!IsNotANumber(value))
-                    ratio = Math.Max(ratio, value);
+            ratio = CalcUtils.Governing(0.0, compressionRatio, tensionRatio, webRatio, bendingRatio, shear.ShearRatio,
+                columnAxialRatio, columnMomentRatio, columnShearRatio, weldRatio);
             return result;
         }
     }

@@ -146,7 +146,7 @@ namespace EC3.Calc
             data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML = outerLength * outerWidth - innerLength * innerWidth;
             data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK = ComputeBearingStrength(data, outerWidth, outerLength);
             data.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = KiloToValue(data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML * data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK);
-            data.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = ZeroIfNaN(Abs(ValueToKilo(data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / data.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH));
+            data.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / data.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH));
         }
 
         /// <summary>
@@ -191,17 +191,9 @@ namespace EC3.Calc
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = moments[1];
             data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = Min(moments[0], moments[1]);
             data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = data.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
-            data.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = ZeroIfNaN(Abs(ValueToKilo(data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF));
+            data.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF));
         }
 
-        /// <summary>
-        /// A ratio of no force to no resistance (NaN) is reported as 0; a force on a zero
-        /// resistance stays infinite, so its check fails.
-        /// </summary>
-        private static double ZeroIfNaN(double ratio)
-        {
-            return IsNaN(ratio) ? 0d : ratio;
-        }
 
         /// <summary>
         /// Writes one case into the result: the input, the major axis's resistances and ratios
@@ -357,7 +349,7 @@ namespace EC3.Calc
             SetColumnWarnings(result, new ArrayList());
 
             // The tube's welds to the plate (and its stiffeners').
-            double weldRatio = ZeroIfNaN(CalcUtils.SetWelds(result, mCalcHelper.getResultWelding(), primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH || primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP));
+            double weldRatio = CalcUtils.ZeroIfNaN(CalcUtils.SetWelds(result, mCalcHelper.getResultWelding(), primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH || primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP));
 
             foreach (double ratio in new double[] {
                 primary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN, primary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB,

@@ -114,12 +114,12 @@ namespace EC3.Calc
                 result.FtRd = (ResultDouble)GetFtRd(helper);
                 result.FvRd = (ResultDouble)GetFvRd(helper);
                 SetNjRd(result, ToResultDouble(GetNjRd(helper)));
-                SetTensionConditionProportion(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(axial)) / GetNjRd(helper))));
+                SetTensionConditionProportion(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / GetNjRd(helper))));
                 SetMjRd(result, ToResultDouble(GetMjRd(helper)));
-                result.BendingConditionProportion = (ResultDouble)ZeroIfNaN(AbsValue(ToKilo(moment)) / GetMjRd(helper));
+                result.BendingConditionProportion = (ResultDouble)CalcUtils.ZeroIfNaN(AbsValue(ToKilo(moment)) / GetMjRd(helper));
                 result.NMConditionProportion = (ResultDouble)(ToDouble(GetTensionConditionProportion(result)) + (double)result.BendingConditionProportion);
                 result.VjRd = (ResultDouble)GetVjRd(helper);
-                SetShearConditionProportion(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(shear)) / GetVjRd(helper))));
+                SetShearConditionProportion(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(shear)) / GetVjRd(helper))));
                 SetBLf(result, ToResultDouble(helper.Blf));
                 // Slip (EndPlateJoint.Slip) of all the bolts; the end plate's net section across its
                 // columns of bolts.
@@ -127,32 +127,32 @@ namespace EC3.Calc
                 EndPlateJoint.Slip slip = new EndPlateJoint.Slip(bolts, bolts.RowsCount * bolts.ColumnCount, plate, bolts.ColumnCount, plateMaterial, code);
                 SetConCat(result, GetShearCategory(code));
                 slip.Fill(result, SetSlKs, SetSlMu, SetSlFpC, SetSlVsRdSer, SetSlNnetRd);
-                SetSlipControlConditionProportion(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(shear)) / slip.VsRd)));
-                SetSlipControlConditionProportionC(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(shear)) / slip.NnetRd)));
+                SetSlipControlConditionProportion(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(shear)) / slip.VsRd)));
+                SetSlipControlConditionProportionC(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(shear)) / slip.NnetRd)));
                 // The lower tube's side: the same checks against its own resistances.
                 SetNjRdLow(result, ToResultDouble(GetNjRdLow(helper)));
-                result.TensionConditionProportionLow = (ResultDouble)ZeroIfNaN(AbsValue(ToKilo(axial)) / GetNjRdLow(helper));
+                result.TensionConditionProportionLow = (ResultDouble)CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / GetNjRdLow(helper));
                 result.MjRdLow = (ResultDouble)helper.MjRdLow;
-                SetBendingConditionProportionLow(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(moment)) / helper.MjRdLow)));
+                SetBendingConditionProportionLow(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(moment)) / helper.MjRdLow)));
                 SetNMConditionProportionLow(result, ToResultDouble(ToDouble(GetTensionConditionProportionLow(result)) + ToDouble(GetBendingConditionProportionLow(result))));
                 SetVjRdLow(result, ToResultDouble(GetVjRdLow(helper)));
                 SetBLfLow(result, ToResultDouble(helper.Blf));
-                SetShearConditionProportionLow(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(shear)) / GetVjRdLow(helper))));
+                SetShearConditionProportionLow(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(shear)) / GetVjRdLow(helper))));
 
                 // In compression the tubes bear on the plate: each side takes its tube's A fy / γM0.
                 emn(result, ToResultDouble(upperAxial));
-                SetCompressionConditionProportion(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
+                SetCompressionConditionProportion(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
                 emr(result, ToResultDouble(lowerAxial));
-                SetCompressionConditionProportionLow(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(axial)) / lowerAxial)));
+                SetCompressionConditionProportionLow(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / lowerAxial)));
                 // The upper tube's own resistances to the forces at the joint.
                 emo(result, ToResultDouble(upperAxial));
                 emp(result, ToResultDouble(upperBending));
                 emq(result, ToResultDouble(upperShear));
                 emt(result, ToResultDouble(lowerBending));
-                emw(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
-                emv(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
-                emx(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(moment)) / upperBending)));
-                SetVVcRdProportion(result, ToResultDouble(ZeroIfNaN(AbsValue(ToKilo(shear)) / upperShear)));
+                emw(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
+                emv(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
+                emx(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(moment)) / upperBending)));
+                SetVVcRdProportion(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(shear)) / upperShear)));
 
                 // The welds of each tube to the plate (and of the stiffeners), as the helper works
                 // them out (cm², cm⁴, MPa); it gives their utilisations in percent, the note reads
@@ -241,13 +241,5 @@ namespace EC3.Calc
             return true;
         }
 
-        /// <summary>
-        /// A ratio of no force to no resistance (NaN) is reported as 0; a force on a zero
-        /// resistance stays infinite, so its check fails.
-        /// </summary>
-        private static double ZeroIfNaN(double ratio)
-        {
-            return double.IsNaN(ratio) ? 0d : ratio;
-        }
     }
 }

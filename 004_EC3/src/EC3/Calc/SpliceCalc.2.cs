@@ -119,12 +119,7 @@ namespace EC3.Calc
                     flangePlates[plate].ratioNuRd = flange.FractureUtilization;
                 }
 
-                double ratio = 0;
-                foreach (double value in ratios)
-                {
-                    if (!double.IsNaN(value))
-                        ratio = Math.Max(ratio, value);
-                }
+                double ratio = CalcUtils.Governing(0, ratios);
                 if (result != null && ratio <= m_Issue.SpliceRatio)
                     continue;
 
