@@ -137,8 +137,10 @@ namespace BraveRex.Extensions
             }
             else
             {
-                // Running animations are not cleared here, so a figure still animating keeps
-                // showing the animated values.
+                // Running animations are cleared first, so the assigned values are not hidden
+                // behind the animated values.
+                figure.BeginAnimation(PathFigure.StartPointProperty, null);
+                (figure.Segments[0] as PolyLineSegment).BeginAnimation(PolyLineSegment.PointsProperty, null);
                 figure.StartPoint = startPoint;
 
                 (figure.Segments[0] as PolyLineSegment).Points = points;
