@@ -125,9 +125,10 @@ namespace BraveRex.Media.Animation
             {
                 case KeyTimeType.Uniform:
                 case KeyTimeType.Paced:
-                    // Every Uniform or Paced frame resolves to the same time, duration divided by
-                    // frame count. With 2 s and 4 frames, each resolves to 500 ms.
-                    resolvedTime = TimeSpan.FromMilliseconds(resolvedKeyFramesDuration.TotalMilliseconds / keyFrameCount);
+                    // Uniform or Paced frames are spaced evenly by their position in the list.
+                    // With 2 s and 4 frames, they resolve to 500, 1000, 1500 and 2000 ms.
+                    int keyFrameIndex = ((System.Collections.IList)KeyFrames).IndexOf(keyFrame);
+                    resolvedTime = TimeSpan.FromMilliseconds(resolvedKeyFramesDuration.TotalMilliseconds * (keyFrameIndex + 1) / keyFrameCount);
                     break;
                 case KeyTimeType.TimeSpan:
                     resolvedTime = keyTime.TimeSpan;
@@ -230,7 +231,8 @@ namespace BraveRex.Media.Animation
             {
                 interpolatingKeyFrame = nextKeyFrame;
                 baseValue = defaultOriginValue;
-                animationProgress = currentAnimationTime.TotalMilliseconds / this.ResolveKeyTime(nextKeyFrame, animationDuration, keyFrameCount).TotalMilliseconds;
+                double firstKeyTime = this.ResolveKeyTime(nextKeyFrame, animationDuration, keyFrameCount).TotalMilliseconds;
+                animationProgress = firstKeyTime > 0 ? currentAnimationTime.TotalMilliseconds / firstKeyTime : 1.0;
             }
             else if (nextKeyFrame == null)
             {
