@@ -1,4 +1,5 @@
 namespace BraveRex.Media {
+    using System.Linq;
     using System.Windows;
     using System.Windows.Media;
 
@@ -123,14 +124,14 @@ namespace BraveRex.Media {
             // Opening the StreamGeometry replaces its whole content, so each recalculation draws
             // the shape from scratch rather than adding to the old figure.
             using (var ctx = this.geometry.Open()) {
-                // The figure starts at index 1 and runs through index 5, so the calculator must
-                // return at least six points; index 0 is never drawn. The figure is neither filled
+                // The figure starts at index 0 and runs through the last point the calculator
+                // returns. The figure is neither filled
                 // nor closed, so it renders as an open polyline.
-                ctx.BeginFigure(points[1], false, false);
+                ctx.BeginFigure(points[0], false, false);
                 // Every segment is stroked with a smooth join, so the zig-zag corners are drawn
                 // joined rather than as separate strokes.
-                for (var i = 2; i < 6; ++i)
-                    ctx.LineTo(points[i], true, true);
+                foreach (var p in points.Skip(1))
+                    ctx.LineTo(p, true, true);
             }
         }
     }
