@@ -111,7 +111,7 @@ namespace BraveRex.ViewModels
 				// group validation results by the name of the property they refer to
 				var validationResultsByGroup =
 					from r in validationResults
-					from propertyName in r.MemberNames
+					from propertyName in r.MemberNames.DefaultIfEmpty(string.Empty)
 					select new { PropertyName = propertyName, ValidationResult = r }
 					into v
 					group v.ValidationResult by v.PropertyName;
