@@ -726,11 +726,9 @@ namespace System
             {
                 // The tolerance grows with the size of both operands, plus a fixed 10 so it is not
                 // zero when both operands are zero. Example: comparing 1 with 2 gives delta = 13 *
-                // Double.Epsilon.
-                double delta = (Math.Abs(value) + Math.Abs(otherValue) + 10) * Double.Epsilon;
+                // 2.2204460492503131e-016, the machine epsilon of double.
+                double delta = (Math.Abs(value) + Math.Abs(otherValue) + 10) * 2.2204460492503131e-016;
                 double diff = value - otherValue;
-                // When comparing 0 to extremely small doubles, we will end up overflowing
-                // the double.Epsilon multipliers and returning a false negative
                 ret = (-delta < diff) && (diff < delta);
             }
             return ret;
@@ -750,9 +748,9 @@ namespace System
                 ret = true;
             else
             {
-                // When comparing 0 to extremely small floats, we will end up overflowing
-                // the float.Epsilon multipliers and returning a false negative
-                float delta = (Math.Abs(value) + Math.Abs(otherValue) + 10) * Single.Epsilon;
+                // The machine epsilon of float, 1.192092896e-07, as the double overload uses
+                // that of double.
+                float delta = (Math.Abs(value) + Math.Abs(otherValue) + 10) * 1.192092896e-07F;
                 float diff = value - otherValue;
                 ret = (-delta < diff) && (diff < delta);
             }
