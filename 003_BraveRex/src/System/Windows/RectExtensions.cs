@@ -57,7 +57,7 @@ namespace System.Windows
             // checks each side to see if the rectangles intersect
             if (self.IsEmpty || rect.IsEmpty)
             {
-                return true;
+                return false;
             }
             // A rect with unbounded width is treated as reaching past self.Left, so only a finite
             // right edge can rule it out.
