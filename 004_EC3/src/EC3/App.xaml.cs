@@ -33,6 +33,7 @@ namespace EC3
                 FileStream input = null;
                 BinaryReader reader = null;
                 BinaryWriter writer = null;
+                bool completed = false;
                 try
                 {
                     // The file is rewritten into a side file first, and the original is replaced
@@ -64,6 +65,7 @@ namespace EC3
                     // this also covers a file of exactly one character.
                     if (input.Length > 0)
                         writer.Write(current);
+                    completed = true;
                 }
                 catch (Exception)
                 {
@@ -77,7 +79,7 @@ namespace EC3
                         // The length comparison is taken while both streams are still open. The
                         // output is longer only when at least one carriage return was inserted, so
                         // files with nothing to fix are never copied back.
-                        bool grown = output.Length > input.Length;
+                        bool grown = completed && output.Length > input.Length;
                         // All handles must be closed before File.Copy and File.Delete, which would
                         // otherwise fail on files still held open.
                         reader.Close();
