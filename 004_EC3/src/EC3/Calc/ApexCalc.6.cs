@@ -138,7 +138,7 @@ namespace EC3.Calc
                 gl = iapexData.Beam2Height - iapexData.KappaUpper;
                 if (ApexData.StiffenerLower.IsPresent)
                 {
-                    lbl = iapexData.StiffenerLowerWidth + CalcUtils.GetWeldWidth(iapexData.Weld4) * 2;
+                    lbl = iapexData.StiffenerLowerHeight + CalcUtils.GetWeldWidth(iapexData.Weld4) * 2;
                     if (ApexData.StiffenerLower.IsFalnge)
                     {
                         dl += iapexData.StiffenerLowerThickness;
@@ -167,9 +167,9 @@ namespace EC3.Calc
                     al -= iapexData.StiffenerLowerThickness;
                     al -= iapexData.StiffenerLowerHeight;
                     al -= CalcUtils.GetWeldWidth(iapexData.Weld4);
-                    bl += iapexData.StiffenerUpperThickness;
-                    bl += iapexData.StiffenerUpperHeight;
-                    bl += CalcUtils.GetWeldWidth(iapexData.Weld5);
+                    bl -= iapexData.StiffenerUpperThickness;
+                    bl -= iapexData.StiffenerUpperHeight;
+                    bl -= CalcUtils.GetWeldWidth(iapexData.Weld5);
                 }
                 else
                 {
@@ -317,9 +317,9 @@ namespace EC3.Calc
         {
             double v = ea / 2 - ht / 2;
             double sw;
-            // With no stiffener band (ec == 0), both side offsets fall back to v, the half-gap
-            // from the web welds to the flange edge of width ea. For example, ea 200 and ht 20
-            // give v = 90.
+            // Without a stiffener band on its side (ec or lbl 0), each side offset falls back to
+            // v, the half-gap from the web welds to the flange edge of width ea. For example, ea
+            // 200 and ht 20 give v = 90.
             if (ec == 0)
             {
                 sw = v;
@@ -329,7 +329,7 @@ namespace EC3.Calc
                 sw = ea / 2 - ec / 2;
             }
             double sl;
-            if (ec == 0)
+            if (lbl == 0)
             {
                 sl = v;
             }
