@@ -40,7 +40,7 @@ namespace EC3.Calc {
 					double m=spacingSum+b.BottomEnd;
 					if(b.BottomExtension>b.BottomLimit)
 						m+=b.BottomExtension-b.BottomLimit;
-					d.VerticalDistance=BraveRex.Converters.Units.MilliToValue(m);
+					d.VerticalDistance=ToLength(m);
 				}
 			}
 			else
