@@ -72,7 +72,7 @@ namespace EC3.Calc
 		static double RatioToLeverArm(double b, double c, double d, double e)
 		{
 			// The result scales b by the reciprocal of (c − d) / 2 + e.
-			return (c - d / 2 + e == 0) ? 0 : b / ((c - d) / 2 + e);
+			return ((c - d) / 2 + e == 0) ? 0 : b / ((c - d) / 2 + e);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
