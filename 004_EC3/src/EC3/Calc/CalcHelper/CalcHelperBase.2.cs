@@ -246,7 +246,7 @@ namespace EC3.Calc.CalcHelper
                             tableDataList[i].P;
 
                     tableDataList[i].CPG = Math.Min(tableDataList[i].CPG,
-                        2 * tableDataList[i].Ex + 0.5 * tableDataList[i].P);
+                        2 * tableDataList[i].Ex + tableDataList[i].P);
                 }
                 else if (tableDataList[i].IsNextToHorStif)
                 {
