@@ -40,7 +40,7 @@ namespace EC3.Calc.CalcHelper
 			double TStifOffset = 0;
 
 			// A circular tube with web stiffeners also fails the rectangular tube filter below, so
-			// isWeb is set as well and the web branch adds its segments on top of the radial ones.
+			// it is excluded there to keep the web branch from adding segments on top of the radial ones.
 			if (SectionCircleTubeFilter.Contains(profile.Type) && cbs.IsWeb)
 			{
 				isCircTub = true;
@@ -52,7 +52,7 @@ namespace EC3.Calc.CalcHelper
 				{
 					isTub = true;
 				}
-				else
+				else if (!isCircTub)
 				{
 					isWeb = true;
 				}
@@ -244,7 +244,7 @@ namespace EC3.Calc.CalcHelper
 				ws.Add(new WeldSegment
 				{
 					SizeY = A.WldTVnextToCol,
-					SizeZ = A.HStifW,
+					SizeZ = A.HStifT,
 					DistToY = 0.0,
 					DistToZ = 0.0,
 					WeldIsVer = true,
