@@ -41,7 +41,7 @@ namespace EC3.Calc.CalcHelper
                         SizeY = args.wldTV,
                         SizeZ = StiffenerLength(args.H, args.pL, args.Es),
                         DistToY = (args.H + StiffenerLength(args.H, args.pL, args.Es)) / 2.0,
-                        DistToZ = (args.wldTV + args.Tf) / 2.0,
+                        DistToZ = (args.wldTV + args.sW) / 2.0,
                         Count = 4
                     });
                 }
@@ -112,8 +112,8 @@ namespace EC3.Calc.CalcHelper
                         {
                             SizeY = gamma < Math.PI / 4.0 ? args.sW : args.pW_W,
                             SizeZ = gamma > Math.PI / 4.0 ? args.sW : args.pW_W,
-                            DistToY = CircleDistY(radius, gamma) + CircleDistY(args.pW_W, gamma),
-                            DistToZ = CircleDistZ(radius, gamma) + CircleDistZ(args.pW_W, gamma),
+                            DistToY = CircleDistY(radius, gamma) + CircleDistY(args.pW_W / 2.0, gamma),
+                            DistToZ = CircleDistZ(radius, gamma) + CircleDistZ(args.pW_W / 2.0, gamma),
                             Angle = gamma,
                             Count = 1,
                             Status = status
