@@ -42,6 +42,9 @@ namespace EC3.Tests.Calc
                 Assert.Equal(149.3, (double)result.McRdBeam, 1);
                 // The beam's own A fy / γM0 (kN), IPE 300 in S235, that the note checks it against.
                 Assert.Equal((2 * 0.15 * 0.0107 + (0.3 - 2 * 0.0107) * 0.0071) * 235e3, (double)result.NtRd, 1);
+                // The welds' shear area for the shear (cm²): the web's two 4 mm welds between the
+                // root radii, h - 2 tf - 2 r long, each at half its area, not the flanges' welds.
+                Assert.Equal(0.4 * (30 - 2 * 1.07 - 2 * 1.5), (double)result.WAwy, 6);
                 return data.Issue.BCFRatio;
             };
 

@@ -383,9 +383,9 @@ namespace EC3.Calc.CalcHelper
 
             Func<WeldSegment, double> As = (WeldSegment w) =>
                 {
-                    // Half the segment area times cos(Angle) is used as the shear area. Only
-                    // segments wider in y than in z count toward Awy and Awz, so both receive the
-                    // same sum.
+                    // Half the segment area times cos(Angle) is used as the shear area. Segments
+                    // wider in y than in z count toward Awy, and segments taller in z than wide in
+                    // y count toward Awz.
                     return (0.5 * w.SizeY * w.SizeZ * cos2a(w.Angle)) * w.Count;
                 };
 
@@ -404,7 +404,7 @@ namespace EC3.Calc.CalcHelper
 
             rwld.Awz = Math.Abs(ws_new.Where((WeldSegment w) =>
             {
-                return w.SizeY > w.SizeZ;
+                return w.SizeY < w.SizeZ;
             }).Sum((WeldSegment w) =>
                 {
                     return As(w);
@@ -491,9 +491,9 @@ namespace EC3.Calc.CalcHelper
                 buBP = su[csuMatBp];
             }
 
-            // The more demanding material governs, so the smaller factor of the member and the
+            // The more demanding material governs, so the larger factor of the member and the
             // plate is used.
-            return Math.Min(buProf, buBP);
+            return Math.Max(buProf, buBP);
         }
 
         private static double Correct_i(double i)
