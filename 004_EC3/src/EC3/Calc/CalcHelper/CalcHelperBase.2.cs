@@ -323,7 +323,7 @@ namespace EC3.Calc.CalcHelper
                 {
                     // The corner pattern uses the cantilevers and the edge distances lDist and
                     // uDist. As noted above, uDist holds the last row's position at this point.
-                    NC1 = Math.Sqrt(Math.Pow(dis.HorCanti, 2) *
+                    NC1 = Math.Sqrt(Math.Pow(dis.HorCanti, 2) +
                         Math.Pow(dis.VerCanti, 2)) * ((double)dis.lDist / dis.uDist + (double)dis.uDist / dis.lDist);
 
                     NC1 = Math.Min(NC1, 2 * tableDataList[i].Mang +

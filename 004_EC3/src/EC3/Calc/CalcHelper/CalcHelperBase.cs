@@ -141,8 +141,8 @@ namespace EC3.Calc.CalcHelper
             List<BoltRowData> boltRowsParamsList = new List<BoltRowData>();
             for (int i = 0; i < distList.Count + 1; i++)
             {
-                // With no spacings tList is empty, so the single row uses m as its position in
-                // place of a row distance.
+                // With no spacings the single row uses m as its position in place of a row
+                // distance.
                 if (distList.Count > 0)
                     e = tList[i].D;
                 else
@@ -205,7 +205,7 @@ namespace EC3.Calc.CalcHelper
                 // taking a minimum with zero.
                 if (boltRowsParamsList[i].IsCorner)
                 {
-                    NcCorner = Math.Sqrt(Math.Pow(colSideWD, 2) * Math.Pow(colSideLD, 2)) * (bolt.Parameters.Left / bolt.Parameters.Upper + bolt.Parameters.Upper / bolt.Parameters.Left);
+                    NcCorner = Math.Sqrt(Math.Pow(colSideWD, 2) + Math.Pow(colSideLD, 2)) * (bolt.Parameters.Left / bolt.Parameters.Upper + bolt.Parameters.Upper / bolt.Parameters.Left);
                     NcCorner = Math.Min(NcCorner, 2 * boltRowsParamsList[i].Mang + 0.625 * boltRowsParamsList[i].Ex + boltRowsParamsList[i].E);
                     CpCorner = 6.283185307179586 * boltRowsParamsList[i].Mang;
                     if (boltRowsParamsList[i].NC == 0)
