@@ -120,9 +120,10 @@ namespace EC3.Calc.CalcHelper
 			// the outer and inner rectangles.
 			if (embeded == 0)
 			{
-				// Outer w²h/6 minus inner (w−2tw)²(h−2tf)/6; e.g. w=100, h=200, tw=5, tf=10 gives
-				// 333333−243000 = 90333.
-				embeded = Math.Pow(w, 2) * h / 6 - Math.Pow(w - tw * 2, 2) * (h - tf * 2) / 6;
+				// The plastic modulus about the strong axis, as Section.MSY gives it: outer wh²/4
+				// minus inner (w−2tw)(h−2tf)²/4; e.g. w=100, h=200, tw=5, tf=10 gives
+				// 1000000−729000 = 271000.
+				embeded = (w * Math.Pow(h, 2) - (w - tw * 2) * Math.Pow(h - tf * 2, 2)) / 4;
 			}
 
 			// Fetch useful material parameters
