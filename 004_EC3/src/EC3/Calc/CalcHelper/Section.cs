@@ -129,11 +129,16 @@ namespace EC3.Calc.CalcHelper {
 		public double GetWpl() {
 			// Walks the rectangles in list order until the running area passes half, so they must
 			// be added in stacking order. Holes are not used here.
-			double A = GetA();
+			double A = 0;
+			double Sy = 0;
+			for (int i = 0; i < positives.Count; i++) {
+				A += positives[i].GetA();
+				Sy += positives[i].GetSy();
+			}
 			double half = 0.5 * A;
 			double holdon = 0;
 			int j = 0;
-			double z0 = GetSy() / A;
+			double z0 = Sy / A;
 			double bottom = 0;
 			double bz01 = 0;
 			for (int i = 0; i < positives.Count; i++) {
