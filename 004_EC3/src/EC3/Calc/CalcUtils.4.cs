@@ -162,14 +162,14 @@ namespace EC3.Calc
 				if (rtbd.IsWebStiffenersPresent)
 				{
 					stiflenght = 2 * GetStiffHeight(GetWebStiff(rtbd)) + 2 * ((StiffenerData)GetWebStiff(rtbd)).Thickness;
-					column_area += 4 * stiflenght;
+					column_area += 4 * stiflenght * GetTubeStiffPerimeterWeld(rtbd);
 				}
 				else if (IsRTShapeFunction(rtbd))
 				{
 					stiflenght = GetSidePlate(rtbd).Height - 2 * rtbd.TrapezStiffeners.Es + GetStiffWidth(GetRibStiff(rtbd));
-					column_area += 4 * stiflenght;
+					column_area += 4 * stiflenght * GetTubeStiffPerimeterWeld(rtbd);
 					stiflenght = GetSidePlateWidth(rtbd) - GetStiffCutSize(GetRibStiff(rtbd)) - GetStiffWidth(rtbd.TrapezStiffeners) + GetStiffWidth(GetRibStiff(rtbd));
-					column_area += 8 * stiflenght;
+					column_area += 8 * stiflenght * GetTubeStiffPerimeterWeld(rtbd);
 				}
 			}
 			return column_area * 10000;
@@ -250,14 +250,14 @@ namespace EC3.Calc
 				if (HasWebStiffeners(rtbd))
 				{
 					stiflenght = 2 * GetStiffHeight(GetWebStiff(rtbd)) + 2 * GetStiffWidth(GetWebStiff(rtbd));
-					sum += 4 * stiflenght;
+					sum += 4 * stiflenght * GetTubeStiffPerimeterWeld(rtbd);
 				}
 				else if (IsRTShapeFunction(rtbd))
 				{
 					stiflenght = GetSidePlate(rtbd).Height - 2 * GetStiffCutSize(GetRibStiff(rtbd));
-					sum += 4 * stiflenght;
+					sum += 4 * stiflenght * GetTubeStiffPerimeterWeld(rtbd);
 					stiflenght = GetStiffWidth(GetRibStiff(rtbd));
-					sum += 8 * stiflenght;
+					sum += 8 * stiflenght * GetTubeStiffPerimeterWeld(rtbd);
 				}
 			}
 			return sum * 10000;
