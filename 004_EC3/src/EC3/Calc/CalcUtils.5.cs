@@ -142,7 +142,7 @@ namespace EC3.Calc
         static WeldBoxPosition checkAABB(WeldBox b, WeldBox other)
         {
             // Samples the four corners of b plus its center and counts how many fall inside other:
-            // 5 means contained, 1 to 4 means overlapping, 0 means outside.
+            // 5 means contained, 1 to 4 means overlapping, 0 means outside unless the boxes cross.
             List<GeometryEC3Point> p = new List<GeometryEC3Point>();
             WeldBoxPosition result = WeldBoxPosition.OutsideBox;
             int dist = 0;
@@ -167,7 +167,7 @@ namespace EC3.Calc
             {
                 result = WeldBoxPosition.ContainedWeld;
             }
-            else if (dist > 0)
+            else if (dist > 0 || (b.Min.X < other.Max.X && b.Max.X > other.Min.X && b.Min.Y < other.Max.Y && b.Max.Y > other.Min.Y))
             {
                 result = WeldBoxPosition.OverlapingBox;
             }
@@ -191,11 +191,11 @@ namespace EC3.Calc
             {
                 min = x + y + z;
             }
-            else if ((y < 0) & (z > 0))
+            else if ((y < 0) & (z >= 0))
             {
                 min = x + y;
             }
-            else if ((y > 0) & (z < 0))
+            else if ((y >= 0) & (z < 0))
             {
                 min = x + z;
             }
