@@ -291,14 +291,14 @@ namespace EC3.Calc
             {
                 rect = new WeldRectangle(new GeometryEC3Point(-(weldData.StiffLowerThickness / 2.0 + 
                 weldData.WeldThickStiffLower), 
-                profile.Height / 2.0 / cos_alpha), new GeometryEC3Point(
-                -weldData.StiffLowerThickness / 2.0, (profile.Height / 2.0 + 
-                weldData.StiffLowerHeight) / cos_alpha), true);
+                -(profile.Height / 2.0 + 
+                weldData.StiffLowerHeight) / cos_alpha), new GeometryEC3Point(
+                -weldData.StiffLowerThickness / 2.0, -profile.Height / 2.0 / cos_alpha), true);
                 rects.Add(rect);
                 rect = new WeldRectangle(new GeometryEC3Point(weldData.StiffLowerThickness / 2.0, 
-                profile.Height / 2.0 / cos_alpha), new GeometryEC3Point(weldData.StiffLowerThickness / 2.0 + 
-                weldData.WeldThickStiffLower, (profile.Height / 2.0 + 
-                weldData.StiffLowerHeight) / cos_alpha), true);
+                -(profile.Height / 2.0 + 
+                weldData.StiffLowerHeight) / cos_alpha), new GeometryEC3Point(weldData.StiffLowerThickness / 2.0 + 
+                weldData.WeldThickStiffLower, -profile.Height / 2.0 / cos_alpha), true);
                 rects.Add(rect);
                 if ((weldData.StiffLowerIsFlange))
                 {
