@@ -138,6 +138,7 @@ namespace EC3.Calc
             crossCheck.BaseOffset = check.BaseOffset;
             crossCheck.BaseWebThickness = check.BaseWebThickness;
             crossCheck.BaseFlangeThickness = check.BaseFlangeThickness;
+            crossCheck.BaseRootRadius = check.BaseRootRadius;
             crossCheck.BaseYieldStrength = check.BaseYieldStrength;
             crossCheck.BaseSetting = check.BaseSetting;
 
