@@ -56,9 +56,8 @@ namespace EC3.Calc
 				result.Area = result.Area + (GetPlateLength(GetBasePlate(colBaseData)) - 2.0 * GetCutSize(GetStiffener(colBaseData))) * colBaseData.WebStiffeners.Thickness * 2.0;
 				result.ModulusY = result.ModulusY + Math.Pow(GetPlateLength(GetBasePlate(colBaseData)) - 2.0 * ((StiffenerCutData)GetStiffener(colBaseData)).Es, 2.0) * GetStiffenerThickness(GetStiffener(colBaseData)) / 6.0 * 2.0;
 				result.ModulusZ = result.ModulusZ + (GetPlateLength(GetBasePlate(colBaseData)) - 2.0 * GetCutSize(colBaseData.WebStiffeners)) * Power(((StiffenerData)GetStiffener(colBaseData)).Thickness, 2.0) / 6.0 * 2.0;
-				// This adds the running total Area, which already holds any length-stiffener area,
-				// so reordering these blocks changes ShearAreaY.
-				result.ShearAreaY = result.ShearAreaY + result.Area;
+				// This adds only the web stiffener area, not the running total Area.
+				result.ShearAreaY = result.ShearAreaY + (GetPlateLength(GetBasePlate(colBaseData)) - 2.0 * GetCutSize(GetStiffener(colBaseData))) * colBaseData.WebStiffeners.Thickness * 2.0;
 				result.ShearAreaZ = result.ShearAreaZ + 0.0;
 			}
 			if (input.IncludeWidthStiffeners)
@@ -68,9 +67,8 @@ namespace EC3.Calc
 				result.ModulusY = result.ModulusY + ((((PlateData)GetBasePlate(colBaseData)).Width - (double)(BraveRex.Data.DataCell)GetWidthCell(input.Section)) / 2.0 - GetCutSize(colBaseData.WebStiffeners)) * Math.Pow(GetStiffenerThickness(GetStiffener(colBaseData)), 2.0) / 6.0 * 4.0;
 				result.ModulusZ = result.ModulusZ + Power((GetPlateWidth(GetBasePlate(colBaseData)) - (double)GetCellValue(GetWidthCell(input.Section))) / 2.0 - GetCutSize(GetStiffener(colBaseData)), 2.0) * GetStiffenerThickness(GetStiffener(colBaseData)) / 6.0 * 4.0;
 				result.ShearAreaY = result.ShearAreaY + 0.0;
-				// This adds the running total Area, including length and web stiffener area, so
-				// width stiffeners must stay the last block.
-				result.ShearAreaZ = result.ShearAreaZ + result.Area;
+				// This adds only the width stiffener area, not the running total Area.
+				result.ShearAreaZ = result.ShearAreaZ + ((((PlateData)GetBasePlate(colBaseData)).Width - (double)GetCellValue(GetWidthCell(input.Section))) / 2.0 - GetCutSize(GetStiffener(colBaseData))) * ((StiffenerData)GetStiffener(colBaseData)).Thickness * 4.0;
 			}
 			return result;
 		}
