@@ -70,7 +70,7 @@ namespace EC3.Calc
             {
                 b.Plates.SideArea = b.Plates.SideArea + 2d * b.Plates.SideLength * b.Plates.SideWidth;
             }
-            b.Plates.TotalArea = b.Plates.TopArea + b.Plates.LeftArea + b.Plates.BottomArea + b.Plates.RightArea + 2d * b.Plates.SideArea;
+            b.Plates.TotalArea = b.Plates.TopArea + b.Plates.LeftArea + b.Plates.BottomArea + b.Plates.RightArea + b.Plates.SideArea;
 
             b.Plates.TopValue = ComputePlateValue(b, b.Plates.FlangeLength, b.Plates.FlangeWidth);
             b.Plates.LeftValue = ComputePlateValue(b, b.Plates.WebLength, b.Plates.WebWidth);
