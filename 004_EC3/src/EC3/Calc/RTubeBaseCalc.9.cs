@@ -87,7 +87,7 @@ namespace EC3.Calc
                     dist += e.IsHorizontal
                         ? e.HorSpacings[i]
                         : e.VerSpacings[i];
-                    if (b > dist)
+                    if (b > dist && i != count - 1)
                     {
                         last += 2;
                     }
