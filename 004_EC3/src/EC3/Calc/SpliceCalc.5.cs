@@ -83,8 +83,8 @@ double DiamLoad(BoltData bolts, PlateData plate, Material material, double gamma
 
 	double sfLargHole = ToMillimeter(Math.Min(bolts.DiaWasher, bolts.WidthWasher));
 	double nEdge = ToMillimeter(bolts.EdgeDistance);
-	// This uses the bolt diameter, not the hole diameter used in ShearLoad.
-	double diam0 = bolts.Selected.Selected.Diameter;
+	// This uses the hole diameter, as in ShearLoad.
+	double diam0 = bolts.Selected.Selected.HoleDiameter;
 		
 	double nSpaceColumn = 1.4 * (nLocBoltColumn / diam0) - 1.7;
 	if (nSpaceColumn <=  0)
