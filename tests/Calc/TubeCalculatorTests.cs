@@ -173,6 +173,22 @@ namespace EC3.Tests.Calc
         }
 
         [Fact]
+        public void TubeTrussChordKeepsItsResistanceUnderABraceBeyondItsShear()
+        {
+            // A Y joint whose brace is as wide as the chord (β = 1) checks the chord in shear:
+            // 1000 kN of compression at 45° passes its Vpl,Rd = Av fy0 / √3 (Av = 2 h0 t0), so
+            // the shear area carries nothing: N0,Rd = (A0 - Av) fy0 / γM5 (1.0), not NaN.
+            ProjectData data = TubeTruss(1);
+            data.Element.TubeTrussData.Diag2Section.Index = 1;
+            data.Issue.TubeTrussForces.Diag2Forces.NBarForce = -1000e3;
+
+            var result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+            Assert.Equal(2.0 * 200.0 * 10.0, result.Av[0].Value, 6);
+            Assert.Equal((ShsArea - result.Av[0].Value) * Fy / 1000.0, result.N0Rd[0].Value, 3);
+        }
+
+        [Fact]
         public void TubeBaseAnchorLongerThanItsFoundationIsRejected()
         {
             // The input check of a typed value asks the rule registered for its page and

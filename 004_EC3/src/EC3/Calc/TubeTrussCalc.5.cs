@@ -97,7 +97,7 @@ namespace EC3.Calc
 				shearLoad[index].Value = load;
 				chordResistance[index].Exist = true;
 				chordResistance[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127832);
-				if (shearLoad[index].Value < shearResistance[index].Value)
+				if (Math.Abs(shearLoad[index].Value) < shearResistance[index].Value)
 				{
 					// Chord axial resistance reduced by shear: the shear area keeps only sqrt(1 -
 					// (V/Vpl)^2) of its yield. At V/Vpl = 0.6 the factor is 0.8; at zero load it
