@@ -57,8 +57,8 @@ namespace EC3.Controls
             }
 
             Materials = new List<Material>();
-            // A null ItemsSource throws here.
-            foreach (Material item in ItemsSource)
+            // A null ItemsSource adds no source items.
+            foreach (Material item in ItemsSource ?? new List<Material>())
             {
                 Materials.Add(item);
             }
