@@ -117,12 +117,12 @@ namespace BraveRex.OldControls
                 if (Width == 0 || viewDraw.ActualWidth == 0 || Height == 0 || viewDraw.ActualHeight == 0) continue;
                 // Stroke and font scale, recomputed for every child; it depends only on sizes, so
                 // it is the same for each one. First term: the smaller of the control-to-view
-                // ratios per axis. Second term: the reciprocal of the smaller view-to-canvas
-                // ratio. With Width 600, Height 400, view 300x400 and canvas 150x200: min(2, 1) =
-                // 1 and 1/min(2, 2) = 0.5, so scale = 1.5.
+                // ratios per axis, times the reciprocal of the smaller view-to-canvas ratio. With
+                // Width 600, Height 400, view 300x400 and canvas 150x200: min(2, 1) = 1 and
+                // 1/min(2, 2) = 0.5, so scale = 0.5.
                 double scale = (Width / viewDraw.ActualWidth > Height / viewDraw.ActualHeight
                     ? Height / viewDraw.ActualHeight : Width / viewDraw.ActualWidth)
-                    + 1 / (viewDraw.ActualWidth / ContentCanvas.ActualWidth > viewDraw.ActualHeight / ContentCanvas.ActualHeight
+                    * 1 / (viewDraw.ActualWidth / ContentCanvas.ActualWidth > viewDraw.ActualHeight / ContentCanvas.ActualHeight
                     ? viewDraw.ActualHeight / ContentCanvas.ActualHeight : viewDraw.ActualWidth / ContentCanvas.ActualWidth);
 
                 Path pathShape =  element as Path;

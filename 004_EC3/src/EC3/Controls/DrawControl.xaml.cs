@@ -192,7 +192,7 @@ namespace EC3.Controls
 
             // Text sizes and stroke thicknesses below are all multiplied by this one factor, so
             // changing how it is formed resizes every element together.
-            fontScale = wndScale + localScale;
+            fontScale = wndScale * localScale;
 
             //  Reset and load all object properties
             foreach (UIElement element in ContentCanvas.Children)
