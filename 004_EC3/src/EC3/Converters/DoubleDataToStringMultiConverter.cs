@@ -124,7 +124,7 @@ namespace EC3.Converters
         }
         else
         {
-          var type = values[index].GetType();
+          var type = values[index]?.GetType();
           if (type == typeof(double))
             num2 = (double) values[index];
           else if (type == typeof(string))
