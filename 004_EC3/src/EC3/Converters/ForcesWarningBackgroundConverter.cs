@@ -46,7 +46,7 @@ namespace EC3.Converters
         /// </summary>
         public override object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            if (targetType == (typeof(SolidColorBrush)))
+            if (targetType.IsAssignableFrom(typeof(SolidColorBrush)))
             {
                 bool trueFalse = (bool)base.Convert(values, typeof(bool), parameter, culture);
                 // If TrueColor or FalseColor is unset, the result is a null brush.
@@ -57,7 +57,7 @@ namespace EC3.Converters
             }
 
 
-            // Targets other than SolidColorBrush always get white.
+            // Targets that cannot take a SolidColorBrush always get white.
             return Brushes.White;
         }
 
