@@ -169,7 +169,7 @@ namespace EC3.Data
 			// These minima are negative, so a flange may lie below the end plate edge by up to its
 			// sloped thickness.
 			this.beam1FlangeMinRule.Min = -BraveRex.Converters.Units.ValueToMilli(this.Beam1.FlangeThickness / Math.Cos(Utils.ConvertAngle(this.halfAngle, false)));
-			this.beam2FlangeMinRule.Min = -BraveRex.Converters.Units.ValueToMilli(this.Beam1.FlangeThickness / Math.Cos(Utils.ConvertAngle(this.halfAngle, false)));
+			this.beam2FlangeMinRule.Min = -BraveRex.Converters.Units.ValueToMilli(this.Beam2.FlangeThickness / Math.Cos(Utils.ConvertAngle(this.halfAngle, false)));
 
 			if (!this.IsReCalc)
 				return;
@@ -644,7 +644,7 @@ namespace EC3.Data
 			plateOutline.Add(point);
 			point.Y = this.Plate1.Height;
 			plateOutline.Add(point);
-			point.X = -this.Plate1.Width;
+			point.X = 0.0;
 			plateOutline.Add(point);
 			// The first point is repeated so that the edge loop also checks the closing edge.
 			plateOutline.Add(plateOutline[0]);
