@@ -148,7 +148,7 @@ namespace EC3.Data
                 ruleMainFlangeDistanceLower.Min = BraveRex.Converters.Units.ValueToMilli((double)beam1Section.Selected.ES);
             }
 
-            if (sender is BraveRex.Data.ProfileSelector && name == DataStrings.Selected)
+            if (sender is BraveRex.Data.ProfileSelector && name == DataStrings.Selected && beam1Section.Selected != null && beam2Section.Selected != null)
             {
                 BraveRex.Data.Section mainSection = beam1Section.Selected;
                 BraveRex.Data.Section secondSection = beam2Section.Selected;
@@ -210,7 +210,7 @@ namespace EC3.Data
                 BraveRex.Data.Section mainSection = beam1Section.Selected;
                 BraveRex.Data.Section secondSection = beam2Section.Selected;
 
-                if ((double)secondSection.H > (double)mainSection.H - (double)mainSection.ES)
+                if (mainSection != null && secondSection != null && (double)secondSection.H > (double)mainSection.H - (double)mainSection.ES)
                     ruleNotch.Min = BraveRex.Converters.Units.ValueToMilli((double)secondSection.H - ((double)mainSection.H - (double)mainSection.ES));
                 else
                     ruleNotch.Min = double.NaN;
@@ -241,9 +241,8 @@ namespace EC3.Data
                 if (name == DataStrings.DistanceLower)
                 {
                     mainSpacingMode = 1;
-                    // This call passes the stored length rather than L, so in stiffener mode it
-                    // does not use the stiffener height.
-                    Utils.BoltsSpacingChanged(1, length, (int)mainSpacingMode, BoltMain, ref updatingMainBolts);
+                    // This call passes L, so in stiffener mode it uses the stiffener height.
+                    Utils.BoltsSpacingChanged(1, L, (int)mainSpacingMode, BoltMain, ref updatingMainBolts);
                 }
                 else if (name == DataStrings.DistanceUpper)
                 {
