@@ -80,7 +80,7 @@ namespace EC3.Data
             {
                 var str = string.Empty;
                 for (var i = 0; i < _listSpaces.Count; i++)
-                    str += _listSpaces[i] + "<=(4094)=>";
+                    str += _listSpaces[i] + Resources.All_space;
                 return str;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
