@@ -103,8 +103,8 @@ namespace EC3.Data
                     if (!m_changedFlagsBlts)
                     {
                         m_changedFlagsBlts = true;
-                        // Both distance edits record index 2. Only the first argument separates a
-                        // lower edit (2) from an upper edit (1).
+                        // A lower edit records index 2 and an upper edit records index 1, matching
+                        // the first argument of each call.
                         m_idxBoltDistChanged = 2;
                         Utils.BoltsSpacingChanged(2, m_idxBoltDistChanged, EndPlate.Diameter, Column.Height, (BoltData)_anchorBolts);
                         m_changedFlagsBlts = false;
@@ -115,7 +115,7 @@ namespace EC3.Data
                     if (!m_changedFlagsBlts)
                     {
                         m_changedFlagsBlts = true;
-                        m_idxBoltDistChanged = 2;
+                        m_idxBoltDistChanged = 1;
                         Utils.BoltsSpacingChanged(1, m_idxBoltDistChanged, EndPlate.Diameter, Column.Height, (BoltData)_anchorBolts);
                         m_changedFlagsBlts = false;
                     }
