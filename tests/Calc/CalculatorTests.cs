@@ -135,6 +135,23 @@ namespace EC3.Tests.Calc
         }
 
         /// <summary>
+        /// Edited as its pages edit it, a column base takes no edge distance too large for its
+        /// plate, and still spreads its anchor rows at the next edit.
+        /// </summary>
+        [Fact]
+        public void ColumnBaseAnchorsFollowAnEditAfterOneTooLargeForThePlate()
+        {
+            ColBaseData colBase = ColumnBase(1).Element.ColBaseData;
+            App.ReportFactory.PreviewPage = new BraveRex.Reporting.PreviewPage(null);
+            colBase.IsReCalc = true;
+
+            colBase.AnchorBolts.DistanceLower = 0.3;
+            colBase.AnchorBolts.DistanceUpper = 0.1;
+
+            Assert.Equal(new[] { 0.3 }, colBase.AnchorBolts.ListSpaces);
+        }
+
+        /// <summary>
         /// An HEB 300 on a 500 x 500 x 30 plate with four M24 anchors in a concrete block, under an
         /// axial force of 100 kN, a shear of 30 kN and a moment of 50 kNm times the factor.
         /// </summary>

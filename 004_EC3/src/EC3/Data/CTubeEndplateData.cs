@@ -721,7 +721,7 @@ namespace EC3.Data
             plate.Add(point);
             point.Y = EndPlate.Height;
             plate.Add(point);
-            point.X = -EndPlate.Width;
+            point.X = 0.0;
             plate.Add(point);
             plate.Add(plate[0]);
 

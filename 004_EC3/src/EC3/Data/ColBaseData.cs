@@ -93,7 +93,10 @@ namespace EC3.Data
                         return;
                     m_changedFlagsBlts = true;
                     if (_anchorBolts.DistanceLower * 2 > _endPlate.Height)
+                    {
+                        m_changedFlagsBlts = false;
                         return;
+                    }
                     Utils.BoltsSpacingChanged(1, _endPlate.Height, _anchorBolts);
                     m_changedFlagsBlts = false;
                 }
@@ -103,7 +106,10 @@ namespace EC3.Data
                         return;
                     m_changedFlagsBlts = true;
                     if (_anchorBolts.DistanceUpper * 2 > _endPlate.Height)
+                    {
+                        m_changedFlagsBlts = false;
                         return;
+                    }
                     Utils.BoltsSpacingChanged(1, _endPlate.Height, _anchorBolts);
                     m_changedFlagsBlts = false;
                 }
@@ -113,7 +119,10 @@ namespace EC3.Data
                         return;
                     m_changedFlagsBlts = true;
                     if (_anchorBolts.DistanceUpper * 2 > _endPlate.Height)
+                    {
+                        m_changedFlagsBlts = false;
                         return;
+                    }
                     Utils.BoltsSpacingChanged(0, _endPlate.Height, _anchorBolts);
                     m_changedFlagsBlts = false;
                 }
@@ -131,7 +140,10 @@ namespace EC3.Data
                         return;
                     m_changedFlagsBlts = true;
                     if (_anchorBolts.DistanceUpper * 2 > _endPlate.Height)
+                    {
+                        m_changedFlagsBlts = false;
                         return;
+                    }
                     Utils.BoltsSpacingChanged(2, _endPlate.Height, _anchorBolts);
                     // After a row count change, the lower edge distance is made equal to the upper
                     // one. This is set while the flag is still up, so its own change event is
@@ -153,7 +165,10 @@ namespace EC3.Data
                         return;
                     m_changedFlagsBlts = true;
                     if (_anchorBolts.DistanceSide * 2 > _endPlate.Width)
+                    {
+                        m_changedFlagsBlts = false;
                         return;
+                    }
                     Utils.BoltsSpacingChanged(4, _endPlate.Width, _anchorBolts);
                     // The right side distance follows the left one, keeping the pattern symmetric.
                     // The flag stops this assignment from starting another pass.
@@ -166,7 +181,10 @@ namespace EC3.Data
                         return;
                     m_changedFlagsBlts = true;
                     if (_anchorBolts.DistanceSideRight * 2 > _endPlate.Width)
+                    {
+                        m_changedFlagsBlts = false;
                         return;
+                    }
                     Utils.BoltsSpacingChanged(4, _endPlate.Width, _anchorBolts);
                     // A right-side edit is overwritten here by the left side distance, so the two
                     // side distances always end equal.
@@ -347,7 +365,7 @@ namespace EC3.Data
             plateLines.Add(point);
             point.Y = EndPlate.Height;
             plateLines.Add(point);
-            point.X = -EndPlate.Width;
+            point.X = 0;
             plateLines.Add(point);
             // Repeating the first point closes the outline, so the last segment runs back to the
             // start.
@@ -467,7 +485,7 @@ namespace EC3.Data
 
                 point = new Point(0, 0);
                 offset = (EndPlate.Width - Column.Width) / 2 - WebStiffeners.Es;
-                point.X += EndPlate.Width / 2 - Column.Width;
+                point.X += (EndPlate.Width + Column.Width) / 2;
                 point.Y += EndPlate1;
                 flangeLowerRight.Add(point);
                 point.Y += FlangeStiffeners.Thickness;
@@ -481,7 +499,7 @@ namespace EC3.Data
 
                 point = new Point(0, 0);
                 offset = (EndPlate.Width - Column.Width) / 2 - WebStiffeners.Es;
-                point.X += EndPlate.Width / 2 - Column.Width;
+                point.X += (EndPlate.Width + Column.Width) / 2;
                 point.Y += EndPlate.Height - EndPlate1;
                 flangeUpperRight.Add(point);
                 point.Y -= FlangeStiffeners.Thickness;
