@@ -180,6 +180,10 @@ namespace EC3.Data
             {
                 return false;
             }
+            if (!flag && !flag2 && (num == num3))
+            {
+                return false;
+            }
             // For (0,0)-(2,2) and (0,2)-(2,0) the slopes are 1 and -1 and the intercepts are 0 and
             // 2, so X=(0-2)/(-1-1)=1.
             IntersectPoint.X = flag ? line1.X1 : (flag2 ? line2.X1 : ((num2 - num4) / (num3 - num)));
