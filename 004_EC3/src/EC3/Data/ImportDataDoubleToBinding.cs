@@ -36,7 +36,7 @@ namespace EC3.Data
             {
                 return 0.0;
             }
-            return Culture.DoubleObjectToString(value, culture.NumberFormat);
+            return System.Convert.ChangeType(Culture.StringObjectToDouble(value, culture.NumberFormat), targetType, culture);
         }
     }
 }
