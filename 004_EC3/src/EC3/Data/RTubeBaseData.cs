@@ -111,6 +111,7 @@ namespace EC3.Data
                     // and DistanceUpper of 210, 420 > 400, so no redistribution is done.
                     if (_anchorBolts.DistanceUpper * 2 > _endPlate.Height)
                     {
+                        m_changedFlagsBlts = false;
                         return;
                     }
                     Utils.BoltsSpacingChanged(1, _endPlate.Height, _anchorBolts);
@@ -123,6 +124,7 @@ namespace EC3.Data
                     m_changedFlagsBlts = true;
                     if (_anchorBolts.DistanceUpper * 2 > _endPlate.Height)
                     {
+                        m_changedFlagsBlts = false;
                         return;
                     }
                     Utils.BoltsSpacingChanged(0, _endPlate.Height, _anchorBolts);
@@ -143,6 +145,7 @@ namespace EC3.Data
                     m_changedFlagsBlts = true;
                     if (_anchorBolts.DistanceUpper * 2 > _endPlate.Height)
                     {
+                        m_changedFlagsBlts = false;
                         return;
                     }
                     Utils.BoltsSpacingChanged(2, _endPlate.Height, _anchorBolts);
@@ -168,6 +171,7 @@ namespace EC3.Data
                     // within the plate width.
                     if (_anchorBolts.DistanceSide * 2 > _endPlate.Width)
                     {
+                        m_changedFlagsBlts = false;
                         return;
                     }
                     Utils.BoltsSpacingChanged(4, _endPlate.Width, _anchorBolts);
@@ -366,7 +370,7 @@ namespace EC3.Data
             endPlate.Add(Pcenter);
             Pcenter.Y = EndPlate.Height;
             endPlate.Add(Pcenter);
-            Pcenter.X = -EndPlate.Width;
+            Pcenter.X = 0;
             endPlate.Add(Pcenter);
             endPlate.Add(endPlate[0]);
 
@@ -431,7 +435,7 @@ namespace EC3.Data
 
                 Pcenter = new Point(0, 0);
                 b = (EndPlate.Width - Column.Width) / 2 - WebStiffeners.Es;
-                Pcenter.X += EndPlate.Width / 2 - Column.Width;
+                Pcenter.X += (EndPlate.Width + Column.Width) / 2;
                 Pcenter.Y += EndPlate1;
                 trapezoiumV.Add(Pcenter);
                 Pcenter.Y += TrapezStiffeners.Thickness;
@@ -445,7 +449,7 @@ namespace EC3.Data
 
                 Pcenter = new Point(0, 0);
                 b = (EndPlate.Width - Column.Width) / 2 - WebStiffeners.Es;
-                Pcenter.X += EndPlate.Width / 2 - Column.Width;
+                Pcenter.X += (EndPlate.Width + Column.Width) / 2;
                 Pcenter.Y += EndPlate.Height - EndPlate1;
                 trapezoiumBot.Add(Pcenter);
                 Pcenter.Y -= TrapezStiffeners.Thickness;
