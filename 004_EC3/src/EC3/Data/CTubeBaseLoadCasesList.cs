@@ -69,6 +69,7 @@ namespace EC3.Data
 		public void Clear()
 		{
 			base.m_Cases.Items.Clear();
+			base.m_Cases.RefreshAllViews();
 		}
 
 		public CTubeBaseLoadCasesList()

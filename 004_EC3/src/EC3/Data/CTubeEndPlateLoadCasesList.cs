@@ -115,6 +115,7 @@ namespace EC3.Data
 		public new void Clear()
 		{
 			this.m_Cases.Items.Clear();
+			this.m_Cases.RefreshAllViews();
 		}
 
 		

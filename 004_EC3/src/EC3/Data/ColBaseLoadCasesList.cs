@@ -70,6 +70,7 @@ namespace EC3.Data
 		public void Clear()
 		{
 			base.m_Cases.Items.Clear();
+			base.m_Cases.RefreshAllViews();
 		}
 
 		public ColBaseLoadCasesList()

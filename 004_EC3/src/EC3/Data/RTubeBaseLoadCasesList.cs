@@ -110,6 +110,7 @@ namespace EC3.Data
 		public new void Clear()
 		{
 			this.m_Cases.Items.Clear();
+			this.m_Cases.RefreshAllViews();
 		}
 
 		

@@ -134,8 +134,8 @@ namespace EC3.Data
         /// </summary>
         public void Clear()
         {
-            // Views are not refreshed here, unlike in Add, Update and SetForces.
             m_Cases.Items.Clear();
+            m_Cases.RefreshAllViews();
         }
 
         #endregion
