@@ -150,6 +150,27 @@ namespace EC3.Tests.Calc
         }
 
         [Fact]
+        public void RectangularTubeEndPlateStiffenersTakeTheirOwnMaterial()
+        {
+            // The stiffeners' page picks their steel; the plate keeps its own.
+            ProjectData data = RectangularTubeEndPlate(1);
+            var s355 = new Material();
+            s355.Name = "S355";
+            s355.Type = Material.MaterialType.Steel;
+            s355.Resistance = 355e6;
+            s355.Maximum = 490e6;
+            s355.Young = 210e9;
+            data.General.Materials.Items.Add(s355);
+            RTubeEndplateData splice = data.Element.RTubeEndplateData;
+            splice.StiffMaterial.Index = data.General.Materials.Items.Count - 1;
+
+            var result = (RTubeEndplateResultData)new Calculator().Calculate(data).RTubeEndplateResultData;
+
+            Assert.Equal("S355", result.StiffMat);
+            Assert.Equal("S235", splice.PlateMaterial.Selected.Name);
+        }
+
+        [Fact]
         public void TubeTrussBraceIsCheckedAgainstTheChordFace()
         {
             Func<double, double> ratio = factor =>

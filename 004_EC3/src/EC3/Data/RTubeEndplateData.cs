@@ -394,9 +394,8 @@ namespace EC3.Data
         #region StiffMaterial
         public MaterialSelector StiffMaterial
         {
-            // The getter returns the plate material selector while the setter stores
-            // m_StiffMaterial.
-            get { return this.m_PlateMaterial; }
+            // The getter returns and the setter stores m_StiffMaterial.
+            get { return this.m_StiffMaterial; }
             set
             {
                 if (value == null)
