@@ -184,11 +184,10 @@ namespace EC3.Data
         }
 
         /// <summary>
-        /// Declared new rather than override, so this version runs only through a
-        /// PlateWitHolesResults reference. A call through a TensionPlateWithHolesResults reference
-        /// runs only the base method and leaves the shear and bending fields as they are.
+        /// Declared override, so CheckStateFields through a TensionPlateWithHolesResults reference
+        /// also checks the shear and bending fields added here.
         /// </summary>
-        public new virtual void CheckStateFields()
+        public override void CheckStateFields()
         {
             // Checks the tension fields first, then the fields this class adds.
             base.CheckStateFields();
