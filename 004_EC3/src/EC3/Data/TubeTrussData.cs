@@ -1006,9 +1006,9 @@ namespace EC3.Data
               g = _g1 + h_diag3 + _g2;
               break;
             case NodeType.NodeN:
-              // Unlike the other branches, this one leaves out the plate thickness t_cr and
-              // divides only the chord half-height by tan.
-              g2 = _eccE0 + 0.5 * h_ch / tanan2 - (0.5 * h_diag3 + 0.5 * h_diag2 / sinan2);
+              // Like the other branches, this one includes the plate thickness t_cr and
+              // divides the chord half-height, e0 and t_cr by tan.
+              g2 = (0.5 * h_ch + _eccE0 + t_cr) / tanan2 - 0.5 * h_diag2 / sinan2 - 0.5 * h_diag3;
               break;
             case NodeType.NodeK:
               // K joint: g is the sum of the two g1/g2 expressions computed below, so g == g1 + g2
