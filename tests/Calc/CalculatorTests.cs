@@ -135,6 +135,23 @@ namespace EC3.Tests.Calc
         }
 
         /// <summary>
+        /// Edited as its pages edit it, a column base spreads its anchor rows over what a new
+        /// upper edge distance leaves of its plate: the lower one ends where the rows do.
+        /// </summary>
+        [Fact]
+        public void ColumnBaseAnchorRowsFillThePlateAfterAnEdgeDistanceEdit()
+        {
+            ColBaseData colBase = ColumnBase(1).Element.ColBaseData;
+            App.ReportFactory.PreviewPage = new BraveRex.Reporting.PreviewPage(null);
+            colBase.IsReCalc = true;
+
+            colBase.AnchorBolts.DistanceUpper = 0.1;
+
+            Assert.Equal(new[] { 0.3 }, colBase.AnchorBolts.ListSpaces);
+            Assert.Equal(0.1, colBase.AnchorBolts.DistanceLower, 9);
+        }
+
+        /// <summary>
         /// Edited as its pages edit it, a column base takes no edge distance too large for its
         /// plate, and still spreads its anchor rows at the next edit.
         /// </summary>

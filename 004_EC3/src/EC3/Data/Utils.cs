@@ -253,8 +253,7 @@ namespace EC3.Data
                     break;
                 case 1:
                     // Keeps DistanceUpper and spreads the rest of the plate evenly over the
-                    // existing gaps. DistanceLower is then computed from totFastW, which still
-                    // holds the total from before the redistribution.
+                    // existing gaps. DistanceLower is then computed from the new gap total.
                     UpDateSpace(true, plateDimm, bolt.DistanceUpper, bolt);
                     for (int i = 0; i < bolt.ListSpaces.Count; i++)
                     {
@@ -271,6 +270,7 @@ namespace EC3.Data
                     }
 
                     bolt.RowsCount = bolt.ListSpaces.Count + 1;
+                    totFastW = SummSpaces(bolt.ListSpaces);
                     bolt.DistanceLower = plateDimm - totFastW - bolt.DistanceUpper;
                     break;
                 case 2:
@@ -317,6 +317,7 @@ namespace EC3.Data
                     }
 
                     bolt.ColumnCount = bolt.ListSpacesColumn.Count + 1;
+                    totFastH = SummSpaces(bolt.ListSpacesColumn);
                     bolt.DistanceSideRight = plateDimm - totFastH - bolt.DistanceSide;
                     break;
                 case 5:
@@ -438,15 +439,18 @@ namespace EC3.Data
             double C;
             // R is treated as a diameter, so half of it is the radius used for the distance test.
             double rad = R / 2;
-            // The ends are sorted separately on each axis. For a line that slopes downward, this
-            // swaps it onto the mirrored line.
+            // The ends are ordered by X, and by Y for a vertical line, keeping each end's
+            // coordinates together.
             if (Xs > Xe)
             {
                 double del = Xe;
                 Xe = Xs;
                 Xs = del;
+                del = Ye;
+                Ye = Ys;
+                Ys = del;
             }
-            if (Ys > Ye)
+            if (Xs == Xe && Ys > Ye)
             {
                 double del = Ye;
                 Ye = Ys;
@@ -477,7 +481,7 @@ namespace EC3.Data
                     return true;
                 }
 
-                if (Xs <= rad && Xe >= Xc)
+                if (Xs <= Xc && Xe >= Xc)
                 {
                     return true;
                 }
