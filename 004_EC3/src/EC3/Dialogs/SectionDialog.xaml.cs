@@ -298,6 +298,7 @@ namespace EC3.Dialogs
 
           default:
             grdH.Visibility = Visibility.Visible;
+            grdW.Visibility = Visibility.Visible;
             grdtf.Visibility = Visibility.Visible;
             grdtw.Visibility = Visibility.Visible;
             grda.Visibility = Visibility.Visible;
@@ -383,9 +384,8 @@ namespace EC3.Dialogs
 
       bool bDataProfile = (rbDataProfile.IsChecked == true);
 
-      // In welded mode there is nothing to draw without a selection. In data mode execution
-      // continues, and SelectedSection is dereferenced below.
-      if ((!bDataProfile) && (SelectedSection == null)) {
+      // In either mode there is nothing to draw without a selection.
+      if (SelectedSection == null) {
         return;
       }
 
