@@ -62,7 +62,8 @@ namespace EC3.Draw
       beam2.Radius = beam2Data.Radius;
       // A rotation of 1.5π radians (270°) turns the section upright; the plate uses the same
       // angle.
-      beam2.RotationAngle = 1.5*Math.PI;
+      beam2.Rotation = 1.5*Math.PI;
+      beam2.RotationAngle = beam2.Rotation;
       beam2.GeometryData = Properties.Resources.ApexGeom_Beam2;
       beam2.TransformOrigin = new Point(0, 0);
 
@@ -100,6 +101,10 @@ namespace EC3.Draw
 
       // Epaisseur âme profilée la plus épaisse
       thickWeb = Math.Max(beam2Data.WebThickness, beam1Data.WebThickness);
+      beam2FreeFlangeWidth = 0;
+      beam2Radius = 0;
+      beam1FreeFlangeWidth = 0;
+      beam1Radius = 0;
 
       // Largeur membrure > 0 (HEA)
       if (beam2Data.TopFlangeWidth != 0)
