@@ -859,7 +859,10 @@ namespace EC3.Draw
 					oppositePoint.Y += mainSpan / 2.0;
 					Boltmap oppositeBolts = new Boltmap(oppositePoint, Boltmap.BoltmapType.IrregularMap, spaces, columns, c.BoltMain.Diameter);
 					oppositeBolts.StrockeThickness = strokeThickness;
-					oppositeBolts.Draw(b);
+					if (c.TwoSideClip)
+					{
+						oppositeBolts.Draw(b);
+					}
 				}
 				break;
 			case ClipAngelPlateType.ToPlate:
