@@ -614,9 +614,9 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
             strokeThickness = Math.Max(Math.Round(canvasWidth / ReferenceWidth, 2), Math.Round(canvasHeight / ReferenceHeight, 2));
 
             // A canvas wider or taller than 30000 units is laid out again at a scale of 10, and
-            // every size, offset and point above is recomputed from that scale.
+            // every size, offset and point above is recomputed from that scale, once.
             double size = Math.Max(canvas.Width, canvas.Height);
-            if (size > 30000d)
+            if (size > 30000d && scale != 10d)
             {
                 scale = 10d;
                 FindImageCanvas_data(canvas);

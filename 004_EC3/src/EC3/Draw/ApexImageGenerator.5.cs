@@ -268,12 +268,10 @@ namespace EC3.Draw
             double h = Math.Max(b.Width, b.Height);
             // Checked after the canvas, insertion points and stroke have been set, so the
             // recursive call overwrites all of them with values for the new scale.
-            if (h > 30000d)
+            if (h > 30000d && marginTop != 10d)
             {
                 marginTop = 10d;
-                // Retries with marginTop fixed at 10; if the canvas still exceeds 30000 with
-                // that scale, this recursion never stops because the limit and the scale do not
-                // change between calls.
+                // Retries once with marginTop fixed at 10, even if the canvas still exceeds 30000.
                 ComputeCanvasSize(b, c);
             }
         }

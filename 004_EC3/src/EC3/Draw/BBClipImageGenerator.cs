@@ -142,8 +142,8 @@ namespace EC3.Draw
 			}
 			// Above 30000 drawing units in either direction, the scale is reset to 10 and the
 			// whole layout is recomputed, because every field above was derived from the old
-			// scale.
-			if (Math.Max(canvas.Width, canvas.Height) > 30000.0)
+			// scale. It is done once, even if the canvas still exceeds the limit at scale 10.
+			if (Math.Max(canvas.Width, canvas.Height) > 30000.0 && scale != 10.0)
 			{
 				scale = 10.0;
 				CalculateLayout(canvas, data);

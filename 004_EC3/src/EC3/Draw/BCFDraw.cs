@@ -187,7 +187,7 @@ namespace EC3.Draw
             width += 200.0;
             // When no stiffener is present, a fixed 100 stands in for the stiffener extent on the
             // right.
-            width += this.data.StiffenerUpper.IsPresent | ((StiffenerData) this.data.StiffenerUpper).IsPresent ? Math.Max(this.data.StiffenerUpper.FlangeWidth, this.data.StiffenerLower.FlangeWidth) * this.unitFactor : 100.0;
+            width += this.data.StiffenerUpper.IsPresent | ((StiffenerData) this.data.StiffenerLower).IsPresent ? Math.Max(this.data.StiffenerUpper.FlangeWidth, this.data.StiffenerLower.FlangeWidth) * this.unitFactor : 100.0;
             this.drawingWidth = width;
             this.geometryCanvas.Width = this.drawingWidth;
             this.connectionCanvas.Width = this.drawingWidth;

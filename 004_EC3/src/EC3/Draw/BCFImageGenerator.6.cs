@@ -86,7 +86,7 @@ namespace EC3.Draw
             width += 200.0;
             // The trailing width uses the stiffener sizes when a stiffener is present, otherwise a
             // fixed 100.
-            width += ((StiffenerData)data.StiffenerUpper).IsPresent | ((StiffenerData)data.StiffenerUpper).IsPresent
+            width += ((StiffenerData)data.StiffenerUpper).IsPresent | ((StiffenerData)data.StiffenerLower).IsPresent
                 ? Math.Max(data.StiffenerUpper.FlangeWidth, (((StiffenerData)data.StiffenerLower).FlangeWidth)) * this._secondOffset
                 : 100.0;
             this._scale = width;
@@ -108,7 +108,7 @@ namespace EC3.Draw
             double canvasSize = Math.Max(canvas.Width, canvas.Height);
             // The limit is applied to the larger of the canvas width and height, as set just
             // above.
-            if (canvasSize > 30000.0)
+            if (canvasSize > 30000.0 && this._secondOffset != 10.0)
             {
                 this._secondOffset = 10.0;
                 // A canvas wider or taller than 30000 is redrawn with the scale fixed at 10. The

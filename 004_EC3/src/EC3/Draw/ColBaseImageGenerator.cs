@@ -730,10 +730,9 @@ namespace EC3.Draw
             _strokeThick = Math.Max(Math.Round(_canvasWidth / WIDHTPLATE, 2), Math.Round(_canvasHeight / HEIGHTPLATE, 2));
 
             // If either canvas side exceeds 30000 units, the whole sizing pass reruns with a scale
-            // of 10. The recursion stops only when the recomputed size fits, so the dimensions
-            // must shrink as _scale drops. Each pass overwrites _canvasWidth, _canvasHeight,
-            // _insert, _MoveToStif, _finalZoom and _strokeThick.
-            if (Math.Max(cvs.Width, cvs.Height) > 30000)
+            // of 10, once, even if the canvas is still too large at that scale. The pass overwrites
+            // _canvasWidth, _canvasHeight, _insert, _MoveToStif, _finalZoom and _strokeThick.
+            if (Math.Max(cvs.Width, cvs.Height) > 30000 && _scale != 10)
             {
                 _scale = 10;
                 FindImageCanvas_data(cvs);

@@ -155,8 +155,8 @@ namespace EC3.Draw {
             strokeThickness = Math.Max(Math.Round(canvasWidth / _width, 2), Math.Round(canvasHeight / _height, 2));
 
             // Above 30000 units on either side, the canvas is rebuilt with every input length
-            // multiplied by 10. All sizes and centres are computed again from the start.
-            if (Math.Max(cv.Width, cv.Height) > 30000d) {
+            // multiplied by 10, once. All sizes and centres are computed again from the start.
+            if (Math.Max(cv.Width, cv.Height) > 30000d && SRF != 10d) {
                 SRF = 10d;
                 InitCanvas(cv, currSpiData);
             }
