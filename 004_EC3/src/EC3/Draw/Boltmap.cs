@@ -203,10 +203,8 @@ namespace EC3.Draw
             _TransGrpBoltmap = new TransformGroup();
             _PathPoints = new EC3Collection<Point>();
             Register(this);
-            // Writing the field directly leaves the rotation and scale centers at their defaults
-            // of 0,0 instead of moving them to center.
-            _InsPoint.X = center.X;
-            _InsPoint.Y = center.Y;
+            // Setting the property also moves the rotation and scale centers to center.
+            InsertionPoint = new Point(center.X, center.Y);
             _View = ViewType.Front;
             _Type = BoltmapType.PolarMap;
             _NrBoltPolarMap = count;
@@ -452,9 +450,6 @@ namespace EC3.Draw
             get { return this._ColumnsDist; }
             set
             {
-                // The old collection is emptied before it is replaced, so any other holder of that
-                // collection sees it empty.
-                this._ColumnsDist.Clear();
                 this._ColumnsDist = value;
             }
         }
@@ -464,8 +459,6 @@ namespace EC3.Draw
             get { return this._RowsDist; }
             set
             {
-                // As with ColumnDist, the previous collection is emptied before it is replaced.
-                this._RowsDist.Clear();
                 this._RowsDist = value;
             }
         }
