@@ -153,7 +153,7 @@ namespace EC3.Draw
             // Thick/2 above to Thick/2 below. This needs _plEplate from DrawColumn.
             pos1 = new Point(_plEplate.PathPoints[0].X + _plEplate.Height / 2, _plEplate.PathPoints[0].Y - _plEplate.Thick / 2);
             pos2 = new Point(_plEplate.PathPoints[0].X + _plEplate.Height / 2, _plEplate.PathPoints[0].Y + _plEplate.Thick / 2);
-            _Dim_TP = new Dimension(pos1, pos2, 30f, Resources.All_wp, Dimension.DimmLocation.VerticalRight);
+            _Dim_TP = new Dimension(pos1, pos2, 30f, Resources.All_t, Dimension.DimmLocation.VerticalRight);
             _Dim_TP.OffsetFromOrigin = 10;
             _Dim_TP.TextScale = _finalZoom;
             #endregion
