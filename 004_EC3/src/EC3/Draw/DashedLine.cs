@@ -142,14 +142,27 @@ namespace EC3.Draw
             // cleared or they would pile up.
             _DLFigure.Segments.Clear(); //清空路径，然后加上起始点
             _DLFigure.StartPoint = _Points[0];
-            // The bound is inclusive because _Points holds _IterationCount + 1 start points, one
-            // pattern per point.
-            for (int i = 0; i <= _IterationCount; i++)
+            // _Points holds _IterationCount + 1 start points; each but the last gets a whole
+            // pattern, and the last gets a pattern cut off at the end point.
+            for (int i = 0; i < _IterationCount; i++)
             {
                 ProducePattern(_Points[i]); //生成虚线
             }
+            ProducePartialPattern(_Points[_IterationCount], GetDistance(_Points[_IterationCount], _EndPoint));
             // The figure ends with an unstroked move back to the start point.
             _DLFigure.Segments.Add(new LineSegment(_Points[0], false));
+        }
+        //从点 p 开始生成虚线小节，但总长度不超过 remaining
+        private void ProducePartialPattern(Point p, double remaining)
+        {
+            double[] lengths = { LongBarLength, GapLength, ShortBarLength, GapLength };
+            for (int k = 0; k < lengths.Length && remaining > 0; k++)
+            {
+                double len = Math.Min(lengths[k], remaining);
+                p = AddVectorToPoint(_DashedLineVector, p, len);
+                _DLFigure.Segments.Add(new LineSegment(p, k % 2 == 0));
+                remaining -= len;
+            }
         }
         //产生各个虚线结点的集合
         private void GenerateDashedLinePointsCollection()
