@@ -355,6 +355,7 @@ namespace EC3.Draw
         this.rotateTransform.CenterY = value.Y;
         this.scaleTransform.CenterX = value.X;
         this.scaleTransform.CenterY = value.Y;
+        this.scaleTransOrigin = value;
         this.transformOrigin = value;
       }
     }
@@ -389,8 +390,7 @@ namespace EC3.Draw
       set
       {
         this.textScale = value;
-        this.textSize *= value;
-        this.textBlock.FontSize = this.textBlock.FontSize * value;
+        this.textBlock.FontSize = this.textSize * value;
       }
     }
 
@@ -495,7 +495,9 @@ namespace EC3.Draw
       double textWidth = 0.0;
       EC3.Data.Utils.GetTextBlockSize(this.textBlock, ref textWidth, ref textHeight);
       // For a label below the line, the gap becomes negative and also includes the text height, so
-      // subtracting it moves the text down. This writes back to the ExtFromDimLine property.
+      // subtracting it moves the text down. This writes back to the ExtFromDimLine property, which
+      // is restored once the label is placed.
+      double gap = this.ExtFromDimLine;
       if (this.textLocation != Dimension.Location.Up)
         this.ExtFromDimLine = -(this.ExtFromDimLine + textHeight);
       Point textPoint = new Point();
@@ -522,6 +524,7 @@ namespace EC3.Draw
           Canvas.SetLeft(this.textBlock, end.X);
           break;
       }
+      this.ExtFromDimLine = gap;
       double top = textPoint.Y - textHeight;
       // The label's bottom is anchored to the dimension line's Y, measured from the canvas bottom.
       Canvas.SetBottom(this.textBlock, c.Height - this.dimensionPoint.Y);
@@ -572,7 +575,8 @@ namespace EC3.Draw
       EC3.Data.Utils.GetTextBlockSize(this.textBlock, ref textWidth, ref textHeight);
       // Below the line the gap grows by the text height; above it the gap is negated. Either way,
       // adding it to the Y moves the text to the chosen side. This writes back to the
-      // ExtFromDimLine property.
+      // ExtFromDimLine property, which is restored once the label is placed.
+      double gap = this.ExtFromDimLine;
       if (this.textLocation != Dimension.Location.Up)
         this.ExtFromDimLine += textHeight;
       else
@@ -597,6 +601,7 @@ namespace EC3.Draw
           Canvas.SetLeft(this.textBlock, end.X);
           break;
       }
+      this.ExtFromDimLine = gap;
       double top = textPoint.Y - textHeight;
       Canvas.SetBottom(this.textBlock, c.Height - this.dimensionPoint.Y);
       this.textBlock.Padding = new Thickness(5.0);
@@ -645,6 +650,7 @@ namespace EC3.Draw
       EC3.Data.Utils.GetTextBlockSize(this.textBlock, ref textWidth, ref textHeight);
       // Above, the gap is widened by the text width so the label's right edge clears the line;
       // below, the gap is negated.
+      double gap = this.ExtFromDimLine;
       if (this.textLocation != Dimension.Location.Up)
         this.ExtFromDimLine = -this.ExtFromDimLine;
       else
@@ -659,18 +665,19 @@ namespace EC3.Draw
           Canvas.SetTop(this.textBlock, this.dimensionPoint.Y);
           break;
         case Dimension.Position.Center:
-          textPoint = new Point(end.X - this.ExtFromDimLine, this.dimensionPoint.Y - length / 2.0 - this.textSize / 2.0);
+          textPoint = new Point(end.X - this.ExtFromDimLine, this.dimensionPoint.Y - length / 2.0 - this.textBlock.FontSize / 2.0);
           left = textPoint.X;
           // Puts the label's vertical center on the span midpoint. With dimensionPoint.Y 300,
           // end.Y 100 and text height 20, the bottom sits at Y 210.
           Canvas.SetBottom(this.textBlock, c.Height - (this.dimensionPoint.Y - length / 2.0 + textHeight / 2.0));
           break;
         case Dimension.Position.Right:
-          textPoint = new Point(end.X - this.ExtFromDimLine, end.Y - this.textSize - 5.0);
+          textPoint = new Point(end.X - this.ExtFromDimLine, end.Y - this.textBlock.FontSize - 5.0);
           left = textPoint.X;
           Canvas.SetBottom(this.textBlock, c.Height - end.Y);
           break;
       }
+      this.ExtFromDimLine = gap;
       double top = textPoint.Y;
       // The label's right edge is pinned to the dimension line's X, and the right text alignment
       // keeps the text against that edge.
@@ -717,7 +724,8 @@ namespace EC3.Draw
       double textWidth = 0.0;
       EC3.Data.Utils.GetTextBlockSize(this.textBlock, ref textWidth, ref textHeight);
       // Only a Down label gets a negative gap that includes the text width; an Up label keeps the
-      // gap as it is.
+      // gap as it is. The gap is restored once the label is placed.
+      double gap = this.ExtFromDimLine;
       if (this.textLocation != Dimension.Location.Up)
         this.ExtFromDimLine = -(textWidth + this.ExtFromDimLine);
       Point textPoint = new Point();
@@ -725,14 +733,14 @@ namespace EC3.Draw
       switch (this.textPosition)
       {
         case Dimension.Position.Left:
-          textPoint = new Point(end.X + this.ExtFromDimLine, end.Y - this.textSize - 5.0);
+          textPoint = new Point(end.X + this.ExtFromDimLine, end.Y - this.textBlock.FontSize - 5.0);
           left = textPoint.X;
           Canvas.SetTop(this.textBlock, this.dimensionPoint.Y);
           break;
         case Dimension.Position.Center:
-          textPoint = new Point(end.X + this.ExtFromDimLine, this.dimensionPoint.Y - length / 2.0 - this.textSize / 2.0);
+          textPoint = new Point(end.X + this.ExtFromDimLine, this.dimensionPoint.Y - length / 2.0 - this.textBlock.FontSize / 2.0);
           left = textPoint.X;
-          Canvas.SetBottom(this.textBlock, c.Height - (this.dimensionPoint.Y - length / 2.0 + this.textSize / 2.0));
+          Canvas.SetBottom(this.textBlock, c.Height - (this.dimensionPoint.Y - length / 2.0 + this.textBlock.FontSize / 2.0));
           break;
         case Dimension.Position.Right:
           textPoint = new Point(this.dimensionPoint.X + this.ExtFromDimLine, this.dimensionPoint.Y);
@@ -740,6 +748,7 @@ namespace EC3.Draw
           Canvas.SetBottom(this.textBlock, c.Height - end.Y);
           break;
       }
+      this.ExtFromDimLine = gap;
       double top = textPoint.Y;
       // The label's left edge is pinned to the dimension line's X, and the left text alignment
       // keeps the text against it.
