@@ -142,6 +142,7 @@ namespace EC3.Draw
             // second rotate/scale pair on top of the first.
             mainPathGeometry.Figures.Clear();
             mainGeometryGroup.Children.Clear();
+            pathPoint = new EC3Collection<Point>();
             path.Data = null;
             transGroup.Children.Clear();
 
