@@ -28,7 +28,7 @@ public partial class Profile : IDraw
         lineSegment = new LineSegment(currentPoint, false);
         ProfileFigure.Segments.Add(lineSegment);
 
-        currentPoint = new Point(currentPoint.X + Length, currentPoint.Y);                              //---line 3-4
+        currentPoint = new Point(currentPoint.X + FigureThickness, currentPoint.Y);                     //---line 3-4
         connectionPnts.Add(currentPoint);
         lineSegment = new LineSegment(currentPoint, true);
         ProfileFigure.Segments.Add(lineSegment);
@@ -105,7 +105,7 @@ public partial class Profile : IDraw
         lineSegment = new LineSegment(currentPoint, false);
         figure.Segments.Add(lineSegment);
 
-        // Unlike SetStartPoint, this top edge spans only FigureThickness, not Length.
+        // As in SetStartPoint, this top edge spans FigureThickness.
         currentPoint = new Point(currentPoint.X + FigureThickness, currentPoint.Y);
         connectionPnts.Add(currentPoint);
         lineSegment = new LineSegment(currentPoint, true);
