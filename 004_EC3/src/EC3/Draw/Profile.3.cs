@@ -61,7 +61,7 @@ namespace EC3.Draw
                 case ViewType.Section:
                     {
                         Point corner = new Point(origin.X - Width / 2d, origin.Y - Height / 2d);
-                        SetStartPoint(SectionFigure, corner);
+                        SetStartPoint(SecondSectionFigure, corner);
                         double flangeEdge = FlangeThickness - ToeRadius;
                         double flangeWidth = Width;
                         // A single channel has one web and one flange toe per flange, so the whole
@@ -71,8 +71,8 @@ namespace EC3.Draw
                         // e.g. Height 200, FlangeThickness 10, RootRadius 12 give 200 - 20 - 24 =
                         // 156.
                         double webFlat = Height - FlangeThickness * 2d - RootRadius * 2d;
-                        // The single channel section is built into SecondSectionFigure, while
-                        // SetStartPoint was called on SectionFigure.
+                        // The single channel section is built into SecondSectionFigure, the same
+                        // figure SetStartPoint was called on.
                         AddChannel(SecondSectionFigure, corner, flangeEdge, flangeWidth, flangeFlat, webFlat);
                         ProfileGeometry.Figures.Add(SecondSectionFigure);
                         break;
