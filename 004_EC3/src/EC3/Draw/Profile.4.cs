@@ -62,8 +62,8 @@ namespace EC3.Draw
             segment = new LineSegment(current, false);
             upperFigure.Segments.Add(segment);
 
-            // The bottom edge runs the full member length to the right of the left end.
-            current = new System.Windows.Point(current.X + Length, current.Y);
+            // The bottom edge runs the full drawn length to the right of the left end.
+            current = new System.Windows.Point(current.X + IFKFBGBJMAMAJGLMICKNNFPMOFENHOFMGMEN, current.Y);
             BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(current);
             segment = new LineSegment(current, true);
             upperFigure.Segments.Add(segment);
