@@ -514,6 +514,8 @@ namespace EC3.Draw
             // does not stack new plate outlines on top of the old ones.
             _myPath.Clear();
             _pathPoints.Clear();
+            _points.Clear();
+            _normals.Clear();
             // Data is detached while the geometry is being rebuilt and is assigned again after the
             // switch.
             _path.Data = null;
