@@ -301,9 +301,9 @@ namespace EC3.Draw
 			// The width adds room for the section view to the right of the chord: the wider of
 			// chord and plate, plus both vertical plate thicknesses and a margin.
 			canvas.Width = leftExtent + rightExtent + Margin + Math.Max(chordWidth, hPlateHeight) + 2 * vPlateThickness + 200;
-			// The origin is the chord node. It is centred on the side view only, without the
-			// section view column to its right.
-			origin = new Point(0.5 * (leftExtent + rightExtent + 200), top + 55);
+			// The origin is the chord node. It sits the left extent plus half of the fixed 200
+			// from the left edge, so the side view and the section view column fit the width.
+			origin = new Point(leftExtent + 100, top + 55);
 			// Takes the larger of two rounded ratios. With a drawing width of 800 against the 840
 			// reference the first ratio is 0.95, so a chord span under about 285 gives a scale of
 			// 0.95.
