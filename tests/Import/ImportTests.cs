@@ -49,6 +49,29 @@ namespace EC3.Tests.Import
         }
 
         [Fact]
+        public void ApexWithoutLoadCasesTakesOverEachRaftersSlopedHeight()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 0);
+            Node(model, 2, 6, 0, 1);
+            Node(model, 3, 12, 0, 0);
+            Bar(model, 1, 2, 1, Section("IPE 330", 0.33, 0.16, 0.0075, 0.0115), Steel());
+            Bar(model, 2, 2, 3, Section("IPE 400", 0.4, 0.18, 0.0086, 0.0135), Steel());
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
+            ProjectData data = NewProject(ConnectionType.Apex);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+
+            // Each rafter's height on the slope comes from its own section; the model has no case.
+            ApexData apex = data.Element.ApexData;
+            Assert.Equal(0.4 / 0.33, apex.Beam2HeightAngle / apex.Beam1HeightAngle, 9);
+            Assert.Empty(data.Issue.ApexCases.Cases.Items);
+            Assert.Equal(string.Empty, data.Element.ResultsImport.LoadCaseNumber);
+        }
+
+        [Fact]
         public void ColumnBaseTakesOverTheColumnAndItsSupportReactions()
         {
             RobotStructure model = OpenModel();

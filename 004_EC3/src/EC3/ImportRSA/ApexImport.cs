@@ -200,7 +200,7 @@ namespace EC3.ImportRSA
             // cut height on the sloped plate.
             double cosHalfAngle = Math.Cos(EC3.Data.Utils.ConvertAngle(Math.Abs(0.5 * (angle - 180)), false));
             double beam1HeightAngle = connData.Beam1.Height / cosHalfAngle;
-            double beam2HeightAngle = connData.Beam1.Height / cosHalfAngle;
+            double beam2HeightAngle = connData.Beam2.Height / cosHalfAngle;
             double flangeThicknessAngle = connData.Beam1.FlangeThickness / cosHalfAngle;
 
             // Target bolt diameter in millimetres from the plate width in metres; e.g. a 0.2 m
@@ -377,7 +377,7 @@ namespace EC3.ImportRSA
             ((ResultsImport)projectData.Element.ResultsImport).NodeNumber = commonNode.ToString();
             ((ResultsImport)projectData.Element.ResultsImport).PrimaryNumber = bars[primaryBar].Number.ToString();
             ((ResultsImport)projectData.Element.ResultsImport).SecondaryNumber = bars[secondaryBar].Number.ToString();
-            ((ResultsImport)projectData.Element.ResultsImport).LoadCaseNumber = string.Format("{0} {1}", robotCase.Number.ToString(), robotCase.Name);
+            ((ResultsImport)projectData.Element.ResultsImport).LoadCaseNumber = robotCase == null ? string.Empty : string.Format("{0} {1}", robotCase.Number.ToString(), robotCase.Name);
             ((ResultsImport)projectData.Element.ResultsImport).IsChangeBars = true;
         }
 
