@@ -218,6 +218,28 @@ namespace EC3.Tests.Import
         }
 
         [Fact]
+        public void SpliceWithoutLoadCasesTakesOverTheBeamsOnly()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 4);
+            Node(model, 2, 4, 0, 4);
+            Node(model, 3, 10, 0, 4);
+            RobotBarSectionData section = Section("IPE 300", 0.3, 0.15, 0.0071, 0.0107);
+            Bar(model, 1, 1, 2, section, Steel());
+            Bar(model, 2, 2, 3, section, Steel());
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
+            ProjectData data = NewProject(ConnectionType.Splice);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+
+            Assert.Equal(0.3, (double)data.General.Sections.Items[data.Element.SpliceData.BeamSection.Index].H);
+            Assert.Empty(data.Issue.SpliceCases.Cases.Items);
+            Assert.Equal(string.Empty, data.Element.ResultsImport.LoadCaseNumber);
+        }
+
+        [Fact]
         public void WithoutTheProgramTheImportSaysSoAndChangesNothing()
         {
             ProjectData data = NewProject(ConnectionType.Apex);

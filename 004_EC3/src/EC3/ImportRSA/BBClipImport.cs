@@ -311,8 +311,10 @@ namespace EC3.ImportRSA
             projectData.Element.ResultsImport.NodeNumber = commonNode.ToString();
             projectData.Element.ResultsImport.PrimaryNumber = bars[beam].Number.ToString();
             projectData.Element.ResultsImport.SecondaryNumber = bars[girder].Number.ToString();
-            // robotCase is the last case in the loop. It is null when the model has no cases.
-            projectData.Element.ResultsImport.LoadCaseNumber = String.Format("", robotCase.Number, robotCase.Name);
+            // robotCase is the last case in the loop. It is null when the model has no cases, and
+            // then no case number is written.
+            if (robotCase != null)
+                projectData.Element.ResultsImport.LoadCaseNumber = String.Format("", robotCase.Number, robotCase.Name);
             // Swapping is offered only when the roles came from height, not when geometry fixed
             // which bar carries the other.
             projectData.Element.ResultsImport.IsChangeBars = !onBar;

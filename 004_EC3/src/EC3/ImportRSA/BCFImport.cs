@@ -466,7 +466,8 @@ namespace EC3.ImportRSA
 				}
 			}
 
-			results.LoadCaseNumber = string.Format("", loadCase.Number.ToString(), loadCase.Name);
+			if (loadCase != null)
+				results.LoadCaseNumber = string.Format("", loadCase.Number.ToString(), loadCase.Name);
 			results.NodeNumber = commonNode.ToString();
 			results.PrimaryNumber = beam.Number.ToString();
 			results.SecondaryNumber = column.Number.ToString();

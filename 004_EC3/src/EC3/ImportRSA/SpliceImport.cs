@@ -454,7 +454,10 @@ namespace EC3.ImportRSA
 			resultsImport.NodeNumber = commonNode.ToString();
 			resultsImport.PrimaryNumber = bars[0].Number.ToString();
 			resultsImport.SecondaryNumber = bars[1].Number.ToString();
-			resultsImport.LoadCaseNumber = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128578), robotCase.Number.ToString(), robotCase.Name);
+			if (robotCase != null)
+			{
+				resultsImport.LoadCaseNumber = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128578), robotCase.Number.ToString(), robotCase.Name);
+			}
 			resultsImport.IsChangeBars = true;
 		}
 
