@@ -97,6 +97,25 @@ namespace EC3.Tests.Import
         }
 
         [Fact]
+        public void ColumnBaseWithoutLoadCasesTakesOverTheColumnOnly()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 0).SetLabel(IRobotLabelType.I_LT_NODE_SUPPORT, new RobotLabel(IRobotLabelType.I_LT_NODE_SUPPORT, "Fixed", null));
+            Node(model, 2, 0, 0, 4);
+            Bar(model, 1, 1, 2, Section("HEB 300", 0.3, 0.3, 0.011, 0.019), Steel());
+            model.Selections.Get(IRobotObjectType.I_OT_NODE).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            ProjectData data = NewProject(ConnectionType.ColBase);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+
+            Assert.Equal(0.3, (double)data.General.Sections.Items[data.Element.ColBaseData.ColumnSection.Index].H);
+            Assert.Empty(data.Issue.ColBaseCases.Cases.Items);
+            Assert.Equal(string.Empty, data.Element.ResultsImport.LoadCaseNumber);
+        }
+
+        [Fact]
         public void BeamToColumnTakesOverTheBeamAndColumnAndTheirForcesAtTheNode()
         {
             RobotStructure model = OpenModel();

@@ -247,7 +247,10 @@ namespace EC3.ImportStructRSA
             }
 
             // results
-            projectData.Element.ResultsImport.LoadCaseNumber = string.Format(EC3.Properties.Resources.Import_CaseNumber, lcase.Number.ToString(), lcase.Name);
+            if (lcase != null)
+            {
+                projectData.Element.ResultsImport.LoadCaseNumber = string.Format(EC3.Properties.Resources.Import_CaseNumber, lcase.Number.ToString(), lcase.Name);
+            }
             projectData.Element.ResultsImport.NodeNumber = node.Number.ToString();
             projectData.Element.ResultsImport.PrimaryNumber = bar.Number.ToString();
         }
