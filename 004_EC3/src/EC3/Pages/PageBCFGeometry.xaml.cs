@@ -254,8 +254,10 @@ namespace EC3.Pages
                         }
                         else
                         {
-                            bool? isDiagonalRib = chkDiagonalRib.IsChecked;
-                            if (isDiagonalRib.HasValue && !isDiagonalRib.GetValueOrDefault())
+                            bool? upperRib = chkUpperRib.IsChecked;
+                            bool? lowerRib = chkLowerRib.IsChecked;
+                            if (upperRib.HasValue && !upperRib.GetValueOrDefault()
+                                && lowerRib.HasValue && !lowerRib.GetValueOrDefault())
                             {
                                 cbotr.IsEnabled = false;
                             }
