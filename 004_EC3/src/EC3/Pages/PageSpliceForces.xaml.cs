@@ -55,9 +55,9 @@ namespace EC3.Pages
                },
                ForcesLeft =
                {
-                NBarForce = data.Issue.SpliceForces.Forces.NBarForce,
-                VBarForce = data.Issue.SpliceForces.Forces.VBarForce,
-                Moment = data.Issue.SpliceForces.Forces.Moment,
+                NBarForce = data.Issue.SpliceForces.ForcesLeft.NBarForce,
+                VBarForce = data.Issue.SpliceForces.ForcesLeft.VBarForce,
+                Moment = data.Issue.SpliceForces.ForcesLeft.Moment,
                },
               };
 
