@@ -673,9 +673,10 @@ namespace EC3.Reports
                 bendingSummary.AddReplacementString(CTBStatString.v_force9_1, ((double)result.MMcRdProportion * 100d).ToString(), bendingResistanceColor);
                 bendingSummary.AddReplacementString(CTBStatString.v_Forc_N, result.N.ToString(), null);
                 // The web row in this summary is filled from FtwcRd and columnWebPercent.
-                // columnWebPercent is set only when the column web check ran.
+                // columnWebPercent is set only when the column web check ran, so it is written only then.
                 bendingSummary.AddReplacementString(CTBStatString.v_TRCW_Prop, result.FtwcRd.ToString(), null);
-                bendingSummary.AddReplacementString(CTBStatString.v_proport11, columnWebPercent, columnWebColor);
+                if (!result.isFtwcRd)
+                    bendingSummary.AddReplacementString(CTBStatString.v_proport11, columnWebPercent, columnWebColor);
                 replacer.AddDynamicBlock(CTBStatString.SummTab_Bend, bendingSummary);
             }
             if ((double)result.V != 0)
