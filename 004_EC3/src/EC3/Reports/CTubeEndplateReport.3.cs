@@ -164,7 +164,7 @@ namespace EC3.Reports
                         // The compression ratio is turned into text and compared with a fixed
                         // Russian message. Only that exact text is swapped for the localized
                         // "section unspecified" wording before parsing on line 145.
-                        String CompresionProportionLow = CTubeEndplateResultData.CompressionConditionProportion.ToString();
+                        String CompresionProportionLow = CTubeEndplateResultData.CompressionConditionProportionLow.ToString();
                         if (CompresionProportionLow.Equals("Мин. сечение не выбрано вращением"))
                         {
                             CompresionProportionLow = Properties.Resources.SectionUnspecified.Replace("{0}", EC3.Properties.Resources.DownProfile);
