@@ -127,9 +127,9 @@ namespace EC3.Reports
                                     string.Format(@" - сила, действующая на болт при расчетной комбинации усилий, где N = {0}кН; M = {1}кН*м; V = {2}кН:" +
                                                   "\r\n" +
                                                   "\r\n" + "- сила, воспринимаемая болтом в базе: Rbt*Amn = {3} кН;",
-                                                  ECCore.Utilits.Math.Round(resultData.FtRd, 1),
-                                                  ECCore.Utilits.Math.Round(resultData.FvjRd, 1),
-                                                  ECCore.Utilits.Math.Round(resultData.FtRdp, 1),
+                                                  ECCore.Utilits.Math.Round(resultData.N, 1),
+                                                  ECCore.Utilits.Math.Round(resultData.M, 1),
+                                                  ECCore.Utilits.Math.Round(resultData.V, 1),
                                                   ECCore.Utilits.Math.Round(resultData.McRd, 1)));
 
                 // Unlike the other blocks, these six values go into the text without rounding, so
@@ -435,8 +435,8 @@ namespace EC3.Reports
                     ECCore.Utilits.Math.Round(resultData.FvRd, 1),
                     ECCore.Utilits.Math.Round(resultData.FbRd, 1),
                     ECCore.Utilits.Math.Round(resultData.FfRd, 1),
-                    ECCore.Utilits.Math.Round(resultData.VjRd, 1),
                     ECCore.Utilits.Math.Round(resultData.FbRd, 1),
+                    ECCore.Utilits.Math.Round(resultData.VjRd, 1),
                     ECCore.Utilits.Math.Round(resultData.fcd, 1));
 
 
@@ -455,8 +455,8 @@ namespace EC3.Reports
                     ECCore.Utilits.Math.Round(resultData.FvRdy, 1),
                     ECCore.Utilits.Math.Round(resultData.FbRdy, 1),
                     ECCore.Utilits.Math.Round(resultData.FfRdy, 1),
-                    ECCore.Utilits.Math.Round(resultData.VjRdy, 1),
                     ECCore.Utilits.Math.Round(resultData.FbRdy, 1),
+                    ECCore.Utilits.Math.Round(resultData.VjRdy, 1),
                     ECCore.Utilits.Math.Round(resultData.fcd, 1));
             }
             #endregion
