@@ -180,15 +180,15 @@ namespace EC3.Reports
                     }
                 }
 
-                // In this branch flag 9 can be set again by the stiffener limits. Flag 15 is set
-                // only in the other branch of the next block.
+                // In this branch flag 15 is set by the stiffener limits. Flag 15 is also set
+                // in the other branch of the next block.
                 if (r.WAw == 1 && r.WFuYm2 == 1)
                 {
                     ck[14] = true;
 
                     if (r.WNfz <= 1 && r.WAverz <= 1 && r.WTperpColStifz <= 1 && r.WTparColStifz <= 1)
                     {
-                        ck[9] = true;
+                        ck[15] = true;
                     }
                 }
                 else
@@ -312,7 +312,7 @@ namespace EC3.Reports
                 // several of these conditions hold and more than one row is added.
                 if (r.WeldsConditionProportion1z <= r.WeldsConditionProportion2z && r.WeldsConditionProportion1z <= r.WVarSqrtz
                 && r.WeldsConditionProportion1z <= r.WVarSqrtz)
-                albl.Add(Resources.weldz + " " + String.Format(Resources.Zero, "z ", Str(r.WVarSqrtz), Str(ck[13])));
+                albl.Add(Resources.weldz + " " + String.Format(Resources.Zero, "z ", Str(r.WeldsConditionProportion1z), Str(ck[10])));
 
                 if (r.WeldsConditionProportion2z <= r.WeldsConditionProportion1z && r.WeldsConditionProportion2z <= r.WVarSqrtz
                 && r.WeldsConditionProportion2z <= r.WVarSqrtz)
