@@ -21,7 +21,7 @@ namespace EC3.Reports
 				PropertyInfo propertyInfo = array[i];
 				// Exact type equality: properties declared as a subtype or base type of
 				// ResultDouble are not matched.
-				if (propertyInfo.PropertyType == resultDouble.GetType() && Nullable.GetUnderlyingType(propertyInfo.PropertyType) == null)
+				if (propertyInfo.PropertyType == resultDouble.GetType() && Nullable.GetUnderlyingType(propertyInfo.PropertyType) == null && propertyInfo.GetValue(_object, null) == null)
 				{
 					propertyInfo.SetValue(_object, resultDouble, null);
 				}
