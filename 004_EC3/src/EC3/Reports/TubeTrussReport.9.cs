@@ -229,7 +229,7 @@ namespace EC3.Reports
                 if (this.resultData.MRdCHSWC[index].Exist)
                 {
                     StringReplacer momentReplacer = new StringReplacer();
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, string.Format(TubeTrussStatString.v_NiEd, number.ToString()), moment.ToString(), null);
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, string.Format(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MRd_CHSWC, number.ToString()), this.resultData.MRdCHSWC[index].ToString(), null);
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_propDiagMoment_CHSWC, number.ToString()), this.check12Remark[index], this.check12State[index]);
                     nhn(report, nhp(TubeTrussStatString.IsDiagMoment_CHSWC, number.ToString()), momentReplacer);
