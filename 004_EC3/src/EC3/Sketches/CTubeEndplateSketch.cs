@@ -416,6 +416,7 @@ namespace EC3.Sketches
                 upperLeftVerticalWeld.Y1 = upperLeftStiffener.PathPoints[3].Y;
                 upperLeftVerticalWeld.X2 = upperLeftStiffener.PathPoints[4].X;
                 upperLeftVerticalWeld.Y2 = upperLeftStiffener.PathPoints[4].Y;
+                upperLeftVerticalWeld.Stroke = System.Windows.Media.Brushes.Black;
                 upperLeftVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
                 upperLeftVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperLeftVerticalWeld);
@@ -424,6 +425,7 @@ namespace EC3.Sketches
                 upperLeftHorizontalWeld.Y1 = upperLeftStiffener.PathPoints[0].Y;
                 upperLeftHorizontalWeld.X2 = upperLeftStiffener.PathPoints[4].X;
                 upperLeftHorizontalWeld.Y2 = upperLeftStiffener.PathPoints[4].Y;
+                upperLeftHorizontalWeld.Stroke = System.Windows.Media.Brushes.Black;
                 upperLeftHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
                 upperLeftHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperLeftHorizontalWeld);
@@ -435,6 +437,7 @@ namespace EC3.Sketches
                 upperRightVerticalWeld.Y1 = upperRightStiffener.PathPoints[3].Y;
                 upperRightVerticalWeld.X2 = upperRightStiffener.PathPoints[4].X;
                 upperRightVerticalWeld.Y2 = upperRightStiffener.PathPoints[4].Y;
+                upperRightVerticalWeld.Stroke = System.Windows.Media.Brushes.Black;
                 upperRightVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
                 upperRightVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperRightVerticalWeld);
@@ -443,6 +446,7 @@ namespace EC3.Sketches
                 upperRightHorizontalWeld.Y1 = upperRightStiffener.PathPoints[0].Y;
                 upperRightHorizontalWeld.X2 = upperRightStiffener.PathPoints[4].X;
                 upperRightHorizontalWeld.Y2 = upperRightStiffener.PathPoints[4].Y;
+                upperRightHorizontalWeld.Stroke = System.Windows.Media.Brushes.Black;
                 upperRightHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
                 upperRightHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(upperRightHorizontalWeld);
@@ -454,6 +458,7 @@ namespace EC3.Sketches
                 lowerLeftVerticalWeld.Y1 = lowerLeftStiffener.PathPoints[3].Y;
                 lowerLeftVerticalWeld.X2 = lowerLeftStiffener.PathPoints[4].X;
                 lowerLeftVerticalWeld.Y2 = lowerLeftStiffener.PathPoints[4].Y;
+                lowerLeftVerticalWeld.Stroke = System.Windows.Media.Brushes.Black;
                 lowerLeftVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
                 lowerLeftVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerLeftVerticalWeld);
@@ -462,6 +467,7 @@ namespace EC3.Sketches
                 lowerLeftHorizontalWeld.Y1 = lowerLeftStiffener.PathPoints[0].Y;
                 lowerLeftHorizontalWeld.X2 = lowerLeftStiffener.PathPoints[4].X;
                 lowerLeftHorizontalWeld.Y2 = lowerLeftStiffener.PathPoints[4].Y;
+                lowerLeftHorizontalWeld.Stroke = System.Windows.Media.Brushes.Black;
                 lowerLeftHorizontalWeld.StrokeThickness = data.WeldThickStiffHor * MillimetersPerMeter;
                 lowerLeftHorizontalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerLeftHorizontalWeld);
@@ -473,6 +479,7 @@ namespace EC3.Sketches
                 lowerRightVerticalWeld.Y1 = lowerRightStiffener.PathPoints[3].Y;
                 lowerRightVerticalWeld.X2 = lowerRightStiffener.PathPoints[4].X;
                 lowerRightVerticalWeld.Y2 = lowerRightStiffener.PathPoints[4].Y;
+                lowerRightVerticalWeld.Stroke = System.Windows.Media.Brushes.Black;
                 lowerRightVerticalWeld.StrokeThickness = data.WeldThickStiffVer * MillimetersPerMeter;
                 lowerRightVerticalWeld.Tag = BraveRex.OldControls.ShapeNames.Weld;
                 connectorsCanvas.Children.Add(lowerRightVerticalWeld);
