@@ -454,6 +454,7 @@ namespace EC3SC.Drawing
         public void Draw(Canvas canvas)
         {
             this.geometry.Children.Clear();
+            this.points = new EC3.Draw.EC3Collection<Point>();
             this.sectionGeometry.Children.Clear();
             this.transformGroup.Children.Clear();
             this.textTransformGroup.Children.Clear();
@@ -501,6 +502,7 @@ namespace EC3SC.Drawing
                     // scale together.
                     this.sectionPath.StrokeThickness = this.strokeThickness * 3.0;
                     this.sectionPath.RenderTransform = this.transformGroup;
+                    this.secondTextBlock.RenderTransform = this.textTransformGroup;
                     this.isActive = false;
                     canvas.Children.Add(this.sectionPath);
                     canvas.Children.Add(this.secondTextBlock);
