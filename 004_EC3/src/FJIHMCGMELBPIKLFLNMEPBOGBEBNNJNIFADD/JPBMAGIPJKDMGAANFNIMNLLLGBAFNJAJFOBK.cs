@@ -318,7 +318,8 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
             }
             // loadCase holds the last case visited by the loop, whatever its type. With no cases
             // at all it is still null here.
-            data.Element.ResultsImport.LoadCaseNumber = string.Format("{0}: {1}", loadCase.Number.ToString(), loadCase.Name);
+            if (loadCase != null)
+                data.Element.ResultsImport.LoadCaseNumber = string.Format("{0}: {1}", loadCase.Number.ToString(), loadCase.Name);
             data.Element.ResultsImport.NodeNumber = jointNode.ToString();
             data.Element.ResultsImport.PrimaryNumber = bars[0].Number.ToString();
             data.Element.ResultsImport.SecondaryNumber = bars[1].Number.ToString();
