@@ -81,13 +81,12 @@ namespace BraveRex.Converters
 
             #region Check value
 
-            // This check runs before the cast below, so a null value never reaches the cast or the
-            // mapped properties. It returns the Visible member of whichever enum the target asks
-            // for.
+            // This check runs before the cast below, so a null value never reaches the cast. It
+            // returns the configured null mapping for whichever enum the target asks for.
             if (value == null)
                 return (targetType.Equals(typeof(Visibility)))
-                           ? Visibility.Visible
-                           : (object)DataGridRowDetailsVisibilityMode.Visible;
+                           ? NullVisibility
+                           : (object)NullRowVisibility;
 
             #endregion
 
