@@ -69,8 +69,8 @@ namespace BraveRex.Converters
 					case "!=": // Not Equals.
 						return (value1 != value2) ? TrueVisibility : FalseVisibility;
 
-					case ">=": // Less Than.
-						return (value1 < value2) ? TrueVisibility : FalseVisibility;
+					case ">=": // Greater Than Equals.
+						return (value1 >= value2) ? TrueVisibility : FalseVisibility;
 
 					case "<=": // Less Than Equals.
 						return (value1 <= value2) ? TrueVisibility : FalseVisibility;
@@ -78,8 +78,8 @@ namespace BraveRex.Converters
 					case ">": // Greater Than.
 						return (value1 > value2) ? TrueVisibility : FalseVisibility;
 
-					case "<": // Greater Than Equals.
-						return (value1 >= value2) ? TrueVisibility : FalseVisibility;
+					case "<": // Less Than.
+						return (value1 < value2) ? TrueVisibility : FalseVisibility;
 				}
 			}
 
