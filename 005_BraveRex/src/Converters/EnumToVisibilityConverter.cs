@@ -31,9 +31,10 @@ namespace BraveRex.Converters
             if (targetType != typeof(Visibility))
                 return DependencyProperty.UnsetValue;
 
-            // The cast assumes the base returns a boxed bool for a bool target; any other result
-            // throws InvalidCastException.
-            bool matched = (bool)base.Convert(value, typeof(bool), parameter, culture);
+            // The base returns a boxed bool for a bool target; any other result counts as no
+            // match.
+            object result = base.Convert(value, typeof(bool), parameter, culture);
+            bool matched = result is bool && (bool)result;
             Visibility visibility = (matched ? SelectVisibility : DefaultVisibility);
             return visibility;
         }
