@@ -9,7 +9,7 @@ namespace BraveRex.Converters {
             object returnValue;
             bool isOutOfRange;
 
-            if (targetType != typeof(bool)) { return Brushes.Black; }
+            if (!targetType.IsAssignableFrom(typeof(SolidColorBrush))) { return Brushes.Black; }
 
             if ((values == null) || (values.Length < 2)) { return Brushes.Black; }
 
