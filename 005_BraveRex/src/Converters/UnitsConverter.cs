@@ -7,7 +7,7 @@ namespace BraveRex.Converters {
 
         protected override void M_FactorChange() {
             // Testing whether Unit is default
-            bool isDefaultUnit = UnitsHelper.Instance.ForceFactor == 0 ? true : UnitsHelper.Instance.ForceFactor == m_Factor;
+            bool isDefaultUnit = UnitsHelper.Instance.ForceFactor == 0 ? true : UnitsHelper.Instance.ForceFactor == m_BackFactor;
             // A zero ForceFactor keeps the current factors, so there is no division by zero.
             if (isDefaultUnit) return;
           
