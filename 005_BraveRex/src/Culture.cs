@@ -76,7 +76,7 @@ namespace BraveRex
     /// <summary>
     /// Swedish Sweden
     /// </summary>
-    public const string se_SE = "se-SE";
+    public const string se_SE = "sv-SE";
 
     #endregion
 
