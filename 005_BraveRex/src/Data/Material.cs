@@ -272,7 +272,7 @@ namespace BraveRex.Data
                 {
                     // The ladder runs from the smallest limit upward, so the first limit that is
                     // at least Resistance decides the result. For example, 30e6 passes 29e6 and
-                    // stops at 34e6, giving 32e9 Pa. Anything above 89e6 falls through to 44e9.
+                    // stops at 34e6, giving 33e9 Pa. Anything above 89e6 falls through to 44e9.
                     if ((double)Resistance <= 15000000)
                         return (DataCell)27000000000d;
                     if ((double)Resistance <= 19000000)
@@ -282,7 +282,7 @@ namespace BraveRex.Data
                     if ((double)Resistance <= 29000000)
                         return (DataCell)31000000000d;
                     if ((double)Resistance <= 34000000)
-                        return (DataCell)32000000000d;
+                        return (DataCell)33000000000d;
                     if ((double)Resistance <= 39000000)
                         return (DataCell)34000000000d;
                     if ((double)Resistance <= 44000000)
