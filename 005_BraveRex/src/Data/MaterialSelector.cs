@@ -141,7 +141,7 @@ namespace BraveRex.Data
                 // is inserted at the top and, when MaxInsertions is positive, the last entry is
                 // dropped to keep the count capped, e.g. cap 10 with 10 entries removes the
                 // eleventh.
-                MultiSelectableCollection<S> items = GetItems(); if (items == null) return; S insert = (items.UseClone) ? DeepCloner.DeepClone<S>(value) : value; int insertIdx = items.Items.IndexOf(insert); int maxIns = items.MaxInsertions; if (insertIdx < 0) { items.Items.Insert(0, insert); if (maxIns > 0 && items.Items.Count > maxIns) items.Items.RemoveAt(items.Items.Count - 1); } else { items.Items.Move(insertIdx, 0); } Index = 0; OnPropertyChanged(Codea.String(6742));
+                MultiSelectableCollection<S> items = GetItems(); if (items == null) return; S oldSel = Selected; S insert = (items.UseClone) ? DeepCloner.DeepClone<S>(value) : value; int insertIdx = items.Items.IndexOf(insert); int maxIns = items.MaxInsertions; if (insertIdx < 0) { items.Items.Insert(0, insert); if (maxIns > 0 && items.Items.Count > maxIns) items.Items.RemoveAt(items.Items.Count - 1); } else { items.Items.Move(insertIdx, 0); } m_Index = items.Items.IndexOf(oldSel); Index = 0; OnPropertyChanged(Codea.String(6742));
             }
         }
 
