@@ -99,6 +99,28 @@ namespace EC3.Tests.Data
         }
 
         [Fact]
+        public void RemovingAnEarlierIssueKeepsTheEditedOneAndItsElement()
+        {
+            // As the issue list removes an issue: the one being edited and its element move down
+            // with the stored ones, so updating it overwrites it and not another.
+            Project project = NewProject();
+            Assert.True(project.AddIssue("Case 1"));
+            project.IsNewElement = true;
+            project.Element.Name = "C2";
+            Assert.True(project.AddIssue("Case 2"));
+            project.ReportFactory = new ReportFactory();
+
+            Assert.True(project.RemoveIssue(0));
+            project.Issue.AxialForce = 200e3;
+            Assert.True(project.UpdateIssue("Case 2"));
+
+            Assert.Equal(0, project.IssueIndex);
+            Assert.Equal("Case 2", Assert.Single(project.Issues).Name);
+            Assert.Equal(200e3, project.Issues[0].AxialForce);
+            Assert.Equal("C2", Assert.Single(project.Elements).Name);
+        }
+
+        [Fact]
         public void ProjectReadsBackFromItsXml()
         {
             Project project = NewProject();

@@ -721,6 +721,10 @@ namespace BraveRex.Data
 
 				IsUpdatable = false;
 			}
+			else if (issueIndex > index)
+			{
+				issueIndex--;
+			}
 
 			// The linked element is removed only when no remaining issue points at the same
 			// element index. Several issues can share one element.
@@ -786,6 +790,11 @@ namespace BraveRex.Data
 
 					_item.ElementIndex--;
 				}
+			}
+
+			if (deleted && issue.ElementIndex > _issue.ElementIndex)
+			{
+				issue.ElementIndex--;
 			}
 
 			// Удаляем блок из дерева активного проекта.
