@@ -54,6 +54,17 @@ namespace EC3.Tests.Data
         }
 
         [Fact]
+        public void HProfilePlasticModuliAreWorkedOutFromItsDimensions()
+        {
+            // An HEB 200 (h = b = 200, tw = 9, tf = 15 mm) with no stored plastic moduli:
+            // Wpl,y = b tf (h - tf) + tw (h - 2 tf)² / 4, Wpl,z = tf b² / 2 + (h - 2 tf) tw² / 4.
+            var section = new Section { Name = "HEB", Dim1 = 200, Type = 12, H = 0.2, B = 0.2, EA = 0.009, ES = 0.015, MSY = 0, MSZ = 0 };
+
+            Assert.Equal(0.2 * 0.015 * 0.185 + 0.009 * 0.17 * 0.17 / 4, (double)section.MSY, 12);
+            Assert.Equal(0.015 * 0.2 * 0.2 / 2 + 0.17 * 0.009 * 0.009 / 4, (double)section.MSZ, 12);
+        }
+
+        [Fact]
         public void ProjectPersonalizationReadsBack()
         {
             var personalization = new PersonalizationData { HeaderOnEachPage = true };

@@ -420,7 +420,7 @@ namespace BraveRex.Data
                     // This branch returns the stored cell as is when it is nonzero. Other types
                     // reach the final else and get the stored value, zero included.
                     if (m_MSY.Value == 0)
-                        return new DataCell(ES * B * (H - ES / 2) +
+                        return new DataCell(ES * B * (H - ES) +
                                             EA *
                                             Math.Pow(H - 2 * ES, 2) /
                                             4);
@@ -455,8 +455,8 @@ namespace BraveRex.Data
                 {
                     if (m_MSZ.Value == 0)
                         return new DataCell(
-                            Math.Pow(ES, 3) * B * (H - ES) +
-                            Math.Pow(H - 2 * ES, 2) * EA / 4);
+                            ES * Math.Pow(B, 2) / 2 +
+                            (H - 2 * ES) * Math.Pow(EA, 2) / 4);
                     else
                         return m_MSZ;
                 }

@@ -37,9 +37,9 @@ namespace EC3.Serialize
                     {
                         if (s.Type == -1)
                         {
-                            // For type -1 sections, MSY is recomputed as ES·B·(H−ES/2) +
+                            // For type -1 sections, MSY is recomputed as ES·B·(H−ES) +
                             // EA·(H−2·ES)²/4.
-                            s.MSY = (DataCell)((double)s.ES * (double)s.B * ((double)s.H - (double)s.ES / 2)
+                            s.MSY = (DataCell)((double)s.ES * (double)s.B * ((double)s.H - (double)s.ES)
                                 + (double)s.EA * Math.Pow((double)s.H - 2 * (double)s.ES, 2) / 4);
                         }
                         else if (s.Type == 36)
