@@ -103,10 +103,12 @@ namespace BraveRex.Data
 			get { return GetSelected(_items, index); }
 			set
 			{
+				var oldItem = GetSelected(_items, _index);
 				var i = SetSelected(_items, index, value);
 				// Only a write to the selected slot is announced, so the clone and Selected follow
 				// the new item.
 				if (i == _index) this.Index = i;
+				if (i == _index && oldItem != value) OnPropertyChanged("Selected");
 			}
 		}
 
@@ -168,6 +170,7 @@ namespace BraveRex.Data
 			{
 				// In insertion mode a fresh clone is inserted, so IndexOf finds it only if T
 				// defines value equality; otherwise every insertion adds a new top entry.
+				var oldItem = Selected;
 				var item = _insertionMode ? DeepCloner.DeepClone(value) : value;
 				var index = _items.IndexOf(item);
 				if (index < 0)
@@ -183,8 +186,9 @@ namespace BraveRex.Data
 					_items.Move(index, 0);
 				}
 				// The inserted or moved item is now at 0, so it becomes the selection and, in
-				// insertion mode, is re-cloned.
-				this.Index = itemsCollectionChanged(_items, _items, _index, 0);
+				// insertion mode, is re-cloned. It is compared with the item selected before the
+				// change, as the list itself now holds the new item at an old index of 0.
+				this.Index = itemsCollectionChanged(new[] { oldItem }, _items, 0, 0);
 				OnPropertyChanged("Insertion");
 			}
 		}
