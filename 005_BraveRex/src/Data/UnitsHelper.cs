@@ -86,9 +86,9 @@ namespace BraveRex.Data {
 		public static UnitsHelper SetValues {
 			set {
 				UnitsHelper r = value;
-				// Assumes the singleton already exists; if Instance has never been read,
-				// __instance is null here.
-				__instance.ForceDigits = r.ForceDigits;
+				// Reading Instance first creates the singleton if it does not exist yet, so
+				// __instance is set for the lines below.
+				Instance.ForceDigits = r.ForceDigits;
 				__instance.ForceFactor = r.ForceFactor;
 				// ForceUnit is set last because its setter overwrites ForceFactor with the factor
 				// of the matching list entry; an unknown name leaves the factor copied just
