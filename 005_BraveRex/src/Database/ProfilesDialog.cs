@@ -45,6 +45,7 @@ namespace BraveRex.Database
                 // Toggles selection on any mouse button press, so clicking a selected item
                 // deselects it without holding Ctrl.
                 item.IsSelected = !item.IsSelected;
+                e.Handled = true;
             }
         }
 
