@@ -166,15 +166,15 @@ namespace BraveRex.Dialogs
 			ComboBoxItem selected = UICultureCombo.SelectedItem as ComboBoxItem;
 			// Only a value that differs from the one recorded at opening is assigned, so the
 			// Culture setters run only for changed choices.
-			if ( selected.Tag as string != OldUICulture )
+			if ( selected != null && selected.Tag as string != OldUICulture )
 				Culture.CurrentCulture = CultureInfo.GetCultureInfo( selected.Tag as string );
 
 			selected = ReportCultureCombo.SelectedItem as ComboBoxItem;
-			if ( selected.Tag as string != OldReportsCulture )
+			if ( selected != null && selected.Tag as string != OldReportsCulture )
 				Culture.CurrentReportCulture = CultureInfo.GetCultureInfo( selected.Tag as string );
 
 			selected = NationalAnnexCombo.SelectedItem as ComboBoxItem;
-			if ( selected.Tag as string != OldNationalAnnexCulture )
+			if ( selected != null && selected.Tag as string != OldNationalAnnexCulture )
 				Culture.CurrentNationalAnnex = CultureInfo.GetCultureInfo( selected.Tag as string );
 
 			// Cancel has IsCancel set and closes the window without reaching this handler, so
