@@ -13,7 +13,7 @@ using System.Runtime.CompilerServices;
         public class LogWriter
     {
             private static string filePath = null;
-            private static readonly string fileName = @"\Logfile.txt";
+            private static readonly string fileName = @"Logfile.txt";
             static UnicodeEncoding uniEncoding = new UnicodeEncoding();
         /// <summary>
         /// Write an entry to the logfile
