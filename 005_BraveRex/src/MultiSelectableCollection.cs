@@ -159,8 +159,8 @@ namespace
               return;
             }
             break;
-          // A selector on the moved record follows it; one on the destination slot steps one range
-          // toward the old position.
+          // A selector on the moved record follows it; one between the old and new positions steps
+          // one range toward the old position.
           case NotifyCollectionChangedAction.Move:
             // doesn't really matter...
             if (index >= e.OldStartingIndex
@@ -169,14 +169,14 @@ namespace
                 index -= e.OldStartingIndex;
                 index += e.NewStartingIndex;
               }
-            else if (index >= e.NewStartingIndex
+            else if (e.NewStartingIndex > e.OldStartingIndex
+              && index >= e.OldStartingIndex + e.OldItems.Count
               && index < e.NewStartingIndex + e.NewItems.Count)
-              {
-                if (e.NewStartingIndex > e.OldStartingIndex)
-                  index -= e.NewItems.Count;
-                else
-                  index += e.NewItems.Count;
-              }
+              index -= e.NewItems.Count;
+            else if (e.NewStartingIndex < e.OldStartingIndex
+              && index >= e.NewStartingIndex
+              && index < e.OldStartingIndex)
+              index += e.NewItems.Count;
             break;
           // OldItems[index] assumes the old index is still within OldItems; the result is then
           // clamped into 0..NewItems.Count-1, falling back to 0.
@@ -264,8 +264,8 @@ namespace
       public void Sort() { Sort(Comparer<T>.Default); }
 
       /// <summary>
-      /// An in-place insertion sort: each items[j] assignment raises Replace, and map records old
-      /// index to new so selectors can be moved afterwards.
+      /// An in-place insertion sort: each items[j] assignment raises Replace, and map records each
+      /// slot's original index so selectors can be moved afterwards.
       /// </summary>
       public void Sort(IComparer<T> comparer)
       {
@@ -287,13 +287,13 @@ namespace
               j = i;
               // precompare 1st comparison
               temp = items[i];
-              // Only a comparer result of exactly 1 counts as greater; a comparer returning other
-              // positive values leaves that pair unmoved.
-              while (j > 0 && comparer.Compare(items[j - 1], temp) == 1) {
+              int tempOrig = map[i];
+              // Any positive comparer result counts as greater.
+              while (j > 0 && comparer.Compare(items[j - 1], temp) > 0) {
                 // overwrite current as the next smaller
                 items[j] = items[j - 1];
                 // keep track of new indicies
-                map[j - 1] = j;
+                map[j] = map[j - 1];
                 j--;
               }
               // check if there was a change
@@ -302,14 +302,14 @@ namespace
                 items[j] = temp;
               }
               // record position
-              map[i] = j;
+              map[j] = tempOrig;
             }
             #endregion Insertion Sort
           }
 
           // update selections positions using new indices
           foreach (Selector<T> selector in selectors)
-            selector.Index = map[selector.Index];
+            selector.Index = Array.IndexOf(map, selector.Index);
         }
       }
 
@@ -330,11 +330,11 @@ namespace
         int smallestIndex = -1;
         for (index = 0; index < this.Items.Count; index++)
         {
-          switch (comparer.Compare(items[index], newItem))
+          switch (Math.Sign(comparer.Compare(items[index], newItem)))
           {
             case 0: 
               return false;
-            // As in Sort, only a result of exactly 1 marks an item as greater.
+            // As in Sort, any positive result marks an item as greater.
             case 1:
               if (smallestIndex < 0)
               {
@@ -345,7 +345,8 @@ namespace
         }
         // When nothing ranked greater, the loop has left index at Count, so the item goes at the
         // end.
-        this.Items.Insert(smallestIndex < 0 ? index : smallestIndex, newItem);
+        if (smallestIndex >= 0) index = smallestIndex;
+        this.Items.Insert(index, newItem);
         return true;
       }
 
