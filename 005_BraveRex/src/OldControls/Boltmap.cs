@@ -67,10 +67,8 @@ namespace BraveRex.OldControls
 		/// </summary>
 		public Boltmap( System.Windows.Point center, double diam, double rotAngle, int count )
 		{
-			// The field is written directly, so the transform centres stay at 0,0, unlike with the
-			// InsertionPoint setter.
-			_insertionPoint.X = center.X;
-			_insertionPoint.Y = center.Y;
+			// The InsertionPoint setter also moves the rotation and scale centres to the centre.
+			InsertionPoint = center;
 			View = ViewType.Front;
 			Type = BoltmapType.PolarMap;
 			BoltCount = count;
@@ -268,16 +266,11 @@ namespace BraveRex.OldControls
 			}
 		}
 
-		/// <summary>
-		/// The old collection is cleared before the new one replaces it, so a caller that still
-		/// holds the old reference sees it emptied.
-		/// </summary>
 		public EC3Collection<double> ColumnDist
 		{
 			get { return _columnDist; }
 			set
 			{
-				_columnDist.Clear();
 				_columnDist = value;
 			}
 		}
@@ -287,7 +280,6 @@ namespace BraveRex.OldControls
 			get { return _rowDist; }
 			set
 			{
-				_rowDist.Clear();
 				_rowDist = value;
 			}
 		}
