@@ -220,7 +220,13 @@ namespace BraveRex.OldControls
             // Snaps upward to the next whole multiple of the step rather than adding the step. For
             // example, with a step of 1, a value of 2.3 becomes 3 and a value of 3 becomes 4. The
             // Maximum caps the result, and Value coercion then rounds it to the decimal places.
-            Value = Math.Min(((Math.Floor(Value / smallChangeNorm) + 1) * smallChangeNorm), Maximum);
+            double next = (Math.Floor(Value / smallChangeNorm) + 1) * smallChangeNorm;
+            if (Math.Round(next, DecimalPlaces) <= Value)
+            {
+                next += smallChangeNorm;
+            }
+
+            Value = Math.Min(next, Maximum);
         }
 
         /// <summary>
@@ -567,7 +573,7 @@ namespace BraveRex.OldControls
                 this.buttonUp.SetBinding(UIElement.IsEnabledProperty, new Binding("IsEnabled")
                 {
                     Source = this,
-                    Mode = BindingMode.TwoWay,
+                    Mode = BindingMode.OneWay,
                     UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged
                 });
             }
