@@ -92,11 +92,20 @@ namespace BraveRex.OldControls
         {
             currentPath.Segments.Clear();
             currentPath.StartPoint = currentPointlist[0];
-            // Runs lengthPointlist + 1 times because the bound is inclusive, so one pattern is
-            // drawn from every point in currentPointlist, including the last one.
-            for (int i = 0; i <= lengthPointlist; i++)
+            // Runs lengthPointlist times, so one pattern is drawn from every point in
+            // currentPointlist except the last one, which gets a pattern cut off at the end point.
+            for (int i = 0; i < lengthPointlist; i++)
             {
                 drawLine(currentPointlist[i]);
+            }
+            Point last = currentPointlist[lengthPointlist];
+            double remaining = CalculateLength(last, endPoint);
+            double[] lengths = { longBarLength, gapLength, shortBarLength, gapLength };
+            for (int k = 0; k < lengths.Length && remaining > 0; k++)
+            {
+                last = vecPoint(vecNormLine, last, Math.Min(lengths[k], remaining));
+                currentPath.Segments.Add(new LineSegment(last, k % 2 == 0));
+                remaining -= lengths[k];
             }
             // Ends with an unstroked move back to the start point, so this segment adds no visible
             // line.
