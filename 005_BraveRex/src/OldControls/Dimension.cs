@@ -464,12 +464,10 @@ namespace BraveRex.OldControls
             set
             {
                 _textScale = value;
-                // Multiplies instead of replacing, so setting TextScale to 2 twice gives four
-                // times the font size. _textSize is scaled as well, so a later TextSize assignment
-                // applies the scale on top of the new value.
-                _textSize *= value;
+                // Replaces the previous scale, so the font size is the base size times this
+                // value. A later TextSize assignment applies the scale on top of the new value.
                 var t = _text2;
-                t.FontSize = t.FontSize * value;
+                t.FontSize = _textSize * value;
             }
         }
 
@@ -569,6 +567,7 @@ namespace BraveRex.OldControls
                 _rotate.CenterY = value.Y;
                 _scale.CenterX = value.X;
                 _scale.CenterY = value.Y;
+                _scaleTransOrigin = value;
                 _transOrigin = value;
             }
         }
@@ -743,12 +742,12 @@ namespace BraveRex.OldControls
             double dist = p1.X - _dimmensionPoint.X;
             DrawCanvasUtils.GetTextBlockSize(_text2, ref textWidth, ref textHeight);
 
+            // ExtFromDimLine is overwritten here and restored once the label is placed, so
+            // repeated draws keep the same gap. The value after CheckTextLocation is the one
+            // negated here.
+            double gap = ExtFromDimLine;
             if (_textLocation != Location.Up)
             {
-                // ExtFromDimLine is overwritten, not kept local: each Draw with the text below
-                // shifts it again by the negated value plus the text height, so repeated draws
-                // move the label further each time. The value after CheckTextLocation is the one
-                // negated here.
                 ExtFromDimLine = -(ExtFromDimLine + textHeight);
             }
 
@@ -776,6 +775,7 @@ namespace BraveRex.OldControls
                     Canvas.SetLeft(_text2, p1.X);
                     break;
             }
+            ExtFromDimLine = gap;
 
             textTop = textPos.Y - textHeight;
             Canvas.SetBottom(_text2, b.Height - _dimmensionPoint.Y);
@@ -836,43 +836,44 @@ namespace BraveRex.OldControls
             double dist = p1.X - _dimmensionPoint.X;
             DrawCanvasUtils.GetTextBlockSize(_text2, ref textWidth, ref textHeight);
 
+            double ext = ExtFromDimLine;
+
             if (_textLocation == Location.Up)
             {
                 // In the downward layout the sign runs the other way: a positive offset pushes the
-                // label below the line, so Up negates it. This changes the stored property, so a
-                // second Draw flips it back.
-                ExtFromDimLine = -ExtFromDimLine;
+                // label below the line, so Up negates it.
+                ext = -ext;
             }
             else
             {
                 // Adding the text height keeps the label's top edge clear of the line when it sits
-                // below. The sum stays in the property and grows on every redraw.
-                ExtFromDimLine += textHeight;
+                // below.
+                ext += textHeight;
             }
 
             switch (_textPosition)
             {
                 case Position.Left:
-                    textPos = new Point(_dimmensionPoint.X - (textWidth / 2 + 5), _dimmensionPoint.Y + ExtFromDimLine);
+                    textPos = new Point(_dimmensionPoint.X - (textWidth / 2 + 5), _dimmensionPoint.Y + ext);
                     textLeft = textPos.X;
                     Canvas.SetRight(_text2, b.Width - _dimmensionPoint.X);
                     break;
 
                 case Position.Right:
-                    textPos = new Point(p1.X + 5, _dimmensionPoint.Y + ExtFromDimLine);
+                    textPos = new Point(p1.X + 5, _dimmensionPoint.Y + ext);
                     textLeft = textPos.X;
                     Canvas.SetLeft(_text2, p1.X);
                     break;
 
                 case Position.Center:
-                    textPos = new Point(_dimmensionPoint.X + dist / 2, _dimmensionPoint.Y + ExtFromDimLine);
+                    textPos = new Point(_dimmensionPoint.X + dist / 2, _dimmensionPoint.Y + ext);
                     textLeft = textPos.X - textWidth / 2;
                     Canvas.SetLeft(_text2, textLeft);
                     break;
             }
 
             textTop = textPos.Y - textHeight;
-            Canvas.SetBottom(_text2, b.Height - _dimmensionPoint.Y);
+            Canvas.SetBottom(_text2, b.Height - (_textLocation == Location.Up ? _dimmensionPoint.Y : textPos.Y));
             _text2.Padding = new Thickness(5);
 
             _textRotateCenter.X = _transOrigin.X - textLeft;
@@ -929,6 +930,7 @@ namespace BraveRex.OldControls
             double dist = _dimmensionPoint.Y - p1.Y;
             DrawCanvasUtils.GetTextBlockSize(_text2, ref textWidth, ref textHeight);
 
+            double gap = ExtFromDimLine;
             if (_textLocation == Location.Up)
             {
                 ExtFromDimLine = -ExtFromDimLine;
@@ -936,8 +938,8 @@ namespace BraveRex.OldControls
             else
             {
                 // For the left vertical layout the label extends leftward, so its width, not its
-                // height, is added to clear the line. The result persists in the property across
-                // draws.
+                // height, is added to clear the line. The property is restored once the label is
+                // placed.
                 ExtFromDimLine += textWidth;
             }
 
@@ -952,17 +954,18 @@ namespace BraveRex.OldControls
                 case Position.Center:
                     // Centred vertical text is placed at the middle of the span, moved up by half
                     // the font size so it sits centred on that point.
-                    textPos = new Point(p1.X - ExtFromDimLine, _dimmensionPoint.Y - dist / 2 - _textSize / 2);
+                    textPos = new Point(p1.X - ExtFromDimLine, _dimmensionPoint.Y - dist / 2 - _text2.FontSize / 2);
                     textLeft = textPos.X;
                     Canvas.SetBottom(_text2, b.Height - (_dimmensionPoint.Y - dist / 2 + textHeight / 2));
                     break;
 
                 case Position.Right:
-                    textPos = new Point(p1.X - ExtFromDimLine, p1.Y - _textSize - 5);
+                    textPos = new Point(p1.X - ExtFromDimLine, p1.Y - _text2.FontSize - 5);
                     textLeft = textPos.X;
                     Canvas.SetBottom(_text2, b.Height - p1.Y);
                     break;
             }
+            ExtFromDimLine = gap;
 
             textTop = textPos.Y;
             Canvas.SetRight(_text2, b.Width - _dimmensionPoint.X);
@@ -1019,18 +1022,19 @@ namespace BraveRex.OldControls
             double dist = _dimmensionPoint.Y - p1.Y;
             DrawCanvasUtils.GetTextBlockSize(_text2, ref textWidth, ref textHeight);
 
+            double gap = ExtFromDimLine;
             if (_textLocation != Location.Up)
             {
                 // Text to the left of a right-side vertical line is shifted by its full width plus
-                // the gap. Example: width 40 and gap 5 give an offset of -45. The value persists
-                // in the property.
+                // the gap. Example: width 40 and gap 5 give an offset of -45. The property is
+                // restored once the label is placed.
                 ExtFromDimLine = -(textWidth + ExtFromDimLine);
             }
 
             switch (_textPosition)
             {
                 case Position.Left:
-                    textPos = new Point(p1.X + ExtFromDimLine, p1.Y - _textSize - 5);
+                    textPos = new Point(p1.X + ExtFromDimLine, p1.Y - _text2.FontSize - 5);
                     textLeft = textPos.X;
                     Canvas.SetTop(_text2, _dimmensionPoint.Y);
                     break;
@@ -1042,11 +1046,12 @@ namespace BraveRex.OldControls
                     break;
 
                 case Position.Center:
-                    textPos = new Point(p1.X + ExtFromDimLine, _dimmensionPoint.Y - dist / 2 - _textSize / 2);
+                    textPos = new Point(p1.X + ExtFromDimLine, _dimmensionPoint.Y - dist / 2 - _text2.FontSize / 2);
                     textLeft = textPos.X;
-                    Canvas.SetBottom(_text2, b.Height - (_dimmensionPoint.Y - dist / 2 + _textSize / 2));
+                    Canvas.SetBottom(_text2, b.Height - (_dimmensionPoint.Y - dist / 2 + _text2.FontSize / 2));
                     break;
             }
+            ExtFromDimLine = gap;
 
             textTop = textPos.Y;
             Canvas.SetLeft(_text2, _dimmensionPoint.X);
