@@ -251,11 +251,14 @@ namespace BraveRex.OldControls {
 			if(type == FType.LineForce) {
 				DrawLineForce(c);
 			} else if(type == FType.Moment) {
-				// SI and SJ flip the arrowhead strokes. They are set to 1 only here; otherwise
-				// they keep their last value, which is -1 until a clockwise moment has been drawn.
+				// SI and SJ flip the arrowhead strokes. They are 1 for a clockwise moment and
+				// -1 otherwise.
 				if(sweepDir == SweepDirection.Clockwise) {
 					SJ = 1;
 					SI = 1;
+				} else {
+					SJ = -1;
+					SI = -1;
 				}
 				DrawMoment(c);
 			}
