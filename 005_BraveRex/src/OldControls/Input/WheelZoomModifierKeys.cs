@@ -77,6 +77,10 @@ namespace BraveRex.OldControls.Input
 			{
 				return false;
 			}
+			if (Keyboard.Modifiers != Modifiers)
+			{
+				return false;
+			}
 			// None matches every wheel event, whatever the sign of Delta, so it acts as "any
 			// direction".
 			if (MouseWheelDirection == MouseWheelDirection.None)
