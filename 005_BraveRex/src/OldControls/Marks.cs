@@ -330,6 +330,8 @@ namespace BraveRex.OldControls
             set
             {
                 rotationAngle = value;
+                this.rotateTransform.Angle = value;
+                this.textRotateTransform.Angle = value;
             }
         }
         public double ScaleFactor
@@ -835,6 +837,9 @@ namespace BraveRex.OldControls
             double width = 0, height = 0;
             DrawCanvasUtils.GetTextBlockSize(this.textBlock, ref width, ref height);
             double textWidth = width;
+            this.points.Clear();
+            this.xDirection = -1;
+            this.yDirection = -1;
             this.points.Add(this.p1);
             this.points.Add(this.p2);
             // The text side is chosen by comparing p2 with p1. xDirection becomes 1 only when p2
@@ -858,6 +863,9 @@ namespace BraveRex.OldControls
             Point p;
             double width = 0;
             double height = 0;
+            this.points.Clear();
+            this.xDirection = -1;
+            this.yDirection = -1;
             if(this.Distance(this.p3, this.p1) < this.Distance(this.p3, this.p2))
             {
                 // The endpoint nearer p3 becomes points[0] and the farther one points[1], with p3
@@ -874,7 +882,7 @@ namespace BraveRex.OldControls
                 this.points.Add(this.p3);
             }
             // xDirection and yDirection start at -1 and flip to 1 only when p3 lies left of or
-            // above points[1]. Nothing in this method sets them back to -1.
+            // above points[1]. They are set back to -1 at the start of each call.
             if(this.points[2].X < this.points[1].X)
             {
                 this.xDirection = 1;
