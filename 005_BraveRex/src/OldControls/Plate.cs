@@ -240,6 +240,8 @@ namespace BraveRex.OldControls
             // and scale twice.
             pathGeometry.Figures.Clear();
             geometries.Children.Clear();
+            PathPoints.Clear();
+            Figures.Clear();
             rectBorder.Data = null;
             transforms.Children.Clear();
 
@@ -268,14 +270,15 @@ namespace BraveRex.OldControls
             rectBorder.Data = geometries;
             rectBorder.RenderTransform = transforms;
 
-            // Figures and PathPoints are never cleared here, so each Draw call appends the same
-            // Path and a new set of points again.
+            // Figures and PathPoints are cleared at the start of Draw, so they hold only the Path
+            // and points of the latest call.
             Figures.Add(rectBorder);
             rectBorder.Tag = ShapeNames.Plate;
 
-            // Adding the same Path to a canvas that already holds it throws in WPF, so Draw must
-            // not be called twice on one canvas without removing the Path first.
-            c.Children.Add(rectBorder);
+            // Adding the same Path to a canvas that already holds it throws in WPF, so the Path
+            // is only added when the canvas does not hold it yet.
+            if (!c.Children.Contains(rectBorder))
+                c.Children.Add(rectBorder);
         }
 
         public void CutByObject( Geometry cutObject)
