@@ -133,7 +133,7 @@ namespace BraveRex.OldControls.Primitives
         // If the alignment matches neither outside side, both points stay default (0,0).
         this.EnlargeGeometry(startPoint, endPoint, label.AnimationDuration);
       }
-      else if (label.StartPoint != connection1 && label.EndPoint != connection2)
+      else if (label.StartPoint != connection1 || label.EndPoint != connection2)
       {
         label.Edit(connection1, connection2, label.AnimationDuration);
       }
