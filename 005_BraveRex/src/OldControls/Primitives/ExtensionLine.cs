@@ -254,6 +254,7 @@ namespace BraveRex.OldControls.Primitives
             // Lines is keyed by point, and Dictionary.Add throws on a duplicate key, so earlier
             // segments must be cleared before rebuilding.
             Lines.Clear();
+            Geometries.Clear();
             // A snapshot is taken so that indexing, First and Last work on a fixed order. An empty
             // set makes First and Last throw, so at least one visible point is required.
             List<Connections.ConnectionPoint> points = VisibleConnectionPoints.ToList();
@@ -541,9 +542,11 @@ namespace BraveRex.OldControls.Primitives
         /// <returns></returns>
         public bool Equals(ExtensionLine other)
         {
-            // Equality is decided by comparing hash codes alone, so two lines are equal whenever
-            // their pin-point and angle hashes agree.
-            return !object.ReferenceEquals(other, null) && GetHashCode() == other.GetHashCode();
+            // Equality is decided by the pin point and the angle of Direction, the same values
+            // that feed the hash.
+            return !object.ReferenceEquals(other, null)
+                && object.Equals(PinPoint, other.PinPoint)
+                && Math.Atan2(Direction.Y, Direction.X).Equals(Math.Atan2(other.Direction.Y, other.Direction.X));
         }
         #endregion
     }
