@@ -18,10 +18,9 @@ namespace BraveRex.OldControls.Primitives {
             var point = pinPoint.Point;
             var vector1 = point1 - point;
             var vector2 = point2 - point;
-            // Convert.ToInt32 rounds the difference to even, so squared distances within 0.5 of
-            // each other compare as equal, and a difference beyond Int32 range throws
-            // OverflowException.
-            var result = Convert.ToInt32(vector1.LengthSquared - vector2.LengthSquared);
+            // The squared distances are compared directly, so any difference between them
+            // orders the points, whatever its size.
+            var result = vector1.LengthSquared.CompareTo(vector2.LengthSquared);
             return result;
         }
     }
