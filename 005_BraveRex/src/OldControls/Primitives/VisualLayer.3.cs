@@ -117,7 +117,7 @@ namespace BraveRex.OldControls.Primitives
       // Add throws on a duplicate key, so each key may appear only once between two calls to
       // ClearChildrenGeometries.
       DrawingGroup geometryDrawings = CreateDrawings(geometries, brush, pen);
-      _geometryDrawings.Add(geometries.Key, geometryDrawings);
+      if (geometryKey != null) _geometryDrawings.Add(geometryKey, geometryDrawings);
       DrawingVisual drawingVisual = CreateDrawingVisual(geometryDrawings);
 
       _childrenGeometries.Add(drawingVisual, geometries.Key);
