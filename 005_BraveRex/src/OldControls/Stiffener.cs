@@ -169,6 +169,9 @@ namespace BraveRex.OldControls
                 scaleTrans.ScaleX = scaleFactor;
                 scaleTrans.ScaleY = scaleFactor;
                 DrawCanvasUtils.ModifyTransPoint(insertionPoint, transformOrigin, scaleFactor);
+                scaleTrans.CenterX = value.X;
+                scaleTrans.CenterY = value.Y;
+                pathExtrude.RenderTransform = scaleTrans;
             }
         }
 
@@ -391,9 +394,11 @@ namespace BraveRex.OldControls
             pathExtrude.StrokeThickness = StrockeThickness;
             pathExtrude.Fill = fillColor;
             pathExtrude.Tag = ShapeNames.Stiffeners;
-            // The same Path instance is added each time; drawing it onto a canvas that already
-            // holds it, or onto a second canvas, makes WPF throw because an element can have only
-            // one parent.
+            // The same Path instance is added each time, so it is first taken off any panel that
+            // already holds it, because an element can have only one parent.
+            Panel parent = pathExtrude.Parent as Panel;
+            if (parent != null)
+                parent.Children.Remove(pathExtrude);
             c.Children.Add(pathExtrude);
         }
     }
