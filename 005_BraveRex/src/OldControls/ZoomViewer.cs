@@ -35,9 +35,9 @@ namespace BraveRex.OldControls
             ZoomViewer.InitializeViewer(this);
             // The handlers are registered with handledEventsToo set to true, so dragging still
             // works when the content has already handled the mouse events.
-            EventManager.RegisterClassHandler(typeof(ZoomViewer), Mouse.MouseDownEvent, new RoutedEventHandler(this.OnMouseDown), true);
-            EventManager.RegisterClassHandler(typeof(ZoomViewer), Mouse.MouseUpEvent, new RoutedEventHandler(this.OnMouseUp), true);
-            EventManager.RegisterClassHandler(typeof(ZoomViewer), Mouse.MouseMoveEvent, new RoutedEventHandler(this.OnMouseMove), true);
+            this.AddHandler(Mouse.MouseDownEvent, new RoutedEventHandler(this.OnMouseDown), true);
+            this.AddHandler(Mouse.MouseUpEvent, new RoutedEventHandler(this.OnMouseUp), true);
+            this.AddHandler(Mouse.MouseMoveEvent, new RoutedEventHandler(this.OnMouseMove), true);
         }
 
         private static void RegisterCommands()
@@ -218,6 +218,11 @@ namespace BraveRex.OldControls
                 base.Cursor = Cursors.ScrollAll;
                 Mouse.Capture(this.customkeyScrollViewer);
             }
+            // Pans only while the scroll viewer holds the mouse.
+            if (Mouse.Captured != this.customkeyScrollViewer)
+            {
+                return;
+            }
             // Dragging moves the content with the mouse, so the offset changes opposite to the
             // pointer movement. Example: moving right by 10 at offset 100 gives offset 90.
             double offsetX = this.previousMousePoint.X - this.currentMousePoint.X + this.customkeyScrollViewer.HorizontalOffset;
@@ -259,16 +264,17 @@ namespace BraveRex.OldControls
             // so the smaller ratio wins. Example: a 400x300 view over 800x400 content gives
             // min(0.5, 0.75) = 0.5. A zero-sized content presenter gives an infinite ratio.
             double scale = Math.Min(this.customkeyScrollViewer.ActualWidth / size.Width, this.customkeyScrollViewer.ActualHeight / size.Height);
-            // Scale must be stored before the zoom is reset or rescaled, because both OnZoomToFill
-            // and OnUpdateZoom read it.
-            this.SetValue(ScalePropertyKey, scale);
+            // Scale must be stored before the zoom is reset, because OnZoomToFill reads it, but
+            // after the zoom is rescaled, because OnUpdateZoom divides by the old Scale.
             if (this.AutoResetZoom)
             {
+                this.SetValue(ScalePropertyKey, scale);
                 this.OnResetZoom();
             }
             else
             {
                 this.OnUpdateZoom(scale);
+                this.SetValue(ScalePropertyKey, scale);
             }
             // Continues only when the stored Scale took the computed value, so the viewbox is
             // re-sized to the new content size at the current zoom.
@@ -354,8 +360,8 @@ namespace BraveRex.OldControls
         {
             // Rescales the zoom by the change in fit factor so the content keeps its size relative
             // to the view. Example: zoom 2 with Scale going from 0.5 to 0.25 gives 2 * 0.25 / 0.5
-            // = 1. This runs after the new Scale was set at line 232, so this.Scale already holds
-            // newScale here and the ratio works out to 1.
+            // = 1. This runs before the new Scale is stored, so this.Scale still holds the old
+            // fit factor here.
             this.Zoom = (this.Zoom * newScale) / this.Scale;
         }
 
