@@ -395,6 +395,10 @@ namespace BraveRex.Reporting
             {
                 MessageBox.Show(BraveRex.Properties.Resources.FileAlreadyInUse, BraveRex.Properties.Resources.SaveAsDOC, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, BraveRex.Properties.Resources.SaveAsDOC, MessageBoxButton.OK, MessageBoxImage.Hand);
+            }
         }
 
         /// <summary>
