@@ -81,12 +81,12 @@ namespace BraveRex.Reporting
           if (Math.Abs(bmp.DpiX - 96.0) > 0.5 || Math.Abs(bmp.DpiY - 96.0) > 0.5)
           {
             PixelFormat fmt = bmp.Format;
-            // Row stride in bytes, rounded down to whole bytes per pixel; for a 100-pixel-wide 32
+            // Row stride in bytes, rounded up to a whole byte; for a 100-pixel-wide 32
             // bpp image this is 100 * 4 = 400.
-            int sy = width * (fmt.BitsPerPixel / 8);
+            int sy = (width * fmt.BitsPerPixel + 7) / 8;
             byteArray = new byte[sy * height];
             bmp.CopyPixels(byteArray, sy, 0);
-            bmp = BitmapSource.Create(width, height, resol, resol, fmt, null, byteArray, sy);
+            bmp = BitmapSource.Create(width, height, resol, resol, fmt, bmp.Palette, byteArray, sy);
             // The stored bytes are re-encoded from the 96 dpi bitmap rather than kept as the
             // caller passed them.
             byteArray = (byte[])converter.ConvertBack(bmp, typeof(byte[]), null, null);
