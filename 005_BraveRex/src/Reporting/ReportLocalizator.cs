@@ -85,7 +85,7 @@ namespace BraveRex.Reporting
             if (m.Success)
             {
                 CultureName = m.Groups[3].Value;
-                ReportFileName = m.Groups[1].Value + m.Groups[2].Value + System.IO.Path.GetExtension(fileName);
+                ReportFileName = m.Groups[1].Value + System.IO.Path.GetExtension(fileName);
                 LocalizationFileName = fileName;
                 UseLocalizationFiles = true;
             }
