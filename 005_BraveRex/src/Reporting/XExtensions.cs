@@ -234,6 +234,19 @@ namespace BraveRex.Reporting
                     // This shows a modal WPF message box, so the method must run where a UI thread
                     // can show one.
                     MessageBox.Show(wMessage, BraveRex.Properties.Resources.Error, MessageBoxButton.OK);
+                    // The element's subtree is passed over up to its end tag, so its children and
+                    // end tag do not act on this level.
+                    if (reader.NodeType == XmlNodeType.Attribute)
+                    {
+                        reader.MoveToElement();
+                    }
+                    if ((reader.NodeType == XmlNodeType.Element) && !reader.IsEmptyElement)
+                    {
+                        int wDepth = reader.Depth;
+                        while (reader.Read() && (reader.Depth > wDepth))
+                        {
+                        }
+                    }
                 }
             }
         }
