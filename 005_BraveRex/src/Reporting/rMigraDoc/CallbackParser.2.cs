@@ -307,9 +307,11 @@ namespace BraveRex.Reporting.rMigraDoc
                         {
                             string basicStyle = colorSchemeBasedOnCellStyle[curStyleAttr.className];
 
-                            // A class style replaces the whole attribute set, including the width
-                            // and border taken from this element.
-                            curStyleAttr = StylesParser.getAttributesForStyle(basicStyle);
+                            // A class style, when defined, replaces the whole attribute set,
+                            // including the width and border taken from this element.
+                            StyleAttributes classStyleAttr = StylesParser.getAttributesForStyle(basicStyle);
+                            if (classStyleAttr != null)
+                                curStyleAttr = classStyleAttr;
                         }
                         currCell.Shading.Color = ColorFromName(curStyleAttr.color);
 
