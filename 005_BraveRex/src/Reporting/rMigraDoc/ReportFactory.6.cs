@@ -134,7 +134,7 @@ namespace BraveRex.Reporting.rMigraDoc
 
         // Подчеркнут
         if (FontStyle.IsUnderline(style))
-          fntBasic.Underline = Underline.Single;
+          fntBasic.Underline = MigraDocCore.DocumentObjectModel.Underline.Single;
 
         if (FontStyle.IsSubscript(style))
           fntBasic.Subscript = true;
@@ -142,7 +142,7 @@ namespace BraveRex.Reporting.rMigraDoc
         if (FontStyle.IsSuperscript(style))
           fntBasic.Superscript = true;
 
-        fntCash.Fill(size, style, fntBasic);
+        fntCash.PutFont(size, style, fntBasic);
 
         fntNew = fntBasic;
       }
