@@ -21,8 +21,11 @@ namespace BraveRex.Reporting.rMigraDoc
         public static string FindStyle(string source, string what)
         {
             string result = null;
-            //we pickup the first occurrence of the (what) indicator in the source string
+            //we pickup the first occurrence of the (what) indicator in the source string that starts
+            //the string or follows ';' or whitespace, so the tail of a longer name is skipped
             int whereIndex = source.IndexOf(what);
+            while (whereIndex > 0 && source[whereIndex - 1] != ';' && !char.IsWhiteSpace(source[whereIndex - 1]))
+                whereIndex = source.IndexOf(what, whereIndex + 1);
             if (-1 == whereIndex)
                 return result;
             //we locate the next occurenece of the ';' my assumption is that the style string format is Property1=value1;Property2=value2;Property3=value3

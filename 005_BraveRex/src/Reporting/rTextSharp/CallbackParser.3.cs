@@ -87,9 +87,11 @@ namespace BraveRex.Reporting.rTextSharp
             int start;
             int end;
 
-            // This is a plain substring search, so a name that appears inside a longer name or
-            // inside a value also matches. The first occurrence wins.
+            // An occurrence counts only at the start or after ';' or whitespace, so the tail of a
+            // longer name is skipped. The first such occurrence wins.
             start = source.IndexOf(what);
+            while (start > 0 && source[start - 1] != ';' && !char.IsWhiteSpace(source[start - 1]))
+                start = source.IndexOf(what, start + 1);
             if (start == -1)
             {
                 hret = null;
