@@ -87,7 +87,7 @@ namespace BraveRex.Reporting.rTextSharp
                 {
                   PdfPCell[] cells = (PdfPCell[]) row2.GetCells();
                   // An alternative row may have fewer cells than the main row.
-                  if (index < cells.Length)
+                  if (index < cells.Length && cells[index] != null)
                   {
                     PdfPTable table = cells[index].Table;
                     if (table != null)
@@ -150,7 +150,7 @@ namespace BraveRex.Reporting.rTextSharp
               foreach (PdfPRow row3 in (System.Collections.IList) this.footerTabAlt.Rows)
               {
                 PdfPCell[] cells = (PdfPCell[]) row3.GetCells();
-                if (index < cells.Length)
+                if (index < cells.Length && cells[index] != null)
                 {
                   PdfPTable table = cells[index].Table;
                   if (table != null)
