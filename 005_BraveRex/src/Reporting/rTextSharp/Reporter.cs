@@ -299,6 +299,7 @@ namespace BraveRex.Reporting.rTextSharp
 		{
 			bool creationResult;
 
+			CloseRTFDocument();
 			rtfBuffered = true;
 			rtfBuffer = new System.IO.MemoryStream();
 			creationResult = CreateRTFWriter(rtfBuffer);
@@ -317,9 +318,11 @@ namespace BraveRex.Reporting.rTextSharp
 		{
 			bool creationResult;
 
+			CloseRTFDocument();
 			rtfBuffered = true;
 			rtfBuffer = new System.IO.MemoryStream();
 			creationResult = CreateRTFWriter(rtfBuffer);
+			rtfPath = null;
 			rtfOutputStream = stream;
 
 			return creationResult;
