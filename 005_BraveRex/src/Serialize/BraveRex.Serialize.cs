@@ -261,11 +261,10 @@ namespace BraveRex.Serialize
 			}
 			switch (result)
 			{
-				// Yes saves and then allows closing. Save shows its own error message, so no
+				// Yes saves and allows closing only when the save succeeded. Save shows its own error message, so no
 				// exception escapes here.
 				case MessageBoxResult.Yes:
-					this.Save(); // проверка на try-catch внутри
-					retVal = false;
+					retVal = !this.Save(); // проверка на try-catch внутри
 					break;
 				case MessageBoxResult.No:
 					retVal = false;
