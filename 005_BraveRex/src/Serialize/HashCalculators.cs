@@ -11,9 +11,10 @@ using System.Xml.Serialization;
 namespace BraveRex.Serialize
 {
     /// <summary>
-    /// Turns objects into an uppercase hex digest of their XML form. Every public entry point
-    /// returns an exception's message in place of a digest when anything fails, so callers cannot
-    /// tell the two apart by type.
+    /// Turns objects into an uppercase hex digest of their XML form. The single-object and stream
+    /// entry points return an exception's message in place of a digest when anything fails, so
+    /// callers cannot tell the two apart by type. The array entry point returns the message only
+    /// for a SerializationException and lets any other exception propagate.
     /// </summary>
     public static class HashCalculators
     {
@@ -149,9 +150,9 @@ namespace BraveRex.Serialize
             {
                 return se.Message;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return e.Message;
+                throw;
             }
 
             return result;
