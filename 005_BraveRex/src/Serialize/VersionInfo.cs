@@ -116,8 +116,11 @@ namespace BraveRex.Serialize
             /// <returns>True if equal, false o/w</returns>
             public static bool operator ==(Version v1, Version v2)
             {
-                // Both operands are dereferenced, so comparing a Version against null with == or
-                // != throws rather than returning a result.
+                // Two null references are equal, and a null reference never equals a Version.
+                if (ReferenceEquals(v1, null) || ReferenceEquals(v2, null))
+                {
+                    return ReferenceEquals(v1, v2);
+                }
                 return v1.Major == v2.Major && v1.Minor == v2.Minor;
             }
 
@@ -129,7 +132,7 @@ namespace BraveRex.Serialize
             /// <returns>True if not equal, false o/w</returns>
             public static bool operator !=(Version v1, Version v2)
             {
-                return v1.Major != v2.Major || v1.Minor != v2.Minor;
+                return !(v1 == v2);
             }
 
             /// <summary>
