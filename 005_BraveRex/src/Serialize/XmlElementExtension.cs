@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
@@ -14,17 +15,17 @@ namespace BraveRex.Serialize
         {
             var result = default(string);
             var property = !string.IsNullOrEmpty(innerProperty);
+            var rootName = new XmlReflectionImporter().ImportTypeMapping(outerType).ElementName;
 
             if (property)
             {
                 // The stored InnerXml is inserted as it is, without escaping, so it must already
-                // be well-formed markup. The root is named after Type.Name, which the serializer
-                // expects when the type sets no other root name.
-                result = string.Format(formatOuterXmlProperty, outerType.Name, element.InnerXml, innerProperty);
+                // be well-formed markup. The root is named as the serializer expects for the type.
+                result = string.Format(formatOuterXmlProperty, rootName, element.InnerXml, innerProperty);
             }
             else
             {
-                result = string.Format(formatOuterXml, outerType.Name, element.InnerXml);
+                result = string.Format(formatOuterXml, rootName, element.InnerXml);
             }
 
             return result;
@@ -42,8 +43,8 @@ namespace BraveRex.Serialize
 
             // Only primitive types such as int, bool and double take this path. String and decimal
             // are not primitive, so they go through the serializer below. The conversion uses the
-            // current culture.
-            if (type.IsPrimitive) return (T)Convert.ChangeType(element.InnerXml, type);
+            // invariant culture.
+            if (type.IsPrimitive) return (T)Convert.ChangeType(element.InnerXml, type, CultureInfo.InvariantCulture);
 
             var serializer = new XmlSerializer(type);
             var input = element.CreateOuterXml(type, innerProperty);
