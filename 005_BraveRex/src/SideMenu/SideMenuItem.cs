@@ -245,8 +245,8 @@ namespace BraveRex.SideMenu
         {
             get
             {
-                // Throws if the icon exists but no source was ever set.
-                if (icon != null)
+                // Returns an empty path if the icon exists but no source was ever set.
+                if (icon != null && icon.Source != null)
                     return icon.Source.ToString();
                 return "";
             }
