@@ -73,7 +73,7 @@ namespace BraveRex
             // This suffix is appended to every product subfolder, so each release year gets its
             // own data folders beside the others.
             string yearSuffix = "" + GetApplicationYear();
-            CommonAssemblyName = "" + yearSuffix;
+            CommonAssemblyName = CommonAssemblyName + yearSuffix;
 
             _appSubfolders = new Dictionary<AppType, string>();
             // Keys must match the names GetApplicationType resolves to. Types not listed here fall
