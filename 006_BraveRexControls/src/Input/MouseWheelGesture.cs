@@ -39,6 +39,7 @@ namespace BraveRex.Controls.Input
             var mouseWheelEventArgs = inputEventArgs as MouseWheelEventArgs;
 
             if (mouseWheelEventArgs == null) return false;
+            if (Keyboard.Modifiers != Modifiers) return false;
             // None matches any wheel turn in either direction.
             if (MouseWheelDirection == MouseWheelDirection.None) return true;
             // Only the sign of the delta matters; a turn of any size counts, and a zero delta
