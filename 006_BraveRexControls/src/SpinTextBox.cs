@@ -168,17 +168,17 @@ namespace BraveRex.Controls
 		/// The new, unconfirmed, value to be applied to the DecimalPlaces property value.
 		/// </param>
 		/// <returns>
-		/// The value is coerced if the proposed value is less than zero. Otherwise, the original value is returned.
+		/// The value is coerced if the proposed value is less than zero or greater than 15. Otherwise, the original value is returned.
 		/// </returns>
 		protected virtual object OnCoerceDecimalPlaces(int value)
 		{
-			if (value >= 0)
+			if (value >= 0 && value <= 15)
 			{
 				return value;
 			}
 
-			// Returning UnsetValue rejects a negative proposal, so DecimalPlaces keeps its
-			// previous value. It can therefore never be negative when Math.Round reads it.
+			// Returning UnsetValue rejects a proposal outside 0 to 15, so DecimalPlaces keeps its
+			// previous value. It therefore always lies in the range that Math.Round accepts.
 			return DependencyProperty.UnsetValue;
 		}
 
@@ -187,7 +187,7 @@ namespace BraveRex.Controls
 		/// <summary>
 		/// Gets or sets a value indicating how many decimal places are permitted as input. The default is zero.
 		/// </summary>
-		/// <value>Any value that is zero (representing integer input) or greater.</value>
+		/// <value>Any value from zero (representing integer input) to 15.</value>
 		[Bindable(true)]
 		[Category("Behavior")]
 		public int DecimalPlaces

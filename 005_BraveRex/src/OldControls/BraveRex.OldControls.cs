@@ -184,9 +184,9 @@ namespace BraveRex.OldControls
         private static bool IsValidDecimalPlace(object o)
         {
             int dp = (int)o;
-            // The value must be at least DefaultDecimalPlaces, which is 0. Math.Round with a digit
-            // count also rejects values above 15, so larger counts fail when coercion runs.
-            return dp >= DefaultDecimalPlaces;
+            // The value must lie from DefaultDecimalPlaces, which is 0, to 15, the most digits
+            // Math.Round takes.
+            return dp >= DefaultDecimalPlaces && dp <= 15;
         }
 
         /// <summary>
