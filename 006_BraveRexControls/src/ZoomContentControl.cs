@@ -746,9 +746,9 @@ namespace BraveRex.Controls
 			{
 				return;
 			}
-			// Move events that come from child elements are ignored, so the pan point only updates
-			// from events attributed to this control.
-			if (e.Source != this)
+			// Move events are ignored unless the left button is still pressed, so the pan point
+			// updates from this control and its content alike.
+			if (Mouse.LeftButton != MouseButtonState.Pressed)
 			{
 				return;
 			}
@@ -877,15 +877,15 @@ namespace BraveRex.Controls
 			// 0.5. Zero-sized content divides by zero, which gives infinity or NaN in double
 			// arithmetic rather than an exception.
 			double newScale = Math.Min(this.scrollViewer.ActualWidth / desiredSize.Width, this.scrollViewer.ActualHeight / desiredSize.Height);
-			SetValue(ScalePropertyKey, newScale);
-
 			if (this.AutoResetZoom)
 			{
+				SetValue(ScalePropertyKey, newScale);
 				OnResetZoom();
 			}
 			else
 			{
 				OnUpdateZoom(newScale);
+				SetValue(ScalePropertyKey, newScale);
 			}
 
 			// Scale is read back after the zoom reset or update, so the viewbox is resized here
