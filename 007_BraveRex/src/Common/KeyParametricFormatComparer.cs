@@ -34,16 +34,18 @@ namespace BraveRex.Common
             // On a tie, a format missing either dimension sorts after one that has both.
             if (difference == 0)
             {
-                if (x.GetFirstDimension() == null)
+                var xHasBoth = x.GetFirstDimension() != null && x.GetSecondDimension() != null;
+                var yHasBoth = y.GetFirstDimension() != null && y.GetSecondDimension() != null;
+                if (xHasBoth == yHasBoth)
                 {
-                    return 1;
+                    return 0;
                 }
-                return x.GetSecondDimension() == null ? 1 : -1;
+                return xHasBoth ? -1 : 1;
             }
 
-            // Ceiling rounds a positive difference such as 2.4 up to 3, so small positive gaps
+            // Only the sign of the difference is returned, so small gaps of either sign
             // never become 0.
-            return Convert.ToInt32(MathExtensions.Ceiling(difference));
+            return Math.Sign(difference);
         }
 
         /// <summary>
