@@ -147,6 +147,10 @@ namespace BraveRex.Controls
         {
             base.OnMouseLeftButtonUp(e);
 
+            // Mouse input promoted from a stylus or touch is already handled by those handlers.
+            if (e.StylusDevice != null)
+                return;
+
             var position = e.GetPosition(this);
 
             this.PerformHitTesting(new PointHitTestParameters(position));
@@ -155,6 +159,10 @@ namespace BraveRex.Controls
         protected override void OnStylusUp(StylusEventArgs e)
         {
             base.OnStylusUp(e);
+
+            // Touch contacts are handled in OnTouchUp.
+            if (e.StylusDevice.TabletDevice != null && e.StylusDevice.TabletDevice.Type == TabletDeviceType.Touch)
+                return;
 
             var position = e.GetPosition(this);
             this.PerformHitTesting(new PointHitTestParameters(position));
