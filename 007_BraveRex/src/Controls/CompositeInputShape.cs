@@ -144,6 +144,9 @@ namespace BraveRex.Controls
     protected override void OnMouseLeftButtonUp(MouseButtonEventArgs e)
     {
       base.OnMouseLeftButtonUp(e);
+      // Mouse events promoted from a pen or finger were already handled by the stylus or touch override.
+      if (e.StylusDevice != null)
+        return;
       Point hitPoint = e.GetPosition(this);
       OnElementStateChanged(new PointHitTestParameters(hitPoint));
     }
@@ -151,6 +154,9 @@ namespace BraveRex.Controls
     protected override void OnStylusUp(StylusEventArgs e)
     {
       base.OnStylusUp(e);
+      // Finger contacts are handled by OnTouchUp.
+      if (e.StylusDevice.TabletDevice != null && e.StylusDevice.TabletDevice.Type == TabletDeviceType.Touch)
+        return;
       Point hitPoint = e.GetPosition(this);
       OnElementStateChanged(new PointHitTestParameters(hitPoint));
     }
