@@ -732,7 +732,7 @@ namespace BraveRex.Controls
 				var path = (PathGeometry)geometry.GetOutlinedPathGeometry();
 
 				if(path.Figures.Count == 0)
-					path = (PathGeometry)geometry.GetWidenedPathGeometry(Pen).GetOutlinedPathGeometry();
+					path = (PathGeometry)geometry.GetWidenedPathGeometry(pen).GetOutlinedPathGeometry();
 
 				// Every figure becomes its own polyline.
 				foreach(var pf in (path.Figures))

@@ -882,11 +882,10 @@ namespace BraveRex.Controls
             {
                 // Each figure of the outlined geometry becomes its own DXF polyline. The outline
                 // of a geometry that encloses no area has no figures, so in that case the geometry
-                // is first widened and then outlined. Widening uses the shape's own Pen member,
-                // not the pen parameter.
+                // is first widened, with the drawing's pen, and then outlined.
                 PathGeometry g = geometry.GetOutlinedPathGeometry();
                 if (g.Figures.Count == 0)
-                    g = geometry.GetWidenedPathGeometry(Pen).GetOutlinedPathGeometry();
+                    g = geometry.GetWidenedPathGeometry(pen).GetOutlinedPathGeometry();
 
                 var pFigures = g.Figures.GetEnumerator();
                 while (pFigures.MoveNext())
