@@ -296,7 +296,7 @@ namespace BraveRex.Controls
 		protected virtual void OnDimensionStrokeDashOffsetChanged(double oldValue, double newValue)
 		{
 			var dashStyle = dimensionPen.DashStyle;
-			if(dashStyle != null)
+			if(dashStyle != null && !dashStyle.IsFrozen)
 				dashStyle.Offset = newValue;
 			OnDimensionPenChanged();
 		}

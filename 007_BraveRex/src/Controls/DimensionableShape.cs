@@ -383,7 +383,7 @@ namespace BraveRex.Controls
             // With no dash array the offset is only kept in the dependency property, and the pen
             // is left undashed.
             var dashStyle = dimensionPen.DashStyle;
-            if (dashStyle != null)
+            if (dashStyle != null && !dashStyle.IsFrozen)
                 dashStyle.Offset = newValue;
             OnDimensionPenChanged();
         }

@@ -450,9 +450,9 @@ namespace BraveRex.Controls
         protected virtual void OnStrokeDashOffsetChanged(double oldValue, double newValue) {
             var dashStyle = pen.DashStyle;
 
-            // With no dash array there is no dash style, so a new offset is kept only in the
-            // property and used when a dash array is next set.
-            if (dashStyle != null) {
+            // With no dash array the pen holds the shared frozen solid style, so a new offset is
+            // kept only in the property and used when a dash array is next set.
+            if (dashStyle != null && !dashStyle.IsFrozen) {
                 dashStyle.Offset = newValue;
             }
 
@@ -690,6 +690,11 @@ namespace BraveRex.Controls
         protected override void OnMouseLeftButtonUp(MouseButtonEventArgs e) {
             base.OnMouseLeftButtonUp(e);
 
+            // Mouse events promoted from stylus or touch are already tested by those handlers.
+            if (e.StylusDevice != null) {
+                return;
+            }
+
             // Position is taken relative to this shape so it lines up with the container visuals,
             // which are shifted by ZeroOffset.
             var position = e.GetPosition(this);
@@ -699,6 +704,13 @@ namespace BraveRex.Controls
 
         protected override void OnStylusUp(StylusEventArgs e) {
             base.OnStylusUp(e);
+
+            // Touch input is tested in OnTouchUp.
+            var tablet = e.StylusDevice.TabletDevice;
+            if (tablet != null && tablet.Type == TabletDeviceType.Touch) {
+                return;
+            }
+
             HitTest(new PointHitTestParameters(e.GetPosition(this)));
         }
 

@@ -716,9 +716,9 @@ namespace BraveRex.Controls
 
     protected virtual void OnStrokeDashOffsetChanged(double oldValue, double newValue)
     {
-      // With no dash style the offset is only stored in the property; it reaches the pen the next
-      // time StrokeDashArray is set.
-      if (this.pen.DashStyle != null)
+      // With no dash array the pen holds the shared frozen solid style, so the offset is only
+      // stored in the property; it reaches the pen the next time StrokeDashArray is set.
+      if (this.pen.DashStyle != null && !this.pen.DashStyle.IsFrozen)
       {
         this.pen.DashStyle.Offset = newValue;
       }
