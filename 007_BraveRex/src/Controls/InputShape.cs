@@ -904,6 +904,9 @@ namespace BraveRex.Controls
     protected override void OnMouseLeftButtonUp(MouseButtonEventArgs e)
     {
       base.OnMouseLeftButtonUp(e);
+      // Mouse events promoted from a pen or finger were already tested by the stylus or touch override.
+      if (e.StylusDevice != null)
+        return;
 
       Point point = e.GetPosition(this);
       // Left-button release tests the exact pointer position; every result goes through
@@ -919,6 +922,9 @@ namespace BraveRex.Controls
     protected override void OnStylusUp(StylusEventArgs e)
     {
       base.OnStylusUp(e);
+      // Finger contacts are tested by OnTouchUp.
+      if (e.StylusDevice.TabletDevice != null && e.StylusDevice.TabletDevice.Type == TabletDeviceType.Touch)
+        return;
 
       Point point = e.GetPosition(this);
 
