@@ -21,7 +21,7 @@ namespace BraveRex.Controls.Internal
             var difference = MathExtensions.Round(GetLongestSquaredLength(first) - GetLongestSquaredLength(second), BraveRex.Constants.RoundFactor);
 
             if (difference != 0d)
-                return Convert.ToInt32(MathExtensions.Ceiling(difference));
+                return Math.Sign(difference);
 
             // With equal lengths, a pair missing a vector sorts after the other; otherwise -1 is
             // returned, so two distinct pairs never compare equal here.
