@@ -114,7 +114,7 @@ namespace BraveRex.Controls.OldPrimitives
                 // geometry is still enlarged.
                 EnlargeGeometry(startPoint, endPoint, label.AnimationDuration);
             }
-            else if (label.StartPoint != point1 && label.EndPoint != point2)
+            else if (label.StartPoint != point1 || label.EndPoint != point2)
                 label.Edit(point1, point2, label.AnimationDuration);
         }
         /// <summary>Enlarges protrusion of the extension lines.</summary>

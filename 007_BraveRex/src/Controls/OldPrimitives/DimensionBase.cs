@@ -85,7 +85,7 @@ namespace BraveRex.Controls.OldPrimitives
 
                 EnlargeGeometry(lineStartPoint, lineEndPoint, label.AnimationDuration);
             }
-            else if (label.StartPoint != startPoint && label.EndPoint != endPoint)
+            else if (label.StartPoint != startPoint || label.EndPoint != endPoint)
             {
                 label.Edit(startPoint, endPoint, label.AnimationDuration);
             }
