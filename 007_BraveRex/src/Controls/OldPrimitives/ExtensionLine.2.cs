@@ -121,9 +121,9 @@ namespace BraveRex.Controls.OldPrimitives
         public void InitializeGeometries(double protuberance, double exPadding = 0.0)
         {
             Point start = PinPoint.Point;
-            // Connectors is rebuilt from scratch here, but Geometries is appended to and not
-            // cleared.
+            // Connectors and Geometries are rebuilt from scratch here, so old shapes do not pile up.
             Connectors.Clear();
+            Geometries.Clear();
 
             var nodes = Nodes.ToList();
             int i;

@@ -76,8 +76,10 @@ namespace BraveRex.Controls.OldPrimitives
         {
             Point start = PinPoint.Point;
 
-            // Cleared because Add throws on a duplicate key when this runs again.
+            // Cleared because Add throws on a duplicate key when this runs again, and so that old
+            // shapes do not pile up.
             ConnectionGeometries.Clear();
+            Geometries.Clear();
 
             var panels = ConnectionPoints.ToList();
 
