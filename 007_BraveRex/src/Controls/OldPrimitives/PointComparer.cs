@@ -13,9 +13,8 @@ namespace BraveRex.Controls.OldPrimitives
 		public int Compare(Point point1, Point point2)
 		{
 			PinPoint pinPoint = this.pinPoint;
-			// Convert.ToInt32 rounds half to even (2.5 gives 2) and throws OverflowException
-			// outside the int range.
-			return Convert.ToInt32((point1 - pinPoint.Point - (point2 - pinPoint.Point)).LengthSquared);
+			// Orders points by their squared distance to the pin point.
+			return (point1 - pinPoint.Point).LengthSquared.CompareTo((point2 - pinPoint.Point).LengthSquared);
 		}
 	}
 }

@@ -23,13 +23,13 @@ namespace BraveRex.Controls.Primitives
         }
 
         /// <summary>
-        /// Returns the squared length between the two points, truncated to an int by
-        /// Convert.ToInt32.
+        /// Returns the difference of the two points' squared distances to the pin, rounded to an
+        /// int by Convert.ToInt32.
         /// </summary>
         public int Compare(Point point1, Point point2)
         {
             var offset = pinPoint.Point;
-            return Convert.ToInt32((point1 - offset - (point2 - offset)).LengthSquared);
+            return Convert.ToInt32((point1 - offset).LengthSquared - (point2 - offset).LengthSquared);
         }
     }
 }
