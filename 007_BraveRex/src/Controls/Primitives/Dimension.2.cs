@@ -280,6 +280,7 @@ namespace BraveRex.Controls.Primitives
                     // line vectors.
                     ConnectionPoint1.Point = ConnectionPoint1.Point + ExtensionLine1.Vector * distance;
                     ConnectionPoint2.Point = ConnectionPoint2.Point + ExtensionLine2.Vector * distance;
+                    _return = true;
                 }
             }
 

@@ -281,6 +281,7 @@ namespace BraveRex.Controls.Primitives
                 // Both points move the same distance along their own extension-line vectors.
                 CP1().Point = CP1().Point + EL1().Vector * distance;
                 CP2().Point = CP2().Point + EL2().Vector * distance;
+                return true;
             }
             return false;
         }

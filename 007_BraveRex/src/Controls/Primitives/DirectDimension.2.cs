@@ -359,13 +359,13 @@ namespace BraveRex.Controls.Primitives
                 return false;
             }
 
-            // Both ends are pushed along their extension-line vectors by distance. The result is
-            // false on every path, so the change shows only through the moved points.
+            // Both ends are pushed along their extension-line vectors by distance, and true tells
+            // the caller that they moved.
             ConnectionPoint startConnectionPoint = ConnectionPoint1;
             startConnectionPoint.Point = startConnectionPoint.Point + ExtensionLine1.Vector * distance;
             ConnectionPoint endConnectionPoint = ConnectionPoint2;
             endConnectionPoint.Point = endConnectionPoint.Point + ExtensionLine2.Vector * distance;
-            return false;
+            return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

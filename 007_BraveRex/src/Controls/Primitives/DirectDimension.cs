@@ -393,6 +393,7 @@ namespace BraveRex.Controls.Primitives
 
                 var secondPoint = ConnectionPoint2;
                 secondPoint.SetPoint(secondPoint.GetPoint() + ExtensionLine2.GetVector() * distance);
+                isAffected = true;
             }
 
             return isAffected;
