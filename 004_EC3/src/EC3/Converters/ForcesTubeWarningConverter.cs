@@ -27,14 +27,14 @@ namespace EC3.Converters
             }
 
             Type[] types = new Type[8];
-            types[0] = values[0] == null ? null : values[0].GetType();
-            types[1] = values[1] == null ? null : values[1].GetType();
-            types[2] = values[2] == null ? null : values[2].GetType();
-            types[3] = values[3] == null ? null : values[3].GetType();
-            types[4] = values[4] == null ? null : values[4].GetType();
-            types[5] = values[5] == null ? null : values[5].GetType();
-            types[6] = values[6] == null ? null : values[6].GetType();
-            types[7] = values[7] == null ? null : values[7].GetType();
+            types[0] = values[0]?.GetType();
+            types[1] = values[1]?.GetType();
+            types[2] = values[2]?.GetType();
+            types[3] = values[3]?.GetType();
+            types[4] = values[4]?.GetType();
+            types[5] = values[5]?.GetType();
+            types[6] = values[6]?.GetType();
+            types[7] = values[7]?.GetType();
 
             // The check compares exact runtime types, so a bound int or float instead of a double
             // counts as a mismatch and gives true. A binding that is still unresolved also gives

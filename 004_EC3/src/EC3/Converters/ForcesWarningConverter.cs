@@ -31,13 +31,13 @@ namespace EC3.Converters
                 // The values are read by position, in the order passed to AreForcesBalanced.
                 Type[] types = new Type[7];
 
-                types[0] = values[0] == null ? null : values[0].GetType();
-                types[1] = values[1] == null ? null : values[1].GetType();
-                types[2] = values[2] == null ? null : values[2].GetType();
-                types[3] = values[3] == null ? null : values[3].GetType();
-                types[4] = values[4] == null ? null : values[4].GetType();
-                types[5] = values[5] == null ? null : values[5].GetType();
-                types[6] = values[6] == null ? null : values[6].GetType();
+                types[0] = values[0]?.GetType();
+                types[1] = values[1]?.GetType();
+                types[2] = values[2]?.GetType();
+                types[3] = values[3]?.GetType();
+                types[4] = values[4]?.GetType();
+                types[5] = values[5]?.GetType();
+                types[6] = values[6]?.GetType();
 
 
                 //2. the balance is only tested when all sollicitation results are doubles

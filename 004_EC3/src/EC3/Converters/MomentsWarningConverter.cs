@@ -26,9 +26,9 @@ namespace EC3.Converters
                 // The values are read by position, in the order m1, m2, m3.
                 Type[] types = new Type[3];
 
-                types[0] = values[0] == null ? null : values[0].GetType();
-                types[1] = values[1] == null ? null : values[1].GetType();
-                types[2] = values[2] == null ? null : values[2].GetType();
+                types[0] = values[0]?.GetType();
+                types[1] = values[1]?.GetType();
+                types[2] = values[2]?.GetType();
 
                 //The balance is only tested when all sollicitation values are doubles
                 if (types[0] != typeof(Double))

@@ -40,11 +40,8 @@ namespace EC3.Converters
             Type Selector = typeof(BraveRex.Data.MaterialSelector);
 
             // The types must match exactly, so an int or float in a numeric slot counts as invalid
-            // input and the seam is reported as sufficient.
-            if (Array.IndexOf(values, null, 0, 6) >= 0)
-                return true;
-
-            Tipos = new Type[6] { values[0].GetType(), values[1].GetType(), values[2].GetType(), values[3].GetType(), values[4].GetType(), values[5].GetType() };
+            // input and the seam is reported as sufficient; so does a null value, which has no type.
+            Tipos = new Type[6] { values[0]?.GetType(), values[1]?.GetType(), values[2]?.GetType(), values[3]?.GetType(), values[4]?.GetType(), values[5]?.GetType() };
 
             if (Booleano != Tipos[0])
             {
