@@ -96,15 +96,10 @@ namespace BraveRex.Controls.Primitives
         [MethodImpl(MethodImplOptions.NoInlining)]
         void ICollection<DimensionBase>.Add(DimensionBase item)
         {
-            // The contract check is queued on the application dispatcher and runs later, so
-            // Application.Current must be non-null here. The real null rejection is the check
-            // below.
-            Application.Current.Dispatcher.BeginInvoke(
-                DispatcherPriority.Normal,
-                new Action(() => Contract.Requires<ArgumentNullException>(item != null)));
-
+            // The null rejection below doubles as the contract precondition for this overload.
             if (item == null)
                 throw new ArgumentNullException();
+            Contract.EndContractBlock();
 
             // Unlike the public Add, this overload drops the result, so a duplicate is ignored
             // silently.
