@@ -70,8 +70,8 @@ namespace BraveRex.Controls.Primitives
         #region METHODS
 
         /// <summary>
-        /// Keeps both extension lines perpendicular-derived from the same vector. Both must be
-        /// non-null before this is called.
+        /// Keeps both extension lines perpendicular-derived from the same vector. A null extension
+        /// line is skipped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetVectorAndOientations(Vector vector)
@@ -79,8 +79,14 @@ namespace BraveRex.Controls.Primitives
             Vector = vector;
             Orientation = VectorExtensions.Normalise(vector);
             Vector extensionLineVector = GetExtensionLineVector(vector);
-            ExtensionLine1.Vector = extensionLineVector;
-            ExtensionLine2.Vector = extensionLineVector;
+            if (ExtensionLine1 != null)
+            {
+                ExtensionLine1.Vector = extensionLineVector;
+            }
+            if (ExtensionLine2 != null)
+            {
+                ExtensionLine2.Vector = extensionLineVector;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -351,9 +357,8 @@ namespace BraveRex.Controls.Primitives
 
             Point startPoint = ConnectionPoint1.Point;
             // The test area is a zero-height strip running along X from the first connection
-            // point. Size rejects a negative width, so this needs ConnectionPoint2.X >=
-            // ConnectionPoint1.X.
-            Rect dimensionArea = new Rect(startPoint, new Size(ConnectionPoint2.Point.X - ConnectionPoint1.Point.X, 0d));
+            // point to the X of the second, in either order.
+            Rect dimensionArea = new Rect(startPoint, new Point(ConnectionPoint2.Point.X, startPoint.Y));
             if (!GeometryToAvoid.Intersects(dimensionArea))
             {
                 return false;
@@ -362,9 +367,9 @@ namespace BraveRex.Controls.Primitives
             // Both ends are pushed along their extension-line vectors by distance, and true tells
             // the caller that they moved.
             ConnectionPoint startConnectionPoint = ConnectionPoint1;
-            startConnectionPoint.Point = startConnectionPoint.Point + ExtensionLine1.Vector * distance;
+            startConnectionPoint.Point = startConnectionPoint.Point + (ExtensionLine1 != null ? ExtensionLine1.Vector : GetExtensionLineVector(Vector)) * distance;
             ConnectionPoint endConnectionPoint = ConnectionPoint2;
-            endConnectionPoint.Point = endConnectionPoint.Point + ExtensionLine2.Vector * distance;
+            endConnectionPoint.Point = endConnectionPoint.Point + (ExtensionLine2 != null ? ExtensionLine2.Vector : GetExtensionLineVector(Vector)) * distance;
             return true;
         }
 
