@@ -273,9 +273,9 @@ namespace BraveRex.Controls.Primitives
             // An all-zero Rect means there is nothing to avoid.
             if (GeometryToAvoid.Equals(new Rect(0, 0, 0, 0))) return false;
 
-            // Zero-height strip along X only, so any Y difference is ignored. CP2 must not lie
-            // left of CP1, because Size throws on a negative width.
-            Rect rect = new Rect(CP1().Point, new Size(CP2().Point.X - CP1().Point.X, 0));
+            // Zero-height strip along X only, between the points in either order, so any Y
+            // difference is ignored.
+            Rect rect = new Rect(CP1().Point, new Point(CP2().Point.X, CP1().Point.Y));
             if (GeometryToAvoid.Intersects(rect))
             {
                 // Both points move the same distance along their own extension-line vectors.

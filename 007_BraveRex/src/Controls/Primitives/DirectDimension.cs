@@ -382,17 +382,16 @@ namespace BraveRex.Controls.Primitives
 
             Point p1 = ConnectionPoint1.GetPoint();
             Point p2 = ConnectionPoint2.GetPoint();
-            // Zero-height span from p1 along X only. It requires p2.X >= p1.X, since Size rejects
-            // a negative width.
-            var rectangle = new Rect(p1, new Size(p2.X - p1.X, 0));
+            // Zero-height span between p1 and p2 along X only, at the height of p1.
+            var rectangle = new Rect(p1, new Point(p2.X, p1.Y));
 
             if (GeometryToAvoid.Intersects(rectangle))
             {
                 var firstPoint = ConnectionPoint1;
-                firstPoint.SetPoint(firstPoint.GetPoint() + ExtensionLine1.GetVector() * distance);
+                firstPoint.SetPoint(firstPoint.GetPoint() + (ExtensionLine1 != null ? ExtensionLine1.GetVector() : GetExtensionLineVector(Vector)) * distance);
 
                 var secondPoint = ConnectionPoint2;
-                secondPoint.SetPoint(secondPoint.GetPoint() + ExtensionLine2.GetVector() * distance);
+                secondPoint.SetPoint(secondPoint.GetPoint() + (ExtensionLine2 != null ? ExtensionLine2.GetVector() : GetExtensionLineVector(Vector)) * distance);
                 isAffected = true;
             }
 
