@@ -309,8 +309,10 @@ namespace BraveRex.Controls.Primitives
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Boolean Equals(ExtensionLine that)
 		{
-			// A source edit state never equals another through this overload. Equals(object) still
-			// returns true for the same instance.
+			// A source edit state never equals another through this overload. Both overloads
+			// return true for the same instance.
+			if (object.ReferenceEquals(this, that))
+				return true;
 			if (isSource)
 				return false;
 			if (that.isSource)
