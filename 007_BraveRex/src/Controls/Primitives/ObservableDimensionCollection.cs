@@ -54,15 +54,19 @@ namespace BraveRex.Controls.Primitives {
         /// <returns>True if an item was added to the collection</returns>
         public bool AddRange(params DimensionBase[] items) {
             var result = false;
+            var added = new List<DimensionBase>();
             //now add all the current items
             foreach (var o in items) {
-                // The |= keeps result true once any item is added; an empty array returns false
+                // Only items actually added are kept for the event; an empty array returns false
                 // and raises nothing.
-                result |= _collection.Add(o);
+                if (_collection.Add(o)) {
+                    added.Add(o);
+                    result = true;
+                }
             }
             //if there were any items added, raise the Add event
             if (result)
-                OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, items.ToList()));
+                OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, added));
             return result;
         }
 
@@ -109,15 +113,15 @@ namespace BraveRex.Controls.Primitives {
 
         public void SymmetricExceptWith(IEnumerable<DimensionBase> other) {
             _collection.SymmetricExceptWith(other);
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
         public void UnionWith(IEnumerable<DimensionBase> other) {
-            Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (Action)delegate {
-                                                                   Contract.Requires<ArgumentNullException>(!Contract.Exists(other, o => o == null));
-                                                               });
+            var items = other.ToList();
+            if (items.Any(o => o == null)) throw new ArgumentNullException();
             // Reset is raised only if the union added at least one item.
             var count = Count;
-            _collection.UnionWith(other);
+            _collection.UnionWith(items);
             if (count != Count)
                 OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
