@@ -113,6 +113,7 @@ namespace BraveRex.Controls.Primitives
 
 			containerVisuals.Add(container);
 			AddLogicalChild(container);
+			hitTestableShapeParts.Add(container, (IShapePartContainer<IShapePart>)shapeParts);
 
 			return shapeParts;
 		}

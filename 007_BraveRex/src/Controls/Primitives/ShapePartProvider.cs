@@ -48,7 +48,8 @@ namespace BraveRex.Controls.Primitives
             // The Pen property hands out clones of this pen, so callers can change thickness or
             // brush without affecting this instance.
             pen = new Pen();
-            // Only containers registered through AddHitTestableContainer get an entry here.
+            // Only containers made by CreateHitTestableContainer or registered through
+            // AddHitTestableContainer get an entry here.
             // GetShapePart resolves parts only through these entries.
             hitTestableShapeParts = new Dictionary<ContainerVisual, IShapePartContainer<IShapePart>>();
         }
@@ -126,6 +127,7 @@ namespace BraveRex.Controls.Primitives
             var container = shapePartContainer.Container;
             containerVisuals.Add(container);
             AddLogicalChild(container);
+            hitTestableShapeParts.Add(container, (IShapePartContainer<IShapePart>)shapePartContainer);
             return shapePartContainer;
         }
 
