@@ -107,9 +107,8 @@ namespace BraveRex.Controls
         {
             var visual = item.Visual;
             _shapePartVisuals.Insert(index, visual);
-            // Unlike Add, a duplicate name throws here, after the visual has already been
-            // inserted.
-            _shapePartsByName.Add(item.Name, item);
+            // As in Add, a duplicate name replaces the name lookup entry instead of throwing.
+            _shapePartsByName[item.Name] = item;
             _shapePartsByVisual.Add(visual, item);
             _shapePartsSequence.Insert(index, item);
         }
@@ -118,11 +117,15 @@ namespace BraveRex.Controls
         {
             var visual = item.Visual;
 
-            // The visual and lookups are removed before it is known whether the item was in the
-            // sequence. For a foreign part with a matching name, this removes another part's name
-            // entry.
+            // Only a part in the sequence is removed, and the name entry only when it maps to
+            // this part.
+            if (!_shapePartsSequence.Contains(item))
+                return false;
+
             _shapePartVisuals.Remove(visual);
-            _shapePartsByName.Remove(item.Name);
+            T named;
+            if (_shapePartsByName.TryGetValue(item.Name, out named) && named == item)
+                _shapePartsByName.Remove(item.Name);
             _shapePartsByVisual.Remove(visual);
 
             var removed = _shapePartsSequence.Remove(item);
@@ -138,7 +141,9 @@ namespace BraveRex.Controls
             var item = _shapePartsSequence[index];
             var visual = item.Visual;
 
-            _shapePartsByName.Remove(item.Name);
+            T named;
+            if (_shapePartsByName.TryGetValue(item.Name, out named) && named == item)
+                _shapePartsByName.Remove(item.Name);
             _shapePartsByVisual.Remove(visual);
 
             _shapePartsSequence.RemoveAt(index);
