@@ -153,14 +153,16 @@ namespace BraveRex.Controls.Viewers.Markers
 			{
 				return true;
 			}
-			// Equality is only a comparison of hash codes, so markers with the same pair of
-			// segments match whichever slot each segment sits in.
-			return HaveSameHashCode(this, other);
+			// Equality compares the position and the segments themselves, so markers at one position
+			// with the same pair of segments match whichever slot each segment sits in.
+			return HaveEqualValues(this, other);
 		}
 
-		private static bool HaveSameHashCode(CrossMarker left, CrossMarker right)
+		private static bool HaveEqualValues(CrossMarker left, CrossMarker right)
 		{
-			return left.GetHashCode() == right.GetHashCode();
+			return left.GetPosition() == right.GetPosition()
+				&& ((object.Equals(left.GetFirstSegment(), right.GetFirstSegment()) && object.Equals(left.GetSecondSegment(), right.GetSecondSegment()))
+				|| (object.Equals(left.GetFirstSegment(), right.GetSecondSegment()) && object.Equals(left.GetSecondSegment(), right.GetFirstSegment())));
 		}
 
 		public static bool AreEqual(CrossMarker left, CrossMarker right)
@@ -178,7 +180,7 @@ namespace BraveRex.Controls.Viewers.Markers
 			{
 				return false;
 			}
-			return HaveSameHashCode(left, right);
+			return HaveEqualValues(left, right);
 		}
 
 		public static bool operator ==(CrossMarker left, CrossMarker right)
