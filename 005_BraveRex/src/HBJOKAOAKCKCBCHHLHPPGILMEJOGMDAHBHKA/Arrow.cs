@@ -156,9 +156,8 @@ namespace HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA
             {
                 return false;
             }
-            // Equality rests only on hash codes, so two arrows whose Target and Source hash to the
-            // same XOR are treated as equal even when the elements differ.
-            return left.GetHashCode() == right.GetHashCode();
+            // Equality rests on the Target and Source elements, in either slot order.
+            return HaveSameElements(left, right);
         }
 
         public static Boolean operator !=(
@@ -173,7 +172,7 @@ namespace HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA
             {
                 return true;
             }
-            return !(left.GetHashCode() == right.GetHashCode());
+            return !HaveSameElements(left, right);
         }
 
         public bool Equals(Arrow other)
@@ -182,7 +181,7 @@ namespace HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA
             {
                 return false;
             }
-            return GetHashCode() == other.GetHashCode();
+            return HaveSameElements(this, other);
         }
 
         public override int GetHashCode()
@@ -222,5 +221,6 @@ namespace HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA
         internal static Boolean AreSame(Object first, Object second) { return object.ReferenceEquals(first, second); }
         internal static Type GetRuntimeType(Object value) { return value.GetType(); }
         internal static Boolean AreDifferentTypes(Type first, Type second) { return first != second; }
+        internal static Boolean HaveSameElements(Arrow left, Arrow right) { return (object.Equals(left.Target, right.Target) && object.Equals(left.Source, right.Source)) || (object.Equals(left.Target, right.Source) && object.Equals(left.Source, right.Target)); }
     }
 }

@@ -103,14 +103,15 @@ namespace IMNIMMCAOGHFIFOPOAKKJNPFBGCHGIKNGMAK
                 return false;
             if (ReferenceEquals(this, other))
                 return true;
-            // Equality rests only on the hash codes of the attached elements; Position and the
+            // Equality rests only on the attached elements, in either slot order; Position and the
             // drawn lines play no part.
-            return HashEquals(this, other);
+            return HaveSameElements(this, other);
         }
 
-        private static bool HashEquals(PointMarker left, PointMarker right)
+        private static bool HaveSameElements(PointMarker left, PointMarker right)
         {
-            return left.GetHashCode() == right.GetHashCode();
+            return (object.Equals(left.Primary, right.Primary) && object.Equals(left.Secondary, right.Secondary))
+                || (object.Equals(left.Primary, right.Secondary) && object.Equals(left.Secondary, right.Primary));
         }
 
         public static bool AreEqual(PointMarker left, PointMarker right)
@@ -121,7 +122,7 @@ namespace IMNIMMCAOGHFIFOPOAKKJNPFBGCHGIKNGMAK
                 return false;
             if (ReferenceEquals(right, null))
                 return false;
-            return HashEquals(left, right);
+            return HaveSameElements(left, right);
         }
 
         public static bool operator ==(PointMarker left, PointMarker right)
