@@ -9,6 +9,8 @@ namespace CommonControls.CollectionHelpers
 
     public class AutoRefreshCollectionViewSource : CollectionViewSource
     {
+        private readonly List<INotifyPropertyChanged> subscribedItems = new List<INotifyPropertyChanged>();
+
         /// <summary>
         /// The old source is detached before the new one is attached, so items in the old source
         /// stop triggering refreshes of this view.
@@ -70,6 +72,16 @@ namespace CommonControls.CollectionHelpers
             {
                 AddRemovePropertyChangedHandler(e.OldItems, true);
             }
+            else if (e.Action == NotifyCollectionChangedAction.Replace)
+            {
+                AddRemovePropertyChangedHandler(e.OldItems, true);
+                AddRemovePropertyChangedHandler(e.NewItems, false);
+            }
+            else if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                AddRemovePropertyChangedHandler(subscribedItems.ToArray(), true);
+                AddRemovePropertyChangedHandler((IEnumerable)sender, false);
+            }
         }
 
         private void AddRemovePropertyChangedHandler(object o, bool remove)
@@ -85,10 +97,12 @@ namespace CommonControls.CollectionHelpers
                 // A new delegate for the same method and instance compares equal, so this removes
                 // the handler added earlier.
                 notifier.PropertyChanged -= new PropertyChangedEventHandler(SortDescriptionsNotifyPropertyChanged);
+                subscribedItems.Remove(notifier);
             }
             else
             {
                 notifier.PropertyChanged += new PropertyChangedEventHandler(SortDescriptionsNotifyPropertyChanged);
+                subscribedItems.Add(notifier);
             }
         }
 
