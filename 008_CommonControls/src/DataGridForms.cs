@@ -181,15 +181,13 @@ namespace CommonControls
                 // HitRowIndex is updated even when the click misses a row, so it can hold -1
                 // afterwards.
                 this.HitRowIndex = info.RowIndex;
-                // A right-click on a header or empty area gives a negative row index, so no menu
-                // is shown and HitColumnPropertyName keeps its previous value.
-                if (info.RowIndex < 0 || this.contextMenuStrip1.Items == null)
+                // A right-click on a header or empty area gives a negative row or column index, so
+                // no menu is shown and HitColumnPropertyName keeps its previous value.
+                if (info.RowIndex < 0 || info.ColumnIndex < 0 || this.contextMenuStrip1.Items == null)
                 {
                     return;
                 }
 
-                // A negative column index here, such as from a click on the row header, would make
-                // Columns throw.
                 this.HitColumnPropertyName = dg.Columns[info.ColumnIndex].DataPropertyName;
                 // PointToScreen here is the WPF UserControl method, and it is given grid-relative
                 // pixel coordinates; the result is truncated to int for the WinForms Show call.
