@@ -23,13 +23,12 @@ namespace BraveRex.Controls.Primitives
         }
 
         /// <summary>
-        /// Returns the difference of the two points' squared distances to the pin, rounded to an
-        /// int by Convert.ToInt32.
+        /// Compares the squared distances of the two points from the pin point.
         /// </summary>
         public int Compare(Point point1, Point point2)
         {
             var offset = pinPoint.Point;
-            return Convert.ToInt32((point1 - offset).LengthSquared - (point2 - offset).LengthSquared);
+            return (point1 - offset).LengthSquared.CompareTo((point2 - offset).LengthSquared);
         }
     }
 }

@@ -21,9 +21,8 @@ namespace BraveRex.Controls.Primitives
         {
             var p = pinPoint.Point;
 
-            // Squared distances avoid a square root. Convert.ToInt32 rounds, so a difference of at
-            // most 0.5 counts as equal, e.g. 4.3 against 4.0 gives 0.
-            return Convert.ToInt32((point1 - p).LengthSquared - (point2 - p).LengthSquared);
+            // Squared distances avoid a square root.
+            return (point1 - p).LengthSquared.CompareTo((point2 - p).LengthSquared);
         }
 
         #endregion
