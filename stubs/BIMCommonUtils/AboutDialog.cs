@@ -1,5 +1,5 @@
 // Stand-in for the About dialog of the shared utilities library (BIMCommonUtils) that the About
-// menu of EC3 (004) opens: a window that shows the program's title and version.
+// menu of EC3 opens: a window that shows the program's title and version.
 using System.Windows;
 using System.Windows.Controls;
 

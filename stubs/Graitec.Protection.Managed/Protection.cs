@@ -1,4 +1,4 @@
-// Stand-in for the protection (licence) library that LicenseChecker (004) checks the program's
+// Stand-in for the protection (licence) library that LicenseChecker (EC3) checks the program's
 // licence out of. The library can't be had: this stand-in always refuses; it holds no licence,
 // and every checkout fails.
 namespace Graitec.Protection.Managed

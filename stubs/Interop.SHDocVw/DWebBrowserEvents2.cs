@@ -1,5 +1,5 @@
 // Stand-in for the interop assembly of the Windows browser control (type library SHDocVw): its
-// event interface DWebBrowserEvents2, with the events that WebBrowserEx (001) listens to. The
+// event interface DWebBrowserEvents2, with the events that WebBrowserEx (CommunicationComponents) listens to. The
 // Windows browser calls them by their dispatch ids; on a machine without it nothing calls them.
 using System.Runtime.InteropServices;
 

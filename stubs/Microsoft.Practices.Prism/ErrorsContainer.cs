@@ -1,6 +1,6 @@
 // Stand-in for Prism's ErrorsContainer<T> (Microsoft.Practices.Prism.ViewModel), which no registry
 // serves: keeps each property's validation errors and reports a change through the callback given
-// to it. Written from its callers (003 ValidatingViewModel).
+// to it. Written from its callers (BraveRex.Media ValidatingViewModel).
 using System;
 using System.Collections.Generic;
 using System.Linq;

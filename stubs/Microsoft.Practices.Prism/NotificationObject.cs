@@ -1,5 +1,5 @@
 // Stand-in for Prism's NotificationObject (Microsoft.Practices.Prism.ViewModel), which no registry
-// serves: a base that raises PropertyChanged. Written from its callers (003 ValidatingViewModel).
+// serves: a base that raises PropertyChanged. Written from its callers (BraveRex.Media ValidatingViewModel).
 using System.ComponentModel;
 
 namespace Microsoft.Practices.Prism.ViewModel

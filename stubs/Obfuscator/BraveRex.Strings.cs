@@ -1,4 +1,4 @@
-// Stand-in for the other string helpers that the obfuscator put into BraveRex (005) under other
+// Stand-in for the other string helpers that the obfuscator put into BraveRex under other
 // names: like the string method in Helpers.cs they return no hidden text (an empty string);
 // nothing is decoded. StringHelper's bool check answers from this part's table, as the one in
 // Helpers.cs does.

@@ -1,4 +1,4 @@
-// Stand-in for the obfuscator's type helpers in BraveRex (005): a token resolves to the type that
+// Stand-in for the obfuscator's type helpers in BraveRex: a token resolves to the type that
 // it names in this part's own metadata, and the instance start-up call does nothing.
 namespace CGDPJFGPFALNEKJNPJPKNMCKLDHNCOCHCFNK
 {

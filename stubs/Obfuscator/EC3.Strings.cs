@@ -1,4 +1,4 @@
-// Stand-in for the other string helpers that the obfuscator put into EC3 (004): like the
+// Stand-in for the other string helpers that the obfuscator put into EC3: like the
 // string method in Helpers.cs they return no hidden text (an empty string); nothing is decoded.
 internal static class EncryptedStrings
 {

@@ -1,5 +1,5 @@
 // Stand-in for SgmlReader (namespace Sgml), the reader that turns HTML into an XML node stream,
-// which no registry serves here. Only the members that 005's XExtensions calls: DocType,
+// which no registry serves here. Only the members that BraveRex's XExtensions calls: DocType,
 // CaseFolding, InputStream and the XmlReader it is read through. The HTML is parsed leniently by
 // HtmlAgilityPack (unclosed tags, unquoted attributes, HTML entities), written out as XML and read
 // back through a plain XmlReader.

@@ -1,4 +1,4 @@
-// Stand-in for System.Data.SQLite, the SQLite provider that the databases (005 Database) open:
+// Stand-in for System.Data.SQLite, the SQLite provider that the databases (BraveRex Database) open:
 // no served version loads under Mono on both x64 and arm64. It has the members those classes call
 // and hands each on to Microsoft.Data.Sqlite.
 using System.Data;

@@ -1,5 +1,5 @@
-// Stand-in for the program's update server, which UpdatesHelper (001) asks whether a newer version
-// exists, and for the licence server behind the licence pages of LicenseMode (001). The servers
+// Stand-in for the program's update server, which UpdatesHelper (CommunicationComponents) asks whether a newer version
+// exists, and for the licence server behind the licence pages of LicenseMode (CommunicationComponents). The servers
 // can't be had: this one runs on this machine (the program's Settings.xml points at it). It
 // decides from its own setting of the latest version: the update check
 // (/updates/?ver=...&lang=...&updUI=) gets "1" when that is newer than the version asked about,

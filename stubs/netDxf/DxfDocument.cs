@@ -1,7 +1,7 @@
 // Stand-in for the netDxf library (DXF export), which no registry serves: a drawing that keeps the
 // entities its callers add (lines, circles, polylines, texts on named layers) and saves them as an
 // ASCII DXF file (R12 form: LTYPE and LAYER tables, then the ENTITIES section). Written from its
-// callers (007 DimensionableShape), with only the members they use.
+// callers (BraveRex.Primitives DimensionableShape), with only the members they use.
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;

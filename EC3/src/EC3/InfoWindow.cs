@@ -5,7 +5,7 @@ namespace EC3
 {
     /// <summary>
     /// The licence information window that the License menu opens: it shows the licence status and
-    /// the activation pages of LicenseMode (001) for the program's settings.
+    /// the activation pages of LicenseMode (CommunicationComponents) for the program's settings.
     /// </summary>
     public class InfoWindow : Window
     {
