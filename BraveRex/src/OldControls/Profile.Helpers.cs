@@ -24,37 +24,37 @@ namespace BraveRex.OldControls
         // The obfuscator's small helpers that the pieces call: the start-up call, the default
         // brushes, the path's mouse handlers and the figure and segment additions.
 
-        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL() { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
+        private static void Initialize() { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
 
-        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object profile) { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
+        private static void Initialize(object profile) { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
 
-        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Path path, MouseEventHandler handler) { path.MouseEnter += handler; }
+        private static void AddMouseEnterHandler(Path path, MouseEventHandler handler) { path.MouseEnter += handler; }
 
-        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(PathFigure figure, Point startPoint) { figure.StartPoint = startPoint; }
+        private static void SetStartPoint(PathFigure figure, Point startPoint) { figure.StartPoint = startPoint; }
 
-        private static void tq(Path path, MouseEventHandler handler) { path.MouseLeave += handler; }
+        private static void AddMouseLeaveHandler(Path path, MouseEventHandler handler) { path.MouseLeave += handler; }
 
-        private static void tr(Path path, MouseButtonEventHandler handler) { path.MouseDown += handler; }
+        private static void AddMouseDownHandler(Path path, MouseButtonEventHandler handler) { path.MouseDown += handler; }
 
-        private static Brush tc() { return Brushes.Black; }
+        private static Brush BlackBrush() { return Brushes.Black; }
 
-        private static Brush td() { return Brushes.LightGray; }
+        private static Brush LightGrayBrush() { return Brushes.LightGray; }
 
-        private static Brush te() { return Brushes.Red; }
+        private static Brush RedBrush() { return Brushes.Red; }
 
-        private static object tj(object geometry) { return ((PathGeometry)geometry).Figures; }
+        private static object GetFigures(object geometry) { return ((PathGeometry)geometry).Figures; }
 
-        private static void ue(object figures, object figure) { ((PathFigureCollection)figures).Add((PathFigure)figure); }
+        private static void AddFigure(object figures, object figure) { ((PathFigureCollection)figures).Add((PathFigure)figure); }
 
-        private static void uf(object segments, object segment) { ((PathSegmentCollection)segments).Add((PathSegment)segment); }
+        private static void AddSegment(object segments, object segment) { ((PathSegmentCollection)segments).Add((PathSegment)segment); }
 
-        private static void un(object figure, bool isClosed) { ((PathFigure)figure).IsClosed = isClosed; }
+        private static void SetClosed(object figure, bool isClosed) { ((PathFigure)figure).IsClosed = isClosed; }
 
         // The obfuscator's opaque predicates: the branches they guard are those the shape
         // builders take for every view.
-        private static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() { return true; }
+        private static bool AlwaysTrue() { return true; }
 
-        private static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL() { return false; }
+        private static bool AlwaysFalse() { return false; }
 
         /// <summary>
         /// Top view of an angle: the leg seen from above as a strip of the given width, and the

@@ -154,9 +154,9 @@ namespace BraveRex.OldControls
       this.direction = Profile.Direction.Right;
       // The casts to SolidColorBrush throw InvalidCastException if these helpers ever return a
       // different Brush type.
-      this.strokeBrush = (System.Windows.Media.SolidColorBrush)tc();
-      this.fillBrush = (System.Windows.Media.SolidColorBrush)td();
-      this.highlightBrush = (System.Windows.Media.SolidColorBrush)te();
+      this.strokeBrush = (System.Windows.Media.SolidColorBrush)BlackBrush();
+      this.fillBrush = (System.Windows.Media.SolidColorBrush)LightGrayBrush();
+      this.highlightBrush = (System.Windows.Media.SolidColorBrush)RedBrush();
       // Every shape, geometry, figure and transform is created here before the InsertionPoint and
       // TransformOrigin assignments below. Property setters that touch them must find them
       // non-null.
@@ -183,7 +183,7 @@ namespace BraveRex.OldControls
       // This call receives the object before InsertionPoint, TransformOrigin and the dimensions
       // are set. Anything it reads from the profile sees the values assigned above, not the final
       // ones.
-      AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+      Initialize(this);
       this.InsertionPoint = insertPoint;
       // The transform origin starts at the insertion point, so rotation and scaling pivot about
       // the point where the profile was placed.
@@ -201,9 +201,9 @@ namespace BraveRex.OldControls
       this.shapeName = ShapeNames.Profile;
       // Handlers attach only to profilePath. Mouse events on outlinePath or the axes do not reach
       // these handlers.
-      AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.profilePath, new MouseEventHandler(NormalPath_MouseEnter));
-      tq(this.profilePath, new MouseEventHandler(NormalPath_MouseLeave));
-      tr(this.profilePath, new MouseButtonEventHandler(Profile_MouseEnter));
+      AddMouseEnterHandler(this.profilePath, new MouseEventHandler(NormalPath_MouseEnter));
+      AddMouseLeaveHandler(this.profilePath, new MouseEventHandler(NormalPath_MouseLeave));
+      AddMouseDownHandler(this.profilePath, new MouseButtonEventHandler(Profile_MouseEnter));
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -212,15 +212,15 @@ namespace BraveRex.OldControls
       // This uses the same early-return guard as the other constructor, with a different argument.
       if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(424))
         return;
-      AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
+      Initialize();
       this.isHighlighted = false;
       this.angle = 0.0;
       this.scaleX = 1.0;
       this.scaleY = 1.0;
       this.direction = Profile.Direction.Right;
-      this.strokeBrush = (System.Windows.Media.SolidColorBrush)tc();
-      this.fillBrush = (System.Windows.Media.SolidColorBrush)td();
-      this.highlightBrush = (System.Windows.Media.SolidColorBrush)te();
+      this.strokeBrush = (System.Windows.Media.SolidColorBrush)BlackBrush();
+      this.fillBrush = (System.Windows.Media.SolidColorBrush)LightGrayBrush();
+      this.highlightBrush = (System.Windows.Media.SolidColorBrush)RedBrush();
       this.profilePath = new System.Windows.Shapes.Path();
       this.outlinePath = new System.Windows.Shapes.Path();
       this.pathGeometry = new System.Windows.Media.PathGeometry();
@@ -241,7 +241,7 @@ namespace BraveRex.OldControls
       this.paths = new EC3Collection<System.Windows.Shapes.Path>();
       this.offsetX = 0.0;
       this.offsetY = 0.0;
-      AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+      Initialize(this);
       this.InsertionPoint = insertPoint;
       this.TransformOrigin = insertPoint;
       this.IDType = id_type;
@@ -256,9 +256,9 @@ namespace BraveRex.OldControls
       this.viewType = Profile.ViewType.Section;
       this.IsEndGaped = true;
       this.shapeName = ShapeNames.Profile;
-      AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.profilePath, new MouseEventHandler(NormalPath_MouseEnter));
-      tq(this.profilePath, new MouseEventHandler(NormalPath_MouseLeave));
-      tr(this.profilePath, new MouseButtonEventHandler(Profile_MouseEnter));
+      AddMouseEnterHandler(this.profilePath, new MouseEventHandler(NormalPath_MouseEnter));
+      AddMouseLeaveHandler(this.profilePath, new MouseEventHandler(NormalPath_MouseLeave));
+      AddMouseDownHandler(this.profilePath, new MouseButtonEventHandler(Profile_MouseEnter));
     }
   }
 }

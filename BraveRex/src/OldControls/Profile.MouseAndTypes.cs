@@ -14,9 +14,9 @@ namespace BraveRex.OldControls
 
             // Hovering restyles the same path in place with a new stroke brush, a 2-unit stroke
             // and a fill, so its geometry stays unchanged.
-            MGGOLIOJJNOFEBBFILNGCEIJDDHKIAGKNPLM.Stroke = NNBCCPHDHPALLMGOCMDJHMCHMCIJLPLPEKJB;
-            MGGOLIOJJNOFEBBFILNGCEIJDDHKIAGKNPLM.StrokeThickness = 2;
-            MGGOLIOJJNOFEBBFILNGCEIJDDHKIAGKNPLM.Fill = ODCAIOMHFMACNCMKLOIAODNHAJELDMMAKPAP;
+            profilePath.Stroke = strokeBrush;
+            profilePath.StrokeThickness = 2;
+            profilePath.Fill = fillBrush;
         }
 
         void NormalPath_MouseLeave(object sender, MouseEventArgs e)

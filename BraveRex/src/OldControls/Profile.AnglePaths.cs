@@ -24,13 +24,13 @@ namespace BraveRex.OldControls
         private void RenderPath(PathFigure pathFigure, Point startPoint, Size geometrySize1, Size geometrySize2, double lineLengthHalf, double yOffSet, double yOffset2, double itemWidthHalf, double rightDemarcatorOffSet)
         {
             // Begin at the path figure start.
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(pathFigure.StartPoint);
+            this.points.Add(pathFigure.StartPoint);
 
             // Create a point object to the right of the start point.
             Point point = new Point(startPoint.X + yOffSet, startPoint.Y);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             LineSegment lineSegment = new LineSegment(point, true);
@@ -42,7 +42,7 @@ namespace BraveRex.OldControls
             point = new Point(point.X, point.Y + lineLengthHalf);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             lineSegment = new LineSegment(point, true);
@@ -51,10 +51,10 @@ namespace BraveRex.OldControls
             pathFigure.Segments.Add(lineSegment);
 
             // Move up and to the left.
-            point = new Point(point.X - LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN, point.Y + LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN);
+            point = new Point(point.X - toeRadius, point.Y + toeRadius);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a clockwise arc segment using Geometry Size 2.
             ArcSegment arcSegment = new ArcSegment(point, geometrySize2, 90, false, SweepDirection.Clockwise, true);
@@ -68,7 +68,7 @@ namespace BraveRex.OldControls
             point = new Point(point.X - yOffset2, point.Y);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             lineSegment = new LineSegment(point, true);
@@ -77,10 +77,10 @@ namespace BraveRex.OldControls
             pathFigure.Segments.Add(lineSegment);
 
             // Move up and to the left.
-            point = new Point(point.X - ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI, point.Y + ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI);
+            point = new Point(point.X - rootRadius, point.Y + rootRadius);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a counterclockwise arc segment using Geometry Size 1.
             arcSegment = new ArcSegment(point, geometrySize1, 90, false, SweepDirection.Counterclockwise, true);
@@ -92,7 +92,7 @@ namespace BraveRex.OldControls
             point = new Point(point.X, point.Y + itemWidthHalf);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             lineSegment = new LineSegment(point, true);
@@ -102,10 +102,10 @@ namespace BraveRex.OldControls
             pathFigure.Segments.Add(lineSegment);
 
             // Move up and to the left.
-            point = new Point(point.X - LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN, point.Y + LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN);
+            point = new Point(point.X - toeRadius, point.Y + toeRadius);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a clockwise arc segment using Geometry Size 2.
             arcSegment = new ArcSegment(point, geometrySize2, 90, false, SweepDirection.Clockwise, true);
@@ -116,7 +116,7 @@ namespace BraveRex.OldControls
             point = new Point(point.X - rightDemarcatorOffSet, point.Y);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             lineSegment = new LineSegment(point, true);
@@ -125,10 +125,10 @@ namespace BraveRex.OldControls
             pathFigure.Segments.Add(lineSegment);
 
             // Move down and to the left.
-            point = new Point(point.X - LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN, point.Y - LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN);
+            point = new Point(point.X - toeRadius, point.Y - toeRadius);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a clockwise arc segment using Geometry Size 2.
             arcSegment = new ArcSegment(point, geometrySize2, 90, false, SweepDirection.Clockwise, true);
@@ -141,7 +141,7 @@ namespace BraveRex.OldControls
             point = new Point(point.X, point.Y - itemWidthHalf);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             lineSegment = new LineSegment(point, true);
@@ -149,10 +149,10 @@ namespace BraveRex.OldControls
             pathFigure.Segments.Add(lineSegment);
 
             // Move down and to the left.
-            point = new Point(point.X - ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI, point.Y - ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI);
+            point = new Point(point.X - rootRadius, point.Y - rootRadius);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a counterclockwise arc segment using Geometry Size 1.
             arcSegment = new ArcSegment(point, geometrySize1, 90, false, SweepDirection.Counterclockwise, true);
@@ -163,7 +163,7 @@ namespace BraveRex.OldControls
             point = new Point(point.X - yOffset2, point.Y);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             lineSegment = new LineSegment(point, true);
@@ -171,10 +171,10 @@ namespace BraveRex.OldControls
             pathFigure.Segments.Add(lineSegment);
 
             // Move down and to the left.
-            point = new Point(point.X - LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN, point.Y - LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN);
+            point = new Point(point.X - toeRadius, point.Y - toeRadius);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a clockwise arc segment using Geometry Size 2.
             arcSegment = new ArcSegment(point, geometrySize2, 90, false, SweepDirection.Clockwise, true);
@@ -188,22 +188,22 @@ namespace BraveRex.OldControls
             #region Centre lines
 
             // Create the horizontal centre line through the first point.
-            Point leftPoint = new Point(BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].X - ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / 2, BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].Y);
+            Point leftPoint = new Point(this.points[0].X - this.width / 2, this.points[0].Y);
             // Index 0 is pathFigure.StartPoint only if the points list was empty before this call.
             // Earlier entries would move both centre lines. Each line is centred on that point,
             // with half its length on each side.
-            Point rightPoint = new Point(BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].X + ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / 2, BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].Y);
+            Point rightPoint = new Point(this.points[0].X + this.width / 2, this.points[0].Y);
             // This field is also assigned by FinalendRender and UpperPathRender, so the last of
             // these calls decides which centre line is kept.
-            EOLOBBNLNIKBLGLHDEBIOKDKMBIKILDHBCOE = new DashedLine(leftPoint, rightPoint);
+            axisX = new DashedLine(leftPoint, rightPoint);
 
             // Create the vertical centre line through the first point.
-            Point bottomPoint = new Point(BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].X, BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].Y - IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
-            // The vertical line spans IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF in total, half below
+            Point bottomPoint = new Point(this.points[0].X, this.points[0].Y - this.height / 2);
+            // The vertical line spans this.height in total, half below
             // and half above point 0.
-            Point topPoint = new Point(BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].X, BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].Y + IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
+            Point topPoint = new Point(this.points[0].X, this.points[0].Y + this.height / 2);
             // This field is replaced on every call and is not added to.
-            DNDIFGDADPFNPOJNJPPPGGCLNIBDBLCINOMC = new DashedLine(bottomPoint, topPoint);
+            axisY = new DashedLine(bottomPoint, topPoint);
 
             #endregion
         }
@@ -216,16 +216,16 @@ namespace BraveRex.OldControls
         private void FinalendRender(PathFigure pathFigure, Point startPoint)
         {
             // Create the end start point to the right of and below the start point.
-            Point endStartPoint = new Point(startPoint.X + IFKFBGBJMAMAJGLMICKNNFPMOFENHOFMGMEN, startPoint.Y - ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / 2);
+            Point endStartPoint = new Point(startPoint.X + extraLength, startPoint.Y - this.width / 2);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(endStartPoint);
+                this.points.Add(endStartPoint);
 
             // Move back to the left.
-            Point point = new Point(endStartPoint.X - IFKFBGBJMAMAJGLMICKNNFPMOFENHOFMGMEN, endStartPoint.Y);
+            Point point = new Point(endStartPoint.X - extraLength, endStartPoint.Y);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Create a line segment to the point.
             LineSegment lineSegment = new LineSegment(point, true);
@@ -237,10 +237,10 @@ namespace BraveRex.OldControls
             pathFigure.Segments.Add(lineSegment);
 
             // Move up by the end width.
-            point = new Point(point.X, point.Y + ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
+            point = new Point(point.X, point.Y + this.width);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             lineSegment = new LineSegment(point, true);
@@ -253,7 +253,7 @@ namespace BraveRex.OldControls
             point = new Point(point.X + Length, point.Y);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             lineSegment = new LineSegment(point, true);
@@ -265,14 +265,14 @@ namespace BraveRex.OldControls
             pathFigure.IsClosed = false;
 
             // Create the centre line of the end.
-            Point centreStart = new Point(BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[1].X, BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[1].Y + ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / 2);
+            Point centreStart = new Point(this.points[1].X, this.points[1].Y + this.width / 2);
             // The line runs along the middle of the end. For example, with startPoint (0,0), an
             // offset of 10 and an end width of 4, the corners are (10,-2), (0,-2), (0,2) and
             // (Length,2), and the centre line runs from (0,0) to (10,0). This holds only if the
             // points list was empty before the call.
-            Point centreEnd = new Point(BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].X, BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].Y + ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / 2);
+            Point centreEnd = new Point(this.points[0].X, this.points[0].Y + this.width / 2);
             // This overwrites any centre line set by RenderPath or UpperPathRender.
-            EOLOBBNLNIKBLGLHDEBIOKDKMBIKILDHBCOE = new DashedLine(centreStart, centreEnd);
+            axisX = new DashedLine(centreStart, centreEnd);
         }
 
         /// <summary>
@@ -284,16 +284,16 @@ namespace BraveRex.OldControls
         private void UpperPathRender(PathFigure pathFigure, PathFigure finalPathFigure, Point startPoint)
         {
             // Create the path start point to the right of and below the start point.
-            Point pathStartPoint = new Point(startPoint.X + IFKFBGBJMAMAJGLMICKNNFPMOFENHOFMGMEN, startPoint.Y - IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
+            Point pathStartPoint = new Point(startPoint.X + extraLength, startPoint.Y - this.height / 2);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(pathStartPoint);
+                this.points.Add(pathStartPoint);
 
             // Move back to the left.
-            Point point = new Point(pathStartPoint.X - IFKFBGBJMAMAJGLMICKNNFPMOFENHOFMGMEN, pathStartPoint.Y);
+            Point point = new Point(pathStartPoint.X - extraLength, pathStartPoint.Y);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Create a line segment to the point.
             LineSegment lineSegment = new LineSegment(point, true);
@@ -305,14 +305,14 @@ namespace BraveRex.OldControls
             pathFigure.Segments.Add(lineSegment);
 
             // Move up by the height.
-            point = new Point(point.X, point.Y + IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
+            point = new Point(point.X, point.Y + this.height);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             lineSegment = new LineSegment(point, true);
-            // The height here is the full IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF. The start was
+            // The height here is the full this.height. The start was
             // placed half of it below, so the path is centred vertically on startPoint.
             pathFigure.Segments.Add(lineSegment);
 
@@ -320,7 +320,7 @@ namespace BraveRex.OldControls
             point = new Point(point.X + Length, point.Y);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the point.
             lineSegment = new LineSegment(point, true);
@@ -332,24 +332,24 @@ namespace BraveRex.OldControls
             pathFigure.IsClosed = false;
 
             // Create the finish start point above the path start point.
-            point = new Point(pathStartPoint.X, pathStartPoint.Y + GDFLFKAJNKNFCKGMJNFKNKIGJIJPNLCJHNHG);
+            point = new Point(pathStartPoint.X, pathStartPoint.Y + flangeThickness);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Begin the finish path figure at the point.
             finalPathFigure.StartPoint = point;
 
             // Move back to the left.
-            point = new Point(point.X - IFKFBGBJMAMAJGLMICKNNFPMOFENHOFMGMEN, point.Y);
+            point = new Point(point.X - extraLength, point.Y);
 
                 // Add the point object to the points list.
-                BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+                this.points.Add(point);
 
             // Add a line segment to the finish path figure.
             lineSegment = new LineSegment(point, true);
             // The finish figure is a single horizontal edge placed
-            // GDFLFKAJNKNFCKGMJNFKNKIGJIJPNLCJHNHG above the start edge. Its two corners come
+            // flangeThickness above the start edge. Its two corners come
             // after the first four in the points list.
             finalPathFigure.Segments.Add(lineSegment);
 
@@ -357,12 +357,12 @@ namespace BraveRex.OldControls
             finalPathFigure.IsClosed = false;
 
             // Create the centre line.
-            Point centreStart = new Point(BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[1].X, BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[1].Y + IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
+            Point centreStart = new Point(this.points[1].X, this.points[1].Y + this.height / 2);
             // Indices 0 and 1 refer to this method's first two points only when the list was empty
             // on entry. The line runs along the vertical middle of the lower figure.
-            Point centreEnd = new Point(BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].X, BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0].Y + IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
+            Point centreEnd = new Point(this.points[0].X, this.points[0].Y + this.height / 2);
             // This replaces any earlier centre line stored in the same field.
-            EOLOBBNLNIKBLGLHDEBIOKDKMBIKILDHBCOE = new DashedLine(centreStart, centreEnd);
+            axisX = new DashedLine(centreStart, centreEnd);
         }
     }
 }

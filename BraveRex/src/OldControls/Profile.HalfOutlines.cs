@@ -28,31 +28,31 @@ namespace BraveRex.OldControls
             }
 
             // Each arc's radius matches the offset used for its end point. Inner arcs move by
-            // LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN on both axes and outer arcs by
-            // ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI, so each arc spans exactly a quarter circle.
-            innerSize = new Size(LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN, LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN);
-            outerSize = new Size(ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI, ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI);
+            // toeRadius on both axes and outer arcs by
+            // rootRadius, so each arc spans exactly a quarter circle.
+            innerSize = new Size(toeRadius, toeRadius);
+            outerSize = new Size(rootRadius, rootRadius);
 
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(figure, start);
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(start);
+            SetStartPoint(figure, start);
+            this.points.Add(start);
 
             point = new Point(start.X + width, start.Y);
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(point);
+            this.points.Add(point);
 
             // A fresh Point is passed to each segment because point keeps being mutated; Point is
             // a struct, so the segment keeps its own value either way.
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
+            AddSegment(figure.Segments, line);
             point.Y += height;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
+            AddSegment(figure.Segments, line);
             // The segment added next runs to the point computed here, so every coordinate change
             // must come before the segment that uses it.
-            point.X -= LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN;
-            point.Y += LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            point.X -= toeRadius;
+            point.Y += toeRadius;
+            this.points.Add(new Point(point.X, point.Y));
 
             arc = new ArcSegment(
             new Point(point.X, point.Y),
@@ -62,17 +62,17 @@ namespace BraveRex.OldControls
             SweepDirection.Clockwise,
             true);
 
-            uf(figure.Segments, arc);
+            AddSegment(figure.Segments, arc);
             point.X -= span;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
+            AddSegment(figure.Segments, line);
             // ra is used as the offset here while the following arc uses outerSize. The arc only
-            // closes as a quarter circle when ra equals ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI.
+            // closes as a quarter circle when ra equals rootRadius.
             point.X -= ra;
             point.Y += ra;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             arc = new ArcSegment(
             new Point(point.X, point.Y),
@@ -82,17 +82,17 @@ namespace BraveRex.OldControls
             SweepDirection.Counterclockwise,
             true);
 
-            uf(figure.Segments, arc);
+            AddSegment(figure.Segments, arc);
             // Example: with start (0,0), width 10, height 5 and radii of 1, the points reach
             // (10,0) and then (10,5) before the first arc ends at (9,6).
             point.Y += length;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
-            point.X += ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI;
-            point.Y += ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            AddSegment(figure.Segments, line);
+            point.X += rootRadius;
+            point.Y += rootRadius;
+            this.points.Add(new Point(point.X, point.Y));
 
             arc = new ArcSegment(
             new Point(point.X, point.Y),
@@ -102,15 +102,15 @@ namespace BraveRex.OldControls
             SweepDirection.Counterclockwise,
             true);
 
-            uf(figure.Segments, arc);
+            AddSegment(figure.Segments, arc);
             point.X += span;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
-            point.X += LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN;
-            point.Y += LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            AddSegment(figure.Segments, line);
+            point.X += toeRadius;
+            point.Y += toeRadius;
+            this.points.Add(new Point(point.X, point.Y));
 
             arc = new ArcSegment(
             new Point(point.X, point.Y),
@@ -120,21 +120,21 @@ namespace BraveRex.OldControls
             SweepDirection.Clockwise,
             true);
 
-            uf(figure.Segments, arc);
+            AddSegment(figure.Segments, arc);
             point.Y += height;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
+            AddSegment(figure.Segments, line);
             point.X -= width;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
+            AddSegment(figure.Segments, line);
 
             // Closes the figure, so the last point joins back to start without an explicit closing
             // segment.
-            un(figure, true);
+            SetClosed(figure, true);
 
             // Runs last because AddCenterLines reads element 0 of the point list, which is filled
             // here.
@@ -143,7 +143,7 @@ namespace BraveRex.OldControls
 
         /// <summary>
         /// This mirrors the downward trace but starts with the full
-        /// IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF rise, then goes back down by height and steps in -Y
+        /// this.height rise, then goes back down by height and steps in -Y
         /// afterwards.
         /// </summary>
         private void DrawUpwardProfile(PathFigure figure, Point start, double height, double width, double span, double length) {
@@ -157,38 +157,38 @@ namespace BraveRex.OldControls
                 return;
             }
 
-            innerSize = new Size(LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN, LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN);
-            outerSize = new Size(ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI, ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI);
+            innerSize = new Size(toeRadius, toeRadius);
+            outerSize = new Size(rootRadius, rootRadius);
 
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(figure, start);
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(start);
+            SetStartPoint(figure, start);
+            this.points.Add(start);
 
             point = new Point(start.X + width, start.Y);
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
-            // This rise uses IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF rather than height, and that
+            AddSegment(figure.Segments, line);
+            // This rise uses this.height rather than height, and that
             // same value sets the vertical centre line's length.
-            point.Y += IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            point.Y += this.height;
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            // These segments are added with Segments.Add directly rather than through uf.
+            // These segments are added with Segments.Add directly rather than through AddSegment.
             figure.Segments.Add(line);
             point.X -= width;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
+            AddSegment(figure.Segments, line);
             point.Y -= height;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
-            point.X += LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN;
-            point.Y -= LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            AddSegment(figure.Segments, line);
+            point.X += toeRadius;
+            point.Y -= toeRadius;
+            this.points.Add(new Point(point.X, point.Y));
 
             arc = new ArcSegment(
             new Point(point.X, point.Y),
@@ -198,15 +198,15 @@ namespace BraveRex.OldControls
             SweepDirection.Clockwise,
             true);
 
-            uf(figure.Segments, arc);
+            AddSegment(figure.Segments, arc);
             point.X += span;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
-            point.X += ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI;
-            point.Y -= ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            AddSegment(figure.Segments, line);
+            point.X += rootRadius;
+            point.Y -= rootRadius;
+            this.points.Add(new Point(point.X, point.Y));
 
             arc = new ArcSegment(
             new Point(point.X, point.Y),
@@ -216,15 +216,15 @@ namespace BraveRex.OldControls
             SweepDirection.Counterclockwise,
             true);
 
-            uf(figure.Segments, arc);
+            AddSegment(figure.Segments, arc);
             point.Y -= length;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
-            point.X -= ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI;
-            point.Y -= ICJBJPPEKANHLLFEAHKFHMABDLJNNGIFHDMI;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            AddSegment(figure.Segments, line);
+            point.X -= rootRadius;
+            point.Y -= rootRadius;
+            this.points.Add(new Point(point.X, point.Y));
 
             arc = new ArcSegment(
             new Point(point.X, point.Y),
@@ -234,15 +234,15 @@ namespace BraveRex.OldControls
             SweepDirection.Counterclockwise,
             true);
 
-            uf(figure.Segments, arc);
+            AddSegment(figure.Segments, arc);
             point.X -= span;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            this.points.Add(new Point(point.X, point.Y));
 
             line = new LineSegment(new Point(point.X, point.Y), true);
-            uf(figure.Segments, line);
-            point.X -= LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN;
-            point.Y -= LCPKNJLJCOEPPMMOFKDCHMMOPDDJAMDFGCKN;
-            BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ.Add(new Point(point.X, point.Y));
+            AddSegment(figure.Segments, line);
+            point.X -= toeRadius;
+            point.Y -= toeRadius;
+            this.points.Add(new Point(point.X, point.Y));
 
             arc = new ArcSegment(
             new Point(point.X, point.Y),
@@ -252,11 +252,11 @@ namespace BraveRex.OldControls
             SweepDirection.Clockwise,
             true);
 
-            // The last arc ends in the same place a final segment would, and un closes the figure
+            // The last arc ends in the same place a final segment would, and SetClosed closes the figure
             // back to start.
             figure.Segments.Add(arc);
 
-            un(figure, true);
+            SetClosed(figure, true);
 
             AddCenterLines();
         }
@@ -272,19 +272,19 @@ namespace BraveRex.OldControls
             Point verticalStart;
             Point verticalEnd;
 
-            first = BELJIIEFMMDNFBBNKKBJKOKCNIPGNCJGMFPJ[0];
+            first = this.points[0];
 
             // The horizontal line is centred on first. Example: with first.X 10 and a length of
             // 40, it runs from 10 - 20 = -10 to 10 + 20 = 30.
-            horizontalStart = new Point(first.X - ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / 2, first.Y);
-            horizontalEnd = new Point(first.X + ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / 2, first.Y);
-            EOLOBBNLNIKBLGLHDEBIOKDKMBIKILDHBCOE = new DashedLine(horizontalStart, horizontalEnd);
+            horizontalStart = new Point(first.X - this.width / 2, first.Y);
+            horizontalEnd = new Point(first.X + this.width / 2, first.Y);
+            axisX = new DashedLine(horizontalStart, horizontalEnd);
 
             // The vertical line is centred the same way using
-            // IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF; each call replaces any earlier line.
-            verticalStart = new Point(first.X, first.Y - IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
-            verticalEnd = new Point(first.X, first.Y + IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
-            DNDIFGDADPFNPOJNJPPPGGCLNIBDBLCINOMC = new DashedLine(verticalStart, verticalEnd);
+            // this.height; each call replaces any earlier line.
+            verticalStart = new Point(first.X, first.Y - this.height / 2);
+            verticalEnd = new Point(first.X, first.Y + this.height / 2);
+            axisY = new DashedLine(verticalStart, verticalEnd);
         }
         
         #endregion
