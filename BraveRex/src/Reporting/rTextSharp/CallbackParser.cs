@@ -35,59 +35,59 @@ namespace BraveRex.Reporting.rTextSharp
 
                 tag = (string)GetElementName(node);
                 if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20970))
-                    KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP = false;
+                    inContent = false;
 
                 proceed = true;
                 if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20982))
                 {
                     HandleElement(node);
-                    DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL = false;
+                    inTable = false;
                     proceed = false;
                 }
-                if (DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL)
+                if (inTable)
                     proceed = HandleElement(node);
                 if (!proceed)
                     return;
 
-                if (!KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20996))
+                if (!inContent && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20996))
                 {
                     PEJCDBILGPLFHOEDNHNCIDKFJGDOEMMJPNML = false;
                 }
                 else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21010))
                 {
-                    // FEGH holds the largest font size seen in the current paragraph (raised at
-                    // 464, reset to 0 at 241). While it is still 0, the default size from DODF is
+                    // fixedLineHeight holds the largest font size seen in the current paragraph (raised at
+                    // 464, reset to 0 at 241). While it is still 0, the default size from GetCurrentFontSize is
                     // used, so an empty paragraph still gets a sensible leading.
                     float fontSize = fixedLineHeight > 0f ? fixedLineHeight : GetCurrentFontSize();
                     float leading = 0f;
-                    // PDF output uses the factor reduced by GKGG, except while DMFP is set.
-                    // Example: a font size of 12 gives 12 * ODHL for RTF, or 12 * (ODHL - GKGG)
+                    // PDF output uses the factor reduced by pdfLeadingReduction, except while inTable is set.
+                    // Example: a font size of 12 gives 12 * leadingFactor for RTF, or 12 * (leadingFactor - pdfLeadingReduction)
                     // for plain PDF.
-                    if (currentFormat != CallbackParser.eGenerate.egPDF || DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL)
+                    if (currentFormat != CallbackParser.eGenerate.egPDF || inTable)
                         leading = fontSize * leadingFactor;
                     else
-                        leading = fontSize * (leadingFactor - GKGGOGBFLGCFAFNIEGPMFPNHABEACOOAIJMP);
+                        leading = fontSize * (leadingFactor - pdfLeadingReduction);
 
                     // Leading is set on both paragraphs before they are handed off, because after
                     // 104 and 128 this code keeps no reference to them.
-                    if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                        SetLeading((object)OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, leading);
-                    if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                        SetLeading((object)OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, leading);
+                    if (currentParagraph != null)
+                        SetLeading((object)currentParagraph, leading);
+                    if (previewParagraph != null)
+                        SetLeading((object)previewParagraph, leading);
 
-                    // The finished paragraph goes to MPNC first, then EDIC, and only otherwise
-                    // becomes pending in NLGL. A pending paragraph is added to the document only
+                    // The finished paragraph goes to rtfCell first, then pdfCell, and only otherwise
+                    // becomes pending in pendingSpacer. A pending paragraph is added to the document only
                     // when the next paragraph opens (183) or a line is drawn (303).
                     if (currentReport != null)
                     {
                         if (rtfCell != null)
                         {
-                            if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                            if (currentParagraph != null)
                             {
-                                // The space-after spacer in FGGK must follow its paragraph, so it
+                                // The space-after spacer in pendingElement must follow its paragraph, so it
                                 // is added right after it and cleared, so that it is not added
                                 // twice.
-                                AddToCell(rtfCell, OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL);
+                                AddToCell(rtfCell, currentParagraph);
                                 if (pendingElement != null)
                                 {
                                     AddToCell(rtfCell, pendingElement);
@@ -97,8 +97,8 @@ namespace BraveRex.Reporting.rTextSharp
                         }
                         else if (pdfCell != null)
                         {
-                            if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                                AddElementToCell(pdfCell, OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL);
+                            if (currentParagraph != null)
+                                AddElementToCell(pdfCell, currentParagraph);
                         }
                         else
                         {
@@ -106,36 +106,36 @@ namespace BraveRex.Reporting.rTextSharp
                             if (currentFormat == CallbackParser.eGenerate.egRTF || currentFormat == CallbackParser.eGenerate.egRTFPreview)
                             {
                                 document = (Document)GetRtfDocument(currentReport);
-                                if (document != null && OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                                    pendingSpacer = OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL;
+                                if (document != null && currentParagraph != null)
+                                    pendingSpacer = currentParagraph;
                             }
                             else if (currentFormat == CallbackParser.eGenerate.egPDF)
                             {
                                 document = currentReport.PDFDocument;
-                                if (document != null && OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                                    pendingSpacer = OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL;
+                                if (document != null && currentParagraph != null)
+                                    pendingSpacer = currentParagraph;
                             }
                         }
                     }
 
                     // Clearing the reference ends the paragraph, so any text that arrives before
                     // the next paragraph opens is not appended to it.
-                    OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
+                    currentParagraph = null;
 
-                    // The preview paragraph is handled on its own path. It goes to OBPD if that is
-                    // set; otherwise, in RTF preview, it waits in BNCN until the next paragraph or
+                    // The preview paragraph is handled on its own path. It goes to previewCell if that is
+                    // set; otherwise, in RTF preview, it waits in previewSpacer until the next paragraph or
                     // line.
                     if (currentReportSimple != null)
                     {
                         if (previewCell != null)
                         {
-                            if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                            if (previewParagraph != null)
                             {
-                                AddToCell(previewCell, OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH);
+                                AddToCell(previewCell, previewParagraph);
                                 if (previewPendingElement != null)
                                 {
-                                    // The preview spacer is added to MPNC, not OBPD, even though
-                                    // its paragraph went to OBPD just above.
+                                    // The preview spacer is added to rtfCell, not previewCell, even though
+                                    // its paragraph went to previewCell just above.
                                     AddToCell(rtfCell, previewPendingElement);
                                     previewPendingElement = null;
                                 }
@@ -144,19 +144,19 @@ namespace BraveRex.Reporting.rTextSharp
                         else if (currentFormat == CallbackParser.eGenerate.egRTFPreview)
                         {
                             Document previewDocument = (Document)GetRtfDocument(currentReportSimple);
-                            if (previewDocument != null && OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                                previewSpacer = OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH;
+                            if (previewDocument != null && previewParagraph != null)
+                                previewSpacer = previewParagraph;
                         }
                     }
 
-                    OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
+                    previewParagraph = null;
                 }
                 else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21016)
                     || tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21026))
                 {
                     // This ends the raised or lowered text mode that was switched on at 259 or
                     // 265.
-                    MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN = false;
+                    inShiftedText = false;
                 }
                 else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21036))
                 {
@@ -165,20 +165,20 @@ namespace BraveRex.Reporting.rTextSharp
                     // with empty stacks would make Pop throw.
                     enabledStack.Pop();
                     levelStack.Pop();
-                    MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Pop();
+                    blockNameStack.Pop();
                     // The flag pushed at 946 records whether a replacer was pushed at 941. The
                     // replacer stack is popped only in that case, so a lookup that found nothing
                     // does not take off the parent's replacer.
-                    if (BMNLEFEJJLGEPJFAOMPBEJFELJJBOBFEBADA.Pop())
-                        CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Pop();
+                    if (replacerPushedStack.Pop())
+                        replacerStack.Pop();
                 }
 
-                if (!KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21054))
+                if (!inContent && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21054))
                 {
                     // This pops the state that was pushed for the tag when it opened. The result
                     // of NotEqual is shown in a message box, so a mismatch is reported to the user
                     // instead of being corrected.
-                    CallbackParser.StyleEntry closedState = OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Pop();
+                    CallbackParser.StyleEntry closedState = styleStack.Pop();
                     if (NotEqual(closedState.GetName(), tag))
                         ShowMessage(GetWrongParseOperationText(), GetParseErrorText(), System.Windows.MessageBoxButton.OK);
                 }
@@ -189,31 +189,31 @@ namespace BraveRex.Reporting.rTextSharp
             // (34, 41).
             tag = (string)GetElementName(node);
             if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20098))
-                KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP = true;
+                inContent = true;
             if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20110))
-                DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL = true;
+                inTable = true;
 
             proceed = true;
-            if (DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL)
+            if (inTable)
                 proceed = HandleElement(node);
             if (!proceed)
                 return;
 
             // A new state inherits the style bits and font size of the state on top of the stack.
-            // The defaults LNCA and OMCP are used only when the stack is empty.
+            // The defaults defaultFontStyle and defaultFontSize are used only when the stack is empty.
             CallbackParser.StyleEntry state = new CallbackParser.StyleEntry(tag);
-            if (OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Count <= 0)
+            if (styleStack.Count <= 0)
             {
-                state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(new int?(LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP));
-                state.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(new float?(OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE));
+                state.SetStyle(new int?(defaultFontStyle));
+                state.SetSize(new float?(defaultFontSize));
             }
             else
             {
-                state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Peek().JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK());
-                state.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Peek().NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK());
+                state.SetStyle(styleStack.Peek().GetStyle());
+                state.SetSize(styleStack.Peek().GetSize());
             }
 
-            if (!KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20124))
+            if (!inContent && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20124))
             {
                 PEJCDBILGPLFHOEDNHNCIDKFJGDOEMMJPNML = true;
             }
@@ -228,7 +228,7 @@ namespace BraveRex.Reporting.rTextSharp
                         Document document = (Document)GetRtfDocument(currentReport);
                         if (document != null)
                         {
-                            // For RTF the pending space-after spacer (FGGK) is added right after
+                            // For RTF the pending space-after spacer (pendingElement) is added right after
                             // its paragraph. PDF has no such spacer, because there the spacing is
                             // set on the paragraph itself (767).
                             AddToDocument(document, pendingSpacer);
@@ -268,25 +268,25 @@ namespace BraveRex.Reporting.rTextSharp
                     }
                 }
 
-                // RTF preview builds two paragraphs side by side: OOEH for the report and OPAG for
-                // the preview. Other outputs build only OOEH.
+                // RTF preview builds two paragraphs side by side: currentParagraph for the report and previewParagraph for
+                // the preview. Other outputs build only currentParagraph.
                 if (currentFormat == CallbackParser.eGenerate.egRTFPreview)
                 {
-                    OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = new Paragraph();
-                    // When CGGN is set (975, 982), creating one paragraph is skipped once and the
+                    currentParagraph = new Paragraph();
+                    // When reuseTable is set (975, 982), creating one paragraph is skipped once and the
                     // flag is reset. This is how a hidden block swallows the paragraph that
                     // follows it.
                     if (reuseTable)
                         reuseTable = false;
                     else
-                        OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = new Paragraph();
+                        previewParagraph = new Paragraph();
                 }
                 else
                 {
                     if (reuseTable)
                         reuseTable = false;
                     else
-                        OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = new Paragraph();
+                        currentParagraph = new Paragraph();
                 }
 
                 // This resets the largest font size for the new paragraph, so 55 and 372 fall back
@@ -298,29 +298,29 @@ namespace BraveRex.Reporting.rTextSharp
                 // These tags OR a bit (1, 2 or 4) into the parent's style value, so nested tags
                 // add up. For example, bits 1 and 2 set in the parent give 3. Peek needs a parent
                 // state on the stack; only the default case at 166 guards against an empty one.
-                state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Peek().JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK() | 1);
+                state.SetStyle(styleStack.Peek().GetStyle() | 1);
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20150))
             {
-                state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Peek().JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK() | 2);
+                state.SetStyle(styleStack.Peek().GetStyle() | 2);
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20156))
             {
-                state.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Peek().JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK() | 4);
+                state.SetStyle(styleStack.Peek().GetStyle() | 4);
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20162))
             {
-                CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH = GetCurrentFontSize();
+                shiftedFontSize = GetCurrentFontSize();
                 // The offset is negative here and positive at 264, both scaled from the current
-                // default size. It is applied to each chunk at 598 and 605 while MFEK is set.
-                NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA = -(CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH * FCGFFMANMBLFMCECNDJFKJIJDPOENIMMKFAB);
-                MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN = true;
+                // default size. It is applied to each chunk at 598 and 605 while inShiftedText is set.
+                textRise = -(shiftedFontSize * lowerFactor);
+                inShiftedText = true;
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20172))
             {
-                CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH = GetCurrentFontSize();
-                NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA = CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH * INDHGLJDKPICEPJALBAPKHCBCEDCDFMGGLIC;
-                MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN = true;
+                shiftedFontSize = GetCurrentFontSize();
+                textRise = shiftedFontSize * raiseFactor;
+                inShiftedText = true;
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20182))
             {
@@ -330,40 +330,40 @@ namespace BraveRex.Reporting.rTextSharp
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20200))
             {
-                if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                if (currentParagraph != null)
                 {
                     if (currentFormat == CallbackParser.eGenerate.egRTF || currentFormat == CallbackParser.eGenerate.egRTFPreview)
                     {
                         // The string added depends on whether the paragraph is still empty (GetListCount ==
                         // 0), so a paragraph that has no content yet gets a different break than
                         // one that already has text.
-                        if (GetListCount(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
-                            AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20208), GetCurrentFont()));
+                        if (GetListCount(currentParagraph) == 0)
+                            AddToPhrase(currentParagraph, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20208), GetCurrentFont()));
                         else
-                            AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20216), GetCurrentFont()));
+                            AddToPhrase(currentParagraph, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20216), GetCurrentFont()));
                     }
                     else if (currentFormat == CallbackParser.eGenerate.egPDF)
                     {
-                        if (GetListCount(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
-                            AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20222), GetCurrentFont()));
+                        if (GetListCount(currentParagraph) == 0)
+                            AddToPhrase(currentParagraph, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20222), GetCurrentFont()));
                         else
-                            AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20232), GetCurrentFont()));
+                            AddToPhrase(currentParagraph, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20232), GetCurrentFont()));
                     }
                 }
 
-                if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                if (previewParagraph != null)
                 {
-                    if (GetListCount(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL) == 0)
-                        AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20238), GetCurrentFont()));
+                    if (GetListCount(currentParagraph) == 0)
+                        AddToPhrase(currentParagraph, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20238), GetCurrentFont()));
                     else
-                        AddToPhrase(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20246), GetCurrentFont()));
+                        AddToPhrase(previewParagraph, new Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20246), GetCurrentFont()));
                 }
             }
             else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20252))
             {
                 // A line is drawn only when no paragraph is open. Pending paragraphs are flushed
                 // first so the line appears after them.
-                if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL == null)
+                if (currentParagraph == null)
                 {
                     if (pendingSpacer != null)
                     {
@@ -440,7 +440,7 @@ namespace BraveRex.Reporting.rTextSharp
                         float fontSize = fixedLineHeight > 0f ? fixedLineHeight : GetCurrentFontSize();
                         float leading = 0f;
                         if (currentFormat == CallbackParser.eGenerate.egPDF)
-                            leading = fontSize * (leadingFactor - GKGGOGBFLGCFAFNIEGPMFPNHABEACOOAIJMP);
+                            leading = fontSize * (leadingFactor - pdfLeadingReduction);
                         else
                             leading = fontSize * leadingFactor;
 
@@ -475,18 +475,18 @@ namespace BraveRex.Reporting.rTextSharp
                         }
                         else
                         {
-                            // Without a PdfWriter (RTF), the line is made by repeating the ODOL
+                            // Without a PdfWriter (RTF), the line is made by repeating the lineCharacter
                             // character. For example, a lineWidth of 270 with a character width of
                             // 6 gives 45 characters. If one character is wider than the line,
                             // nothing is added.
                             BaseFont baseFont = (BaseFont)GetBaseFont(lineFont);
-                            float charWidth = GetWidthPoint((object)baseFont, ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA, baseSize);
+                            float charWidth = GetWidthPoint((object)baseFont, lineCharacter, baseSize);
                             int charCount = (int)(lineWidth / charWidth);
                             if (charCount > 0)
                             {
                                 char[] chars = new char[charCount];
                                 for (int index = 0; index < charCount; index++)
-                                    chars[index] = ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA;
+                                    chars[index] = lineCharacter;
                                 Paragraph lineParagraph = new Paragraph(new string(chars), lineFont);
                                 SetAlignment((object)lineParagraph, 1);
                                 SetLeading((object)lineParagraph, leading);
@@ -508,7 +508,7 @@ namespace BraveRex.Reporting.rTextSharp
 
                         // A new state is pushed for each matching attribute. Its family and size
                         // come from the style or from defaults, and its style bits are reset to
-                        // LNCA rather than inherited.
+                        // defaultFontStyle rather than inherited.
                         CallbackParser.StyleEntry fontState = new CallbackParser.StyleEntry(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20330));
                         string styleText = attribute.Second;
 
@@ -526,19 +526,19 @@ namespace BraveRex.Reporting.rTextSharp
                             // shorter than two characters makes Substring throw.
                             string value = fontSizeText.Substring(0, fontSizeText.Length - 2);
                             value = ReductionDecimalFormat(value);
-                            fontState.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(new float?(StrToFloat(value)));
+                            fontState.SetSize(new float?(StrToFloat(value)));
                         }
                         else
                         {
-                            fontState.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(new float?(OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE));
+                            fontState.SetSize(new float?(defaultFontSize));
                         }
 
-                        fontState.PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(new int?(LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP));
-                        ApplyFont(fontState, GetFont((object)OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, fontState.NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK().Value, fontState.JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK().Value));
-                        OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Push(fontState);
+                        fontState.SetStyle(new int?(defaultFontStyle));
+                        ApplyFont(fontState, GetFont((object)reportFactory, fontState.GetSize().Value, fontState.GetStyle().Value));
+                        styleStack.Push(fontState);
                     }
                 }
-                else if (KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20416))
+                else if (inContent && tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20416))
                 {
                     foreach (Pair<string, string> attribute in node)
                     {
@@ -555,13 +555,13 @@ namespace BraveRex.Reporting.rTextSharp
                         // through the state stack.
                         Font textFont = new Font(currentFont);
                         string text = attribute.Second;
-                        StringReplacer replacer = CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Peek();
+                        StringReplacer replacer = replacerStack.Peek();
                         // Indexed replacement is used only inside an active block with an index
                         // above -1. If the named or indexed replacer is missing, the replacer on
                         // top of the stack is kept.
                         if (enabledStack.Peek() && levelStack.Peek() > -1)
                         {
-                            StringReplacer namedReplacer = (StringReplacer)GetDynamicBlockByName(replacer, MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek());
+                            StringReplacer namedReplacer = (StringReplacer)GetDynamicBlockByName(replacer, blockNameStack.Peek());
                             if (namedReplacer != null)
                             {
                                 StringReplacer indexedReplacer = (StringReplacer)GetDynamicBlockByNum(namedReplacer, levelStack.Peek());
@@ -589,8 +589,8 @@ namespace BraveRex.Reporting.rTextSharp
                                     // null makes 509 skip the text.
                                     if (colored == null || GetColoredText(colored) == null)
                                     {
-                                        OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
-                                        OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
+                                        currentParagraph = null;
+                                        previewParagraph = null;
                                         textFont = null;
                                         break;
                                     }
@@ -610,13 +610,13 @@ namespace BraveRex.Reporting.rTextSharp
 
                         // After a run that had a colour, the next run with no colour gets colour 0
                         // once. This keeps the previous colour from carrying over.
-                        if (GetFontColor(textFont) == null && LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN)
+                        if (GetFontColor(textFont) == null && previousRunColored)
                         {
-                            LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN = false;
+                            previousRunColored = false;
                             SetFontColor(textFont, new Color(0));
                         }
 
-                        if (!MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN)
+                        if (!inShiftedText)
                         {
                             Font chunkFont = textFont;
                             bool underline = false;
@@ -645,32 +645,32 @@ namespace BraveRex.Reporting.rTextSharp
                             if (underline)
                             {
                                 float size = chunkFont.Size;
-                                chunk.SetUnderline(LHBDCPCJKMGPGMFGJHCINIICDPCMFGCPHEJJ * size, CGPDIFCIIFNHINNDJHKDOEIBOGGJLFKGKGKG * size);
+                                chunk.SetUnderline(underlineThicknessFactor * size, underlinePositionFactor * size);
                             }
                             if (bold)
                             {
                                 float size = chunkFont.Size;
-                                chunk.SetHorizontalScaling(JFMLGEAJLOMPEJBEGPOHMHFHHPKKBPMEMALN);
-                                SetTextRenderMode((object)chunk, 2, size * LFLBPFOBGJDENJLDNMHHFIGNEGPIMDCEBKHB, GetFontColor(textFont));
+                                chunk.SetHorizontalScaling(boldScaling);
+                                SetTextRenderMode((object)chunk, 2, size * boldStrokeFactor, GetFontColor(textFont));
                             }
 
                             // The same chunk object is added to both paragraphs.
-                            if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                                AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, chunk);
-                            if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                                AddToPhrase(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, chunk);
+                            if (currentParagraph != null)
+                                AddToPhrase(currentParagraph, chunk);
+                            if (previewParagraph != null)
+                                AddToPhrase(previewParagraph, chunk);
                         }
                         else
                         {
                             // The font is resized only when it still has the size saved at 257 or
                             // 263, and never for RTF.
-                            if (textFont.Size == CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH && currentFormat != CallbackParser.eGenerate.egRTF)
+                            if (textFont.Size == shiftedFontSize && currentFormat != CallbackParser.eGenerate.egRTF)
                             {
                                 textFont = new Font(textFont);
-                                SetFontSize(textFont, CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH * ICCLLEEPHLOECGMCHFBLAHHDALEFGPAKDKIA);
+                                SetFontSize(textFont, shiftedFontSize * shiftedSizeFactor);
                             }
 
-                            if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                            if (currentParagraph != null)
                             {
                                 Font chunkFont = textFont;
                                 bool underline = false;
@@ -695,30 +695,30 @@ namespace BraveRex.Reporting.rTextSharp
                                 if (underline)
                                 {
                                     float size = chunkFont.Size;
-                                    chunk.SetUnderline(LHBDCPCJKMGPGMFGJHCINIICDPCMFGCPHEJJ * size, CGPDIFCIIFNHINNDJHKDOEIBOGGJLFKGKGKG * size);
+                                    chunk.SetUnderline(underlineThicknessFactor * size, underlinePositionFactor * size);
                                 }
                                 if (bold)
                                 {
                                     float size = chunkFont.Size;
-                                    chunk.SetHorizontalScaling(JFMLGEAJLOMPEJBEGPOHMHFHHPKKBPMEMALN);
-                                    SetTextRenderMode((object)chunk, 2, size * LFLBPFOBGJDENJLDNMHHFIGNEGPIMDCEBKHB, GetFontColor(textFont));
+                                    chunk.SetHorizontalScaling(boldScaling);
+                                    SetTextRenderMode((object)chunk, 2, size * boldStrokeFactor, GetFontColor(textFont));
                                 }
-                                SetTextRise(chunk, NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA);
-                                AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, chunk);
+                                SetTextRise(chunk, textRise);
+                                AddToPhrase(currentParagraph, chunk);
                             }
 
-                            if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                            if (previewParagraph != null)
                             {
                                 // The preview chunk uses the plain text font, without the PDF
                                 // underline and bold emulation, but gets the same vertical offset.
                                 Chunk previewChunk = new Chunk(text, textFont);
-                                SetTextRise(previewChunk, NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA);
-                                AddToPhrase(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, previewChunk);
+                                SetTextRise(previewChunk, textRise);
+                                AddToPhrase(previewParagraph, previewChunk);
                             }
                         }
 
                         if (GetFontColor(textFont) != null)
-                            LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN = true;
+                            previousRunColored = true;
                     }
                 }
                 else if (tag == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20458))
@@ -789,14 +789,14 @@ namespace BraveRex.Reporting.rTextSharp
 
                         string fontFamily = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20612));
                         if (fontFamily != null)
-                            state.AGCLPFLBKIACMJDLDBMJBMBOKKNCIGJHEJJK(fontFamily);
+                            state.SetFamily(fontFamily);
 
                         string fontSizeText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20638));
                         if (fontSizeText != null)
                         {
                             value = fontSizeText.Substring(0, fontSizeText.Length - 2);
                             value = ReductionDecimalFormat(value);
-                            state.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(new float?(StrToFloat(value)));
+                            state.SetSize(new float?(StrToFloat(value)));
                         }
 
                         // Alignment defaults to 0 and becomes 1 or 2 for the two matched values.
@@ -821,8 +821,8 @@ namespace BraveRex.Reporting.rTextSharp
                             if (value == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20726)
                                 && currentFormat != CallbackParser.eGenerate.egPDF)
                             {
-                                OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
-                                OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
+                                currentParagraph = null;
+                                previewParagraph = null;
                             }
                         }
 
@@ -830,21 +830,21 @@ namespace BraveRex.Reporting.rTextSharp
                         if (modeText != null && modeText == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20750))
                         {
                             // In RTF preview only the preview paragraph is dropped. Elsewhere, the
-                            // report paragraph is dropped only while NHCM is set.
+                            // report paragraph is dropped only while honorHiddenTables is set.
                             if (currentFormat == CallbackParser.eGenerate.egRTFPreview)
-                                OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
+                                previewParagraph = null;
                             else if (honorHiddenTables)
-                                OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
+                                currentParagraph = null;
                         }
 
-                        if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                        if (currentParagraph != null)
                         {
                             if (hasFirstLineIndent)
-                                SetFirstLineIndent(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, firstLineIndent);
+                                SetFirstLineIndent(currentParagraph, firstLineIndent);
                             if (hasLeftIndent)
-                                SetIndentationLeft(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, leftIndent);
+                                SetIndentationLeft(currentParagraph, leftIndent);
                             if (hasRightIndent)
-                                SetIndentationRight(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, rightIndent);
+                                SetIndentationRight(currentParagraph, rightIndent);
 
                             if (hasSpaceBefore)
                             {
@@ -870,7 +870,7 @@ namespace BraveRex.Reporting.rTextSharp
                                 }
                                 else if (currentFormat == CallbackParser.eGenerate.egPDF)
                                 {
-                                    SetSpacingBefore(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, spaceBefore);
+                                    SetSpacingBefore(currentParagraph, spaceBefore);
                                 }
                             }
 
@@ -882,7 +882,7 @@ namespace BraveRex.Reporting.rTextSharp
                                     spacerFont = new Font(spacerFont);
                                     SetFontSize(spacerFont, spaceAfter);
                                     // The space-after spacer cannot be added yet, because its
-                                    // paragraph is not finished. It waits in FGGK and is added
+                                    // paragraph is not finished. It waits in pendingElement and is added
                                     // right after the paragraph when that paragraph is flushed
                                     // (73, 190, 310).
                                     pendingElement = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20768), spacerFont);
@@ -890,26 +890,26 @@ namespace BraveRex.Reporting.rTextSharp
                                 }
                                 else if (currentFormat == CallbackParser.eGenerate.egPDF)
                                 {
-                                    SetSpacingAfter(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, spaceAfter);
+                                    SetSpacingAfter(currentParagraph, spaceAfter);
                                 }
                             }
 
-                            OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL.Alignment = alignment;
+                            currentParagraph.Alignment = alignment;
                         }
 
-                        if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
+                        if (previewParagraph != null)
                         {
                             if (hasFirstLineIndent)
-                                SetFirstLineIndent(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, firstLineIndent);
+                                SetFirstLineIndent(previewParagraph, firstLineIndent);
                             if (hasLeftIndent)
-                                SetIndentationLeft(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, leftIndent);
+                                SetIndentationLeft(previewParagraph, leftIndent);
                             if (hasRightIndent)
-                                SetIndentationRight(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, rightIndent);
+                                SetIndentationRight(previewParagraph, rightIndent);
 
                             if (hasSpaceBefore)
                             {
                                 // Preview spacing always uses spacer paragraphs. Space before goes
-                                // to OBPD if set, otherwise straight to the preview document.
+                                // to previewCell if set, otherwise straight to the preview document.
                                 Document previewDocument = (Document)GetRtfDocument(currentReportSimple);
                                 if (previewDocument != null && spaceBefore != 0f)
                                 {
@@ -930,13 +930,13 @@ namespace BraveRex.Reporting.rTextSharp
                                 Font spacerFont = GetCurrentFont();
                                 spacerFont = new Font(spacerFont);
                                 spacerFont.Size = spaceAfter;
-                                // This is kept in DCPE and added after the preview paragraph is
+                                // This is kept in previewPendingElement and added after the preview paragraph is
                                 // flushed (113, 217, 337).
                                 previewPendingElement = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20780), spacerFont);
                                 ((Phrase)previewPendingElement).Leading = 0f;
                             }
 
-                            SetAlignment((object)OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, alignment);
+                            SetAlignment((object)previewParagraph, alignment);
                         }
                     }
                 }
@@ -948,7 +948,7 @@ namespace BraveRex.Reporting.rTextSharp
                         byte[] imageBytes = null;
                         // The path as rewritten by the outermost replacer is tried first, and the
                         // original path is used only if the rewritten one fails the ImageStoreContains check.
-                        string replacedPath = (string)GetReplacementImage(CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Last(), imagePath);
+                        string replacedPath = (string)GetReplacementImage(replacerStack.Last(), imagePath);
                         if (replacedPath != null && ImageStoreContains(replacedPath))
                             imageBytes = (byte[])GetStoredImage(GetReportImages(), replacedPath);
                         else if (ImageStoreContains(imagePath))
@@ -961,9 +961,9 @@ namespace BraveRex.Reporting.rTextSharp
                             try
                             {
                                 Image image = (Image)GetImageFromBytes(imageBytes);
-                                // IGKK is applied as a percentage scale first. The width check
+                                // imageScalePercent is applied as a percentage scale first. The width check
                                 // below then scales again only if the result is still too wide.
-                                ScalePercent(image, IGKKINABHDMPEPNIJMCDFLENFPGIJOCOEDAP);
+                                ScalePercent(image, imageScalePercent);
                                 if (rtfCell != null)
                                 {
                                     AddToCell(rtfCell, image);
@@ -974,14 +974,14 @@ namespace BraveRex.Reporting.rTextSharp
                                 {
                                     AddElementToCell(pdfCell, image);
                                 }
-                                else if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                                else if (currentParagraph != null)
                                 {
-                                    // Example: availableWidth = 400, image width 800, IGKK = 100
+                                    // Example: availableWidth = 400, image width 800, imageScalePercent = 100
                                     // gives 400 / 800 * 1 * 100 = 50 percent.
-                                    float availableWidth = PIOJKOHJDOJEOGJMPPJHDFEHFCDHICKKECNN - OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL.FirstLineIndent;
+                                    float availableWidth = imageAreaWidth - currentParagraph.FirstLineIndent;
                                     if (GetPlainWidth(image) > availableWidth)
                                     {
-                                        float scale = availableWidth / GetPlainWidth(image) * (IGKKINABHDMPEPNIJMCDFLENFPGIJOCOEDAP / 100f) * 100f;
+                                        float scale = availableWidth / GetPlainWidth(image) * (imageScalePercent / 100f) * 100f;
                                         ScalePercent(image, scale);
                                     }
                                     // In PDF, an image that does not fit the rest of the page
@@ -991,12 +991,12 @@ namespace BraveRex.Reporting.rTextSharp
                                         if (currentReport.PDFDocument != null)
                                             NewPage(currentReport.PDFDocument);
                                     }
-                                    AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, image);
-                                    if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                                        AddToPhrase(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, image);
+                                    AddToPhrase(currentParagraph, image);
+                                    if (previewParagraph != null)
+                                        AddToPhrase(previewParagraph, image);
                                 }
                                 // The path is recorded even when no target took the image, because
-                                // none of MPNC, EDIC or OOEH was set.
+                                // none of rtfCell, pdfCell or currentParagraph was set.
                                 Images.Add(imagePath);
                             }
                             catch
@@ -1013,7 +1013,7 @@ namespace BraveRex.Reporting.rTextSharp
 
                             // Template images are resolved relative to pathToTemplate, and the
                             // separator replacement runs before loading. Unlike the branch above,
-                            // no IGKK scale is applied.
+                            // no imageScalePercent scale is applied.
                             string templateImagePath = (string)Concat((object)pathToTemplate, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20814), (object)attribute.Second);
                             templateImagePath = templateImagePath.Replace(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20820), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20830));
                             try
@@ -1027,14 +1027,14 @@ namespace BraveRex.Reporting.rTextSharp
                                 }
 
                                 // This is a separate if rather than an else if, so an image can go
-                                // to MPNC and also to EDIC or the paragraph.
+                                // to rtfCell and also to pdfCell or the paragraph.
                                 if (pdfCell != null)
                                 {
                                     AddElementToCell(pdfCell, image);
                                 }
-                                else if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
+                                else if (currentParagraph != null)
                                 {
-                                    float availableWidth = PIOJKOHJDOJEOGJMPPJHDFEHFCDHICKKECNN - OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL.FirstLineIndent;
+                                    float availableWidth = imageAreaWidth - currentParagraph.FirstLineIndent;
                                     if (GetPlainWidth(image) > availableWidth)
                                     {
                                         float scale = availableWidth / GetPlainWidth(image) * 100f;
@@ -1045,9 +1045,9 @@ namespace BraveRex.Reporting.rTextSharp
                                         if (currentReport.PDFDocument != null)
                                             NewPage(currentReport.PDFDocument);
                                     }
-                                    AddToPhrase(OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL, image);
-                                    if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                                        AddToPhrase(OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH, image);
+                                    AddToPhrase(currentParagraph, image);
+                                    if (previewParagraph != null)
+                                        AddToPhrase(previewParagraph, image);
                                 }
                                 // StaticImage is recorded here, not the resolved template path.
                                 Images.Add(StaticImage);
@@ -1064,7 +1064,7 @@ namespace BraveRex.Reporting.rTextSharp
                     // tag whatever attributes exist. If an attribute appears twice, the last one
                     // wins.
                     levelStack.Push(-1);
-                    MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Push(string.Empty);
+                    blockNameStack.Push(string.Empty);
                     foreach (Pair<string, string> attribute in node)
                     {
                         if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20854))
@@ -1074,8 +1074,8 @@ namespace BraveRex.Reporting.rTextSharp
                         }
                         else if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20870))
                         {
-                            MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Pop();
-                            MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Push(attribute.Second);
+                            blockNameStack.Pop();
+                            blockNameStack.Push(attribute.Second);
                         }
                     }
 
@@ -1083,21 +1083,21 @@ namespace BraveRex.Reporting.rTextSharp
                     // A nested replacer is pushed only when both an index and a name are given and
                     // both lookups succeed. The flag is pushed in every case so that 140 pops in
                     // step.
-                    if (levelStack.Peek() != -1 && !IsNullOrEmpty(MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek()))
+                    if (levelStack.Peek() != -1 && !IsNullOrEmpty(blockNameStack.Peek()))
                     {
-                        StringReplacer currentReplacer = CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Peek();
-                        StringReplacer namedReplacer = (StringReplacer)GetDynamicBlockByName(currentReplacer, MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Peek());
+                        StringReplacer currentReplacer = replacerStack.Peek();
+                        StringReplacer namedReplacer = (StringReplacer)GetDynamicBlockByName(currentReplacer, blockNameStack.Peek());
                         if (namedReplacer != null)
                         {
                             StringReplacer indexedReplacer = (StringReplacer)GetDynamicBlockByNum(namedReplacer, levelStack.Peek());
                             if (indexedReplacer != null)
                             {
-                                CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Push(indexedReplacer);
+                                replacerStack.Push(indexedReplacer);
                                 replacerPushed = true;
                             }
                         }
                     }
-                    BMNLEFEJJLGEPJFAOMPBEJFELJJBOBFEBADA.Push(replacerPushed);
+                    replacerPushedStack.Push(replacerPushed);
                 }
                 else
                 {
@@ -1117,26 +1117,26 @@ namespace BraveRex.Reporting.rTextSharp
                         {
                             string value = fontSizeText.Substring(0, fontSizeText.Length - 2);
                             value = ReductionDecimalFormat(value);
-                            state.PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(new float?(StrToFloat(value)));
+                            state.SetSize(new float?(StrToFloat(value)));
                         }
 
                         string modeText = FindStyle(attribute.Second, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20944));
                         if (modeText != null && modeText == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20958))
                         {
                             // A hidden block drops the paragraph currently open. If none is open
-                            // and the guard fields are null, CGGN is set instead, so the next
+                            // and the guard fields are null, reuseTable is set instead, so the next
                             // paragraph is not created (228).
                             if (currentFormat == CallbackParser.eGenerate.egRTFPreview)
                             {
-                                if (OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH != null)
-                                    OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH = null;
+                                if (previewParagraph != null)
+                                    previewParagraph = null;
                                 else if (previewTable == null)
                                     reuseTable = true;
                             }
                             else if (honorHiddenTables)
                             {
-                                if (OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL != null)
-                                    OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL = null;
+                                if (currentParagraph != null)
+                                    currentParagraph = null;
                                 else if (rtfTable == null && pdfTable == null)
                                     reuseTable = true;
                             }
@@ -1145,10 +1145,10 @@ namespace BraveRex.Reporting.rTextSharp
                 }
             }
 
-            // The state is pushed only while KKFH is set, which happens when the tag at 154 has
+            // The state is pushed only while inContent is set, which happens when the tag at 154 has
             // opened.
-            if (KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP)
-                OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Push(state);
+            if (inContent)
+                styleStack.Push(state);
         }
     }
 }

@@ -5,20 +5,8 @@ using BraveRex.Controls.OldPrimitives;
 
 namespace BraveRex.OldControls.Primitives
 {
-    /// <summary>
-    /// The obfuscator's names that VisualLayer's pieces use for its fields: the hovered drawing
-    /// groups and the geometries and labels last added.
-    /// </summary>
     public partial class VisualLayer
     {
-        private DrawingGroup PLNIBPPIIADPMLOLIFKNGIBLMOBGBLEPDDBM { get { return geometriesDrawingGroup; } set { geometriesDrawingGroup = value; } }
-
-        private DrawingGroup LHELKPFPFCBGCPMKOLLECCKNMJLHJDAJHBBF { get { return labelsDrawingGroup; } set { labelsDrawingGroup = value; } }
-
-        private ILookup<string, Geometry> CKLHBOADIKMDLCJDOEKKBFOEAHPEPOLLOGEO { get { return _currentGeometries; } set { _currentGeometries = value; } }
-
-        private ILookup<string, LabelDescription> JOOJBBDAEDGMODGECAFOEFAHPHMIBPELOBLA { get { return _currentLabels; } set { _currentLabels = value; } }
-
         /// <summary>
         /// The glyphs of a label's text in the layer's font, starting at the origin; Position moves
         /// and turns them onto the label's line. An empty text is drawn as one space, so every

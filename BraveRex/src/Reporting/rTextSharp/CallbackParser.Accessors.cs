@@ -106,7 +106,7 @@ namespace BraveRex.Reporting.rTextSharp {
         [MethodImpl(MethodImplOptions.NoInlining)]
         
         internal static void ApplyString(object entry, object value) {
-            ((CallbackParser.StyleEntry)entry).AGCLPFLBKIACMJDLDBMJBMBOKKNCIGJHEJJK((string)value);
+            ((CallbackParser.StyleEntry)entry).SetFamily((string)value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -124,7 +124,7 @@ namespace BraveRex.Reporting.rTextSharp {
         [MethodImpl(MethodImplOptions.NoInlining)]
         
         internal static void ApplyFont(object entry, object font) {
-            ((CallbackParser.StyleEntry)entry).AFIGGABFOHHLJFFJLCGMMCOADMHPJDPHIJLB((Font)font);
+            ((CallbackParser.StyleEntry)entry).SetFont((Font)font);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -711,7 +711,7 @@ namespace BraveRex.Reporting.rTextSharp {
         [MethodImpl(MethodImplOptions.NoInlining)]
         
         internal static object GetFromStyle(object entry) {
-            return ((CallbackParser.StyleEntry)entry).CHOBBFAGJKHHPMFDHMEDMLJDBBBOPLFJFBBC();
+            return ((CallbackParser.StyleEntry)entry).GetFont();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

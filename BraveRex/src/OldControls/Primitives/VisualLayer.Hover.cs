@@ -29,13 +29,13 @@ namespace BraveRex.OldControls.Primitives {
             // BeginInit and EndInit bracket the changes to the drawings.
             BeginInit();
             if (this.hoveredPen != null) {
-                foreach (var drawing in this.PLNIBPPIIADPMLOLIFKNGIBLMOBGBLEPDDBM.Children.OfType<GeometryDrawing>()) {
+                foreach (var drawing in this.geometriesDrawingGroup.Children.OfType<GeometryDrawing>()) {
                     drawing.Pen = this.hoverPen;
                 }
             }
 
             if (this.hoveredBrush != null) {
-                foreach (var drawing in this.PLNIBPPIIADPMLOLIFKNGIBLMOBGBLEPDDBM.Children.OfType<GeometryDrawing>()) {
+                foreach (var drawing in this.geometriesDrawingGroup.Children.OfType<GeometryDrawing>()) {
                     drawing.Brush = this.HoveredStroke;
                 }
             }
@@ -47,7 +47,7 @@ namespace BraveRex.OldControls.Primitives {
         void ApplyHoverToGlyphs() {
             BeginInit();
             if (this.hoveredForegroundBrush != null) {
-                foreach (var glyph in this.LHELKPFPFCBGCPMKOLLECCKNMJLHJDAJHBBF.Children.OfType<GlyphRunDrawing>()) {
+                foreach (var glyph in this.labelsDrawingGroup.Children.OfType<GlyphRunDrawing>()) {
                     glyph.ForegroundBrush = this.HoveredForeground;
                 }
             }
@@ -71,11 +71,11 @@ namespace BraveRex.OldControls.Primitives {
         [MethodImpl(MethodImplOptions.NoInlining)]
         void ClearHover() {
             // Either group is null when nothing was hovered or it has already been restored.
-            if (this.PLNIBPPIIADPMLOLIFKNGIBLMOBGBLEPDDBM != null) {
+            if (this.geometriesDrawingGroup != null) {
                 RestoreGeometryDrawings();
             }
 
-            if (this.LHELKPFPFCBGCPMKOLLECCKNMJLHJDAJHBBF != null) {
+            if (this.labelsDrawingGroup != null) {
                 RestoreGlyphDrawings();
             }
         }
@@ -85,7 +85,7 @@ namespace BraveRex.OldControls.Primitives {
         void RestoreGeometryDrawings() {
             BeginInit();
             if (this.hoveredPen != null) {
-                foreach (var drawing in this.PLNIBPPIIADPMLOLIFKNGIBLMOBGBLEPDDBM.Children.OfType<GeometryDrawing>()) {
+                foreach (var drawing in this.geometriesDrawingGroup.Children.OfType<GeometryDrawing>()) {
                     drawing.Pen = this.hoveredPen;
                 }
 
@@ -95,7 +95,7 @@ namespace BraveRex.OldControls.Primitives {
             }
 
             if (this.hoveredBrush != null) {
-                foreach (var drawing in this.PLNIBPPIIADPMLOLIFKNGIBLMOBGBLEPDDBM.Children.OfType<GeometryDrawing>()) {
+                foreach (var drawing in this.geometriesDrawingGroup.Children.OfType<GeometryDrawing>()) {
                     drawing.Brush = this.hoveredBrush;
                 }
 
@@ -105,14 +105,14 @@ namespace BraveRex.OldControls.Primitives {
             EndInit();
             // Dropping the group reference makes the next ClearHover skip this restore, so a
             // second leave event does nothing.
-            this.PLNIBPPIIADPMLOLIFKNGIBLMOBGBLEPDDBM = null;
+            this.geometriesDrawingGroup = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void RestoreGlyphDrawings() {
             BeginInit();
             if (this.hoveredForegroundBrush != null) {
-                foreach (var glyph in this.LHELKPFPFCBGCPMKOLLECCKNMJLHJDAJHBBF.Children.OfType<GlyphRunDrawing>()) {
+                foreach (var glyph in this.labelsDrawingGroup.Children.OfType<GlyphRunDrawing>()) {
                     glyph.ForegroundBrush = this.hoveredForegroundBrush;
                 }
 
@@ -120,7 +120,7 @@ namespace BraveRex.OldControls.Primitives {
             }
 
             EndInit();
-            this.LHELKPFPFCBGCPMKOLLECCKNMJLHJDAJHBBF = null;
+            this.labelsDrawingGroup = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -72,7 +72,7 @@ namespace BraveRex.OldControls.Primitives
       foreach (IGrouping<string, Geometry> geometries in geometriesInfo) AddGeometries(geometries);
       // The lookup is kept after its groups are added and measure is invalidated so layout runs
       // with the new children.
-      CKLHBOADIKMDLCJDOEKKBFOEAHPEPOLLOGEO = geometriesInfo;
+      _currentGeometries = geometriesInfo;
       this.InvalidateMeasure();
     }
 
@@ -215,7 +215,7 @@ namespace BraveRex.OldControls.Primitives
     protected virtual void AddChildrenLabels(ILookup<string, LabelDescription> labelsInfo)
     {
       foreach (IGrouping<string, LabelDescription> geometries in labelsInfo) AddLabels(geometries);
-      JOOJBBDAEDGMODGECAFOEFAHPHMIBPELOBLA = labelsInfo;
+      _currentLabels = labelsInfo;
       this.InvalidateMeasure();
     }
 

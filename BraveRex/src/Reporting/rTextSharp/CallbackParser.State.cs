@@ -11,20 +11,20 @@ namespace BraveRex.Reporting.rTextSharp
     public partial class CallbackParser
     {
         // The parser's state. Each tag's handler reads and sets these; the names that
-        // HandleElement (CallbackParser.2) gives them are used throughout.
-        private readonly ReportFactory OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
+        // HandleElement (CallbackParser.Tables.cs) gives them are used throughout.
+        private readonly ReportFactory reportFactory;
         private readonly Reporter currentReport;
         private readonly eGenerate currentFormat;
-        private readonly Stack<StringReplacer> CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO = new Stack<StringReplacer>();
-        private readonly Stack<StyleEntry> OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF = new Stack<StyleEntry>();
+        private readonly Stack<StringReplacer> replacerStack = new Stack<StringReplacer>();
+        private readonly Stack<StyleEntry> styleStack = new Stack<StyleEntry>();
         private readonly Stack<bool> enabledStack = new Stack<bool>();
         private readonly Stack<int> levelStack = new Stack<int>();
-        private readonly Stack<string> MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO = new Stack<string>();
-        private readonly Stack<bool> BMNLEFEJJLGEPJFAOMPBEJFELJJBOBFEBADA = new Stack<bool>();
+        private readonly Stack<string> blockNameStack = new Stack<string>();
+        private readonly Stack<bool> replacerPushedStack = new Stack<bool>();
 
         // Paragraphs being built (report and simple preview) and those waiting to be added.
-        private Paragraph OOEHDEABIGCMHAMJIECAHPGOGDCIEHAODDGL;
-        private Paragraph OPAGMFLAHEKHGJHPHBFMPADPDICPGHKNIDNH;
+        private Paragraph currentParagraph;
+        private Paragraph previewParagraph;
         private Paragraph pendingSpacer;
         private Paragraph pendingElement;
         private Paragraph previewSpacer;
@@ -59,57 +59,57 @@ namespace BraveRex.Reporting.rTextSharp
 
         // A hidden block is left out of a simple report (CallbackParser.cs).
         private readonly bool honorHiddenTables;
-        private bool KKFHPDFKBAEHMIMIKLLPONGELOFKJKEFKIJP;
+        private bool inContent;
         private bool PEJCDBILGPLFHOEDNHNCIDKFJGDOEMMJPNML;
-        private bool DMFPNELJBCMJCNLGIPHBHAKKKPCCAHFHNDJL;
-        private bool MFEKFMANGFIMCCEPDBGJFDNHJBHODNIOIILN;
-        private bool LNBKAPGHAEELBCGJFCEJDGIPCOCNPJJMEBKN;
+        private bool inTable;
+        private bool inShiftedText;
+        private bool previousRunColored;
 
         // Sizes: the largest font size of the paragraph, the size and vertical offset of raised
         // or lowered text, and the width that images are fitted into.
         private float fixedLineHeight;
-        private float CKGJOPCGIDGMFHOBLHJNKOMNLECIFCGPFIMH;
-        private float NNPNOBKCNANCGNBKCPEKAANHOIDBAOACLIKA;
-        private readonly float PIOJKOHJDOJEOGJMPPJHDFEHFCDHICKKECNN;
+        private float shiftedFontSize;
+        private float textRise;
+        private readonly float imageAreaWidth;
 
         // Leading is 1.5 times the font size, 1.2 times in PDF; raised text is lifted by a third
         // of the size and lowered text by a fifth, both set at 70 percent of the size.
         private readonly float leadingFactor = 1.5f;
-        private readonly float GKGGOGBFLGCFAFNIEGPMFPNHABEACOOAIJMP = 0.3f;
-        private readonly float INDHGLJDKPICEPJALBAPKHCBCEDCDFMGGLIC = 0.33f;
-        private readonly float FCGFFMANMBLFMCECNDJFKJIJDPOENIMMKFAB = 0.2f;
-        private readonly float ICCLLEEPHLOECGMCHFBLAHHDALEFGPAKDKIA = 0.7f;
+        private readonly float pdfLeadingReduction = 0.3f;
+        private readonly float raiseFactor = 0.33f;
+        private readonly float lowerFactor = 0.2f;
+        private readonly float shiftedSizeFactor = 0.7f;
         // PDF underline (thickness and position) and bold (widening and stroke) per point of size.
-        private readonly float LHBDCPCJKMGPGMFGJHCINIICDPCMFGCPHEJJ = 1f / 15f;
-        private readonly float CGPDIFCIIFNHINNDJHKDOEIBOGGJLFKGKGKG = -1f / 7f;
-        private readonly float JFMLGEAJLOMPEJBEGPOHMHFHHPKKBPMEMALN = 1.04f;
-        private readonly float LFLBPFOBGJDENJLDNMHHFIGNEGPIMDCEBKHB = 1f / 30f;
+        private readonly float underlineThicknessFactor = 1f / 15f;
+        private readonly float underlinePositionFactor = -1f / 7f;
+        private readonly float boldScaling = 1.04f;
+        private readonly float boldStrokeFactor = 1f / 30f;
         // Pictures of 96 dots an inch are set at 72 points an inch.
-        private readonly float IGKKINABHDMPEPNIJMCDFLENFPGIJOCOEDAP = 75f;
+        private readonly float imageScalePercent = 75f;
 
         // Number text: the culture's decimal separator and the separators that may stand for it.
-        private readonly string KNNLOLLILBCPIMCOFHEDIANPHDGPFDHKGMAM = (string)GetDecimalSeparator(GetNumberFormat(GetCurrentCulture()));
-        private static readonly char[] DGJGEDBFMKPLBBCOMHNOIDCEMDMBGMEEDLFK = { '.', ',' };
+        private readonly string decimalSeparator = (string)GetDecimalSeparator(GetNumberFormat(GetCurrentCulture()));
+        private static readonly char[] decimalSeparatorChars = { '.', ',' };
 
         // The image that a template names, the character that draws a line in RTF, and the
         // default style and size.
         public static string StaticImage;
-        private static char ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA;
-        private static int LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP;
-        private static float OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE;
+        private static char lineCharacter;
+        private static int defaultFontStyle;
+        private static float defaultFontSize;
 
         public CallbackParser(ReportFactory factory, Reporter report, StringReplacer replacer, eGenerate generate)
         {
-            OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI = factory;
+            reportFactory = factory;
             currentReport = report;
             currentFormat = generate;
-            CNLLBOHNHCMNGNKCANKIOCOFDCCOLMBHCJFO.Push(replacer);
+            replacerStack.Push(replacer);
             honorHiddenTables = replacer != null && IsSimpleReport(replacer);
             enabledStack.Push(false);
             levelStack.Push(-1);
-            MHIDOHCCEFGHENFKPJBOGDBHEDKPNGBAILPO.Push(string.Empty);
+            blockNameStack.Push(string.Empty);
             if (report != null)
-                PIOJKOHJDOJEOGJMPPJHDFEHFCDHICKKECNN = report.PageSize.Width - report.LeftMargin - report.RightMargin;
+                imageAreaWidth = report.PageSize.Width - report.LeftMargin - report.RightMargin;
         }
 
         /// <summary>The folder of the template, which the template's own pictures are read from.</summary>
@@ -139,19 +139,19 @@ namespace BraveRex.Reporting.rTextSharp
         private partial class StyleEntry
         {
             // The style bits, font size, font family and font that a tag sets for its content.
-            public void PHGPHMEAGIDJELHJMCJMABKBBHOPBGLMOHFM(int? style) { number = style; }
+            public void SetStyle(int? style) { number = style; }
 
-            public int? JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK() { return number; }
+            public int? GetStyle() { return number; }
 
-            public void PBKNHICCCJOPJIFDBKLCDKFKPILJALMNFBLG(float? size) { firstValue = size; }
+            public void SetSize(float? size) { firstValue = size; }
 
-            public float? NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK() { return firstValue; }
+            public float? GetSize() { return firstValue; }
 
-            public void AGCLPFLBKIACMJDLDBMJBMBOKKNCIGJHEJJK(string family) { text = family; }
+            public void SetFamily(string family) { text = family; }
 
-            public void AFIGGABFOHHLJFFJLCGMMCOADMHPJDPHIJLB(Font value) { font = value; }
+            public void SetFont(Font value) { font = value; }
 
-            public Font CHOBBFAGJKHHPMFDHMEDMLJDBBBOPLFJFBBC() { return font; }
+            public Font GetFont() { return font; }
         }
 
         private partial class StyleEntry

@@ -135,18 +135,18 @@ namespace BraveRex.Reporting.rTextSharp
             float? elementSize;
 
             hret = null;
-            if (OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Count > 0)
+            if (styleStack.Count > 0)
             {
                 styleFound = false;
                 sizeFound = false;
                 personalFinalSize = 0;
-                personalFontSize = OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE;
+                personalFontSize = defaultFontSize;
 
-                foreach (StyleEntry element in OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF)
+                foreach (StyleEntry element in styleStack)
                 {
                     // An element that passes this check ends the walk. If nothing was found yet,
                     // its font is used as is. Otherwise it only supplies the parts still missing.
-                    if (element.CHOBBFAGJKHHPMFDHMEDMLJDBBBOPLFJFBBC() != null)
+                    if (element.GetFont() != null)
                     {
                         if (!styleFound && !sizeFound)
                         {
@@ -171,7 +171,7 @@ namespace BraveRex.Reporting.rTextSharp
 
                     if (!styleFound)
                     {
-                        elementStyle = element.JHKDHOMMDMPEJCNMLPHHNHEOFGLCELAAHLKK();
+                        elementStyle = element.GetStyle();
                         if (elementStyle.HasValue)
                         {
                             personalFinalSize = elementStyle.Value;
@@ -181,7 +181,7 @@ namespace BraveRex.Reporting.rTextSharp
 
                     if (!sizeFound)
                     {
-                        elementSize = element.NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK();
+                        elementSize = element.GetSize();
                         if (elementSize.HasValue)
                         {
                             personalFontSize = elementSize.Value;
@@ -199,14 +199,14 @@ namespace BraveRex.Reporting.rTextSharp
                 // keeps the class default set in the static constructor.
                 if (hret == null)
                 {
-                    hret = (iTextSharp.text.Font)GetFont(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, personalFontSize, personalFinalSize);
+                    hret = (iTextSharp.text.Font)GetFont(reportFactory, personalFontSize, personalFinalSize);
                 }
             }
 
             // An empty stack, or no usable result, falls back to the default size and style.
             if (hret == null)
             {
-                hret = (iTextSharp.text.Font)GetFont(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE, LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP);
+                hret = (iTextSharp.text.Font)GetFont(reportFactory, defaultFontSize, defaultFontStyle);
             }
 
             return hret;
@@ -224,11 +224,11 @@ namespace BraveRex.Reporting.rTextSharp
             Stack<StyleEntry>.Enumerator iEnum;
             float? l_fontSize;
 
-            tRet = OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE;
+            tRet = defaultFontSize;
 
-            if (OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.Count > 0)
+            if (styleStack.Count > 0)
             {
-                iEnum = OHCEMEGIEIPPAFANGCMJABHDMPJJBCGGFEMF.GetEnumerator();
+                iEnum = styleStack.GetEnumerator();
                 // The enumerator is a struct taken explicitly, so it is disposed in finally even
                 // when the loop breaks early.
                 try
@@ -243,7 +243,7 @@ namespace BraveRex.Reporting.rTextSharp
                             break;
                         }
 
-                        l_fontSize = element.NHIPNIHENDOOMLMIGKHDJEGCIPGNHLAOAOCK();
+                        l_fontSize = element.GetSize();
                         if (l_fontSize.HasValue)
                         {
                             tRet = l_fontSize.Value;
@@ -273,7 +273,7 @@ namespace BraveRex.Reporting.rTextSharp
 
             // The rewrite below only happens when the string does not already contain the
             // character held in this field.
-            tExit = hret.IndexOf(KNNLOLLILBCPIMCOFHEDIANPHDGPFDHKGMAM) == -1;
+            tExit = hret.IndexOf(decimalSeparator) == -1;
             if (tExit)
             {
                 i = 0;
@@ -283,7 +283,7 @@ namespace BraveRex.Reporting.rTextSharp
                 // diverge.
                 while (i < hret.Length)
                 {
-                    i = IndexOfAny(hret, DGJGEDBFMKPLBBCOMHNOIDCEMDMBGMEEDLFK, i);
+                    i = IndexOfAny(hret, decimalSeparatorChars, i);
                     i++;
                     j++;
 
@@ -295,7 +295,7 @@ namespace BraveRex.Reporting.rTextSharp
                 // that field.
                 if (i != j)
                 {
-                    hret = (String)ReplaceChar(hret, GetChar(hret, j - 1), GetChar(KNNLOLLILBCPIMCOFHEDIANPHDGPFDHKGMAM, 0));
+                    hret = (String)ReplaceChar(hret, GetChar(hret, j - 1), GetChar(decimalSeparator, 0));
                 }
             }
 
@@ -333,12 +333,12 @@ namespace BraveRex.Reporting.rTextSharp
 
             StaticImage = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21920);
 
-            ODOLAIJMKBLECGNIKOILBOJEPAEKOFEAMPAA = '_';
+            lineCharacter = '_';
 
-            LNCANHNFPHFOHFDOFJDEIELIBBJKLEKHKELP = 0;
+            defaultFontStyle = 0;
 
             // Default font size in points, used whenever no style on the stack sets one.
-            OMCPMDOBIONIGBJKOJCAEKHFHNALDKCBMOGE = 10.0F;
+            defaultFontSize = 10.0F;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
