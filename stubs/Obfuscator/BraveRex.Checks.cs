@@ -6,10 +6,10 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
     {
         private static readonly System.Collections.Generic.HashSet<int> TrueAt = new System.Collections.Generic.HashSet<int>
         {
-            44, // HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA/Arrow.cs
-            440, // OldControls/Profile.4.cs
-            468, // OldControls/Profile.5.cs
-            524, // OldControls/Profile.10.cs
+            44, // OldControls/Markers/Arrow.cs
+            440, // OldControls/Profile.HHShape.cs
+            468, // OldControls/Profile.ChannelShapes.cs
+            524, // OldControls/Profile.HalfOutlines.cs
         };
     }
 }

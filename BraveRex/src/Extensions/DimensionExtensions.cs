@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Windows;
 using BraveRex.OldControls.Primitives;
-using HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA;
+using BraveRex.OldControls.Markers;
 
 namespace BraveRex.Extensions
 {

@@ -76,7 +76,7 @@ namespace BraveRex.OldControls
             this.textTransform = new TransformGroup();
             this.yDirection = -1;
             this.xDirection = -1;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+            Initialize(this);
             this.p1 = p1;
             this.text = text;
             this.textBlock.Text = this.text;
@@ -117,7 +117,7 @@ namespace BraveRex.OldControls
             this.textTransform = new TransformGroup();
             this.yDirection = -1;
             this.xDirection = -1;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+            Initialize(this);
             this.p1 = p1;
             this.p2 = p2;
             this.text = text;
@@ -160,7 +160,7 @@ namespace BraveRex.OldControls
             this.textTransform = new TransformGroup();
             this.yDirection = -1;
             this.xDirection = -1;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+            Initialize(this);
             this.p1 = p1;
             this.p2 = p2;
             this.text = text;
@@ -214,7 +214,7 @@ namespace BraveRex.OldControls
             this.textTransform = new TransformGroup();
             this.yDirection = -1;
             this.xDirection = -1;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+            Initialize(this);
             this.p1 = p1;
             this.p2 = p2;
             this.p3 = p3;

@@ -14,6 +14,6 @@ namespace BraveRex.OldControls
 
     public partial class Marks
     {
-        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object mark) { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
+        private static void Initialize(object mark) { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
     }
 }

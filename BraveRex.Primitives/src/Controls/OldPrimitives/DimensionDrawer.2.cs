@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using BraveRex.Extensions;
-using CNPFIJKGOMCNELMNDKJFHCOKGIHCGLFNGFNJ;
 
 namespace BraveRex.Controls.OldPrimitives {
     public class DimensionDrawer {

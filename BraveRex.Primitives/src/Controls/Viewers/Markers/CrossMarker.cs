@@ -1,5 +1,5 @@
 using System.Windows.Media;
-using GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK = BraveRex.Controls.Primitives.IDimensionSegment;
+using IDimensionSegment = BraveRex.Controls.Primitives.IDimensionSegment;
 using System.Windows;
 using System;
 using BraveRex.Extensions;
@@ -13,8 +13,8 @@ namespace BraveRex.Controls.Viewers.Markers
 		private readonly LineGeometry crossLine;
 		private readonly Vector referenceVector;
 		private Point position;
-		private GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK firstSegment;
-		private GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK secondSegment;
+		private IDimensionSegment firstSegment;
+		private IDimensionSegment secondSegment;
 		private Geometry geometry;
 
 		public Point GetPosition()
@@ -27,22 +27,22 @@ namespace BraveRex.Controls.Viewers.Markers
 			position = value;
 		}
 
-		internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK GetFirstSegment()
+		internal IDimensionSegment GetFirstSegment()
 		{
 			return firstSegment;
 		}
 
-		internal void SetFirstSegment(GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK value)
+		internal void SetFirstSegment(IDimensionSegment value)
 		{
 			firstSegment = value;
 		}
 
-		internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK GetSecondSegment()
+		internal IDimensionSegment GetSecondSegment()
 		{
 			return secondSegment;
 		}
 
-		internal void SetSecondSegment(GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK value)
+		internal void SetSecondSegment(IDimensionSegment value)
 		{
 			secondSegment = value;
 		}

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Media;
 
-namespace CNPFIJKGOMCNELMNDKJFHCOKGIHCGLFNGFNJ
+namespace BraveRex.Extensions
 {
     /// <summary>
     /// Moves an extension line and everything attached to it as one rigid shift.

@@ -3,9 +3,9 @@ using System.Windows;
 using BraveRex.Extensions;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK = BraveRex.Controls.OldPrimitives.IDimensionSegment;
+using IDimensionSegment = BraveRex.Controls.OldPrimitives.IDimensionSegment;
 
-namespace HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA
+namespace BraveRex.OldControls.Markers
 {
     /// <summary>
     /// An arrow composed of line and rotation geometry.
@@ -18,8 +18,8 @@ namespace HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA
         private readonly LineGeometry shaft;
         private readonly LineGeometry head;
         private readonly Vector referenceAxis;
-        internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK Target { get; set; }
-        internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK Source { get; set; }
+        internal IDimensionSegment Target { get; set; }
+        internal IDimensionSegment Source { get; set; }
         internal Geometry ArrowGeometry { get; private set; }
 
         public Arrow(
@@ -35,7 +35,7 @@ namespace HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA
             referenceAxis = new Vector(1, 1);
             // This runs before the geometry group exists, so it sees the shaft and head lines but
             // not ArrowGeometry, which is still null.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+            Initialize(this);
             // The shaft and head share one group, so a single Geometry draws both and edits to
             // either line show up in it.
             var group = new GeometryGroup();
@@ -204,7 +204,7 @@ namespace HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA
         internal static void EnsureInitialized() { PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17(); }
         internal static Object GetChildren(Object group) { return ((GeometryGroup)group).Children; }
         internal static void AddChild(Object children, Object geometry) { ((GeometryCollection)children).Add((Geometry)geometry); }
-        internal static Vector GetOrientation(Object element) { return ((GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK)element).Orientation; }
+        internal static Vector GetOrientation(Object element) { return ((IDimensionSegment)element).Orientation; }
         internal static Vector Scale(Vector vector, Double factor) { return vector * factor; }
         internal static Point Subtract(Point point, Vector vector) { return point - vector; }
         internal static void SetEndPoint(Object line, Point point) { ((LineGeometry)line).EndPoint = point; }
@@ -213,7 +213,7 @@ namespace HBJOKAOAKCKCBCHHLHPPGILMEJOGMDAHBHKA
         internal static void SetAngle(Object transform, Double value) { ((RotateTransform)transform).Angle = value; }
         internal static Point TransformPoint(Object transform, Point point) { return ((GeneralTransform)transform).Transform(point); }
         internal static void SetStartPoint(Object line, Point point) { ((LineGeometry)line).StartPoint = point; }
-        internal static Vector GetVector(Object element) { return ((GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK)element).Vector; }
+        internal static Vector GetVector(Object element) { return ((IDimensionSegment)element).Vector; }
         internal static Vector Normalised(Vector vector) { return VectorExtensions.Normalise(vector); }
         internal static Point Add(Point point, Vector vector) { return point + vector; }
         internal static void AnimateLine(Object line, Point start, Point end, Duration duration, Object easing) { GeometryAnimationExtensions.Edit((LineGeometry)line, start, end, duration, (IEasingFunction)easing); }

@@ -1,10 +1,10 @@
 using BraveRex.Extensions;
-using GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK = BraveRex.Controls.Primitives.IDimensionSegment;
+using IDimensionSegment = BraveRex.Controls.Primitives.IDimensionSegment;
 using System;
 using System.Windows;
 using System.Windows.Media;
 
-namespace IMNIMMCAOGHFIFOPOAKKJNPFBGCHGIKNGMAK
+namespace BraveRex.Controls.Viewers.Markers
 {
     internal class PointMarker : IEquatable<PointMarker>
     {
@@ -18,9 +18,9 @@ namespace IMNIMMCAOGHFIFOPOAKKJNPFBGCHGIKNGMAK
 
         public Point Position { get; set; }
 
-        internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK Primary { get; set; }
+        internal IDimensionSegment Primary { get; set; }
 
-        internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK Secondary { get; set; }
+        internal IDimensionSegment Secondary { get; set; }
 
         internal Geometry Geometry { get; private set; }
 

@@ -1,5 +1,5 @@
 using System;
-using GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK = BraveRex.Controls.Primitives.IDimensionSegment;
+using IDimensionSegment = BraveRex.Controls.Primitives.IDimensionSegment;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
@@ -7,7 +7,7 @@ using BraveRex.Extensions;
 using Drawing = System.Windows.Media;
 using Size = System.Windows.Size;
 
-namespace FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB
+namespace BraveRex.Controls.Viewers.Markers
 {
     internal class OrientationMarker : IEquatable<OrientationMarker>
     {
@@ -16,8 +16,8 @@ namespace FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB
         readonly Drawing.LineGeometry crossLine;
         readonly Vector referenceVector;
         internal Point Position { get; set; }
-        internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK PrimaryEdge { get; set; }
-        internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK SecondaryEdge { get; set; }
+        internal IDimensionSegment PrimaryEdge { get; set; }
+        internal IDimensionSegment SecondaryEdge { get; set; }
 
 
         Geometry geometry;

@@ -1,7 +1,7 @@
-namespace FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB
+namespace BraveRex.Controls.Viewers.Markers
 {
     using System;
-    using GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK = BraveRex.Controls.Primitives.IDimensionSegment;
+    using IDimensionSegment = BraveRex.Controls.Primitives.IDimensionSegment;
     using System.Windows;
     using System.Windows.Media;
     using System.Windows.Media.Animation;
@@ -40,12 +40,12 @@ namespace FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB
         /// <summary>
         /// The preceding segment.
         /// </summary>
-        private GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK preceding;
+        private IDimensionSegment preceding;
 
         /// <summary>
         /// The following segment.
         /// </summary>
-        private GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK following;
+        private IDimensionSegment following;
 
         /// <summary>
         /// The combined geometry for the label.
@@ -64,7 +64,7 @@ namespace FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB
         /// <summary>
         /// Gets or sets the preceding segment.
         /// </summary>
-        internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK Preceding
+        internal IDimensionSegment Preceding
         {
             get { return this.preceding; }
             set { this.preceding = value; }
@@ -73,7 +73,7 @@ namespace FMOMHCNGHOKEBMDBFEGCEKEJCLFFCOCINEBB
         /// <summary>
         /// Gets or sets the following segment.
         /// </summary>
-        internal GBCFPJKCEJLAPAMKJIAFOKEDMNCDKIIHKDKK Following
+        internal IDimensionSegment Following
         {
             get { return this.following; }
             set { this.following = value; }
