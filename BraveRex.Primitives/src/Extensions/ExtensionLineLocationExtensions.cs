@@ -16,21 +16,20 @@ namespace BraveRex.Extensions
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void MoveBy(
-            this IDimensionSegment e, double o)
+            this IDimensionSegment segment, double distance)
         {
-            Vector v = e.Orientation;
             // The offset follows the extension-line direction derived from the orientation, scaled
             // by the distance; a negative distance moves the other way and zero leaves everything
             // in place.
-            Vector offset = DimensionBase.GetExtensionLineVector(v) * o;
+            Vector offset = DimensionBase.GetExtensionLineVector(segment.Orientation) * distance;
             // The connection point is read back and written through its setter rather than
             // assigned directly.
-            var connectionPoint1 = e.ConnectionPoint1;
+            var connectionPoint1 = segment.ConnectionPoint1;
             connectionPoint1.Point = connectionPoint1.Point + offset;
-            var connectionPoint2 = e.ConnectionPoint2;
+            var connectionPoint2 = segment.ConnectionPoint2;
             connectionPoint2.Point = connectionPoint2.Point + offset;
-            ((LineGeometry)e.Geometry).StartPoint += offset;
-            ((LineGeometry)e.Geometry).EndPoint += offset;
+            ((LineGeometry)segment.Geometry).StartPoint += offset;
+            ((LineGeometry)segment.Geometry).EndPoint += offset;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Vector GetOrientation(object e) => ((IDimensionSegment)e).Orientation;
