@@ -71,9 +71,9 @@ namespace BraveRex.Reporting.rTextSharp
                     // Leading is set on both paragraphs before they are handed off, because after
                     // 104 and 128 this code keeps no reference to them.
                     if (currentParagraph != null)
-                        SetLeading((object)currentParagraph, leading);
+                        SetLeading(currentParagraph, leading);
                     if (previewParagraph != null)
-                        SetLeading((object)previewParagraph, leading);
+                        SetLeading(previewParagraph, leading);
 
                     // The finished paragraph goes to rtfCell first, then pdfCell, and only otherwise
                     // becomes pending in pendingSpacer. A pending paragraph is added to the document only
@@ -464,12 +464,12 @@ namespace BraveRex.Reporting.rTextSharp
                             // the base size below it.
                             float verticalPosition = writer.GetVerticalPosition(true);
                             Paragraph spacer = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20288), lineFont);
-                            SetLeading((object)spacer, leading);
+                            SetLeading(spacer, leading);
                             AddToDocument(document, spacer);
                             // The line is drawn under the page content, so it cannot cover text.
                             PdfContentByte canvas = writer.DirectContentUnder;
                             canvas.SetRgbColorStroke(0, 0, 0);
-                            MoveTo((object)canvas, startX, verticalPosition - 5f - baseSize);
+                            MoveTo(canvas, startX, verticalPosition - 5f - baseSize);
                             canvas.LineTo(endX, verticalPosition - 5f - baseSize);
                             Stroke(canvas);
                         }
@@ -480,7 +480,7 @@ namespace BraveRex.Reporting.rTextSharp
                             // 6 gives 45 characters. If one character is wider than the line,
                             // nothing is added.
                             BaseFont baseFont = (BaseFont)GetBaseFont(lineFont);
-                            float charWidth = GetWidthPoint((object)baseFont, lineCharacter, baseSize);
+                            float charWidth = GetWidthPoint(baseFont, lineCharacter, baseSize);
                             int charCount = (int)(lineWidth / charWidth);
                             if (charCount > 0)
                             {
@@ -488,8 +488,8 @@ namespace BraveRex.Reporting.rTextSharp
                                 for (int index = 0; index < charCount; index++)
                                     chars[index] = lineCharacter;
                                 Paragraph lineParagraph = new Paragraph(new string(chars), lineFont);
-                                SetAlignment((object)lineParagraph, 1);
-                                SetLeading((object)lineParagraph, leading);
+                                SetAlignment(lineParagraph, 1);
+                                SetLeading(lineParagraph, leading);
                                 AddToDocument(document, lineParagraph);
                             }
                         }
@@ -534,7 +534,7 @@ namespace BraveRex.Reporting.rTextSharp
                         }
 
                         fontState.SetStyle(new int?(defaultFontStyle));
-                        ApplyFont(fontState, GetFont((object)reportFactory, fontState.GetSize().Value, fontState.GetStyle().Value));
+                        ApplyFont(fontState, GetFont(reportFactory, fontState.GetSize().Value, fontState.GetStyle().Value));
                         styleStack.Push(fontState);
                     }
                 }
@@ -651,7 +651,7 @@ namespace BraveRex.Reporting.rTextSharp
                             {
                                 float size = chunkFont.Size;
                                 chunk.SetHorizontalScaling(boldScaling);
-                                SetTextRenderMode((object)chunk, 2, size * boldStrokeFactor, GetFontColor(textFont));
+                                SetTextRenderMode(chunk, 2, size * boldStrokeFactor, GetFontColor(textFont));
                             }
 
                             // The same chunk object is added to both paragraphs.
@@ -701,7 +701,7 @@ namespace BraveRex.Reporting.rTextSharp
                                 {
                                     float size = chunkFont.Size;
                                     chunk.SetHorizontalScaling(boldScaling);
-                                    SetTextRenderMode((object)chunk, 2, size * boldStrokeFactor, GetFontColor(textFont));
+                                    SetTextRenderMode(chunk, 2, size * boldStrokeFactor, GetFontColor(textFont));
                                 }
                                 SetTextRise(chunk, textRise);
                                 AddToPhrase(currentParagraph, chunk);
@@ -861,7 +861,7 @@ namespace BraveRex.Reporting.rTextSharp
                                         spacerFont = new Font(spacerFont);
                                         SetFontSize(spacerFont, spaceBefore);
                                         Paragraph spacer = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20762), spacerFont);
-                                        SetLeading((object)spacer, 0f);
+                                        SetLeading(spacer, 0f);
                                         if (rtfCell != null)
                                             AddToCell(rtfCell, spacer);
                                         else
@@ -886,7 +886,7 @@ namespace BraveRex.Reporting.rTextSharp
                                     // right after the paragraph when that paragraph is flushed
                                     // (73, 190, 310).
                                     pendingElement = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20768), spacerFont);
-                                    SetLeading((object)pendingElement, 0f);
+                                    SetLeading(pendingElement, 0f);
                                 }
                                 else if (currentFormat == CallbackParser.eGenerate.egPDF)
                                 {
@@ -917,7 +917,7 @@ namespace BraveRex.Reporting.rTextSharp
                                     spacerFont = new Font(spacerFont);
                                     SetFontSize(spacerFont, spaceBefore);
                                     Paragraph spacer = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20774), spacerFont);
-                                    SetLeading((object)spacer, 0f);
+                                    SetLeading(spacer, 0f);
                                     if (previewCell != null)
                                         AddToCell(previewCell, spacer);
                                     else
@@ -936,7 +936,7 @@ namespace BraveRex.Reporting.rTextSharp
                                 ((Phrase)previewPendingElement).Leading = 0f;
                             }
 
-                            SetAlignment((object)previewParagraph, alignment);
+                            SetAlignment(previewParagraph, alignment);
                         }
                     }
                 }

@@ -34,7 +34,7 @@ namespace BraveRex.Controls.Viewers.Markers
             }
         }
 
-        internal OrientationMarker(Point ap, double s = 3)
+        internal OrientationMarker(Point position, double size = 3)
         {
             rotation = new RotateTransform();
 
@@ -43,27 +43,27 @@ namespace BraveRex.Controls.Viewers.Markers
 
             referenceVector = new Vector(1, 1);
 
-            var gg = new GeometryGroup();
+            var group = new GeometryGroup();
 
-            gg.Children.Add(mainLine);
-            gg.Children.Add(crossLine);
+            group.Children.Add(mainLine);
+            group.Children.Add(crossLine);
 
-            Geometry = gg;
+            Geometry = group;
 
-            Position = ap;
+            Position = position;
         }
 
-        internal void Update(double sw)
+        internal void Update(double size)
         {
-            Vector gl;
+            Vector orientation;
 
             if (PrimaryEdge != null)
             {
-                gl = PrimaryEdge.Orientation;
+                orientation = PrimaryEdge.Orientation;
             }
             else if (SecondaryEdge != null)
             {
-                gl = SecondaryEdge.Orientation;
+                orientation = SecondaryEdge.Orientation;
             }
             else
             {
@@ -71,8 +71,8 @@ namespace BraveRex.Controls.Viewers.Markers
                 return;
             }
 
-            mainLine.StartPoint = Position - gl * sw;
-            mainLine.EndPoint = Position + gl * sw;
+            mainLine.StartPoint = Position - orientation * size;
+            mainLine.EndPoint = Position + orientation * size;
 
             // The centre and angle must be set before the Transform calls below, which read them.
             rotation.CenterX = Position.X;
@@ -80,25 +80,25 @@ namespace BraveRex.Controls.Viewers.Markers
 
             // Angle in degrees from the edge direction to (1,1). For an edge along (1,1) the angle
             // is 0, so the cross line stays vertical.
-            rotation.Angle = Vector.AngleBetween(gl, referenceVector);
+            rotation.Angle = Vector.AngleBetween(orientation, referenceVector);
 
-            crossLine.StartPoint = rotation.Transform(new Point(Position.X, Position.Y - sw));
-            crossLine.EndPoint = rotation.Transform(new Point(Position.X, Position.Y + sw));
+            crossLine.StartPoint = rotation.Transform(new Point(Position.X, Position.Y - size));
+            crossLine.EndPoint = rotation.Transform(new Point(Position.X, Position.Y + size));
         }
 
 
-        internal void Animate(double sw, Duration d, IEasingFunction efm)
+        internal void Animate(double size, Duration duration, IEasingFunction easingFunction)
         {
-            Vector q;
+            Vector direction;
 
             if (PrimaryEdge != null)
             {
-                // Normalised so the main line's half-length is sw whatever the edge's length.
-                q = PrimaryEdge.Vector.Normalise();
+                // Normalised so the main line's half-length is size whatever the edge's length.
+                direction = PrimaryEdge.Vector.Normalise();
             }
             else if (SecondaryEdge != null)
             {
-                q = SecondaryEdge.Vector.Normalise();
+                direction = SecondaryEdge.Vector.Normalise();
             }
             else
             {
@@ -106,20 +106,20 @@ namespace BraveRex.Controls.Viewers.Markers
             }
 
             mainLine.Edit(
-                Position - q * sw,
-                Position + q * sw,
-                d, efm);
+                Position - direction * size,
+                Position + direction * size,
+                duration, easingFunction);
 
             rotation.CenterX = Position.X;
             rotation.CenterY = Position.Y;
 
-            rotation.Angle = Vector.AngleBetween(q, referenceVector);
+            rotation.Angle = Vector.AngleBetween(direction, referenceVector);
 
             crossLine.Edit(
-                rotation.Transform(new Point(Position.X, Position.Y - sw)),
-                rotation.Transform(new Point(Position.X, Position.Y + sw)),
-                d,
-                efm);
+                rotation.Transform(new Point(Position.X, Position.Y - size)),
+                rotation.Transform(new Point(Position.X, Position.Y + size)),
+                duration,
+                easingFunction);
         }
 
         public override bool Equals(object e)
