@@ -7,25 +7,25 @@ namespace BraveRex.Controls.Helper
         #region Extension methods
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Offset(this Primitives.IDimensionSegment e, double o)
+        internal static void Offset(this Primitives.IDimensionSegment segment, double distance)
         {
             // The shift runs along the extension line vector derived from Orientation, scaled by
-            // o. A negative o moves the line the other way, and zero leaves it in place. If that
-            // vector is (0,1) and o is 5, every point below moves by (0,5).
-            var p = GetExtensionLineVector(e.Orientation);
-            var x = Multiply(p, o);
-            var cp1 = GetConnectionPoint1(e);
+            // distance. A negative distance moves the line the other way, and zero leaves it in place. If that
+            // vector is (0,1) and distance is 5, every point below moves by (0,5).
+            var direction = GetExtensionLineVector(segment.Orientation);
+            var offset = Multiply(direction, distance);
+            var connectionPoint1 = GetConnectionPoint1(segment);
             // Both connection points and both geometry ends get the same shift, so the dimension
             // keeps its length and shape.
-            SetPosition(cp1, Add(GetPosition(cp1), x));
-            var cp = e.ConnectionPoint2;
-            SetPosition(cp, Add(cp.Point, x));
+            SetPosition(connectionPoint1, Add(GetPosition(connectionPoint1), offset));
+            var connectionPoint2 = segment.ConnectionPoint2;
+            SetPosition(connectionPoint2, Add(connectionPoint2.Point, offset));
             // Geometry must be a LineGeometry and the connection points must be ConnectionPoint
             // objects, or the helper casts throw InvalidCastException.
-            var start = GetGeometry(e);
-            SetStartPoint(start, Add(GetStartPoint(start), x));
-            var end = GetGeometry(e);
-            SetEndPoint(end, Add(GetEndPoint(end), x));
+            var start = GetGeometry(segment);
+            SetStartPoint(start, Add(GetStartPoint(start), offset));
+            var end = GetGeometry(segment);
+            SetEndPoint(end, Add(GetEndPoint(end), offset));
         }
 
         #endregion
