@@ -358,51 +358,51 @@ namespace BraveRex.Reporting.rTextSharp
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetNumberFormat(object b)
+        internal static object GetNumberFormat(object culture)
         {
-            return ((System.Globalization.CultureInfo)b).NumberFormat;
+            return ((System.Globalization.CultureInfo)culture).NumberFormat;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDecimalSeparator(object b)
+        internal static object GetDecimalSeparator(object numberFormat)
         {
-            return ((System.Globalization.NumberFormatInfo)b).NumberDecimalSeparator;
+            return ((System.Globalization.NumberFormatInfo)numberFormat).NumberDecimalSeparator;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InitializeArray(object b, System.RuntimeFieldHandle c)
+        internal static void InitializeArray(object array, System.RuntimeFieldHandle field)
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.InitializeArray((System.Array)b, c);
+            System.Runtime.CompilerServices.RuntimeHelpers.InitializeArray((System.Array)array, field);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsSimpleReport(object b)
+        internal static bool IsSimpleReport(object replacer)
         {
-            return ((StringReplacer)b).IsSimpleReport;
+            return ((StringReplacer)replacer).IsSimpleReport;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRtfDocument(object b)
+        internal static object GetRtfDocument(object reporter)
         {
-            return ((Reporter)b).RTFDocument;
+            return ((Reporter)reporter).RTFDocument;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static float GetDocumentRight(object b)
+        internal static float GetDocumentRight(object document)
         {
-            return ((iTextSharp.text.Document)b).Right;
+            return ((iTextSharp.text.Document)document).Right;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static float GetDocumentLeft(object b)
+        internal static float GetDocumentLeft(object document)
         {
-            return ((iTextSharp.text.Document)b).Left;
+            return ((iTextSharp.text.Document)document).Left;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetPdfDocument(object b)
+        internal static object GetPdfDocument(object reporter)
         {
-            return ((Reporter)b).PDFDocument;
+            return ((Reporter)reporter).PDFDocument;
         }
 
         internal static bool AlwaysTrue()
@@ -416,51 +416,51 @@ namespace BraveRex.Reporting.rTextSharp
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool IsStartElement(object b)
+        internal static bool IsStartElement(object element)
         {
-            return ((HTMLElement)b).IsStartElement;
+            return ((HTMLElement)element).IsStartElement;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetElementName(object b)
+        internal static object GetElementName(object element)
         {
-            return ((HTMLElement)b).Name;
+            return ((HTMLElement)element).Name;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool StringEquals(object b, object c)
+        internal static bool StringEquals(object first, object second)
         {
-            return (String)b == (String)c;
+            return (String)first == (String)second;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetStackCount(object b)
+        internal static int GetStackCount(object stack)
         {
-            return ((Stack<CallbackParser.StyleEntry>)b).Count;
+            return ((Stack<CallbackParser.StyleEntry>)stack).Count;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool AddToDocument(object b, object c)
+        internal static bool AddToDocument(object document, object element)
         {
-            return ((iTextSharp.text.Document)b).Add((iTextSharp.text.IElement)c);
+            return ((iTextSharp.text.Document)document).Add((iTextSharp.text.IElement)element);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetListCount(object b)
+        internal static int GetListCount(object list)
         {
-            return ((System.Collections.IList)b).Count;
+            return ((System.Collections.IList)list).Count;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool AddToPhrase(object b, object c)
+        internal static bool AddToPhrase(object phrase, object element)
         {
-            return ((iTextSharp.text.Phrase)b).Add((iTextSharp.text.IElement)c);
+            return ((iTextSharp.text.Phrase)phrase).Add((iTextSharp.text.IElement)element);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool HasAttributes(object b)
+        internal static bool HasAttributes(object element)
         {
-            return ((HTMLElement)b).HasAttributes;
+            return ((HTMLElement)element).HasAttributes;
         }
     }
 }
