@@ -14,14 +14,14 @@ namespace BraveRex.Reporting.PreviewControl
         public string path;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void OnReplacerChanged(DependencyObject b, DependencyPropertyChangedEventArgs c)
+        private static void OnReplacerChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             // The callback is static and is shared by every instance, so the changed object is
             // cast back to reach its own Update.
-            PreviewControl d = b as PreviewControl;
-            if (d != null)
+            PreviewControl control = d as PreviewControl;
+            if (control != null)
             {
-                d.Update();
+                control.Update();
             }
         }
 
@@ -45,20 +45,20 @@ namespace BraveRex.Reporting.PreviewControl
         public static readonly DependencyProperty ReplacerProperty = DependencyProperty.Register("Replacer", typeof(StringReplacer), typeof(PreviewControl), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsRender, new PropertyChangedCallback(OnReplacerChanged)));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void OnShowSaveToDXFChanged(DependencyObject b, DependencyPropertyChangedEventArgs c)
+        private static void OnShowSaveToDXFChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            PreviewControl d = b as PreviewControl;
-            if (d != null)
+            PreviewControl control = d as PreviewControl;
+            if (control != null)
             {
                 // Runs only when the value changes; with the default of false the callback never
                 // fires, so the initial visibility comes from the XAML.
-                if (!d.ShowSaveToDXF)
+                if (!control.ShowSaveToDXF)
                 {
-                    d.btnSaveToDXF.Visibility = Visibility.Collapsed;
+                    control.btnSaveToDXF.Visibility = Visibility.Collapsed;
                 }
                 else
                 {
-                    d.btnSaveToDXF.Visibility = Visibility.Visible;
+                    control.btnSaveToDXF.Visibility = Visibility.Visible;
                 }
             }
         }
@@ -245,16 +245,15 @@ namespace BraveRex.Reporting.PreviewControl
         {
             // In non-partial mode the header and footer sections are removed from both documents
             // before regeneration, so the new output does not leave earlier copies behind.
-            bool c = PreviewModeIsPartial;
-            if (!c)
+            if (!PreviewModeIsPartial)
             {
-                List<string> b = new List<string>();
-                b.Add(HeaderSectionName);
-                b.Add(FooterSectionName);
+                List<string> sectionNames = new List<string>();
+                sectionNames.Add(HeaderSectionName);
+                sectionNames.Add(FooterSectionName);
                 // FullDoc and SimpleDoc are dereferenced without a null check here, unlike
                 // RemovePreviewBraveRex, so this requires CheckFullSimpleMode to have run first.
-                FlowDocumentExtentions.RemoveAllSections(FullDoc.Blocks, b);
-                FlowDocumentExtentions.RemoveAllSections(SimpleDoc.Blocks, b);
+                FlowDocumentExtentions.RemoveAllSections(FullDoc.Blocks, sectionNames);
+                FlowDocumentExtentions.RemoveAllSections(SimpleDoc.Blocks, sectionNames);
             }
             GeneratePreview();
         }
@@ -264,8 +263,8 @@ namespace BraveRex.Reporting.PreviewControl
         {
             // Either document can still be null before the control has loaded, so the method
             // returns without doing anything in that case.
-            bool c = SimpleDoc != null && FullDoc != null;
-            if (!c)
+            bool documentsExist = SimpleDoc != null && FullDoc != null;
+            if (!documentsExist)
             {
                 return;
             }
@@ -273,11 +272,11 @@ namespace BraveRex.Reporting.PreviewControl
             {
                 return;
             }
-            List<string> b = new List<string>();
-            b.Add(HeaderSectionName);
-            b.Add(FooterSectionName);
-            FlowDocumentExtentions.RemoveAllSections(FullDoc.Blocks, b);
-            FlowDocumentExtentions.RemoveAllSections(SimpleDoc.Blocks, b);
+            List<string> sectionNames = new List<string>();
+            sectionNames.Add(HeaderSectionName);
+            sectionNames.Add(FooterSectionName);
+            FlowDocumentExtentions.RemoveAllSections(FullDoc.Blocks, sectionNames);
+            FlowDocumentExtentions.RemoveAllSections(SimpleDoc.Blocks, sectionNames);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -289,12 +288,12 @@ namespace BraveRex.Reporting.PreviewControl
             {
                 return;
             }
-            ReportFactory a = this.ReportFactory;
-            if (a == null)
+            ReportFactory factory = this.ReportFactory;
+            if (factory == null)
             {
                 return;
             }
-            a.GeneratePreviewDocument();
+            factory.GeneratePreviewDocument();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -304,8 +303,8 @@ namespace BraveRex.Reporting.PreviewControl
             // TextSharp output, or the absence of a factory, uses the plain conversion. Otherwise
             // the extra-argument conversion is used only for MigraDoc, and any other factory type
             // leaves the document untouched.
-            bool b = this.ReportFactory != null && !this.ReportFactory.IsTextSharp();
-            if (!b)
+            bool hasOtherFactory = this.ReportFactory != null && !this.ReportFactory.IsTextSharp();
+            if (!hasOtherFactory)
             {
                 FlowDocumentExtentions.ConvertSubSupToRTBFormat(document.Blocks);
                 return;
@@ -320,8 +319,8 @@ namespace BraveRex.Reporting.PreviewControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ParseSubSupElements(System.Windows.Documents.FlowDocument fDoc)
         {
-            bool b = this.ReportFactory != null && !this.ReportFactory.IsTextSharp();
-            if (!b)
+            bool hasOtherFactory = this.ReportFactory != null && !this.ReportFactory.IsTextSharp();
+            if (!hasOtherFactory)
             {
                 FlowDocumentExtentions.ConvertSubSupToRTBFormat(fDoc.Blocks);
                 return;
@@ -341,10 +340,9 @@ namespace BraveRex.Reporting.PreviewControl
             // document, so the first call must come before any mode switch.
             if (!documentsInitialized)
             {
-                bool? c = fullButton.IsChecked;
                 // IsChecked is nullable; .Value throws if the radio button is ever in the
                 // indeterminate state.
-                if (!c.Value)
+                if (!fullButton.IsChecked.Value)
                 {
                     SimpleDoc = richTextBox1.Document;
                     FullDoc = new FlowDocument();
@@ -362,8 +360,7 @@ namespace BraveRex.Reporting.PreviewControl
             }
             else
             {
-                bool? c = fullButton.IsChecked;
-                if (!c.Value)
+                if (!fullButton.IsChecked.Value)
                 {
                     richTextBox1.Document = SimpleDoc;
                 }
@@ -372,22 +369,21 @@ namespace BraveRex.Reporting.PreviewControl
                     richTextBox1.Document = FullDoc;
                 }
 
-                ReportFactory a = this.ReportFactory;
-                if (a == null)
+                ReportFactory factory = this.ReportFactory;
+                if (factory == null)
                 {
                     return;
                 }
                 // Swapping the document resets the scroll position, so the factory restores the
                 // reader's place in the newly shown document.
-                a.ScrollToCurrentBlock();
+                factory.ScrollToCurrentBlock();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ModeButton_Checked(object b, System.Windows.RoutedEventArgs c)
+        private void ModeButton_Checked(object sender, System.Windows.RoutedEventArgs e)
         {
-            bool? d = fullButton.IsChecked;
-            if (!d.Value)
+            if (!fullButton.IsChecked.Value)
             {
                 IsFullMode = false;
             }
@@ -410,8 +406,8 @@ namespace BraveRex.Reporting.PreviewControl
         {
             // Selecting the whole content and replacing it with empty text clears the current
             // document while keeping the same FlowDocument instance in the box.
-            FlowDocument a = richTextBox1.Document;
-            richTextBox1.Selection.Select(a.ContentStart, a.ContentEnd);
+            FlowDocument document = richTextBox1.Document;
+            richTextBox1.Selection.Select(document.ContentStart, document.ContentEnd);
             richTextBox1.Selection.Text = string.Empty;
         }
 
@@ -421,42 +417,42 @@ namespace BraveRex.Reporting.PreviewControl
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RichTextBox_MouseLeave(object b, System.Windows.Input.MouseEventArgs c)
+        private void RichTextBox_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            ReportFactory a = this.ReportFactory;
+            ReportFactory factory = this.ReportFactory;
             // The check rereads the property; since the getter creates the factory on demand, the
-            // local a is always non-null.
+            // local factory is always non-null.
             if (this.ReportFactory == null)
             {
                 return;
             }
-            a.RTB_MouseLeave(b, c);
+            factory.RTB_MouseLeave(sender, e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void DockPanel_GotFocus(object b, System.Windows.RoutedEventArgs c)
+        private void DockPanel_GotFocus(object sender, System.Windows.RoutedEventArgs e)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnPreviewLoaded(object b, System.Windows.RoutedEventArgs c)
+        private void OnPreviewLoaded(object sender, System.Windows.RoutedEventArgs e)
         {
             // The first load decides which existing document becomes the full or simple one before
             // the factory computes the note page.
             CheckFullSimpleMode();
-            ReportFactory a = this.ReportFactory;
-            if (a == null)
+            ReportFactory factory = this.ReportFactory;
+            if (factory == null)
             {
                 return;
             }
-            a.CalcNotePageOnLoad();
+            factory.CalcNotePageOnLoad();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateNoteCommand_Executed(object b, System.Windows.Input.ExecutedRoutedEventArgs c)
+        private void UpdateNoteCommand_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            CommonData a = this.DataContext as CommonData;
-            if (a == null)
+            CommonData project = this.DataContext as CommonData;
+            if (project == null)
             {
                 return;
             }
@@ -464,55 +460,54 @@ namespace BraveRex.Reporting.PreviewControl
             // dialog and the project see the latest value.
             FocusedControl.UpdateBindingSource();
 
-            IssueDescriptionDialog e = new IssueDescriptionDialog(ownerWindow);
+            IssueDescriptionDialog dialog = new IssueDescriptionDialog(ownerWindow);
             // When updating, the dialog is seeded with the current issue name; AddToNote leaves it
             // empty.
-            e.Result = a.IssueName;
-            e.Project = a;
-            bool? f = e.ShowDialog();
+            dialog.Result = project.IssueName;
+            dialog.Project = project;
+            bool? dialogResult = dialog.ShowDialog();
             // ShowDialog returns null or false on cancel; both are treated as cancel, and the
             // project changes only on true.
-            bool g = f.HasValue ? f.Value : false;
-            if (!g)
+            bool accepted = dialogResult.HasValue ? dialogResult.Value : false;
+            if (!accepted)
             {
                 return;
             }
-            a.UpdateIssue(e.Result);
+            project.UpdateIssue(dialog.Result);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddToNoteCommand_Executed(object b, System.Windows.Input.ExecutedRoutedEventArgs c)
+        private void AddToNoteCommand_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            CommonData a = this.DataContext as CommonData;
-            if (a == null)
+            CommonData project = this.DataContext as CommonData;
+            if (project == null)
             {
                 return;
             }
             FocusedControl.UpdateBindingSource();
 
-            IssueDescriptionDialog e = new IssueDescriptionDialog(ownerWindow);
-            e.Project = a;
-            bool? f = e.ShowDialog();
-            bool g = f.HasValue ? f.Value : false;
-            if (!g)
+            IssueDescriptionDialog dialog = new IssueDescriptionDialog(ownerWindow);
+            dialog.Project = project;
+            bool? dialogResult = dialog.ShowDialog();
+            bool accepted = dialogResult.HasValue ? dialogResult.Value : false;
+            if (!accepted)
             {
                 return;
             }
-            a.AddIssue(e.Result);
+            project.AddIssue(dialog.Result);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CalculateCommand_Executed(object b, System.Windows.Input.ExecutedRoutedEventArgs c)
+        private void CalculateCommand_Executed(object sender, System.Windows.Input.ExecutedRoutedEventArgs e)
         {
-            CommonData a = this.DataContext as CommonData;
-            bool d = !(a == null);
-            int e;
+            CommonData project = this.DataContext as CommonData;
+            int warnings;
 
-            if (d)
+            if (project != null)
             {
-                e = 0;
+                warnings = 0;
                 // The integer output of Calculate is discarded here.
-                a.Calculate(out e);
+                project.Calculate(out warnings);
             }
         }
         public bool IsFullChecked
