@@ -58,9 +58,9 @@ namespace EC3
             if (pData.General.Materials.Items.Count == 0)
             {
                 materialNew = new BraveRex.Data.Material();
-                materialNew.Name = MLMHNNONINPIFIDGAKNNDDPHDAOPNOFEMPAE;
+                materialNew.Name = defaultMaterialName;
                 materialNew.Type = BraveRex.Data.Material.MaterialType.Steel;
-                materialNew.Database = DNFPBBJCJAJHLDKBGALAMBEKFGKCGKHHIIJM;
+                materialNew.Database = defaultMaterialDatabase;
                 // Strengths and moduli are in pascals, so 245000000 is 245 MPa and 205000000000 is
                 // 205 GPa.
                 materialNew.Resistance = 245000000;
@@ -81,7 +81,7 @@ namespace EC3
             {
                 // Default
                 sectionNew = new BraveRex.Data.Section();
-                sectionNew.Name = EMADJJJLIJPBIHGIMMHIAKMNLEGADPHAFPAL;
+                sectionNew.Name = defaultSectionName;
                 // Section dimensions are in metres, so H = 0.096 is 96 mm and EA (the web) = 0.005 is 5 mm.
                 sectionNew.H = 0.096;
                 sectionNew.B = 0.1;
@@ -139,7 +139,7 @@ namespace EC3
 
             // The binding is two-way, so a change of project type in the side menu is written back
             // to the source as well.
-            Binding binding = new Binding(PCONDEDAGNKGPHILMAOGIINJJHMPPLLDMCNG);
+            Binding binding = new Binding(projectTypeBindingPath);
             binding.Mode = BindingMode.TwoWay;
             mainWindow.SideMenu.SetBinding(BraveRex.SideMenu.SideMenuControl.ProjectTypeProperty, binding);
 

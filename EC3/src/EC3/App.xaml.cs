@@ -300,7 +300,7 @@ namespace EC3
             {
                 // note that important that project is created before unit calculation is created
                 mainProject = new ProjectSerializer < ProjectData, GeneralData, ElementData, IssueData >
-                                    (ProgExt, ProgDesc, DBCMOPKJGMPLIDPPKEABDKNADENGFFPCMLFD);
+                                    (ProgExt, ProgDesc, deserializationReactor);
                 mainProject.Data.User = BraveRex.Workspace.User;
                 mainProject.FileNameChanged += new EventHandler<EventArgs>(OnFileNameChanged);
             }
