@@ -69,7 +69,7 @@ namespace EC3
 
         // The obfuscator's start-up call, made first by the static constructor; it does nothing
         // (see stubs/Obfuscator/Helpers.cs).
-        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+        private static void ObfuscatorStartup()
         {
             PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
         }
@@ -90,7 +90,7 @@ namespace EC3
             {
                 return;
             }
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
+            ObfuscatorStartup();
             // These arrays start empty rather than null, so code reading them before they are
             // filled sees a zero length instead of a null reference.
             EncodedAppName = new byte[0];

@@ -67,53 +67,53 @@ namespace EC3.Reports
                     }
                     // Keys are built from a pattern with the weld number and the column label,
                     // e.g. number 2 and labels[3] give one key per weld and component.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_SqrtSig, number.ToString(), labels[column]), resultData.Welds[weld].SqrtSig[column].ToString(), null);
+                    AddReplacementString(stringReplacer, FormatTwo(TubeTrussStatString.v_SqrtSig, number.ToString(), labels[column]), resultData.Welds[weld].SqrtSig[column].ToString(), null);
                     // This key holds only the weld number, so it is written again for every column
                     // with the same value; each write uses the same key.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nhp(TubeTrussStatString.v_forceSqrtSig, number.ToString()), resultData.Welds[weld].ratio_fu_BetaW_gM2.ToString(), null);
+                    AddReplacementString(stringReplacer, FormatOne(TubeTrussStatString.v_forceSqrtSig, number.ToString()), resultData.Welds[weld].ratio_fu_BetaW_gM2.ToString(), null);
                     // The ratio value comes from a helper taking the weld and column, and the
                     // units converter is picked per weld and column too.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_propSqrtSig, number.ToString(), labels[column]), detailARemark[weld, column], detailAState[weld, column]);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_Sig_I_, number.ToString(), labels[column]), resultData.Welds[weld].Sig_I_[column].ToString(), null);
+                    AddReplacementString(stringReplacer, FormatTwo(TubeTrussStatString.v_propSqrtSig, number.ToString(), labels[column]), detailARemark[weld, column], detailAState[weld, column]);
+                    AddReplacementString(stringReplacer, FormatTwo(TubeTrussStatString.v_Sig_I_, number.ToString(), labels[column]), resultData.Welds[weld].Sig_I_[column].ToString(), null);
                     // Like the limit above, this key carries only the weld number and is repeated
                     // once per column.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nhp(TubeTrussStatString.v_forceSig_I_, number.ToString()), resultData.Welds[weld].ratio_fu_gM2.ToString(), null);
+                    AddReplacementString(stringReplacer, FormatOne(TubeTrussStatString.v_forceSig_I_, number.ToString()), resultData.Welds[weld].ratio_fu_gM2.ToString(), null);
                     // Unlike the first ratio, this one is read straight from a two-dimensional
                     // table indexed by weld and column.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(stringReplacer, nho(TubeTrussStatString.v_propSig_I_, number.ToString(), labels[column]), detailBRemark[weld, column], detailBState[weld, column]);
+                    AddReplacementString(stringReplacer, FormatTwo(TubeTrussStatString.v_propSig_I_, number.ToString(), labels[column]), detailBRemark[weld, column], detailBState[weld, column]);
                 }
                 // The block name carries the weld number, so each existing weld yields its own
                 // dynamic block in b.
-                nhn(b, nhp(TubeTrussStatString.IsSummTableDiag_Welds, number.ToString()), stringReplacer);
+                AddDynamicBlock(b, FormatOne(TubeTrussStatString.IsSummTableDiag_Welds, number.ToString()), stringReplacer);
             }
         }
 
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+        internal static void ObfuscatorStartup()
         {
             PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
         }
 
-        internal static object nex()
+        internal static object GetAllSmaller()
         {
             return Resources.All_smaller;
         }
 
-        internal static object ney()
+        internal static object GetAllBiggest()
         {
             return Resources.All_biggest;
         }
 
-        internal static object nez()
+        internal static object GetAllEqual()
         {
             return Resources.All_equalse;
         }
 
-        internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+        internal static bool AlwaysTrue()
         {
             return true;
         }
 
-        internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+        internal static bool AlwaysFalse()
         {
             return false;
         }
@@ -122,292 +122,292 @@ namespace EC3.Reports
         /// The helpers below cast an object argument to the stated type; passing any other type
         /// throws InvalidCastException.
         /// </summary>
-        internal static object nff(object b)
+        internal static object GetCalcNotePage(object b)
         {
             return ((ReportFactory)b).CalcNotePage;
         }
 
-        internal static bool nfg(object b)
+        internal static bool IsFullMode(object b)
         {
             return ((CalculationNotePage)b).IsFullMode;
         }
 
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, bool c)
+        internal static void SetIsSimpleReport(object b, bool c)
         {
             ((StringReplacer)b).IsSimpleReport = c;
         }
 
-        internal static object nfh(object b)
+        internal static object PutImage(object b)
         {
             return ImageStore.PutImage((byte[])b);
         }
 
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c, object d)
+        internal static void AddReplacementImage(object b, object c, object d)
         {
             ((StringReplacer)b).AddReplacementImage((string)c, (string)d);
         }
 
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c)
+        internal static void SetName(object b, object c)
         {
             ((StringReplacer)b).Name = (string)c;
         }
 
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c, object d, object e)
+        internal static void AddReplacementString(object b, object c, object d, object e)
         {
             ((StringReplacer)b).AddReplacementString((string)c, (string)d, (UnitsConverter)e);
         }
 
-        internal static object nfi(object b)
+        internal static object GetChord(object b)
         {
             return ((TubeTrussResultData)b).Chord;
         }
 
-        internal static object nfj(object b)
+        internal static object GetSectionName(object b)
         {
             return ((ProfileResultData)b).SectionName;
         }
 
-        internal static object nfk(object b)
+        internal static object GetMaterialName(object b)
         {
             return ((ProfileResultData)b).MaterialName;
         }
 
-        internal static object nfl(object b)
+        internal static object GetHb1(object b)
         {
             return ((ProfileResultData)b).Hb1;
         }
 
-        internal static object nfm(object b)
+        internal static object GetWb1(object b)
         {
             return ((ProfileResultData)b).Wb1;
         }
 
-        internal static object nfn(object b)
+        internal static object GetTwb1(object b)
         {
             return ((ProfileResultData)b).Twb1;
         }
 
-        internal static object nfo(object b)
+        internal static object GetAb(object b)
         {
             return ((ProfileResultData)b).Ab;
         }
 
-        internal static object nfp(object b)
+        internal static object GetLby(object b)
         {
             return ((ProfileResultData)b).Lby;
         }
 
-        internal static object nfq(object b)
+        internal static object GetFyb(object b)
         {
             return ((ProfileResultData)b).Fyb;
         }
 
-        internal static object nfr(object b)
+        internal static object GetWyMin(object b)
         {
             return ((ProfileResultData)b).WyMin;
         }
 
-        internal static object nfs(object b)
+        internal static object GetWplyMin(object b)
         {
             return ((ProfileResultData)b).WplyMin;
         }
 
-        internal static bool nft(object b)
+        internal static bool IsDiag1(object b)
         {
             return ((TubeTrussResultData)b).IsDiag1;
         }
 
-        internal static object nfu(object b)
+        internal static object GetDiag1(object b)
         {
             return ((TubeTrussResultData)b).Diag1;
         }
 
-        internal static void nhn(object b, object c, object d)
+        internal static void AddDynamicBlock(object b, object c, object d)
         {
             ((StringReplacer)b).AddDynamicBlock((string)c, (StringReplacer)d);
         }
 
-        internal static bool nfv(object b)
+        internal static bool IsDiag2(object b)
         {
             return ((TubeTrussResultData)b).IsDiag2;
         }
 
-        internal static object nfw(object b)
+        internal static object GetDiag2(object b)
         {
             return ((TubeTrussResultData)b).Diag2;
         }
 
-        internal static bool nfx(object b)
+        internal static bool IsDiag3(object b)
         {
             return ((TubeTrussResultData)b).IsDiag3;
         }
 
-        internal static object nfy(object b)
+        internal static object GetDiag3(object b)
         {
             return ((TubeTrussResultData)b).Diag3;
         }
 
-        internal static bool nfz(object b)
+        internal static bool IsHorPlate(object b)
         {
             return ((TubeTrussResultData)b).Is_HorPlate;
         }
 
-        internal static object nga(object b)
+        internal static object GetHorPlate(object b)
         {
             return ((TubeTrussResultData)b).HorPlate;
         }
 
-        internal static object ngb(object b)
+        internal static object GetPlateMaterialName(object b)
         {
             return ((PlateResultData)b).MaterialName;
         }
 
-        internal static object ngc(object b)
+        internal static object GetHp(object b)
         {
             return ((PlateResultData)b).Hp;
         }
 
-        internal static object ngd(object b)
+        internal static object GetBp(object b)
         {
             return ((PlateResultData)b).Bp;
         }
 
-        internal static object nge(object b)
+        internal static object GetFyp(object b)
         {
             return ((PlateResultData)b).Fyp;
         }
 
-        internal static bool ngf(object b)
+        internal static bool IsVerPlate(object b)
         {
             return ((TubeTrussResultData)b).Is_VerPlate;
         }
 
-        internal static object ngg(object b)
+        internal static object GetVerPlate(object b)
         {
             return ((TubeTrussResultData)b).VerPlate;
         }
 
-        internal static object ngh(object b)
+        internal static object GetTp(object b)
         {
             return ((PlateResultData)b).Tp;
         }
 
-        internal static bool ngi(object b)
+        internal static bool IsE0(object b)
         {
             return ((TubeTrussResultData)b).Is_e0;
         }
 
-        internal static object ngj(object b)
+        internal static object GetE0(object b)
         {
             return ((TubeTrussResultData)b).e0;
         }
 
-        internal static bool ngk(object b)
+        internal static bool IsG1(object b)
         {
             return ((TubeTrussResultData)b).Is_g1;
         }
 
-        internal static bool ngl(object b)
+        internal static bool IsG2(object b)
         {
             return ((TubeTrussResultData)b).Is_g2;
         }
 
-        internal static object ngm(object b)
+        internal static object GetG2(object b)
         {
             return ((TubeTrussResultData)b).g2;
         }
 
-        internal static bool ngn(object b)
+        internal static bool IsG(object b)
         {
             return ((TubeTrussResultData)b).Is_g;
         }
 
-        internal static object ngo(object b)
+        internal static object GetG(object b)
         {
             return ((TubeTrussResultData)b).g;
         }
 
-        internal static object ngp(object b)
+        internal static object GetAw2(object b)
         {
             return ((TubeTrussResultData)b).aw2;
         }
 
-        internal static object ngq(object b)
+        internal static object GetAw3(object b)
         {
             return ((TubeTrussResultData)b).aw3;
         }
 
-        internal static object ngr(object b)
+        internal static object GetGammaM0(object b)
         {
             return ((TubeTrussResultData)b).gammaM0;
         }
 
-        internal static object ngs(object b)
+        internal static object GetGammaM1(object b)
         {
             return ((TubeTrussResultData)b).gammaM1;
         }
 
-        internal static object ngt(object b)
+        internal static object GetGammaM5(object b)
         {
             return ((TubeTrussResultData)b).gammaM5;
         }
 
-        internal static object ngu(object b)
+        internal static object GetForceName(object b)
         {
             return ((TubeTrussResultData)b).ForceName;
         }
 
-        internal static object ngv(object b)
+        internal static object GetN01Ed(object b)
         {
             return ((TubeTrussResultData)b).N01Ed;
         }
 
-        internal static object ngw(object b)
+        internal static object GetN02Ed(object b)
         {
             return ((TubeTrussResultData)b).N02Ed;
         }
 
-        internal static object ngx(object b)
+        internal static object GetM02Ed(object b)
         {
             return ((TubeTrussResultData)b).M02Ed;
         }
 
-        internal static object ngy(object b)
+        internal static object GetM1Ed(object b)
         {
             return ((TubeTrussResultData)b).M1Ed;
         }
 
-        internal static object ngz(object b)
+        internal static object GetN2Ed(object b)
         {
             return ((TubeTrussResultData)b).N2Ed;
         }
 
-        internal static object nha(object b)
+        internal static object GetM2Ed(object b)
         {
             return ((TubeTrussResultData)b).M2Ed;
         }
 
-        internal static object nhb(object b)
+        internal static object GetN3Ed(object b)
         {
             return ((TubeTrussResultData)b).N3Ed;
         }
 
-        internal static object nhc(object b)
+        internal static object GetM3Ed(object b)
         {
             return ((TubeTrussResultData)b).M3Ed;
         }
 
-        internal static object nfa()
+        internal static object GetConnectionSatisfied()
         {
             return Resources.ConnectionSatisfied;
         }
 
-        internal static object nhd(object b)
+        internal static object GetCodeParameters(object b)
         {
             return ((ElementData)b).CodeParameters;
         }
 
-        internal static object nhe(object b)
+        internal static object GetCodeNumberName(object b)
         {
             return ((CodeParametersData)b).GetCodeNumberName();
         }
@@ -415,37 +415,37 @@ namespace EC3.Reports
         /// <summary>
         /// Formats with two arguments, placing c at {0} and d at {1}.
         /// </summary>
-        internal static object nho(object b, object c, object d)
+        internal static object FormatTwo(object b, object c, object d)
         {
             return string.Format((string)b, c, d);
         }
 
-        internal static object nfb()
+        internal static object GetConnectionNotSatisfied()
         {
             return Resources.ConnectionNotSatisfied;
         }
 
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c, object d, int e)
+        internal static void AddReplacementString(object b, object c, object d, int e)
         {
             ((StringReplacer)b).AddReplacementString((string)c, (string)d, e);
         }
 
-        internal static object nfc()
+        internal static object GetTubeTrussWeldsInfo()
         {
             return Resources.TubeTrussWeldsInfo;
         }
 
-        internal static object nhf(object b)
+        internal static object GetWarnings(object b)
         {
             return ((TubeTrussResultData)b).Warnings;
         }
 
-        internal static int nhg(object b)
+        internal static int GetCount(object b)
         {
             return ((ArrayList)b).Count;
         }
 
-        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, int c)
+        internal static object GetItem(object b, int c)
         {
             return ((ArrayList)b)[c];
         }
@@ -454,27 +454,27 @@ namespace EC3.Reports
         /// Rounds b to c decimals; Math.Round uses banker's rounding by default, so 2.5 with c = 0
         /// gives 2.
         /// </summary>
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b, int c)
+        internal static double Round(double b, int c)
         {
             return Math.Round(b, c);
         }
 
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, double value)
+        internal static void SetTubeTrussRatio(object b, double value)
         {
             ((IssueData)b).TubeTrussRatio = value;
         }
 
-        internal static double nhh(object b)
+        internal static double GetTubeTrussRatio(object b)
         {
             return ((IssueData)b).TubeTrussRatio;
         }
 
-        internal static void nhl(object b, bool value)
+        internal static void SetIsTubeTrussRatio(object b, bool value)
         {
             ((IssueData)b).IsTubeTrussRatio = value;
         }
 
-        internal static void nhm(object b, bool c)
+        internal static void SetIsCalculated(object b, bool c)
         {
             ((BraveRex.Data.CommonData)b).IsCalculated = c;
         }
@@ -482,22 +482,22 @@ namespace EC3.Reports
         /// <summary>
         /// Formats with one argument; a pattern that refers to {1} would throw FormatException.
         /// </summary>
-        internal static object nhp(object b, object c)
+        internal static object FormatOne(object b, object c)
         {
             return string.Format((string)b, c);
         }
 
-        internal static double nhi(object b)
+        internal static double GetValue(object b)
         {
             return ((ResultDouble)b).Value;
         }
 
-        internal static object nfd()
+        internal static object GetConditionSatisfied()
         {
             return Resources.ConditionSatisfied;
         }
 
-        internal static object nfe()
+        internal static object GetConditionNotSatisfied()
         {
             return Resources.ConditionNotSatisfied;
         }
@@ -505,7 +505,7 @@ namespace EC3.Reports
         /// <summary>
         /// c must be an object array; its items fill the placeholders in order.
         /// </summary>
-        internal static object nhq(object b, object c)
+        internal static object FormatArray(object b, object c)
         {
             return string.Format((string)b, (object[])c);
         }
@@ -514,12 +514,12 @@ namespace EC3.Reports
         /// Uses the explicit conversion defined on ResultDouble, which can differ from reading
         /// Value in nhi.
         /// </summary>
-        internal static double nhj(object b)
+        internal static double ToDouble(object b)
         {
             return (double)(ResultDouble)b;
         }
 
-        internal static object nhk(object b)
+        internal static object GetN1Ed(object b)
         {
             return ((TubeTrussResultData)b).N1Ed;
         }

@@ -183,9 +183,9 @@ namespace EC3.Reports
     /// Field initializers run before the constructor body, so these three texts are set before any
     /// check row is filled; the static getters cannot read instance state.
     /// </summary>
-    private string firstDefaultText = (string)nex();
-    private string secondDefaultText = (string)ney();
-    private string thirdDefaultText = (string)nez();
+    private string firstDefaultText = (string)GetAllSmaller();
+    private string secondDefaultText = (string)GetAllBiggest();
+    private string thirdDefaultText = (string)GetAllEqual();
 
     private bool isActive;
 

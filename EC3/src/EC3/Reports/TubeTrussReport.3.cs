@@ -25,212 +25,212 @@ namespace EC3.Reports
             // This root replacer collects the plain values plus every dynamic block added below,
             // and it is the object returned.
             StringReplacer stringReplacer = new StringReplacer();
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, !nfg(nff(App.ReportFactory)));
+            SetIsSimpleReport(stringReplacer, !IsFullMode(GetCalcNotePage(App.ReportFactory)));
             // The geometry picture is optional; without an image its placeholder is never
             // registered.
             if (image != null)
             {
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)BCFStatString.v_GeomIng, nfh(image));
+                AddReplacementImage(stringReplacer, BCFStatString.v_GeomIng, PutImage(image));
             }
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)name);
+            SetName(stringReplacer, name);
             stringReplacer.PathToTemplate = TubeTrussStatString.ReportFileName;
             // The same name is used as the report title and as the issue identifier field.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_IssueID, (object)name, (object)null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_IssueID, name, null);
 
             // Chord values are written always, because every joint has a chord; the diagonals and
             // plates below are optional.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_ChordSect, nfj(nfi(resultData)), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_ChordMat, nfk(resultData.Chord), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_h0, (object)nfl(resultData.Chord).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_b0, (object)nfm(nfi(resultData)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_t0, (object)nfn(nfi(resultData)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_A0, (object)nfo(nfi(resultData)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_Iy0, (object)nfp(nfi(resultData)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_fy0, (object)nfq(nfi(resultData)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_W0, (object)nfr(nfi(resultData)).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_Wpl0, (object)nfs(nfi(resultData)).ToString(), (object)null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_ChordSect, GetSectionName(GetChord(resultData)), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_ChordMat, GetMaterialName(resultData.Chord), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_h0, GetHb1(resultData.Chord).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_b0, GetWb1(GetChord(resultData)).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_t0, GetTwb1(GetChord(resultData)).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_A0, GetAb(GetChord(resultData)).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_Iy0, GetLby(GetChord(resultData)).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_fy0, GetFyb(GetChord(resultData)).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_W0, GetWyMin(GetChord(resultData)).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_Wpl0, GetWplyMin(GetChord(resultData)).ToString(), null);
 
             // Each diagonal gets its own child replacer, registered as a dynamic block only when
             // that diagonal exists, so the template section for a missing diagonal gets no data.
-            if (nft(resultData))
+            if (IsDiag1(resultData))
             {
                 StringReplacer diag1Data = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_Diag1Sect, (object)((EC3.Data.ProfileResultData)nfu(resultData)).SectionName, (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_Diag1Mat, (object)((EC3.Data.ProfileResultData)nfu(resultData)).MaterialName, (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_h1, (object)nfl(nfu(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_b1, (object)nfm(resultData.Diag1).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_t1, (object)nfn(nfu(resultData)).ToString(), (object)null);
-                diag1Data.AddReplacementString(TubeTrussStatString.v_A1, nfo(nfu(resultData)).ToString(), null);
-                diag1Data.AddReplacementString(TubeTrussStatString.v_Iy1, nfp(nfu(resultData)).ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_fy1, (object)nfq(nfu(resultData)).ToString(), (object)null);
-                diag1Data.AddReplacementString(TubeTrussStatString.v_W1, nfr(nfu(resultData)).ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Data, (object)TubeTrussStatString.v_Wpl1, (object)nfs(resultData.Diag1).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.IsDiag1Data, diag1Data);
+                AddReplacementString(diag1Data, TubeTrussStatString.v_Diag1Sect, ((EC3.Data.ProfileResultData)GetDiag1(resultData)).SectionName, null);
+                AddReplacementString(diag1Data, TubeTrussStatString.v_Diag1Mat, ((EC3.Data.ProfileResultData)GetDiag1(resultData)).MaterialName, null);
+                AddReplacementString(diag1Data, TubeTrussStatString.v_h1, GetHb1(GetDiag1(resultData)).ToString(), null);
+                AddReplacementString(diag1Data, TubeTrussStatString.v_b1, GetWb1(resultData.Diag1).ToString(), null);
+                AddReplacementString(diag1Data, TubeTrussStatString.v_t1, GetTwb1(GetDiag1(resultData)).ToString(), null);
+                diag1Data.AddReplacementString(TubeTrussStatString.v_A1, GetAb(GetDiag1(resultData)).ToString(), null);
+                diag1Data.AddReplacementString(TubeTrussStatString.v_Iy1, GetLby(GetDiag1(resultData)).ToString(), null);
+                AddReplacementString(diag1Data, TubeTrussStatString.v_fy1, GetFyb(GetDiag1(resultData)).ToString(), null);
+                diag1Data.AddReplacementString(TubeTrussStatString.v_W1, GetWyMin(GetDiag1(resultData)).ToString(), null);
+                AddReplacementString(diag1Data, TubeTrussStatString.v_Wpl1, GetWplyMin(resultData.Diag1).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.IsDiag1Data, diag1Data);
             }
 
             // Same pattern as the first diagonal: the block is added only when the second diagonal
             // is present.
-            if (nfv(resultData))
+            if (IsDiag2(resultData))
             {
                 StringReplacer diag2Data = new StringReplacer();
-                diag2Data.AddReplacementString(TubeTrussStatString.v_Diag2Sect, (string)nfj(nfw(resultData)), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_Diag2Mat, nfk(nfw(resultData)), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_h2, (object)nfl(nfw(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_b2, (object)nfm(nfw(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_t2, (object)nfn(nfw(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_A2, (object)nfo(nfw(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_Iy2, (object)nfp(nfw(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_fy2, (object)((EC3.Data.ProfileResultData)nfw(resultData)).Fyb.ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_W2, (object)nfr(resultData.Diag2).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Data, (object)TubeTrussStatString.v_Wpl2, (object)nfs(nfw(resultData)).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.IsDiag2Data, diag2Data);
+                diag2Data.AddReplacementString(TubeTrussStatString.v_Diag2Sect, (string)GetSectionName(GetDiag2(resultData)), null);
+                AddReplacementString(diag2Data, TubeTrussStatString.v_Diag2Mat, GetMaterialName(GetDiag2(resultData)), null);
+                AddReplacementString(diag2Data, TubeTrussStatString.v_h2, GetHb1(GetDiag2(resultData)).ToString(), null);
+                AddReplacementString(diag2Data, TubeTrussStatString.v_b2, GetWb1(GetDiag2(resultData)).ToString(), null);
+                AddReplacementString(diag2Data, TubeTrussStatString.v_t2, GetTwb1(GetDiag2(resultData)).ToString(), null);
+                AddReplacementString(diag2Data, TubeTrussStatString.v_A2, GetAb(GetDiag2(resultData)).ToString(), null);
+                AddReplacementString(diag2Data, TubeTrussStatString.v_Iy2, GetLby(GetDiag2(resultData)).ToString(), null);
+                AddReplacementString(diag2Data, TubeTrussStatString.v_fy2, ((EC3.Data.ProfileResultData)GetDiag2(resultData)).Fyb.ToString(), null);
+                AddReplacementString(diag2Data, TubeTrussStatString.v_W2, GetWyMin(resultData.Diag2).ToString(), null);
+                AddReplacementString(diag2Data, TubeTrussStatString.v_Wpl2, GetWplyMin(GetDiag2(resultData)).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.IsDiag2Data, diag2Data);
             }
 
             // The third diagonal follows the same rule; its placeholders are left out entirely
             // when it is absent.
-            if (nfx(resultData))
+            if (IsDiag3(resultData))
             {
                 StringReplacer diag3Data = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Diag3Sect, nfj(nfy(resultData)), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Diag3Mat, nfk(nfy(resultData)), (object)null);
-                diag3Data.AddReplacementString(TubeTrussStatString.v_h3, nfl(nfy(resultData)).ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_b3, (object)nfm(resultData.Diag3).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_t3, (object)nfn(nfy(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_A3, (object)nfo(nfy(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Iy3, (object)nfp(nfy(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_fy3, (object)nfq(nfy(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_W3, (object)nfr(nfy(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Data, (object)TubeTrussStatString.v_Wpl3, (object)nfs(nfy(resultData)).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.IsDiag3Data, diag3Data);
+                AddReplacementString(diag3Data, TubeTrussStatString.v_Diag3Sect, GetSectionName(GetDiag3(resultData)), null);
+                AddReplacementString(diag3Data, TubeTrussStatString.v_Diag3Mat, GetMaterialName(GetDiag3(resultData)), null);
+                diag3Data.AddReplacementString(TubeTrussStatString.v_h3, GetHb1(GetDiag3(resultData)).ToString(), null);
+                AddReplacementString(diag3Data, TubeTrussStatString.v_b3, GetWb1(resultData.Diag3).ToString(), null);
+                AddReplacementString(diag3Data, TubeTrussStatString.v_t3, GetTwb1(GetDiag3(resultData)).ToString(), null);
+                AddReplacementString(diag3Data, TubeTrussStatString.v_A3, GetAb(GetDiag3(resultData)).ToString(), null);
+                AddReplacementString(diag3Data, TubeTrussStatString.v_Iy3, GetLby(GetDiag3(resultData)).ToString(), null);
+                AddReplacementString(diag3Data, TubeTrussStatString.v_fy3, GetFyb(GetDiag3(resultData)).ToString(), null);
+                AddReplacementString(diag3Data, TubeTrussStatString.v_W3, GetWyMin(GetDiag3(resultData)).ToString(), null);
+                AddReplacementString(diag3Data, TubeTrussStatString.v_Wpl3, GetWplyMin(GetDiag3(resultData)).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.IsDiag3Data, diag3Data);
             }
 
             // Plate details appear only when the joint has a horizontal plate.
-            if (nfz(resultData))
+            if (IsHorPlate(resultData))
             {
                 StringReplacer horizontalPlate = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)horizontalPlate, (object)TubeTrussStatString.v_HorPlateMat, ngb(nga(resultData)), (object)null);
-                horizontalPlate.AddReplacementString(TubeTrussStatString.v_hph, ngc(nga(resultData)).ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)horizontalPlate, (object)TubeTrussStatString.v_bph, (object)ngd(nga(resultData)).ToString(), (object)null);
-                horizontalPlate.AddReplacementString(TubeTrussStatString.v_tph, ((EC3.Data.PlateResultData)nga(resultData)).Tp.ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)horizontalPlate, (object)TubeTrussStatString.v_fyph, (object)nge(nga(resultData)).ToString(), (object)null);
+                AddReplacementString(horizontalPlate, TubeTrussStatString.v_HorPlateMat, GetPlateMaterialName(GetHorPlate(resultData)), null);
+                horizontalPlate.AddReplacementString(TubeTrussStatString.v_hph, GetHp(GetHorPlate(resultData)).ToString(), null);
+                AddReplacementString(horizontalPlate, TubeTrussStatString.v_bph, GetBp(GetHorPlate(resultData)).ToString(), null);
+                horizontalPlate.AddReplacementString(TubeTrussStatString.v_tph, ((EC3.Data.PlateResultData)GetHorPlate(resultData)).Tp.ToString(), null);
+                AddReplacementString(horizontalPlate, TubeTrussStatString.v_fyph, GetFyp(GetHorPlate(resultData)).ToString(), null);
                 stringReplacer.AddDynamicBlock(TubeTrussStatString.IsHorizontalPlate, horizontalPlate);
             }
 
             // The vertical plate block is independent of the horizontal one, so a joint may show
             // either, both or neither.
-            if (ngf(resultData))
+            if (IsVerPlate(resultData))
             {
                 StringReplacer verticalPlate = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_VerPlateMat, ngb(ngg(resultData)), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_hpv, (object)ngc(ngg(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_bpv, (object)ngd(ngg(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_tpv, (object)ngh(ngg(resultData)).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)verticalPlate, (object)TubeTrussStatString.v_fypv, (object)nge(ngg(resultData)).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.IsVerticalPlate, verticalPlate);
+                AddReplacementString(verticalPlate, TubeTrussStatString.v_VerPlateMat, GetPlateMaterialName(GetVerPlate(resultData)), null);
+                AddReplacementString(verticalPlate, TubeTrussStatString.v_hpv, GetHp(GetVerPlate(resultData)).ToString(), null);
+                AddReplacementString(verticalPlate, TubeTrussStatString.v_bpv, GetBp(GetVerPlate(resultData)).ToString(), null);
+                AddReplacementString(verticalPlate, TubeTrussStatString.v_tpv, GetTp(GetVerPlate(resultData)).ToString(), null);
+                AddReplacementString(verticalPlate, TubeTrussStatString.v_fypv, GetFyp(GetVerPlate(resultData)).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.IsVerticalPlate, verticalPlate);
             }
 
             // The result data is the same object held in the field, so testing the parameter or
             // the field gives the same answer.
-            if (ngi(resultData))
+            if (IsE0(resultData))
             {
                 StringReplacer e0Param = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)e0Param, (object)TubeTrussStatString.v_e0, (object)ngj(resultData).ToString(), (object)null);
+                AddReplacementString(e0Param, TubeTrussStatString.v_e0, GetE0(resultData).ToString(), null);
                 stringReplacer.AddDynamicBlock(TubeTrussStatString.is_e0_Param, e0Param);
             }
 
             // Each gap and eccentricity value has its own block, so the report shows only the
             // parameters that apply to this joint layout.
-            if (ngk(resultData))
+            if (IsG1(resultData))
             {
                 StringReplacer g1Param = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)g1Param, (object)TubeTrussStatString.v_g1, (object)resultData.g1.ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.is_g1_Param, g1Param);
+                AddReplacementString(g1Param, TubeTrussStatString.v_g1, resultData.g1.ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.is_g1_Param, g1Param);
             }
 
-            if (ngl(resultData))
+            if (IsG2(resultData))
             {
                 StringReplacer g2Param = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)g2Param, (object)TubeTrussStatString.v_g2, (object)ngm(resultData).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.is_g2_Param, g2Param);
+                AddReplacementString(g2Param, TubeTrussStatString.v_g2, GetG2(resultData).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.is_g2_Param, g2Param);
             }
 
-            if (ngn(resultData))
+            if (IsG(resultData))
             {
                 StringReplacer gParam = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)gParam, (object)TubeTrussStatString.v_g, (object)ngo(resultData).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.is_g_Param, gParam);
+                AddReplacementString(gParam, TubeTrussStatString.v_g, GetG(resultData).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.is_g_Param, gParam);
             }
 
             // Weld throat values are grouped per diagonal and use the same presence test as the
             // diagonal data, so a weld row never appears without its member.
-            if (nft(resultData))
+            if (IsDiag1(resultData))
             {
                 StringReplacer diag1Weld = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Weld, (object)TubeTrussStatString.v_aw1, (object)resultData.aw1.ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.Diag1Weld, diag1Weld);
+                AddReplacementString(diag1Weld, TubeTrussStatString.v_aw1, resultData.aw1.ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.Diag1Weld, diag1Weld);
             }
 
-            if (nfv(resultData))
+            if (IsDiag2(resultData))
             {
                 StringReplacer diag2Weld = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Weld, (object)TubeTrussStatString.v_aw2, (object)ngp(resultData).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.Diag2Weld, diag2Weld);
+                AddReplacementString(diag2Weld, TubeTrussStatString.v_aw2, GetAw2(resultData).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.Diag2Weld, diag2Weld);
             }
 
-            if (nfx(resultData))
+            if (IsDiag3(resultData))
             {
                 StringReplacer diag3Weld = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Weld, (object)TubeTrussStatString.v_aw3, (object)ngq(resultData).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.Diag3Weld, diag3Weld);
+                AddReplacementString(diag3Weld, TubeTrussStatString.v_aw3, GetAw3(resultData).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.Diag3Weld, diag3Weld);
             }
 
             // Partial safety factors and chord forces are written for every joint, unlike the
             // per-diagonal forces below.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_gammaM0, (object)ngr(resultData).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_gammaM1, (object)ngs(resultData).ToString(), (object)null);
-            stringReplacer.AddReplacementString(TubeTrussStatString.v_gammaM5, ngt(resultData).ToString(), null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_ForceName, ngu(resultData), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_N01Ed, (object)ngv(resultData).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_M01Ed, (object)resultData.M01Ed.ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_N02Ed, (object)ngw(resultData).ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_M02Ed, (object)ngx(resultData).ToString(), (object)null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_gammaM0, GetGammaM0(resultData).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_gammaM1, GetGammaM1(resultData).ToString(), null);
+            stringReplacer.AddReplacementString(TubeTrussStatString.v_gammaM5, GetGammaM5(resultData).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_ForceName, GetForceName(resultData), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_N01Ed, GetN01Ed(resultData).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_M01Ed, resultData.M01Ed.ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_N02Ed, GetN02Ed(resultData).ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_M02Ed, GetM02Ed(resultData).ToString(), null);
 
             // Diagonal forces are again split into one block per present diagonal, mirroring the
             // section data above.
-            if (nft(resultData))
+            if (IsDiag1(resultData))
             {
                 StringReplacer diag1Forces = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Forces, (object)TubeTrussStatString.v_N1Ed, (object)resultData.N1Ed.ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag1Forces, (object)TubeTrussStatString.v_M1Ed, (object)ngy(resultData).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.IsDiag1Forces, diag1Forces);
+                AddReplacementString(diag1Forces, TubeTrussStatString.v_N1Ed, resultData.N1Ed.ToString(), null);
+                AddReplacementString(diag1Forces, TubeTrussStatString.v_M1Ed, GetM1Ed(resultData).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.IsDiag1Forces, diag1Forces);
             }
 
-            if (nfv(resultData))
+            if (IsDiag2(resultData))
             {
                 StringReplacer diag2Forces = new StringReplacer();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Forces, (object)TubeTrussStatString.v_N2Ed, (object)ngz(resultData).ToString(), (object)null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag2Forces, (object)TubeTrussStatString.v_M2Ed, (object)nha(resultData).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.IsDiag2Forces, diag2Forces);
+                AddReplacementString(diag2Forces, TubeTrussStatString.v_N2Ed, GetN2Ed(resultData).ToString(), null);
+                AddReplacementString(diag2Forces, TubeTrussStatString.v_M2Ed, GetM2Ed(resultData).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.IsDiag2Forces, diag2Forces);
             }
 
-            if (nfx(resultData))
+            if (IsDiag3(resultData))
             {
                 StringReplacer diag3Forces = new StringReplacer();
-                diag3Forces.AddReplacementString(TubeTrussStatString.v_N3Ed, nhb(resultData).ToString(), null);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)diag3Forces, (object)TubeTrussStatString.v_M3Ed, (object)nhc(resultData).ToString(), (object)null);
-                nhn(stringReplacer, TubeTrussStatString.IsDiag3Forces, diag3Forces);
+                diag3Forces.AddReplacementString(TubeTrussStatString.v_N3Ed, GetN3Ed(resultData).ToString(), null);
+                AddReplacementString(diag3Forces, TubeTrussStatString.v_M3Ed, GetM3Ed(resultData).ToString(), null);
+                AddDynamicBlock(stringReplacer, TubeTrussStatString.IsDiag3Forces, diag3Forces);
             }
 
             // Each coefficient is written twice: its value and the number of the code table it
             // came from.
             stringReplacer.AddReplacementString(TubeTrussStatString.v_Beta, resultData.Beta.ToString(), null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_Beta_Table, (object)resultData.Beta.TableNumber, (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_gamma, (object)resultData.gamma.ToString(), (object)null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_Beta_Table, resultData.Beta.TableNumber, null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_gamma, resultData.gamma.ToString(), null);
             stringReplacer.AddReplacementString(TubeTrussStatString.v_gamma_Table, resultData.gamma.TableNumber, null);
             // Only the first entry of kn is reported, so the collection must hold at least one
             // item or this line throws.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_kn, (object)resultData.kn[0].ToString(), (object)null);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_kn_Table, (object)resultData.kn[0].TableNumber, (object)null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_kn, resultData.kn[0].ToString(), null);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_kn_Table, resultData.kn[0].TableNumber, null);
 
             // The verdict flag is set to true before the section helpers run and is read only
             // after all of them. Keep this assignment above the calls, and keep the calls above
@@ -259,35 +259,35 @@ namespace EC3.Reports
             // Both branches format the text with the element of the current issue.
             if (isActive)
             {
-                connectVeri = (string)nho((object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128276), nfa(), nhe(nhd(issueData.Element)));
+                connectVeri = (string)FormatTwo(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128276), GetConnectionSatisfied(), GetCodeNumberName(GetCodeParameters(issueData.Element)));
                 color = 32768;
             }
             else
             {
-                connectVeri = (string)nho((object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128300), nfb(), nhe(nhd(issueData.Element)));
+                connectVeri = (string)FormatTwo(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128300), GetConnectionNotSatisfied(), GetCodeNumberName(GetCodeParameters(issueData.Element)));
                 color = 16711680;
             }
             // The colour is passed with the verdict so the template can style it apart from the
             // other values.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)stringReplacer, (object)TubeTrussStatString.v_conectVeri, (object)connectVeri, color);
+            AddReplacementString(stringReplacer, TubeTrussStatString.v_conectVeri, connectVeri, color);
 
             StringReplacer rep = new StringReplacer();
             // The warnings block always gets its caption entry, even when there are no warnings.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)rep, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128324), nfc(), (object)null);
+            AddReplacementString(rep, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128324), GetTubeTrussWeldsInfo(), null);
             // With zero warnings the loop is skipped and the block holds only the caption.
-            if (nhg(nhf(resultData)) > 0)
+            if (GetCount(GetWarnings(resultData)) > 0)
             {
                 List<StringReplacer> replacers = new List<StringReplacer>();
                 // One child replacer per warning keeps each message in its own repeated row of the
                 // template.
-                for (int index = 0; index < nhg(nhf(resultData)); index++)
+                for (int index = 0; index < GetCount(GetWarnings(resultData)); index++)
                 {
                     replacers.Add(new StringReplacer());
                     string warningFormat = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128350);
                     // Warnings are numbered from 1 for display while the list is read from index
                     // 0, so a list of three gives rows 1, 2 and 3.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)replacers[index], (object)TubeTrussStatString.v_WarningMessage, nho((object)warningFormat, (object)(index + 1).ToString(), (object)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(nhf(resultData), index).ToString()), (object)null);
-                    nhn(rep, TubeTrussStatString.WarMes, replacers[index]);
+                    AddReplacementString(replacers[index], TubeTrussStatString.v_WarningMessage, FormatTwo(warningFormat, (index + 1).ToString(), GetItem(GetWarnings(resultData), index).ToString()), null);
+                    AddDynamicBlock(rep, TubeTrussStatString.WarMes, replacers[index]);
                 }
             }
             // The block is registered unconditionally, so the template section exists even when
@@ -296,14 +296,14 @@ namespace EC3.Reports
 
             // The issue ratio is set from the truss ratio before the status test, because the test
             // on the next line reads the value written here.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)issueData, AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(issueData.TubeTrussRatio, 2));
+            SetTubeTrussRatio(issueData, Round(issueData.TubeTrussRatio, 2));
             // The issue passes only when the ratio is strictly below 1; a ratio of exactly 1.00
             // counts as not passing.
-            nhl(issueData, nhh(issueData) < 1d);
+            SetIsTubeTrussRatio(issueData, GetTubeTrussRatio(issueData) < 1d);
             // The project data is marked as changed so that the updated ratio and status are
             // picked up as unsaved edits.
-            nhm(App.mainProject.Data, true);
-            nhm(App.mainProject.Data, true);
+            SetIsCalculated(App.mainProject.Data, true);
+            SetIsCalculated(App.mainProject.Data, true);
             return stringReplacer;
         }
     }

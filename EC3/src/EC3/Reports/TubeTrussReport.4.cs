@@ -51,7 +51,7 @@ namespace EC3.Reports
                     if (resultData.NRdPSF[Index].Exist)
                     {
                         BraveRex.Reporting.StringReplacer diagForceSR = new BraveRex.Reporting.StringReplacer();
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceSR, string.Format(TubeTrussStatString.v_NRd_PSF, Index_1),
+                        AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_NRd_PSF, Index_1),
                             resultData.NRdPSF[Index].ToString(), null);
                         diagForceSR.AddReplacementString(string.Format(TubeTrussStatString.v_NRd_PSF_Table, Index_1),
                             resultData.NRdPSF[Index].TableNumber, (BraveRex.Reporting.UnitsConverter)null);
@@ -84,13 +84,13 @@ namespace EC3.Reports
                             isActive = false;
                         }
 
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceSR, string.Format(TubeTrussStatString.v_NEd_NRd_PSF, Index_1, Index_1),
+                        AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_NEd_NRd_PSF, Index_1, Index_1),
                             resultData.ratNEdNRdPSF[Index].ToString(), null);
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceSR, string.Format(TubeTrussStatString.v_arrowDiagForce_PSF, Index_1),
+                        AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_arrowDiagForce_PSF, Index_1),
                             check1Value[Index], null);
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceSR, string.Format(TubeTrussStatString.v_isCondDiagForce_PSF, Index_1),
+                        AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_isCondDiagForce_PSF, Index_1),
                             check1Caption[Index], check1State[Index]);
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceSR, string.Format(TubeTrussStatString.v_propDiagForce_PSF, Index_1),
+                        AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_propDiagForce_PSF, Index_1),
                             check1Remark[Index], check1State[Index]);
                         diagSR.AddDynamicBlock(string.Format(TubeTrussStatString.IsDiagForce_PSF, Index_1), diagForceSR);
 
@@ -107,9 +107,9 @@ namespace EC3.Reports
                     if (resultData.MRdPSF[Index].Exist)
                     {
                         BraveRex.Reporting.StringReplacer diagMSR = new BraveRex.Reporting.StringReplacer();
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_MRd_PSF, Index_1),
+                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_MRd_PSF, Index_1),
                             resultData.MRdPSF[Index].ToString(), null);
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_MRd_PSF_Table, Index_1),
+                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_MRd_PSF_Table, Index_1),
                             resultData.MRdPSF[Index].TableNumber, null);
                         // Same rounding as the force check. The moment ratio 0.449 shows as "45".
                         check2Remark[Index] =
@@ -132,13 +132,13 @@ namespace EC3.Reports
                             isActive = false;
                         }
 
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_MEd_MRd_PSF, Index_1, Index_1),
+                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_MEd_MRd_PSF, Index_1, Index_1),
                             resultData.ratMEdMRdPSF[Index].ToString(), null);
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_arrowDiagMoment_PSF, Index_1),
+                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_arrowDiagMoment_PSF, Index_1),
                             check2Value[Index], null);
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_isCondDiagMoment_PSF, Index_1),
+                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_isCondDiagMoment_PSF, Index_1),
                             check2Caption[Index], check2State[Index]);
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagMSR, string.Format(TubeTrussStatString.v_propDiagMoment_PSF, Index_1),
+                        AddReplacementString(diagMSR, string.Format(TubeTrussStatString.v_propDiagMoment_PSF, Index_1),
                             check2Remark[Index], check2State[Index]);
                         diagSR.AddDynamicBlock(string.Format(TubeTrussStatString.IsDiagMoment_PSF, Index_1), diagMSR);
 
@@ -176,14 +176,14 @@ namespace EC3.Reports
 
                         // This key template takes the number four times, so all four placeholders
                         // must receive the same diagonal number.
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceMomentSR,
+                        AddReplacementString(diagForceMomentSR,
                             string.Format(TubeTrussStatString.v_NEd_NRd_MEd_MRd_PSF, Index_1, Index_1, Index_1, Index_1),
                             resultData.ratNEdNRdMEdMRdPSF[Index].ToString(), null);
                         diagForceMomentSR.AddReplacementString(string.Format(TubeTrussStatString.v_arrowDiagForceMoment_PSF, Index_1),
                             check3Value[Index], (BraveRex.Reporting.UnitsConverter)null);
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceMomentSR, string.Format(TubeTrussStatString.v_isCondDiagForceMoment_PSF, Index_1),
+                        AddReplacementString(diagForceMomentSR, string.Format(TubeTrussStatString.v_isCondDiagForceMoment_PSF, Index_1),
                             check3Caption[Index], check3State[Index]);
-                        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(diagForceMomentSR, string.Format(TubeTrussStatString.v_propDiagForceMoment_PSF, Index_1),
+                        AddReplacementString(diagForceMomentSR, string.Format(TubeTrussStatString.v_propDiagForceMoment_PSF, Index_1),
                             check3Remark[Index], check3State[Index]);
                         diagSR.AddDynamicBlock(string.Format(TubeTrussStatString.IsDiagForceMoment_PSF, Index_1), diagForceMomentSR);
 

@@ -85,7 +85,7 @@ namespace EC3.Reports
                     // below 1, so 0.995 passes, and its displayed percentage still rounds to 100.
                     if ((double)resultData.ratNEdNRdBF[index] < 1d)
                     {
-                        check4Caption[index] = (string)nfd();
+                        check4Caption[index] = (string)GetConditionSatisfied();
                         // 32768 is 0x008000 and 16711680 is 0xFF0000, read as RGB green and red.
                         // The same pair is used for the moment and combined checks.
                         check4State[index] = 32768;
@@ -94,7 +94,7 @@ namespace EC3.Reports
                     }
                     else
                     {
-                        check4Caption[index] = (string)nfe();
+                        check4Caption[index] = (string)GetConditionNotSatisfied();
                         check4State[index] = 16711680;
                         check4Value[index] = secondDefaultText;
                         check4Shown[index] = true;
@@ -159,14 +159,14 @@ namespace EC3.Reports
                     // them back.
                     if (resultData.ratMEdMRdBF[index].Value < 1d)
                     {
-                        check5Caption[index] = (string)nfd();
+                        check5Caption[index] = (string)GetConditionSatisfied();
                         check5State[index] = 32768;
                         check5Value[index] = firstDefaultText;
                         check5Shown[index] = false;
                     }
                     else
                     {
-                        check5Caption[index] = (string)nfe();
+                        check5Caption[index] = (string)GetConditionNotSatisfied();
                         check5State[index] = 16711680;
                         check5Value[index] = secondDefaultText;
                         check5Shown[index] = true;
@@ -217,14 +217,14 @@ namespace EC3.Reports
                     // undo a failure already recorded for the force or moment check.
                     if ((double)resultData.ratNEdNRdMEdMRdBF[index] < 1d)
                     {
-                        check6Caption[index] = (string)nfd();
+                        check6Caption[index] = (string)GetConditionSatisfied();
                         check6State[index] = 32768;
                         check6Value[index] = firstDefaultText;
                         check6Shown[index] = false;
                     }
                     else
                     {
-                        check6Caption[index] = (string)nfe();
+                        check6Caption[index] = (string)GetConditionNotSatisfied();
                         check6State[index] = 16711680;
                         check6Value[index] = secondDefaultText;
                         check6Shown[index] = true;

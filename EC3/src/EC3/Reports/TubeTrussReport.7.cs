@@ -81,14 +81,14 @@ namespace EC3.Reports
                     // pass.
                     if (ratioSqrtSig < 1d)
                     {
-                        detailACaption[weldIndex, i] = (string)nfd();
+                        detailACaption[weldIndex, i] = (string)GetConditionSatisfied();
                         detailAState[weldIndex, i] = okColor;
                         detailAValue[weldIndex, i] = firstDefaultText;
                         detailAShown[weldIndex, i] = false;
                     }
                     else
                     {
-                        detailACaption[weldIndex, i] = (string)nfe();
+                        detailACaption[weldIndex, i] = (string)GetConditionNotSatisfied();
                         detailAState[weldIndex, i] = failColor;
                         detailAValue[weldIndex, i] = secondDefaultText;
                         detailAShown[weldIndex, i] = true;
@@ -100,14 +100,14 @@ namespace EC3.Reports
                     weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_SqrtSig, number, side), weld.SqrtSig[i].ToString(), noConverter);
                     weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_arrowSqrtSig, number, side), detailAValue[weldIndex, i].ToString(), noConverter);
                     weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_forceSqrtSig, number), weld.ratio_fu_BetaW_gM2.ToString(), noConverter);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_isCondSqrtSig, number, side), detailACaption[weldIndex, i], detailAState[weldIndex, i]);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_propSqrtSig, number, side), detailARemark[weldIndex, i], detailAState[weldIndex, i]);
+                    AddReplacementString(weldReplacer, string.Format(TubeTrussStatString.v_isCondSqrtSig, number, side), detailACaption[weldIndex, i], detailAState[weldIndex, i]);
+                    AddReplacementString(weldReplacer, string.Format(TubeTrussStatString.v_propSqrtSig, number, side), detailARemark[weldIndex, i], detailAState[weldIndex, i]);
 
                     // Running maximum across all welds, sides and both checks. It is read and
                     // written back on every pass, so the stored value ends up as the largest ratio
                     // seen. For example, 0.7, then 1.2, then 0.9 leaves 1.2.
-                    double maxRatio = nhh(issueData);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(issueData, ratioSqrtSig > maxRatio ? ratioSqrtSig : maxRatio);
+                    double maxRatio = GetTubeTrussRatio(issueData);
+                    SetTubeTrussRatio(issueData, ratioSqrtSig > maxRatio ? ratioSqrtSig : maxRatio);
 
                     // The second check mirrors the first: the same pass/fail threshold, colours
                     // and failure flag, but written into its own set of arrays.
@@ -115,14 +115,14 @@ namespace EC3.Reports
                     detailBRemark[weldIndex, i] = Math.Round(ratioSig * 100d, 0).ToString();
                     if (ratioSig < 1d)
                     {
-                        detailBCaption[weldIndex, i] = (string)nfd();
+                        detailBCaption[weldIndex, i] = (string)GetConditionSatisfied();
                         detailBState[weldIndex, i] = okColor;
                         detailBValue[weldIndex, i] = firstDefaultText;
                         detailBShown[weldIndex, i] = false;
                     }
                     else
                     {
-                        detailBCaption[weldIndex, i] = (string)nfe();
+                        detailBCaption[weldIndex, i] = (string)GetConditionNotSatisfied();
                         detailBState[weldIndex, i] = failColor;
                         detailBValue[weldIndex, i] = secondDefaultText;
                         detailBShown[weldIndex, i] = true;
@@ -132,11 +132,11 @@ namespace EC3.Reports
                     weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_Sig_I_, number, side), weld.Sig_I_[i].ToString(), noConverter);
                     weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_arrowSig_I_, number, side), detailBValue[weldIndex, i].ToString(), noConverter);
                     weldReplacer.AddReplacementString(string.Format(TubeTrussStatString.v_forceSig_I_, number), weld.ratio_fu_gM2.ToString(), noConverter);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_isCondSig_I_, number, side), detailBCaption[weldIndex, i], detailBState[weldIndex, i]);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weldReplacer, string.Format(TubeTrussStatString.v_propSig_I_, number, side), detailBRemark[weldIndex, i], detailBState[weldIndex, i]);
+                    AddReplacementString(weldReplacer, string.Format(TubeTrussStatString.v_isCondSig_I_, number, side), detailBCaption[weldIndex, i], detailBState[weldIndex, i]);
+                    AddReplacementString(weldReplacer, string.Format(TubeTrussStatString.v_propSig_I_, number, side), detailBRemark[weldIndex, i], detailBState[weldIndex, i]);
 
-                    maxRatio = nhh(issueData);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(issueData, ratioSig > maxRatio ? ratioSig : maxRatio);
+                    maxRatio = GetTubeTrussRatio(issueData);
+                    SetTubeTrussRatio(issueData, ratioSig > maxRatio ? ratioSig : maxRatio);
                 }
 
                 // Each existing weld gets its own dynamic block, keyed by its report number. The

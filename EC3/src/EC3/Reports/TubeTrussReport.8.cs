@@ -44,19 +44,19 @@ namespace EC3.Reports
 						resultIndex = 1;
 						chordBreakingOperLoc = 1;
 						NEd = (double)resultData.N1Ed;
-						MEd = (double)nhj(ngy(resultData));
+						MEd = (double)ToDouble(GetM1Ed(resultData));
 						break;
 					case 1:
 						resultIndex = 0;
 						chordBreakingOperLoc = 2;
-						NEd = (double)nhj(ngz(resultData));
-						MEd = (double)nhj(nha(resultData));
+						NEd = (double)ToDouble(GetN2Ed(resultData));
+						MEd = (double)ToDouble(GetM2Ed(resultData));
 						break;
 					case 2:
 						resultIndex = 2;
 						chordBreakingOperLoc = 3;
-						NEd = (double)(EC3.Data.ResultDouble)nhb(resultData);
-						MEd = (double)nhj(nhc(resultData));
+						NEd = (double)(EC3.Data.ResultDouble)GetN3Ed(resultData);
+						MEd = (double)ToDouble(GetM3Ed(resultData));
 						break;
 				}
 
@@ -68,21 +68,21 @@ namespace EC3.Reports
 					// Placeholder keys end in the location number 1 to 3, so the template can hold
 					// one set per position. The values are converted with the default
 					// double.ToString, which uses the current culture.
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttC, nhp(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttC, nhp(TubeTrussStatString.v_NRd_CHFF, chordBreakingOperLoc.ToString()), resultData.NRdCHFF[resultIndex].ToString(), null);
+					AddReplacementString(ttC, FormatOne(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
+					AddReplacementString(ttC, FormatOne(TubeTrussStatString.v_NRd_CHFF, chordBreakingOperLoc.ToString()), resultData.NRdCHFF[resultIndex].ToString(), null);
 					// The two proportion values come from parallel arrays read at the same result
 					// index as the resistance.
-					ttC.AddReplacementString((string)nhp(TubeTrussStatString.v_propDiagForce_CHFF, chordBreakingOperLoc.ToString()), check7Remark[resultIndex], check7State[resultIndex]);
-					nhn(b, nhp(TubeTrussStatString.IsDiagForce_CHFF, chordBreakingOperLoc.ToString()), ttC);
+					ttC.AddReplacementString((string)FormatOne(TubeTrussStatString.v_propDiagForce_CHFF, chordBreakingOperLoc.ToString()), check7Remark[resultIndex], check7State[resultIndex]);
+					AddDynamicBlock(b, FormatOne(TubeTrussStatString.IsDiagForce_CHFF, chordBreakingOperLoc.ToString()), ttC);
 				}
 
 				if (resultData.MRdCHFF[resultIndex].Exist)
 				{
 					ftM = new BraveRex.Reporting.StringReplacer();
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_MRd_CHFF, chordBreakingOperLoc.ToString()), resultData.MRdCHFF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_propDiagMoment_CHFF, chordBreakingOperLoc.ToString()), check8Remark[resultIndex], check8State[resultIndex]);
-					nhn(b, nhp(TubeTrussStatString.IsDiagMoment_CHFF, chordBreakingOperLoc.ToString()), ftM);
+					AddReplacementString(ftM, FormatOne(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
+					AddReplacementString(ftM, FormatOne(TubeTrussStatString.v_MRd_CHFF, chordBreakingOperLoc.ToString()), resultData.MRdCHFF[resultIndex].ToString(), null);
+					AddReplacementString(ftM, FormatOne(TubeTrussStatString.v_propDiagMoment_CHFF, chordBreakingOperLoc.ToString()), check8Remark[resultIndex], check8State[resultIndex]);
+					AddDynamicBlock(b, FormatOne(TubeTrussStatString.IsDiagMoment_CHFF, chordBreakingOperLoc.ToString()), ftM);
 				}
 
 				// A location with both resistances gets three blocks: forces only, moment only and
@@ -91,12 +91,12 @@ namespace EC3.Reports
 				if (resultData.NRdCHFF[resultIndex].Exist && resultData.MRdCHFF[resultIndex].Exist)
 				{
 					ftC = new BraveRex.Reporting.StringReplacer();
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, nhp(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, nhp(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, nhp(TubeTrussStatString.v_NRd_CHFF, chordBreakingOperLoc.ToString()), resultData.NRdCHFF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, string.Format(TubeTrussStatString.v_MRd_CHFF, chordBreakingOperLoc.ToString()), resultData.MRdCHFF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftC, nhp(TubeTrussStatString.v_propDiagForceMoment_CHFF, chordBreakingOperLoc.ToString()), check9Remark[resultIndex], check9State[resultIndex]);
-					nhn(b, nhp(TubeTrussStatString.IsDiagForceMoment_CHFF, chordBreakingOperLoc.ToString()), ftC);
+					AddReplacementString(ftC, FormatOne(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
+					AddReplacementString(ftC, FormatOne(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
+					AddReplacementString(ftC, FormatOne(TubeTrussStatString.v_NRd_CHFF, chordBreakingOperLoc.ToString()), resultData.NRdCHFF[resultIndex].ToString(), null);
+					AddReplacementString(ftC, string.Format(TubeTrussStatString.v_MRd_CHFF, chordBreakingOperLoc.ToString()), resultData.MRdCHFF[resultIndex].ToString(), null);
+					AddReplacementString(ftC, FormatOne(TubeTrussStatString.v_propDiagForceMoment_CHFF, chordBreakingOperLoc.ToString()), check9Remark[resultIndex], check9State[resultIndex]);
+					AddDynamicBlock(b, FormatOne(TubeTrussStatString.IsDiagForceMoment_CHFF, chordBreakingOperLoc.ToString()), ftC);
 				}
 			}
 		}
@@ -141,20 +141,20 @@ namespace EC3.Reports
 					case 0:
 						resultIndex = 1;
 						chordBreakingOperLoc = 1;
-						NEd = (double)nhj(nhk(resultData));
-						MEd = (double)(EC3.Data.ResultDouble)ngy(resultData);
+						NEd = (double)ToDouble(GetN1Ed(resultData));
+						MEd = (double)(EC3.Data.ResultDouble)GetM1Ed(resultData);
 						break;
 					case 1:
 						resultIndex = 0;
 						chordBreakingOperLoc = 2;
-						NEd = (double)nhj(ngz(resultData));
-						MEd = (double)nhj(nha(resultData));
+						NEd = (double)ToDouble(GetN2Ed(resultData));
+						MEd = (double)ToDouble(GetM2Ed(resultData));
 						break;
 					case 2:
 						resultIndex = 2;
 						chordBreakingOperLoc = 3;
-						NEd = (double)nhj(resultData.N3Ed);
-						MEd = (double)nhj(nhc(resultData));
+						NEd = (double)ToDouble(resultData.N3Ed);
+						MEd = (double)ToDouble(GetM3Ed(resultData));
 						break;
 				}
 
@@ -163,20 +163,20 @@ namespace EC3.Reports
 				if (resultData.NRdPSF[resultIndex].Exist)
 				{
 					ttP = new BraveRex.Reporting.StringReplacer();
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttP, nhp(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttP, nhp(TubeTrussStatString.v_NRd_PSF, chordBreakingOperLoc.ToString()), resultData.NRdPSF[resultIndex].ToString(), null);
+					AddReplacementString(ttP, FormatOne(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
+					AddReplacementString(ttP, FormatOne(TubeTrussStatString.v_NRd_PSF, chordBreakingOperLoc.ToString()), resultData.NRdPSF[resultIndex].ToString(), null);
 					// The two proportion arrays are read at the same index as NRdPSF.
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ttP, string.Format(TubeTrussStatString.v_propDiagForce_PSF, chordBreakingOperLoc.ToString()), check1Remark[resultIndex], check1State[resultIndex]);
-					nhn(b, nhp(TubeTrussStatString.IsDiagForce_PSF, chordBreakingOperLoc.ToString()), ttP);
+					AddReplacementString(ttP, string.Format(TubeTrussStatString.v_propDiagForce_PSF, chordBreakingOperLoc.ToString()), check1Remark[resultIndex], check1State[resultIndex]);
+					AddDynamicBlock(b, FormatOne(TubeTrussStatString.IsDiagForce_PSF, chordBreakingOperLoc.ToString()), ttP);
 				}
 
 				if (resultData.MRdPSF[resultIndex].Exist)
 				{
 					ftM = new BraveRex.Reporting.StringReplacer();
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_MRd_PSF, chordBreakingOperLoc.ToString()), resultData.MRdPSF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftM, nhp(TubeTrussStatString.v_propDiagMoment_PSF, chordBreakingOperLoc.ToString()), check2Remark[resultIndex], check2State[resultIndex]);
-					nhn(b, nhp(TubeTrussStatString.IsDiagMoment_PSF, chordBreakingOperLoc.ToString()), ftM);
+					AddReplacementString(ftM, FormatOne(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
+					AddReplacementString(ftM, FormatOne(TubeTrussStatString.v_MRd_PSF, chordBreakingOperLoc.ToString()), resultData.MRdPSF[resultIndex].ToString(), null);
+					AddReplacementString(ftM, FormatOne(TubeTrussStatString.v_propDiagMoment_PSF, chordBreakingOperLoc.ToString()), check2Remark[resultIndex], check2State[resultIndex]);
+					AddDynamicBlock(b, FormatOne(TubeTrussStatString.IsDiagMoment_PSF, chordBreakingOperLoc.ToString()), ftM);
 				}
 
 				// When both punching shear resistances exist, all three blocks are added for this
@@ -184,12 +184,12 @@ namespace EC3.Reports
 				if (resultData.NRdPSF[resultIndex].Exist && resultData.MRdPSF[resultIndex].Exist)
 				{
 					ftP = new BraveRex.Reporting.StringReplacer();
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_NRd_PSF, chordBreakingOperLoc.ToString()), resultData.NRdPSF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_MRd_PSF, chordBreakingOperLoc.ToString()), resultData.MRdPSF[resultIndex].ToString(), null);
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ftP, nhp(TubeTrussStatString.v_propDiagForceMoment_PSF, chordBreakingOperLoc.ToString()), check3Remark[resultIndex], check3State[resultIndex]);
-					nhn(b, nhp(TubeTrussStatString.IsDiagForceMoment_PSF, chordBreakingOperLoc.ToString()), ftP);
+					AddReplacementString(ftP, FormatOne(TubeTrussStatString.v_NiEd, chordBreakingOperLoc.ToString()), NEd.ToString(), null);
+					AddReplacementString(ftP, FormatOne(TubeTrussStatString.v_MiEd, chordBreakingOperLoc.ToString()), MEd.ToString(), null);
+					AddReplacementString(ftP, FormatOne(TubeTrussStatString.v_NRd_PSF, chordBreakingOperLoc.ToString()), resultData.NRdPSF[resultIndex].ToString(), null);
+					AddReplacementString(ftP, FormatOne(TubeTrussStatString.v_MRd_PSF, chordBreakingOperLoc.ToString()), resultData.MRdPSF[resultIndex].ToString(), null);
+					AddReplacementString(ftP, FormatOne(TubeTrussStatString.v_propDiagForceMoment_PSF, chordBreakingOperLoc.ToString()), check3Remark[resultIndex], check3State[resultIndex]);
+					AddDynamicBlock(b, FormatOne(TubeTrussStatString.IsDiagForceMoment_PSF, chordBreakingOperLoc.ToString()), ftP);
 				}
 			}
 		}

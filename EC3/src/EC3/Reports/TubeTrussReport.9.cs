@@ -36,22 +36,22 @@ namespace EC3.Reports
                         number = 1;
                         // Diagonal 1 reads its force and moment through nhk and ngy. The other
                         // cases read their own sources for the same report slot.
-                        force = (double)nhj(nhk(this.resultData));
-                        moment = (double)nhj(ngy(this.resultData));
+                        force = (double)ToDouble(GetN1Ed(this.resultData));
+                        moment = (double)ToDouble(GetM1Ed(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
-                        force = (double)nhj(ngz(this.resultData));
+                        force = (double)ToDouble(GetN2Ed(this.resultData));
                         // This moment is cast straight from nha as ResultDouble, without passing
                         // through nhj like the other diagonals.
-                        moment = (double)(ResultDouble)nha(this.resultData);
+                        moment = (double)(ResultDouble)GetM2Ed(this.resultData);
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        force = (double)nhj(nhb(this.resultData));
-                        moment = (double)nhj(nhc(this.resultData));
+                        force = (double)ToDouble(GetN3Ed(this.resultData));
+                        moment = (double)ToDouble(GetM3Ed(this.resultData));
                         break;
                 }
 
@@ -60,23 +60,23 @@ namespace EC3.Reports
                 if (this.resultData.NRdBF[index].Exist)
                 {
                     StringReplacer forceReplacer = new StringReplacer();
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NRd_BF, number.ToString()), this.resultData.NRdBF[index].ToString(), null);
+                    AddReplacementString(forceReplacer, FormatOne(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
+                    AddReplacementString(forceReplacer, string.Format(TubeTrussStatString.v_NRd_BF, number.ToString()), this.resultData.NRdBF[index].ToString(), null);
                     // The last two arguments come from parallel arrays indexed by the same slot as
                     // NRdBF, so they must have at least three entries.
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_propDiagForce_BF, number.ToString()), this.check4Remark[index], this.check4State[index]);
+                    AddReplacementString(forceReplacer, FormatOne(TubeTrussStatString.v_propDiagForce_BF, number.ToString()), this.check4Remark[index], this.check4State[index]);
                     // The filled section is attached under the diagonal's Is... key. A diagonal
                     // whose resistance does not exist never gets that key.
-                    nhn(report, nhp(TubeTrussStatString.IsDiagForce_BF, number.ToString()), forceReplacer);
+                    AddDynamicBlock(report, FormatOne(TubeTrussStatString.IsDiagForce_BF, number.ToString()), forceReplacer);
                 }
 
                 if (this.resultData.MRdBF[index].Exist)
                 {
                     StringReplacer momentReplacer = new StringReplacer();
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MRd_BF, number.ToString()), this.resultData.MRdBF[index].ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_propDiagMoment_BF, number.ToString()), this.check5Remark[index], this.check5State[index]);
-                    nhn(report, nhp(TubeTrussStatString.IsDiagMoment_BF, number.ToString()), momentReplacer);
+                    AddReplacementString(momentReplacer, FormatOne(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
+                    AddReplacementString(momentReplacer, FormatOne(TubeTrussStatString.v_MRd_BF, number.ToString()), this.resultData.MRdBF[index].ToString(), null);
+                    AddReplacementString(momentReplacer, FormatOne(TubeTrussStatString.v_propDiagMoment_BF, number.ToString()), this.check5Remark[index], this.check5State[index]);
+                    AddDynamicBlock(report, FormatOne(TubeTrussStatString.IsDiagMoment_BF, number.ToString()), momentReplacer);
                 }
 
                 // The combined force-and-moment section is added only when both resistances exist
@@ -87,12 +87,12 @@ namespace EC3.Reports
                     // Each section gets a fresh replacer. Sharing one would let one diagonal's
                     // values fill another diagonal's placeholders.
                     StringReplacer combinedReplacer = new StringReplacer();
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, string.Format(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, string.Format(TubeTrussStatString.v_NRd_BF, number.ToString()), this.resultData.NRdBF[index].ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_MRd_BF, number.ToString()), this.resultData.MRdBF[index].ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(combinedReplacer, nhp(TubeTrussStatString.v_propDiagForceMoment_BF, number.ToString()), this.check6Remark[index], this.check6State[index]);
-                    nhn(report, nhp(TubeTrussStatString.IsDiagForceMoment_BF, number.ToString()), combinedReplacer);
+                    AddReplacementString(combinedReplacer, FormatOne(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
+                    AddReplacementString(combinedReplacer, string.Format(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
+                    AddReplacementString(combinedReplacer, string.Format(TubeTrussStatString.v_NRd_BF, number.ToString()), this.resultData.NRdBF[index].ToString(), null);
+                    AddReplacementString(combinedReplacer, FormatOne(TubeTrussStatString.v_MRd_BF, number.ToString()), this.resultData.MRdBF[index].ToString(), null);
+                    AddReplacementString(combinedReplacer, FormatOne(TubeTrussStatString.v_propDiagForceMoment_BF, number.ToString()), this.check6Remark[index], this.check6State[index]);
+                    AddDynamicBlock(report, FormatOne(TubeTrussStatString.IsDiagForceMoment_BF, number.ToString()), combinedReplacer);
                 }
             }
         }
@@ -117,29 +117,29 @@ namespace EC3.Reports
                     case 0:
                         index = 1;
                         number = 1;
-                        force = (double)nhj(nhk(this.resultData));
+                        force = (double)ToDouble(GetN1Ed(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
-                        force = (double)nhj(ngz(this.resultData));
+                        force = (double)ToDouble(GetN2Ed(this.resultData));
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        force = (double)nhj(nhb(this.resultData));
+                        force = (double)ToDouble(GetN3Ed(this.resultData));
                         break;
                 }
 
                 if (this.resultData.NRdCHS[index].Exist)
                 {
                     StringReplacer forceReplacer = new StringReplacer();
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_NRd_CHS, number.ToString()), this.resultData.NRdCHS[index].ToString(), null);
+                    AddReplacementString(forceReplacer, string.Format(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
+                    AddReplacementString(forceReplacer, FormatOne(TubeTrussStatString.v_NRd_CHS, number.ToString()), this.resultData.NRdCHS[index].ToString(), null);
                     // This adds the ratio directly on the replacer rather than through the helper
                     // used elsewhere. It takes the same key and two per-slot values.
-                    forceReplacer.AddReplacementString((string)nhp(TubeTrussStatString.v_propDiagForce_CHS, number.ToString()), this.check10Remark[index], this.check10State[index]);
-                    nhn(report, nhp(TubeTrussStatString.IsDiagForce_CHS, number.ToString()), forceReplacer);
+                    forceReplacer.AddReplacementString((string)FormatOne(TubeTrussStatString.v_propDiagForce_CHS, number.ToString()), this.check10Remark[index], this.check10State[index]);
+                    AddDynamicBlock(report, FormatOne(TubeTrussStatString.IsDiagForce_CHS, number.ToString()), forceReplacer);
                 }
             }
         }
@@ -163,18 +163,18 @@ namespace EC3.Reports
                     case 0:
                         index = 1;
                         number = 1;
-                        force = (double)nhj(nhk(this.resultData));
+                        force = (double)ToDouble(GetN1Ed(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
                         // Diagonal 2 reads N2Ed directly instead of through an accessor.
-                        force = (double)nhj(this.resultData.N2Ed);
+                        force = (double)ToDouble(this.resultData.N2Ed);
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        force = (double)nhj(nhb(this.resultData));
+                        force = (double)ToDouble(GetN3Ed(this.resultData));
                         break;
                 }
 
@@ -182,10 +182,10 @@ namespace EC3.Reports
                 if (this.resultData.NRdCHSWB[index].Exist)
                 {
                     StringReplacer forceReplacer = new StringReplacer();
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, nhp(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_NRd_CHSWB, number.ToString()), this.resultData.NRdCHSWB[index].ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(forceReplacer, string.Format(TubeTrussStatString.v_propDiagForce_CHSWB, number.ToString()), this.check11Remark[index], this.check11State[index]);
-                    nhn(report, nhp(TubeTrussStatString.IsDiagForce_CHSWB, number.ToString()), forceReplacer);
+                    AddReplacementString(forceReplacer, FormatOne(TubeTrussStatString.v_NiEd, number.ToString()), force.ToString(), null);
+                    AddReplacementString(forceReplacer, string.Format(TubeTrussStatString.v_NRd_CHSWB, number.ToString()), this.resultData.NRdCHSWB[index].ToString(), null);
+                    AddReplacementString(forceReplacer, string.Format(TubeTrussStatString.v_propDiagForce_CHSWB, number.ToString()), this.check11Remark[index], this.check11State[index]);
+                    AddDynamicBlock(report, FormatOne(TubeTrussStatString.IsDiagForce_CHSWB, number.ToString()), forceReplacer);
                 }
             }
         }
@@ -211,17 +211,17 @@ namespace EC3.Reports
                     case 0:
                         index = 1;
                         number = 1;
-                        moment = (double)nhj(ngy(this.resultData));
+                        moment = (double)ToDouble(GetM1Ed(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
-                        moment = (double)nhj(nha(this.resultData));
+                        moment = (double)ToDouble(GetM2Ed(this.resultData));
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        moment = (double)nhj(nhc(this.resultData));
+                        moment = (double)ToDouble(GetM3Ed(this.resultData));
                         break;
                 }
 
@@ -229,10 +229,10 @@ namespace EC3.Reports
                 if (this.resultData.MRdCHSWC[index].Exist)
                 {
                     StringReplacer momentReplacer = new StringReplacer();
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, string.Format(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_MRd_CHSWC, number.ToString()), this.resultData.MRdCHSWC[index].ToString(), null);
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(momentReplacer, nhp(TubeTrussStatString.v_propDiagMoment_CHSWC, number.ToString()), this.check12Remark[index], this.check12State[index]);
-                    nhn(report, nhp(TubeTrussStatString.IsDiagMoment_CHSWC, number.ToString()), momentReplacer);
+                    AddReplacementString(momentReplacer, string.Format(TubeTrussStatString.v_MiEd, number.ToString()), moment.ToString(), null);
+                    AddReplacementString(momentReplacer, FormatOne(TubeTrussStatString.v_MRd_CHSWC, number.ToString()), this.resultData.MRdCHSWC[index].ToString(), null);
+                    AddReplacementString(momentReplacer, FormatOne(TubeTrussStatString.v_propDiagMoment_CHSWC, number.ToString()), this.check12Remark[index], this.check12State[index]);
+                    AddDynamicBlock(report, FormatOne(TubeTrussStatString.IsDiagMoment_CHSWC, number.ToString()), momentReplacer);
                 }
             }
         }
