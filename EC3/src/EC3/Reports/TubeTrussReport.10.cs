@@ -8,7 +8,7 @@ namespace EC3.Reports
 {
     public partial class TubeTrussReport
     {
-        private void KOEHLHFFIPJFPBAMENJJPKPHONOPCLDGAHOP(StringReplacer b)
+        private void AddWeldSummaryBlocks(StringReplacer summary)
         {
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2808))
             {
@@ -47,7 +47,7 @@ namespace EC3.Reports
                 }
                 // A weld that does not exist gets no block at all, and its number is skipped
                 // rather than given to the next weld; with no existing welds nothing is added to
-                // b.
+                // summary.
                 if (!resultData.Welds[weld].Exist)
                 {
                     continue;
@@ -83,8 +83,8 @@ namespace EC3.Reports
                     AddReplacementString(stringReplacer, FormatTwo(TubeTrussStatString.v_propSig_I_, number.ToString(), labels[column]), detailBRemark[weld, column], detailBState[weld, column]);
                 }
                 // The block name carries the weld number, so each existing weld yields its own
-                // dynamic block in b.
-                AddDynamicBlock(b, FormatOne(TubeTrussStatString.IsSummTableDiag_Welds, number.ToString()), stringReplacer);
+                // dynamic block in summary.
+                AddDynamicBlock(summary, FormatOne(TubeTrussStatString.IsSummTableDiag_Welds, number.ToString()), stringReplacer);
             }
         }
 
@@ -122,279 +122,279 @@ namespace EC3.Reports
         /// The helpers below cast an object argument to the stated type; passing any other type
         /// throws InvalidCastException.
         /// </summary>
-        internal static object GetCalcNotePage(object b)
+        internal static object GetCalcNotePage(object source)
         {
-            return ((ReportFactory)b).CalcNotePage;
+            return ((ReportFactory)source).CalcNotePage;
         }
 
-        internal static bool IsFullMode(object b)
+        internal static bool IsFullMode(object source)
         {
-            return ((CalculationNotePage)b).IsFullMode;
+            return ((CalculationNotePage)source).IsFullMode;
         }
 
-        internal static void SetIsSimpleReport(object b, bool c)
+        internal static void SetIsSimpleReport(object target, bool value)
         {
-            ((StringReplacer)b).IsSimpleReport = c;
+            ((StringReplacer)target).IsSimpleReport = value;
         }
 
-        internal static object PutImage(object b)
+        internal static object PutImage(object image)
         {
-            return ImageStore.PutImage((byte[])b);
+            return ImageStore.PutImage((byte[])image);
         }
 
-        internal static void AddReplacementImage(object b, object c, object d)
+        internal static void AddReplacementImage(object replacer, object name, object value)
         {
-            ((StringReplacer)b).AddReplacementImage((string)c, (string)d);
+            ((StringReplacer)replacer).AddReplacementImage((string)name, (string)value);
         }
 
-        internal static void SetName(object b, object c)
+        internal static void SetName(object target, object value)
         {
-            ((StringReplacer)b).Name = (string)c;
+            ((StringReplacer)target).Name = (string)value;
         }
 
-        internal static void AddReplacementString(object b, object c, object d, object e)
+        internal static void AddReplacementString(object replacer, object name, object value, object converter)
         {
-            ((StringReplacer)b).AddReplacementString((string)c, (string)d, (UnitsConverter)e);
+            ((StringReplacer)replacer).AddReplacementString((string)name, (string)value, (UnitsConverter)converter);
         }
 
-        internal static object GetChord(object b)
+        internal static object GetChord(object source)
         {
-            return ((TubeTrussResultData)b).Chord;
+            return ((TubeTrussResultData)source).Chord;
         }
 
-        internal static object GetSectionName(object b)
+        internal static object GetSectionName(object source)
         {
-            return ((ProfileResultData)b).SectionName;
+            return ((ProfileResultData)source).SectionName;
         }
 
-        internal static object GetMaterialName(object b)
+        internal static object GetMaterialName(object source)
         {
-            return ((ProfileResultData)b).MaterialName;
+            return ((ProfileResultData)source).MaterialName;
         }
 
-        internal static object GetHb1(object b)
+        internal static object GetHb1(object source)
         {
-            return ((ProfileResultData)b).Hb1;
+            return ((ProfileResultData)source).Hb1;
         }
 
-        internal static object GetWb1(object b)
+        internal static object GetWb1(object source)
         {
-            return ((ProfileResultData)b).Wb1;
+            return ((ProfileResultData)source).Wb1;
         }
 
-        internal static object GetTwb1(object b)
+        internal static object GetTwb1(object source)
         {
-            return ((ProfileResultData)b).Twb1;
+            return ((ProfileResultData)source).Twb1;
         }
 
-        internal static object GetAb(object b)
+        internal static object GetAb(object source)
         {
-            return ((ProfileResultData)b).Ab;
+            return ((ProfileResultData)source).Ab;
         }
 
-        internal static object GetLby(object b)
+        internal static object GetLby(object source)
         {
-            return ((ProfileResultData)b).Lby;
+            return ((ProfileResultData)source).Lby;
         }
 
-        internal static object GetFyb(object b)
+        internal static object GetFyb(object source)
         {
-            return ((ProfileResultData)b).Fyb;
+            return ((ProfileResultData)source).Fyb;
         }
 
-        internal static object GetWyMin(object b)
+        internal static object GetWyMin(object source)
         {
-            return ((ProfileResultData)b).WyMin;
+            return ((ProfileResultData)source).WyMin;
         }
 
-        internal static object GetWplyMin(object b)
+        internal static object GetWplyMin(object source)
         {
-            return ((ProfileResultData)b).WplyMin;
+            return ((ProfileResultData)source).WplyMin;
         }
 
-        internal static bool IsDiag1(object b)
+        internal static bool IsDiag1(object source)
         {
-            return ((TubeTrussResultData)b).IsDiag1;
+            return ((TubeTrussResultData)source).IsDiag1;
         }
 
-        internal static object GetDiag1(object b)
+        internal static object GetDiag1(object source)
         {
-            return ((TubeTrussResultData)b).Diag1;
+            return ((TubeTrussResultData)source).Diag1;
         }
 
-        internal static void AddDynamicBlock(object b, object c, object d)
+        internal static void AddDynamicBlock(object replacer, object blockName, object block)
         {
-            ((StringReplacer)b).AddDynamicBlock((string)c, (StringReplacer)d);
+            ((StringReplacer)replacer).AddDynamicBlock((string)blockName, (StringReplacer)block);
         }
 
-        internal static bool IsDiag2(object b)
+        internal static bool IsDiag2(object source)
         {
-            return ((TubeTrussResultData)b).IsDiag2;
+            return ((TubeTrussResultData)source).IsDiag2;
         }
 
-        internal static object GetDiag2(object b)
+        internal static object GetDiag2(object source)
         {
-            return ((TubeTrussResultData)b).Diag2;
+            return ((TubeTrussResultData)source).Diag2;
         }
 
-        internal static bool IsDiag3(object b)
+        internal static bool IsDiag3(object source)
         {
-            return ((TubeTrussResultData)b).IsDiag3;
+            return ((TubeTrussResultData)source).IsDiag3;
         }
 
-        internal static object GetDiag3(object b)
+        internal static object GetDiag3(object source)
         {
-            return ((TubeTrussResultData)b).Diag3;
+            return ((TubeTrussResultData)source).Diag3;
         }
 
-        internal static bool IsHorPlate(object b)
+        internal static bool IsHorPlate(object source)
         {
-            return ((TubeTrussResultData)b).Is_HorPlate;
+            return ((TubeTrussResultData)source).Is_HorPlate;
         }
 
-        internal static object GetHorPlate(object b)
+        internal static object GetHorPlate(object source)
         {
-            return ((TubeTrussResultData)b).HorPlate;
+            return ((TubeTrussResultData)source).HorPlate;
         }
 
-        internal static object GetPlateMaterialName(object b)
+        internal static object GetPlateMaterialName(object source)
         {
-            return ((PlateResultData)b).MaterialName;
+            return ((PlateResultData)source).MaterialName;
         }
 
-        internal static object GetHp(object b)
+        internal static object GetHp(object source)
         {
-            return ((PlateResultData)b).Hp;
+            return ((PlateResultData)source).Hp;
         }
 
-        internal static object GetBp(object b)
+        internal static object GetBp(object source)
         {
-            return ((PlateResultData)b).Bp;
+            return ((PlateResultData)source).Bp;
         }
 
-        internal static object GetFyp(object b)
+        internal static object GetFyp(object source)
         {
-            return ((PlateResultData)b).Fyp;
+            return ((PlateResultData)source).Fyp;
         }
 
-        internal static bool IsVerPlate(object b)
+        internal static bool IsVerPlate(object source)
         {
-            return ((TubeTrussResultData)b).Is_VerPlate;
+            return ((TubeTrussResultData)source).Is_VerPlate;
         }
 
-        internal static object GetVerPlate(object b)
+        internal static object GetVerPlate(object source)
         {
-            return ((TubeTrussResultData)b).VerPlate;
+            return ((TubeTrussResultData)source).VerPlate;
         }
 
-        internal static object GetTp(object b)
+        internal static object GetTp(object source)
         {
-            return ((PlateResultData)b).Tp;
+            return ((PlateResultData)source).Tp;
         }
 
-        internal static bool IsE0(object b)
+        internal static bool IsE0(object source)
         {
-            return ((TubeTrussResultData)b).Is_e0;
+            return ((TubeTrussResultData)source).Is_e0;
         }
 
-        internal static object GetE0(object b)
+        internal static object GetE0(object source)
         {
-            return ((TubeTrussResultData)b).e0;
+            return ((TubeTrussResultData)source).e0;
         }
 
-        internal static bool IsG1(object b)
+        internal static bool IsG1(object source)
         {
-            return ((TubeTrussResultData)b).Is_g1;
+            return ((TubeTrussResultData)source).Is_g1;
         }
 
-        internal static bool IsG2(object b)
+        internal static bool IsG2(object source)
         {
-            return ((TubeTrussResultData)b).Is_g2;
+            return ((TubeTrussResultData)source).Is_g2;
         }
 
-        internal static object GetG2(object b)
+        internal static object GetG2(object source)
         {
-            return ((TubeTrussResultData)b).g2;
+            return ((TubeTrussResultData)source).g2;
         }
 
-        internal static bool IsG(object b)
+        internal static bool IsG(object source)
         {
-            return ((TubeTrussResultData)b).Is_g;
+            return ((TubeTrussResultData)source).Is_g;
         }
 
-        internal static object GetG(object b)
+        internal static object GetG(object source)
         {
-            return ((TubeTrussResultData)b).g;
+            return ((TubeTrussResultData)source).g;
         }
 
-        internal static object GetAw2(object b)
+        internal static object GetAw2(object source)
         {
-            return ((TubeTrussResultData)b).aw2;
+            return ((TubeTrussResultData)source).aw2;
         }
 
-        internal static object GetAw3(object b)
+        internal static object GetAw3(object source)
         {
-            return ((TubeTrussResultData)b).aw3;
+            return ((TubeTrussResultData)source).aw3;
         }
 
-        internal static object GetGammaM0(object b)
+        internal static object GetGammaM0(object source)
         {
-            return ((TubeTrussResultData)b).gammaM0;
+            return ((TubeTrussResultData)source).gammaM0;
         }
 
-        internal static object GetGammaM1(object b)
+        internal static object GetGammaM1(object source)
         {
-            return ((TubeTrussResultData)b).gammaM1;
+            return ((TubeTrussResultData)source).gammaM1;
         }
 
-        internal static object GetGammaM5(object b)
+        internal static object GetGammaM5(object source)
         {
-            return ((TubeTrussResultData)b).gammaM5;
+            return ((TubeTrussResultData)source).gammaM5;
         }
 
-        internal static object GetForceName(object b)
+        internal static object GetForceName(object source)
         {
-            return ((TubeTrussResultData)b).ForceName;
+            return ((TubeTrussResultData)source).ForceName;
         }
 
-        internal static object GetN01Ed(object b)
+        internal static object GetN01Ed(object source)
         {
-            return ((TubeTrussResultData)b).N01Ed;
+            return ((TubeTrussResultData)source).N01Ed;
         }
 
-        internal static object GetN02Ed(object b)
+        internal static object GetN02Ed(object source)
         {
-            return ((TubeTrussResultData)b).N02Ed;
+            return ((TubeTrussResultData)source).N02Ed;
         }
 
-        internal static object GetM02Ed(object b)
+        internal static object GetM02Ed(object source)
         {
-            return ((TubeTrussResultData)b).M02Ed;
+            return ((TubeTrussResultData)source).M02Ed;
         }
 
-        internal static object GetM1Ed(object b)
+        internal static object GetM1Ed(object source)
         {
-            return ((TubeTrussResultData)b).M1Ed;
+            return ((TubeTrussResultData)source).M1Ed;
         }
 
-        internal static object GetN2Ed(object b)
+        internal static object GetN2Ed(object source)
         {
-            return ((TubeTrussResultData)b).N2Ed;
+            return ((TubeTrussResultData)source).N2Ed;
         }
 
-        internal static object GetM2Ed(object b)
+        internal static object GetM2Ed(object source)
         {
-            return ((TubeTrussResultData)b).M2Ed;
+            return ((TubeTrussResultData)source).M2Ed;
         }
 
-        internal static object GetN3Ed(object b)
+        internal static object GetN3Ed(object source)
         {
-            return ((TubeTrussResultData)b).N3Ed;
+            return ((TubeTrussResultData)source).N3Ed;
         }
 
-        internal static object GetM3Ed(object b)
+        internal static object GetM3Ed(object source)
         {
-            return ((TubeTrussResultData)b).M3Ed;
+            return ((TubeTrussResultData)source).M3Ed;
         }
 
         internal static object GetConnectionSatisfied()
@@ -402,22 +402,22 @@ namespace EC3.Reports
             return Resources.ConnectionSatisfied;
         }
 
-        internal static object GetCodeParameters(object b)
+        internal static object GetCodeParameters(object source)
         {
-            return ((ElementData)b).CodeParameters;
+            return ((ElementData)source).CodeParameters;
         }
 
-        internal static object GetCodeNumberName(object b)
+        internal static object GetCodeNumberName(object source)
         {
-            return ((CodeParametersData)b).GetCodeNumberName();
+            return ((CodeParametersData)source).GetCodeNumberName();
         }
 
         /// <summary>
-        /// Formats with two arguments, placing c at {0} and d at {1}.
+        /// Formats with two arguments, placing arg0 at {0} and arg1 at {1}.
         /// </summary>
-        internal static object FormatTwo(object b, object c, object d)
+        internal static object FormatTwo(object format, object arg0, object arg1)
         {
-            return string.Format((string)b, c, d);
+            return string.Format((string)format, arg0, arg1);
         }
 
         internal static object GetConnectionNotSatisfied()
@@ -425,9 +425,9 @@ namespace EC3.Reports
             return Resources.ConnectionNotSatisfied;
         }
 
-        internal static void AddReplacementString(object b, object c, object d, int e)
+        internal static void AddReplacementString(object replacer, object name, object value, int color)
         {
-            ((StringReplacer)b).AddReplacementString((string)c, (string)d, e);
+            ((StringReplacer)replacer).AddReplacementString((string)name, (string)value, color);
         }
 
         internal static object GetTubeTrussWeldsInfo()
@@ -435,61 +435,61 @@ namespace EC3.Reports
             return Resources.TubeTrussWeldsInfo;
         }
 
-        internal static object GetWarnings(object b)
+        internal static object GetWarnings(object source)
         {
-            return ((TubeTrussResultData)b).Warnings;
+            return ((TubeTrussResultData)source).Warnings;
         }
 
-        internal static int GetCount(object b)
+        internal static int GetCount(object source)
         {
-            return ((ArrayList)b).Count;
+            return ((ArrayList)source).Count;
         }
 
-        internal static object GetItem(object b, int c)
+        internal static object GetItem(object list, int index)
         {
-            return ((ArrayList)b)[c];
+            return ((ArrayList)list)[index];
         }
 
         /// <summary>
-        /// Rounds b to c decimals; Math.Round uses banker's rounding by default, so 2.5 with c = 0
-        /// gives 2.
+        /// Rounds value to the given number of decimal digits; Math.Round uses banker's rounding by
+        /// default, so 2.5 with digits = 0 gives 2.
         /// </summary>
-        internal static double Round(double b, int c)
+        internal static double Round(double value, int digits)
         {
-            return Math.Round(b, c);
+            return Math.Round(value, digits);
         }
 
-        internal static void SetTubeTrussRatio(object b, double value)
+        internal static void SetTubeTrussRatio(object target, double value)
         {
-            ((IssueData)b).TubeTrussRatio = value;
+            ((IssueData)target).TubeTrussRatio = value;
         }
 
-        internal static double GetTubeTrussRatio(object b)
+        internal static double GetTubeTrussRatio(object source)
         {
-            return ((IssueData)b).TubeTrussRatio;
+            return ((IssueData)source).TubeTrussRatio;
         }
 
-        internal static void SetIsTubeTrussRatio(object b, bool value)
+        internal static void SetIsTubeTrussRatio(object target, bool value)
         {
-            ((IssueData)b).IsTubeTrussRatio = value;
+            ((IssueData)target).IsTubeTrussRatio = value;
         }
 
-        internal static void SetIsCalculated(object b, bool c)
+        internal static void SetIsCalculated(object target, bool value)
         {
-            ((BraveRex.Data.CommonData)b).IsCalculated = c;
+            ((BraveRex.Data.CommonData)target).IsCalculated = value;
         }
 
         /// <summary>
         /// Formats with one argument; a pattern that refers to {1} would throw FormatException.
         /// </summary>
-        internal static object FormatOne(object b, object c)
+        internal static object FormatOne(object format, object arg0)
         {
-            return string.Format((string)b, c);
+            return string.Format((string)format, arg0);
         }
 
-        internal static double GetValue(object b)
+        internal static double GetValue(object source)
         {
-            return ((ResultDouble)b).Value;
+            return ((ResultDouble)source).Value;
         }
 
         internal static object GetConditionSatisfied()
@@ -503,25 +503,25 @@ namespace EC3.Reports
         }
 
         /// <summary>
-        /// c must be an object array; its items fill the placeholders in order.
+        /// args must be an object array; its items fill the placeholders in order.
         /// </summary>
-        internal static object FormatArray(object b, object c)
+        internal static object FormatArray(object format, object args)
         {
-            return string.Format((string)b, (object[])c);
+            return string.Format((string)format, (object[])args);
         }
 
         /// <summary>
         /// Uses the explicit conversion defined on ResultDouble, which can differ from reading
-        /// Value in nhi.
+        /// Value in GetValue.
         /// </summary>
-        internal static double ToDouble(object b)
+        internal static double ToDouble(object source)
         {
-            return (double)(ResultDouble)b;
+            return (double)(ResultDouble)source;
         }
 
-        internal static object GetN1Ed(object b)
+        internal static object GetN1Ed(object source)
         {
-            return ((TubeTrussResultData)b).N1Ed;
+            return ((TubeTrussResultData)source).N1Ed;
         }
     }
 }

@@ -251,7 +251,7 @@ namespace EC3.Reports
             AddChordShearFailureResults(stringReplacer);
             AddChordSideWallBucklingResults(stringReplacer);
             AddChordSideWallCrushingResults(stringReplacer);
-            KOEHLHFFIPJFPBAMENJJPKPHONOPCLDGAHOP(stringReplacer);
+            AddWeldSummaryBlocks(stringReplacer);
 
             string connectVeri;
             int color;

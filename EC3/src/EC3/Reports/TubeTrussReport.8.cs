@@ -44,19 +44,19 @@ namespace EC3.Reports
 						resultIndex = 1;
 						chordBreakingOperLoc = 1;
 						NEd = (double)resultData.N1Ed;
-						MEd = (double)ToDouble(GetM1Ed(resultData));
+						MEd = ToDouble(GetM1Ed(resultData));
 						break;
 					case 1:
 						resultIndex = 0;
 						chordBreakingOperLoc = 2;
-						NEd = (double)ToDouble(GetN2Ed(resultData));
-						MEd = (double)ToDouble(GetM2Ed(resultData));
+						NEd = ToDouble(GetN2Ed(resultData));
+						MEd = ToDouble(GetM2Ed(resultData));
 						break;
 					case 2:
 						resultIndex = 2;
 						chordBreakingOperLoc = 3;
 						NEd = (double)(EC3.Data.ResultDouble)GetN3Ed(resultData);
-						MEd = (double)ToDouble(GetM3Ed(resultData));
+						MEd = ToDouble(GetM3Ed(resultData));
 						break;
 				}
 
@@ -141,20 +141,20 @@ namespace EC3.Reports
 					case 0:
 						resultIndex = 1;
 						chordBreakingOperLoc = 1;
-						NEd = (double)ToDouble(GetN1Ed(resultData));
+						NEd = ToDouble(GetN1Ed(resultData));
 						MEd = (double)(EC3.Data.ResultDouble)GetM1Ed(resultData);
 						break;
 					case 1:
 						resultIndex = 0;
 						chordBreakingOperLoc = 2;
-						NEd = (double)ToDouble(GetN2Ed(resultData));
-						MEd = (double)ToDouble(GetM2Ed(resultData));
+						NEd = ToDouble(GetN2Ed(resultData));
+						MEd = ToDouble(GetM2Ed(resultData));
 						break;
 					case 2:
 						resultIndex = 2;
 						chordBreakingOperLoc = 3;
-						NEd = (double)ToDouble(resultData.N3Ed);
-						MEd = (double)ToDouble(GetM3Ed(resultData));
+						NEd = ToDouble(resultData.N3Ed);
+						MEd = ToDouble(GetM3Ed(resultData));
 						break;
 				}
 

@@ -34,24 +34,24 @@ namespace EC3.Reports
                         // number is only the 1-based label inserted into placeholder names.
                         index = 1;
                         number = 1;
-                        // Diagonal 1 reads its force and moment through nhk and ngy. The other
+                        // Diagonal 1 reads its force and moment through GetN1Ed and GetM1Ed. The other
                         // cases read their own sources for the same report slot.
-                        force = (double)ToDouble(GetN1Ed(this.resultData));
-                        moment = (double)ToDouble(GetM1Ed(this.resultData));
+                        force = ToDouble(GetN1Ed(this.resultData));
+                        moment = ToDouble(GetM1Ed(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
-                        force = (double)ToDouble(GetN2Ed(this.resultData));
-                        // This moment is cast straight from nha as ResultDouble, without passing
-                        // through nhj like the other diagonals.
+                        force = ToDouble(GetN2Ed(this.resultData));
+                        // This moment is cast straight from GetM2Ed as ResultDouble, without passing
+                        // through ToDouble like the other diagonals.
                         moment = (double)(ResultDouble)GetM2Ed(this.resultData);
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        force = (double)ToDouble(GetN3Ed(this.resultData));
-                        moment = (double)ToDouble(GetM3Ed(this.resultData));
+                        force = ToDouble(GetN3Ed(this.resultData));
+                        moment = ToDouble(GetM3Ed(this.resultData));
                         break;
                 }
 
@@ -117,17 +117,17 @@ namespace EC3.Reports
                     case 0:
                         index = 1;
                         number = 1;
-                        force = (double)ToDouble(GetN1Ed(this.resultData));
+                        force = ToDouble(GetN1Ed(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
-                        force = (double)ToDouble(GetN2Ed(this.resultData));
+                        force = ToDouble(GetN2Ed(this.resultData));
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        force = (double)ToDouble(GetN3Ed(this.resultData));
+                        force = ToDouble(GetN3Ed(this.resultData));
                         break;
                 }
 
@@ -163,18 +163,18 @@ namespace EC3.Reports
                     case 0:
                         index = 1;
                         number = 1;
-                        force = (double)ToDouble(GetN1Ed(this.resultData));
+                        force = ToDouble(GetN1Ed(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
                         // Diagonal 2 reads N2Ed directly instead of through an accessor.
-                        force = (double)ToDouble(this.resultData.N2Ed);
+                        force = ToDouble(this.resultData.N2Ed);
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        force = (double)ToDouble(GetN3Ed(this.resultData));
+                        force = ToDouble(GetN3Ed(this.resultData));
                         break;
                 }
 
@@ -211,17 +211,17 @@ namespace EC3.Reports
                     case 0:
                         index = 1;
                         number = 1;
-                        moment = (double)ToDouble(GetM1Ed(this.resultData));
+                        moment = ToDouble(GetM1Ed(this.resultData));
                         break;
                     case 1:
                         index = 0;
                         number = 2;
-                        moment = (double)ToDouble(GetM2Ed(this.resultData));
+                        moment = ToDouble(GetM2Ed(this.resultData));
                         break;
                     case 2:
                         index = 2;
                         number = 3;
-                        moment = (double)ToDouble(GetM3Ed(this.resultData));
+                        moment = ToDouble(GetM3Ed(this.resultData));
                         break;
                 }
 
