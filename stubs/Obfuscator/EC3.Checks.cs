@@ -6,7 +6,7 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
     {
         private static readonly System.Collections.Generic.HashSet<int> TrueAt = new System.Collections.Generic.HashSet<int>
         {
-            20, // EC3/App.2.cs
+            20, // EC3/App.StaticConstructor.cs
             1000, // EC3/Data/BoltsAnchorsDatabase.cs
             1004, // EC3/Data/BoltsAnchorsDatabase.cs
             136, // EC3/Calc/CalcHelper/CalcHelperBase.cs
@@ -54,13 +54,13 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             2080, // EC3/Draw/ApexDraw.3.cs
             2664, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3NGR.TubeTrussDraw.cs
             2668, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN.2.cs
-            2584, // EC3/Reports/BBClipReport.3.cs
-            2760, // EC3/Reports/TubeTrussReport.4.cs
-            2764, // EC3/Reports/TubeTrussReport.5.cs
-            2772, // EC3/Reports/TubeTrussReport.6.cs
-            2784, // EC3/Reports/TubeTrussReport.8.cs
-            2792, // EC3/Reports/TubeTrussReport.9.cs
-            2796, // EC3/Reports/TubeTrussReport.9.cs
+            2584, // EC3/Reports/BBClipReport.Accessors.cs
+            2760, // EC3/Reports/TubeTrussReport.PunchingShear.cs
+            2764, // EC3/Reports/TubeTrussReport.BraceFailure.cs
+            2772, // EC3/Reports/TubeTrussReport.ChordShearAndSideWall.cs
+            2784, // EC3/Reports/TubeTrussReport.ChordFaceFailure.cs
+            2792, // EC3/Reports/TubeTrussReport.FailureResults.cs
+            2796, // EC3/Reports/TubeTrussReport.FailureResults.cs
             496, // EC3/Calc/CTubeBaseCalc.3.cs
             504, // EC3/Calc/CTubeBaseCalc.4.cs
             516, // EC3/Calc/CTubeBaseCalc.5.cs

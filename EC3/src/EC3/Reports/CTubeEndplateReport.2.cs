@@ -1,6 +1,0 @@
-namespace EC3.Reports
-{
-    public partial class CTubeEndplateReport
-    {
-    }
-}
