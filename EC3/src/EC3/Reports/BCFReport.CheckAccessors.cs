@@ -11,43 +11,43 @@ namespace EC3.Reports
 		/// time with InvalidCastException, and a null argument fails with NullReferenceException
 		/// when the member is read.
 		/// </summary>
-		internal static object GetFbRd(object b)
+		internal static object GetFbRd(object result)
 		{
-			return ((BCFResultData)b).FbRd;
+			return ((BCFResultData)result).FbRd;
 		}
 
-		internal static object GetFtRdExt(object b)
+		internal static object GetFtRdExt(object result)
 		{
-			return ((BCFResultData)b).FtRdExt;
+			return ((BCFResultData)result).FtRdExt;
 		}
 
-		internal static object GetFbRdCf(object b)
+		internal static object GetFbRdCf(object result)
 		{
-			return ((BCFResultData)b).FbRdCf;
+			return ((BCFResultData)result).FbRdCf;
 		}
 
-		internal static object GetBpRdCf(object b)
+		internal static object GetBpRdCf(object result)
 		{
-			return ((BCFResultData)b).BpRdCf;
+			return ((BCFResultData)result).BpRdCf;
 		}
 
-		internal static object GetFvRd(object b)
+		internal static object GetFvRd(object result)
 		{
-			return ((BCFResultData)b).FvRd;
+			return ((BCFResultData)result).FvRd;
 		}
 
 		/// <summary>
 		/// Unlike most getters this returns the typed ConnectionShearCategory, so callers can
 		/// branch on it without casting.
 		/// </summary>
-		internal static ConnectionShearCategory GetConCat(object b)
+		internal static ConnectionShearCategory GetConCat(object result)
 		{
-			return ((BCFResultData)b).ConCat;
+			return ((BCFResultData)result).ConCat;
 		}
 
-		internal static object GetFsRdC(object b)
+		internal static object GetFsRdC(object result)
 		{
-			return ((BCFResultData)b).FsRd_c;
+			return ((BCFResultData)result).FsRd_c;
 		}
 
 		/// <summary>
@@ -59,24 +59,24 @@ namespace EC3.Reports
 			((StringReplacer)strres).AddDynamicBlock((string)name, (StringReplacer)block);
 		}
 
-		internal static object GetMcRdColumn(object b)
+		internal static object GetMcRdColumn(object result)
 		{
-			return ((BCFResultData)b).McRdColumn;
+			return ((BCFResultData)result).McRdColumn;
 		}
 
-		internal static object GetSectionClassColumn(object b)
+		internal static object GetSectionClassColumn(object result)
 		{
-			return ((BCFResultData)b).SectionClassColumn;
+			return ((BCFResultData)result).SectionClassColumn;
 		}
 
-		internal static object GetMcRdBeam(object b)
+		internal static object GetMcRdBeam(object result)
 		{
-			return ((BCFResultData)b).McRdBeam;
+			return ((BCFResultData)result).McRdBeam;
 		}
 
-		internal static object GetSectionClassBeam(object b)
+		internal static object GetSectionClassBeam(object result)
 		{
-			return ((BCFResultData)b).SectionClassBeam;
+			return ((BCFResultData)result).SectionClassBeam;
 		}
 
 		/// <summary>
@@ -98,83 +98,83 @@ namespace EC3.Reports
 			((StringReplacer)strres).AddReplacementImage((string)key, (string)image);
 		}
 
-		internal static object GetEffLengthM(object e)
+		internal static object GetEffLengthM(object row)
 		{
-			return ((EffLengthRow)e).M;
+			return ((EffLengthRow)row).M;
 		}
 
-		internal static object GetEffLengthE(object e)
+		internal static object GetEffLengthE(object row)
 		{
-			return ((EffLengthRow)e).E;
+			return ((EffLengthRow)row).E;
 		}
 
-		internal static object GetEffLengthEx(object e)
+		internal static object GetEffLengthEx(object row)
 		{
-			return ((EffLengthRow)e).Ex;
+			return ((EffLengthRow)row).Ex;
 		}
 
-		internal static object GetEffLengthP(object e)
+		internal static object GetEffLengthP(object row)
 		{
-			return ((EffLengthRow)e).P;
+			return ((EffLengthRow)row).P;
 		}
 
-		internal static object GetLEffCp(object e)
+		internal static object GetLEffCp(object row)
 		{
-			return ((EffLengthRow)e).LEffCp;
+			return ((EffLengthRow)row).LEffCp;
 		}
 
-		internal static object GetLEffNc(object e)
+		internal static object GetLEffNc(object row)
 		{
-			return ((EffLengthRow)e).LEffNc;
+			return ((EffLengthRow)row).LEffNc;
 		}
 
-		internal static object GetLEff1(object e)
+		internal static object GetLEff1(object row)
 		{
-			return ((EffLengthRow)e).LEff1;
+			return ((EffLengthRow)row).LEff1;
 		}
 
-		internal static object GetLEff2(object e)
+		internal static object GetLEff2(object row)
 		{
-			return ((EffLengthRow)e).LEff2;
+			return ((EffLengthRow)row).LEff2;
 		}
 
-		internal static object GetLEffCpG(object e)
+		internal static object GetLEffCpG(object row)
 		{
-			return ((EffLengthRow)e).LEffCpG;
+			return ((EffLengthRow)row).LEffCpG;
 		}
 
-		internal static object GetLEffNcG(object e)
+		internal static object GetLEffNcG(object row)
 		{
-			return ((EffLengthRow)e).LEffNcG;
+			return ((EffLengthRow)row).LEffNcG;
 		}
 
-		internal static object GetLEff1G(object e)
+		internal static object GetLEff1G(object row)
 		{
-			return ((EffLengthRow)e).LEff1G;
+			return ((EffLengthRow)row).LEff1G;
 		}
 
-		internal static object GetLEff2G(object e)
+		internal static object GetLEff2G(object row)
 		{
-			return ((EffLengthRow)e).LEff2G;
+			return ((EffLengthRow)row).LEff2G;
 		}
 
 		/// <summary>
 		/// The rib flags are plain bools, read as they are stored; nothing here checks that only
 		/// one of the upper, lower or diagonal flags is set.
 		/// </summary>
-		internal static bool IsLowerRib(object b)
+		internal static bool IsLowerRib(object result)
 		{
-			return ((BCFResultData)b).IsLowerRib;
+			return ((BCFResultData)result).IsLowerRib;
 		}
 
-		internal static bool IsUpperRib(object b)
+		internal static bool IsUpperRib(object result)
 		{
-			return ((BCFResultData)b).IsUpperRib;
+			return ((BCFResultData)result).IsUpperRib;
 		}
 
-		internal static object GetEffLengthMx(object e)
+		internal static object GetEffLengthMx(object row)
 		{
-			return ((EffLengthRow)e).Mx;
+			return ((EffLengthRow)row).Mx;
 		}
 
 		/// <summary>
@@ -195,19 +195,19 @@ namespace EC3.Reports
 			return (double)(ResultDouble)value;
 		}
 
-		internal static object GetVwc(object b)
+		internal static object GetVwc(object result)
 		{
-			return ((BCFResultData)b).Vwc;
+			return ((BCFResultData)result).Vwc;
 		}
 
-		internal static object GetVwcRd(object b)
+		internal static object GetVwcRd(object result)
 		{
-			return ((BCFResultData)b).VwcRd;
+			return ((BCFResultData)result).VwcRd;
 		}
 
-		internal static object GetColumnWebShearConditionProportion(object b)
+		internal static object GetColumnWebShearConditionProportion(object result)
 		{
-			return ((BCFResultData)b).ColumnWebShearConditionProportion;
+			return ((BCFResultData)result).ColumnWebShearConditionProportion;
 		}
 
 		/// <summary>
@@ -260,14 +260,14 @@ namespace EC3.Reports
 			((IssueData)issue).BCFRatio = value;
 		}
 
-		internal static object GetColumnWebCompConditionProportion(object b)
+		internal static object GetColumnWebCompConditionProportion(object result)
 		{
-			return ((BCFResultData)b).ColumnWebCompConditionProportion;
+			return ((BCFResultData)result).ColumnWebCompConditionProportion;
 		}
 
-		internal static object GetNB(object b)
+		internal static object GetNB(object result)
 		{
-			return ((BCFResultData)b).NB;
+			return ((BCFResultData)result).NB;
 		}
 
 		internal static object GetTensionMpl1fcRd(object r)
@@ -364,94 +364,94 @@ namespace EC3.Reports
 			return ((List<TensionCapacityRow>)list).Count;
 		}
 
-		internal static object GetNjRd(object b)
+		internal static object GetNjRd(object result)
 		{
-			return ((BCFResultData)b).NjRd;
+			return ((BCFResultData)result).NjRd;
 		}
 
-		internal static object GetTensionConditionProportion(object b)
+		internal static object GetTensionConditionProportion(object result)
 		{
-			return ((BCFResultData)b).TensionConditionProportion;
+			return ((BCFResultData)result).TensionConditionProportion;
 		}
 
-		internal static object GetFcwcRdup(object b)
+		internal static object GetFcwcRdup(object result)
 		{
-			return ((BCFResultData)b).FcwcRdup;
+			return ((BCFResultData)result).FcwcRdup;
 		}
 
-		internal static object GetFcwcRdlow(object b)
+		internal static object GetFcwcRdlow(object result)
 		{
-			return ((BCFResultData)b).FcwcRdlow;
+			return ((BCFResultData)result).FcwcRdlow;
 		}
 
-		internal static object GetFcwbRdup(object b)
+		internal static object GetFcwbRdup(object result)
 		{
-			return ((BCFResultData)b).FcwbRdup;
+			return ((BCFResultData)result).FcwbRdup;
 		}
 
-		internal static object GetFcwbRdlow(object b)
+		internal static object GetFcwbRdlow(object result)
 		{
-			return ((BCFResultData)b).FcwbRdlow;
+			return ((BCFResultData)result).FcwbRdlow;
 		}
 
-		internal static object GetNcRd(object b)
+		internal static object GetNcRd(object result)
 		{
-			return ((BCFResultData)b).NcRd;
+			return ((BCFResultData)result).NcRd;
 		}
 
-		internal static object GetCompressionConditionProportion(object b)
+		internal static object GetCompressionConditionProportion(object result)
 		{
-			return ((BCFResultData)b).CompressionConditionProportion;
+			return ((BCFResultData)result).CompressionConditionProportion;
 		}
 
-		internal static object GetNcUpperRd(object b)
+		internal static object GetNcUpperRd(object result)
 		{
-			return ((BCFResultData)b).NcUpperRd;
+			return ((BCFResultData)result).NcUpperRd;
 		}
 
-		internal static object GetFcWbRd2Up(object b)
+		internal static object GetFcWbRd2Up(object result)
 		{
-			return ((BCFResultData)b).FcWbRd2Up;
+			return ((BCFResultData)result).FcWbRd2Up;
 		}
 
-		internal static object GetFcWbRd3Up(object b)
+		internal static object GetFcWbRd3Up(object result)
 		{
-			return ((BCFResultData)b).FcWbRd3Up;
+			return ((BCFResultData)result).FcWbRd3Up;
 		}
 
-		internal static object GetCompressionUpperConditionProportion(object b)
+		internal static object GetCompressionUpperConditionProportion(object result)
 		{
-			return ((BCFResultData)b).CompressionUpperConditionProportion;
+			return ((BCFResultData)result).CompressionUpperConditionProportion;
 		}
 
-		internal static object GetFcWbRdLow(object b)
+		internal static object GetFcWbRdLow(object result)
 		{
-			return ((BCFResultData)b).FcWbRdLow;
+			return ((BCFResultData)result).FcWbRdLow;
 		}
 
-		internal static object GetNcLowerRd(object b)
+		internal static object GetNcLowerRd(object result)
 		{
-			return ((BCFResultData)b).NcLowerRd;
+			return ((BCFResultData)result).NcLowerRd;
 		}
 
-		internal static object GetFcWbRd1Low(object b)
+		internal static object GetFcWbRd1Low(object result)
 		{
-			return ((BCFResultData)b).FcWbRd1Low;
+			return ((BCFResultData)result).FcWbRd1Low;
 		}
 
-		internal static object GetFcWbRd2Low(object b)
+		internal static object GetFcWbRd2Low(object result)
 		{
-			return ((BCFResultData)b).FcWbRd2Low;
+			return ((BCFResultData)result).FcWbRd2Low;
 		}
 
-		internal static object GetFcWbRd3Low(object b)
+		internal static object GetFcWbRd3Low(object result)
 		{
-			return ((BCFResultData)b).FcWbRd3Low;
+			return ((BCFResultData)result).FcWbRd3Low;
 		}
 
-		internal static object GetCompressionLowerConditionProportion(object b)
+		internal static object GetCompressionLowerConditionProportion(object result)
 		{
-			return ((BCFResultData)b).CompressionLowerConditionProportion;
+			return ((BCFResultData)result).CompressionLowerConditionProportion;
 		}
 
 		internal static object GetBendingMpl1fcRd(object r)
@@ -538,9 +538,9 @@ namespace EC3.Reports
 		/// Reads the lowercase isNextRow field; when it is false, GetNotNextRow supplies the
 		/// resource text shown instead.
 		/// </summary>
-		internal static bool IsNextRow(object b)
+		internal static bool IsNextRow(object result)
 		{
-			return ((BCFResultData)b).isNextRow;
+			return ((BCFResultData)result).isNextRow;
 		}
 
 		internal static object GetNotNextRow()
@@ -563,39 +563,39 @@ namespace EC3.Reports
 			return ((List<TensionForcesInRow>)list).Count;
 		}
 
-		internal static bool IsDiagonalRib(object b)
+		internal static bool IsDiagonalRib(object result)
 		{
-			return ((BCFResultData)b).IsDiagonalRib;
+			return ((BCFResultData)result).IsDiagonalRib;
 		}
 
-		internal static object GetFtwcRd(object b)
+		internal static object GetFtwcRd(object result)
 		{
-			return ((BCFResultData)b).FtwcRd;
+			return ((BCFResultData)result).FtwcRd;
 		}
 
-		internal static object GetFfcRd(object b)
+		internal static object GetFfcRd(object result)
 		{
-			return ((BCFResultData)b).FfcRd;
+			return ((BCFResultData)result).FfcRd;
 		}
 
-		internal static object GetFminRd(object b)
+		internal static object GetFminRd(object result)
 		{
-			return ((BCFResultData)b).FminRd;
+			return ((BCFResultData)result).FminRd;
 		}
 
-		internal static object GetBendingConditionProportion(object b)
+		internal static object GetBendingConditionProportion(object result)
 		{
-			return ((BCFResultData)b).BendingConditionProportion;
+			return ((BCFResultData)result).BendingConditionProportion;
 		}
 
-		internal static object GetNMConditionProportion(object b)
+		internal static object GetNMConditionProportion(object result)
 		{
-			return ((BCFResultData)b).NMConditionProportion;
+			return ((BCFResultData)result).NMConditionProportion;
 		}
 
-		internal static object GetRigidCoeffs(object b)
+		internal static object GetRigidCoeffs(object result)
 		{
-			return ((BCFResultData)b).RigidCoeffs;
+			return ((BCFResultData)result).RigidCoeffs;
 		}
 
 		/// <summary>
@@ -673,24 +673,24 @@ namespace EC3.Reports
 			return ((RigidCoefficients)coeffs).k3;
 		}
 
-		internal static object GetZeq(object b)
+		internal static object GetZeq(object result)
 		{
-			return ((BCFResultData)b).zeq;
+			return ((BCFResultData)result).zeq;
 		}
 
-		internal static object GetKeq(object b)
+		internal static object GetKeq(object result)
 		{
-			return ((BCFResultData)b).keq;
+			return ((BCFResultData)result).keq;
 		}
 
-		internal static object GetMikro(object b)
+		internal static object GetMikro(object result)
 		{
-			return ((BCFResultData)b).mikro;
+			return ((BCFResultData)result).mikro;
 		}
 
-		internal static object GetSjini(object b)
+		internal static object GetSjini(object result)
 		{
-			return ((BCFResultData)b).Sjini;
+			return ((BCFResultData)result).Sjini;
 		}
 
 		/// <summary>
@@ -702,24 +702,24 @@ namespace EC3.Reports
 			return double.IsPositiveInfinity(value);
 		}
 
-		internal static object GetSj(object b)
+		internal static object GetSj(object result)
 		{
-			return ((BCFResultData)b).Sj;
+			return ((BCFResultData)result).Sj;
 		}
 
-		internal static object GetSjpinn(object b)
+		internal static object GetSjpinn(object result)
 		{
-			return ((BCFResultData)b).Sjpinn;
+			return ((BCFResultData)result).Sjpinn;
 		}
 
-		internal static object GetSjrig(object b)
+		internal static object GetSjrig(object result)
 		{
-			return ((BCFResultData)b).Sjrig;
+			return ((BCFResultData)result).Sjrig;
 		}
 
-		internal static object GetBLf(object b)
+		internal static object GetBLf(object result)
 		{
-			return ((BCFResultData)b).BLf;
+			return ((BCFResultData)result).BLf;
 		}
 
 		internal static object GetFvnRd1(object row)

@@ -15,28 +15,28 @@ namespace EC3.Reports
         /// keep naming the same member.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetRTubeEndplateRatio(object b, double value)
-            => ((EC3.Data.IssueData)b).RTubeEndplateRatio = value;
+        internal static void SetRTubeEndplateRatio(object issue, double value)
+            => ((EC3.Data.IssueData)issue).RTubeEndplateRatio = value;
         /// <summary>
         /// The calc-note page is returned from the ReportFactory instance as object and is not
         /// otherwise typed here.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCalcNotePage(object b)
-            => ((BraveRex.Reporting.ReportFactory)b).CalcNotePage;
+        internal static object GetCalcNotePage(object factory)
+            => ((BraveRex.Reporting.ReportFactory)factory).CalcNotePage;
         /// <summary>
         /// This sets the simple-report switch on one StringReplacer. Other replacer instances are
         /// not affected.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetIsSimpleReport(object b, bool c)
-            => ((BraveRex.Reporting.StringReplacer)b).IsSimpleReport = c;
+        internal static void SetIsSimpleReport(object replacer, bool value)
+            => ((BraveRex.Reporting.StringReplacer)replacer).IsSimpleReport = value;
         /// <summary>
         /// The name is cast to string, so null is passed through and any non-string throws.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetReplacerName(object b, object c)
-            => ((BraveRex.Reporting.StringReplacer)b).Name = (string)c;
+        internal static void SetReplacerName(object replacer, object name)
+            => ((BraveRex.Reporting.StringReplacer)replacer).Name = (string)name;
         /// <summary>
         /// This overload takes the converter as an object and casts it to UnitsConverter. The
         /// overload further down takes an int instead. Overload choice follows the static type at
@@ -46,384 +46,384 @@ namespace EC3.Reports
         /// non-string throws.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddReplacementString(object b, object c, object d, object e)
-            => ((BraveRex.Reporting.StringReplacer)b).AddReplacementString((string)c, (string)d, (BraveRex.Reporting.UnitsConverter)e);
+        internal static void AddReplacementString(object replacer, object name, object value, object converter)
+            => ((BraveRex.Reporting.StringReplacer)replacer).AddReplacementString((string)name, (string)value, (BraveRex.Reporting.UnitsConverter)converter);
         /// <summary>
         /// The argument must be a byte array, and whatever ImageStore.PutImage returns is handed
         /// back unchanged as object. The result is typically then passed as a string to
         /// AddReplacementImage, which casts its arguments to string.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object PutImage(object b)
-            => BraveRex.Reporting.ImageStore.PutImage((byte[])b);
+        internal static object PutImage(object image)
+            => BraveRex.Reporting.ImageStore.PutImage((byte[])image);
         /// <summary>
         /// Both the placeholder argument and the image argument are cast to string. Passing the raw
         /// byte array here instead of the PutImage result throws InvalidCastException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddReplacementImage(object b, object c, object d)
-            => ((BraveRex.Reporting.StringReplacer)b).AddReplacementImage((string)c, (string)d);
+        internal static void AddReplacementImage(object replacer, object name, object value)
+            => ((BraveRex.Reporting.StringReplacer)replacer).AddReplacementImage((string)name, (string)value);
         /// <summary>
         /// Profile1 and Profile2 read the two profile results of the joint. The ProfileResultData
         /// getters that follow expect one of these as their argument, not the whole result.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetProfile1(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).Profile1;
+        internal static object GetProfile1(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).Profile1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionName(object b)
-            => ((EC3.Data.ProfileResultData)b).SectionName;
+        internal static object GetSectionName(object profile)
+            => ((EC3.Data.ProfileResultData)profile).SectionName;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetProfileMaterialName(object b)
-            => ((EC3.Data.ProfileResultData)b).MaterialName;
+        internal static object GetProfileMaterialName(object profile)
+            => ((EC3.Data.ProfileResultData)profile).MaterialName;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetHb1(object b)
-            => ((EC3.Data.ProfileResultData)b).Hb1;
+        internal static object GetHb1(object profile)
+            => ((EC3.Data.ProfileResultData)profile).Hb1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetWb1(object b)
-            => ((EC3.Data.ProfileResultData)b).Wb1;
+        internal static object GetWb1(object profile)
+            => ((EC3.Data.ProfileResultData)profile).Wb1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTwb1(object b)
-            => ((EC3.Data.ProfileResultData)b).Twb1;
+        internal static object GetTwb1(object profile)
+            => ((EC3.Data.ProfileResultData)profile).Twb1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTfb1(object b)
-            => ((EC3.Data.ProfileResultData)b).Tfb1;
+        internal static object GetTfb1(object profile)
+            => ((EC3.Data.ProfileResultData)profile).Tfb1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetAb(object b)
-            => ((EC3.Data.ProfileResultData)b).Ab;
+        internal static object GetAb(object profile)
+            => ((EC3.Data.ProfileResultData)profile).Ab;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLby(object b)
-            => ((EC3.Data.ProfileResultData)b).Lby;
+        internal static object GetLby(object profile)
+            => ((EC3.Data.ProfileResultData)profile).Lby;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFyb(object b)
-            => ((EC3.Data.ProfileResultData)b).Fyb;
+        internal static object GetFyb(object profile)
+            => ((EC3.Data.ProfileResultData)profile).Fyb;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetWyMin(object b)
-            => ((EC3.Data.ProfileResultData)b).WyMin;
+        internal static object GetWyMin(object profile)
+            => ((EC3.Data.ProfileResultData)profile).WyMin;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetWplyMin(object b)
-            => ((EC3.Data.ProfileResultData)b).WplyMin;
+        internal static object GetWplyMin(object profile)
+            => ((EC3.Data.ProfileResultData)profile).WplyMin;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetProfile2(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).Profile2;
+        internal static object GetProfile2(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).Profile2;
         /// <summary>
         /// The plate material name is read from a PlateResultData instance. This is separate from
         /// GetProfileMaterialName, which needs a ProfileResultData. Passing the wrong result type
         /// to either one throws.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetPlateMaterialName(object b)
-            => ((EC3.Data.PlateResultData)b).MaterialName;
+        internal static object GetPlateMaterialName(object result)
+            => ((EC3.Data.PlateResultData)result).MaterialName;
         /// <summary>
         /// The EndPlate object returned here is the argument that Hp, Bp, Tp, Fyp and the plate
         /// material getter expect.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetEndPlate(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).EndPlate;
+        internal static object GetEndPlate(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).EndPlate;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetHp(object b)
-            => ((EC3.Data.PlateResultData)b).Hp;
+        internal static object GetHp(object result)
+            => ((EC3.Data.PlateResultData)result).Hp;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBp(object b)
-            => ((EC3.Data.PlateResultData)b).Bp;
+        internal static object GetBp(object result)
+            => ((EC3.Data.PlateResultData)result).Bp;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTp(object b)
-            => ((EC3.Data.PlateResultData)b).Tp;
+        internal static object GetTp(object result)
+            => ((EC3.Data.PlateResultData)result).Tp;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFyp(object b)
-            => ((EC3.Data.PlateResultData)b).Fyp;
+        internal static object GetFyp(object result)
+            => ((EC3.Data.PlateResultData)result).Fyp;
         /// <summary>
         /// The Bolts object returned here is the argument that the BoltResultData getters below
         /// expect.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBolts(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).Bolts;
+        internal static object GetBolts(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).Bolts;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBoltD(object b)
-            => ((EC3.Data.BoltResultData)b).D;
+        internal static object GetBoltD(object result)
+            => ((EC3.Data.BoltResultData)result).D;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBoltCl(object b)
-            => ((EC3.Data.BoltResultData)b).Cl;
+        internal static object GetBoltCl(object result)
+            => ((EC3.Data.BoltResultData)result).Cl;
         /// <summary>
         /// Nh, Nv and N are returned as int rather than boxed. The caller can therefore use them
         /// directly in arithmetic or loop bounds without an unboxing cast.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetBoltNh(object b)
-            => ((EC3.Data.BoltResultData)b).Nh;
+        internal static int GetBoltNh(object result)
+            => ((EC3.Data.BoltResultData)result).Nh;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetBoltNv(object b)
-            => ((EC3.Data.BoltResultData)b).Nv;
+        internal static int GetBoltNv(object result)
+            => ((EC3.Data.BoltResultData)result).Nv;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetBoltN(object b)
-            => ((EC3.Data.BoltResultData)b).N;
+        internal static int GetBoltN(object result)
+            => ((EC3.Data.BoltResultData)result).N;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBoltDu(object b)
-            => ((EC3.Data.BoltResultData)b).Du;
+        internal static object GetBoltDu(object result)
+            => ((EC3.Data.BoltResultData)result).Du;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBoltAbc(object b)
-            => ((EC3.Data.BoltResultData)b).Abc;
+        internal static object GetBoltAbc(object result)
+            => ((EC3.Data.BoltResultData)result).Abc;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBoltW(object b)
-            => ((EC3.Data.BoltResultData)b).W;
+        internal static object GetBoltW(object result)
+            => ((EC3.Data.BoltResultData)result).W;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetA(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).A;
+        internal static object GetA(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).A;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetYm0(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).ym0;
+        internal static object GetYm0(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).ym0;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetYm1(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).ym1;
+        internal static object GetYm1(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).ym1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetYm2(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).ym2;
+        internal static object GetYm2(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).ym2;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetYm3(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).ym3;
+        internal static object GetYm3(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).ym3;
         /// <summary>
         /// The isStiffFla, isStiffWeb and isStiffT flags are returned as bool so they can drive
         /// branches directly. They decide which stiffener values are read and which blocks are
         /// added.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool GetIsStiffFla(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).isStiffFla;
+        internal static bool GetIsStiffFla(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).isStiffFla;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool GetIsStiffWeb(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).isStiffWeb;
+        internal static bool GetIsStiffWeb(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).isStiffWeb;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStiffMat(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).StiffMat;
+        internal static object GetStiffMat(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).StiffMat;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStiffH(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).StiffH;
+        internal static object GetStiffH(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).StiffH;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStiffH1(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).StiffH1;
+        internal static object GetStiffH1(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).StiffH1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStiffL1(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).StiffL1;
+        internal static object GetStiffL1(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).StiffL1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStiffES(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).StiffES;
+        internal static object GetStiffES(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).StiffES;
         /// <summary>
         /// This is the named form of adding a dynamic block, and AddDynamicBlock below is the
         /// unnamed form. Both forward to StringReplacer.AddDynamicBlock and differ only in whether
         /// a name string is passed. The child argument must itself be a StringReplacer.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddNamedDynamicBlock(object b, object c, object d)
-            => ((BraveRex.Reporting.StringReplacer)b).AddDynamicBlock((string)c, (BraveRex.Reporting.StringReplacer)d);
+        internal static void AddNamedDynamicBlock(object replacer, object blockName, object block)
+            => ((BraveRex.Reporting.StringReplacer)replacer).AddDynamicBlock((string)blockName, (BraveRex.Reporting.StringReplacer)block);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool GetIsStiffT(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).isStiffT;
+        internal static bool GetIsStiffT(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).isStiffT;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStiffWebThick(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).StiffWebThick;
+        internal static object GetStiffWebThick(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).StiffWebThick;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetAsh(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).Ash;
+        internal static object GetAsh(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).Ash;
         /// <summary>
         /// This is the unnamed form of adding a dynamic block. Only the child replacer is passed,
         /// and it must be a StringReplacer or the cast throws.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddDynamicBlock(object b, object c)
-            => ((BraveRex.Reporting.StringReplacer)b).AddDynamicBlock((BraveRex.Reporting.StringReplacer)c);
+        internal static void AddDynamicBlock(object replacer, object block)
+            => ((BraveRex.Reporting.StringReplacer)replacer).AddDynamicBlock((BraveRex.Reporting.StringReplacer)block);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetForceName(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).ForceName;
+        internal static object GetForceName(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).ForceName;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetN(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).N;
+        internal static object GetN(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).N;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetM(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).M;
+        internal static object GetM(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).M;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetV(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).V;
+        internal static object GetV(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).V;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFtRd(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).FtRd;
+        internal static object GetFtRd(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).FtRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFvRd(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).FvRd;
+        internal static object GetFvRd(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).FvRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFbRd(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).FbRd;
+        internal static object GetFbRd(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).FbRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFtRdExt(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).FtRdExt;
+        internal static object GetFtRdExt(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).FtRdExt;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBpRd(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).BpRd;
+        internal static object GetBpRd(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).BpRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetMcRd(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).McRd;
+        internal static object GetMcRd(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).McRd;
         /// <summary>
         /// SectionClass and SectionClassLow are returned as int so the caller can compare them
         /// directly. The other result values on this page are returned boxed as object.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetSectionClass(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).SectionClass;
+        internal static int GetSectionClass(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).SectionClass;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetMcRdLow(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).McRdLow;
+        internal static object GetMcRdLow(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).McRdLow;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetSectionClassLow(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).SectionClassLow;
+        internal static int GetSectionClassLow(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).SectionClassLow;
         /// <summary>
         /// The EffLengthRow getters read one row at a time. Their argument is an element of the row
         /// list, not the list that GetEffLengthRowCount takes.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetEffLengthM(object b)
-            => ((EC3.Data.EffLengthRow)b).M;
+        internal static object GetEffLengthM(object row)
+            => ((EC3.Data.EffLengthRow)row).M;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetEffLengthMx(object b)
-            => ((EC3.Data.EffLengthRow)b).Mx;
+        internal static object GetEffLengthMx(object row)
+            => ((EC3.Data.EffLengthRow)row).Mx;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetEffLengthE(object b)
-            => ((EC3.Data.EffLengthRow)b).E;
+        internal static object GetEffLengthE(object row)
+            => ((EC3.Data.EffLengthRow)row).E;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetEffLengthEx(object b)
-            => ((EC3.Data.EffLengthRow)b).Ex;
+        internal static object GetEffLengthEx(object row)
+            => ((EC3.Data.EffLengthRow)row).Ex;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetEffLengthP(object b)
-            => ((EC3.Data.EffLengthRow)b).P;
+        internal static object GetEffLengthP(object row)
+            => ((EC3.Data.EffLengthRow)row).P;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLEffCp(object b)
-            => ((EC3.Data.EffLengthRow)b).LEffCp;
+        internal static object GetLEffCp(object row)
+            => ((EC3.Data.EffLengthRow)row).LEffCp;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLEff1(object b)
-            => ((EC3.Data.EffLengthRow)b).LEff1;
+        internal static object GetLEff1(object row)
+            => ((EC3.Data.EffLengthRow)row).LEff1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLEff2(object b)
-            => ((EC3.Data.EffLengthRow)b).LEff2;
+        internal static object GetLEff2(object row)
+            => ((EC3.Data.EffLengthRow)row).LEff2;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLEffCpG(object b)
-            => ((EC3.Data.EffLengthRow)b).LEffCpG;
+        internal static object GetLEffCpG(object row)
+            => ((EC3.Data.EffLengthRow)row).LEffCpG;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLEffNcG(object b)
-            => ((EC3.Data.EffLengthRow)b).LEffNcG;
+        internal static object GetLEffNcG(object row)
+            => ((EC3.Data.EffLengthRow)row).LEffNcG;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLEff1G(object b)
-            => ((EC3.Data.EffLengthRow)b).LEff1G;
+        internal static object GetLEff1G(object row)
+            => ((EC3.Data.EffLengthRow)row).LEff1G;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLEff2G(object b)
-            => ((EC3.Data.EffLengthRow)b).LEff2G;
+        internal static object GetLEff2G(object row)
+            => ((EC3.Data.EffLengthRow)row).LEff2G;
         /// <summary>
         /// The count helpers cast to the concrete List type with the exact element type. An array
         /// or any other IList implementation throws, even when it holds the same rows. An empty
         /// list returns 0, which lets the caller skip the loop over rows.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetEffLengthRowCount(object b)
-            => ((List<EC3.Data.EffLengthRow>)b).Count;
+        internal static int GetEffLengthRowCount(object rows)
+            => ((List<EC3.Data.EffLengthRow>)rows).Count;
         /// <summary>
         /// ConCase is returned as int so the caller can switch on it directly.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetConCase(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).ConCase;
+        internal static int GetConCase(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).ConCase;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLEffNc(object b)
-            => ((EC3.Data.EffLengthRow)b).LEffNc;
+        internal static object GetLEffNc(object row)
+            => ((EC3.Data.EffLengthRow)row).LEffNc;
         /// <summary>
         /// The argument is first cast to ResultDouble and then converted to double through that
         /// type's explicit conversion. An object of any other type throws InvalidCastException
         /// before the conversion runs, even if it is a boxed double.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double ToDouble(object b)
-            => (double)(EC3.Data.ResultDouble)b;
+        internal static double ToDouble(object value)
+            => (double)(EC3.Data.ResultDouble)value;
         /// <summary>
         /// The TensionCapacityRow getters expect a single tension row. Their member names overlap
         /// with the BendingCapacityRow getters, but the two row types are not interchangeable.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionMpl1fcRd(object b)
-            => ((EC3.Data.TensionCapacityRow)b).Mpl1fcRd;
+        internal static object GetTensionMpl1fcRd(object tensionCapacityRow)
+            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Mpl1fcRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionMpl1epRd(object b)
-            => ((EC3.Data.TensionCapacityRow)b).Mpl1epRd;
+        internal static object GetTensionMpl1epRd(object tensionCapacityRow)
+            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Mpl1epRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionMpl2epRd(object b)
-            => ((EC3.Data.TensionCapacityRow)b).Mpl2epRd;
+        internal static object GetTensionMpl2epRd(object tensionCapacityRow)
+            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Mpl2epRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionFt1epRdT2(object b)
-            => ((EC3.Data.TensionCapacityRow)b).Ft1epRdT2;
+        internal static object GetTensionFt1epRdT2(object tensionCapacityRow)
+            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Ft1epRdT2;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionFt1epRdT3(object b)
-            => ((EC3.Data.TensionCapacityRow)b).Ft1epRdT3;
+        internal static object GetTensionFt1epRdT3(object tensionCapacityRow)
+            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Ft1epRdT3;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionMpl2fcRd(object b)
-            => ((EC3.Data.TensionCapacityRow)b).Mpl2fcRd;
+        internal static object GetTensionMpl2fcRd(object tensionCapacityRow)
+            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Mpl2fcRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionFtwbRd(object b)
-            => ((EC3.Data.TensionCapacityRow)b).FtwbRd;
+        internal static object GetTensionFtwbRd(object tensionCapacityRow)
+            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).FtwbRd;
         /// <summary>
         /// IsPresent is read from an FtwbRdValue instance. This is a different type from the FtwbRd
         /// members exposed by the row getters, so a row object passed here throws
         /// InvalidCastException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool GetFtwbRdIsPresent(object b)
-            => ((EC3.Data.FtwbRdValue)b).IsPresent;
+        internal static bool GetFtwbRdIsPresent(object ftwbRdValue)
+            => ((EC3.Data.FtwbRdValue)ftwbRdValue).IsPresent;
         /// <summary>
         /// Value and Num are read from a single GroupCapacityRow element.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetGroupCapacityValue(object b)
-            => ((EC3.Data.GroupCapacityRow)b).Value;
+        internal static object GetGroupCapacityValue(object groupCapacityRow)
+            => ((EC3.Data.GroupCapacityRow)groupCapacityRow).Value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetGroupCapacityNum(object b)
-            => ((EC3.Data.GroupCapacityRow)b).Num;
+        internal static object GetGroupCapacityNum(object groupCapacityRow)
+            => ((EC3.Data.GroupCapacityRow)groupCapacityRow).Num;
         /// <summary>
         /// This count has the same rule: the argument must be exactly a List of GroupCapacityRow.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetGroupCapacityRowCount(object b)
-            => ((List<EC3.Data.GroupCapacityRow>)b).Count;
+        internal static int GetGroupCapacityRowCount(object rows)
+            => ((List<EC3.Data.GroupCapacityRow>)rows).Count;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionBpRd(object b)
-            => ((EC3.Data.TensionCapacityRow)b).BpRd;
+        internal static object GetTensionBpRd(object tensionCapacityRow)
+            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).BpRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionFt1Rd(object b)
-            => ((EC3.Data.TensionCapacityRow)b).Ft1Rd;
+        internal static object GetTensionFt1Rd(object tensionCapacityRow)
+            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Ft1Rd;
         /// <summary>
         /// This count has the same rule: the argument must be exactly a List of TensionCapacityRow.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetTensionCapacityRowCount(object b)
-            => ((List<EC3.Data.TensionCapacityRow>)b).Count;
+        internal static int GetTensionCapacityRowCount(object rows)
+            => ((List<EC3.Data.TensionCapacityRow>)rows).Count;
         /// <summary>
         /// The plain and Low variants of NjRd, NcRd, McRd and the condition proportions are
         /// separate properties. Each has its own getter and they must not be swapped.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetNjRd(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).NjRd;
+        internal static object GetNjRd(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).NjRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetNjRdLow(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).NjRdLow;
+        internal static object GetNjRdLow(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).NjRdLow;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionConditionProportion(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).TensionConditionProportion;
+        internal static object GetTensionConditionProportion(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).TensionConditionProportion;
         /// <summary>
         /// Math.Round(double, int) rounds midpoints to even unless a MidpointRounding mode is
         /// given. For example, Round(2.5, 0) gives 2, Round(3.5, 0) gives 4, and Round(0.125, 2)
         /// gives 0.12 because 0.125 is exact in binary. Most decimal midpoints such as 0.135 are
-        /// not exact in a double, so they may round either way. The digit count c must lie between
+        /// not exact in a double, so they may round either way. The digit count digits must lie between
         /// 0 and 15, or Math.Round throws ArgumentOutOfRangeException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double Round(double b, int c)
-            => Math.Round(b, c);
+        internal static double Round(double value, int digits)
+            => Math.Round(value, digits);
         /// <summary>
         /// This returns the localised text used when a check passes. It takes no argument and reads
         /// no result data.
@@ -444,80 +444,80 @@ namespace EC3.Reports
         /// converted or range-checked here.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddReplacementString(object b, object c, object d, int e)
-            => ((BraveRex.Reporting.StringReplacer)b).AddReplacementString((string)c, (string)d, e);
+        internal static void AddReplacementString(object replacer, object name, object value, int color)
+            => ((BraveRex.Reporting.StringReplacer)replacer).AddReplacementString((string)name, (string)value, color);
         /// <summary>
         /// This reads back the ratio stored by SetRTubeEndplateRatio on the same IssueData
         /// property.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetRTubeEndplateRatio(object b)
-            => ((EC3.Data.IssueData)b).RTubeEndplateRatio;
+        internal static double GetRTubeEndplateRatio(object issue)
+            => ((EC3.Data.IssueData)issue).RTubeEndplateRatio;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionConditionProportionLow(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).TensionConditionProportionLow;
+        internal static object GetTensionConditionProportionLow(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).TensionConditionProportionLow;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetNcRd(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).NcRd;
+        internal static object GetNcRd(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).NcRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetNcRdLow(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).NcRdLow;
+        internal static object GetNcRdLow(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).NcRdLow;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCompressionConditionProportion(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).CompressionConditionProportion;
+        internal static object GetCompressionConditionProportion(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).CompressionConditionProportion;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCompressionConditionProportionLow(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).CompressionConditionProportionLow;
+        internal static object GetCompressionConditionProportionLow(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).CompressionConditionProportionLow;
         /// <summary>
         /// The BendingCapacityRow getters expect a single bending row. Passing a tension row throws
         /// InvalidCastException despite the shared member names.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingMpl1epRd(object b)
-            => ((EC3.Data.BendingCapacityRow)b).Mpl1epRd;
+        internal static object GetBendingMpl1epRd(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Mpl1epRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1epRdT1(object b)
-            => ((EC3.Data.BendingCapacityRow)b).Ft1epRdT1;
+        internal static object GetBendingFt1epRdT1(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1epRdT1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1epRdT2(object b)
-            => ((EC3.Data.BendingCapacityRow)b).Ft1epRdT2;
+        internal static object GetBendingFt1epRdT2(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1epRdT2;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1epRdT3(object b)
-            => ((EC3.Data.BendingCapacityRow)b).Ft1epRdT3;
+        internal static object GetBendingFt1epRdT3(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1epRdT3;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingMpl2epRd(object b)
-            => ((EC3.Data.BendingCapacityRow)b).Mpl2epRd;
+        internal static object GetBendingMpl2epRd(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Mpl2epRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFtwbRd(object b)
-            => ((EC3.Data.BendingCapacityRow)b).FtwbRd;
+        internal static object GetBendingFtwbRd(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).FtwbRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingBpRd(object b)
-            => ((EC3.Data.BendingCapacityRow)b).BpRd;
+        internal static object GetBendingBpRd(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).BpRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFcFbRd(object b)
-            => ((EC3.Data.BendingCapacityRow)b).FcFbRd;
+        internal static object GetBendingFcFbRd(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).FcFbRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1Rd(object b)
-            => ((EC3.Data.BendingCapacityRow)b).Ft1Rd;
+        internal static object GetBendingFt1Rd(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1Rd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1RdT(object b)
-            => ((EC3.Data.BendingCapacityRow)b).Ft1RdT;
+        internal static object GetBendingFt1RdT(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1RdT;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1RdR(object b)
-            => ((EC3.Data.BendingCapacityRow)b).Ft1RdR;
+        internal static object GetBendingFt1RdR(object bendingCapacityRow)
+            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1RdR;
         /// <summary>
         /// This count has the same rule: the argument must be exactly a List of BendingCapacityRow.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetBendingCapacityRowCount(object b)
-            => ((List<EC3.Data.BendingCapacityRow>)b).Count;
+        internal static int GetBendingCapacityRowCount(object rows)
+            => ((List<EC3.Data.BendingCapacityRow>)rows).Count;
         /// <summary>
         /// isNextRow is returned as bool. GetNotNextRow supplies the resource text for the false
         /// case.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool GetIsNextRow(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).isNextRow;
+        internal static bool GetIsNextRow(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).isNextRow;
         /// <summary>
         /// The text comes from the generated resource class, so it follows that class's Culture
         /// setting or the current UI culture. The same lookup applies to ConditionSatisfied and
@@ -530,22 +530,22 @@ namespace EC3.Reports
         /// Hj and FtjRd are read from a single TensionForcesInRow element.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRowHj(object b)
-            => ((EC3.Data.TensionForcesInRow)b).Hj;
+        internal static object GetRowHj(object tensionForcesInRow)
+            => ((EC3.Data.TensionForcesInRow)tensionForcesInRow).Hj;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRowFtjRd(object b)
-            => ((EC3.Data.TensionForcesInRow)b).FtjRd;
+        internal static object GetRowFtjRd(object tensionForcesInRow)
+            => ((EC3.Data.TensionForcesInRow)tensionForcesInRow).FtjRd;
         /// <summary>
         /// This count has the same rule: the argument must be exactly a List of TensionForcesInRow.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetTensionForcesRowCount(object b)
-            => ((List<EC3.Data.TensionForcesInRow>)b).Count;
+        internal static int GetTensionForcesRowCount(object rows)
+            => ((List<EC3.Data.TensionForcesInRow>)rows).Count;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetMjRd(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).MjRd;
+        internal static object GetMjRd(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).MjRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingConditionProportion(object b)
-            => ((EC3.Data.RTubeEndplateResultData)b).BendingConditionProportion;
+        internal static object GetBendingConditionProportion(object result)
+            => ((EC3.Data.RTubeEndplateResultData)result).BendingConditionProportion;
     }
 }
