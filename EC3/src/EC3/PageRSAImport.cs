@@ -14,18 +14,18 @@ namespace EC3
 			{
 				InitializeComponent();
 			}
-			private void btnImportRSA_Click(object b, RoutedEventArgs c)
+			private void btnImportRSA_Click(object sender, RoutedEventArgs e)
 			{
 				// The cast yields null when DataContext is not ProjectData, and that null is
 				// passed on unchecked.
 				App.ImportFromRSA(this.DataContext as ProjectData);
 			}
-			private void PageRSAImport_Loaded(object b, RoutedEventArgs c)
+			private void PageRSAImport_Loaded(object sender, RoutedEventArgs e)
 			{
 				// Loaded is wired on the Page element itself, so the sender is this page.
-				PageUtils.ScalePage(b as Page);
+				PageUtils.ScalePage(sender as Page);
 			}
-			private void btnChangeBars_Click(object b, RoutedEventArgs c)
+			private void btnChangeBars_Click(object sender, RoutedEventArgs e)
 			{
 				App.ChangeBarsFromRSA(this.DataContext as ProjectData);
 			}

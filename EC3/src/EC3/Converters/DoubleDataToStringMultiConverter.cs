@@ -81,9 +81,9 @@ namespace EC3.Converters
       DecimalDigits = digits;
     }
 
-    private double ParseDouble(string b)
+    private double ParseDouble(string input)
     {
-      var s = b;
+      var s = input;
       var cultureInfo = (CultureInfo) Culture.CurrentUICulture;
       // Both separators are mapped to the UI culture's one, so "1.5" and "1,5" parse alike;
       // thousands separators are not kept apart.

@@ -741,13 +741,13 @@ namespace EC3.Data
             isEndPlateUpdating = false;
         }
 
-        private double ConvertAngle(double b, bool c)
+        private double ConvertAngle(double angle, bool toDegrees)
         {
-            if (c)
+            if (toDegrees)
             {
-                return (double)(b * 180.0 / System.Math.PI);
+                return angle * 180.0 / System.Math.PI;
             }
-            return (double)(b * System.Math.PI / 180.0);
+            return angle * System.Math.PI / 180.0;
         }
 
         /// <summary>
@@ -1111,17 +1111,17 @@ namespace EC3.Data
 
         #region Служебные методы
 
-        private void AttachSubdata(BaseData b)
+        private void AttachSubdata(BaseData subdata)
         {
             // Null parts are skipped, so a partly loaded object can still be attached.
-            if (b == null) return;
-            b.PropertyChanged += Subdata_PropertyChanged;
+            if (subdata == null) return;
+            subdata.PropertyChanged += Subdata_PropertyChanged;
         }
 
-        private void DetachSubdata(BaseData b)
+        private void DetachSubdata(BaseData subdata)
         {
-            if (b == null) return;
-            b.PropertyChanged -= Subdata_PropertyChanged;
+            if (subdata == null) return;
+            subdata.PropertyChanged -= Subdata_PropertyChanged;
         }
 
         #endregion

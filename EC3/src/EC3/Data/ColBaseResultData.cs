@@ -497,12 +497,12 @@ namespace EC3.Data
         /// Takes object rather than ColBaseResultData so the same null replacement can be applied
         /// to other result holders.
         /// </summary>
-        internal static void FillCol(object b)
+        internal static void FillCol(object result)
         {
 
           // Works by reflection on whatever object is passed, not only this class. Properties that
           // already hold a value are left as they are.
-          ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(b);
+          ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(result);
 
         }
     }

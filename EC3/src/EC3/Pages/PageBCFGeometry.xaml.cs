@@ -72,9 +72,9 @@ namespace EC3.Pages
         /// Dispatches on the sender's x:Name, so renaming a checkbox in the XAML drops it into the
         /// default case and its inputs stop toggling.
         /// </summary>
-        private void SetCheckBoxUpper(CheckBox b)
+        private void SetCheckBoxUpper(CheckBox checkBox)
         {
-            String status = b.Name;
+            String status = checkBox.Name;
 
             switch (status)
             {

@@ -17,15 +17,15 @@ namespace EC3.Pages
             ChangeMu(sender as RadioButton);
         }
 
-        private void ChangeMu(RadioButton b)
+        private void ChangeMu(RadioButton radioButton)
         {
             // IsChecked is nullable, so only an explicit true counts as checked; null or false
             // leave the fields disabled unless the inversion below applies.
-            bool? eurocode = b.IsChecked;
+            bool? eurocode = radioButton.IsChecked;
             bool enabled = eurocode == true;
             // No RadioButton in the markup is named rbAISC, so this inversion never runs for rbA,
             // rbB or rbC.
-            if (b.Name == "rbAISC")
+            if (radioButton.Name == "rbAISC")
                 enabled = !enabled;
 
             txtMu.IsEnabled = enabled;

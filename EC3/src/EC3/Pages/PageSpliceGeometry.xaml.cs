@@ -43,7 +43,7 @@ namespace EC3.Pages
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnSectionDatabase_Click(object b, RoutedEventArgs c)
+        private void btnSectionDatabase_Click(object sender, RoutedEventArgs e)
         {
             // The database dialogs work on the project bound as DataContext. A page with no
             // ProjectData bound does nothing on click.
@@ -55,7 +55,7 @@ namespace EC3.Pages
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnCalculationGeometry_Click(object b, RoutedEventArgs c)
+        private void btnCalculationGeometry_Click(object sender, RoutedEventArgs e)
         {
             // The bound project is passed without a null check, so App.Calculate gets null when
             // DataContext is not a ProjectData.
@@ -63,7 +63,7 @@ namespace EC3.Pages
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnBeam_Click(object b, RoutedEventArgs c)
+        private void btnBeam_Click(object sender, RoutedEventArgs e)
         {
             // This button ignores DataContext and always edits the beam section of
             // App.mainProject, unlike the two database buttons.
@@ -71,38 +71,38 @@ namespace EC3.Pages
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SpliceGeometry_Loaded(object b, RoutedEventArgs c)
+        private void SpliceGeometry_Loaded(object sender, RoutedEventArgs e)
         {
-            // b is the page itself, because this handler is only attached to the root element
+            // sender is the page itself, because this handler is only attached to the root element
             // connected under id 1.
             base.Title = EC3.Properties.Resources.Geometry;
             // ScalePage gets null if the sender is ever not a Page.
-            PageUtils.ScalePage(b as Page);
+            PageUtils.ScalePage(sender as Page);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void txtElementName_TextInput(object b, TextCompositionEventArgs c)
+        private void txtElementName_TextInput(object sender, TextCompositionEventArgs e)
         {
             // Only an empty composed text reports a name change here. Ordinary typing is picked up
             // when focus leaves the box.
-            if (c.Text == "")
+            if (e.Text == "")
             {
                 // Both name handlers pass the sender as a TextBox. App.OnElementNameChanged reads
                 // the name from it, not from txtElementName.
-                App.OnElementNameChanged(b as TextBox);
+                App.OnElementNameChanged(sender as TextBox);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void txtElementName_LostFocus(object b, RoutedEventArgs c)
+        private void txtElementName_LostFocus(object sender, RoutedEventArgs e)
         {
             // Leaving the box is the main point where an edited element name is sent to the
             // application.
-            App.OnElementNameChanged(b as TextBox);
+            App.OnElementNameChanged(sender as TextBox);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void btnMaterialDatabase_Click(object b, RoutedEventArgs c)
+        private void btnMaterialDatabase_Click(object sender, RoutedEventArgs e)
         {
             // Same pattern as the section database: without a ProjectData bound, the material
             // dialog is not opened.

@@ -53,29 +53,29 @@ namespace EC3.Validations
                 _RefreshFrameWorkControl(sender as ComboBox);
         }
 
-        private static void _RefreshFrameWorkControl(BindingExpression b)
+        private static void _RefreshFrameWorkControl(BindingExpression bindingExpression)
         {
             // An unbound property yields no expression, so there is nothing to reset.
-            if (b == null) return;
+            if (bindingExpression == null) return;
             // Only a binding with a validation error is reset. UpdateTarget overwrites the user's
             // invalid entry with the bound source value, while valid entries are left untouched.
-            if (b.HasError)
-                b.UpdateTarget();
+            if (bindingExpression.HasError)
+                bindingExpression.UpdateTarget();
         }
 
-        private static void _RefreshFrameWorkControl(ComboBox b)
+        private static void _RefreshFrameWorkControl(ComboBox comboBox)
         {
-            _RefreshFrameWorkControl(b.GetBindingExpression(ComboBox.TextProperty));
+            _RefreshFrameWorkControl(comboBox.GetBindingExpression(ComboBox.TextProperty));
         }
 
-        private static void _RefreshFrameWorkControl(ComboBoxItem b)
+        private static void _RefreshFrameWorkControl(ComboBoxItem item)
         {
-            _RefreshFrameWorkControl(b.GetBindingExpression(ComboBoxItem.ContentProperty));
+            _RefreshFrameWorkControl(item.GetBindingExpression(ComboBoxItem.ContentProperty));
         }
 
-        private static void _RefreshFrameWorkControl(TextBox b)
+        private static void _RefreshFrameWorkControl(TextBox textBox)
         {
-            _RefreshFrameWorkControl(b.GetBindingExpression(TextBox.TextProperty));
+            _RefreshFrameWorkControl(textBox.GetBindingExpression(TextBox.TextProperty));
         }
         # endregion
     }
