@@ -121,7 +121,7 @@ namespace EC3
             ReportFactory.CalcNotePage = calcNotePage;
             ReportFactory.PreviewPage = previewPage;
 
-            ((EC3.Data.ProjectData)(App.mainProject.Data)).ReportFactory = ReportFactory;
+            App.mainProject.Data.ReportFactory = ReportFactory;
         }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnPageAttached(object sender, BraveRex.SideMenu.AttachedPageEventArgs e) {
@@ -178,7 +178,7 @@ namespace EC3
             System.Windows.Interop.HwndSource hWind = PresentationSource.FromVisual(MainWindow) as System.Windows.Interop.HwndSource;
             // The WPF handle is wrapped as a Windows Forms owner for WinForms dialogs.
             // Control.FromHandle returns null for a handle it does not own.
-            System.Windows.Forms.IWin32Window window = (System.Windows.Forms.IWin32Window)System.Windows.Forms.Control.FromHandle(hWind.Handle);
+            System.Windows.Forms.IWin32Window window = System.Windows.Forms.Control.FromHandle(hWind.Handle);
 
             return window;
         }

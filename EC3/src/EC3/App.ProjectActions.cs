@@ -193,7 +193,7 @@ namespace EC3
             if (data == null)
                 return;
 
-            ((BraveRex.Data.CommonData)data).Calculate(out int  result);
+            data.Calculate(out int  result);
         }
 
         public static void ImportFromRSA(EC3.Data.ProjectData data)

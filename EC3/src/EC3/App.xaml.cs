@@ -224,7 +224,7 @@ namespace EC3
             {
                 oldWindow.SideMenu.Clear();
                 oldWindow.SideMenu.PageChanged -= new EventHandler<AttachedPageEventArgs>(OnPageAttached);
-                ((Window)oldWindow).Closing -= new CancelEventHandler(OnApplicationClosing);
+                oldWindow.Closing -= new CancelEventHandler(OnApplicationClosing);
                 drawManager = null;
                 mainProject.BoundedElement = null;
             }
@@ -283,15 +283,15 @@ namespace EC3
 
             personalizationPage = new PersonalizationWindow();
             calcNotePage = new CalculationNotePage(calcNotePage);
-            previewPage = new PreviewPage((Window)mainWindow);
+            previewPage = new PreviewPage(mainWindow);
             IssueSelectorPage = new IssueSelector();
             IssueSelectorPage.DetailsSelector = new IssueDetailsSelector();
             CodeParametersPage = new PageCodeParameters();
             SectionManager = new EC3.Dialogs.SectionManager();
             drawManager = new EC3.Draw.DrawManager();
             MainWindow = mainWindow;
-            previewPage = new PreviewPage((Window)mainWindow);
-            ((Window)mainWindow).Closing += new CancelEventHandler(OnApplicationClosing);
+            previewPage = new PreviewPage(mainWindow);
+            mainWindow.Closing += new CancelEventHandler(OnApplicationClosing);
             ProgDesc = EC3.Properties.Resources.ApplicationExtension;
 
             // The project is created only once and then kept across rebuilds. Only its owner and
@@ -431,7 +431,7 @@ namespace EC3
                 title.Append(TitleSeparator);
                 title.Append(fileName);
             }
-            ((Window)mainWindow).Title = title.ToString();
+            mainWindow.Title = title.ToString();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool? OpenProject(string fileName)

@@ -137,7 +137,7 @@ namespace EC3
                 mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM0 = (cd.DataContext as CoefficientsDialogViewModel).GammaM0;
                 mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM1 = (cd.DataContext as CoefficientsDialogViewModel).GammaM1;
                 mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM2 = (cd.DataContext as CoefficientsDialogViewModel).GammaM2;
-                (mainProject.Data.Element.CodeParameters as CodeParametersData).PartialSafetyCoeffM3 = (cd.DataContext as CoefficientsDialogViewModel).GammaM3;
+                mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM3 = (cd.DataContext as CoefficientsDialogViewModel).GammaM3;
                 mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM3ser = (cd.DataContext as CoefficientsDialogViewModel).GammaM3ser;
                 mainProject.Data.Element.CodeParameters.PartialSafetyCoeffM5 = (cd.DataContext as CoefficientsDialogViewModel).GammaM5;
                 mainProject.Data.Element.CodeParameters.PartialSafetyCoeffC = (cd.DataContext as CoefficientsDialogViewModel).GammaC;
@@ -196,7 +196,7 @@ namespace EC3
                 // A new main window is built for the new culture; the returned window is closed
                 // only after the new one is shown and the drawing refreshed, so the application
                 // never has no open window.
-                var window = InitializeWindows(e.NextCulture as CultureInfo);
+                var window = InitializeWindows(e.NextCulture);
 
                 InitializeAllResorces();
 
@@ -211,7 +211,7 @@ namespace EC3
             }
             else if (e.CultureType == CultureType.NationalAnnex)
             {
-                var culture = e.NextCulture as CultureInfo;
+                var culture = e.NextCulture;
 
                 // This maps a code culture back to an annex; any unlisted culture name falls back
                 // to MAIN_Anex, as ru-RU does.

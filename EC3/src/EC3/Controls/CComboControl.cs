@@ -52,7 +52,7 @@ namespace EC3.Controls
             {
                 if (cbo.SelectedItem != null)
                 {
-                    s = (string)((Material)cbo.SelectedItem).Name;
+                    s = ((Material)cbo.SelectedItem).Name;
                 }
             }
 

@@ -84,7 +84,7 @@ namespace EC3.Converters
     private double ParseDouble(string input)
     {
       var s = input;
-      var cultureInfo = (CultureInfo) Culture.CurrentUICulture;
+      var cultureInfo = Culture.CurrentUICulture;
       // Both separators are mapped to the UI culture's one, so "1.5" and "1,5" parse alike;
       // thousands separators are not kept apart.
       if (cultureInfo.NumberFormat.NumberDecimalSeparator != Workspace.Comma)

@@ -80,7 +80,7 @@ namespace EC3.Converters
                 // scale.
                 double nGold = Units.ValueToMilli((double)values[1]);
                 double nLng = Units.ValueToMilli((double)values[2]);
-                double nImp = Units.ValueToMega(((BraveRex.Data.Material)nSelector.Selected).GetResistance((double)values[2]));
+                double nImp = Units.ValueToMega(nSelector.Selected.GetResistance((double)values[2]));
 
                 //Se obtiene la máxima resistencia permitida por el material
                 double nMaxResist = Units.ValueToMega(nSelector.Selected.GetMaximum((double)values[2]));

@@ -815,16 +815,16 @@ namespace EC3.Data
 			this.Subscribe(beam2Material);
 			this.Subscribe(beam1Section);
 			this.Subscribe(beam2Section);
-			this.Subscribe((BraveRex.Data.BaseData)this.bolt.BoltDiameter);
+			this.Subscribe(this.bolt.BoltDiameter);
 			this.Subscribe(this.bolt.BoltClass);
 
-			((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)data.General.Materials).Selectors.Add((BraveRex.Data.Selector<BraveRex.Data.Material>)beam1Material);
-			((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)data.General.Materials).Selectors.Add((BraveRex.Data.Selector<BraveRex.Data.Material>)beam2Material);
-			((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)data.General.Materials).Selectors.Add((BraveRex.Data.Selector<BraveRex.Data.Material>)plateMaterial);
-			((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Section>)data.General.Sections).Selectors.Add((BraveRex.Data.Selector<BraveRex.Data.Section>)beam1Section);
-			((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Section>)data.General.Sections).Selectors.Add((BraveRex.Data.Selector<BraveRex.Data.Section>)beam2Section);
-			((BraveRex.Data.MultiSelectableCollection<Bolt>)data.General.DiameterList).Selectors.Add((BraveRex.Data.Selector<Bolt>)this.bolt.BoltDiameter);
-			((BraveRex.Data.MultiSelectableCollection<BoltClass>)data.General.ClassList).Selectors.Add((BraveRex.Data.Selector<BoltClass>)this.bolt.BoltClass);
+			data.General.Materials.Selectors.Add(beam1Material);
+			data.General.Materials.Selectors.Add(beam2Material);
+			data.General.Materials.Selectors.Add(plateMaterial);
+			data.General.Sections.Selectors.Add(beam1Section);
+			data.General.Sections.Selectors.Add(beam2Section);
+			data.General.DiameterList.Selectors.Add(this.bolt.BoltDiameter);
+			data.General.ClassList.Selectors.Add(this.bolt.BoltClass);
 
 			// The minimum rules are recomputed here because changes made while detached were never
 			// seen by the handler.
@@ -856,16 +856,16 @@ namespace EC3.Data
 			this.Unsubscribe(beam2Material);
 			this.Unsubscribe(beam1Section);
 			this.Unsubscribe(beam2Section);
-			this.Unsubscribe((BraveRex.Data.BaseData)this.bolt.BoltDiameter);
-			this.Unsubscribe((BraveRex.Data.BaseData)this.bolt.BoltClass);
+			this.Unsubscribe(this.bolt.BoltDiameter);
+			this.Unsubscribe(this.bolt.BoltClass);
 
-			((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)data.General.Materials).Selectors.Remove((BraveRex.Data.Selector<BraveRex.Data.Material>)beam1Material);
-			((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)data.General.Materials).Selectors.Remove((BraveRex.Data.Selector<BraveRex.Data.Material>)beam2Material);
-			((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)data.General.Materials).Selectors.Remove((BraveRex.Data.Selector<BraveRex.Data.Material>)plateMaterial);
-			((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Section>)data.General.Sections).Selectors.Remove((BraveRex.Data.Selector<BraveRex.Data.Section>)beam1Section);
-			((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Section>)data.General.Sections).Selectors.Remove((BraveRex.Data.Selector<BraveRex.Data.Section>)beam2Section);
-			((BraveRex.Data.MultiSelectableCollection<Bolt>)data.General.DiameterList).Selectors.Remove((BraveRex.Data.Selector<Bolt>)this.bolt.BoltDiameter);
-			((BraveRex.Data.MultiSelectableCollection<BoltClass>)data.General.ClassList).Selectors.Remove((BraveRex.Data.Selector<BoltClass>)this.bolt.BoltClass);
+			data.General.Materials.Selectors.Remove(beam1Material);
+			data.General.Materials.Selectors.Remove(beam2Material);
+			data.General.Materials.Selectors.Remove(plateMaterial);
+			data.General.Sections.Selectors.Remove(beam1Section);
+			data.General.Sections.Selectors.Remove(beam2Section);
+			data.General.DiameterList.Selectors.Remove(this.bolt.BoltDiameter);
+			data.General.ClassList.Selectors.Remove(this.bolt.BoltClass);
 		}
 
 		public BraveRex.Data.MaterialSelector Beam1Material
@@ -882,7 +882,7 @@ namespace EC3.Data
 				if (projectData != null)
 				{
 					// Remove the last selection
-					((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)projectData.General.Materials).Selectors.Remove((BraveRex.Data.Selector<BraveRex.Data.Material>)this.beam1Material);
+					projectData.General.Materials.Selectors.Remove(this.beam1Material);
 				}
 
 				this.beam1Material = value;
@@ -890,7 +890,7 @@ namespace EC3.Data
 				if (projectData != null)
 				{
 					// Store the material data the range property
-					((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)projectData.General.Materials).Selectors.Add((BraveRex.Data.Selector<BraveRex.Data.Material>)this.beam1Material);
+					projectData.General.Materials.Selectors.Add(this.beam1Material);
 				}
 
 				OnPropertyChanged(DataStrings.Beam1Material);
@@ -909,7 +909,7 @@ namespace EC3.Data
 				if (projectData != null)
 				{
 					// Remove the last selection
-					((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)projectData.General.Materials).Selectors.Remove((BraveRex.Data.Selector<BraveRex.Data.Material>)this.beam2Material);
+					projectData.General.Materials.Selectors.Remove(this.beam2Material);
 				}
 
 				this.beam2Material = value;
@@ -917,7 +917,7 @@ namespace EC3.Data
 				if (projectData != null)
 				{
 					// Store the material data the range property
-					((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)projectData.General.Materials).Selectors.Add((BraveRex.Data.Selector<BraveRex.Data.Material>)this.beam2Material);
+					projectData.General.Materials.Selectors.Add(this.beam2Material);
 				}
 
 				OnPropertyChanged(DataStrings.Beam2Material);
@@ -936,7 +936,7 @@ namespace EC3.Data
 				if (projectData != null)
 				{
 					// Remove the last selection
-					((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)projectData.General.Materials).Selectors.Remove((BraveRex.Data.Selector<BraveRex.Data.Material>)this.plateMaterial);
+					projectData.General.Materials.Selectors.Remove(this.plateMaterial);
 				}
 
 				this.plateMaterial = value;
@@ -944,7 +944,7 @@ namespace EC3.Data
 				if (projectData != null)
 				{
 					// Store the material data the range property
-					((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Material>)projectData.General.Materials).Selectors.Add((BraveRex.Data.Selector<BraveRex.Data.Material>)this.plateMaterial);
+					projectData.General.Materials.Selectors.Add(this.plateMaterial);
 				}
 
 				OnPropertyChanged(DataStrings.PlateMaterial);
@@ -963,7 +963,7 @@ namespace EC3.Data
 				if (projectData != null)
 				{
 					// Remove the last selection
-					((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Section>)projectData.General.Sections).Selectors.Remove((BraveRex.Data.Selector<BraveRex.Data.Section>)this.beam1Section);
+					projectData.General.Sections.Selectors.Remove(this.beam1Section);
 				}
 
 				// The new selector inherits the previous selector's filter.
@@ -972,7 +972,7 @@ namespace EC3.Data
 
 				if (projectData != null)
 				{
-					((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Section>)projectData.General.Sections).Selectors.Add((BraveRex.Data.Selector<BraveRex.Data.Section>)this.beam1Section);
+					projectData.General.Sections.Selectors.Add(this.beam1Section);
 				}
 
 				OnPropertyChanged(DataStrings.Beam1Section);
@@ -991,7 +991,7 @@ namespace EC3.Data
 				if (projectData != null)
 				{
 					// Remove the last selection
-					((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Section>)projectData.General.Sections).Selectors.Remove((BraveRex.Data.Selector<BraveRex.Data.Section>)this.beam2Section);
+					projectData.General.Sections.Selectors.Remove(this.beam2Section);
 				}
 
 				value.Filter = this.beam2Section.Filter;
@@ -999,7 +999,7 @@ namespace EC3.Data
 
 				if (projectData != null)
 				{
-					((BraveRex.Data.MultiSelectableCollection<BraveRex.Data.Section>)projectData.General.Sections).Selectors.Add((BraveRex.Data.Selector<BraveRex.Data.Section>)this.beam2Section);
+					projectData.General.Sections.Selectors.Add(this.beam2Section);
 				}
 
 				OnPropertyChanged(DataStrings.Beam2Section);

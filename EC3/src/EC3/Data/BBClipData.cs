@@ -242,16 +242,16 @@ namespace EC3.Data
                 {
                     mainSpacingMode = 1;
                     // This call passes L, so in stiffener mode it uses the stiffener height.
-                    Utils.BoltsSpacingChanged(1, L, (int)mainSpacingMode, BoltMain, ref updatingMainBolts);
+                    Utils.BoltsSpacingChanged(1, L, mainSpacingMode, BoltMain, ref updatingMainBolts);
                 }
                 else if (name == DataStrings.DistanceUpper)
                 {
                     mainSpacingMode = 2;
-                    Utils.BoltsSpacingChanged(2, L, (int)mainSpacingMode, BoltMain, ref updatingMainBolts);
+                    Utils.BoltsSpacingChanged(2, L, mainSpacingMode, BoltMain, ref updatingMainBolts);
                 }
                 else if (name == DataStrings.ListSpaces)
                 {
-                    Utils.BoltsSpacingChanged(0, L, (int)mainSpacingMode, BoltMain, ref updatingMainBolts);
+                    Utils.BoltsSpacingChanged(0, L, mainSpacingMode, BoltMain, ref updatingMainBolts);
                 }
                 else if (name == DataStrings.ListSpacesColumn)
                 {
@@ -259,7 +259,7 @@ namespace EC3.Data
                 }
                 else if (name == DataStrings.RowsCount)
                 {
-                    Utils.BoltsSpacingChanged(3, L, (int)mainSpacingMode, BoltMain, ref updatingMainBolts);
+                    Utils.BoltsSpacingChanged(3, L, mainSpacingMode, BoltMain, ref updatingMainBolts);
                 }
                 else if (name == DataStrings.ColumnCount)
                 {
@@ -312,7 +312,7 @@ namespace EC3.Data
                     if (toClipAngelPlate == ClipAngelPlateType.ToStiffener)
                         height = Stiffener.Height;
                     secondSpacingMode = 1;
-                    Utils.BoltsSpacingChanged(1, height, (int)secondSpacingMode, BoltSecond, ref updatingSecondBolts);
+                    Utils.BoltsSpacingChanged(1, height, secondSpacingMode, BoltSecond, ref updatingSecondBolts);
                 }
                 else if (name == DataStrings.DistanceUpper)
                 {
@@ -320,11 +320,11 @@ namespace EC3.Data
                     if (toClipAngelPlate == ClipAngelPlateType.ToStiffener)
                         height = Stiffener.Height;
                     secondSpacingMode = 2;
-                    Utils.BoltsSpacingChanged(2, height, (int)secondSpacingMode, BoltSecond, ref updatingSecondBolts);
+                    Utils.BoltsSpacingChanged(2, height, secondSpacingMode, BoltSecond, ref updatingSecondBolts);
                 }
                 else if (name == DataStrings.ListSpaces)
                 {
-                    Utils.BoltsSpacingChanged(0, L, (int)secondSpacingMode, BoltSecond, ref updatingSecondBolts);
+                    Utils.BoltsSpacingChanged(0, L, secondSpacingMode, BoltSecond, ref updatingSecondBolts);
                 }
                 else if (name == DataStrings.ListSpacesColumn)
                 {
@@ -332,7 +332,7 @@ namespace EC3.Data
                 }
                 else if (name == DataStrings.RowsCount)
                 {
-                    Utils.BoltsSpacingChanged(3, L, (int)secondSpacingMode, BoltSecond, ref updatingSecondBolts);
+                    Utils.BoltsSpacingChanged(3, L, secondSpacingMode, BoltSecond, ref updatingSecondBolts);
                 }
                 else if (name == DataStrings.ColumnCount)
                 {
@@ -441,8 +441,8 @@ namespace EC3.Data
 
                 // Rows on both bolt groups are re-spaced over the new length. This runs after the
                 // distances have been recalculated.
-                Utils.BoltsSpacingChanged(3, L, (int)mainSpacingMode, BoltMain, ref updatingMainBolts);
-                Utils.BoltsSpacingChanged(3, L, (int)secondSpacingMode, BoltSecond, ref updatingSecondBolts);
+                Utils.BoltsSpacingChanged(3, L, mainSpacingMode, BoltMain, ref updatingMainBolts);
+                Utils.BoltsSpacingChanged(3, L, secondSpacingMode, BoltSecond, ref updatingSecondBolts);
             }
         }
         /// <summary>
@@ -1237,7 +1237,7 @@ namespace EC3.Data
                 case ClipAngelPlateType.ToStiffener:
                     width = Stiffener.Width;
                     secondSpacingMode = 1;
-                    Utils.BoltsSpacingChanged(2, L, (int)secondSpacingMode, BoltSecond, ref updatingSecondBolts);
+                    Utils.BoltsSpacingChanged(2, L, secondSpacingMode, BoltSecond, ref updatingSecondBolts);
                     break;
             }
 

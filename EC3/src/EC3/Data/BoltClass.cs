@@ -129,7 +129,7 @@ namespace EC3.Data
             {
                 torgue = Get88(diameter);
             }
-            else if (this.Name == (string)Resources.All_109)
+            else if (this.Name == Resources.All_109)
             {
                 torgue = Get109(diameter);
             }

@@ -33,7 +33,7 @@ namespace EC3.Data
       PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
       // Only this constructor calls ExchangeNullPropertiesToDefaultResultDouble. It runs after
       // all fields have been assigned.
-      ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble((object) this);
+      ReflectiveProtectionAgainstNull.ExchangeNullPropertiesToDefaultResultDouble(this);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -51,7 +51,7 @@ namespace EC3.Data
       PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
 
       this.diameter = (ResultDouble) bolt.Diameter;
-      this.boltClass = (string) bolt.Class;
+      this.boltClass = bolt.Class;
       this.columnCount = bolt.ColumnCount;
       this.rowCount = bolt.RowsCount;
       // Distances are converted to millimetres and rounded to two decimals, so 0.04567 in base

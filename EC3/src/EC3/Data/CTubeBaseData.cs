@@ -51,7 +51,7 @@ namespace EC3.Data
             // The flag suppresses the anchor bolt distance handlers while the initial spacing is
             // written.
             m_changedFlagsBlts = true;
-            Utils.BoltsSpacingChanged(0, EndPlate.Diameter, (BoltData)_anchorBolts);
+            Utils.BoltsSpacingChanged(0, EndPlate.Diameter, _anchorBolts);
             m_changedFlagsBlts = false;
         }
 
@@ -73,7 +73,7 @@ namespace EC3.Data
                     // distances. The DistanceLower and DistanceUpper handlers below then ignore
                     // those changes.
                     m_changedFlagsBlts = true;
-                    Utils.BoltsSpacingChanged(0, m_idxBoltDistChanged, EndPlate.Diameter, Column.Height, (BoltData)_anchorBolts);
+                    Utils.BoltsSpacingChanged(0, m_idxBoltDistChanged, EndPlate.Diameter, Column.Height, _anchorBolts);
                     m_changedFlagsBlts = false;
                     // The limit is the radial gap between plate edge and column, converted to
                     // millimetres. For example, a diameter of 400 and a height of 200 give 100 mm.
@@ -87,7 +87,7 @@ namespace EC3.Data
                 {
                     PlateHeigthChanged(0);
                     m_changedFlagsBlts = true;
-                    Utils.BoltsSpacingChanged(0, m_idxBoltDistChanged, EndPlate.Diameter, Column.Height, (BoltData)_anchorBolts);
+                    Utils.BoltsSpacingChanged(0, m_idxBoltDistChanged, EndPlate.Diameter, Column.Height, _anchorBolts);
                     m_changedFlagsBlts = false;
                     m_MaxHeffRule.Max = Units.ValueToMilli(0.5 * (EndPlate.Diameter - Column.Height));
                     m_StiffenerSpaceRule.Max = Units.ValueToMilli(0.5 * (EndPlate.Diameter - Column.Height) - _webStiffeners.L1);
@@ -106,7 +106,7 @@ namespace EC3.Data
                         // A lower edit records index 2 and an upper edit records index 1, matching
                         // the first argument of each call.
                         m_idxBoltDistChanged = 2;
-                        Utils.BoltsSpacingChanged(2, m_idxBoltDistChanged, EndPlate.Diameter, Column.Height, (BoltData)_anchorBolts);
+                        Utils.BoltsSpacingChanged(2, m_idxBoltDistChanged, EndPlate.Diameter, Column.Height, _anchorBolts);
                         m_changedFlagsBlts = false;
                     }
                 }
@@ -116,7 +116,7 @@ namespace EC3.Data
                     {
                         m_changedFlagsBlts = true;
                         m_idxBoltDistChanged = 1;
-                        Utils.BoltsSpacingChanged(1, m_idxBoltDistChanged, EndPlate.Diameter, Column.Height, (BoltData)_anchorBolts);
+                        Utils.BoltsSpacingChanged(1, m_idxBoltDistChanged, EndPlate.Diameter, Column.Height, _anchorBolts);
                         m_changedFlagsBlts = false;
                     }
                 }

@@ -158,7 +158,7 @@ namespace EC3.Data
             // A change of row count, row spacings or bolt diameter changes the space the holes
             // take up, so the d1 limit is worked out again.
             if ((sender == _anchorBolts && (e.PropertyName == DataStrings.RowsCount || e.PropertyName == DataStrings.ListSpaces)) ||
-                sender == (object)_anchorBolts.BoltDiameter)
+                sender == _anchorBolts.BoltDiameter)
             {
                 // This reads BoltDiameter.Selected directly, so it relies on a diameter being
                 // selected once the bolts raise these events.
@@ -167,7 +167,7 @@ namespace EC3.Data
             // A change of column count, column spacings or bolt diameter likewise resets the d2
             // limit.
             if ((sender == _anchorBolts && (e.PropertyName == DataStrings.ColumnCount || e.PropertyName == DataStrings.ListSpacesColumn)) ||
-                sender == (object)_anchorBolts.BoltDiameter)
+                sender == _anchorBolts.BoltDiameter)
             {
                 txtd2.Max = 0.5 * (Units.ValueToMilli(_endPlate.Width) - _anchorBolts.ListSpacesColumn.Count * _anchorBolts.BoltDiameter.Selected.HoleDiameter);
             }

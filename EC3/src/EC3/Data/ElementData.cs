@@ -178,7 +178,7 @@ public class ElementData : ElementBase<ProjectData, GeneralData, ElementData, Is
 	/// original's choice, so this is the plainest reset that leaves no section of the wrong shape.
 	/// </summary>
 	public void SetSteelSections() {
-		var project = MainProject as ProjectData;
+		var project = MainProject;
 		if (project == null || project.General == null || project.General.Sections == null)
 			return;
 		var sections = project.General.Sections.Items;

@@ -118,7 +118,7 @@ namespace EC3.Data
 
             // Fields are written directly here, so no change notifications are raised while
             // filling from the library section.
-            this.section = (string)section.Name;
+            this.section = section.Name;
             height = (double)section.H;
             width = (double)section.B;
             flangeThickness = (double)section.ES;

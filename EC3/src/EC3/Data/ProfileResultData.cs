@@ -100,8 +100,8 @@ namespace EC3.Data
                 this.Fyb = (ResultDouble)Math.Round(BraveRex.Converters.Units.ValueToMega(profileMaterial.GetResistance(profile)), 2);
                 // WyMin and WplyMin take the y-axis moduli (Wym, MSY) when forces act on the web,
                 // and the z-axis moduli (Wzm, MSZ) for any other ForcesApply value.
-                this.WyMin = (ResultDouble)Math.Round(BraveRex.Converters.Units.ValueToCubicCenti((double)((forcesApply == ForcesApply.Web) ? (DataCell)profile.Wym : profile.Wzm)), 2);
-                this.WplyMin = (ResultDouble)Math.Round(BraveRex.Converters.Units.ValueToCubicCenti((double)((forcesApply == ForcesApply.Web) ? (DataCell)profile.MSY : profile.MSZ)), 2);
+                this.WyMin = (ResultDouble)Math.Round(BraveRex.Converters.Units.ValueToCubicCenti((double)((forcesApply == ForcesApply.Web) ? profile.Wym : profile.Wzm)), 2);
+                this.WplyMin = (ResultDouble)Math.Round(BraveRex.Converters.Units.ValueToCubicCenti((double)((forcesApply == ForcesApply.Web) ? profile.MSY : profile.MSZ)), 2);
             }
         }
         #endregion

@@ -187,7 +187,7 @@ namespace EC3.Data
 		public override bool Equals(object obj)
 		{
 			ResultDouble resultDouble = obj as ResultDouble;
-			if ((object)resultDouble == null)
+			if (resultDouble == null)
 			{
 				return false;
 			}

@@ -178,7 +178,7 @@ namespace EC3.Data
 
       // An empty property name from this object is treated as a full refresh. Imported results are
       // cleared and the diagonal visibility flags are re-synced to the node type.
-      if (sender == (object)this && e.PropertyName == "")
+      if (sender == this && e.PropertyName == "")
       {
         App.mainProject.Data.Element.ResultsImport.ClearData();
         App.mainProject.Data.Element.ResultsImport.Diag1Exist =
@@ -198,11 +198,11 @@ namespace EC3.Data
 
       // This object's own notifications stop here, so the OnPropertyChanged below cannot re-enter
       // this handler through itself.
-      if (sender == (object)this) return;
+      if (sender == this) return;
 
       // A new thickness on the horizontal plate changes t_cr, so the gaps are recomputed from the
       // current eccentricity. _isCalculating is reset first so the recalculation is not skipped.
-      if (sender == (object)this.HorizontalPlate && e.PropertyName.CompareTo(DataStrings.Thickness) == 0)
+      if (sender == this.HorizontalPlate && e.PropertyName.CompareTo(DataStrings.Thickness) == 0)
       {
         _changedParameter = ChangedParameter.Eccentricity;
         _isCalculating = false;

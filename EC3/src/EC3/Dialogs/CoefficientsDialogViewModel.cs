@@ -102,7 +102,7 @@ namespace EC3.Dialogs
 		
 		void HandlePropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			if ((string)e.PropertyName == "NadAnex")
+			if (e.PropertyName == "NadAnex")
 			{
 				DoChanged(NadAnex);
 			}

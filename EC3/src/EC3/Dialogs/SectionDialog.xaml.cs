@@ -117,7 +117,7 @@ namespace EC3.Dialogs
         // The filter array is passed through to the section database dialog so it opens on the
         // same filter. The views are refreshed afterwards because that dialog may change the
         // section list.
-        pData.CallSectionDialog((int[])FSecManager.Selector.Filter, null);
+        pData.CallSectionDialog(FSecManager.Selector.Filter, null);
         pData.General.Sections.RefreshAllViews();
       }
     }
@@ -226,7 +226,7 @@ namespace EC3.Dialogs
 
       // The section is tracked in FNewSections as well as added to the project, so Cancel can undo
       // the addition.
-      Section newSection = (Section)FSecManager.CreateNewSection(SelectedSection.Type);
+      Section newSection = FSecManager.CreateNewSection(SelectedSection.Type);
 
       FNewSections.Add(newSection);
       pData.General.Sections.Items.Add(newSection);
@@ -320,7 +320,7 @@ namespace EC3.Dialogs
       if (FSecManager.TmpData != null) {
         // TmpData is cast to WeldSectionData and overwritten from the selected section, so the
         // bound input fields start from its values. RA is copied into A.
-        WeldSectionData weldData = (WeldSectionData)FSecManager.TmpData;
+        WeldSectionData weldData = FSecManager.TmpData;
 
         weldData.Type = SelectedSection.Type;
         weldData.A = (double)SelectedSection.RA;

@@ -12,7 +12,7 @@ namespace EC3.ImportRSA
         {
             if (selBars.Count != 2)
             {
-                ((ResultsImport)projectData.Element.ResultsImport).ListErrors.Add(Properties.Resources.Import_IncorrectSelection);
+                projectData.Element.ResultsImport.ListErrors.Add(Properties.Resources.Import_IncorrectSelection);
                 return;
             }
 
@@ -52,7 +52,7 @@ namespace EC3.ImportRSA
             Vector3D normal = Vector3D.CrossProduct(yAxes[0], yAxes[1]);
             if (!(Math.Abs(normal.X) < 0.001 && Math.Abs(normal.Y) < 0.001 && Math.Abs(normal.Z) < 0.001))
             {
-                ((ResultsImport)projectData.Element.ResultsImport).ListErrors.Add(Properties.Resources.Import_IncorrectBarsPositions);
+                projectData.Element.ResultsImport.ListErrors.Add(Properties.Resources.Import_IncorrectBarsPositions);
             }
 
             for (int i = 0; i < 2; i++)
@@ -90,24 +90,24 @@ namespace EC3.ImportRSA
 
             if (!IsSectionI(sectionForSelBars[secondaryBar].ShapeType))
             {
-                ((ResultsImport)projectData.Element.ResultsImport).ListErrors.Add(string.Format("{0}", Properties.Resources.Import_IncorrectBeamProfile));
+                projectData.Element.ResultsImport.ListErrors.Add(string.Format("{0}", Properties.Resources.Import_IncorrectBeamProfile));
             }
             if (!IsSectionI(sectionForSelBars[primaryBar].ShapeType))
             {
-                ((ResultsImport)projectData.Element.ResultsImport).ListErrors.Add(string.Format("{0}", Properties.Resources.Import_IncorrectBeamProfile));
+                projectData.Element.ResultsImport.ListErrors.Add(string.Format("{0}", Properties.Resources.Import_IncorrectBeamProfile));
             }
             if (materialForSelBars[secondaryBar].Type != IRobotMaterialType.I_MT_STEEL)
             {
-                ((ResultsImport)projectData.Element.ResultsImport).ListErrors.Add(string.Format("{0}", Properties.Resources.Import_IncorrectBeamMaterial));
+                projectData.Element.ResultsImport.ListErrors.Add(string.Format("{0}", Properties.Resources.Import_IncorrectBeamMaterial));
             }
             if (materialForSelBars[primaryBar].Type != IRobotMaterialType.I_MT_STEEL)
             {
-                ((ResultsImport)projectData.Element.ResultsImport).ListErrors.Add(string.Format("{0}", Properties.Resources.Import_IncorrectBeamMaterial));
+                projectData.Element.ResultsImport.ListErrors.Add(string.Format("{0}", Properties.Resources.Import_IncorrectBeamMaterial));
             }
 
             // Any error collected so far, including the plane check, aborts before project data is
             // changed.
-            if (((ResultsImport)projectData.Element.ResultsImport).ListErrors.Count > 0)
+            if (projectData.Element.ResultsImport.ListErrors.Count > 0)
             {
                 return;
             }
@@ -374,11 +374,11 @@ namespace EC3.ImportRSA
                 }
             }
 
-            ((ResultsImport)projectData.Element.ResultsImport).NodeNumber = commonNode.ToString();
-            ((ResultsImport)projectData.Element.ResultsImport).PrimaryNumber = bars[primaryBar].Number.ToString();
-            ((ResultsImport)projectData.Element.ResultsImport).SecondaryNumber = bars[secondaryBar].Number.ToString();
-            ((ResultsImport)projectData.Element.ResultsImport).LoadCaseNumber = robotCase == null ? string.Empty : string.Format("{0} {1}", robotCase.Number.ToString(), robotCase.Name);
-            ((ResultsImport)projectData.Element.ResultsImport).IsChangeBars = true;
+            projectData.Element.ResultsImport.NodeNumber = commonNode.ToString();
+            projectData.Element.ResultsImport.PrimaryNumber = bars[primaryBar].Number.ToString();
+            projectData.Element.ResultsImport.SecondaryNumber = bars[secondaryBar].Number.ToString();
+            projectData.Element.ResultsImport.LoadCaseNumber = robotCase == null ? string.Empty : string.Format("{0} {1}", robotCase.Number.ToString(), robotCase.Name);
+            projectData.Element.ResultsImport.IsChangeBars = true;
         }
 
         /// <summary>
@@ -390,8 +390,8 @@ namespace EC3.ImportRSA
             EC3.Data.ApexData connectionData = projectData.Element.ConnData as EC3.Data.ApexData;
             if (connectionData != null)
             {
-                string primary = ((ResultsImport)projectData.Element.ResultsImport).PrimaryNumber,
-                        secondary = ((ResultsImport)projectData.Element.ResultsImport).SecondaryNumber;
+                string primary = projectData.Element.ResultsImport.PrimaryNumber,
+                        secondary = projectData.Element.ResultsImport.SecondaryNumber;
 
                 int n1 = connectionData.Beam1Section.Index,
                     n2 = connectionData.Beam2Section.Index,
@@ -403,16 +403,16 @@ namespace EC3.ImportRSA
                 connectionData.Beam1Material.Index = m2;
                 connectionData.Beam2Material.Index = m1;
 
-                ((ResultsImport)projectData.Element.ResultsImport).PrimaryNumber = secondary;
-                ((ResultsImport)projectData.Element.ResultsImport).SecondaryNumber = primary;
+                projectData.Element.ResultsImport.PrimaryNumber = secondary;
+                projectData.Element.ResultsImport.SecondaryNumber = primary;
 
                 // Both force sets are read before either is written, so the swap does not
                 // overwrite a value still needed.
                 double N = 0, V = 0, M = 0,
                        Np = 0, Vp = 0, Mp = 0;
 
-                ((ResultsImport)projectData.Element.ResultsImport).GetPrimaryForces(out Np, out Vp, out Mp);
-                ((ResultsImport)projectData.Element.ResultsImport).GetSecondaryForces(out N, out V, out M);
+                projectData.Element.ResultsImport.GetPrimaryForces(out Np, out Vp, out Mp);
+                projectData.Element.ResultsImport.GetSecondaryForces(out N, out V, out M);
 
                 // The current force set receives the former secondary forces as its main forces; a
                 // current force of another type would make this null.
@@ -422,8 +422,8 @@ namespace EC3.ImportRSA
                 localApexForce.Forces.VBarForce = V;
                 localApexForce.Forces.Moment = M;
 
-                ((ResultsImport)projectData.Element.ResultsImport).SetSecondaryForces(Np, Vp, Mp);
-                ((ResultsImport)projectData.Element.ResultsImport).SetPrimaryForces(N, V, M);
+                projectData.Element.ResultsImport.SetSecondaryForces(Np, Vp, Mp);
+                projectData.Element.ResultsImport.SetPrimaryForces(N, V, M);
             }
         }
     }

@@ -150,7 +150,7 @@ namespace EC3.ImportStructRSA
             colBase.EndPlate.Height = colBase.Column.Height * 1.5;
             colBase.EndPlate.Width = colBase.Column.Height * 1.5;
 
-            EC3.Data.ILoadCasesList loadCases = (EC3.Data.ILoadCasesList)projectData.Issue.CurrentCases;
+            EC3.Data.ILoadCasesList loadCases = projectData.Issue.CurrentCases;
             // Reactions from any earlier import are cleared so that only the cases read below
             // remain.
             loadCases.Clear();

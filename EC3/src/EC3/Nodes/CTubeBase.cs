@@ -134,7 +134,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
 
             // This cast requires C1 to be a StiffenerCutData, and throws InvalidCastException for
             // any other type.
-            if (((StiffenerCutData)(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners)).H1 != 0)
+            if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.H1 != 0)
             {
                 startdimmP = new Point(P0.X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[0].Y);
                 enddimmP = new Point(startdimmP.X, IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD.PathPoints[1].Y);

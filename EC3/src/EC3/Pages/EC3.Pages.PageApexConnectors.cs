@@ -12,12 +12,12 @@ namespace EC3.Pages
             this.InitializeComponent();
             // Title is set here and again on Loaded, so the page carries the resource title both
             // before and after it is shown.
-            this.Title = ((string)(EC3.Properties.Resources.Connectors));
+            this.Title = EC3.Properties.Resources.Connectors;
         }
 
         public System.Windows.Controls.Canvas GetViewCanvas()
         {
-            return ((System.Windows.Controls.Canvas)(this.PageDrawControl.GetCanvas()));
+            return this.PageDrawControl.GetCanvas();
         }
 
         private void cmbDiam_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
@@ -26,7 +26,7 @@ namespace EC3.Pages
 
         private void ApexConnectors_Loaded(object sender, System.Windows.RoutedEventArgs e)
         {
-            this.Title = ((string)(EC3.Properties.Resources.Connectors));
+            this.Title = EC3.Properties.Resources.Connectors;
             PageUtils.ScalePage(sender as System.Windows.Controls.Page);
         }
 

@@ -27,12 +27,12 @@ namespace EC3.Pages
         public Canvas GetViewCanvas()
         {
             // The cast throws if the draw control returns anything other than a Canvas.
-            return (Canvas)PageDrawControl.GetCanvas();
+            return PageDrawControl.GetCanvas();
         }
 
         private void CalculateButton_Click(object sender, RoutedEventArgs e)
         {
-            var projectData = ((FrameworkElement)this).DataContext as ProjectData;
+            var projectData = this.DataContext as ProjectData;
             App.Calculate(projectData);
         }
 

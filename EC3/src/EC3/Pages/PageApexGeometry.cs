@@ -174,11 +174,11 @@ namespace EC3.Pages
         {
             // Throws if Element is not an ElementData or its ApexData is not an ApexData, because
             // the result of "as" is used without a check.
-            App.SectionManager.ShowDialog(((App.mainProject.Data.Element as ElementData).ApexData as ApexData).Beam1Section);
+            App.SectionManager.ShowDialog(App.mainProject.Data.Element.ApexData.Beam1Section);
         }
         private void ShowBeam2Dialog(object sender, RoutedEventArgs e)
         {
-            App.SectionManager.ShowDialog(((App.mainProject.Data.Element as ElementData).ApexData as ApexData).Beam2Section);
+            App.SectionManager.ShowDialog(App.mainProject.Data.Element.ApexData.Beam2Section);
         }
         private void GeometryCalculateClicked(object sender, RoutedEventArgs e)
         {

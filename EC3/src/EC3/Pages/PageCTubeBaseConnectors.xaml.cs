@@ -17,7 +17,7 @@ namespace EC3.Pages
         public Canvas GetViewCanvas()
         {
             // Throws InvalidCastException if GetCanvas returns something other than a Canvas.
-            return (Canvas)PageDrawControl.GetCanvas();
+            return PageDrawControl.GetCanvas();
         }
 
         private void BtnCalculationGeometry_Click(object sender, RoutedEventArgs e)

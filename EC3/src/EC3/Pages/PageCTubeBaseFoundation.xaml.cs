@@ -53,7 +53,7 @@ namespace EC3.Pages
         #endregion
         public Canvas GetViewCanvas()
         {
-            return (Canvas)PageDrawControl.GetCanvas();
+            return PageDrawControl.GetCanvas();
         }
         #region Events Private
 

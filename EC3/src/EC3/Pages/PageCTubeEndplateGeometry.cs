@@ -30,7 +30,7 @@ namespace EC3.Pages
         /// </summary>
         public Canvas GetViewCanvas()
         {
-            return this.PageDrawControl.GetCanvas() as Canvas;
+            return this.PageDrawControl.GetCanvas();
         }
 
         /// <summary>

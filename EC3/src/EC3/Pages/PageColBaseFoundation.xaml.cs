@@ -51,15 +51,15 @@ namespace EC3.Pages
         /// </summary>
         private void ConceteGrade(RadioButton box)
         {
-            if ((string)box.Name == "rbStraight" && box.IsChecked == true)
+            if (box.Name == "rbStraight" && box.IsChecked == true)
             {
                 imgBolts.Source = imgBolts_straight;
             }
-            else if ((string)box.Name == "rbHook" && box.IsChecked == true)
+            else if (box.Name == "rbHook" && box.IsChecked == true)
             {
                 imgBolts.Source = imgBolts_hook;
             }
-            else if ((string)box.Name == "rbPlate" && box.IsChecked == true)
+            else if (box.Name == "rbPlate" && box.IsChecked == true)
             {
                 imgBolts.Source = imgBolts_plate;
             }
@@ -126,7 +126,7 @@ namespace EC3.Pages
         {
             // Reports the material already selected when the combo loads, so the project data
             // matches the shown item before any user change.
-            bool doBrush = ((string)((ComboBox)sender).Name).CompareTo("cmbFundation") == 0;
+            bool doBrush = ((ComboBox)sender).Name.CompareTo("cmbFundation") == 0;
             try
             {
                 var data = DataContext as ProjectData;
@@ -145,7 +145,7 @@ namespace EC3.Pages
         {
             // Only the foundation combo passes true to IsMaterialSourceItemsChanged; any other
             // sender, including the grout combo, passes false.
-            bool doBrush = ((string)((ComboBox)sender).Name).CompareTo("cmbFundation") == 0;
+            bool doBrush = ((ComboBox)sender).Name.CompareTo("cmbFundation") == 0;
             try
             {
                 if (loadding)

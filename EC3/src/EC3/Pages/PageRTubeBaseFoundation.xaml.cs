@@ -63,19 +63,19 @@ namespace EC3.Pages
                 case nameof(rbStraight):
                     // The radio buttons use Click, which also fires on an already checked button,
                     // so the picture changes only when it is checked.
-                    if (radioButton.IsChecked == (bool?)true)
+                    if (radioButton.IsChecked == true)
                     {
                         imgBolts.Source = biStraight;
                     }
                     break;
                 case nameof(rbHook):
-                    if (radioButton.IsChecked == (bool?)true)
+                    if (radioButton.IsChecked == true)
                     {
                         imgBolts.Source = biHook;
                     }
                     break;
                 case nameof(rbPlate):
-                    if (radioButton.IsChecked == (bool?)true)
+                    if (radioButton.IsChecked == true)
                     {
                         imgBolts.Source = biPlate;
                     }
@@ -129,7 +129,7 @@ namespace EC3.Pages
                 if (!IsChangedDataSourceManually)
                 {
                     if (data == null || m == null) return;
-                    ((ColBaseParentData)data.Element.RTubeBaseData).IsMaterialSourceItemsChanged(m, IsChangedDataSource);
+                    data.Element.RTubeBaseData.IsMaterialSourceItemsChanged(m, IsChangedDataSource);
                 }
 
             }

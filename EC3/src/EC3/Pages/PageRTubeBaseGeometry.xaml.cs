@@ -55,17 +55,17 @@ namespace EC3.Pages
         /// </summary>
         private void btnWedge_Click(object sender, RoutedEventArgs e)
         {
-            ProjectData projectData = (App.mainProject.Data as ProjectData);
+            ProjectData projectData = App.mainProject.Data;
 
-            ColBaseParentData pageData = (projectData.Element as ElementData).RTubeBaseData as ColBaseParentData;
+            ColBaseParentData pageData = projectData.Element.RTubeBaseData;
             App.SectionManager.ShowDialog(pageData.WedgeSection);
         }
 
         private void btnBeam1_Click(object sender, RoutedEventArgs e)
         {
-            ProjectData projectData = (App.mainProject.Data as ProjectData);
+            ProjectData projectData = App.mainProject.Data;
 
-            RTubeBaseData pageData = (projectData.Element as ElementData).RTubeBaseData;
+            RTubeBaseData pageData = projectData.Element.RTubeBaseData;
             App.SectionManager.ShowDialog(pageData.ColumnSection);
         }
 

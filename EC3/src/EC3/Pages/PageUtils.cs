@@ -19,8 +19,8 @@ namespace EC3.Pages
 			{
 				return;
 			}
-			double scaleY = ((RootWindow)App.mainWindow).PageFrame.ActualHeight / panel.ActualHeight;
-			double scaleX = ((RootWindow)App.mainWindow).PageFrame.ActualWidth / panel.ActualWidth;
+			double scaleY = App.mainWindow.PageFrame.ActualHeight / panel.ActualHeight;
+			double scaleX = App.mainWindow.PageFrame.ActualWidth / panel.ActualWidth;
 		}
 
 		/// <summary>

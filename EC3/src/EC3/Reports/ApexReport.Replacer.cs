@@ -177,7 +177,7 @@ namespace EC3.Reports
                 resultData.Bolts.Abc = encodedText;
             // This is a cast, not ToString, so code has to hold a string at this point. The check
             // above ensures it is not blank.
-            Root.AddReplacementString(APXStatString.v_bolts_space, (string)resultData.Bolts.Abc);
+            Root.AddReplacementString(APXStatString.v_bolts_space, resultData.Bolts.Abc);
             Root.AddReplacementString(APXStatString.v_bolts_w, resultData.Bolts.W.ToString());
             Root.AddReplacementString(APXStatString.v_weld_aw, resultData.Aw.ToString());
             Root.AddReplacementString(APXStatString.v_weld_af, resultData.Af.ToString());
@@ -957,12 +957,12 @@ namespace EC3.Reports
             // issue's code parameters.
             if (allChecksOk)
             {
-                verificationText = string.Format("", EC3.Properties.Resources.ConnectionSatisfied, ((CodeParametersData)issue.Element.CodeParameters).GetCodeNumberName());
+                verificationText = string.Format("", EC3.Properties.Resources.ConnectionSatisfied, issue.Element.CodeParameters.GetCodeNumberName());
                 verificationColor = GreenColor;
             }
             else
             {
-                verificationText = string.Format("", EC3.Properties.Resources.ConnectionNotSatisfied, ((CodeParametersData)issue.Element.CodeParameters).GetCodeNumberName());
+                verificationText = string.Format("", EC3.Properties.Resources.ConnectionNotSatisfied, issue.Element.CodeParameters.GetCodeNumberName());
                 verificationColor = RedColor;
             }
             Root.AddReplacementString(APXStatString.v_conectVeri, verificationText, verificationColor);

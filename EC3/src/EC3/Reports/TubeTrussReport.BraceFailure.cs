@@ -239,7 +239,7 @@ namespace EC3.Reports
                     o.AddReplacementString(
                         string.Format(TubeTrussStatString.v_arrowDiagForceMoment_BF, number.ToString()),
                         check6Value[index],
-                        (UnitsConverter)null);
+                        null);
                     o.AddReplacementString(
                         string.Format(TubeTrussStatString.v_isCondDiagForceMoment_BF, number.ToString()),
                         check6Caption[index],

@@ -54,7 +54,7 @@ namespace EC3.Reports
                         AddReplacementString(diagForceSR, string.Format(TubeTrussStatString.v_NRd_PSF, Index_1),
                             resultData.NRdPSF[Index].ToString(), null);
                         diagForceSR.AddReplacementString(string.Format(TubeTrussStatString.v_NRd_PSF_Table, Index_1),
-                            resultData.NRdPSF[Index].TableNumber, (BraveRex.Reporting.UnitsConverter)null);
+                            resultData.NRdPSF[Index].TableNumber, null);
                         // The utilisation is stored as a whole-number percentage for display. For
                         // example, 0.876 becomes "88" and 1.004 becomes "100". At 1.004 the cell
                         // reads 100 yet the check still fails, because the test below uses the
@@ -180,7 +180,7 @@ namespace EC3.Reports
                             string.Format(TubeTrussStatString.v_NEd_NRd_MEd_MRd_PSF, Index_1, Index_1, Index_1, Index_1),
                             resultData.ratNEdNRdMEdMRdPSF[Index].ToString(), null);
                         diagForceMomentSR.AddReplacementString(string.Format(TubeTrussStatString.v_arrowDiagForceMoment_PSF, Index_1),
-                            check3Value[Index], (BraveRex.Reporting.UnitsConverter)null);
+                            check3Value[Index], null);
                         AddReplacementString(diagForceMomentSR, string.Format(TubeTrussStatString.v_isCondDiagForceMoment_PSF, Index_1),
                             check3Caption[Index], check3State[Index]);
                         AddReplacementString(diagForceMomentSR, string.Format(TubeTrussStatString.v_propDiagForceMoment_PSF, Index_1),

@@ -133,7 +133,7 @@ namespace EC3.Sketches
         /// </summary>
         private EC3.Data.StiffenerCutData WebStiffeners
         {
-            get { return (EC3.Data.StiffenerCutData)data.WebStiffeners; }
+            get { return data.WebStiffeners; }
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace EC3.Validations
         public override ValidationResult Validate(object value, System.Globalization.CultureInfo cultureInfo)
         {
             ValidationResult result;
-            Page page = (Page)App.GetPageByName(PageKey);
+            Page page = App.GetPageByName(PageKey);
             // When the field's page is not in the frame the value always passes, so hidden pages
             // never block input. If the main window or side menu is null, validation runs anyway.
             if (App.mainWindow != null && App.mainWindow.SideMenu != null
@@ -119,7 +119,7 @@ namespace EC3.Validations
                 {
 
                     var data = App.mainProject.Data.Element.ConnData;
-                    Page page = (Page)App.GetPageByName(PageKey);
+                    Page page = App.GetPageByName(PageKey);
                     // This early return needs all three missing at once; if only page or data is
                     // null, a later dereference throws and the outer catch swallows it.
                     if (page == null && data == null && ControlKey == string.Empty)

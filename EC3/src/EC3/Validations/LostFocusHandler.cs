@@ -27,7 +27,7 @@ namespace EC3.Validations
         {
             foreach (LostFocusHandlerPair pair in lostFocusHandlerList)
             {
-                Page page = App.GetPageByName(pair.PageName) as Page;
+                Page page = App.GetPageByName(pair.PageName);
                 // An unknown page or control name is skipped silently rather than failing.
                 if (page == null) continue;
 
