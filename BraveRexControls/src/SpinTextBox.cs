@@ -485,9 +485,8 @@ namespace BraveRex.Controls
 			SpinTextBox spinTextBox = (SpinTextBox)d;
 			// The value is rounded first and then clamped, so the limits are compared against the
 			// value as it will be shown. Min runs before Max, so Minimum wins whenever both apply.
-			double value = Math.Round((double)baseValue, spinTextBox.DecimalPlaces);
 
-			return Math.Max(Math.Min(value, spinTextBox.Maximum), spinTextBox.Minimum);
+			return Math.Max(Math.Min(Math.Round((double)baseValue, spinTextBox.DecimalPlaces), spinTextBox.Maximum), spinTextBox.Minimum);
 		}
 
 		#region private static object CoerceMaximum(DependencyObject d, object baseValue)
@@ -526,9 +525,8 @@ namespace BraveRex.Controls
 				return;
 			}
 
-			Key key = e.Key;
 
-			switch (key)
+			switch (e.Key)
 			{
 				case Key.Up:
 					spinTextBox.OnIncreaseSmall();

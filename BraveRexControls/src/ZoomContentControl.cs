@@ -344,8 +344,7 @@ namespace BraveRex.Controls
 			UpdateZoomAndOffset(oldValue, newValue);
 			if (ZoomChanged != null)
 			{
-				DependencyPropertyChangedEventArgs args = new DependencyPropertyChangedEventArgs(ZoomProperty, oldValue, newValue);
-				ZoomChanged(this, args);
+				ZoomChanged(this, new DependencyPropertyChangedEventArgs(ZoomProperty, oldValue, newValue));
 			}
 		}
 

@@ -213,8 +213,7 @@ namespace CommonControls
 
             if (e.Button == MouseButtons.Left && dg != null)
             {
-                DataGridView.HitTestInfo info = dg.HitTest(e.X, e.Y);
-                this.HitRowIndex = info.RowIndex;
+                this.HitRowIndex = dg.HitTest(e.X, e.Y).RowIndex;
             }
         }
         #endregion

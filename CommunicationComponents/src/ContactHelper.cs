@@ -45,8 +45,7 @@ namespace CommunicationComponents
             {
                 // Settings are read only when a new window is created; an open window keeps those
                 // it was built with.
-                var control = new ContactControl(settings);
-                wpfHost = new WPFHost<ContactControl>(control, Properties.Resources.ContactFormTitle, ico);
+                wpfHost = new WPFHost<ContactControl>(new ContactControl(settings), Properties.Resources.ContactFormTitle, ico);
 
                 // Size and centring must be set before Show to apply to the first display.
                 wpfHost.Width = 800;

@@ -103,8 +103,7 @@ namespace CommunicationComponents
             // delegate call.
             d.BeginInvoke(settings, delegate (IAsyncResult r)
             {
-                bool isNew = d.EndInvoke(r);
-                callmeback(isNew);
+                callmeback(d.EndInvoke(r));
             }, callmeback);
         }
     }

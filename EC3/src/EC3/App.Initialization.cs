@@ -178,9 +178,8 @@ namespace EC3
             System.Windows.Interop.HwndSource hWind = PresentationSource.FromVisual(MainWindow) as System.Windows.Interop.HwndSource;
             // The WPF handle is wrapped as a Windows Forms owner for WinForms dialogs.
             // Control.FromHandle returns null for a handle it does not own.
-            System.Windows.Forms.IWin32Window window = System.Windows.Forms.Control.FromHandle(hWind.Handle);
 
-            return window;
+            return System.Windows.Forms.Control.FromHandle(hWind.Handle);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -190,10 +189,8 @@ namespace EC3
             // missing, the icon cannot be built.
             Uri uri = new Uri("Images/ec3.ico", UriKind.Relative);
 
-            System.Windows.Resources.StreamResourceInfo info = null;
-            info = GetResourceStream(uri);
-            System.Drawing.Icon icon = new System.Drawing.Icon(info.Stream);
-            return icon;
+            System.Windows.Resources.StreamResourceInfo info = GetResourceStream(uri);
+            return new System.Drawing.Icon(info.Stream);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

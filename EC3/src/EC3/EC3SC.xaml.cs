@@ -283,8 +283,7 @@ namespace EC3
 
         private void AddResourseDictionary(string path)
         {
-            var resourceDictionary = Application.LoadComponent(new Uri(path, UriKind.Relative)) as ResourceDictionary;
-            this.Resources.MergedDictionaries.Add(resourceDictionary);
+            this.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri(path, UriKind.Relative)) as ResourceDictionary);
         }
 
         public static void SelectGeometryItem()

@@ -250,9 +250,8 @@ namespace EC3.Controls
                 Path path = element as Path;
                 if (path != null)
                 {
-                    ShapeNames mapShapeName = (ShapeNames)path.Tag;
 
-                    switch (mapShapeName)
+                    switch ((ShapeNames)path.Tag)
                     {
                         case ShapeNames.Profile:
                             path.Stroke = DrawSettings.ProfileBrush;

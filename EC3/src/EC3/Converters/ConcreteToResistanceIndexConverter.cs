@@ -22,8 +22,7 @@ namespace EC3.Converters
 				{
 					// Resistance is scaled to mega units and returned as text in the current
 					// culture.
-					double valueToMega = Units.ValueToMega((double)material.Resistance);
-					result = valueToMega.ToString();
+					result = Units.ValueToMega((double)material.Resistance).ToString();
 				}
 				else
 				{

@@ -32,9 +32,8 @@ namespace EC3.Converters
                 return DependencyProperty.UnsetValue;
 
             // Enum.Parse throws if the parameter does not name a member of the value's enum type.
-            object parameterValue = Enum.Parse(value.GetType(), parameterString);
 
-            return parameterValue.Equals(value);
+            return Enum.Parse(value.GetType(), parameterString).Equals(value);
         }
 
         /// <summary>

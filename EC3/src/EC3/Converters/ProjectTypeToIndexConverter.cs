@@ -14,8 +14,7 @@ namespace EC3.Converters
 	{
 		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			ConnectionType connectionType = (ConnectionType)value;
-			switch (connectionType)
+			switch ((ConnectionType)value)
 			{
 				// Kinds not listed here fall back to position 1, the same as BCF.
 				default:
@@ -49,8 +48,7 @@ namespace EC3.Converters
 		/// </summary>
 		public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			int num = (int)value;
-			switch (num)
+			switch ((int)value)
 			{
 				case 0:
 				return ConnectionType.Apex;

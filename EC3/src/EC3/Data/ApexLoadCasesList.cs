@@ -31,8 +31,7 @@ namespace EC3.Data
 			if (index < m_Cases.Items.Count)
 			{
 				// The replacement takes over the old case's number so numbering stays unchanged.
-				uint index2 = m_Cases.Items[index].Index;
-				newCase.Index = index2;
+				newCase.Index = m_Cases.Items[index].Index;
 				m_Cases.Items[index] = newCase;
 				m_Cases.RefreshAllViews();
 				return true;

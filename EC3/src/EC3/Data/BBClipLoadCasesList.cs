@@ -32,8 +32,7 @@ namespace EC3.Data
 			{
 				// The replacement inherits the replaced case's number, keeping the sequence
 				// unchanged.
-				uint index2 = m_Cases.Items[index].Index;
-				newCase.Index = index2;
+				newCase.Index = m_Cases.Items[index].Index;
 				m_Cases.Items[index] = newCase;
 				m_Cases.RefreshAllViews();
 				return true;

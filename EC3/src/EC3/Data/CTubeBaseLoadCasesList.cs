@@ -54,8 +54,7 @@ namespace EC3.Data
 		public void SetReactions(string name, double N, double Vy, double Vz, double My, double Mz)
 		{
 			CTubeBaseForces newCase = new CTubeBaseForces();
-			uint value = GetFreeIndex(newCase);
-			newCase.Index = value;
+			newCase.Index = GetFreeIndex(newCase);
 			newCase.Name = name;
 			newCase.Forces.NBarForce = N;
 			// A circular tube has no preferred axis, so shear and moment are stored as vector

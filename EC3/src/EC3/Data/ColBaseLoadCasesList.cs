@@ -53,8 +53,7 @@ namespace EC3.Data
 		public void SetReactions(string name, double N, double Vy, double Vz, double My, double Mz)
 		{
 			ColBaseForces newCase = new ColBaseForces();
-			uint value = GetFreeIndex(newCase);
-			newCase.Index = value;
+			newCase.Index = GetFreeIndex(newCase);
 			newCase.Name = name;
 			newCase.Forces.NBarForce = N;
 			// Vz and Mz fill the main shear and moment fields, and Vy and My fill the separate Y

@@ -90,17 +90,13 @@ namespace EC3.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double DistTo(GeometryEC3Point pnt)
         {
-            double num = 0.0;
-            num = Math.Sqrt(Math.Pow(this._X - pnt.X, 2.0) + Math.Pow(this._Y - pnt.Y, 2.0));
-            return num;
+            return Math.Sqrt(Math.Pow(this._X - pnt.X, 2.0) + Math.Pow(this._Y - pnt.Y, 2.0));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double DistTo(GeometryEC3Point pnt1, GeometryEC3Point pnt2)
         {
-            double num = 0.0;
-            num = Math.Sqrt(Math.Pow(pnt1.X - pnt2.X, 2.0) + Math.Pow(pnt1.Y - pnt2.Y, 2.0));
-            return num;
+            return Math.Sqrt(Math.Pow(pnt1.X - pnt2.X, 2.0) + Math.Pow(pnt1.Y - pnt2.Y, 2.0));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

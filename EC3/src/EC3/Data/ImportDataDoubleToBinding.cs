@@ -24,8 +24,7 @@ namespace EC3.Data
             }
             // The unboxing cast needs a boxed double; a boxed int or a string throws here. With
             // .NET's default midpoint rounding, 2.25 shows as 2.2 and 2.35 as 2.4.
-            double d = Math.Round((double) value, 1);
-            return Culture.DoubleObjectToString(d, culture.NumberFormat);
+            return Culture.DoubleObjectToString(Math.Round((double) value, 1), culture.NumberFormat);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

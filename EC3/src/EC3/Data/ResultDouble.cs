@@ -158,8 +158,7 @@ namespace EC3.Data
 		{
 			// Rounds before formatting, so with decimals 2, 3.14159 gives "3.14". Math.Round
 			// throws for decimals outside 0 to 15.
-			double num = Math.Round(doubleValue, decimals);
-			string text = num.ToString();
+			string text = Math.Round(doubleValue, decimals).ToString();
 			if (double.IsNaN(doubleValue))
 			{
 				return InvalidValueText;

@@ -172,8 +172,7 @@ namespace EC3.ImportStructRSA
 
                 // Simple cases and plain combinations give one reaction set per case; code
                 // combinations give one per component, read with ValueEx below.
-                RobotOM.IRobotCaseType caseType = lcase.Type;
-                switch (caseType)
+                switch (lcase.Type)
                 {
                     case RobotOM.IRobotCaseType.I_CT_SIMPLE:
                         reakData = reac.Value(node.Number, lcase.Number);

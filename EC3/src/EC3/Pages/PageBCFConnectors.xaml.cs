@@ -35,15 +35,13 @@ namespace EC3.Pages {
         }
 
         private void BCFConnectors_Loaded(object sender, RoutedEventArgs e) {
-            string pageTitle = EC3.Properties.Resources.Connectors;
-            this.Title = pageTitle;
+            this.Title = EC3.Properties.Resources.Connectors;
             
             PageUtils.ScalePage(sender as Page);
         }
 
         private void btnCalculationGeometry_Click(object sender, RoutedEventArgs e) {
-            var inputData = this.DataContext as ProjectData;
-            App.Calculate(inputData);
+            App.Calculate(this.DataContext as ProjectData);
         } 
 
         private void cmbDiam_SelectionChanged(object sender, SelectionChangedEventArgs e) {

@@ -64,8 +64,7 @@ namespace EC3.Pages
         /// </summary>
         private void chkStif_Checked(object sender, RoutedEventArgs e)
         {
-            CheckBox b = (CheckBox)sender;
-            SetCheckBoxUpper(b);
+            SetCheckBoxUpper((CheckBox)sender);
         }
 
         /// <summary>
@@ -74,9 +73,8 @@ namespace EC3.Pages
         /// </summary>
         private void SetCheckBoxUpper(CheckBox checkBox)
         {
-            String status = checkBox.Name;
 
-            switch (status)
+            switch (checkBox.Name)
             {
                 #region lowerStiffFlange
                 case "chkStifLowFlange":

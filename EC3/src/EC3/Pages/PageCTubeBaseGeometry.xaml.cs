@@ -62,8 +62,7 @@ namespace EC3.Pages
 
         private void btnCalculation_Click(object sender, RoutedEventArgs e)
         {
-            ProjectData prh = this.DataContext as ProjectData;
-            App.Calculate(prh);
+            App.Calculate(this.DataContext as ProjectData);
         }
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)

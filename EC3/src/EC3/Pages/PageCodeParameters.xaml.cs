@@ -43,8 +43,7 @@ namespace EC3.Pages
 
         private void btnCalculation_Click(object sender, RoutedEventArgs e)
         {
-            ProjectData conn = DataContext as ProjectData;
-            App.Calculate(conn);
+            App.Calculate(DataContext as ProjectData);
         }
     }
 }

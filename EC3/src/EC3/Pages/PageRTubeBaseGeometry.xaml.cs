@@ -45,8 +45,7 @@ namespace EC3.Pages
         /// </summary>
         private void btnCalculationGeometry_Click(object sender, RoutedEventArgs e)
         {
-            ProjectData mainData = DataContext as ProjectData;
-            App.Calculate(mainData);
+            App.Calculate(DataContext as ProjectData);
         }
 
         /// <summary>

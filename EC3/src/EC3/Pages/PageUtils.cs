@@ -52,8 +52,7 @@ namespace EC3.Pages
 				grdScale.Width = cvsDraw.Width;
 				scaleX = mainGrid.Width / grdScale.Width;
 			}
-			Transform transform = new ScaleTransform(Math.Min(scaleY, scaleX), Math.Min(scaleY, scaleX), 0.0, 0.0);
-			grdScale.LayoutTransform = transform;
+			grdScale.LayoutTransform = new ScaleTransform(Math.Min(scaleY, scaleX), Math.Min(scaleY, scaleX), 0.0, 0.0);
 		}
 	}
 }
