@@ -267,7 +267,7 @@ namespace EC3.Reports
                 if ((double)result.TensionConditionProportion < 1)
                 {
                     tensionCondition = EC3.Properties.Resources.ConditionSatisfied;
-                    tensionColor = 32768;
+                    tensionColor = ReportCheck.GreenColor;
                     tensionArrow = arrowLess;
                     isTensionOk = true;
                 }
@@ -276,7 +276,7 @@ namespace EC3.Reports
                     tensionCondition = EC3.Properties.Resources.ConditionNotSatisfied;
                     // 32768 (0x008000) marks a pass and 16711680 (0xFF0000) marks a fail. The same
                     // pair is used for every check.
-                    tensionColor = 16711680;
+                    tensionColor = ReportCheck.RedColor;
                     tensionArrow = arrowGreater;
                     isTensionOk = false;
                     isConnectionOk = false;
@@ -315,14 +315,14 @@ namespace EC3.Reports
                 if ((double)result.CompressionConditionProportion < 1)
                 {
                     compressionCondition = EC3.Properties.Resources.ConditionSatisfied;
-                    compressionColor = 32768;
+                    compressionColor = ReportCheck.GreenColor;
                     compressionArrow = arrowLess;
                     isCompressionOk = true;
                 }
                 else
                 {
                     compressionCondition = EC3.Properties.Resources.ConditionNotSatisfied;
-                    compressionColor = 16711680;
+                    compressionColor = ReportCheck.RedColor;
                     compressionArrow = arrowGreater;
                     isCompressionOk = false;
                     isConnectionOk = false;
@@ -387,14 +387,14 @@ namespace EC3.Reports
                 if ((double)result.BendingConditionProportion < 1)
                 {
                     bendingCondition = EC3.Properties.Resources.ConditionSatisfied;
-                    bendingColor = 32768;
+                    bendingColor = ReportCheck.GreenColor;
                     bendingArrow = arrowLess;
                     isBendingOk = true;
                 }
                 else
                 {
                     bendingCondition = EC3.Properties.Resources.ConditionNotSatisfied;
-                    bendingColor = 16711680;
+                    bendingColor = ReportCheck.RedColor;
                     bendingArrow = arrowGreater;
                     isBendingOk = false;
                     isConnectionOk = false;
@@ -413,14 +413,14 @@ namespace EC3.Reports
                     if ((double)result.TensionConditionColumnWebProportion < 1)
                     {
                         columnWebCondition = EC3.Properties.Resources.ConditionSatisfied;
-                        columnWebColor = 32768;
+                        columnWebColor = ReportCheck.GreenColor;
                         columnWebArrow = arrowLess;
                         isColumnWebOk = true;
                     }
                     else
                     {
                         columnWebCondition = EC3.Properties.Resources.ConditionNotSatisfied;
-                        columnWebColor = 16711680;
+                        columnWebColor = ReportCheck.RedColor;
                         columnWebArrow = arrowGreater;
                         isColumnWebOk = false;
                         isConnectionOk = false;
@@ -457,14 +457,14 @@ namespace EC3.Reports
                 if ((double)result.ShearConditionProportion < 1)
                 {
                     shearCondition = EC3.Properties.Resources.ConditionSatisfied;
-                    shearColor = 32768;
+                    shearColor = ReportCheck.GreenColor;
                     shearArrow = arrowLess;
                     isShearOk = true;
                 }
                 else
                 {
                     shearCondition = EC3.Properties.Resources.ConditionNotSatisfied;
-                    shearColor = 16711680;
+                    shearColor = ReportCheck.RedColor;
                     shearArrow = arrowGreater;
                     isShearOk = false;
                     isConnectionOk = false;
@@ -492,14 +492,14 @@ namespace EC3.Reports
             if ((double)result.WVarSqrt <= (double)result.WFuBwYm2)
             {
                 weld1Condition = EC3.Properties.Resources.ConditionSatisfied;
-                weld1Color = 32768;
+                weld1Color = ReportCheck.GreenColor;
                 weld1Arrow = (double)result.WVarSqrt < (double)result.WFuBwYm2 ? arrowLess : arrowEqual;
                 isWeld1Ok = true;
             }
             else
             {
                 weld1Condition = EC3.Properties.Resources.ConditionNotSatisfied;
-                weld1Color = 16711680;
+                weld1Color = ReportCheck.RedColor;
                 weld1Arrow = arrowGreater;
                 isWeld1Ok = false;
                 isConnectionOk = false;
@@ -515,14 +515,14 @@ namespace EC3.Reports
             if ((double)result.WTperp <= (double)result.WFuYm2)
             {
                 weld2Condition = EC3.Properties.Resources.ConditionSatisfied;
-                weld2Color = 32768;
+                weld2Color = ReportCheck.GreenColor;
                 weld2Arrow = (double)result.WTperp < (double)result.WFuYm2 ? arrowLess : arrowEqual;
                 isWeld2Ok = true;
             }
             else
             {
                 weld2Condition = EC3.Properties.Resources.ConditionNotSatisfied;
-                weld2Color = 16711680;
+                weld2Color = ReportCheck.RedColor;
                 weld2Arrow = arrowGreater;
                 isWeld2Ok = false;
                 isConnectionOk = false;
@@ -548,14 +548,14 @@ namespace EC3.Reports
                     if ((double)result.NNtRdProportion <= 1)
                     {
                         tensionResistanceCondition = EC3.Properties.Resources.ConditionSatisfied;
-                        tensionResistanceColor = 32768;
+                        tensionResistanceColor = ReportCheck.GreenColor;
                         tensionResistanceArrow = (double)result.NNtRdProportion < 1 ? arrowLess : arrowEqual;
                         isTensionResistanceOk = true;
                     }
                     else
                     {
                         tensionResistanceCondition = EC3.Properties.Resources.ConditionNotSatisfied;
-                        tensionResistanceColor = 16711680;
+                        tensionResistanceColor = ReportCheck.RedColor;
                         tensionResistanceArrow = arrowGreater;
                         isTensionResistanceOk = false;
                         isBeamOk = false;
@@ -570,14 +570,14 @@ namespace EC3.Reports
                     if ((double)result.NNcRdProportion <= 1)
                     {
                         compressionResistanceCondition = EC3.Properties.Resources.ConditionSatisfied;
-                        compressionResistanceColor = 32768;
+                        compressionResistanceColor = ReportCheck.GreenColor;
                         compressionResistanceArrow = (double)result.NNcRdProportion < 1 ? arrowLess : arrowEqual;
                         isCompressionResistanceOk = true;
                     }
                     else
                     {
                         compressionResistanceCondition = EC3.Properties.Resources.ConditionNotSatisfied;
-                        compressionResistanceColor = 16711680;
+                        compressionResistanceColor = ReportCheck.RedColor;
                         compressionResistanceArrow = arrowGreater;
                         isCompressionResistanceOk = false;
                         isBeamOk = false;
@@ -595,14 +595,14 @@ namespace EC3.Reports
                     if ((double)result.MMcRdProportion <= 1)
                     {
                         bendingResistanceCondition = EC3.Properties.Resources.ConditionSatisfied;
-                        bendingResistanceColor = 32768;
+                        bendingResistanceColor = ReportCheck.GreenColor;
                         bendingResistanceArrow = (double)result.MMcRdProportion < 1 ? arrowLess : arrowEqual;
                         isBendingResistanceOk = true;
                     }
                     else
                     {
                         bendingResistanceCondition = EC3.Properties.Resources.ConditionNotSatisfied;
-                        bendingResistanceColor = 16711680;
+                        bendingResistanceColor = ReportCheck.RedColor;
                         bendingResistanceArrow = arrowGreater;
                         isBendingResistanceOk = false;
                         isBeamOk = false;
@@ -618,14 +618,14 @@ namespace EC3.Reports
                     if ((double)result.VVcRdProportion <= 1)
                     {
                         shearResistanceCondition = EC3.Properties.Resources.ConditionSatisfied;
-                        shearResistanceColor = 32768;
+                        shearResistanceColor = ReportCheck.GreenColor;
                         shearResistanceArrow = (double)result.VVcRdProportion < 1 ? arrowLess : arrowEqual;
                         isShearResistanceOk = true;
                     }
                     else
                     {
                         shearResistanceCondition = EC3.Properties.Resources.ConditionNotSatisfied;
-                        shearResistanceColor = 16711680;
+                        shearResistanceColor = ReportCheck.RedColor;
                         shearResistanceArrow = arrowGreater;
                         isShearResistanceOk = false;
                         isBeamOk = false;
@@ -696,12 +696,12 @@ namespace EC3.Reports
             if (isConnectionOk)
             {
                 connectionMessage = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20084), EC3.Properties.Resources.ConnectionSatisfied, App.mainProject.Data.Issue.Element.CodeParameters.GetCodeNumberName());
-                connectionColor = 32768;
+                connectionColor = ReportCheck.GreenColor;
             }
             else
             {
                 connectionMessage = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20108), EC3.Properties.Resources.ConnectionNotSatisfied, App.mainProject.Data.Issue.Element.CodeParameters.GetCodeNumberName());
-                connectionColor = 16711680;
+                connectionColor = ReportCheck.RedColor;
             }
             replacer.AddReplacementString(CTBStatString.v_conectVeri, connectionMessage, connectionColor);
 

@@ -88,14 +88,14 @@ namespace EC3.Reports
                         check4Caption[index] = (string)GetConditionSatisfied();
                         // 32768 is 0x008000 and 16711680 is 0xFF0000, read as RGB green and red.
                         // The same pair is used for the moment and combined checks.
-                        check4State[index] = 32768;
+                        check4State[index] = ReportCheck.GreenColor;
                         check4Value[index] = firstDefaultText;
                         check4Shown[index] = false;
                     }
                     else
                     {
                         check4Caption[index] = (string)GetConditionNotSatisfied();
-                        check4State[index] = 16711680;
+                        check4State[index] = ReportCheck.RedColor;
                         check4Value[index] = secondDefaultText;
                         check4Shown[index] = true;
                         // The shared flag is only ever cleared in this method, never set back to
@@ -160,14 +160,14 @@ namespace EC3.Reports
                     if (resultData.ratMEdMRdBF[index].Value < 1d)
                     {
                         check5Caption[index] = (string)GetConditionSatisfied();
-                        check5State[index] = 32768;
+                        check5State[index] = ReportCheck.GreenColor;
                         check5Value[index] = firstDefaultText;
                         check5Shown[index] = false;
                     }
                     else
                     {
                         check5Caption[index] = (string)GetConditionNotSatisfied();
-                        check5State[index] = 16711680;
+                        check5State[index] = ReportCheck.RedColor;
                         check5Value[index] = secondDefaultText;
                         check5Shown[index] = true;
                         isActive = false;
@@ -218,14 +218,14 @@ namespace EC3.Reports
                     if ((double)resultData.ratNEdNRdMEdMRdBF[index] < 1d)
                     {
                         check6Caption[index] = (string)GetConditionSatisfied();
-                        check6State[index] = 32768;
+                        check6State[index] = ReportCheck.GreenColor;
                         check6Value[index] = firstDefaultText;
                         check6Shown[index] = false;
                     }
                     else
                     {
                         check6Caption[index] = (string)GetConditionNotSatisfied();
-                        check6State[index] = 16711680;
+                        check6State[index] = ReportCheck.RedColor;
                         check6Value[index] = secondDefaultText;
                         check6Shown[index] = true;
                         isActive = false;

@@ -77,14 +77,14 @@ namespace EC3.Reports
                         check10Caption[k] = Resources.ConditionSatisfied;
                         // This colour value travels with the condition text and the percentage
                         // when they are added below.
-                        check10State[k] = 32768;
+                        check10State[k] = ReportCheck.GreenColor;
                         check10Value[k] = firstDefaultText;
                         check10Shown[k] = false;
                     }
                     else
                     {
                         check10Caption[k] = Resources.ConditionNotSatisfied;
-                        check10State[k] = 16711680;
+                        check10State[k] = ReportCheck.RedColor;
                         check10Value[k] = secondDefaultText;
                         check10Shown[k] = true;
                         // This flag is only ever cleared here, never set back to true, so a single
@@ -176,14 +176,14 @@ namespace EC3.Reports
                     if (resultData.ratNEdNRdCHSWB[k].Value < 1)
                     {
                         check11Caption[k] = Resources.ConditionSatisfied;
-                        check11State[k] = 32768;
+                        check11State[k] = ReportCheck.GreenColor;
                         check11Value[k] = firstDefaultText;
                         check11Shown[k] = false;
                     }
                     else
                     {
                         check11Caption[k] = Resources.ConditionNotSatisfied;
-                        check11State[k] = 16711680;
+                        check11State[k] = ReportCheck.RedColor;
                         check11Value[k] = secondDefaultText;
                         check11Shown[k] = true;
                         // This clears the shared piece flag, the same as a chord shear failure
@@ -269,14 +269,14 @@ namespace EC3.Reports
                     if (resultData.ratMEdMRdCHSWC[k].Value < 1)
                     {
                         check12Caption[k] = Resources.ConditionSatisfied;
-                        check12State[k] = 32768;
+                        check12State[k] = ReportCheck.GreenColor;
                         check12Value[k] = firstDefaultText;
                         check12Shown[k] = false;
                     }
                     else
                     {
                         check12Caption[k] = Resources.ConditionNotSatisfied;
-                        check12State[k] = 16711680;
+                        check12State[k] = ReportCheck.RedColor;
                         check12Value[k] = secondDefaultText;
                         check12Shown[k] = true;
                         isActive = false;

@@ -260,12 +260,12 @@ namespace EC3.Reports
             if (isActive)
             {
                 connectVeri = (string)FormatTwo(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128276), GetConnectionSatisfied(), GetCodeNumberName(GetCodeParameters(issueData.Element)));
-                color = 32768;
+                color = ReportCheck.GreenColor;
             }
             else
             {
                 connectVeri = (string)FormatTwo(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128300), GetConnectionNotSatisfied(), GetCodeNumberName(GetCodeParameters(issueData.Element)));
-                color = 16711680;
+                color = ReportCheck.RedColor;
             }
             // The colour is passed with the verdict so the template can style it apart from the
             // other values.

@@ -115,14 +115,14 @@ namespace EC3.Reports
                     if (resultData.ratNEdNRdCHFF[indexDiag].Value < 1)
                     {
                         check7Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3194);
-                        check7State[indexDiag] = 32768;
+                        check7State[indexDiag] = ReportCheck.GreenColor;
                         check7Value[indexDiag] = firstDefaultText;
                         check7Shown[indexDiag] = false;
                     }
                     else
                     {
                         check7Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3192);
-                        check7State[indexDiag] = 16711680;
+                        check7State[indexDiag] = ReportCheck.RedColor;
                         check7Value[indexDiag] = secondDefaultText;
                         check7Shown[indexDiag] = true;
                         // This flag is only ever cleared in this method, never set back to true.
@@ -162,14 +162,14 @@ namespace EC3.Reports
                     if (resultData.ratMEdMRdCHFF[indexDiag].Value < 1)
                     {
                         check8Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3194);
-                        check8State[indexDiag] = 32768;
+                        check8State[indexDiag] = ReportCheck.GreenColor;
                         check8Value[indexDiag] = firstDefaultText;
                         check8Shown[indexDiag] = false;
                     }
                     else
                     {
                         check8Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3192);
-                        check8State[indexDiag] = 16711680;
+                        check8State[indexDiag] = ReportCheck.RedColor;
                         check8Value[indexDiag] = secondDefaultText;
                         check8Shown[indexDiag] = true;
                         isActive = false;
@@ -195,14 +195,14 @@ namespace EC3.Reports
                     if (resultData.ratNEdNRdMEdMRdCHFF[indexDiag].Value < 1)
                     {
                         check9Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3194);
-                        check9State[indexDiag] = 32768;
+                        check9State[indexDiag] = ReportCheck.GreenColor;
                         check9Value[indexDiag] = firstDefaultText;
                         check9Shown[indexDiag] = false;
                     }
                     else
                     {
                         check9Caption[indexDiag] = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3192);
-                        check9State[indexDiag] = 16711680;
+                        check9State[indexDiag] = ReportCheck.RedColor;
                         check9Value[indexDiag] = secondDefaultText;
                         check9Shown[indexDiag] = true;
                         isActive = false;
