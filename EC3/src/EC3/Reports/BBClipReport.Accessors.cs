@@ -84,9 +84,9 @@ namespace EC3.Reports
             text59 = string.Empty;
             text60 = string.Empty;
             // These three fields take the comparison signs (lower, greater, equal).
-            text61 = Resources.All_smaller;
-            text62 = Resources.All_biggest;
-            text63 = Resources.All_equalse;
+            lowerSign = Resources.All_smaller;
+            greaterSign = Resources.All_biggest;
+            equalSign = Resources.All_equalse;
         }
 
         /// <summary>

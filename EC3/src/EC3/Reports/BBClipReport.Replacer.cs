@@ -154,7 +154,7 @@ namespace EC3.Reports
         private void AddCheck(StringReplacer sr, List<KeyValuePair<string, Check>> critical, string criticalBlock, ResultDouble ratio,
             string ratioKey, string arrowKey, string conditionKey, string percentKey)
         {
-            Check check = new Check(ratio, true, text61, text62, text63);
+            Check check = new Check(ratio, true, lowerSign, greaterSign, equalSign);
             SetBBClipRatio(issueData, Math.Max(GetBBClipRatio(issueData), check.Value));
             check.AddTo(sr, ratioKey, arrowKey, conditionKey, percentKey);
             critical.Add(new KeyValuePair<string, Check>(criticalBlock, check));

@@ -116,9 +116,9 @@ namespace EC3.Reports
         private string text59;
         private int number19;
         private string text60;
-        private string text61;
-        private string text62;
-        private string text63;
+        private string lowerSign;
+        private string greaterSign;
+        private string equalSign;
         /// <summary>
         /// Static readonly, so one value is shared by every report instance, and it can only be set
         /// by a field initializer or a static constructor of this class.

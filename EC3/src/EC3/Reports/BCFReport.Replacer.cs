@@ -15,9 +15,9 @@ namespace EC3.Reports
         /// </summary>
         public BCFReport()
         {
-            text58 = Resources.All_smaller;
-            text59 = Resources.All_biggest;
-            text60 = Resources.All_equalse;
+            lowerSign = Resources.All_smaller;
+            greaterSign = Resources.All_biggest;
+            equalSign = Resources.All_equalse;
         }
 
         /// <summary>
@@ -616,7 +616,7 @@ namespace EC3.Reports
         /// </summary>
         private Check Verify(ResultDouble ratio, bool inclusive)
         {
-            Check check = new Check(ratio, inclusive, text58, text59, text60);
+            Check check = new Check(ratio, inclusive, lowerSign, greaterSign, equalSign);
             issueData.BCFRatio = Math.Max(issueData.BCFRatio, check.Value);
             return check;
         }

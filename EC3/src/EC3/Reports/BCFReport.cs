@@ -130,9 +130,9 @@ namespace EC3.Reports
         private string text56;
         private string text57;
         private int number23;
-        private string text58;
-        private string text59;
-        private string text60;
+        private string lowerSign;
+        private string greaterSign;
+        private string equalSign;
         /// <summary>
         /// Because this is static readonly, only a field initializer or a static constructor of
         /// BCFReport can assign it, and every instance shares the same value.

@@ -17,9 +17,9 @@ namespace EC3.Reports
         /// </summary>
         public RTubeBaseReport()
         {
-            text64 = Resources.All_smaller;
-            text65 = Resources.All_biggest;
-            text66 = Resources.All_equalse;
+            lowerSign = Resources.All_smaller;
+            greaterSign = Resources.All_biggest;
+            equalSign = Resources.All_equalse;
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace EC3.Reports
         private void AddCheck(StringReplacer sr, List<KeyValuePair<string, Check>> critical, string criticalBlock, ResultDouble ratio, bool inclusive,
             string ratioKey, string arrowKey, string conditionKey, string percentKey)
         {
-            Check check = new Check(ratio, inclusive, text64, text65, text66);
+            Check check = new Check(ratio, inclusive, lowerSign, greaterSign, equalSign);
             issueData.RTubeBaseRatio = Math.Max(issueData.RTubeBaseRatio, check.Value);
             check.AddTo(sr, ratioKey, arrowKey, conditionKey, percentKey);
             critical.Add(new KeyValuePair<string, Check>(criticalBlock, check));

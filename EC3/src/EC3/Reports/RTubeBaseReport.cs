@@ -248,9 +248,9 @@ namespace EC3.Reports
 
         private string text63;
 
-        private string text64;
+        private string lowerSign;
 
-        private string text65;
+        private string greaterSign;
 
         /// <summary>
         /// Static and readonly, so this one text is shared by every report instance and can only be
@@ -262,7 +262,7 @@ namespace EC3.Reports
         /// <summary>
         /// Instance text kept apart from the shared static text above it.
         /// </summary>
-        private string text66;
+        private string equalSign;
 
     }
 

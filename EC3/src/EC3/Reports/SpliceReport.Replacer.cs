@@ -15,9 +15,9 @@ namespace EC3.Reports
         /// </summary>
         public SpliceReport()
         {
-            text103 = Resources.All_smaller;
-            text104 = Resources.All_biggest;
-            text105 = Resources.All_equalse;
+            lowerSign = Resources.All_smaller;
+            greaterSign = Resources.All_biggest;
+            equalSign = Resources.All_equalse;
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace EC3.Reports
         private void AddCheck(StringReplacer sr, List<KeyValuePair<string, Check>> critical, string criticalBlock, ResultDouble ratio,
             string ratioKey, string arrowKey, string conditionKey, string percentKey)
         {
-            Check check = new Check(ratio, true, text103, text104, text105);
+            Check check = new Check(ratio, true, lowerSign, greaterSign, equalSign);
             issue.SpliceRatio = Math.Max(issue.SpliceRatio, check.Value);
             check.AddTo(sr, ratioKey, arrowKey, conditionKey, percentKey);
             critical.Add(new KeyValuePair<string, Check>(criticalBlock, check));

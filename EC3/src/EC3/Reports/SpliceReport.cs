@@ -196,9 +196,9 @@ namespace EC3.Reports
         string text101;
         int number34;
         string text102;
-        string text103;
-        string text104;
-        string text105;
+        string lowerSign;
+        string greaterSign;
+        string equalSign;
         /// <summary>
         /// Static readonly, so it can be set only by its initializer or a static constructor, and
         /// all SpliceReport instances see the same value.
