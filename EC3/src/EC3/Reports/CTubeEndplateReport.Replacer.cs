@@ -17,9 +17,9 @@ namespace EC3.Reports
         /// </summary>
         public CTubeEndplateReport()
         {
-            m_section27Text2 = Resources.All_smaller;
-            m_section27Text3 = Resources.All_biggest;
-            m_section27Text4 = Resources.All_equalse;
+            m_lowerSign = Resources.All_smaller;
+            m_greaterSign = Resources.All_biggest;
+            m_equalSign = Resources.All_equalse;
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace EC3.Reports
         private void AddCheck(StringReplacer sr, List<KeyValuePair<string, Check>> critical, string criticalBlock, ResultDouble ratio, bool inclusive,
             string ratioKey, string arrowKey, string conditionKey, string percentKey)
         {
-            Check check = new Check(ratio, inclusive, m_section27Text2, m_section27Text3, m_section27Text4);
+            Check check = new Check(ratio, inclusive, m_lowerSign, m_greaterSign, m_equalSign);
             m_issueData.CTubeEndplateRatio = Math.Max(m_issueData.CTubeEndplateRatio, check.Value);
             check.AddTo(sr, ratioKey, arrowKey, conditionKey, percentKey);
             critical.Add(new KeyValuePair<string, Check>(criticalBlock, check));

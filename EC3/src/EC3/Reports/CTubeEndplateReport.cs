@@ -275,14 +275,14 @@ namespace EC3.Reports {
 
         private string m_section27Text1;
 
-        private string m_section27Text2;
+        private string m_lowerSign;
 
-        private string m_section27Text3;
+        private string m_greaterSign;
 
         /// <summary>
-        /// Section 27 ends with a fourth text and has no counter field, unlike every earlier
-        /// section.
+        /// The comparison signs that ReportCheck writes into the arrow column; section 27 has no
+        /// counter field, unlike every earlier section.
         /// </summary>
-        private string m_section27Text4;
+        private string m_equalSign;
     }
 }

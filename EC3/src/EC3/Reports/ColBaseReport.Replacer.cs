@@ -17,9 +17,9 @@ namespace EC3.Reports
         /// </summary>
         public ColBaseReport()
         {
-            extraText3 = Resources.All_smaller;
-            extraText4 = Resources.All_biggest;
-            extraText5 = Resources.All_equalse;
+            lowerSign = Resources.All_smaller;
+            greaterSign = Resources.All_biggest;
+            equalSign = Resources.All_equalse;
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace EC3.Reports
         private void AddCheck(StringReplacer sr, List<KeyValuePair<string, Check>> critical, string criticalBlock, ResultDouble ratio, bool inclusive,
             string ratioKey, string arrowKey, string conditionKey, string percentKey)
         {
-            Check check = new Check(ratio, inclusive, extraText3, extraText4, extraText5);
+            Check check = new Check(ratio, inclusive, lowerSign, greaterSign, equalSign);
             issueData.ColBaseRatio = Math.Max(issueData.ColBaseRatio, check.Value);
             check.AddTo(sr, ratioKey, arrowKey, conditionKey, percentKey);
             critical.Add(new KeyValuePair<string, Check>(criticalBlock, check));

@@ -145,9 +145,9 @@ namespace EC3.Reports
         /// </summary>
         private string extraText1;
         private string extraText2;
-        private string extraText3;
-        private string extraText4;
-        private string extraText5;
+        private string lowerSign;
+        private string greaterSign;
+        private string equalSign;
         /// <summary>
         /// There is one value shared by every report instance. Because it is static readonly, only
         /// a static field initializer or the static constructor of this class can set it, and no

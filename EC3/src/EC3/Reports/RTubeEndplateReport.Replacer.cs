@@ -17,9 +17,9 @@ namespace EC3.Reports
         /// </summary>
         public RTubeEndplateReport()
         {
-            sectionText28A = Resources.All_smaller;
-            sectionText28B = Resources.All_biggest;
-            sectionText28C = Resources.All_equalse;
+            lowerSign = Resources.All_smaller;
+            greaterSign = Resources.All_biggest;
+            equalSign = Resources.All_equalse;
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace EC3.Reports
         /// </summary>
         private Check Verify(ResultDouble ratio, bool inclusive)
         {
-            Check check = new Check(ratio, inclusive, sectionText28A, sectionText28B, sectionText28C);
+            Check check = new Check(ratio, inclusive, lowerSign, greaterSign, equalSign);
             issueData.RTubeEndplateRatio = Math.Max(issueData.RTubeEndplateRatio, check.Value);
             return check;
         }

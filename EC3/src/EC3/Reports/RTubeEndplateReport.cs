@@ -282,10 +282,10 @@ namespace EC3.Reports {
 
         private int sectionIndex28;
 
-        private string sectionText28A;
+        private string lowerSign;
 
-        private string sectionText28B;
+        private string greaterSign;
 
-        private string sectionText28C;
+        private string equalSign;
     }
 }
