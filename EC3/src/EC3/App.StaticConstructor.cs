@@ -75,7 +75,7 @@ namespace EC3
         }
 
         // The test that GetLeadingNumber puts each entry of its list to: the entry holds the text.
-        private static bool pl(string part, string text)
+        private static bool PartContains(string part, string text)
         {
             return part.Contains(text);
         }
@@ -223,7 +223,8 @@ namespace EC3
 
         /// <summary>
         /// Returns the digit at the start of the first entry in a semicolon-separated list that
-        /// satisfies pl, or 1 when no entry does. A null value throws before any entry is examined.
+        /// satisfies PartContains, or 1 when no entry does. A null value throws before any entry is
+        /// examined.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetLeadingNumber(string value)
@@ -239,7 +240,7 @@ namespace EC3
                 string part = parts[index];
                 // The scan stops at the first matching part. Later parts are never looked at, even
                 // if they would also match.
-                if (pl(part, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(1712)))
+                if (PartContains(part, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(1712)))
                 {
                     // Only the first character is read, so a multi-digit prefix is cut short:
                     // "12abc" gives 1, not 12. Substring(0, 1) cannot fail here because empty
@@ -252,7 +253,7 @@ namespace EC3
                 }
             }
             // This is the fallback when the list is empty, holds only separators, or has no part
-            // that satisfies pl.
+            // that satisfies PartContains.
             return 1;
         }
     }
