@@ -10,9 +10,9 @@ namespace EC3.Reports
         /// Fills the chord shear section for the three braces. Each existing brace gets its own
         /// block, and the maximum ratio in issueData is updated.
         /// </summary>
-        private void raChordShearDiag(StringReplacer _sr)
+        private void AddChordShearBlocks(StringReplacer report)
         {
-            // While this validation option is set, nothing is added to _sr, so the chord shear
+            // While this validation option is set, nothing is added to report, so the chord shear
             // section gets no block at all.
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2768))
             {
@@ -114,14 +114,14 @@ namespace EC3.Reports
             }
 
             // This block is added even when no brace exists, in which case it is empty.
-            _sr.AddDynamicBlock(TubeTrussStatString.IsChordShearFailure, commonCheckIsVy);
+            report.AddDynamicBlock(TubeTrussStatString.IsChordShearFailure, commonCheckIsVy);
         }
 
         /// <summary>
         /// Fills the chord side wall buckling section, using the same brace order, colours and
         /// ratio rules as chord shear.
         /// </summary>
-        private void raChordSideWallBuckling(StringReplacer _sr)
+        private void AddChordSideWallBucklingBlocks(StringReplacer report)
         {
             // This section is built only while option 2772 is set.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2772))
@@ -208,14 +208,14 @@ namespace EC3.Reports
                 }
             }
 
-            _sr.AddDynamicBlock(TubeTrussStatString.IsChordSideWallBuckling, commonCheckIsVz);
+            report.AddDynamicBlock(TubeTrussStatString.IsChordSideWallBuckling, commonCheckIsVz);
         }
 
         /// <summary>
         /// Fills the chord side wall crushing section from the moment ratios, with the same brace
         /// order and pass rule.
         /// </summary>
-        private void raChordSideWallCrushing(StringReplacer _sr)
+        private void AddChordSideWallCrushingBlocks(StringReplacer report)
         {
             // While this option is set, the crushing section is skipped entirely.
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2776))
@@ -299,7 +299,7 @@ namespace EC3.Reports
                 }
             }
 
-            _sr.AddDynamicBlock(TubeTrussStatString.IsChordSideWallCrushing, commonCheckIsWy);
+            report.AddDynamicBlock(TubeTrussStatString.IsChordSideWallCrushing, commonCheckIsWy);
         }
     }
 }

@@ -241,9 +241,9 @@ namespace EC3.Reports
             ConfigureReportData(stringReplacer);
             AddPunchingShearFailureStrings(stringReplacer);
             AddBraceFailureReplacements(stringReplacer);
-            raChordShearDiag(stringReplacer);
-            raChordSideWallBuckling(stringReplacer);
-            raChordSideWallCrushing(stringReplacer);
+            AddChordShearBlocks(stringReplacer);
+            AddChordSideWallBucklingBlocks(stringReplacer);
+            AddChordSideWallCrushingBlocks(stringReplacer);
             AddWeldReplacements(stringReplacer);
             AddChordFaceFailureTexts(stringReplacer);
             AddPunchingShearFailureTexts(stringReplacer);
