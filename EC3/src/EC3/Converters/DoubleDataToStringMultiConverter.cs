@@ -114,36 +114,36 @@ namespace EC3.Converters
       if (values == null)
         return string.Empty;
       // Starting at zero means all-negative inputs show 0, and an empty array shows 0 too.
-      var num1 = 0.0;
+      var maximum = 0.0;
       for (var index = 0; index < values.Length; ++index)
       {
-        double num2;
+        double number;
         if (values[index] is DataCell dataCell)
         {
-          num2 = dataCell.Value;
+          number = dataCell.Value;
         }
         else
         {
           var type = values[index]?.GetType();
           if (type == typeof(double))
-            num2 = (double) values[index];
+            number = (double) values[index];
           else if (type == typeof(string))
-            num2 = ParseDouble((string) values[index]);
+            number = ParseDouble((string) values[index]);
           else
-            num2 = double.NaN;
+            number = double.NaN;
         }
 
         // A NaN from any input blanks the whole result rather than skipping that value.
-        if (double.IsNaN(num2))
+        if (double.IsNaN(number))
           return string.Empty;
         // Each value is scaled and rounded before comparing, e.g. 0.0012345 with factor 1000 and 3
         // digits becomes 1.235.
-        num2 = Math.Round(num2 * dataFactor, decimalDigits);
-        if (num2 > num1)
-          num1 = num2;
+        number = Math.Round(number * dataFactor, decimalDigits);
+        if (number > maximum)
+          maximum = number;
       }
 
-      return num1.ToString(Culture.CurrentUICulture);
+      return maximum.ToString(Culture.CurrentUICulture);
     }
 
     public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

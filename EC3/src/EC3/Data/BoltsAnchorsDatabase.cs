@@ -41,19 +41,19 @@ namespace EC3.Data
         {
             XmlDocument document;
             XmlNodeList list;
-            Bolt item;
-            string str;
-            double num;
-            double num2;
-            double num3;
-            double num4;
-            double num5;
-            double num6;
-            double num7;
-            double num8;
-            double num9;
-            double num10;
-            BoltClass class2;
+            Bolt bolt;
+            string name;
+            double diameter;
+            double headDiag;
+            double headHeight;
+            double key;
+            double threadPitch;
+            double sectionEff;
+            double nutHeight;
+            double cleatThick;
+            double plastLim;
+            double tensRes;
+            BoltClass boltClass;
             // When this check fails, nothing is read and the lists keep their current contents.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1000))
             {
@@ -68,45 +68,45 @@ namespace EC3.Data
             // Entries added before that point remain in the list.
             foreach (XmlNode node in list)
             {
-                str = node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13674)].InnerText;
+                name = node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13674)].InnerText;
                 // Numbers are parsed with the current culture's number format, so the file's
                 // decimal separator must match the user's locale.
-                num = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13686)].InnerText, Culture.CurrentCulture.NumberFormat);
-                num2 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13706)].InnerText, Culture.CurrentCulture.NumberFormat);
-                num3 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13726)].InnerText, Culture.CurrentCulture.NumberFormat);
+                diameter = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13686)].InnerText, Culture.CurrentCulture.NumberFormat);
+                headDiag = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13706)].InnerText, Culture.CurrentCulture.NumberFormat);
+                headHeight = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13726)].InnerText, Culture.CurrentCulture.NumberFormat);
                 // Values are read in a different order from the one in which they are assigned.
                 // Each variable is tied to its field by the assignments below, not by its position
                 // here.
-                num6 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13750)].InnerText, Culture.CurrentCulture.NumberFormat);
-                num4 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13774)].InnerText, Culture.CurrentCulture.NumberFormat);
-                num5 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13784)].InnerText, Culture.CurrentCulture.NumberFormat);
-                num7 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13810)].InnerText, Culture.CurrentCulture.NumberFormat);
-                num8 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13832)].InnerText, Culture.CurrentCulture.NumberFormat);
-                item = new Bolt();
-                item.Name = str;
-                item.Diameter = num;
-                item.HeadDiag = num2;
-                item.HeadHeight = num3;
-                item.Key = num4;
-                item.ThreadPitch = num5;
-                item.SectionEff = num6;
-                item.NutHeight = num7;
-                item.CleatThick = num8;
-                this.bolts.Add(item);
+                sectionEff = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13750)].InnerText, Culture.CurrentCulture.NumberFormat);
+                key = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13774)].InnerText, Culture.CurrentCulture.NumberFormat);
+                threadPitch = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13784)].InnerText, Culture.CurrentCulture.NumberFormat);
+                nutHeight = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13810)].InnerText, Culture.CurrentCulture.NumberFormat);
+                cleatThick = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13832)].InnerText, Culture.CurrentCulture.NumberFormat);
+                bolt = new Bolt();
+                bolt.Name = name;
+                bolt.Diameter = diameter;
+                bolt.HeadDiag = headDiag;
+                bolt.HeadHeight = headHeight;
+                bolt.Key = key;
+                bolt.ThreadPitch = threadPitch;
+                bolt.SectionEff = sectionEff;
+                bolt.NutHeight = nutHeight;
+                bolt.CleatThick = cleatThick;
+                this.bolts.Add(bolt);
             }
             // Grades are read from the same document after the sizes. An empty selection simply
             // adds no grades.
             list = document.SelectNodes(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13856));
             foreach (XmlNode node2 in list)
             {
-                str = node2[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13910)].InnerText;
-                num9 = Culture.StringObjectToDouble(node2[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13922)].InnerText, Culture.CurrentCulture.NumberFormat);
-                num10 = Culture.StringObjectToDouble(node2[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13942)].InnerText, Culture.CurrentCulture.NumberFormat);
-                class2 = new BoltClass();
-                class2.Name = str;
-                class2.PlastLim = num9;
-                class2.TensRes = num10;
-                this.boltsClass.Add(class2);
+                name = node2[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13910)].InnerText;
+                plastLim = Culture.StringObjectToDouble(node2[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13922)].InnerText, Culture.CurrentCulture.NumberFormat);
+                tensRes = Culture.StringObjectToDouble(node2[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(13942)].InnerText, Culture.CurrentCulture.NumberFormat);
+                boltClass = new BoltClass();
+                boltClass.Name = name;
+                boltClass.PlastLim = plastLim;
+                boltClass.TensRes = tensRes;
+                this.boltsClass.Add(boltClass);
             }
         }
 
@@ -117,11 +117,11 @@ namespace EC3.Data
         private void ReadAnchorsDatabase(string fileName)
         {
             XmlDocument document;
-            string str;
-            double num;
-            double num2;
+            string name;
+            double plastLim;
+            double tensRes;
             XmlNodeList list;
-            BoltClass class2;
+            BoltClass anchorClass;
             // When this check fails, the anchor list is left unchanged.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1004))
             {
@@ -134,14 +134,14 @@ namespace EC3.Data
             // numbers use the current culture's format.
             foreach (XmlNode node in list)
             {
-                str = node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14022)].InnerText;
-                num = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14034)].InnerText, Culture.CurrentCulture.NumberFormat);
-                num2 = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14054)].InnerText, Culture.CurrentCulture.NumberFormat);
-                class2 = new BoltClass();
-                class2.Name = str;
-                class2.PlastLim = num;
-                class2.TensRes = num2;
-                this.anchorsClass.Add(class2);
+                name = node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14022)].InnerText;
+                plastLim = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14034)].InnerText, Culture.CurrentCulture.NumberFormat);
+                tensRes = Culture.StringObjectToDouble(node[OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14054)].InnerText, Culture.CurrentCulture.NumberFormat);
+                anchorClass = new BoltClass();
+                anchorClass.Name = name;
+                anchorClass.PlastLim = plastLim;
+                anchorClass.TensRes = tensRes;
+                this.anchorsClass.Add(anchorClass);
             }
         }
 

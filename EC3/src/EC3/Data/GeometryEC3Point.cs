@@ -105,19 +105,19 @@ namespace EC3.Data
             // Moves from p1 toward p2 by the fraction m2/m1 of the distance. With p1=(0,0),
             // p2=(10,0), m1=4 and m2=1 the result is (2.5,0). If m1 is 0 the result is infinite or
             // NaN.
-            double num = p1.X - p2.X;
-            double num2 = p1.Y - p2.Y;
-            double num3 = m2 / m1;
-            return new GeometryEC3Point(p1.X - (num * num3), p1.Y - (num2 * num3));
+            double dx = p1.X - p2.X;
+            double dy = p1.Y - p2.Y;
+            double factor = m2 / m1;
+            return new GeometryEC3Point(p1.X - (dx * factor), p1.Y - (dy * factor));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static GeometryEC3Point MidPoint(Point p1, double m1, Point p2, double m2)
         {
-            double num = p1.X - p2.X;
-            double num2 = p1.Y - p2.Y;
-            double num3 = m2 / m1;
-            return new GeometryEC3Point(p1.X - (num * num3), p1.Y - (num2 * num3));
+            double dx = p1.X - p2.X;
+            double dy = p1.Y - p2.Y;
+            double fraction = m2 / m1;
+            return new GeometryEC3Point(p1.X - (dx * fraction), p1.Y - (dy * fraction));
         }
 
         /// <summary>
@@ -127,65 +127,65 @@ namespace EC3.Data
         internal static bool DoLinesIntersect(Line line1, Line line2, out Point IntersectPoint)
         {
             IntersectPoint = new Point();
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            bool flag = false;
-            bool flag2 = false;
-            bool flag3 = false;
-            bool flag4 = false;
+            double slope1 = 0.0;
+            double intercept1 = 0.0;
+            double slope2 = 0.0;
+            double intercept2 = 0.0;
+            bool isVertical1 = false;
+            bool isVertical2 = false;
+            bool isHorizontal2 = false;
+            bool isHorizontal1 = false;
             // A vertical line has no slope. It is flagged, and its X1 becomes the crossing X.
             if ((line1.X2 - line1.X1) == 0.0)
             {
-                flag = true;
+                isVertical1 = true;
             }
             else
             {
-                // Slope-intercept form y = num*x + num2. For (0,0)-(2,2) this gives num=1 and
-                // num2=0.
-                num = (line1.Y2 - line1.Y1) / (line1.X2 - line1.X1);
-                num2 = ((line1.X2 * line1.Y1) - (line1.X1 * line1.Y2)) / (line1.X2 - line1.X1);
+                // Slope-intercept form y = slope1*x + intercept1. For (0,0)-(2,2) this gives
+                // slope1=1 and intercept1=0.
+                slope1 = (line1.Y2 - line1.Y1) / (line1.X2 - line1.X1);
+                intercept1 = ((line1.X2 * line1.Y1) - (line1.X1 * line1.Y2)) / (line1.X2 - line1.X1);
             }
             if ((line2.X2 - line2.X1) == 0.0)
             {
-                flag2 = true;
+                isVertical2 = true;
             }
             else
             {
-                num3 = (line2.Y2 - line2.Y1) / (line2.X2 - line2.X1);
-                num4 = ((line2.X2 * line2.Y1) - (line2.X1 * line2.Y2)) / (line2.X2 - line2.X1);
+                slope2 = (line2.Y2 - line2.Y1) / (line2.X2 - line2.X1);
+                intercept2 = ((line2.X2 * line2.Y1) - (line2.X1 * line2.Y2)) / (line2.X2 - line2.X1);
             }
             // A horizontal line's Y1 is used directly as the crossing Y, which avoids slope
             // arithmetic.
             if ((line2.Y2 - line2.Y1) == 0.0)
             {
-                flag3 = true;
+                isHorizontal2 = true;
             }
             if ((line1.Y2 - line1.Y1) == 0.0)
             {
-                flag4 = true;
+                isHorizontal1 = true;
             }
             // Two vertical lines, or two horizontal lines, give no single crossing, so false is
             // returned.
-            if (flag && flag2)
+            if (isVertical1 && isVertical2)
             {
                 return false;
             }
-            if (flag4 && flag3)
+            if (isHorizontal1 && isHorizontal2)
             {
                 return false;
             }
-            if (!flag && !flag2 && (num == num3))
+            if (!isVertical1 && !isVertical2 && (slope1 == slope2))
             {
                 return false;
             }
             // For (0,0)-(2,2) and (0,2)-(2,0) the slopes are 1 and -1 and the intercepts are 0 and
             // 2, so X=(0-2)/(-1-1)=1.
-            IntersectPoint.X = flag ? line1.X1 : (flag2 ? line2.X1 : ((num2 - num4) / (num3 - num)));
+            IntersectPoint.X = isVertical1 ? line1.X1 : (isVertical2 ? line2.X1 : ((intercept1 - intercept2) / (slope2 - slope1)));
             // If line1 is vertical, Y comes from line2's equation. Otherwise it comes from
             // line1's. In the example above this gives Y=1.
-            IntersectPoint.Y = flag4 ? line1.Y1 : (flag3 ? line2.Y1 : (flag ? ((num3 * IntersectPoint.X) + num4) : ((num * IntersectPoint.X) + num2)));
+            IntersectPoint.Y = isHorizontal1 ? line1.Y1 : (isHorizontal2 ? line2.Y1 : (isVertical1 ? ((slope2 * IntersectPoint.X) + intercept2) : ((slope1 * IntersectPoint.X) + intercept1)));
             return true;
         }
     }
