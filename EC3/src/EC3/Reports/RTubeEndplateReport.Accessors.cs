@@ -346,43 +346,43 @@ namespace EC3.Reports
         /// with the BendingCapacityRow getters, but the two row types are not interchangeable.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionMpl1fcRd(object tensionCapacityRow)
-            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Mpl1fcRd;
+        internal static object GetTensionMpl1fcRd(object row)
+            => ((EC3.Data.TensionCapacityRow)row).Mpl1fcRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionMpl1epRd(object tensionCapacityRow)
-            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Mpl1epRd;
+        internal static object GetTensionMpl1epRd(object row)
+            => ((EC3.Data.TensionCapacityRow)row).Mpl1epRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionMpl2epRd(object tensionCapacityRow)
-            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Mpl2epRd;
+        internal static object GetTensionMpl2epRd(object row)
+            => ((EC3.Data.TensionCapacityRow)row).Mpl2epRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionFt1epRdT2(object tensionCapacityRow)
-            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Ft1epRdT2;
+        internal static object GetTensionFt1epRdT2(object row)
+            => ((EC3.Data.TensionCapacityRow)row).Ft1epRdT2;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionFt1epRdT3(object tensionCapacityRow)
-            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Ft1epRdT3;
+        internal static object GetTensionFt1epRdT3(object row)
+            => ((EC3.Data.TensionCapacityRow)row).Ft1epRdT3;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionMpl2fcRd(object tensionCapacityRow)
-            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Mpl2fcRd;
+        internal static object GetTensionMpl2fcRd(object row)
+            => ((EC3.Data.TensionCapacityRow)row).Mpl2fcRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionFtwbRd(object tensionCapacityRow)
-            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).FtwbRd;
+        internal static object GetTensionFtwbRd(object row)
+            => ((EC3.Data.TensionCapacityRow)row).FtwbRd;
         /// <summary>
         /// IsPresent is read from an FtwbRdValue instance. This is a different type from the FtwbRd
         /// members exposed by the row getters, so a row object passed here throws
         /// InvalidCastException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool GetFtwbRdIsPresent(object ftwbRdValue)
-            => ((EC3.Data.FtwbRdValue)ftwbRdValue).IsPresent;
+        internal static bool GetFtwbRdIsPresent(object value)
+            => ((EC3.Data.FtwbRdValue)value).IsPresent;
         /// <summary>
         /// Value and Num are read from a single GroupCapacityRow element.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetGroupCapacityValue(object groupCapacityRow)
-            => ((EC3.Data.GroupCapacityRow)groupCapacityRow).Value;
+        internal static object GetGroupCapacityValue(object row)
+            => ((EC3.Data.GroupCapacityRow)row).Value;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetGroupCapacityNum(object groupCapacityRow)
-            => ((EC3.Data.GroupCapacityRow)groupCapacityRow).Num;
+        internal static object GetGroupCapacityNum(object row)
+            => ((EC3.Data.GroupCapacityRow)row).Num;
         /// <summary>
         /// This count has the same rule: the argument must be exactly a List of GroupCapacityRow.
         /// </summary>
@@ -390,11 +390,11 @@ namespace EC3.Reports
         internal static int GetGroupCapacityRowCount(object rows)
             => ((List<EC3.Data.GroupCapacityRow>)rows).Count;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionBpRd(object tensionCapacityRow)
-            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).BpRd;
+        internal static object GetTensionBpRd(object row)
+            => ((EC3.Data.TensionCapacityRow)row).BpRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTensionFt1Rd(object tensionCapacityRow)
-            => ((EC3.Data.TensionCapacityRow)tensionCapacityRow).Ft1Rd;
+        internal static object GetTensionFt1Rd(object row)
+            => ((EC3.Data.TensionCapacityRow)row).Ft1Rd;
         /// <summary>
         /// This count has the same rule: the argument must be exactly a List of TensionCapacityRow.
         /// </summary>
@@ -473,38 +473,38 @@ namespace EC3.Reports
         /// InvalidCastException despite the shared member names.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingMpl1epRd(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Mpl1epRd;
+        internal static object GetBendingMpl1epRd(object row)
+            => ((EC3.Data.BendingCapacityRow)row).Mpl1epRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1epRdT1(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1epRdT1;
+        internal static object GetBendingFt1epRdT1(object row)
+            => ((EC3.Data.BendingCapacityRow)row).Ft1epRdT1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1epRdT2(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1epRdT2;
+        internal static object GetBendingFt1epRdT2(object row)
+            => ((EC3.Data.BendingCapacityRow)row).Ft1epRdT2;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1epRdT3(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1epRdT3;
+        internal static object GetBendingFt1epRdT3(object row)
+            => ((EC3.Data.BendingCapacityRow)row).Ft1epRdT3;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingMpl2epRd(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Mpl2epRd;
+        internal static object GetBendingMpl2epRd(object row)
+            => ((EC3.Data.BendingCapacityRow)row).Mpl2epRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFtwbRd(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).FtwbRd;
+        internal static object GetBendingFtwbRd(object row)
+            => ((EC3.Data.BendingCapacityRow)row).FtwbRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingBpRd(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).BpRd;
+        internal static object GetBendingBpRd(object row)
+            => ((EC3.Data.BendingCapacityRow)row).BpRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFcFbRd(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).FcFbRd;
+        internal static object GetBendingFcFbRd(object row)
+            => ((EC3.Data.BendingCapacityRow)row).FcFbRd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1Rd(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1Rd;
+        internal static object GetBendingFt1Rd(object row)
+            => ((EC3.Data.BendingCapacityRow)row).Ft1Rd;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1RdT(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1RdT;
+        internal static object GetBendingFt1RdT(object row)
+            => ((EC3.Data.BendingCapacityRow)row).Ft1RdT;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBendingFt1RdR(object bendingCapacityRow)
-            => ((EC3.Data.BendingCapacityRow)bendingCapacityRow).Ft1RdR;
+        internal static object GetBendingFt1RdR(object row)
+            => ((EC3.Data.BendingCapacityRow)row).Ft1RdR;
         /// <summary>
         /// This count has the same rule: the argument must be exactly a List of BendingCapacityRow.
         /// </summary>
@@ -530,11 +530,11 @@ namespace EC3.Reports
         /// Hj and FtjRd are read from a single TensionForcesInRow element.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRowHj(object tensionForcesInRow)
-            => ((EC3.Data.TensionForcesInRow)tensionForcesInRow).Hj;
+        internal static object GetRowHj(object row)
+            => ((EC3.Data.TensionForcesInRow)row).Hj;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRowFtjRd(object tensionForcesInRow)
-            => ((EC3.Data.TensionForcesInRow)tensionForcesInRow).FtjRd;
+        internal static object GetRowFtjRd(object row)
+            => ((EC3.Data.TensionForcesInRow)row).FtjRd;
         /// <summary>
         /// This count has the same rule: the argument must be exactly a List of TensionForcesInRow.
         /// </summary>
