@@ -3,9 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+namespace EC3.Draw
 {
-	internal partial class KNJEPEBOILCNFGNHCNEJCGDNOKLLDPBHMBBC
+	internal partial class BBClipDraw
     {
         /// <summary>
         /// Convenience overload that draws with no offset, forwarding zeros for both offset values.

@@ -4,9 +4,9 @@ using Profile = BraveRex.OldControls.Profile;
 using Forces = BraveRex.OldControls.Forces;
 
 
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+namespace EC3.Draw
 {
-		internal partial class AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN
+		internal partial class RTubeEndplateDraw
         {
 			/// <summary>
 			/// Clears the canvas first so that each redraw replaces the sketch instead of stacking

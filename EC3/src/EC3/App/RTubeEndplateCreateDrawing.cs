@@ -3,9 +3,9 @@ using System.Windows.Controls;
 using System.Runtime.CompilerServices;
 using EC3.Draw;
 using Profile = BraveRex.OldControls.Profile;
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+namespace EC3.Draw
 {
-    internal partial class AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN
+    internal partial class RTubeEndplateDraw
     {
         /// <summary>
         /// Draws the upper and lower end plates back to back around X0, with the upper column above

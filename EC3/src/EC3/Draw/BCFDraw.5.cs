@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 
 using EC3.Data;
-using GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN;
 using BraveRex.OldControls;
 
 namespace EC3.Draw

@@ -1,4 +1,3 @@
-using GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN;
 using BraveRex.Data;
 using EC3.Data;
 using System;

@@ -1,6 +1,5 @@
 using BraveRex.Data;
 using EC3.Data;
-using GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN;
 
 namespace EC3.Draw {
 	public class ImageGenerator {

@@ -29,7 +29,7 @@ namespace EC3.Draw
     }
 }
 
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+namespace EC3.Draw
 {
     internal abstract partial class ColumnBaseDrawBase
     {

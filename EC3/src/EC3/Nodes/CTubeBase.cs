@@ -4,9 +4,9 @@ using EC3.Data;
 using EC3.Draw;
 using Profile = BraveRex.OldControls.Profile;
 
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+namespace EC3.Draw
 {
-    partial class DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC : ColumnBaseDrawBase
+    partial class CTubeBaseDraw : ColumnBaseDrawBase
     {
         #region Methods
 

@@ -2,9 +2,9 @@ using System.Windows;
 using System.Windows.Media;
 using EC3.Draw;
 
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+namespace EC3.Draw
 {
-    internal partial class KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ
+    internal partial class SpliceDraw
     {
         private void CreateDimms()
         {

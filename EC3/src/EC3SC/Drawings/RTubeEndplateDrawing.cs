@@ -6,9 +6,9 @@ using System.Windows.Shapes;
 using BraveRex;
 using Profile = BraveRex.OldControls.Profile;
 
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+namespace EC3.Draw
 {
-    partial class AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN
+    partial class RTubeEndplateDraw
     {
         private const double ReferenceWidth = 840;
         private const double ReferenceHeight = 300;
@@ -139,7 +139,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         private BraveRex.OldControls.Marks annotation3;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN(Canvas canvas1, Canvas canvas2, Canvas canvas3, Canvas canvas4)
+        public RTubeEndplateDraw(Canvas canvas1, Canvas canvas2, Canvas canvas3, Canvas canvas4)
         {
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1700))
             {

@@ -8,8 +8,8 @@ using EC3;
 using EC3.Data;
 using EC3.Draw;
 
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN {
-	internal partial class DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN : ColumnBaseDrawBase {
+namespace EC3.Draw {
+	internal partial class ColBaseDraw : ColumnBaseDrawBase {
 		/// <summary>
 		/// Casts are unchecked: b must be a Plate and c a SolidColorBrush, or an
 		/// InvalidCastException is thrown.

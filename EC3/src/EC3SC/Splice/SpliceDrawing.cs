@@ -6,9 +6,9 @@ using System.Windows.Controls;
 using EC3;
 using Profile = BraveRex.OldControls.Profile;
 
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
+namespace EC3.Draw
 {
-    internal partial class KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ
+    internal partial class SpliceDraw
     {
         private const double ReferenceWidth = 840;
         private const double ReferenceHeight = 300;
@@ -71,7 +71,7 @@ namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
         private BraveRex.OldControls.Marks drawHelper;
         private BraveRex.OldControls.Marks secondDrawHelper;
 
-        public KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ(Canvas mainView, Canvas secondView, Canvas sideView)
+        public SpliceDraw(Canvas mainView, Canvas secondView, Canvas sideView)
         {
             PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
             unitScale = 1000;

@@ -1,0 +1,620 @@
+using static EC3SC.Accessors.BBClipDrawingAccessors;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using EC3.Data;
+using EC3.Draw;
+using EC3.Properties;
+using Profile = BraveRex.OldControls.Profile;
+
+namespace EC3.Draw
+{
+    internal partial class BBClipDraw
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private PathFigure GOFLGKMLGCHOBDGFDNOGHIBAMMLDODKLEEGN(Point origin, Canvas canvas)
+        {
+            PathFigure figure = null;
+            Point current = default(Point);
+            Point corner = default(Point);
+            LineSegment segment = null;
+            // The whole outline is traced only when this check on 1696 is false; the steps after
+            // this block run either way.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1696))
+            {
+                // Runs before the null check below, so it happens even when no figure is returned.
+                ClearPoints(points1);
+                // With this field null there is nothing to trace, and the caller gets null instead
+                // of a figure.
+                if (profile2 == null)
+                {
+                    return null;
+                }
+                figure = new PathFigure();
+                current = new Point(0d, 0d);
+                segment = new LineSegment();
+                // The start X is half of ilv's value from origin, pushed out by the C offset and
+                // iln's offset, both scaled by the same factor. With origin.X 100, a half-width of
+                // 50, C 10, iln 5 and factor 2, this gives 100 + 50 + 20 + 10 = 180.
+                current.X = origin.X + GetProfileWebThickness(profile2) / 2d;
+                current.X += ike(clipData) * UnitScale;
+                current.X += GetAu(clipData) * UnitScale;
+                SetFigureStartPoint(figure, new Point(current.X, current.Y));
+                // The vertical reference comes from ilw, and the start is placed half of ilj's
+                // value above it.
+                Point upperOrigin = GetProfileInsertionPoint(profile1);
+                current.Y = upperOrigin.Y;
+                current.Y -= GetProfileHeight(profile1) / 2d;
+                // The segment end is stepped back down by ilh's offset. The corner recorded below
+                // is taken before that step, so the two points differ in Y by exactly that scaled
+                // offset.
+                current.Y += GetBu(clipData) * UnitScale;
+                corner = new Point(current.X, current.Y);
+                corner.Y -= GetBu(clipData) * UnitScale;
+                // Corner points are appended in trace order, so anything reading them by index
+                // depends on this sequence.
+                points1.Add(new Point(corner.X, corner.Y));
+                segment = new LineSegment(new Point(current.X, current.Y), true);
+                ((PathSegmentCollection)GetSegments(figure)).Add(segment);
+                // The second corner sits at the segment end, directly below the first one.
+                corner.Y = current.Y;
+                points1.Add(new Point(corner.X, corner.Y));
+                // X jumps back to half of ilv's value for the upper reference, without the C
+                // offset; C is added only to the recorded corner below.
+                current.X = origin.X + GetProfileWebThickness(profile1) / 2d;
+                segment = new LineSegment(new Point(current.X, current.Y), true);
+                ((PathSegmentCollection)GetSegments(figure)).Add(segment);
+                corner.X = current.X + ike(clipData) * UnitScale;
+                corner.Y = current.Y;
+                points1.Add(new Point(corner.X, corner.Y));
+                // The same ilw reference is read again. Here the Y moves half of ilj's value the
+                // other way, then is pulled back by ili's offset, mirroring the upper side.
+                Point lowerOrigin = GetProfileInsertionPoint(profile1);
+                current.Y = lowerOrigin.Y;
+                current.Y += GetProfileHeight(profile1) / 2d;
+                current.Y -= GetBl(clipData) * UnitScale;
+                segment = new LineSegment(new Point(current.X, current.Y), true);
+            }
+            // Adds the segment prepared in the block above, or the default null one when the block
+            // was skipped.
+            AddSegment(GetSegments(figure), segment);
+            // The corner is offset by C from the segment end, matching the upper corner at step
+            // 55.
+            corner.X = current.X + ike(clipData) * UnitScale;
+            corner.Y = current.Y;
+            points1.Add(new Point(corner.X, corner.Y));
+            // X returns to the start position but uses ilm's offset in place of iln's, so this
+            // edge can end at a different X than where the figure began.
+            current.X = origin.X + GetProfileWebThickness(profile2) / 2d;
+            current.X += ike(clipData) * UnitScale;
+            current.X += GetAl(clipData) * UnitScale;
+            segment = new LineSegment(new Point(current.X, current.Y), true);
+            AddSegment(GetSegments(figure), segment);
+            // This corner is recorded at the segment end itself, with no C shift.
+            corner.X = current.X;
+            corner.Y = current.Y;
+            points1.Add(new Point(corner.X, corner.Y));
+            // The outline runs down to a Y taken from the canvas, so the fill reaches that edge
+            // rather than stopping at the beam.
+            current.Y = GetElementHeight(canvas);
+            segment = new LineSegment(new Point(current.X, current.Y), true);
+            AddSegment(GetSegments(figure), segment);
+            // This corner is recorded ili's offset below the point where the line turned, not at
+            // the canvas edge.
+            corner.Y += GetBl(clipData) * UnitScale;
+            points1.Add(new Point(corner.X, corner.Y));
+            // The outline crosses to a canvas-derived X and then climbs to Y 0. Together these
+            // close the shape around the canvas edge; no corners are recorded for them.
+            current.X = GetElementWidth(canvas);
+            segment = new LineSegment(new Point(current.X, current.Y), true);
+            AddSegment(GetSegments(figure), segment);
+            current.Y = 0d;
+            segment = new LineSegment(new Point(current.X, current.Y), true);
+            AddSegment(figure.Segments, segment);
+            // The last segment returns to the start X computed at step 37, so the figure closes
+            // where it began.
+            current.X = origin.X + GetProfileWebThickness(profile2) / 2d;
+            current.X += ike(clipData) * UnitScale;
+            current.X += GetAu(clipData) * UnitScale;
+            segment = new LineSegment(new Point(current.X, current.Y), true);
+            AddSegment(GetSegments(figure), segment);
+            return figure;
+        }
+
+        internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+        {
+            return true;
+        }
+
+        internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Only forwards the cast canvas to DrawManager.UpdateCanvas. A non-Canvas argument throws
+        /// InvalidCastException.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ijv(object b)
+        {
+            DrawManager.UpdateCanvas((Canvas)b);
+        }
+
+        /// <summary>
+        /// Every accessor below casts its object argument directly. Passing the wrong type throws
+        /// InvalidCastException, and passing null throws NullReferenceException.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ijw(object b)
+        {
+            return ((BBClipData)b).BeamMain;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ijx(object b)
+        {
+            return ((ProfileData)b).Height;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ijy(object b)
+        {
+            return ((BBClipData)b).BeamSecond;
+        }
+
+        /// <summary>
+        /// This overload returns the larger of the two values. It shares its name with setters and
+        /// other helpers, so the argument types decide which one is called.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b, double c)
+        {
+            return Math.Max(b, c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, double c)
+        {
+            ((FrameworkElement)b).Height = c;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ijz(object b)
+        {
+            return ((ProfileData)b).Width;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static ClipAngelPlateType ika(object b)
+        {
+            return ((BBClipData)b).ToClipAngelPlate;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ikb(object b)
+        {
+            return ((BBClipData)b).ClipAngle;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void imb(object b, double c)
+        {
+            ((FrameworkElement)b).Width = c;
+        }
+
+        /// <summary>
+        /// Math.Round with an int digit count uses round-half-to-even by default, so 2.5 rounded to
+        /// 0 digits gives 2.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b, int c)
+        {
+            return Math.Round(b, c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ikc(object b)
+        {
+            return ((Panel)b).Children;
+        }
+
+        /// <summary>
+        /// Removes every child from the collection, so anything drawn earlier must be added again.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ikd(object b)
+        {
+            ((UIElementCollection)b).Clear();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+        {
+            return Brushes.Black;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ike(object b)
+        {
+            return ((BBClipData)b).C;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object imp()
+        {
+            return Resources.BBClip_c;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void imc(object b, double value)
+        {
+            ((Dimension)b).TextScale = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Dimension.DimmLocation value)
+        {
+            ((Dimension)b).Location1 = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c)
+        {
+            ((Dimension)b).TextBoxControl = (Control)c;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void imd(object b, double value)
+        {
+            ((Dimension)b).StrockeThickness = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void inm(object b, object c)
+        {
+            ((Dimension)b).Draw((Canvas)c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ikf(object b)
+        {
+            return ((BBClipData)b).Plate1;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ikg(object b)
+        {
+            return ((PlateData)b).Width;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object imq()
+        {
+            return Resources.All_ap;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ikh(object b)
+        {
+            return ((BBClipData)b).Stiffener;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double iki(object b)
+        {
+            return ((PlateData)b).Height;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object imr()
+        {
+            return Resources.BBClip_au;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ims()
+        {
+            return Resources.BBClip_al;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object imt()
+        {
+            return Resources.BBClip_bu;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object imu()
+        {
+            return Resources.BBClip_du;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object imv()
+        {
+            return Resources.BBClip_l;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object imw()
+        {
+            return Resources.BBClip_dl;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ikj(object b)
+        {
+            return ((BBClipData)b).Dl;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ikk(object b)
+        {
+            return ((BBClipData)b).L;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ikl(object b)
+        {
+            return ((BBClipData)b).BoltMain;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ikm(object b)
+        {
+            return ((BoltData)b).DistanceUpper;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ikn(object b)
+        {
+            return ((BoltData)b).DistanceLower;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object iko(object b)
+        {
+            return ((BBClipData)b).BoltSecond;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object imx()
+        {
+            return Brushes.Gray;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static LongLeg ikp(object b)
+        {
+            return ((BBClipData)b).LongLegTo;
+        }
+
+        /// <summary>
+        /// Returns the smaller of the two values.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ima(double b, double c)
+        {
+            return Math.Min(b, c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ikq(object b)
+        {
+            return ((BoltData)b).DistanceSide;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ikr(object b)
+        {
+            return ((BoltData)b).DistanceSideRight;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static ConectType iks(object b)
+        {
+            return ((BBClipData)b).ToMainBeam;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ikt(object b)
+        {
+            return ((ProfileData)b).WebThickness;
+        }
+
+        /// <summary>
+        /// Counts items only when the argument is a List&lt;double&gt;; other list types fail the
+        /// cast.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int iku(object b)
+        {
+            return ((List<double>)b).Count;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ikv(object b)
+        {
+            return ((BoltData)b).BoltDiameter;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ikw(object b)
+        {
+            return ((BoltData)b).Diameter;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ikx(object b)
+        {
+            return ((BoltData)b).HeadDiameter;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ime(object b, double value)
+        {
+            ((Boltmap)b).HeadDiam = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Boltmap.ViewType value)
+        {
+            ((Boltmap)b).View = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void imf(object b, double value)
+        {
+            ((Boltmap)b).Length = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void imh(object b, double value)
+        {
+            ((Boltmap)b).StrockeThickness = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void inn(object b, object c)
+        {
+            ((Boltmap)b).Draw((Canvas)c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool iky(object b)
+        {
+            return ((BBClipData)b).TwoSideClip;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object imy()
+        {
+            return Resources.All_d1l;
+        }
+
+        /// <summary>
+        /// Works for any CollectionBase-derived collection.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int ikz(object b)
+        {
+            return ((CollectionBase)b).Count;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object imz()
+        {
+            return Resources.All_abc1;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ina()
+        {
+            return Resources.All_d1u;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Dimension.Location value)
+        {
+            ((Dimension)b).TextLocation = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object inb()
+        {
+            return Resources.All_d2l;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Point ps, Point pe, double th, object b)
+        {
+            return Utils.AddLine(ps, pe, th, (SolidColorBrush)b);
+        }
+
+        /// <summary>
+        /// Returns the index at which the element was added to the collection.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int ino(object b, object c)
+        {
+            return ((UIElementCollection)b).Add((UIElement)c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ila(object b)
+        {
+            return ((Profile)b).Length;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ilb(object b)
+        {
+            return ((Plate)b).Thick;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object inc()
+        {
+            return Resources.BBClip_am;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void imi(object b, double c)
+        {
+            ((BraveRex.OldControls.Marks)b).TextScale = c;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void imj(object b, double c)
+        {
+            ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void inp(object b, object c)
+        {
+            ((BraveRex.OldControls.Marks)b).TextBoxControl = (Control)c;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void inq(object b, object c)
+        {
+            ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static ConectType ilc(object b)
+        {
+            return ((BBClipData)b).ToSecondBeam;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ild(object b)
+        {
+            return ((PlateData)b).Thickness;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ile(object b)
+        {
+            return ((BoltData)b).HeadHeight;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void imk(object b, double value)
+        {
+            ((Boltmap)b).HeadHeight = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ind()
+        {
+            return Resources.All_abc2;
+        }
+    }
+}

@@ -1,0 +1,414 @@
+using BraveRex;
+using EC3;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using Point = System.Windows.Point;
+using BraveRex.Data;
+using EC3.Draw;
+using EC3.Data;
+using System.Runtime.CompilerServices;
+
+namespace EC3.Draw
+{
+    partial class ColBaseDraw : ColumnBaseDrawBase
+    {
+        #region Functions
+
+        #region Draw
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void DrawSectionStiffeners(Canvas b)
+        {
+            double webLength;
+            double sideLength;
+            double flangeLength;
+            double webDepth;
+            double sideDepth;
+            double flangeDepth;
+            double sideOffset;
+            Point insert;
+
+            // When this check is true nothing is drawn, and none of the stiffener plate fields are
+            // reset on this path.
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1212))
+            {
+                return;
+            }
+
+            // Every length and depth here is multiplied by the same factor, so all plates share
+            // one drawing scale. Any new dimension added below must use that factor too.
+            webLength = GetEndPlate1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            // The side length is the end plate height minus twice the ggx value. For example, a
+            // height of 400, a ggx value of 10 and a factor of 0.5 give 400*0.5 - 2*10*0.5 = 190.
+            sideLength = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - 2 * GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            flangeLength = GetEndPlate2(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            webDepth = GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            sideDepth = GetStiffenerThickness(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            flangeDepth = GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            // This stays 0 unless side stiffeners are drawn. The flange stiffeners then sit
+            // directly against PathPoints[0] and PathPoints[1] rather than being pushed out.
+            sideOffset = 0;
+
+            // When side stiffeners are present, the flange stiffeners are shortened by the side
+            // stiffener depth so the total outward reach stays the same.
+            if (IsStiffenerPresent(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
+            {
+                flangeLength -= GetStiffenerThickness(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            }
+            // The lengths above do not read this field, but everything below reads its PathPoints,
+            // so the null check must come before any plate is placed.
+            if (HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC == null)
+            {
+                return;
+            }
+
+            // Side stiffeners
+            if (IsStiffenerPresent(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
+            {
+                // The left side stiffener is centred half its depth outside PathPoints[0].X, so
+                // its inner face touches that point.
+                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X - sideDepth / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + CTubeBaseDraw.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2);
+                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, sideLength, sideDepth, Plate.PlateType.Rectangle);
+                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA.FillColor = Brushes.Black;
+                SetPlateView(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, Plate.ViewType.Top);
+                SetPlateScaleTransOrigin(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, GetInsertPoint(this));
+                SetPlateStrokeThickness(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, b);
+
+                // This mirrors the left plate. It sits half a depth outside PathPoints[1].X, but
+                // it takes Y from PathPoints[0] so both side plates are at the same height.
+                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[1].X + sideDepth / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + CTubeBaseDraw.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2);
+                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, sideLength, sideDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Brushes.Black);
+                SetPlateView(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Plate.ViewType.Top);
+                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA.ScaleTransOrigin = GetInsertPoint(this);
+                SetPlateStrokeThickness(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, b);
+
+                // The flange stiffeners below shift outward by this amount so they do not overlap
+                // the side stiffeners.
+                sideOffset = sideDepth;
+            }
+            else
+            {
+                // The fields are cleared so that plates from an earlier draw are not left over
+                // when this stiffener type is absent.
+                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = null;
+                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = null;
+            }
+
+            // Web stiffeners
+            if (IsStiffenerPresent(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners))
+            {
+                // The first web stiffener is centred on X at half the ghf value from
+                // PathPoints[0]. It sits half its length above PathPoints[0].Y, so it ends at that
+                // edge.
+                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X + GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y - webLength / 2);
+                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP = new Plate(insert, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, webLength, webDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, Brushes.Black);
+                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.View = Plate.ViewType.Top;
+                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.ScaleTransOrigin = GetInsertPoint(this);
+                SetPlateStrokeThickness(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, b);
+
+                // The second web stiffener starts at the opposite edge, the height of that same
+                // object past PathPoints[0].Y, and extends outward by the same rule.
+                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X + GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Height + webLength / 2);
+                OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN = new Plate(insert, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, webLength, webDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Brushes.Black);
+                SetPlateView(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Plate.ViewType.Top);
+                SetPlateScaleTransOrigin(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, GetInsertPoint(this));
+                SetPlateStrokeThickness(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, b);
+            }
+            else
+            {
+                // These are cleared for the same reason as the side plates: no stale web
+                // stiffeners are kept.
+                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP = null;
+                OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN = null;
+            }
+
+            // Flange stiffeners
+            if (IsStiffenerPresent(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
+            {
+                // The first flange stiffener lies to the left of PathPoints[0].X, beyond any side
+                // stiffener. Its centre is offset half a flange depth in Y.
+                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X - sideOffset - flangeLength / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + flangeDepth / 2);
+                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP.FillColor = Brushes.Black;
+                SetPlateView(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, Plate.ViewType.Top);
+                // Each flange stiffener is turned 90 degrees, so its length and depth are swapped
+                // on the canvas compared with how they are passed to the Plate.
+                SetPlateRotationAngle(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, 90.0);
+                SetPlateScaleTransOrigin(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, InsertPoint);
+                SetPlateStrokeThickness(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP.Draw(b);
+
+                // This moves down to the far edge and keeps the plate inside it by one flange
+                // depth. For example, a ghe value of 200 and a depth of 10 move it by 190.
+                insert.Y += CTubeBaseDraw.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) - flangeDepth;
+                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG.FillColor = Brushes.Black;
+                SetPlateView(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, Plate.ViewType.Top);
+                SetPlateRotationAngle(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, 90.0);
+                SetPlateScaleTransOrigin(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, GetInsertPoint(this));
+                SetPlateStrokeThickness(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, b);
+
+                // This jumps across to the right-hand side. If X0 is PathPoints[0].X, the left
+                // centre X0 - s - L/2 moves to X0 + ghf + s + L/2, which mirrors it about X0 +
+                // ghf/2. For example, with ghf 100, L 80 and s 10 the shift is 100 + 80 + 20 =
+                // 200.
+                insert.X += GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) + flangeLength + sideOffset * 2;
+                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Brushes.Black);
+                SetPlateView(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Plate.ViewType.Top);
+                SetPlateRotationAngle(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, 90.0);
+                SetPlateScaleTransOrigin(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, GetInsertPoint(this));
+                SetPlateStrokeThickness(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP.Draw(b);
+
+                // This moves back up by the same amount as before, so the fourth plate takes the
+                // remaining corner: right side, first edge.
+                insert.Y -= CTubeBaseDraw.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) - flangeDepth;
+                CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Brushes.Black);
+                SetPlateView(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Plate.ViewType.Top);
+                SetPlateRotationAngle(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, 90.0);
+                SetPlateScaleTransOrigin(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, GetInsertPoint(this));
+                SetPlateStrokeThickness(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                DrawPlate(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, b);
+            }
+            else
+            {
+                // All four flange plate fields are cleared together. They are only ever set as a
+                // group.
+                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP = null;
+                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG = null;
+                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP = null;
+                CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG = null;
+            }
+        }
+        #endregion
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitializeRuntime()
+        {
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+        }
+
+        internal static bool AlwaysTrue()
+        {
+            return true;
+        }
+
+        internal static bool AlwaysFalse()
+        {
+            return false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool GetIsWedgePresent(object b)
+        {
+            // The cast throws InvalidCastException when the argument is not ColBaseParentData, and
+            // reading the property throws NullReferenceException when the argument is null. The
+            // other accessors below behave the same way for their own types.
+            return ((ColBaseParentData)b).IsWedgePresent;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetWedgeSection(object b)
+        {
+            return ((ColBaseParentData)b).WedgeSection;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetSectionType(object b)
+        {
+            return ((Section)b).Type;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetSectionH(object b)
+        {
+            return ((Section)b).H;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ToDouble(object b)
+        {
+            // This uses DataCell's explicit conversion to double, so the argument must be a
+            // DataCell and not an already boxed double.
+            return (double)(DataCell)b;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetWedgeLength(object b)
+        {
+            return ((ColBaseParentData)b).WedgeLength;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetAnchorBolts(object b)
+        {
+            return ((ColBaseParentData)b).AnchorBolts;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetAnchorBoltHeight(object b)
+        {
+            return ((AnchorBoltData)b).Height;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double Maximum(double b, double c)
+        {
+            // Math.Max returns NaN if either argument is NaN.
+            return Math.Max(b, c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetWebStiffeners(object b)
+        {
+            return ((ColBaseParentData)b).WebStiffeners;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetStiffenerHeight(object b)
+        {
+            return ((StiffenerData)b).Height;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetPlateThickness(object b)
+        {
+            return ((PlateData)b).Thickness;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetEndPlate(object b)
+        {
+            return ((ColBaseParentData)b).EndPlate;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetPlateHeight(object b)
+        {
+            return ((PlateData)b).Height;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetHeight(object b, double c)
+        {
+            ((FrameworkElement)b).Height = c;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetFoundPlate(object b)
+        {
+            return ((ColBaseParentData)b).FoundPlate;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetBoxThickness(object b)
+        {
+            return ((BoxData)b).Thickness;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetBoxHeight(object b)
+        {
+            return ((BoxData)b).Height;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetColumn(object b)
+        {
+            return ((ColBaseParentData)b).Column;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetProfileHeight(object b)
+        {
+            return ((ProfileData)b).Height;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetWedge(object b)
+        {
+            return ((ColBaseParentData)b).Wedge;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetPlateWidth(object b)
+        {
+            return ((PlateData)b).Width;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetWidth(object b, double c)
+        {
+            ((FrameworkElement)b).Width = c;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetBoxWidth(object b)
+        {
+            return ((BoxData)b).Width;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetHeight(object b)
+        {
+            return ((FrameworkElement)b).Height;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double RoundTo(double b, int c)
+        {
+            // Math.Round with only a digit count rounds midpoints to even. For example, 0.125 with
+            // 2 digits gives 0.12 and 2.5 with 0 digits gives 2.
+            return Math.Round(b, c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double GetWidth(object b)
+        {
+            return ((FrameworkElement)b).Width;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetChildren(object b)
+        {
+            return ((Panel)b).Children;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ClearChildren(object b)
+        {
+            ((UIElementCollection)b).Clear();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetBlackBrush()
+        {
+            return Brushes.Black;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CallDrawColumn(object b, object c, bool d, object e)
+        {
+            ((ColBaseDraw)b).DrawColumn((Canvas)c, d, (SolidColorBrush)e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CallDrawSection(object b, object c, object d)
+        {
+            ((ColBaseDraw)b).DrawSection((Canvas)c, (SolidColorBrush)d);
+        }
+
+        #endregion
+    }
+}

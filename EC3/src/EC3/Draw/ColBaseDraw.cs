@@ -1,0 +1,260 @@
+#pragma warning disable 1591
+
+namespace EC3.Draw
+{
+    using System.Windows;
+    using EC3.Data;
+
+    internal partial class ColBaseDraw : ColumnBaseDrawBase
+    {
+        protected const double JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN = 1000;
+        protected EC3.Data.ColBaseData BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA;
+        protected Point DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI;
+        protected Point BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK;
+        protected Point KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC;
+        protected Point NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP;
+
+        protected double ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
+        protected double IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
+        protected double OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
+        protected double CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ;
+        protected double NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
+        protected double LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
+        protected double BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE;
+
+        protected EC3.Draw.Plate AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE;
+        protected EC3.Draw.Plate BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ;
+        protected EC3.Draw.Plate IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD;
+        protected EC3.Draw.Plate HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP;
+        protected EC3.Draw.Plate OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN;
+        protected EC3.Draw.Plate IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP;
+        protected EC3.Draw.Plate CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG;
+        protected EC3.Draw.Plate CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG;
+        protected EC3.Draw.Plate CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP;
+        protected EC3.Draw.Plate LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA;
+        protected EC3.Draw.Plate FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA;
+        protected EC3.Draw.Plate JFHEFLFGGNEFLJIFGIPHGKHLFOAPKINHNNFA;
+        protected EC3.Draw.Plate MAALJGKJAHGIOJPLEBGKAKIFCANFHKHGBCHN;
+        protected EC3.Draw.Plate GFNLNCDIPHJBMGCODGOFDOKLEAPBLPKGMKBH;
+        protected EC3.Draw.Plate BAJAHMPAIJCPGJHJPALEOFEHFCKOMBHNMIAE;
+        protected EC3.Draw.Plate KLGFNEDKELADOKPHDPKDHPCDHKEGCBBLOJEA;
+
+        protected BraveRex.OldControls.Profile OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM;
+        protected BraveRex.OldControls.Profile MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI;
+        protected BraveRex.OldControls.Profile BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG;
+        protected BraveRex.OldControls.Profile HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC;
+
+        protected EC3.Draw.Dimension HHPMAPPMDBAHCBPNMDLFGDHOPLKHBCDKNKAO;
+        protected EC3.Draw.Dimension POFIIPMPNEEEEDOIOJCLEGHOGDEHEMCHNJEF;
+        protected EC3.Draw.Dimension BCOPAHFPEMJHFCBEIEGEKODEHDJIKMNLCODG;
+        protected EC3.Draw.Dimension CDPGILAPBLJFODPNFEFEFABDPONCFAAFOCAD;
+        protected EC3.Draw.Dimension HMBDOFHNIFDPFJPKFOBLLJEOADILPBLMMAHC;
+        protected EC3.Draw.Dimension IJMALECAIKDKFFPJDHGJANIMDHBCALHEIJNA;
+        protected EC3.Draw.Dimension GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK;
+        protected EC3.Draw.Dimension HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC;
+        protected EC3.Draw.Dimension LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB;
+        protected EC3.Draw.Dimension DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA;
+        protected EC3.Draw.Dimension CEPPBHLKKEEPEDBKOOKHMOJHMGEIEOFKLNLK;
+        protected EC3.Draw.Dimension FKKJJJEDBNLPAJBNLLEDHFMNDINFOOOJAFLP;
+        protected EC3.Draw.Dimension ACNFDADFGOFKEKDPKJMEGGHCADJOPPJHEMHA;
+        protected EC3.Draw.Dimension ENIEKAGNEFICNBJEAEAEBBEBMICMLGKDKGCA;
+        protected EC3.Draw.Dimension HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP;
+        protected EC3.Draw.Dimension DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP;
+        protected EC3.Draw.Dimension BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN;
+        protected EC3.Draw.Dimension KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE;
+        protected EC3.Draw.Dimension KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB;
+        protected EC3.Draw.Dimension GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO;
+        protected EC3.Draw.Dimension FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH;
+
+        protected BraveRex.OldControls.Marks GNGHKNJKGJGHHBFBNIMCEEEDDKNGOEODGDLA;
+        protected BraveRex.OldControls.Marks EOOGFCMCMICMOGEJFBKOMOCMBOCBHBCHBPJA;
+        protected BraveRex.OldControls.Marks EGAJIBFDKAFAKOANLBFKPFMFIKCJPLPPIDBP;
+        protected BraveRex.OldControls.Marks DKIKNOCILPBBDEJLEEIHMFLEABNJLEPGJFAC;
+        protected BraveRex.OldControls.Marks LNNFABFPDJKDLCKGLOCONKALKOOGLPLINHDC;
+
+        protected System.Windows.Shapes.Line PEBLKFFNHOEEONCBHCGIDFCKNPFPJDLBNNIN;
+        protected System.Windows.Shapes.Line EOAKBHCPLOPFCPABGEBCNIHLJLIBDKNBKBKN;
+        protected System.Windows.Shapes.Line CFOGIIJPBAMAGEJONOJAPFLMINBNOHGBCADE;
+        protected System.Windows.Shapes.Line JJOILBNBBKFHDJHFIHAHCPLPGCKKJMMFFMBE;
+        protected System.Windows.Shapes.Line JJHFOIHIEFBEOCOBAJKOFDNAPBONINDLLIPA;
+        protected System.Collections.Generic.List<System.Windows.Shapes.Line> HABKHBMCEMBLBOHOAJMFGEHELBKEPMKJADNL;
+
+        private double DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP;
+        private double HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB;
+        private double OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB;
+        private double CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD;
+
+        public ColBaseDraw(System.Windows.Controls.Canvas geometry, System.Windows.Controls.Canvas stiffeners, System.Windows.Controls.Canvas connectors, System.Windows.Controls.Canvas foundation, System.Windows.Controls.Canvas forces)
+            : base(geometry, stiffeners, connectors, foundation, forces)
+        {
+        }
+
+        protected override System.Windows.Point InsertPoint
+        {
+            get
+            {
+                return new System.Windows.Point(DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.Y);
+            }
+        }
+
+        public override void ApplyEdata(
+            EC3.Data.ColBaseParentData colBaseParentData, EC3.Data.ForcesApply forcesApply)
+        {
+            // The data is cast once and kept in a field. When the cast fails, the method returns
+            // before the base call, so a parent data of any other type leaves the drawing
+            // untouched.
+            BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA = colBaseParentData as EC3.Data.ColBaseData;
+
+            if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA is null)
+            {
+                return;
+            }
+
+            // The base call runs only after the field is set, so any work it triggers sees the
+            // current data.
+            base.ApplyEdata(colBaseParentData, forcesApply);
+        }
+
+        protected override void PrepareDrawing()
+        {
+            double planHeight, totalHeight, height, sideWidth, width, offset;
+
+            // When this check succeeds, the method returns before any field is written, so the
+            // sizes, insertion points and scale factors keep their values from the previous run.
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1172))
+            {
+                return;
+            }
+
+            if (GetIsWedgePresent((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            {
+                // The section value is taken from the selected section only when a selection
+                // exists and both of its type tests pass. In every other case the fallback on the
+                // data object is used.
+                if (GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) != null
+                    && (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected != null
+                    && (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected.Type >= 1 & GetSectionType((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected) <= 4))
+                {
+                    BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = (double)ToDouble(GetSectionH((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected));
+                }
+                else
+                {
+                    BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = GetWedgeLength((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
+                }
+            }
+
+            // The working totals start at zero on each run, so nothing carries over from a
+            // previous layout. The first 50 is a fixed top margin.
+            planHeight = 0;
+            totalHeight = 0;
+            height = 0;
+            height += 50;
+
+            if (GetIsWedgePresent((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            {
+                height += Maximum(BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE, GetAnchorBoltHeight(GetAnchorBolts((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            }
+            else
+            {
+                height += GetAnchorBoltHeight(GetAnchorBolts((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            }
+
+            // Each term from the data is multiplied by the 1000 factor before a fixed margin is
+            // added. For example, a data value of 0.3 gives 300, and that term is then compared
+            // with 200.
+            height += Maximum(200d, GetStiffenerHeight(GetWebStiffeners((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+            height += GetPlateThickness((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+
+            // This stores the front canvas height. The three canvases set just below all use this
+            // value, so it must be computed before them. The side canvas uses sideWidth instead.
+            IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF = Maximum(height, GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 100) + 100;
+
+            // Both thickness terms are tripled before they are compared with the plate height, and
+            // 100 is then added as a margin.
+            sideWidth = Maximum(GetStiffenerHeight(GetWebStiffeners((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3 + GetPlateThickness(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3, ((EC3.Data.PlateData)GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+            sideWidth += 100;
+
+            SetHeight((object)firstCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
+            SetHeight((object)secondCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
+            SetHeight((object)fifthCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
+            SetHeight((object)fourthCanvas, sideWidth);
+
+            // The height keeps growing after the canvas heights have been stored, so these extra
+            // terms affect only planHeight and totalHeight and not the canvases set above.
+            height += GetBoxThickness(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            height += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Tg * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            planHeight += Maximum(height, GetBoxHeight(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 150);
+            totalHeight += Maximum(planHeight, GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 150);
+            SetHeight((object)thirdCanvas, totalHeight + 100);
+
+            width = 0;
+            offset = 0;
+
+            // This value holds the widest of three section values, scaled by 1000. The total
+            // width, the horizontal insertion point and the plan offsets all build on it, so it
+            // must be set before them.
+            HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB = Maximum(Maximum(GetProfileHeight(GetColumn((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), GetProfileHeight(GetWedge((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))), GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+
+            // Width is built from left to right: a 100 margin, the widest section, another 100
+            // margin with the plate term, then the column term and a final 100 margin.
+            width += 100;
+            width += HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB;
+            width += 100 + Maximum(GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), ((EC3.Data.PlateData)GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            // The offset is captured before the column term is added. It therefore marks the left
+            // edge of the column region, and half of that column term is added to it further down.
+            offset = width;
+            width += Maximum(GetProfileHeight((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            width += 100;
+
+            // One width is shared by all four canvases, so every view panel has the same
+            // horizontal size.
+            ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP = width;
+            firstCanvas.Width = ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
+            SetWidth((object)secondCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
+            fifthCanvas.Width = ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
+            SetWidth((object)fourthCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
+
+            // planHeight is reused here for a new total. Its earlier value is overwritten, and the
+            // partial sum after the first two terms is saved separately before the last term is
+            // added.
+            planHeight = Maximum(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB, GetBoxWidth(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+            planHeight += 100 + Maximum(GetPlateHeight((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB = planHeight;
+            planHeight += Maximum(Maximum(GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))), GetBoxWidth(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 100;
+            SetWidth((object)thirdCanvas, planHeight);
+            // The horizontal insertion point is the widest section plus 150.
+            DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP = HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 150;
+
+            // Adding half of the column term places the second view's X at the centre of the
+            // column region.
+            offset += Maximum(GetProfileHeight((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2;
+            // Half of the larger of the foundation plate width and the plate term is added, so the
+            // saved value marks the middle of the wider of the two.
+            OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB += System.Math.Max(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FoundPlate.Width, GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2;
+            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Maximum(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 50, GetBoxWidth(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2 + 150);
+
+            // Both views on the front canvas are centred vertically at half of the front canvas
+            // height.
+            DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI =
+                new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
+            BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK =
+                new Point(offset, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
+            // The third point sits 50 to the right of the first one. Its Y is half of the height
+            // read back from the canvas that was just sized.
+            KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC =
+                new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP + 50, GetHeight((object)thirdCanvas) / 2);
+            NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP =
+                new Point(offset, GetHeight((object)thirdCanvas) / 2);
+
+            // For each canvas, its width and height are each divided by a panel dimension and
+            // rounded to 2 decimals. This field keeps the larger of the two ratios. For example,
+            // 1200/600 = 2.00 and 900/600 = 1.50, so the result is 2.00.
+            OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB = System.Math.Max(System.Math.Round(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), RoundTo(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
+            LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = Maximum(RoundTo(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), RoundTo(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
+            // The side canvas ratios are taken from that canvas's own dimensions as read back, and
+            // not from the shared width.
+            CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ = Maximum(RoundTo(GetWidth((object)fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight((object)fourthCanvas) / ReferenceHeight, 2));
+            NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG = System.Math.Max(RoundTo(GetWidth((object)fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight((object)fourthCanvas) / ReferenceHeight, 2));
+        }
+    }
+}

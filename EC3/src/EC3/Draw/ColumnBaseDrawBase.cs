@@ -1,0 +1,319 @@
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace EC3.Draw
+{
+    internal abstract partial class ColumnBaseDrawBase
+    {
+        /// <summary>
+        /// Shared state for the view drawers; subclasses fill the canvases and data in
+        /// PrepareDrawing before any view is drawn.
+        /// </summary>
+        protected EC3.Draw.Boltmap boltmap;
+        protected EC3.Data.ForcesApply forces;
+        protected System.Windows.Controls.Canvas firstCanvas;
+        protected System.Windows.Controls.Canvas secondCanvas;
+        protected System.Windows.Controls.Canvas thirdCanvas;
+        protected System.Windows.Controls.Canvas fourthCanvas;
+        protected System.Windows.Controls.Canvas fifthCanvas;
+        /// <summary>
+        /// Fixed reference size of 840 by 300 that view sizes can be measured against.
+        /// </summary>
+        protected const double ReferenceWidth = 840.0;
+        protected const double ReferenceHeight = 300.0;
+        protected bool drawFlag;
+
+        protected abstract Point InsertPoint { get; }
+
+        protected abstract void PrepareDrawing();
+
+        protected abstract void DrawFirstView();
+
+        protected abstract void DrawSecondView();
+
+        protected abstract void DrawThirdView();
+
+        protected abstract void DrawFourthView();
+
+        protected abstract void DrawFifthView();
+
+        /// <summary>
+        /// The two bools select drawing options; the last three doubles carry the x offset, y
+        /// offset and length multiplier.
+        /// </summary>
+        protected abstract void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5, double p6);
+
+        protected abstract void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5);
+
+        protected abstract void DrawSection(System.Windows.Controls.Canvas p0, System.Windows.Media.SolidColorBrush p1, double p2, double p3, double p4);
+
+        protected abstract void DrawStif(Point p0, double p1, int p2, ref EC3.Draw.Plate p3, System.Windows.Controls.Canvas p4, SolidColorBrush p5);
+
+        protected abstract void DrawSectionStiffeners(System.Windows.Controls.Canvas p0);
+
+        /// <summary>
+        /// The first argument is not stored or used here; only the forces are kept for the views.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void ApplyEdata(EC3.Data.ColBaseParentData b, EC3.Data.ForcesApply c)
+        {
+
+            this.forces = c;
+
+            // Must run first, because the view drawers depend on what it sets up.
+            InvokePrepareDrawing(this);
+
+            InvokeDrawFirstView(this);
+            InvokeDrawSecondView(this);
+            InvokeDrawThirdView(this);
+            InvokeDrawFourthView(this);
+
+            // The fifth view is called directly, while views one to four go through the static
+            // invoke helpers; the effect is the same virtual call.
+            DrawFifthView();
+
+            // Canvases are refreshed only after every view has drawn, so a view throwing leaves
+            // all canvases unrefreshed.
+            UpdateCanvas(firstCanvas);
+            UpdateCanvas(secondCanvas);
+            UpdateCanvas(thirdCanvas);
+            UpdateCanvas(fourthCanvas);
+            UpdateCanvas(fifthCanvas);
+        }
+
+        /// <summary>
+        /// Draws at the origin with no offset and a length multiplier of 1.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+protected virtual void DrawColumn(Canvas b, bool c, SolidColorBrush d) {
+            var drawBase = this;
+            var canvas = b;
+            var flag = c;
+            var solidColorBrush = d;
+            double offsetX = 0;
+            double offsetY = 0;
+            double lengthMultiplier = 1;
+            InvokeDrawColumn(
+                (object)drawBase,
+                (object)canvas,
+                flag,
+                (object)solidColorBrush,
+                offsetX,
+                offsetY,
+                lengthMultiplier);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+protected virtual void DrawColumn(Canvas b, bool c, SolidColorBrush d, double e, double g, double h) {
+            var canvas = b;
+            var flag = c;
+            var brush = d;
+            double num1 = e;
+            double num2 = g;
+            double lengthMultiplier = h;
+            // Passes false for the second drawing option.
+            DrawColumn(canvas, flag, false, brush, num1, num2, lengthMultiplier);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+protected virtual void DrawSection(Canvas b, SolidColorBrush c) {
+            // Draws at the origin with a scale of 1.
+            double num1 = 0;
+            double num2 = 0;
+            InvokeDrawSection(this, (object)b, (object)c, num1, num2, 1d);
+        }
+
+        /// <summary>
+        /// Empty by default; subclasses override it to add extra drawing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+protected virtual void DrawAdditional(EC3.Data.ColBaseParentData b, Point c, Canvas d, double e)
+        {
+        }
+
+        /// <summary>
+        /// The local is always 0, so this always passes false and measures the line from the
+        /// plate's Height.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+protected void DrawPlateLine(EC3.Draw.Plate b, Canvas c, double d) {
+            var plate = b;
+            var canvas = c;
+            double num = d;
+            int num1 = 0;
+            this.DrawPlateLine(plate, canvas, num1 > 0, num);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+protected void DrawPlateLine(EC3.Draw.Plate b, Canvas c, bool d, double e) {
+            var plate = b;
+            var canvas = c;
+            bool flag = d;
+            double num = e;
+            // Draws nothing unless this check passes.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1168))
+                return;
+            // Named halfLength because the line spans from minus to plus this value times the
+            // scale, so it is twice the length times the scale. For example, a height of 100 with
+            // a scale of 0.5 draws a line 100 long, centred on the insertion point.
+            double halfLength = GetPlateHeight(plate);
+            if (flag)
+                halfLength = GetPlateWidth(plate);
+            Point insertionPoint = GetPlateInsertionPoint(plate);
+            double x1 = insertionPoint.X - halfLength * num;
+            Point insertionPoint1 = GetPlateInsertionPoint(plate);
+            // Both ends sit half the plate thickness above the insertion point, so the line marks
+            // the top face of the plate.
+            Point point1 = new Point(x1, insertionPoint1.Y - GetPlateThick(plate) / 2.0);
+            Point insertionPoint2 = GetPlateInsertionPoint(plate);
+            double x2 = insertionPoint2.X + halfLength * num;
+            Point insertionPoint3 = GetPlateInsertionPoint(plate);
+            Point point2 = new Point(x2, insertionPoint3.Y - GetPlateThick(plate) / 2.0);
+            BraveRex.OldControls.Marks shape = new BraveRex.OldControls.Marks(point1, point2, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14720), (BraveRex.OldControls.Marks.Position)1);
+            DrawShape(shape, canvas);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+protected void DrawPlatePoint(EC3.Draw.Plate b, Canvas c, double d) {
+            var plate = b;
+            var canvas = c;
+            double num = d;
+            Point insertionPoint1 = GetPlateInsertionPoint(plate);
+            double x = insertionPoint1.X;
+            Point insertionPoint2 = GetPlateInsertionPoint(plate);
+            // The point is placed one scaled plate height above the insertion point. For example,
+            // a height of 200 at a scale of 0.1 gives a point 20 above it.
+            double y = insertionPoint2.Y - plate.Height * num;
+            BraveRex.OldControls.Marks shape = new BraveRex.OldControls.Marks(new Point(x, y), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14726));
+            DrawShape((object)shape, (object)canvas);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+protected ColumnBaseDrawBase() {
+            InitializeRuntime();
+            gep(this);
+        }
+
+        /// <summary>
+        /// The canvases of the five input pages, in the order the draw manager hands them over:
+        /// geometry, stiffeners, connectors, foundation and forces. The views draw them as the
+        /// layout sizes them: the first view the geometry, the second the connectors (elevation
+        /// height), the third the foundation (foundation plate and grout), the fourth the
+        /// stiffeners (three times scale), the fifth the forces.
+        /// </summary>
+        protected ColumnBaseDrawBase(Canvas geometry, Canvas stiffeners, Canvas connectors, Canvas foundation, Canvas forces)
+            : this()
+        {
+            firstCanvas = geometry;
+            secondCanvas = connectors;
+            thirdCanvas = foundation;
+            fourthCanvas = stiffeners;
+            fifthCanvas = forces;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        void InvokePrepareDrawing(object b)
+        {
+            ((ColumnBaseDrawBase)b).PrepareDrawing();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        void InvokeDrawFirstView(object b)
+        {
+            ((ColumnBaseDrawBase)b).DrawFirstView();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        void InvokeDrawSecondView(object b)
+        {
+            ((ColumnBaseDrawBase)b).DrawSecondView();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        void InvokeDrawThirdView(object b)
+        {
+            ((ColumnBaseDrawBase)b).DrawThirdView();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        void InvokeDrawFourthView(object b)
+        {
+            ((ColumnBaseDrawBase)b).DrawFourthView();
+        }
+
+        /// <summary>
+        /// The argument must be a Canvas; the refresh itself is delegated to DrawManager.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        void UpdateCanvas(object b)
+        {
+            EC3.Draw.DrawManager.UpdateCanvas((System.Windows.Controls.Canvas)b);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        void InvokeDrawColumn(object b, object c, bool d, object e, double g, double h, double i)
+        {
+            ((ColumnBaseDrawBase)b).DrawColumn((System.Windows.Controls.Canvas)c, d, (System.Windows.Media.SolidColorBrush)e, g, h, i);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        void InvokeDrawSection(object b, object c, object d, double e, double g, double h)
+        {
+            ((ColumnBaseDrawBase)b).DrawSection((System.Windows.Controls.Canvas)c, (System.Windows.Media.SolidColorBrush)d, e, g, h);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        double GetPlateHeight(object b)
+        {
+            return ((EC3.Draw.Plate)b).Height;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        double GetPlateWidth(object b)
+        {
+            return ((EC3.Draw.Plate)b).Width;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        Point GetPlateInsertionPoint(object b)
+        {
+            return ((EC3.Draw.Plate)b).InsertionPoint;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        double GetPlateThick(object b)
+        {
+            return ((EC3.Draw.Plate)b).Thick;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        void DrawShape(object b, object c)
+        {
+            ((BraveRex.OldControls.Marks)b).Draw((System.Windows.Controls.Canvas)c);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+internal static
+        void InitializeRuntime()
+        {
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+        }
+
+
+    }
+}

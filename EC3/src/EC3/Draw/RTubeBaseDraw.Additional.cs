@@ -1,0 +1,592 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows;
+using System.Windows.Media.Effects;
+using System.Windows.Media.Animation;
+using System.Windows.Shapes;
+using System.Windows.Media;
+using EC3.Draw;
+using EC3;
+using EC3.Data;
+using Profile = BraveRex.OldControls.Profile;
+
+namespace EC3.Draw
+{
+    using Shape = System.Windows.Shapes.Shape;
+
+    internal partial class RTubeBaseDraw : ColumnBaseDrawBase
+    {
+        protected override void DrawAdditional(ColBaseParentData data, Point origin, Canvas canvas, double scale)
+        {
+            // Does nothing when the flag for id 1308 on the shown static object is set, so no weld
+            // outline is added to the canvas.
+            if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1308))
+                return;
+            // A copy of the origin, so the corners worked out below are offset from the centre and
+            // the caller's origin is not used again.
+            Point center = new Point(origin.X, origin.Y);
+            // Column profile height and width, in model units, turned into canvas units by the
+            // drawing scale.
+            double height = gqj(gqi(data)) * scale;
+            double width = GetProfileDataWidth(gqi(data)) * scale;
+            // The outline grows by the value from gsd on each side, so it is added twice to each
+            // dimension. Example: a 300 by 150 profile with 10 at scale 0.5 gives 160 by 85.
+            height += GetWeldThickWeb(data) * 2 * scale;
+            width += GetWeldThickWeb(data) * 2 * scale;
+            // A WPF Rectangle sized to the grown profile, so its edge lies beyond the section
+            // outline.
+            Rectangle weld = new Rectangle();
+            // This overload sets the element's Height.
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weld, height);
+            weld.Width = width;
+            // The Margin puts the top-left corner half a width left of and half a height above the
+            // centre, so the rectangle is centred on the origin. This placement assumes the canvas
+            // lays the child out by its margin with no Canvas.Left or Canvas.Top set.
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weld, new Thickness(center.X - width / 2, center.Y - height / 2, 0, 0));
+            // The stroke thickness is the same gsd value at the same scale, so the drawn line
+            // width matches the amount the outline grew on each side.
+            gsn(weld, GetWeldThickWeb(data) * scale);
+            gtf(weld, gou());
+            // The shape is tagged as a weld so code reading the canvas children can find it by its
+            // tag.
+            gtd(weld, BraveRex.OldControls.ShapeNames.Weld);
+            // Adds the outline as a new child and leaves the existing children in place. Each call
+            // adds one more rectangle.
+            gte(gqp(canvas), weld);
+        }
+        /// <summary>
+        /// Makes a black front-view free-shape plate. Its insertion point is the first of the given
+        /// points, so the collection must hold at least one point, or the indexer fails.
+        /// </summary>
+        private Plate HBMBDKPDBOMPICFCPDBBBOAKBAPELEEOEGFG(EC3Collection<Point> freeShapePoint, double size1, double size2, double size3, double strokeThickness)
+        {
+            Plate plate = new Plate(freeShapePoint[0], size1, size2, size3, Plate.PlateType.FreeShape);
+            plate.FillColor = Brushes.Black;
+            plate.View = Plate.ViewType.Front;
+            plate.StrockeThickness = strokeThickness;
+            // The plate keeps the caller's collection itself, so later changes to that collection
+            // reach the plate.
+            plate.FreeShapePoints = freeShapePoint;
+            return plate;
+        }
+        /// <summary>
+        /// Calls the shown member on the shown static object and does no other work here.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+        {
+            PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
+        }
+        /// <summary>
+        /// Always returns true.
+        /// </summary>
+        internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+        {
+            return true;
+        }
+        /// <summary>
+        /// Always returns false.
+        /// </summary>
+        internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+        {
+            return false;
+        }
+        /// <summary>
+        /// The methods from here on unbox their object argument with a direct cast. A target of the
+        /// wrong type throws InvalidCastException, and a null target throws NullReferenceException,
+        /// except where it is only cast and passed on, such as the Control given to a Dimension.
+        /// </summary>
+        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target)
+        {
+            return ((ColBaseParentData)target).WedgeSection;
+        }
+        internal static int gpt(object target)
+        {
+            return ((BraveRex.Data.Section)target).Type;
+        }
+        internal static object gpu(object target)
+        {
+            return ((BraveRex.Data.Section)target).H;
+        }
+        /// <summary>
+        /// This is a cast from DataCell to double, so a DataCell's conversion to double sets the
+        /// result.
+        /// </summary>
+        internal static double gpv(object target)
+        {
+            return (double)(BraveRex.Data.DataCell)target;
+        }
+        internal static double gpw(object target)
+        {
+            return ((ColBaseParentData)target).WedgeLength;
+        }
+        internal static bool gpx(object target)
+        {
+            return ((ColBaseParentData)target).IsWedgePresent;
+        }
+        internal static object gpy(object target)
+        {
+            return ((ColBaseParentData)target).AnchorBolts;
+        }
+        internal static double gpz(object target)
+        {
+            return ((AnchorBoltData)target).Height;
+        }
+        /// <summary>
+        /// Gives the larger of the two values. If either is NaN, the result is NaN.
+        /// </summary>
+        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double first, double second)
+        {
+            return Math.Max(first, second);
+        }
+        internal static object gqa(object target)
+        {
+            return ((ColBaseParentData)target).WebStiffeners;
+        }
+        internal static double gqb(object target)
+        {
+            return ((StiffenerData)target).Height;
+        }
+        internal static double gqc(object target)
+        {
+            return ((PlateData)target).Thickness;
+        }
+        internal static object gqd(object target)
+        {
+            return ((ColBaseParentData)target).EndPlate;
+        }
+        internal static double gqe(object target)
+        {
+            return ((PlateData)target).Height;
+        }
+        /// <summary>
+        /// This overload sets Height. WPF throws if the value is negative, infinite or NaN, so a
+        /// negative scaled size fails here.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, double value)
+        {
+            ((FrameworkElement)target).Height = value;
+        }
+        internal static double gqf(object target)
+        {
+            return ((BoxData)target).Thickness;
+        }
+        internal static object gqg(object target)
+        {
+            return ((ColBaseParentData)target).FoundPlate;
+        }
+        internal static double gqh(object target)
+        {
+            return ((BoxData)target).Height;
+        }
+        internal static object gqi(object target)
+        {
+            return ((ColBaseParentData)target).Column;
+        }
+        internal static double gqj(object target)
+        {
+            return ((ProfileData)target).Height;
+        }
+        internal static object gqk(object target)
+        {
+            return ((ColBaseParentData)target).Wedge;
+        }
+        internal static double gql(object target)
+        {
+            return ((PlateData)target).Width;
+        }
+        /// <summary>
+        /// Sets Width, with the same WPF limits as Height.
+        /// </summary>
+        internal static void gsf(object target, double value)
+        {
+            ((FrameworkElement)target).Width = value;
+        }
+        internal static double gqm(object target)
+        {
+            return ((BoxData)target).Width;
+        }
+        internal static double gqn(object target)
+        {
+            return ((FrameworkElement)target).Height;
+        }
+        /// <summary>
+        /// Math.Round with its default midpoint rule, which rounds halves to the even digit. So 2.5
+        /// at 0 digits gives 2, and 0.125 at 2 digits gives 0.12.
+        /// </summary>
+        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double value, int digits)
+        {
+            return Math.Round(value, digits);
+        }
+        internal static double gqo(object target)
+        {
+            return ((FrameworkElement)target).Width;
+        }
+        /// <summary>
+        /// Gives back the panel's live children collection, so adding to or clearing it changes
+        /// what the panel shows.
+        /// </summary>
+        internal static object gqp(object target)
+        {
+            return ((Panel)target).Children;
+        }
+        /// <summary>
+        /// Takes every child off the canvas, including weld outlines added earlier.
+        /// </summary>
+        internal static void gqq(object target)
+        {
+            ((UIElementCollection)target).Clear();
+        }
+        /// <summary>
+        /// The shared frozen black brush from Brushes, and the same instance on each call.
+        /// </summary>
+        internal static object gou()
+        {
+            return Brushes.Black;
+        }
+        /// <summary>
+        /// The brush is cast to SolidColorBrush, so other Brush kinds throw here even though the
+        /// Shape setters accept any Brush.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas, object brush)
+        {
+            ((RTubeBaseDraw)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush);
+        }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas)
+        {
+            ((RTubeBaseDraw)target).DrawSectionStiffeners((Canvas)canvas);
+        }
+        /// <summary>
+        /// EndPlate2 and EndPlate1 are read as plain doubles, unlike the EndPlate object given by
+        /// gqd.
+        /// </summary>
+        internal static double gqr(object target)
+        {
+            return ((ColBaseParentData)target).EndPlate2;
+        }
+        internal static double gqs(object target)
+        {
+            return ((ColBaseParentData)target).EndPlate1;
+        }
+        internal static void gsg(object target, double value)
+        {
+            ((Dimension)target).OffsetFromOrigin = value;
+        }
+        internal static void gta(object target, object control)
+        {
+            ((Dimension)target).TextBoxControl = (Control)control;
+        }
+        internal static void gsh(object target, double value)
+        {
+            ((Dimension)target).TextScale = value;
+        }
+        internal static object gov()
+        {
+            return EC3.Properties.Resources.ColBase_ep1;
+        }
+        internal static object gow()
+        {
+            return EC3.Properties.Resources.All_wp;
+        }
+        internal static object gox()
+        {
+            return EC3.Properties.Resources.All_hp;
+        }
+        internal static double gqt(object target)
+        {
+            return ((Plate)target).Height;
+        }
+        internal static double gqu(object target)
+        {
+            return ((Plate)target).Thick;
+        }
+        internal static object goy()
+        {
+            return EC3.Properties.Resources.All_t;
+        }
+        /// <summary>
+        /// Reads InsertPoint from a RTubeBaseDraw, so the argument must be
+        /// an instance of this class.
+        /// </summary>
+        internal static Point gqv(object target)
+        {
+            return ((RTubeBaseDraw)target).InsertPoint;
+        }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Point value)
+        {
+            ((Dimension)target).ScaleTransOrigin = value;
+        }
+        internal static void gsi(object target, double value)
+        {
+            ((Dimension)target).StrockeThickness = value;
+        }
+        internal static void gtb(object target, object canvas)
+        {
+            ((Dimension)target).Draw((Canvas)canvas);
+        }
+        /// <summary>
+        /// The shared frozen gray brush from Brushes.
+        /// </summary>
+        internal static object goz()
+        {
+            return Brushes.Gray;
+        }
+        /// <summary>
+        /// As the two-argument DrawSection wrapper, with three extra values passed on in order.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas, object brush, double value1, double value2, double value3)
+        {
+            ((RTubeBaseDraw)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, value1, value2, value3);
+        }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Profile.ViewType value)
+        {
+            ((Profile)target).View = value;
+        }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Profile.Direction value)
+        {
+            ((Profile)target).SideDirection = value;
+        }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, bool value)
+        {
+            ((Profile)target).IsEndGaped = value;
+        }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Plate.ViewType value)
+        {
+            ((Plate)target).View = value;
+        }
+        internal static void gsj(object target, double value)
+        {
+            ((Profile)target).Length = value;
+        }
+        internal static void gtc(object target, object brush)
+        {
+            ((Profile)target).StrokeColor = (SolidColorBrush)brush;
+        }
+        internal static double gqw(object target)
+        {
+            return ((StiffenerCutData)target).L1;
+        }
+        internal static object gpa()
+        {
+            return EC3.Properties.Resources.ColBase_l1;
+        }
+        internal static double gqx(object target)
+        {
+            return ((StiffenerCutData)target).Es;
+        }
+        internal static object gpb()
+        {
+            return EC3.Properties.Resources.ColBase_es;
+        }
+        internal static double gqy(object target)
+        {
+            return ((StiffenerCutData)target).H1;
+        }
+        internal static object gpc()
+        {
+            return EC3.Properties.Resources.ColBase_h1;
+        }
+        internal static object gpd()
+        {
+            return EC3.Properties.Resources.ColBase_h;
+        }
+        internal static bool gqz(object target)
+        {
+            return ((StiffenerData)target).IsPresent;
+        }
+        internal static void gsk(object target, double value)
+        {
+            ((Line)target).X1 = value;
+        }
+        internal static void gsl(object target, double value)
+        {
+            ((Line)target).Y1 = value;
+        }
+        internal static void gsm(object target, double value)
+        {
+            ((Line)target).Y2 = value;
+        }
+        internal static double gra(object target)
+        {
+            return ((ColBaseParentData)target).WeldThickStiffVer;
+        }
+        internal static void gsn(object target, double value)
+        {
+            ((Shape)target).StrokeThickness = value;
+        }
+        internal static void gtd(object target, object tag)
+        {
+            ((FrameworkElement)target).Tag = tag;
+        }
+        /// <summary>
+        /// Returns the index the element was given in the collection. WPF throws if the element
+        /// already has a parent, so one shape can't be added to two canvases.
+        /// </summary>
+        internal static int gte(object target, object element)
+        {
+            return ((UIElementCollection)target).Add((UIElement)element);
+        }
+        internal static void gso(object target, double value)
+        {
+            ((Line)target).X2 = value;
+        }
+        /// <summary>
+        /// Any Brush is accepted here. The Profile and section wrappers take only SolidColorBrush.
+        /// </summary>
+        internal static void gtf(object target, object brush)
+        {
+            ((Shape)target).Stroke = (Brush)brush;
+        }
+        internal static double grb(object target)
+        {
+            return ((ColBaseParentData)target).WeldThickStiffHor;
+        }
+        internal static Point grc(object target)
+        {
+            return ((Profile)target).InsertionPoint;
+        }
+        internal static double grd(object target)
+        {
+            return ((Profile)target).Height;
+        }
+        internal static double gre(object target)
+        {
+            return ((Profile)target).Width;
+        }
+        internal static double grf(object target)
+        {
+            return ((ColBaseParentData)target).WeldThickWedge;
+        }
+        /// <summary>
+        /// Empties the list of lines itself. Shapes already added to a canvas stay there.
+        /// </summary>
+        internal static void grg(object target)
+        {
+            ((List<Line>)target).Clear();
+        }
+        internal static Point grh(object target)
+        {
+            return ((Plate)target).InsertionPoint;
+        }
+        internal static double gri(object target)
+        {
+            return ((BoltData)target).DistanceSide;
+        }
+        internal static double grj(object target)
+        {
+            return ((BoltData)target).DistanceUpper;
+        }
+        /// <summary>
+        /// Gives the count of the list. A null list throws instead of giving zero.
+        /// </summary>
+        internal static int grk(object target)
+        {
+            return ((List<double>)target).Count;
+        }
+        internal static double grl(object target)
+        {
+            return ((BoltData)target).Diameter;
+        }
+        internal static void gtq(object target, Point value)
+        {
+            ((Boltmap)target).ScaleTransOrigin = value;
+        }
+        internal static void gsp(object target, double value)
+        {
+            ((Boltmap)target).StrockeThickness = value;
+        }
+        internal static void gsq(object target, double value)
+        {
+            ((Boltmap)target).BoltDiam = value;
+        }
+        internal static double grm(object target)
+        {
+            return ((AnchorBoltData)target).HeightEffective;
+        }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Boltmap.ViewType value)
+        {
+            ((Boltmap)target).View = value;
+        }
+        internal static void gsr(object target, double value)
+        {
+            ((Boltmap)target).Angle = value;
+        }
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Boltmap.BoltType value)
+        {
+            ((Boltmap)target).BoltType1 = value;
+        }
+        internal static void gtg(object target, object canvas)
+        {
+            ((Boltmap)target).Draw((Canvas)canvas);
+        }
+        internal static object gpe()
+        {
+            return EC3.Properties.Resources.ColBase_d2;
+        }
+        internal static Point grn(object target)
+        {
+            return ((Dimension)target).EndPoint;
+        }
+        internal static Point gro(object target)
+        {
+            return ((Dimension)target).StartPoint;
+        }
+        internal static object gpf()
+        {
+            return EC3.Properties.Resources.All_abc2;
+        }
+        internal static object gpg()
+        {
+            return EC3.Properties.Resources.ColBase_d1;
+        }
+        internal static object gph()
+        {
+            return EC3.Properties.Resources.All_abc1;
+        }
+        internal static object gpi()
+        {
+            return EC3.Properties.Resources.ColBase_asv;
+        }
+        /// <summary>
+        /// The wrappers from here to gti pass their values on unchanged to members of
+        /// BraveRex.OldControls.Marks.
+        /// </summary>
+        internal static void gth(object target, object control)
+        {
+            ((BraveRex.OldControls.Marks)target).TextBoxControl = (Control)control;
+        }
+        internal static object gpj()
+        {
+            return EC3.Properties.Resources.ColBase_ash;
+        }
+        internal static void gss(object target, double value)
+        {
+            ((BraveRex.OldControls.Marks)target).TextScale = value;
+        }
+        internal static void gtr(object target, Point value)
+        {
+            ((BraveRex.OldControls.Marks)target).ScaleTransOrigin = value;
+        }
+        internal static void gst(object target, double value)
+        {
+            ((BraveRex.OldControls.Marks)target).StrockeThickness = value;
+        }
+        internal static void gti(object target, object canvas)
+        {
+            ((BraveRex.OldControls.Marks)target).Draw((Canvas)canvas);
+        }
+        internal static double grp(object target)
+        {
+            return ((Profile)target).tw;
+        }
+        internal static object gpk()
+        {
+            return EC3.Properties.Resources.All_aw;
+        }
+        internal static double grq(object target)
+        {
+            return ((ColBaseParentData)target).Tg;
+        }
+    }
+}

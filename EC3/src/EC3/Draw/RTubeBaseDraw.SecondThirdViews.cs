@@ -1,0 +1,33 @@
+using System.Windows.Media;
+
+namespace EC3.Draw
+{
+    internal partial class RTubeBaseDraw : ColumnBaseDrawBase
+    {
+        /// <summary>
+        /// The connectors view: the column on its end plate and the section with the anchor bolts
+        /// in plan.
+        /// </summary>
+        protected override void DrawSecondView()
+        {
+            secondCanvas.Children.Clear();
+            DrawColumn(secondCanvas, true, Brushes.Black);
+            DrawSection(secondCanvas, Brushes.Black);
+            if (BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ != null)
+                DrawAnchorBoltMap(secondCanvas, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0], InsertPoint, JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            DrawSectionStiffeners(secondCanvas);
+        }
+
+        /// <summary>
+        /// The foundation view: the column on its end plate over the grout, the foundation block
+        /// and the anchor bolts.
+        /// </summary>
+        protected override void DrawThirdView()
+        {
+            thirdCanvas.Children.Clear();
+            DrawColumn(thirdCanvas, true, true, Brushes.Black, 0, 0, 1);
+            if (AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE != null)
+                DrawFoundation(thirdCanvas, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA, AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, InsertPoint, JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK, EC3.App.RTubeBaseFoundationPage.txttg, EC3.App.RTubeBaseFoundationPage.txtWf, EC3.App.RTubeBaseFoundationPage.txtHf);
+        }
+    }
+}

@@ -1,0 +1,190 @@
+using static EC3.Shape.TubeTrussAccessors;
+using System.Drawing.Drawing2D;
+using EC3.Data;
+using EC3.Draw;
+using EC3.Properties;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace EC3.Draw
+{
+    partial class TubeTrussDraw
+    {
+        /// <summary>
+        /// Draws the gap dimensions for the current joint type, then the section label and angle
+        /// for each diagonal that exists, onto the given canvas. Each drawn item is bound to its
+        /// input field on the diagonals page.
+        /// </summary>
+        private void EDBMAKGPIIEICFELBHIKEFMMPNMCHKOCJFLN(Canvas b)
+        {
+            Point startPoint;
+            Point endPoint;
+            BraveRex.OldControls.Marks symbol;
+            // Nothing is drawn unless this check passes.
+            if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2668)) return;
+            // Both shifts divide the same value by a different divisor, so a zero divisor yields
+            // an infinite or NaN offset and the diagonal it belongs to is drawn off the canvas.
+            double firstShift = BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE / FKAOBCEHEBNCMFGOLNPHOJKLHBHFBCLPHGLD;
+            double secondShift = BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE / KLPFINNEMGHKLKOFMOMEJBHDEIBBOJLKCFOG;
+            // Размеры
+            if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeKT)
+            {
+                startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                // Every gap dimension line sits at the same height above the joint, 1.5 times half
+                // of one size plus another length, so the three gap dimensions line up on one row.
+                startPoint.Offset(-BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK - 0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint.Offset(-0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                // The Dimension takes its two points in order, so a negative gap swaps them and
+                // the drawing keeps the arrows in the correct direction instead of folding the
+                // dimension back on itself.
+                if (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK > 0)
+                {
+                    ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(startPoint, endPoint, 50, (string)GetTubeG1Text(), Dimension.DimmLocation.HorizontUp);
+                }
+                else
+                {
+                    ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(endPoint, startPoint, 50, (string)GetTubeG1Text(), Dimension.DimmLocation.HorizontUp);
+                }
+                SetDimensionTextBoxControl(ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE, EC3.App.TubeTrussDiagonalsPage.txtg1);
+                DrawDimension(ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE, b);
+            }
+            // For a K joint one gap spans from the first offset on the left to the second on the
+            // right, measured from the joint point itself, and not from the middle of the third
+            // member as in a KT joint.
+            if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeK)
+            {
+                startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                startPoint.Offset(-BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint.Offset(NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                // The direction here depends on a different value from the one used for the
+                // offsets, and the label differs between the two branches, so keep both branches
+                // in line with each other when either one changes.
+                if (BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP > 0)
+                {
+                    ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB = new Dimension(startPoint, endPoint, 50, Resources.Tube_g, Dimension.DimmLocation.HorizontUp);
+                }
+                else
+                {
+                    ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB = new Dimension(endPoint, startPoint, 50, (string)GetTubeGText(), Dimension.DimmLocation.HorizontUp);
+                }
+                SetDimensionTextBoxControl(ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB, EC3.App.TubeTrussDiagonalsPage.txtg);
+                DrawDimension(ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB, b);
+            }
+            // A KT joint gets both this gap and the one on the left, so it falls into two of these
+            // blocks. An N joint gets only this one.
+            if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeN || GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeKT)
+            {
+                startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                startPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI + NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                if (NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP > 0)
+                {
+                    FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(startPoint, endPoint, 50, (string)GetTubeG2Text(), Dimension.DimmLocation.HorizontUp);
+                }
+                else
+                {
+                    FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(endPoint, startPoint, 50, (string)GetTubeG2Text(), Dimension.DimmLocation.HorizontUp);
+                }
+                SetDimensionTextBoxControl(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, EC3.App.TubeTrussDiagonalsPage.txtg2);
+                DrawDimension(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, b);
+            }
+            // Первый раскос
+            if (FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK.IsDiag1Exist)
+            {
+                // For an X joint the first diagonal is drawn mirrored to the other side of the
+                // chord, so its label point flips the sign of the vertical offset.
+                if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) != TubeTrussData.NodeType.NodeX)
+                {
+                    // At 0.95 of the member length along its direction, the label sits near the
+                    // far end of the diagonal. The angle arc further on uses 0.5, which keeps it
+                    // closer to the joint.
+                    startPoint = new Point(-0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, -0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                }
+                else
+                {
+                    startPoint = new Point(-0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, 0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                }
+                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X - firstShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint = startPoint;
+                // The label's horizontal extent grows as the member gets more vertical, because it
+                // divides by the direction component. A zero component gives an infinite extent.
+                endPoint.Offset(0.5 * FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO / IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB, 0);
+                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal1Text());
+                SetLaceDimensionIsSensitive(symbol, true);
+                SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag1);
+                symbol.Draw(b);
+                // Угол первого раскоса
+                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeX)
+                {
+                    endPoint.Offset(0, 0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                    startPoint = new Point(-0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, 0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                }
+                else
+                {
+                    // The angle is measured from the chord face. The horizontal offset brings the
+                    // vertex back to where the diagonal's axis meets that face.
+                    endPoint.Offset(-FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO / IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                    startPoint = new Point(-0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, -0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                }
+                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X - firstShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                // This call puts the text on the left for the first diagonal. The second diagonal
+                // puts it on the right.
+                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetTubeQ1Text(), BraveRex.OldControls.Marks.Position.Left);
+                SetLaceDimensionIsSensitive(symbol, true);
+                // This label is bound to the angle field through its own method, whereas the other
+                // items go through a helper.
+                symbol.TextBoxControl = EC3.App.TubeTrussDiagonalsPage.txtAngDiag1;
+                DrawLaceDimension(symbol, b);
+            }
+            // Второй раскос
+            if (GetIsDiag2Exist(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK))
+            {
+                startPoint = new Point(0.75 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE, -0.75 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE);
+                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X + secondShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint = startPoint;
+                endPoint.Offset(DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL, 0);
+                symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal2Text());
+                SetLaceDimensionIsSensitive(symbol, true);
+                symbol.TextBoxControl = EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag2;
+                DrawLaceDimension(symbol, b);
+                //  Угол второго раскоса
+                startPoint = new Point(0.5 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE, -0.5 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE);
+                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X + secondShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                endPoint.Offset(DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL / AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                // The points are given reversed, with the chord end first, so that the arc is
+                // measured from the chord side.
+                symbol = new BraveRex.OldControls.Marks(endPoint, startPoint, (string)GetTubeQ2Text(), BraveRex.OldControls.Marks.Position.Right);
+                SetLaceDimensionIsSensitive(symbol, true);
+                SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.txtAngDiag2);
+                DrawLaceDimension(symbol, b);
+            }
+            // Третий раскос
+            if (!GetIsDiag3Exist(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK)) return;
+            startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+            // The third member is labelled on the vertical through the joint, at 0.85 of its
+            // length below the joint.
+            startPoint.Offset(0, -0.85 * IPJDPEPKMEFDDFNNFMABFLHPJEOIEKOLKIPF);
+            endPoint = startPoint;
+            endPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, 0);
+            symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal3Text());
+            SetLaceDimensionIsSensitive(symbol, true);
+            SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag3);
+            DrawLaceDimension(symbol, b);
+        }
+        /// <summary>
+        /// The order of these steps matters. The canvas is cleared, then the base drawing is
+        /// redrawn, and then the dimensions and labels are drawn over it, so they end up on top.
+        /// </summary>
+        private void IKOGNHBGADDIHKJIEMBPFHPADLJKIOICNMPA()
+        {
+            ClearChildren(GetChildren(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG));
+            CPLABEIKLDFDFOBMMPNGFDPPKFOPDENFNFLI(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG, true);
+            EDBMAKGPIIEICFELBHIKEFMMPNMCHKOCJFLN(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG);
+        }
+    }
+}

@@ -1,8 +1,0 @@
-using System.Windows.Controls;
-
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
-{
-	partial class DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN : ColumnBaseDrawBase
-	{
-	}
-}

@@ -1,6 +1,0 @@
-namespace GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN
-{
-    internal partial class FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ : ColumnBaseDrawBase
-    {
-    }
-}
