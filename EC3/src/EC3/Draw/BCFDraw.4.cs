@@ -1,6 +1,0 @@
-namespace EC3.Draw
-{
-    public partial class BCFDraw
-    {
-    }
-}
