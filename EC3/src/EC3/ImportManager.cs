@@ -1,6 +1,5 @@
 using EC3.Data;
 using EC3.ImportRSA;
-using FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD;
 using System.Runtime.CompilerServices;
 
 namespace EC3;
@@ -85,7 +84,7 @@ public class ImportManager
       // separate importer for each.
       case ConnectionType.RTubeEndplate:
       case ConnectionType.CTubeEndplate:
-        connImport = new JPBMAGIPJKDMGAANFNIMNLLLGBAFNJAJFOBK();
+        connImport = new TubeEndplateImport();
         break;
 
       case ConnectionType.BCF:

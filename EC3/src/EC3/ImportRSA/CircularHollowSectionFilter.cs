@@ -1,6 +1,6 @@
 using RobotOM;
 
-namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
+namespace EC3.ImportRSA
 {
 	/// <summary>
 	/// Accepts only the two shape kinds I_BSST_TRON and I_BSST_TUBE as circular hollow sections.

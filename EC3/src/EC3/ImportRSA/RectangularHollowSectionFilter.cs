@@ -1,6 +1,6 @@
 using RobotOM;
 
-namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
+namespace EC3.ImportRSA
 {
 	/// <summary>
 	/// Accepts the four shape kinds listed below as rectangular hollow sections and rejects every

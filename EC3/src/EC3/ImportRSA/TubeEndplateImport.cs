@@ -11,9 +11,9 @@ using System.Runtime.CompilerServices;
 using System.Windows.Media.Media3D;
 using EC3;
 
-namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
+namespace EC3.ImportRSA
 {
-    class JPBMAGIPJKDMGAANFNIMNLLLGBAFNJAJFOBK : ConnImport
+    class TubeEndplateImport : ConnImport
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void UpdateConnection(ProjectData data)

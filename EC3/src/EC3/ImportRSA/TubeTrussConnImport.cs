@@ -1,4 +1,4 @@
-namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
+namespace EC3.ImportRSA
 {
     using System;
     using System.Collections.Generic;

@@ -1,11 +1,11 @@
-namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
+namespace EC3.ImportRSA
 {
     using System.Runtime.CompilerServices;
 
     /// <summary>
-    /// Represents a tube section.
+    /// Represents a rectangular tube section.
     /// </summary>
-    internal class CircularTubeSection : JPBMAGIPJKDMGAANFNIMNLLLGBAFNJAJFOBK
+    internal class RectangularTubeSection : TubeEndplateImport
     {
         /// <summary>
         /// Returns a value that specifies whether the profile corresponds to the type.
@@ -15,22 +15,22 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool IsCorrectShapeType(RobotOM.IRobotBarSectionShapeType shapeType)
         {
-            // The result starts as false, so the empty default branch leaves every shape other
-            // than I_BSST_TUBE and I_BSST_TRON reported as not circular.
-            bool result = false;
+            // The rectangular matcher accepts I_BSST_TREC, I_BSST_TCAR, I_BSST_TRND and
+            // I_BSST_RECT; every other shape, including the circular tube shapes, returns false.
+            bool result;
             RobotOM.IRobotBarSectionShapeType shape = shapeType;
             switch (shape)
             {
-                // Only I_BSST_TUBE and I_BSST_TRON count as circular, and they overlap none of the
-                // types the rectangular matcher accepts, so no shape matches both classes.
-                case RobotOM.IRobotBarSectionShapeType.I_BSST_TUBE:
-                case RobotOM.IRobotBarSectionShapeType.I_BSST_TRON:
+                case RobotOM.IRobotBarSectionShapeType.I_BSST_TREC:
+                case RobotOM.IRobotBarSectionShapeType.I_BSST_TCAR:
+                case RobotOM.IRobotBarSectionShapeType.I_BSST_TRND:
+                // These four shape types share one branch, so adding a rectangular variant means
+                // adding one more case label here.
+                case RobotOM.IRobotBarSectionShapeType.I_BSST_RECT:
                     result = true;
                     break;
                 default:
-                    {
-                    }
-
+                    result = false;
                     break;
             }
 
@@ -41,7 +41,7 @@ namespace FJIHMCGMELBPIKLFLNMEPBOGBEBNNJNIFADD
         /// Creates a new instance of the class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public CircularTubeSection()
+        public RectangularTubeSection()
         {
             // The constructor runs the shared static initializer before the instance is used.
             InitializeRuntime();
