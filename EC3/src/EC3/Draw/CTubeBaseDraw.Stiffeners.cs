@@ -36,11 +36,11 @@ namespace EC3.Draw
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1252))
                 return;
 
-            height = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            cutHeight = GetStiffenerCutH1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            cutLength = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.L1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            offset = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Es * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            length = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - offset;
+            height = baseData.WebStiffeners.Height * UnitFactor * scale;
+            cutHeight = GetStiffenerCutH1(baseData.WebStiffeners) * UnitFactor * scale;
+            cutLength = baseData.WebStiffeners.L1 * UnitFactor * scale;
+            offset = baseData.WebStiffeners.Es * UnitFactor * scale;
+            length = baseData.EndPlate1 * UnitFactor * scale - offset;
 
             // The straight run past the cut is worked out on unsigned lengths, before the
             // direction sign is applied, so the sign is applied only once. Example with a
@@ -60,7 +60,7 @@ namespace EC3.Draw
 
             // FreeShapePoints is filled in order, and later steps read entries 2 and 3 by index.
             // Inserting or reordering points shifts those indices and distorts the outline.
-            plate = new Plate(origin, height, length, GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners), Plate.PlateType.FreeShape);
+            plate = new Plate(origin, height, length, GetStiffenerThickness(baseData.WebStiffeners), Plate.PlateType.FreeShape);
             plate.FreeShapePoints.Add(origin);
 
             // Canvas Y grows downward, so subtracting from Y draws upward. This first edge is only
@@ -90,7 +90,7 @@ namespace EC3.Draw
             SetPlateStrokeColor(plate, stroke);
             // Positioning uses the InsertPoint property, not the insertPoint parameter.
             SetPlateScaleTransOrigin(plate, InsertPoint);
-            SetPlateStrokeThickness(plate, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            SetPlateStrokeThickness(plate, strokeScale);
             DrawPlate(plate, canvas);
         }
 
@@ -109,31 +109,31 @@ namespace EC3.Draw
             // This value is passed as the stiffener's height argument, while the
             // WebStiffeners.Height value goes in a later argument. It is worked out before the
             // IsPresent check but is only used once that check passes.
-            height = GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            height = GetStiffenerThickness(baseData.WebStiffeners) * UnitFactor;
 
-            if (!BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.IsPresent)
+            if (!baseData.WebStiffeners.IsPresent)
                 return;
 
             // The centre starts from the section point and is then shifted by half the end plate
             // diameter in both X and Y. So the point used for the centre is taken from the plate's
             // bounding-box corner.
-            center = new GeometryEC3Point(GetProfileInsertionPoint(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC).X, GetProfileInsertionPoint(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC).Y);
-            center = new GeometryEC3Point(GetPointX(center) + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Diameter * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2, GetPointY(center) + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Diameter * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2);
+            center = new GeometryEC3Point(GetProfileInsertionPoint(sectionColumnProfile).X, GetProfileInsertionPoint(sectionColumnProfile).Y);
+            center = new GeometryEC3Point(GetPointX(center) + baseData.EndPlate.Diameter * UnitFactor / 2, GetPointY(center) + baseData.EndPlate.Diameter * UnitFactor / 2);
 
             // Radial length of each stiffener: the gap between the tube face and the end plate
             // edge, minus the Es inset. Example: diameter 400, tube height 200, Es 20 gives (400 -
             // 200) / 2 - 20 = 80.
-            offset = (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Diameter * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Height) / 2 - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Es * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            offset = (baseData.EndPlate.Diameter * UnitFactor - sectionColumnProfile.Height) / 2 - baseData.WebStiffeners.Es * UnitFactor;
             // The angle starts at -90, and the step is one full turn divided by the stiffener
             // count. The stiffeners are therefore spread evenly around the tube.
-            angle = -90 + ConvertAngle(2 * Math.PI / GetStiffenersNumber(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA), true);
+            angle = -90 + ConvertAngle(2 * Math.PI / GetStiffenersNumber(baseData), true);
 
             // Half the tube height is passed as the inner radius, so the stiffeners start on the
             // tube face. The count is truncated to int, and it must match the count used for the
             // angle step above.
-            stiffener = new EC3.Draw.Stiffener(GetProfileInsertionPoint(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC), height, offset, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, angle, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Height / 2, (int)GetStiffenersNumber(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA));
+            stiffener = new EC3.Draw.Stiffener(GetProfileInsertionPoint(sectionColumnProfile), height, offset, baseData.WebStiffeners.Height * UnitFactor, angle, sectionColumnProfile.Height / 2, (int)GetStiffenersNumber(baseData));
             // The line thickness comes from a separate setting, not from the plate thickness.
-            ApplyStiffenerStroke(stiffener, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+            ApplyStiffenerStroke(stiffener, sideStrokeScale);
             DrawStiffener(stiffener, canvas);
         }
 
@@ -199,9 +199,9 @@ namespace EC3.Draw
         {
             // If the condition holds, the count comes from the data, truncated to int. Otherwise a
             // single stiffener is assumed.
-            if (GetIsStiffenersPresent(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            if (GetIsStiffenersPresent(baseData))
             {
-                return (int)GetStiffenersNumber(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
+                return (int)GetStiffenersNumber(baseData);
             }
             return 1;
         }

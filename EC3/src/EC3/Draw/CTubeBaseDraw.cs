@@ -20,26 +20,26 @@ namespace EC3.Draw
         /// <summary>
         /// Scale factor of the design data (metres) to the drawing units.
         /// </summary>
-        protected const double JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN = 1000.0;
+        protected const double UnitFactor = 1000.0;
 
-            protected CTubeBaseData BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA;
+            protected CTubeBaseData baseData;
 
-            protected Point DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI;
-            protected Point BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK;
-            protected Point KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC;
-            protected Point NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP;
+            protected Point columnOrigin;
+            protected Point sectionOrigin;
+            protected Point planColumnOrigin;
+            protected Point planSectionOrigin;
 
-            protected double ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
-            protected double IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
-            protected double OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
-            protected double CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ;
-            protected double NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
-            protected double LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            protected double BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE;
+            protected double canvasWidth;
+            protected double canvasHeight;
+            protected double textScale;
+            protected double sideTextScale;
+            protected double sideStrokeScale;
+            protected double strokeScale;
+            protected double wedgeLength;
 
-            protected EC3.Draw.Plate AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE;
-            protected EC3.Draw.Plate BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ;
-            protected EC3.Draw.Plate IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD;
+            protected EC3.Draw.Plate columnEndPlate;
+            protected EC3.Draw.Plate sectionEndPlate;
+            protected EC3.Draw.Plate detailStiffener;
             protected EC3.Draw.Plate HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP;
             protected EC3.Draw.Plate OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN;
             protected EC3.Draw.Plate GAKCDGKPJMDNIFGGFLJJEJPMLLADOKIIBLJO;
@@ -54,10 +54,10 @@ namespace EC3.Draw
             protected EC3.Draw.Plate BAJAHMPAIJCPGJHJPALEOFEHFCKOMBHNMIAE;
             protected EC3.Draw.Plate KLGFNEDKELADOKPHDPKDHPCDHKEGCBBLOJEA;
 
-            protected BraveRex.OldControls.Profile OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM;
-            protected BraveRex.OldControls.Profile MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI;
-            protected BraveRex.OldControls.Profile BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG;
-            protected BraveRex.OldControls.Profile HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC;
+            protected BraveRex.OldControls.Profile detailColumnProfile;
+            protected BraveRex.OldControls.Profile wedgeProfile;
+            protected BraveRex.OldControls.Profile columnProfile;
+            protected BraveRex.OldControls.Profile sectionColumnProfile;
 
             protected EC3.Draw.Dimension HHPMAPPMDBAHCBPNMDLFGDHOPLKHBCDKNKAO;
             protected EC3.Draw.Dimension POFIIPMPNEEEEDOIOJCLEGHOGDEHEMCHNJEF;
@@ -94,14 +94,14 @@ namespace EC3.Draw
 
             protected System.Collections.Generic.List<System.Windows.Shapes.Line> HABKHBMCEMBLBOHOAJMFGEHELBKEPMKJADNL;
 
-            private double DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP;
-            private double HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB;
-            private double OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB;
+            private double columnX;
+            private double widestSection;
+            private double planOffset;
             private double CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD;
 
         protected override Point InsertPoint
         {
-            get { return new Point(DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.Y); }
+            get { return new Point(columnOrigin.X, columnOrigin.Y); }
         }
 
         /// <summary>
@@ -109,8 +109,8 @@ namespace EC3.Draw
         /// </summary>
         public override void ApplyEdata(ColBaseParentData colBaseParentData, ForcesApply forcesApply)
         {
-            BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA = colBaseParentData as CTubeBaseData;
-            if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA != null)
+            baseData = colBaseParentData as CTubeBaseData;
+            if (baseData != null)
             {
                 base.ApplyEdata(colBaseParentData, forcesApply);
             }
@@ -122,60 +122,60 @@ namespace EC3.Draw
         /// </summary>
         protected override void PrepareDrawing()
         {
-            CTubeBaseData data = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA;
-            double k = JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            CTubeBaseData data = baseData;
+            double k = UnitFactor;
             double plate = data.EndPlate.Diameter;
             double height, planHeight, stiffenerHeight, width, offset;
 
             if (data.IsWedgePresent)
             {
                 D.Section wedge = data.WedgeSection == null ? null : data.WedgeSection.Selected;
-                BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = wedge != null && wedge.Type >= 1 && wedge.Type <= 4 ? (double)wedge.H : data.WedgeLength;
+                wedgeLength = wedge != null && wedge.Type >= 1 && wedge.Type <= 4 ? (double)wedge.H : data.WedgeLength;
             }
 
             height = 50;
-            height += (data.IsWedgePresent ? Math.Max(BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE, data.AnchorBolts.Height) : data.AnchorBolts.Height) * k;
+            height += (data.IsWedgePresent ? Math.Max(wedgeLength, data.AnchorBolts.Height) : data.AnchorBolts.Height) * k;
             height += Math.Max(200, data.WebStiffeners.Height * k);
             height += data.EndPlate.Thickness * k;
-            IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF = Math.Max(height, plate * k + 100) + 100;
+            canvasHeight = Math.Max(height, plate * k + 100) + 100;
             stiffenerHeight = Math.Max(data.WebStiffeners.Height * k * 3 + data.EndPlate.Thickness * k * 3, plate * k) + 100;
-            firstCanvas.Height = IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
-            secondCanvas.Height = IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
-            fifthCanvas.Height = IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
+            firstCanvas.Height = canvasHeight;
+            secondCanvas.Height = canvasHeight;
+            fifthCanvas.Height = canvasHeight;
             fourthCanvas.Height = stiffenerHeight;
 
             height += data.FoundPlate.Thickness * k + data.Tg * k;
             planHeight = Math.Max(Math.Max(height, data.FoundPlate.Height * k + 150), plate * k + 150);
             thirdCanvas.Height = planHeight + 100;
 
-            HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB = Math.Max(Math.Max(data.Column.Height, data.Wedge.Height), plate) * k;
-            width = 100 + HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 100 + plate * k;
+            widestSection = Math.Max(Math.Max(data.Column.Height, data.Wedge.Height), plate) * k;
+            width = 100 + widestSection + 100 + plate * k;
             offset = width;
             width += Math.Max(data.Column.Height, plate) * k + 100;
-            ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP = width;
+            canvasWidth = width;
             firstCanvas.Width = width;
             secondCanvas.Width = width;
             fifthCanvas.Width = width;
             fourthCanvas.Width = width;
 
-            planHeight = Math.Max(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB, data.FoundPlate.Width * k) + 100 + plate * k;
-            OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB = planHeight;
+            planHeight = Math.Max(widestSection, data.FoundPlate.Width * k) + 100 + plate * k;
+            planOffset = planHeight;
             planHeight += Math.Max(plate, data.FoundPlate.Width) * k + 100;
             thirdCanvas.Width = planHeight;
-            DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP = HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 150;
+            columnX = widestSection + 150;
             offset += Math.Max(data.Column.Height, plate) * k / 2;
-            OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB += Math.Max(data.FoundPlate.Width, plate) * k / 2;
-            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Math.Max(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 50, data.FoundPlate.Width * k / 2 + 150);
+            planOffset += Math.Max(data.FoundPlate.Width, plate) * k / 2;
+            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Math.Max(widestSection + 50, data.FoundPlate.Width * k / 2 + 150);
 
-            DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI = new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
-            BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK = new Point(offset, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
-            KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC = new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP + 50, thirdCanvas.Height / 2);
-            NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP = new Point(offset, thirdCanvas.Height / 2);
+            columnOrigin = new Point(columnX, canvasHeight / 2);
+            sectionOrigin = new Point(offset, canvasHeight / 2);
+            planColumnOrigin = new Point(columnX + 50, thirdCanvas.Height / 2);
+            planSectionOrigin = new Point(offset, thirdCanvas.Height / 2);
 
-            OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB = Math.Max(Math.Round(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), Math.Round(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
-            LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
-            CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ = Math.Max(Math.Round(fourthCanvas.Width / ReferenceWidth, 2), Math.Round(fourthCanvas.Height / ReferenceHeight, 2));
-            NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG = CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ;
+            textScale = Math.Max(Math.Round(canvasWidth / ReferenceWidth, 2), Math.Round(canvasHeight / ReferenceHeight, 2));
+            strokeScale = textScale;
+            sideTextScale = Math.Max(Math.Round(fourthCanvas.Width / ReferenceWidth, 2), Math.Round(fourthCanvas.Height / ReferenceHeight, 2));
+            sideStrokeScale = sideTextScale;
         }
 
         protected override void DrawFifthView()
@@ -193,17 +193,17 @@ namespace EC3.Draw
                 // redraws fall back to the side view.
                 drawFlag = true;
             }
-            InvokeDrawColumn(this, fifthCanvas, false, GetBlackBrush(), fifthCanvas.Width / 2 - DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, 0, 1);
+            InvokeDrawColumn(this, fifthCanvas, false, GetBlackBrush(), fifthCanvas.Width / 2 - columnOrigin.X, 0, 1);
             // Must be reset after the draw call, otherwise a later draw with a different force
             // setting would still use the top view.
             drawFlag = false;
-            Point point = GetProfileInsertionPoint(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG);
+            Point point = GetProfileInsertionPoint(columnProfile);
             double x = point.X;
-            Point point2 = GetProfileInsertionPoint(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG);
+            Point point2 = GetProfileInsertionPoint(columnProfile);
             // Force arrows are anchored to the column's centre X, and vertically to half its
             // height above its centre plus 50, so the column must already be drawn before this
             // point.
-            Point location = new Point(x, point2.Y - GetProfileLength(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG) / 2 + 50);
+            Point location = new Point(x, point2.Y - GetProfileLength(columnProfile) / 2 + 50);
             // The two moment arrows sit 30 left of the tension arrow, one 30 below and one 50
             // above it, so the labels do not overlap.
             Forces forces1 = new Forces(new Point(location.X - 30, location.Y + 30), Forces.Direction.Up, Forces.FType.Moment, (string)GetAllVText());
@@ -225,75 +225,75 @@ namespace EC3.Draw
             {
                 return;
             }
-            Point startPoint = DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI;
+            Point startPoint = columnOrigin;
             // A flipped drawing mirrors about the alternative start point, and the plate and
             // column are offset from it too.
             if (flipX)
             {
-                startPoint = KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC;
+                startPoint = planColumnOrigin;
             }
             Point location;
-            if (IsWedgePresent(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            if (IsWedgePresent(baseData))
             {
                 // Centres the drawing vertically when the scaled size exceeds 200; the result is
                 // halved, so a scaled size of 300 lifts the start point by 50, and anything at or
                 // under 200 leaves it in place.
-                double offset = (BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - 200) / 2;
+                double offset = (wedgeLength * UnitFactor - 200) / 2;
                 if (offset < 0)
                 {
                     offset = 0;
                 }
-                location = new Point(startPoint.X - ((ProfileData)GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2, startPoint.Y - offset);
+                location = new Point(startPoint.X - ((ProfileData)GetColumn(baseData)).Height * UnitFactor / 2, startPoint.Y - offset);
             }
             else
             {
-                location = new Point(startPoint.X - ((ProfileData)GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2, startPoint.Y + 100);
+                location = new Point(startPoint.X - ((ProfileData)GetColumn(baseData)).Height * UnitFactor / 2, startPoint.Y + 100);
             }
             location.X += heightColumn;
             location.Y += heightProfile;
             // The plate is centred half its scaled thickness below the column location.
-            Point platePoint = new Point(location.X, location.Y + ((PlateData)GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2);
-            Point sectionPoint = new Point(location.X, location.Y + GetPlateThickness(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG = new Profile(location, GetSectionType(((D.Selector<D.Section>)GetColumnSection(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), GetProfileHeight(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionWidth(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionWebThickness(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionFlangeThickness(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
+            Point platePoint = new Point(location.X, location.Y + ((PlateData)GetEndPlate(baseData)).Thickness * UnitFactor * scale / 2);
+            Point sectionPoint = new Point(location.X, location.Y + GetPlateThickness(GetEndPlate(baseData)) * UnitFactor * scale);
+            columnProfile = new Profile(location, GetSectionType(((D.Selector<D.Section>)GetColumnSection(baseData)).Selected), GetProfileHeight(GetColumn(baseData)) * UnitFactor * scale, GetSectionWidth(GetColumn(baseData)) * UnitFactor * scale, GetSectionWebThickness(GetColumn(baseData)) * UnitFactor * scale, GetSectionFlangeThickness(GetColumn(baseData)) * UnitFactor * scale);
             // The drawn column length is capped at 0.2 before scaling; shorter columns keep their
             // own length, so a value of 0.5 draws as 0.2 and 0.15 draws as 0.15.
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.Length = ((GetColumnLength(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) <= 0.2) ? GetColumnLength(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) : 0.2) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            SetProfileSideDirection(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, Profile.Direction.Left);
+            columnProfile.Length = ((GetColumnLength(baseData) <= 0.2) ? GetColumnLength(baseData) : 0.2) * UnitFactor * scale;
+            SetProfileSideDirection(columnProfile, Profile.Direction.Left);
             if (drawFlag)
             {
-                SetProfileView(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, Profile.ViewType.Top);
+                SetProfileView(columnProfile, Profile.ViewType.Top);
             }
             else
             {
-                SetProfileView(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, Profile.ViewType.Side);
+                SetProfileView(columnProfile, Profile.ViewType.Side);
             }
-            SetProfileStrokeColor(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, color);
-            SetProfileScaleOrigin(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, startPoint);
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
+            SetProfileStrokeColor(columnProfile, color);
+            SetProfileScaleOrigin(columnProfile, startPoint);
+            columnProfile.StrockeThickness = strokeScale;
             // Pairs with the cap above: at 0.2 or more the column is cut short, so its end is
             // drawn with a gap to show it continues.
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.IsEndGaped = GetColumnLength(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) >= 0.2;
-            DrawProfile(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, canvas);
-            SetProfileRotationAngle(BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG, 90);
+            columnProfile.IsEndGaped = GetColumnLength(baseData) >= 0.2;
+            DrawProfile(columnProfile, canvas);
+            SetProfileRotationAngle(columnProfile, 90);
             // Offset to the inner face: the section height minus two wall thicknesses, halved and
             // scaled, so a height of 100 with walls of 10 gives 40 before scaling.
-            double offsetX = (GetProfileHeight(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - 2 * GetSectionFlangeThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column)) / 2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(platePoint.X - offsetX, platePoint.Y - GetSectionLength(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale + 30), new Point(platePoint.X - offsetX, platePoint.Y - ((ProfileData)GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Length * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 40), (string)GetAllColumnText());
+            double offsetX = (GetProfileHeight(GetColumn(baseData)) - 2 * GetSectionFlangeThickness(baseData.Column)) / 2 * UnitFactor * scale;
+            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(platePoint.X - offsetX, platePoint.Y - GetSectionLength(GetColumn(baseData)) * UnitFactor * scale + 30), new Point(platePoint.X - offsetX, platePoint.Y - ((ProfileData)GetColumn(baseData)).Length * UnitFactor * scale - 40), (string)GetAllColumnText());
             AttachDimensionControl(label, CTubeBaseGeometryPage.cmbSectionBeam1);
             ColBaseDraw.DrawAnnotation(label, canvas);
-            AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE = new Plate(platePoint, GetPlateDiameter(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetPlateDiameter(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, ((PlateData)GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, Plate.PlateType.Circle);
-            SetPlateView(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, Plate.ViewType.Left);
-            SetPlateStrokeColor(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, color);
-            SetPlateScaleTransOrigin(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, startPoint);
-            SetPlateStrokeThickness(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Draw(canvas);
+            columnEndPlate = new Plate(platePoint, GetPlateDiameter(GetEndPlate(baseData)) * UnitFactor * scale, GetPlateDiameter(GetEndPlate(baseData)) * UnitFactor * scale, ((PlateData)GetEndPlate(baseData)).Thickness * UnitFactor * scale, Plate.PlateType.Circle);
+            SetPlateView(columnEndPlate, Plate.ViewType.Left);
+            SetPlateStrokeColor(columnEndPlate, color);
+            SetPlateScaleTransOrigin(columnEndPlate, startPoint);
+            SetPlateStrokeThickness(columnEndPlate, strokeScale);
+            columnEndPlate.Draw(canvas);
             // The rotation is set after the plate is drawn.
-            AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.RotationAngle = 90;
+            columnEndPlate.RotationAngle = 90;
             // With no second member the previous section profile is cleared so a stale one is not
             // kept for the next drawing.
-            if (!IsWedgePresent(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            if (!IsWedgePresent(baseData))
             {
-                MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI = null;
+                wedgeProfile = null;
                 return;
             }
             // A buckling design along Y draws no section or wedge caption.
@@ -303,39 +303,39 @@ namespace EC3.Draw
             }
             // Both operands are always evaluated because a non-short-circuit '&' is used, so
             // Selected must be non-null here.
-            if (GetSectionType(((D.Selector<D.Section>)GetWedgeSection(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected) >= 1 & (int)((D.Selector<D.Section>)GetWedgeSection(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected.Type <= 4)
+            if (GetSectionType(((D.Selector<D.Section>)GetWedgeSection(baseData)).Selected) >= 1 & (int)((D.Selector<D.Section>)GetWedgeSection(baseData)).Selected.Type <= 4)
             {
                 // In this branch the height and width arguments are swapped compared with the else
                 // branch, matching the sectional view drawn here.
-                MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI = new Profile(sectionPoint, GetSectionType(((D.Selector<D.Section>)GetWedgeSection(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), GetSectionWidth(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetProfileHeight(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionWebThickness(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionFlangeThickness(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
-                SetProfileView(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, Profile.ViewType.Section);
-                SetProfileRotationAngle(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, 90);
-                Profile profile = MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI;
-                Point point = GetProfileInsertionPoint(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI);
+                wedgeProfile = new Profile(sectionPoint, GetSectionType(((D.Selector<D.Section>)GetWedgeSection(baseData)).Selected), GetSectionWidth(GetWedge(baseData)) * UnitFactor * scale, GetProfileHeight(GetWedge(baseData)) * UnitFactor * scale, GetSectionWebThickness(GetWedge(baseData)) * UnitFactor * scale, GetSectionFlangeThickness(GetWedge(baseData)) * UnitFactor * scale);
+                SetProfileView(wedgeProfile, Profile.ViewType.Section);
+                SetProfileRotationAngle(wedgeProfile, 90);
+                Profile profile = wedgeProfile;
+                Point point = GetProfileInsertionPoint(wedgeProfile);
                 // Shifts the section by half its width less half its wall thickness so it lines up
                 // with the column face.
-                double x = point.X + GetSectionWidth(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2 - GetSectionFlangeThickness(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2;
-                Point point2 = GetProfileInsertionPoint(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI);
+                double x = point.X + GetSectionWidth(GetWedge(baseData)) * UnitFactor / 2 - GetSectionFlangeThickness(GetWedge(baseData)) * UnitFactor / 2;
+                Point point2 = GetProfileInsertionPoint(wedgeProfile);
                 // In the top view the wedge height replaces the section height in the vertical
                 // shift.
-                SetProfileInsertionPoint(profile, new Point(x, point2.Y + (drawFlag ? GetSectionWidth(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) : GetProfileHeight(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2));
+                SetProfileInsertionPoint(profile, new Point(x, point2.Y + (drawFlag ? GetSectionWidth(baseData.Wedge) : GetProfileHeight(GetWedge(baseData))) * UnitFactor / 2));
             }
             else
             {
-                MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI = new Profile(sectionPoint, GetSectionType(((D.Selector<D.Section>)GetWedgeSection(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), GetProfileHeight(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionWidth(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionWebThickness(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionFlangeThickness(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
-                SetProfileView(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, Profile.ViewType.Side);
-                SetProfileRotationAngle(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, 90);
+                wedgeProfile = new Profile(sectionPoint, GetSectionType(((D.Selector<D.Section>)GetWedgeSection(baseData)).Selected), GetProfileHeight(GetWedge(baseData)) * UnitFactor * scale, GetSectionWidth(GetWedge(baseData)) * UnitFactor * scale, GetSectionWebThickness(GetWedge(baseData)) * UnitFactor * scale, GetSectionFlangeThickness(GetWedge(baseData)) * UnitFactor * scale);
+                SetProfileView(wedgeProfile, Profile.ViewType.Side);
+                SetProfileRotationAngle(wedgeProfile, 90);
             }
-            SetProfileSideDirection(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, Profile.Direction.Right);
-            SetProfileLength(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, GetWedgeLength(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
-            SetProfileStrokeColor(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, color);
-            SetProfileScaleOrigin(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, InsertPoint);
-            SetProfileStrokeThickness(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            SetProfileEndGaped(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, false);
-            DrawProfile(MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI, canvas);
+            SetProfileSideDirection(wedgeProfile, Profile.Direction.Right);
+            SetProfileLength(wedgeProfile, GetWedgeLength(baseData) * UnitFactor);
+            SetProfileStrokeColor(wedgeProfile, color);
+            SetProfileScaleOrigin(wedgeProfile, InsertPoint);
+            SetProfileStrokeThickness(wedgeProfile, strokeScale);
+            SetProfileEndGaped(wedgeProfile, false);
+            DrawProfile(wedgeProfile, canvas);
             // Same inner-face offset as for the column, now taken from the second member.
-            offsetX = (GetProfileHeight(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) - 2 * GetSectionFlangeThickness(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) / 2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            label = new BraveRex.OldControls.Marks(new Point(platePoint.X - offsetX, platePoint.Y + GetSectionWidth(GetWedge(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 30), new Point(platePoint.X - offsetX - 40, platePoint.Y + GetSectionLength(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Wedge) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 30), (string)GetColBaseWedgeText());
+            offsetX = (GetProfileHeight(GetWedge(baseData)) - 2 * GetSectionFlangeThickness(GetWedge(baseData))) / 2 * UnitFactor * scale;
+            label = new BraveRex.OldControls.Marks(new Point(platePoint.X - offsetX, platePoint.Y + GetSectionWidth(GetWedge(baseData)) * UnitFactor * scale - 30), new Point(platePoint.X - offsetX - 40, platePoint.Y + GetSectionLength(baseData.Wedge) * UnitFactor * scale - 30), (string)GetColBaseWedgeText());
             AttachDimensionControl(label, ColBaseGeometryPage.cmbSectionWedge);
             ColBaseDraw.DrawAnnotation(label, canvas);
         }

@@ -15,25 +15,25 @@ namespace EC3.Draw
         /// </summary>
         protected override void DrawFourthView()
         {
-            StiffenerCutData stiffener = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners;
+            StiffenerCutData stiffener = baseData.WebStiffeners;
             fourthCanvas.Children.Clear();
-            InvokeDrawSection(this, fourthCanvas, Brushes.Gray, 0, fourthCanvas.Height / 2 - BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y, 1);
-            if (AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE == null)
+            InvokeDrawSection(this, fourthCanvas, Brushes.Gray, 0, fourthCanvas.Height / 2 - sectionOrigin.Y, 1);
+            if (columnEndPlate == null)
             {
                 return;
             }
-            Point origin = new Point(100, fourthCanvas.Height - AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Thick * 3 - 50);
-            DrawStif(origin, 3, 1, ref IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD, fourthCanvas, Brushes.Black);
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM = new Profile(new Point(origin.X, origin.Y + AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Thick * 3 / 2), Profile.ProfileType.H_Shape, 40, AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Thick * 3, 5, 5);
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.View = Profile.ViewType.Top;
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.Length = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3 + 30;
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.StrokeColor = Brushes.Gray;
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.ScaleTransOrigin = InsertPoint;
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.StrockeThickness = NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.Draw(fourthCanvas);
+            Point origin = new Point(100, fourthCanvas.Height - columnEndPlate.Thick * 3 - 50);
+            DrawStif(origin, 3, 1, ref detailStiffener, fourthCanvas, Brushes.Black);
+            detailColumnProfile = new Profile(new Point(origin.X, origin.Y + columnEndPlate.Thick * 3 / 2), Profile.ProfileType.H_Shape, 40, columnEndPlate.Thick * 3, 5, 5);
+            detailColumnProfile.View = Profile.ViewType.Top;
+            detailColumnProfile.Length = baseData.EndPlate1 * UnitFactor * 3 + 30;
+            detailColumnProfile.StrokeColor = Brushes.Gray;
+            detailColumnProfile.ScaleTransOrigin = InsertPoint;
+            detailColumnProfile.StrockeThickness = sideStrokeScale;
+            detailColumnProfile.Draw(fourthCanvas);
             DrawSectionStiffeners(fourthCanvas);
 
-            Plate plate = IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD;
+            Plate plate = detailStiffener;
             if (stiffener.L1 != 0)
                 GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK = DrawStiffenerDimension(plate.PathPoints[2], plate.PathPoints[3], 20, 10, EC3.Properties.Resources.ColBase_l1, Dimension.DimmLocation.HorizontUp, EC3.App.ColBaseStiffenersPage.txtl1);
             Point start = new Point(origin.X, plate.PathPoints[0].Y);
@@ -52,8 +52,8 @@ namespace EC3.Draw
             dimension.OffsetFromOrigin = offset;
             dimension.TextBoxControl = control;
             dimension.ScaleTransOrigin = InsertPoint;
-            dimension.TextScale = CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ;
-            dimension.StrockeThickness = NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
+            dimension.TextScale = sideTextScale;
+            dimension.StrockeThickness = sideStrokeScale;
             dimension.Draw(fourthCanvas);
             return dimension;
         }
@@ -65,14 +65,14 @@ namespace EC3.Draw
         {
             fifthCanvas.Children.Clear();
             drawFlag = forces == ForcesApply.Flange;
-            DrawColumn(fifthCanvas, false, Brushes.Black, fifthCanvas.Width / 2 - DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, 0, 1);
+            DrawColumn(fifthCanvas, false, Brushes.Black, fifthCanvas.Width / 2 - columnOrigin.X, 0, 1);
             drawFlag = false;
-            if (BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG == null)
+            if (columnProfile == null)
             {
                 return;
             }
-            Point column = BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.InsertionPoint;
-            Point point = new Point(column.X, column.Y - BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.Length / 2 + 50);
+            Point column = columnProfile.InsertionPoint;
+            Point point = new Point(column.X, column.Y - columnProfile.Length / 2 + 50);
             DrawForce(new Point(point.X - 30, point.Y + 30), BraveRex.OldControls.Forces.Direction.Up, BraveRex.OldControls.Forces.FType.Moment, EC3.Properties.Resources.All_V, EC3.App.ColBaseForcesPage.txtVb);
             DrawForce(point, BraveRex.OldControls.Forces.Direction.Up, BraveRex.OldControls.Forces.FType.LineForce, EC3.Properties.Resources.All_N, EC3.App.ColBaseForcesPage.txtNb);
             DrawForce(new Point(point.X - 30, point.Y - 50), BraveRex.OldControls.Forces.Direction.Left, BraveRex.OldControls.Forces.FType.Moment, EC3.Properties.Resources.All_M, EC3.App.ColBaseForcesPage.txtMb);
@@ -91,49 +91,49 @@ namespace EC3.Draw
         /// </summary>
         protected override void DrawColumn(Canvas canvas, bool withoutWedge, bool flip, SolidColorBrush brush, double offsetX, double offsetY, double scale)
         {
-            ColBaseData data = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA;
-            double k = JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            Point origin = flip ? KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC : DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI;
-            Point point = new Point(origin.X - data.Column.Height * k / 2 + offsetX, origin.Y + offsetY + (data.IsWedgePresent ? -System.Math.Max(0, (BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE * k - 200) / 2) : 100));
+            ColBaseData data = baseData;
+            double k = UnitFactor;
+            Point origin = flip ? planColumnOrigin : columnOrigin;
+            Point point = new Point(origin.X - data.Column.Height * k / 2 + offsetX, origin.Y + offsetY + (data.IsWedgePresent ? -System.Math.Max(0, (wedgeLength * k - 200) / 2) : 100));
             Point platePoint = new Point(point.X, point.Y + data.EndPlate.Thickness * k * scale / 2);
             if (data.ColumnSection.Selected == null)
             {
                 return;
             }
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG = new Profile(point, data.ColumnSection.Selected.Type, data.Column.Height * k * scale, data.Column.Width * k * scale, data.Column.WebThickness * k * scale, data.Column.FlangeThickness * k * scale);
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.Length = System.Math.Min(data.ColumnLength, 0.2) * k * scale;
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.SideDirection = Profile.Direction.Left;
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.View = drawFlag ? Profile.ViewType.Top : Profile.ViewType.Side;
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.StrokeColor = brush;
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.ScaleTransOrigin = origin;
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.IsEndGaped = data.ColumnLength > 0.2;
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.Draw(canvas);
-            BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG.RotationAngle = 90;
+            columnProfile = new Profile(point, data.ColumnSection.Selected.Type, data.Column.Height * k * scale, data.Column.Width * k * scale, data.Column.WebThickness * k * scale, data.Column.FlangeThickness * k * scale);
+            columnProfile.Length = System.Math.Min(data.ColumnLength, 0.2) * k * scale;
+            columnProfile.SideDirection = Profile.Direction.Left;
+            columnProfile.View = drawFlag ? Profile.ViewType.Top : Profile.ViewType.Side;
+            columnProfile.StrokeColor = brush;
+            columnProfile.ScaleTransOrigin = origin;
+            columnProfile.StrockeThickness = strokeScale;
+            columnProfile.IsEndGaped = data.ColumnLength > 0.2;
+            columnProfile.Draw(canvas);
+            columnProfile.RotationAngle = 90;
 
-            AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE = new Plate(platePoint, (drawFlag ? data.EndPlate.Width : data.EndPlate.Height) * k * scale, (drawFlag ? data.EndPlate.Height : data.EndPlate.Width) * k * scale, data.EndPlate.Thickness * k * scale, Plate.PlateType.Rectangle);
-            AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.View = Plate.ViewType.Left;
-            AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.StrokeColor = brush;
-            AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.ScaleTransOrigin = origin;
-            AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Draw(canvas);
-            AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.RotationAngle = 90;
+            columnEndPlate = new Plate(platePoint, (drawFlag ? data.EndPlate.Width : data.EndPlate.Height) * k * scale, (drawFlag ? data.EndPlate.Height : data.EndPlate.Width) * k * scale, data.EndPlate.Thickness * k * scale, Plate.PlateType.Rectangle);
+            columnEndPlate.View = Plate.ViewType.Left;
+            columnEndPlate.StrokeColor = brush;
+            columnEndPlate.ScaleTransOrigin = origin;
+            columnEndPlate.StrockeThickness = strokeScale;
+            columnEndPlate.Draw(canvas);
+            columnEndPlate.RotationAngle = 90;
 
-            MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI = null;
+            wedgeProfile = null;
             if (!data.IsWedgePresent || withoutWedge || data.WedgeSection.Selected == null)
             {
                 return;
             }
             Point wedgePoint = new Point(point.X, point.Y + data.EndPlate.Thickness * k * scale);
-            MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI = new Profile(wedgePoint, data.WedgeSection.Selected.Type, data.Wedge.Height * k * scale, data.Wedge.Width * k * scale, data.Wedge.WebThickness * k * scale, data.Wedge.FlangeThickness * k * scale);
-            MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.View = drawFlag ? Profile.ViewType.Top : Profile.ViewType.Side;
-            MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.RotationAngle = 90;
-            MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.SideDirection = Profile.Direction.Right;
-            MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.Length = data.WedgeLength * k;
-            MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.StrokeColor = brush;
-            MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.ScaleTransOrigin = InsertPoint;
-            MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-            MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI.Draw(canvas);
+            wedgeProfile = new Profile(wedgePoint, data.WedgeSection.Selected.Type, data.Wedge.Height * k * scale, data.Wedge.Width * k * scale, data.Wedge.WebThickness * k * scale, data.Wedge.FlangeThickness * k * scale);
+            wedgeProfile.View = drawFlag ? Profile.ViewType.Top : Profile.ViewType.Side;
+            wedgeProfile.RotationAngle = 90;
+            wedgeProfile.SideDirection = Profile.Direction.Right;
+            wedgeProfile.Length = data.WedgeLength * k;
+            wedgeProfile.StrokeColor = brush;
+            wedgeProfile.ScaleTransOrigin = InsertPoint;
+            wedgeProfile.StrockeThickness = strokeScale;
+            wedgeProfile.Draw(canvas);
         }
 
         /// <summary>

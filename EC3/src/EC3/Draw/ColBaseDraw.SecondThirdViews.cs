@@ -13,8 +13,8 @@ namespace EC3.Draw
             secondCanvas.Children.Clear();
             DrawColumn(secondCanvas, true, Brushes.Black);
             DrawSection(secondCanvas, Brushes.Black);
-            if (BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ != null)
-                DrawAnchorBoltMap(secondCanvas, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA, BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[0], InsertPoint, JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            if (sectionEndPlate != null)
+                DrawAnchorBoltMap(secondCanvas, baseData, sectionEndPlate.PathPoints[0], InsertPoint, UnitFactor, strokeScale);
             DrawSectionStiffeners(secondCanvas);
         }
 
@@ -26,8 +26,8 @@ namespace EC3.Draw
         {
             thirdCanvas.Children.Clear();
             DrawColumn(thirdCanvas, true, true, Brushes.Black, 0, 0, 1);
-            if (AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE != null)
-                DrawFoundation(thirdCanvas, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA, AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, InsertPoint, JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK, EC3.App.ColBaseFoundationPage.txttg, EC3.App.ColBaseFoundationPage.txtWf, EC3.App.ColBaseFoundationPage.txtHf);
+            if (columnEndPlate != null)
+                DrawFoundation(thirdCanvas, baseData, columnEndPlate, InsertPoint, UnitFactor, textScale, strokeScale, EC3.App.ColBaseFoundationPage.txttg, EC3.App.ColBaseFoundationPage.txtWf, EC3.App.ColBaseFoundationPage.txtHf);
         }
     }
 }

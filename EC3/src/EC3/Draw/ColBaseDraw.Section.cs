@@ -17,39 +17,39 @@ namespace EC3.Draw
 
             // The plate is anchored 100 units left of the stored position before the canvas offset
             // is applied. The profile later reuses this same point, so both stay aligned.
-            Point point = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X - 100.0, BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y);
+            Point point = new Point(sectionOrigin.X - 100.0, sectionOrigin.Y);
             point.X += offsetX;
             point.Y += offsetY;
 
-            BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ = new EC3.Draw.Plate(point, GetPlateHeight(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetPlateWidth(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetPlateThickness(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, EC3.Draw.Plate.PlateType.Rectangle);
-            SetPlateView(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, EC3.Draw.Plate.ViewType.Front);
-            SetPlateStrokeColor(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, brush);
-            SetPlateScaleTransOrigin(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, GetInsertPoint(this));
-            SetPlateStrokeThickness(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            DrawPlate(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, canvas);
+            sectionEndPlate = new EC3.Draw.Plate(point, GetPlateHeight(GetEndPlate(baseData)) * UnitFactor * scale, GetPlateWidth(GetEndPlate(baseData)) * UnitFactor * scale, GetPlateThickness(GetEndPlate(baseData)) * UnitFactor * scale, EC3.Draw.Plate.PlateType.Rectangle);
+            SetPlateView(sectionEndPlate, EC3.Draw.Plate.ViewType.Front);
+            SetPlateStrokeColor(sectionEndPlate, brush);
+            SetPlateScaleTransOrigin(sectionEndPlate, GetInsertPoint(this));
+            SetPlateStrokeThickness(sectionEndPlate, strokeScale);
+            DrawPlate(sectionEndPlate, canvas);
 
             // The label gets two points. The second sits 70 units above the first and uses the
             // plate width rather than the end-plate value for its horizontal position.
-            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(point.X + GetPlateWidth(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - GetPlateHeight(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 + 30.0), new Point(point.X + ((PlateData)GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width / 2.0 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10.0, point.Y - GetPlateHeight(GetEndPlate(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2.0 - 40.0), (string)GetEndplateText());
+            BraveRex.OldControls.Marks label = new BraveRex.OldControls.Marks(new Point(point.X + GetPlateWidth(baseData.EndPlate) / 2.0 * UnitFactor * scale - 10.0, point.Y - GetPlateHeight(GetEndPlate(baseData)) * UnitFactor * scale / 2.0 + 30.0), new Point(point.X + ((PlateData)GetEndPlate(baseData)).Width / 2.0 * UnitFactor * scale - 10.0, point.Y - GetPlateHeight(GetEndPlate(baseData)) * UnitFactor * scale / 2.0 - 40.0), (string)GetEndplateText());
             SetAnnotationControl(label, EC3.App.ColBaseGeometryPage.cmbEndplateMAterial);
             DrawAnnotation(label, canvas);
 
             // With no section selected, the plate and its label stay on the canvas and only the
             // column profile is skipped.
-            if (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected == null)
+            if (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection(baseData)).Selected == null)
             {
                 return;
             }
 
-            HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC = new BraveRex.OldControls.Profile(point, GetSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected), GetProfileHeight(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionWidth(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionWebThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, GetSectionFlangeThickness(GetColumn(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
+            sectionColumnProfile = new BraveRex.OldControls.Profile(point, GetSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection(baseData)).Selected), GetProfileHeight(GetColumn(baseData)) * UnitFactor * scale, GetSectionWidth(GetColumn(baseData)) * UnitFactor * scale, GetSectionWebThickness(baseData.Column) * UnitFactor * scale, GetSectionFlangeThickness(GetColumn(baseData)) * UnitFactor * scale);
             // The view type is set before the styling calls and before the profile is added to the
             // canvas.
-            HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.View = BraveRex.OldControls.Profile.ViewType.Section;
-            SetProfileFillColor(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, GetGrayBrush());
-            SetProfileStrokeColor(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, brush);
-            SetProfileScaleTransOrigin(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, GetInsertPoint(this));
-            SetProfileStrokeThickness(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
-            DrawProfile(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC, canvas);
+            sectionColumnProfile.View = BraveRex.OldControls.Profile.ViewType.Section;
+            SetProfileFillColor(sectionColumnProfile, GetGrayBrush());
+            SetProfileStrokeColor(sectionColumnProfile, brush);
+            SetProfileScaleTransOrigin(sectionColumnProfile, GetInsertPoint(this));
+            SetProfileStrokeThickness(sectionColumnProfile, strokeScale);
+            DrawProfile(sectionColumnProfile, canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -62,11 +62,11 @@ namespace EC3.Draw
                 return;
             }
 
-            double width = GetStiffenerHeight(GetWebStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            double cornerHeight = GetStiffenerCutH1(GetWebStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            double cornerLength = GetStiffenerCutL1(GetWebStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            double offset = GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-            double length = GetEndPlate1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - offset;
+            double width = GetStiffenerHeight(GetWebStiffeners(baseData)) * UnitFactor * scale;
+            double cornerHeight = GetStiffenerCutH1(GetWebStiffeners(baseData)) * UnitFactor * scale;
+            double cornerLength = GetStiffenerCutL1(GetWebStiffeners(baseData)) * UnitFactor * scale;
+            double offset = GetStiffenerCutEs(baseData.WebStiffeners) * UnitFactor * scale;
+            double length = GetEndPlate1(baseData) * UnitFactor * scale - offset;
             // The straight length is taken before the sign is applied. For example, a scaled
             // length of 200 with an offset of 20 gives 180, and a corner length of 30 then leaves
             // 150.
@@ -79,7 +79,7 @@ namespace EC3.Draw
             straightLength *= direction;
 
             Point start = new Point(origin.X + offset, origin.Y);
-            plate = new EC3.Draw.Plate(start, width, length, ((StiffenerData)GetWebStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Thickness, EC3.Draw.Plate.PlateType.FreeShape);
+            plate = new EC3.Draw.Plate(start, width, length, ((StiffenerData)GetWebStiffeners(baseData)).Thickness, EC3.Draw.Plate.PlateType.FreeShape);
             // The outline order matters. Points 3 and 4 are built from the points before them, so
             // inserting a point earlier shifts these indices.
             plate.FreeShapePoints.Add(start);
@@ -92,7 +92,7 @@ namespace EC3.Draw
             // DrawSection.
             SetPlateStrokeColor(plate, brush);
             SetPlateScaleTransOrigin(plate, GetInsertPoint(this));
-            SetPlateStrokeThickness(plate, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            SetPlateStrokeThickness(plate, strokeScale);
             DrawPlate(plate, canvas);
         }
     }

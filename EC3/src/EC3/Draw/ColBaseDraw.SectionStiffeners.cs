@@ -38,52 +38,52 @@ namespace EC3.Draw
 
             // Every length and depth here is multiplied by the same factor, so all plates share
             // one drawing scale. Any new dimension added below must use that factor too.
-            webLength = GetEndPlate1(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            webLength = GetEndPlate1(baseData) * UnitFactor - GetStiffenerCutEs(baseData.WebStiffeners) * UnitFactor;
             // The side length is the end plate height minus twice the ggx value. For example, a
             // height of 400, a ggx value of 10 and a factor of 0.5 give 400*0.5 - 2*10*0.5 = 190.
-            sideLength = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - 2 * GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            flangeLength = GetEndPlate2(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - GetStiffenerCutEs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            webDepth = GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            sideDepth = GetStiffenerThickness(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            flangeDepth = GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FlangeStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            sideLength = baseData.EndPlate.Height * UnitFactor - 2 * GetStiffenerCutEs(baseData.WebStiffeners) * UnitFactor;
+            flangeLength = GetEndPlate2(baseData) * UnitFactor - GetStiffenerCutEs(baseData.WebStiffeners) * UnitFactor;
+            webDepth = GetStiffenerThickness(baseData.WebStiffeners) * UnitFactor;
+            sideDepth = GetStiffenerThickness(GetTrapezStiffeners(baseData)) * UnitFactor;
+            flangeDepth = GetStiffenerThickness(baseData.FlangeStiffeners) * UnitFactor;
             // This stays 0 unless side stiffeners are drawn. The flange stiffeners then sit
             // directly against PathPoints[0] and PathPoints[1] rather than being pushed out.
             sideOffset = 0;
 
             // When side stiffeners are present, the flange stiffeners are shortened by the side
             // stiffener depth so the total outward reach stays the same.
-            if (IsStiffenerPresent(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
+            if (IsStiffenerPresent(GetTrapezStiffeners(baseData)))
             {
-                flangeLength -= GetStiffenerThickness(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+                flangeLength -= GetStiffenerThickness(GetTrapezStiffeners(baseData)) * UnitFactor;
             }
             // The lengths above do not read this field, but everything below reads its PathPoints,
             // so the null check must come before any plate is placed.
-            if (HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC == null)
+            if (sectionColumnProfile == null)
             {
                 return;
             }
 
             // Side stiffeners
-            if (IsStiffenerPresent(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
+            if (IsStiffenerPresent(GetTrapezStiffeners(baseData)))
             {
                 // The left side stiffener is centred half its depth outside PathPoints[0].X, so
                 // its inner face touches that point.
-                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X - sideDepth / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + CTubeBaseDraw.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2);
-                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, sideLength, sideDepth, Plate.PlateType.Rectangle);
+                insert = new Point(sectionColumnProfile.PathPoints[0].X - sideDepth / 2, sectionColumnProfile.PathPoints[0].Y + CTubeBaseDraw.GetProfileDrawHeight(sectionColumnProfile) / 2);
+                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(baseData)) * UnitFactor, sideLength, sideDepth, Plate.PlateType.Rectangle);
                 LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA.FillColor = Brushes.Black;
                 SetPlateView(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, Plate.ViewType.Top);
                 SetPlateScaleTransOrigin(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, GetInsertPoint(this));
-                SetPlateStrokeThickness(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                SetPlateStrokeThickness(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, sideStrokeScale);
                 DrawPlate(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, b);
 
                 // This mirrors the left plate. It sits half a depth outside PathPoints[1].X, but
                 // it takes Y from PathPoints[0] so both side plates are at the same height.
-                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[1].X + sideDepth / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + CTubeBaseDraw.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2);
-                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, sideLength, sideDepth, Plate.PlateType.Rectangle);
+                insert = new Point(sectionColumnProfile.PathPoints[1].X + sideDepth / 2, sectionColumnProfile.PathPoints[0].Y + CTubeBaseDraw.GetProfileDrawHeight(sectionColumnProfile) / 2);
+                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(baseData)) * UnitFactor, sideLength, sideDepth, Plate.PlateType.Rectangle);
                 SetPlateFillColor(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Brushes.Black);
                 SetPlateView(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Plate.ViewType.Top);
                 FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA.ScaleTransOrigin = GetInsertPoint(this);
-                SetPlateStrokeThickness(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                SetPlateStrokeThickness(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, sideStrokeScale);
                 DrawPlate(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, b);
 
                 // The flange stiffeners below shift outward by this amount so they do not overlap
@@ -99,27 +99,27 @@ namespace EC3.Draw
             }
 
             // Web stiffeners
-            if (IsStiffenerPresent(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners))
+            if (IsStiffenerPresent(baseData.WebStiffeners))
             {
                 // The first web stiffener is centred on X at half the ghf value from
                 // PathPoints[0]. It sits half its length above PathPoints[0].Y, so it ends at that
                 // edge.
-                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X + GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y - webLength / 2);
-                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP = new Plate(insert, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, webLength, webDepth, Plate.PlateType.Rectangle);
+                insert = new Point(sectionColumnProfile.PathPoints[0].X + GetProfileWidth(sectionColumnProfile) / 2, sectionColumnProfile.PathPoints[0].Y - webLength / 2);
+                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP = new Plate(insert, baseData.WebStiffeners.Height * UnitFactor, webLength, webDepth, Plate.PlateType.Rectangle);
                 SetPlateFillColor(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, Brushes.Black);
                 HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.View = Plate.ViewType.Top;
                 HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.ScaleTransOrigin = GetInsertPoint(this);
-                SetPlateStrokeThickness(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                SetPlateStrokeThickness(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, sideStrokeScale);
                 DrawPlate(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, b);
 
                 // The second web stiffener starts at the opposite edge, the height of that same
                 // object past PathPoints[0].Y, and extends outward by the same rule.
-                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X + GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Height + webLength / 2);
-                OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN = new Plate(insert, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, webLength, webDepth, Plate.PlateType.Rectangle);
+                insert = new Point(sectionColumnProfile.PathPoints[0].X + GetProfileWidth(sectionColumnProfile) / 2, sectionColumnProfile.PathPoints[0].Y + sectionColumnProfile.Height + webLength / 2);
+                OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN = new Plate(insert, baseData.WebStiffeners.Height * UnitFactor, webLength, webDepth, Plate.PlateType.Rectangle);
                 SetPlateFillColor(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Brushes.Black);
                 SetPlateView(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Plate.ViewType.Top);
                 SetPlateScaleTransOrigin(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, GetInsertPoint(this));
-                SetPlateStrokeThickness(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                SetPlateStrokeThickness(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, sideStrokeScale);
                 DrawPlate(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, b);
             }
             else
@@ -131,54 +131,54 @@ namespace EC3.Draw
             }
 
             // Flange stiffeners
-            if (IsStiffenerPresent(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
+            if (IsStiffenerPresent(GetFlangeStiffeners(baseData)))
             {
                 // The first flange stiffener lies to the left of PathPoints[0].X, beyond any side
                 // stiffener. Its centre is offset half a flange depth in Y.
-                insert = new Point(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].X - sideOffset - flangeLength / 2, HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0].Y + flangeDepth / 2);
-                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                insert = new Point(sectionColumnProfile.PathPoints[0].X - sideOffset - flangeLength / 2, sectionColumnProfile.PathPoints[0].Y + flangeDepth / 2);
+                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
                 IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP.FillColor = Brushes.Black;
                 SetPlateView(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, Plate.ViewType.Top);
                 // Each flange stiffener is turned 90 degrees, so its length and depth are swapped
                 // on the canvas compared with how they are passed to the Plate.
                 SetPlateRotationAngle(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, 90.0);
                 SetPlateScaleTransOrigin(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, InsertPoint);
-                SetPlateStrokeThickness(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                SetPlateStrokeThickness(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, sideStrokeScale);
                 IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP.Draw(b);
 
                 // This moves down to the far edge and keeps the plate inside it by one flange
                 // depth. For example, a ghe value of 200 and a depth of 10 move it by 190.
-                insert.Y += CTubeBaseDraw.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) - flangeDepth;
-                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                insert.Y += CTubeBaseDraw.GetProfileDrawHeight(sectionColumnProfile) - flangeDepth;
+                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
                 CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG.FillColor = Brushes.Black;
                 SetPlateView(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, Plate.ViewType.Top);
                 SetPlateRotationAngle(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, 90.0);
                 SetPlateScaleTransOrigin(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, GetInsertPoint(this));
-                SetPlateStrokeThickness(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                SetPlateStrokeThickness(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, sideStrokeScale);
                 DrawPlate(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, b);
 
                 // This jumps across to the right-hand side. If X0 is PathPoints[0].X, the left
                 // centre X0 - s - L/2 moves to X0 + ghf + s + L/2, which mirrors it about X0 +
                 // ghf/2. For example, with ghf 100, L 80 and s 10 the shift is 100 + 80 + 20 =
                 // 200.
-                insert.X += GetProfileWidth(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) + flangeLength + sideOffset * 2;
-                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                insert.X += GetProfileWidth(sectionColumnProfile) + flangeLength + sideOffset * 2;
+                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
                 SetPlateFillColor(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Brushes.Black);
                 SetPlateView(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Plate.ViewType.Top);
                 SetPlateRotationAngle(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, 90.0);
                 SetPlateScaleTransOrigin(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, GetInsertPoint(this));
-                SetPlateStrokeThickness(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                SetPlateStrokeThickness(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, sideStrokeScale);
                 CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP.Draw(b);
 
                 // This moves back up by the same amount as before, so the fourth plate takes the
                 // remaining corner: right side, first edge.
-                insert.Y -= CTubeBaseDraw.GetProfileDrawHeight(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC) - flangeDepth;
-                CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                insert.Y -= CTubeBaseDraw.GetProfileDrawHeight(sectionColumnProfile) - flangeDepth;
+                CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
                 SetPlateFillColor(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Brushes.Black);
                 SetPlateView(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Plate.ViewType.Top);
                 SetPlateRotationAngle(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, 90.0);
                 SetPlateScaleTransOrigin(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, GetInsertPoint(this));
-                SetPlateStrokeThickness(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                SetPlateStrokeThickness(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, sideStrokeScale);
                 DrawPlate(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, b);
             }
             else

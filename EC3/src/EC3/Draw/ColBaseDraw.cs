@@ -7,24 +7,24 @@ namespace EC3.Draw
 
     internal partial class ColBaseDraw : ColumnBaseDrawBase
     {
-        protected const double JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN = 1000;
-        protected EC3.Data.ColBaseData BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA;
-        protected Point DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI;
-        protected Point BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK;
-        protected Point KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC;
-        protected Point NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP;
+        protected const double UnitFactor = 1000;
+        protected EC3.Data.ColBaseData baseData;
+        protected Point columnOrigin;
+        protected Point sectionOrigin;
+        protected Point planColumnOrigin;
+        protected Point planSectionOrigin;
 
-        protected double ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
-        protected double IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
-        protected double OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
-        protected double CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ;
-        protected double NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
-        protected double LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-        protected double BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE;
+        protected double canvasWidth;
+        protected double canvasHeight;
+        protected double textScale;
+        protected double sideTextScale;
+        protected double sideStrokeScale;
+        protected double strokeScale;
+        protected double wedgeLength;
 
-        protected EC3.Draw.Plate AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE;
-        protected EC3.Draw.Plate BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ;
-        protected EC3.Draw.Plate IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD;
+        protected EC3.Draw.Plate columnEndPlate;
+        protected EC3.Draw.Plate sectionEndPlate;
+        protected EC3.Draw.Plate detailStiffener;
         protected EC3.Draw.Plate HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP;
         protected EC3.Draw.Plate OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN;
         protected EC3.Draw.Plate IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP;
@@ -39,10 +39,10 @@ namespace EC3.Draw
         protected EC3.Draw.Plate BAJAHMPAIJCPGJHJPALEOFEHFCKOMBHNMIAE;
         protected EC3.Draw.Plate KLGFNEDKELADOKPHDPKDHPCDHKEGCBBLOJEA;
 
-        protected BraveRex.OldControls.Profile OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM;
-        protected BraveRex.OldControls.Profile MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI;
-        protected BraveRex.OldControls.Profile BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG;
-        protected BraveRex.OldControls.Profile HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC;
+        protected BraveRex.OldControls.Profile detailColumnProfile;
+        protected BraveRex.OldControls.Profile wedgeProfile;
+        protected BraveRex.OldControls.Profile columnProfile;
+        protected BraveRex.OldControls.Profile sectionColumnProfile;
 
         protected EC3.Draw.Dimension HHPMAPPMDBAHCBPNMDLFGDHOPLKHBCDKNKAO;
         protected EC3.Draw.Dimension POFIIPMPNEEEEDOIOJCLEGHOGDEHEMCHNJEF;
@@ -79,9 +79,9 @@ namespace EC3.Draw
         protected System.Windows.Shapes.Line JJHFOIHIEFBEOCOBAJKOFDNAPBONINDLLIPA;
         protected System.Collections.Generic.List<System.Windows.Shapes.Line> HABKHBMCEMBLBOHOAJMFGEHELBKEPMKJADNL;
 
-        private double DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP;
-        private double HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB;
-        private double OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB;
+        private double columnX;
+        private double widestSection;
+        private double planOffset;
         private double CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD;
 
         public ColBaseDraw(System.Windows.Controls.Canvas geometry, System.Windows.Controls.Canvas stiffeners, System.Windows.Controls.Canvas connectors, System.Windows.Controls.Canvas foundation, System.Windows.Controls.Canvas forces)
@@ -93,7 +93,7 @@ namespace EC3.Draw
         {
             get
             {
-                return new System.Windows.Point(DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.Y);
+                return new System.Windows.Point(columnOrigin.X, columnOrigin.Y);
             }
         }
 
@@ -103,9 +103,9 @@ namespace EC3.Draw
             // The data is cast once and kept in a field. When the cast fails, the method returns
             // before the base call, so a parent data of any other type leaves the drawing
             // untouched.
-            BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA = colBaseParentData as EC3.Data.ColBaseData;
+            baseData = colBaseParentData as EC3.Data.ColBaseData;
 
-            if (BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA is null)
+            if (baseData is null)
             {
                 return;
             }
@@ -126,20 +126,20 @@ namespace EC3.Draw
                 return;
             }
 
-            if (GetIsWedgePresent((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            if (GetIsWedgePresent((object)baseData))
             {
                 // The section value is taken from the selected section only when a selection
                 // exists and both of its type tests pass. In every other case the fallback on the
                 // data object is used.
-                if (GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) != null
-                    && (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected != null
-                    && (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected.Type >= 1 & GetSectionType((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected) <= 4))
+                if (GetWedgeSection((object)baseData) != null
+                    && (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)baseData)).Selected != null
+                    && (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)baseData)).Selected.Type >= 1 & GetSectionType((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)baseData)).Selected) <= 4))
                 {
-                    BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = (double)ToDouble(GetSectionH((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected));
+                    wedgeLength = (double)ToDouble(GetSectionH((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)baseData)).Selected));
                 }
                 else
                 {
-                    BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = GetWedgeLength((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
+                    wedgeLength = GetWedgeLength((object)baseData);
                 }
             }
 
@@ -150,41 +150,41 @@ namespace EC3.Draw
             height = 0;
             height += 50;
 
-            if (GetIsWedgePresent((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+            if (GetIsWedgePresent((object)baseData))
             {
-                height += Maximum(BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE, GetAnchorBoltHeight(GetAnchorBolts((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+                height += Maximum(wedgeLength, GetAnchorBoltHeight(GetAnchorBolts((object)baseData))) * UnitFactor;
             }
             else
             {
-                height += GetAnchorBoltHeight(GetAnchorBolts((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+                height += GetAnchorBoltHeight(GetAnchorBolts((object)baseData)) * UnitFactor;
             }
 
             // Each term from the data is multiplied by the 1000 factor before a fixed margin is
             // added. For example, a data value of 0.3 gives 300, and that term is then compared
             // with 200.
-            height += Maximum(200d, GetStiffenerHeight(GetWebStiffeners((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
-            height += GetPlateThickness((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            height += Maximum(200d, GetStiffenerHeight(GetWebStiffeners((object)baseData)) * UnitFactor);
+            height += GetPlateThickness((object)baseData.EndPlate) * UnitFactor;
 
             // This stores the front canvas height. The three canvases set just below all use this
             // value, so it must be computed before them. The side canvas uses sideWidth instead.
-            IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF = Maximum(height, GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 100) + 100;
+            canvasHeight = Maximum(height, GetPlateHeight(GetEndPlate((object)baseData)) * UnitFactor + 100) + 100;
 
             // Both thickness terms are tripled before they are compared with the plate height, and
             // 100 is then added as a margin.
-            sideWidth = Maximum(GetStiffenerHeight(GetWebStiffeners((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3 + GetPlateThickness(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3, ((EC3.Data.PlateData)GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+            sideWidth = Maximum(GetStiffenerHeight(GetWebStiffeners((object)baseData)) * UnitFactor * 3 + GetPlateThickness(GetEndPlate((object)baseData)) * UnitFactor * 3, ((EC3.Data.PlateData)GetEndPlate((object)baseData)).Height * UnitFactor);
             sideWidth += 100;
 
-            SetHeight((object)firstCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
-            SetHeight((object)secondCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
-            SetHeight((object)fifthCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
+            SetHeight((object)firstCanvas, canvasHeight);
+            SetHeight((object)secondCanvas, canvasHeight);
+            SetHeight((object)fifthCanvas, canvasHeight);
             SetHeight((object)fourthCanvas, sideWidth);
 
             // The height keeps growing after the canvas heights have been stored, so these extra
             // terms affect only planHeight and totalHeight and not the canvases set above.
-            height += GetBoxThickness(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            height += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Tg * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            planHeight += Maximum(height, GetBoxHeight(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 150);
-            totalHeight += Maximum(planHeight, GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 150);
+            height += GetBoxThickness(GetFoundPlate((object)baseData)) * UnitFactor;
+            height += baseData.Tg * UnitFactor;
+            planHeight += Maximum(height, GetBoxHeight(GetFoundPlate((object)baseData)) * UnitFactor + 150);
+            totalHeight += Maximum(planHeight, GetPlateHeight(GetEndPlate((object)baseData)) * UnitFactor + 150);
             SetHeight((object)thirdCanvas, totalHeight + 100);
 
             width = 0;
@@ -193,68 +193,68 @@ namespace EC3.Draw
             // This value holds the widest of three section values, scaled by 1000. The total
             // width, the horizontal insertion point and the plan offsets all build on it, so it
             // must be set before them.
-            HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB = Maximum(Maximum(GetProfileHeight(GetColumn((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), GetProfileHeight(GetWedge((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))), GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            widestSection = Maximum(Maximum(GetProfileHeight(GetColumn((object)baseData)), GetProfileHeight(GetWedge((object)baseData))), GetPlateHeight(GetEndPlate((object)baseData))) * UnitFactor;
 
             // Width is built from left to right: a 100 margin, the widest section, another 100
             // margin with the plate term, then the column term and a final 100 margin.
             width += 100;
-            width += HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB;
-            width += 100 + Maximum(GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), ((EC3.Data.PlateData)GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Width) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            width += widestSection;
+            width += 100 + Maximum(GetPlateHeight(GetEndPlate((object)baseData)), ((EC3.Data.PlateData)GetEndPlate((object)baseData)).Width) * UnitFactor;
             // The offset is captured before the column term is added. It therefore marks the left
             // edge of the column region, and half of that column term is added to it further down.
             offset = width;
-            width += Maximum(GetProfileHeight((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+            width += Maximum(GetProfileHeight((object)baseData.Column), GetPlateWidth(GetEndPlate((object)baseData))) * UnitFactor;
             width += 100;
 
             // One width is shared by all four canvases, so every view panel has the same
             // horizontal size.
-            ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP = width;
-            firstCanvas.Width = ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
-            SetWidth((object)secondCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
-            fifthCanvas.Width = ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
-            SetWidth((object)fourthCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
+            canvasWidth = width;
+            firstCanvas.Width = canvasWidth;
+            SetWidth((object)secondCanvas, canvasWidth);
+            fifthCanvas.Width = canvasWidth;
+            SetWidth((object)fourthCanvas, canvasWidth);
 
             // planHeight is reused here for a new total. Its earlier value is overwritten, and the
             // partial sum after the first two terms is saved separately before the last term is
             // added.
-            planHeight = Maximum(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB, GetBoxWidth(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
-            planHeight += 100 + Maximum(GetPlateHeight((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB = planHeight;
-            planHeight += Maximum(Maximum(GetPlateHeight(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))), GetBoxWidth(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 100;
+            planHeight = Maximum(widestSection, GetBoxWidth(GetFoundPlate((object)baseData)) * UnitFactor);
+            planHeight += 100 + Maximum(GetPlateHeight((object)baseData.EndPlate), GetPlateWidth(GetEndPlate((object)baseData))) * UnitFactor;
+            planOffset = planHeight;
+            planHeight += Maximum(Maximum(GetPlateHeight(GetEndPlate((object)baseData)), GetPlateWidth(GetEndPlate((object)baseData))), GetBoxWidth(GetFoundPlate((object)baseData))) * UnitFactor + 100;
             SetWidth((object)thirdCanvas, planHeight);
             // The horizontal insertion point is the widest section plus 150.
-            DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP = HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 150;
+            columnX = widestSection + 150;
 
             // Adding half of the column term places the second view's X at the centre of the
             // column region.
-            offset += Maximum(GetProfileHeight((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column), GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2;
+            offset += Maximum(GetProfileHeight((object)baseData.Column), GetPlateWidth(GetEndPlate((object)baseData))) * UnitFactor / 2;
             // Half of the larger of the foundation plate width and the plate term is added, so the
             // saved value marks the middle of the wider of the two.
-            OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB += System.Math.Max(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FoundPlate.Width, GetPlateWidth(GetEndPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2;
-            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Maximum(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 50, GetBoxWidth(GetFoundPlate((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2 + 150);
+            planOffset += System.Math.Max(baseData.FoundPlate.Width, GetPlateWidth(GetEndPlate((object)baseData))) * UnitFactor / 2;
+            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Maximum(widestSection + 50, GetBoxWidth(GetFoundPlate((object)baseData)) * UnitFactor / 2 + 150);
 
             // Both views on the front canvas are centred vertically at half of the front canvas
             // height.
-            DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI =
-                new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
-            BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK =
-                new Point(offset, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2);
+            columnOrigin =
+                new Point(columnX, canvasHeight / 2);
+            sectionOrigin =
+                new Point(offset, canvasHeight / 2);
             // The third point sits 50 to the right of the first one. Its Y is half of the height
             // read back from the canvas that was just sized.
-            KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC =
-                new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP + 50, GetHeight((object)thirdCanvas) / 2);
-            NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP =
+            planColumnOrigin =
+                new Point(columnX + 50, GetHeight((object)thirdCanvas) / 2);
+            planSectionOrigin =
                 new Point(offset, GetHeight((object)thirdCanvas) / 2);
 
             // For each canvas, its width and height are each divided by a panel dimension and
             // rounded to 2 decimals. This field keeps the larger of the two ratios. For example,
             // 1200/600 = 2.00 and 900/600 = 1.50, so the result is 2.00.
-            OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB = System.Math.Max(System.Math.Round(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), RoundTo(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
-            LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = Maximum(RoundTo(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), RoundTo(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
+            textScale = System.Math.Max(System.Math.Round(canvasWidth / ReferenceWidth, 2), RoundTo(canvasHeight / ReferenceHeight, 2));
+            strokeScale = Maximum(RoundTo(canvasWidth / ReferenceWidth, 2), RoundTo(canvasHeight / ReferenceHeight, 2));
             // The side canvas ratios are taken from that canvas's own dimensions as read back, and
             // not from the shared width.
-            CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ = Maximum(RoundTo(GetWidth((object)fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight((object)fourthCanvas) / ReferenceHeight, 2));
-            NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG = System.Math.Max(RoundTo(GetWidth((object)fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight((object)fourthCanvas) / ReferenceHeight, 2));
+            sideTextScale = Maximum(RoundTo(GetWidth((object)fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight((object)fourthCanvas) / ReferenceHeight, 2));
+            sideStrokeScale = System.Math.Max(RoundTo(GetWidth((object)fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight((object)fourthCanvas) / ReferenceHeight, 2));
         }
     }
 }

@@ -21,114 +21,114 @@ namespace EC3.Draw
 
 			// This dimension runs from corner 1 to a point moved by the scaled results of gqr and
 			// gqs. For example, gqr = 20, gqs = 30 and scale 2 move the end 40 right and 60 down.
-			System.Windows.Point start = BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1];
+			System.Windows.Point start = sectionEndPlate.PathPoints[1];
 			System.Windows.Point end = new System.Windows.Point(
-				BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].X + gqr(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN,
-				BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].Y + gqs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+				sectionEndPlate.PathPoints[1].X + gqr(baseData) * UnitFactor,
+				sectionEndPlate.PathPoints[1].Y + gqs(baseData) * UnitFactor);
 			HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP = new EC3.Draw.Dimension(start, end, 15.0, EC3.Properties.Resources.ColBase_ep2, EC3.Draw.Dimension.DimmLocation.HorizontUp);
 			gsg(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, 5.0);
 			gta(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, EC3.App.RTubeBaseGeometryPage.txtep2);
-			gsh(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
+			gsh(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, textScale);
 
 			// This mirrors the first dimension at corner 2, with the X shift subtracted. The start
 			// is below the corner by the scaled gqs amount.
 			start = new System.Windows.Point(
-				BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2].X - gqr(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN,
-				BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2].Y + gqs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
-			end = BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2];
+				sectionEndPlate.PathPoints[2].X - gqr(baseData) * UnitFactor,
+				sectionEndPlate.PathPoints[2].Y + gqs(baseData) * UnitFactor);
+			end = sectionEndPlate.PathPoints[2];
 			// The offset adds the same scaled gqs amount that separates start from end vertically.
 			// This keeps the dimension line level with the first one, which uses a plain 15.
-			DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP = new EC3.Draw.Dimension(start, end, gqs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 15.0, EC3.Properties.Resources.ColBase_ep2, EC3.Draw.Dimension.DimmLocation.HorizontUp);
+			DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP = new EC3.Draw.Dimension(start, end, gqs(baseData) * UnitFactor + 15.0, EC3.Properties.Resources.ColBase_ep2, EC3.Draw.Dimension.DimmLocation.HorizontUp);
 			gsg(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, 5.0);
 			gta(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, EC3.App.RTubeBaseGeometryPage.txtep2);
-			gsh(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
+			gsh(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, textScale);
 
 			start = new System.Windows.Point(
-				BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].X + gqr(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN,
-				BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1].Y + gqs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
-			end = BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[1];
+				sectionEndPlate.PathPoints[1].X + gqr(baseData) * UnitFactor,
+				sectionEndPlate.PathPoints[1].Y + gqs(baseData) * UnitFactor);
+			end = sectionEndPlate.PathPoints[1];
 			// This offset grows with the scaled EndPlate2. That places the line outside the
 			// dimension that spans the same two points, so the two do not overlap.
-			BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN = new EC3.Draw.Dimension(start, end, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 20.0, EC3.Properties.Resources.ColBase_ep1, EC3.Draw.Dimension.DimmLocation.VerticalLeft);
+			BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN = new EC3.Draw.Dimension(start, end, baseData.EndPlate2 * UnitFactor + 20.0, EC3.Properties.Resources.ColBase_ep1, EC3.Draw.Dimension.DimmLocation.VerticalLeft);
 			gsg(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, 10.0);
 			gta(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, EC3.App.RTubeBaseGeometryPage.txtep1);
-			gsh(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
+			gsh(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, textScale);
 
-			start = BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4];
+			start = sectionEndPlate.PathPoints[4];
 			end = new System.Windows.Point(
-				BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4].X + gqr(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN,
-				BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4].Y - gqs(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+				sectionEndPlate.PathPoints[4].X + gqr(baseData) * UnitFactor,
+				sectionEndPlate.PathPoints[4].Y - gqs(baseData) * UnitFactor);
 			// This uses the same X and Y shifts as at corner 1, with the Y shift subtracted, so it
 			// measures the overhang at corner 4.
 			KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE = new EC3.Draw.Dimension(start, end, 20.0, (string)gov(), EC3.Draw.Dimension.DimmLocation.VerticalLeft);
 			gsg(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, 10.0);
 			gta(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, EC3.App.RTubeBaseGeometryPage.txtep1);
-			gsh(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
+			gsh(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, textScale);
 
-			start = BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[4];
-			end = BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[3];
+			start = sectionEndPlate.PathPoints[4];
+			end = sectionEndPlate.PathPoints[3];
 			// This spans corners 4 to 3 of the base plate. The 40 offset puts it below the other
 			// horizontal dimensions.
 			KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB = new EC3.Draw.Dimension(start, end, 40.0, (string)gow(), EC3.Draw.Dimension.DimmLocation.HorizontDown);
 			gsg(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, 10.0);
 			gta(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, EC3.App.RTubeBaseGeometryPage.txtwp);
-			gsh(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
+			gsh(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, textScale);
 
-			start = BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[2];
-			end = BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.PathPoints[3];
+			start = sectionEndPlate.PathPoints[2];
+			end = sectionEndPlate.PathPoints[3];
 			GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO = new EC3.Draw.Dimension(start, end, 30.0, (string)gox(), EC3.Draw.Dimension.DimmLocation.VerticalRight);
 			gsg(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, 10.0);
 			gta(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, EC3.App.RTubeBaseGeometryPage.txthp);
-			gsh(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
+			gsh(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, textScale);
 
 			// Both ends sit at the horizontal midpoint of this shape and straddle PathPoints[0] by
 			// half of gqu. For example, PathPoints[0] = (0, 0), gqt = 200 and gqu = 10 give (100,
 			// -5) to (100, 5), a span of 10.
 			start = new System.Windows.Point(
-				AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].X + gqt(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2.0,
-				AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].Y - gqu(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2.0);
+				columnEndPlate.PathPoints[0].X + gqt(columnEndPlate) / 2.0,
+				columnEndPlate.PathPoints[0].Y - gqu(columnEndPlate) / 2.0);
 			end = new System.Windows.Point(
-				AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].X + gqt(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2.0,
-				AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.PathPoints[0].Y + gqu(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE) / 2.0);
+				columnEndPlate.PathPoints[0].X + gqt(columnEndPlate) / 2.0,
+				columnEndPlate.PathPoints[0].Y + gqu(columnEndPlate) / 2.0);
 			FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH = new EC3.Draw.Dimension(start, end, 30.0, (string)goy(), EC3.Draw.Dimension.DimmLocation.VerticalRight);
 			gsg(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, 10.0);
 			gta(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, EC3.App.RTubeBaseGeometryPage.cmbt);
-			gsh(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB);
+			gsh(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, textScale);
 
 			// Styling, thickness and drawing happen only after all dimensions exist, each in the
 			// same order. Every dimension is drawn onto the surface the plates use.
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, gqv(this));
-			gsi(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+			gsi(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, strokeScale);
 			HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.Draw(firstCanvas);
 
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, gqv(this));
-			gsi(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+			gsi(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, strokeScale);
 			gtb(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, firstCanvas);
 
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, gqv(this));
-			gsi(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+			gsi(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, strokeScale);
 			gtb(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, firstCanvas);
 
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, gqv(this));
-			KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
+			KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.StrockeThickness = strokeScale;
 			gtb(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, firstCanvas);
 
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, InsertPoint);
-			gsi(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+			gsi(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, strokeScale);
 			gtb(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, firstCanvas);
 
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, gqv(this));
-			gsi(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+			gsi(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, strokeScale);
 			gtb(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, firstCanvas);
 
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, gqv(this));
-			gsi(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+			gsi(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, strokeScale);
 			gtb(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, firstCanvas);
 
 			// The end plate and base plate are drawn last, after every dimension, each with its
 			// own fixed fraction passed as the third argument.
-			DrawPlateLine(AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE, firstCanvas, 0.6666666666666666);
-			DrawPlatePoint(BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ, firstCanvas, 0.5454545454545454);
+			DrawPlateLine(columnEndPlate, firstCanvas, 0.6666666666666666);
+			DrawPlatePoint(sectionEndPlate, firstCanvas, 0.5454545454545454);
 		}
 	}
 }

@@ -15,25 +15,25 @@ namespace EC3.Draw
         /// </summary>
         protected override void DrawFourthView()
         {
-            StiffenerCutData stiffener = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners;
+            StiffenerCutData stiffener = baseData.WebStiffeners;
             fourthCanvas.Children.Clear();
-            InvokeDrawSection(this, fourthCanvas, Brushes.Gray, 0, fourthCanvas.Height / 2 - BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y, 1);
-            if (AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE == null)
+            InvokeDrawSection(this, fourthCanvas, Brushes.Gray, 0, fourthCanvas.Height / 2 - sectionOrigin.Y, 1);
+            if (columnEndPlate == null)
             {
                 return;
             }
-            Point origin = new Point(100, fourthCanvas.Height - AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Thick * 3 - 50);
-            DrawStif(origin, 3, 1, ref IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD, fourthCanvas, Brushes.Black);
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM = new Profile(new Point(origin.X, origin.Y + AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Thick * 3 / 2), Profile.ProfileType.H_Shape, 40, AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE.Thick * 3, 5, 5);
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.View = Profile.ViewType.Top;
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.Length = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3 + 30;
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.StrokeColor = Brushes.Gray;
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.ScaleTransOrigin = InsertPoint;
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.StrockeThickness = NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
-            OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM.Draw(fourthCanvas);
+            Point origin = new Point(100, fourthCanvas.Height - columnEndPlate.Thick * 3 - 50);
+            DrawStif(origin, 3, 1, ref detailStiffener, fourthCanvas, Brushes.Black);
+            detailColumnProfile = new Profile(new Point(origin.X, origin.Y + columnEndPlate.Thick * 3 / 2), Profile.ProfileType.H_Shape, 40, columnEndPlate.Thick * 3, 5, 5);
+            detailColumnProfile.View = Profile.ViewType.Top;
+            detailColumnProfile.Length = baseData.EndPlate1 * UnitFactor * 3 + 30;
+            detailColumnProfile.StrokeColor = Brushes.Gray;
+            detailColumnProfile.ScaleTransOrigin = InsertPoint;
+            detailColumnProfile.StrockeThickness = sideStrokeScale;
+            detailColumnProfile.Draw(fourthCanvas);
             DrawSectionStiffeners(fourthCanvas);
 
-            Plate plate = IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD;
+            Plate plate = detailStiffener;
             if (stiffener.L1 != 0)
                 GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK = DrawStiffenerDimension(plate.PathPoints[2], plate.PathPoints[3], 20, 10, EC3.Properties.Resources.ColBase_l1, Dimension.DimmLocation.HorizontUp, EC3.App.RTubeBaseStiffenersPage.txtl1);
             Point start = new Point(origin.X, plate.PathPoints[0].Y);
@@ -52,8 +52,8 @@ namespace EC3.Draw
             dimension.OffsetFromOrigin = offset;
             dimension.TextBoxControl = control;
             dimension.ScaleTransOrigin = InsertPoint;
-            dimension.TextScale = CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ;
-            dimension.StrockeThickness = NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
+            dimension.TextScale = sideTextScale;
+            dimension.StrockeThickness = sideStrokeScale;
             dimension.Draw(fourthCanvas);
             return dimension;
         }

@@ -21,27 +21,27 @@ namespace EC3.Draw
             return;
          // The plate is drawn 100 units to the left of the reference point, and the profile below
          // reuses the same left point so that both are centred together.
-         Point left = new Point(BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.X - 100, BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK.Y);
+         Point left = new Point(sectionOrigin.X - 100, sectionOrigin.Y);
          left.X += x_shift;
          left.Y += y_shift;
-         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ = new Plate(left, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Width * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, Plate.PlateType.Rectangle);
-         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.View = Plate.ViewType.Front;
-         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.StrokeColor = brush;
-         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.ScaleTransOrigin = InsertPoint;
-         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-         BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ.Draw(cnv);
+         sectionEndPlate = new Plate(left, baseData.EndPlate.Height * UnitFactor * scale, baseData.EndPlate.Width * UnitFactor * scale, baseData.EndPlate.Thickness * UnitFactor * scale, Plate.PlateType.Rectangle);
+         sectionEndPlate.View = Plate.ViewType.Front;
+         sectionEndPlate.StrokeColor = brush;
+         sectionEndPlate.ScaleTransOrigin = InsertPoint;
+         sectionEndPlate.StrockeThickness = strokeScale;
+         sectionEndPlate.Draw(cnv);
          // The label leader runs vertically 10 units left of the plate centre, from 30 below the
          // top edge to 40 above it.
-         BraveRex.OldControls.Marks file = new BraveRex.OldControls.Marks(new Point(left.X + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Width / 2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10, left.Y - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2 + 30), new Point(left.X + BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Width / 2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - 10, left.Y - BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale / 2 - 40), EC3.Properties.Resources.ColBase_Endplate);
+         BraveRex.OldControls.Marks file = new BraveRex.OldControls.Marks(new Point(left.X + baseData.EndPlate.Width / 2 * UnitFactor * scale - 10, left.Y - baseData.EndPlate.Height * UnitFactor * scale / 2 + 30), new Point(left.X + baseData.EndPlate.Width / 2 * UnitFactor * scale - 10, left.Y - baseData.EndPlate.Height * UnitFactor * scale / 2 - 40), EC3.Properties.Resources.ColBase_Endplate);
          file.TextBoxControl = ColBaseGeometryPage.cmbEndplateMAterial;
          file.Draw(cnv);
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC = new Profile(left, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.ColumnSection.Selected.Type, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column.Width * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column.WebThickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Column.FlangeThickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale);
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.View = Profile.ViewType.Section;
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.FillColor = Brushes.Gray;
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.StrokeColor = brush;
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.ScaleTransOrigin = InsertPoint;
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-         HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.Draw(cnv);
+         sectionColumnProfile = new Profile(left, baseData.ColumnSection.Selected.Type, baseData.Column.Height * UnitFactor * scale, baseData.Column.Width * UnitFactor * scale, baseData.Column.WebThickness * UnitFactor * scale, baseData.Column.FlangeThickness * UnitFactor * scale);
+         sectionColumnProfile.View = Profile.ViewType.Section;
+         sectionColumnProfile.FillColor = Brushes.Gray;
+         sectionColumnProfile.StrokeColor = brush;
+         sectionColumnProfile.ScaleTransOrigin = InsertPoint;
+         sectionColumnProfile.StrockeThickness = strokeScale;
+         sectionColumnProfile.Draw(cnv);
       }
 
       /// <summary>
@@ -54,13 +54,13 @@ namespace EC3.Draw
          Point basepoint, p_temp;
          if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1300))
             return;
-         stif_height1 = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-         endshift = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.H1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-         stif_width = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Thickness * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
-         stif_width1 = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Es * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale;
+         stif_height1 = baseData.WebStiffeners.Height * UnitFactor * scale;
+         endshift = baseData.WebStiffeners.H1 * UnitFactor * scale;
+         stif_width = baseData.WebStiffeners.Thickness * UnitFactor * scale;
+         stif_width1 = baseData.WebStiffeners.Es * UnitFactor * scale;
          // The stiffener length includes stif_width1, which is subtracted here because the outline
          // starts stif_width1 away from p.
-         stif_height = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * scale - stif_width1;
+         stif_height = baseData.EndPlate1 * UnitFactor * scale - stif_width1;
          // Offset of the inner edge so that the top edge of width stif_width ends exactly at
          // stif_height; with a height of 80 and a width of 10 the top runs from 70 to 80.
          stif_in_shift = stif_height - stif_width;
@@ -71,7 +71,7 @@ namespace EC3.Draw
          stif_height *= xdirection;
          stif_in_shift *= xdirection;
          basepoint = new Point(p.X + stif_width1, p.Y);
-         stif = new Plate(basepoint, stif_height1, stif_height, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Thickness, Plate.PlateType.FreeShape);
+         stif = new Plate(basepoint, stif_height1, stif_height, baseData.WebStiffeners.Thickness, Plate.PlateType.FreeShape);
          stif.FreeShapePoints.Add(basepoint);
          // The cut edge rises by the cut length at the base point before slanting toward the top
          // corner.
@@ -89,7 +89,7 @@ namespace EC3.Draw
          stif.FreeShapePoints.Add(p_temp);
          stif.StrokeColor = brush;
          stif.ScaleTransOrigin = InsertPoint;
-         stif.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
+         stif.StrockeThickness = strokeScale;
          stif.Draw(cnv);
       }
    }

@@ -24,22 +24,22 @@ namespace EC3.Draw
         /// </summary>
         protected override void DrawSectionStiffeners(Canvas canvas)
         {
-            double thickness = GetStiffenerThickness(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            double height = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            double es = gqx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-            Point origin = HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC.PathPoints[0];
-            double width = gre(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC);
-            double depth = grd(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC);
+            double thickness = GetStiffenerThickness(baseData.WebStiffeners) * UnitFactor;
+            double height = baseData.WebStiffeners.Height * UnitFactor;
+            double es = gqx(baseData.WebStiffeners) * UnitFactor;
+            Point origin = sectionColumnProfile.PathPoints[0];
+            double width = gre(sectionColumnProfile);
+            double depth = grd(sectionColumnProfile);
 
-            if (gqz(GetTrapezStiffeners(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)))
+            if (gqz(GetTrapezStiffeners(baseData)))
             {
-                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = DrawStiffenerPlate(new Point(origin.X - (width + thickness) / 2, origin.Y), height, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - 2 * es, thickness, 0, canvas);
-                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = DrawStiffenerPlate(new Point(origin.X + (width + thickness) / 2, origin.Y), height, BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate.Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - 2 * es, thickness, 0, canvas);
+                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = DrawStiffenerPlate(new Point(origin.X - (width + thickness) / 2, origin.Y), height, baseData.EndPlate.Height * UnitFactor - 2 * es, thickness, 0, canvas);
+                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = DrawStiffenerPlate(new Point(origin.X + (width + thickness) / 2, origin.Y), height, baseData.EndPlate.Height * UnitFactor - 2 * es, thickness, 0, canvas);
 
                 // The flange stiffeners lie across the side stiffeners' ends: top left, then down,
                 // across the tube and both side stiffeners, and back up.
-                double flangeLength = BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN - es - thickness;
-                Point point = new Point(origin.X - thickness - (width + flangeLength) / 2, origin.Y - (depth - GetProfileTf(HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC)) / 2);
+                double flangeLength = baseData.EndPlate2 * UnitFactor - es - thickness;
+                Point point = new Point(origin.X - thickness - (width + flangeLength) / 2, origin.Y - (depth - GetProfileTf(sectionColumnProfile)) / 2);
                 GAKCDGKPJMDNIFGGFLJJEJPMLLADOKIIBLJO = DrawStiffenerPlate(point, height, flangeLength, thickness, 90, canvas);
                 point.Y += depth - thickness;
                 APCDDMCMKFOPFKGEEIJFAKCNJFLHBAACPACH = DrawStiffenerPlate(point, height, flangeLength, thickness, 90, canvas);
@@ -58,12 +58,12 @@ namespace EC3.Draw
                 DMLMBFLLODAJKKJLPOOKAFHNDNJAPDHEANJO = null;
             }
 
-            if (!gqz(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WebStiffeners))
+            if (!gqz(baseData.WebStiffeners))
                 return;
             // The diagonal runs along ep2 against ep1 from the tube's corner; its long edges lie
             // half a thickness either side of that line.
-            double angle = Atan(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate2 / BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1);
-            double length = Sqrt(Pow(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate2 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, 2) + Pow(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate1 * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN, 2)) - es;
+            double angle = Atan(baseData.EndPlate2 / baseData.EndPlate1);
+            double length = Sqrt(Pow(baseData.EndPlate2 * UnitFactor, 2) + Pow(baseData.EndPlate1 * UnitFactor, 2)) - es;
             foreach (Vector sign in new[] { new Vector(1, -1), new Vector(1, 1), new Vector(-1, 1), new Vector(-1, -1) })
             {
                 Point corner = new Point(origin.X + sign.X * width / 2, origin.Y + sign.Y * depth / 2);
@@ -77,7 +77,7 @@ namespace EC3.Draw
                 SetPlateFillColor(diagonal, Brushes.Black);
                 SetPlateView(diagonal, Plate.ViewType.Front);
                 SetPlateScaleTransOrigin(diagonal, InsertPoint);
-                SetPlateStrokeThickness(diagonal, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+                SetPlateStrokeThickness(diagonal, sideStrokeScale);
                 DrawPlate(diagonal, canvas);
             }
         }
@@ -89,7 +89,7 @@ namespace EC3.Draw
             SetPlateView(plate, Plate.ViewType.Top);
             SetPlateRotationAngle(plate, angle);
             SetPlateScaleTransOrigin(plate, InsertPoint);
-            SetPlateStrokeThickness(plate, NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG);
+            SetPlateStrokeThickness(plate, sideStrokeScale);
             DrawPlate(plate, canvas);
             return plate;
         }

@@ -19,26 +19,26 @@ namespace EC3.Draw
 		/// Scale factor applied to every design-data dimension before it enters the layout sums, so
 		/// those dimensions are taken to be in units 1000 times larger than the drawing units.
 		/// </summary>
-		protected const double JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN = 1000.0;
+		protected const double UnitFactor = 1000.0;
 
-		protected RTubeBaseData BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA;
+		protected RTubeBaseData baseData;
 
-		protected Point DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI;
-		protected Point BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK;
-		protected Point KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC;
-		protected Point NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP;
+		protected Point columnOrigin;
+		protected Point sectionOrigin;
+		protected Point planColumnOrigin;
+		protected Point planSectionOrigin;
 
-		protected double ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP;
-		protected double IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF;
-		protected double OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
-		protected double CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ;
-		protected double NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG;
-		protected double LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-		protected double BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE;
+		protected double canvasWidth;
+		protected double canvasHeight;
+		protected double textScale;
+		protected double sideTextScale;
+		protected double sideStrokeScale;
+		protected double strokeScale;
+		protected double wedgeLength;
 
-		protected EC3.Draw.Plate AOFPDJHPENAJBILGKJEEPIJOONPCJINMIAOE;
-		protected EC3.Draw.Plate BFHOEHDMAFOLLBEHPACCCADNGKKJOPBAADEJ;
-		protected EC3.Draw.Plate IFFBCGPKOMGEPGALFEAEGDPMIHCLHOKDHMMD;
+		protected EC3.Draw.Plate columnEndPlate;
+		protected EC3.Draw.Plate sectionEndPlate;
+		protected EC3.Draw.Plate detailStiffener;
 		protected EC3.Draw.Plate HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP;
 		protected EC3.Draw.Plate OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN;
 		protected EC3.Draw.Plate GAKCDGKPJMDNIFGGFLJJEJPMLLADOKIIBLJO;
@@ -53,10 +53,10 @@ namespace EC3.Draw
 		protected EC3.Draw.Plate BAJAHMPAIJCPGJHJPALEOFEHFCKOMBHNMIAE;
 		protected EC3.Draw.Plate KLGFNEDKELADOKPHDPKDHPCDHKEGCBBLOJEA;
 
-		protected BraveRex.OldControls.Profile OGBLKJNCDIPMMIAKFPHNEEJJPIPKAMFFCGDM;
-		protected BraveRex.OldControls.Profile MLNFNJPNGFGGMGGNGELBLOBIBNJBCDGAKCCI;
-		protected BraveRex.OldControls.Profile BNMKKCBPLGBHDAHGKHCDLJCEHMOEMEMBFKJG;
-		protected BraveRex.OldControls.Profile HOIDAJLMPECFHMDAGHDANMNOPCEDHAJCLDPC;
+		protected BraveRex.OldControls.Profile detailColumnProfile;
+		protected BraveRex.OldControls.Profile wedgeProfile;
+		protected BraveRex.OldControls.Profile columnProfile;
+		protected BraveRex.OldControls.Profile sectionColumnProfile;
 
 		protected EC3.Draw.Dimension HHPMAPPMDBAHCBPNMDLFGDHOPLKHBCDKNKAO;
 		protected EC3.Draw.Dimension POFIIPMPNEEEEDOIOJCLEGHOGDEHEMCHNJEF;
@@ -93,16 +93,16 @@ namespace EC3.Draw
 
 		protected List<Line> HABKHBMCEMBLBOHOAJMFGEHELBKEPMKJADNL;
 
-		private double DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP;
-		private double HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB;
-		private double OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB;
+		private double columnX;
+		private double widestSection;
+		private double planOffset;
 		private double CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD;
 
 		protected override Point InsertPoint
 		{
 			get
 			{
-				return new Point(DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.X, DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI.Y);
+				return new Point(columnOrigin.X, columnOrigin.Y);
 			}
 		}
 
@@ -112,9 +112,9 @@ namespace EC3.Draw
 		/// </summary>
 		public override void ApplyEdata(ColBaseParentData b, ForcesApply c)
 		{
-			BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA = b as RTubeBaseData;
+			baseData = b as RTubeBaseData;
 			bool flag = HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL();
-			if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() && BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA != null)
+			if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() && baseData != null)
 			{
 				base.ApplyEdata(b, c);
 			}
@@ -135,22 +135,22 @@ namespace EC3.Draw
 			// The wedge-section path applies only when the selected section type is at least 1 and
 			// the other selected-section value is at most 4. Every other case reads the value from
 			// the whole base data instead.
-			if ((int)((Selector<Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected.Type >= 1 & gpt(((Selector<Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Selected) <= 4)
+			if ((int)((Selector<Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)baseData)).Selected.Type >= 1 & gpt(((Selector<Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)baseData)).Selected) <= 4)
 			{
-				BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = (double)gpv(gpu(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.WedgeSection.Selected));
+				wedgeLength = (double)gpv(gpu(baseData.WedgeSection.Selected));
 				if (!DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
 				{
 					// Early-return path: the figure sizes are not rebuilt, and only the fit ratios
 					// are refreshed from the existing overall width, height and anchor figure.
-					LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
-					CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqo(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqn(fourthCanvas) / ReferenceHeight, 2));
-					NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Round(gqo(fourthCanvas) / ReferenceWidth, 2), Math.Round(gqn(fourthCanvas) / ReferenceHeight, 2));
+					strokeScale = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasHeight / ReferenceHeight, 2));
+					sideTextScale = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqo(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqn(fourthCanvas) / ReferenceHeight, 2));
+					sideStrokeScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Round(gqo(fourthCanvas) / ReferenceWidth, 2), Math.Round(gqn(fourthCanvas) / ReferenceHeight, 2));
 					return;
 				}
 			}
 			else
 			{
-				BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE = gpw(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA);
+				wedgeLength = gpw(baseData);
 			}
 			cellWidth = 0.0;
 			if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
@@ -160,120 +160,120 @@ namespace EC3.Draw
 				// Fixed 50 margin at the top of the elevation before any component height is
 				// added.
 				height += 50.0;
-				if (gpx(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))
+				if (gpx(baseData))
 				{
 					// The larger of the wedge value and the column value is used, so the height
 					// allowance covers whichever of them extends further.
-					height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BPNGCEKLFMPNKDNFADDCFLKGHIFNIMPMGHFE, gpz(gpy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+					height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(wedgeLength, gpz(gpy(baseData))) * UnitFactor;
 				}
 				else
 				{
-					height += gpz(gpy(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+					height += gpz(gpy(baseData)) * UnitFactor;
 				}
 				// The middle segment is never shorter than 200, even when the scaled value is
 				// small.
-				height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(200.0, gqb(gqa(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
-				height += gqc(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+				height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(200.0, gqb(gqa(baseData)) * UnitFactor);
+				height += gqc(baseData.EndPlate) * UnitFactor;
 				do
 				{
 					// Overall height is the larger of the accumulated stack and the plate height
 					// plus 100, with another 100 added on top. For example, a stack of 800 against
 					// a 0.5 plate (500 + 100 = 600) gives 800 + 100 = 900.
-					IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(height, ((PlateData)gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 100.0) + 100.0;
+					canvasHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(height, ((PlateData)gqd(baseData)).Height * UnitFactor + 100.0) + 100.0;
 					// Anchor figure height is the larger of three times the two stacked scaled
 					// values and the plate's other dimension, plus a 100 margin.
-					anchorHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqb(gqa(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3.0 + gqc(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN * 3.0, gqe(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+					anchorHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqb(gqa(baseData)) * UnitFactor * 3.0 + gqc(gqd(baseData)) * UnitFactor * 3.0, gqe(gqd(baseData)) * UnitFactor);
 					anchorHeight += 100.0;
 				}
 				while (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL());
 				// The three elevation figures share the same overall height, so they must be sized
 				// after that height is fixed and before the width pass.
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)firstCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)secondCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)fifthCanvas, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF);
+				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)firstCanvas, canvasHeight);
+				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)secondCanvas, canvasHeight);
+				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)fifthCanvas, canvasHeight);
 				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)fourthCanvas, anchorHeight);
 				// The foundation-plate and Tg contributions are added only after the elevation
 				// figures are sized. They affect the next figure's sizing but do not change the
 				// height already assigned.
-				height += gqf(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FoundPlate) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
-				height += BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.Tg * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+				height += gqf(baseData.FoundPlate) * UnitFactor;
+				height += baseData.Tg * UnitFactor;
 				do
 				{
 					// This uses += on a value reset to zero above, so one pass gives the larger of
 					// the full stack height and the plate height plus 150.
-					cellWidth += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(height, gqh(gqg(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 150.0);
-					cellHeight += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(cellWidth, ((PlateData)gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)).Height * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 150.0);
+					cellWidth += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(height, gqh(gqg(baseData)) * UnitFactor + 150.0);
+					cellHeight += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(cellWidth, ((PlateData)gqd(baseData)).Height * UnitFactor + 150.0);
 					// The lower figure's height is its content height plus a 100 margin.
 					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)thirdCanvas, cellHeight + 100.0);
 					width = 0.0;
 					axisX = 0.0;
 					// Common horizontal extent: the largest of the three scaled values, taken once
 					// and reused for the width, the left offset and the insertion X.
-					HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqj(gqi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), gqj(gqk(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))), gqe(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+					widestSection = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqj(gqi(baseData)), gqj(gqk(baseData))), gqe(gqd(baseData))) * UnitFactor;
 					width += 100.0;
-					width += HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB;
+					width += widestSection;
 					// The left part runs 100 margin, the common extent, then 100 plus the larger
 					// plate dimension. The point reached is recorded as the axis before the right
 					// part is added.
-					width += 100.0 + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqe(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), gql(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+					width += 100.0 + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqe(gqd(baseData)), gql(gqd(baseData))) * UnitFactor;
 					axisX = width;
-					width += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqj(gqi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), gql(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+					width += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqj(gqi(baseData)), gql(gqd(baseData))) * UnitFactor;
 					width += 100.0;
 					// The same total width is applied to all four figures so they line up in one
 					// column.
-					ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP = width;
-					gsf(firstCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
-					gsf(secondCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
-					gsf(fifthCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
-					gsf(fourthCanvas, ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP);
+					canvasWidth = width;
+					gsf(firstCanvas, canvasWidth);
+					gsf(secondCanvas, canvasWidth);
+					gsf(fifthCanvas, canvasWidth);
+					gsf(fourthCanvas, canvasWidth);
 					// The lower figure width starts from the larger of the common extent and the
 					// scaled foundation-plate value.
-					cellWidth = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB, gqm(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.FoundPlate) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN);
+					cellWidth = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(widestSection, gqm(baseData.FoundPlate) * UnitFactor);
 					do
 					{
-						cellWidth += 100.0 + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqe(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), gql(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN;
+						cellWidth += 100.0 + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqe(gqd(baseData)), gql(gqd(baseData))) * UnitFactor;
 						// The offset is taken between the two increments, so it marks where the
 						// second block begins inside the lower figure.
-						OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB = cellWidth;
-						cellWidth += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Max(gqe(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), gql(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA.EndPlate)), gqm(gqg(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN + 100.0;
+						planOffset = cellWidth;
+						cellWidth += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Max(gqe(gqd(baseData)), gql(baseData.EndPlate)), gqm(gqg(baseData))) * UnitFactor + 100.0;
 					}
 					while (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL());
 					gsf(thirdCanvas, cellWidth);
 					// The left insertion X leaves 150 of clearance beyond the common extent.
-					DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP = HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 150.0;
+					columnX = widestSection + 150.0;
 					DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
 					// Moves the axis to the middle of the right part. For example, an axis at 600
 					// with a right part of 400 becomes 800.
-					axisX += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqj(gqi(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), gql(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2.0;
+					axisX += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqj(gqi(baseData)), gql(gqd(baseData))) * UnitFactor / 2.0;
 				}
 				while (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL());
 				// Shifts the stored offset by half of the larger value, so it points at that
 				// block's centre line rather than its edge.
-				OKLDJEINCLNJNBCGCKFENOKJEDLOBKCABHPB += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqm(gqg(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)), gql(gqd(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA))) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2.0;
+				planOffset += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqm(gqg(baseData)), gql(gqd(baseData))) * UnitFactor / 2.0;
 			}
 			// The value is the larger of the common extent plus 50 and half the scaled value plus
 			// 150.
-			CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HCLKIAEKALFLAGACDNCLLNKENCKPCLMEFOGB + 50.0, gqm(gqg(BMLDCEOEAIIFMLJFNGFJLLPJMHGEIDFOCHGA)) * JHKLHODMHNABFGEMLCKIIHGIDKAICLONNKNN / 2.0 + 150.0);
+			CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(widestSection + 50.0, gqm(gqg(baseData)) * UnitFactor / 2.0 + 150.0);
 			// Both elevation insertion points sit at half the overall height, one at the left
 			// offset and one on the axis.
-			DJEJFJOLPFAGEGFPFCBGACGOLGEIAIADFCCI = new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2.0);
-			BFBJCEOIHMNBAAFAMHFMLDAGNKNNKKMFPGJK = new Point(axisX, IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / 2.0);
+			columnOrigin = new Point(columnX, canvasHeight / 2.0);
+			sectionOrigin = new Point(axisX, canvasHeight / 2.0);
 			// The lower insertion points sit at half the lower figure's height. The first one is
 			// 50 to the right of the elevation's left offset.
-			KNDIGAIIEIGDFFAECLLOMAKMOHFKHLGGJCFC = new Point(DDLANNBFIFNFOKLKKHFAIMKDCMKLEJPMMLLP + 50.0, thirdCanvas.Height / 2.0);
-			NILBGHBGOPLADMOGPKDEOEPJKNENPIHCJDNP = new Point(axisX, gqn(thirdCanvas) / 2.0);
+			planColumnOrigin = new Point(columnX + 50.0, thirdCanvas.Height / 2.0);
+			planSectionOrigin = new Point(axisX, gqn(thirdCanvas) / 2.0);
 			// Fit ratio from dividing the overall width and height by their divisors. Width is
 			// rounded to two decimals before it is combined with the height term.
-			OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Round(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
+			textScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Round(canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasHeight / ReferenceHeight, 2));
 			HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL();
 			if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
 			{
-				LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ALLAIDIFJGOCNEAMPGJKEBMIFBAAAPMKDCMP / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IECOAPEGMPEFOMAOBPGJGEOACPHGGLOMCLJF / ReferenceHeight, 2));
-				CJPMEKPAJDCLGPIHJCPNCLBANPCJBNLPLEMJ = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqo(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqn(fourthCanvas) / ReferenceHeight, 2));
+				strokeScale = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasHeight / ReferenceHeight, 2));
+				sideTextScale = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqo(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(gqn(fourthCanvas) / ReferenceHeight, 2));
 			}
 			// Always recomputed, even when the ratios above are skipped. It is based on the anchor
 			// figure's current width and height, each divided and rounded to two decimals.
-			NAILCOFOMICLAEPGJMOMPKKCIDKONMDJCBHG = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Round(gqo(fourthCanvas) / ReferenceWidth, 2), Math.Round(gqn(fourthCanvas) / ReferenceHeight, 2));
+			sideStrokeScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Round(gqo(fourthCanvas) / ReferenceWidth, 2), Math.Round(gqn(fourthCanvas) / ReferenceHeight, 2));
 		}
 	}
 }

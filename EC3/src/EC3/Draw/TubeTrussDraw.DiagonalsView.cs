@@ -15,7 +15,7 @@ namespace EC3.Draw
         /// for each diagonal that exists, onto the given canvas. Each drawn item is bound to its
         /// input field on the diagonals page.
         /// </summary>
-        private void EDBMAKGPIIEICFELBHIKEFMMPNMCHKOCJFLN(Canvas b)
+        private void DrawDiagonalDimensions(Canvas b)
         {
             Point startPoint;
             Point endPoint;
@@ -24,21 +24,21 @@ namespace EC3.Draw
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2668)) return;
             // Both shifts divide the same value by a different divisor, so a zero divisor yields
             // an infinite or NaN offset and the diagonal it belongs to is drawn off the canvas.
-            double firstShift = BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE / FKAOBCEHEBNCMFGOLNPHOJKLHBHFBCLPHGLD;
-            double secondShift = BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE / KLPFINNEMGHKLKOFMOMEJBHDEIBBOJLKCFOG;
+            double firstShift = e0Length / tan1;
+            double secondShift = e0Length / tan2;
             // Размеры
-            if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeKT)
+            if (GetNode(tubeTrussData) == TubeTrussData.NodeType.NodeKT)
             {
-                startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                startPoint = new Point(nodePoint.X, nodePoint.Y);
                 // Every gap dimension line sits at the same height above the joint, 1.5 times half
                 // of one size plus another length, so the three gap dimensions line up on one row.
-                startPoint.Offset(-BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK - 0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
-                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                endPoint.Offset(-0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                startPoint.Offset(-gap1Length - 0.5 * diag3Height, -(0.5 * chordHeight + hPlateThickness) * 1.5);
+                endPoint = new Point(nodePoint.X, nodePoint.Y);
+                endPoint.Offset(-0.5 * diag3Height, -(0.5 * chordHeight + hPlateThickness) * 1.5);
                 // The Dimension takes its two points in order, so a negative gap swaps them and
                 // the drawing keeps the arrows in the correct direction instead of folding the
                 // dimension back on itself.
-                if (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK > 0)
+                if (gap1Length > 0)
                 {
                     ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(startPoint, endPoint, 50, (string)GetTubeG1Text(), Dimension.DimmLocation.HorizontUp);
                 }
@@ -52,16 +52,16 @@ namespace EC3.Draw
             // For a K joint one gap spans from the first offset on the left to the second on the
             // right, measured from the joint point itself, and not from the middle of the third
             // member as in a KT joint.
-            if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeK)
+            if (GetNode(tubeTrussData) == TubeTrussData.NodeType.NodeK)
             {
-                startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                startPoint.Offset(-BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
-                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                endPoint.Offset(NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
+                startPoint = new Point(nodePoint.X, nodePoint.Y);
+                startPoint.Offset(-gap1Length, -(0.5 * chordHeight + hPlateThickness) * 1.5);
+                endPoint = new Point(nodePoint.X, nodePoint.Y);
+                endPoint.Offset(gap2Length, -(0.5 * chordHeight + hPlateThickness) * 1.5);
                 // The direction here depends on a different value from the one used for the
                 // offsets, and the label differs between the two branches, so keep both branches
                 // in line with each other when either one changes.
-                if (BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP > 0)
+                if (gapLength > 0)
                 {
                     ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB = new Dimension(startPoint, endPoint, 50, Resources.Tube_g, Dimension.DimmLocation.HorizontUp);
                 }
@@ -74,13 +74,13 @@ namespace EC3.Draw
             }
             // A KT joint gets both this gap and the one on the left, so it falls into two of these
             // blocks. An N joint gets only this one.
-            if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeN || GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeKT)
+            if (GetNode(tubeTrussData) == TubeTrussData.NodeType.NodeN || GetNode(tubeTrussData) == TubeTrussData.NodeType.NodeKT)
             {
-                startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                startPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
-                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                endPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI + NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP, -(0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) * 1.5);
-                if (NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP > 0)
+                startPoint = new Point(nodePoint.X, nodePoint.Y);
+                startPoint.Offset(0.5 * diag3Height, -(0.5 * chordHeight + hPlateThickness) * 1.5);
+                endPoint = new Point(nodePoint.X, nodePoint.Y);
+                endPoint.Offset(0.5 * diag3Height + gap2Length, -(0.5 * chordHeight + hPlateThickness) * 1.5);
+                if (gap2Length > 0)
                 {
                     FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(startPoint, endPoint, 50, (string)GetTubeG2Text(), Dimension.DimmLocation.HorizontUp);
                 }
@@ -92,45 +92,45 @@ namespace EC3.Draw
                 DrawDimension(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, b);
             }
             // Первый раскос
-            if (FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK.IsDiag1Exist)
+            if (tubeTrussData.IsDiag1Exist)
             {
                 // For an X joint the first diagonal is drawn mirrored to the other side of the
                 // chord, so its label point flips the sign of the vertical offset.
-                if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) != TubeTrussData.NodeType.NodeX)
+                if (GetNode(tubeTrussData) != TubeTrussData.NodeType.NodeX)
                 {
                     // At 0.95 of the member length along its direction, the label sits near the
                     // far end of the diagonal. The angle arc further on uses 0.5, which keeps it
                     // closer to the joint.
-                    startPoint = new Point(-0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, -0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                    startPoint = new Point(-0.95 * diag1Length * cos1, -0.95 * diag1Length * sin1);
                 }
                 else
                 {
-                    startPoint = new Point(-0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, 0.95 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                    startPoint = new Point(-0.95 * diag1Length * cos1, 0.95 * diag1Length * sin1);
                 }
-                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X - firstShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                startPoint.Offset(nodePoint.X - firstShift, nodePoint.Y);
                 endPoint = startPoint;
                 // The label's horizontal extent grows as the member gets more vertical, because it
                 // divides by the direction component. A zero component gives an infinite extent.
-                endPoint.Offset(0.5 * FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO / IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB, 0);
+                endPoint.Offset(0.5 * diag1Height / sin1, 0);
                 symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal1Text());
                 SetLaceDimensionIsSensitive(symbol, true);
                 SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag1);
                 symbol.Draw(b);
                 // Угол первого раскоса
-                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                if (GetNode(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK) == TubeTrussData.NodeType.NodeX)
+                endPoint = new Point(nodePoint.X, nodePoint.Y);
+                if (GetNode(tubeTrussData) == TubeTrussData.NodeType.NodeX)
                 {
-                    endPoint.Offset(0, 0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
-                    startPoint = new Point(-0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, 0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                    endPoint.Offset(0, 0.5 * chordHeight);
+                    startPoint = new Point(-0.5 * diag1Length * cos1, 0.5 * diag1Length * sin1);
                 }
                 else
                 {
                     // The angle is measured from the chord face. The horizontal offset brings the
                     // vertex back to where the diagonal's axis meets that face.
-                    endPoint.Offset(-FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO / IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
-                    startPoint = new Point(-0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, -0.5 * KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB);
+                    endPoint.Offset(-diag1Height / sin1, -0.5 * chordHeight);
+                    startPoint = new Point(-0.5 * diag1Length * cos1, -0.5 * diag1Length * sin1);
                 }
-                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X - firstShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                startPoint.Offset(nodePoint.X - firstShift, nodePoint.Y);
                 // This call puts the text on the left for the first diagonal. The second diagonal
                 // puts it on the right.
                 symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetTubeQ1Text(), BraveRex.OldControls.Marks.Position.Left);
@@ -141,21 +141,21 @@ namespace EC3.Draw
                 DrawLaceDimension(symbol, b);
             }
             // Второй раскос
-            if (GetIsDiag2Exist(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK))
+            if (GetIsDiag2Exist(tubeTrussData))
             {
-                startPoint = new Point(0.75 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE, -0.75 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE);
-                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X + secondShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                startPoint = new Point(0.75 * diag2Length * cos2, -0.75 * diag2Length * sin2);
+                startPoint.Offset(nodePoint.X + secondShift, nodePoint.Y);
                 endPoint = startPoint;
-                endPoint.Offset(DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL, 0);
+                endPoint.Offset(diag2Height, 0);
                 symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal2Text());
                 SetLaceDimensionIsSensitive(symbol, true);
                 symbol.TextBoxControl = EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag2;
                 DrawLaceDimension(symbol, b);
                 //  Угол второго раскоса
-                startPoint = new Point(0.5 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE, -0.5 * JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE);
-                startPoint.Offset(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X + secondShift, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                endPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                endPoint.Offset(DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL / AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                startPoint = new Point(0.5 * diag2Length * cos2, -0.5 * diag2Length * sin2);
+                startPoint.Offset(nodePoint.X + secondShift, nodePoint.Y);
+                endPoint = new Point(nodePoint.X, nodePoint.Y);
+                endPoint.Offset(diag2Height / sin2, -0.5 * chordHeight);
                 // The points are given reversed, with the chord end first, so that the arc is
                 // measured from the chord side.
                 symbol = new BraveRex.OldControls.Marks(endPoint, startPoint, (string)GetTubeQ2Text(), BraveRex.OldControls.Marks.Position.Right);
@@ -164,13 +164,13 @@ namespace EC3.Draw
                 DrawLaceDimension(symbol, b);
             }
             // Третий раскос
-            if (!GetIsDiag3Exist(FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK)) return;
-            startPoint = new Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+            if (!GetIsDiag3Exist(tubeTrussData)) return;
+            startPoint = new Point(nodePoint.X, nodePoint.Y);
             // The third member is labelled on the vertical through the joint, at 0.85 of its
             // length below the joint.
-            startPoint.Offset(0, -0.85 * IPJDPEPKMEFDDFNNFMABFLHPJEOIEKOLKIPF);
+            startPoint.Offset(0, -0.85 * diag3Length);
             endPoint = startPoint;
-            endPoint.Offset(0.5 * APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI, 0);
+            endPoint.Offset(0.5 * diag3Height, 0);
             symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal3Text());
             SetLaceDimensionIsSensitive(symbol, true);
             SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag3);
@@ -180,11 +180,11 @@ namespace EC3.Draw
         /// The order of these steps matters. The canvas is cleared, then the base drawing is
         /// redrawn, and then the dimensions and labels are drawn over it, so they end up on top.
         /// </summary>
-        private void IKOGNHBGADDIHKJIEMBPFHPADLJKIOICNMPA()
+        private void DrawDiagonalsView()
         {
-            ClearChildren(GetChildren(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG));
-            CPLABEIKLDFDFOBMMPNGFDPPKFOPDENFNFLI(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG, true);
-            EDBMAKGPIIEICFELBHIKEFMMPNMCHKOCJFLN(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG);
+            ClearChildren(GetChildren(diagonalsCanvas));
+            DrawNode(diagonalsCanvas, true);
+            DrawDiagonalDimensions(diagonalsCanvas);
         }
     }
 }

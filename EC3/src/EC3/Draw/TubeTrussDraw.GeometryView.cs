@@ -8,7 +8,7 @@ namespace EC3.Draw
         /// dimension is kept in a field and tied to the page control that holds its value. Nothing
         /// is drawn if the check on 2664 fails.
         /// </summary>
-        private void JKCLELHKLONJCNAMGLEGAAPDOACDHHCOEEPL(System.Windows.Controls.Canvas b)
+        private void DrawGeometryDimensions(System.Windows.Controls.Canvas b)
         {
             System.Windows.Point c1;
             System.Windows.Point d1;
@@ -17,26 +17,26 @@ namespace EC3.Draw
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2664))
                 return;
 
-            if (this.FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK.ExistEccentricity)
+            if (this.tubeTrussData.ExistEccentricity)
             {
-                c1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                d1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
+                d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
 
                 // The sign of the eccentricity decides which end point gets the offset, so the
                 // dimension always runs from the lower to the higher y. A zero value takes the
                 // else branch and gives a zero-length dimension.
-                if (BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE > 0)
+                if (e0Length > 0)
                 {
-                    // Both points sit one tenth of the DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN value
+                    // Both points sit one tenth of the chordHeight value
                     // left of the origin, so the dimension stands off the drawn member instead of
                     // lying on its centre line.
-                    c1.Offset(-0.1 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN, BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE);
-                    d1.Offset(-0.1 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN, 0);
+                    c1.Offset(-0.1 * chordHeight, e0Length);
+                    d1.Offset(-0.1 * chordHeight, 0);
                 }
                 else
                 {
-                    c1.Offset(-0.1 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN, 0);
-                    d1.Offset(-0.1 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN, BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE);
+                    c1.Offset(-0.1 * chordHeight, 0);
+                    d1.Offset(-0.1 * chordHeight, e0Length);
                 }
 
                 this.AOEHOHPGEJILIOPFOCMNEKOHNPLAMDNGJNNK = new EC3.Draw.Dimension(c1, d1, 50, ("imchgiilpnhpchgmfmgdgpajekppgmibgich".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalLeft);
@@ -44,100 +44,100 @@ namespace EC3.Draw
                 this.AOEHOHPGEJILIOPFOCMNEKOHNPLAMDNGJNNK.Draw(b);
             }
 
-            if (this.FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK.IsHorizontalPlateExist)
+            if (this.tubeTrussData.IsHorizontalPlateExist)
             {
-                c1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
                 // The x sum places this plate dimension at the same horizontal station as the
                 // vertical-plate dimensions below, since they share the same four terms. Changing
                 // one without the other breaks that alignment.
-                c1.Offset(GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN + Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK), -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                c1.Offset(halfWidth + SectionGap + vPlateThickness + Max(chordWidth, hPlateWidth), -0.5 * chordHeight);
 
-                d1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                // The end point sits HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN further along y than the
-                // start. For example, with DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN = 100 and
-                // HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN = 10, the points lie at y offsets -50 and
+                d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
+                // The end point sits hPlateThickness further along y than the
+                // start. For example, with chordHeight = 100 and
+                // hPlateThickness = 10, the points lie at y offsets -50 and
                 // -60.
-                d1.Offset(GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN + Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK), -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN - HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN);
+                d1.Offset(halfWidth + SectionGap + vPlateThickness + Max(chordWidth, hPlateWidth), -0.5 * chordHeight - hPlateThickness);
 
                 // This dimension and the two other dimensions that pass
-                // LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI use it as the offset in place of the fixed
+                // SectionGap use it as the offset in place of the fixed
                 // 50 used elsewhere.
-                this.GNPMADFNFCEIJKCNLJMMFMABODJNKMGCMDBL = new EC3.Draw.Dimension(c1, d1, LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI, ("hbnigkolelgcfbhoohfjdgignmkgdkabjkbgc".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalRight);
+                this.GNPMADFNFCEIJKCNLJMMFMABODJNKMGCMDBL = new EC3.Draw.Dimension(c1, d1, SectionGap, ("hbnigkolelgcfbhoohfjdgignmkgdkabjkbgc".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalRight);
                 this.GNPMADFNFCEIJKCNLJMMFMABODJNKMGCMDBL.TextBoxControl = EC3.App.TubeTrussGeometryPage.cmbtph;
                 this.GNPMADFNFCEIJKCNLJMMFMABODJNKMGCMDBL.Draw(b);
 
-                c1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
                 // The span is symmetric about a centre shifted by
                 // PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL. For example, a value of 200 with a shift
                 // of 30 runs from -70 to +130.
-                c1.Offset(-0.5 * JDPOBKDFMJNIONHCGADEPHCNNAFEBBEEBNJK + PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                c1.Offset(-0.5 * hPlateHeight + PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL, -0.5 * chordHeight);
 
-                d1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                d1.Offset(0.5 * JDPOBKDFMJNIONHCGADEPHCNNAFEBBEEBNJK + PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
+                d1.Offset(0.5 * hPlateHeight + PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL, -0.5 * chordHeight);
 
                 this.EMNLBHIKALNEEEJPCLOKJDGMGPLJFPIIAFAM = new EC3.Draw.Dimension(c1, d1, 50, ("lljcenfciieghpefgmlhdjdpkdeggcfnikmlp".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontUp);
                 this.EMNLBHIKALNEEEJPCLOKJDGMGPLJFPIIAFAM.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtlph;
                 this.EMNLBHIKALNEEEJPCLOKJDGMGPLJFPIIAFAM.Draw(b);
 
-                c1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
                 // The span is centred on half the AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL result past
-                // the station, with total width KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK. It sits at
+                // the station, with total width hPlateWidth. It sits at
                 // the same y as the end point of the dimension above.
-                c1.Offset(GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN + 0.5 * Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK) - 0.5 * KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN - HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN);
+                c1.Offset(halfWidth + SectionGap + vPlateThickness + 0.5 * Max(chordWidth, hPlateWidth) - 0.5 * hPlateWidth, -0.5 * chordHeight - hPlateThickness);
 
-                d1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                d1.Offset(GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN + 0.5 * Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK) + 0.5 * KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK, -0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN - HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN);
+                d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
+                d1.Offset(halfWidth + SectionGap + vPlateThickness + 0.5 * Max(chordWidth, hPlateWidth) + 0.5 * hPlateWidth, -0.5 * chordHeight - hPlateThickness);
 
                 this.KIMBEDBGAABPHGDIHGGJAEGPJLIOHPDFKGIM = new EC3.Draw.Dimension(c1, d1, 50, ("cfnbaifpekjdmndmgedffojocobhhg".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontUp);
                 this.KIMBEDBGAABPHGDIHGGJAEGPJLIOHPDFKGIM.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtbph;
                 this.KIMBEDBGAABPHGDIHGGJAEGPJLIOHPDFKGIM.Draw(b);
             }
 
-            if (this.FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK.IsVerticalPlateExist)
+            if (this.tubeTrussData.IsVerticalPlateExist)
             {
-                c1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                c1.Offset(GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN + Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK), 0.5 * LPPOMJBAJKCDAHPLNCCDELLEILPLFOJKMCDK);
+                c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
+                c1.Offset(halfWidth + SectionGap + vPlateThickness + Max(chordWidth, hPlateWidth), 0.5 * vPlateWidth);
 
-                d1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
+                d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
                 // Unlike the other ends at this station, this one adds
-                // APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN a second time, so the dimension measures
+                // vPlateThickness a second time, so the dimension measures
                 // exactly that one term along x.
-                d1.Offset(GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN + Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK)+APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN, 0.5 * LPPOMJBAJKCDAHPLNCCDELLEILPLFOJKMCDK);
+                d1.Offset(halfWidth + SectionGap + vPlateThickness + Max(chordWidth, hPlateWidth)+vPlateThickness, 0.5 * vPlateWidth);
 
-                this.FDNLGNKNPCMIDCPKAIOEJNLAPHHFDOKFLPDL = new EC3.Draw.Dimension(c1, d1, LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI, ("mcbfhbkbfpbgkoaamhhjkkcklfcmfkogfkab".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontDown);
+                this.FDNLGNKNPCMIDCPKAIOEJNLAPHHFDOKFLPDL = new EC3.Draw.Dimension(c1, d1, SectionGap, ("mcbfhbkbfpbgkoaamhhjkkcklfcmfkogfkab".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontDown);
                 this.FDNLGNKNPCMIDCPKAIOEJNLAPHHFDOKFLPDL.TextBoxControl = EC3.App.TubeTrussGeometryPage.cmbtpv;
                 this.FDNLGNKNPCMIDCPKAIOEJNLAPHHFDOKFLPDL.Draw(b);
 
-                c1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                c1.Offset(-0.5 * AJGCAIALOEBBPJCDMLNPPAOPBENADJHNGBLK + HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL, 0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
+                c1.Offset(-0.5 * vPlateHeight + HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL, 0.5 * chordHeight);
 
-                d1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                d1.Offset(0.5 * AJGCAIALOEBBPJCDMLNPPAOPBENADJHNGBLK + HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL, 0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+                d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
+                d1.Offset(0.5 * vPlateHeight + HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL, 0.5 * chordHeight);
 
                 this.BMOGKEKMBEKGKADLCEOGMPKNJNEDAKMAHJCM = new EC3.Draw.Dimension(c1, d1, 50, ("bljnnoakibcmccneplejncdngle".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontDown);
                 this.BMOGKEKMBEKGKADLCEOGMPKNJNEDAKMAHJCM.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtlpv;
                 this.BMOGKEKMBEKGKADLCEOGMPKNJNEDAKMAHJCM.Draw(b);
 
-                c1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                // The span runs from -0.5 to +0.5 of LPPOMJBAJKCDAHPLNCCDELLEILPLFOJKMCDK, reusing
+                c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
+                // The span runs from -0.5 to +0.5 of vPlateWidth, reusing
                 // the two y values of the dimension above at the same x.
-                c1.Offset(GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN + Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK), -0.5 * LPPOMJBAJKCDAHPLNCCDELLEILPLFOJKMCDK);
+                c1.Offset(halfWidth + SectionGap + vPlateThickness + Max(chordWidth, hPlateWidth), -0.5 * vPlateWidth);
 
-                d1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-                d1.Offset(GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN + Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK), 0.5 * LPPOMJBAJKCDAHPLNCCDELLEILPLFOJKMCDK);
+                d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
+                d1.Offset(halfWidth + SectionGap + vPlateThickness + Max(chordWidth, hPlateWidth), 0.5 * vPlateWidth);
 
-                this.AGFAEOGANKJHBPOLOPACFLLBNCMNONJPNKKM = new EC3.Draw.Dimension(c1, d1, LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI, ("ocfcmhnaikggifmdbcebgejaciajkncfbick".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalRight);
+                this.AGFAEOGANKJHBPOLOPACFLLBNCMNONJPNKKM = new EC3.Draw.Dimension(c1, d1, SectionGap, ("ocfcmhnaikggifmdbcebgejaciajkncfbick".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalRight);
                 this.AGFAEOGANKJHBPOLOPACFLLBNCMNONJPNKKM.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtbpv;
                 this.AGFAEOGANKJHBPOLOPACFLLBNCMNONJPNKKM.Draw(b);
             }
 
-            c1 = new System.Windows.Point(HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.X, HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE.Y);
-            c1.Offset(0.9* GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA, 0.45 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+            c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
+            c1.Offset(0.9* halfWidth, 0.45 * chordHeight);
 
             // Point is a value type, so d1 is an independent copy and offsetting it leaves c1
             // unchanged.
             d1 = c1;
-            d1.Offset(0, 0.1 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN);
+            d1.Offset(0, 0.1 * chordHeight);
 
             e1=new BraveRex.OldControls.Marks(c1, d1, ("e").DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP());
             // This must run before Draw so that the setting passed here is in effect when the
@@ -149,16 +149,16 @@ namespace EC3.Draw
             e1.Draw(b);
         }
 
-        private void PICBNNBFNDALHHIKELLFNGAEAPOANHFJDBCG()
+        private void DrawGeometryView()
         {
             // The canvas is cleared first, so repeated calls redraw the sketch and never stack
             // copies of the shapes.
-            this.GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE.Children.Clear();
+            this.geometryCanvas.Children.Clear();
 
             // The base geometry is drawn before the dimensions, so the dimensions are added after
             // it and appear on top of it.
-            CPLABEIKLDFDFOBMMPNGFDPPKFOPDENFNFLI(GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE, true);
-            JKCLELHKLONJCNAMGLEGAAPDOACDHHCOEEPL(GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE);
+            DrawNode(geometryCanvas, true);
+            DrawGeometryDimensions(geometryCanvas);
         }
     }
 

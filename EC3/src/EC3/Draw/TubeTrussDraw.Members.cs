@@ -18,49 +18,49 @@ namespace EC3.Draw
         /// the canvases, the diagonals at their angles above it, the plates, the section beside
         /// the chord, and the scales of the texts and lines.
         /// </summary>
-        private void KNIFOAKMFKOEMCHPFALNJPKMMEHDKCPMNLHM()
+        private void ComputeLayout()
         {
-            TubeTrussData data = FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK;
-            double k = DFONLNDEPJAPKHFOOFJPAFBOIBFILOOADIJL;
-            DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN = data.Chord.Height * k;
-            BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF = data.Chord.Width * k;
-            FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO = data.Diag1.Height * k;
-            DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL = data.Diag2.Height * k;
-            APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI = data.Diag3.Height * k;
-            AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB = mzi(data.Q1 * MJJGGODHJOACBDKOHBGFMAOFDPIMALNLPKEP);
-            IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB = mzh(data.Q1 * MJJGGODHJOACBDKOHBGFMAOFDPIMALNLPKEP);
-            FKAOBCEHEBNCMFGOLNPHOJKLHBHFBCLPHGLD = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.Q1 * MJJGGODHJOACBDKOHBGFMAOFDPIMALNLPKEP);
-            AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE = mzi(data.Q2 * MJJGGODHJOACBDKOHBGFMAOFDPIMALNLPKEP);
-            AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE = mzh(data.Q2 * MJJGGODHJOACBDKOHBGFMAOFDPIMALNLPKEP);
-            KLPFINNEMGHKLKOFMOMEJBHDEIBBOJLKCFOG = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.Q2 * MJJGGODHJOACBDKOHBGFMAOFDPIMALNLPKEP);
-            KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD = 2 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO;
-            JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG = 2 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL;
-            IPJDPEPKMEFDDFNNFMABFLHPJEOIEKOLKIPF = 2 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN;
-            BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE = data.e0 * k;
-            BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK = data.g1 * k;
-            BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP = data.g * k;
-            NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP = data.g2 * k;
-            HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN = data.IsHorizontalPlateExist ? data.HorizontalPlate.Thickness * k : 0;
-            JDPOBKDFMJNIONHCGADEPHCNNAFEBBEEBNJK = data.HorizontalPlate.Height * k;
-            KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK = data.HorizontalPlate.Width * k;
-            APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN = data.IsVerticalPlateExist ? data.VerticalPlate.Thickness * k : 0;
-            AJGCAIALOEBBPJCDMLNPPAOPBENADJHNGBLK = data.VerticalPlate.Height * k;
-            LPPOMJBAJKCDAHPLNCCDELLEILPLFOJKMCDK = data.VerticalPlate.Width * k;
+            TubeTrussData data = tubeTrussData;
+            double k = UnitFactor;
+            chordHeight = data.Chord.Height * k;
+            chordWidth = data.Chord.Width * k;
+            diag1Height = data.Diag1.Height * k;
+            diag2Height = data.Diag2.Height * k;
+            diag3Height = data.Diag3.Height * k;
+            cos1 = mzi(data.Q1 * DegreesToRadians);
+            sin1 = mzh(data.Q1 * DegreesToRadians);
+            tan1 = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.Q1 * DegreesToRadians);
+            cos2 = mzi(data.Q2 * DegreesToRadians);
+            sin2 = mzh(data.Q2 * DegreesToRadians);
+            tan2 = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.Q2 * DegreesToRadians);
+            diag1Length = 2 * chordHeight + diag1Height;
+            diag2Length = 2 * chordHeight + diag2Height;
+            diag3Length = 2 * chordHeight;
+            e0Length = data.e0 * k;
+            gap1Length = data.g1 * k;
+            gapLength = data.g * k;
+            gap2Length = data.g2 * k;
+            hPlateThickness = data.IsHorizontalPlateExist ? data.HorizontalPlate.Thickness * k : 0;
+            hPlateHeight = data.HorizontalPlate.Height * k;
+            hPlateWidth = data.HorizontalPlate.Width * k;
+            vPlateThickness = data.IsVerticalPlateExist ? data.VerticalPlate.Thickness * k : 0;
+            vPlateHeight = data.VerticalPlate.Height * k;
+            vPlateWidth = data.VerticalPlate.Width * k;
             PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL = 0;
             HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL = 0;
 
-            GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA = Max(Max(KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE), Max(JDPOBKDFMJNIONHCGADEPHCNNAFEBBEEBNJK, AJGCAIALOEBBPJCDMLNPPAOPBENADJHNGBLK) / 2) + 100;
-            double rise = Max(Max(KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB, JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE), IPJDPEPKMEFDDFNNFMABFLHPJEOIEKOLKIPF);
-            double width = 2 * GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI + 2 * APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN + Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK) + 200;
-            double height = 2 * (rise + DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN + HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN) + 200;
-            foreach (Canvas canvas in new[] { GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE, KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG, NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE })
+            halfWidth = Max(Max(diag1Length * cos1, diag2Length * cos2), Max(hPlateHeight, vPlateHeight) / 2) + 100;
+            double rise = Max(Max(diag1Length * sin1, diag2Length * sin2), diag3Length);
+            double width = 2 * halfWidth + SectionGap + 2 * vPlateThickness + Max(chordWidth, hPlateWidth) + 200;
+            double height = 2 * (rise + chordHeight + hPlateThickness) + 200;
+            foreach (Canvas canvas in new[] { geometryCanvas, diagonalsCanvas, forcesCanvas })
             {
                 SetWidth(canvas, width);
                 SetHeight(canvas, height);
             }
-            HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE = new Point(GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + 100, height / 2);
-            OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB = Max(Round(width / PGDPLGBEPAHJFEHKGJGGNFONFONDHPOCDFKM, 2), Round(height / GCJKPPIKJEACJJGHFFNPPDHHAOKJLIENFDLN, 2));
-            LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
+            nodePoint = new Point(halfWidth + 100, height / 2);
+            textScale = Max(Round(width / ReferenceWidth, 2), Round(height / ReferenceHeight, 2));
+            strokeScale = textScale;
         }
 
         /// <summary>
@@ -68,27 +68,27 @@ namespace EC3.Draw
         /// (shifted by the eccentricity e0), the plates on it and, beside it, the chord's section
         /// with its plates.
         /// </summary>
-        private void CPLABEIKLDFDFOBMMPNGFDPPKFOPDENFNFLI(Canvas canvas, bool sensitive)
+        private void DrawNode(Canvas canvas, bool sensitive)
         {
-            TubeTrussData data = FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK;
-            Point node = HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE;
-            double top = node.Y - 0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN;
-            DNMMMLEBDDNCCIPOPGPPDMCDIAJPHNCFENPA = DrawMember(canvas, data.ChordSection, data.Chord, new Point(node.X - GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA, node.Y), 0, 2 * GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA, Profile.ViewType.Side, sensitive);
-            CEFKGMDGFHLJPOCLDOEMIIJABLJPDDHBFOGH = !GetIsDiag1Exist(data) ? null : DrawMember(canvas, data.Diag1Section, data.Diag1, new Point(node.X - (BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE + 0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN) / FKAOBCEHEBNCMFGOLNPHOJKLHBHFBCLPHGLD, top), data.Q1 - 180, KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD, Profile.ViewType.Side, sensitive);
-            LEFNOGALCOECPBBEKENOIEAMMMAOIOILLNFF = !GetIsDiag2Exist(data) ? null : DrawMember(canvas, data.Diag2Section, data.Diag2, new Point(node.X + (BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE + 0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN) / KLPFINNEMGHKLKOFMOMEJBHDEIBBOJLKCFOG, top), -data.Q2, JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG, Profile.ViewType.Side, sensitive);
-            DNBMNDGEOKGODNEOBFIALPHDBIOKCEBLHCOE = !GetIsDiag3Exist(data) ? null : DrawMember(canvas, data.Diag3Section, data.Diag3, new Point(node.X, top), -90, IPJDPEPKMEFDDFNNFMABFLHPJEOIEKOLKIPF, Profile.ViewType.Side, sensitive);
+            TubeTrussData data = tubeTrussData;
+            Point node = nodePoint;
+            double top = node.Y - 0.5 * chordHeight;
+            chordProfile = DrawMember(canvas, data.ChordSection, data.Chord, new Point(node.X - halfWidth, node.Y), 0, 2 * halfWidth, Profile.ViewType.Side, sensitive);
+            diag1Profile = !GetIsDiag1Exist(data) ? null : DrawMember(canvas, data.Diag1Section, data.Diag1, new Point(node.X - (e0Length + 0.5 * chordHeight) / tan1, top), data.Q1 - 180, diag1Length, Profile.ViewType.Side, sensitive);
+            diag2Profile = !GetIsDiag2Exist(data) ? null : DrawMember(canvas, data.Diag2Section, data.Diag2, new Point(node.X + (e0Length + 0.5 * chordHeight) / tan2, top), -data.Q2, diag2Length, Profile.ViewType.Side, sensitive);
+            diag3Profile = !GetIsDiag3Exist(data) ? null : DrawMember(canvas, data.Diag3Section, data.Diag3, new Point(node.X, top), -90, diag3Length, Profile.ViewType.Side, sensitive);
 
-            double section = node.X + GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA + LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN + 0.5 * Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK);
-            DHHIIIEKMILKKGGOPPJLFDCFLDKBMJPEDHIL = DrawMember(canvas, data.ChordSection, data.Chord, new Point(section, node.Y), 0, 0, Profile.ViewType.Section, sensitive);
+            double section = node.X + halfWidth + SectionGap + vPlateThickness + 0.5 * Max(chordWidth, hPlateWidth);
+            chordSectionProfile = DrawMember(canvas, data.ChordSection, data.Chord, new Point(section, node.Y), 0, 0, Profile.ViewType.Section, sensitive);
             if (data.IsHorizontalPlateExist)
             {
-                JBDLCNHBODCNBEJAPIEJOIONHBBJADOLJEAC = DrawNodePlate(canvas, new Point(node.X + PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL, top - 0.5 * HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN), HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN, JDPOBKDFMJNIONHCGADEPHCNNAFEBBEEBNJK, sensitive);
-                MDILAMKENFJKPKIHAFLMAAKDMDGBMCIGAJON = DrawNodePlate(canvas, new Point(section, top - 0.5 * HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN), HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK, sensitive);
+                JBDLCNHBODCNBEJAPIEJOIONHBBJADOLJEAC = DrawNodePlate(canvas, new Point(node.X + PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL, top - 0.5 * hPlateThickness), hPlateThickness, hPlateHeight, sensitive);
+                MDILAMKENFJKPKIHAFLMAAKDMDGBMCIGAJON = DrawNodePlate(canvas, new Point(section, top - 0.5 * hPlateThickness), hPlateThickness, hPlateWidth, sensitive);
             }
             if (data.IsVerticalPlateExist)
             {
-                LLNKCKAPNKLCCABJDHCBFDFJKIEIHHCMGBID = DrawNodePlate(canvas, new Point(node.X + HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL, node.Y), LPPOMJBAJKCDAHPLNCCDELLEILPLFOJKMCDK, AJGCAIALOEBBPJCDMLNPPAOPBENADJHNGBLK, sensitive);
-                DKACGMCDBFPKHIHJMNKGACKBCLOCHJLDPMGM = DrawNodePlate(canvas, new Point(section + 0.5 * Max(BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF, KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK) + 0.5 * APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN, node.Y), LPPOMJBAJKCDAHPLNCCDELLEILPLFOJKMCDK, APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN, sensitive);
+                LLNKCKAPNKLCCABJDHCBFDFJKIEIHHCMGBID = DrawNodePlate(canvas, new Point(node.X + HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL, node.Y), vPlateWidth, vPlateHeight, sensitive);
+                DKACGMCDBFPKHIHJMNKGACKBCLOCHJLDPMGM = DrawNodePlate(canvas, new Point(section + 0.5 * Max(chordWidth, hPlateWidth) + 0.5 * vPlateThickness, node.Y), vPlateWidth, vPlateThickness, sensitive);
             }
         }
 
@@ -98,14 +98,14 @@ namespace EC3.Draw
             {
                 return null;
             }
-            double k = DFONLNDEPJAPKHFOOFJPAFBOIBFILOOADIJL;
+            double k = UnitFactor;
             Profile profile = new Profile(start, selector.Selected.Type, member.Height * k, member.Width * k, member.WebThickness * k, member.FlangeThickness * k);
             SetProfileView(profile, view);
             SetProfileSideDirection(profile, Profile.Direction.Right);
             SetProfileLength(profile, length);
             SetProfileRotationAngle(profile, angle);
             SetProfileIsSensitive(profile, sensitive);
-            SetProfileStrokeThickness(profile, LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK);
+            SetProfileStrokeThickness(profile, strokeScale);
             DrawProfile(profile, canvas);
             return profile;
         }
@@ -116,7 +116,7 @@ namespace EC3.Draw
             SetPlateView(plate, Plate.ViewType.Front);
             SetPlateIsSensitive(plate, sensitive);
             SetPlateFillColor(plate, GetLightGrayBrush());
-            plate.StrockeThickness = LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
+            plate.StrockeThickness = strokeScale;
             DrawPlate(plate, canvas);
             return plate;
         }
@@ -125,21 +125,21 @@ namespace EC3.Draw
         /// The force view: the members with the axial force and moment of each end, the chord's
         /// on both sides and each diagonal's, tied to the fields of the forces page.
         /// </summary>
-        private void FLNIAPIJJIICCOMPIELAPBJNPHGHBFMLLAOG()
+        private void DrawForcesView()
         {
-            TubeTrussData data = FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK;
-            Canvas canvas = NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE;
-            Point node = HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE;
+            TubeTrussData data = tubeTrussData;
+            Canvas canvas = forcesCanvas;
+            Point node = nodePoint;
             ClearChildren(GetChildren(canvas));
-            CPLABEIKLDFDFOBMMPNGFDPPKFOPDENFNFLI(canvas, false);
-            DrawMemberForces(canvas, new Point(node.X - GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA, node.Y), Forces.Direction.Left, GetTubeN01Text(), GetTubeM01Text(), EC3.App.TubeTrussForcesPage.txtN01, EC3.App.TubeTrussForcesPage.txtM01);
-            DrawMemberForces(canvas, new Point(node.X + GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA, node.Y), Forces.Direction.Right, GetTubeN02Text(), GetTubeM02Text(), EC3.App.TubeTrussForcesPage.txtN02, EC3.App.TubeTrussForcesPage.txtM02);
+            DrawNode(canvas, false);
+            DrawMemberForces(canvas, new Point(node.X - halfWidth, node.Y), Forces.Direction.Left, GetTubeN01Text(), GetTubeM01Text(), EC3.App.TubeTrussForcesPage.txtN01, EC3.App.TubeTrussForcesPage.txtM01);
+            DrawMemberForces(canvas, new Point(node.X + halfWidth, node.Y), Forces.Direction.Right, GetTubeN02Text(), GetTubeM02Text(), EC3.App.TubeTrussForcesPage.txtN02, EC3.App.TubeTrussForcesPage.txtM02);
             if (GetIsDiag1Exist(data))
-                DrawMemberForces(canvas, new Point(node.X - KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB, node.Y - KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD * IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB), Forces.Direction.Up, GetTubeN1Text(), GetTubeM1Text(), EC3.App.TubeTrussForcesPage.txtN1, EC3.App.TubeTrussForcesPage.txtM1);
+                DrawMemberForces(canvas, new Point(node.X - diag1Length * cos1, node.Y - diag1Length * sin1), Forces.Direction.Up, GetTubeN1Text(), GetTubeM1Text(), EC3.App.TubeTrussForcesPage.txtN1, EC3.App.TubeTrussForcesPage.txtM1);
             if (GetIsDiag2Exist(data))
-                DrawMemberForces(canvas, new Point(node.X + JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE, node.Y - JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG * AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE), Forces.Direction.Up, GetTubeN2Text(), GetTubeM2Text(), EC3.App.TubeTrussForcesPage.txtN2, EC3.App.TubeTrussForcesPage.txtM2);
+                DrawMemberForces(canvas, new Point(node.X + diag2Length * cos2, node.Y - diag2Length * sin2), Forces.Direction.Up, GetTubeN2Text(), GetTubeM2Text(), EC3.App.TubeTrussForcesPage.txtN2, EC3.App.TubeTrussForcesPage.txtM2);
             if (GetIsDiag3Exist(data))
-                DrawMemberForces(canvas, new Point(node.X, node.Y - 0.5 * DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN - IPJDPEPKMEFDDFNNFMABFLHPJEOIEKOLKIPF), Forces.Direction.Up, GetTubeN3Text(), GetTubeM3Text(), EC3.App.TubeTrussForcesPage.txtN3, EC3.App.TubeTrussForcesPage.txtM3);
+                DrawMemberForces(canvas, new Point(node.X, node.Y - 0.5 * chordHeight - diag3Length), Forces.Direction.Up, GetTubeN3Text(), GetTubeM3Text(), EC3.App.TubeTrussForcesPage.txtN3, EC3.App.TubeTrussForcesPage.txtM3);
         }
 
         private void DrawMemberForces(Canvas canvas, Point end, Forces.Direction direction, object axialText, object momentText, Control axial, Control moment)

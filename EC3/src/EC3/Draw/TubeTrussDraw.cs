@@ -12,25 +12,25 @@ namespace EC3.Draw
     internal partial class TubeTrussDraw
     {
         // Fields
-        private Point HALJMEHEFEGCBPACGFNFAJEAIJINIBKDNNFE;
-        private TubeTrussData FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK;
-        private const double PGDPLGBEPAHJFEHKGJGGNFONFONDHPOCDFKM = 840.0;
-        private const double GCJKPPIKJEACJJGHFFNPPDHHAOKJLIENFDLN = 300.0;
+        private Point nodePoint;
+        private TubeTrussData tubeTrussData;
+        private const double ReferenceWidth = 840.0;
+        private const double ReferenceHeight = 300.0;
         /// <summary>
         /// Degrees-to-radians factor (pi / 180), so an angle of 30 degrees becomes about 0.5236
         /// radians.
         /// </summary>
-        private const double MJJGGODHJOACBDKOHBGFMAOFDPIMALNLPKEP = 0.017453292519943295;
-        private const double DFONLNDEPJAPKHFOOFJPAFBOIBFILOOADIJL = 1000.0;
-        private const double LDKJPDLGIEMFNGJHEIEDNICBNELHPIANLONI = 30.0;
-        private Canvas GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE;
-        private Canvas KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG;
-        private Canvas NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE;
-        private Profile DNMMMLEBDDNCCIPOPGPPDMCDIAJPHNCFENPA;
-        private Profile CEFKGMDGFHLJPOCLDOEMIIJABLJPDDHBFOGH;
-        private Profile LEFNOGALCOECPBBEKENOIEAMMMAOIOILLNFF;
-        private Profile DNBMNDGEOKGODNEOBFIALPHDBIOKCEBLHCOE;
-        private Profile DHHIIIEKMILKKGGOPPJLFDCFLDKBMJPEDHIL;
+        private const double DegreesToRadians = 0.017453292519943295;
+        private const double UnitFactor = 1000.0;
+        private const double SectionGap = 30.0;
+        private Canvas geometryCanvas;
+        private Canvas diagonalsCanvas;
+        private Canvas forcesCanvas;
+        private Profile chordProfile;
+        private Profile diag1Profile;
+        private Profile diag2Profile;
+        private Profile diag3Profile;
+        private Profile chordSectionProfile;
         private Profile MNDFCMPNMPKDPJMGFAEMKKHFPOFEDPBIHDOF;
         private Profile NEMGEOEPGMHFEEDMBGJEFNFCKNANHEJHAGCN;
         private Profile GANLKIAEEBGEKDNBNIHODPPPPOCBMOAINFGK;
@@ -48,44 +48,44 @@ namespace EC3.Draw
         private Dimension ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB;
         private Dimension ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE;
         private Dimension FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB;
-        private double OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB;
-        private double LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK;
-        private double HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN;
-        private double JDPOBKDFMJNIONHCGADEPHCNNAFEBBEEBNJK;
-        private double KJABBDJJMLPLALDKBMPJMGBOLCFEDHIKLOBK;
-        private double APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN;
-        private double AJGCAIALOEBBPJCDMLNPPAOPBENADJHNGBLK;
-        private double LPPOMJBAJKCDAHPLNCCDELLEILPLFOJKMCDK;
-        private double DGALENJBGDMMCEIFJHEJDALEKPEKKGCAEEFN;
-        private double BOPLNDAAMJKNAEDMGGCKCFCJKPBBNFGOOPDF;
+        private double textScale;
+        private double strokeScale;
+        private double hPlateThickness;
+        private double hPlateHeight;
+        private double hPlateWidth;
+        private double vPlateThickness;
+        private double vPlateHeight;
+        private double vPlateWidth;
+        private double chordHeight;
+        private double chordWidth;
         private double OMDGDKHPLNFDINFEOIMJNGGJKJHFFIHHNBAJ;
-        private double FDNHEFLMCJJLIJNHOGFCIDGDIIMGLIKJHFGO;
+        private double diag1Height;
         private double FJIJOLFKOABIJLEAJHIKPGMNLHHHFPOHNOAG;
         private double MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK;
-        private double KJLHEHIIGPNMKDFNJONFPHNFBOPHPLKEMKJD;
-        private double DPKMMLDDGCDHJPHBMCMIMBLLMNKEIEIICGDL;
+        private double diag1Length;
+        private double diag2Height;
         private double ILFICPIEGMHNAIKLFOJEBPHHLAAJDAGDINFD;
         private double MOBKGJBDBAFNMDJMENIHLBPLMGBHJMHOLDGP;
-        private double JJPEBAOCEAJFEMNCPNBHCCPMALOCHLNNJJMG;
-        private double APPFDACJCMMEAFHKFKMMMBHODPCFPLLEBHAI;
+        private double diag2Length;
+        private double diag3Height;
         private double LPBGOJNIAKDEJFJJJDOIOEJHIHAGFFEILMGA;
         private double LFJGFBEMNAKOEHCMPNBJNHGDFEODFMAHICFM;
-        private double IPJDPEPKMEFDDFNNFMABFLHPJEOIEKOLKIPF;
+        private double diag3Length;
         private double IAGNLBOOGNNIEMHOGOFAFGDDNJNBPLLBOLLB;
         private double NNBAPGIHCCPKLHPHEOIHBOFIGIOACNNHLIOE;
-        private double BHDIPBAAIMBIJIGDOIAODJNFMNFIEIAFMCGE;
-        private double BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP;
-        private double BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK;
-        private double NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP;
-        private double FKAOBCEHEBNCMFGOLNPHOJKLHBHFBCLPHGLD;
-        private double KLPFINNEMGHKLKOFMOMEJBHDEIBBOJLKCFOG;
-        private double AGFCILCEEJDALLHOPPIKOEIFPAOHGAJOAFOE;
-        private double AOIGOHGAGHCGNEALOBHIDMINCKONHOGJJPKE;
-        private double IAABDDJGKNNGGIOFDCFBJIKDEBKJGNNPFGLB;
-        private double AGIAAPFFJKLPJHPOEOAFPCGHCNMJOMJGMMPB;
+        private double e0Length;
+        private double gapLength;
+        private double gap1Length;
+        private double gap2Length;
+        private double tan1;
+        private double tan2;
+        private double sin2;
+        private double cos2;
+        private double sin1;
+        private double cos1;
         private Forces AJHGLPIJKMOFGAGAABOAPILKDBAKHKJHOGHF;
         private double EEKPHOHOABLMCKBGCMNEFENGILKLBIICKOHF;
-        private double GMHJLLILNBCJCDHCPGMEMOCHLIJAJHOPPNCA;
+        private double halfWidth;
         private double PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL;
         private double HGLKMKEFFBCAEOIEEOPCIPFJKDOALCGBOEAG;
         private double HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL;
@@ -101,10 +101,10 @@ namespace EC3.Draw
             if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
             {
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
-                OCEJAGLAGOAJCMIOKGDMKABKJDFNJFNALEEB = 1.0;
+                textScale = 1.0;
                 if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
                 {
-                    LIDPOHCMNJGBPLHPEGDCNEKGGKBLEODGMGCK = 1.0;
+                    strokeScale = 1.0;
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
                 }
             }
@@ -114,17 +114,17 @@ namespace EC3.Draw
             }
             // The first two canvases are assigned before the loop, and the loop body assigns them
             // again. Either way, both fields hold the passed canvases once construction ends.
-            GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE = firstCanvas;
-            KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG = secondCanvas;
+            geometryCanvas = firstCanvas;
+            diagonalsCanvas = secondCanvas;
             while (!DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
             {
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
-                GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE = firstCanvas;
-                KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG = secondCanvas;
+                geometryCanvas = firstCanvas;
+                diagonalsCanvas = secondCanvas;
             }
             // The third canvas is assigned only after the loop exits, so nothing inside the loop
             // can reach it.
-            NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE = thirdCanvas;
+            forcesCanvas = thirdCanvas;
         }
         
         // Public Methods
@@ -134,8 +134,8 @@ namespace EC3.Draw
             // The argument is stored before the null check. Passing null therefore replaces any
             // earlier truss data with null, and the method returns without redrawing, so the
             // canvases keep their last drawing.
-            FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK = trussData;
-            if (FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK == null)
+            tubeTrussData = trussData;
+            if (tubeTrussData == null)
             {
                 return;
             }
@@ -143,9 +143,9 @@ namespace EC3.Draw
             {
                 // These three steps run in this order on every pass. They all work from the truss
                 // data just stored.
-                KNIFOAKMFKOEMCHPFALNJPKMMEHDKCPMNLHM();
-                PICBNNBFNDALHHIKELLFNGAEAPOANHFJDBCG();
-                IKOGNHBGADDIHKJIEMBPFHPADLJKIOICNMPA();
+                ComputeLayout();
+                DrawGeometryView();
+                DrawDiagonalsView();
                 // Its return value is ignored here. Only the call itself matters at this point.
                 DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
                 // Breaking out here skips the first canvas entirely and goes straight to redrawing
@@ -154,29 +154,29 @@ namespace EC3.Draw
                 {
                     break;
                 }
-                FLNIAPIJJIICCOMPIELAPBJNPHGHBFMLLAOG();
+                DrawForcesView();
                 if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
                 {
                     // The first canvas is redrawn only on this path. Control still falls through
                     // to redraw the second canvas after the loop.
-                    myb(GADPAHPFEOPEGBMNPHGKBJCFNGOKDGJONODE);
+                    myb(geometryCanvas);
                     break;
                 }
                 // This is re-checked each pass because the steps above run again while the stored
                 // data is null.
-                if (FBMCPCLOKABHMKHNKCMDGBBDCMGCFGNINPLK == null)
+                if (tubeTrussData == null)
                 {
                     return;
                 }
             }
             // Every exit from the loop that does not return reaches this line, so the second
             // canvas is always redrawn once valid data has been drawn.
-            myb(KGJEMDGFKGHIGEIIELMDEHEDFMFFHONPJIPG);
+            myb(diagonalsCanvas);
             if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
             {
                 // The third canvas is refreshed through the draw manager only when the check above
                 // is false. Otherwise it keeps its previous content.
-                EC3.Draw.DrawManager.UpdateCanvas(NOJOFICGCEOJOMDOJEGNGNDAAHOEHNKJCBPE);
+                EC3.Draw.DrawManager.UpdateCanvas(forcesCanvas);
             }
         }
     }
