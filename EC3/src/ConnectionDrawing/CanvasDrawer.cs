@@ -11,10 +11,10 @@ namespace EC3.Draw
         /// Convenience overload that draws with no offset, forwarding zeros for both offset values.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(Canvas canvas, SolidColorBrush brush)
+        private void DrawSection(Canvas canvas, SolidColorBrush brush)
         {
             // Both offsets are zero, so drawing starts at the canvas origin.
-            LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(canvas, brush, 0d, 0d);
+            DrawSection(canvas, brush, 0d, 0d);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace EC3.Draw
 
 				// WPF draws later children on top, so the stiffeners must be added after the
 				// column to stay visible.
-				IEAOOOMEGLGAMNEBBFJBFODPBFLILFHPACJO(fourthCanvas, true);
+				DrawColumnCorners(fourthCanvas, true);
 
 				// Dimensions
 				//[l1]

@@ -303,7 +303,7 @@ namespace EC3.Draw
             dimension16.Draw ( geometryCanvas );
 
             // Called last, after every dimension has been added to the canvas.
-            JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK ( );
+            PlaceAndClipBeams ( );
         }
     }
 }

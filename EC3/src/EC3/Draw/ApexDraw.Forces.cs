@@ -23,7 +23,7 @@ namespace EC3.Draw
             // The canvas is cleared and the section redrawn before any force symbol is added, so
             // the symbols are placed over the new drawing.
             kpf(kpe(forceCanvas));
-            JFLDFHCLGOPLCBCLNAOMGADGHMAOOHBECEKE(forceCanvas, true);
+            DrawJoint(forceCanvas, true);
 
             Point firstPoint = profile2.PathPoints[0];
             double x = firstPoint.X + 40.0;
@@ -57,13 +57,13 @@ namespace EC3.Draw
             kqy(forceM, kqb(apexData) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(1.5707963267948966, true) ? apexValue1 : -apexValue1);
             krs(forceM, forceCanvas);
 
-            JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK();
+            PlaceAndClipBeams();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Draw(Canvas canvas)
         {
-            JFLDFHCLGOPLCBCLNAOMGADGHMAOOHBECEKE(canvas, false);
+            DrawJoint(canvas, false);
         }
     }
 }

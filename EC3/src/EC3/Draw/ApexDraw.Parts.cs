@@ -8,15 +8,15 @@ namespace EC3.Draw
     //Apex View
     public partial class ApexDraw
     {
-        // Clip width and sloped canvas height of the beams (JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK).
-        private double JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM;
-        private double AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ;
+        // Clip width and sloped canvas height of the beams (PlaceAndClipBeams).
+        private double clipWidth;
+        private double slopedCanvasHeight;
 
         /// <summary>
         /// Draws the joint (beams and plates) on a canvas; under the forces its parts don't react
         /// to the mouse.
         /// </summary>
-        private void JFLDFHCLGOPLCBCLNAOMGADGHMAOOHBECEKE(Canvas canvas, bool forces)
+        private void DrawJoint(Canvas canvas, bool forces)
         {
             DrawMembers(canvas, !forces);
             DrawPlates(canvas, !forces);
@@ -24,7 +24,7 @@ namespace EC3.Draw
 
         /// <summary>
         /// The two beams in side view, each running from its end plate away from the joint; each
-        /// drawing places and clips them at its end (JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK).
+        /// drawing places and clips them at its end (PlaceAndClipBeams).
         /// </summary>
         private void DrawMembers(Canvas canvas, bool sensitive = true)
         {
@@ -138,7 +138,7 @@ namespace EC3.Draw
         private void DrawBoltmap()
         {
             kpf(kpe(connectionCanvas));
-            JFLDFHCLGOPLCBCLNAOMGADGHMAOOHBECEKE(connectionCanvas, false);
+            DrawJoint(connectionCanvas, false);
             BoltData bolt = apexData.Bolt;
             EC3Collection<double> rows = new EC3Collection<double>();
             double rowsLength = 0.0;
@@ -154,7 +154,7 @@ namespace EC3.Draw
                 plate11.PathPoints[1].Y + bolt.DistanceUpper * unitFactor + rowsLength / 2.0);
             boltmap1 = BoltView(side, Boltmap.ViewType.Left, rows, columns, (kpa(koz(apexData)) + kpa(kpt(apexData))) * unitFactor);
             boltmap2 = BoltView(front, Boltmap.ViewType.Front, rows, columns, 0.0);
-            JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK();
+            PlaceAndClipBeams();
         }
 
         private Boltmap BoltView(Point insertion, Boltmap.ViewType view, EC3Collection<double> rows, EC3Collection<double> columns, double length)

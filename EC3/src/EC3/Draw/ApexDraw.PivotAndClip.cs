@@ -8,7 +8,7 @@ namespace EC3.Draw
     public partial class ApexDraw
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void JCGAGLBDIJBNMKEHGFJNOLGNKFELJJJOFFDK()
+        private void PlaceAndClipBeams()
         {
             // When the check with 2076 fails, the method returns before any pivot or clip is set.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(2076))
@@ -28,14 +28,14 @@ namespace EC3.Draw
 
             // The clip width is this value plus a 120 margin. With a value of 300 the clip is 420
             // wide.
-            JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = stiffenerExtent + 120d;
-            AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = canvasHeight / kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
+            clipWidth = stiffenerExtent + 120d;
+            slopedCanvasHeight = canvasHeight / kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
             // The clip rectangle runs from -1000 with a height of 3000, so vertically it covers
             // the whole apex. Its left edge is pulled back by the scaled offset, the 120 margin
             // and the scaled plate thickness, so the left rafter is cut at the plate face.
             RectangleGeometry clip = new RectangleGeometry(new Rect(
                 jointX - stiffenerExtent * zoom - 120d - ((PlateData)koz(apexData)).Thickness * unitFactor * zoom,
-                -1000d, JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000d), 0d, 0d);
+                -1000d, clipWidth, 3000d), 0d, 0d);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(profile1, clip);
 
             origin = new Point(
@@ -49,14 +49,14 @@ namespace EC3.Draw
                 origin.Y += GetProfileHeight(GetBeam2(apexData)) * zoom * unitFactor / 2d;
             profile2.TransformOrigin = origin;
 
-            JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = stiffenerExtent + 120d;
-            AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = canvasHeight / kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
+            clipWidth = stiffenerExtent + 120d;
+            slopedCanvasHeight = canvasHeight / kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
             Point center = JointPosition;
             // The right rafter's clip starts at the centre plus the scaled offset, so this rafter
             // only shows on the far side of the joint.
             clip = new RectangleGeometry(new Rect(
                 center.X + kpa(koz(apexData)) * unitFactor * zoom,
-                -1000d, JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000d), 0d, 0d);
+                -1000d, clipWidth, 3000d), 0d, 0d);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(profile2, clip);
         }
     }

@@ -46,16 +46,16 @@ namespace EC3.Draw
             SetProfileTransformOrigin(this.leftProfile, this.referencePoint);
             // The clip width is the stored length plus a fixed margin of 120 drawing units. For
             // example, a length of 400 gives a clip width of 520.
-            this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = this.labelHeight + 120;
+            this.clipWidth = this.labelHeight + 120;
             // Dividing by the cosine of the slope gives the length measured along the sloped beam.
             // For example, 300 at a 60 degree slope gives 600. At a slope of plus or minus 90
             // degrees the cosine is zero, so the result is not finite.
-            this.AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = (this.offsetY) / Math.Cos(Data.Utils.ConvertAngle(this.beamAngle, false));
+            this.slopedCanvasHeight = (this.offsetY) / Math.Cos(Data.Utils.ConvertAngle(this.beamAngle, false));
             // The clip rectangle ends on the left side of the plate, so the first beam never shows
             // past the end plate. Its left edge is moved back by the scaled length, the 120 margin
             // and the scaled plate thickness. The fixed top of -1000 and height of 3000 leave the
             // vertical extent open, so only the horizontal cut takes effect.
-            clipGeometry = new RectangleGeometry(new Rect(this.labelWidth - this.labelHeight * this.marginLeft - 120d - (((PlateData)apexData.Plate1).Thickness) * this.marginTop * this.marginLeft, -1000d, this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000d), 0, 0);
+            clipGeometry = new RectangleGeometry(new Rect(this.labelWidth - this.labelHeight * this.marginLeft - 120d - (((PlateData)apexData.Plate1).Thickness) * this.marginTop * this.marginLeft, -1000d, this.clipWidth, 3000d), 0, 0);
             SetProfileCutObject(this.leftProfile, clipGeometry);
 
             // This mirrors the first beam on the right side of the apex point, using the same
@@ -72,11 +72,11 @@ namespace EC3.Draw
             // The second beam has to be placed after its insertion point is final. The field is
             // shared with the first beam and was just overwritten.
             SetProfileTransformOrigin(this.rightProfile, this.referencePoint);
-            this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = this.labelHeight + 120;
-            this.AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ = (this.offsetY) / Math.Cos(Data.Utils.ConvertAngle(this.beamAngle, false));
+            this.clipWidth = this.labelHeight + 120;
+            this.slopedCanvasHeight = (this.offsetY) / Math.Cos(Data.Utils.ConvertAngle(this.beamAngle, false));
             // The second clip starts exactly on the right side of the plate and runs to the right.
             // This keeps the second beam out of the plate area and off the first beam.
-            clipGeometry = new RectangleGeometry(new Rect(this.RotatePoint.X + (((PlateData)apexData.Plate1).Thickness) * this.marginTop * this.marginLeft, -1000d, this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000d), 0, 0);
+            clipGeometry = new RectangleGeometry(new Rect(this.RotatePoint.X + (((PlateData)apexData.Plate1).Thickness) * this.marginTop * this.marginLeft, -1000d, this.clipWidth, 3000d), 0, 0);
             SetProfileCutObject(this.rightProfile, clipGeometry);
         }
         #endregion

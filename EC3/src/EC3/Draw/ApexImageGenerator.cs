@@ -72,8 +72,8 @@ namespace EC3.Draw
         private Boltmap leftBoltmap;
         private Boltmap rightBoltmap;
         // Clip width and sloped canvas height of the beams (SetProfilesPositionAndClipping).
-        private double JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM;
-        private double AOPFJHDMJJJOJMFAFJBKFIHABDAIMOKLNKNJ;
+        private double clipWidth;
+        private double slopedCanvasHeight;
 
         public ApexImageGenerator()
         {

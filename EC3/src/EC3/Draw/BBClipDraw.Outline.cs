@@ -16,7 +16,7 @@ namespace EC3.Draw
     internal partial class BBClipDraw
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private PathFigure GOFLGKMLGCHOBDGFDNOGHIBAMMLDODKLEEGN(Point origin, Canvas canvas)
+        private PathFigure CreateNotchFigure(Point origin, Canvas canvas)
         {
             PathFigure figure = null;
             Point current = default(Point);

@@ -12,7 +12,7 @@ namespace EC3.Draw
   internal partial class BBClipDraw 
   { 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(Canvas canvas, SolidColorBrush brush, double offsetX, double offsetY) 
+    private void DrawSection(Canvas canvas, SolidColorBrush brush, double offsetX, double offsetY) 
     { 
       // When this check on 1692 fails, nothing is drawn and no fields are updated.
       if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1692))

@@ -21,7 +21,7 @@ namespace EC3.Draw
         /// copes cut out, and the clip angle, plate or stiffener that joins them.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void NHHGFNAIEGICDEICMPNNFMHCMGMLCAPKNHKL(Canvas canvas, bool enabled, SolidColorBrush brush, double offsetX, double offsetY, bool labels)
+        private void DrawSideView(Canvas canvas, bool enabled, SolidColorBrush brush, double offsetX, double offsetY, bool labels)
         {
             BBClipData data = clipData;
             double k = UnitScale;
@@ -71,7 +71,7 @@ namespace EC3.Draw
                     inp(label2, EC3.App.BBClipGeometryPage.cmbSectionSecondaryBeam);
                     inq(label2, canvas);
                 }
-                PathFigure notch = GOFLGKMLGCHOBDGFDNOGHIBAMMLDODKLEEGN(mainPoint, canvas);
+                PathFigure notch = CreateNotchFigure(mainPoint, canvas);
                 if (notch != null)
                 {
                     PathGeometry cut = new PathGeometry();
@@ -132,11 +132,11 @@ namespace EC3.Draw
         /// al, bl) and the plate width ap tied to the fields of the geometry page.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HJICINPLLJAIKJEBPBILLPINCDPLPLOCFHAB()
+        private void DrawGeometryView()
         {
             ikd(ikc(frontCanvas));
-            NHHGFNAIEGICDEICMPNNFMHCMGMLCAPKNHKL(frontCanvas, true, Brushes.Black, 0, frontOffsetY, true);
-            LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(frontCanvas, Brushes.Black, 0, frontOffsetY);
+            DrawSideView(frontCanvas, true, Brushes.Black, 0, frontOffsetY, true);
+            DrawSection(frontCanvas, Brushes.Black, 0, frontOffsetY);
             if (profile2 == null || points1.Count < 6)
             {
                 return;
@@ -186,11 +186,11 @@ namespace EC3.Draw
         /// secondary beam on its web and those of the main beam on the clip's other leg.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PENIJLMDOLKEKNMMJODFGJFEJNKGJJMPNPKL()
+        private void DrawConnectorsView()
         {
             ikd(ikc(sideCanvas));
-            NHHGFNAIEGICDEICMPNNFMHCMGMLCAPKNHKL(sideCanvas, false, Brushes.Black, 0, sideOffsetY, false);
-            LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(sideCanvas, Brushes.Black, 0, sideOffsetY);
+            DrawSideView(sideCanvas, false, Brushes.Black, 0, sideOffsetY, false);
+            DrawSection(sideCanvas, Brushes.Black, 0, sideOffsetY);
             Plate plate = clipData.ToClipAngelPlate == ClipAngelPlateType.ToPlate ? plate5 : plate4;
             if (clipData.ToClipAngelPlate == ClipAngelPlateType.ToClipAngel ? points4.Count < 4 : plate == null)
             {

@@ -190,9 +190,9 @@ namespace EC3.Draw
             // Layout runs first because it sets the sizes, scales and origins the later steps
             // read.
             this.CalculateLayout();
-            this.HJICINPLLJAIKJEBPBILLPINCDPLPLOCFHAB();
-            this.PENIJLMDOLKEKNMMJODFGJFEJNKGJJMPNPKL();
-            this.NOFOIOJLAMBAMGIINHAJJFMBDPEHBOLDLAGJ();
+            this.DrawGeometryView();
+            this.DrawConnectorsView();
+            this.DrawForcesView();
             ijv(this.frontCanvas);
             ijv(this.sideCanvas);
             ijv(this.topCanvas);

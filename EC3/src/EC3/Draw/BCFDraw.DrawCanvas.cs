@@ -215,10 +215,10 @@ namespace EC3.Draw
             new Point(ptEnd.X + plateWidth, FirstOriginPoint.Y);
 
             // The clip width is the stored width plus a fixed margin of 120 canvas units.
-            JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = sideMargin + 120.0;
+            clipWidth = sideMargin + 120.0;
             // The clip starts at ptStart.X and spans a fixed height from -1000 to 4000, so in
             // practice only the horizontal extent limits what is shown.
-            return new RectangleGeometry(new Rect(ptStart.X, -1000, JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 5000), 0, 0);
+            return new RectangleGeometry(new Rect(ptStart.X, -1000, clipWidth, 5000), 0, 0);
         }
 
         private double ProjectedDistance(double beamWidth, double depth)

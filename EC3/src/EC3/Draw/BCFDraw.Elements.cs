@@ -9,7 +9,7 @@ namespace EC3.Draw
     public partial class BCFDraw
     {
         // Clip width of the beam (Clipping).
-        private double JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM;
+        private double clipWidth;
 
         /// <summary>
         /// Draws the joint on a canvas: in side view the column, the end plate, the beam and the

@@ -8,7 +8,7 @@ namespace EC3.Draw
     public partial class BCFImageGenerator : ImageGeneratorBase
     {
         // Clip width of the beam (CreateBeamClip).
-        private double JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM;
+        private double _clipWidth;
 
         public BCFImageGenerator()
         {

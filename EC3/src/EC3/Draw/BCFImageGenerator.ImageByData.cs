@@ -157,10 +157,10 @@ namespace EC3.Draw
         [MethodImpl(MethodImplOptions.NoInlining)]
         private RectangleGeometry CreateBeamClip(Point start, BCFData data)
         {
-            this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM = this._fourthOffset + 120.0;
+            this._clipWidth = this._fourthOffset + 120.0;
             // The clip starts at the beam's X and spans from -1000 to 2000 vertically, so only the
             // horizontal extent really clips. Its width is the stored first-column width plus 120.
-            return new RectangleGeometry(new Rect(start.X, -1000.0, this.JEAIKLFNPMGKODHMNMFFIKMAAGFABIAEIJIM, 3000.0), 0.0, 0.0);
+            return new RectangleGeometry(new Rect(start.X, -1000.0, this._clipWidth, 3000.0), 0.0, 0.0);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

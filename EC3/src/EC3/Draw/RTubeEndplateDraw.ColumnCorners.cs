@@ -18,7 +18,7 @@ internal partial class RTubeEndplateDraw {
     /// nothing and leaving the four corner fields as they were, when the check below fails.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void IEAOOOMEGLGAMNEBBFJBFODPBFLILFHPACJO(Canvas canvas, bool enabled) {
+    private void DrawColumnCorners(Canvas canvas, bool enabled) {
         // This gate runs before any geometry is read, so PathPoints and the data object are not
         // touched when it fails.
         if(!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1748)) {

@@ -180,8 +180,8 @@ namespace EC3.Draw
             // Layout must run first: the drawing calls that follow rely on the centres and scales
             // it sets.
             CalculateLayout();
-            GPGCFMBALNJNKCCGMKGBJKHPDNEKNKHNCNPA();
-            BJFHAAELIBDLCHHPHLENKLNOHLMJCBPFKAKF();
+            DrawGeometryView();
+            DrawConnectorsView();
             BitacoraDrawsMonitorForces();
             DrawRTubeEndplateStiffeners();
 
@@ -255,7 +255,7 @@ namespace EC3.Draw
         /// The geometry view: the joint in elevation with the end plates' thickness and width
         /// dimensions, as the circular tube end plate drawing has it.
         /// </summary>
-        private void GPGCFMBALNJNKCCGMKGBJKHPDNEKNKHNCNPA()
+        private void DrawGeometryView()
         {
             PlateData plate = endplateData.EndPlate;
             Point origin = new Point(firstCanvas.Width / 2, firstCanvas.Height / 2);
@@ -285,14 +285,14 @@ namespace EC3.Draw
         /// The connectors view: the joint in elevation and in plan with the bolt map, the weld
         /// around the tube and the stiffeners, as the circular tube end plate drawing has it.
         /// </summary>
-        private void BJFHAAELIBDLCHHPHLENKLNOHLMJCBPFKAKF()
+        private void DrawConnectorsView()
         {
             secondCanvas.Children.Clear();
             CreateColumnSupDraw(leftCenter, secondCanvas, false);
             CreateBackColumnSupDraw(rightCenter, secondCanvas, true);
             DrawBoltmap(rightCenter, secondCanvas);
             DrawWeld(rightCenter, secondCanvas);
-            IEAOOOMEGLGAMNEBBFJBFODPBFLILFHPACJO(secondCanvas, true);
+            DrawColumnCorners(secondCanvas, true);
         }
     }
 }

@@ -105,7 +105,7 @@ namespace EC3.Draw
             }
             ComputeLayout();
             CreateDimms();
-            BAEEEIELJNALHMLDDHKHHIIFFCLFIIONGKCE();
+            DrawConnectorsView();
             DrawEffortOnSplice();
             EC3.Draw.DrawManager.UpdateCanvas(mainCanvas);
             EC3.Draw.DrawManager.UpdateCanvas(secondCanvas);
@@ -184,7 +184,7 @@ namespace EC3.Draw
             /// <summary>
         /// The connectors view: the splice in plan with its plates and bolt groups.
         /// </summary>
-        private void BAEEEIELJNALHMLDDHKHHIIFFCLFIIONGKCE()
+        private void DrawConnectorsView()
         {
             secondCanvas.Children.Clear();
             DrawSpliceEx(secondCanvas, System.Windows.Media.Brushes.Black);

@@ -12,7 +12,7 @@ namespace EC3.Draw
     internal partial class BBClipDraw
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void NOFOIOJLAMBAMGIINHAJJFMBDPEHBOLDLAGJ()
+        private void DrawForcesView()
         {
             // When the feature is unavailable, the canvas is left untouched.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1684))
@@ -21,8 +21,8 @@ namespace EC3.Draw
             }
 
             ikd(ikc(this.topCanvas));
-            this.NHHGFNAIEGICDEICMPNNFMHCMGMLCAPKNHKL(this.topCanvas, true, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(), this.auxiliaryOffset, this.topOffsetY, true);
-            this.LACPKPCHLCCMBHEEMODHKLEMBEAENHBHCEHG(this.topCanvas, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL());
+            this.DrawSideView(this.topCanvas, true, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(), this.auxiliaryOffset, this.topOffsetY, true);
+            this.DrawSection(this.topCanvas, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL());
 
             // Without an outline there is no anchor for the arrows, so only the section is drawn.
             if (this.profile1 == null)
@@ -63,10 +63,10 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void NHHGFNAIEGICDEICMPNNFMHCMGMLCAPKNHKL(Canvas canvas, bool enabled, SolidColorBrush brush)
+        private void DrawSideView(Canvas canvas, bool enabled, SolidColorBrush brush)
         {
             // Both doubles default to zero and the last flag to false.
-            this.NHHGFNAIEGICDEICMPNNFMHCMGMLCAPKNHKL(canvas, enabled, brush, 0.0, 0.0, false);
+            this.DrawSideView(canvas, enabled, brush, 0.0, 0.0, false);
         }
     }
 }
