@@ -24,102 +24,102 @@ namespace EC3.Draw
             // First end-plate width dimension: runs from path corner 1 across EndPlate2 and down
             // EndPlate.Thickness, both multiplied by the shared drawing scale, so it spans the
             // plate's corner diagonal. The fixed 15 is its offset distance.
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[1].X, sectionEndPlate.PathPoints[1].Y),
+            ep2Dimension = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[1].X, sectionEndPlate.PathPoints[1].Y),
                     new System.Windows.Point(sectionEndPlate.PathPoints[1].X + baseData.EndPlate2 * UnitFactor, sectionEndPlate.PathPoints[1].Y + baseData.EndPlate.Thickness * UnitFactor),
                     15, (string)GetEndPlate2Text(), Dimension.DimmLocation.HorizontUp);
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.OffsetFromOrigin = 5;
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep2;
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.TextScale = textScale;
+            ep2Dimension.OffsetFromOrigin = 5;
+            ep2Dimension.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep2;
+            ep2Dimension.TextScale = textScale;
 
             // Second dimension for the same field, measured back from corner 2 by EndPlate1. Its
             // offset adds the scaled thickness to 15 so its line sits clear of the plate edge. For
             // example, a thickness of 20 at scale 0.5 gives an offset of 10 + 15 = 25.
-            DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[2].X - baseData.EndPlate1 *
+            ep2OtherDimension = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[2].X - baseData.EndPlate1 *
                 UnitFactor, sectionEndPlate.PathPoints[2].Y + baseData.EndPlate.Thickness * UnitFactor),
                 new System.Windows.Point(sectionEndPlate.PathPoints[2].X, sectionEndPlate.PathPoints[2].Y),
                 baseData.EndPlate.Thickness * UnitFactor + 15, (string)GetEndPlate2Text(), Dimension.DimmLocation.HorizontUp);
-            DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP.OffsetFromOrigin = 5;
+            ep2OtherDimension.OffsetFromOrigin = 5;
             // Both horizontal dimensions above point at txtep2, so editing either label edits the
             // same input value.
-            DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep2;
-            DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP.TextScale = textScale;
+            ep2OtherDimension.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep2;
+            ep2OtherDimension.TextScale = textScale;
 
             // Vertical-left pair for EndPlate1: the offset grows with the scaled EndPlate1 plus
             // 20, which keeps the label outside the measured span.
-            BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[1].X + baseData.EndPlate1 *
+            ep1OtherDimension = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[1].X + baseData.EndPlate1 *
                 UnitFactor, sectionEndPlate.PathPoints[1].Y + baseData.EndPlate.Thickness * UnitFactor),
                 new System.Windows.Point(sectionEndPlate.PathPoints[1].X, sectionEndPlate.PathPoints[1].Y),
                 baseData.EndPlate1 * UnitFactor + 20, (string)GetEndPlate1Text(), Dimension.DimmLocation.VerticalLeft);
-            BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.OffsetFromOrigin = 10;
-            BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep1;
-            BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.TextScale = textScale;
+            ep1OtherDimension.OffsetFromOrigin = 10;
+            ep1OtherDimension.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep1;
+            ep1OtherDimension.TextScale = textScale;
 
             // Mirror of the previous dimension, starting at corner 4. It uses a fixed offset of 20
             // instead of one that grows with the plate size.
-            KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[4].X, sectionEndPlate.PathPoints[4].Y),
+            ep1Dimension = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[4].X, sectionEndPlate.PathPoints[4].Y),
                 new System.Windows.Point(sectionEndPlate.PathPoints[4].X + baseData.EndPlate1 * UnitFactor,
                 sectionEndPlate.PathPoints[4].Y - baseData.EndPlate.Thickness * UnitFactor), (20), (string)GetEndPlate1Text(), Dimension.DimmLocation.VerticalLeft);
-            KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.OffsetFromOrigin = 10;
+            ep1Dimension.OffsetFromOrigin = 10;
             // Bound to txtep1, the same field as the dimension above.
-            KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep1;
-            KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.TextScale = textScale;
+            ep1Dimension.TextBoxControl = EC3.App.ColBaseGeometryPage.txtep1;
+            ep1Dimension.TextScale = textScale;
 
             // Overall plate width, measured between path corners 4 and 3 along the bottom edge.
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[4].X,sectionEndPlate.PathPoints[4].Y),
+            plateWidthDimension = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[4].X,sectionEndPlate.PathPoints[4].Y),
                     new System.Windows.Point(sectionEndPlate.PathPoints[3].X, sectionEndPlate.PathPoints[3].Y), 40, (string)GetPlateWidthText(), Dimension.DimmLocation.HorizontDown);
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.OffsetFromOrigin = 10;
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.TextBoxControl = EC3.App.ColBaseGeometryPage.txtwp;
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.TextScale = textScale;
+            plateWidthDimension.OffsetFromOrigin = 10;
+            plateWidthDimension.TextBoxControl = EC3.App.ColBaseGeometryPage.txtwp;
+            plateWidthDimension.TextScale = textScale;
 
             // Overall plate height, measured between path corners 2 and 3 on the right side.
-            GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[2].X, sectionEndPlate.PathPoints[2].Y),
+            plateHeightDimension = new Dimension(new System.Windows.Point(sectionEndPlate.PathPoints[2].X, sectionEndPlate.PathPoints[2].Y),
                     new System.Windows.Point(sectionEndPlate.PathPoints[3].X, sectionEndPlate.PathPoints[3].Y),
                     30, (string)GetPlateHeightText(), Dimension.DimmLocation.VerticalRight);
-            GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.OffsetFromOrigin = 10;
-            GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.TextBoxControl = EC3.App.ColBaseGeometryPage.txthp;
-            GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.TextScale = textScale;
+            plateHeightDimension.OffsetFromOrigin = 10;
+            plateHeightDimension.TextBoxControl = EC3.App.ColBaseGeometryPage.txthp;
+            plateHeightDimension.TextScale = textScale;
 
             // Thickness dimension for the second path. It is centred horizontally on the path's
             // first point and spans half its vertical extent above and half below. The label comes
             // from a fixed resource string, not from a formatter call.
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH = new Dimension(new System.Windows.Point(columnEndPlate.PathPoints[0].X + ColumnBaseDrawBase.GetPlateHeight(columnEndPlate) / 2,
+            thicknessDimension = new Dimension(new System.Windows.Point(columnEndPlate.PathPoints[0].X + ColumnBaseDrawBase.GetPlateHeight(columnEndPlate) / 2,
                 columnEndPlate.PathPoints[0].Y - GetPlateThick(columnEndPlate) / 2), new System.Windows.Point(columnEndPlate.PathPoints[0].X + ColumnBaseDrawBase.GetPlateHeight(columnEndPlate) / 2,
                 columnEndPlate.PathPoints[0].Y + GetPlateThick(columnEndPlate) / 2), 30, EC3.Properties.Resources.All_t, Dimension.DimmLocation.VerticalRight);
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.OffsetFromOrigin = 10;
+            thicknessDimension.OffsetFromOrigin = 10;
             // Linked to a combo box rather than a text box, unlike the other dimensions.
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.TextBoxControl = EC3.App.ColBaseGeometryPage.cmbt;
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.TextScale = textScale;
+            thicknessDimension.TextBoxControl = EC3.App.ColBaseGeometryPage.cmbt;
+            thicknessDimension.TextScale = textScale;
 
             // The scale origin and stroke thickness are copied only after all dimensions are
             // built. Each dimension must then receive the page's current origin and line width
             // before it is added to the canvas, or it would not line up with the plates.
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.ScaleTransOrigin = this.InsertPoint;
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.StrockeThickness = strokeScale;
-            DrawDimension(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, firstCanvas);
+            ep2Dimension.ScaleTransOrigin = this.InsertPoint;
+            ep2Dimension.StrockeThickness = strokeScale;
+            DrawDimension(ep2Dimension, firstCanvas);
 
-            DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP.ScaleTransOrigin = this.InsertPoint;
-            DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP.StrockeThickness = strokeScale;
-            DrawDimension(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, firstCanvas);
+            ep2OtherDimension.ScaleTransOrigin = this.InsertPoint;
+            ep2OtherDimension.StrockeThickness = strokeScale;
+            DrawDimension(ep2OtherDimension, firstCanvas);
 
-            BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.ScaleTransOrigin = this.InsertPoint;
-            BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN.StrockeThickness = strokeScale;
-            DrawDimension(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, firstCanvas);
+            ep1OtherDimension.ScaleTransOrigin = this.InsertPoint;
+            ep1OtherDimension.StrockeThickness = strokeScale;
+            DrawDimension(ep1OtherDimension, firstCanvas);
 
-            KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.ScaleTransOrigin = this.InsertPoint;
-            KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.StrockeThickness = strokeScale;
-            DrawDimension(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, firstCanvas);
+            ep1Dimension.ScaleTransOrigin = this.InsertPoint;
+            ep1Dimension.StrockeThickness = strokeScale;
+            DrawDimension(ep1Dimension, firstCanvas);
 
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.ScaleTransOrigin = this.InsertPoint;
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.StrockeThickness = strokeScale;
-            DrawDimension(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, firstCanvas);
+            plateWidthDimension.ScaleTransOrigin = this.InsertPoint;
+            plateWidthDimension.StrockeThickness = strokeScale;
+            DrawDimension(plateWidthDimension, firstCanvas);
 
-            GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.ScaleTransOrigin = this.InsertPoint;
-            GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO.StrockeThickness = strokeScale;
-            DrawDimension(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, firstCanvas);
+            plateHeightDimension.ScaleTransOrigin = this.InsertPoint;
+            plateHeightDimension.StrockeThickness = strokeScale;
+            DrawDimension(plateHeightDimension, firstCanvas);
 
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.ScaleTransOrigin = this.InsertPoint;
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.StrockeThickness = strokeScale;
-            DrawDimension(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, firstCanvas);
+            thicknessDimension.ScaleTransOrigin = this.InsertPoint;
+            thicknessDimension.StrockeThickness = strokeScale;
+            DrawDimension(thicknessDimension, firstCanvas);
 
             // The plates are drawn after the dimensions, each with its own fixed scale factor, 2/3
             // and 6/11.

@@ -69,22 +69,22 @@ namespace EC3.Draw
                 // The left side stiffener is centred half its depth outside PathPoints[0].X, so
                 // its inner face touches that point.
                 insert = new Point(sectionColumnProfile.PathPoints[0].X - sideDepth / 2, sectionColumnProfile.PathPoints[0].Y + CTubeBaseDraw.GetProfileDrawHeight(sectionColumnProfile) / 2);
-                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(baseData)) * UnitFactor, sideLength, sideDepth, Plate.PlateType.Rectangle);
-                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA.FillColor = Brushes.Black;
-                SetPlateView(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, Plate.ViewType.Top);
-                SetPlateScaleTransOrigin(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, GetInsertPoint(this));
-                SetPlateStrokeThickness(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, sideStrokeScale);
-                DrawPlate(LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA, b);
+                leftSideStiffener = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(baseData)) * UnitFactor, sideLength, sideDepth, Plate.PlateType.Rectangle);
+                leftSideStiffener.FillColor = Brushes.Black;
+                SetPlateView(leftSideStiffener, Plate.ViewType.Top);
+                SetPlateScaleTransOrigin(leftSideStiffener, GetInsertPoint(this));
+                SetPlateStrokeThickness(leftSideStiffener, sideStrokeScale);
+                DrawPlate(leftSideStiffener, b);
 
                 // This mirrors the left plate. It sits half a depth outside PathPoints[1].X, but
                 // it takes Y from PathPoints[0] so both side plates are at the same height.
                 insert = new Point(sectionColumnProfile.PathPoints[1].X + sideDepth / 2, sectionColumnProfile.PathPoints[0].Y + CTubeBaseDraw.GetProfileDrawHeight(sectionColumnProfile) / 2);
-                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(baseData)) * UnitFactor, sideLength, sideDepth, Plate.PlateType.Rectangle);
-                SetPlateFillColor(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Brushes.Black);
-                SetPlateView(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, Plate.ViewType.Top);
-                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA.ScaleTransOrigin = GetInsertPoint(this);
-                SetPlateStrokeThickness(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, sideStrokeScale);
-                DrawPlate(FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA, b);
+                rightSideStiffener = new Plate(insert, GetStiffenerHeight(GetTrapezStiffeners(baseData)) * UnitFactor, sideLength, sideDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(rightSideStiffener, Brushes.Black);
+                SetPlateView(rightSideStiffener, Plate.ViewType.Top);
+                rightSideStiffener.ScaleTransOrigin = GetInsertPoint(this);
+                SetPlateStrokeThickness(rightSideStiffener, sideStrokeScale);
+                DrawPlate(rightSideStiffener, b);
 
                 // The flange stiffeners below shift outward by this amount so they do not overlap
                 // the side stiffeners.
@@ -94,8 +94,8 @@ namespace EC3.Draw
             {
                 // The fields are cleared so that plates from an earlier draw are not left over
                 // when this stiffener type is absent.
-                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = null;
-                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = null;
+                leftSideStiffener = null;
+                rightSideStiffener = null;
             }
 
             // Web stiffeners
@@ -105,29 +105,29 @@ namespace EC3.Draw
                 // PathPoints[0]. It sits half its length above PathPoints[0].Y, so it ends at that
                 // edge.
                 insert = new Point(sectionColumnProfile.PathPoints[0].X + GetProfileWidth(sectionColumnProfile) / 2, sectionColumnProfile.PathPoints[0].Y - webLength / 2);
-                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP = new Plate(insert, baseData.WebStiffeners.Height * UnitFactor, webLength, webDepth, Plate.PlateType.Rectangle);
-                SetPlateFillColor(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, Brushes.Black);
-                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.View = Plate.ViewType.Top;
-                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP.ScaleTransOrigin = GetInsertPoint(this);
-                SetPlateStrokeThickness(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, sideStrokeScale);
-                DrawPlate(HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP, b);
+                firstWebStiffener = new Plate(insert, baseData.WebStiffeners.Height * UnitFactor, webLength, webDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(firstWebStiffener, Brushes.Black);
+                firstWebStiffener.View = Plate.ViewType.Top;
+                firstWebStiffener.ScaleTransOrigin = GetInsertPoint(this);
+                SetPlateStrokeThickness(firstWebStiffener, sideStrokeScale);
+                DrawPlate(firstWebStiffener, b);
 
                 // The second web stiffener starts at the opposite edge, the height of that same
                 // object past PathPoints[0].Y, and extends outward by the same rule.
                 insert = new Point(sectionColumnProfile.PathPoints[0].X + GetProfileWidth(sectionColumnProfile) / 2, sectionColumnProfile.PathPoints[0].Y + sectionColumnProfile.Height + webLength / 2);
-                OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN = new Plate(insert, baseData.WebStiffeners.Height * UnitFactor, webLength, webDepth, Plate.PlateType.Rectangle);
-                SetPlateFillColor(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Brushes.Black);
-                SetPlateView(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, Plate.ViewType.Top);
-                SetPlateScaleTransOrigin(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, GetInsertPoint(this));
-                SetPlateStrokeThickness(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, sideStrokeScale);
-                DrawPlate(OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN, b);
+                secondWebStiffener = new Plate(insert, baseData.WebStiffeners.Height * UnitFactor, webLength, webDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(secondWebStiffener, Brushes.Black);
+                SetPlateView(secondWebStiffener, Plate.ViewType.Top);
+                SetPlateScaleTransOrigin(secondWebStiffener, GetInsertPoint(this));
+                SetPlateStrokeThickness(secondWebStiffener, sideStrokeScale);
+                DrawPlate(secondWebStiffener, b);
             }
             else
             {
                 // These are cleared for the same reason as the side plates: no stale web
                 // stiffeners are kept.
-                HIKMAGHDLFJCGJLEFAHAHPBABIKKBHCBNIIP = null;
-                OPCPCBEEPMOBCJAKHOLGMJAPFPNNLNINDCEN = null;
+                firstWebStiffener = null;
+                secondWebStiffener = null;
             }
 
             // Flange stiffeners
@@ -136,59 +136,59 @@ namespace EC3.Draw
                 // The first flange stiffener lies to the left of PathPoints[0].X, beyond any side
                 // stiffener. Its centre is offset half a flange depth in Y.
                 insert = new Point(sectionColumnProfile.PathPoints[0].X - sideOffset - flangeLength / 2, sectionColumnProfile.PathPoints[0].Y + flangeDepth / 2);
-                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
-                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP.FillColor = Brushes.Black;
-                SetPlateView(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, Plate.ViewType.Top);
+                firstFlangeStiffener = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                firstFlangeStiffener.FillColor = Brushes.Black;
+                SetPlateView(firstFlangeStiffener, Plate.ViewType.Top);
                 // Each flange stiffener is turned 90 degrees, so its length and depth are swapped
                 // on the canvas compared with how they are passed to the Plate.
-                SetPlateRotationAngle(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, 90.0);
-                SetPlateScaleTransOrigin(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, InsertPoint);
-                SetPlateStrokeThickness(IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP, sideStrokeScale);
-                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP.Draw(b);
+                SetPlateRotationAngle(firstFlangeStiffener, 90.0);
+                SetPlateScaleTransOrigin(firstFlangeStiffener, InsertPoint);
+                SetPlateStrokeThickness(firstFlangeStiffener, sideStrokeScale);
+                firstFlangeStiffener.Draw(b);
 
                 // This moves down to the far edge and keeps the plate inside it by one flange
                 // depth. For example, a ghe value of 200 and a depth of 10 move it by 190.
                 insert.Y += CTubeBaseDraw.GetProfileDrawHeight(sectionColumnProfile) - flangeDepth;
-                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
-                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG.FillColor = Brushes.Black;
-                SetPlateView(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, Plate.ViewType.Top);
-                SetPlateRotationAngle(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, 90.0);
-                SetPlateScaleTransOrigin(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, GetInsertPoint(this));
-                SetPlateStrokeThickness(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, sideStrokeScale);
-                DrawPlate(CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG, b);
+                secondFlangeStiffener = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                secondFlangeStiffener.FillColor = Brushes.Black;
+                SetPlateView(secondFlangeStiffener, Plate.ViewType.Top);
+                SetPlateRotationAngle(secondFlangeStiffener, 90.0);
+                SetPlateScaleTransOrigin(secondFlangeStiffener, GetInsertPoint(this));
+                SetPlateStrokeThickness(secondFlangeStiffener, sideStrokeScale);
+                DrawPlate(secondFlangeStiffener, b);
 
                 // This jumps across to the right-hand side. If X0 is PathPoints[0].X, the left
                 // centre X0 - s - L/2 moves to X0 + ghf + s + L/2, which mirrors it about X0 +
                 // ghf/2. For example, with ghf 100, L 80 and s 10 the shift is 100 + 80 + 20 =
                 // 200.
                 insert.X += GetProfileWidth(sectionColumnProfile) + flangeLength + sideOffset * 2;
-                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
-                SetPlateFillColor(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Brushes.Black);
-                SetPlateView(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, Plate.ViewType.Top);
-                SetPlateRotationAngle(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, 90.0);
-                SetPlateScaleTransOrigin(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, GetInsertPoint(this));
-                SetPlateStrokeThickness(CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP, sideStrokeScale);
-                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP.Draw(b);
+                thirdFlangeStiffener = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(thirdFlangeStiffener, Brushes.Black);
+                SetPlateView(thirdFlangeStiffener, Plate.ViewType.Top);
+                SetPlateRotationAngle(thirdFlangeStiffener, 90.0);
+                SetPlateScaleTransOrigin(thirdFlangeStiffener, GetInsertPoint(this));
+                SetPlateStrokeThickness(thirdFlangeStiffener, sideStrokeScale);
+                thirdFlangeStiffener.Draw(b);
 
                 // This moves back up by the same amount as before, so the fourth plate takes the
                 // remaining corner: right side, first edge.
                 insert.Y -= CTubeBaseDraw.GetProfileDrawHeight(sectionColumnProfile) - flangeDepth;
-                CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
-                SetPlateFillColor(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Brushes.Black);
-                SetPlateView(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, Plate.ViewType.Top);
-                SetPlateRotationAngle(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, 90.0);
-                SetPlateScaleTransOrigin(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, GetInsertPoint(this));
-                SetPlateStrokeThickness(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, sideStrokeScale);
-                DrawPlate(CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG, b);
+                fourthFlangeStiffener = new Plate(insert, GetStiffenerHeight(GetFlangeStiffeners(baseData)) * UnitFactor, flangeLength, flangeDepth, Plate.PlateType.Rectangle);
+                SetPlateFillColor(fourthFlangeStiffener, Brushes.Black);
+                SetPlateView(fourthFlangeStiffener, Plate.ViewType.Top);
+                SetPlateRotationAngle(fourthFlangeStiffener, 90.0);
+                SetPlateScaleTransOrigin(fourthFlangeStiffener, GetInsertPoint(this));
+                SetPlateStrokeThickness(fourthFlangeStiffener, sideStrokeScale);
+                DrawPlate(fourthFlangeStiffener, b);
             }
             else
             {
                 // All four flange plate fields are cleared together. They are only ever set as a
                 // group.
-                IOCEKIIPEIOAODALBEKABEPPLAJIMNGDIEKP = null;
-                CPEFECOKJPPONFMNCKGGLAELGPEHAMIAGPBG = null;
-                CPIODHEAINBPMPKJMAILCLFOGPFBLIIHJCKP = null;
-                CDDJNDCNEDLHDEDLOALMCJDFKALFHCBAHJBG = null;
+                firstFlangeStiffener = null;
+                secondFlangeStiffener = null;
+                thirdFlangeStiffener = null;
+                fourthFlangeStiffener = null;
             }
         }
         #endregion

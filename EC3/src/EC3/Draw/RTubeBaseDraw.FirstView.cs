@@ -25,10 +25,10 @@ namespace EC3.Draw
 			System.Windows.Point end = new System.Windows.Point(
 				sectionEndPlate.PathPoints[1].X + gqr(baseData) * UnitFactor,
 				sectionEndPlate.PathPoints[1].Y + gqs(baseData) * UnitFactor);
-			HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP = new EC3.Draw.Dimension(start, end, 15.0, EC3.Properties.Resources.ColBase_ep2, EC3.Draw.Dimension.DimmLocation.HorizontUp);
-			gsg(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, 5.0);
-			gta(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, EC3.App.RTubeBaseGeometryPage.txtep2);
-			gsh(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, textScale);
+			ep2Dimension = new EC3.Draw.Dimension(start, end, 15.0, EC3.Properties.Resources.ColBase_ep2, EC3.Draw.Dimension.DimmLocation.HorizontUp);
+			gsg(ep2Dimension, 5.0);
+			gta(ep2Dimension, EC3.App.RTubeBaseGeometryPage.txtep2);
+			gsh(ep2Dimension, textScale);
 
 			// This mirrors the first dimension at corner 2, with the X shift subtracted. The start
 			// is below the corner by the scaled gqs amount.
@@ -38,10 +38,10 @@ namespace EC3.Draw
 			end = sectionEndPlate.PathPoints[2];
 			// The offset adds the same scaled gqs amount that separates start from end vertically.
 			// This keeps the dimension line level with the first one, which uses a plain 15.
-			DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP = new EC3.Draw.Dimension(start, end, gqs(baseData) * UnitFactor + 15.0, EC3.Properties.Resources.ColBase_ep2, EC3.Draw.Dimension.DimmLocation.HorizontUp);
-			gsg(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, 5.0);
-			gta(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, EC3.App.RTubeBaseGeometryPage.txtep2);
-			gsh(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, textScale);
+			ep2OtherDimension = new EC3.Draw.Dimension(start, end, gqs(baseData) * UnitFactor + 15.0, EC3.Properties.Resources.ColBase_ep2, EC3.Draw.Dimension.DimmLocation.HorizontUp);
+			gsg(ep2OtherDimension, 5.0);
+			gta(ep2OtherDimension, EC3.App.RTubeBaseGeometryPage.txtep2);
+			gsh(ep2OtherDimension, textScale);
 
 			start = new System.Windows.Point(
 				sectionEndPlate.PathPoints[1].X + gqr(baseData) * UnitFactor,
@@ -49,10 +49,10 @@ namespace EC3.Draw
 			end = sectionEndPlate.PathPoints[1];
 			// This offset grows with the scaled EndPlate2. That places the line outside the
 			// dimension that spans the same two points, so the two do not overlap.
-			BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN = new EC3.Draw.Dimension(start, end, baseData.EndPlate2 * UnitFactor + 20.0, EC3.Properties.Resources.ColBase_ep1, EC3.Draw.Dimension.DimmLocation.VerticalLeft);
-			gsg(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, 10.0);
-			gta(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, EC3.App.RTubeBaseGeometryPage.txtep1);
-			gsh(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, textScale);
+			ep1OtherDimension = new EC3.Draw.Dimension(start, end, baseData.EndPlate2 * UnitFactor + 20.0, EC3.Properties.Resources.ColBase_ep1, EC3.Draw.Dimension.DimmLocation.VerticalLeft);
+			gsg(ep1OtherDimension, 10.0);
+			gta(ep1OtherDimension, EC3.App.RTubeBaseGeometryPage.txtep1);
+			gsh(ep1OtherDimension, textScale);
 
 			start = sectionEndPlate.PathPoints[4];
 			end = new System.Windows.Point(
@@ -60,26 +60,26 @@ namespace EC3.Draw
 				sectionEndPlate.PathPoints[4].Y - gqs(baseData) * UnitFactor);
 			// This uses the same X and Y shifts as at corner 1, with the Y shift subtracted, so it
 			// measures the overhang at corner 4.
-			KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE = new EC3.Draw.Dimension(start, end, 20.0, (string)gov(), EC3.Draw.Dimension.DimmLocation.VerticalLeft);
-			gsg(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, 10.0);
-			gta(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, EC3.App.RTubeBaseGeometryPage.txtep1);
-			gsh(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, textScale);
+			ep1Dimension = new EC3.Draw.Dimension(start, end, 20.0, (string)gov(), EC3.Draw.Dimension.DimmLocation.VerticalLeft);
+			gsg(ep1Dimension, 10.0);
+			gta(ep1Dimension, EC3.App.RTubeBaseGeometryPage.txtep1);
+			gsh(ep1Dimension, textScale);
 
 			start = sectionEndPlate.PathPoints[4];
 			end = sectionEndPlate.PathPoints[3];
 			// This spans corners 4 to 3 of the base plate. The 40 offset puts it below the other
 			// horizontal dimensions.
-			KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB = new EC3.Draw.Dimension(start, end, 40.0, (string)gow(), EC3.Draw.Dimension.DimmLocation.HorizontDown);
-			gsg(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, 10.0);
-			gta(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, EC3.App.RTubeBaseGeometryPage.txtwp);
-			gsh(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, textScale);
+			plateWidthDimension = new EC3.Draw.Dimension(start, end, 40.0, (string)gow(), EC3.Draw.Dimension.DimmLocation.HorizontDown);
+			gsg(plateWidthDimension, 10.0);
+			gta(plateWidthDimension, EC3.App.RTubeBaseGeometryPage.txtwp);
+			gsh(plateWidthDimension, textScale);
 
 			start = sectionEndPlate.PathPoints[2];
 			end = sectionEndPlate.PathPoints[3];
-			GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO = new EC3.Draw.Dimension(start, end, 30.0, (string)gox(), EC3.Draw.Dimension.DimmLocation.VerticalRight);
-			gsg(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, 10.0);
-			gta(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, EC3.App.RTubeBaseGeometryPage.txthp);
-			gsh(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, textScale);
+			plateHeightDimension = new EC3.Draw.Dimension(start, end, 30.0, (string)gox(), EC3.Draw.Dimension.DimmLocation.VerticalRight);
+			gsg(plateHeightDimension, 10.0);
+			gta(plateHeightDimension, EC3.App.RTubeBaseGeometryPage.txthp);
+			gsh(plateHeightDimension, textScale);
 
 			// Both ends sit at the horizontal midpoint of this shape and straddle PathPoints[0] by
 			// half of gqu. For example, PathPoints[0] = (0, 0), gqt = 200 and gqu = 10 give (100,
@@ -90,40 +90,40 @@ namespace EC3.Draw
 			end = new System.Windows.Point(
 				columnEndPlate.PathPoints[0].X + gqt(columnEndPlate) / 2.0,
 				columnEndPlate.PathPoints[0].Y + gqu(columnEndPlate) / 2.0);
-			FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH = new EC3.Draw.Dimension(start, end, 30.0, (string)goy(), EC3.Draw.Dimension.DimmLocation.VerticalRight);
-			gsg(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, 10.0);
-			gta(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, EC3.App.RTubeBaseGeometryPage.cmbt);
-			gsh(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, textScale);
+			thicknessDimension = new EC3.Draw.Dimension(start, end, 30.0, (string)goy(), EC3.Draw.Dimension.DimmLocation.VerticalRight);
+			gsg(thicknessDimension, 10.0);
+			gta(thicknessDimension, EC3.App.RTubeBaseGeometryPage.cmbt);
+			gsh(thicknessDimension, textScale);
 
 			// Styling, thickness and drawing happen only after all dimensions exist, each in the
 			// same order. Every dimension is drawn onto the surface the plates use.
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, gqv(this));
-			gsi(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, strokeScale);
-			HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.Draw(firstCanvas);
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ep2Dimension, gqv(this));
+			gsi(ep2Dimension, strokeScale);
+			ep2Dimension.Draw(firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, gqv(this));
-			gsi(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, strokeScale);
-			gtb(DECHOGFLFMKHNPLDHPHIEGKGCNNGENLFGKDP, firstCanvas);
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ep2OtherDimension, gqv(this));
+			gsi(ep2OtherDimension, strokeScale);
+			gtb(ep2OtherDimension, firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, gqv(this));
-			gsi(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, strokeScale);
-			gtb(BCEHMMIDOBOMNDFIELGHIDKIHEBFIOPNCBDN, firstCanvas);
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ep1OtherDimension, gqv(this));
+			gsi(ep1OtherDimension, strokeScale);
+			gtb(ep1OtherDimension, firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, gqv(this));
-			KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE.StrockeThickness = strokeScale;
-			gtb(KBNNPAMCGJIELNLCADNDPOCJPLONKFJAMKIE, firstCanvas);
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ep1Dimension, gqv(this));
+			ep1Dimension.StrockeThickness = strokeScale;
+			gtb(ep1Dimension, firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, InsertPoint);
-			gsi(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, strokeScale);
-			gtb(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, firstCanvas);
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(plateWidthDimension, InsertPoint);
+			gsi(plateWidthDimension, strokeScale);
+			gtb(plateWidthDimension, firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, gqv(this));
-			gsi(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, strokeScale);
-			gtb(GKGABLJOENCJNAPMEKGFNGJDFHPNHAEBNHOO, firstCanvas);
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(plateHeightDimension, gqv(this));
+			gsi(plateHeightDimension, strokeScale);
+			gtb(plateHeightDimension, firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, gqv(this));
-			gsi(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, strokeScale);
-			gtb(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, firstCanvas);
+			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(thicknessDimension, gqv(this));
+			gsi(thicknessDimension, strokeScale);
+			gtb(thicknessDimension, firstCanvas);
 
 			// The end plate and base plate are drawn last, after every dimension, each with its
 			// own fixed fraction passed as the third argument.

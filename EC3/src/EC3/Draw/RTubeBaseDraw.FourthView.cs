@@ -35,15 +35,15 @@ namespace EC3.Draw
 
             Plate plate = detailStiffener;
             if (stiffener.L1 != 0)
-                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK = DrawStiffenerDimension(plate.PathPoints[2], plate.PathPoints[3], 20, 10, EC3.Properties.Resources.ColBase_l1, Dimension.DimmLocation.HorizontUp, EC3.App.RTubeBaseStiffenersPage.txtl1);
+                l1Dimension = DrawStiffenerDimension(plate.PathPoints[2], plate.PathPoints[3], 20, 10, EC3.Properties.Resources.ColBase_l1, Dimension.DimmLocation.HorizontUp, EC3.App.RTubeBaseStiffenersPage.txtl1);
             Point start = new Point(origin.X, plate.PathPoints[0].Y);
             if (stiffener.Es != 0)
-                HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC = stiffener.Es < 0
+                esDimension = stiffener.Es < 0
                     ? DrawStiffenerDimension(plate.PathPoints[1], start, plate.Height + 20, 20, EC3.Properties.Resources.ColBase_es, Dimension.DimmLocation.HorizontUp, EC3.App.RTubeBaseStiffenersPage.txtes)
                     : DrawStiffenerDimension(start, plate.PathPoints[1], plate.Height + 20, 20, EC3.Properties.Resources.ColBase_es, Dimension.DimmLocation.HorizontUp, EC3.App.RTubeBaseStiffenersPage.txtes);
             if (stiffener.H1 != 0)
-                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA = DrawStiffenerDimension(start, new Point(start.X, plate.PathPoints[1].Y), 30, 10, EC3.Properties.Resources.ColBase_h1, Dimension.DimmLocation.VerticalLeft, EC3.App.RTubeBaseStiffenersPage.txth1);
-            LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB = DrawStiffenerDimension(start, plate.PathPoints[2], 60, 10, EC3.Properties.Resources.ColBase_h, Dimension.DimmLocation.VerticalLeft, EC3.App.RTubeBaseStiffenersPage.txth);
+                h1Dimension = DrawStiffenerDimension(start, new Point(start.X, plate.PathPoints[1].Y), 30, 10, EC3.Properties.Resources.ColBase_h1, Dimension.DimmLocation.VerticalLeft, EC3.App.RTubeBaseStiffenersPage.txth1);
+            hDimension = DrawStiffenerDimension(start, plate.PathPoints[2], 60, 10, EC3.Properties.Resources.ColBase_h, Dimension.DimmLocation.VerticalLeft, EC3.App.RTubeBaseStiffenersPage.txth);
         }
 
         private Dimension DrawStiffenerDimension(Point start, Point end, double distance, double offset, string text, Dimension.DimmLocation location, Control control)

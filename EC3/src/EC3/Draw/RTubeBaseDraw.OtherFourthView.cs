@@ -59,20 +59,20 @@ namespace EC3.Draw
             part = new Point(detailStiffener.PathPoints[1].X, detailStiffener.PathPoints[1].Y);
             // The horizontal width label is offset by the path length plus 20, which keeps it
             // above the drawn outline.
-            HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC = new Dimension(startPoint, part, (detailStiffener.Length) + 20, EC3.App.RTubeBaseStiffenersPage.txtes, Dimension.DimmLocation.HorizontUp);
+            esDimension = new Dimension(startPoint, part, (detailStiffener.Length) + 20, EC3.App.RTubeBaseStiffenersPage.txtes, Dimension.DimmLocation.HorizontUp);
             if (baseData.WebStiffeners == 1)
             {
                 topPart = new Point(detailStiffener.PathPoints[2].X, detailStiffener.PathPoints[2].Y);
-                LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB = new Dimension(startPoint, topPart, 60, EC3.App.RTubeBaseStiffenersPage.txth, Dimension.DimmLocation.VerticalLeft);
-                LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB.TextScale = sideTextScale;
+                hDimension = new Dimension(startPoint, topPart, 60, EC3.App.RTubeBaseStiffenersPage.txth, Dimension.DimmLocation.VerticalLeft);
+                hDimension.TextScale = sideTextScale;
                 // The l1 and h1 dimensions share the same endpoints and differ only by offset (20
                 // vs 30), so their labels do not overlap.
-                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK = new Dimension(topPart, part, 20, EC3.App.RTubeBaseStiffenersPage.txtl1, Dimension.DimmLocation.VerticalLeft);
-                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA = new Dimension(topPart, part, 30, EC3.App.RTubeBaseStiffenersPage.txth1, Dimension.DimmLocation.VerticalLeft);
+                l1Dimension = new Dimension(topPart, part, 20, EC3.App.RTubeBaseStiffenersPage.txtl1, Dimension.DimmLocation.VerticalLeft);
+                h1Dimension = new Dimension(topPart, part, 30, EC3.App.RTubeBaseStiffenersPage.txth1, Dimension.DimmLocation.VerticalLeft);
             }
             else if (baseData.WebStiffeners == 2)
             {
-                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA = new Dimension(startPoint, part, 30, EC3.App.RTubeBaseStiffenersPage.txth1, Dimension.DimmLocation.VerticalLeft);
+                h1Dimension = new Dimension(startPoint, part, 30, EC3.App.RTubeBaseStiffenersPage.txth1, Dimension.DimmLocation.VerticalLeft);
             }
             else if (baseData.WebStiffeners == 0)
             {
@@ -82,10 +82,10 @@ namespace EC3.Draw
                 {
                     topPart = new Point(detailStiffener.PathPoints[1].X, detailStiffener.PathPoints[1].Y);
                     part = new Point(startPoint.X, detailStiffener.PathPoints[2].Y);
-                    LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB = new Dimension(part, topPart, 60, EC3.App.RTubeBaseStiffenersPage.txth, Dimension.DimmLocation.VerticalLeft);
-                    LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB.TextScale = sideTextScale;
-                    GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK = new Dimension(detailStiffener.PathPoints[0], detailStiffener.PathPoints[2], 20, EC3.App.RTubeBaseStiffenersPage.txtl1, Dimension.DimmLocation.VerticalLeft);
-                    DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA = new Dimension(detailStiffener.PathPoints[1], detailStiffener.PathPoints[2], 30, EC3.App.RTubeBaseStiffenersPage.txth1, Dimension.DimmLocation.VerticalLeft);
+                    hDimension = new Dimension(part, topPart, 60, EC3.App.RTubeBaseStiffenersPage.txth, Dimension.DimmLocation.VerticalLeft);
+                    hDimension.TextScale = sideTextScale;
+                    l1Dimension = new Dimension(detailStiffener.PathPoints[0], detailStiffener.PathPoints[2], 20, EC3.App.RTubeBaseStiffenersPage.txtl1, Dimension.DimmLocation.VerticalLeft);
+                    h1Dimension = new Dimension(detailStiffener.PathPoints[1], detailStiffener.PathPoints[2], 30, EC3.App.RTubeBaseStiffenersPage.txth1, Dimension.DimmLocation.VerticalLeft);
                 }
 
                 // This block may overwrite part, topPart and the labels already set above. A
@@ -106,7 +106,7 @@ namespace EC3.Draw
                         part = new Point(detailStiffener.PathPoints[0].X, detailStiffener.PathPoints[0].Y);
                         // The width label is rebuilt between points 1 and 0, replacing the one
                         // created from startPoint.
-                        HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC = new Dimension(topPart, part, (detailStiffener.Length) + 20, EC3.App.RTubeBaseStiffenersPage.txtes, Dimension.DimmLocation.HorizontUp);
+                        esDimension = new Dimension(topPart, part, (detailStiffener.Length) + 20, EC3.App.RTubeBaseStiffenersPage.txtes, Dimension.DimmLocation.HorizontUp);
                     }
                     else if (baseData.TubeReinforcement.Complete == false)
                     {
@@ -115,15 +115,15 @@ namespace EC3.Draw
                         startPoint = new Point(detailStiffener.PathPoints[2].X, detailStiffener.PathPoints[3].Y);
                         part = new Point(detailStiffener.PathPoints[0].X, detailStiffener.PathPoints[0].Y);
                         topPart = new Point(detailStiffener.PathPoints[1].X, detailStiffener.PathPoints[1].Y);
-                        HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC = new Dimension(part, topPart, (detailStiffener.Length) + 20, EC3.App.RTubeBaseStiffenersPage.txtes, Dimension.DimmLocation.HorizontUp);
+                        esDimension = new Dimension(part, topPart, (detailStiffener.Length) + 20, EC3.App.RTubeBaseStiffenersPage.txtes, Dimension.DimmLocation.HorizontUp);
                     }
 
                     // If none of the inner branches matched, part and topPart keep the values from
                     // before this block.
-                    LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB = new Dimension(part, startPoint, 60, EC3.App.RTubeBaseStiffenersPage.txth, Dimension.DimmLocation.VerticalLeft);
-                    LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB.TextScale = sideTextScale;
-                    GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK = new Dimension(topPart, part, 20, EC3.App.RTubeBaseStiffenersPage.txtl1, Dimension.DimmLocation.VerticalLeft);
-                    DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA = new Dimension(topPart, topPoint, 30, EC3.App.RTubeBaseStiffenersPage.txth1, Dimension.DimmLocation.VerticalLeft);
+                    hDimension = new Dimension(part, startPoint, 60, EC3.App.RTubeBaseStiffenersPage.txth, Dimension.DimmLocation.VerticalLeft);
+                    hDimension.TextScale = sideTextScale;
+                    l1Dimension = new Dimension(topPart, part, 20, EC3.App.RTubeBaseStiffenersPage.txtl1, Dimension.DimmLocation.VerticalLeft);
+                    h1Dimension = new Dimension(topPart, topPoint, 30, EC3.App.RTubeBaseStiffenersPage.txth1, Dimension.DimmLocation.VerticalLeft);
                 }
             }
         }

@@ -33,8 +33,8 @@ namespace EC3.Draw
 
             if (gqz(GetTrapezStiffeners(baseData)))
             {
-                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = DrawStiffenerPlate(new Point(origin.X - (width + thickness) / 2, origin.Y), height, baseData.EndPlate.Height * UnitFactor - 2 * es, thickness, 0, canvas);
-                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = DrawStiffenerPlate(new Point(origin.X + (width + thickness) / 2, origin.Y), height, baseData.EndPlate.Height * UnitFactor - 2 * es, thickness, 0, canvas);
+                leftSideStiffener = DrawStiffenerPlate(new Point(origin.X - (width + thickness) / 2, origin.Y), height, baseData.EndPlate.Height * UnitFactor - 2 * es, thickness, 0, canvas);
+                rightSideStiffener = DrawStiffenerPlate(new Point(origin.X + (width + thickness) / 2, origin.Y), height, baseData.EndPlate.Height * UnitFactor - 2 * es, thickness, 0, canvas);
 
                 // The flange stiffeners lie across the side stiffeners' ends: top left, then down,
                 // across the tube and both side stiffeners, and back up.
@@ -50,8 +50,8 @@ namespace EC3.Draw
             }
             else
             {
-                LBIOFDPEJEPJHPKAHPLDLJHKOLJGEBLCCCLA = null;
-                FLAAEIALHBDDFBDLEGHOBBIJOJFPOONNFOJA = null;
+                leftSideStiffener = null;
+                rightSideStiffener = null;
                 GAKCDGKPJMDNIFGGFLJJEJPMLLADOKIIBLJO = null;
                 APCDDMCMKFOPFKGEEIJFAKCNJFLHBAACPACH = null;
                 JGMLBIIDIOOEIFFAADFALGKMENFBADPBOGCH = null;

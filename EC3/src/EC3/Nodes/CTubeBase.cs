@@ -32,41 +32,41 @@ namespace EC3.Draw
             enddimmP = new Point(sectionEndPlate.PathPoints[0].X - GetProfileDrawHeight(sectionColumnProfile) / 2, sectionEndPlate.PathPoints[0].Y);
             // The text offset of B/2 + 20 puts the label beyond the plate outline. dp below uses
             // B/2 + 40 so the two horizontal labels stay 20 apart.
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP = new Dimension(startdimmP, enddimmP, B / 2 + 20, EC3.Properties.Resources.All_ep, Dimension.DimmLocation.HorizontUp);
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.OffsetFromOrigin = 10;
+            ep2Dimension = new Dimension(startdimmP, enddimmP, B / 2 + 20, EC3.Properties.Resources.All_ep, Dimension.DimmLocation.HorizontUp);
+            ep2Dimension.OffsetFromOrigin = 10;
             // The Name must match the input field on the geometry page, which is how a dimension
             // is tied to its field.
-            HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP.TextBoxControl = EC3.App.CTubeBaseGeometryPage.txtep;
-            SetDimensionTextScale(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, textScale);
+            ep2Dimension.TextBoxControl = EC3.App.CTubeBaseGeometryPage.txtep;
+            SetDimensionTextScale(ep2Dimension, textScale);
 
             startdimmP = new Point(sectionEndPlate.PathPoints[0].X - B / 2, sectionEndPlate.PathPoints[0].Y);
             // dp spans the full width, from centre minus B/2 to centre plus B/2.
             enddimmP = new Point(sectionEndPlate.PathPoints[0].X + B / 2, sectionEndPlate.PathPoints[0].Y);
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB = new Dimension(startdimmP, enddimmP, B / 2 + 40, EC3.Properties.Resources.All_dp, Dimension.DimmLocation.HorizontDown);
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.OffsetFromOrigin = 10;
-            KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB.TextBoxControl = EC3.App.CTubeBaseGeometryPage.txtdp;
-            SetDimensionTextScale(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, textScale);
+            plateWidthDimension = new Dimension(startdimmP, enddimmP, B / 2 + 40, EC3.Properties.Resources.All_dp, Dimension.DimmLocation.HorizontDown);
+            plateWidthDimension.OffsetFromOrigin = 10;
+            plateWidthDimension.TextBoxControl = EC3.App.CTubeBaseGeometryPage.txtdp;
+            SetDimensionTextScale(plateWidthDimension, textScale);
 
             // The vertical bp dimension is centred on the bottom plate's first path point,
             // reaching half of GetPlateThick(columnEndPlate) above and below it.
             startdimmP = new Point(columnEndPlate.PathPoints[0].X + B / 2, columnEndPlate.PathPoints[0].Y - GetPlateThick(columnEndPlate) / 2);
             enddimmP = new Point(columnEndPlate.PathPoints[0].X + B / 2, columnEndPlate.PathPoints[0].Y + GetPlateThick(columnEndPlate) / 2);
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH = new Dimension(startdimmP, enddimmP, 30, EC3.Properties.Resources.All_t, Dimension.DimmLocation.VerticalRight);
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.OffsetFromOrigin = 10;
-            FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH.TextBoxControl = EC3.App.CTubeBaseGeometryPage.cmbt;
-            SetDimensionTextScale(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, textScale);
+            thicknessDimension = new Dimension(startdimmP, enddimmP, 30, EC3.Properties.Resources.All_t, Dimension.DimmLocation.VerticalRight);
+            thicknessDimension.OffsetFromOrigin = 10;
+            thicknessDimension.TextBoxControl = EC3.App.CTubeBaseGeometryPage.cmbt;
+            SetDimensionTextScale(thicknessDimension, textScale);
 
-            SetDimensionScaleOrigin(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, GetInsertPoint(this));
-            SetDimensionStrokeThickness(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, strokeScale);
-            DrawDimension(HAFBPADDDOLMDMJDLOBMANLCLAJHDDGOBGBP, firstCanvas);
+            SetDimensionScaleOrigin(ep2Dimension, GetInsertPoint(this));
+            SetDimensionStrokeThickness(ep2Dimension, strokeScale);
+            DrawDimension(ep2Dimension, firstCanvas);
 
-            SetDimensionScaleOrigin(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, GetInsertPoint(this));
-            SetDimensionStrokeThickness(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, strokeScale);
-            DrawDimension(KAGLJMIIEJGLEALPMAPPPBJGODIIHHMGJOCB, firstCanvas);
+            SetDimensionScaleOrigin(plateWidthDimension, GetInsertPoint(this));
+            SetDimensionStrokeThickness(plateWidthDimension, strokeScale);
+            DrawDimension(plateWidthDimension, firstCanvas);
 
-            SetDimensionScaleOrigin(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, GetInsertPoint(this));
-            SetDimensionStrokeThickness(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, strokeScale);
-            DrawDimension(FJMCEHMAEDMLENFCCAJNECLCLAIPADELLJKH, firstCanvas);
+            SetDimensionScaleOrigin(thicknessDimension, GetInsertPoint(this));
+            SetDimensionStrokeThickness(thicknessDimension, strokeScale);
+            DrawDimension(thicknessDimension, firstCanvas);
 
             // The bottom plate and top plate are handled with different fractions, 2/3 and 6/11.
             DrawPlateLine(columnEndPlate, firstCanvas, 2.0 / 3.0);
@@ -106,43 +106,43 @@ namespace EC3.Draw
             // hides it.
             if (GetCutL1(baseData.WebStiffeners) != 0)
             {
-                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK = new Dimension(startdimmP, enddimmP, 20, EC3.Properties.Resources.ColBase_l1, Dimension.DimmLocation.HorizontUp);
-                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK.OffsetFromOrigin = 10;
-                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txtl1;
-                SetDimensionScaleOrigin(GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK, GetInsertPoint(this));
-                SetDimensionTextScale(GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK, sideTextScale);
-                SetDimensionStrokeThickness(GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK, sideStrokeScale);
-                GPKCPLJGAFEGLJIAADFLHECMDKBOOGMNNLBK.Draw(fourthCanvas);
+                l1Dimension = new Dimension(startdimmP, enddimmP, 20, EC3.Properties.Resources.ColBase_l1, Dimension.DimmLocation.HorizontUp);
+                l1Dimension.OffsetFromOrigin = 10;
+                l1Dimension.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txtl1;
+                SetDimensionScaleOrigin(l1Dimension, GetInsertPoint(this));
+                SetDimensionTextScale(l1Dimension, sideTextScale);
+                SetDimensionStrokeThickness(l1Dimension, sideStrokeScale);
+                l1Dimension.Draw(fourthCanvas);
             }
 
             if (GetCutEs(baseData.WebStiffeners) != 0)
             {
                 startdimmP = new Point(P0.X, detailStiffener.PathPoints[0].Y);
                 enddimmP = new Point(detailStiffener.PathPoints[1].X, detailStiffener.PathPoints[1].Y);
-                HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC = new Dimension(startdimmP, enddimmP, GetPlateHeight(detailStiffener) + 20, EC3.Properties.Resources.ColBase_es, Dimension.DimmLocation.HorizontUp);
+                esDimension = new Dimension(startdimmP, enddimmP, GetPlateHeight(detailStiffener) + 20, EC3.Properties.Resources.ColBase_es, Dimension.DimmLocation.HorizontUp);
                 // For negative spacing the endpoints are swapped so the dimension still runs start
                 // to end. The dimension built just above is then replaced, not drawn.
                 if (GetCutEs(baseData.WebStiffeners) < 0)
-                    HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC = new Dimension(enddimmP, startdimmP, GetPlateHeight(detailStiffener) + 20, EC3.Properties.Resources.ColBase_es, Dimension.DimmLocation.HorizontUp);
-                HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC.OffsetFromOrigin = 20;
-                HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txtes;
-                SetDimensionScaleOrigin(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, GetInsertPoint(this));
-                SetDimensionTextScale(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, sideTextScale);
-                SetDimensionStrokeThickness(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, sideStrokeScale);
-                DrawDimension(HCDHPIIDKFPLKCCKHBEHNAPCAHKGCNAFACIC, fourthCanvas);
+                    esDimension = new Dimension(enddimmP, startdimmP, GetPlateHeight(detailStiffener) + 20, EC3.Properties.Resources.ColBase_es, Dimension.DimmLocation.HorizontUp);
+                esDimension.OffsetFromOrigin = 20;
+                esDimension.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txtes;
+                SetDimensionScaleOrigin(esDimension, GetInsertPoint(this));
+                SetDimensionTextScale(esDimension, sideTextScale);
+                SetDimensionStrokeThickness(esDimension, sideStrokeScale);
+                DrawDimension(esDimension, fourthCanvas);
             }
 
             if (baseData.WebStiffeners.H1 != 0)
             {
                 startdimmP = new Point(P0.X, detailStiffener.PathPoints[0].Y);
                 enddimmP = new Point(startdimmP.X, detailStiffener.PathPoints[1].Y);
-                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA = new Dimension(startdimmP, enddimmP, 30, EC3.Properties.Resources.ColBase_h1, Dimension.DimmLocation.VerticalLeft);
-                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.OffsetFromOrigin = 10;
-                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txth1;
-                SetDimensionScaleOrigin(DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA, GetInsertPoint(this));
-                SetDimensionTextScale(DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA, sideTextScale);
-                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.StrockeThickness = sideStrokeScale;
-                DENNMKDIFLOCKHLFOGCBLMLKFDAPPPKACKNA.Draw(fourthCanvas);
+                h1Dimension = new Dimension(startdimmP, enddimmP, 30, EC3.Properties.Resources.ColBase_h1, Dimension.DimmLocation.VerticalLeft);
+                h1Dimension.OffsetFromOrigin = 10;
+                h1Dimension.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txth1;
+                SetDimensionScaleOrigin(h1Dimension, GetInsertPoint(this));
+                SetDimensionTextScale(h1Dimension, sideTextScale);
+                h1Dimension.StrockeThickness = sideStrokeScale;
+                h1Dimension.Draw(fourthCanvas);
             }
 
             // Unlike l, es and the cut, the stiffener height h is drawn unconditionally.
@@ -150,13 +150,13 @@ namespace EC3.Draw
             enddimmP = new Point(detailStiffener.PathPoints[2].X, detailStiffener.PathPoints[2].Y);
             // The offset of 60 against 30 for the cut dimension keeps the two left-hand vertical
             // dimensions from overlapping.
-            LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB = new Dimension(startdimmP, enddimmP, 60, EC3.Properties.Resources.ColBase_h, Dimension.DimmLocation.VerticalLeft);
-            LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB.OffsetFromOrigin = 10;
-            LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txth;
-            SetDimensionScaleOrigin(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, GetInsertPoint(this));
-            SetDimensionTextScale(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, sideTextScale);
-            SetDimensionStrokeThickness(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, sideStrokeScale);
-            DrawDimension(LABOCEJMMGPEAIHJPLLOGLMICOJAGKKMKHOB, fourthCanvas);
+            hDimension = new Dimension(startdimmP, enddimmP, 60, EC3.Properties.Resources.ColBase_h, Dimension.DimmLocation.VerticalLeft);
+            hDimension.OffsetFromOrigin = 10;
+            hDimension.TextBoxControl = EC3.App.CTubeBaseStiffenersPage.txth;
+            SetDimensionScaleOrigin(hDimension, GetInsertPoint(this));
+            SetDimensionTextScale(hDimension, sideTextScale);
+            SetDimensionStrokeThickness(hDimension, sideStrokeScale);
+            DrawDimension(hDimension, fourthCanvas);
             #endregion
         }
         #endregion
