@@ -22,7 +22,7 @@ namespace EC3.Draw
         /// NullReferenceException when the member is read.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kou(object b)
+        internal static double GetStiffenerHeight(object b)
         {
             // Reads the stiffener height straight from the data object, with no scaling applied
             // here.
@@ -30,18 +30,18 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kov(object b)
+        internal static double GetStiffenerFlangeThickness(object b)
         {
             // Flange thickness of the stiffener. Callers should read it only when the stiffener
-            // has a flange; see kpl.
+            // has a flange; see GetStiffenerIsFalnge.
             return ((StiffenerData)b).FlangeThickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kow(object b)
+        internal static object GetStiffenerLower(object b)
         {
             // Returns the lower stiffener as object, so a caller must pass it back to a
-            // StiffenerData reader such as kou or koy.
+            // StiffenerData reader such as GetStiffenerHeight or GetStiffenerLength.
             return ((ApexData)b).StiffenerLower;
         }
 
@@ -59,7 +59,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kqi(double b)
+        internal static double Cosine(double b)
         {
             // Math.Cos works in radians, so an angle in degrees must be converted first. For
             // example, Cos(π/3) = 0.5.
@@ -67,7 +67,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kox(object b)
+        internal static double GetPlateHeight(object b)
         {
             // Plate height as stored in the data, in model units rather than canvas units.
             return ((PlateData)b).Height;
@@ -80,45 +80,45 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double koy(object b)
+        internal static double GetStiffenerLength(object b)
         {
             // Stiffener length along its own axis.
             return ((StiffenerData)b).Length;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object koz(object b)
+        internal static object GetPlate1(object b)
         {
-            // Returns the first end plate, pairing with kpt for the second one.
+            // Returns the first end plate, pairing with GetPlate2 for the second one.
             return ((ApexData)b).Plate1;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpa(object b)
+        internal static double GetPlateThickness(object b)
         {
             return ((PlateData)b).Thickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpb(object b)
+        internal static double GetStiffenerFlangeWidth(object b)
         {
             return ((StiffenerData)b).FlangeWidth;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqn(object b, double c)
+        internal static void SetWidth(object b, double c)
         {
             ((FrameworkElement)b).Width = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpc(object b)
+        internal static double GetPlateWidth(object b)
         {
             return ((PlateData)b).Width;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpd(object b)
+        internal static double GetSectionWidth(object b)
         {
             // Width of the beam section profile.
             return ((ProfileData)b).Width;
@@ -148,7 +148,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kpe(object b)
+        internal static object GetChildren(object b)
         {
             // Returns the live child collection of the panel rather than a copy, so changes made
             // through it show on the canvas.
@@ -156,7 +156,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kpf(object b)
+        internal static void ClearChildren(object b)
         {
             ((UIElementCollection)b).Clear();
         }
@@ -176,50 +176,50 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqo(object b, double value)
+        internal static void SetDimensionTextScale(object b, double value)
         {
             ((Dimension)b).TextScale = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krm(object b, object c)
+        internal static void SetDimensionTextBoxControl(object b, object c)
         {
             ((Dimension)b).TextBoxControl = (Control)c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krf(object b, Point value)
+        internal static void SetDimensionScaleTransOrigin(object b, Point value)
         {
             ((Dimension)b).ScaleTransOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krn(object b, object c)
+        internal static void DrawDimension(object b, object c)
         {
             ((Dimension)b).Draw((Canvas)c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpg(object b)
+        internal static double GetEndPlateLower(object b)
         {
-            // Lower end plate value read from ApexData, paired with EndPlateUpper in kpk.
+            // Lower end plate value read from ApexData, paired with EndPlateUpper in GetEndPlateUpper.
             return ((ApexData)b).EndPlateLower;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kry()
+        internal static object GetAllEplText()
         {
             return EC3.Properties.Resources.All_epl;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqp(object b, double value)
+        internal static void SetDimensionStrokeThickness(object b, double value)
         {
             ((Dimension)b).StrockeThickness = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object krz()
+        internal static object GetAllTText()
         {
             return EC3.Properties.Resources.All_t;
         }
@@ -231,20 +231,20 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Point kph(object b)
+        internal static Point GetProfileInsertionPoint(object b)
         {
             return ((Profile)b).InsertionPoint;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kqj(double b)
+        internal static double Sine(double b)
         {
             // Math.Sin works in radians. For example, Sin(π/6) = 0.5.
             return Math.Sin(b);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kqm(double b, double c)
+        internal static double Power(double b, double c)
         {
             // Math.Pow follows IEEE rules. For example, Pow(3, 2) = 9, and a negative base with a
             // fractional exponent gives NaN.
@@ -252,43 +252,43 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kro(object b, object c)
+        internal static void SetMarkTextBoxControl(object b, object c)
         {
             ((BraveRex.OldControls.Marks)b).TextBoxControl = (Control)c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqq(object b, double c)
+        internal static void SetMarkTextScale(object b, double c)
         {
             ((BraveRex.OldControls.Marks)b).TextScale = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krg(object b, Point c)
+        internal static void SetMarkScaleTransOrigin(object b, Point c)
         {
             ((BraveRex.OldControls.Marks)b).ScaleTransOrigin = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqr(object b, double c)
+        internal static void SetMarkStrokeThickness(object b, double c)
         {
             ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krp(object b, object c)
+        internal static void DrawMark(object b, object c)
         {
             ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpi(object b)
+        internal static double GetDrawnPlateHeight(object b)
         {
             return ((Plate)b).Height;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksa()
+        internal static object GetAllTwsuText()
         {
             return EC3.Properties.Resources.All_twsu;
         }
@@ -300,13 +300,13 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqs(object b, double value)
+        internal static void SetDimensionExtBeyondTicks(object b, double value)
         {
             ((Dimension)b).ExtBeyondTicks = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kqk(double b)
+        internal static double SquareRoot(double b)
         {
             // A negative argument gives NaN rather than throwing. That NaN then carries silently
             // into any coordinate built from it.
@@ -314,31 +314,31 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpj(object b)
+        internal static double GetDrawnProfileHeight(object b)
         {
             return ((Profile)b).Height;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksb()
+        internal static object GetAllLsuText()
         {
             return EC3.Properties.Resources.All_lsu;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpk(object b)
+        internal static double GetEndPlateUpper(object b)
         {
             return ((ApexData)b).EndPlateUpper;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksc()
+        internal static object GetAllHsuText()
         {
             return EC3.Properties.Resources.All_hsu;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool kpl(object b)
+        internal static bool GetStiffenerIsFalnge(object b)
         {
             // The property name is spelled IsFalnge in the data class and must be used exactly as
             // it stands there.
@@ -346,128 +346,128 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksd()
+        internal static object GetAllBfsuText()
         {
             return EC3.Properties.Resources.All_bfsu;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kse()
+        internal static object GetAllTfsuText()
         {
             return EC3.Properties.Resources.All_tfsu;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksf()
+        internal static object GetAllHslText()
         {
             return EC3.Properties.Resources.All_hsl;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqt(object b, double value)
+        internal static void SetDimensionOffsetFromOrigin(object b, double value)
         {
             ((Dimension)b).OffsetFromOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksg()
+        internal static object GetAllLslText()
         {
             return EC3.Properties.Resources.All_lsl;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksh()
+        internal static object GetAllTwslText()
         {
             return EC3.Properties.Resources.All_twsl;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksi()
+        internal static object GetAllBfslText()
         {
             return EC3.Properties.Resources.All_bfsl;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksj()
+        internal static object GetAllTfslText()
         {
             return EC3.Properties.Resources.All_tfsl;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksk()
+        internal static object GetAllHpText()
         {
             return EC3.Properties.Resources.All_hp;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksl()
+        internal static object GetAllWpText()
         {
             return EC3.Properties.Resources.All_wp;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kpm(object b)
+        internal static object GetBolt(object b)
         {
             return ((ApexData)b).Bolt;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpn(object b)
+        internal static double GetBoltDistanceUpper(object b)
         {
             return ((BoltData)b).DistanceUpper;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int kpo(object b)
+        internal static int GetListCount(object b)
         {
             // Only a List of double is accepted. A null list throws when Count is read.
             return ((List<double>)b).Count;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpp(object b)
+        internal static double GetBoltWidth(object b)
         {
             return ((BoltData)b).Width;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpq(object b)
+        internal static double GetBoltDiameter(object b)
         {
             return ((BoltData)b).Diameter;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqu(object b, double value)
+        internal static void SetBoltmapHoleDiam(object b, double value)
         {
             ((Boltmap)b).HoleDiam = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpr(object b)
+        internal static double GetBoltHeadDiameter(object b)
         {
             return ((BoltData)b).HeadDiameter;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqv(object b, double value)
+        internal static void SetBoltmapHeadDiam(object b, double value)
         {
             ((Boltmap)b).HeadDiam = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kps(object b)
+        internal static double GetBoltHeadHeight(object b)
         {
             return ((BoltData)b).HeadHeight;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqw(object b, double value)
+        internal static void SetBoltmapHeadHeight(object b, double value)
         {
             ((Boltmap)b).HeadHeight = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kpt(object b)
+        internal static object GetPlate2(object b)
         {
             return ((ApexData)b).Plate2;
         }
@@ -479,127 +479,127 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krh(object b, Point value)
+        internal static void SetBoltmapScaleTransOrigin(object b, Point value)
         {
             ((Boltmap)b).ScaleTransOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqx(object b, double value)
+        internal static void SetBoltmapStrokeThickness(object b, double value)
         {
             ((Boltmap)b).StrockeThickness = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krq(object b, object c)
+        internal static void DrawBoltmapOnCanvas(object b, object c)
         {
             ((Boltmap)b).Draw((Canvas)c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpu(object b)
+        internal static double GetBoltDistanceSide(object b)
         {
             return ((BoltData)b).DistanceSide;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksm()
+        internal static object GetAllDsText()
         {
             return EC3.Properties.Resources.All_ds;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Point kpv(object b)
+        internal static Point GetDimensionEndPoint(object b)
         {
             return ((Dimension)b).EndPoint;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksn()
+        internal static object GetAllW1Text()
         {
             return EC3.Properties.Resources.All_w1;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpw(object b)
+        internal static double GetBoltDistanceLower(object b)
         {
             return ((BoltData)b).DistanceLower;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kso()
+        internal static object GetAllDlText()
         {
             return EC3.Properties.Resources.All_dl;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Point kpx(object b)
+        internal static Point GetDimensionStartPoint(object b)
         {
             return ((Dimension)b).StartPoint;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksp()
+        internal static object GetAllAbcText()
         {
             return EC3.Properties.Resources.All_abc;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpy(object b)
+        internal static double GetSectionFlangeThickness(object b)
         {
             return ((ProfileData)b).FlangeThickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksq()
+        internal static object GetAllAfText()
         {
             return EC3.Properties.Resources.All_af;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kpz(object b)
+        internal static double GetPlateThick(object b)
         {
             return ((Plate)b).Thick;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksr()
+        internal static object GetAllAsuText()
         {
             return EC3.Properties.Resources.All_asu;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kqa(object b)
+        internal static double GetSectionWebThickness(object b)
         {
             return ((ProfileData)b).WebThickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kss()
+        internal static object GetAllAwText()
         {
             return EC3.Properties.Resources.All_aw;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kst()
+        internal static object GetAllNText()
         {
             return EC3.Properties.Resources.All_N;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krr(object b, object c)
+        internal static void SetForcesTextBoxControl(object b, object c)
         {
             ((Forces)b).TextBoxControl = (Control)c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kri(object b, Point c)
+        internal static void SetForcesTransformOrigin(object b, Point c)
         {
             ((Forces)b).TransformOrigin = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kqb(object b)
+        internal static double GetAngle(object b)
         {
             // The joint angle as stored in ApexData. Any conversion to radians goes through the
             // ConvertAngle overload before trigonometry is applied.
@@ -607,25 +607,25 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqy(object b, double c)
+        internal static void SetForcesRotationAngle(object b, double c)
         {
             ((Forces)b).RotationAngle = c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krs(object b, object c)
+        internal static void DrawForcesOnCanvas(object b, object c)
         {
             ((Forces)b).Draw((Canvas)c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksu()
+        internal static object GetAllVText()
         {
             return EC3.Properties.Resources.All_V;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksv()
+        internal static object GetAllMText()
         {
             return EC3.Properties.Resources.All_M;
         }
@@ -643,19 +643,19 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kqz(object b, double value)
+        internal static void SetPlateStrokeThickness(object b, double value)
         {
             ((Plate)b).StrockeThickness = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krt(object b, object c)
+        internal static void DrawPlate(object b, object c)
         {
             ((Plate)b).Draw((Canvas)c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krj(object b, Point value)
+        internal static void SetPlateScaleTransOrigin(object b, Point value)
         {
             ((Plate)b).ScaleTransOrigin = value;
         }
@@ -667,7 +667,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksw()
+        internal static object GetBlackBrush()
         {
             // The shared Brushes instances are frozen. Modifying one throws, so a new brush is
             // needed for any change.
@@ -679,55 +679,55 @@ namespace EC3.Draw
         /// gradient brushes do not.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kru(object b, object c)
+        internal static void SetProfileStrokeColor(object b, object c)
         {
             ((Profile)b).StrokeColor = (SolidColorBrush)c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksx()
+        internal static object GetBlueBrush()
         {
             return System.Windows.Media.Brushes.Blue;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krv(object b, object c)
+        internal static void SetProfileSelectedColor(object b, object c)
         {
             ((Profile)b).SelectedColor = (SolidColorBrush)c;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ktc(object b, bool value)
+        internal static void SetProfileIsSensitive(object b, bool value)
         {
             ((Profile)b).IsSensitive = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kra(object b, double value)
+        internal static void SetProfileLength(object b, double value)
         {
             ((Profile)b).Length = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krb(object b, double value)
+        internal static void SetProfileRotationAngle(object b, double value)
         {
             ((Profile)b).RotationAngle = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krc(object b, double value)
+        internal static void SetProfileStrokeThickness(object b, double value)
         {
             ((Profile)b).StrockeThickness = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krd(object b, double value)
+        internal static void SetProfileStratAxisLength(object b, double value)
         {
             ((Profile)b).StratAxisLength = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krw(object b, object c)
+        internal static void DrawProfile(object b, object c)
         {
             ((Profile)b).Draw((Canvas)c);
         }
@@ -739,32 +739,32 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krk(object b, Point value)
+        internal static void SetProfileScaleTransOrigin(object b, Point value)
         {
             ((Profile)b).ScaleTransOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kqc(object b)
+        internal static object GetBeam2Section(object b)
         {
             return ((ApexData)b).Beam2Section;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kqd(object b)
+        internal static double GetProfileLength(object b)
         {
             return ((Profile)b).Length;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kql(double b)
+        internal static double TangentOf(double b)
         {
             // Tangent grows without bound as the angle nears π/2. For example, Tan(π/4) = 1.
             return Math.Tan(b);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kqe(object b)
+        internal static double GetProfileTf(object b)
         {
             // Reads the flange thickness from the drawn profile, which may differ from the value
             // in its ProfileData.
@@ -772,19 +772,19 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksy()
+        internal static object GetApexGeomBeam2Text()
         {
             return EC3.Properties.Resources.ApexGeom_Beam2;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kqf(object b)
+        internal static object GetBeam1Section(object b)
         {
             return ((ApexData)b).Beam1Section;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ksz()
+        internal static object GetApexGeomBeam1Text()
         {
             return EC3.Properties.Resources.ApexGeom_Beam1;
         }
@@ -796,46 +796,46 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krl(object b, Point value)
+        internal static void SetPlateInsertionPoint(object b, Point value)
         {
             ((Plate)b).InsertionPoint = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kqg(object b)
+        internal static double GetBeam1HeightAngle(object b)
         {
-            // Returns the stored Beam1HeightAngle, which kre can overwrite.
+            // Returns the stored Beam1HeightAngle, which SetBeam1HeightAngle can overwrite.
             return ((ApexData)b).Beam1HeightAngle;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kre(object b, double value)
+        internal static void SetBeam1HeightAngle(object b, double value)
         {
             ((ApexData)b).Beam1HeightAngle = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object kta()
+        internal static object GetApexGeomEndplatesText()
         {
             return EC3.Properties.Resources.ApexGeom_Endplates;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ktb()
+        internal static object GetGrayBrush()
         {
             return System.Windows.Media.Brushes.Gray;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double kqh(object b)
+        internal static double GetStiffenerThickness(object b)
         {
             // Plate thickness of the stiffener, which is distinct from its flange thickness read
-            // by kov.
+            // by GetStiffenerFlangeThickness.
             return ((StiffenerData)b).Thickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void krx(object b, object c)
+        internal static void SetPlateFillColor(object b, object c)
         {
             ((Plate)b).FillColor = (SolidColorBrush)c;
         }

@@ -20,7 +20,7 @@ namespace EC3.Draw
             // The canvas is emptied and the members and plates are redrawn first, so repeated
             // calls never stack duplicate dimensions and every dimension sits on top of the
             // geometry.
-            kpf ( kpe ( geometryCanvas ) );
+            ClearChildren ( GetChildren ( geometryCanvas ) );
             DrawMembers ( geometryCanvas );
             DrawPlates ( geometryCanvas );
 
@@ -46,7 +46,7 @@ namespace EC3.Draw
             System.Windows.Point epoint;
 
             //End plate upper
-            spoint = new System.Windows.Point ( plate2.PathPoints[1].X - koy ( GetStiffenerUpper ( apexData ) ) * unitFactor, plate2.PathPoints[1].Y );
+            spoint = new System.Windows.Point ( plate2.PathPoints[1].X - GetStiffenerLength ( GetStiffenerUpper ( apexData ) ) * unitFactor, plate2.PathPoints[1].Y );
             epoint = new System.Windows.Point ( plate2.PathPoints[1].X - ( (StiffenerData)GetStiffenerUpper ( apexData ) ).Length * 1.7 * unitFactor, plate2.PathPoints[1].Y + apexData.EndPlateUpper * unitFactor );
             // Each fixed distance is in canvas units and is not scaled, so labels keep their
             // spacing at any zoom.
@@ -60,12 +60,12 @@ namespace EC3.Draw
             dimension1.Draw ( geometryCanvas );
 
             //End plate lower
-            epoint = new System.Windows.Point ( plate1.PathPoints[1].X - koy ( GetStiffenerUpper ( apexData ) ) * unitFactor, plate1.PathPoints[4].Y );
-            spoint = new System.Windows.Point ( plate1.PathPoints[1].X - koy ( GetStiffenerUpper ( apexData ) ) * 1.7 * unitFactor, plate1.PathPoints[4].Y - kpg ( apexData ) * unitFactor );
+            epoint = new System.Windows.Point ( plate1.PathPoints[1].X - GetStiffenerLength ( GetStiffenerUpper ( apexData ) ) * unitFactor, plate1.PathPoints[4].Y );
+            spoint = new System.Windows.Point ( plate1.PathPoints[1].X - GetStiffenerLength ( GetStiffenerUpper ( apexData ) ) * 1.7 * unitFactor, plate1.PathPoints[4].Y - GetEndPlateLower ( apexData ) * unitFactor );
             // This distance is larger than the upper end plate's 50, so the two vertical
             // dimensions on the left do not overlap.
             dist = 100;
-            dimension2 = new Dimension ( epoint, spoint, dist, (string)kry (), Dimension.DimmLocation.VerticalLeft );
+            dimension2 = new Dimension ( epoint, spoint, dist, (string)GetAllEplText (), Dimension.DimmLocation.VerticalLeft );
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension2, Dimension.DimmLocation.VerticalLeft );
             dimension2.TextScale = geometryScale;
             dimension2.TextBoxControl = App.ApexGeometryPage.txtEPL;
@@ -77,7 +77,7 @@ namespace EC3.Draw
             spoint = new System.Windows.Point ( plate1.PathPoints[3].X, plate1.PathPoints[4].Y );
             epoint = new System.Windows.Point ( plate1.PathPoints[4].X, plate1.PathPoints[4].Y );
             dist = 20;
-            dimension3 = new Dimension ( epoint, spoint, dist, (string)krz (), Dimension.DimmLocation.HorizontDown );
+            dimension3 = new Dimension ( epoint, spoint, dist, (string)GetAllTText (), Dimension.DimmLocation.HorizontDown );
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension3, Dimension.DimmLocation.HorizontDown );
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension3, Dimension.Location.Down );
             dimension3.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
@@ -91,7 +91,7 @@ namespace EC3.Draw
             spoint = new System.Windows.Point ( plate2.PathPoints[3].X, plate2.PathPoints[4].Y );
             epoint = new System.Windows.Point ( plate2.PathPoints[4].X, plate2.PathPoints[4].Y );
             dist = 20;
-            dimension4 = new Dimension ( epoint, spoint, dist, (string)krz (), Dimension.DimmLocation.HorizontDown );
+            dimension4 = new Dimension ( epoint, spoint, dist, (string)GetAllTText (), Dimension.DimmLocation.HorizontDown );
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension4, Dimension.DimmLocation.HorizontDown );
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension4, Dimension.Location.Down );
             dimension4.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
@@ -101,49 +101,49 @@ namespace EC3.Draw
             dimension4.Draw ( geometryCanvas );
 
             //Slope angle
-            spoint = new System.Windows.Point ( kph ( profile2 ).X + 50 * ( 1 - Math.Pow ( Math.Sin ( slope ), 2 ) ), kph ( profile2 ).Y + shift + 50 * Math.Cos ( slope ) * Math.Sin ( slope ) );
+            spoint = new System.Windows.Point ( GetProfileInsertionPoint ( profile2 ).X + 50 * ( 1 - Math.Pow ( Math.Sin ( slope ), 2 ) ), GetProfileInsertionPoint ( profile2 ).Y + shift + 50 * Math.Cos ( slope ) * Math.Sin ( slope ) );
             // This mirrors the right-hand point. X is subtracted from the left beam anchor and the
             // same vertical offset is kept, so the angle mark stays symmetric about the apex.
-            epoint = new System.Windows.Point ( kph ( profile1 ).X - 50 * ( 1 - Math.Pow ( Math.Sin ( slope ), 2 ) ), kph ( profile1 ).Y + shift + 50 * Math.Cos ( slope ) * Math.Sin ( slope ) );
+            epoint = new System.Windows.Point ( GetProfileInsertionPoint ( profile1 ).X - 50 * ( 1 - Math.Pow ( Math.Sin ( slope ), 2 ) ), GetProfileInsertionPoint ( profile1 ).Y + shift + 50 * Math.Cos ( slope ) * Math.Sin ( slope ) );
             // The angle mark is labelled with the alpha resource text and bound to the angle input
             // field below.
             marker1 = new Marks ( epoint, spoint, EC3.Properties.Resources.All_alpha ) { MarkType = Marks.MType.Angle };
-            kro ( marker1, App.ApexGeometryPage.txtAng );
-            kqq ( marker1, geometryScale );
-            krg ( marker1, JointPosition );
-            kqr ( marker1, forceScale );
-            krp ( marker1, geometryCanvas );
+            SetMarkTextBoxControl ( marker1, App.ApexGeometryPage.txtAng );
+            SetMarkTextScale ( marker1, geometryScale );
+            SetMarkScaleTransOrigin ( marker1, JointPosition );
+            SetMarkStrokeThickness ( marker1, forceScale );
+            DrawMark ( marker1, geometryCanvas );
 
             //Upper stiffener
             if ( IsStiffenerPresent ( GetStiffenerUpper ( apexData ) ) )
             {
                 // The web thickness is measured across the top edge of the web, lowered by half
                 // the plate height so the dimension sits at mid-depth.
-                spoint = new System.Windows.Point ( plate3.PathPoints[2].X, plate3.PathPoints[2].Y + kpi ( plate3 ) / 2 );
-                epoint = new System.Windows.Point ( plate3.PathPoints[1].X, plate3.PathPoints[1].Y + kpi ( plate3 ) / 2 );
+                spoint = new System.Windows.Point ( plate3.PathPoints[2].X, plate3.PathPoints[2].Y + GetDrawnPlateHeight ( plate3 ) / 2 );
+                epoint = new System.Windows.Point ( plate3.PathPoints[1].X, plate3.PathPoints[1].Y + GetDrawnPlateHeight ( plate3 ) / 2 );
                 // The extension line is offset by half the scaled stiffener height plus a 20 unit
                 // margin, so the dimension clears the stiffener drawing however tall it is.
-                dist = kou ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2 + 20;
-                dimension5 = new Dimension ( epoint, spoint, dist, (string)ksa (), Dimension.DimmLocation.HorizontUp );
+                dist = GetStiffenerHeight ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2 + 20;
+                dimension5 = new Dimension ( epoint, spoint, dist, (string)GetAllTwsuText (), Dimension.DimmLocation.HorizontUp );
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension5, Dimension.DimmLocation.HorizontUp );
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension5, Dimension.Position.Right );
                 // The text is placed 30 units out to the right so it stays clear of the narrow
                 // web.
-                kqs ( dimension5, 30 );
+                SetDimensionExtBeyondTicks ( dimension5, 30 );
                 dimension5.TextScale = geometryScale;
                 dimension5.TextBoxControl = App.ApexGeometryPage.cmbTwsu;
                 dimension5.ScaleTransOrigin = JointPosition;
                 dimension5.StrockeThickness = forceScale;
                 dimension5.Draw ( geometryCanvas );
-                extraValue1 = Math.Sqrt ( Math.Pow ( kou ( GetStiffenerUpper ( apexData ) ) * unitFactor, 2 ) + Math.Pow ( koy ( GetStiffenerUpper ( apexData ) ) * unitFactor, 2 ) );
+                extraValue1 = Math.Sqrt ( Math.Pow ( GetStiffenerHeight ( GetStiffenerUpper ( apexData ) ) * unitFactor, 2 ) + Math.Pow ( GetStiffenerLength ( GetStiffenerUpper ( apexData ) ) * unitFactor, 2 ) );
 
                 spoint = new System.Windows.Point ( plate1.PathPoints[1].X, plate1.PathPoints[1].Y );
                 // The end point is pulled back a further 5 units and lowered by half the
                 // difference between plate height and beam height, which places it on the beam
                 // flange line.
-                epoint = new System.Windows.Point ( plate1.PathPoints[1].X - apexData.StiffenerUpper.Length * unitFactor - 5, plate1.PathPoints[1].Y + kpi ( plate1 ) / 2 - kpj ( profile1 ) / 2 );
+                epoint = new System.Windows.Point ( plate1.PathPoints[1].X - apexData.StiffenerUpper.Length * unitFactor - 5, plate1.PathPoints[1].Y + GetDrawnPlateHeight ( plate1 ) / 2 - GetDrawnProfileHeight ( profile1 ) / 2 );
                 dist = 65;
-                dimension6 = new Dimension ( epoint, spoint, dist, (string)ksb (), Dimension.DimmLocation.HorizontUp );
+                dimension6 = new Dimension ( epoint, spoint, dist, (string)GetAllLsuText (), Dimension.DimmLocation.HorizontUp );
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension6, Dimension.DimmLocation.HorizontUp );
                 dimension6.TextScale = geometryScale;
                 dimension6.TextBoxControl = App.ApexGeometryPage.txtLsu;
@@ -151,11 +151,11 @@ namespace EC3.Draw
                 dimension6.StrockeThickness = forceScale;
                 dimension6.Draw ( geometryCanvas );
 
-                epoint = new System.Windows.Point ( plate2.PathPoints[2].X + koy ( kow ( apexData ) ) * unitFactor, plate2.PathPoints[2].Y + kpk ( apexData ) * unitFactor - kou ( GetStiffenerUpper ( apexData ) ) * unitFactor );
-                extraValue2 = kqh ( GetStiffenerUpper ( apexData ) ) / Math.Cos ( Utils.ConvertAngle ( gammaLow, false ) );
-                spoint = new System.Windows.Point ( plate2.PathPoints[2].X + ( (StiffenerData)kow ( apexData ) ).Length * unitFactor + 5, plate2.PathPoints[2].Y + kpk ( apexData ) * unitFactor );
+                epoint = new System.Windows.Point ( plate2.PathPoints[2].X + GetStiffenerLength ( GetStiffenerLower ( apexData ) ) * unitFactor, plate2.PathPoints[2].Y + GetEndPlateUpper ( apexData ) * unitFactor - GetStiffenerHeight ( GetStiffenerUpper ( apexData ) ) * unitFactor );
+                extraValue2 = GetStiffenerThickness ( GetStiffenerUpper ( apexData ) ) / Math.Cos ( Utils.ConvertAngle ( gammaLow, false ) );
+                spoint = new System.Windows.Point ( plate2.PathPoints[2].X + ( (StiffenerData)GetStiffenerLower ( apexData ) ).Length * unitFactor + 5, plate2.PathPoints[2].Y + GetEndPlateUpper ( apexData ) * unitFactor );
                 dist = 100;
-                dimension7 = new Dimension ( epoint, spoint, dist, (string)ksc (), Dimension.DimmLocation.VerticalRight );
+                dimension7 = new Dimension ( epoint, spoint, dist, (string)GetAllHsuText (), Dimension.DimmLocation.VerticalRight );
                 // An offset of 0 starts the extension lines at the measured points themselves.
                 dimension7.OffsetFromOrigin = 0;
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension7, Dimension.DimmLocation.VerticalRight );
@@ -167,16 +167,16 @@ namespace EC3.Draw
 
                 // Flange dimensions are added only for a flanged stiffener, and only then does the
                 // flange offset become non-zero.
-                if ( kpl ( GetStiffenerUpper ( apexData ) ) )
+                if ( GetStiffenerIsFalnge ( GetStiffenerUpper ( apexData ) ) )
                 {
                     // Half the scaled flange thickness is kept to widen the clearance of the end
                     // plates height dimension.
-                    upperFlangeOffset = kov ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2;
+                    upperFlangeOffset = GetStiffenerFlangeThickness ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2;
 
                     spoint = new System.Windows.Point ( plate4.PathPoints[2].X, plate4.PathPoints[2].Y );
                     epoint = new System.Windows.Point ( plate4.PathPoints[1].X, plate4.PathPoints[1].Y );
                     dist = 55;
-                    dimension8 = new Dimension ( epoint, spoint, dist, (string)ksd (), Dimension.DimmLocation.HorizontUp );
+                    dimension8 = new Dimension ( epoint, spoint, dist, (string)GetAllBfsuText (), Dimension.DimmLocation.HorizontUp );
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension8, Dimension.DimmLocation.HorizontUp );
                     dimension8.TextScale = geometryScale;
                     dimension8.TextBoxControl = App.ApexGeometryPage.txtBfsu;
@@ -187,7 +187,7 @@ namespace EC3.Draw
                     spoint = new System.Windows.Point ( plate4.PathPoints[2].X, plate4.PathPoints[2].Y );
                     epoint = new System.Windows.Point ( plate4.PathPoints[3].X, plate4.PathPoints[3].Y );
                     dist = 50;
-                    dimension9 = new Dimension ( epoint, spoint, dist, (string)kse (), Dimension.DimmLocation.VerticalRight );
+                    dimension9 = new Dimension ( epoint, spoint, dist, (string)GetAllTfsuText (), Dimension.DimmLocation.VerticalRight );
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension9, Dimension.DimmLocation.VerticalRight );
                     dimension9.TextScale = geometryScale;
                     dimension9.TextBoxControl = App.ApexGeometryPage.cmbTfsu;
@@ -198,14 +198,14 @@ namespace EC3.Draw
             }
 
             //Lower stiffener
-            if ( IsStiffenerPresent ( kow ( apexData ) ) )
+            if ( IsStiffenerPresent ( GetStiffenerLower ( apexData ) ) )
             {
-                spoint = new System.Windows.Point ( plate2.PathPoints[2].X + ( (StiffenerData)kow ( apexData ) ).Length * unitFactor, plate2.PathPoints[3].Y - kpg ( apexData ) * unitFactor + kou ( kow ( apexData ) ) * unitFactor );
-                epoint = new System.Windows.Point ( plate2.PathPoints[2].X + koy ( kow ( apexData ) ) * unitFactor + 5, plate2.PathPoints[3].Y - kpg ( apexData ) * unitFactor );
+                spoint = new System.Windows.Point ( plate2.PathPoints[2].X + ( (StiffenerData)GetStiffenerLower ( apexData ) ).Length * unitFactor, plate2.PathPoints[3].Y - GetEndPlateLower ( apexData ) * unitFactor + GetStiffenerHeight ( GetStiffenerLower ( apexData ) ) * unitFactor );
+                epoint = new System.Windows.Point ( plate2.PathPoints[2].X + GetStiffenerLength ( GetStiffenerLower ( apexData ) ) * unitFactor + 5, plate2.PathPoints[3].Y - GetEndPlateLower ( apexData ) * unitFactor );
                 dist = 100;
-                dimension10 = new Dimension ( epoint, spoint, dist, (string)ksf (), Dimension.DimmLocation.VerticalRight );
+                dimension10 = new Dimension ( epoint, spoint, dist, (string)GetAllHslText (), Dimension.DimmLocation.VerticalRight );
                 // An offset of 0 starts the extension lines at the measured points themselves.
-                kqt ( dimension10, 0 );
+                SetDimensionOffsetFromOrigin ( dimension10, 0 );
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension10, Dimension.DimmLocation.VerticalRight );
                 dimension10.TextScale = geometryScale;
                 dimension10.TextBoxControl = App.ApexGeometryPage.txtHsl;
@@ -216,9 +216,9 @@ namespace EC3.Draw
                 spoint = new System.Windows.Point ( plate1.PathPoints[4].X, plate1.PathPoints[4].Y );
                 // This mirrors the upper length dimension. It is 5 units beyond the stiffener end
                 // and raised by half the difference between plate height and beam height.
-                epoint = new System.Windows.Point ( plate1.PathPoints[4].X - koy ( kow ( apexData ) ) * unitFactor - 5, plate1.PathPoints[4].Y - kpi ( plate1 ) / 2 + kpj ( profile1 ) / 2 );
+                epoint = new System.Windows.Point ( plate1.PathPoints[4].X - GetStiffenerLength ( GetStiffenerLower ( apexData ) ) * unitFactor - 5, plate1.PathPoints[4].Y - GetDrawnPlateHeight ( plate1 ) / 2 + GetDrawnProfileHeight ( profile1 ) / 2 );
                 dist = 70;
-                dimension11 = new Dimension ( epoint, spoint, dist, (string)ksg (), Dimension.DimmLocation.HorizontDown );
+                dimension11 = new Dimension ( epoint, spoint, dist, (string)GetAllLslText (), Dimension.DimmLocation.HorizontDown );
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension11, Dimension.DimmLocation.HorizontDown );
                 dimension11.TextScale = geometryScale;
                 dimension11.TextBoxControl = App.ApexGeometryPage.txtLsl;
@@ -226,31 +226,31 @@ namespace EC3.Draw
                 dimension11.StrockeThickness = forceScale;
                 dimension11.Draw ( geometryCanvas );
 
-                spoint = new System.Windows.Point ( plate5.PathPoints[2].X, plate5.PathPoints[2].Y + kpi ( plate5 ) / 2 );
-                epoint = new System.Windows.Point ( plate5.PathPoints[1].X, plate5.PathPoints[1].Y + kpi ( plate5 ) / 2 );
-                dist = kou ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2 + 20;
-                dimension12 = new Dimension ( epoint, spoint, dist, (string)ksh (), Dimension.DimmLocation.HorizontDown );
+                spoint = new System.Windows.Point ( plate5.PathPoints[2].X, plate5.PathPoints[2].Y + GetDrawnPlateHeight ( plate5 ) / 2 );
+                epoint = new System.Windows.Point ( plate5.PathPoints[1].X, plate5.PathPoints[1].Y + GetDrawnPlateHeight ( plate5 ) / 2 );
+                dist = GetStiffenerHeight ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2 + 20;
+                dimension12 = new Dimension ( epoint, spoint, dist, (string)GetAllTwslText (), Dimension.DimmLocation.HorizontDown );
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension12, Dimension.DimmLocation.HorizontDown );
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension12, Dimension.Position.Right );
                 // The text is placed 30 units out to the right so it stays clear of the narrow
                 // web.
-                kqs ( dimension12, 30 );
+                SetDimensionExtBeyondTicks ( dimension12, 30 );
                 dimension12.TextScale = geometryScale;
                 dimension12.TextBoxControl = App.ApexGeometryPage.cmbTwsl;
                 dimension12.ScaleTransOrigin = JointPosition;
                 dimension12.StrockeThickness = forceScale;
                 dimension12.Draw ( geometryCanvas );
 
-                if ( ( (StiffenerData)kow ( apexData ) ).IsFalnge )
+                if ( ( (StiffenerData)GetStiffenerLower ( apexData ) ).IsFalnge )
                 {
                     // Half the scaled flange thickness is kept to widen the clearance of the end
                     // plates height dimension.
-                    lowerFlangeOffset = kov ( kow ( apexData ) ) * unitFactor / 2;
+                    lowerFlangeOffset = GetStiffenerFlangeThickness ( GetStiffenerLower ( apexData ) ) * unitFactor / 2;
 
                     spoint = new System.Windows.Point ( plate6.PathPoints[3].X, plate6.PathPoints[3].Y );
                     epoint = new System.Windows.Point ( plate6.PathPoints[4].X, plate6.PathPoints[4].Y );
                     dist = 50;
-                    dimension13 = new Dimension ( epoint, spoint, dist, (string)ksi (), Dimension.DimmLocation.HorizontDown );
+                    dimension13 = new Dimension ( epoint, spoint, dist, (string)GetAllBfslText (), Dimension.DimmLocation.HorizontDown );
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension13, Dimension.DimmLocation.HorizontDown );
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension13, Dimension.Location.Down );
                     dimension13.TextScale = geometryScale;
@@ -262,7 +262,7 @@ namespace EC3.Draw
                     spoint = new System.Windows.Point ( plate6.PathPoints[2].X, plate6.PathPoints[2].Y );
                     epoint = new System.Windows.Point ( plate6.PathPoints[3].X, plate6.PathPoints[3].Y );
                     dist = 50;
-                    dimension14 = new Dimension ( epoint, spoint, dist, (string)ksj (), Dimension.DimmLocation.VerticalRight );
+                    dimension14 = new Dimension ( epoint, spoint, dist, (string)GetAllTfslText (), Dimension.DimmLocation.VerticalRight );
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension14, Dimension.DimmLocation.VerticalRight );
                     dimension14.TextScale = geometryScale;
                     dimension14.TextBoxControl = App.ApexGeometryPage.cmbTfsl;
@@ -279,7 +279,7 @@ namespace EC3.Draw
             // whichever stiffener flange protrudes further. Both offsets stay 0 when neither
             // stiffener is flanged or active, which leaves the base distance of 50.
             dist = 50 + Max ( lowerFlangeOffset, upperFlangeOffset );
-            dimension15 = new Dimension ( epoint, spoint, dist, (string)ksk (), Dimension.DimmLocation.VerticalRight );
+            dimension15 = new Dimension ( epoint, spoint, dist, (string)GetAllHpText (), Dimension.DimmLocation.VerticalRight );
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension15, Dimension.DimmLocation.VerticalRight );
             dimension15.TextScale = geometryScale;
             dimension15.TextBoxControl = App.ApexGeometryPage.txtHPEndPlates;
@@ -292,8 +292,8 @@ namespace EC3.Draw
             // With a lower stiffener, the width dimension is pushed below the part of the
             // stiffener that hangs under the plate. For example, height 200, lower projection 50
             // and scale 0.5 give 80 + 150 * 0.5 = 155. Without a lower stiffener it stays at 50.
-            dist = IsStiffenerPresent ( kow ( apexData ) ) ? 80 + ( kou ( kow ( apexData ) ) - kpg ( apexData ) ) * unitFactor : 50;
-            dimension16 = new Dimension ( spoint, epoint, dist, (string)ksl (), Dimension.DimmLocation.HorizontDown );
+            dist = IsStiffenerPresent ( GetStiffenerLower ( apexData ) ) ? 80 + ( GetStiffenerHeight ( GetStiffenerLower ( apexData ) ) - GetEndPlateLower ( apexData ) ) * unitFactor : 50;
+            dimension16 = new Dimension ( spoint, epoint, dist, (string)GetAllWpText (), Dimension.DimmLocation.HorizontDown );
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension16, Dimension.DimmLocation.HorizontDown );
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension16, Dimension.Location.Down );
             dimension16.TextScale = geometryScale;

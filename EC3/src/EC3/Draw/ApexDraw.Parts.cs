@@ -34,7 +34,7 @@ namespace EC3.Draw
 
         private Profile SideBeam(ProfileData beam, double side, Canvas canvas, bool sensitive)
         {
-            Profile profile = new Profile(new Point(jointX + side * kpa(koz(apexData)) * unitFactor, JointPosition.Y + offset), Profile.ProfileType.H_Shape,
+            Profile profile = new Profile(new Point(jointX + side * GetPlateThickness(GetPlate1(apexData)) * unitFactor, JointPosition.Y + offset), Profile.ProfileType.H_Shape,
                 beam.Height * unitFactor, beam.Width * unitFactor, beam.WebThickness * unitFactor, beam.FlangeThickness * unitFactor);
             profile.View = Profile.ViewType.Side;
             profile.SideDirection = side < 0.0 ? Profile.Direction.Left : Profile.Direction.Right;
@@ -53,21 +53,21 @@ namespace EC3.Draw
         /// </summary>
         private void DrawPlates(Canvas canvas, bool sensitive = true)
         {
-            if (kqg(apexData) == 0.0)
-                kre(apexData, apexData.Beam1.Height);
+            if (GetBeam1HeightAngle(apexData) == 0.0)
+                SetBeam1HeightAngle(apexData, apexData.Beam1.Height);
             // Half the extra depth of the sloped cut; above 180° the haunch grows the other way.
-            double d = (kqg(apexData) - apexData.Beam1.Height) / 2.0 * unitFactor;
-            if (kqb(apexData) > 180.0)
+            double d = (GetBeam1HeightAngle(apexData) - apexData.Beam1.Height) / 2.0 * unitFactor;
+            if (GetAngle(apexData) > 180.0)
                 d *= -1.0;
             double shift = d - (apexData.EndPlateUpper - apexData.EndPlateLower) * unitFactor / 2.0;
-            double t = kpa(koz(apexData)) * unitFactor;
+            double t = GetPlateThickness(GetPlate1(apexData)) * unitFactor;
             plate1 = EndPlate(new Point(jointX - t / 2.0, JointPosition.Y + shift), Plate.ViewType.Left, canvas, sensitive);
             plate2 = EndPlate(new Point(jointX + t / 2.0, JointPosition.Y + shift), Plate.ViewType.Left, canvas, sensitive);
             plate11 = EndPlate(new Point(axisPoint.X, axisPoint.Y + shift), Plate.ViewType.Front, canvas, sensitive);
 
             ProfileData beam = apexData.Beam1;
             profile3 = new Profile(new Point(axisPoint.X, axisPoint.Y + d), Profile.ProfileType.H_Shape,
-                kqg(apexData) * unitFactor, beam.Width * unitFactor, beam.WebThickness * unitFactor, beam.FlangeThickness * unitFactor);
+                GetBeam1HeightAngle(apexData) * unitFactor, beam.Width * unitFactor, beam.WebThickness * unitFactor, beam.FlangeThickness * unitFactor);
             profile3.FillColor = System.Windows.Media.Brushes.LightGray;
             profile3.IsSensitive = sensitive;
             profile3.ScaleTransOrigin = JointPosition;
@@ -82,7 +82,7 @@ namespace EC3.Draw
                 if (!stiffener.IsPresent)
                     continue;
                 Point point = new Point(axisPoint.X, axisPoint.Y);
-                if (kqb(apexData) > 180.0 == side < 0)
+                if (GetAngle(apexData) > 180.0 == side < 0)
                     point.Y += d * 2.0;
                 double flange = stiffener.IsFalnge ? stiffener.FlangeThickness * unitFactor : 0.0;
                 double height = stiffener.Height * unitFactor - flange;
@@ -137,7 +137,7 @@ namespace EC3.Draw
         /// </summary>
         private void DrawBoltmap()
         {
-            kpf(kpe(connectionCanvas));
+            ClearChildren(GetChildren(connectionCanvas));
             DrawJoint(connectionCanvas, false);
             BoltData bolt = apexData.Bolt;
             EC3Collection<double> rows = new EC3Collection<double>();
@@ -152,22 +152,22 @@ namespace EC3.Draw
             Point side = new Point(plate1.PathPoints[1].X, plate1.PathPoints[1].Y + bolt.DistanceUpper * unitFactor);
             Point front = new Point(plate11.PathPoints[1].X + bolt.DistanceSide * unitFactor + bolt.Width * unitFactor / 2.0,
                 plate11.PathPoints[1].Y + bolt.DistanceUpper * unitFactor + rowsLength / 2.0);
-            boltmap1 = BoltView(side, Boltmap.ViewType.Left, rows, columns, (kpa(koz(apexData)) + kpa(kpt(apexData))) * unitFactor);
+            boltmap1 = BoltView(side, Boltmap.ViewType.Left, rows, columns, (GetPlateThickness(GetPlate1(apexData)) + GetPlateThickness(GetPlate2(apexData))) * unitFactor);
             boltmap2 = BoltView(front, Boltmap.ViewType.Front, rows, columns, 0.0);
             PlaceAndClipBeams();
         }
 
         private Boltmap BoltView(Point insertion, Boltmap.ViewType view, EC3Collection<double> rows, EC3Collection<double> columns, double length)
         {
-            Boltmap boltmap = new Boltmap(insertion, Boltmap.BoltmapType.IrregularMap, rows, columns, kpq(kpm(apexData)));
-            kqu(boltmap, kpq(kpm(apexData)));
-            kqv(boltmap, kpr(kpm(apexData)));
-            kqw(boltmap, kps(kpm(apexData)));
+            Boltmap boltmap = new Boltmap(insertion, Boltmap.BoltmapType.IrregularMap, rows, columns, GetBoltDiameter(GetBolt(apexData)));
+            SetBoltmapHoleDiam(boltmap, GetBoltDiameter(GetBolt(apexData)));
+            SetBoltmapHeadDiam(boltmap, GetBoltHeadDiameter(GetBolt(apexData)));
+            SetBoltmapHeadHeight(boltmap, GetBoltHeadHeight(GetBolt(apexData)));
             boltmap.Length = length;
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(boltmap, view);
-            krh(boltmap, JointPosition);
-            kqx(boltmap, forceScale);
-            krq(boltmap, connectionCanvas);
+            SetBoltmapScaleTransOrigin(boltmap, JointPosition);
+            SetBoltmapStrokeThickness(boltmap, forceScale);
+            DrawBoltmapOnCanvas(boltmap, connectionCanvas);
             return boltmap;
         }
     }

@@ -15,7 +15,7 @@ namespace EC3.Draw
                 return;
 
             origin = new Point(
-                JointPosition.X - kpa(koz(apexData)) * zoom * unitFactor,
+                JointPosition.X - GetPlateThickness(GetPlate1(apexData)) * zoom * unitFactor,
                 JointPosition.Y + offset * zoom);
             // The sign of this value decides which way the pivot moves: above zero it rises by
             // half the scaled depth, otherwise it drops by the same amount. A zero value takes the
@@ -29,17 +29,17 @@ namespace EC3.Draw
             // The clip width is this value plus a 120 margin. With a value of 300 the clip is 420
             // wide.
             clipWidth = stiffenerExtent + 120d;
-            slopedCanvasHeight = canvasHeight / kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
+            slopedCanvasHeight = canvasHeight / Cosine(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
             // The clip rectangle runs from -1000 with a height of 3000, so vertically it covers
             // the whole apex. Its left edge is pulled back by the scaled offset, the 120 margin
             // and the scaled plate thickness, so the left rafter is cut at the plate face.
             RectangleGeometry clip = new RectangleGeometry(new Rect(
-                jointX - stiffenerExtent * zoom - 120d - ((PlateData)koz(apexData)).Thickness * unitFactor * zoom,
+                jointX - stiffenerExtent * zoom - 120d - ((PlateData)GetPlate1(apexData)).Thickness * unitFactor * zoom,
                 -1000d, clipWidth, 3000d), 0d, 0d);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(profile1, clip);
 
             origin = new Point(
-                JointPosition.X + kpa(koz(apexData)) * zoom * unitFactor,
+                JointPosition.X + GetPlateThickness(GetPlate1(apexData)) * zoom * unitFactor,
                 JointPosition.Y + offset * zoom);
             // Same slope-sign rule as the left side, but the half-height now comes from GetBeam2 rather
             // than GetBeam1, so each rafter pivots on its own section depth.
@@ -50,12 +50,12 @@ namespace EC3.Draw
             profile2.TransformOrigin = origin;
 
             clipWidth = stiffenerExtent + 120d;
-            slopedCanvasHeight = canvasHeight / kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
+            slopedCanvasHeight = canvasHeight / Cosine(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
             Point center = JointPosition;
             // The right rafter's clip starts at the centre plus the scaled offset, so this rafter
             // only shows on the far side of the joint.
             clip = new RectangleGeometry(new Rect(
-                center.X + kpa(koz(apexData)) * unitFactor * zoom,
+                center.X + GetPlateThickness(GetPlate1(apexData)) * unitFactor * zoom,
                 -1000d, clipWidth, 3000d), 0d, 0d);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(profile2, clip);
         }

@@ -36,47 +36,47 @@ namespace EC3.Draw
 			depth += 2.0 * Max(GetProfileHeight(GetBeam1(this.apexData)), GetProfileHeight(GetBeam2(this.apexData)));
 			if (IsStiffenerPresent(GetStiffenerUpper(this.apexData)))
 			{
-				depth += kou(GetStiffenerUpper(this.apexData)) + kov(this.apexData.StiffenerUpper);
+				depth += GetStiffenerHeight(GetStiffenerUpper(this.apexData)) + GetStiffenerFlangeThickness(this.apexData.StiffenerUpper);
 			}
 			if (IsStiffenerPresent(this.apexData.StiffenerLower))
 			{
-				depth += this.apexData.StiffenerLower.Height + kov(kow(this.apexData));
+				depth += this.apexData.StiffenerLower.Height + GetStiffenerFlangeThickness(GetStiffenerLower(this.apexData));
 			}
 			// Depth is divided by a value derived from alpha. A zero result would give an infinite
 			// depth and height.
-			depth /= kqi(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.apexData.alpha, false));
+			depth /= Cosine(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.apexData.alpha, false));
 			// Canvas height is the larger of four thirds of the Plate1 value and the sloped depth,
 			// scaled by unitFactor plus a fixed 130 margin. For example, a value of 0.3 gives 0.4,
 			// and 0.4 * 1000 + 130 = 530 when depth is smaller.
-			this.canvasHeight = Max(kox(this.apexData.Plate1) / 3.0 * 4.0, depth) * this.unitFactor + 130.0;
+			this.canvasHeight = Max(GetPlateHeight(this.apexData.Plate1) / 3.0 * 4.0, depth) * this.unitFactor + 130.0;
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.geometryCanvas, this.canvasHeight);
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.connectionCanvas, this.canvasHeight);
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.forceCanvas, this.canvasHeight);
 			double width = 0.0;
 			double axisX = 0.0;
-			// The stiffener extent is the largest of the stiffener length, a kow value and a beam
+			// The stiffener extent is the largest of the stiffener length, a GetStiffenerLower value and a beam
 			// value, all in drawing units. It fixes both the canvas width and the joint position.
-			this.stiffenerExtent = Max(Max(((EC3.Data.StiffenerData)GetStiffenerUpper(this.apexData)).Length * this.unitFactor, koy(kow(this.apexData)) * this.unitFactor), 1.0 * GetProfileHeight(GetBeam1(this.apexData)) * this.unitFactor);
+			this.stiffenerExtent = Max(Max(((EC3.Data.StiffenerData)GetStiffenerUpper(this.apexData)).Length * this.unitFactor, GetStiffenerLength(GetStiffenerLower(this.apexData)) * this.unitFactor), 1.0 * GetProfileHeight(GetBeam1(this.apexData)) * this.unitFactor);
 			// The left part of the width reserves the stiffener extent plus 100 on each side, then
 			// 100 more and twice the plate value.
 			width = 2.0 * (this.stiffenerExtent + 100.0);
 			width += 100.0;
-			width += 2.0 * kpa(koz(this.apexData)) * this.unitFactor;
+			width += 2.0 * GetPlateThickness(GetPlate1(this.apexData)) * this.unitFactor;
 			// The axis X is taken here, before the right-hand margin and widths are added. It is
 			// later shifted by half the larger section value.
 			axisX = width;
 			width += 50.0;
-			width += Max(((EC3.Data.PlateData)koz(this.apexData)).Width, ((EC3.Data.ProfileData)GetBeam1(this.apexData)).Width) * this.unitFactor;
+			width += Max(((EC3.Data.PlateData)GetPlate1(this.apexData)).Width, ((EC3.Data.ProfileData)GetBeam1(this.apexData)).Width) * this.unitFactor;
 			// When no stiffener applies, a fixed 150 is reserved instead of the stiffener values.
-			width += IsStiffenerPresent(GetStiffenerUpper(this.apexData)) | ((EC3.Data.StiffenerData)GetStiffenerUpper(this.apexData)).IsPresent ? Max(kpb(GetStiffenerUpper(this.apexData)), kpb(kow(this.apexData))) * this.unitFactor : 150.0;
+			width += IsStiffenerPresent(GetStiffenerUpper(this.apexData)) | ((EC3.Data.StiffenerData)GetStiffenerUpper(this.apexData)).IsPresent ? Max(GetStiffenerFlangeWidth(GetStiffenerUpper(this.apexData)), GetStiffenerFlangeWidth(GetStiffenerLower(this.apexData))) * this.unitFactor : 150.0;
 			this.canvasWidth = width;
-			kqn(this.geometryCanvas, this.canvasWidth);
-			kqn(this.connectionCanvas, this.canvasWidth);
+			SetWidth(this.geometryCanvas, this.canvasWidth);
+			SetWidth(this.connectionCanvas, this.canvasWidth);
 			this.forceCanvas.Width = this.canvasWidth;
 			// The joint sits 150 past the stiffener extent plus the Plate1 value. This lies inside
 			// the left margin reserved above.
-			this.jointX = this.stiffenerExtent + 150.0 + kpa(this.apexData.Plate1) * this.unitFactor;
-			axisX += Max(kpc(koz(this.apexData)), kpd(GetBeam1(this.apexData))) * this.unitFactor / 2.0;
+			this.jointX = this.stiffenerExtent + 150.0 + GetPlateThickness(this.apexData.Plate1) * this.unitFactor;
+			axisX += Max(GetPlateWidth(GetPlate1(this.apexData)), GetSectionWidth(GetBeam1(this.apexData))) * this.unitFactor / 2.0;
 			// Both reference points lie on the vertical middle of the canvas.
 			this.jointPoint = new Point(this.jointX, this.canvasHeight / 2.0);
 			this.axisPoint = new Point(axisX, this.canvasHeight / 2.0);

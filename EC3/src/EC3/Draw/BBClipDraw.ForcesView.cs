@@ -20,7 +20,7 @@ namespace EC3.Draw
                 return;
             }
 
-            ikd(ikc(this.topCanvas));
+            ClearChildren(GetChildren(this.topCanvas));
             this.DrawSideView(this.topCanvas, true, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(), this.auxiliaryOffset, this.topOffsetY, true);
             this.DrawSection(this.topCanvas, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL());
 

@@ -41,7 +41,7 @@ namespace EC3.Draw
                 // iln's offset, both scaled by the same factor. With origin.X 100, a half-width of
                 // 50, C 10, iln 5 and factor 2, this gives 100 + 50 + 20 + 10 = 180.
                 current.X = origin.X + GetProfileWebThickness(profile2) / 2d;
-                current.X += ike(clipData) * UnitScale;
+                current.X += GetC(clipData) * UnitScale;
                 current.X += GetAu(clipData) * UnitScale;
                 SetFigureStartPoint(figure, new Point(current.X, current.Y));
                 // The vertical reference comes from ilw, and the start is placed half of ilj's
@@ -68,7 +68,7 @@ namespace EC3.Draw
                 current.X = origin.X + GetProfileWebThickness(profile1) / 2d;
                 segment = new LineSegment(new Point(current.X, current.Y), true);
                 ((PathSegmentCollection)GetSegments(figure)).Add(segment);
-                corner.X = current.X + ike(clipData) * UnitScale;
+                corner.X = current.X + GetC(clipData) * UnitScale;
                 corner.Y = current.Y;
                 points1.Add(new Point(corner.X, corner.Y));
                 // The same ilw reference is read again. Here the Y moves half of ilj's value the
@@ -84,13 +84,13 @@ namespace EC3.Draw
             AddSegment(GetSegments(figure), segment);
             // The corner is offset by C from the segment end, matching the upper corner at step
             // 55.
-            corner.X = current.X + ike(clipData) * UnitScale;
+            corner.X = current.X + GetC(clipData) * UnitScale;
             corner.Y = current.Y;
             points1.Add(new Point(corner.X, corner.Y));
             // X returns to the start position but uses ilm's offset in place of iln's, so this
             // edge can end at a different X than where the figure began.
             current.X = origin.X + GetProfileWebThickness(profile2) / 2d;
-            current.X += ike(clipData) * UnitScale;
+            current.X += GetC(clipData) * UnitScale;
             current.X += GetAl(clipData) * UnitScale;
             segment = new LineSegment(new Point(current.X, current.Y), true);
             AddSegment(GetSegments(figure), segment);
@@ -118,19 +118,19 @@ namespace EC3.Draw
             // The last segment returns to the start X computed at step 37, so the figure closes
             // where it began.
             current.X = origin.X + GetProfileWebThickness(profile2) / 2d;
-            current.X += ike(clipData) * UnitScale;
+            current.X += GetC(clipData) * UnitScale;
             current.X += GetAu(clipData) * UnitScale;
             segment = new LineSegment(new Point(current.X, current.Y), true);
             AddSegment(GetSegments(figure), segment);
             return figure;
         }
 
-        internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+        internal static bool AlwaysTrue()
         {
             return true;
         }
 
-        internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+        internal static bool AlwaysFalse()
         {
             return false;
         }
@@ -140,7 +140,7 @@ namespace EC3.Draw
         /// InvalidCastException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ijv(object b)
+        internal static void RefreshCanvas(object b)
         {
             DrawManager.UpdateCanvas((Canvas)b);
         }
@@ -150,19 +150,19 @@ namespace EC3.Draw
         /// InvalidCastException, and passing null throws NullReferenceException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ijw(object b)
+        internal static object GetBeamMain(object b)
         {
             return ((BBClipData)b).BeamMain;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ijx(object b)
+        internal static double GetSectionHeight(object b)
         {
             return ((ProfileData)b).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ijy(object b)
+        internal static object GetBeamSecond(object b)
         {
             return ((BBClipData)b).BeamSecond;
         }
@@ -184,25 +184,25 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ijz(object b)
+        internal static double GetSectionWidth(object b)
         {
             return ((ProfileData)b).Width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ClipAngelPlateType ika(object b)
+        internal static ClipAngelPlateType GetToClipAngelPlate(object b)
         {
             return ((BBClipData)b).ToClipAngelPlate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ikb(object b)
+        internal static object GetClipAngle(object b)
         {
             return ((BBClipData)b).ClipAngle;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void imb(object b, double c)
+        internal static void SetWidth(object b, double c)
         {
             ((FrameworkElement)b).Width = c;
         }
@@ -218,7 +218,7 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ikc(object b)
+        internal static object GetChildren(object b)
         {
             return ((Panel)b).Children;
         }
@@ -227,7 +227,7 @@ namespace EC3.Draw
         /// Removes every child from the collection, so anything drawn earlier must be added again.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ikd(object b)
+        internal static void ClearChildren(object b)
         {
             ((UIElementCollection)b).Clear();
         }
@@ -239,19 +239,19 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ike(object b)
+        internal static double GetC(object b)
         {
             return ((BBClipData)b).C;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object imp()
+        internal static object GetBBClipCText()
         {
             return Resources.BBClip_c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void imc(object b, double value)
+        internal static void SetDimensionTextScale(object b, double value)
         {
             ((Dimension)b).TextScale = value;
         }
@@ -269,127 +269,127 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void imd(object b, double value)
+        internal static void SetDimensionStrokeThickness(object b, double value)
         {
             ((Dimension)b).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void inm(object b, object c)
+        internal static void DrawDimensionOnCanvas(object b, object c)
         {
             ((Dimension)b).Draw((Canvas)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ikf(object b)
+        internal static object GetPlate1(object b)
         {
             return ((BBClipData)b).Plate1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ikg(object b)
+        internal static double GetPlateWidth(object b)
         {
             return ((PlateData)b).Width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object imq()
+        internal static object GetAllApText()
         {
             return Resources.All_ap;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ikh(object b)
+        internal static object GetStiffener(object b)
         {
             return ((BBClipData)b).Stiffener;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double iki(object b)
+        internal static double GetPlateHeight(object b)
         {
             return ((PlateData)b).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object imr()
+        internal static object GetBBClipAuText()
         {
             return Resources.BBClip_au;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ims()
+        internal static object GetBBClipAlText()
         {
             return Resources.BBClip_al;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object imt()
+        internal static object GetBBClipBuText()
         {
             return Resources.BBClip_bu;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object imu()
+        internal static object GetBBClipDuText()
         {
             return Resources.BBClip_du;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object imv()
+        internal static object GetBBClipLText()
         {
             return Resources.BBClip_l;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object imw()
+        internal static object GetBBClipDlText()
         {
             return Resources.BBClip_dl;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ikj(object b)
+        internal static double GetDl(object b)
         {
             return ((BBClipData)b).Dl;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ikk(object b)
+        internal static double GetL(object b)
         {
             return ((BBClipData)b).L;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ikl(object b)
+        internal static object GetBoltMain(object b)
         {
             return ((BBClipData)b).BoltMain;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ikm(object b)
+        internal static double GetBoltDistanceUpper(object b)
         {
             return ((BoltData)b).DistanceUpper;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ikn(object b)
+        internal static double GetBoltDistanceLower(object b)
         {
             return ((BoltData)b).DistanceLower;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object iko(object b)
+        internal static object GetBoltSecond(object b)
         {
             return ((BBClipData)b).BoltSecond;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object imx()
+        internal static object GetGrayBrush()
         {
             return Brushes.Gray;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static LongLeg ikp(object b)
+        internal static LongLeg GetLongLegTo(object b)
         {
             return ((BBClipData)b).LongLegTo;
         }
@@ -398,31 +398,31 @@ namespace EC3.Draw
         /// Returns the smaller of the two values.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ima(double b, double c)
+        internal static double Minimum(double b, double c)
         {
             return Math.Min(b, c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ikq(object b)
+        internal static double GetBoltDistanceSide(object b)
         {
             return ((BoltData)b).DistanceSide;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ikr(object b)
+        internal static double GetBoltDistanceSideRight(object b)
         {
             return ((BoltData)b).DistanceSideRight;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ConectType iks(object b)
+        internal static ConectType GetToMainBeam(object b)
         {
             return ((BBClipData)b).ToMainBeam;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ikt(object b)
+        internal static double GetSectionWebThickness(object b)
         {
             return ((ProfileData)b).WebThickness;
         }
@@ -432,31 +432,31 @@ namespace EC3.Draw
         /// cast.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int iku(object b)
+        internal static int GetListCount(object b)
         {
             return ((List<double>)b).Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ikv(object b)
+        internal static object GetBoltBoltDiameter(object b)
         {
             return ((BoltData)b).BoltDiameter;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ikw(object b)
+        internal static double GetBoltDiameter(object b)
         {
             return ((BoltData)b).Diameter;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ikx(object b)
+        internal static double GetBoltHeadDiameter(object b)
         {
             return ((BoltData)b).HeadDiameter;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ime(object b, double value)
+        internal static void SetBoltmapHeadDiam(object b, double value)
         {
             ((Boltmap)b).HeadDiam = value;
         }
@@ -468,31 +468,31 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void imf(object b, double value)
+        internal static void SetBoltmapLength(object b, double value)
         {
             ((Boltmap)b).Length = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void imh(object b, double value)
+        internal static void SetBoltmapStrokeThickness(object b, double value)
         {
             ((Boltmap)b).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void inn(object b, object c)
+        internal static void DrawBoltmap(object b, object c)
         {
             ((Boltmap)b).Draw((Canvas)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool iky(object b)
+        internal static bool GetTwoSideClip(object b)
         {
             return ((BBClipData)b).TwoSideClip;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object imy()
+        internal static object GetAllD1lText()
         {
             return Resources.All_d1l;
         }
@@ -501,19 +501,19 @@ namespace EC3.Draw
         /// Works for any CollectionBase-derived collection.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ikz(object b)
+        internal static int GetCollectionCount(object b)
         {
             return ((CollectionBase)b).Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object imz()
+        internal static object GetAllAbc1Text()
         {
             return Resources.All_abc1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ina()
+        internal static object GetAllD1uText()
         {
             return Resources.All_d1u;
         }
@@ -525,7 +525,7 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object inb()
+        internal static object GetAllD2lText()
         {
             return Resources.All_d2l;
         }
@@ -540,79 +540,79 @@ namespace EC3.Draw
         /// Returns the index at which the element was added to the collection.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ino(object b, object c)
+        internal static int AddChild(object b, object c)
         {
             return ((UIElementCollection)b).Add((UIElement)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ila(object b)
+        internal static double GetProfileLength(object b)
         {
             return ((Profile)b).Length;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ilb(object b)
+        internal static double GetPlateThick(object b)
         {
             return ((Plate)b).Thick;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object inc()
+        internal static object GetBBClipAmText()
         {
             return Resources.BBClip_am;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void imi(object b, double c)
+        internal static void SetMarkTextScale(object b, double c)
         {
             ((BraveRex.OldControls.Marks)b).TextScale = c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void imj(object b, double c)
+        internal static void SetMarkStrokeThickness(object b, double c)
         {
             ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void inp(object b, object c)
+        internal static void SetMarkTextBoxControl(object b, object c)
         {
             ((BraveRex.OldControls.Marks)b).TextBoxControl = (Control)c;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void inq(object b, object c)
+        internal static void DrawMark(object b, object c)
         {
             ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ConectType ilc(object b)
+        internal static ConectType GetToSecondBeam(object b)
         {
             return ((BBClipData)b).ToSecondBeam;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ild(object b)
+        internal static double GetPlateThickness(object b)
         {
             return ((PlateData)b).Thickness;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ile(object b)
+        internal static double GetBoltHeadHeight(object b)
         {
             return ((BoltData)b).HeadHeight;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void imk(object b, double value)
+        internal static void SetBoltmapHeadHeight(object b, double value)
         {
             ((Boltmap)b).HeadHeight = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ind()
+        internal static object GetAllAbc2Text()
         {
             return Resources.All_abc2;
         }

@@ -20,17 +20,17 @@ namespace EC3.Draw
 
       // Each size is multiplied by UnitScale, so every later offset
       // mixes these canvas-unit values with fixed pixel margins such as 40, 70 and 80.
-      double mainHeight = ijx(ijw(clipData)) * UnitScale;
-      double mainWidth = ijz(ijw(clipData)) * UnitScale;
-      double mainWeb = ikt(ijw(clipData)) * UnitScale;
-      double mainFlange = GetFlangeThickness(ijw(clipData)) * UnitScale;
-      double secondHeight = ijx(ijy(clipData)) * UnitScale;
-      double secondWidth = ijz(ijy(clipData)) * UnitScale;
-      double secondWeb = ikt(ijy(clipData)) * UnitScale;
-      double secondFlange = GetFlangeThickness(ijy(clipData)) * UnitScale;
-      double angleHeight = ((EC3.Data.ProfileData)ikb(clipData)).Height * UnitScale;
-      double angleWidth = ijz(ikb(clipData)) * UnitScale;
-      double angleWeb = ikt(ikb(clipData)) * UnitScale;
+      double mainHeight = GetSectionHeight(GetBeamMain(clipData)) * UnitScale;
+      double mainWidth = GetSectionWidth(GetBeamMain(clipData)) * UnitScale;
+      double mainWeb = GetSectionWebThickness(GetBeamMain(clipData)) * UnitScale;
+      double mainFlange = GetFlangeThickness(GetBeamMain(clipData)) * UnitScale;
+      double secondHeight = GetSectionHeight(GetBeamSecond(clipData)) * UnitScale;
+      double secondWidth = GetSectionWidth(GetBeamSecond(clipData)) * UnitScale;
+      double secondWeb = GetSectionWebThickness(GetBeamSecond(clipData)) * UnitScale;
+      double secondFlange = GetFlangeThickness(GetBeamSecond(clipData)) * UnitScale;
+      double angleHeight = ((EC3.Data.ProfileData)GetClipAngle(clipData)).Height * UnitScale;
+      double angleWidth = GetSectionWidth(GetClipAngle(clipData)) * UnitScale;
+      double angleWeb = GetSectionWebThickness(GetClipAngle(clipData)) * UnitScale;
       double angleFlange = GetFlangeThickness(clipData.ClipAngle) * UnitScale;
       double rotation = 0;
       double verticalOffset = 0;
@@ -51,7 +51,7 @@ namespace EC3.Draw
       leftPoint.Y += GetDu(clipData) * UnitScale;
       rightPoint.Y += clipData.Du * UnitScale;
 
-      EC3.Data.LongLeg longLeg = ikp(clipData);
+      EC3.Data.LongLeg longLeg = GetLongLegTo(clipData);
       // The default branch repeats ToSecond, so any other LongLeg value is drawn like ToSecond.
       // ToMain fills lowerOffset, which moves the left point. The other cases fill verticalOffset,
       // which moves the right point. The rotation sign flips to match.
@@ -59,17 +59,17 @@ namespace EC3.Draw
       {
         case EC3.Data.LongLeg.ToMain:
           horizontalOffset += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(angleWidth, angleHeight) / 2;
-          lowerOffset = ikk(clipData) * UnitScale;
+          lowerOffset = GetL(clipData) * UnitScale;
           rotation = 90;
           break;
         case EC3.Data.LongLeg.ToSecond:
-          horizontalOffset += ima(angleWidth, angleHeight) / 2;
-          verticalOffset = ikk(clipData) * UnitScale;
+          horizontalOffset += Minimum(angleWidth, angleHeight) / 2;
+          verticalOffset = GetL(clipData) * UnitScale;
           rotation = -90;
           break;
         default:
-          horizontalOffset += ima(angleWidth, angleHeight) / 2;
-          verticalOffset = ikk(clipData) * UnitScale;
+          horizontalOffset += Minimum(angleWidth, angleHeight) / 2;
+          verticalOffset = GetL(clipData) * UnitScale;
           rotation = -90;
           break;
       }
@@ -89,8 +89,8 @@ namespace EC3.Draw
 
       // The label sits half the main beam height plus 40 above the anchor, which places it just
       // over the main profile.
-      BraveRex.OldControls.Marks mainLabel = new BraveRex.OldControls.Marks(new Point(secondaryOrigin.X, secondaryOrigin.Y - ijx(ijw(clipData)) * UnitScale / 2 - 40), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14934));
-      inq(mainLabel, canvas);
+      BraveRex.OldControls.Marks mainLabel = new BraveRex.OldControls.Marks(new Point(secondaryOrigin.X, secondaryOrigin.Y - GetSectionHeight(GetBeamMain(clipData)) * UnitScale / 2 - 40), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14934));
+      DrawMark(mainLabel, canvas);
 
       // With no section selected the main profile is skipped, but the label above is still drawn.
       if (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetBeam1Section(clipData)).Selected != null)
@@ -108,14 +108,14 @@ namespace EC3.Draw
         DrawProfile(profile3, canvas);
       }
 
-      if (ika(clipData) == EC3.Data.ClipAngelPlateType.ToStiffener)
+      if (GetToClipAngelPlate(clipData) == EC3.Data.ClipAngelPlateType.ToStiffener)
       {
-        // The stiffener is centred on the secondary height less its own iki size. It is lowered by
-        // the main flange thickness and moved right by half its ild size, off the right web face.
-        secondaryOrigin = new Point(secondOrigin.X + secondWeb / 2, secondOrigin.Y - (secondHeight - iki(ikh(clipData)) * UnitScale) / 2);
+        // The stiffener is centred on the secondary height less its own GetPlateHeight size. It is lowered by
+        // the main flange thickness and moved right by half its GetPlateThickness size, off the right web face.
+        secondaryOrigin = new Point(secondOrigin.X + secondWeb / 2, secondOrigin.Y - (secondHeight - GetPlateHeight(GetStiffener(clipData)) * UnitScale) / 2);
         secondaryOrigin.Y += mainFlange;
-        secondaryOrigin.X += ild(clipData.Stiffener) * UnitScale / 2;
-        plate1 = new Plate(secondaryOrigin, iki(ikh(clipData)) * UnitScale, ikg(ikh(clipData)) * UnitScale, ild(clipData.Stiffener) * UnitScale, Plate.PlateType.Rectangle);
+        secondaryOrigin.X += GetPlateThickness(clipData.Stiffener) * UnitScale / 2;
+        plate1 = new Plate(secondaryOrigin, GetPlateHeight(GetStiffener(clipData)) * UnitScale, GetPlateWidth(GetStiffener(clipData)) * UnitScale, GetPlateThickness(clipData.Stiffener) * UnitScale, Plate.PlateType.Rectangle);
         SetPlateView(plate1, Plate.ViewType.Left);
         SetPlateStrokeColor(plate1, brush);
         SetPlateSensitive(plate1, false);
@@ -132,11 +132,11 @@ namespace EC3.Draw
         profile4.StrokeColor = brush;
         SetProfileStrokeThickness(profile4, sideScale);
         SetProfileStrokeThickness(profile4, frontScale);
-        SetProfileFillColor(profile4, imx());
+        SetProfileFillColor(profile4, GetGrayBrush());
         DrawProfile(profile4, canvas);
       }
 
-      EC3.Data.ClipAngelPlateType plateType = ika(clipData);
+      EC3.Data.ClipAngelPlateType plateType = GetToClipAngelPlate(clipData);
       switch (plateType)
       {
         case EC3.Data.ClipAngelPlateType.ToClipAngel:
@@ -145,16 +145,16 @@ namespace EC3.Draw
           if (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetClipSection(clipData)).Selected != null)
           {
             profile5 = new Profile(rightPoint, ((BraveRex.Data.Selector<BraveRex.Data.Section>)GetClipSection(clipData)).Selected.Type, angleHeight, angleWidth, angleWeb, angleFlange);
-            SetProfileLength(profile5, ikk(clipData) * UnitScale);
+            SetProfileLength(profile5, GetL(clipData) * UnitScale);
             SetProfileStrokeColor(profile5, brush);
             SetProfileStrokeThickness(profile5, sideScale);
             profile6 = new Profile(leftPoint, GetSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetClipSection(clipData)).Selected), angleHeight, angleWidth, angleWeb, angleFlange);
-            SetProfileLength(profile6, ikk(clipData) * UnitScale);
+            SetProfileLength(profile6, GetL(clipData) * UnitScale);
             SetProfileStrokeColor(profile6, brush);
             SetProfileStrokeThickness(profile6, sideScale);
             // The angles show their top view unless the long leg is on the main beam, in which
             // case both show their side view.
-            if (ikp(clipData) != EC3.Data.LongLeg.ToMain)
+            if (GetLongLegTo(clipData) != EC3.Data.LongLeg.ToMain)
             {
               profile5.View = Profile.ViewType.Top;
               SetProfileView(profile6, Profile.ViewType.Top);
@@ -172,9 +172,9 @@ namespace EC3.Draw
             SetProfileRotationAngle(profile6, rotation * -1);
             SetProfileStrokeThickness(profile5, frontScale);
             SetProfileEndGaped(profile5, false);
-            // Only the right angle depends on iky. The left angle is always drawn once this block
+            // Only the right angle depends on GetTwoSideClip. The left angle is always drawn once this block
             // is reached.
-            if (iky(clipData))
+            if (GetTwoSideClip(clipData))
               DrawProfile(profile5, canvas);
             SetProfileStrokeThickness(profile6, frontScale);
             SetProfileEndGaped(profile6, false);
@@ -185,7 +185,7 @@ namespace EC3.Draw
           // leg size, undoing the outward shift made earlier.
           Point rightOutline = new Point(rightPoint.X, rightPoint.Y);
           Point leftOutline = new Point(leftPoint.X, leftPoint.Y);
-          EC3.Data.LongLeg outlineLeg = ikp(clipData);
+          EC3.Data.LongLeg outlineLeg = GetLongLegTo(clipData);
           switch (outlineLeg)
           {
             // This branch sets lowerOffset, which the ToSecond case left at 0 above. Without it
@@ -193,7 +193,7 @@ namespace EC3.Draw
             case EC3.Data.LongLeg.ToSecond:
               rightOutline.X -= Math.Min(angleWidth, angleHeight) / 2;
               leftOutline.X += Math.Min(angleWidth, angleHeight) / 2;
-              lowerOffset = ikk(clipData) * UnitScale;
+              lowerOffset = GetL(clipData) * UnitScale;
               rightOutline.Y -= verticalOffset;
               break;
             // In the same way, verticalOffset is set here because the ToMain case above left it at
@@ -201,13 +201,13 @@ namespace EC3.Draw
             case EC3.Data.LongLeg.ToMain:
               rightOutline.X -= AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(angleWidth, angleHeight) / 2;
               leftOutline.X += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(angleWidth, angleHeight) / 2;
-              verticalOffset = ikk(clipData) * UnitScale;
+              verticalOffset = GetL(clipData) * UnitScale;
               leftOutline.Y -= lowerOffset;
               break;
             default:
-              rightOutline.X -= ima(angleWidth, angleHeight) / 2;
+              rightOutline.X -= Minimum(angleWidth, angleHeight) / 2;
               rightOutline.Y -= verticalOffset;
-              leftOutline.X += ima(angleWidth, angleHeight) / 2;
+              leftOutline.X += Minimum(angleWidth, angleHeight) / 2;
               leftOutline.Y -= lowerOffset;
               break;
           }
@@ -236,23 +236,23 @@ namespace EC3.Draw
           break;
 
         case EC3.Data.ClipAngelPlateType.ToPlate:
-          // The first plate sits on the left web face, moved out by half its ild size and lowered
-          // by the ilk gap. The matching plate on the right face is added only when iky is true.
-          secondaryOrigin = new Point(secondOrigin.X - secondWeb / 2, secondOrigin.Y - (secondHeight - iki(ikf(clipData)) * UnitScale) / 2);
+          // The first plate sits on the left web face, moved out by half its GetPlateThickness size and lowered
+          // by the ilk gap. The matching plate on the right face is added only when GetTwoSideClip is true.
+          secondaryOrigin = new Point(secondOrigin.X - secondWeb / 2, secondOrigin.Y - (secondHeight - GetPlateHeight(GetPlate1(clipData)) * UnitScale) / 2);
           secondaryOrigin.Y += GetDu(clipData) * UnitScale;
-          secondaryOrigin.X -= ild(ikf(clipData)) * UnitScale / 2;
-          plate2 = new Plate(secondaryOrigin, iki(ikf(clipData)) * UnitScale, ikg(ikf(clipData)) * UnitScale, ild(ikf(clipData)) * UnitScale, Plate.PlateType.Rectangle);
+          secondaryOrigin.X -= GetPlateThickness(GetPlate1(clipData)) * UnitScale / 2;
+          plate2 = new Plate(secondaryOrigin, GetPlateHeight(GetPlate1(clipData)) * UnitScale, GetPlateWidth(GetPlate1(clipData)) * UnitScale, GetPlateThickness(GetPlate1(clipData)) * UnitScale, Plate.PlateType.Rectangle);
           SetPlateView(plate2, Plate.ViewType.Left);
           SetPlateStrokeColor(plate2, brush);
           SetPlateSensitive(plate2, false);
           plate2.StrockeThickness = frontScale;
           DrawPlate(plate2, canvas);
-          if (iky(clipData))
+          if (GetTwoSideClip(clipData))
           {
-            secondaryOrigin = new Point(secondOrigin.X + secondWeb / 2, secondOrigin.Y - (secondHeight - iki(ikf(clipData)) * UnitScale) / 2);
+            secondaryOrigin = new Point(secondOrigin.X + secondWeb / 2, secondOrigin.Y - (secondHeight - GetPlateHeight(GetPlate1(clipData)) * UnitScale) / 2);
             secondaryOrigin.Y += GetDu(clipData) * UnitScale;
-            secondaryOrigin.X += ((EC3.Data.PlateData)ikf(clipData)).Thickness * UnitScale / 2;
-            plate3 = new Plate(secondaryOrigin, iki(ikf(clipData)) * UnitScale, ikg(ikf(clipData)) * UnitScale, ild(ikf(clipData)) * UnitScale, Plate.PlateType.Rectangle);
+            secondaryOrigin.X += ((EC3.Data.PlateData)GetPlate1(clipData)).Thickness * UnitScale / 2;
+            plate3 = new Plate(secondaryOrigin, GetPlateHeight(GetPlate1(clipData)) * UnitScale, GetPlateWidth(GetPlate1(clipData)) * UnitScale, GetPlateThickness(GetPlate1(clipData)) * UnitScale, Plate.PlateType.Rectangle);
             SetPlateView(plate3, Plate.ViewType.Left);
             SetPlateStrokeColor(plate3, brush);
             SetPlateSensitive(plate3, false);
@@ -265,53 +265,53 @@ namespace EC3.Draw
       // This dimension runs 70 beyond the right edge of the secondary beam. It spans from the
       // inside face of the top flange, which is half of (height - 2 * flange), up to 40 above the
       // beam top.
-      Point dimStart = new Point(boltOrigin.X + secondWidth / 2 + 70, secondOrigin.Y - (ijx(ijy(clipData)) - 2 * ((EC3.Data.ProfileData)ijy(clipData)).FlangeThickness) * UnitScale / 2);
-      Point dimEnd = new Point(boltOrigin.X + secondWidth / 2 + 70, secondOrigin.Y - ijx(ijy(clipData)) * UnitScale / 2 - 40);
+      Point dimStart = new Point(boltOrigin.X + secondWidth / 2 + 70, secondOrigin.Y - (GetSectionHeight(GetBeamSecond(clipData)) - 2 * ((EC3.Data.ProfileData)GetBeamSecond(clipData)).FlangeThickness) * UnitScale / 2);
+      Point dimEnd = new Point(boltOrigin.X + secondWidth / 2 + 70, secondOrigin.Y - GetSectionHeight(GetBeamSecond(clipData)) * UnitScale / 2 - 40);
       // This label is tied to cmbSectionMainBeam, although the dimension measures the secondary
       // beam.
       BraveRex.OldControls.Marks secondDimension = new BraveRex.OldControls.Marks(dimStart, dimEnd, (string)GetMainBeamResource());
-      inp(secondDimension, EC3.App.BBClipGeometryPage.cmbSectionMainBeam);
-      inq(secondDimension, canvas);
+      SetMarkTextBoxControl(secondDimension, EC3.App.BBClipGeometryPage.cmbSectionMainBeam);
+      DrawMark(secondDimension, canvas);
 
       double dimOffset;
       string dimText;
-      EC3.Data.ClipAngelPlateType dimPlateType = ika(clipData);
+      EC3.Data.ClipAngelPlateType dimPlateType = GetToClipAngelPlate(clipData);
       switch (dimPlateType)
       {
         case EC3.Data.ClipAngelPlateType.ToPlate:
-          dimOffset = ((EC3.Data.PlateData)ikf(clipData)).Thickness;
+          dimOffset = ((EC3.Data.PlateData)GetPlate1(clipData)).Thickness;
           dimText = (string)GetToPlateResource();
           // The dimension is set left of the web by 0.8 of the plate thickness after scaling. It
           // starts at the flange inside face, lowered by the ilk gap.
-          dimStart = new Point(boltOrigin.X - dimOffset * UnitScale * 0.8 - ikt(ijy(clipData)) * UnitScale / 2, secondOrigin.Y - (ijx(ijy(clipData)) - 2 * GetFlangeThickness(ijy(clipData))) * UnitScale / 2 + GetDu(clipData) * UnitScale);
+          dimStart = new Point(boltOrigin.X - dimOffset * UnitScale * 0.8 - GetSectionWebThickness(GetBeamSecond(clipData)) * UnitScale / 2, secondOrigin.Y - (GetSectionHeight(GetBeamSecond(clipData)) - 2 * GetFlangeThickness(GetBeamSecond(clipData))) * UnitScale / 2 + GetDu(clipData) * UnitScale);
           // The end point's X differs from the start by 1, so the two ends are never at exactly
           // the same X.
-          dimEnd = new Point(dimStart.X - 1, secondOrigin.Y - ijx(ijy(clipData)) * UnitScale / 2 - 40);
+          dimEnd = new Point(dimStart.X - 1, secondOrigin.Y - GetSectionHeight(GetBeamSecond(clipData)) * UnitScale / 2 - 40);
           break;
         case EC3.Data.ClipAngelPlateType.ToClipAngel:
-          // The clip angle's ijx value is used unless the long leg goes to the secondary beam, in
-          // which case the ijz value of ikb is used.
+          // The clip angle's GetSectionHeight value is used unless the long leg goes to the secondary beam, in
+          // which case the GetSectionWidth value of GetClipAngle is used.
           if (clipData.LongLegTo != EC3.Data.LongLeg.ToSecond)
-            dimOffset = ijx(clipData.ClipAngle);
+            dimOffset = GetSectionHeight(clipData.ClipAngle);
           else
-            dimOffset = ijz(ikb(clipData));
+            dimOffset = GetSectionWidth(GetClipAngle(clipData));
           dimText = (string)GetToClipAngleResource();
-          dimStart = new Point(boltOrigin.X - dimOffset * UnitScale * 0.8 - ikt(ijy(clipData)) * UnitScale / 2, secondOrigin.Y - (ijx(ijy(clipData)) - 2 * GetFlangeThickness(ijy(clipData))) * UnitScale / 2 + GetDu(clipData) * UnitScale);
-          dimEnd = new Point(dimStart.X - 1, secondOrigin.Y - ijx(clipData.BeamSecond) * UnitScale / 2 - 40);
+          dimStart = new Point(boltOrigin.X - dimOffset * UnitScale * 0.8 - GetSectionWebThickness(GetBeamSecond(clipData)) * UnitScale / 2, secondOrigin.Y - (GetSectionHeight(GetBeamSecond(clipData)) - 2 * GetFlangeThickness(GetBeamSecond(clipData))) * UnitScale / 2 + GetDu(clipData) * UnitScale);
+          dimEnd = new Point(dimStart.X - 1, secondOrigin.Y - GetSectionHeight(clipData.BeamSecond) * UnitScale / 2 - 40);
           break;
         // The remaining layout places this dimension to the right of the web instead of the left,
         // with the same 0.8 scaling and a +1 end offset.
         default:
-          dimOffset = ild(ikh(clipData));
+          dimOffset = GetPlateThickness(GetStiffener(clipData));
           dimText = (string)GetToStiffenerResource();
-          dimStart = new Point(boltOrigin.X + dimOffset * UnitScale * 0.8 + ((EC3.Data.ProfileData)ijy(clipData)).WebThickness * UnitScale / 2, secondOrigin.Y - (ijx(ijy(clipData)) - 2 * GetFlangeThickness(ijy(clipData))) * UnitScale / 2 + GetDu(clipData) * UnitScale);
-          dimEnd = new Point(dimStart.X + 1, secondOrigin.Y - ijx(clipData.BeamSecond) * UnitScale / 2 - 40);
+          dimStart = new Point(boltOrigin.X + dimOffset * UnitScale * 0.8 + ((EC3.Data.ProfileData)GetBeamSecond(clipData)).WebThickness * UnitScale / 2, secondOrigin.Y - (GetSectionHeight(GetBeamSecond(clipData)) - 2 * GetFlangeThickness(GetBeamSecond(clipData))) * UnitScale / 2 + GetDu(clipData) * UnitScale);
+          dimEnd = new Point(dimStart.X + 1, secondOrigin.Y - GetSectionHeight(clipData.BeamSecond) * UnitScale / 2 - 40);
           break;
       }
 
       BraveRex.OldControls.Marks angleDimension = new BraveRex.OldControls.Marks(dimStart, dimEnd, dimText);
-      inp(angleDimension, EC3.App.BBClipGeometryPage.cmbSectionClipAngel);
-      inq(angleDimension, canvas);
+      SetMarkTextBoxControl(angleDimension, EC3.App.BBClipGeometryPage.cmbSectionClipAngel);
+      DrawMark(angleDimension, canvas);
     } 
   }
 }

@@ -68,8 +68,8 @@ namespace EC3.Draw
                 {
                     double labelX = origin.X + mainWidth / 2 + 100;
                     label2 = new BraveRex.OldControls.Marks(new Point(labelX, secondPoint.Y - (secondHeight - 2 * data.BeamSecond.FlangeThickness * k) / 2), new Point(labelX, secondPoint.Y - secondHeight / 2 - 40), (string)GetSecondaryBeamResource());
-                    inp(label2, EC3.App.BBClipGeometryPage.cmbSectionSecondaryBeam);
-                    inq(label2, canvas);
+                    SetMarkTextBoxControl(label2, EC3.App.BBClipGeometryPage.cmbSectionSecondaryBeam);
+                    DrawMark(label2, canvas);
                 }
                 PathFigure notch = CreateNotchFigure(mainPoint, canvas);
                 if (notch != null)
@@ -134,7 +134,7 @@ namespace EC3.Draw
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DrawGeometryView()
         {
-            ikd(ikc(frontCanvas));
+            ClearChildren(GetChildren(frontCanvas));
             DrawSideView(frontCanvas, true, Brushes.Black, 0, frontOffsetY, true);
             DrawSection(frontCanvas, Brushes.Black, 0, frontOffsetY);
             if (profile2 == null || points1.Count < 6)
@@ -145,15 +145,15 @@ namespace EC3.Draw
             Point anchor = clipData.ToClipAngelPlate == ClipAngelPlateType.ToClipAngel ? points4[0] : plate.PathPoints[1];
             double top = profile2.PathPoints[0].Y - 20;
             Point end = new Point(anchor.X + clipData.C * UnitScale, anchor.Y);
-            dimension1 = DrawGeometryDimension(anchor, end, new Point(anchor.X, top), (string)imp(), Dimension.DimmLocation.HorizontUp, null);
-            dimension2 = DrawGeometryDimension(end, points1[0], new Point(end.X, top), (string)imr(), Dimension.DimmLocation.HorizontUp, EC3.App.BBClipGeometryPage.txtau);
-            dimension3 = DrawGeometryDimension(new Point(end.X, points1[3].Y), points1[5], new Point(end.X, profile2.PathPoints[0].Y + profile2.Height + 20), (string)ims(), Dimension.DimmLocation.HorizontDown, EC3.App.BBClipGeometryPage.txtal);
-            dimension4 = DrawGeometryDimension(points1[0], points1[1], 30, (string)imt(), Dimension.DimmLocation.VerticalRight, EC3.App.BBClipGeometryPage.txtbu);
+            dimension1 = DrawGeometryDimension(anchor, end, new Point(anchor.X, top), (string)GetBBClipCText(), Dimension.DimmLocation.HorizontUp, null);
+            dimension2 = DrawGeometryDimension(end, points1[0], new Point(end.X, top), (string)GetBBClipAuText(), Dimension.DimmLocation.HorizontUp, EC3.App.BBClipGeometryPage.txtau);
+            dimension3 = DrawGeometryDimension(new Point(end.X, points1[3].Y), points1[5], new Point(end.X, profile2.PathPoints[0].Y + profile2.Height + 20), (string)GetBBClipAlText(), Dimension.DimmLocation.HorizontDown, EC3.App.BBClipGeometryPage.txtal);
+            dimension4 = DrawGeometryDimension(points1[0], points1[1], 30, (string)GetBBClipBuText(), Dimension.DimmLocation.VerticalRight, EC3.App.BBClipGeometryPage.txtbu);
             dimension5 = DrawGeometryDimension(points1[4], points1[5], 30, EC3.Properties.Resources.BBClip_bl, Dimension.DimmLocation.VerticalRight, EC3.App.BBClipGeometryPage.txtbl);
             if (clipData.ToClipAngelPlate != ClipAngelPlateType.ToClipAngel)
             {
                 double half = plate.Width / 2;
-                dimension6 = DrawGeometryDimension(new Point(plate.PathPoints[0].X - half, plate.PathPoints[0].Y), new Point(plate.PathPoints[0].X + half, plate.PathPoints[0].Y), new Point(plate.PathPoints[0].X - half, plate.PathPoints[0].Y), (string)imq(), Dimension.DimmLocation.HorizontUp, EC3.App.BBClipGeometryPage.txtap);
+                dimension6 = DrawGeometryDimension(new Point(plate.PathPoints[0].X - half, plate.PathPoints[0].Y), new Point(plate.PathPoints[0].X + half, plate.PathPoints[0].Y), new Point(plate.PathPoints[0].X - half, plate.PathPoints[0].Y), (string)GetAllApText(), Dimension.DimmLocation.HorizontUp, EC3.App.BBClipGeometryPage.txtap);
             }
         }
 
@@ -171,13 +171,13 @@ namespace EC3.Draw
 
         private Dimension DrawDimension(Dimension dimension, Control control)
         {
-            imc(dimension, frontScale);
-            imd(dimension, frontScale);
+            SetDimensionTextScale(dimension, frontScale);
+            SetDimensionStrokeThickness(dimension, frontScale);
             if (control != null)
             {
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dimension, control);
             }
-            inm(dimension, frontCanvas);
+            DrawDimensionOnCanvas(dimension, frontCanvas);
             return dimension;
         }
 
@@ -188,7 +188,7 @@ namespace EC3.Draw
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DrawConnectorsView()
         {
-            ikd(ikc(sideCanvas));
+            ClearChildren(GetChildren(sideCanvas));
             DrawSideView(sideCanvas, false, Brushes.Black, 0, sideOffsetY, false);
             DrawSection(sideCanvas, Brushes.Black, 0, sideOffsetY);
             Plate plate = clipData.ToClipAngelPlate == ClipAngelPlateType.ToPlate ? plate5 : plate4;
@@ -198,8 +198,8 @@ namespace EC3.Draw
             }
             Point upper = clipData.ToClipAngelPlate == ClipAngelPlateType.ToClipAngel ? points4[0] : plate.PathPoints[1];
             Point lower = clipData.ToClipAngelPlate == ClipAngelPlateType.ToClipAngel ? points4[2] : plate.PathPoints[3];
-            DrawBoltGroup(sideCanvas, clipData.BoltSecond, new Point(lower.X - ikq(clipData.BoltSecond) * UnitScale, upper.Y + ikm(clipData.BoltSecond) * UnitScale), -1);
-            DrawBoltGroup(sideCanvas, clipData.BoltMain, new Point(boltOrigin.X - ikr(clipData.BoltMain) * UnitScale, upper.Y + ikm(clipData.BoltMain) * UnitScale), 1);
+            DrawBoltGroup(sideCanvas, clipData.BoltSecond, new Point(lower.X - GetBoltDistanceSide(clipData.BoltSecond) * UnitScale, upper.Y + GetBoltDistanceUpper(clipData.BoltSecond) * UnitScale), -1);
+            DrawBoltGroup(sideCanvas, clipData.BoltMain, new Point(boltOrigin.X - GetBoltDistanceSideRight(clipData.BoltMain) * UnitScale, upper.Y + GetBoltDistanceUpper(clipData.BoltMain) * UnitScale), 1);
         }
 
         private void DrawBoltGroup(Canvas canvas, BoltData bolts, Point firstBolt, int side)
@@ -217,9 +217,9 @@ namespace EC3.Draw
                 columns.Add(space * UnitScale);
                 width += space * UnitScale;
             }
-            Boltmap boltmap = new Boltmap(new Point(firstBolt.X + side * width / 2, firstBolt.Y + height / 2), Boltmap.BoltmapType.IrregularMap, rows, columns, ikw(bolts) * UnitScale);
-            imh(boltmap, frontScale);
-            inn(boltmap, canvas);
+            Boltmap boltmap = new Boltmap(new Point(firstBolt.X + side * width / 2, firstBolt.Y + height / 2), Boltmap.BoltmapType.IrregularMap, rows, columns, GetBoltDiameter(bolts) * UnitScale);
+            SetBoltmapStrokeThickness(boltmap, frontScale);
+            DrawBoltmap(boltmap, canvas);
         }
     }
 }

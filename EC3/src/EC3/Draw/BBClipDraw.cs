@@ -193,9 +193,9 @@ namespace EC3.Draw
             this.DrawGeometryView();
             this.DrawConnectorsView();
             this.DrawForcesView();
-            ijv(this.frontCanvas);
-            ijv(this.sideCanvas);
-            ijv(this.topCanvas);
+            RefreshCanvas(this.frontCanvas);
+            RefreshCanvas(this.sideCanvas);
+            RefreshCanvas(this.topCanvas);
         }
         
         private void CalculateLayout()
@@ -212,7 +212,7 @@ namespace EC3.Draw
             height = 0;
             // Data dimensions are multiplied by 1000 before they are compared with the fixed pixel
             // margins below. A height change in the data therefore moves every view.
-            height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((ijx(ijw(this.clipData)) * UnitScale), (ijx(ijy(this.clipData)) * UnitScale));
+            height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((GetSectionHeight(GetBeamMain(this.clipData)) * UnitScale), (GetSectionHeight(GetBeamSecond(this.clipData)) * UnitScale));
             // This adds a fixed 200 around the larger content so dimensions and labels have room.
             height += 200;
             this.drawingHeight = height;
@@ -224,27 +224,27 @@ namespace EC3.Draw
             boltOffset = 0;
             // This is half the first member's scaled width plus a 25 margin. It becomes the
             // horizontal origin, so the first member starts 25 in from the left.
-            this.clipHalfWidth = (((ijz(ijw(this.clipData)) * UnitScale) 
+            this.clipHalfWidth = (((GetSectionWidth(GetBeamMain(this.clipData)) * UnitScale) 
                         / 2) 
                         + 25);
             // Width is built up as a margin of 50, a term from the third data item's dimensions,
             // both member widths, and a fixed 410 for annotation space.
             width += (50 
-                        + (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ijx(ikb(this.clipData)), ijz(ikb(this.clipData))) 
+                        + (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetSectionHeight(GetClipAngle(this.clipData)), GetSectionWidth(GetClipAngle(this.clipData))) 
                         * UnitScale));
-            width += (ijz(ijw(this.clipData)) * UnitScale);
-            width += (ijz(ijy(this.clipData)) * UnitScale);
+            width += (GetSectionWidth(GetBeamMain(this.clipData)) * UnitScale);
+            width += (GetSectionWidth(GetBeamSecond(this.clipData)) * UnitScale);
             width += 410;
             this.drawingWidth = width;
-            imb(this.frontCanvas, this.drawingWidth);
-            imb(this.sideCanvas, this.drawingWidth);
-            imb(this.topCanvas, this.drawingWidth);
+            SetWidth(this.frontCanvas, this.drawingWidth);
+            SetWidth(this.sideCanvas, this.drawingWidth);
+            SetWidth(this.topCanvas, this.drawingWidth);
             this.offsetX = this.clipHalfWidth;
             // The bolt origin is measured back from the right edge: the full width, less half the
             // second member's width, less 160. For example, a width of 1500 and a member width of
             // 200 place it at 1500 - 100 - 160 = 1240.
             boltOffset += (this.drawingWidth 
-                        - (((ijz(ijy(this.clipData)) * UnitScale) 
+                        - (((GetSectionWidth(GetBeamSecond(this.clipData)) * UnitScale) 
                         / 2) 
                         + 160));
             // Both origins sit at half the drawing height, so content is centred vertically before
@@ -264,9 +264,9 @@ namespace EC3.Draw
             // never carried over.
             this.frontOffsetY = 0;
             this.topOffsetY = 0;
-            this.profileHeight = (((EC3.Data.ProfileData)(ijw(this.clipData))).Height 
+            this.profileHeight = (((EC3.Data.ProfileData)(GetBeamMain(this.clipData))).Height 
                         * UnitScale);
-            this.boltSpan = (ijx(ijy(this.clipData)) * UnitScale);
+            this.boltSpan = (GetSectionHeight(GetBeamSecond(this.clipData)) * UnitScale);
             // When the bolt span is taller than the profile, the front and top views are shifted
             // by half the difference so both fit. For example, a profile of 300 and a span of 400
             // give an offset of -50. Otherwise both offsets stay 0.

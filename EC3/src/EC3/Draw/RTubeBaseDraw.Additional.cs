@@ -29,8 +29,8 @@ namespace EC3.Draw
             Point center = new Point(origin.X, origin.Y);
             // Column profile height and width, in model units, turned into canvas units by the
             // drawing scale.
-            double height = gqj(gqi(data)) * scale;
-            double width = GetProfileDataWidth(gqi(data)) * scale;
+            double height = GetSectionHeight(GetColumn(data)) * scale;
+            double width = GetProfileDataWidth(GetColumn(data)) * scale;
             // The outline grows by the value from gsd on each side, so it is added twice to each
             // dimension. Example: a 300 by 150 profile with 10 at scale 0.5 gives 160 by 85.
             height += GetWeldThickWeb(data) * 2 * scale;
@@ -47,14 +47,14 @@ namespace EC3.Draw
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weld, new Thickness(center.X - width / 2, center.Y - height / 2, 0, 0));
             // The stroke thickness is the same gsd value at the same scale, so the drawn line
             // width matches the amount the outline grew on each side.
-            gsn(weld, GetWeldThickWeb(data) * scale);
-            gtf(weld, gou());
+            SetShapeStrokeThickness(weld, GetWeldThickWeb(data) * scale);
+            SetShapeStroke(weld, GetBlackBrush());
             // The shape is tagged as a weld so code reading the canvas children can find it by its
             // tag.
-            gtd(weld, BraveRex.OldControls.ShapeNames.Weld);
+            SetTag(weld, BraveRex.OldControls.ShapeNames.Weld);
             // Adds the outline as a new child and leaves the existing children in place. Each call
             // adds one more rectangle.
-            gte(gqp(canvas), weld);
+            AddChild(GetChildren(canvas), weld);
         }
         /// <summary>
         /// Makes a black front-view free-shape plate. Its insertion point is the first of the given
@@ -81,14 +81,14 @@ namespace EC3.Draw
         /// <summary>
         /// Always returns true.
         /// </summary>
-        internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+        internal static bool AlwaysTrue()
         {
             return true;
         }
         /// <summary>
         /// Always returns false.
         /// </summary>
-        internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+        internal static bool AlwaysFalse()
         {
             return false;
         }
@@ -101,11 +101,11 @@ namespace EC3.Draw
         {
             return ((ColBaseParentData)target).WedgeSection;
         }
-        internal static int gpt(object target)
+        internal static int GetSelectedSectionType(object target)
         {
             return ((BraveRex.Data.Section)target).Type;
         }
-        internal static object gpu(object target)
+        internal static object GetSelectedSectionH(object target)
         {
             return ((BraveRex.Data.Section)target).H;
         }
@@ -113,23 +113,23 @@ namespace EC3.Draw
         /// This is a cast from DataCell to double, so a DataCell's conversion to double sets the
         /// result.
         /// </summary>
-        internal static double gpv(object target)
+        internal static double ToDouble(object target)
         {
             return (double)(BraveRex.Data.DataCell)target;
         }
-        internal static double gpw(object target)
+        internal static double GetWedgeLength(object target)
         {
             return ((ColBaseParentData)target).WedgeLength;
         }
-        internal static bool gpx(object target)
+        internal static bool GetIsWedgePresent(object target)
         {
             return ((ColBaseParentData)target).IsWedgePresent;
         }
-        internal static object gpy(object target)
+        internal static object GetAnchorBolts(object target)
         {
             return ((ColBaseParentData)target).AnchorBolts;
         }
-        internal static double gpz(object target)
+        internal static double GetAnchorBoltHeight(object target)
         {
             return ((AnchorBoltData)target).Height;
         }
@@ -140,23 +140,23 @@ namespace EC3.Draw
         {
             return Math.Max(first, second);
         }
-        internal static object gqa(object target)
+        internal static object GetWebStiffeners(object target)
         {
             return ((ColBaseParentData)target).WebStiffeners;
         }
-        internal static double gqb(object target)
+        internal static double GetStiffenerHeight(object target)
         {
             return ((StiffenerData)target).Height;
         }
-        internal static double gqc(object target)
+        internal static double GetPlateThickness(object target)
         {
             return ((PlateData)target).Thickness;
         }
-        internal static object gqd(object target)
+        internal static object GetEndPlate(object target)
         {
             return ((ColBaseParentData)target).EndPlate;
         }
-        internal static double gqe(object target)
+        internal static double GetPlateHeight(object target)
         {
             return ((PlateData)target).Height;
         }
@@ -168,46 +168,46 @@ namespace EC3.Draw
         {
             ((FrameworkElement)target).Height = value;
         }
-        internal static double gqf(object target)
+        internal static double GetBoxThickness(object target)
         {
             return ((BoxData)target).Thickness;
         }
-        internal static object gqg(object target)
+        internal static object GetFoundPlate(object target)
         {
             return ((ColBaseParentData)target).FoundPlate;
         }
-        internal static double gqh(object target)
+        internal static double GetBoxHeight(object target)
         {
             return ((BoxData)target).Height;
         }
-        internal static object gqi(object target)
+        internal static object GetColumn(object target)
         {
             return ((ColBaseParentData)target).Column;
         }
-        internal static double gqj(object target)
+        internal static double GetSectionHeight(object target)
         {
             return ((ProfileData)target).Height;
         }
-        internal static object gqk(object target)
+        internal static object GetWedge(object target)
         {
             return ((ColBaseParentData)target).Wedge;
         }
-        internal static double gql(object target)
+        internal static double GetPlateWidth(object target)
         {
             return ((PlateData)target).Width;
         }
         /// <summary>
         /// Sets Width, with the same WPF limits as Height.
         /// </summary>
-        internal static void gsf(object target, double value)
+        internal static void SetWidth(object target, double value)
         {
             ((FrameworkElement)target).Width = value;
         }
-        internal static double gqm(object target)
+        internal static double GetBoxWidth(object target)
         {
             return ((BoxData)target).Width;
         }
-        internal static double gqn(object target)
+        internal static double GetHeight(object target)
         {
             return ((FrameworkElement)target).Height;
         }
@@ -219,7 +219,7 @@ namespace EC3.Draw
         {
             return Math.Round(value, digits);
         }
-        internal static double gqo(object target)
+        internal static double GetWidth(object target)
         {
             return ((FrameworkElement)target).Width;
         }
@@ -227,21 +227,21 @@ namespace EC3.Draw
         /// Gives back the panel's live children collection, so adding to or clearing it changes
         /// what the panel shows.
         /// </summary>
-        internal static object gqp(object target)
+        internal static object GetChildren(object target)
         {
             return ((Panel)target).Children;
         }
         /// <summary>
         /// Takes every child off the canvas, including weld outlines added earlier.
         /// </summary>
-        internal static void gqq(object target)
+        internal static void ClearChildren(object target)
         {
             ((UIElementCollection)target).Clear();
         }
         /// <summary>
         /// The shared frozen black brush from Brushes, and the same instance on each call.
         /// </summary>
-        internal static object gou()
+        internal static object GetBlackBrush()
         {
             return Brushes.Black;
         }
@@ -259,49 +259,49 @@ namespace EC3.Draw
         }
         /// <summary>
         /// EndPlate2 and EndPlate1 are read as plain doubles, unlike the EndPlate object given by
-        /// gqd.
+        /// GetEndPlate.
         /// </summary>
-        internal static double gqr(object target)
+        internal static double GetEndPlate2(object target)
         {
             return ((ColBaseParentData)target).EndPlate2;
         }
-        internal static double gqs(object target)
+        internal static double GetEndPlate1(object target)
         {
             return ((ColBaseParentData)target).EndPlate1;
         }
-        internal static void gsg(object target, double value)
+        internal static void SetDimensionOffsetFromOrigin(object target, double value)
         {
             ((Dimension)target).OffsetFromOrigin = value;
         }
-        internal static void gta(object target, object control)
+        internal static void SetDimensionTextBoxControl(object target, object control)
         {
             ((Dimension)target).TextBoxControl = (Control)control;
         }
-        internal static void gsh(object target, double value)
+        internal static void SetDimensionTextScale(object target, double value)
         {
             ((Dimension)target).TextScale = value;
         }
-        internal static object gov()
+        internal static object GetColBaseEp1Text()
         {
             return EC3.Properties.Resources.ColBase_ep1;
         }
-        internal static object gow()
+        internal static object GetAllWpText()
         {
             return EC3.Properties.Resources.All_wp;
         }
-        internal static object gox()
+        internal static object GetAllHpText()
         {
             return EC3.Properties.Resources.All_hp;
         }
-        internal static double gqt(object target)
+        internal static double GetDrawnPlateHeight(object target)
         {
             return ((Plate)target).Height;
         }
-        internal static double gqu(object target)
+        internal static double GetPlateThick(object target)
         {
             return ((Plate)target).Thick;
         }
-        internal static object goy()
+        internal static object GetAllTText()
         {
             return EC3.Properties.Resources.All_t;
         }
@@ -309,7 +309,7 @@ namespace EC3.Draw
         /// Reads InsertPoint from a RTubeBaseDraw, so the argument must be
         /// an instance of this class.
         /// </summary>
-        internal static Point gqv(object target)
+        internal static Point GetRTubeBaseDrawInsertPoint(object target)
         {
             return ((RTubeBaseDraw)target).InsertPoint;
         }
@@ -317,18 +317,18 @@ namespace EC3.Draw
         {
             ((Dimension)target).ScaleTransOrigin = value;
         }
-        internal static void gsi(object target, double value)
+        internal static void SetDimensionStrokeThickness(object target, double value)
         {
             ((Dimension)target).StrockeThickness = value;
         }
-        internal static void gtb(object target, object canvas)
+        internal static void DrawDimension(object target, object canvas)
         {
             ((Dimension)target).Draw((Canvas)canvas);
         }
         /// <summary>
         /// The shared frozen gray brush from Brushes.
         /// </summary>
-        internal static object goz()
+        internal static object GetGrayBrush()
         {
             return Brushes.Gray;
         }
@@ -355,67 +355,67 @@ namespace EC3.Draw
         {
             ((Plate)target).View = value;
         }
-        internal static void gsj(object target, double value)
+        internal static void SetProfileLength(object target, double value)
         {
             ((Profile)target).Length = value;
         }
-        internal static void gtc(object target, object brush)
+        internal static void SetProfileStrokeColor(object target, object brush)
         {
             ((Profile)target).StrokeColor = (SolidColorBrush)brush;
         }
-        internal static double gqw(object target)
+        internal static double GetStiffenerCutL1(object target)
         {
             return ((StiffenerCutData)target).L1;
         }
-        internal static object gpa()
+        internal static object GetColBaseL1Text()
         {
             return EC3.Properties.Resources.ColBase_l1;
         }
-        internal static double gqx(object target)
+        internal static double GetStiffenerCutEs(object target)
         {
             return ((StiffenerCutData)target).Es;
         }
-        internal static object gpb()
+        internal static object GetColBaseEsText()
         {
             return EC3.Properties.Resources.ColBase_es;
         }
-        internal static double gqy(object target)
+        internal static double GetStiffenerCutH1(object target)
         {
             return ((StiffenerCutData)target).H1;
         }
-        internal static object gpc()
+        internal static object GetColBaseH1Text()
         {
             return EC3.Properties.Resources.ColBase_h1;
         }
-        internal static object gpd()
+        internal static object GetColBaseHText()
         {
             return EC3.Properties.Resources.ColBase_h;
         }
-        internal static bool gqz(object target)
+        internal static bool GetStiffenerIsPresent(object target)
         {
             return ((StiffenerData)target).IsPresent;
         }
-        internal static void gsk(object target, double value)
+        internal static void SetLineX1(object target, double value)
         {
             ((Line)target).X1 = value;
         }
-        internal static void gsl(object target, double value)
+        internal static void SetLineY1(object target, double value)
         {
             ((Line)target).Y1 = value;
         }
-        internal static void gsm(object target, double value)
+        internal static void SetLineY2(object target, double value)
         {
             ((Line)target).Y2 = value;
         }
-        internal static double gra(object target)
+        internal static double GetWeldThickStiffVer(object target)
         {
             return ((ColBaseParentData)target).WeldThickStiffVer;
         }
-        internal static void gsn(object target, double value)
+        internal static void SetShapeStrokeThickness(object target, double value)
         {
             ((Shape)target).StrokeThickness = value;
         }
-        internal static void gtd(object target, object tag)
+        internal static void SetTag(object target, object tag)
         {
             ((FrameworkElement)target).Tag = tag;
         }
@@ -423,84 +423,84 @@ namespace EC3.Draw
         /// Returns the index the element was given in the collection. WPF throws if the element
         /// already has a parent, so one shape can't be added to two canvases.
         /// </summary>
-        internal static int gte(object target, object element)
+        internal static int AddChild(object target, object element)
         {
             return ((UIElementCollection)target).Add((UIElement)element);
         }
-        internal static void gso(object target, double value)
+        internal static void SetLineX2(object target, double value)
         {
             ((Line)target).X2 = value;
         }
         /// <summary>
         /// Any Brush is accepted here. The Profile and section wrappers take only SolidColorBrush.
         /// </summary>
-        internal static void gtf(object target, object brush)
+        internal static void SetShapeStroke(object target, object brush)
         {
             ((Shape)target).Stroke = (Brush)brush;
         }
-        internal static double grb(object target)
+        internal static double GetWeldThickStiffHor(object target)
         {
             return ((ColBaseParentData)target).WeldThickStiffHor;
         }
-        internal static Point grc(object target)
+        internal static Point GetProfileInsertionPoint(object target)
         {
             return ((Profile)target).InsertionPoint;
         }
-        internal static double grd(object target)
+        internal static double GetProfileHeight(object target)
         {
             return ((Profile)target).Height;
         }
-        internal static double gre(object target)
+        internal static double GetProfileWidth(object target)
         {
             return ((Profile)target).Width;
         }
-        internal static double grf(object target)
+        internal static double GetWeldThickWedge(object target)
         {
             return ((ColBaseParentData)target).WeldThickWedge;
         }
         /// <summary>
         /// Empties the list of lines itself. Shapes already added to a canvas stay there.
         /// </summary>
-        internal static void grg(object target)
+        internal static void ClearLines(object target)
         {
             ((List<Line>)target).Clear();
         }
-        internal static Point grh(object target)
+        internal static Point GetPlateInsertionPoint(object target)
         {
             return ((Plate)target).InsertionPoint;
         }
-        internal static double gri(object target)
+        internal static double GetBoltDistanceSide(object target)
         {
             return ((BoltData)target).DistanceSide;
         }
-        internal static double grj(object target)
+        internal static double GetBoltDistanceUpper(object target)
         {
             return ((BoltData)target).DistanceUpper;
         }
         /// <summary>
         /// Gives the count of the list. A null list throws instead of giving zero.
         /// </summary>
-        internal static int grk(object target)
+        internal static int GetListCount(object target)
         {
             return ((List<double>)target).Count;
         }
-        internal static double grl(object target)
+        internal static double GetBoltDiameter(object target)
         {
             return ((BoltData)target).Diameter;
         }
-        internal static void gtq(object target, Point value)
+        internal static void SetBoltmapScaleTransOrigin(object target, Point value)
         {
             ((Boltmap)target).ScaleTransOrigin = value;
         }
-        internal static void gsp(object target, double value)
+        internal static void SetBoltmapStrokeThickness(object target, double value)
         {
             ((Boltmap)target).StrockeThickness = value;
         }
-        internal static void gsq(object target, double value)
+        internal static void SetBoltmapBoltDiam(object target, double value)
         {
             ((Boltmap)target).BoltDiam = value;
         }
-        internal static double grm(object target)
+        internal static double GetAnchorBoltHeightEffective(object target)
         {
             return ((AnchorBoltData)target).HeightEffective;
         }
@@ -508,7 +508,7 @@ namespace EC3.Draw
         {
             ((Boltmap)target).View = value;
         }
-        internal static void gsr(object target, double value)
+        internal static void SetBoltmapAngle(object target, double value)
         {
             ((Boltmap)target).Angle = value;
         }
@@ -516,75 +516,75 @@ namespace EC3.Draw
         {
             ((Boltmap)target).BoltType1 = value;
         }
-        internal static void gtg(object target, object canvas)
+        internal static void DrawBoltmap(object target, object canvas)
         {
             ((Boltmap)target).Draw((Canvas)canvas);
         }
-        internal static object gpe()
+        internal static object GetColBaseD2Text()
         {
             return EC3.Properties.Resources.ColBase_d2;
         }
-        internal static Point grn(object target)
+        internal static Point GetDimensionEndPoint(object target)
         {
             return ((Dimension)target).EndPoint;
         }
-        internal static Point gro(object target)
+        internal static Point GetDimensionStartPoint(object target)
         {
             return ((Dimension)target).StartPoint;
         }
-        internal static object gpf()
+        internal static object GetAllAbc2Text()
         {
             return EC3.Properties.Resources.All_abc2;
         }
-        internal static object gpg()
+        internal static object GetColBaseD1Text()
         {
             return EC3.Properties.Resources.ColBase_d1;
         }
-        internal static object gph()
+        internal static object GetAllAbc1Text()
         {
             return EC3.Properties.Resources.All_abc1;
         }
-        internal static object gpi()
+        internal static object GetColBaseAsvText()
         {
             return EC3.Properties.Resources.ColBase_asv;
         }
         /// <summary>
-        /// The wrappers from here to gti pass their values on unchanged to members of
+        /// The wrappers from here to DrawMark pass their values on unchanged to members of
         /// BraveRex.OldControls.Marks.
         /// </summary>
-        internal static void gth(object target, object control)
+        internal static void SetMarkTextBoxControl(object target, object control)
         {
             ((BraveRex.OldControls.Marks)target).TextBoxControl = (Control)control;
         }
-        internal static object gpj()
+        internal static object GetColBaseAshText()
         {
             return EC3.Properties.Resources.ColBase_ash;
         }
-        internal static void gss(object target, double value)
+        internal static void SetMarkTextScale(object target, double value)
         {
             ((BraveRex.OldControls.Marks)target).TextScale = value;
         }
-        internal static void gtr(object target, Point value)
+        internal static void SetMarkScaleTransOrigin(object target, Point value)
         {
             ((BraveRex.OldControls.Marks)target).ScaleTransOrigin = value;
         }
-        internal static void gst(object target, double value)
+        internal static void SetMarkStrokeThickness(object target, double value)
         {
             ((BraveRex.OldControls.Marks)target).StrockeThickness = value;
         }
-        internal static void gti(object target, object canvas)
+        internal static void DrawMark(object target, object canvas)
         {
             ((BraveRex.OldControls.Marks)target).Draw((Canvas)canvas);
         }
-        internal static double grp(object target)
+        internal static double GetProfileTw(object target)
         {
             return ((Profile)target).tw;
         }
-        internal static object gpk()
+        internal static object GetAllAwText()
         {
             return EC3.Properties.Resources.All_aw;
         }
-        internal static double grq(object target)
+        internal static double GetTg(object target)
         {
             return ((ColBaseParentData)target).Tg;
         }

@@ -26,12 +26,12 @@ namespace EC3.Draw
         {
             double thickness = GetStiffenerThickness(baseData.WebStiffeners) * UnitFactor;
             double height = baseData.WebStiffeners.Height * UnitFactor;
-            double es = gqx(baseData.WebStiffeners) * UnitFactor;
+            double es = GetStiffenerCutEs(baseData.WebStiffeners) * UnitFactor;
             Point origin = sectionColumnProfile.PathPoints[0];
-            double width = gre(sectionColumnProfile);
-            double depth = grd(sectionColumnProfile);
+            double width = GetProfileWidth(sectionColumnProfile);
+            double depth = GetProfileHeight(sectionColumnProfile);
 
-            if (gqz(GetTrapezStiffeners(baseData)))
+            if (GetStiffenerIsPresent(GetTrapezStiffeners(baseData)))
             {
                 leftSideStiffener = DrawStiffenerPlate(new Point(origin.X - (width + thickness) / 2, origin.Y), height, baseData.EndPlate.Height * UnitFactor - 2 * es, thickness, 0, canvas);
                 rightSideStiffener = DrawStiffenerPlate(new Point(origin.X + (width + thickness) / 2, origin.Y), height, baseData.EndPlate.Height * UnitFactor - 2 * es, thickness, 0, canvas);
@@ -58,7 +58,7 @@ namespace EC3.Draw
                 DMLMBFLLODAJKKJLPOOKAFHNDNJAPDHEANJO = null;
             }
 
-            if (!gqz(baseData.WebStiffeners))
+            if (!GetStiffenerIsPresent(baseData.WebStiffeners))
                 return;
             // The diagonal runs along ep2 against ep1 from the tube's corner; its long edges lie
             // half a thickness either side of that line.

@@ -47,31 +47,31 @@ internal partial class RTubeEndplateDraw {
                 right.Y+this.profile1.Height*2);
         // The second operand reads WebStiffeners. The pieces are drawn when either check passes,
         // and otherwise the corner references are cleared.
-        if(this.endplateData.TrapezStiffeners.IsPresent||((StiffenerData)ipi(this.endplateData)).IsPresent) {
+        if(this.endplateData.TrapezStiffeners.IsPresent||((StiffenerData)GetWebStiffeners(this.endplateData)).IsPresent) {
             // Sign pair (1,1) means no mirroring. Each call gets its own field by ref so the
             // callee can store or replace the element it draws there.
             this.DrawStiffenerPlate(
-                    origin,1.0,1,1,(ProfileData)ipo(this.endplateData),
+                    origin,1.0,1,1,(ProfileData)GetColumnUp(this.endplateData),
                     ref this.plate1,
-                    canvas,(SolidColorBrush)ioo(),enabled);
+                    canvas,(SolidColorBrush)GetBlackBrush(),enabled);
             // X sign -1 mirrors the upper-right piece horizontally against the upper-left one.
             // Both upper pieces use ColumnUp.
             this.DrawStiffenerPlate(
-                    right,1.0,-1,1,(ProfileData)ipo(this.endplateData),
+                    right,1.0,-1,1,(ProfileData)GetColumnUp(this.endplateData),
                     ref this.plate2,
-                    canvas,(SolidColorBrush)ioo(),enabled);
+                    canvas,(SolidColorBrush)GetBlackBrush(),enabled);
             // Y sign -1 mirrors the lower pieces vertically. The lower row uses ColumnLow instead
             // of ColumnUp, so the two column sizes can differ.
             this.DrawStiffenerPlate(
-                    below,1.0,1,-1,(ProfileData)ipr(this.endplateData),
+                    below,1.0,1,-1,(ProfileData)GetColumnLow(this.endplateData),
                     ref this.plate3,
-                    canvas,(SolidColorBrush)ioo(),enabled);
+                    canvas,(SolidColorBrush)GetBlackBrush(),enabled);
             // Both signs negative give the point-mirrored lower-right piece. It stays consistent
             // with the other three only if the sign pairs keep this order.
             this.DrawStiffenerPlate(
-                    belowRight,1.0,-1,-1,(ProfileData)ipr(this.endplateData),
+                    belowRight,1.0,-1,-1,(ProfileData)GetColumnLow(this.endplateData),
                     ref this.plate4,
-                    canvas,(SolidColorBrush)ioo(),enabled);
+                    canvas,(SolidColorBrush)GetBlackBrush(),enabled);
         }
         else {
             // All four references are cleared together, so that code reading them later sees null
@@ -86,28 +86,28 @@ internal partial class RTubeEndplateDraw {
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL() {
         // This forwards to a static member of another type and has no logic of its own.
         PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();}
-    internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() {
+    internal static bool AlwaysTrue() {
         // This is a constant and ignores all state.
         return true;
     }
-    internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL() {
+    internal static bool AlwaysFalse() {
         // This is a constant and ignores all state.
         return false;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ipe(object b) {
+    internal static void RefreshCanvas(object b) {
         // The argument must be a Canvas. Any other type throws InvalidCastException before
         // UpdateCanvas runs.
         DrawManager.UpdateCanvas((Canvas)b);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ipf(object b) {
+    internal static object GetColumnLarge(object b) {
         // Every RTubeEndplateData accessor here casts its argument, so passing a different object
         // throws instead of returning null.
         return ((RTubeEndplateData)b).ColumnLarge;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipg(object b) {
+    internal static double GetSectionLength(object b) {
         return ((ProfileData)b).Length;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object iph(object b) {
+    internal static object GetEndPlate(object b) {
         return ((RTubeEndplateData)b).EndPlate;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b,double c) {
@@ -115,23 +115,23 @@ internal partial class RTubeEndplateDraw {
         // result.
         return Math.Max(b,c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ipi(object b) {
+    internal static object GetWebStiffeners(object b) {
         // This returns the stiffener object as stored. A null is passed through and not replaced.
         return ((RTubeEndplateData)b).WebStiffeners;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipj(object b) {
+    internal static double GetStiffenerHeight(object b) {
         return ((StiffenerData)b).Height;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipk(object b) {
+    internal static double GetPlateHeight(object b) {
         return ((PlateData)b).Height;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,double c) {
         ((FrameworkElement)b).Height=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipl(object b) {
+    internal static double GetPlateWidth(object b) {
         return ((PlateData)b).Width;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ira(object b,double c) {
+    internal static void SetWidth(object b,double c) {
         ((FrameworkElement)b).Width=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b,int c) {
@@ -139,48 +139,48 @@ internal partial class RTubeEndplateDraw {
         // 0.125 with 2 digits gives 0.12.
         return Math.Round(b,c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipm(object b) {
+    internal static double GetWidth(object b) {
         // This reads the set Width, not ActualWidth, so it is NaN for an element that was never
         // given one.
         return ((FrameworkElement)b).Width;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipn(object b) {
+    internal static double GetHeight(object b) {
         // Like Width, this returns NaN when Height was left on Auto.
         return ((FrameworkElement)b).Height;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ipo(object b) {
+    internal static object GetColumnUp(object b) {
         // This is the upper column, used for the top row of corner pieces.
         return ((RTubeEndplateData)b).ColumnUp;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipp(object b) {
+    internal static double GetSectionHeight(object b) {
         return ((ProfileData)b).Height;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipq(object b) {
+    internal static double GetSectionWidth(object b) {
         return ((ProfileData)b).Width;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ipr(object b) {
+    internal static object GetColumnLow(object b) {
         // This is the lower column, used for the bottom row of corner pieces.
         return ((RTubeEndplateData)b).ColumnLow;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ips(object b) {
+    internal static double GetPlateThickness(object b) {
         return ((PlateData)b).Thickness;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Plate.ViewType value) {
         ((Plate)b).View=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irb(object b,double value) {
+    internal static void SetPlateStrokeThickness(object b,double value) {
         ((Plate)b).StrockeThickness=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irc(object b,double value) {
+    internal static void SetPlateRotationAngle(object b,double value) {
         ((Plate)b).RotationAngle=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,object c) {
         ((Plate)b).Draw((Canvas)c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipt(object b) {
+    internal static double GetSectionWebThickness(object b) {
         return ((ProfileData)b).WebThickness;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static bool ipu(object b) {
+    internal static bool GetColumnRotated(object b) {
         return ((RTubeEndplateData)b).ColumnRotated;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Profile.ViewType value) {
@@ -189,227 +189,227 @@ internal partial class RTubeEndplateDraw {
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Profile.Direction value) {
         ((Profile)b).SideDirection=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ird(object b,double value) {
+    internal static void SetProfileLength(object b,double value) {
         ((Profile)b).Length=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ire(object b,double value) {
+    internal static void SetProfileRotationAngle(object b,double value) {
         ((Profile)b).RotationAngle=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irf(object b,double value) {
+    internal static void SetProfileStrokeThickness(object b,double value) {
         ((Profile)b).StrockeThickness=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irv(object b,object c) {
+    internal static void DrawProfile(object b,object c) {
         ((Profile)b).Draw((Canvas)c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipv(object b) {
+    internal static double GetSectionFlangeThickness(object b) {
         return ((ProfileData)b).FlangeThickness;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object iof() {
+    internal static object GetTubeSpliceProfUpText() {
         return global::EC3.Properties.Resources.TubeSplice_ProfUp;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irw(object b,object c) {
+    internal static void SetMarkTextBoxControl(object b,object c) {
         ((BraveRex.OldControls.Marks)b).TextBoxControl = (Control)c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irx(object b,object c) {
+    internal static void DrawMark(object b,object c) {
         ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object iog() {
+    internal static object GetTubeSpliceProfLowText() {
         return global::EC3.Properties.Resources.TubeSplice_ProfLow;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ipw(object b) {
+    internal static object GetColumnSmall(object b) {
         return ((RTubeEndplateData)b).ColumnSmall;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void iry(object b,object c) {
+    internal static void SetProfileTag(object b,object c) {
         ((Profile)b).Tag=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ioh() {
+    internal static object GetLightGrayBrush() {
         // The shared frozen brush from Brushes is returned. Changing its Color throws, so callers
         // needing another colour must make a new brush.
         return Brushes.LightGray;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irz(object b,object c) {
+    internal static void SetProfileFillColor(object b,object c) {
         ((Profile)b).FillColor=(SolidColorBrush)c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ioi() {
+    internal static object GetApexGeomEndplatesText() {
         return global::EC3.Properties.Resources.ApexGeom_Endplates;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,bool c) {
         ((BraveRex.OldControls.Marks)b).IsSensitive = c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ipx(object b) {
+    internal static object GetBolts(object b) {
         return ((RTubeEndplateData)b).Bolts;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double ipy(object b) {
+    internal static double GetBoltWidth(object b) {
         return ((BoltData)b).Width;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static int ipz(object b) {
+    internal static int GetListCount(object b) {
         // This gives the count of a List<double>. It is 0 for an empty list and throws for null or
         // for other collection types.
         return ((List<double>)b).Count;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqa(object b) {
+    internal static double GetBoltDistanceSide(object b) {
         return ((BoltData)b).DistanceSide;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqb(object b) {
+    internal static double GetBoltDistanceUpper(object b) {
         return ((BoltData)b).DistanceUpper;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqc(object b) {
+    internal static double GetBoltDiameter(object b) {
         return ((BoltData)b).Diameter;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irg(object b,double value) {
+    internal static void SetBoltmapStrokeThickness(object b,double value) {
         ((Boltmap)b).StrockeThickness=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void isa(object b,object c) {
+    internal static void DrawBoltmapOnCanvas(object b,object c) {
         ((Boltmap)b).Draw((Canvas)c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqd(object b) {
+    internal static double GetStiffenerCutH1(object b) {
         return ((StiffenerCutData)b).H1;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqe(object b) {
+    internal static double GetStiffenerCutL1(object b) {
         return ((StiffenerCutData)b).L1;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqf(object b) {
+    internal static double GetStiffenerCutEs(object b) {
         return ((StiffenerCutData)b).Es;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqg(object b) {
+    internal static double GetStiffenerThickness(object b) {
         return ((StiffenerData)b).Thickness;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void isb(object b,object c) {
+    internal static void SetPlateStrokeColor(object b,object c) {
         ((Plate)b).StrokeColor=(SolidColorBrush)c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Point value) {
         ((Plate)b).ScaleTransOrigin=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqh(object b) {
+    internal static double GetWeldThick(object b) {
         return ((RTubeEndplateData)b).WeldThick;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Thickness c) {
         ((FrameworkElement)b).Margin=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void isc(object b,object c) {
+    internal static void SetShapeStroke(object b,object c) {
         ((Shape)b).Stroke=(Brush)c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void isd(object b,object c) {
+    internal static void SetTag(object b,object c) {
         ((FrameworkElement)b).Tag=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object iqi(object b) {
+    internal static object GetChildren(object b) {
         // This returns the live children collection, so adding or clearing through it changes the
         // panel at once.
         return ((Panel)b).Children;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static int ise(object b,object c) {
+    internal static int AddChild(object b,object c) {
         // This returns the index at which the element was added. Adding an element that already
         // has a parent throws InvalidOperationException.
         return ((UIElementCollection)b).Add((UIElement)c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void iqj(object b) {
+    internal static void ClearChildren(object b) {
         ((UIElementCollection)b).Clear();}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static bool iqk(object b) {
+    internal static bool GetIsLowColumnLarge(object b) {
         // This flag selects which of ColumnLarge and ColumnSmall is the lower column.
         return ((RTubeEndplateData)b).IsLowColumnLarge;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ioj() {
+    internal static object GetAllHpText() {
         return global::EC3.Properties.Resources.All_hp;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irh(object b,double value) {
+    internal static void SetDimensionTextScale(object b,double value) {
         ((Dimension)b).TextScale=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void isf(object b,object c) {
+    internal static void SetDimensionTextBoxControl(object b,object c) {
         ((Dimension)b).TextBoxControl=(Control)c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void isg(object b,object c) {
+    internal static void DrawDimension(object b,object c) {
         ((Dimension)b).Draw((Canvas)c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object iok() {
+    internal static object GetAllWpText() {
         return global::EC3.Properties.Resources.All_wp;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void iri(object b,double value) {
+    internal static void SetDimensionStrokeThickness(object b,double value) {
         ((Dimension)b).StrockeThickness=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iql(object b) {
+    internal static double GetE2(object b) {
         return ((RTubeEndplateData)b).E2;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object iol() {
+    internal static object GetAllEp1Text() {
         return global::EC3.Properties.Resources.All_ep1;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqm(object b) {
+    internal static double GetE1(object b) {
         return ((RTubeEndplateData)b).E1;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object iom() {
+    internal static object GetAllEp2Text() {
         return global::EC3.Properties.Resources.All_ep2;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ion() {
+    internal static object GetAllTText() {
         return global::EC3.Properties.Resources.All_t;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irj(object b,double c) {
+    internal static void SetLineX1(object b,double c) {
         ((Line)b).X1=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irk(object b,double c) {
+    internal static void SetLineY1(object b,double c) {
         ((Line)b).Y1=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irl(object b,double c) {
+    internal static void SetLineY2(object b,double c) {
         ((Line)b).Y2=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqn(object b) {
+    internal static double GetWeldThickStiffVer(object b) {
         return ((RTubeEndplateData)b).WeldThickStiffVer;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irm(object b,double c) {
+    internal static void SetShapeStrokeThickness(object b,double c) {
         ((Shape)b).StrokeThickness=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqo(object b) {
+    internal static double GetWeldThickStiffHor(object b) {
         return ((RTubeEndplateData)b).WeldThickStiffHor;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irn(object b,double c) {
+    internal static void SetLineX2(object b,double c) {
         ((Line)b).X2=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ioo() {
+    internal static object GetBlackBrush() {
         // This shared frozen brush is returned as is, so it must not be changed in place.
         return Brushes.Black;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqp(object b) {
+    internal static double GetBoltHeadDiameter(object b) {
         return ((BoltData)b).HeadDiameter;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void iro(object b,double value) {
+    internal static void SetBoltmapHeadDiam(object b,double value) {
         ((Boltmap)b).HeadDiam=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqq(object b) {
+    internal static double GetBoltHeadHeight(object b) {
         return ((BoltData)b).HeadHeight;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irp(object b,double value) {
+    internal static void SetBoltmapHeadHeight(object b,double value) {
         ((Boltmap)b).HeadHeight=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Boltmap.ViewType value) {
         ((Boltmap)b).View=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irq(object b,double value) {
+    internal static void SetBoltmapAngle(object b,double value) {
         ((Boltmap)b).Angle=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irr(object b,double value) {
+    internal static void SetBoltmapLength(object b,double value) {
         ((Boltmap)b).Length=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double iqr(object b) {
+    internal static double GetBoltDistanceLower(object b) {
         return ((BoltData)b).DistanceLower;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object iop() {
+    internal static object GetAllDlText() {
         return global::EC3.Properties.Resources.All_dl;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ioq() {
+    internal static object GetAllAbcText() {
         return global::EC3.Properties.Resources.All_abc;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ior() {
+    internal static object GetAllDuText() {
         return global::EC3.Properties.Resources.All_du;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ios() {
+    internal static object GetAllDsText() {
         return global::EC3.Properties.Resources.All_ds;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object iot() {
+    internal static object GetAllW1Text() {
         return global::EC3.Properties.Resources.All_w1;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object iou() {
+    internal static object GetTubeSpliceAText() {
         return global::EC3.Properties.Resources.TubeSplice_a;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void irs(object b,double c) {
+    internal static void SetMarkTextScale(object b,double c) {
         ((BraveRex.OldControls.Marks)b).TextScale = c;}
 }
 }

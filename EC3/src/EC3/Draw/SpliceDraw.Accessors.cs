@@ -20,37 +20,37 @@ namespace EC3.Draw
         /// NullReferenceException instead of returning a default.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ihi(object b)
+        internal static object GetBoltFlange(object b)
         {
             return ((EC3.Data.SpliceData)b).BoltFlange;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ihj(object b)
+        internal static double GetBoltHeadDiameter(object b)
         {
             return ((EC3.Data.BoltData)b).HeadDiameter;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ihy(object b, double value)
+        internal static void SetBoltmapHeadDiam(object b, double value)
         {
             ((EC3.Draw.Boltmap)b).HeadDiam = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ihz(object b, double value)
+        internal static void SetBoltmapHeadHeight(object b, double value)
         {
             ((EC3.Draw.Boltmap)b).HeadHeight = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void iia(object b, double value)
+        internal static void SetBoltmapAngle(object b, double value)
         {
             ((EC3.Draw.Boltmap)b).Angle = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ihk(object b)
+        internal static double GetBoltHeadHeight(object b)
         {
             return ((EC3.Data.BoltData)b).HeadHeight;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ihl(object b)
+        internal static double GetSectionFlangeThickness(object b)
         {
             return ((EC3.Data.ProfileData)b).FlangeThickness;
         }
@@ -60,42 +60,42 @@ namespace EC3.Draw
         /// concrete image type.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object iiv()
+        internal static object GetAllD3uText()
         {
             return EC3.Properties.Resources.All_d3u;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object iiw()
+        internal static object GetAllAbc3Text()
         {
             return EC3.Properties.Resources.All_abc3;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object iix()
+        internal static object GetAllD3lText()
         {
             return EC3.Properties.Resources.All_d3l;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object iiy()
+        internal static object GetAllD4lText()
         {
             return EC3.Properties.Resources.All_d4l;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object iiz()
+        internal static object GetAllAbc4Text()
         {
             return EC3.Properties.Resources.All_abc4;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ija()
+        internal static object GetAllD4uText()
         {
             return EC3.Properties.Resources.All_d4u;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ihm(object b)
+        internal static double GetWeldThickFlange(object b)
         {
             return ((EC3.Data.SpliceData)b).WeldThickFlange;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ijb()
+        internal static object GetSpliceAsfText()
         {
             return EC3.Properties.Resources.Splice_asf;
         }
@@ -104,17 +104,17 @@ namespace EC3.Draw
         /// casting.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static EC3.Data.SpliceData.ConnectType ihn(object b)
+        internal static EC3.Data.SpliceData.ConnectType GetSplToFlange2(object b)
         {
             return ((EC3.Data.SpliceData)b).SplToFlange2;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double iho(object b)
+        internal static double GetProfileHeight(object b)
         {
             return ((BraveRex.OldControls.Profile)b).Height;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ijc()
+        internal static object GetAllVText()
         {
             return EC3.Properties.Resources.All_V;
         }
@@ -123,22 +123,22 @@ namespace EC3.Draw
         /// each path throws InvalidCastException when given an object of the other kind.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ijn(object b, object c)
+        internal static void SetForcesTextBoxControl(object b, object c)
         {
             ((BraveRex.OldControls.Forces)b).TextBoxControl = (System.Windows.Controls.Control)c;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ijo(object b, object c)
+        internal static void DrawForces(object b, object c)
         {
             ((BraveRex.OldControls.Forces)b).Draw((System.Windows.Controls.Canvas)c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ijd()
+        internal static object GetAllNText()
         {
             return EC3.Properties.Resources.All_N;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ihp(object b)
+        internal static double GetSectionWidth(object b)
         {
             return ((EC3.Data.ProfileData)b).Width;
         }
@@ -162,7 +162,7 @@ namespace EC3.Draw
         /// though they are Brushes.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ijp(object b, object c)
+        internal static void SetProfileStrokeColor(object b, object c)
         {
             ((BraveRex.OldControls.Profile)b).StrokeColor = (System.Windows.Media.SolidColorBrush)c;
         }
@@ -172,12 +172,12 @@ namespace EC3.Draw
             ((BraveRex.OldControls.Profile)b).IsSensitive = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void iib(object b, double value)
+        internal static void SetProfileLength(object b, double value)
         {
             ((BraveRex.OldControls.Profile)b).Length = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void iic(object b, double value)
+        internal static void SetProfileStrokeThickness(object b, double value)
         {
             ((BraveRex.OldControls.Profile)b).StrockeThickness = value;
         }
@@ -187,7 +187,7 @@ namespace EC3.Draw
         /// the canvas.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ijq(object b, object c)
+        internal static void DrawProfile(object b, object c)
         {
             ((BraveRex.OldControls.Profile)b).Draw((System.Windows.Controls.Canvas)c);
         }
@@ -196,7 +196,7 @@ namespace EC3.Draw
         /// that is not a Geometry throws InvalidCastException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ijr(object b, object c)
+        internal static void SetProfileCutObject(object b, object c)
         {
             ((BraveRex.OldControls.Profile)b).CutObject = (System.Windows.Media.Geometry)c;
         }
@@ -206,17 +206,17 @@ namespace EC3.Draw
             ((EC3.Draw.Plate)b).View = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ijs(object b, object c)
+        internal static void SetPlateStrokeColor(object b, object c)
         {
             ((EC3.Draw.Plate)b).StrokeColor = (System.Windows.Media.SolidColorBrush)c;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void iju(object b, bool value)
+        internal static void SetPlateIsSensitive(object b, bool value)
         {
             ((EC3.Draw.Plate)b).IsSensitive = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void iid(object b, double value)
+        internal static void SetPlateStrokeThickness(object b, double value)
         {
             ((EC3.Draw.Plate)b).StrockeThickness = value;
         }
@@ -225,27 +225,27 @@ namespace EC3.Draw
         /// StrockeThickness take effect once this call runs.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ijt(object b, object c)
+        internal static void DrawPlate(object b, object c)
         {
             ((EC3.Draw.Plate)b).Draw((System.Windows.Controls.Canvas)c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ije()
+        internal static object GetApexGeomBeam1Text()
         {
             return EC3.Properties.Resources.ApexGeom_Beam1;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ijf()
+        internal static object GetApexGeomBeam2Text()
         {
             return EC3.Properties.Resources.ApexGeom_Beam2;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ijg()
+        internal static object GetSpliceWebSplicesText()
         {
             return EC3.Properties.Resources.Splice_WebSplices;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ijh()
+        internal static object GetSpliceFlangeSplicesText()
         {
             return EC3.Properties.Resources.Splice_FlangeSplices;
         }

@@ -27,13 +27,13 @@ namespace EC3.Draw
 
             // Anchor sits 40 right of the first path point and 30 above its vertical midpoint;
             // e.g. point (0,0) with height 100 gives (40,20).
-            System.Windows.Point P = new System.Windows.Point(profile1.PathPoints[0].X + 40, profile1.PathPoints[0].Y + iho(profile1) / 2 - 30);
+            System.Windows.Point P = new System.Windows.Point(profile1.PathPoints[0].X + 40, profile1.PathPoints[0].Y + GetProfileHeight(profile1) / 2 - 30);
 
-            Forces V = new Forces(P, Forces.Direction.Down, Forces.FType.LineForce, (string)ijc());
+            Forces V = new Forces(P, Forces.Direction.Down, Forces.FType.LineForce, (string)GetAllVText());
 
             // Linking ties each symbol to its field on the splice forces page.
-            ijn(V, EC3.App.SpliceForcesPage.txtVb);
-            ijo(V, sideCanvas);
+            SetForcesTextBoxControl(V, EC3.App.SpliceForcesPage.txtVb);
+            DrawForces(V, sideCanvas);
 
             // Offsets place N 20 right and 30 below V, and M 80 right at V's height.
             System.Windows.Point P1 = new System.Windows.Point(P.X + 20, P.Y + 30);
@@ -41,10 +41,10 @@ namespace EC3.Draw
             Forces N = new Forces(P1,
                 Forces.Direction.Right,
                 Forces.FType.LineForce,
-                (string)ijd());
+                (string)GetAllNText());
 
-            ijn(N, EC3.App.SpliceForcesPage.txtNb);
-            ijo(N, sideCanvas);
+            SetForcesTextBoxControl(N, EC3.App.SpliceForcesPage.txtNb);
+            DrawForces(N, sideCanvas);
 
             System.Windows.Point P2 = new System.Windows.Point(P.X + 20 + 60, P.Y);
 
@@ -53,8 +53,8 @@ namespace EC3.Draw
                 Forces.FType.Moment,
                 EC3.Properties.Resources.All_M);
 
-            ijn(M, EC3.App.SpliceForcesPage.txtMb);
-            ijo(M, sideCanvas);
+            SetForcesTextBoxControl(M, EC3.App.SpliceForcesPage.txtMb);
+            DrawForces(M, sideCanvas);
         }
     }
 }

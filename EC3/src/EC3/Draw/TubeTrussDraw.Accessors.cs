@@ -16,20 +16,20 @@ namespace EC3.Draw
             PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
         }
 
-        internal static System.Boolean DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+        internal static System.Boolean AlwaysTrue()
         {
             // Always true, whatever the joint data.
             return true;
         }
 
-        internal static System.Boolean HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+        internal static System.Boolean AlwaysFalse()
         {
             // Always false, whatever the joint data.
             return false;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void myb(System.Object canvas)
+        internal static void RefreshCanvas(System.Object canvas)
         {
             // The argument must be a WPF Canvas, and any other type throws InvalidCastException. A
             // null argument casts to null and is handed on unchanged.
@@ -37,7 +37,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool myc(System.Object data)
+        internal static bool GetIsHorizontalPlateExist(System.Object data)
         {
             // Every TubeTrussData reader below works the same way. Another type throws
             // InvalidCastException, and null throws NullReferenceException on the property access.
@@ -45,118 +45,118 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object myd(System.Object data)
+        internal static object GetHorizontalPlate(System.Object data)
         {
-            // Returned as object. mye, myf and myh take it back only as PlateData.
+            // Returned as object. GetPlateWidth, GetPlateHeight and GetPlateThickness take it back only as PlateData.
             return (((TubeTrussData)data).HorizontalPlate);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double mye(System.Object data)
+        internal static double GetPlateWidth(System.Object data)
         {
             return (((PlateData)data).Width);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double myf(System.Object data)
+        internal static double GetPlateHeight(System.Object data)
         {
             return (((PlateData)data).Height);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool myg(System.Object data)
+        internal static bool GetIsVerticalPlateExist(System.Object data)
         {
             return (((TubeTrussData)data).IsVerticalPlateExist);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double myh(System.Object data)
+        internal static double GetPlateThickness(System.Object data)
         {
             return (((PlateData)data).Thickness);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object myi(System.Object data)
+        internal static object GetVerticalPlate(System.Object data)
         {
             // Same contract as the horizontal plate: the PlateData readers accept this value.
             return (((TubeTrussData)data).VerticalPlate);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static TubeTrussData.SectionPosition myj(System.Object data)
+        internal static TubeTrussData.SectionPosition GetChordPosition(System.Object data)
         {
             return (((TubeTrussData)data).ChordPosition);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object myk(System.Object data)
+        internal static object GetChord(System.Object data)
         {
-            // Returned as object. myl, mym and myn take it back only as ProfileData.
+            // Returned as object. GetSectionWidth, GetSectionHeight and GetSectionWebThickness take it back only as ProfileData.
             return (((TubeTrussData)data).Chord);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double myl(System.Object data)
+        internal static double GetSectionWidth(System.Object data)
         {
             return (((ProfileData)data).Width);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double mym(System.Object data)
+        internal static double GetSectionHeight(System.Object data)
         {
             return (((ProfileData)data).Height);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double myn(System.Object data)
+        internal static double GetSectionWebThickness(System.Object data)
         {
             return (((ProfileData)data).WebThickness);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static TubeTrussData.SectionPosition myo(System.Object data)
+        internal static TubeTrussData.SectionPosition GetDiag1Position(System.Object data)
         {
             return (((TubeTrussData)data).Diag1Position);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object myp(System.Object data)
+        internal static object GetDiag1(System.Object data)
         {
             return (((TubeTrussData)data).Diag1);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static TubeTrussData.SectionPosition myq(System.Object data)
+        internal static TubeTrussData.SectionPosition GetDiag2Position(System.Object data)
         {
             return (((TubeTrussData)data).Diag2Position);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object myr(System.Object data)
+        internal static object GetDiag2(System.Object data)
         {
             return (((TubeTrussData)data).Diag2);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object mys(System.Object data)
+        internal static object GetDiag3(System.Object data)
         {
             return (((TubeTrussData)data).Diag3);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static TubeTrussData.SectionPosition myt(System.Object data)
+        internal static TubeTrussData.SectionPosition GetDiag3Position(System.Object data)
         {
             return (((TubeTrussData)data).Diag3Position);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool myu(System.Object data)
+        internal static bool GetExistEccentricity(System.Object data)
         {
             return (((TubeTrussData)data).ExistEccentricity);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double myv(System.Object data)
+        internal static double GetE0(System.Object data)
         {
             // These readers return e0, g, g2, Q1 and Q2 exactly as stored, with no unit
             // conversion, rounding or sign change.
@@ -164,25 +164,25 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double myw(System.Object data)
+        internal static double GetG(System.Object data)
         {
             return (((TubeTrussData)data).g);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double myx(System.Object data)
+        internal static double GetG2(System.Object data)
         {
             return (((TubeTrussData)data).g2);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double myy(System.Object data)
+        internal static double GetQ1(System.Object data)
         {
             return (((TubeTrussData)data).Q1);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double myz(System.Object data)
+        internal static double GetQ2(System.Object data)
         {
             return (((TubeTrussData)data).Q2);
         }
@@ -200,7 +200,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double mzh(double angle)
+        internal static double Sine(double angle)
         {
             // Radians, not degrees: Sin(pi/6) = 0.5. Convert degrees first with angle * Math.PI /
             // 180, so 30 degrees becomes about 0.5236.
@@ -208,7 +208,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double mzi(double angle)
+        internal static double Cosine(double angle)
         {
             // Radians as well: Cos(pi/3) = 0.5.
             return Math.Cos(angle);

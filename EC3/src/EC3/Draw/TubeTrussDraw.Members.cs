@@ -27,11 +27,11 @@ namespace EC3.Draw
             diag1Height = data.Diag1.Height * k;
             diag2Height = data.Diag2.Height * k;
             diag3Height = data.Diag3.Height * k;
-            cos1 = mzi(data.Q1 * DegreesToRadians);
-            sin1 = mzh(data.Q1 * DegreesToRadians);
+            cos1 = Cosine(data.Q1 * DegreesToRadians);
+            sin1 = Sine(data.Q1 * DegreesToRadians);
             tan1 = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.Q1 * DegreesToRadians);
-            cos2 = mzi(data.Q2 * DegreesToRadians);
-            sin2 = mzh(data.Q2 * DegreesToRadians);
+            cos2 = Cosine(data.Q2 * DegreesToRadians);
+            sin2 = Sine(data.Q2 * DegreesToRadians);
             tan2 = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.Q2 * DegreesToRadians);
             diag1Length = 2 * chordHeight + diag1Height;
             diag2Length = 2 * chordHeight + diag2Height;

@@ -97,12 +97,12 @@ namespace EC3.Draw
         {
             // The first call is made only for its side effect. Its result is discarded, and the
             // branch below calls it again.
-            HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL();
-            if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
+            AlwaysFalse();
+            if (AlwaysTrue())
             {
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
                 textScale = 1.0;
-                if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                if (!AlwaysFalse())
                 {
                     strokeScale = 1.0;
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
@@ -116,7 +116,7 @@ namespace EC3.Draw
             // again. Either way, both fields hold the passed canvases once construction ends.
             geometryCanvas = firstCanvas;
             diagonalsCanvas = secondCanvas;
-            while (!DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
+            while (!AlwaysTrue())
             {
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
                 geometryCanvas = firstCanvas;
@@ -147,19 +147,19 @@ namespace EC3.Draw
                 DrawGeometryView();
                 DrawDiagonalsView();
                 // Its return value is ignored here. Only the call itself matters at this point.
-                DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
+                AlwaysTrue();
                 // Breaking out here skips the first canvas entirely and goes straight to redrawing
                 // the second one.
-                if (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                if (AlwaysFalse())
                 {
                     break;
                 }
                 DrawForcesView();
-                if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                if (!AlwaysFalse())
                 {
                     // The first canvas is redrawn only on this path. Control still falls through
                     // to redraw the second canvas after the loop.
-                    myb(geometryCanvas);
+                    RefreshCanvas(geometryCanvas);
                     break;
                 }
                 // This is re-checked each pass because the steps above run again while the stored
@@ -171,8 +171,8 @@ namespace EC3.Draw
             }
             // Every exit from the loop that does not return reaches this line, so the second
             // canvas is always redrawn once valid data has been drawn.
-            myb(diagonalsCanvas);
-            if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+            RefreshCanvas(diagonalsCanvas);
+            if (!AlwaysFalse())
             {
                 // The third canvas is refreshed through the draw manager only when the check above
                 // is false. Otherwise it keeps its previous content.

@@ -187,10 +187,10 @@ namespace EC3.Draw
 
             // Placement follows canvas order first, second, fourth, third; the third canvas is the
             // narrow view.
-            ipe(firstCanvas);
-            ipe(secondCanvas);
-            ipe(fourthCanvas);
-            ipe(thirdCanvas);
+            RefreshCanvas(firstCanvas);
+            RefreshCanvas(secondCanvas);
+            RefreshCanvas(fourthCanvas);
+            RefreshCanvas(thirdCanvas);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -205,37 +205,37 @@ namespace EC3.Draw
             // drawing units. For example, two terms of 0.1 and a thickness of 0.02 give 200 + 100
             // + 100 + 40 = 440.
             double plateExtent = 200
-                + ipg(ipf(endplateData)) * UnitScale
-                + ipg(ipf(endplateData)) * UnitScale
-                + ((PlateData)iph(endplateData)).Thickness * UnitScale * 2;
+                + GetSectionLength(GetColumnLarge(endplateData)) * UnitScale
+                + GetSectionLength(GetColumnLarge(endplateData)) * UnitScale
+                + ((PlateData)GetEndPlate(endplateData)).Thickness * UnitScale * 2;
             // The view height is derived from both the plate extent and the plate height plus 200,
             // so the view is sized to fit whichever dimension governs.
-            double viewHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(plateExtent, ((PlateData)iph(endplateData)).Height * UnitScale + 200);
+            double viewHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(plateExtent, ((PlateData)GetEndPlate(endplateData)).Height * UnitScale + 200);
             // The side view height comes from three times one dimension plus the plate thickness,
             // set against another dimension plus 200, each with the same 200 margin.
             double sideViewHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(
-                ipj(ipi(endplateData)) * UnitScale * 3 + ((PlateData)iph(endplateData)).Thickness * UnitScale + 200,
-                ipk(iph(endplateData)) * UnitScale + 200);
+                GetStiffenerHeight(GetWebStiffeners(endplateData)) * UnitScale * 3 + ((PlateData)GetEndPlate(endplateData)).Thickness * UnitScale + 200,
+                GetPlateHeight(GetEndPlate(endplateData)) * UnitScale + 200);
 
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(firstCanvas, viewHeight);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(secondCanvas, viewHeight);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(thirdCanvas, viewHeight);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(fourthCanvas, sideViewHeight);
 
-            double leftLength = ipl(iph(endplateData)) * UnitScale;
-            double rightLength = ipl(iph(endplateData)) * UnitScale;
+            double leftLength = GetPlateWidth(GetEndPlate(endplateData)) * UnitScale;
+            double rightLength = GetPlateWidth(GetEndPlate(endplateData)) * UnitScale;
             // The 300 sits between the left and right views and the 200 is the outer margin, split
             // as 100 on each side, which is why each centre is 100 plus half a length in from its
             // edge. For a length of 500, the width is 500 + 300 + 500 + 200 = 1500, the left
             // centre x is 350 and the right centre x is 1150.
             double viewWidth = leftLength + 300 + rightLength + 200;
 
-            ira(firstCanvas, viewWidth);
-            ira(secondCanvas, viewWidth);
+            SetWidth(firstCanvas, viewWidth);
+            SetWidth(secondCanvas, viewWidth);
             // The third canvas holds only one length, so its width is that length plus 200 and an
             // extra 100.
-            ira(thirdCanvas, ipl(iph(endplateData)) * UnitScale + 200 + 100);
-            ira(fourthCanvas, viewWidth);
+            SetWidth(thirdCanvas, GetPlateWidth(GetEndPlate(endplateData)) * UnitScale + 200 + 100);
+            SetWidth(fourthCanvas, viewWidth);
 
             double leftCenterX = 100 + leftLength / 2;
             rightCenterX = viewWidth - (100 + rightLength / 2);
@@ -248,8 +248,8 @@ namespace EC3.Draw
             secondaryScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(viewWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(viewHeight / 300, 2));
             // The side scales read their size back from the fourth canvas after it has been sized,
             // so they must come after the sizing calls above.
-            sideScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ipm(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ipn(fourthCanvas) / 300, 2));
-            sideHeightScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ipm(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(fourthCanvas.Height / 300, 2));
+            sideScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetWidth(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetHeight(fourthCanvas) / 300, 2));
+            sideHeightScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetWidth(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(fourthCanvas.Height / 300, 2));
         }
             /// <summary>
         /// The geometry view: the joint in elevation with the end plates' thickness and width
