@@ -40,22 +40,22 @@ namespace EC3.Draw
                 // across the tube and both side stiffeners, and back up.
                 double flangeLength = baseData.EndPlate2 * UnitFactor - es - thickness;
                 Point point = new Point(origin.X - thickness - (width + flangeLength) / 2, origin.Y - (depth - GetProfileTf(sectionColumnProfile)) / 2);
-                GAKCDGKPJMDNIFGGFLJJEJPMLLADOKIIBLJO = DrawStiffenerPlate(point, height, flangeLength, thickness, 90, canvas);
+                topLeftCrossStiffener = DrawStiffenerPlate(point, height, flangeLength, thickness, 90, canvas);
                 point.Y += depth - thickness;
-                APCDDMCMKFOPFKGEEIJFAKCNJFLHBAACPACH = DrawStiffenerPlate(point, height, flangeLength, thickness, 90, canvas);
+                bottomLeftCrossStiffener = DrawStiffenerPlate(point, height, flangeLength, thickness, 90, canvas);
                 point.X += width + flangeLength + thickness * 2;
-                JGMLBIIDIOOEIFFAADFALGKMENFBADPBOGCH = DrawStiffenerPlate(point, height, flangeLength, thickness, 90, canvas);
+                bottomRightCrossStiffener = DrawStiffenerPlate(point, height, flangeLength, thickness, 90, canvas);
                 point.Y -= depth - thickness;
-                DMLMBFLLODAJKKJLPOOKAFHNDNJAPDHEANJO = DrawStiffenerPlate(point, height, flangeLength, thickness, 90, canvas);
+                topRightCrossStiffener = DrawStiffenerPlate(point, height, flangeLength, thickness, 90, canvas);
             }
             else
             {
                 leftSideStiffener = null;
                 rightSideStiffener = null;
-                GAKCDGKPJMDNIFGGFLJJEJPMLLADOKIIBLJO = null;
-                APCDDMCMKFOPFKGEEIJFAKCNJFLHBAACPACH = null;
-                JGMLBIIDIOOEIFFAADFALGKMENFBADPBOGCH = null;
-                DMLMBFLLODAJKKJLPOOKAFHNDNJAPDHEANJO = null;
+                topLeftCrossStiffener = null;
+                bottomLeftCrossStiffener = null;
+                bottomRightCrossStiffener = null;
+                topRightCrossStiffener = null;
             }
 
             if (!GetStiffenerIsPresent(baseData.WebStiffeners))

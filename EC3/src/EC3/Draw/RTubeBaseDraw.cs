@@ -41,10 +41,10 @@ namespace EC3.Draw
 		protected EC3.Draw.Plate detailStiffener;
 		protected EC3.Draw.Plate firstWebStiffener;
 		protected EC3.Draw.Plate secondWebStiffener;
-		protected EC3.Draw.Plate GAKCDGKPJMDNIFGGFLJJEJPMLLADOKIIBLJO;
-		protected EC3.Draw.Plate APCDDMCMKFOPFKGEEIJFAKCNJFLHBAACPACH;
-		protected EC3.Draw.Plate JGMLBIIDIOOEIFFAADFALGKMENFBADPBOGCH;
-		protected EC3.Draw.Plate DMLMBFLLODAJKKJLPOOKAFHNDNJAPDHEANJO;
+		protected EC3.Draw.Plate topLeftCrossStiffener;
+		protected EC3.Draw.Plate bottomLeftCrossStiffener;
+		protected EC3.Draw.Plate bottomRightCrossStiffener;
+		protected EC3.Draw.Plate topRightCrossStiffener;
 		protected EC3.Draw.Plate leftSideStiffener;
 		protected EC3.Draw.Plate rightSideStiffener;
 		protected EC3.Draw.Plate JFHEFLFGGNEFLJIFGIPHGKHLFOAPKINHNNFA;

@@ -40,14 +40,14 @@ namespace EC3.Draw
                 // dimension back on itself.
                 if (gap1Length > 0)
                 {
-                    ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(startPoint, endPoint, 50, (string)GetTubeG1Text(), Dimension.DimmLocation.HorizontUp);
+                    g1Dimension = new Dimension(startPoint, endPoint, 50, (string)GetTubeG1Text(), Dimension.DimmLocation.HorizontUp);
                 }
                 else
                 {
-                    ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE = new Dimension(endPoint, startPoint, 50, (string)GetTubeG1Text(), Dimension.DimmLocation.HorizontUp);
+                    g1Dimension = new Dimension(endPoint, startPoint, 50, (string)GetTubeG1Text(), Dimension.DimmLocation.HorizontUp);
                 }
-                SetDimensionTextBoxControl(ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE, EC3.App.TubeTrussDiagonalsPage.txtg1);
-                DrawDimension(ADONKHPBENCPGDELJEOCNLOBLLIFPLFPMEAE, b);
+                SetDimensionTextBoxControl(g1Dimension, EC3.App.TubeTrussDiagonalsPage.txtg1);
+                DrawDimension(g1Dimension, b);
             }
             // For a K joint one gap spans from the first offset on the left to the second on the
             // right, measured from the joint point itself, and not from the middle of the third
@@ -63,14 +63,14 @@ namespace EC3.Draw
                 // in line with each other when either one changes.
                 if (gapLength > 0)
                 {
-                    ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB = new Dimension(startPoint, endPoint, 50, Resources.Tube_g, Dimension.DimmLocation.HorizontUp);
+                    gDimension = new Dimension(startPoint, endPoint, 50, Resources.Tube_g, Dimension.DimmLocation.HorizontUp);
                 }
                 else
                 {
-                    ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB = new Dimension(endPoint, startPoint, 50, (string)GetTubeGText(), Dimension.DimmLocation.HorizontUp);
+                    gDimension = new Dimension(endPoint, startPoint, 50, (string)GetTubeGText(), Dimension.DimmLocation.HorizontUp);
                 }
-                SetDimensionTextBoxControl(ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB, EC3.App.TubeTrussDiagonalsPage.txtg);
-                DrawDimension(ANBEHNHDIAFEHKELJIBNNEOOMKCBKEAKJJPB, b);
+                SetDimensionTextBoxControl(gDimension, EC3.App.TubeTrussDiagonalsPage.txtg);
+                DrawDimension(gDimension, b);
             }
             // A KT joint gets both this gap and the one on the left, so it falls into two of these
             // blocks. An N joint gets only this one.
@@ -82,14 +82,14 @@ namespace EC3.Draw
                 endPoint.Offset(0.5 * diag3Height + gap2Length, -(0.5 * chordHeight + hPlateThickness) * 1.5);
                 if (gap2Length > 0)
                 {
-                    FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(startPoint, endPoint, 50, (string)GetTubeG2Text(), Dimension.DimmLocation.HorizontUp);
+                    g2Dimension = new Dimension(startPoint, endPoint, 50, (string)GetTubeG2Text(), Dimension.DimmLocation.HorizontUp);
                 }
                 else
                 {
-                    FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB = new Dimension(endPoint, startPoint, 50, (string)GetTubeG2Text(), Dimension.DimmLocation.HorizontUp);
+                    g2Dimension = new Dimension(endPoint, startPoint, 50, (string)GetTubeG2Text(), Dimension.DimmLocation.HorizontUp);
                 }
-                SetDimensionTextBoxControl(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, EC3.App.TubeTrussDiagonalsPage.txtg2);
-                DrawDimension(FIBFFCJFBCPKGHGOOJFJHJNCJPBDKEIMJHFB, b);
+                SetDimensionTextBoxControl(g2Dimension, EC3.App.TubeTrussDiagonalsPage.txtg2);
+                DrawDimension(g2Dimension, b);
             }
             // Первый раскос
             if (tubeTrussData.IsDiag1Exist)

@@ -39,9 +39,9 @@ namespace EC3.Draw
                     d1.Offset(-0.1 * chordHeight, e0Length);
                 }
 
-                this.AOEHOHPGEJILIOPFOCMNEKOHNPLAMDNGJNNK = new EC3.Draw.Dimension(c1, d1, 50, ("imchgiilpnhpchgmfmgdgpajekppgmibgich".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalLeft);
-                this.AOEHOHPGEJILIOPFOCMNEKOHNPLAMDNGJNNK.TextBoxControl = EC3.App.TubeTrussGeometryPage.txte0;
-                this.AOEHOHPGEJILIOPFOCMNEKOHNPLAMDNGJNNK.Draw(b);
+                this.e0Dimension = new EC3.Draw.Dimension(c1, d1, 50, ("imchgiilpnhpchgmfmgdgpajekppgmibgich".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalLeft);
+                this.e0Dimension.TextBoxControl = EC3.App.TubeTrussGeometryPage.txte0;
+                this.e0Dimension.Draw(b);
             }
 
             if (this.tubeTrussData.IsHorizontalPlateExist)
@@ -62,22 +62,22 @@ namespace EC3.Draw
                 // This dimension and the two other dimensions that pass
                 // SectionGap use it as the offset in place of the fixed
                 // 50 used elsewhere.
-                this.GNPMADFNFCEIJKCNLJMMFMABODJNKMGCMDBL = new EC3.Draw.Dimension(c1, d1, SectionGap, ("hbnigkolelgcfbhoohfjdgignmkgdkabjkbgc".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalRight);
-                this.GNPMADFNFCEIJKCNLJMMFMABODJNKMGCMDBL.TextBoxControl = EC3.App.TubeTrussGeometryPage.cmbtph;
-                this.GNPMADFNFCEIJKCNLJMMFMABODJNKMGCMDBL.Draw(b);
+                this.hPlateThicknessDimension = new EC3.Draw.Dimension(c1, d1, SectionGap, ("hbnigkolelgcfbhoohfjdgignmkgdkabjkbgc".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalRight);
+                this.hPlateThicknessDimension.TextBoxControl = EC3.App.TubeTrussGeometryPage.cmbtph;
+                this.hPlateThicknessDimension.Draw(b);
 
                 c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
                 // The span is symmetric about a centre shifted by
-                // PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL. For example, a value of 200 with a shift
+                // hPlateOffset. For example, a value of 200 with a shift
                 // of 30 runs from -70 to +130.
-                c1.Offset(-0.5 * hPlateHeight + PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL, -0.5 * chordHeight);
+                c1.Offset(-0.5 * hPlateHeight + hPlateOffset, -0.5 * chordHeight);
 
                 d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
-                d1.Offset(0.5 * hPlateHeight + PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL, -0.5 * chordHeight);
+                d1.Offset(0.5 * hPlateHeight + hPlateOffset, -0.5 * chordHeight);
 
-                this.EMNLBHIKALNEEEJPCLOKJDGMGPLJFPIIAFAM = new EC3.Draw.Dimension(c1, d1, 50, ("lljcenfciieghpefgmlhdjdpkdeggcfnikmlp".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontUp);
-                this.EMNLBHIKALNEEEJPCLOKJDGMGPLJFPIIAFAM.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtlph;
-                this.EMNLBHIKALNEEEJPCLOKJDGMGPLJFPIIAFAM.Draw(b);
+                this.hPlateLengthDimension = new EC3.Draw.Dimension(c1, d1, 50, ("lljcenfciieghpefgmlhdjdpkdeggcfnikmlp".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontUp);
+                this.hPlateLengthDimension.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtlph;
+                this.hPlateLengthDimension.Draw(b);
 
                 c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
                 // The span is centred on half the AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL result past
@@ -88,9 +88,9 @@ namespace EC3.Draw
                 d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
                 d1.Offset(halfWidth + SectionGap + vPlateThickness + 0.5 * Max(chordWidth, hPlateWidth) + 0.5 * hPlateWidth, -0.5 * chordHeight - hPlateThickness);
 
-                this.KIMBEDBGAABPHGDIHGGJAEGPJLIOHPDFKGIM = new EC3.Draw.Dimension(c1, d1, 50, ("cfnbaifpekjdmndmgedffojocobhhg".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontUp);
-                this.KIMBEDBGAABPHGDIHGGJAEGPJLIOHPDFKGIM.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtbph;
-                this.KIMBEDBGAABPHGDIHGGJAEGPJLIOHPDFKGIM.Draw(b);
+                this.hPlateWidthDimension = new EC3.Draw.Dimension(c1, d1, 50, ("cfnbaifpekjdmndmgedffojocobhhg".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontUp);
+                this.hPlateWidthDimension.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtbph;
+                this.hPlateWidthDimension.Draw(b);
             }
 
             if (this.tubeTrussData.IsVerticalPlateExist)
@@ -104,19 +104,19 @@ namespace EC3.Draw
                 // exactly that one term along x.
                 d1.Offset(halfWidth + SectionGap + vPlateThickness + Max(chordWidth, hPlateWidth)+vPlateThickness, 0.5 * vPlateWidth);
 
-                this.FDNLGNKNPCMIDCPKAIOEJNLAPHHFDOKFLPDL = new EC3.Draw.Dimension(c1, d1, SectionGap, ("mcbfhbkbfpbgkoaamhhjkkcklfcmfkogfkab".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontDown);
-                this.FDNLGNKNPCMIDCPKAIOEJNLAPHHFDOKFLPDL.TextBoxControl = EC3.App.TubeTrussGeometryPage.cmbtpv;
-                this.FDNLGNKNPCMIDCPKAIOEJNLAPHHFDOKFLPDL.Draw(b);
+                this.vPlateThicknessDimension = new EC3.Draw.Dimension(c1, d1, SectionGap, ("mcbfhbkbfpbgkoaamhhjkkcklfcmfkogfkab".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontDown);
+                this.vPlateThicknessDimension.TextBoxControl = EC3.App.TubeTrussGeometryPage.cmbtpv;
+                this.vPlateThicknessDimension.Draw(b);
 
                 c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
-                c1.Offset(-0.5 * vPlateHeight + HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL, 0.5 * chordHeight);
+                c1.Offset(-0.5 * vPlateHeight + vPlateOffset, 0.5 * chordHeight);
 
                 d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
-                d1.Offset(0.5 * vPlateHeight + HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL, 0.5 * chordHeight);
+                d1.Offset(0.5 * vPlateHeight + vPlateOffset, 0.5 * chordHeight);
 
-                this.BMOGKEKMBEKGKADLCEOGMPKNJNEDAKMAHJCM = new EC3.Draw.Dimension(c1, d1, 50, ("bljnnoakibcmccneplejncdngle".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontDown);
-                this.BMOGKEKMBEKGKADLCEOGMPKNJNEDAKMAHJCM.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtlpv;
-                this.BMOGKEKMBEKGKADLCEOGMPKNJNEDAKMAHJCM.Draw(b);
+                this.vPlateLengthDimension = new EC3.Draw.Dimension(c1, d1, 50, ("bljnnoakibcmccneplejncdngle".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.HorizontDown);
+                this.vPlateLengthDimension.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtlpv;
+                this.vPlateLengthDimension.Draw(b);
 
                 c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
                 // The span runs from -0.5 to +0.5 of vPlateWidth, reusing
@@ -126,9 +126,9 @@ namespace EC3.Draw
                 d1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);
                 d1.Offset(halfWidth + SectionGap + vPlateThickness + Max(chordWidth, hPlateWidth), 0.5 * vPlateWidth);
 
-                this.AGFAEOGANKJHBPOLOPACFLLBNCMNONJPNKKM = new EC3.Draw.Dimension(c1, d1, SectionGap, ("ocfcmhnaikggifmdbcebgejaciajkncfbick".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalRight);
-                this.AGFAEOGANKJHBPOLOPACFLLBNCMNONJPNKKM.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtbpv;
-                this.AGFAEOGANKJHBPOLOPACFLLBNCMNONJPNKKM.Draw(b);
+                this.vPlateWidthDimension = new EC3.Draw.Dimension(c1, d1, SectionGap, ("ocfcmhnaikggifmdbcebgejaciajkncfbick".DKEFNBJPHJKKHAOCCOCAICEPOMMGFFBACLLP()), EC3.Draw.Dimension.DimmLocation.VerticalRight);
+                this.vPlateWidthDimension.TextBoxControl = EC3.App.TubeTrussGeometryPage.txtbpv;
+                this.vPlateWidthDimension.Draw(b);
             }
 
             c1 = new System.Windows.Point(nodePoint.X, nodePoint.Y);

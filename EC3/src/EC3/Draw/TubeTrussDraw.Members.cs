@@ -46,8 +46,8 @@ namespace EC3.Draw
             vPlateThickness = data.IsVerticalPlateExist ? data.VerticalPlate.Thickness * k : 0;
             vPlateHeight = data.VerticalPlate.Height * k;
             vPlateWidth = data.VerticalPlate.Width * k;
-            PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL = 0;
-            HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL = 0;
+            hPlateOffset = 0;
+            vPlateOffset = 0;
 
             halfWidth = Max(Max(diag1Length * cos1, diag2Length * cos2), Max(hPlateHeight, vPlateHeight) / 2) + 100;
             double rise = Max(Max(diag1Length * sin1, diag2Length * sin2), diag3Length);
@@ -82,13 +82,13 @@ namespace EC3.Draw
             chordSectionProfile = DrawMember(canvas, data.ChordSection, data.Chord, new Point(section, node.Y), 0, 0, Profile.ViewType.Section, sensitive);
             if (data.IsHorizontalPlateExist)
             {
-                JBDLCNHBODCNBEJAPIEJOIONHBBJADOLJEAC = DrawNodePlate(canvas, new Point(node.X + PKBIKLGKAJHGDGJEJLEDKKMLPEPGIBKKMDDL, top - 0.5 * hPlateThickness), hPlateThickness, hPlateHeight, sensitive);
-                MDILAMKENFJKPKIHAFLMAAKDMDGBMCIGAJON = DrawNodePlate(canvas, new Point(section, top - 0.5 * hPlateThickness), hPlateThickness, hPlateWidth, sensitive);
+                hPlate = DrawNodePlate(canvas, new Point(node.X + hPlateOffset, top - 0.5 * hPlateThickness), hPlateThickness, hPlateHeight, sensitive);
+                hPlateSection = DrawNodePlate(canvas, new Point(section, top - 0.5 * hPlateThickness), hPlateThickness, hPlateWidth, sensitive);
             }
             if (data.IsVerticalPlateExist)
             {
-                LLNKCKAPNKLCCABJDHCBFDFJKIEIHHCMGBID = DrawNodePlate(canvas, new Point(node.X + HHPICPPKNABPOBKMPEJJMFJGMAJGDBCHLPBL, node.Y), vPlateWidth, vPlateHeight, sensitive);
-                DKACGMCDBFPKHIHJMNKGACKBCLOCHJLDPMGM = DrawNodePlate(canvas, new Point(section + 0.5 * Max(chordWidth, hPlateWidth) + 0.5 * vPlateThickness, node.Y), vPlateWidth, vPlateThickness, sensitive);
+                vPlate = DrawNodePlate(canvas, new Point(node.X + vPlateOffset, node.Y), vPlateWidth, vPlateHeight, sensitive);
+                vPlateSection = DrawNodePlate(canvas, new Point(section + 0.5 * Max(chordWidth, hPlateWidth) + 0.5 * vPlateThickness, node.Y), vPlateWidth, vPlateThickness, sensitive);
             }
         }
 
@@ -144,9 +144,9 @@ namespace EC3.Draw
 
         private void DrawMemberForces(Canvas canvas, Point end, Forces.Direction direction, object axialText, object momentText, Control axial, Control moment)
         {
-            AJHGLPIJKMOFGAGAABOAPILKDBAKHKJHOGHF = new Forces(end, direction, Forces.FType.LineForce, (string)axialText);
-            SetForcesTextBoxControl(AJHGLPIJKMOFGAGAABOAPILKDBAKHKJHOGHF, axial);
-            DrawForces(AJHGLPIJKMOFGAGAABOAPILKDBAKHKJHOGHF, canvas);
+            memberForces = new Forces(end, direction, Forces.FType.LineForce, (string)axialText);
+            SetForcesTextBoxControl(memberForces, axial);
+            DrawForces(memberForces, canvas);
             Forces bending = new Forces(new Point(end.X, end.Y - 30), direction, Forces.FType.Moment, (string)momentText);
             SetForcesTextBoxControl(bending, moment);
             DrawForces(bending, canvas);
