@@ -43,15 +43,15 @@ namespace EC3.Draw
         /// The two bools select drawing options; the last three doubles carry the x offset, y
         /// offset and length multiplier.
         /// </summary>
-        protected abstract void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5, double p6);
+        protected abstract void DrawColumn(System.Windows.Controls.Canvas canvas, bool withoutWedge, bool flip, System.Windows.Media.SolidColorBrush brush, double offsetX, double offsetY, double scale);
 
-        protected abstract void DrawColumn(System.Windows.Controls.Canvas p0, bool p1, bool p2, System.Windows.Media.SolidColorBrush p3, double p4, double p5);
+        protected abstract void DrawColumn(System.Windows.Controls.Canvas canvas, bool withoutWedge, bool flip, System.Windows.Media.SolidColorBrush brush, double offsetX, double offsetY);
 
-        protected abstract void DrawSection(System.Windows.Controls.Canvas p0, System.Windows.Media.SolidColorBrush p1, double p2, double p3, double p4);
+        protected abstract void DrawSection(System.Windows.Controls.Canvas canvas, System.Windows.Media.SolidColorBrush brush, double offsetX, double offsetY, double scale);
 
-        protected abstract void DrawStif(Point p0, double p1, int p2, ref EC3.Draw.Plate p3, System.Windows.Controls.Canvas p4, SolidColorBrush p5);
+        protected abstract void DrawStif(Point origin, double scale, int direction, ref EC3.Draw.Plate plate, System.Windows.Controls.Canvas canvas, SolidColorBrush brush);
 
-        protected abstract void DrawSectionStiffeners(System.Windows.Controls.Canvas p0);
+        protected abstract void DrawSectionStiffeners(System.Windows.Controls.Canvas canvas);
 
         /// <summary>
         /// The first argument is not stored or used here; only the forces are kept for the views.
@@ -87,11 +87,8 @@ namespace EC3.Draw
         /// Draws at the origin with no offset and a length multiplier of 1.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected virtual void DrawColumn(Canvas b, bool c, SolidColorBrush d) {
+protected virtual void DrawColumn(Canvas canvas, bool flag, SolidColorBrush solidColorBrush) {
             var drawBase = this;
-            var canvas = b;
-            var flag = c;
-            var solidColorBrush = d;
             double offsetX = 0;
             double offsetY = 0;
             double lengthMultiplier = 1;
@@ -106,30 +103,24 @@ protected virtual void DrawColumn(Canvas b, bool c, SolidColorBrush d) {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected virtual void DrawColumn(Canvas b, bool c, SolidColorBrush d, double e, double g, double h) {
-            var canvas = b;
-            var flag = c;
-            var brush = d;
-            double num1 = e;
-            double num2 = g;
-            double lengthMultiplier = h;
+protected virtual void DrawColumn(Canvas canvas, bool flag, SolidColorBrush brush, double offsetX, double offsetY, double lengthMultiplier) {
             // Passes false for the second drawing option.
-            DrawColumn(canvas, flag, false, brush, num1, num2, lengthMultiplier);
+            DrawColumn(canvas, flag, false, brush, offsetX, offsetY, lengthMultiplier);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected virtual void DrawSection(Canvas b, SolidColorBrush c) {
+protected virtual void DrawSection(Canvas canvas, SolidColorBrush brush) {
             // Draws at the origin with a scale of 1.
             double num1 = 0;
             double num2 = 0;
-            InvokeDrawSection(this, (object)b, (object)c, num1, num2, 1d);
+            InvokeDrawSection(this, (object)canvas, (object)brush, num1, num2, 1d);
         }
 
         /// <summary>
         /// Empty by default; subclasses override it to add extra drawing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected virtual void DrawAdditional(EC3.Data.ColBaseParentData b, Point c, Canvas d, double e)
+protected virtual void DrawAdditional(EC3.Data.ColBaseParentData data, Point origin, Canvas canvas, double scale)
         {
         }
 
@@ -138,20 +129,13 @@ protected virtual void DrawAdditional(EC3.Data.ColBaseParentData b, Point c, Can
         /// plate's Height.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected void DrawPlateLine(EC3.Draw.Plate b, Canvas c, double d) {
-            var plate = b;
-            var canvas = c;
-            double num = d;
+protected void DrawPlateLine(EC3.Draw.Plate plate, Canvas canvas, double num) {
             int num1 = 0;
             this.DrawPlateLine(plate, canvas, num1 > 0, num);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected void DrawPlateLine(EC3.Draw.Plate b, Canvas c, bool d, double e) {
-            var plate = b;
-            var canvas = c;
-            bool flag = d;
-            double num = e;
+protected void DrawPlateLine(EC3.Draw.Plate plate, Canvas canvas, bool flag, double num) {
             // Draws nothing unless this check passes.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1168))
                 return;
@@ -176,10 +160,7 @@ protected void DrawPlateLine(EC3.Draw.Plate b, Canvas c, bool d, double e) {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected void DrawPlatePoint(EC3.Draw.Plate b, Canvas c, double d) {
-            var plate = b;
-            var canvas = c;
-            double num = d;
+protected void DrawPlatePoint(EC3.Draw.Plate plate, Canvas canvas, double num) {
             Point insertionPoint1 = GetPlateInsertionPoint(plate);
             double x = insertionPoint1.X;
             Point insertionPoint2 = GetPlateInsertionPoint(plate);
