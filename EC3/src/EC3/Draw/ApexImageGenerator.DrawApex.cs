@@ -16,43 +16,43 @@ namespace EC3.Draw
         /// <summary>
         /// Draws the apex: end plate, dimension line, beam section and the upper and lower stiffeners.
         /// </summary>
-        /// <param name="b">Canvas on which the shapes are drawn</param>
-        /// <param name="c">Data of the apex</param>
+        /// <param name="canvas">Canvas on which the shapes are drawn</param>
+        /// <param name="apexData">Data of the apex</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void DrawApex(Canvas b, ApexData c)
+        private void DrawApex(Canvas canvas, ApexData apexData)
         {
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1412))
                 return;
 
             // A zero section height means no haunch; the beam height is used and the offset below
             // becomes zero. This writes back into the apex data.
-            if (c.Beam1HeightAngle == 0d)
-                c.Beam1HeightAngle = c.Beam1.Height;
+            if (apexData.Beam1HeightAngle == 0d)
+                apexData.Beam1HeightAngle = apexData.Beam1.Height;
 
             // Haunch offset, only 50% because the insertion point is located at the center of the beam
-            double d = (c.Beam1HeightAngle - c.Beam1.Height) / 2d * marginTop;
+            double d = (apexData.Beam1HeightAngle - apexData.Beam1.Height) / 2d * marginTop;
             // Above 180° the haunch grows the other way, so the offset flips sign.
-            if (c.Angle > 180d)
+            if (apexData.Angle > 180d)
                 d *= -1d;
 
             Point e = new Point(RotatePoint.X, RotatePoint.Y + d);
 
             // End plate
             referencePoint = new Point(endPoint.X,
-                endPoint.Y - (c.EndPlateUpper * marginTop - c.EndPlateLower * marginTop) / 2d);
+                endPoint.Y - (apexData.EndPlateUpper * marginTop - apexData.EndPlateLower * marginTop) / 2d);
             // The plate is shifted by the haunch offset after being centred between its top and
             // bottom extensions.
             referencePoint.Y += d;
             extraPlate9 = new Plate(referencePoint,
-                c.Plate1.Height * marginTop,
-                c.Plate1.Width * marginTop,
-                c.Plate1.Thickness * marginTop,
+                apexData.Plate1.Height * marginTop,
+                apexData.Plate1.Width * marginTop,
+                apexData.Plate1.Thickness * marginTop,
                 Plate.PlateType.Rectangle);
             // The plate and the beam are scaled around the shifted centre e, while the stiffeners
             // use the unshifted rotation centre.
             extraPlate9.ScaleTransOrigin = e;
             extraPlate9.StrockeThickness = spanRight;
-            extraPlate9.Draw(b);
+            extraPlate9.Draw(canvas);
 
             // Dimension line
             double startX = extraPlate9.PathPoints[2].X - extraPlate9.Width;
@@ -62,46 +62,46 @@ namespace EC3.Draw
             Point sectionInsertion = leftProfile.InsertionPoint;
             Point end = new Point(endX, sectionInsertion.Y - 2d * Math.Max(Math.Max(rightProfile.Height, leftProfile.Height), extraPlate9.Height) / 3d);
             Marks dimension = new Marks(start, end, EC3.Properties.Resources.ApexGeom_Endplates);
-            dimension.Draw(b);
+            dimension.Draw(canvas);
 
             // Beam section
             apexProfile = new Profile(new Point(endPoint.X, endPoint.Y + d),
                 Profile.ProfileType.H_Shape,
-                c.Beam1HeightAngle * marginTop,
-                c.Beam1.Width * marginTop,
-                c.Beam1.WebThickness * marginTop,
-                c.Beam1.FlangeThickness * marginTop);
+                apexData.Beam1HeightAngle * marginTop,
+                apexData.Beam1.Width * marginTop,
+                apexData.Beam1.WebThickness * marginTop,
+                apexData.Beam1.FlangeThickness * marginTop);
             apexProfile.FillColor = System.Windows.Media.Brushes.Gray;
             apexProfile.ScaleTransOrigin = e;
             apexProfile.StrockeThickness = spanRight;
-            apexProfile.Draw(b);
+            apexProfile.Draw(canvas);
 
             // Upper stiffener
-            if (c.StiffenerUpper.IsPresent)
+            if (apexData.StiffenerUpper.IsPresent)
             {
                 Point h = new Point(endPoint.X, endPoint.Y);
-                if (c.Angle > 180d)
+                if (apexData.Angle > 180d)
                     h.Y += d * 2d;
                 h.Y -= leftProfile.Height / 2d;
 
-                if (c.StiffenerUpper.IsFalnge)
+                if (apexData.StiffenerUpper.IsFalnge)
                 {
                     // With a flange, the plate height excludes the flange thickness so plate and
                     // flange together take the stiffener height.
-                    h.Y -= (c.StiffenerUpper.Height * marginTop - c.StiffenerUpper.FlangeThickness * marginTop) / 2d;
+                    h.Y -= (apexData.StiffenerUpper.Height * marginTop - apexData.StiffenerUpper.FlangeThickness * marginTop) / 2d;
                     cornerPlate1 = new Plate(h,
-                        c.StiffenerUpper.Height * marginTop - c.StiffenerUpper.FlangeThickness * marginTop,
-                        c.StiffenerUpper.Length * marginTop,
-                        c.StiffenerUpper.Thickness * marginTop,
+                        apexData.StiffenerUpper.Height * marginTop - apexData.StiffenerUpper.FlangeThickness * marginTop,
+                        apexData.StiffenerUpper.Length * marginTop,
+                        apexData.StiffenerUpper.Thickness * marginTop,
                         Plate.PlateType.Rectangle);
                 }
                 else
                 {
-                    h.Y -= c.StiffenerUpper.Height * marginTop / 2d;
+                    h.Y -= apexData.StiffenerUpper.Height * marginTop / 2d;
                     cornerPlate1 = new Plate(h,
-                        c.StiffenerUpper.Height * marginTop,
-                        c.StiffenerUpper.Length * marginTop,
-                        c.StiffenerUpper.Thickness * marginTop,
+                        apexData.StiffenerUpper.Height * marginTop,
+                        apexData.StiffenerUpper.Length * marginTop,
+                        apexData.StiffenerUpper.Thickness * marginTop,
                         Plate.PlateType.Rectangle);
                 }
 
@@ -109,24 +109,24 @@ namespace EC3.Draw
                 cornerPlate1.FillColor = System.Windows.Media.Brushes.Gray;
                 cornerPlate1.ScaleTransOrigin = RotatePoint;
                 cornerPlate1.StrockeThickness = spanRight;
-                cornerPlate1.Draw(b);
+                cornerPlate1.Draw(canvas);
 
-                if (c.StiffenerUpper.IsFalnge)
+                if (apexData.StiffenerUpper.IsFalnge)
                 {
                     // Moves the point further out by half the stiffener height, then the flange is
                     // drawn there with the flange thickness as its height and width and the flange
                     // width as its depth.
-                    h.Y -= c.StiffenerUpper.Height * marginTop / 2d;
+                    h.Y -= apexData.StiffenerUpper.Height * marginTop / 2d;
                     cornerPlate2 = new Plate(h,
-                        c.StiffenerUpper.FlangeThickness * marginTop,
-                        c.StiffenerUpper.FlangeThickness * marginTop,
-                        c.StiffenerUpper.FlangeWidth * marginTop,
+                        apexData.StiffenerUpper.FlangeThickness * marginTop,
+                        apexData.StiffenerUpper.FlangeThickness * marginTop,
+                        apexData.StiffenerUpper.FlangeWidth * marginTop,
                         Plate.PlateType.Rectangle);
                     cornerPlate2.View = Plate.ViewType.Left;
                     cornerPlate2.FillColor = System.Windows.Media.Brushes.Gray;
                     cornerPlate2.ScaleTransOrigin = RotatePoint;
                     cornerPlate2.StrockeThickness = spanRight;
-                    cornerPlate2.Draw(b);
+                    cornerPlate2.Draw(canvas);
                 }
                 else
                 {
@@ -141,7 +141,7 @@ namespace EC3.Draw
             }
 
             // Lower stiffener
-            if (!c.StiffenerLower.IsPresent)
+            if (!apexData.StiffenerLower.IsPresent)
             {
                 cornerPlate3 = null;
                 cornerPlate4 = null;
@@ -152,26 +152,26 @@ namespace EC3.Draw
             Point i = new Point(endPoint.X, endPoint.Y);
             // Below 180° the haunch lies on the lower side, the mirror of the upper stiffener
             // case.
-            if (c.Angle < 180d)
+            if (apexData.Angle < 180d)
                 i.Y += d * 2d;
             i.Y += leftProfile.Height / 2d;
 
-            if (c.StiffenerLower.IsFalnge)
+            if (apexData.StiffenerLower.IsFalnge)
             {
-                i.Y += (c.StiffenerLower.Height * marginTop - c.StiffenerLower.FlangeThickness * marginTop) / 2d;
+                i.Y += (apexData.StiffenerLower.Height * marginTop - apexData.StiffenerLower.FlangeThickness * marginTop) / 2d;
                 cornerPlate3 = new Plate(i,
-                    c.StiffenerLower.Height * marginTop - c.StiffenerLower.FlangeThickness * marginTop,
-                    c.StiffenerLower.Length * marginTop,
-                    c.StiffenerLower.Thickness * marginTop,
+                    apexData.StiffenerLower.Height * marginTop - apexData.StiffenerLower.FlangeThickness * marginTop,
+                    apexData.StiffenerLower.Length * marginTop,
+                    apexData.StiffenerLower.Thickness * marginTop,
                     Plate.PlateType.Rectangle);
             }
             else
             {
-                i.Y += c.StiffenerLower.Height * marginTop / 2d;
+                i.Y += apexData.StiffenerLower.Height * marginTop / 2d;
                 cornerPlate3 = new Plate(i,
-                    c.StiffenerLower.Height * marginTop,
-                    c.StiffenerLower.Length * marginTop,
-                    c.StiffenerLower.Thickness * marginTop,
+                    apexData.StiffenerLower.Height * marginTop,
+                    apexData.StiffenerLower.Length * marginTop,
+                    apexData.StiffenerLower.Thickness * marginTop,
                     Plate.PlateType.Rectangle);
             }
 
@@ -179,35 +179,35 @@ namespace EC3.Draw
             cornerPlate3.FillColor = System.Windows.Media.Brushes.Gray;
             cornerPlate3.ScaleTransOrigin = RotatePoint;
             cornerPlate3.StrockeThickness = spanRight;
-            cornerPlate3.Draw(b);
+            cornerPlate3.Draw(canvas);
 
-            if (!c.StiffenerLower.IsFalnge)
+            if (!apexData.StiffenerLower.IsFalnge)
             {
                 cornerPlate4 = null;
                 return;
             }
 
             // The lower flange is placed outward in +Y, the mirror of the upper flange.
-            i.Y += c.StiffenerLower.Height * marginTop / 2d;
+            i.Y += apexData.StiffenerLower.Height * marginTop / 2d;
             cornerPlate4 = new Plate(i,
-                c.StiffenerLower.FlangeThickness * marginTop,
-                c.StiffenerLower.FlangeThickness * marginTop,
-                c.StiffenerLower.FlangeWidth * marginTop,
+                apexData.StiffenerLower.FlangeThickness * marginTop,
+                apexData.StiffenerLower.FlangeThickness * marginTop,
+                apexData.StiffenerLower.FlangeWidth * marginTop,
                 Plate.PlateType.Rectangle);
             cornerPlate4.View = Plate.ViewType.Left;
             cornerPlate4.FillColor = System.Windows.Media.Brushes.Gray;
             cornerPlate4.ScaleTransOrigin = RotatePoint;
             cornerPlate4.StrockeThickness = spanRight;
-            cornerPlate4.Draw(b);
+            cornerPlate4.Draw(canvas);
         }
 
         /// <summary>
         /// Computes the size of the canvas and the insertion points according to the apex data.
         /// </summary>
-        /// <param name="b">Canvas to size</param>
-        /// <param name="c">Data of the apex</param>
+        /// <param name="canvas">Canvas to size</param>
+        /// <param name="apexData">Data of the apex</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ComputeCanvasSize(Canvas b, ApexData c)
+        private void ComputeCanvasSize(Canvas canvas, ApexData apexData)
         {
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1416))
                 return;
@@ -215,46 +215,46 @@ namespace EC3.Draw
             // Height
             double d = 0d;
             // Twice the taller beam, so both rafters meeting at the apex fit one above the other.
-            d += 2d * Math.Max(c.Beam1.Height, c.Beam2.Height);
-            if (c.StiffenerUpper.IsPresent)
-                d += c.StiffenerUpper.Height + c.StiffenerUpper.FlangeThickness;
-            if (c.StiffenerLower.IsPresent)
-                d += c.StiffenerLower.Height + c.StiffenerLower.FlangeThickness;
+            d += 2d * Math.Max(apexData.Beam1.Height, apexData.Beam2.Height);
+            if (apexData.StiffenerUpper.IsPresent)
+                d += apexData.StiffenerUpper.Height + apexData.StiffenerUpper.FlangeThickness;
+            if (apexData.StiffenerLower.IsPresent)
+                d += apexData.StiffenerLower.Height + apexData.StiffenerLower.FlangeThickness;
             // Dividing by the cosine of alpha enlarges the height for a sloped beam, e.g. a 1000
             // total at 30° gives about 1155. At 90° the cosine is zero and the height becomes
             // unbounded.
-            d /= Math.Cos(ConvertAngle(c.alpha, false));
+            d /= Math.Cos(ConvertAngle(apexData.alpha, false));
 
             // The end plate needs four thirds of its height; the larger of that and the frame
             // height is scaled, plus a fixed 130 of margin.
-            offsetY = Math.Max(c.Plate1.Height / 3d * 4d, d) * marginTop + 130d;
-            b.Height = offsetY;
+            offsetY = Math.Max(apexData.Plate1.Height / 3d * 4d, d) * marginTop + 130d;
+            canvas.Height = offsetY;
 
             // Width
             double g = 0d;
-            labelHeight = Math.Max(Math.Max(c.StiffenerUpper.Length * marginTop, c.StiffenerLower.Length * marginTop),
-                1d * c.Beam1.Height * marginTop);
+            labelHeight = Math.Max(Math.Max(apexData.StiffenerUpper.Length * marginTop, apexData.StiffenerLower.Length * marginTop),
+                1d * apexData.Beam1.Height * marginTop);
             double e = 2d * (labelHeight + 100d);
             e += 100d;
-            e += 2d * c.Plate1.Thickness * marginTop;
+            e += 2d * apexData.Plate1.Thickness * marginTop;
             // g keeps the width up to the end plate, before the gap and the beam width are added,
             // so the beam insertion point sits just right of the plate.
             g = e;
             e += 50d;
-            e += Math.Max(c.Plate1.Width, c.Beam1.Width) * marginTop;
+            e += Math.Max(apexData.Plate1.Width, apexData.Beam1.Width) * marginTop;
             // With any stiffener present the widest stiffener flange is reserved, otherwise a
             // fixed 150.
-            e += c.StiffenerUpper.IsPresent || c.StiffenerLower.IsPresent
-                ? Math.Max(c.StiffenerUpper.FlangeWidth, c.StiffenerLower.FlangeWidth) * marginTop
+            e += apexData.StiffenerUpper.IsPresent || apexData.StiffenerLower.IsPresent
+                ? Math.Max(apexData.StiffenerUpper.FlangeWidth, apexData.StiffenerLower.FlangeWidth) * marginTop
                 : 150d;
 
             offsetX = e;
-            b.Width = offsetX;
+            canvas.Width = offsetX;
 
             // Insertion points
-            labelWidth = labelHeight + 150d + c.Plate1.Thickness * marginTop;
+            labelWidth = labelHeight + 150d + apexData.Plate1.Thickness * marginTop;
             // Centres the beam over the wider of plate and beam.
-            g += Math.Max(c.Plate1.Width, c.Beam1.Width) * marginTop / 2d;
+            g += Math.Max(apexData.Plate1.Width, apexData.Beam1.Width) * marginTop / 2d;
             startPoint = new Point(labelWidth, offsetY / 2d);
             endPoint = new Point(g, offsetY / 2d);
 
@@ -265,14 +265,14 @@ namespace EC3.Draw
             spanRight = Math.Max(Math.Round(offsetX / DefaultWidth, 2), Math.Round(offsetY / DefaultHeight, 2));
 
             // Too large canvas: reduce the scale and compute again
-            double h = Math.Max(b.Width, b.Height);
+            double h = Math.Max(canvas.Width, canvas.Height);
             // Checked after the canvas, insertion points and stroke have been set, so the
             // recursive call overwrites all of them with values for the new scale.
             if (h > 30000d && marginTop != 10d)
             {
                 marginTop = 10d;
                 // Retries once with marginTop fixed at 10, even if the canvas still exceeds 30000.
-                ComputeCanvasSize(b, c);
+                ComputeCanvasSize(canvas, apexData);
             }
         }
 

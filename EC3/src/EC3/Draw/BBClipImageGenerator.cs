@@ -180,11 +180,11 @@ namespace EC3.Draw
 		/// Draws both views and the bolts, then the dimensions. The dimensions read corner points
 		/// that those views have just stored, so this order must be kept.
 		/// </summary>
-		private void DrawConnection(Canvas b, BBClipData c)
+		private void DrawConnection(Canvas canvas, BBClipData clipData)
 		{
-			DrawSideView(b, c, false, Brushes.Black, sideOffsetX, sideOffsetY);
-			DrawFrontView(b, c, Brushes.Black, frontOffsetX, frontOffsetY);
-			DrawBolts(b, c, Brushes.Black);
+			DrawSideView(canvas, clipData, false, Brushes.Black, sideOffsetX, sideOffsetY);
+			DrawFrontView(canvas, clipData, Brushes.Black, frontOffsetX, frontOffsetY);
+			DrawBolts(canvas, clipData, Brushes.Black);
 			// Without a main-beam section there is no side profile, the notch points are never
 			// filled and no dimensions can be placed.
 			if (mainBeamSide == null)
@@ -194,7 +194,7 @@ namespace EC3.Draw
 			Point anchor;
 			// The c dimension starts at the outer edge of whichever part connects to the main-beam
 			// web: the clip angle, the plate or the stiffener.
-			switch (c.ToClipAngelPlate)
+			switch (clipData.ToClipAngelPlate)
 			{
 			case ClipAngelPlateType.ToClipAngel:
 				anchor = clipSidePoints[0];
@@ -207,7 +207,7 @@ namespace EC3.Draw
 				break;
 			}
 			Point start = new Point(anchor.X, anchor.Y);
-			Point end = new Point(anchor.X + c.C * scale, anchor.Y);
+			Point end = new Point(anchor.X + clipData.C * scale, anchor.Y);
 			// The dimension line sits 20 units above the top of the main-beam side profile.
 			Point location = new Point(anchor.X, mainBeamSide.PathPoints[0].Y - 20.0);
 			dimC = new Dimension(start, end, location, EC3.Properties.Resources.BBClip_c);
@@ -215,32 +215,32 @@ namespace EC3.Draw
 			dimC.Location1 = Dimension.DimmLocation.HorizontUp;
 			dimC.StrockeThickness = lineThickness;
 			dimC.StrockeThickness = strokeThickness;
-			dimC.Draw(b);
-			switch (c.ToClipAngelPlate)
+			dimC.Draw(canvas);
+			switch (clipData.ToClipAngelPlate)
 			{
 			case ClipAngelPlateType.ToPlate:
 			{
 				Point platePoint = plateSide.PathPoints[0];
-				double halfWidth = c.Plate1.Width * scale / 2.0;
+				double halfWidth = clipData.Plate1.Width * scale / 2.0;
 				dimAp = new Dimension(new Point(platePoint.X - halfWidth, platePoint.Y), new Point(platePoint.X + halfWidth, platePoint.Y), new Point(platePoint.X - halfWidth, platePoint.Y), EC3.Properties.Resources.All_ap);
 				dimAp.TextScale = textScale;
 				dimAp.Location1 = Dimension.DimmLocation.HorizontUp;
 				dimAp.StrockeThickness = strokeThickness;
-				dimAp.Draw(b);
+				dimAp.Draw(canvas);
 				break;
 			}
 			case ClipAngelPlateType.ToStiffener:
 			{
 				Point stiffenerPoint = stiffenerSide.PathPoints[0];
-				double halfWidth = c.Stiffener.Width * scale / 2.0;
+				double halfWidth = clipData.Stiffener.Width * scale / 2.0;
 				// This is placed 40 units above the lower edge of the stiffener instead of at its
 				// top edge, as it is for the plate.
-				double y = stiffenerPoint.Y + c.Stiffener.Height * scale / 2.0 - 40.0;
+				double y = stiffenerPoint.Y + clipData.Stiffener.Height * scale / 2.0 - 40.0;
 				dimAp = new Dimension(new Point(stiffenerPoint.X - halfWidth, y), new Point(stiffenerPoint.X + halfWidth, y), new Point(stiffenerPoint.X - halfWidth, y), EC3.Properties.Resources.All_ap, Dimension.DimmLocation.HorizontUp);
 				dimAp.TextScale = textScale;
 				dimAp.TextBoxControl = App.BBClipGeometryPage.txtap;
 				dimAp.StrockeThickness = strokeThickness;
-				dimAp.Draw(b);
+				dimAp.Draw(canvas);
 				break;
 			}
 			}
@@ -253,7 +253,7 @@ namespace EC3.Draw
 			dimAu.Location1 = Dimension.DimmLocation.HorizontUp;
 			dimAu.StrockeThickness = lineThickness;
 			dimAu.StrockeThickness = strokeThickness;
-			dimAu.Draw(b);
+			dimAu.Draw(canvas);
 			// al keeps the x position where c ends and takes the height of the lower cope. It is
 			// drawn 20 units below the main-beam profile.
 			start.Y = cutPoints[3].Y;
@@ -264,24 +264,24 @@ namespace EC3.Draw
 			dimAl.Location1 = Dimension.DimmLocation.HorizontDown;
 			dimAl.StrockeThickness = lineThickness;
 			dimAl.StrockeThickness = strokeThickness;
-			dimAl.Draw(b);
+			dimAl.Draw(canvas);
 			start = new Point(cutPoints[0].X, cutPoints[0].Y);
 			end = new Point(cutPoints[1].X, cutPoints[1].Y);
 			dimBu = new Dimension(start, end, 30.0, EC3.Properties.Resources.BBClip_bu, Dimension.DimmLocation.VerticalRight);
 			dimBu.TextScale = textScale;
 			dimBu.StrockeThickness = lineThickness;
 			dimBu.StrockeThickness = strokeThickness;
-			dimBu.Draw(b);
+			dimBu.Draw(canvas);
 			start = new Point(cutPoints[4].X, cutPoints[4].Y);
 			end = new Point(cutPoints[5].X, cutPoints[5].Y);
 			dimBl = new Dimension(start, end, 30.0, EC3.Properties.Resources.BBClip_bl, Dimension.DimmLocation.VerticalRight);
 			dimBl.TextScale = textScale;
 			dimBl.StrockeThickness = lineThickness;
 			dimBl.StrockeThickness = strokeThickness;
-			dimBl.Draw(b);
+			dimBl.Draw(canvas);
 			// du, l and dl stack down the left side of the secondary beam in the front view. With
 			// a stiffener none of them is drawn.
-			switch (c.ToClipAngelPlate)
+			switch (clipData.ToClipAngelPlate)
 			{
 			case ClipAngelPlateType.ToClipAngel:
 			{
@@ -294,14 +294,14 @@ namespace EC3.Draw
 				dimDu.TextScale = textScale;
 				dimDu.TextBoxControl = App.BBClipGeometryPage.txtdu;
 				dimDu.StrockeThickness = strokeThickness;
-				dimDu.Draw(b);
+				dimDu.Draw(canvas);
 				start = new Point(x, clipFrontPoints[1].Y);
 				end = new Point(x, clipFrontPoints[2].Y);
 				dimL = new Dimension(end, start, 40.0, EC3.Properties.Resources.BBClip_l, Dimension.DimmLocation.VerticalLeft);
 				dimL.TextScale = textScale;
 				dimL.TextBoxControl = App.BBClipGeometryPage.txtl;
 				dimL.StrockeThickness = strokeThickness;
-				dimL.Draw(b);
+				dimL.Draw(canvas);
 				end = new Point(x, secondBeamFront.PathPoints[11].Y);
 				start = new Point(x, clipFrontPoints[2].Y);
 				dimDl = new Dimension(end, start, 40.0, EC3.Properties.Resources.BBClip_dl, Dimension.DimmLocation.VerticalLeft);
@@ -309,7 +309,7 @@ namespace EC3.Draw
 				dimDl.TextScale = textScale;
 				dimDl.TextBoxControl = App.BBClipGeometryPage.txtdl;
 				dimDl.StrockeThickness = strokeThickness;
-				dimDl.Draw(b);
+				dimDl.Draw(canvas);
 				break;
 			}
 			case ClipAngelPlateType.ToPlate:
@@ -321,23 +321,23 @@ namespace EC3.Draw
 				dimL.TextScale = textScale;
 				dimL.TextBoxControl = App.BBClipGeometryPage.txtl;
 				dimL.StrockeThickness = strokeThickness;
-				dimL.Draw(b);
+				dimL.Draw(canvas);
 				start = new Point(x, secondBeamFront.PathPoints[1].Y);
 				end = new Point(x, plateFront.PathPoints[2].Y);
 				dimDu = new Dimension(end, start, 10.0, EC3.Properties.Resources.BBClip_du, Dimension.DimmLocation.VerticalLeft);
 				dimDu.TextScale = textScale;
 				dimDu.TextBoxControl = App.BBClipGeometryPage.txtdu;
 				dimDu.StrockeThickness = strokeThickness;
-				dimDu.Draw(b);
+				dimDu.Draw(canvas);
 				start = new Point(x, plateFront.PathPoints[3].Y);
 				// With a plate, the lower end of dl is computed from the Dl value and not taken
 				// from a drawn point.
-				end = new Point(x, plateFront.PathPoints[3].Y + c.Dl * scale);
+				end = new Point(x, plateFront.PathPoints[3].Y + clipData.Dl * scale);
 				dimDl = new Dimension(end, start, 10.0, EC3.Properties.Resources.BBClip_dl, Dimension.DimmLocation.VerticalLeft);
 				dimDl.TextScale = textScale;
 				dimDl.TextBoxControl = App.BBClipGeometryPage.txtdl;
 				dimDl.StrockeThickness = strokeThickness;
-				dimDl.Draw(b);
+				dimDl.Draw(canvas);
 				break;
 			}
 			}
@@ -346,9 +346,9 @@ namespace EC3.Draw
 		/// <summary>
 		/// Overload that draws with no offset.
 		/// </summary>
-		private void DrawSideView(Canvas b, BBClipData c, bool highlight, SolidColorBrush brush)
+		private void DrawSideView(Canvas canvas, BBClipData clipData, bool highlight, SolidColorBrush brush)
 		{
-			DrawSideView(b, c, highlight, brush, 0.0, 0.0);
+			DrawSideView(canvas, clipData, highlight, brush, 0.0, 0.0);
 		}
 
 		/// <summary>
@@ -356,32 +356,32 @@ namespace EC3.Draw
 		/// beam, the clip is rotated -90, shifted down by its length L and centred on its short
 		/// leg. Otherwise it is rotated 90 and centred on its long leg.
 		/// </summary>
-		private void DrawSideView(Canvas b, BBClipData c, bool highlight, SolidColorBrush brush, double offsetX, double offsetY)
+		private void DrawSideView(Canvas canvas, BBClipData clipData, bool highlight, SolidColorBrush brush, double offsetX, double offsetY)
 		{
-			double mainBeamHeight = c.BeamMain.Height * scale;
-			double mainBeamWidth = c.BeamMain.Width * scale;
-			double mainWeb = c.BeamMain.WebThickness * scale;
-			double mainFlange = c.BeamMain.FlangeThickness * scale;
-			double secondBeamHeight = c.BeamSecond.Height * scale;
-			double secondBeamWidth = c.BeamSecond.Width * scale;
-			double secondWeb = c.BeamSecond.WebThickness * scale;
-			double secondFlange = c.BeamSecond.FlangeThickness * scale;
-			double clipHeight = c.ClipAngle.Height * scale;
-			double clipWidth = c.ClipAngle.Width * scale;
-			double clipWeb = c.ClipAngle.WebThickness * scale;
-			double clipFlange = c.ClipAngle.FlangeThickness * scale;
+			double mainBeamHeight = clipData.BeamMain.Height * scale;
+			double mainBeamWidth = clipData.BeamMain.Width * scale;
+			double mainWeb = clipData.BeamMain.WebThickness * scale;
+			double mainFlange = clipData.BeamMain.FlangeThickness * scale;
+			double secondBeamHeight = clipData.BeamSecond.Height * scale;
+			double secondBeamWidth = clipData.BeamSecond.Width * scale;
+			double secondWeb = clipData.BeamSecond.WebThickness * scale;
+			double secondFlange = clipData.BeamSecond.FlangeThickness * scale;
+			double clipHeight = clipData.ClipAngle.Height * scale;
+			double clipWidth = clipData.ClipAngle.Width * scale;
+			double clipWeb = clipData.ClipAngle.WebThickness * scale;
+			double clipFlange = clipData.ClipAngle.FlangeThickness * scale;
 			double rotation = 0.0;
 			double clipShift = 0.0;
 			double clipOffset = 0.0;
 			Point mainPoint = new Point(mainOrigin.X + offsetX, mainOrigin.Y + offsetY);
-			Point secondPoint = new Point(mainPoint.X + mainWeb / 2.0 + c.C * scale, mainPoint.Y - mainBeamHeight / 2.0 + secondBeamHeight / 2.0);
+			Point secondPoint = new Point(mainPoint.X + mainWeb / 2.0 + clipData.C * scale, mainPoint.Y - mainBeamHeight / 2.0 + secondBeamHeight / 2.0);
 			Point clipPoint = new Point(mainPoint.X + mainWeb / 2.0, mainPoint.Y - mainBeamHeight / 2.0);
-			clipPoint.Y += c.Du * scale;
-			switch (c.LongLegTo)
+			clipPoint.Y += clipData.Du * scale;
+			switch (clipData.LongLegTo)
 			{
 			case LongLeg.ToMain:
 				clipOffset += Math.Min(clipWidth, clipHeight) / 2.0;
-				clipShift = c.L * scale;
+				clipShift = clipData.L * scale;
 				rotation = -90.0;
 				break;
 			case LongLeg.ToSecond:
@@ -394,104 +394,104 @@ namespace EC3.Draw
 			clipPoint.X += clipOffset;
 			insertPoint = new Point(mainOrigin.X, mainOrigin.Y);
 			double legWidth;
-			if (c.IsPlate)
+			if (clipData.IsPlate)
 			{
-				legWidth = c.Plate1.Width;
+				legWidth = clipData.Plate1.Width;
 			}
-			else if (c.LongLegTo == LongLeg.ToMain)
+			else if (clipData.LongLegTo == LongLeg.ToMain)
 			{
-				legWidth = c.ClipAngle.Width;
+				legWidth = clipData.ClipAngle.Width;
 			}
 			else
 			{
-				legWidth = c.ClipAngle.Height;
+				legWidth = clipData.ClipAngle.Height;
 			}
 			// The section line sits past the farthest of au, al and the connected leg width, so
 			// that it clears the notch and the clip.
-			double markX = insertPoint.X + Math.Max(Math.Max(c.Au, c.Al), legWidth) * scale;
-			Marks sectionMark = new Marks(new Point(markX, insertPoint.Y - c.BeamMain.Height * scale / 2.0 - 40.0), new Point(markX, insertPoint.Y + c.BeamMain.Height * scale / 2.0 + 40.0), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14820), Marks.Position.Left);
-			sectionMark.Draw(b);
-			if (c.Beam1Section.Selected != null)
+			double markX = insertPoint.X + Math.Max(Math.Max(clipData.Au, clipData.Al), legWidth) * scale;
+			Marks sectionMark = new Marks(new Point(markX, insertPoint.Y - clipData.BeamMain.Height * scale / 2.0 - 40.0), new Point(markX, insertPoint.Y + clipData.BeamMain.Height * scale / 2.0 + 40.0), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14820), Marks.Position.Left);
+			sectionMark.Draw(canvas);
+			if (clipData.Beam1Section.Selected != null)
 			{
-				mainBeamSide = new Profile(mainPoint, c.Beam1Section.Selected.Type, mainBeamHeight, mainBeamWidth, mainWeb, mainFlange);
+				mainBeamSide = new Profile(mainPoint, clipData.Beam1Section.Selected.Type, mainBeamHeight, mainBeamWidth, mainWeb, mainFlange);
 				mainBeamSide.StrokeColor = brush;
 				mainBeamSide.StrockeThickness = lineThickness;
 				mainBeamSide.StrockeThickness = strokeThickness;
-				mainBeamSide.Draw(b);
+				mainBeamSide.Draw(canvas);
 			}
-			if (c.ToClipAngelPlate == ClipAngelPlateType.ToStiffener)
+			if (clipData.ToClipAngelPlate == ClipAngelPlateType.ToStiffener)
 			{
 				// The stiffener hangs from the underside of the top flange and is centred on the
 				// main-beam height, then shifted out by half its width from the web face.
-				insertPoint = new Point(mainPoint.X + mainWeb / 2.0, mainPoint.Y - (mainBeamHeight - c.Stiffener.Height * scale) / 2.0);
+				insertPoint = new Point(mainPoint.X + mainWeb / 2.0, mainPoint.Y - (mainBeamHeight - clipData.Stiffener.Height * scale) / 2.0);
 				insertPoint.Y += mainFlange;
-				insertPoint.X += c.Stiffener.Width * scale / 2.0;
-				stiffenerSide = new Plate(insertPoint, c.Stiffener.Height * scale, c.Stiffener.Width * scale, c.Stiffener.Thickness * scale, Plate.PlateType.Rectangle);
+				insertPoint.X += clipData.Stiffener.Width * scale / 2.0;
+				stiffenerSide = new Plate(insertPoint, clipData.Stiffener.Height * scale, clipData.Stiffener.Width * scale, clipData.Stiffener.Thickness * scale, Plate.PlateType.Rectangle);
 				stiffenerSide.View = Plate.ViewType.Front;
 				stiffenerSide.StrokeColor = brush;
 				stiffenerSide.IsSensitive = false;
 				stiffenerSide.StrockeThickness = strokeThickness;
-				stiffenerSide.Draw(b);
+				stiffenerSide.Draw(canvas);
 			}
-			if (c.Beam2Section.Selected != null)
+			if (clipData.Beam2Section.Selected != null)
 			{
-				secondBeamSide = new Profile(secondPoint, c.Beam2Section.Selected.Type, secondBeamHeight, secondBeamWidth, secondWeb, secondFlange);
+				secondBeamSide = new Profile(secondPoint, clipData.Beam2Section.Selected.Type, secondBeamHeight, secondBeamWidth, secondWeb, secondFlange);
 				secondBeamSide.Length = mainBeamWidth / 2.0 + 150.0;
 				secondBeamSide.View = Profile.ViewType.Side;
 				secondBeamSide.SideDirection = Profile.Direction.Right;
 				secondBeamSide.StrokeColor = brush;
 				secondBeamSide.StrockeThickness = lineThickness;
 				secondBeamSide.StrockeThickness = strokeThickness;
-				secondBeamSide.Draw(b);
+				secondBeamSide.Draw(canvas);
 				double labelX = mainOrigin.X + mainBeamWidth / 2.0 + 100.0;
-				Marks secondLabel = new Marks(new Point(labelX, secondPoint.Y - (c.BeamSecond.Height - 2.0 * c.BeamSecond.FlangeThickness) * scale / 2.0), new Point(labelX, secondPoint.Y - c.BeamSecond.Height * scale / 2.0 - 40.0), EC3.Properties.Resources.BBClip_SecondaryBeam);
-				secondLabel.Draw(b);
+				Marks secondLabel = new Marks(new Point(labelX, secondPoint.Y - (clipData.BeamSecond.Height - 2.0 * clipData.BeamSecond.FlangeThickness) * scale / 2.0), new Point(labelX, secondPoint.Y - clipData.BeamSecond.Height * scale / 2.0 - 40.0), EC3.Properties.Resources.BBClip_SecondaryBeam);
+				secondLabel.Draw(canvas);
 			}
 			// CreateNotchFigure clears and refills cutPoints on every call, so calling it twice
 			// leaves the same six points.
 			PathGeometry notch = new PathGeometry();
-			if (CreateNotchFigure(c, mainPoint, b) != null)
+			if (CreateNotchFigure(clipData, mainPoint, canvas) != null)
 			{
-				notch.Figures.Add(CreateNotchFigure(c, mainPoint, b));
+				notch.Figures.Add(CreateNotchFigure(clipData, mainPoint, canvas));
 				// The cut outline runs to the edges of the canvas. Everything to the right of the
 				// notch edge, beyond the copes, is therefore cut from the secondary beam.
 				secondBeamSide.CutObject = notch;
 			}
 			if (cutPoints.Count > 0)
 			{
-				b.Children.Add(EC3.Data.Utils.AddLine(cutPoints[0], cutPoints[1], lineThickness, brush));
-				b.Children.Add(EC3.Data.Utils.AddLine(cutPoints[1], cutPoints[2], lineThickness, brush));
-				b.Children.Add(EC3.Data.Utils.AddLine(cutPoints[3], cutPoints[4], lineThickness, brush));
-				b.Children.Add(EC3.Data.Utils.AddLine(cutPoints[4], cutPoints[5], lineThickness, brush));
+				canvas.Children.Add(EC3.Data.Utils.AddLine(cutPoints[0], cutPoints[1], lineThickness, brush));
+				canvas.Children.Add(EC3.Data.Utils.AddLine(cutPoints[1], cutPoints[2], lineThickness, brush));
+				canvas.Children.Add(EC3.Data.Utils.AddLine(cutPoints[3], cutPoints[4], lineThickness, brush));
+				canvas.Children.Add(EC3.Data.Utils.AddLine(cutPoints[4], cutPoints[5], lineThickness, brush));
 				// The vertical edge between the copes is drawn only when the gap c is zero. With a
 				// gap, the main-beam web and the secondary beam do not touch.
-				if (c.C == 0.0)
+				if (clipData.C == 0.0)
 				{
-					b.Children.Add(EC3.Data.Utils.AddLine(cutPoints[2], cutPoints[3], lineThickness, brush));
+					canvas.Children.Add(EC3.Data.Utils.AddLine(cutPoints[2], cutPoints[3], lineThickness, brush));
 				}
 			}
-			switch (c.ToClipAngelPlate)
+			switch (clipData.ToClipAngelPlate)
 			{
 			case ClipAngelPlateType.ToClipAngel:
 			{
-				if (c.ClipSection.Selected != null)
+				if (clipData.ClipSection.Selected != null)
 				{
-					clipSide = new Profile(clipPoint, c.ClipSection.Selected.Type, clipHeight, clipWidth, clipWeb, clipFlange);
+					clipSide = new Profile(clipPoint, clipData.ClipSection.Selected.Type, clipHeight, clipWidth, clipWeb, clipFlange);
 					clipSide.StrokeColor = brush;
-					clipSide.Length = c.L * scale;
+					clipSide.Length = clipData.L * scale;
 					clipSide.StrockeThickness = lineThickness;
-					clipSide.View = (c.LongLegTo == LongLeg.ToMain) ? Profile.ViewType.Top : Profile.ViewType.Side;
+					clipSide.View = (clipData.LongLegTo == LongLeg.ToMain) ? Profile.ViewType.Top : Profile.ViewType.Side;
 					clipSide.SideDirection = Profile.Direction.Right;
 					clipSide.RotationAngle = rotation;
 					clipSide.StrockeThickness = strokeThickness;
 					clipSide.IsEndGaped = false;
-					clipSide.Draw(b);
+					clipSide.Draw(canvas);
 				}
 				// The corner starts back at the clip edge before the offset added above. The four
 				// corners run clockwise from the upper web-side corner. Index 0 anchors the c
 				// dimension and the bolts.
 				Point corner = new Point(clipPoint.X, clipPoint.Y);
-				switch (c.LongLegTo)
+				switch (clipData.LongLegTo)
 				{
 				case LongLeg.ToMain:
 					corner.X -= Math.Min(clipWidth, clipHeight) / 2.0;
@@ -501,7 +501,7 @@ namespace EC3.Draw
 					corner.X -= Math.Max(clipWidth, clipHeight) / 2.0;
 					// With the long leg on the secondary beam the clip was not shifted. Its depth
 					// L is applied here so that the rectangle still has height L.
-					clipShift = c.L * scale;
+					clipShift = clipData.L * scale;
 					break;
 				default:
 					corner.X -= Math.Max(clipWidth, clipHeight) / 2.0;
@@ -518,22 +518,22 @@ namespace EC3.Draw
 				break;
 			}
 			case ClipAngelPlateType.ToPlate:
-				insertPoint = new Point(mainPoint.X + mainWeb / 2.0, mainPoint.Y - (mainBeamHeight - c.Plate1.Height * scale) / 2.0);
-				insertPoint.Y += c.Du * scale;
-				insertPoint.X += c.Plate1.Width * scale / 2.0;
-				plateSide = new Plate(insertPoint, c.Plate1.Height * scale, c.Plate1.Width * scale, c.Plate1.Thickness * scale, Plate.PlateType.Rectangle);
+				insertPoint = new Point(mainPoint.X + mainWeb / 2.0, mainPoint.Y - (mainBeamHeight - clipData.Plate1.Height * scale) / 2.0);
+				insertPoint.Y += clipData.Du * scale;
+				insertPoint.X += clipData.Plate1.Width * scale / 2.0;
+				plateSide = new Plate(insertPoint, clipData.Plate1.Height * scale, clipData.Plate1.Width * scale, clipData.Plate1.Thickness * scale, Plate.PlateType.Rectangle);
 				plateSide.View = Plate.ViewType.Front;
 				plateSide.StrokeColor = brush;
 				plateSide.IsSensitive = false;
 				plateSide.StrockeThickness = strokeThickness;
-				plateSide.Draw(b);
+				plateSide.Draw(canvas);
 				break;
 			}
 		}
 
-		private void DrawFrontView(Canvas b, BBClipData c, SolidColorBrush brush)
+		private void DrawFrontView(Canvas canvas, BBClipData clipData, SolidColorBrush brush)
 		{
-			DrawFrontView(b, c, brush, 0.0, 0.0);
+			DrawFrontView(canvas, clipData, brush, 0.0, 0.0);
 		}
 
 		/// <summary>
@@ -541,20 +541,20 @@ namespace EC3.Draw
 		/// the main beam, and the right clip when it is on the secondary beam. The two clips are
 		/// rotated in opposite directions.
 		/// </summary>
-		private void DrawFrontView(Canvas b, BBClipData c, SolidColorBrush brush, double offsetX, double offsetY)
+		private void DrawFrontView(Canvas canvas, BBClipData clipData, SolidColorBrush brush, double offsetX, double offsetY)
 		{
-			double mainBeamHeight = c.BeamMain.Height * scale;
-			double mainBeamWidth = c.BeamMain.Width * scale;
-			double mainWeb = c.BeamMain.WebThickness * scale;
-			double mainFlange = c.BeamMain.FlangeThickness * scale;
-			double secondBeamHeight = c.BeamSecond.Height * scale;
-			double secondBeamWidth = c.BeamSecond.Width * scale;
-			double secondWeb = c.BeamSecond.WebThickness * scale;
-			double secondFlange = c.BeamSecond.FlangeThickness * scale;
-			double clipHeight = c.ClipAngle.Height * scale;
-			double clipWidth = c.ClipAngle.Width * scale;
-			double clipWeb = c.ClipAngle.WebThickness * scale;
-			double clipFlange = c.ClipAngle.FlangeThickness * scale;
+			double mainBeamHeight = clipData.BeamMain.Height * scale;
+			double mainBeamWidth = clipData.BeamMain.Width * scale;
+			double mainWeb = clipData.BeamMain.WebThickness * scale;
+			double mainFlange = clipData.BeamMain.FlangeThickness * scale;
+			double secondBeamHeight = clipData.BeamSecond.Height * scale;
+			double secondBeamWidth = clipData.BeamSecond.Width * scale;
+			double secondWeb = clipData.BeamSecond.WebThickness * scale;
+			double secondFlange = clipData.BeamSecond.FlangeThickness * scale;
+			double clipHeight = clipData.ClipAngle.Height * scale;
+			double clipWidth = clipData.ClipAngle.Width * scale;
+			double clipWeb = clipData.ClipAngle.WebThickness * scale;
+			double clipFlange = clipData.ClipAngle.FlangeThickness * scale;
 			double rotation = 0.0;
 			double clipDrop = 0.0;
 			double clipShift = 0.0;
@@ -565,19 +565,19 @@ namespace EC3.Draw
 			Point secondPoint = new Point(secondOrigin.X + offsetX, mainPoint.Y - mainBeamHeight / 2.0 + secondBeamHeight / 2.0);
 			Point leftClip = new Point(secondPoint.X - secondWeb / 2.0, mainPoint.Y - mainBeamHeight / 2.0);
 			Point rightClip = new Point(secondPoint.X + secondWeb / 2.0, mainPoint.Y - mainBeamHeight / 2.0);
-			leftClip.Y += c.Du * scale;
-			rightClip.Y += c.Du * scale;
-			switch (c.LongLegTo)
+			leftClip.Y += clipData.Du * scale;
+			rightClip.Y += clipData.Du * scale;
+			switch (clipData.LongLegTo)
 			{
 			case LongLeg.ToMain:
 				clipOffset += Math.Max(clipWidth, clipHeight) / 2.0;
-				clipShift = c.L * scale;
+				clipShift = clipData.L * scale;
 				rotation = 90.0;
 				break;
 			case LongLeg.ToSecond:
 			default:
 				clipOffset += Math.Min(clipWidth, clipHeight) / 2.0;
-				clipDrop = c.L * scale;
+				clipDrop = clipData.L * scale;
 				rotation = -90.0;
 				break;
 			}
@@ -586,11 +586,11 @@ namespace EC3.Draw
 			rightClip.Y += clipDrop;
 			rightClip.X += clipOffset;
 			insertPoint = new Point(secondOrigin.X, secondOrigin.Y);
-			Marks sectionLabel = new Marks(new Point(insertPoint.X, insertPoint.Y - c.BeamMain.Height * scale / 2.0 - 40.0), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14826));
-			sectionLabel.Draw(b);
-			if (c.Beam1Section.Selected != null)
+			Marks sectionLabel = new Marks(new Point(insertPoint.X, insertPoint.Y - clipData.BeamMain.Height * scale / 2.0 - 40.0), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14826));
+			sectionLabel.Draw(canvas);
+			if (clipData.Beam1Section.Selected != null)
 			{
-				mainBeamFront = new Profile(mainPoint, c.Beam1Section.Selected.Type, mainBeamHeight, mainBeamWidth, mainWeb, mainFlange);
+				mainBeamFront = new Profile(mainPoint, clipData.Beam1Section.Selected.Type, mainBeamHeight, mainBeamWidth, mainWeb, mainFlange);
 				mainBeamFront.Length = secondBeamWidth + 80.0 + 80.0;
 				mainBeamFront.View = Profile.ViewType.Side;
 				mainBeamFront.SideDirection = Profile.Direction.Right;
@@ -598,44 +598,44 @@ namespace EC3.Draw
 				mainBeamFront.StrockeThickness = lineThickness;
 				mainBeamFront.StrockeThickness = strokeThickness;
 				mainBeamFront.IsStartGaped = true;
-				mainBeamFront.Draw(b);
+				mainBeamFront.Draw(canvas);
 			}
-			if (c.ToClipAngelPlate == ClipAngelPlateType.ToStiffener)
+			if (clipData.ToClipAngelPlate == ClipAngelPlateType.ToStiffener)
 			{
-				insertPoint = new Point(secondPoint.X + secondWeb / 2.0, secondPoint.Y - (secondBeamHeight - c.Stiffener.Height * scale) / 2.0);
+				insertPoint = new Point(secondPoint.X + secondWeb / 2.0, secondPoint.Y - (secondBeamHeight - clipData.Stiffener.Height * scale) / 2.0);
 				insertPoint.Y += mainFlange;
-				insertPoint.X += c.Stiffener.Thickness * scale / 2.0;
-				stiffenerFront = new Plate(insertPoint, c.Stiffener.Height * scale, c.Stiffener.Width * scale, c.Stiffener.Thickness * scale, Plate.PlateType.Rectangle);
+				insertPoint.X += clipData.Stiffener.Thickness * scale / 2.0;
+				stiffenerFront = new Plate(insertPoint, clipData.Stiffener.Height * scale, clipData.Stiffener.Width * scale, clipData.Stiffener.Thickness * scale, Plate.PlateType.Rectangle);
 				stiffenerFront.View = Plate.ViewType.Left;
 				stiffenerFront.StrokeColor = brush;
 				stiffenerFront.IsSensitive = false;
 				stiffenerFront.StrockeThickness = strokeThickness;
-				stiffenerFront.Draw(b);
+				stiffenerFront.Draw(canvas);
 			}
-			if (c.Beam2Section.Selected != null)
+			if (clipData.Beam2Section.Selected != null)
 			{
-				secondBeamFront = new Profile(secondPoint, c.Beam2Section.Selected.Type, secondBeamHeight, secondBeamWidth, secondWeb, secondFlange);
+				secondBeamFront = new Profile(secondPoint, clipData.Beam2Section.Selected.Type, secondBeamHeight, secondBeamWidth, secondWeb, secondFlange);
 				secondBeamFront.Length = mainBeamWidth / 2.0 + 50.0;
 				secondBeamFront.StrokeColor = brush;
 				secondBeamFront.StrockeThickness = lineThickness;
 				secondBeamFront.StrockeThickness = strokeThickness;
-				secondBeamFront.Draw(b);
+				secondBeamFront.Draw(canvas);
 			}
-			switch (c.ToClipAngelPlate)
+			switch (clipData.ToClipAngelPlate)
 			{
 			case ClipAngelPlateType.ToClipAngel:
 			{
-				if (c.ClipSection.Selected != null)
+				if (clipData.ClipSection.Selected != null)
 				{
-					clipFrontOpposite = new Profile(rightClip, c.ClipSection.Selected.Type, clipHeight, clipWidth, clipWeb, clipFlange);
-					clipFrontOpposite.Length = c.L * scale;
+					clipFrontOpposite = new Profile(rightClip, clipData.ClipSection.Selected.Type, clipHeight, clipWidth, clipWeb, clipFlange);
+					clipFrontOpposite.Length = clipData.L * scale;
 					clipFrontOpposite.StrokeColor = brush;
 					clipFrontOpposite.StrockeThickness = lineThickness;
-					clipFront = new Profile(leftClip, c.ClipSection.Selected.Type, clipHeight, clipWidth, clipWeb, clipFlange);
-					clipFront.Length = c.L * scale;
+					clipFront = new Profile(leftClip, clipData.ClipSection.Selected.Type, clipHeight, clipWidth, clipWeb, clipFlange);
+					clipFront.Length = clipData.L * scale;
 					clipFront.StrokeColor = brush;
 					clipFront.StrockeThickness = lineThickness;
-					if (c.LongLegTo == LongLeg.ToMain)
+					if (clipData.LongLegTo == LongLeg.ToMain)
 					{
 						clipFrontOpposite.View = Profile.ViewType.Side;
 						clipFront.View = Profile.ViewType.Side;
@@ -655,17 +655,17 @@ namespace EC3.Draw
 					clipFrontOpposite.IsEndGaped = false;
 					// The opposite clip is always built, and its corner points are always stored,
 					// but it is drawn only for two-sided clips.
-					if (c.TwoSideClip)
+					if (clipData.TwoSideClip)
 					{
-						clipFrontOpposite.Draw(b);
+						clipFrontOpposite.Draw(canvas);
 					}
 					clipFront.StrockeThickness = strokeThickness;
 					clipFront.IsEndGaped = false;
-					clipFront.Draw(b);
+					clipFront.Draw(canvas);
 				}
 				Point rightCorner = new Point(rightClip.X, rightClip.Y);
 				Point leftCorner = new Point(leftClip.X, leftClip.Y);
-				switch (c.LongLegTo)
+				switch (clipData.LongLegTo)
 				{
 				case LongLeg.ToMain:
 					rightCorner.X -= Math.Max(clipWidth, clipHeight) / 2.0;
@@ -673,13 +673,13 @@ namespace EC3.Draw
 					// The vertical extent comes from clipDrop for the right rectangle and from
 					// clipShift for the left one. The extent that was not set in the first switch
 					// is set here to L, so that both rectangles are L tall.
-					clipDrop = c.L * scale;
+					clipDrop = clipData.L * scale;
 					leftCorner.Y -= clipShift;
 					break;
 				case LongLeg.ToSecond:
 					rightCorner.X -= Math.Min(clipWidth, clipHeight) / 2.0;
 					leftCorner.X += Math.Min(clipWidth, clipHeight) / 2.0;
-					clipShift = c.L * scale;
+					clipShift = clipData.L * scale;
 					rightCorner.Y -= clipDrop;
 					break;
 				default:
@@ -708,69 +708,69 @@ namespace EC3.Draw
 				break;
 			}
 			case ClipAngelPlateType.ToPlate:
-				insertPoint = new Point(secondPoint.X - secondWeb / 2.0, secondPoint.Y - (secondBeamHeight - c.Plate1.Height * scale) / 2.0);
-				insertPoint.Y += c.Du * scale;
-				insertPoint.X -= c.Plate1.Thickness * scale / 2.0;
-				plateFront = new Plate(insertPoint, c.Plate1.Height * scale, c.Plate1.Width * scale, c.Plate1.Thickness * scale, Plate.PlateType.Rectangle);
+				insertPoint = new Point(secondPoint.X - secondWeb / 2.0, secondPoint.Y - (secondBeamHeight - clipData.Plate1.Height * scale) / 2.0);
+				insertPoint.Y += clipData.Du * scale;
+				insertPoint.X -= clipData.Plate1.Thickness * scale / 2.0;
+				plateFront = new Plate(insertPoint, clipData.Plate1.Height * scale, clipData.Plate1.Width * scale, clipData.Plate1.Thickness * scale, Plate.PlateType.Rectangle);
 				plateFront.View = Plate.ViewType.Left;
 				plateFront.StrokeColor = brush;
 				plateFront.IsSensitive = false;
 				plateFront.StrockeThickness = strokeThickness;
-				plateFront.Draw(b);
-				if (c.TwoSideClip)
+				plateFront.Draw(canvas);
+				if (clipData.TwoSideClip)
 				{
-					insertPoint = new Point(secondPoint.X + secondWeb / 2.0, secondPoint.Y - (secondBeamHeight - c.Plate1.Height * scale) / 2.0);
-					insertPoint.Y += c.Du * scale;
-					insertPoint.X += c.Plate1.Thickness * scale / 2.0;
-					plateFrontOpposite = new Plate(insertPoint, c.Plate1.Height * scale, c.Plate1.Width * scale, c.Plate1.Thickness * scale, Plate.PlateType.Rectangle);
+					insertPoint = new Point(secondPoint.X + secondWeb / 2.0, secondPoint.Y - (secondBeamHeight - clipData.Plate1.Height * scale) / 2.0);
+					insertPoint.Y += clipData.Du * scale;
+					insertPoint.X += clipData.Plate1.Thickness * scale / 2.0;
+					plateFrontOpposite = new Plate(insertPoint, clipData.Plate1.Height * scale, clipData.Plate1.Width * scale, clipData.Plate1.Thickness * scale, Plate.PlateType.Rectangle);
 					plateFrontOpposite.View = Plate.ViewType.Left;
 					plateFrontOpposite.StrokeColor = brush;
 					plateFrontOpposite.IsSensitive = false;
 					plateFrontOpposite.StrockeThickness = strokeThickness;
-					plateFrontOpposite.Draw(b);
+					plateFrontOpposite.Draw(canvas);
 				}
 				break;
 			}
 			double labelX = secondOrigin.X + secondBeamWidth / 2.0 + 70.0;
-			Point labelStart = new Point(labelX, secondPoint.Y - (c.BeamSecond.Height - 2.0 * c.BeamSecond.FlangeThickness) * scale / 2.0);
-			Point labelEnd = new Point(labelX, secondPoint.Y - c.BeamSecond.Height * scale / 2.0 - 40.0);
+			Point labelStart = new Point(labelX, secondPoint.Y - (clipData.BeamSecond.Height - 2.0 * clipData.BeamSecond.FlangeThickness) * scale / 2.0);
+			Point labelEnd = new Point(labelX, secondPoint.Y - clipData.BeamSecond.Height * scale / 2.0 - 40.0);
 			Marks mainLabel = new Marks(labelStart, labelEnd, EC3.Properties.Resources.BBClip_MainBeam);
-			mainLabel.Draw(b);
+			mainLabel.Draw(canvas);
 			double thickness = 0.0;
 			string text = string.Empty;
-			switch (c.ToClipAngelPlate)
+			switch (clipData.ToClipAngelPlate)
 			{
 			case ClipAngelPlateType.ToClipAngel:
-				thickness = (c.LongLegTo != LongLeg.ToSecond) ? c.ClipAngle.Height : c.ClipAngle.Width;
+				thickness = (clipData.LongLegTo != LongLeg.ToSecond) ? clipData.ClipAngle.Height : clipData.ClipAngle.Width;
 				text = EC3.Properties.Resources.BBClip_toClipAngel;
 				break;
 			case ClipAngelPlateType.ToPlate:
-				thickness = c.Plate1.Thickness;
+				thickness = clipData.Plate1.Thickness;
 				text = EC3.Properties.Resources.BBClip_toPlate;
 				break;
 			default:
-				thickness = c.Stiffener.Thickness;
+				thickness = clipData.Stiffener.Thickness;
 				text = EC3.Properties.Resources.BBClip_toStiffener;
 				break;
 			}
 			// The type label points at the top of the connected part, which is Du below the inside
 			// of the top flange. It is placed 0.8 of the part's thickness outside the web, on the
 			// left for a clip or plate and on the right for a stiffener.
-			double labelY = secondPoint.Y - (c.BeamSecond.Height - 2.0 * c.BeamSecond.FlangeThickness) * scale / 2.0 + c.Du * scale;
-			double topY = secondPoint.Y - c.BeamSecond.Height * scale / 2.0 - 40.0;
-			if (c.ToClipAngelPlate == ClipAngelPlateType.ToClipAngel || c.ToClipAngelPlate == ClipAngelPlateType.ToPlate)
+			double labelY = secondPoint.Y - (clipData.BeamSecond.Height - 2.0 * clipData.BeamSecond.FlangeThickness) * scale / 2.0 + clipData.Du * scale;
+			double topY = secondPoint.Y - clipData.BeamSecond.Height * scale / 2.0 - 40.0;
+			if (clipData.ToClipAngelPlate == ClipAngelPlateType.ToClipAngel || clipData.ToClipAngelPlate == ClipAngelPlateType.ToPlate)
 			{
-				labelStart = new Point(secondOrigin.X - thickness * scale * 0.8 - c.BeamSecond.WebThickness * scale / 2.0, labelY);
+				labelStart = new Point(secondOrigin.X - thickness * scale * 0.8 - clipData.BeamSecond.WebThickness * scale / 2.0, labelY);
 				labelEnd = new Point(labelStart.X - 1.0, topY);
 			}
 			else
 			{
-				labelStart = new Point(secondOrigin.X + thickness * scale * 0.8 + c.BeamSecond.WebThickness * scale / 2.0, labelY);
+				labelStart = new Point(secondOrigin.X + thickness * scale * 0.8 + clipData.BeamSecond.WebThickness * scale / 2.0, labelY);
 				labelEnd = new Point(labelStart.X + 1.0, topY);
 			}
 			Marks typeLabel = new Marks(labelStart, labelEnd, text);
 			typeLabel.TextBoxControl = App.BBClipGeometryPage.cmbSectionClipAngel;
-			typeLabel.Draw(b);
+			typeLabel.Draw(canvas);
 		}
 
 		/// <summary>
@@ -779,116 +779,116 @@ namespace EC3.Draw
 		/// bolt columns span the connected leg minus the side distances. A missing diameter
 		/// selection stops the drawing at that group.
 		/// </summary>
-		private void DrawBolts(Canvas b, BBClipData c, SolidColorBrush brush)
+		private void DrawBolts(Canvas canvas, BBClipData clipData, SolidColorBrush brush)
 		{
 			// For example, L = 200 with upper and lower distances of 40 gives a row span of 120,
 			// so the group centre lies 40 + 60 below the top.
-			double mainSpan = c.L * scale - (c.BoltMain.DistanceUpper * scale + c.BoltMain.DistanceLower * scale);
+			double mainSpan = clipData.L * scale - (clipData.BoltMain.DistanceUpper * scale + clipData.BoltMain.DistanceLower * scale);
 			double mainLeg = 0.0;
 			double secondSpan = 0.0;
 			double secondLeg = 0.0;
-			if (c.ToClipAngelPlate != ClipAngelPlateType.ToStiffener)
+			if (clipData.ToClipAngelPlate != ClipAngelPlateType.ToStiffener)
 			{
-				secondSpan = (c.L - (c.BoltSecond.DistanceUpper + c.BoltSecond.DistanceLower)) * scale;
+				secondSpan = (clipData.L - (clipData.BoltSecond.DistanceUpper + clipData.BoltSecond.DistanceLower)) * scale;
 			}
 			else
 			{
-				secondSpan = (c.Stiffener.Height - (c.BoltSecond.DistanceUpper + c.BoltSecond.DistanceLower)) * scale;
+				secondSpan = (clipData.Stiffener.Height - (clipData.BoltSecond.DistanceUpper + clipData.BoltSecond.DistanceLower)) * scale;
 			}
 			if (mainBeamSide == null)
 			{
 				return;
 			}
-			switch (c.ToClipAngelPlate)
+			switch (clipData.ToClipAngelPlate)
 			{
 			case ClipAngelPlateType.ToClipAngel:
-				if (c.LongLegTo == LongLeg.ToMain)
+				if (clipData.LongLegTo == LongLeg.ToMain)
 				{
-					mainLeg = Math.Max(c.ClipAngle.Height * scale, c.ClipAngle.Width * scale);
-					secondLeg = Math.Min(c.ClipAngle.Height * scale, c.ClipAngle.Width * scale);
+					mainLeg = Math.Max(clipData.ClipAngle.Height * scale, clipData.ClipAngle.Width * scale);
+					secondLeg = Math.Min(clipData.ClipAngle.Height * scale, clipData.ClipAngle.Width * scale);
 				}
 				else
 				{
-					mainLeg = Math.Min(c.ClipAngle.Height * scale, c.ClipAngle.Width * scale);
-					secondLeg = Math.Max(c.ClipAngle.Height * scale, c.ClipAngle.Width * scale);
+					mainLeg = Math.Min(clipData.ClipAngle.Height * scale, clipData.ClipAngle.Width * scale);
+					secondLeg = Math.Max(clipData.ClipAngle.Height * scale, clipData.ClipAngle.Width * scale);
 				}
 				// The leg width on the main beam decides which leg's width goes into the column
 				// span.
-				mainLeg -= c.BoltMain.DistanceSide * scale + c.BoltMain.DistanceSideRight * scale;
-				if (c.ToMainBeam == ConectType.Bolted)
+				mainLeg -= clipData.BoltMain.DistanceSide * scale + clipData.BoltMain.DistanceSideRight * scale;
+				if (clipData.ToMainBeam == ConectType.Bolted)
 				{
-					double boltLength = c.BeamMain.WebThickness * scale + c.ClipAngle.WebThickness * scale;
+					double boltLength = clipData.BeamMain.WebThickness * scale + clipData.ClipAngle.WebThickness * scale;
 					Point sidePoint = clipSidePoints[0];
-					sidePoint.Y += c.BoltMain.DistanceUpper * scale;
+					sidePoint.Y += clipData.BoltMain.DistanceUpper * scale;
 					// The side view shows the bolt shanks through the main-beam web, so the group
 					// starts one web thickness behind the clip face.
-					sidePoint.X -= c.BeamMain.WebThickness * scale;
+					sidePoint.X -= clipData.BeamMain.WebThickness * scale;
 					EC3Collection<double> spaces = new EC3Collection<double>();
 					EC3Collection<double> columns = new EC3Collection<double>();
-					for (int j = 0; j < c.BoltMain.ListSpaces.Count; j++)
+					for (int j = 0; j < clipData.BoltMain.ListSpaces.Count; j++)
 					{
-						spaces.Add(c.BoltMain.ListSpaces[j] * scale);
+						spaces.Add(clipData.BoltMain.ListSpaces[j] * scale);
 					}
-					for (int k = 0; k < c.BoltMain.ListSpacesColumn.Count; k++)
+					for (int k = 0; k < clipData.BoltMain.ListSpacesColumn.Count; k++)
 					{
-						columns.Add(c.BoltMain.ListSpacesColumn[k] * scale);
+						columns.Add(clipData.BoltMain.ListSpacesColumn[k] * scale);
 					}
-					if (c.BoltMain.BoltDiameter.Selected == null)
+					if (clipData.BoltMain.BoltDiameter.Selected == null)
 					{
 						return;
 					}
-					Boltmap sideBolts = new Boltmap(sidePoint, Boltmap.BoltmapType.IrregularMap, spaces, columns, c.BoltMain.Diameter);
-					sideBolts.HeadHeight = c.BoltMain.HeadHeight;
-					sideBolts.HeadDiam = c.BoltMain.HeadDiameter;
+					Boltmap sideBolts = new Boltmap(sidePoint, Boltmap.BoltmapType.IrregularMap, spaces, columns, clipData.BoltMain.Diameter);
+					sideBolts.HeadHeight = clipData.BoltMain.HeadHeight;
+					sideBolts.HeadDiam = clipData.BoltMain.HeadDiameter;
 					sideBolts.View = Boltmap.ViewType.Left;
 					sideBolts.Length = boltLength;
 					sideBolts.StrockeThickness = strokeThickness;
-					sideBolts.Draw(b);
+					sideBolts.Draw(canvas);
 					Point frontPoint = clipFrontPoints[1];
-					frontPoint.X += c.BoltMain.DistanceSide * scale;
+					frontPoint.X += clipData.BoltMain.DistanceSide * scale;
 					frontPoint.X += mainLeg / 2.0;
-					frontPoint.Y += c.BoltMain.DistanceUpper * scale;
+					frontPoint.Y += clipData.BoltMain.DistanceUpper * scale;
 					frontPoint.Y += mainSpan / 2.0;
-					Boltmap frontBolts = new Boltmap(frontPoint, Boltmap.BoltmapType.IrregularMap, spaces, columns, c.BoltMain.Diameter);
+					Boltmap frontBolts = new Boltmap(frontPoint, Boltmap.BoltmapType.IrregularMap, spaces, columns, clipData.BoltMain.Diameter);
 					frontBolts.StrockeThickness = strokeThickness;
-					frontBolts.Draw(b);
+					frontBolts.Draw(canvas);
 					Point oppositePoint = clipFrontOppositePoints[1];
-					oppositePoint.X -= c.BoltMain.DistanceSide * scale;
+					oppositePoint.X -= clipData.BoltMain.DistanceSide * scale;
 					oppositePoint.X -= mainLeg / 2.0;
-					oppositePoint.Y += c.BoltMain.DistanceUpper * scale;
+					oppositePoint.Y += clipData.BoltMain.DistanceUpper * scale;
 					oppositePoint.Y += mainSpan / 2.0;
-					Boltmap oppositeBolts = new Boltmap(oppositePoint, Boltmap.BoltmapType.IrregularMap, spaces, columns, c.BoltMain.Diameter);
+					Boltmap oppositeBolts = new Boltmap(oppositePoint, Boltmap.BoltmapType.IrregularMap, spaces, columns, clipData.BoltMain.Diameter);
 					oppositeBolts.StrockeThickness = strokeThickness;
-					if (c.TwoSideClip)
+					if (clipData.TwoSideClip)
 					{
-						oppositeBolts.Draw(b);
+						oppositeBolts.Draw(canvas);
 					}
 				}
 				break;
 			case ClipAngelPlateType.ToPlate:
-				secondLeg = c.Plate1.Width * scale;
+				secondLeg = clipData.Plate1.Width * scale;
 				break;
 			default:
-				secondLeg = c.Stiffener.Width * scale;
+				secondLeg = clipData.Stiffener.Width * scale;
 				break;
 			}
-			secondLeg -= c.BoltSecond.DistanceSide * scale + c.BoltSecond.DistanceSideRight * scale;
-			if (c.ToSecondBeam != ConectType.Bolted)
+			secondLeg -= clipData.BoltSecond.DistanceSide * scale + clipData.BoltSecond.DistanceSideRight * scale;
+			if (clipData.ToSecondBeam != ConectType.Bolted)
 			{
 				return;
 			}
 			EC3Collection<double> secondSpaces = new EC3Collection<double>();
 			EC3Collection<double> secondColumns = new EC3Collection<double>();
-			for (int m = 0; m < c.BoltSecond.ListSpaces.Count; m++)
+			for (int m = 0; m < clipData.BoltSecond.ListSpaces.Count; m++)
 			{
-				secondSpaces.Add(c.BoltSecond.ListSpaces[m] * scale);
+				secondSpaces.Add(clipData.BoltSecond.ListSpaces[m] * scale);
 			}
-			for (int n = 0; n < c.BoltSecond.ListSpacesColumn.Count; n++)
+			for (int n = 0; n < clipData.BoltSecond.ListSpacesColumn.Count; n++)
 			{
-				secondColumns.Add(c.BoltSecond.ListSpacesColumn[n] * scale);
+				secondColumns.Add(clipData.BoltSecond.ListSpacesColumn[n] * scale);
 			}
 			Point secondPoint;
-			switch (c.ToClipAngelPlate)
+			switch (clipData.ToClipAngelPlate)
 			{
 			case ClipAngelPlateType.ToClipAngel:
 				secondPoint = clipSidePoints[0];
@@ -900,48 +900,48 @@ namespace EC3.Draw
 				secondPoint = stiffenerSide.PathPoints[1];
 				break;
 			}
-			secondPoint.X += c.BoltSecond.DistanceSideRight * scale;
+			secondPoint.X += clipData.BoltSecond.DistanceSideRight * scale;
 			secondPoint.X += secondLeg / 2.0;
-			secondPoint.Y += c.BoltSecond.DistanceUpper * scale;
+			secondPoint.Y += clipData.BoltSecond.DistanceUpper * scale;
 			secondPoint.Y += secondSpan / 2.0;
-			if (c.BoltSecond.BoltDiameter.Selected == null)
+			if (clipData.BoltSecond.BoltDiameter.Selected == null)
 			{
 				return;
 			}
-			Boltmap secondSideBolts = new Boltmap(secondPoint, Boltmap.BoltmapType.IrregularMap, secondSpaces, secondColumns, c.BoltSecond.Diameter);
+			Boltmap secondSideBolts = new Boltmap(secondPoint, Boltmap.BoltmapType.IrregularMap, secondSpaces, secondColumns, clipData.BoltSecond.Diameter);
 			secondSideBolts.StrockeThickness = strokeThickness;
-			secondSideBolts.Draw(b);
+			secondSideBolts.Draw(canvas);
 			// Two-sided connections put two clips or plates in the bolt grip, so the shank length
 			// counts their thickness twice.
-			double clipCount = c.TwoSideClip ? 2.0 : 1.0;
+			double clipCount = clipData.TwoSideClip ? 2.0 : 1.0;
 			double secondBoltLength;
 			Point secondFrontPoint;
-			switch (c.ToClipAngelPlate)
+			switch (clipData.ToClipAngelPlate)
 			{
 			case ClipAngelPlateType.ToClipAngel:
-				secondBoltLength = c.BeamSecond.WebThickness * scale + c.ClipAngle.WebThickness * scale * clipCount;
+				secondBoltLength = clipData.BeamSecond.WebThickness * scale + clipData.ClipAngle.WebThickness * scale * clipCount;
 				secondFrontPoint = clipFrontPoints[0];
-				secondFrontPoint.X -= c.ClipAngle.WebThickness * scale;
+				secondFrontPoint.X -= clipData.ClipAngle.WebThickness * scale;
 				break;
 			case ClipAngelPlateType.ToPlate:
-				secondBoltLength = c.BeamSecond.WebThickness * scale + c.Plate1.Thickness * scale * clipCount;
+				secondBoltLength = clipData.BeamSecond.WebThickness * scale + clipData.Plate1.Thickness * scale * clipCount;
 				secondFrontPoint = new Point(plateFront.PathPoints[2].X, plateFront.PathPoints[1].Y);
-				secondFrontPoint.X -= c.Plate1.Thickness * scale;
+				secondFrontPoint.X -= clipData.Plate1.Thickness * scale;
 				break;
 			default:
-				secondBoltLength = (c.BeamSecond.WebThickness + c.Stiffener.Thickness) * scale;
+				secondBoltLength = (clipData.BeamSecond.WebThickness + clipData.Stiffener.Thickness) * scale;
 				secondFrontPoint = stiffenerFront.PathPoints[1];
-				secondFrontPoint.X -= c.BeamMain.WebThickness * scale;
+				secondFrontPoint.X -= clipData.BeamMain.WebThickness * scale;
 				break;
 			}
-			secondFrontPoint.Y += c.BoltSecond.DistanceUpper * scale;
-			Boltmap secondFrontBolts = new Boltmap(secondFrontPoint, Boltmap.BoltmapType.IrregularMap, secondSpaces, secondColumns, c.BoltSecond.Diameter);
-			secondFrontBolts.HeadDiam = c.BoltSecond.HeadDiameter;
-			secondFrontBolts.HeadHeight = c.BoltSecond.HeadHeight;
+			secondFrontPoint.Y += clipData.BoltSecond.DistanceUpper * scale;
+			Boltmap secondFrontBolts = new Boltmap(secondFrontPoint, Boltmap.BoltmapType.IrregularMap, secondSpaces, secondColumns, clipData.BoltSecond.Diameter);
+			secondFrontBolts.HeadDiam = clipData.BoltSecond.HeadDiameter;
+			secondFrontBolts.HeadHeight = clipData.BoltSecond.HeadHeight;
 			secondFrontBolts.View = Boltmap.ViewType.Left;
 			secondFrontBolts.Length = secondBoltLength;
 			secondFrontBolts.StrockeThickness = strokeThickness;
-			secondFrontBolts.Draw(b);
+			secondFrontBolts.Draw(canvas);
 		}
 
 		/// <summary>
@@ -949,7 +949,7 @@ namespace EC3.Draw
 		/// cutPoints. It returns null, with cutPoints empty, when there is no main-beam side
 		/// profile. The outline needs the canvas size to be final.
 		/// </summary>
-		private PathFigure CreateNotchFigure(BBClipData b, Point c, Canvas d)
+		private PathFigure CreateNotchFigure(BBClipData clipData, Point origin, Canvas canvas)
 		{
 			cutPoints.Clear();
 			if (mainBeamSide == null)
@@ -959,51 +959,51 @@ namespace EC3.Draw
 			PathFigure figure = new PathFigure();
 			Point current = new Point(0.0, 0.0);
 			Point corner = default(Point);
-			current.X = c.X + mainBeamSide.tw / 2.0;
-			current.X += b.C * scale;
-			current.X += b.Au * scale;
+			current.X = origin.X + mainBeamSide.tw / 2.0;
+			current.X += clipData.C * scale;
+			current.X += clipData.Au * scale;
 			figure.StartPoint = current;
 			// The upper cope runs from the top of the secondary beam down by bu.
 			current.Y = secondBeamSide.InsertionPoint.Y;
 			current.Y -= secondBeamSide.Height / 2.0;
-			current.Y += b.Bu * scale;
+			current.Y += clipData.Bu * scale;
 			corner = new Point(current.X, current.Y);
-			corner.Y -= b.Bu * scale;
+			corner.Y -= clipData.Bu * scale;
 			cutPoints.Add(corner);
 			figure.Segments.Add(new LineSegment(current, true));
 			corner.Y = current.Y;
 			cutPoints.Add(corner);
-			current.X = c.X + secondBeamSide.tw / 2.0;
+			current.X = origin.X + secondBeamSide.tw / 2.0;
 			figure.Segments.Add(new LineSegment(current, true));
-			corner.X = current.X + b.C * scale;
+			corner.X = current.X + clipData.C * scale;
 			corner.Y = current.Y;
 			cutPoints.Add(corner);
 			current.Y = secondBeamSide.InsertionPoint.Y;
 			current.Y += secondBeamSide.Height / 2.0;
-			current.Y -= b.Bl * scale;
+			current.Y -= clipData.Bl * scale;
 			figure.Segments.Add(new LineSegment(current, true));
-			corner.X = current.X + b.C * scale;
+			corner.X = current.X + clipData.C * scale;
 			corner.Y = current.Y;
 			cutPoints.Add(corner);
-			current.X = c.X + mainBeamSide.tw / 2.0;
-			current.X += b.C * scale;
-			current.X += b.Al * scale;
+			current.X = origin.X + mainBeamSide.tw / 2.0;
+			current.X += clipData.C * scale;
+			current.X += clipData.Al * scale;
 			figure.Segments.Add(new LineSegment(current, true));
 			corner = new Point(current.X, current.Y);
 			cutPoints.Add(corner);
 			// The outline goes out to the canvas edges and back, so that the cut covers every
 			// point right of the notch.
-			current.Y = d.Height;
+			current.Y = canvas.Height;
 			figure.Segments.Add(new LineSegment(current, true));
-			corner.Y += b.Bl * scale;
+			corner.Y += clipData.Bl * scale;
 			cutPoints.Add(corner);
-			current.X = d.Width;
+			current.X = canvas.Width;
 			figure.Segments.Add(new LineSegment(current, true));
 			current.Y = 0.0;
 			figure.Segments.Add(new LineSegment(current, true));
-			current.X = c.X + mainBeamSide.tw / 2.0;
-			current.X += b.C * scale;
-			current.X += b.Au * scale;
+			current.X = origin.X + mainBeamSide.tw / 2.0;
+			current.X += clipData.C * scale;
+			current.X += clipData.Au * scale;
 			figure.Segments.Add(new LineSegment(current, true));
 			return figure;
 		}
