@@ -18,7 +18,7 @@ namespace EC3.Draw
 
         #region Draw
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void DrawSectionStiffeners(Canvas b)
+        protected override void DrawSectionStiffeners(Canvas canvas)
         {
             double webLength;
             double sideLength;
@@ -74,7 +74,7 @@ namespace EC3.Draw
                 SetPlateView(leftSideStiffener, Plate.ViewType.Top);
                 SetPlateScaleTransOrigin(leftSideStiffener, GetInsertPoint(this));
                 SetPlateStrokeThickness(leftSideStiffener, sideStrokeScale);
-                DrawPlate(leftSideStiffener, b);
+                DrawPlate(leftSideStiffener, canvas);
 
                 // This mirrors the left plate. It sits half a depth outside PathPoints[1].X, but
                 // it takes Y from PathPoints[0] so both side plates are at the same height.
@@ -84,7 +84,7 @@ namespace EC3.Draw
                 SetPlateView(rightSideStiffener, Plate.ViewType.Top);
                 rightSideStiffener.ScaleTransOrigin = GetInsertPoint(this);
                 SetPlateStrokeThickness(rightSideStiffener, sideStrokeScale);
-                DrawPlate(rightSideStiffener, b);
+                DrawPlate(rightSideStiffener, canvas);
 
                 // The flange stiffeners below shift outward by this amount so they do not overlap
                 // the side stiffeners.
@@ -110,7 +110,7 @@ namespace EC3.Draw
                 firstWebStiffener.View = Plate.ViewType.Top;
                 firstWebStiffener.ScaleTransOrigin = GetInsertPoint(this);
                 SetPlateStrokeThickness(firstWebStiffener, sideStrokeScale);
-                DrawPlate(firstWebStiffener, b);
+                DrawPlate(firstWebStiffener, canvas);
 
                 // The second web stiffener starts at the opposite edge, the height of that same
                 // object past PathPoints[0].Y, and extends outward by the same rule.
@@ -120,7 +120,7 @@ namespace EC3.Draw
                 SetPlateView(secondWebStiffener, Plate.ViewType.Top);
                 SetPlateScaleTransOrigin(secondWebStiffener, GetInsertPoint(this));
                 SetPlateStrokeThickness(secondWebStiffener, sideStrokeScale);
-                DrawPlate(secondWebStiffener, b);
+                DrawPlate(secondWebStiffener, canvas);
             }
             else
             {
@@ -144,7 +144,7 @@ namespace EC3.Draw
                 SetPlateRotationAngle(firstFlangeStiffener, 90.0);
                 SetPlateScaleTransOrigin(firstFlangeStiffener, InsertPoint);
                 SetPlateStrokeThickness(firstFlangeStiffener, sideStrokeScale);
-                firstFlangeStiffener.Draw(b);
+                firstFlangeStiffener.Draw(canvas);
 
                 // This moves down to the far edge and keeps the plate inside it by one flange
                 // depth. For example, a ghe value of 200 and a depth of 10 move it by 190.
@@ -155,7 +155,7 @@ namespace EC3.Draw
                 SetPlateRotationAngle(secondFlangeStiffener, 90.0);
                 SetPlateScaleTransOrigin(secondFlangeStiffener, GetInsertPoint(this));
                 SetPlateStrokeThickness(secondFlangeStiffener, sideStrokeScale);
-                DrawPlate(secondFlangeStiffener, b);
+                DrawPlate(secondFlangeStiffener, canvas);
 
                 // This jumps across to the right-hand side. If X0 is PathPoints[0].X, the left
                 // centre X0 - s - L/2 moves to X0 + ghf + s + L/2, which mirrors it about X0 +
@@ -168,7 +168,7 @@ namespace EC3.Draw
                 SetPlateRotationAngle(thirdFlangeStiffener, 90.0);
                 SetPlateScaleTransOrigin(thirdFlangeStiffener, GetInsertPoint(this));
                 SetPlateStrokeThickness(thirdFlangeStiffener, sideStrokeScale);
-                thirdFlangeStiffener.Draw(b);
+                thirdFlangeStiffener.Draw(canvas);
 
                 // This moves back up by the same amount as before, so the fourth plate takes the
                 // remaining corner: right side, first edge.
@@ -179,7 +179,7 @@ namespace EC3.Draw
                 SetPlateRotationAngle(fourthFlangeStiffener, 90.0);
                 SetPlateScaleTransOrigin(fourthFlangeStiffener, GetInsertPoint(this));
                 SetPlateStrokeThickness(fourthFlangeStiffener, sideStrokeScale);
-                DrawPlate(fourthFlangeStiffener, b);
+                DrawPlate(fourthFlangeStiffener, canvas);
             }
             else
             {

@@ -57,10 +57,10 @@ namespace EC3.Draw
         /// The first argument is not stored or used here; only the forces are kept for the views.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void ApplyEdata(EC3.Data.ColBaseParentData b, EC3.Data.ForcesApply c)
+        public virtual void ApplyEdata(EC3.Data.ColBaseParentData colBaseParentData, EC3.Data.ForcesApply forcesApply)
         {
 
-            this.forces = c;
+            this.forces = forcesApply;
 
             // Must run first, because the view drawers depend on what it sets up.
             InvokePrepareDrawing(this);
