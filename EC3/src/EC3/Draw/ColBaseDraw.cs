@@ -126,20 +126,20 @@ namespace EC3.Draw
                 return;
             }
 
-            if (GetIsWedgePresent((object)baseData))
+            if (GetIsWedgePresent(baseData))
             {
                 // The section value is taken from the selected section only when a selection
                 // exists and both of its type tests pass. In every other case the fallback on the
                 // data object is used.
                 if (GetWedgeSection((object)baseData) != null
                     && (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)baseData)).Selected != null
-                    && (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)baseData)).Selected.Type >= 1 & GetSectionType((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)baseData)).Selected) <= 4))
+                    && (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(baseData)).Selected.Type >= 1 & GetSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(baseData)).Selected) <= 4))
                 {
-                    wedgeLength = (double)ToDouble(GetSectionH((object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)baseData)).Selected));
+                    wedgeLength = (double)ToDouble(GetSectionH(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(baseData)).Selected));
                 }
                 else
                 {
-                    wedgeLength = GetWedgeLength((object)baseData);
+                    wedgeLength = GetWedgeLength(baseData);
                 }
             }
 
@@ -150,42 +150,42 @@ namespace EC3.Draw
             height = 0;
             height += 50;
 
-            if (GetIsWedgePresent((object)baseData))
+            if (GetIsWedgePresent(baseData))
             {
-                height += Maximum(wedgeLength, GetAnchorBoltHeight(GetAnchorBolts((object)baseData))) * UnitFactor;
+                height += Maximum(wedgeLength, GetAnchorBoltHeight(GetAnchorBolts(baseData))) * UnitFactor;
             }
             else
             {
-                height += GetAnchorBoltHeight(GetAnchorBolts((object)baseData)) * UnitFactor;
+                height += GetAnchorBoltHeight(GetAnchorBolts(baseData)) * UnitFactor;
             }
 
             // Each term from the data is multiplied by the 1000 factor before a fixed margin is
             // added. For example, a data value of 0.3 gives 300, and that term is then compared
             // with 200.
-            height += Maximum(200d, GetStiffenerHeight(GetWebStiffeners((object)baseData)) * UnitFactor);
-            height += GetPlateThickness((object)baseData.EndPlate) * UnitFactor;
+            height += Maximum(200d, GetStiffenerHeight(GetWebStiffeners(baseData)) * UnitFactor);
+            height += GetPlateThickness(baseData.EndPlate) * UnitFactor;
 
             // This stores the front canvas height. The three canvases set just below all use this
             // value, so it must be computed before them. The side canvas uses sideWidth instead.
-            canvasHeight = Maximum(height, GetPlateHeight(GetEndPlate((object)baseData)) * UnitFactor + 100) + 100;
+            canvasHeight = Maximum(height, GetPlateHeight(GetEndPlate(baseData)) * UnitFactor + 100) + 100;
 
             // Both thickness terms are tripled before they are compared with the plate height, and
             // 100 is then added as a margin.
-            sideWidth = Maximum(GetStiffenerHeight(GetWebStiffeners((object)baseData)) * UnitFactor * 3 + GetPlateThickness(GetEndPlate((object)baseData)) * UnitFactor * 3, ((EC3.Data.PlateData)GetEndPlate((object)baseData)).Height * UnitFactor);
+            sideWidth = Maximum(GetStiffenerHeight(GetWebStiffeners(baseData)) * UnitFactor * 3 + GetPlateThickness(GetEndPlate(baseData)) * UnitFactor * 3, ((EC3.Data.PlateData)GetEndPlate(baseData)).Height * UnitFactor);
             sideWidth += 100;
 
-            SetHeight((object)firstCanvas, canvasHeight);
-            SetHeight((object)secondCanvas, canvasHeight);
-            SetHeight((object)fifthCanvas, canvasHeight);
-            SetHeight((object)fourthCanvas, sideWidth);
+            SetHeight(firstCanvas, canvasHeight);
+            SetHeight(secondCanvas, canvasHeight);
+            SetHeight(fifthCanvas, canvasHeight);
+            SetHeight(fourthCanvas, sideWidth);
 
             // The height keeps growing after the canvas heights have been stored, so these extra
             // terms affect only planHeight and totalHeight and not the canvases set above.
-            height += GetBoxThickness(GetFoundPlate((object)baseData)) * UnitFactor;
+            height += GetBoxThickness(GetFoundPlate(baseData)) * UnitFactor;
             height += baseData.Tg * UnitFactor;
-            planHeight += Maximum(height, GetBoxHeight(GetFoundPlate((object)baseData)) * UnitFactor + 150);
-            totalHeight += Maximum(planHeight, GetPlateHeight(GetEndPlate((object)baseData)) * UnitFactor + 150);
-            SetHeight((object)thirdCanvas, totalHeight + 100);
+            planHeight += Maximum(height, GetBoxHeight(GetFoundPlate(baseData)) * UnitFactor + 150);
+            totalHeight += Maximum(planHeight, GetPlateHeight(GetEndPlate(baseData)) * UnitFactor + 150);
+            SetHeight(thirdCanvas, totalHeight + 100);
 
             width = 0;
             offset = 0;
@@ -193,45 +193,45 @@ namespace EC3.Draw
             // This value holds the widest of three section values, scaled by 1000. The total
             // width, the horizontal insertion point and the plan offsets all build on it, so it
             // must be set before them.
-            widestSection = Maximum(Maximum(GetProfileHeight(GetColumn((object)baseData)), GetProfileHeight(GetWedge((object)baseData))), GetPlateHeight(GetEndPlate((object)baseData))) * UnitFactor;
+            widestSection = Maximum(Maximum(GetProfileHeight(GetColumn(baseData)), GetProfileHeight(GetWedge(baseData))), GetPlateHeight(GetEndPlate(baseData))) * UnitFactor;
 
             // Width is built from left to right: a 100 margin, the widest section, another 100
             // margin with the plate term, then the column term and a final 100 margin.
             width += 100;
             width += widestSection;
-            width += 100 + Maximum(GetPlateHeight(GetEndPlate((object)baseData)), ((EC3.Data.PlateData)GetEndPlate((object)baseData)).Width) * UnitFactor;
+            width += 100 + Maximum(GetPlateHeight(GetEndPlate(baseData)), ((EC3.Data.PlateData)GetEndPlate(baseData)).Width) * UnitFactor;
             // The offset is captured before the column term is added. It therefore marks the left
             // edge of the column region, and half of that column term is added to it further down.
             offset = width;
-            width += Maximum(GetProfileHeight((object)baseData.Column), GetPlateWidth(GetEndPlate((object)baseData))) * UnitFactor;
+            width += Maximum(GetProfileHeight(baseData.Column), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
             width += 100;
 
             // One width is shared by all four canvases, so every view panel has the same
             // horizontal size.
             canvasWidth = width;
             firstCanvas.Width = canvasWidth;
-            SetWidth((object)secondCanvas, canvasWidth);
+            SetWidth(secondCanvas, canvasWidth);
             fifthCanvas.Width = canvasWidth;
-            SetWidth((object)fourthCanvas, canvasWidth);
+            SetWidth(fourthCanvas, canvasWidth);
 
             // planHeight is reused here for a new total. Its earlier value is overwritten, and the
             // partial sum after the first two terms is saved separately before the last term is
             // added.
-            planHeight = Maximum(widestSection, GetBoxWidth(GetFoundPlate((object)baseData)) * UnitFactor);
-            planHeight += 100 + Maximum(GetPlateHeight((object)baseData.EndPlate), GetPlateWidth(GetEndPlate((object)baseData))) * UnitFactor;
+            planHeight = Maximum(widestSection, GetBoxWidth(GetFoundPlate(baseData)) * UnitFactor);
+            planHeight += 100 + Maximum(GetPlateHeight(baseData.EndPlate), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
             planOffset = planHeight;
-            planHeight += Maximum(Maximum(GetPlateHeight(GetEndPlate((object)baseData)), GetPlateWidth(GetEndPlate((object)baseData))), GetBoxWidth(GetFoundPlate((object)baseData))) * UnitFactor + 100;
-            SetWidth((object)thirdCanvas, planHeight);
+            planHeight += Maximum(Maximum(GetPlateHeight(GetEndPlate(baseData)), GetPlateWidth(GetEndPlate(baseData))), GetBoxWidth(GetFoundPlate(baseData))) * UnitFactor + 100;
+            SetWidth(thirdCanvas, planHeight);
             // The horizontal insertion point is the widest section plus 150.
             columnX = widestSection + 150;
 
             // Adding half of the column term places the second view's X at the centre of the
             // column region.
-            offset += Maximum(GetProfileHeight((object)baseData.Column), GetPlateWidth(GetEndPlate((object)baseData))) * UnitFactor / 2;
+            offset += Maximum(GetProfileHeight(baseData.Column), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor / 2;
             // Half of the larger of the foundation plate width and the plate term is added, so the
             // saved value marks the middle of the wider of the two.
-            planOffset += System.Math.Max(baseData.FoundPlate.Width, GetPlateWidth(GetEndPlate((object)baseData))) * UnitFactor / 2;
-            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Maximum(widestSection + 50, GetBoxWidth(GetFoundPlate((object)baseData)) * UnitFactor / 2 + 150);
+            planOffset += System.Math.Max(baseData.FoundPlate.Width, GetPlateWidth(GetEndPlate(baseData))) * UnitFactor / 2;
+            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Maximum(widestSection + 50, GetBoxWidth(GetFoundPlate(baseData)) * UnitFactor / 2 + 150);
 
             // Both views on the front canvas are centred vertically at half of the front canvas
             // height.
@@ -242,9 +242,9 @@ namespace EC3.Draw
             // The third point sits 50 to the right of the first one. Its Y is half of the height
             // read back from the canvas that was just sized.
             planColumnOrigin =
-                new Point(columnX + 50, GetHeight((object)thirdCanvas) / 2);
+                new Point(columnX + 50, GetHeight(thirdCanvas) / 2);
             planSectionOrigin =
-                new Point(offset, GetHeight((object)thirdCanvas) / 2);
+                new Point(offset, GetHeight(thirdCanvas) / 2);
 
             // For each canvas, its width and height are each divided by a panel dimension and
             // rounded to 2 decimals. This field keeps the larger of the two ratios. For example,
@@ -253,8 +253,8 @@ namespace EC3.Draw
             strokeScale = Maximum(RoundTo(canvasWidth / ReferenceWidth, 2), RoundTo(canvasHeight / ReferenceHeight, 2));
             // The side canvas ratios are taken from that canvas's own dimensions as read back, and
             // not from the shared width.
-            sideTextScale = Maximum(RoundTo(GetWidth((object)fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight((object)fourthCanvas) / ReferenceHeight, 2));
-            sideStrokeScale = System.Math.Max(RoundTo(GetWidth((object)fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight((object)fourthCanvas) / ReferenceHeight, 2));
+            sideTextScale = Maximum(RoundTo(GetWidth(fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight(fourthCanvas) / ReferenceHeight, 2));
+            sideStrokeScale = System.Math.Max(RoundTo(GetWidth(fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight(fourthCanvas) / ReferenceHeight, 2));
         }
     }
 }

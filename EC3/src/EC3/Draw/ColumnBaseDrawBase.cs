@@ -113,7 +113,7 @@ protected virtual void DrawSection(Canvas canvas, SolidColorBrush brush) {
             // Draws at the origin with a scale of 1.
             double num1 = 0;
             double num2 = 0;
-            InvokeDrawSection(this, (object)canvas, (object)brush, num1, num2, 1d);
+            InvokeDrawSection(this, canvas, brush, num1, num2, 1d);
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ protected void DrawPlatePoint(EC3.Draw.Plate plate, Canvas canvas, double num) {
             // a height of 200 at a scale of 0.1 gives a point 20 above it.
             double y = insertionPoint2.Y - plate.Height * num;
             BraveRex.OldControls.Marks shape = new BraveRex.OldControls.Marks(new Point(x, y), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14726));
-            DrawShape((object)shape, (object)canvas);
+            DrawShape(shape, canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -135,7 +135,7 @@ namespace EC3.Draw
 			// The wedge-section path applies only when the selected section type is at least 1 and
 			// the other selected-section value is at most 4. Every other case reads the value from
 			// the whole base data instead.
-			if ((int)((Selector<Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)baseData)).Selected.Type >= 1 & GetSelectedSectionType(((Selector<Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)baseData)).Selected) <= 4)
+			if ((int)((Selector<Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(baseData)).Selected.Type >= 1 & GetSelectedSectionType(((Selector<Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(baseData)).Selected) <= 4)
 			{
 				wedgeLength = (double)ToDouble(GetSelectedSectionH(baseData.WedgeSection.Selected));
 				if (!AlwaysTrue())
@@ -188,10 +188,10 @@ namespace EC3.Draw
 				while (AlwaysFalse());
 				// The three elevation figures share the same overall height, so they must be sized
 				// after that height is fixed and before the width pass.
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)firstCanvas, canvasHeight);
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)secondCanvas, canvasHeight);
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)fifthCanvas, canvasHeight);
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)fourthCanvas, anchorHeight);
+				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(firstCanvas, canvasHeight);
+				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(secondCanvas, canvasHeight);
+				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(fifthCanvas, canvasHeight);
+				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(fourthCanvas, anchorHeight);
 				// The foundation-plate and Tg contributions are added only after the elevation
 				// figures are sized. They affect the next figure's sizing but do not change the
 				// height already assigned.
@@ -204,7 +204,7 @@ namespace EC3.Draw
 					cellWidth += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(height, GetBoxHeight(GetFoundPlate(baseData)) * UnitFactor + 150.0);
 					cellHeight += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(cellWidth, ((PlateData)GetEndPlate(baseData)).Height * UnitFactor + 150.0);
 					// The lower figure's height is its content height plus a 100 margin.
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)thirdCanvas, cellHeight + 100.0);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(thirdCanvas, cellHeight + 100.0);
 					width = 0.0;
 					axisX = 0.0;
 					// Common horizontal extent: the largest of the three scaled values, taken once
