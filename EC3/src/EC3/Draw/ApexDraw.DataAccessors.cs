@@ -51,7 +51,7 @@ namespace EC3.Draw
         /// Utils.ConvertAngle, and the flag picks the direction of the conversion.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double ang, bool flg)
+        internal static double ConvertAngle(double ang, bool flg)
         {
             // Whatever this returns is what the Math.Sin, Math.Cos and Math.Tan wrappers receive,
             // and those take radians.
@@ -74,7 +74,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, double c)
+        internal static void SetHeight(object b, double c)
         {
             ((FrameworkElement)b).Height = c;
         }
@@ -130,19 +130,19 @@ namespace EC3.Draw
         /// 3.5 becomes 4 at zero digits.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b, int c)
+        internal static double RoundTo(double b, int c)
         {
             return Math.Round(b, c);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Point value)
+        internal static void SetProfileTransformOrigin(object b, Point value)
         {
             ((Profile)b).TransformOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c)
+        internal static void SetProfileCutObject(object b, object c)
         {
             ((Profile)b).CutObject = (Geometry)c;
         }
@@ -162,7 +162,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+        internal static object GetAllEpuText()
         {
             // The resource accessors return their value typed as object. The caller has to know
             // the real type of each entry.
@@ -170,7 +170,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Dimension.DimmLocation value)
+        internal static void SetDimensionLocation1(object b, Dimension.DimmLocation value)
         {
             ((Dimension)b).Location1 = value;
         }
@@ -225,7 +225,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Dimension.Location value)
+        internal static void SetDimensionTextLocation(object b, Dimension.Location value)
         {
             ((Dimension)b).TextLocation = value;
         }
@@ -294,7 +294,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Dimension.Position value)
+        internal static void SetDimensionTextPosition(object b, Dimension.Position value)
         {
             ((Dimension)b).TextPosition = value;
         }
@@ -473,7 +473,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Boltmap.ViewType value)
+        internal static void SetBoltmapView(object b, Boltmap.ViewType value)
         {
             ((Boltmap)b).View = value;
         }
@@ -631,13 +631,13 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Plate.ViewType value)
+        internal static void SetPlateView(object b, Plate.ViewType value)
         {
             ((Plate)b).View = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, bool value)
+        internal static void SetPlateIsSensitive(object b, bool value)
         {
             ((Plate)b).IsSensitive = value;
         }
@@ -661,7 +661,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Profile.Direction value)
+        internal static void SetProfileSideDirection(object b, Profile.Direction value)
         {
             ((Profile)b).SideDirection = value;
         }
@@ -733,7 +733,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Profile.ViewType value)
+        internal static void SetProfileView(object b, Profile.ViewType value)
         {
             ((Profile)b).View = value;
         }
@@ -790,7 +790,7 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Plate.PlateType value)
+        internal static void SetPlateType(object b, Plate.PlateType value)
         {
             ((Plate)b).Type = value;
         }

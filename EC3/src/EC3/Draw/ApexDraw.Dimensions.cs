@@ -51,8 +51,8 @@ namespace EC3.Draw
             // Each fixed distance is in canvas units and is not scaled, so labels keep their
             // spacing at any zoom.
             dist = 50;
-            dimension1 = new Dimension ( epoint, spoint, dist, (string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL (), Dimension.DimmLocation.VerticalLeft );
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension1, Dimension.DimmLocation.VerticalLeft );
+            dimension1 = new Dimension ( epoint, spoint, dist, (string)GetAllEpuText (), Dimension.DimmLocation.VerticalLeft );
+            SetDimensionLocation1 ( dimension1, Dimension.DimmLocation.VerticalLeft );
             dimension1.TextScale = geometryScale;
             dimension1.TextBoxControl = App.ApexGeometryPage.txtEPU;
             dimension1.ScaleTransOrigin = JointPosition;
@@ -66,7 +66,7 @@ namespace EC3.Draw
             // dimensions on the left do not overlap.
             dist = 100;
             dimension2 = new Dimension ( epoint, spoint, dist, (string)GetAllEplText (), Dimension.DimmLocation.VerticalLeft );
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension2, Dimension.DimmLocation.VerticalLeft );
+            SetDimensionLocation1 ( dimension2, Dimension.DimmLocation.VerticalLeft );
             dimension2.TextScale = geometryScale;
             dimension2.TextBoxControl = App.ApexGeometryPage.txtEPL;
             dimension2.ScaleTransOrigin = JointPosition;
@@ -78,8 +78,8 @@ namespace EC3.Draw
             epoint = new System.Windows.Point ( plate1.PathPoints[4].X, plate1.PathPoints[4].Y );
             dist = 20;
             dimension3 = new Dimension ( epoint, spoint, dist, (string)GetAllTText (), Dimension.DimmLocation.HorizontDown );
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension3, Dimension.DimmLocation.HorizontDown );
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension3, Dimension.Location.Down );
+            SetDimensionLocation1 ( dimension3, Dimension.DimmLocation.HorizontDown );
+            SetDimensionTextLocation ( dimension3, Dimension.Location.Down );
             dimension3.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
             dimension3.TextScale = geometryScale;
             dimension3.ScaleTransOrigin = JointPosition;
@@ -92,8 +92,8 @@ namespace EC3.Draw
             epoint = new System.Windows.Point ( plate2.PathPoints[4].X, plate2.PathPoints[4].Y );
             dist = 20;
             dimension4 = new Dimension ( epoint, spoint, dist, (string)GetAllTText (), Dimension.DimmLocation.HorizontDown );
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension4, Dimension.DimmLocation.HorizontDown );
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension4, Dimension.Location.Down );
+            SetDimensionLocation1 ( dimension4, Dimension.DimmLocation.HorizontDown );
+            SetDimensionTextLocation ( dimension4, Dimension.Location.Down );
             dimension4.TextBoxControl = App.ApexGeometryPage.cmbTEndPlates;
             dimension4.TextScale = geometryScale;
             dimension4.ScaleTransOrigin = JointPosition;
@@ -125,8 +125,8 @@ namespace EC3.Draw
                 // margin, so the dimension clears the stiffener drawing however tall it is.
                 dist = GetStiffenerHeight ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2 + 20;
                 dimension5 = new Dimension ( epoint, spoint, dist, (string)GetAllTwsuText (), Dimension.DimmLocation.HorizontUp );
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension5, Dimension.DimmLocation.HorizontUp );
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension5, Dimension.Position.Right );
+                SetDimensionLocation1 ( dimension5, Dimension.DimmLocation.HorizontUp );
+                SetDimensionTextPosition ( dimension5, Dimension.Position.Right );
                 // The text is placed 30 units out to the right so it stays clear of the narrow
                 // web.
                 SetDimensionExtBeyondTicks ( dimension5, 30 );
@@ -144,7 +144,7 @@ namespace EC3.Draw
                 epoint = new System.Windows.Point ( plate1.PathPoints[1].X - apexData.StiffenerUpper.Length * unitFactor - 5, plate1.PathPoints[1].Y + GetDrawnPlateHeight ( plate1 ) / 2 - GetDrawnProfileHeight ( profile1 ) / 2 );
                 dist = 65;
                 dimension6 = new Dimension ( epoint, spoint, dist, (string)GetAllLsuText (), Dimension.DimmLocation.HorizontUp );
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension6, Dimension.DimmLocation.HorizontUp );
+                SetDimensionLocation1 ( dimension6, Dimension.DimmLocation.HorizontUp );
                 dimension6.TextScale = geometryScale;
                 dimension6.TextBoxControl = App.ApexGeometryPage.txtLsu;
                 dimension6.ScaleTransOrigin = JointPosition;
@@ -158,7 +158,7 @@ namespace EC3.Draw
                 dimension7 = new Dimension ( epoint, spoint, dist, (string)GetAllHsuText (), Dimension.DimmLocation.VerticalRight );
                 // An offset of 0 starts the extension lines at the measured points themselves.
                 dimension7.OffsetFromOrigin = 0;
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension7, Dimension.DimmLocation.VerticalRight );
+                SetDimensionLocation1 ( dimension7, Dimension.DimmLocation.VerticalRight );
                 dimension7.TextScale = geometryScale;
                 dimension7.TextBoxControl = App.ApexGeometryPage.txtHsu;
                 dimension7.ScaleTransOrigin = JointPosition;
@@ -177,7 +177,7 @@ namespace EC3.Draw
                     epoint = new System.Windows.Point ( plate4.PathPoints[1].X, plate4.PathPoints[1].Y );
                     dist = 55;
                     dimension8 = new Dimension ( epoint, spoint, dist, (string)GetAllBfsuText (), Dimension.DimmLocation.HorizontUp );
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension8, Dimension.DimmLocation.HorizontUp );
+                    SetDimensionLocation1 ( dimension8, Dimension.DimmLocation.HorizontUp );
                     dimension8.TextScale = geometryScale;
                     dimension8.TextBoxControl = App.ApexGeometryPage.txtBfsu;
                     dimension8.ScaleTransOrigin = JointPosition;
@@ -188,7 +188,7 @@ namespace EC3.Draw
                     epoint = new System.Windows.Point ( plate4.PathPoints[3].X, plate4.PathPoints[3].Y );
                     dist = 50;
                     dimension9 = new Dimension ( epoint, spoint, dist, (string)GetAllTfsuText (), Dimension.DimmLocation.VerticalRight );
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension9, Dimension.DimmLocation.VerticalRight );
+                    SetDimensionLocation1 ( dimension9, Dimension.DimmLocation.VerticalRight );
                     dimension9.TextScale = geometryScale;
                     dimension9.TextBoxControl = App.ApexGeometryPage.cmbTfsu;
                     dimension9.ScaleTransOrigin = JointPosition;
@@ -206,7 +206,7 @@ namespace EC3.Draw
                 dimension10 = new Dimension ( epoint, spoint, dist, (string)GetAllHslText (), Dimension.DimmLocation.VerticalRight );
                 // An offset of 0 starts the extension lines at the measured points themselves.
                 SetDimensionOffsetFromOrigin ( dimension10, 0 );
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension10, Dimension.DimmLocation.VerticalRight );
+                SetDimensionLocation1 ( dimension10, Dimension.DimmLocation.VerticalRight );
                 dimension10.TextScale = geometryScale;
                 dimension10.TextBoxControl = App.ApexGeometryPage.txtHsl;
                 dimension10.ScaleTransOrigin = JointPosition;
@@ -219,7 +219,7 @@ namespace EC3.Draw
                 epoint = new System.Windows.Point ( plate1.PathPoints[4].X - GetStiffenerLength ( GetStiffenerLower ( apexData ) ) * unitFactor - 5, plate1.PathPoints[4].Y - GetDrawnPlateHeight ( plate1 ) / 2 + GetDrawnProfileHeight ( profile1 ) / 2 );
                 dist = 70;
                 dimension11 = new Dimension ( epoint, spoint, dist, (string)GetAllLslText (), Dimension.DimmLocation.HorizontDown );
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension11, Dimension.DimmLocation.HorizontDown );
+                SetDimensionLocation1 ( dimension11, Dimension.DimmLocation.HorizontDown );
                 dimension11.TextScale = geometryScale;
                 dimension11.TextBoxControl = App.ApexGeometryPage.txtLsl;
                 dimension11.ScaleTransOrigin = JointPosition;
@@ -230,8 +230,8 @@ namespace EC3.Draw
                 epoint = new System.Windows.Point ( plate5.PathPoints[1].X, plate5.PathPoints[1].Y + GetDrawnPlateHeight ( plate5 ) / 2 );
                 dist = GetStiffenerHeight ( GetStiffenerUpper ( apexData ) ) * unitFactor / 2 + 20;
                 dimension12 = new Dimension ( epoint, spoint, dist, (string)GetAllTwslText (), Dimension.DimmLocation.HorizontDown );
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension12, Dimension.DimmLocation.HorizontDown );
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension12, Dimension.Position.Right );
+                SetDimensionLocation1 ( dimension12, Dimension.DimmLocation.HorizontDown );
+                SetDimensionTextPosition ( dimension12, Dimension.Position.Right );
                 // The text is placed 30 units out to the right so it stays clear of the narrow
                 // web.
                 SetDimensionExtBeyondTicks ( dimension12, 30 );
@@ -251,8 +251,8 @@ namespace EC3.Draw
                     epoint = new System.Windows.Point ( plate6.PathPoints[4].X, plate6.PathPoints[4].Y );
                     dist = 50;
                     dimension13 = new Dimension ( epoint, spoint, dist, (string)GetAllBfslText (), Dimension.DimmLocation.HorizontDown );
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension13, Dimension.DimmLocation.HorizontDown );
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension13, Dimension.Location.Down );
+                    SetDimensionLocation1 ( dimension13, Dimension.DimmLocation.HorizontDown );
+                    SetDimensionTextLocation ( dimension13, Dimension.Location.Down );
                     dimension13.TextScale = geometryScale;
                     dimension13.TextBoxControl = App.ApexGeometryPage.txtBfsl;
                     dimension13.ScaleTransOrigin = JointPosition;
@@ -263,7 +263,7 @@ namespace EC3.Draw
                     epoint = new System.Windows.Point ( plate6.PathPoints[3].X, plate6.PathPoints[3].Y );
                     dist = 50;
                     dimension14 = new Dimension ( epoint, spoint, dist, (string)GetAllTfslText (), Dimension.DimmLocation.VerticalRight );
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension14, Dimension.DimmLocation.VerticalRight );
+                    SetDimensionLocation1 ( dimension14, Dimension.DimmLocation.VerticalRight );
                     dimension14.TextScale = geometryScale;
                     dimension14.TextBoxControl = App.ApexGeometryPage.cmbTfsl;
                     dimension14.ScaleTransOrigin = JointPosition;
@@ -280,7 +280,7 @@ namespace EC3.Draw
             // stiffener is flanged or active, which leaves the base distance of 50.
             dist = 50 + Max ( lowerFlangeOffset, upperFlangeOffset );
             dimension15 = new Dimension ( epoint, spoint, dist, (string)GetAllHpText (), Dimension.DimmLocation.VerticalRight );
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension15, Dimension.DimmLocation.VerticalRight );
+            SetDimensionLocation1 ( dimension15, Dimension.DimmLocation.VerticalRight );
             dimension15.TextScale = geometryScale;
             dimension15.TextBoxControl = App.ApexGeometryPage.txtHPEndPlates;
             dimension15.ScaleTransOrigin = JointPosition;
@@ -294,8 +294,8 @@ namespace EC3.Draw
             // and scale 0.5 give 80 + 150 * 0.5 = 155. Without a lower stiffener it stays at 50.
             dist = IsStiffenerPresent ( GetStiffenerLower ( apexData ) ) ? 80 + ( GetStiffenerHeight ( GetStiffenerLower ( apexData ) ) - GetEndPlateLower ( apexData ) ) * unitFactor : 50;
             dimension16 = new Dimension ( spoint, epoint, dist, (string)GetAllWpText (), Dimension.DimmLocation.HorizontDown );
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension16, Dimension.DimmLocation.HorizontDown );
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL ( dimension16, Dimension.Location.Down );
+            SetDimensionLocation1 ( dimension16, Dimension.DimmLocation.HorizontDown );
+            SetDimensionTextLocation ( dimension16, Dimension.Location.Down );
             dimension16.TextScale = geometryScale;
             dimension16.TextBoxControl = App.ApexGeometryPage.txtWPEndPlates;
             dimension16.ScaleTransOrigin = JointPosition;

@@ -38,7 +38,7 @@ namespace EC3.Draw
             // Each symbol is flipped by the sign of the same value: positive when GetAngle of the
             // member exceeds the converted right angle (1.5707963267948966 rad, π/2), negative
             // otherwise, so N, V and M point the same way.
-            SetForcesRotationAngle(forceN, GetAngle(apexData) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(1.5707963267948966, true) ? apexValue1 : -apexValue1);
+            SetForcesRotationAngle(forceN, GetAngle(apexData) > ConvertAngle(1.5707963267948966, true) ? apexValue1 : -apexValue1);
             DrawForcesOnCanvas(forceN, forceCanvas);
 
             // The shear symbol sits 80 units right of and 30 units above the axial one; the moment
@@ -54,7 +54,7 @@ namespace EC3.Draw
             Forces forceM = new Forces(ptMoment, Forces.Direction.Down, Forces.FType.Moment, (string)GetAllMText());
             SetForcesTextBoxControl(forceM, App.ApexForcesPage.txtBarM);
             SetForcesTransformOrigin(forceM, JointPosition);
-            SetForcesRotationAngle(forceM, GetAngle(apexData) > AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(1.5707963267948966, true) ? apexValue1 : -apexValue1);
+            SetForcesRotationAngle(forceM, GetAngle(apexData) > ConvertAngle(1.5707963267948966, true) ? apexValue1 : -apexValue1);
             DrawForcesOnCanvas(forceM, forceCanvas);
 
             PlaceAndClipBeams();

@@ -164,7 +164,7 @@ namespace EC3.Draw
             SetBoltmapHeadDiam(boltmap, GetBoltHeadDiameter(GetBolt(apexData)));
             SetBoltmapHeadHeight(boltmap, GetBoltHeadHeight(GetBolt(apexData)));
             boltmap.Length = length;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(boltmap, view);
+            SetBoltmapView(boltmap, view);
             SetBoltmapScaleTransOrigin(boltmap, JointPosition);
             SetBoltmapStrokeThickness(boltmap, forceScale);
             DrawBoltmapOnCanvas(boltmap, connectionCanvas);

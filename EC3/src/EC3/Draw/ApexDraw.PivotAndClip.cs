@@ -24,19 +24,19 @@ namespace EC3.Draw
                 origin.Y -= GetProfileHeight(GetBeam1(apexData)) * zoom * unitFactor / 2d;
             else
                 origin.Y += GetProfileHeight(GetBeam1(apexData)) * zoom * unitFactor / 2d;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(profile1, origin);
+            SetProfileTransformOrigin(profile1, origin);
 
             // The clip width is this value plus a 120 margin. With a value of 300 the clip is 420
             // wide.
             clipWidth = stiffenerExtent + 120d;
-            slopedCanvasHeight = canvasHeight / Cosine(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
+            slopedCanvasHeight = canvasHeight / Cosine(ConvertAngle(apexValue1, false));
             // The clip rectangle runs from -1000 with a height of 3000, so vertically it covers
             // the whole apex. Its left edge is pulled back by the scaled offset, the 120 margin
             // and the scaled plate thickness, so the left rafter is cut at the plate face.
             RectangleGeometry clip = new RectangleGeometry(new Rect(
                 jointX - stiffenerExtent * zoom - 120d - ((PlateData)GetPlate1(apexData)).Thickness * unitFactor * zoom,
                 -1000d, clipWidth, 3000d), 0d, 0d);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(profile1, clip);
+            SetProfileCutObject(profile1, clip);
 
             origin = new Point(
                 JointPosition.X + GetPlateThickness(GetPlate1(apexData)) * zoom * unitFactor,
@@ -50,14 +50,14 @@ namespace EC3.Draw
             profile2.TransformOrigin = origin;
 
             clipWidth = stiffenerExtent + 120d;
-            slopedCanvasHeight = canvasHeight / Cosine(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(apexValue1, false));
+            slopedCanvasHeight = canvasHeight / Cosine(ConvertAngle(apexValue1, false));
             Point center = JointPosition;
             // The right rafter's clip starts at the centre plus the scaled offset, so this rafter
             // only shows on the far side of the joint.
             clip = new RectangleGeometry(new Rect(
                 center.X + GetPlateThickness(GetPlate1(apexData)) * unitFactor * zoom,
                 -1000d, clipWidth, 3000d), 0d, 0d);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(profile2, clip);
+            SetProfileCutObject(profile2, clip);
         }
     }
 }

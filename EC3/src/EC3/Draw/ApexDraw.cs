@@ -44,14 +44,14 @@ namespace EC3.Draw
 			}
 			// Depth is divided by a value derived from alpha. A zero result would give an infinite
 			// depth and height.
-			depth /= Cosine(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.apexData.alpha, false));
+			depth /= Cosine(ConvertAngle(this.apexData.alpha, false));
 			// Canvas height is the larger of four thirds of the Plate1 value and the sloped depth,
 			// scaled by unitFactor plus a fixed 130 margin. For example, a value of 0.3 gives 0.4,
 			// and 0.4 * 1000 + 130 = 530 when depth is smaller.
 			this.canvasHeight = Max(GetPlateHeight(this.apexData.Plate1) / 3.0 * 4.0, depth) * this.unitFactor + 130.0;
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.geometryCanvas, this.canvasHeight);
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.connectionCanvas, this.canvasHeight);
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.forceCanvas, this.canvasHeight);
+			SetHeight(this.geometryCanvas, this.canvasHeight);
+			SetHeight(this.connectionCanvas, this.canvasHeight);
+			SetHeight(this.forceCanvas, this.canvasHeight);
 			double width = 0.0;
 			double axisX = 0.0;
 			// The stiffener extent is the largest of the stiffener length, a GetStiffenerLower value and a beam
@@ -83,8 +83,8 @@ namespace EC3.Draw
 			// Both scales are the larger of the width and height ratios to the 840 by 300
 			// reference, rounded to two places. For example, a 1680 by 450 canvas gives max(2.00,
 			// 1.50) = 2.00.
-			this.geometryScale = Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasHeight / ReferenceHeight, 2));
-			this.forceScale = Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.canvasHeight / ReferenceHeight, 2));
+			this.geometryScale = Max(RoundTo(this.canvasWidth / ReferenceWidth, 2), RoundTo(this.canvasHeight / ReferenceHeight, 2));
+			this.forceScale = Max(RoundTo(this.canvasWidth / ReferenceWidth, 2), RoundTo(this.canvasHeight / ReferenceHeight, 2));
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Update(EC3.Data.ApexData apd)

@@ -21,8 +21,8 @@ namespace EC3.Draw
             }
 
             ClearChildren(GetChildren(this.topCanvas));
-            this.DrawSideView(this.topCanvas, true, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(), this.auxiliaryOffset, this.topOffsetY, true);
-            this.DrawSection(this.topCanvas, (SolidColorBrush)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL());
+            this.DrawSideView(this.topCanvas, true, (SolidColorBrush)GetBlackBrush(), this.auxiliaryOffset, this.topOffsetY, true);
+            this.DrawSection(this.topCanvas, (SolidColorBrush)GetBlackBrush());
 
             // Without an outline there is no anchor for the arrows, so only the section is drawn.
             if (this.profile1 == null)

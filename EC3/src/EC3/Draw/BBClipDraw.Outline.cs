@@ -172,13 +172,13 @@ namespace EC3.Draw
         /// other helpers, so the argument types decide which one is called.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b, double c)
+        internal static double Maximum(double b, double c)
         {
             return Math.Max(b, c);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, double c)
+        internal static void SetHeight(object b, double c)
         {
             ((FrameworkElement)b).Height = c;
         }
@@ -212,7 +212,7 @@ namespace EC3.Draw
         /// 0 digits gives 2.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b, int c)
+        internal static double RoundTo(double b, int c)
         {
             return Math.Round(b, c);
         }
@@ -233,7 +233,7 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+        internal static object GetBlackBrush()
         {
             return Brushes.Black;
         }
@@ -257,13 +257,13 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Dimension.DimmLocation value)
+        internal static void SetDimensionLocation1(object b, Dimension.DimmLocation value)
         {
             ((Dimension)b).Location1 = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c)
+        internal static void SetDimensionTextBoxControl(object b, object c)
         {
             ((Dimension)b).TextBoxControl = (Control)c;
         }
@@ -462,7 +462,7 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Boltmap.ViewType value)
+        internal static void SetBoltmapView(object b, Boltmap.ViewType value)
         {
             ((Boltmap)b).View = value;
         }
@@ -519,7 +519,7 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, Dimension.Location value)
+        internal static void SetDimensionTextLocation(object b, Dimension.Location value)
         {
             ((Dimension)b).TextLocation = value;
         }
@@ -531,7 +531,7 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Point ps, Point pe, double th, object b)
+        internal static object AddLine(Point ps, Point pe, double th, object b)
         {
             return Utils.AddLine(ps, pe, th, (SolidColorBrush)b);
         }

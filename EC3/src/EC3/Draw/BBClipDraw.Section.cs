@@ -58,7 +58,7 @@ namespace EC3.Draw
       switch (longLeg)
       {
         case EC3.Data.LongLeg.ToMain:
-          horizontalOffset += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(angleWidth, angleHeight) / 2;
+          horizontalOffset += Maximum(angleWidth, angleHeight) / 2;
           lowerOffset = GetL(clipData) * UnitScale;
           rotation = 90;
           break;
@@ -199,8 +199,8 @@ namespace EC3.Draw
             // In the same way, verticalOffset is set here because the ToMain case above left it at
             // 0.
             case EC3.Data.LongLeg.ToMain:
-              rightOutline.X -= AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(angleWidth, angleHeight) / 2;
-              leftOutline.X += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(angleWidth, angleHeight) / 2;
+              rightOutline.X -= Maximum(angleWidth, angleHeight) / 2;
+              leftOutline.X += Maximum(angleWidth, angleHeight) / 2;
               verticalOffset = GetL(clipData) * UnitScale;
               leftOutline.Y -= lowerOffset;
               break;

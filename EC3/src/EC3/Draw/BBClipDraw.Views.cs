@@ -160,7 +160,7 @@ namespace EC3.Draw
         private Dimension DrawGeometryDimension(Point start, Point end, Point location, string text, Dimension.DimmLocation side, Control control)
         {
             Dimension dimension = new Dimension(start, end, location, text);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dimension, side);
+            SetDimensionLocation1(dimension, side);
             return DrawDimension(dimension, control);
         }
 
@@ -175,7 +175,7 @@ namespace EC3.Draw
             SetDimensionStrokeThickness(dimension, frontScale);
             if (control != null)
             {
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dimension, control);
+                SetDimensionTextBoxControl(dimension, control);
             }
             DrawDimensionOnCanvas(dimension, frontCanvas);
             return dimension;

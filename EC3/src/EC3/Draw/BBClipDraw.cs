@@ -212,14 +212,14 @@ namespace EC3.Draw
             height = 0;
             // Data dimensions are multiplied by 1000 before they are compared with the fixed pixel
             // margins below. A height change in the data therefore moves every view.
-            height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((GetSectionHeight(GetBeamMain(this.clipData)) * UnitScale), (GetSectionHeight(GetBeamSecond(this.clipData)) * UnitScale));
+            height += Maximum((GetSectionHeight(GetBeamMain(this.clipData)) * UnitScale), (GetSectionHeight(GetBeamSecond(this.clipData)) * UnitScale));
             // This adds a fixed 200 around the larger content so dimensions and labels have room.
             height += 200;
             this.drawingHeight = height;
             // All three canvases get the same height, so the views stay aligned.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.frontCanvas, this.drawingHeight);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.sideCanvas, this.drawingHeight);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.topCanvas, this.drawingHeight);
+            SetHeight(this.frontCanvas, this.drawingHeight);
+            SetHeight(this.sideCanvas, this.drawingHeight);
+            SetHeight(this.topCanvas, this.drawingHeight);
             width = 0;
             boltOffset = 0;
             // This is half the first member's scaled width plus a 25 margin. It becomes the
@@ -230,7 +230,7 @@ namespace EC3.Draw
             // Width is built up as a margin of 50, a term from the third data item's dimensions,
             // both member widths, and a fixed 410 for annotation space.
             width += (50 
-                        + (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetSectionHeight(GetClipAngle(this.clipData)), GetSectionWidth(GetClipAngle(this.clipData))) 
+                        + (Maximum(GetSectionHeight(GetClipAngle(this.clipData)), GetSectionWidth(GetClipAngle(this.clipData))) 
                         * UnitScale));
             width += (GetSectionWidth(GetBeamMain(this.clipData)) * UnitScale);
             width += (GetSectionWidth(GetBeamSecond(this.clipData)) * UnitScale);
@@ -253,10 +253,10 @@ namespace EC3.Draw
             this.boltOrigin = new System.Windows.Point(boltOffset, (this.drawingHeight / 2));
             // The scale is built from the width ratio to 840 and the height ratio to 300. For
             // example, a width of 1260 gives a width ratio of 1.5.
-            this.frontScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingWidth / ReferenceWidth), 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingHeight / ReferenceHeight), 2));
+            this.frontScale = Maximum(RoundTo((this.drawingWidth / ReferenceWidth), 2), RoundTo((this.drawingHeight / ReferenceHeight), 2));
             // The top view uses the same expression as the front view, so the two scales always
             // match.
-            this.topScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingWidth / ReferenceWidth), 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((this.drawingHeight / ReferenceHeight), 2));
+            this.topScale = Maximum(RoundTo((this.drawingWidth / ReferenceWidth), 2), RoundTo((this.drawingHeight / ReferenceHeight), 2));
             // The side view is tied to the front scale, so all three views share one scale after
             // layout.
             this.sideScale = this.frontScale;

@@ -39,12 +39,12 @@ namespace EC3.Draw
             // outline.
             Rectangle weld = new Rectangle();
             // This overload sets the element's Height.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weld, height);
+            SetHeight(weld, height);
             weld.Width = width;
             // The Margin puts the top-left corner half a width left of and half a height above the
             // centre, so the rectangle is centred on the origin. This placement assumes the canvas
             // lays the child out by its margin with no Canvas.Left or Canvas.Top set.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(weld, new Thickness(center.X - width / 2, center.Y - height / 2, 0, 0));
+            CallDrawSectionStiffeners(weld, new Thickness(center.X - width / 2, center.Y - height / 2, 0, 0));
             // The stroke thickness is the same gsd value at the same scale, so the drawn line
             // width matches the amount the outline grew on each side.
             SetShapeStrokeThickness(weld, GetWeldThickWeb(data) * scale);
@@ -97,7 +97,7 @@ namespace EC3.Draw
         /// wrong type throws InvalidCastException, and a null target throws NullReferenceException,
         /// except where it is only cast and passed on, such as the Control given to a Dimension.
         /// </summary>
-        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target)
+        internal static object GetWedgeSection(object target)
         {
             return ((ColBaseParentData)target).WedgeSection;
         }
@@ -136,7 +136,7 @@ namespace EC3.Draw
         /// <summary>
         /// Gives the larger of the two values. If either is NaN, the result is NaN.
         /// </summary>
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double first, double second)
+        internal static double Maximum(double first, double second)
         {
             return Math.Max(first, second);
         }
@@ -164,7 +164,7 @@ namespace EC3.Draw
         /// This overload sets Height. WPF throws if the value is negative, infinite or NaN, so a
         /// negative scaled size fails here.
         /// </summary>
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, double value)
+        internal static void SetHeight(object target, double value)
         {
             ((FrameworkElement)target).Height = value;
         }
@@ -215,7 +215,7 @@ namespace EC3.Draw
         /// Math.Round with its default midpoint rule, which rounds halves to the even digit. So 2.5
         /// at 0 digits gives 2, and 0.125 at 2 digits gives 0.12.
         /// </summary>
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double value, int digits)
+        internal static double RoundTo(double value, int digits)
         {
             return Math.Round(value, digits);
         }
@@ -249,11 +249,11 @@ namespace EC3.Draw
         /// The brush is cast to SolidColorBrush, so other Brush kinds throw here even though the
         /// Shape setters accept any Brush.
         /// </summary>
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas, object brush)
+        internal static void CallDrawSection(object target, object canvas, object brush)
         {
             ((RTubeBaseDraw)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush);
         }
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas)
+        internal static void CallDrawSectionStiffeners(object target, object canvas)
         {
             ((RTubeBaseDraw)target).DrawSectionStiffeners((Canvas)canvas);
         }
@@ -313,7 +313,7 @@ namespace EC3.Draw
         {
             return ((RTubeBaseDraw)target).InsertPoint;
         }
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Point value)
+        internal static void SetDimensionScaleTransOrigin(object target, Point value)
         {
             ((Dimension)target).ScaleTransOrigin = value;
         }
@@ -335,11 +335,11 @@ namespace EC3.Draw
         /// <summary>
         /// As the two-argument DrawSection wrapper, with three extra values passed on in order.
         /// </summary>
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object canvas, object brush, double value1, double value2, double value3)
+        internal static void CallDrawSection(object target, object canvas, object brush, double value1, double value2, double value3)
         {
             ((RTubeBaseDraw)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, value1, value2, value3);
         }
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Profile.ViewType value)
+        internal static void SetProfileView(object target, Profile.ViewType value)
         {
             ((Profile)target).View = value;
         }
@@ -504,7 +504,7 @@ namespace EC3.Draw
         {
             return ((AnchorBoltData)target).HeightEffective;
         }
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Boltmap.ViewType value)
+        internal static void SetBoltmapView(object target, Boltmap.ViewType value)
         {
             ((Boltmap)target).View = value;
         }
@@ -512,7 +512,7 @@ namespace EC3.Draw
         {
             ((Boltmap)target).Angle = value;
         }
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, Boltmap.BoltType value)
+        internal static void SetBoltmapBoltType(object target, Boltmap.BoltType value)
         {
             ((Boltmap)target).BoltType1 = value;
         }

@@ -99,7 +99,7 @@ namespace EC3.Draw
             // 0.2. For example, 0.35 becomes 0.2 and 0.1 stays 0.1.
             SetProfileLength(this.columnProfile, (GetColumnLength(this.baseData) <= 0.2 ? GetColumnLength(this.baseData) : 0.2) * RTubeBaseDraw.UnitFactor * scalingFactor);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.columnProfile, BraveRex.OldControls.Profile.Direction.Left);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.columnProfile, !drawFlag ? BraveRex.OldControls.Profile.ViewType.Side : BraveRex.OldControls.Profile.ViewType.Top);
+            SetProfileView(this.columnProfile, !drawFlag ? BraveRex.OldControls.Profile.ViewType.Side : BraveRex.OldControls.Profile.ViewType.Top);
             SetProfileStrokeColor(this.columnProfile, colorBrush);
             SetProfileScaleTransOrigin(this.columnProfile, NP);
             SetProfileStrokeThickness(this.columnProfile, strokeScale);
@@ -144,10 +144,10 @@ namespace EC3.Draw
             // For selections 1 to 4, the wedge is built from grx and GetSectionHeight, and its insertion point
             // is recomputed after it is rotated. Other selections use the wedge height and a plain
             // 90 rotation.
-            if (GetSelectedSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.baseData)).Selected) >= 1 && GetSelectedSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.baseData)).Selected) <= 4)
+            if (GetSelectedSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(this.baseData)).Selected) >= 1 && GetSelectedSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(this.baseData)).Selected) <= 4)
             {
-                wedgeProfile = new BraveRex.OldControls.Profile(NP2, GetSelectedSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.baseData)).Selected), GetProfileDataWidth(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, GetSectionHeight(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, GetWebThickness(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, GetFlangeThickness(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(wedgeProfile, !drawFlag ? BraveRex.OldControls.Profile.ViewType.Section : BraveRex.OldControls.Profile.ViewType.Side);
+                wedgeProfile = new BraveRex.OldControls.Profile(NP2, GetSelectedSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(this.baseData)).Selected), GetProfileDataWidth(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, GetSectionHeight(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, GetWebThickness(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, GetFlangeThickness(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor);
+                SetProfileView(wedgeProfile, !drawFlag ? BraveRex.OldControls.Profile.ViewType.Section : BraveRex.OldControls.Profile.ViewType.Side);
                 // Rotation is 90 in the default view and 180 in the flange view.
                 wedgeProfile.RotationAngle = !drawFlag ? 90 : 180;
                 BraveRex.OldControls.Profile DO = wedgeProfile;
@@ -159,8 +159,8 @@ namespace EC3.Draw
             }
             else
             {
-                wedgeProfile = new BraveRex.OldControls.Profile(NP2, GetSelectedSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.baseData)).Selected), this.baseData.Wedge.Height * RTubeBaseDraw.UnitFactor * scalingFactor, GetProfileDataWidth(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, GetWebThickness(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, GetFlangeThickness(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor);
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(wedgeProfile, !drawFlag ? BraveRex.OldControls.Profile.ViewType.Side : BraveRex.OldControls.Profile.ViewType.Top);
+                wedgeProfile = new BraveRex.OldControls.Profile(NP2, GetSelectedSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(this.baseData)).Selected), this.baseData.Wedge.Height * RTubeBaseDraw.UnitFactor * scalingFactor, GetProfileDataWidth(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, GetWebThickness(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, GetFlangeThickness(GetWedge(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor);
+                SetProfileView(wedgeProfile, !drawFlag ? BraveRex.OldControls.Profile.ViewType.Side : BraveRex.OldControls.Profile.ViewType.Top);
                 SetProfileRotationAngle(wedgeProfile, 90);
             }
             // The wedge points right, opposite to the column, which points left.

@@ -16,8 +16,8 @@ namespace EC3.Draw
 			// from the plate shapes and are drawn onto the same surface.
 			ClearChildren(GetChildren(firstCanvas));
 			DrawColumn(firstCanvas, false, (System.Windows.Media.SolidColorBrush)GetBlackBrush());
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, firstCanvas, GetBlackBrush());
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, firstCanvas);
+			CallDrawSection(this, firstCanvas, GetBlackBrush());
+			CallDrawSectionStiffeners(this, firstCanvas);
 
 			// This dimension runs from corner 1 to a point moved by the scaled results of GetEndPlate2 and
 			// GetEndPlate1. For example, GetEndPlate2 = 20, GetEndPlate1 = 30 and scale 2 move the end 40 right and 60 down.
@@ -97,31 +97,31 @@ namespace EC3.Draw
 
 			// Styling, thickness and drawing happen only after all dimensions exist, each in the
 			// same order. Every dimension is drawn onto the surface the plates use.
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ep2Dimension, GetRTubeBaseDrawInsertPoint(this));
+			SetDimensionScaleTransOrigin(ep2Dimension, GetRTubeBaseDrawInsertPoint(this));
 			SetDimensionStrokeThickness(ep2Dimension, strokeScale);
 			ep2Dimension.Draw(firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ep2OtherDimension, GetRTubeBaseDrawInsertPoint(this));
+			SetDimensionScaleTransOrigin(ep2OtherDimension, GetRTubeBaseDrawInsertPoint(this));
 			SetDimensionStrokeThickness(ep2OtherDimension, strokeScale);
 			DrawDimension(ep2OtherDimension, firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ep1OtherDimension, GetRTubeBaseDrawInsertPoint(this));
+			SetDimensionScaleTransOrigin(ep1OtherDimension, GetRTubeBaseDrawInsertPoint(this));
 			SetDimensionStrokeThickness(ep1OtherDimension, strokeScale);
 			DrawDimension(ep1OtherDimension, firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ep1Dimension, GetRTubeBaseDrawInsertPoint(this));
+			SetDimensionScaleTransOrigin(ep1Dimension, GetRTubeBaseDrawInsertPoint(this));
 			ep1Dimension.StrockeThickness = strokeScale;
 			DrawDimension(ep1Dimension, firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(plateWidthDimension, InsertPoint);
+			SetDimensionScaleTransOrigin(plateWidthDimension, InsertPoint);
 			SetDimensionStrokeThickness(plateWidthDimension, strokeScale);
 			DrawDimension(plateWidthDimension, firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(plateHeightDimension, GetRTubeBaseDrawInsertPoint(this));
+			SetDimensionScaleTransOrigin(plateHeightDimension, GetRTubeBaseDrawInsertPoint(this));
 			SetDimensionStrokeThickness(plateHeightDimension, strokeScale);
 			DrawDimension(plateHeightDimension, firstCanvas);
 
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(thicknessDimension, GetRTubeBaseDrawInsertPoint(this));
+			SetDimensionScaleTransOrigin(thicknessDimension, GetRTubeBaseDrawInsertPoint(this));
 			SetDimensionStrokeThickness(thicknessDimension, strokeScale);
 			DrawDimension(thicknessDimension, firstCanvas);
 

@@ -135,16 +135,16 @@ namespace EC3.Draw
 			// The wedge-section path applies only when the selected section type is at least 1 and
 			// the other selected-section value is at most 4. Every other case reads the value from
 			// the whole base data instead.
-			if ((int)((Selector<Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(baseData)).Selected.Type >= 1 & GetSelectedSectionType(((Selector<Section>)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(baseData)).Selected) <= 4)
+			if ((int)((Selector<Section>)GetWedgeSection(baseData)).Selected.Type >= 1 & GetSelectedSectionType(((Selector<Section>)GetWedgeSection(baseData)).Selected) <= 4)
 			{
 				wedgeLength = (double)ToDouble(GetSelectedSectionH(baseData.WedgeSection.Selected));
 				if (!AlwaysTrue())
 				{
 					// Early-return path: the figure sizes are not rebuilt, and only the fit ratios
 					// are refreshed from the existing overall width, height and anchor figure.
-					strokeScale = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasHeight / ReferenceHeight, 2));
-					sideTextScale = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetWidth(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetHeight(fourthCanvas) / ReferenceHeight, 2));
-					sideStrokeScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Round(GetWidth(fourthCanvas) / ReferenceWidth, 2), Math.Round(GetHeight(fourthCanvas) / ReferenceHeight, 2));
+					strokeScale = Math.Max(RoundTo(canvasWidth / ReferenceWidth, 2), RoundTo(canvasHeight / ReferenceHeight, 2));
+					sideTextScale = Math.Max(RoundTo(GetWidth(fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight(fourthCanvas) / ReferenceHeight, 2));
+					sideStrokeScale = Maximum(Math.Round(GetWidth(fourthCanvas) / ReferenceWidth, 2), Math.Round(GetHeight(fourthCanvas) / ReferenceHeight, 2));
 					return;
 				}
 			}
@@ -164,7 +164,7 @@ namespace EC3.Draw
 				{
 					// The larger of the wedge value and the column value is used, so the height
 					// allowance covers whichever of them extends further.
-					height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(wedgeLength, GetAnchorBoltHeight(GetAnchorBolts(baseData))) * UnitFactor;
+					height += Maximum(wedgeLength, GetAnchorBoltHeight(GetAnchorBolts(baseData))) * UnitFactor;
 				}
 				else
 				{
@@ -172,26 +172,26 @@ namespace EC3.Draw
 				}
 				// The middle segment is never shorter than 200, even when the scaled value is
 				// small.
-				height += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(200.0, GetStiffenerHeight(GetWebStiffeners(baseData)) * UnitFactor);
+				height += Maximum(200.0, GetStiffenerHeight(GetWebStiffeners(baseData)) * UnitFactor);
 				height += GetPlateThickness(baseData.EndPlate) * UnitFactor;
 				do
 				{
 					// Overall height is the larger of the accumulated stack and the plate height
 					// plus 100, with another 100 added on top. For example, a stack of 800 against
 					// a 0.5 plate (500 + 100 = 600) gives 800 + 100 = 900.
-					canvasHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(height, ((PlateData)GetEndPlate(baseData)).Height * UnitFactor + 100.0) + 100.0;
+					canvasHeight = Maximum(height, ((PlateData)GetEndPlate(baseData)).Height * UnitFactor + 100.0) + 100.0;
 					// Anchor figure height is the larger of three times the two stacked scaled
 					// values and the plate's other dimension, plus a 100 margin.
-					anchorHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetStiffenerHeight(GetWebStiffeners(baseData)) * UnitFactor * 3.0 + GetPlateThickness(GetEndPlate(baseData)) * UnitFactor * 3.0, GetPlateHeight(GetEndPlate(baseData)) * UnitFactor);
+					anchorHeight = Maximum(GetStiffenerHeight(GetWebStiffeners(baseData)) * UnitFactor * 3.0 + GetPlateThickness(GetEndPlate(baseData)) * UnitFactor * 3.0, GetPlateHeight(GetEndPlate(baseData)) * UnitFactor);
 					anchorHeight += 100.0;
 				}
 				while (AlwaysFalse());
 				// The three elevation figures share the same overall height, so they must be sized
 				// after that height is fixed and before the width pass.
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(firstCanvas, canvasHeight);
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(secondCanvas, canvasHeight);
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(fifthCanvas, canvasHeight);
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(fourthCanvas, anchorHeight);
+				SetHeight(firstCanvas, canvasHeight);
+				SetHeight(secondCanvas, canvasHeight);
+				SetHeight(fifthCanvas, canvasHeight);
+				SetHeight(fourthCanvas, anchorHeight);
 				// The foundation-plate and Tg contributions are added only after the elevation
 				// figures are sized. They affect the next figure's sizing but do not change the
 				// height already assigned.
@@ -201,23 +201,23 @@ namespace EC3.Draw
 				{
 					// This uses += on a value reset to zero above, so one pass gives the larger of
 					// the full stack height and the plate height plus 150.
-					cellWidth += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(height, GetBoxHeight(GetFoundPlate(baseData)) * UnitFactor + 150.0);
-					cellHeight += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(cellWidth, ((PlateData)GetEndPlate(baseData)).Height * UnitFactor + 150.0);
+					cellWidth += Maximum(height, GetBoxHeight(GetFoundPlate(baseData)) * UnitFactor + 150.0);
+					cellHeight += Maximum(cellWidth, ((PlateData)GetEndPlate(baseData)).Height * UnitFactor + 150.0);
 					// The lower figure's height is its content height plus a 100 margin.
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(thirdCanvas, cellHeight + 100.0);
+					SetHeight(thirdCanvas, cellHeight + 100.0);
 					width = 0.0;
 					axisX = 0.0;
 					// Common horizontal extent: the largest of the three scaled values, taken once
 					// and reused for the width, the left offset and the insertion X.
-					widestSection = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetSectionHeight(GetColumn(baseData)), GetSectionHeight(GetWedge(baseData))), GetPlateHeight(GetEndPlate(baseData))) * UnitFactor;
+					widestSection = Maximum(Maximum(GetSectionHeight(GetColumn(baseData)), GetSectionHeight(GetWedge(baseData))), GetPlateHeight(GetEndPlate(baseData))) * UnitFactor;
 					width += 100.0;
 					width += widestSection;
 					// The left part runs 100 margin, the common extent, then 100 plus the larger
 					// plate dimension. The point reached is recorded as the axis before the right
 					// part is added.
-					width += 100.0 + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetPlateHeight(GetEndPlate(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
+					width += 100.0 + Maximum(GetPlateHeight(GetEndPlate(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
 					axisX = width;
-					width += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetSectionHeight(GetColumn(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
+					width += Maximum(GetSectionHeight(GetColumn(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
 					width += 100.0;
 					// The same total width is applied to all four figures so they line up in one
 					// column.
@@ -228,14 +228,14 @@ namespace EC3.Draw
 					SetWidth(fourthCanvas, canvasWidth);
 					// The lower figure width starts from the larger of the common extent and the
 					// scaled foundation-plate value.
-					cellWidth = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(widestSection, GetBoxWidth(baseData.FoundPlate) * UnitFactor);
+					cellWidth = Maximum(widestSection, GetBoxWidth(baseData.FoundPlate) * UnitFactor);
 					do
 					{
-						cellWidth += 100.0 + AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetPlateHeight(GetEndPlate(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
+						cellWidth += 100.0 + Maximum(GetPlateHeight(GetEndPlate(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
 						// The offset is taken between the two increments, so it marks where the
 						// second block begins inside the lower figure.
 						planOffset = cellWidth;
-						cellWidth += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Max(GetPlateHeight(GetEndPlate(baseData)), GetPlateWidth(baseData.EndPlate)), GetBoxWidth(GetFoundPlate(baseData))) * UnitFactor + 100.0;
+						cellWidth += Maximum(Math.Max(GetPlateHeight(GetEndPlate(baseData)), GetPlateWidth(baseData.EndPlate)), GetBoxWidth(GetFoundPlate(baseData))) * UnitFactor + 100.0;
 					}
 					while (AlwaysFalse());
 					SetWidth(thirdCanvas, cellWidth);
@@ -244,16 +244,16 @@ namespace EC3.Draw
 					AlwaysTrue();
 					// Moves the axis to the middle of the right part. For example, an axis at 600
 					// with a right part of 400 becomes 800.
-					axisX += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetSectionHeight(GetColumn(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor / 2.0;
+					axisX += Maximum(GetSectionHeight(GetColumn(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor / 2.0;
 				}
 				while (AlwaysFalse());
 				// Shifts the stored offset by half of the larger value, so it points at that
 				// block's centre line rather than its edge.
-				planOffset += AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetBoxWidth(GetFoundPlate(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor / 2.0;
+				planOffset += Maximum(GetBoxWidth(GetFoundPlate(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor / 2.0;
 			}
 			// The value is the larger of the common extent plus 50 and half the scaled value plus
 			// 150.
-			CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(widestSection + 50.0, GetBoxWidth(GetFoundPlate(baseData)) * UnitFactor / 2.0 + 150.0);
+			CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Maximum(widestSection + 50.0, GetBoxWidth(GetFoundPlate(baseData)) * UnitFactor / 2.0 + 150.0);
 			// Both elevation insertion points sit at half the overall height, one at the left
 			// offset and one on the axis.
 			columnOrigin = new Point(columnX, canvasHeight / 2.0);
@@ -264,16 +264,16 @@ namespace EC3.Draw
 			planSectionOrigin = new Point(axisX, GetHeight(thirdCanvas) / 2.0);
 			// Fit ratio from dividing the overall width and height by their divisors. Width is
 			// rounded to two decimals before it is combined with the height term.
-			textScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Round(canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasHeight / ReferenceHeight, 2));
+			textScale = Maximum(Math.Round(canvasWidth / ReferenceWidth, 2), RoundTo(canvasHeight / ReferenceHeight, 2));
 			AlwaysFalse();
 			if (AlwaysTrue())
 			{
-				strokeScale = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(canvasHeight / ReferenceHeight, 2));
-				sideTextScale = Math.Max(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetWidth(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetHeight(fourthCanvas) / ReferenceHeight, 2));
+				strokeScale = Math.Max(RoundTo(canvasWidth / ReferenceWidth, 2), RoundTo(canvasHeight / ReferenceHeight, 2));
+				sideTextScale = Math.Max(RoundTo(GetWidth(fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight(fourthCanvas) / ReferenceHeight, 2));
 			}
 			// Always recomputed, even when the ratios above are skipped. It is based on the anchor
 			// figure's current width and height, each divided and rounded to two decimals.
-			sideStrokeScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Math.Round(GetWidth(fourthCanvas) / ReferenceWidth, 2), Math.Round(GetHeight(fourthCanvas) / ReferenceHeight, 2));
+			sideStrokeScale = Maximum(Math.Round(GetWidth(fourthCanvas) / ReferenceWidth, 2), Math.Round(GetHeight(fourthCanvas) / ReferenceHeight, 2));
 		}
 	}
 }

@@ -110,7 +110,7 @@ internal partial class RTubeEndplateDraw {
     internal static object GetEndPlate(object b) {
         return ((RTubeEndplateData)b).EndPlate;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b,double c) {
+    internal static double Maximum(double b,double c) {
         // Math.Max returns NaN if either input is NaN, so one bad dimension spreads into the
         // result.
         return Math.Max(b,c);}
@@ -125,7 +125,7 @@ internal partial class RTubeEndplateDraw {
     internal static double GetPlateHeight(object b) {
         return ((PlateData)b).Height;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,double c) {
+    internal static void SetHeight(object b,double c) {
         ((FrameworkElement)b).Height=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static double GetPlateWidth(object b) {
@@ -134,7 +134,7 @@ internal partial class RTubeEndplateDraw {
     internal static void SetWidth(object b,double c) {
         ((FrameworkElement)b).Width=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double b,int c) {
+    internal static double RoundTo(double b,int c) {
         // Math.Round defaults to banker's rounding, so 2.5 with 0 digits gives 2, 3.5 gives 4, and
         // 0.125 with 2 digits gives 0.12.
         return Math.Round(b,c);}
@@ -165,7 +165,7 @@ internal partial class RTubeEndplateDraw {
     internal static double GetPlateThickness(object b) {
         return ((PlateData)b).Thickness;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Plate.ViewType value) {
+    internal static void SetPlateView(object b,Plate.ViewType value) {
         ((Plate)b).View=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetPlateStrokeThickness(object b,double value) {
@@ -174,7 +174,7 @@ internal partial class RTubeEndplateDraw {
     internal static void SetPlateRotationAngle(object b,double value) {
         ((Plate)b).RotationAngle=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,object c) {
+    internal static void DrawPlate(object b,object c) {
         ((Plate)b).Draw((Canvas)c);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static double GetSectionWebThickness(object b) {
@@ -183,10 +183,10 @@ internal partial class RTubeEndplateDraw {
     internal static bool GetColumnRotated(object b) {
         return ((RTubeEndplateData)b).ColumnRotated;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Profile.ViewType value) {
+    internal static void SetProfileView(object b,Profile.ViewType value) {
         ((Profile)b).View=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Profile.Direction value) {
+    internal static void SetProfileSideDirection(object b,Profile.Direction value) {
         ((Profile)b).SideDirection=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetProfileLength(object b,double value) {
@@ -233,7 +233,7 @@ internal partial class RTubeEndplateDraw {
     internal static object GetApexGeomEndplatesText() {
         return global::EC3.Properties.Resources.ApexGeom_Endplates;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,bool c) {
+    internal static void SetMarkIsSensitive(object b,bool c) {
         ((BraveRex.OldControls.Marks)b).IsSensitive = c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetBolts(object b) {
@@ -277,13 +277,13 @@ internal partial class RTubeEndplateDraw {
     internal static void SetPlateStrokeColor(object b,object c) {
         ((Plate)b).StrokeColor=(SolidColorBrush)c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Point value) {
+    internal static void SetPlateScaleTransOrigin(object b,Point value) {
         ((Plate)b).ScaleTransOrigin=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static double GetWeldThick(object b) {
         return ((RTubeEndplateData)b).WeldThick;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Thickness c) {
+    internal static void SetMargin(object b,Thickness c) {
         ((FrameworkElement)b).Margin=c;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetShapeStroke(object b,object c) {
@@ -379,7 +379,7 @@ internal partial class RTubeEndplateDraw {
     internal static void SetBoltmapHeadHeight(object b,double value) {
         ((Boltmap)b).HeadHeight=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b,Boltmap.ViewType value) {
+    internal static void SetBoltmapView(object b,Boltmap.ViewType value) {
         ((Boltmap)b).View=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetBoltmapAngle(object b,double value) {

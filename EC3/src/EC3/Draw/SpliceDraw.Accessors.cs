@@ -143,7 +143,7 @@ namespace EC3.Draw
             return ((EC3.Data.ProfileData)b).Width;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, BraveRex.OldControls.Profile.ViewType value)
+        internal static void SetProfileView(object b, BraveRex.OldControls.Profile.ViewType value)
         {
             ((BraveRex.OldControls.Profile)b).View = value;
         }
@@ -153,7 +153,7 @@ namespace EC3.Draw
         /// of the wrong type selects a different setter.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, BraveRex.OldControls.Profile.Direction value)
+        internal static void SetProfileSideDirection(object b, BraveRex.OldControls.Profile.Direction value)
         {
             ((BraveRex.OldControls.Profile)b).SideDirection = value;
         }
@@ -167,7 +167,7 @@ namespace EC3.Draw
             ((BraveRex.OldControls.Profile)b).StrokeColor = (System.Windows.Media.SolidColorBrush)c;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, bool value)
+        internal static void SetProfileIsSensitive(object b, bool value)
         {
             ((BraveRex.OldControls.Profile)b).IsSensitive = value;
         }
@@ -201,7 +201,7 @@ namespace EC3.Draw
             ((BraveRex.OldControls.Profile)b).CutObject = (System.Windows.Media.Geometry)c;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, EC3.Draw.Plate.ViewType value)
+        internal static void SetPlateView(object b, EC3.Draw.Plate.ViewType value)
         {
             ((EC3.Draw.Plate)b).View = value;
         }

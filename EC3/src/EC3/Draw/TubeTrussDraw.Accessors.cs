@@ -192,7 +192,7 @@ namespace EC3.Draw
         /// overload.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double angle)
+        internal static double Tangent(double angle)
         {
             // Angle is in radians. Near odd multiples of pi/2 the result grows without bound
             // instead of throwing: Tan(pi/4) = 1, but Tan(1.5707) is above 10,000.

@@ -29,10 +29,10 @@ namespace EC3.Draw
             diag3Height = data.Diag3.Height * k;
             cos1 = Cosine(data.Q1 * DegreesToRadians);
             sin1 = Sine(data.Q1 * DegreesToRadians);
-            tan1 = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.Q1 * DegreesToRadians);
+            tan1 = Tangent(data.Q1 * DegreesToRadians);
             cos2 = Cosine(data.Q2 * DegreesToRadians);
             sin2 = Sine(data.Q2 * DegreesToRadians);
-            tan2 = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(data.Q2 * DegreesToRadians);
+            tan2 = Tangent(data.Q2 * DegreesToRadians);
             diag1Length = 2 * chordHeight + diag1Height;
             diag2Length = 2 * chordHeight + diag2Height;
             diag3Length = 2 * chordHeight;

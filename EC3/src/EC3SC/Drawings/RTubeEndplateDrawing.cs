@@ -210,17 +210,17 @@ namespace EC3.Draw
                 + ((PlateData)GetEndPlate(endplateData)).Thickness * UnitScale * 2;
             // The view height is derived from both the plate extent and the plate height plus 200,
             // so the view is sized to fit whichever dimension governs.
-            double viewHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(plateExtent, ((PlateData)GetEndPlate(endplateData)).Height * UnitScale + 200);
+            double viewHeight = Maximum(plateExtent, ((PlateData)GetEndPlate(endplateData)).Height * UnitScale + 200);
             // The side view height comes from three times one dimension plus the plate thickness,
             // set against another dimension plus 200, each with the same 200 margin.
-            double sideViewHeight = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(
+            double sideViewHeight = Maximum(
                 GetStiffenerHeight(GetWebStiffeners(endplateData)) * UnitScale * 3 + ((PlateData)GetEndPlate(endplateData)).Thickness * UnitScale + 200,
                 GetPlateHeight(GetEndPlate(endplateData)) * UnitScale + 200);
 
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(firstCanvas, viewHeight);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(secondCanvas, viewHeight);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(thirdCanvas, viewHeight);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(fourthCanvas, sideViewHeight);
+            SetHeight(firstCanvas, viewHeight);
+            SetHeight(secondCanvas, viewHeight);
+            SetHeight(thirdCanvas, viewHeight);
+            SetHeight(fourthCanvas, sideViewHeight);
 
             double leftLength = GetPlateWidth(GetEndPlate(endplateData)) * UnitScale;
             double rightLength = GetPlateWidth(GetEndPlate(endplateData)) * UnitScale;
@@ -244,12 +244,12 @@ namespace EC3.Draw
 
             // Both view scales use the same formula on widths against ReferenceWidth and heights
             // against 300, so they are always equal.
-            mainScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(viewWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(viewHeight / 300, 2));
-            secondaryScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(viewWidth / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(viewHeight / 300, 2));
+            mainScale = Maximum(RoundTo(viewWidth / ReferenceWidth, 2), RoundTo(viewHeight / 300, 2));
+            secondaryScale = Maximum(RoundTo(viewWidth / ReferenceWidth, 2), RoundTo(viewHeight / 300, 2));
             // The side scales read their size back from the fourth canvas after it has been sized,
             // so they must come after the sizing calls above.
-            sideScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetWidth(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetHeight(fourthCanvas) / 300, 2));
-            sideHeightScale = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GetWidth(fourthCanvas) / ReferenceWidth, 2), AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(fourthCanvas.Height / 300, 2));
+            sideScale = Maximum(RoundTo(GetWidth(fourthCanvas) / ReferenceWidth, 2), RoundTo(GetHeight(fourthCanvas) / 300, 2));
+            sideHeightScale = Maximum(RoundTo(GetWidth(fourthCanvas) / ReferenceWidth, 2), RoundTo(fourthCanvas.Height / 300, 2));
         }
             /// <summary>
         /// The geometry view: the joint in elevation with the end plates' thickness and width
