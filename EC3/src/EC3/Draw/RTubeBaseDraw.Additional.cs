@@ -60,7 +60,7 @@ namespace EC3.Draw
         /// Makes a black front-view free-shape plate. Its insertion point is the first of the given
         /// points, so the collection must hold at least one point, or the indexer fails.
         /// </summary>
-        private Plate HBMBDKPDBOMPICFCPDBBBOAKBAPELEEOEGFG(EC3Collection<Point> freeShapePoint, double size1, double size2, double size3, double strokeThickness)
+        private Plate CreateFreeShapePlate(EC3Collection<Point> freeShapePoint, double size1, double size2, double size3, double strokeThickness)
         {
             Plate plate = new Plate(freeShapePoint[0], size1, size2, size3, Plate.PlateType.FreeShape);
             plate.FillColor = Brushes.Black;
