@@ -15,7 +15,7 @@ namespace EC3.Draw
         /// for each diagonal that exists, onto the given canvas. Each drawn item is bound to its
         /// input field on the diagonals page.
         /// </summary>
-        private void DrawDiagonalDimensions(Canvas b)
+        private void DrawDiagonalDimensions(Canvas canvas)
         {
             Point startPoint;
             Point endPoint;
@@ -47,7 +47,7 @@ namespace EC3.Draw
                     g1Dimension = new Dimension(endPoint, startPoint, 50, (string)GetTubeG1Text(), Dimension.DimmLocation.HorizontUp);
                 }
                 SetDimensionTextBoxControl(g1Dimension, EC3.App.TubeTrussDiagonalsPage.txtg1);
-                DrawDimension(g1Dimension, b);
+                DrawDimension(g1Dimension, canvas);
             }
             // For a K joint one gap spans from the first offset on the left to the second on the
             // right, measured from the joint point itself, and not from the middle of the third
@@ -70,7 +70,7 @@ namespace EC3.Draw
                     gDimension = new Dimension(endPoint, startPoint, 50, (string)GetTubeGText(), Dimension.DimmLocation.HorizontUp);
                 }
                 SetDimensionTextBoxControl(gDimension, EC3.App.TubeTrussDiagonalsPage.txtg);
-                DrawDimension(gDimension, b);
+                DrawDimension(gDimension, canvas);
             }
             // A KT joint gets both this gap and the one on the left, so it falls into two of these
             // blocks. An N joint gets only this one.
@@ -89,7 +89,7 @@ namespace EC3.Draw
                     g2Dimension = new Dimension(endPoint, startPoint, 50, (string)GetTubeG2Text(), Dimension.DimmLocation.HorizontUp);
                 }
                 SetDimensionTextBoxControl(g2Dimension, EC3.App.TubeTrussDiagonalsPage.txtg2);
-                DrawDimension(g2Dimension, b);
+                DrawDimension(g2Dimension, canvas);
             }
             // Первый раскос
             if (tubeTrussData.IsDiag1Exist)
@@ -115,7 +115,7 @@ namespace EC3.Draw
                 symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal1Text());
                 SetLaceDimensionIsSensitive(symbol, true);
                 SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag1);
-                symbol.Draw(b);
+                symbol.Draw(canvas);
                 // Угол первого раскоса
                 endPoint = new Point(nodePoint.X, nodePoint.Y);
                 if (GetNode(tubeTrussData) == TubeTrussData.NodeType.NodeX)
@@ -138,7 +138,7 @@ namespace EC3.Draw
                 // This label is bound to the angle field through its own method, whereas the other
                 // items go through a helper.
                 symbol.TextBoxControl = EC3.App.TubeTrussDiagonalsPage.txtAngDiag1;
-                DrawLaceDimension(symbol, b);
+                DrawLaceDimension(symbol, canvas);
             }
             // Второй раскос
             if (GetIsDiag2Exist(tubeTrussData))
@@ -150,7 +150,7 @@ namespace EC3.Draw
                 symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal2Text());
                 SetLaceDimensionIsSensitive(symbol, true);
                 symbol.TextBoxControl = EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag2;
-                DrawLaceDimension(symbol, b);
+                DrawLaceDimension(symbol, canvas);
                 //  Угол второго раскоса
                 startPoint = new Point(0.5 * diag2Length * cos2, -0.5 * diag2Length * sin2);
                 startPoint.Offset(nodePoint.X + secondShift, nodePoint.Y);
@@ -161,7 +161,7 @@ namespace EC3.Draw
                 symbol = new BraveRex.OldControls.Marks(endPoint, startPoint, (string)GetTubeQ2Text(), BraveRex.OldControls.Marks.Position.Right);
                 SetLaceDimensionIsSensitive(symbol, true);
                 SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.txtAngDiag2);
-                DrawLaceDimension(symbol, b);
+                DrawLaceDimension(symbol, canvas);
             }
             // Третий раскос
             if (!GetIsDiag3Exist(tubeTrussData)) return;
@@ -174,7 +174,7 @@ namespace EC3.Draw
             symbol = new BraveRex.OldControls.Marks(startPoint, endPoint, (string)GetDiagonal3Text());
             SetLaceDimensionIsSensitive(symbol, true);
             SetLaceDimensionTextBoxControl(symbol, EC3.App.TubeTrussDiagonalsPage.cmbSectionDiag3);
-            DrawLaceDimension(symbol, b);
+            DrawLaceDimension(symbol, canvas);
         }
         /// <summary>
         /// The order of these steps matters. The canvas is cleared, then the base drawing is
