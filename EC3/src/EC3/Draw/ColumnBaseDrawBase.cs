@@ -241,16 +241,16 @@ internal static
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void InvokeDrawColumn(object b, object c, bool d, object e, double g, double h, double i)
+        void InvokeDrawColumn(object drawing, object canvas, bool withoutWedge, object brush, double offsetX, double offsetY, double scale)
         {
-            ((ColumnBaseDrawBase)b).DrawColumn((System.Windows.Controls.Canvas)c, d, (System.Windows.Media.SolidColorBrush)e, g, h, i);
+            ((ColumnBaseDrawBase)drawing).DrawColumn((System.Windows.Controls.Canvas)canvas, withoutWedge, (System.Windows.Media.SolidColorBrush)brush, offsetX, offsetY, scale);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void InvokeDrawSection(object b, object c, object d, double e, double g, double h)
+        void InvokeDrawSection(object drawing, object canvas, object brush, double offsetX, double offsetY, double scale)
         {
-            ((ColumnBaseDrawBase)b).DrawSection((System.Windows.Controls.Canvas)c, (System.Windows.Media.SolidColorBrush)d, e, g, h);
+            ((ColumnBaseDrawBase)drawing).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush, offsetX, offsetY, scale);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
