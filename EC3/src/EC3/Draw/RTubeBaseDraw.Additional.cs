@@ -156,7 +156,7 @@ namespace EC3.Draw
         {
             return ((ColBaseParentData)target).EndPlate;
         }
-        internal static double GetPlateHeight(object target)
+        internal static double GetPlateDataHeight(object target)
         {
             return ((PlateData)target).Height;
         }
@@ -192,7 +192,7 @@ namespace EC3.Draw
         {
             return ((ColBaseParentData)target).Wedge;
         }
-        internal static double GetPlateWidth(object target)
+        internal static double GetPlateDataWidth(object target)
         {
             return ((PlateData)target).Width;
         }

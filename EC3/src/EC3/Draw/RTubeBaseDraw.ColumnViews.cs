@@ -121,7 +121,7 @@ namespace EC3.Draw
 
             // In the flange view, the plate's two in-plane sizes are swapped so it matches the
             // turned column.
-            this.columnEndPlate = new EC3.Draw.Plate(platePoint, (!drawFlag ? GetPlateHeight(GetEndPlate(this.baseData)) : GetPlateWidth(GetEndPlate(this.baseData))) * RTubeBaseDraw.UnitFactor * scalingFactor, (!drawFlag ? GetPlateWidth(GetEndPlate(this.baseData)) : GetPlateHeight(GetEndPlate(this.baseData))) * RTubeBaseDraw.UnitFactor * scalingFactor, GetPlateThickness(GetEndPlate(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, EC3.Draw.Plate.PlateType.Rectangle);
+            this.columnEndPlate = new EC3.Draw.Plate(platePoint, (!drawFlag ? GetPlateDataHeight(GetEndPlate(this.baseData)) : GetPlateDataWidth(GetEndPlate(this.baseData))) * RTubeBaseDraw.UnitFactor * scalingFactor, (!drawFlag ? GetPlateDataWidth(GetEndPlate(this.baseData)) : GetPlateDataHeight(GetEndPlate(this.baseData))) * RTubeBaseDraw.UnitFactor * scalingFactor, GetPlateThickness(GetEndPlate(this.baseData)) * RTubeBaseDraw.UnitFactor * scalingFactor, EC3.Draw.Plate.PlateType.Rectangle);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.columnEndPlate, EC3.Draw.Plate.ViewType.Left);
             this.columnEndPlate.StrokeColor = colorBrush;
             SetPlateScaleTransOrigin(this.columnEndPlate, NP);

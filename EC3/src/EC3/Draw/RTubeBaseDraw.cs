@@ -182,7 +182,7 @@ namespace EC3.Draw
 					canvasHeight = Maximum(height, ((PlateData)GetEndPlate(baseData)).Height * UnitFactor + 100.0) + 100.0;
 					// Anchor figure height is the larger of three times the two stacked scaled
 					// values and the plate's other dimension, plus a 100 margin.
-					anchorHeight = Maximum(GetStiffenerHeight(GetWebStiffeners(baseData)) * UnitFactor * 3.0 + GetPlateThickness(GetEndPlate(baseData)) * UnitFactor * 3.0, GetPlateHeight(GetEndPlate(baseData)) * UnitFactor);
+					anchorHeight = Maximum(GetStiffenerHeight(GetWebStiffeners(baseData)) * UnitFactor * 3.0 + GetPlateThickness(GetEndPlate(baseData)) * UnitFactor * 3.0, GetPlateDataHeight(GetEndPlate(baseData)) * UnitFactor);
 					anchorHeight += 100.0;
 				}
 				while (AlwaysFalse());
@@ -209,15 +209,15 @@ namespace EC3.Draw
 					axisX = 0.0;
 					// Common horizontal extent: the largest of the three scaled values, taken once
 					// and reused for the width, the left offset and the insertion X.
-					widestSection = Maximum(Maximum(GetSectionHeight(GetColumn(baseData)), GetSectionHeight(GetWedge(baseData))), GetPlateHeight(GetEndPlate(baseData))) * UnitFactor;
+					widestSection = Maximum(Maximum(GetSectionHeight(GetColumn(baseData)), GetSectionHeight(GetWedge(baseData))), GetPlateDataHeight(GetEndPlate(baseData))) * UnitFactor;
 					width += 100.0;
 					width += widestSection;
 					// The left part runs 100 margin, the common extent, then 100 plus the larger
 					// plate dimension. The point reached is recorded as the axis before the right
 					// part is added.
-					width += 100.0 + Maximum(GetPlateHeight(GetEndPlate(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
+					width += 100.0 + Maximum(GetPlateDataHeight(GetEndPlate(baseData)), GetPlateDataWidth(GetEndPlate(baseData))) * UnitFactor;
 					axisX = width;
-					width += Maximum(GetSectionHeight(GetColumn(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
+					width += Maximum(GetSectionHeight(GetColumn(baseData)), GetPlateDataWidth(GetEndPlate(baseData))) * UnitFactor;
 					width += 100.0;
 					// The same total width is applied to all four figures so they line up in one
 					// column.
@@ -231,11 +231,11 @@ namespace EC3.Draw
 					cellWidth = Maximum(widestSection, GetBoxWidth(baseData.FoundPlate) * UnitFactor);
 					do
 					{
-						cellWidth += 100.0 + Maximum(GetPlateHeight(GetEndPlate(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor;
+						cellWidth += 100.0 + Maximum(GetPlateDataHeight(GetEndPlate(baseData)), GetPlateDataWidth(GetEndPlate(baseData))) * UnitFactor;
 						// The offset is taken between the two increments, so it marks where the
 						// second block begins inside the lower figure.
 						planOffset = cellWidth;
-						cellWidth += Maximum(Math.Max(GetPlateHeight(GetEndPlate(baseData)), GetPlateWidth(baseData.EndPlate)), GetBoxWidth(GetFoundPlate(baseData))) * UnitFactor + 100.0;
+						cellWidth += Maximum(Math.Max(GetPlateDataHeight(GetEndPlate(baseData)), GetPlateDataWidth(baseData.EndPlate)), GetBoxWidth(GetFoundPlate(baseData))) * UnitFactor + 100.0;
 					}
 					while (AlwaysFalse());
 					SetWidth(thirdCanvas, cellWidth);
@@ -244,12 +244,12 @@ namespace EC3.Draw
 					AlwaysTrue();
 					// Moves the axis to the middle of the right part. For example, an axis at 600
 					// with a right part of 400 becomes 800.
-					axisX += Maximum(GetSectionHeight(GetColumn(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor / 2.0;
+					axisX += Maximum(GetSectionHeight(GetColumn(baseData)), GetPlateDataWidth(GetEndPlate(baseData))) * UnitFactor / 2.0;
 				}
 				while (AlwaysFalse());
 				// Shifts the stored offset by half of the larger value, so it points at that
 				// block's centre line rather than its edge.
-				planOffset += Maximum(GetBoxWidth(GetFoundPlate(baseData)), GetPlateWidth(GetEndPlate(baseData))) * UnitFactor / 2.0;
+				planOffset += Maximum(GetBoxWidth(GetFoundPlate(baseData)), GetPlateDataWidth(GetEndPlate(baseData))) * UnitFactor / 2.0;
 			}
 			// The value is the larger of the common extent plus 50 and half the scaled value plus
 			// 150.
