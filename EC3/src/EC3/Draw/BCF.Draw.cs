@@ -15,7 +15,7 @@ namespace EC3.Draw
         private void DrawPartsBCF()
         {
             Point start, end;
-            double d;
+            double distance;
             double offset, upperFlangeOffset, lowerFlangeOffset, rotation;
 
             // The whole drawing is skipped when setting 1148 is disabled, and the canvas is left
@@ -44,8 +44,8 @@ namespace EC3.Draw
                 // The upper offset is measured from the column's edge. Half the width difference
                 // is added so the line clears the wider end plate. Example: plate 300 and column
                 // 200 give 50 + 50 = 100.
-                d = (plate9.Width - profile3.Width) / 2 + offset;
-                dimension1 = new Dimension(start, end, d, EC3.Properties.Resources.All_epu, Dimension.DimmLocation.VerticalLeft);
+                distance = (plate9.Width - profile3.Width) / 2 + offset;
+                dimension1 = new Dimension(start, end, distance, EC3.Properties.Resources.All_epu, Dimension.DimmLocation.VerticalLeft);
                 dimension1.Location1 = Dimension.DimmLocation.VerticalLeft;
                 dimension1.TextBoxControl = App.BCFGeometryPage.txtEPU;
                 dimension1.ScaleTransOrigin = FirstOriginPoint;
@@ -55,8 +55,8 @@ namespace EC3.Draw
 
                 start = plate9.PathPoints[4];
                 end = profile3.PathPoints[11];
-                d = offset;
-                dimension2 = new Dimension(start, end, d, EC3.Properties.Resources.All_epl, Dimension.DimmLocation.VerticalLeft);
+                distance = offset;
+                dimension2 = new Dimension(start, end, distance, EC3.Properties.Resources.All_epl, Dimension.DimmLocation.VerticalLeft);
                 dimension2.Location1 = Dimension.DimmLocation.VerticalLeft;
                 dimension2.TextBoxControl = App.BCFGeometryPage.txtEPL;
                 dimension2.ScaleTransOrigin = FirstOriginPoint;
@@ -68,8 +68,8 @@ namespace EC3.Draw
                 // of point 4 so the two ends share one level.
                 end = new Point(plate1.PathPoints[3].X, plate1.PathPoints[4].Y);
                 start = plate1.PathPoints[4];
-                d = 20;
-                dimension3 = new Dimension(start, end, d, EC3.Properties.Resources.All_t, Dimension.DimmLocation.HorizontDown);
+                distance = 20;
+                dimension3 = new Dimension(start, end, distance, EC3.Properties.Resources.All_t, Dimension.DimmLocation.HorizontDown);
                 dimension3.Location1 = Dimension.DimmLocation.HorizontDown;
                 dimension3.TextLocation = Dimension.Location.Down;
                 dimension3.TextPosition = Dimension.Position.Right;
@@ -158,8 +158,8 @@ namespace EC3.Draw
                 start = new Point(plate10.PathPoints[1].X, plate10.PathPoints[1].Y + plate10.Height / 2);
                 // The thickness label is lifted by half the stiffener height plus 20, so it sits
                 // above the stiffener body.
-                d = data.StiffenerUpper.Height * unitFactor / 2 + 20;
-                dimension4 = new Dimension(start, end, d, EC3.Properties.Resources.All_twsu, Dimension.DimmLocation.HorizontUp);
+                distance = data.StiffenerUpper.Height * unitFactor / 2 + 20;
+                dimension4 = new Dimension(start, end, distance, EC3.Properties.Resources.All_twsu, Dimension.DimmLocation.HorizontUp);
                 dimension4.Location1 = Dimension.DimmLocation.HorizontUp;
                 dimension4.TextPosition = Dimension.Position.Right;
                 dimension4.ExtBeyondTicks = 30;
@@ -179,8 +179,8 @@ namespace EC3.Draw
                     start = new Point(plate1.PathPoints[2].X, plate1.PathPoints[1].Y);
                     end = new Point(plate1.PathPoints[2].X + data.StiffenerUpper.Length * unitFactor,
                                     plate1.PathPoints[1].Y + plate1.Height / 2 - profile1.Width / 2);
-                    d = 20;
-                    dimension5 = new Dimension(start, end, d, EC3.Properties.Resources.All_lsu, Dimension.DimmLocation.HorizontUp);
+                    distance = 20;
+                    dimension5 = new Dimension(start, end, distance, EC3.Properties.Resources.All_lsu, Dimension.DimmLocation.HorizontUp);
                     dimension5.Location1 = Dimension.DimmLocation.HorizontUp;
                     dimension5.TextBoxControl = App.BCFGeometryPage.txtLsu;
                     dimension5.ScaleTransOrigin = FirstOriginPoint;
@@ -200,8 +200,8 @@ namespace EC3.Draw
                     // The stiffener heights are drawn to the right, past the longer of the two
                     // stiffeners, with 50 units of clearance. The lower stiffener height line uses
                     // the same offset, so the two dimension lines stay aligned.
-                    d = Math.Max(data.StiffenerLower.Length, data.StiffenerUpper.Length) * unitFactor + 50;
-                    dimension6 = new Dimension(start, end, d, EC3.Properties.Resources.All_hsu, Dimension.DimmLocation.VerticalRight);
+                    distance = Math.Max(data.StiffenerLower.Length, data.StiffenerUpper.Length) * unitFactor + 50;
+                    dimension6 = new Dimension(start, end, distance, EC3.Properties.Resources.All_hsu, Dimension.DimmLocation.VerticalRight);
                     dimension6.Location1 = Dimension.DimmLocation.VerticalRight;
                     dimension6.TextBoxControl = App.BCFGeometryPage.txtHsu;
                     dimension6.ScaleTransOrigin = FirstOriginPoint;
@@ -218,8 +218,8 @@ namespace EC3.Draw
 
                     end = plate11.PathPoints[2];
                     start = plate11.PathPoints[1];
-                    d = 55;
-                    dimension7 = new Dimension(start, end, d, EC3.Properties.Resources.All_bfsu, Dimension.DimmLocation.HorizontUp);
+                    distance = 55;
+                    dimension7 = new Dimension(start, end, distance, EC3.Properties.Resources.All_bfsu, Dimension.DimmLocation.HorizontUp);
                     dimension7.Location1 = Dimension.DimmLocation.HorizontUp;
                     dimension7.TextBoxControl = App.BCFGeometryPage.txtHfsu;
                     dimension7.ScaleTransOrigin = FirstOriginPoint;
@@ -229,8 +229,8 @@ namespace EC3.Draw
 
                     end = plate11.PathPoints[2];
                     start = plate11.PathPoints[3];
-                    d = 50;
-                    dimension8 = new Dimension(start, end, d, EC3.Properties.Resources.All_tfsu, Dimension.DimmLocation.VerticalRight);
+                    distance = 50;
+                    dimension8 = new Dimension(start, end, distance, EC3.Properties.Resources.All_tfsu, Dimension.DimmLocation.VerticalRight);
                     dimension8.Location1 = Dimension.DimmLocation.VerticalRight;
                     dimension8.TextPosition = Dimension.Position.Right;
                     dimension8.TextBoxControl = App.BCFGeometryPage.cmbTfsu;
@@ -250,8 +250,8 @@ namespace EC3.Draw
                     end = new Point(plate1.PathPoints[2].X,
                                     plate1.PathPoints[3].Y - data.EndPlateLower * unitFactor + data.StiffenerLower.Height * unitFactor);
                     start = new Point(plate1.PathPoints[2].X, plate1.PathPoints[3].Y - data.EndPlateLower * unitFactor);
-                    d = Math.Max(data.StiffenerLower.Length, data.StiffenerUpper.Length) * unitFactor + 50;
-                    dimension9 = new Dimension(start, end, d, EC3.Properties.Resources.All_hsl, Dimension.DimmLocation.VerticalRight);
+                    distance = Math.Max(data.StiffenerLower.Length, data.StiffenerUpper.Length) * unitFactor + 50;
+                    dimension9 = new Dimension(start, end, distance, EC3.Properties.Resources.All_hsl, Dimension.DimmLocation.VerticalRight);
                     dimension9.Location1 = Dimension.DimmLocation.VerticalRight;
                     dimension9.TextBoxControl = App.BCFGeometryPage.txtHsl;
                     dimension9.ScaleTransOrigin = FirstOriginPoint;
@@ -262,8 +262,8 @@ namespace EC3.Draw
                     start = new Point(plate1.PathPoints[3].X, plate1.PathPoints[4].Y);
                     end = new Point(plate1.PathPoints[3].X + data.StiffenerLower.Length * unitFactor,
                                     plate1.PathPoints[4].Y - plate1.Height / 2 + profile1.Width / 2);
-                    d = 20;
-                    dimension10 = new Dimension(start, end, d, EC3.Properties.Resources.All_lsl, Dimension.DimmLocation.HorizontDown);
+                    distance = 20;
+                    dimension10 = new Dimension(start, end, distance, EC3.Properties.Resources.All_lsl, Dimension.DimmLocation.HorizontDown);
                     dimension10.Location1 = Dimension.DimmLocation.HorizontDown;
                     dimension10.TextLocation = Dimension.Location.Down;
                     dimension10.TextBoxControl = App.BCFGeometryPage.txtLsl;
@@ -275,8 +275,8 @@ namespace EC3.Draw
 
                 end = new Point(plate12.PathPoints[2].X, plate12.PathPoints[2].Y + plate12.Height / 2);
                 start = new Point(plate12.PathPoints[1].X, plate12.PathPoints[1].Y + plate12.Height / 2);
-                d = data.StiffenerUpper.Height * unitFactor / 2 + 20;
-                dimension11 = new Dimension(start, end, d, EC3.Properties.Resources.All_twsl, Dimension.DimmLocation.HorizontDown);
+                distance = data.StiffenerUpper.Height * unitFactor / 2 + 20;
+                dimension11 = new Dimension(start, end, distance, EC3.Properties.Resources.All_twsl, Dimension.DimmLocation.HorizontDown);
                 dimension11.Location1 = Dimension.DimmLocation.HorizontDown;
                 dimension11.TextPosition = Dimension.Position.Right;
                 dimension11.ExtBeyondTicks = 30;
@@ -292,8 +292,8 @@ namespace EC3.Draw
 
                     end = plate13.PathPoints[3];
                     start = plate13.PathPoints[4];
-                    d = 50;
-                    dimension12 = new Dimension(start, end, d, EC3.Properties.Resources.All_bfsl, Dimension.DimmLocation.HorizontDown);
+                    distance = 50;
+                    dimension12 = new Dimension(start, end, distance, EC3.Properties.Resources.All_bfsl, Dimension.DimmLocation.HorizontDown);
                     dimension12.Location1 = Dimension.DimmLocation.HorizontDown;
                     dimension12.TextLocation = Dimension.Location.Down;
                     dimension12.TextBoxControl = App.BCFGeometryPage.txtBfsl;
@@ -304,8 +304,8 @@ namespace EC3.Draw
 
                     end = plate13.PathPoints[2];
                     start = plate13.PathPoints[3];
-                    d = 50;
-                    dimension13 = new Dimension(start, end, d, EC3.Properties.Resources.All_tfsl, Dimension.DimmLocation.VerticalRight);
+                    distance = 50;
+                    dimension13 = new Dimension(start, end, distance, EC3.Properties.Resources.All_tfsl, Dimension.DimmLocation.VerticalRight);
                     dimension13.Location1 = Dimension.DimmLocation.VerticalRight;
                     dimension13.TextPosition = Dimension.Position.Left;
                     dimension13.TextBoxControl = App.BCFGeometryPage.cmbTfsl;
@@ -325,9 +325,9 @@ namespace EC3.Draw
                 // The plate height dimension is pushed out past the wider stiffener flange, if
                 // there is one. Both flange offsets start at 0 and are only set inside the flange
                 // branches above, so this region must stay after them. Example: flange widths 120
-                // and 80 with unitFactor = 1 give offsets 60 and 40, so d = 160.
-                d = 100 + Math.Max(lowerFlangeOffset, upperFlangeOffset);
-                dimension14 = new Dimension(start, end, d, EC3.Properties.Resources.All_hp, Dimension.DimmLocation.VerticalRight);
+                // and 80 with unitFactor = 1 give offsets 60 and 40, so distance = 160.
+                distance = 100 + Math.Max(lowerFlangeOffset, upperFlangeOffset);
+                dimension14 = new Dimension(start, end, distance, EC3.Properties.Resources.All_hp, Dimension.DimmLocation.VerticalRight);
                 dimension14.Location1 = Dimension.DimmLocation.VerticalRight;
                 dimension14.TextBoxControl = App.BCFGeometryPage.txtHPEndPlates;
                 dimension14.ScaleTransOrigin = FirstOriginPoint;
@@ -338,12 +338,12 @@ namespace EC3.Draw
                 start = plate9.PathPoints[3];
                 end = plate9.PathPoints[4];
                 // With a lower stiffener, the plate width line goes below the stiffener's overhang
-                // past the end plate. With stiffener height 100, EndPlateLower 40 and unitFactor = 1, d =
+                // past the end plate. With stiffener height 100, EndPlateLower 40 and unitFactor = 1, distance =
                 // 80 + 60 = 140. Without a lower stiffener, a fixed 50 is used.
-                d = data.StiffenerLower.IsPresent ? 80 + (data.StiffenerLower.Height - data.EndPlateLower) * unitFactor : 50;
+                distance = data.StiffenerLower.IsPresent ? 80 + (data.StiffenerLower.Height - data.EndPlateLower) * unitFactor : 50;
                 // The end and start arguments are passed in reverse order here, unlike the other
                 // dimensions.
-                dimension15 = new Dimension(end, start, d, EC3.Properties.Resources.All_wp, Dimension.DimmLocation.HorizontDown);
+                dimension15 = new Dimension(end, start, distance, EC3.Properties.Resources.All_wp, Dimension.DimmLocation.HorizontDown);
                 dimension15.Location1 = Dimension.DimmLocation.HorizontDown;
                 dimension15.TextLocation = Dimension.Location.Down;
                 dimension15.TextBoxControl = App.BCFGeometryPage.txtWPEndPlates;
@@ -360,8 +360,8 @@ namespace EC3.Draw
                 end = new Point(plate2.PathPoints[0].X, plate2.PathPoints[0].Y - data.Rib.Thickness * unitFactor / 2);
                 start = new Point(plate2.PathPoints[0].X, plate2.PathPoints[0].Y + data.Rib.Thickness * unitFactor / 2);
                 // The plate thickness line is offset by a quarter of the plate's drawn height.
-                d = plate2.Height / 4;
-                dimension16 = new Dimension(start, end, d, EC3.Properties.Resources.All_tr, Dimension.DimmLocation.VerticalLeft);
+                distance = plate2.Height / 4;
+                dimension16 = new Dimension(start, end, distance, EC3.Properties.Resources.All_tr, Dimension.DimmLocation.VerticalLeft);
                 dimension16.TextPosition = Dimension.Position.Right;
                 dimension16.TextLocation = Dimension.Location.Down;
                 // Both plates are linked to the same input box, because they share a single
@@ -377,8 +377,8 @@ namespace EC3.Draw
             {
                 end = new Point(plate3.PathPoints[0].X, plate3.PathPoints[0].Y - data.Rib.Thickness * unitFactor / 2);
                 start = new Point(plate3.PathPoints[0].X, plate3.PathPoints[0].Y + data.Rib.Thickness * unitFactor / 2);
-                d = plate3.Height / 4;
-                dimension17 = new Dimension(start, end, d, EC3.Properties.Resources.All_tr, Dimension.DimmLocation.VerticalLeft);
+                distance = plate3.Height / 4;
+                dimension17 = new Dimension(start, end, distance, EC3.Properties.Resources.All_tr, Dimension.DimmLocation.VerticalLeft);
                 dimension17.TextPosition = Dimension.Position.Left;
                 dimension17.TextLocation = Dimension.Location.Down;
                 dimension17.TextBoxControl = App.BCFGeometryPage.cbotr;
