@@ -40,18 +40,18 @@ namespace EC3.Draw
 
             // End plate thickness used as a horizontal shift; without a plate the beam and
             // stiffeners start at the origin.
-            double i;
+            double endPlateShift;
             if (bcf.IsEndPlate)
             {
-                i = bcf.EndPlate.Thickness;
+                endPlateShift = bcf.EndPlate.Thickness;
             }
             else
             {
-                i = 0;
+                endPlateShift = 0;
             }
 
             // End plate axis
-            _centerPoint = new Point(origin.X + i * _secondOffset, origin.Y - (bcf.EndPlateUpper * _secondOffset - bcf.EndPlateLower * _secondOffset) / 2 + _secondLine + h);
+            _centerPoint = new Point(origin.X + endPlateShift * _secondOffset, origin.Y - (bcf.EndPlateUpper * _secondOffset - bcf.EndPlateLower * _secondOffset) / 2 + _secondLine + h);
             // The axis line reaches 3/5 of the plate height above and below, so it overhangs the
             // plate by a tenth of the height at each end.
             DashedLine axis = new DashedLine(new Point(_centerPoint.X, _centerPoint.Y - bcf.EndPlate.Height * _secondOffset / 5 * 3),
@@ -59,7 +59,7 @@ namespace EC3.Draw
             cnv.Children.Add(axis);
 
             // End plate
-            _centerPoint = new Point(origin.X + i * _secondOffset / 2, origin.Y - (bcf.EndPlateUpper * _secondOffset - bcf.EndPlateLower * _secondOffset) / 2);
+            _centerPoint = new Point(origin.X + endPlateShift * _secondOffset / 2, origin.Y - (bcf.EndPlateUpper * _secondOffset - bcf.EndPlateLower * _secondOffset) / 2);
             if (bcf.IsEndPlate)
             {
                 _firstPlate = new Plate(_centerPoint, bcf.EndPlate.Height * _secondOffset, bcf.EndPlate.Width * _secondOffset, bcf.EndPlate.Thickness * _secondOffset, Plate.PlateType.Rectangle);
@@ -71,7 +71,7 @@ namespace EC3.Draw
             }
 
             // Beam
-            _centerPoint = new Point(origin.X + i * _secondOffset, origin.Y);
+            _centerPoint = new Point(origin.X + endPlateShift * _secondOffset, origin.Y);
             _firstProfile = new Profile(_centerPoint, Profile.ProfileType.H_Shape, bcf.Beam.Height * _secondOffset, bcf.Beam.Width * _secondOffset, bcf.Beam.WebThickness * _secondOffset, bcf.Beam.FlangeThickness * _secondOffset);
             _firstProfile.View = Profile.ViewType.Side;
             _firstProfile.SideDirection = Profile.Direction.Right;
@@ -182,7 +182,7 @@ namespace EC3.Draw
             }
 
             // Shared reference for both haunch stiffeners: the beam start plus the vertical shift.
-            double left = origin.X + i * _secondOffset;
+            double left = origin.X + endPlateShift * _secondOffset;
             double top = origin.Y + _secondLine;
 
             // Stiffener upper
@@ -265,7 +265,7 @@ namespace EC3.Draw
                 if (upper.IsFalnge)
                 {
                     // The flange is placed from the end plate thickness directly instead of from
-                    // i, so it does not follow the i = 0 case used for the web.
+                    // endPlateShift, so it does not follow the endPlateShift = 0 case used for the web.
                     double flangeLeft = origin.X + bcf.EndPlate.Thickness * _secondOffset;
                     double flangeTop = top - y - x - upper.Height * _secondOffset + upper.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_sixthLine, false));
 
@@ -495,10 +495,10 @@ namespace EC3.Draw
                 }
 
                 lowerPoint.Y -= sectionOffset / 2;
-                // As with the upper stiffener, the i terms cancel, leaving only the column flange
+                // As with the upper stiffener, the endPlateShift terms cancel, leaving only the column flange
                 // offset.
-                lowerPoint.X += i * _secondOffset;
-                lowerPoint.X -= i * _secondOffset + bcf.Column.FlangeThickness * _secondOffset;
+                lowerPoint.X += endPlateShift * _secondOffset;
+                lowerPoint.X -= endPlateShift * _secondOffset + bcf.Column.FlangeThickness * _secondOffset;
                 lowerPoint.X -= stiffenerLength / 2;
 
                 _thirdPlate = new Plate(lowerPoint, stiffenerLength, bcf.Rib.Width * _secondOffset, bcf.Rib.Thickness * _secondOffset, Plate.PlateType.Rectangle);
