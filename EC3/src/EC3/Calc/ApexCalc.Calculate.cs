@@ -36,7 +36,7 @@ namespace EC3.Calc
 			ApexResultData result = null;
 			foreach (ApexForces forces in cases)
 			{
-				var checks = new GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI();
+				var checks = new StiffenerWebCheck();
 				DoCalc(ref checks, apexData, forces, gammaM0, gammaM1);
 				object welds = GetResultWelding(new CalcHelperApex(WeldingInput(data.Element.CodeParameters, forces.Forces)));
 				double weldRatio1 = ((ResultWelding)welds).Prop1z / 100d;

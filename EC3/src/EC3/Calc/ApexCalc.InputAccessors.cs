@@ -437,9 +437,9 @@ namespace EC3.Calc
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetRowListCount(object source)
         {
-            // The argument must be a List of ApexCalc.KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP. An
+            // The argument must be a List of ApexCalc.BoltRowCheck. An
             // empty list gives 0.
-            return ((System.Collections.Generic.List<ApexCalc.KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP>)(source)).Count;
+            return ((System.Collections.Generic.List<ApexCalc.BoltRowCheck>)(source)).Count;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

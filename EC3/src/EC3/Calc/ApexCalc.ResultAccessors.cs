@@ -465,7 +465,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue1(object target)
 		{
-			return ((ApexCalc.GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)target).LANHOFJCGHIEHKNFFBDNCBKMGBJDEKHCMLNK();
+			return ((ApexCalc.StiffenerWebCheck)target).LANHOFJCGHIEHKNFFBDNCBKMGBJDEKHCMLNK();
 		}
 
 		/// <summary>
@@ -481,7 +481,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue2(object target)
 		{
-			return ((ApexCalc.GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)target).CHNIPICEANKEKEKHOHBMGGCOPOJNKIJCILFB();
+			return ((ApexCalc.StiffenerWebCheck)target).CHNIPICEANKEKEKHOHBMGGCOPOJNKIJCILFB();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -493,7 +493,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue3(object target)
 		{
-			return ((ApexCalc.GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)target).MLAHCPIKOHLNENPCMIOMENNILAAECCECHCIM();
+			return ((ApexCalc.StiffenerWebCheck)target).MLAHCPIKOHLNENPCMIOMENNILAAECCECHCIM();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -505,7 +505,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue4(object target)
 		{
-			return ((ApexCalc.GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)target).LKKIEIFAFMIGIPCOOJMCBMBALHMNEEJCGGKK();
+			return ((ApexCalc.StiffenerWebCheck)target).LKKIEIFAFMIGIPCOOJMCBMBALHMNEEJCGGKK();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -529,7 +529,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue5(object target)
 		{
-			return ((ApexCalc.GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)target).POLLFAOEDFBGCKDEBDDPNEIOOAGEIOFJCKJO();
+			return ((ApexCalc.StiffenerWebCheck)target).POLLFAOEDFBGCKDEBDDPNEIOOAGEIOFJCKJO();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -541,7 +541,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue6(object target)
 		{
-			return ((ApexCalc.GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)target).MLBMNBONDADDCAFBMEOIJKPCFNODLKIGFPFG();
+			return ((ApexCalc.StiffenerWebCheck)target).MLBMNBONDADDCAFBMEOIJKPCFNODLKIGFPFG();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -553,7 +553,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue7(object target)
 		{
-			return ((ApexCalc.GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)target).KPNFAKKOJFFBHLPGHNBKAIHCEEJGFCMHIMBB();
+			return ((ApexCalc.StiffenerWebCheck)target).KPNFAKKOJFFBHLPGHNBKAIHCEEJGFCMHIMBB();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -565,7 +565,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue8(object target)
 		{
-			return ((ApexCalc.GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)target).EGBPLDANACKMAMPDDFLBGNNCALHGIIABMBAM();
+			return ((ApexCalc.StiffenerWebCheck)target).EGBPLDANACKMAMPDDFLBGNNCALHGIIABMBAM();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -583,7 +583,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue9(object target)
 		{
-			return ((ApexCalc.GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)target).NGFKJLDPACDDEEKGLIHEJFFIMFJHEKLOPKKG();
+			return ((ApexCalc.StiffenerWebCheck)target).NGFKJLDPACDDEEKGLIHEJFFIMFJHEKLOPKKG();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

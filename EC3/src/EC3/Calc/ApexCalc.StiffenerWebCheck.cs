@@ -9,7 +9,7 @@ namespace EC3.Calc
 	public partial class ApexCalc : BaseCalc
 	{
 		/// <summary>Do the web check for the flanges of the apex stiffeners.</summary>
-		private void DoCalc(ref GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI res, ApexData data, ApexForces frcs, double gamma_Mo, double gamma_M1)
+		private void DoCalc(ref StiffenerWebCheck res, ApexData data, ApexForces frcs, double gamma_Mo, double gamma_M1)
 		{
 			bool upperFlange, lowerFlange;
 			double fy, E, h, r_c, tf, tw, d_wc;

@@ -100,7 +100,7 @@ namespace EC3.Calc
             }
         }
 
-        internal partial class KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP
+        internal partial class BoltRowCheck
         {
         }
 
@@ -190,7 +190,7 @@ namespace EC3.Calc
         /// The web checks of the apex stiffener flanges: the crushing, buckling and web
         /// resistances, the resistance that governs, the force and the ratio of each side.
         /// </summary>
-        private partial class GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI
+        private partial class StiffenerWebCheck
         {
             private double IOKNJAFEDDLCOAHMBEOPJEKPPIGOPIKEAKCO;
             private double HFCNKJGEIEAAPPAOMJJJJNACFHPPCPHKMENM;

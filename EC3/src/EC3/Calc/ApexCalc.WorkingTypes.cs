@@ -8,7 +8,7 @@ namespace EC3.Calc
 
     public partial class ApexCalc : BaseCalc
     {
-        private partial class GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI
+        private partial class StiffenerWebCheck
         {
             /// <summary>
             /// These accessors only pass values through to the backing fields. No range or NaN

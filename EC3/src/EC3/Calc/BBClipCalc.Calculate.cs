@@ -137,7 +137,7 @@ namespace EC3.Calc
                 ratio = CalcUtils.Governing(ratio, ratioX, ratioZ, result.TensionConditionProportionSBolt, result.SimultaneousConditionProportionSBolt);
             }
 
-            JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data = GetClipData(clip, f);
+            CheckState data = GetClipData(clip, f);
             if (!mainBolted)
                 ratio = CalcUtils.Governing(ratio, CheckWeld(result, data, true, ToStrength(clip.Beam1Material.Selected.Maximum), code));
             if (!secondBolted)
@@ -153,9 +153,9 @@ namespace EC3.Calc
         /// beam and of the clip), and the second bolts' blocks as ComputeBoltForce reads them
         /// (ClipInput): lengths in mm, strengths in MPa, the forces as the data holds them (N, N m).
         /// </summary>
-        private JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP GetClipData(BBClipData clip, ForcesData f)
+        private CheckState GetClipData(BBClipData clip, ForcesData f)
         {
-            var data = new JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP();
+            var data = new CheckState();
             ProfileData angle = clip.ClipAngle;
             ProfileData second = clip.BeamSecond;
             Material steel = clip.ClipMaterial.Selected;
@@ -249,9 +249,9 @@ namespace EC3.Calc
         /// fu / (βw γM2), and on the main side the normal stress against 0.9 fu / γM2, fu being the
         /// lesser of the clip's and the beam's (MPa). Returns the larger ratio.
         /// </summary>
-        private double CheckWeld(BBClipResultData result, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data, bool loaded, double beamStrength, CodeParametersData code)
+        private double CheckWeld(BBClipResultData result, CheckState data, bool loaded, double beamStrength, CodeParametersData code)
         {
-            var weld = default(OAFHONDAJCFFHCGBPGMIENNHENHJKNIAMGGK);
+            var weld = default(ClipWeld);
             data.CDJJNMPJKMPCMOCGHABMMEMOOKLKIMCCNLAM = beamStrength;
             ComputeClipSection(data, loaded, ref weld);
             double sigma = loaded ? weld.GKLJILGOFFMFGLHLBKDHJGKCHNGGOHJLGHHO : 0.0;
@@ -290,7 +290,7 @@ namespace EC3.Calc
         /// regular group without moment, Veff,2 with half the tension plane's part else; each clip
         /// of a pair takes half the shear. Returns the largest ratio V / Veff,Rd.
         /// </summary>
-        private double CheckBlockTearing(BBClipResultData result, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data, BBClipData clip, double shear, CodeParametersData code)
+        private double CheckBlockTearing(BBClipResultData result, CheckState data, BBClipData clip, double shear, CodeParametersData code)
         {
             double ratio = 0.0;
             ClipInput.HorizontalLever = data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = code.PartialSafetyCoeffM2;
@@ -305,7 +305,7 @@ namespace EC3.Calc
             }
             if (clip.ToMainBeam == ConectType.Bolted && clip.IsClipAngel)
             {
-                var block = default(AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH);
+                var block = default(AngleBlock);
                 ComputeClipEccentricity(data, ref block);
                 ratio = CalcUtils.Governing(ratio, SetBlock(result, block.OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO, block.BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI, block.NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM,
                     ForceFactor * shear, SetAntAm, SetAnvAm, (r, v) => result.VeffRd_am = (ResultDouble)v, SetAngleToMainBlockTreadCondition));
@@ -333,11 +333,11 @@ namespace EC3.Calc
         /// axial force on the web's net and the clip's A fy / γM0 (a clip takes its share), and of
         /// the shear on the web's and the clips' shear resistances. Returns the largest ratio.
         /// </summary>
-        private double CheckNetSection(BBClipResultData result, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data, double axial, double shear, CodeParametersData code)
+        private double CheckNetSection(BBClipResultData result, CheckState data, double axial, double shear, CodeParametersData code)
         {
             data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = code.PartialSafetyCoeffM0;
             CalculateClipResistances(data);
-            OPJEPLMKJEBKCNKPCKNIEOBJAIAEMCGMNFAG net = data.FKLHEJLAIPANFBFCCKGBNHKBAMFPBJJJPHOO;
+            NetSection net = data.NetSection;
             double[] ratios = { axial / ValueToKilo(net.HKKKLDHDCMFAPPOFEBMJEDHAJIMAOGNCEAFM), shear / ValueToKilo(net.OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP),
                 ForceFactor * axial / ValueToKilo(net.OGAHNPFKFJNNPAMMLLFPKPEPBCIBMDLMBDAJ), shear / ValueToKilo(net.DDIDMILOFAEHPNPJCJBJMKDCPKAPCBOHHNCK) };
             // mm2, mm, mm4 and mm3 in cm2, mm, cm4 and cm3; N in kN, N mm in kN m.

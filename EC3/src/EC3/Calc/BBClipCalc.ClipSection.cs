@@ -15,7 +15,7 @@ namespace EC3.Calc
 		/// that branch set.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ComputeClipSection(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data, bool loaded, ref OAFHONDAJCFFHCGBPGMIENNHENHJKNIAMGGK result)
+		private void ComputeClipSection(CheckState data, bool loaded, ref ClipWeld result)
 		{
 			// If this check fails, the method returns before the reset, so result keeps whatever
 			// the caller passed in.
@@ -25,7 +25,7 @@ namespace EC3.Calc
 			}
 			// Reset before any field is written, so that nothing from an earlier call remains. In
 			// particular the field set only when !loaded stays zero on the loaded path.
-			result = default(OAFHONDAJCFFHCGBPGMIENNHENHJKNIAMGGK);
+			result = default(ClipWeld);
 			double fullLeg = 0.0;
 			double leg = 0.0;
 			result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD : data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK);
@@ -112,13 +112,13 @@ namespace EC3.Calc
 		/// below are taken minus 0.5.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ComputeClipEccentricity(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data, ref AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH result)
+		private void ComputeClipEccentricity(CheckState data, ref AngleBlock result)
 		{
 			if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(444))
 			{
 				return;
 			}
-			result = default(AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH);
+			result = default(AngleBlock);
 			result.EMINDMEKLJEDGJNIAIHCAMLGOKIJPKDIDBCB = data.JNLCBCFJNAPJNLACDKICEGFNKGMFOENPEEDN;
 			result.BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB = data.DKBAOEIJENKMJDDIPEOBLLPCJIHGPKGFBNPF;
 			result.DMOPFHMNLBFEGONJMFLNLGDCANKJEACFABPG = BraveRex.Converters.Units.MilliToValue(data.LNFNOIBDANMKCOKKDMFECOMHJLJGOIGOEEEN);

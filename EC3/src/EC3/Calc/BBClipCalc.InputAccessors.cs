@@ -521,7 +521,7 @@ namespace EC3.Calc
         /// the connection object. Keep each setter paired with its matching getter,
         /// GetFirstConnectionType and GetSecondConnectionType.
         /// </summary>
-        internal static void SetMainConnection(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP connection, ConectType type)
+        internal static void SetMainConnection(CheckState connection, ConectType type)
         {
             connection.DEJICINHNLABDFDMDFPNJHFBPIKIGFGOCAPO(type);
         }
@@ -531,7 +531,7 @@ namespace EC3.Calc
             return data.ToSecondBeam;
         }
  
-        internal static void SetSecondConnection(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP connection, ConectType type)
+        internal static void SetSecondConnection(CheckState connection, ConectType type)
         {
             connection.EEICPDCDNLPKMHMOEMFPJGJEPJCFDFAAEAKE(type);
         }
@@ -541,17 +541,17 @@ namespace EC3.Calc
             return data.LongLegTo;
         }
  
-        internal static void SetLongLeg(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP connection, LongLeg longLeg)
+        internal static void SetLongLeg(CheckState connection, LongLeg longLeg)
         {
             connection.JEBBIHNNGCELCCCNELEMDDHIGIBOLINEICAL(longLeg);
         }
  
-        internal static ConectType GetFirstConnectionType(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP connection)
+        internal static ConectType GetFirstConnectionType(CheckState connection)
         {
             return connection.PMMNOMMILCFMPFAACDGFICILCGONLBHFNMEP();
         }
  
-        internal static LongLeg GetLongLeg(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP connection)
+        internal static LongLeg GetLongLeg(CheckState connection)
         {
             return connection.CAECINMNBPFFNFGDAMLOPFAFAPFAFHHOBOPN();
         }
@@ -564,7 +564,7 @@ namespace EC3.Calc
             return CalcUtils.GetEccentricityX(length, width);
         }
  
-        internal static ConectType GetSecondConnectionType(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP connection)
+        internal static ConectType GetSecondConnectionType(CheckState connection)
         {
             return connection.ONLMNKLPAHNEOPAHHJHKNMLBOPKFBMMGLMBF();
         }

@@ -7,7 +7,7 @@ namespace EC3.Calc
 {
     public partial class BBClipCalc
     {
-        internal partial struct AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH
+        internal partial struct AngleBlock
         {
             public double BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI;
             public double BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB;
@@ -337,7 +337,7 @@ namespace EC3.Calc
             public double VerticalDistance;
         }
 
-        internal partial struct OAFHONDAJCFFHCGBPGMIENNHENHJKNIAMGGK
+        internal partial struct ClipWeld
         {
             public double AMJHAHEBJNPJNGMIIIDDAAEMJDJOIODDNBEK;
             public double BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN;
@@ -372,7 +372,7 @@ namespace EC3.Calc
         {
         }
 
-        internal partial struct OPJEPLMKJEBKCNKPCKNIEOBJAIAEMCGMNFAG
+        internal partial struct NetSection
         {
             public double AAHDAIPFNJLODOOOIKFBIFFNLCJEGHFGFNAK;
             public double ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE;
@@ -415,7 +415,7 @@ namespace EC3.Calc
             public double StressArea;
         }
 
-        internal partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+        internal partial class CheckState
         {
             // How the clip is joined to the main beam and to the second beam, and which of its legs
             // is the long one (SetMainConnection, SetSecondConnection, SetLongLeg in .9).
@@ -448,7 +448,7 @@ namespace EC3.Calc
             public double EPGGNKBFIIDKDMPJCLFHNGHCINIGEEJDHBOF;
             public double FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ;
             public double FILOPFJIIGJLDPLLFHOPBANINCCCGKAIIHFB;
-            public EC3.Calc.BBClipCalc.OPJEPLMKJEBKCNKPCKNIEOBJAIAEMCGMNFAG FKLHEJLAIPANFBFCCKGBNHKBAMFPBJJJPHOO;
+            public EC3.Calc.BBClipCalc.NetSection NetSection;
             public double FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
             public double GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED;
             public double JLHKBOPOALFMMOMAEOMOCEMOBNBOFOELPDFJ;

@@ -495,7 +495,7 @@ namespace EC3.Calc
           PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
       }
 
-      internal partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+      internal partial class CheckState
       {
           public BraveRex.Data.Section MainSection;
           public BraveRex.Data.Material MainMaterial;
@@ -596,12 +596,12 @@ namespace EC3.Calc
           public double ValueC14;
           public BBClipCalc.ODBHOCHGFGJCNGEDOCEBAGPKJHCODMHGPLLG ItemA1;
           public BBClipCalc.ODBHOCHGFGJCNGEDOCEBAGPKJHCODMHGPLLG ItemA2;
-          public BBClipCalc.OAFHONDAJCFFHCGBPGMIENNHENHJKNIAMGGK ItemB1;
-          public BBClipCalc.OAFHONDAJCFFHCGBPGMIENNHENHJKNIAMGGK ItemB2;
-          public BBClipCalc.AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH ItemC1;
-          public BBClipCalc.AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH ItemC2;
-          public BBClipCalc.AJHOJCIEDGGFPMIMKEHADAOMALOKPMCNPBAH ItemC3;
-          public BBClipCalc.OPJEPLMKJEBKCNKPCKNIEOBJAIAEMCGMNFAG ItemD;
+          public BBClipCalc.ClipWeld ItemB1;
+          public BBClipCalc.ClipWeld ItemB2;
+          public BBClipCalc.AngleBlock ItemC1;
+          public BBClipCalc.AngleBlock ItemC2;
+          public BBClipCalc.AngleBlock ItemC3;
+          public BBClipCalc.NetSection ItemD;
           private ConectType mainConnectType;
           private ConectType secondConnectType;
           private LongLeg longLegSide;

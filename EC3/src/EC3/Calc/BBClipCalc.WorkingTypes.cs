@@ -9,7 +9,7 @@ namespace EC3.Calc
     /// </summary>
     public partial class BBClipCalc: BaseCalc
     {
-        internal partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+        internal partial class CheckState
         {
         }
 

@@ -97,10 +97,10 @@ namespace EC3.Calc
             d.UpperStiffenerWeld = ToMilli(bcfData.WeldThickStiffUpper);
             d.LowerStiffenerWeld = ToMilli(bcfData.WeldThickStiffLower);
 
-            List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> rows = BoltRowSpacing(d);
+            List<BoltRowCheck> rows = BoltRowSpacing(d);
             CalcRowsEffectiveLengths(rows);
 
-            JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP rowData = new JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP();
+            CheckState rowData = new CheckState();
             rowData.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF = d.SectionWidth;
             rowData.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = gammaM2;
             rowData.FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI = GetSectionEff(bolt);
@@ -161,10 +161,10 @@ namespace EC3.Calc
             double beff, dc;
             GetEffectiveWidth(column, ToMilli(ToDouble(GetSectionES(beam))), rowData.PlateThickness, ToMilli(lowerInCompression ? bcfData.EndPlateLower : bcfData.EndPlateUpper),
                 ToMilli(bcfData.WeldThickFlange), out beff, out dc);
-            foreach (KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP row in rows)
+            foreach (BoltRowCheck row in rows)
             {
-                JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB r = row.JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB;
-                double leverArm = row.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.RemainingDistance;
+                RowResistances r = row.RowResistances;
+                double leverArm = row.RowGeometry.RemainingDistance;
                 double accepted = under.Accept(r.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ, leverArm);
                 row.KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ = accepted;
 
@@ -196,7 +196,7 @@ namespace EC3.Calc
                 SetBendingFt1epRdT1(bending, capacity.Ft1epRdT1);
                 SetBendingFt1epRdT2(bending, capacity.Ft1epRdT2);
                 SetBendingFt1epRdT3(bending, capacity.Ft1epRdT3);
-                if (row.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                if (row.RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
                     bending.FtwcRd = (ResultDouble)ToResultDouble(r.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
                 bending.BpRd = capacity.BpRd;
                 SetFcFbRd(bending, ToResultDouble(beamCompression));
@@ -211,13 +211,13 @@ namespace EC3.Calc
 
                 // The effective lengths of the T-stubs (EN 1993-1-8, table 6.6): the end plate's
                 // on the plate's row geometry, the column flange's on the flange's.
-                plateLengths.Add(EffectiveLengths(row.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC, row.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF));
+                plateLengths.Add(EffectiveLengths(row.RowGeometry, row.EffectiveLengthSet));
                 flangeLengths.Add(EffectiveLengths(row.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL, row.LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB));
 
                 double flangeLength = row.LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
                 double k3 = tensionRibbed ? double.PositiveInfinity : 0.7 * flangeLength * d.SectionWidth / dc;
                 double k4 = EndPlateJoint.InBending(flangeLength, rowData.FlangeThickness, row.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
-                double k5 = EndPlateJoint.InBending(row.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA, rowData.PlateThickness, GetEffectiveM(row.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC));
+                double k5 = EndPlateJoint.InBending(row.EffectiveLengthSet.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA, rowData.PlateThickness, GetEffectiveM(row.RowGeometry));
                 RigidCoefficientsRow rowStiffness = stiffness.Row(leverArm, k3, k4, k5);
                 SetRowK3(rowStiffness, ToResultDouble(k3));
                 SetRowK4(rowStiffness, ToResultDouble(k4));
@@ -246,15 +246,15 @@ namespace EC3.Calc
             // Slip: two bolts a row; the end plate's net section across its two holes.
             EndPlateJoint.Slip slip = new EndPlateJoint.Slip(bcfData.Bolt, 2 * rows.Count, bcfData.EndPlate, 2, plateMaterial, code);
 
-            GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI checks = new GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI();
+            StiffenerWebCheck checks = new StiffenerWebCheck();
             CheckStiffeners(ref checks, bcfData, forces, gammaM0, gammaM1);
 
             double bendingRatio = ToKilo(Absolute(moment)) / momentResistance;
             double shearRatio = ToKilo(Absolute(shear)) / shearResistance;
             // The web panel's shear force from the flange forces: M / z.
             double panelShear = 0.0;
-            if (rows.Count > 0 && rows[0].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.RemainingDistance > 0.0)
-                panelShear = ToKilo(Absolute(moment)) / MilliToValue(rows[0].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.RemainingDistance);
+            if (rows.Count > 0 && rows[0].RowGeometry.RemainingDistance > 0.0)
+                panelShear = ToKilo(Absolute(moment)) / MilliToValue(rows[0].RowGeometry.RemainingDistance);
             double panelRatio = panelShear / webShear;
             // The column web in compression takes the same flange force (EN 1993-1-8, 6.2.6.2).
             double webCompressionRatio = panelShear / webCompression;
@@ -440,7 +440,7 @@ namespace EC3.Calc
         /// A row's T-stub geometry and effective lengths (mm): individual circular and
         /// non-circular patterns, modes 1 and 2, then the same as part of a group.
         /// </summary>
-        private static EffLengthRow EffectiveLengths(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC geometry, IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF lengths)
+        private static EffLengthRow EffectiveLengths(RowGeometry geometry, EffectiveLengthSet lengths)
         {
             EffLengthRow row = new EffLengthRow();
             SetEffM(row, ToResultDouble(geometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG));

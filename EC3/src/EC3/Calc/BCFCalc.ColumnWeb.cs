@@ -73,7 +73,7 @@ namespace EC3.Calc
             return omega * MilliToValue(effectiveWidth) * (double)(DataCell)section.EA * (double)(DataCell)material.Resistance / gamma / 1000d;
         }
 
-        private void CheckStiffeners(ref GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI check, BCFData data, BCFForces forces, double gammaM0, double gammaM1)
+        private void CheckStiffeners(ref StiffenerWebCheck check, BCFData data, BCFForces forces, double gammaM0, double gammaM1)
         {
             bool upperActive = data.StiffenerUpper.IsPresent;
             bool lowerActive = data.StiffenerLower.IsPresent;

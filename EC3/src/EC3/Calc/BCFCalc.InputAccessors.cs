@@ -9,9 +9,9 @@ namespace EC3.Calc {
     public partial class BCFCalc : BaseCalc {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         #region Methods
-        private FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC CalcRowBounds(double b, double c, double d, double e, double g, double h, double i, double l, double m, double n, double p, double r) {
+        private RowGeometry CalcRowBounds(double b, double c, double d, double e, double g, double h, double i, double l, double m, double n, double p, double r) {
             double s, t, v;
-            FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC w;
+            RowGeometry w;
             // Base lever arm is half the gap between r and i. For example, r = 200 and i = 20 give
             // s = 90.
             s = r / 2 - i / 2;
@@ -19,7 +19,7 @@ namespace EC3.Calc {
             // upper arm v also tests l rather than m, so a zero l overrides any value in m.
             t = l == 0 ? s : r / 2 - l / 2;
             v = l == 0 ? s : r / 2 - m / 2;
-            w = default(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
+            w = default(RowGeometry);
             // n and p are copied through unchanged, whichever branch below is taken.
             w.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD = n;
             w.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP = p;
@@ -53,28 +53,28 @@ namespace EC3.Calc {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC CalcEdgeBounds(double b, double c, double d, double e, bool g,
+        private RowGeometry CalcEdgeBounds(double b, double c, double d, double e, bool g,
           bool h, double i, double l, double m, double n) {
             double p, s;
-            FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC r;
+            RowGeometry r;
             // Base arm is half the gap between n and i, passed through bfi. It is set before the
             // early return, so it is filled in even when the edge is unbounded.
             p = Absolute(n / 2 - i / 2);
-            r = default(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
+            r = default(RowGeometry);
             r.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD = l;
             r.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP = m;
             r.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG = p;
             // With neither side bounded, the kind is None and every distance below is left at its
             // default.
             if (!g && !h) {
-                r.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.None;
+                r.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.None;
                 return r;
             }
             // Both distances are cleared first, so a side that is not bounded reports 0 rather
             // than being left unset.
             r.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM = 0;
             r.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ = 0;
-            r.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Limited;
+            r.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.Limited;
             // 1E5 acts as a "no limit yet" sentinel. It survives only when no side adjusts it, and
             // any result at or above it is discarded further down.
             s = 1E5;

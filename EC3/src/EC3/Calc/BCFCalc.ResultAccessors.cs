@@ -66,7 +66,7 @@ namespace EC3.Calc {
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static int CountInternalRows(object b)
-    { return ((List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP>)b).Count; }
+    { return ((List<BoltRowCheck>)b).Count; }
     /// <summary>
     /// Math.Abs keeps NaN as NaN and turns negative infinity into positive infinity.
     /// </summary>

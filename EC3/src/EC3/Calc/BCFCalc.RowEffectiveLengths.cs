@@ -17,7 +17,7 @@ namespace EC3.Calc
 		/// unchanged.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		double GetEffectiveM(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC fttDataBolted)
+		double GetEffectiveM(RowGeometry fttDataBolted)
 		{
 			double dHDe = 0;
     
@@ -40,11 +40,11 @@ namespace EC3.Calc
 		/// zero, so a zero result means the row gives no group length.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		double GetGroupCircularLength(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC fttDataBolted)
+		double GetGroupCircularLength(RowGeometry fttDataBolted)
 		{
 			// None stays the default when the guard below passes, so the switch falls to zero
 			// unless the early return fires first.
-			BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF eEquivCase = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.None;
+			RowPosition eEquivCase = RowPosition.None;
 
 			// Only on the other branch is the case read from the bolt data.
 			if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(344))
@@ -58,24 +58,24 @@ namespace EC3.Calc
 
 			switch (eEquivCase)
 			{
-				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Auto:
+				case RowPosition.Auto:
 					// Auto takes the end-row formula when the flag is set, and the inner-row
 					// formula otherwise. Keep it matching the EndRow and InnerRow cases.
 					if (fttDataBolted.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
 						return Minimum(Math.PI * fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
 					else
 						return 2 * fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
-				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
+				case RowPosition.EndRow:
 					return Minimum(Math.PI * fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
 				// This case deliberately returns zero, not a length.
-				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener:
+				case RowPosition.EndRowAdjacentToStiffener:
 					return 0;
-				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
+				case RowPosition.InnerRow:
 					return 2 * fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
 				// Example: JENE 30 and GJEG 70 give π·30 + 70 ≈ 164.2.
-				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
+				case RowPosition.RowAdjacentToStiffener:
 					return Math.PI * fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
-				case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.None:
+				case RowPosition.None:
 			default: return 0;
 			}
 		}
@@ -87,7 +87,7 @@ namespace EC3.Calc
 		/// index and on whether a first row has already been taken.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		void CalcRowsEffectiveLengths(List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> rowsData)
+		void CalcRowsEffectiveLengths(List<BoltRowCheck> rowsData)
 		{
 			if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(348))
 			{
@@ -96,7 +96,7 @@ namespace EC3.Calc
 				bool horzTFirstRow = false; 
 				for (int i = 0; i < rowsData.Count; i++)
 				{
-					IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF row_data = new IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF();
+					EffectiveLengthSet row_data = new EffectiveLengthSet();
 
 					// The same value is written to both fields, and ECKD... is then used for
 					// NDKE....
@@ -113,29 +113,29 @@ namespace EC3.Calc
 					rowsData[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB = row_data;
 
 					// horizontal T's joint length
-					IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF store_row_data = new IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF();
+					EffectiveLengthSet store_row_data = new EffectiveLengthSet();
 
 					// A positive PLDC... takes the other formulas, using end plate width and bolt
 					// width converted to millimetres. This branch never sets the first-row flag.
-					if (rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC > 0)
+					if (rowsData[i].RowGeometry.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC > 0)
 					{
-						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = NonCircularPatternLength(rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC,
-																								  rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.LELDEAJEAPOOIMIPAEMNDFGMDBIFHDLEOJNH, Units.ValueToMilli(bcfData.EndPlate.Width), Units.ValueToMilli(bcfData.Bolt.Width));
-						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = CircularPatternLength(rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC, Units.ValueToMilli(bcfData.Bolt.Width));
+						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = NonCircularPatternLength(rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].RowGeometry.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC,
+																								  rowsData[i].RowGeometry.LELDEAJEAPOOIMIPAEMNDFGMDBIFHDLEOJNH, Units.ValueToMilli(bcfData.EndPlate.Width), Units.ValueToMilli(bcfData.Bolt.Width));
+						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = CircularPatternLength(rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].RowGeometry.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC, Units.ValueToMilli(bcfData.Bolt.Width));
 
-						rowsData[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF = store_row_data;
+						rowsData[i].EffectiveLengthSet = store_row_data;
 					}
 					else if (!horzTFirstRow)
 					{
 						// The first-row values use the coefficient from
 						// CalcUtils.GetCoefficient_a. Example: JENE 30 gives an AFOP... of 2π·30 ≈
 						// 188.5.
-						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG * CalcUtils.GetCoefficient_a(rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
-						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = (2 * Math.PI) * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
-						store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = 0.5 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD + CalcUtils.GetCoefficient_a(rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG - (2 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
-						store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = Math.PI * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG * CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].RowGeometry.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
+						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = (2 * Math.PI) * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+						store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = 0.5 * rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD + CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].RowGeometry.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG - (2 * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
+						store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = Math.PI * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
 
-						rowsData[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF = store_row_data;
+						rowsData[i].EffectiveLengthSet = store_row_data;
 
 						// Only this branch sets the flag, so it runs at most once per call.
 						horzTFirstRow = true;
@@ -143,20 +143,20 @@ namespace EC3.Calc
 					else
 					{
 						// Example: JENE 30 and FBHD 40 give 4·30 + 1.25·40 = 170.
-						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = 4 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
-						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = (2 * Math.PI) * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = 4 * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
+						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = (2 * Math.PI) * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
 
 						// The last row in the list is treated as an end row. The others take the
 						// inner-row values GJEG and 2·GJEG.
 						if (i == rowsData.Count - 1)
 						{
-							store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = 2 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
-							store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = Math.PI * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+							store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = 2 * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+							store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = Math.PI * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
 						}
 						else
 						{
-							store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
-							store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = 2 * rowsData[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+							store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+							store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = 2 * rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
 						}
 					}
 
@@ -171,7 +171,7 @@ namespace EC3.Calc
 					// The object was already stored in a branch, but it is stored again here so
 					// that all branches end with the same reference after the derived fields are
 					// set.
-					rowsData[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF = store_row_data;
+					rowsData[i].EffectiveLengthSet = store_row_data;
 				}
 			}
 		}

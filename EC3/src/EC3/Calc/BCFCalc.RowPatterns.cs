@@ -82,7 +82,7 @@ namespace EC3.Calc
         [System.Runtime.CompilerServices.MethodImpl(
  				System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        private List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> BoltRowSpacing(CalcData d)
+        private List<BoltRowCheck> BoltRowSpacing(CalcData d)
         {
             List<double> pitches = new List<double>();
             bool fromUpper;
@@ -279,7 +279,7 @@ namespace EC3.Calc
                 boltPitches.Add(new BoltPitch(pitches[pitches.Count - 1], cDistance, lastEdge));
             }
 
-            List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> resultList = new List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP>();
+            List<BoltRowCheck> resultList = new List<BoltRowCheck>();
 
             double dimensionofplatemin = 0.0;
             for (int i = 0; i < pitches.Count + 1; i++)
@@ -299,9 +299,9 @@ namespace EC3.Calc
                     p1 = boltPitches[i].Position;
                 }
 
-                KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP result = new KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP();
+                BoltRowCheck result = new BoltRowCheck();
 
-                result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC = CalcRowBounds(p1, e1, pp1, p2, firstEdge, h, plateWidth, e2, dimensionsofplate, dimensionofplatemin,
+                result.RowGeometry = CalcRowBounds(p1, e1, pp1, p2, firstEdge, h, plateWidth, e2, dimensionsofplate, dimensionofplatemin,
                     d.FlangeThickness, d.ColumnWebThickness);
 
                 result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL = CalcEdgeBounds(p1, e1, p2, h, isRibUpper, isRibLower, ribWidth, dimensionofplatemin,
@@ -309,23 +309,23 @@ namespace EC3.Calc
 
                 // The same value is written to both results. For p2 = 300, a web weld of 5, p1 =
                 // 40 and e3 = 10 it is 300 - 5 - 40 - 5 = 250.
-                result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.RemainingDistance = result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.RemainingDistance = p2 - CalcUtils.GetWeldWidth(d.WebWeld) - p1 - e3 / 2;
+                result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.RemainingDistance = result.RowGeometry.RemainingDistance = p2 - CalcUtils.GetWeldWidth(d.WebWeld) - p1 - e3 / 2;
 
-                result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.ResultByE3 = resultBy_e3;
-                result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.ResultByE1 = resultBy_e1;
+                result.RowGeometry.ResultByE3 = resultBy_e3;
+                result.RowGeometry.ResultByE1 = resultBy_e1;
                 // A row counts as closer to the start when e1 + p1 is less than the span p2 - p1
                 // left before the far end.
-                result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.IsCloserToStart = result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.IsCloserToStart = (e1 + p1) < (p2 - p1);
+                result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.IsCloserToStart = result.RowGeometry.IsCloserToStart = (e1 + p1) < (p2 - p1);
 
                 if (i == 0)
                 {
-                    result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = p1;
+                    result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.RowGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = p1;
                 }
                 // When there is only one row, both conditions hold and lastEdge overwrites the p1
                 // set just above.
                 if (i == pitches.Count)
                 {
-                    result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = lastEdge;
+                    result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.RowGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = lastEdge;
                 }
 
                 resultList.Add(result);
@@ -341,7 +341,7 @@ namespace EC3.Calc
         [System.Runtime.CompilerServices.MethodImpl(
  				System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-        private void MarkGoverningRows(List<KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> rowDataList)
+        private void MarkGoverningRows(List<BoltRowCheck> rowDataList)
         {
             if (rowDataList.Count < 1)
                 return;
@@ -404,12 +404,12 @@ namespace EC3.Calc
             // left as they are.
             for (int i = 0; i < rowDataList.Count; i++)
             {
-                if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO == BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.None)
+                if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO == RowPosition.None)
                 {
                     if (i == 0 || i == rowDataList.Count - 1)
-                        rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow;
+                        rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.EndRow;
                     else
-                        rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow;
+                        rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.InnerRow;
                 }
             }
 
@@ -418,41 +418,41 @@ namespace EC3.Calc
             // the inner ones.
             if (cyput > 0)
             {
-                rowDataList[cyput].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener;
+                rowDataList[cyput].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.RowAdjacentToStiffener;
             }
             if (cmin > 0)
             {
-                rowDataList[cmin].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener;
+                rowDataList[cmin].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.RowAdjacentToStiffener;
             }
             if (c3put > 0)
             {
-                rowDataList[c3put].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener;
+                rowDataList[c3put].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.RowAdjacentToStiffener;
             }
             if (c3min > 0)
             {
-                rowDataList[c3min].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener;
+                rowDataList[c3min].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.RowAdjacentToStiffener;
             }
             // An index of -1 never matches 0 or Count - 1 when rows exist, so an unfound margin
             // changes nothing.
             if (cyput == 0 || cyput == rowDataList.Count - 1)
             {
-                rowDataList[cyput].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener;
+                rowDataList[cyput].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.EndRowAdjacentToStiffener;
             }
             if (cmin == 0 || cmin == rowDataList.Count - 1)
             {
-                rowDataList[cmin].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener;
+                rowDataList[cmin].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.EndRowAdjacentToStiffener;
             }
             if (c3put == 0 || c3put == rowDataList.Count - 1)
             {
-                rowDataList[c3put].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener;
+                rowDataList[c3put].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.EndRowAdjacentToStiffener;
             }
             if (c3min == 0 || c3min == rowDataList.Count - 1)
             {
-                rowDataList[c3min].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener;
+                rowDataList[c3min].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.EndRowAdjacentToStiffener;
             }
 
             // The first row is marked unless it is a governing end row.
-            if (rowDataList.Count >= 0 && rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO != BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener)
+            if (rowDataList.Count >= 0 && rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO != RowPosition.EndRowAdjacentToStiffener)
             {
                 rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = true;
             }
@@ -465,7 +465,7 @@ namespace EC3.Calc
             // Among the inner rows, only those of kind Other are marked.
             for (int i = 1; i < rowDataList.Count - 1; i++)
             {
-                if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO == BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Limited)
+                if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO == RowPosition.Limited)
                 {
                     rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = true;
                 }

@@ -328,7 +328,7 @@ namespace EC3.Calc
         /// </summary>
         internal static double GetHelperValue1(object b)
         {
-            return ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)b).POLLFAOEDFBGCKDEBDDPNEIOOAGEIOFJCKJO();
+            return ((StiffenerWebCheck)b).POLLFAOEDFBGCKDEBDDPNEIOOAGEIOFJCKJO();
         }
         /// <summary>
         /// The lower-side resistances FcWbRd1Low to FcWbRd3Low are three separate fields. There is
@@ -340,7 +340,7 @@ namespace EC3.Calc
         }
         internal static double GetHelperValue2(object b)
         {
-            return ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)b).MLBMNBONDADDCAFBMEOIJKPCFNODLKIGFPFG();
+            return ((StiffenerWebCheck)b).MLBMNBONDADDCAFBMEOIJKPCFNODLKIGFPFG();
         }
         internal static void SetFcWbRd2Low(object b, object c)
         {
@@ -348,7 +348,7 @@ namespace EC3.Calc
         }
         internal static double GetHelperValue3(object b)
         {
-            return ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)b).KPNFAKKOJFFBHLPGHNBKAIHCEEJGFCMHIMBB();
+            return ((StiffenerWebCheck)b).KPNFAKKOJFFBHLPGHNBKAIHCEEJGFCMHIMBB();
         }
         internal static void SetFcWbRd3Low(object b, object c)
         {
@@ -356,15 +356,15 @@ namespace EC3.Calc
         }
         internal static double GetHelperValue4(object b)
         {
-            return ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)b).EGBPLDANACKMAMPDDFLBGNNCALHGIIABMBAM();
+            return ((StiffenerWebCheck)b).EGBPLDANACKMAMPDDFLBGNNCALHGIIABMBAM();
         }
         internal static double GetHelperValue5(object b)
         {
-            return ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)b).NJIEADLIGFEOMMFODKEKGFIPFANMAFEAMJDH();
+            return ((StiffenerWebCheck)b).NJIEADLIGFEOMMFODKEKGFIPFANMAFEAMJDH();
         }
         internal static double GetHelperValue6(object b)
         {
-            return ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)b).NGFKJLDPACDDEEKGLIHEJFFIMFJHEKLOPKKG();
+            return ((StiffenerWebCheck)b).NGFKJLDPACDDEEKGLIHEJFFIMFJHEKLOPKKG();
         }
         /// <summary>
         /// The upper-side fields mirror the lower-side ones above. Keep each Up setter paired with
@@ -404,7 +404,7 @@ namespace EC3.Calc
         }
         internal static double GetHelperValue7(object b)
         {
-            return ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)b).CHNIPICEANKEKEKHOHBMGGCOPOJNKIJCILFB();
+            return ((StiffenerWebCheck)b).CHNIPICEANKEKEKHOHBMGGCOPOJNKIJCILFB();
         }
         internal static void SetFcWbRd3Up(object b, object c)
         {
@@ -412,11 +412,11 @@ namespace EC3.Calc
         }
         internal static double GetHelperValue8(object b)
         {
-            return ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)b).MLAHCPIKOHLNENPCMIOMENNILAAECCECHCIM();
+            return ((StiffenerWebCheck)b).MLAHCPIKOHLNENPCMIOMENNILAAECCECHCIM();
         }
         internal static double GetHelperValue9(object b)
         {
-            return ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI)b).IIEPEJNLAKFNBCDEMHHNCLGMJCOHOLJELELA();
+            return ((StiffenerWebCheck)b).IIEPEJNLAKFNBCDEMHHNCLGMJCOHOLJELELA();
         }
         internal static void SetMjRd(object b, object c)
         {

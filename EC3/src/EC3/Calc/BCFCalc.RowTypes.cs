@@ -39,7 +39,7 @@ namespace EC3.Calc
 
             public bool Flag4;
 
-            public BCFCalc.BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF Kind;
+            public BCFCalc.RowPosition Kind;
 
             public double Value8;
 

@@ -6,7 +6,7 @@ namespace EC3.Calc
 {
     public partial class BCFCalc
     {
-        internal enum BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF
+        internal enum RowPosition
         {
             None,
             Auto,
@@ -65,10 +65,10 @@ namespace EC3.Calc
             public double WebWeld;
         }
 
-        internal partial struct FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC
+        internal partial struct RowGeometry
         {
             public double ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
-            public EC3.Calc.BCFCalc.BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO;
+            public EC3.Calc.BCFCalc.RowPosition DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO;
             public double DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
             public double FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
             public double GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
@@ -92,7 +92,7 @@ namespace EC3.Calc
         /// lower and upper flange the crushing, buckling and web resistances, the governing
         /// resistance, the flange force and its ratio (filled by CheckStiffeners).
         /// </summary>
-        internal partial class GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI
+        internal partial class StiffenerWebCheck
         {
             public double LowerRd1;
             public double LowerRd2;
@@ -131,7 +131,7 @@ namespace EC3.Calc
             public void ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(double value) { UpperEd = value; }
         }
 
-        internal partial struct IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF
+        internal partial struct EffectiveLengthSet
         {
             public double AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP;
             public double CHCFHFIILKHGCOFKNIHANCPFKMKIEDEFPPHF;
@@ -143,7 +143,7 @@ namespace EC3.Calc
             public double OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL;
         }
 
-        internal partial class JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB
+        internal partial class RowResistances
         {
             public double EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC;
             public double FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG;
@@ -171,7 +171,7 @@ namespace EC3.Calc
         /// the bolts' strength in MPa and area in mm2 (their product in N), the column web's yield
         /// strength in Pa as the data holds it, the plates' in MPa.
         /// </summary>
-        internal partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+        internal partial class CheckState
         {
             /// <summary>Column web thickness (mm).</summary>
             public double BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF;
@@ -195,13 +195,13 @@ namespace EC3.Calc
         /// Plastic moment of the end plate's T-stub flange over the given effective length (EN
         /// 1993-1-8, table 6.2: 0.25 leff tp2 fy / gamma M0), in kN mm.
         /// </summary>
-        private double PlatePlasticMoment(double effectiveLength, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
+        private double PlatePlasticMoment(double effectiveLength, CheckState data)
         {
             return 0.25 * effectiveLength * Power(data.PlateThickness, 2.0) * data.PlateYieldStrength / data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
         }
 
         /// <summary>The same for the column flange's T-stub, in kN mm.</summary>
-        private double FlangePlasticMoment(double effectiveLength, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
+        private double FlangePlasticMoment(double effectiveLength, CheckState data)
         {
             return 0.25 * effectiveLength * Power(data.FlangeThickness, 2.0) * data.FlangeYieldStrength / data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
         }
@@ -223,23 +223,23 @@ namespace EC3.Calc
             public double LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
         }
 
-        internal partial class KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP
+        internal partial class BoltRowCheck
         {
-            public EC3.Calc.BCFCalc.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL;
-            public FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC;
-            public EC3.Calc.BCFCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF;
-            public EC3.Calc.BCFCalc.JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB;
+            public EC3.Calc.BCFCalc.RowGeometry DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL;
+            public RowGeometry RowGeometry;
+            public EC3.Calc.BCFCalc.EffectiveLengthSet EffectiveLengthSet;
+            public EC3.Calc.BCFCalc.RowResistances RowResistances;
             public KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE;
-            public EC3.Calc.BCFCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB;
+            public EC3.Calc.BCFCalc.EffectiveLengthSet LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB;
 
-            public KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP()
+            public BoltRowCheck()
             {
-                JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB = new JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB();
+                RowResistances = new RowResistances();
                 KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE = new KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE();
             }
         }
 
-        internal partial class LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL
+        internal partial class GroupRow
         {
             public double BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD;
             public double BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
@@ -253,7 +253,7 @@ namespace EC3.Calc
             /// A row taken into the group checks: its flag, index, accepted resistance, circular and
             /// non-circular lengths, lever arm m and edge distance n.
             /// </summary>
-            public LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL(bool isActive, int index, double resistance, double circularLength, double nonCircularLength, double m, double n)
+            public GroupRow(bool isActive, int index, double resistance, double circularLength, double nonCircularLength, double m, double n)
             {
                 PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = isActive;
                 Index = index;

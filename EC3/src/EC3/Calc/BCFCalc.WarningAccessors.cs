@@ -612,51 +612,51 @@ namespace EC3.Calc
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue1(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).CJFMICLAMCMPLIACCDGJNHEJDBHEHKFDHIGF(c);
+            ((StiffenerWebCheck) b).CJFMICLAMCMPLIACCDGJNHEJDBHEHKFDHIGF(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue2(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).IBHDDNLEAKHKDMPCKEPMEPBKODOMCFDKANKN(c);
+            ((StiffenerWebCheck) b).IBHDDNLEAKHKDMPCKEPMEPBKODOMCFDKANKN(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue3(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).KKPIFOMKFJPNJIHFOJLIHGGKCIDIJNGNNOOK(c);
+            ((StiffenerWebCheck) b).KKPIFOMKFJPNJIHFOJLIHGGKCIDIJNGNNOOK(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue4(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).JBJDOMPHGBOBJOLBFKCKIHMPBBDGBOJNFNPK(c);
+            ((StiffenerWebCheck) b).JBJDOMPHGBOBJOLBFKCKIHMPBBDGBOJNFNPK(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue5(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).LMEPEHNDBDANMBNHBPBMFPIDLLLKCBMKFGIK(c);
+            ((StiffenerWebCheck) b).LMEPEHNDBDANMBNHBPBMFPIDLLLKCBMKFGIK(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue6(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).GGOEDAJICDAHOAFHGLEMOCIIOCIEKJACHBKM(c);
+            ((StiffenerWebCheck) b).GGOEDAJICDAHOAFHGLEMOCIIOCIEKJACHBKM(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue7(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).LKKNPMGPAAEBMOKMFIEMAPFKGFOHLDOPFHCM(c);
+            ((StiffenerWebCheck) b).LKKNPMGPAAEBMOKMFIEMAPFKGFOHLDOPFHCM(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue8(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).NDMNNJIHMPPLDHKDHAMLGHKFPEPDPDNMLHOC(c);
+            ((StiffenerWebCheck) b).NDMNNJIHMPPLDHKDHAMLGHKFPEPDPDNMLHOC(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue9(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).LNEKFFMKILAJGIGJDPGAECIGGIJCMNKHBHKH(c);
+            ((StiffenerWebCheck) b).LNEKFFMKILAJGIGJDPGAECIGGIJCMNKHBHKH(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue10(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).IKCIJHMPDNKCALIJNHCAEHMBBCOBPIIOCNBA(c);
+            ((StiffenerWebCheck) b).IKCIJHMPDNKCALIJNHCAEHMBBCOBPIIOCNBA(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue11(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).PMIPIAJIKMLBLFOGAMHLJAGFOGMNPNFPPJBH(c);
+            ((StiffenerWebCheck) b).PMIPIAJIKMLBLFOGAMHLJAGFOGMNPNFPPJBH(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue12(object b, double c) {
-            ((GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI) b).ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(c);
+            ((StiffenerWebCheck) b).ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(c);
         }
         /// <summary>
         /// Forwards the geometry values unchanged to CalcUtils.GetCoefficient_a. Keep the argument

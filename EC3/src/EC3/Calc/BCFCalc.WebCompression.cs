@@ -135,37 +135,37 @@ namespace EC3.Calc
         #region Effective lengths
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double SmallerLength(int index, IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF data)
+        private double SmallerLength(int index, EffectiveLengthSet data)
         {
             // On a tie the second value is returned; both are the same number then.
             return data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF < data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL ? data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF : data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double FirstLength(int index, IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF data)
+        private double FirstLength(int index, EffectiveLengthSet data)
         {
             return data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double IndividualNonCircularLength(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC data)
+        private double IndividualNonCircularLength(RowGeometry data)
         {
             switch (data.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO)
             {
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Auto:
+                case RowPosition.Auto:
                     // When the flag is set, an automatically placed row is treated as an end row.
                     // Otherwise it is treated as an inner row.
                     if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
                         return Minimum(4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, 2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                     return 4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
+                case RowPosition.EndRow:
                     return Minimum(4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, 2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener:
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
+                case RowPosition.EndRowAdjacentToStiffener:
+                case RowPosition.RowAdjacentToStiffener:
                     // Both stiffener-adjacent cases share one result: the first value times the
                     // helper's factor.
                     return GetCoefficientA(data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
+                case RowPosition.InnerRow:
                     // Example: with 30 and 40 for the first two values, 4 × 30 + 1.25 × 40 = 170.
                     return 4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
                 default:
@@ -179,22 +179,22 @@ namespace EC3.Calc
         /// returns 0.0 for unlisted kinds.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double IndividualCircularLength(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC data)
+        private double IndividualCircularLength(RowGeometry data)
         {
             switch (data.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO)
             {
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Auto:
+                case RowPosition.Auto:
                     if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
                         return Minimum(2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                     // Example: with 30 for the first value, 2π × 30 ≈ 188.5.
                     return 2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
                 // Unlike the non-circular case, an end row next to a stiffener uses the plain
                 // end-row formula here.
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener:
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
+                case RowPosition.EndRowAdjacentToStiffener:
+                case RowPosition.EndRow:
                     return Minimum(2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
+                case RowPosition.RowAdjacentToStiffener:
+                case RowPosition.InnerRow:
                     return 2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
                 default:
                     break;
@@ -207,24 +207,24 @@ namespace EC3.Calc
         /// the row.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double GroupNonCircularLength(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC data)
+        private double GroupNonCircularLength(RowGeometry data)
         {
             switch (data.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO)
             {
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.Auto:
+                case RowPosition.Auto:
                     if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
                         return Minimum(2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
                     return data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRow:
+                case RowPosition.EndRow:
                     return System.Math.Min(2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.EndRowAdjacentToStiffener:
+                case RowPosition.EndRowAdjacentToStiffener:
                     // An end row next to a stiffener contributes no group length.
                     return 0.0;
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.RowAdjacentToStiffener:
+                case RowPosition.RowAdjacentToStiffener:
                     // Adds half the group value to the stiffener-adjacent length, less the
                     // half-row term 2m + 0.625e.
                     return 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD + GetCoefficientA(data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG - (2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
-                case BFGCFDKEGDGGEMHJBGONDPHPHAPHBBLMKJDF.InnerRow:
+                case RowPosition.InnerRow:
                     return data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
                 default:
                     break;

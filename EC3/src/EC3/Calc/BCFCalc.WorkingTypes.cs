@@ -224,15 +224,15 @@ namespace EC3.Calc
         /// </summary>
         private class WorkData
         {
-            public BCFCalc.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC FirstItem = default(BCFCalc.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
+            public BCFCalc.RowGeometry FirstItem = default(BCFCalc.RowGeometry);
 
-            public BCFCalc.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC SecondItem = default(BCFCalc.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
+            public BCFCalc.RowGeometry SecondItem = default(BCFCalc.RowGeometry);
 
-            public BCFCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF FirstEntry = default(BCFCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF);
+            public BCFCalc.EffectiveLengthSet FirstEntry = default(BCFCalc.EffectiveLengthSet);
 
-            public BCFCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF SecondEntry = default(BCFCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF);
+            public BCFCalc.EffectiveLengthSet SecondEntry = default(BCFCalc.EffectiveLengthSet);
 
-            public BCFCalc.JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB ItemData = new BCFCalc.JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB();
+            public BCFCalc.RowResistances ItemData = new BCFCalc.RowResistances();
 
             public BCFCalc.KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE EntryData = new BCFCalc.KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE();
         }

@@ -14,7 +14,7 @@ namespace EC3.Calc
 		/// </summary>
 		private IssueData currentIssue;
 
-		private BCFCalc.GBHEEGGNFKNDIKCEINAEPELJJDOMFFHNJDFI currentState;
+		private BCFCalc.StiffenerWebCheck currentState;
 
 		private double currentValue;
 	}

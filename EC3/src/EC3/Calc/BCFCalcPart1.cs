@@ -7,14 +7,14 @@ namespace EC3.Calc
     {
         private double boltTensionResistance;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private double CalculateRowsResistance(System.Collections.Generic.List<EC3.Calc.BCFCalc.KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> rows, EC3.Calc.BCFCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP bCFDATA, double critFordLimit)
+        private double CalculateRowsResistance(System.Collections.Generic.List<EC3.Calc.BCFCalc.BoltRowCheck> rows, EC3.Calc.BCFCalc.CheckState bCFDATA, double critFordLimit)
         {
-            List<BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL> flangeRows = null;
-            List<BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL> plateRows = null;
+            List<BCFCalc.GroupRow> flangeRows = null;
+            List<BCFCalc.GroupRow> plateRows = null;
             double flangeLength1 = 0.0;
             double flangeLength2 = 0.0;
-            flangeRows = new List<BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL>();
-            plateRows = new List<BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL>();
+            flangeRows = new List<BCFCalc.GroupRow>();
+            plateRows = new List<BCFCalc.GroupRow>();
             // Single-bolt tension resistance used by every failure mode: 0.9 times the two
             // material values divided by the partial factor, converted to kilo units. For example
             // 0.9*800*245/1.25 = 141120, giving 141.12.
@@ -24,94 +24,94 @@ namespace EC3.Calc
             {
                 // Records the two-bolt tension limit of the row in its result; the same value caps
                 // the row total near the end of the loop.
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.BOCMJMEKOCLPBNOJEMMLGGMMDOKADOLGGJFC = 2.0 * this.boltTensionResistance;
+                rows[i].RowResistances.BOCMJMEKOCLPBNOJEMMLGGMMDOKADOLGGJFC = 2.0 * this.boltTensionResistance;
                 double plateLength1 = rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
                 double plateLength2 = rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF;
-                double minEdgeDistance = Math.Min(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
+                double minEdgeDistance = Math.Min(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rows[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
                 // The plate edge value is capped at 1.25 times the plate lever arm. With an edge
                 // of 60 and an arm of 40, it becomes min(60, 50) = 50.
                 double plateN = Math.Min(minEdgeDistance, 1.25 * rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ = FlangePlasticMoment(plateLength1, bCFDATA);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI = FlangePlasticMoment(plateLength2, bCFDATA);
+                rows[i].RowResistances.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ = FlangePlasticMoment(plateLength1, bCFDATA);
+                rows[i].RowResistances.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI = FlangePlasticMoment(plateLength2, bCFDATA);
                 // Mode 1 for the plate is 4 times the moment over the arm. A zero or negative
                 // result is set to NaN so GetRowResistance can leave it out of the minimum.
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = (4.0 * FlangePlasticMoment(plateLength1, bCFDATA) / rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
-                if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD <= 0.0)
+                rows[i].RowResistances.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = (4.0 * FlangePlasticMoment(plateLength1, bCFDATA) / rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
+                if (rows[i].RowResistances.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD <= 0.0)
                 {
-                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = double.NaN;
+                    rows[i].RowResistances.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = double.NaN;
                 }
                 // Mode 2 for the plate shares the moment with two bolts acting at the edge value:
                 // (2M + n*2B)/(m + n).
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = (2.0 * FlangePlasticMoment(plateLength2, bCFDATA) + plateN * (boltResistance * 2.0)) / (rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + plateN);
-                if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC <= 0.0)
+                rows[i].RowResistances.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = (2.0 * FlangePlasticMoment(plateLength2, bCFDATA) + plateN * (boltResistance * 2.0)) / (rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + plateN);
+                if (rows[i].RowResistances.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC <= 0.0)
                 {
-                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = double.NaN;
+                    rows[i].RowResistances.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = double.NaN;
                 }
-                flangeLength1 = rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
-                flangeLength2 = rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF;
-                double flangeM = GetEffectiveM(rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
+                flangeLength1 = rows[i].EffectiveLengthSet.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
+                flangeLength2 = rows[i].EffectiveLengthSet.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF;
+                double flangeM = GetEffectiveM(rows[i].RowGeometry);
                 // The flange uses the same 1.25 cap but with its own lever arm, while still using
                 // the smaller edge distance of plate and flange.
                 double flangeN = Math.Min(minEdgeDistance, 1.25 * flangeM);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = PlatePlasticMoment(flangeLength1, bCFDATA);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE = PlatePlasticMoment(flangeLength2, bCFDATA);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = (4.0 * PlatePlasticMoment(flangeLength1, bCFDATA) / flangeM);
-                if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK <= 0.0)
+                rows[i].RowResistances.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = PlatePlasticMoment(flangeLength1, bCFDATA);
+                rows[i].RowResistances.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE = PlatePlasticMoment(flangeLength2, bCFDATA);
+                rows[i].RowResistances.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = (4.0 * PlatePlasticMoment(flangeLength1, bCFDATA) / flangeM);
+                if (rows[i].RowResistances.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK <= 0.0)
                 {
-                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = double.NaN;
+                    rows[i].RowResistances.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = double.NaN;
                 }
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = (2.0 * PlatePlasticMoment(flangeLength2, bCFDATA) + flangeN * (boltResistance * 2.0)) / (flangeM + flangeN);
-                if (rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE <= 0.0)
+                rows[i].RowResistances.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = (2.0 * PlatePlasticMoment(flangeLength2, bCFDATA) + flangeN * (boltResistance * 2.0)) / (flangeM + flangeN);
+                if (rows[i].RowResistances.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE <= 0.0)
                 {
-                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = double.NaN;
+                    rows[i].RowResistances.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = double.NaN;
                 }
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB = 2.0 * boltResistance;
+                rows[i].RowResistances.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB = 2.0 * boltResistance;
                 // Column web tension is computed only for rows carrying this flag; otherwise the
                 // web value is left untouched and is not combined later.
-                if (rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                if (rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
                 {
-                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH = rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG) / bCFDATA.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
+                    rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH = rows[i].EffectiveLengthSet.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG) / bCFDATA.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
                 }
-                BCFCalc.JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB rowResult = rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB;
+                BCFCalc.RowResistances rowResult = rows[i].RowResistances;
                 // Group checks run only for rows that have the flag set and the other flag
                 // cleared, and GetRowResistance receives this same condition.
-                bool inGroup = !rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.DACCFDNDELLCCCDNIGHPCFEHFOBGIIINCJHO && rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
+                bool inGroup = !rows[i].RowGeometry.DACCFDNDELLCCCDNIGHPCFEHFOBGIIINCJHO && rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
                 if (inGroup)
                 {
                     // Both group calls read flangeRows before this row is appended, so they see
                     // only the rows above it.
-                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG = this.CalculateGroupFlangeResistance(i, flangeRows, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.DIKJOBEBAKGPGBADMDOKCMMCGNMHNNIDKKBB, bCFDATA, boltResistance, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
-                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA = this.CalculateGroupWebResistance(i, flangeRows, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.JPNCKOGPGIBIACFNOHJMEIFGEGFNALEEFMLF, bCFDATA, boltResistance, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
+                    rows[i].RowResistances.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG = this.CalculateGroupFlangeResistance(i, flangeRows, rows[i].RowResistances.DIKJOBEBAKGPGBADMDOKCMMCGNMHNNIDKKBB, bCFDATA, boltResistance, rows[i].EffectiveLengthSet.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].EffectiveLengthSet.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
+                    rows[i].RowResistances.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA = this.CalculateGroupWebResistance(i, flangeRows, rows[i].RowResistances.JPNCKOGPGIBIACFNOHJMEIFGEGFNALEEFMLF, bCFDATA, boltResistance, rows[i].EffectiveLengthSet.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].EffectiveLengthSet.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
                 }
                 // This first combination leaves out the plate group, web group and web tension
                 // limits; the following lines apply them one at a time.
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = this.GetRowResistance(rowResult.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK, rowResult.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG, rowResult.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE, rowResult.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB, rowResult.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD, rowResult.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC, inGroup);
+                rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = this.GetRowResistance(rowResult.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK, rowResult.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG, rowResult.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE, rowResult.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB, rowResult.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD, rowResult.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC, inGroup);
                 // Plate group is checked for every row, whatever inGroup is, since the break flag
                 // of each plate row controls how far it extends.
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG = this.CalculateGroupPlateResistance(i, plateRows, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK, bCFDATA, boltResistance, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG);
+                rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG = this.CalculateGroupPlateResistance(i, plateRows, rows[i].RowResistances.IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK, bCFDATA, boltResistance, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
+                rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG);
                 if (inGroup)
                 {
-                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA);
+                    rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].RowResistances.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA);
                 }
-                if (rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                if (rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
                 {
-                    rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
+                    rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
                 }
                 // Final cap at two bolts' tension resistance, whatever the other modes gave.
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, this.boltTensionResistance * 2.0);
+                rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, this.boltTensionResistance * 2.0);
                 // The accepted value is appended after use, so the next row's group walks subtract
                 // it as previous resistance.
-                flangeRows.Add(new BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL(rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF, rows[i].FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, flangeN));
-                plateRows.Add(new BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF, rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, plateN));
-                rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ = rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL;
+                flangeRows.Add(new BCFCalc.GroupRow(rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].EffectiveLengthSet.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].EffectiveLengthSet.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF, rows[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, flangeN));
+                plateRows.Add(new BCFCalc.GroupRow(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF, rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, plateN));
+                rows[i].RowResistances.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ = rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL;
                 // The returned total is the plain sum of the accepted row resistances.
-                totalResistance += rows[i].JIMOIPBKPJLHDLMGOCCIJGKHKIEPJFAPJKAB.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
+                totalResistance += rows[i].RowResistances.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
             }
             return totalResistance;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private double CalculateGroupWebResistance(int rowIndex, List<EC3.Calc.BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL> internalFtRd, List<EC3.Data.GroupCapacityRow> list, EC3.Calc.BCFCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP bCFDATA, double boltResistance, double circularLength, double nonCircularLength)
+        private double CalculateGroupWebResistance(int rowIndex, List<EC3.Calc.BCFCalc.GroupRow> internalFtRd, List<EC3.Data.GroupCapacityRow> list, EC3.Calc.BCFCalc.CheckState bCFDATA, double boltResistance, double circularLength, double nonCircularLength)
         {
             // The 1e11 start value is returned unchanged when the row directly above is not
             // grouped or there are no earlier rows, so callers get an effectively unlimited group
@@ -147,7 +147,7 @@ namespace EC3.Calc
             return minResistance;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private double CalculateGroupPlateResistance(int rowIndex, List<EC3.Calc.BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL> internalFtRd, List<EC3.Data.GroupCapacityRow> list, EC3.Calc.BCFCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP bCFDATA, double boltResistance, double circularLength, double nonCircularLength)
+        private double CalculateGroupPlateResistance(int rowIndex, List<EC3.Calc.BCFCalc.GroupRow> internalFtRd, List<EC3.Data.GroupCapacityRow> list, EC3.Calc.BCFCalc.CheckState bCFDATA, double boltResistance, double circularLength, double nonCircularLength)
         {
             double minResistance = 100000000000.0;
             double sumNonCircular = nonCircularLength;
@@ -186,7 +186,7 @@ namespace EC3.Calc
             return minResistance;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private double CalculateGroupFlangeResistance(int rowIndex, List<EC3.Calc.BCFCalc.LJFGLHOLEEMCBPENPDPOKFNOMJBAMAECLDNL> internalFtRd, List<EC3.Data.GroupCapacityRow> list, EC3.Calc.BCFCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP bCFDATA, double boltResistance, double circularLength, double nonCircularLength)
+        private double CalculateGroupFlangeResistance(int rowIndex, List<EC3.Calc.BCFCalc.GroupRow> internalFtRd, List<EC3.Data.GroupCapacityRow> list, EC3.Calc.BCFCalc.CheckState bCFDATA, double boltResistance, double circularLength, double nonCircularLength)
         {
             double minResistance = 100000000000.0;
             double sumNonCircular = nonCircularLength;
@@ -266,7 +266,7 @@ namespace EC3.Calc
             list.Add(item);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private double SumPreviousRowsResistance(int count, List<EC3.Calc.BCFCalc.KNMOAGNKKMBFKECJELLMMMMMOAEBFPIEIHMP> rows)
+        private double SumPreviousRowsResistance(int count, List<EC3.Calc.BCFCalc.BoltRowCheck> rows)
         {
             double sum = 0.0;
             for (int i = 0; i < count; i++)

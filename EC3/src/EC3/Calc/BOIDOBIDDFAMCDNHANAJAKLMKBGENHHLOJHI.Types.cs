@@ -6,11 +6,11 @@ namespace EC3.Calc
 {
     internal partial class RTubeEndplateCalc
     {
-        internal partial struct FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC
+        internal partial struct RowGeometry
         {
         }
 
-        internal partial struct IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF
+        internal partial struct EffectiveLengthSet
         {
         }
 

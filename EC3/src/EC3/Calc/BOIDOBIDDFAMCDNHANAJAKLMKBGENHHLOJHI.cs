@@ -84,10 +84,10 @@ namespace EC3.Calc {
     }
 
     private partial class ResultData {
-      public RTubeEndplateCalc.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC FirstResults;
-      public RTubeEndplateCalc.FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC SecondResults;
-      public RTubeEndplateCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF FirstChecks;
-      public RTubeEndplateCalc.IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF SecondChecks;
+      public RTubeEndplateCalc.RowGeometry FirstResults;
+      public RTubeEndplateCalc.RowGeometry SecondResults;
+      public RTubeEndplateCalc.EffectiveLengthSet FirstChecks;
+      public RTubeEndplateCalc.EffectiveLengthSet SecondChecks;
       public RTubeEndplateCalc.GroupCapacities Groups;
       public RTubeEndplateCalc.AdditionalData Additional;
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -96,11 +96,11 @@ namespace EC3.Calc {
         InitializeInstance(this);
         // The struct results are reset to their defaults, and the group and additional containers
         // are created fresh, so a new ResultData never shares lists with an earlier one.
-        this.FirstResults = default(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
-        this.FirstChecks = default(IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF);
+        this.FirstResults = default(RowGeometry);
+        this.FirstChecks = default(EffectiveLengthSet);
         this.Groups = new GroupCapacities();
-        SecondResults = default(FFPOGNINHHOHAEFOIDDBDFNGEOFBKCEFACIC);
-        SecondChecks = default(IFAFEMJMNHPPNKPNDALDKOMNODMNKLGIJOMF);
+        SecondResults = default(RowGeometry);
+        SecondChecks = default(EffectiveLengthSet);
         this.Additional = new AdditionalData();
       }
 

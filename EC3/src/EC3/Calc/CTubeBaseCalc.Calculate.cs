@@ -43,7 +43,7 @@ namespace EC3.Calc
                 GetWeldThickStiffVer(this.data), GetStiffenerHeight(stiffeners), 0d, 0d, GetCountOrOne());
             CalcHelperCTubeBase helper = new CalcHelperCTubeBase(helperInput);
 
-            JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP d = new JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP();
+            CheckState d = new CheckState();
             // Partial factors.
             d.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = GetEffectiveAreaOfBoltForShear(code);
             d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = GetPartialSafetyCoeffM0(code);
@@ -176,7 +176,7 @@ namespace EC3.Calc
                 d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
                 d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = SquareMilliToValue(d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / Sqrt(3d)) / d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
                 d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
-                d.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
+                d.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = d.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
                 d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / d.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP));
 
                 result = new CTubeBaseResultData();
@@ -196,7 +196,7 @@ namespace EC3.Calc
         /// Writes one case's input, resistances and ratios into the result through its setters
         /// and returns the case's largest ratio.
         /// </summary>
-        private double FillResult(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP d, CalcHelperCTubeBase helper, CTubeBaseResultData result)
+        private double FillResult(CheckState d, CalcHelperCTubeBase helper, CTubeBaseResultData result)
         {
             // Geometry and materials.
             SetIsWedge(result, d.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE);
@@ -244,23 +244,23 @@ namespace EC3.Calc
             SetV(result, ToResultDouble(ValueToKilo(d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA)));
 
             // Tension: the T-stub of the ring plate in its three modes and the anchor bolts.
-            SetFtRd(result, ToResultDouble(d.KLDIGMALIPCAGOBLLAKFHGADKOANAOCPJDMO.CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH));
-            SetFtRdp(result, ToResultDouble(d.POMNBAFCLDFHIFGJAGDPKMILDCJAGKBHEAIJ.GLFMONFOOBJDFFIGKIGEBEHNBFONJHGMFGDD));
-            SetF1TRd(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA));
-            SetF2TRd(result, ToResultDouble(d.KLDIGMALIPCAGOBLLAKFHGADKOANAOCPJDMO.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA));
-            SetF3TRd(result, ToResultDouble(d.POMNBAFCLDFHIFGJAGDPKMILDCJAGKBHEAIJ.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA));
-            SetF12TRd(result, ToResultDouble(d.DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA));
-            SetF3(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK));
-            SetK1(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF));
-            SetK3(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.CFBPLMCOJAOIIKGEJOPAPPOJPOFNIGFBMLJD));
-            SetR1(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI));
-            SetR2(result, ToResultDouble(d.KLDIGMALIPCAGOBLLAKFHGADKOANAOCPJDMO.CICIDDBKLODKPOIIDGLNOBGGGLAEHLPNHJBN));
-            SetR3(result, ToResultDouble(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.MDBJCKLLMLLDFJPHDKJNBIPCNCAOHOJLBLHL));
-            SetEeff(result, ToResultDouble(d.KLDIGMALIPCAGOBLLAKFHGADKOANAOCPJDMO.CIFJIHENOPOAMBLLKEOJMFPBHOPLPNHLOGDH));
-            SetBpRd(result, ToResultDouble(d.POMNBAFCLDFHIFGJAGDPKMILDCJAGKBHEAIJ.EHDHINPGGIACHLBLLKOMJELDGFFOPMIPEPBO));
+            SetFtRd(result, ToResultDouble(d.Mode2.CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH));
+            SetFtRdp(result, ToResultDouble(d.Mode3.GLFMONFOOBJDFFIGKIGEBEHNBFONJHGMFGDD));
+            SetF1TRd(result, ToResultDouble(d.Mode1.TensionResistance));
+            SetF2TRd(result, ToResultDouble(d.Mode2.TensionResistance));
+            SetF3TRd(result, ToResultDouble(d.Mode3.TensionResistance));
+            SetF12TRd(result, ToResultDouble(d.TStub.TensionResistance));
+            SetF3(result, ToResultDouble(d.Mode1.GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK));
+            SetK1(result, ToResultDouble(d.Mode1.AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF));
+            SetK3(result, ToResultDouble(d.Mode1.CFBPLMCOJAOIIKGEJOPAPPOJPOFNIGFBMLJD));
+            SetR1(result, ToResultDouble(d.Mode1.DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI));
+            SetR2(result, ToResultDouble(d.Mode2.CICIDDBKLODKPOIIDGLNOBGGGLAEHLPNHJBN));
+            SetR3(result, ToResultDouble(d.Mode1.MDBJCKLLMLLDFJPHDKJNBIPCNCAOHOJLBLHL));
+            SetEeff(result, ToResultDouble(d.Mode2.CIFJIHENOPOAMBLLKEOJMFPBHOPLPNHLOGDH));
+            SetBpRd(result, ToResultDouble(d.Mode3.EHDHINPGGIACHLBLLKOMJELDGFFOPMIPEPBO));
             // The plate's plastic resistance over its anchor rows: the lesser of its two yield
             // modes (the stiffened ring's when it governs); NjRd is the lesser of it and mode 3.
-            SetSumFtpln(result, ToResultDouble(Min(d.GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA, d.KLDIGMALIPCAGOBLLAKFHGADKOANAOCPJDMO.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA)));
+            SetSumFtpln(result, ToResultDouble(Min(d.Mode1.TensionResistance, d.Mode2.TensionResistance)));
             SetNjRd(result, ToResultDouble(d.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP));
             SetTensionConditionProportion(result, ToResultDouble(d.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB));
             // The column wall in tension.
@@ -272,57 +272,57 @@ namespace EC3.Calc
 
             // Compression: the bearing width c, the joint coefficient, the bearing strengths and
             // the effective ring.
-            SetC(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED));
-            SetBj(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI));
-            SetFy(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI));
-            SetFj(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO));
-            SetFjd(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK));
-            result.fcd = (ResultDouble)d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ;
+            SetC(result, ToResultDouble(d.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED));
+            SetBj(result, ToResultDouble(d.Compression.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI));
+            SetFy(result, ToResultDouble(d.Compression.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI));
+            SetFj(result, ToResultDouble(d.Compression.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO));
+            SetFjd(result, ToResultDouble(d.Compression.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK));
+            result.fcd = (ResultDouble)d.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ;
             // The bearing resistance FRdu (MN, in kN as the bending step gives its own).
-            result.Frdu = (ResultDouble)KiloToValue(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON);
-            SetAcn(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML));
-            SetDeffmin(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ));
-            SetDp1eff(result, ToResultDouble(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF));
+            result.Frdu = (ResultDouble)KiloToValue(d.Compression.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON);
+            SetAcn(result, ToResultDouble(d.Compression.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML));
+            SetDeffmin(result, ToResultDouble(d.Compression.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ));
+            SetDp1eff(result, ToResultDouble(d.Compression.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF));
             // The ring's outer diameter d + 2c before the plate's diameter limits it to dp1eff.
-            result.deffmax = (ResultDouble)(d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO + 2d * d.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED);
+            result.deffmax = (ResultDouble)(d.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO + 2d * d.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED);
             SetNcRd(result, ToResultDouble(d.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH));
             SetCompressionConditionProportion(result, ToResultDouble(d.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN));
 
             // Bending: the T-stubs on the tension side, the compressed parts, the lever arm and
             // the joint's moment resistance.
-            SetFTlRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP));
-            SetFTrRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.KFMOFNEKHIKJMHCIBJNNIHKKHFAIBEEBPELF));
-            SetFClRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF));
-            SetFCrRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.CGBGNOOLEMBLCJEMJILGLKKBPGNBDHPPFIEP));
-            SetFCfcRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC));
-            SetMcRd(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP));
-            SetMRd1(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP));
-            SetMRd2(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK));
-            SetZ(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM));
-            SetE(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ));
-            SetZc(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.BKLGEPKDBEGKNHIEAAPEILCOFINGNGPCCJMH));
+            SetFTlRd(result, ToResultDouble(d.Bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP));
+            SetFTrRd(result, ToResultDouble(d.Bending.KFMOFNEKHIKJMHCIBJNNIHKKHFAIBEEBPELF));
+            SetFClRd(result, ToResultDouble(d.Bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF));
+            SetFCrRd(result, ToResultDouble(d.Bending.CGBGNOOLEMBLCJEMJILGLKKBPGNBDHPPFIEP));
+            SetFCfcRd(result, ToResultDouble(d.Bending.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC));
+            SetMcRd(result, ToResultDouble(d.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP));
+            SetMRd1(result, ToResultDouble(d.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP));
+            SetMRd2(result, ToResultDouble(d.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK));
+            SetZ(result, ToResultDouble(d.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM));
+            SetE(result, ToResultDouble(d.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ));
+            SetZc(result, ToResultDouble(d.Bending.BKLGEPKDBEGKNHIEAAPEILCOFINGNGPCCJMH));
             // The compressed half ring: its radii, first moment of area (mm, mm³), area and
             // bearing resistance.
-            ctg(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF));
-            cth(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD));
-            SetSx(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.HKDPNHCAMCLEGOHFNLNAIGIBNHHKCNBHNHOL));
-            ctj(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML));
-            cti(result, ToResultDouble(d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.EEMEHOCNOHLKIAMIHJBDJAGHNMIJPGAIHONI));
+            ctg(result, ToResultDouble(d.Bending.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF));
+            cth(result, ToResultDouble(d.Bending.ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD));
+            SetSx(result, ToResultDouble(d.Bending.HKDPNHCAMCLEGOHFNLNAIGIBNHHKCNBHNHOL));
+            ctj(result, ToResultDouble(d.Bending.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML));
+            cti(result, ToResultDouble(d.Bending.EEMEHOCNOHLKIAMIHJBDJAGHNMIJPGAIHONI));
             // The joint's moment resistance, the smaller of the tension and compression sides'.
-            result.MRd = (ResultDouble)d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(result, (byte)d.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI);
+            result.MRd = (ResultDouble)d.Bending.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(result, (byte)d.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI);
             cto(result, ToResultDouble(d.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE));
 
             // Shear: friction, the anchor bolts in shear and bearing, the shear key's concrete
             // bearing, welds and resistance, and the joint's resistance.
-            ctp(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
-            SetFvjRd(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
-            ctq(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.MJCHFGPJHGKNIPJDCPJCJIOMJJHFKKGMMKOF));
-            ctr(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM));
-            cts(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK));
-            ctt(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK));
-            result.FvRd2wgy = (ResultDouble)d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP;
-            ctu(result, ToResultDouble(d.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL));
+            ctp(result, ToResultDouble(d.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
+            SetFvjRd(result, ToResultDouble(d.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
+            ctq(result, ToResultDouble(d.Shear.MJCHFGPJHGKNIPJDCPJCJIOMJJHFKKGMMKOF));
+            ctr(result, ToResultDouble(d.Shear.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM));
+            cts(result, ToResultDouble(d.Shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK));
+            ctt(result, ToResultDouble(d.Shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK));
+            result.FvRd2wgy = (ResultDouble)d.Shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP;
+            ctu(result, ToResultDouble(d.Shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL));
             ctv(result, ToResultDouble(d.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM));
             ctw(result, ToResultDouble(d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE));
 

@@ -401,7 +401,7 @@ namespace EC3.Calc
             return Math.Tan(b);
         }
 
-        private partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+        private partial class CheckState
         {
             public Section LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO;
 
@@ -509,7 +509,7 @@ namespace EC3.Calc
 
             public double BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM;
 
-            public KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME;
+            public SectionIncrease BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME;
 
             public double JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH;
 
@@ -553,25 +553,25 @@ namespace EC3.Calc
 
             public bool ADMHBPHBPOBLMHGKAEKNAOJNOOAJOPAACIPJ;
 
-            public GHMDDCJIGHADAOCMKIGIOJPPEBBDPPDEIHBD GALCCBGMHGPHCAEBCKIOJBAJDODHGBKOOGAG;
+            public TensionMode1 Mode1;
 
-            public GAJOMAHLIBFMOKAPHBFHKJADHLKDDONPPCNL KLDIGMALIPCAGOBLLAKFHGADKOANAOCPJDMO;
+            public TensionMode2 Mode2;
 
-            public BCIOLKMCGDKANPFEJCLFDNPMBOIOCNMMCBJM POMNBAFCLDFHIFGJAGDPKMILDCJAGKBHEAIJ;
+            public TensionMode3 Mode3;
 
-            public ABDOOOILNIBJMLAHNNJKGAPMJDEAEBCEEDPL DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL;
+            public TStub TStub;
 
             public double CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP;
 
             public double AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB;
 
-            public OCLNGAFPHHOPDGEALANGDLEBGFCPPJIDPOJA EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH;
+            public CompressionCheck Compression;
 
             public double OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH;
 
             public double DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN;
 
-            public JIEMLMGDGNHNCBCFNIGMNKEMLOPGIIMIJDMM CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO;
+            public BendingCheck Bending;
 
             public double MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
 
@@ -581,7 +581,7 @@ namespace EC3.Calc
 
             public double BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED;
 
-            public FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC;
+            public ShearCheck Shear;
 
             public double LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM;
 
@@ -605,7 +605,7 @@ namespace EC3.Calc
             /// Builds the working state. The two calls run in the order shown, and the second one
             /// receives the new instance.
             /// </summary>
-            public JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP()
+            public CheckState()
             {
                 cvi();
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);

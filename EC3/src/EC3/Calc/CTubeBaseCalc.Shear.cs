@@ -13,10 +13,10 @@ namespace EC3.Calc
         /// 3.4). The bolts stand on a circle, so their spacing is the chord between neighbours.
         /// The ratio is 0 only when there is neither force nor resistance (NaN).
         /// </summary>
-        private void CalculateShearResistance(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
+        private void CalculateShearResistance(CheckState data)
         {
-            data.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC = default(FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF);
-            ref FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF shear = ref data.INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC;
+            data.Shear = default(ShearCheck);
+            ref ShearCheck shear = ref data.Shear;
 
             // Friction counts only for a compressive (negative) axial force.
             shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD = data.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM;

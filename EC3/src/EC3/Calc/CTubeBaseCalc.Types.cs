@@ -33,18 +33,18 @@ namespace EC3.Calc
         private static System.Func<double, double> IHJJMCFMDPFFKGKLFBKLMOKMMMNIFLAOIPAF;
         private static System.Func<double, double> JFJFDCGFCPNJHGAFLLLABNHAMIMLNAAGBIJM;
 
-        private struct KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD
+        private struct SectionIncrease
         {
             public double ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB;
             public double LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ;
             public double OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK;
         }
 
-        private struct GHMDDCJIGHADAOCMKIGIOJPPEBBDPPDEIHBD
+        private struct TensionMode1
         {
             public double AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF;
             public double CFBPLMCOJAOIIKGEJOPAPPOJPOFNIGFBMLJD;
-            public double CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA;
+            public double TensionResistance;
             public double DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI;
             public double DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC;
             public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
@@ -56,11 +56,11 @@ namespace EC3.Calc
             public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
         }
 
-        private struct GAJOMAHLIBFMOKAPHBFHKJADHLKDDONPPCNL
+        private struct TensionMode2
         {
             public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
             public double CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH;
-            public double CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA;
+            public double TensionResistance;
             public double CICIDDBKLODKPOIIDGLNOBGGGLAEHLPNHJBN;
             public double CIFJIHENOPOAMBLLKEOJMFPBHOPLPNHLOGDH;
             public double DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI;
@@ -70,14 +70,14 @@ namespace EC3.Calc
             public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
         }
 
-        private struct BCIOLKMCGDKANPFEJCLFDNPMBOIOCNMMCBJM
+        private struct TensionMode3
         {
             public double AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI;
             public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
             public double BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF;
             public double BOGPLMAJLOBLANPICAHMPEPLCJPIPOGPOMEJ;
             public double CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH;
-            public double CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA;
+            public double TensionResistance;
             public double CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK;
             public double DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK;
             public double EHDHINPGGIACHLBLLKOMJELDGFFOPMIPEPBO;
@@ -92,12 +92,12 @@ namespace EC3.Calc
             public double OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC;
         }
 
-        private struct ABDOOOILNIBJMLAHNNJKGAPMJDEAEBCEEDPL
+        private struct TStub
         {
             public double AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP;
             public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
             public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
-            public double CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA;
+            public double TensionResistance;
             public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
             public double EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
             public double ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA;
@@ -113,7 +113,7 @@ namespace EC3.Calc
             public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
         }
 
-        private struct OCLNGAFPHHOPDGEALANGDLEBGFCPPJIDPOJA
+        private struct CompressionCheck
         {
             public double BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG;
             public double BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO;
@@ -139,7 +139,7 @@ namespace EC3.Calc
             public double PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG;
         }
 
-        private struct JIEMLMGDGNHNCBCFNIGMNKEMLOPGIIMIJDMM
+        private struct BendingCheck
         {
             public double ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP;
             public double AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED;
@@ -177,7 +177,7 @@ namespace EC3.Calc
             public double MCGOBPEJALMCCDOABICAHACMGAGGOGHPFOGP;
         }
 
-        private struct FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF
+        private struct ShearCheck
         {
             public double GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD;
             public double IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
@@ -208,7 +208,7 @@ namespace EC3.Calc
         /// </summary>
         private sealed class u
         {
-            public JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP IDat;
+            public CheckState IDat;
             public CTubeBaseCalc bt;
 
             /// <summary>Bearing area of one stiffener on the compressed side.</summary>
@@ -224,7 +224,7 @@ namespace EC3.Calc
         /// </summary>
         private sealed class z
         {
-            public JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP IDat;
+            public CheckState IDat;
             public CTubeBaseCalc bv;
 
             /// <summary>Bearing area of one stiffener.</summary>
@@ -240,10 +240,10 @@ namespace EC3.Calc
         /// runs from the ring's outer edge to the stiffener end (plate radius less its offset),
         /// plus c. A stiffener that ends inside the ring adds nothing.
         /// </summary>
-        private static double StiffenerBearingArea(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data)
+        private static double StiffenerBearingArea(CheckState data)
         {
-            double c = data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED;
-            double length = Max(0.0, MilliToValue(data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP) / 2.0 - MilliToValue(data.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC) + c - data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF / 2.0);
+            double c = data.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED;
+            double length = Max(0.0, MilliToValue(data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP) / 2.0 - MilliToValue(data.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC) + c - data.Compression.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF / 2.0);
             return (MilliToValue(data.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM) + 2.0 * c) * length;
         }
     }

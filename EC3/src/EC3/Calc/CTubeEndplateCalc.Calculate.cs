@@ -58,7 +58,7 @@ namespace EC3.Calc
             formulas.IDat = input;
 
             // The ring plate's T-stub (mm, MPa).
-            JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP ring = new JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP();
+            CheckState ring = new CheckState();
             ring.OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD = ValueToMilli(plate.Diameter);
             ring.OOPJJAJOOOHBDKJMJPIMGFHPMMNKLOEKKBJK = ValueToMilli(GetWeldThick(tubeEndplateData));
             ring.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = input.EdgeDistance;
@@ -125,7 +125,7 @@ namespace EC3.Calc
         /// each tube's side of the joint (CheckTube) and the upper tube's own checks; returns the
         /// case's largest ratio, of the checks that its note makes.
         /// </summary>
-        private double CheckCase(InputData input, Formulas formulas, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP ring, CalcHelperCTubeEndplate helper,
+        private double CheckCase(InputData input, Formulas formulas, CheckState ring, CalcHelperCTubeEndplate helper,
             double shear, CTubeEndplateResultData result)
         {
             SetProfile1(result, new ProfileResultData(input.Section1, input.Material1, ForcesApply.Web));
@@ -144,7 +144,7 @@ namespace EC3.Calc
             SetV(result, ToResultDouble(shear));
             double ratio = Max(CheckTube(input, formulas, ring, helper, shear, false, result), CheckTube(input, formulas, ring, helper, shear, true, result));
             // The bolts' spacing on their circle (mm).
-            SetBoltP1(result, ToResultDouble(ValueToMilli(2d * ring.DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK)));
+            SetBoltP1(result, ToResultDouble(ValueToMilli(2d * ring.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK)));
 
             // The plate thickness that prying asks for (a warning when the plate is thinner).
             ArrayList warnings = new ArrayList();
@@ -168,7 +168,7 @@ namespace EC3.Calc
         /// plate in tension (N > 0) or the tube in compression (N < 0), the axial force Neff, the
         /// bolts in shear and the welds.
         /// </summary>
-        private double CheckTube(InputData input, Formulas formulas, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP ring, CalcHelperCTubeEndplate helper,
+        private double CheckTube(InputData input, Formulas formulas, CheckState ring, CalcHelperCTubeEndplate helper,
             double shear, bool low, CTubeEndplateResultData result)
         {
             Section section = low ? input.Section2 : input.Section1;
@@ -188,9 +188,9 @@ namespace EC3.Calc
             double ftRd = formulas.GetBoltTensionResistance();
             double bpRd = formulas.GetPunchingShearResistance();
             ComputeGeometry(ring, ValueToMilli(CellToDouble(GetH(section))));
-            ABDOOOILNIBJMLAHNNJKGAPMJDEAEBCEEDPL tStub = ring.DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL;
+            TStub tStub = ring.TStub;
             double n = ScaledBound(tStub.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, tStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH);
-            double ft1Rd = tStub.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA;
+            double ft1Rd = tStub.TensionResistance;
             double ft2Rd = input.Number * (tStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK + n * ftRd) / (tStub.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + n);
             double njRd = Min(Min(ft1Rd, ft2Rd), input.Number * Min(ftRd, bpRd));
             double area = CellToDouble(GetSX(section));

@@ -21,15 +21,15 @@ namespace EC3.Calc
 
         private sealed partial class CalcContext
         {
-            public JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP IDat;
+            public CheckState IDat;
         }
 
         /// <summary>The working state of the ring plate's check.</summary>
-        private sealed partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+        private sealed partial class CheckState
         {
             public double BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
             public double BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
-            public ABDOOOILNIBJMLAHNNJKGAPMJDEAEBCEEDPL DKKHNKPNFALADGFKCDAADIDACGIFIPHIECHL;
+            public TStub TStub;
             public double ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE;
             public double JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA;
             public double JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG;
@@ -40,12 +40,12 @@ namespace EC3.Calc
             public double OOPJJAJOOOHBDKJMJPIMGFHPMMNKLOEKKBJK;
         }
 
-        private struct ABDOOOILNIBJMLAHNNJKGAPMJDEAEBCEEDPL
+        private struct TStub
         {
             public double AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP;
             public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
             public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
-            public double CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA;
+            public double TensionResistance;
             public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
             public double EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
             public double ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA;

@@ -35,7 +35,7 @@ namespace EC3.Calc
         /// gives a positive diagonal.
         /// </summary>
         private double GetDiagonalDistance(
-            EC3.Calc.ColBaseCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP geometry)
+            EC3.Calc.ColBaseCalc.CheckState geometry)
         {
             // Same expression as GetHorizontalDistance. Keep the two in step if either changes.
             double num1 = (geometry.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK - geometry.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF) / 2.0 -
@@ -51,7 +51,7 @@ namespace EC3.Calc
         /// can be negative when the subtracted terms exceed the first field.
         /// </summary>
         private double GetVerticalEdgeDistance(
-            EC3.Calc.ColBaseCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP geometry)
+            EC3.Calc.ColBaseCalc.CheckState geometry)
         {
             return (geometry.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ - geometry.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH) / 2.0 -
                    geometry.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
@@ -62,14 +62,14 @@ namespace EC3.Calc
         /// 50.
         /// </summary>
         private double GetHorizontalDistance(
-            EC3.Calc.ColBaseCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP geometry)
+            EC3.Calc.ColBaseCalc.CheckState geometry)
         {
             return (geometry.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK - geometry.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF) / 2.0 -
                    geometry.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA;
         }
 
         private double GetVerticalDistance(
-            EC3.Calc.ColBaseCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP geometry)
+            EC3.Calc.ColBaseCalc.CheckState geometry)
         {
             return (geometry.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ - geometry.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG) / 2.0 -
                    geometry.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
@@ -83,7 +83,7 @@ namespace EC3.Calc
             double limit,
             double position,
             int side,
-            EC3.Calc.ColBaseCalc.JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP geometry)
+            EC3.Calc.ColBaseCalc.CheckState geometry)
         {
             int count = 0;
             // When the limit does not exceed the starting position, nothing is counted and the

@@ -49,7 +49,7 @@ namespace EC3.Calc
             public double Value45;
             public bool Flag5;
             public double Value46;
-            public KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD Kind1;
+            public SectionIncrease Kind1;
             public double Value47, Value48, Value49, Value50;
             public double Value51;
             public AnchorBoltData AnchorBolt;
@@ -66,13 +66,13 @@ namespace EC3.Calc
             public string Text;
             public double Value63, Value64, Value65;
             public bool Flag6, Flag7;
-            public List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP> Items;
+            public List<AnchorRow> Items;
             public double Value66, Value67;
-            public OCLNGAFPHHOPDGEALANGDLEBGFCPPJIDPOJA Kind2;
+            public CompressionCheck Kind2;
             public double Value68, Value69;
-            public JIEMLMGDGNHNCBCFNIGMNKEMLOPGIIMIJDMM Kind3;
+            public BendingCheck Kind3;
             public double Value70, Value71, Value72;
-            public FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF Kind4;
+            public ShearCheck Kind4;
             public double Value73, Value74, Value75, Value76;
             public double Value77, Value78, Value79, Value80;
         }

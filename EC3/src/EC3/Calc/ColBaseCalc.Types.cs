@@ -408,19 +408,19 @@ namespace EC3.Calc
             public bool WingWeldOk;
         }
 
-        internal partial class FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF
+        internal partial class ShearCheck
         {
         }
 
-        internal partial class JIEMLMGDGNHNCBCFNIGMNKEMLOPGIIMIJDMM
+        internal partial class BendingCheck
         {
         }
 
-        internal partial class JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP
+        internal partial class AnchorRow
         {
         }
 
-        internal partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+        internal partial class CheckState
         {
             public double ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH;
             public double BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG;
@@ -434,11 +434,11 @@ namespace EC3.Calc
             public System.Collections.Generic.List<double> OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC;
         }
 
-        internal partial class KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD
+        internal partial class SectionIncrease
         {
         }
 
-        internal partial class OCLNGAFPHHOPDGEALANGDLEBGFCPPJIDPOJA
+        internal partial class CompressionCheck
         {
         }
 

@@ -10,28 +10,28 @@ namespace EC3.Calc
     /// </summary>
     public partial class RTubeBaseCalc : BaseCalc
     {
-        private double CDBIJHPFDDHDFENNJJOLJCBEBCGLLCBKINMI(int b, JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP c)
+        private double CDBIJHPFDDHDFENNJJOLJCBEBCGLLCBKINMI(int b, CheckState c)
         {
             double result = 0;
 
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(552))
             {
-                BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME stressFunction;
+                RowDistanceFunction stressFunction;
 
                 // The flag swaps which function row 1 uses and which the other rows use.
                 if (c.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO)
                 {
                     if (b == 1)
-                        stressFunction = new BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME(DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF);
+                        stressFunction = new RowDistanceFunction(DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF);
                     else
-                        stressFunction = new BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME(MBHNGPJINEBOGEFDAJGHFIHKGPCDNKMFLJIN);
+                        stressFunction = new RowDistanceFunction(MBHNGPJINEBOGEFDAJGHFIHKGPCDNKMFLJIN);
                 }
                 else
                 {
                     if (b == 1)
-                        stressFunction = new BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME(MBHNGPJINEBOGEFDAJGHFIHKGPCDNKMFLJIN);
+                        stressFunction = new RowDistanceFunction(MBHNGPJINEBOGEFDAJGHFIHKGPCDNKMFLJIN);
                     else
-                        stressFunction = new BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME(DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF);
+                        stressFunction = new RowDistanceFunction(DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF);
                 }
 
                 result = InvokeRowResistance(stressFunction, c);
@@ -44,13 +44,13 @@ namespace EC3.Calc
             return result;
         }
 
-        private void NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP b)
+        private void NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(CheckState b)
         {
             // When this switch is set, results already stored on b are left untouched.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(556))
                 return;
 
-            b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG = new List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP>();
+            b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG = new List<AnchorRow>();
 
             List<GroupCalcData> tensionCapacityHelper = new List<GroupCalcData>();
             // The flag selects which of the two tension-capacity variants fills the rows.
@@ -92,21 +92,21 @@ namespace EC3.Calc
                 b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = 0;
         }
 
-        private List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP> FillDetailStatus(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP c, List<GroupCalcData> tensionCapacityHelper)
+        private List<AnchorRow> FillDetailStatus(CheckState c, List<GroupCalcData> tensionCapacityHelper)
         {
-            List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP> globalStatuses = new List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP>();
+            List<AnchorRow> globalStatuses = new List<AnchorRow>();
 
             bool resetRow = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(560);
             if (!resetRow)
             {
-                globalStatuses = new List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP>();
+                globalStatuses = new List<AnchorRow>();
             }
 
             // When resetRow is set, the first pass runs regardless of the count. Line 122 clears
             // the flag, so later passes are bounded by the list length only.
             for (int n = 0; resetRow || n < tensionCapacityHelper.Count; ++n)
             {
-                JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP detailStatusNewRow = default(JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP);
+                AnchorRow detailStatusNewRow = default(AnchorRow);
                 int internalRow = 0;
 
                 if (!resetRow)
@@ -138,19 +138,19 @@ namespace EC3.Calc
                 // the two assignments that follow have to come after it.
                 detailStatusNewRow = FillAnchorCapacity(c, detailStatusNewRow);
 
-                detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = c.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE;
+                detailStatusNewRow.TensionResistance.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = c.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE;
                 // Worked example: with inputs 800 and 0.25 after conversion and a divisor of 1.25,
                 // this gives 0.9 × 800 × 0.25 / 1.25 = 144.
-                detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL =
+                detailStatusNewRow.TensionResistance.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL =
                     0.9 * BraveRex.Converters.Units.ValueToMega(c.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD)
                     * BraveRex.Converters.Units.MilliToValue(c.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM)
                     / c.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
 
-                detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO =
+                detailStatusNewRow.TensionResistance.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO =
                     System.Math.Min(
-                        detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP *
-                        detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL,
-                        detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP);
+                        detailStatusNewRow.TensionResistance.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP *
+                        detailStatusNewRow.TensionResistance.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL,
+                        detailStatusNewRow.TensionResistance.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP);
 
                 double numberOfRowInGroup;
                 // When isAbove is at least 1, the bolts are counted twice. For example, nb = 2
@@ -160,7 +160,7 @@ namespace EC3.Calc
                 else
                     numberOfRowInGroup = 1 * tensionCapacityHelper[n].nb;
 
-                detailStatusNewRow.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB = numberOfRowInGroup * detailStatusNewRow.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO;
+                detailStatusNewRow.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB = numberOfRowInGroup * detailStatusNewRow.TensionResistance.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO;
 
                 detailStatusNewRow.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE =
                     System.Math.Min(
@@ -182,7 +182,7 @@ namespace EC3.Calc
             return globalStatuses;
         }
 
-        private static JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP FillAnchorCapacity(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP cData, JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP bErection)
+        private static AnchorRow FillAnchorCapacity(CheckState cData, AnchorRow bErection)
         {
             double resistance = 0;
             double collar = 0;
@@ -194,7 +194,7 @@ namespace EC3.Calc
 
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(564))
             {
-                bErection.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA = default(EPAEOJOFJIGMJPFNOFNKKNDONJKGNNFCDDHH);
+                bErection.TensionResistance = default(AnchorTension);
 
                 resistance = cData.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
                 collar = ValueToMega(cData.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB);
@@ -224,13 +224,13 @@ namespace EC3.Calc
 
             bondStress = 0.36 * ns * ks * Sqrt(collar) / resistance;
 
-            bErection.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP =
+            bErection.TensionResistance.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP =
                 KiloToValue(System.Math.PI * MilliToValue(cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) * MilliToValue(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF) * bondStress);
 
             // For plate anchors, the bond-based value set just above is always replaced.
             if (GetAnchorType(cData.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Plate)
             {
-                bErection.CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP =
+                bErection.TensionResistance.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP =
                     KiloToValue(Min(2 * plateSize * plateSize * collar / resistance,
                         3 * plateSize * plateFactor * MilliToValue(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF)));
             }

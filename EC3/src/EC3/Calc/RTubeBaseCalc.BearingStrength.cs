@@ -11,7 +11,7 @@ namespace EC3.Calc
         #region Member
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double ComputeBearingStrength(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data, double width, double length)
+        private double ComputeBearingStrength(CheckState data, double width, double length)
         {
             double loadedArea = width * length;
 
@@ -37,10 +37,10 @@ namespace EC3.Calc
             // The bearing resistance is the smaller of the area times the strength value times the
             // square root of the dispersed-to-loaded area ratio, and three times the area times
             // that same strength. With a ratio of 16 the root gives 4, so the cap of 3 applies.
-            double resistance = Min(loadedArea * data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ * Sqrt(dispersedArea / loadedArea), 3d * loadedArea * data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ);
+            double resistance = Min(loadedArea * data.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ * Sqrt(dispersedArea / loadedArea), 3d * loadedArea * data.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ);
             // The resistance is scaled and then divided back by the loaded area, so the result is
             // a bearing stress.
-            return data.EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI * resistance / loadedArea;
+            return data.Compression.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI * resistance / loadedArea;
         }
         #endregion
     }

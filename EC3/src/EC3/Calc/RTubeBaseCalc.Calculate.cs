@@ -26,7 +26,7 @@ namespace EC3.Calc
             // the one from the last pass of the case loop.
             EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA state;
             EC3.Calc.CalcHelper.CalcHelperInputRTubeBase helperInput;
-            JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP primary, secondary;
+            CheckState primary, secondary;
             EC3.Data.RTubeBaseResultData result;
             int boltCount, governingCase, firstCase, caseEnd;
             double maxRatio;
@@ -54,8 +54,8 @@ namespace EC3.Calc
 
             // Two check objects share almost every input. Values are read into primary, then
             // copied to secondary, so the two differ only where a line assigns secondary directly.
-            primary = new JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP();
-            secondary = new JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP();
+            primary = new CheckState();
+            secondary = new CheckState();
 
             primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = cwu(cvz((object)data.Element));
             secondary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG;
@@ -395,7 +395,7 @@ namespace EC3.Calc
 
                 // This value is taken from a sub-object that the checks above must already have
                 // filled. Moving this line before them would read a stale or default value.
-                primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = primary.CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
+                primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = primary.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
                 primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = Abs(ValueToKilo(primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP);
                 if (double.IsNaN(primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO) || IsInfinity(primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO))
                     primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = 0d;

@@ -175,7 +175,7 @@ namespace EC3.Calc
     /// </summary>
     internal static double InvokeRowResistance(object func, object args)
     {
-      return ((BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME)func).Invoke((JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP)args);
+      return ((RowDistanceFunction)func).Invoke((CheckState)args);
     }
 
     /// <summary>

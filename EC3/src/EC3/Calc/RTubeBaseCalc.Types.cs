@@ -7,7 +7,7 @@ namespace EC3.Calc
     public partial class RTubeBaseCalc
     {
         /// <summary>The working state of one check direction (the column's two axes).</summary>
-        private partial class JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP
+        private partial class CheckState
         {
             public double AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB;
             public double ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII;
@@ -17,7 +17,7 @@ namespace EC3.Calc
             public double AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII;
             public double BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
             public double BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM;
-            public KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME;
+            public SectionIncrease BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME;
             public bool BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG;
             public double BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE;
             public double BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG;
@@ -34,7 +34,7 @@ namespace EC3.Calc
             public int CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK;
             public double CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE;
             public double CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM;
-            public JIEMLMGDGNHNCBCFNIGMNKEMLOPGIIMIJDMM CJLHCIKLMEBOGFDPCFBPCCPMHMEOLGOMGBJO;
+            public BendingCheck Bending;
             public double DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ;
             public bool DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH;
             public double DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM;
@@ -42,7 +42,7 @@ namespace EC3.Calc
             public double DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE;
             public double DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN;
             public double ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL;
-            public OCLNGAFPHHOPDGEALANGDLEBGFCPPJIDPOJA EEBFPEFNPIHFMBHKBNKMKBMCMJCNPKBHHODH;
+            public CompressionCheck Compression;
             public double EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC;
             public double EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI;
             public double EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO;
@@ -66,7 +66,7 @@ namespace EC3.Calc
             public double IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
             public double IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF;
             public double IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ;
-            public FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF INBOEBBLCINFADLEOJHNICDCODNOKEMMCIEC;
+            public ShearCheck Shear;
             public double JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB;
             public double JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK;
             public double JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB;
@@ -108,11 +108,11 @@ namespace EC3.Calc
             public double PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND;
             public double PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL;
             public double PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM;
-            public List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP> POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG;
+            public List<AnchorRow> POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG;
             public bool POPHBNCCOONCIKDENFCMMONLPLAECENENGJE;
         }
 
-        private struct KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD
+        private struct SectionIncrease
         {
             public double ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB;
             public double HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC;
@@ -121,11 +121,11 @@ namespace EC3.Calc
             public double NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM;
         }
 
-        private struct JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP
+        private struct AnchorRow
         {
             public double ACJBJGCJBMCHLCHPKEJAECAKNGLJBHKFAABC;
             public double CCBAEMBHOJBAPMDCANEJPPIBCLICDGGFOPGO;
-            public EPAEOJOFJIGMJPFNOFNKKNDONJKGNNFCDDHH CHNAAJBCAPIHFEIKFMABEDPJCOAOPNHLLDNA;
+            public AnchorTension TensionResistance;
             public double CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD;
             public double CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ;
             public double DIONFMDCKPHEMOEPLKCMFKGMGFMBGGBJHJGA;
@@ -137,7 +137,7 @@ namespace EC3.Calc
             public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
         }
 
-        private struct EPAEOJOFJIGMJPFNOFNKKNDONJKGNNFCDDHH
+        private struct AnchorTension
         {
             public double GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO;
             public double HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP;
@@ -145,7 +145,7 @@ namespace EC3.Calc
             public double ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL;
         }
 
-        private struct OCLNGAFPHHOPDGEALANGDLEBGFCPPJIDPOJA
+        private struct CompressionCheck
         {
             public double BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO;
             public double DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML;
@@ -159,7 +159,7 @@ namespace EC3.Calc
             public double PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI;
         }
 
-        private struct JIEMLMGDGNHNCBCFNIGMNKEMLOPGIIMIJDMM
+        private struct BendingCheck
         {
             public double ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP;
             public byte DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
@@ -177,7 +177,7 @@ namespace EC3.Calc
             public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
         }
 
-        private struct FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF
+        private struct ShearCheck
         {
             public double AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF;
             public double AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL;
@@ -231,6 +231,6 @@ namespace EC3.Calc
         }
 
         /// <summary>A bolt row's distance function, picked by the check direction.</summary>
-        private delegate double BPOKBGJPKJJPACHCNGBPIGFGPNCADLJPGHME(JLIOMEOHMHNOEDMPAJCPOJEGMGLEAFJENAHP data);
+        private delegate double RowDistanceFunction(CheckState data);
     }
 }

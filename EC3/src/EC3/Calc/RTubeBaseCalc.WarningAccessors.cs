@@ -137,7 +137,7 @@ namespace EC3.Calc
 
             public double Value45;
 
-            public KKOKNONADGNHEMOCAPDEMCFHFOAKAMPMKFGD Option1;
+            public SectionIncrease Option1;
 
             public double Value46;
 
@@ -195,19 +195,19 @@ namespace EC3.Calc
             /// <summary>
             /// Stays null, not empty, until assigned.
             /// </summary>
-            public List<JKCCKGHEECDJNILKDNDFHEEAFHFBCINPDIPP> Items;
+            public List<AnchorRow> Items;
 
             public double Value64;
 
             public double Value65;
 
-            public OCLNGAFPHHOPDGEALANGDLEBGFCPPJIDPOJA Option2;
+            public CompressionCheck Option2;
 
             public double Value66;
 
             public double Value67;
 
-            public JIEMLMGDGNHNCBCFNIGMNKEMLOPGIIMIJDMM Option3;
+            public BendingCheck Option3;
 
             public double Value68;
 
@@ -215,7 +215,7 @@ namespace EC3.Calc
 
             public double Value70;
 
-            public FJLPFFJGCEGLOACAMLNECFEBFMAPNACOKIOF Option4;
+            public ShearCheck Option4;
 
             public double Value71;
 
