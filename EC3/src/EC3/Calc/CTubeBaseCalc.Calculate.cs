@@ -264,11 +264,11 @@ namespace EC3.Calc
             SetNjRd(result, ToResultDouble(d.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP));
             SetTensionConditionProportion(result, ToResultDouble(d.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB));
             // The column wall in tension.
-            cuu(result, true);
-            ctk(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ));
-            ctl(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.MCGOBPEJALMCCDOABICAHACMGAGGOGHPFOGP));
-            ctm(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL));
-            ctn(result, ToResultDouble(d.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED));
+            SetIsFtwcRd(result, true);
+            SetFtwcRd(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ));
+            SetBeff(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.MCGOBPEJALMCCDOABICAHACMGAGGOGHPFOGP));
+            SetOmega(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL));
+            SetTensionConditionColumnWebProportion(result, ToResultDouble(d.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED));
 
             // Compression: the bearing width c, the joint coefficient, the bearing strengths and
             // the effective ring.
@@ -303,57 +303,57 @@ namespace EC3.Calc
             SetZc(result, ToResultDouble(d.Bending.BKLGEPKDBEGKNHIEAAPEILCOFINGNGPCCJMH));
             // The compressed half ring: its radii, first moment of area (mm, mm³), area and
             // bearing resistance.
-            ctg(result, ToResultDouble(d.Bending.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF));
-            cth(result, ToResultDouble(d.Bending.ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD));
+            SetCapitalR(result, ToResultDouble(d.Bending.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF));
+            SetSmallR(result, ToResultDouble(d.Bending.ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD));
             SetSx(result, ToResultDouble(d.Bending.HKDPNHCAMCLEGOHFNLNAIGIBNHHKCNBHNHOL));
-            ctj(result, ToResultDouble(d.Bending.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML));
-            cti(result, ToResultDouble(d.Bending.EEMEHOCNOHLKIAMIHJBDJAGHNMIJPGAIHONI));
+            SetAcnb(result, ToResultDouble(d.Bending.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML));
+            SetFrdub(result, ToResultDouble(d.Bending.EEMEHOCNOHLKIAMIHJBDJAGHNMIJPGAIHONI));
             // The joint's moment resistance, the smaller of the tension and compression sides'.
             result.MRd = (ResultDouble)d.Bending.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(result, (byte)d.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI);
-            cto(result, ToResultDouble(d.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE));
+            SetBendingConditionProportion(result, ToResultDouble(d.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE));
 
             // Shear: friction, the anchor bolts in shear and bearing, the shear key's concrete
             // bearing, welds and resistance, and the joint's resistance.
-            ctp(result, ToResultDouble(d.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
+            SetFvjRd1(result, ToResultDouble(d.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
             SetFvjRd(result, ToResultDouble(d.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
-            ctq(result, ToResultDouble(d.Shear.MJCHFGPJHGKNIPJDCPJCJIOMJJHFKKGMMKOF));
-            ctr(result, ToResultDouble(d.Shear.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM));
-            cts(result, ToResultDouble(d.Shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK));
-            ctt(result, ToResultDouble(d.Shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK));
+            SetFvRd(result, ToResultDouble(d.Shear.MJCHFGPJHGKNIPJDCPJCJIOMJJHFKKGMMKOF));
+            SetFbRd(result, ToResultDouble(d.Shear.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM));
+            SetFfRd(result, ToResultDouble(d.Shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK));
+            SetFvRd1wgy(result, ToResultDouble(d.Shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK));
             result.FvRd2wgy = (ResultDouble)d.Shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP;
-            ctu(result, ToResultDouble(d.Shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL));
-            ctv(result, ToResultDouble(d.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM));
-            ctw(result, ToResultDouble(d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE));
+            SetFvRdwgy(result, ToResultDouble(d.Shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL));
+            SetVjRd(result, ToResultDouble(d.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM));
+            SetShearConditionProportion(result, ToResultDouble(d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE));
 
             // Welds of the column to the plate, as the helper works them out. The helper gives
             // their utilisations in percent; the result holds ratios, as the note reads them (it
             // shows them times 100 and checks them against 1).
-            object welds = cow(helper);
+            object welds = GetResultWelding(helper);
             if (welds != null)
             {
-                ctx(result, ToResultDouble(ValueToSquareCenti(cox(welds))));
-                cty(result, ToResultDouble(ValueToSquareCenti(coy(welds))));
-                ctz(result, ToResultDouble(coz(welds)));
-                cua(result, ToResultDouble(ValueToMega(((ResultWelding)welds).Tparz)));
-                cub(result, ToResultDouble(ValueToMega(cpa(welds))));
-                ((CTubeBaseResultData)result).WeldsConditionProportion1 = (ResultDouble)(cpb(welds) / 100d);
-                cuc(result, ToResultDouble(cpc(welds) / 100d));
-                cud(result, ToResultDouble(ValueToMega(cpe(welds))));
-                cue(result, ToResultDouble(ValueToMega(cpf(welds))));
-                cuf(result, ToResultDouble(ValueToMega(cpg(welds))));
-                ((CTubeBaseResultData)result).Bw = (ResultDouble)cph(welds);
+                SetWAw(result, ToResultDouble(ValueToSquareCenti(GetWeldAw(welds))));
+                SetWAwy(result, ToResultDouble(ValueToSquareCenti(GetWeldAwz(welds))));
+                SetWIwy(result, ToResultDouble(GetWeldIy(welds)));
+                SetWTpar(result, ToResultDouble(ValueToMega(((ResultWelding)welds).Tparz)));
+                SetWTperp(result, ToResultDouble(ValueToMega(GetWeldTperpz(welds))));
+                ((CTubeBaseResultData)result).WeldsConditionProportion1 = (ResultDouble)(GetWeldProp1z(welds) / 100d);
+                SetWeldsConditionProportion2(result, ToResultDouble(GetWeldProp2z(welds) / 100d));
+                SetWVarSqrt(result, ToResultDouble(ValueToMega(GetWeldSqz(welds))));
+                SetWFuBwYm2(result, ToResultDouble(ValueToMega(GetWeldFuBwYm(welds))));
+                SetWFuYm2(result, ToResultDouble(ValueToMega(GetWeldFu09Ym(welds))));
+                ((CTubeBaseResultData)result).Bw = (ResultDouble)GetWeldBw(welds);
             }
 
             // The column section.
-            cug(result, ToResultDouble(d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
-            cuh(result, ToResultDouble(d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
-            cui(result, ToResultDouble(d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
-            cuj(result, ToResultDouble(d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
-            cuk(result, ToResultDouble(d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO));
-            cul(result, ToResultDouble(d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
-            cum(result, ToResultDouble(d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM));
-            cun(result, new ArrayList());
+            SetNtRd(result, ToResultDouble(d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
+            SetNNtRdProportion(result, ToResultDouble(d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
+            SetNcRdAdd(result, ToResultDouble(d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
+            SetNNcRdProportion(result, ToResultDouble(d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
+            SetMMcRdProportion(result, ToResultDouble(d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO));
+            SetVcRd(result, ToResultDouble(d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
+            SetVVcRdProportion(result, ToResultDouble(d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM));
+            SetColWarning(result, new ArrayList());
 
             // The case's governing ratio.
             double ratio = 0d;
@@ -364,7 +364,7 @@ namespace EC3.Calc
                 d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM, d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO })
                 ratio = Max(ratio, value);
             if (welds != null)
-                ratio = Max(ratio, Max(ToDouble(cpi(result)), ToDouble(cpj(result))));
+                ratio = Max(ratio, Max(ToDouble(GetWeldsConditionProportion1(result)), ToDouble(GetWeldsConditionProportion2(result))));
             return ratio;
         }
     }

@@ -101,7 +101,7 @@ namespace EC3.Calc
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static double ApplyToRatio(double b, double c)
 		{
-			return cqi(b / c);
+			return Log(b / c);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -143,9 +143,9 @@ namespace EC3.Calc
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static double ReducedResistance(double b, double c, double d, double e, double g)
 		{
-		    // The denominator is 1 − 1/d + 1/(d·cqi(e / g)). d and g must be nonzero, and the
+		    // The denominator is 1 − 1/d + 1/(d·Log(e / g)). d and g must be nonzero, and the
 		    // result becomes unbounded if that sum reaches zero.
-		    return b * c / (1 - 1 / d + 1 / (d * cqi(e / g)));
+		    return b * c / (1 - 1 / d + 1 / (d * Log(e / g)));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -181,9 +181,9 @@ namespace EC3.Calc
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		static double SpreadWidth(double b, double c)
 		{
-		    // The spread adds 2·c divided by cqj of 45 degrees. The angle is passed through
+		    // The spread adds 2·c divided by Tan of 45 degrees. The angle is passed through
 		    // ConvertAngle with flag false before use.
-		    double value = b + 2 * c / cqj(ConvertAngle(45, false));
+		    double value = b + 2 * c / Tan(ConvertAngle(45, false));
 		    
 		    // Capped at three times b. For example, b = 100 allows at most 300 whatever c is.
 		    return value < 3 * b ? value : 3 * b;

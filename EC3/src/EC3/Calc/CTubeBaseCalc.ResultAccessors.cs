@@ -10,42 +10,42 @@ namespace EC3.Calc
         /// ResultDouble. Passing any other type throws InvalidCastException at the assignment, so
         /// the caller must match the field's type exactly.
         /// </summary>
-        internal static void ctg(object b, object c)
+        internal static void SetCapitalR(object b, object c)
         {
             ((CTubeBaseResultData)b).R = (ResultDouble)c;
         }
-        internal static void cth(object b, object c)
+        internal static void SetSmallR(object b, object c)
         {
             ((CTubeBaseResultData)b).r = (ResultDouble)c;
         }
-        internal static void cti(object b, object c)
+        internal static void SetFrdub(object b, object c)
         {
             ((CTubeBaseResultData)b).Frdub = (ResultDouble)c;
         }
-        internal static void ctj(object b, object c)
+        internal static void SetAcnb(object b, object c)
         {
             ((CTubeBaseResultData)b).Acnb = (ResultDouble)c;
         }
         /// <summary>
-        /// Flag telling whether the FtwcRd value set by ctk applies to this case.
+        /// Flag telling whether the FtwcRd value set by SetFtwcRd applies to this case.
         /// </summary>
-        internal static void cuu(object b, bool value)
+        internal static void SetIsFtwcRd(object b, bool value)
         {
             ((CTubeBaseResultData)b).isFtwcRd = value;
         }
-        internal static void ctk(object b, object c)
+        internal static void SetFtwcRd(object b, object c)
         {
             ((CTubeBaseResultData)b).FtwcRd = (ResultDouble)c;
         }
-        internal static void ctl(object b, object c)
+        internal static void SetBeff(object b, object c)
         {
             ((CTubeBaseResultData)b).beff = (ResultDouble)c;
         }
-        internal static void ctm(object b, object c)
+        internal static void SetOmega(object b, object c)
         {
             ((CTubeBaseResultData)b).omega = (ResultDouble)c;
         }
-        internal static void ctn(object b, object c)
+        internal static void SetTensionConditionColumnWebProportion(object b, object c)
         {
             ((CTubeBaseResultData)b).TensionConditionColumnWebProportion = (ResultDouble)c;
         }
@@ -53,7 +53,7 @@ namespace EC3.Calc
         /// Returns the stored ResultDouble as object, so the caller must cast it back before
         /// reading the value.
         /// </summary>
-        internal static object cot(object b)
+        internal static object GetTensionConditionColumnWebProportion(object b)
         {
             return ((CTubeBaseResultData)b).TensionConditionColumnWebProportion;
         }
@@ -64,206 +64,206 @@ namespace EC3.Calc
         {
             ((CTubeBaseResultData)b).bendingCase = value;
         }
-        internal static void cto(object b, object c)
+        internal static void SetBendingConditionProportion(object b, object c)
         {
             ((CTubeBaseResultData)b).BendingConditionProportion = (ResultDouble)c;
         }
-        internal static object cou(object b)
+        internal static object GetBendingConditionProportion(object b)
         {
             return ((CTubeBaseResultData)b).BendingConditionProportion;
         }
-        internal static void ctp(object b, object c)
+        internal static void SetFvjRd1(object b, object c)
         {
             ((CTubeBaseResultData)b).FvjRd1 = (ResultDouble)c;
         }
-        internal static void ctq(object b, object c)
+        internal static void SetFvRd(object b, object c)
         {
             ((CTubeBaseResultData)b).FvRd = (ResultDouble)c;
         }
-        internal static void ctr(object b, object c)
+        internal static void SetFbRd(object b, object c)
         {
             ((CTubeBaseResultData)b).FbRd = (ResultDouble)c;
         }
-        internal static void cts(object b, object c)
+        internal static void SetFfRd(object b, object c)
         {
             ((CTubeBaseResultData)b).FfRd = (ResultDouble)c;
         }
-        internal static void ctt(object b, object c)
+        internal static void SetFvRd1wgy(object b, object c)
         {
             ((CTubeBaseResultData)b).FvRd1wgy = (ResultDouble)c;
         }
-        internal static void ctu(object b, object c)
+        internal static void SetFvRdwgy(object b, object c)
         {
             ((CTubeBaseResultData)b).FvRdwgy = (ResultDouble)c;
         }
-        internal static void ctv(object b, object c)
+        internal static void SetVjRd(object b, object c)
         {
             ((CTubeBaseResultData)b).VjRd = (ResultDouble)c;
         }
-        internal static void ctw(object b, object c)
+        internal static void SetShearConditionProportion(object b, object c)
         {
             ((CTubeBaseResultData)b).ShearConditionProportion = (ResultDouble)c;
         }
-        internal static object cov(object b)
+        internal static object GetShearConditionProportion(object b)
         {
             return ((CTubeBaseResultData)b).ShearConditionProportion;
         }
-        internal static object cow(object b)
+        internal static object GetResultWelding(object b)
         {
             return ((CalcHelper.CalcHelperCTubeBase)b).getResultWelding();
         }
         /// <summary>
         /// The weld getters below read plain doubles from a CalcHelper.ResultWelding. The caller
-        /// then wraps each one and passes it to the matching setter, for example cox followed by
-        /// ctx for the weld area.
+        /// then wraps each one and passes it to the matching setter, for example GetWeldAw followed by
+        /// SetWAw for the weld area.
         /// </summary>
-        internal static double cox(object b)
+        internal static double GetWeldAw(object b)
         {
             return ((CalcHelper.ResultWelding)b).Aw;
         }
-        internal static void ctx(object b, object c)
+        internal static void SetWAw(object b, object c)
         {
             ((CTubeBaseResultData)b).WAw = (ResultDouble)c;
         }
         /// <summary>
-        /// Reads the z-suffixed area, which the caller stores through cty into WAwy.
+        /// Reads the z-suffixed area, which the caller stores through SetWAwy into WAwy.
         /// </summary>
-        internal static double coy(object b)
+        internal static double GetWeldAwz(object b)
         {
             return ((CalcHelper.ResultWelding)b).Awz;
         }
-        internal static void cty(object b, object c)
+        internal static void SetWAwy(object b, object c)
         {
             ((CTubeBaseResultData)b).WAwy = (ResultDouble)c;
         }
-        internal static double coz(object b)
+        internal static double GetWeldIy(object b)
         {
             return ((CalcHelper.ResultWelding)b).Iy;
         }
-        internal static void ctz(object b, object c)
+        internal static void SetWIwy(object b, object c)
         {
             ((CTubeBaseResultData)b).WIwy = (ResultDouble)c;
         }
-        internal static void cua(object b, object c)
+        internal static void SetWTpar(object b, object c)
         {
             ((CTubeBaseResultData)b).WTpar = (ResultDouble)c;
         }
         /// <summary>
-        /// The z-component of the perpendicular stress, paired with cub and WTperp.
+        /// The z-component of the perpendicular stress, paired with SetWTperp and WTperp.
         /// </summary>
-        internal static double cpa(object b)
+        internal static double GetWeldTperpz(object b)
         {
             return ((CalcHelper.ResultWelding)b).Tperpz;
         }
-        internal static void cub(object b, object c)
+        internal static void SetWTperp(object b, object c)
         {
             ((CTubeBaseResultData)b).WTperp = (ResultDouble)c;
         }
         /// <summary>
-        /// cpb and cpc read the two z-direction utilisation ratios. The second one has a matching
-        /// setter, cuc, for WeldsConditionProportion2.
+        /// GetWeldProp1z and GetWeldProp2z read the two z-direction utilisation ratios. The second one has a matching
+        /// setter, SetWeldsConditionProportion2, for WeldsConditionProportion2.
         /// </summary>
-        internal static double cpb(object b)
+        internal static double GetWeldProp1z(object b)
         {
             return ((CalcHelper.ResultWelding)b).Prop1z;
         }
-        internal static double cpc(object b)
+        internal static double GetWeldProp2z(object b)
         {
             return ((CalcHelper.ResultWelding)b).Prop2z;
         }
-        internal static void cuc(object b, object c)
+        internal static void SetWeldsConditionProportion2(object b, object c)
         {
             ((CTubeBaseResultData)b).WeldsConditionProportion2 = (ResultDouble)c;
         }
-        internal static double cpe(object b)
+        internal static double GetWeldSqz(object b)
         {
             return ((CalcHelper.ResultWelding)b).Sqz;
         }
-        internal static void cud(object b, object c)
+        internal static void SetWVarSqrt(object b, object c)
         {
             ((CTubeBaseResultData)b).WVarSqrt = (ResultDouble)c;
         }
-        internal static double cpf(object b)
+        internal static double GetWeldFuBwYm(object b)
         {
             return ((CalcHelper.ResultWelding)b).FuBwYm;
         }
-        internal static void cue(object b, object c)
+        internal static void SetWFuBwYm2(object b, object c)
         {
             ((CTubeBaseResultData)b).WFuBwYm2 = (ResultDouble)c;
         }
-        internal static double cpg(object b)
+        internal static double GetWeldFu09Ym(object b)
         {
             return ((CalcHelper.ResultWelding)b).Fu09Ym;
         }
-        internal static void cuf(object b, object c)
+        internal static void SetWFuYm2(object b, object c)
         {
             ((CTubeBaseResultData)b).WFuYm2 = (ResultDouble)c;
         }
-        internal static double cph(object b)
+        internal static double GetWeldBw(object b)
         {
             return ((CalcHelper.ResultWelding)b).Bw;
         }
         /// <summary>
-        /// cpi and cpj return the two weld utilisations as object. Either one can govern the weld
+        /// GetWeldsConditionProportion1 and GetWeldsConditionProportion2 return the two weld utilisations as object. Either one can govern the weld
         /// check, so both are read back.
         /// </summary>
-        internal static object cpi(object b)
+        internal static object GetWeldsConditionProportion1(object b)
         {
             return ((CTubeBaseResultData)b).WeldsConditionProportion1;
         }
-        internal static object cpj(object b)
+        internal static object GetWeldsConditionProportion2(object b)
         {
             return ((CTubeBaseResultData)b).WeldsConditionProportion2;
         }
-        internal static void cug(object b, object c)
+        internal static void SetNtRd(object b, object c)
         {
             ((CTubeBaseResultData)b).NtRd = (ResultDouble)c;
         }
-        internal static void cuh(object b, object c)
+        internal static void SetNNtRdProportion(object b, object c)
         {
             ((CTubeBaseResultData)b).NNtRdProportion = (ResultDouble)c;
         }
-        internal static void cui(object b, object c)
+        internal static void SetNcRdAdd(object b, object c)
         {
             ((CTubeBaseResultData)b).NcRdAdd = (ResultDouble)c;
         }
-        internal static void cuj(object b, object c)
+        internal static void SetNNcRdProportion(object b, object c)
         {
             ((CTubeBaseResultData)b).NNcRdProportion = (ResultDouble)c;
         }
-        internal static void cuk(object b, object c)
+        internal static void SetMMcRdProportion(object b, object c)
         {
             ((CTubeBaseResultData)b).MMcRdProportion = (ResultDouble)c;
         }
-        internal static void cul(object b, object c)
+        internal static void SetVcRd(object b, object c)
         {
             ((CTubeBaseResultData)b).VcRd = (ResultDouble)c;
         }
-        internal static void cum(object b, object c)
+        internal static void SetVVcRdProportion(object b, object c)
         {
             ((CTubeBaseResultData)b).VVcRdProportion = (ResultDouble)c;
         }
         /// <summary>
         /// Stores the list reference as given. Later additions through either reference are seen by
-        /// both, and a null list makes later cuq calls throw.
+        /// both, and a null list makes later AddToList calls throw.
         /// </summary>
-        internal static void cun(object b, object c)
+        internal static void SetColWarning(object b, object c)
         {
             ((CTubeBaseResultData)b).colWarning = (System.Collections.ArrayList)c;
         }
         /// <summary>
         /// Resource lookups return object, so callers cast them to string before formatting with
-        /// cuo or the three-argument overload.
+        /// FormatText or the three-argument overload.
         /// </summary>
         internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
         {
             return Properties.Resources.All_TheConditionMaxMin;
         }
-        internal static object cuv()
+        internal static object GetDistEMaxText()
         {
             return Properties.Resources.All_DistEMax;
         }
-        internal static object cuw()
+        internal static object GetE2Text()
         {
             return Properties.Resources.ColBase_e2;
         }
@@ -273,7 +273,7 @@ namespace EC3.Calc
         /// at least as many entries as the highest placeholder index plus one, or String.Format
         /// throws FormatException. A null format string throws ArgumentNullException.
         /// </summary>
-        internal static object cuo(object b, object c)
+        internal static object FormatText(object b, object c)
         {
             return String.Format((string)b, (object[])c);
         }
@@ -281,7 +281,7 @@ namespace EC3.Calc
         /// Joins two pieces of a warning message. A null operand counts as an empty string, so the
         /// result is never null. A non-string argument fails the cast with InvalidCastException.
         /// </summary>
-        internal static object cup(object b, object c)
+        internal static object ConcatText(object b, object c)
         {
             return (string)b + (string)c;
         }
@@ -289,19 +289,19 @@ namespace EC3.Calc
         /// Line break used when warning texts are joined into one entry, so it matches the running
         /// platform, which is CR LF on Windows.
         /// </summary>
-        internal static object cux()
+        internal static object GetNewLine()
         {
             return Environment.NewLine;
         }
-        internal static object cuy()
+        internal static object GetDistEMinText()
         {
             return Properties.Resources.All_DistEMin;
         }
         /// <summary>
-        /// Returns the result's warning list itself, not a copy, so anything added through cuq
+        /// Returns the result's warning list itself, not a copy, so anything added through AddToList
         /// appears directly in the report data.
         /// </summary>
-        internal static object cpk(object b)
+        internal static object GetColWarning(object b)
         {
             return ((CTubeBaseResultData)b).colWarning;
         }
@@ -309,7 +309,7 @@ namespace EC3.Calc
         /// Appends to the warning list and returns the new item's zero-based index. Duplicates are
         /// allowed, so adding the same message twice shows it twice in the report.
         /// </summary>
-        internal static int cuq(object b, object c)
+        internal static int AddToList(object b, object c)
         {
             return ((System.Collections.ArrayList)b).Add(c);
         }
@@ -322,16 +322,16 @@ namespace EC3.Calc
         {
             return String.Format((string)b, c, d, e);
         }
-        internal static object cuz()
+        internal static object GetWeldThickMinText()
         {
             return Properties.Resources.All_WeldThickMin;
         }
 
-        internal static object cva()
+        internal static object GetAshText()
         {
             return Properties.Resources.ColBase_ash;
         }
-        internal static object cvb()
+        internal static object GetAsvText()
         {
             return Properties.Resources.ColBase_asv;
         }
@@ -339,47 +339,47 @@ namespace EC3.Calc
         /// Selects which weld-related warnings apply, depending on whether the base is modelled as
         /// a wedge.
         /// </summary>
-        internal static bool cpl(object b)
+        internal static bool GetIsWedge(object b)
         {
             return ((CTubeBaseResultData)b).isWedge;
         }
-        internal static object cvc()
+        internal static object GetAwdText()
         {
             return Properties.Resources.ColBase_awd;
         }
-        internal static object cvd()
+        internal static object GetPlateThickMinText()
         {
             return Properties.Resources.All_PlateThickMin;
         }
-        internal static object cve()
+        internal static object GetTText()
         {
             return Properties.Resources.All_t;
         }
-        internal static object cvf()
+        internal static object GetThicknessStiffenerWebSmallerWebColumnText()
         {
             return Properties.Resources.ThicknessStiffenerWebSmallerWebColumn;
         }
-        internal static object cvg()
+        internal static object GetFactorsEqualZeroText()
         {
             return Properties.Resources.FactorsEqualZero;
         }
-        internal static object cvh()
+        internal static object GetBoltsInterfereBeamText()
         {
             return Properties.Resources.BoltsInterfereBeam;
         }
         /// <summary>
-        /// cpm and cpn return the acting shear V and the resistance VjRd as object. They are
+        /// GetV and GetVjRd return the acting shear V and the resistance VjRd as object. They are
         /// compared only after the caller casts them back.
         /// </summary>
-        internal static object cpm(object b)
+        internal static object GetV(object b)
         {
             return ((CTubeBaseResultData)b).V;
         }
-        internal static object cpn(object b)
+        internal static object GetVjRd(object b)
         {
             return ((CTubeBaseResultData)b).VjRd;
         }
-        internal static void cvi()
+        internal static void EnsureRuntime()
         {
             PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
         }
@@ -388,7 +388,7 @@ namespace EC3.Calc
         /// gives NaN, with no exception, so a bad input shows up as a non-finite result rather than
         /// a failure.
         /// </summary>
-        internal static double cqi(double b)
+        internal static double Log(double b)
         {
             return Math.Log(b);
         }
@@ -396,7 +396,7 @@ namespace EC3.Calc
         /// The argument is in radians. Near an odd multiple of pi/2 the result grows without bound,
         /// for example very large positive just below pi/2.
         /// </summary>
-        internal static double cqj(double b)
+        internal static double Tan(double b)
         {
             return Math.Tan(b);
         }
@@ -607,7 +607,7 @@ namespace EC3.Calc
             /// </summary>
             public CheckState()
             {
-                cvi();
+                EnsureRuntime();
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);
             }
         }

@@ -36,20 +36,20 @@ namespace EC3.Calc
             // becomes governing. Ratios carried over from an earlier run cannot hide the current
             // cases.
             mIssue.RTubeBaseRatio = 0d;
-            mRTubeBase = (EC3.Data.RTubeBaseData)cvy((object)data.Element);
+            mRTubeBase = (EC3.Data.RTubeBaseData)GetRTubeBaseData((object)data.Element);
             state = default(EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA);
 
             // This helper input is built once from the element and the issue. It is not rebuilt
             // per load case, so only the values set on primary and secondary change between cases.
             helperInput = new EC3.Calc.CalcHelper.CalcHelperInputRTubeBase();
-            helperInput.CodeParameters = new EC3.Calc.CalcHelper.CodeParameters((EC3.Data.CodeParametersData)cvz((object)mIssue.Element));
-            helperInput.Profile = new EC3.Calc.CalcHelper.Profile(((BraveRex.Data.Selector<BraveRex.Data.Section>)cwa((object)mRTubeBase)).Selected, ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)mRTubeBase)).Selected);
-            helperInput.Plate = new EC3.Calc.CalcHelper.Plate(cvx((object)mRTubeBase.EndPlate), cvp(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)), cwc((object)mRTubeBase.EndPlate), ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)mRTubeBase)).Selected);
-            helperInput.Welding = new EC3.Calc.CalcHelper.Welding(cwe((object)mRTubeBase));
-            helperInput.Forces = new EC3.Calc.CalcHelper.Forces(cwh(cwg(cwf((object)mIssue))), cwi(cwg(cwf((object)mIssue))), cwj(cwg(cwf((object)mIssue))), ((EC3.Data.ForcesData)cwg(cwf((object)mIssue))).VBarForce, cwk(cwg((object)mIssue.RTubeBaseForces)));
-            helperInput.ColBaseStiffeners = new EC3.Calc.CalcHelper.ColBaseStiffeners(cwl((object)mRTubeBase), cwm((object)mRTubeBase), cwm((object)mRTubeBase), cvw(cvu((object)mRTubeBase)), cvv(cvu((object)mRTubeBase)), cvv(cwn((object)mRTubeBase)), cvv(cwn((object)mRTubeBase)), cwo((object)mRTubeBase), cwp((object)mRTubeBase), cwq(cvu((object)mRTubeBase)), cwq(cwn((object)mRTubeBase)), cwq(cwn((object)mRTubeBase)), 1d);
-            helperInput.Shiftting = new EC3.Calc.CalcHelper.Shiftting(cwr((object)mRTubeBase), cws((object)mRTubeBase), 0d, 0d);
-            helperInput.AnchorBolt = new EC3.Calc.CalcHelper.Bolt((EC3.Data.BoltData)cwt((object)mRTubeBase));
+            helperInput.CodeParameters = new EC3.Calc.CalcHelper.CodeParameters((EC3.Data.CodeParametersData)GetCodeParameters((object)mIssue.Element));
+            helperInput.Profile = new EC3.Calc.CalcHelper.Profile(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection((object)mRTubeBase)).Selected, ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected);
+            helperInput.Plate = new EC3.Calc.CalcHelper.Plate(GetPlateWidth((object)mRTubeBase.EndPlate), GetPlateHeight(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)), GetPlateThickness((object)mRTubeBase.EndPlate), ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected);
+            helperInput.Welding = new EC3.Calc.CalcHelper.Welding(GetWeldThickWeb((object)mRTubeBase));
+            helperInput.Forces = new EC3.Calc.CalcHelper.Forces(GetMoment(GetForces(GetRTubeBaseForces((object)mIssue))), GetMomentY(GetForces(GetRTubeBaseForces((object)mIssue))), GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue))), ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces((object)mIssue))).VBarForce, GetVBarForceY(GetForces((object)mIssue.RTubeBaseForces)));
+            helperInput.ColBaseStiffeners = new EC3.Calc.CalcHelper.ColBaseStiffeners(GetIsWebStiffenersPresent((object)mRTubeBase), GetIsTrapezStiffenersPresent((object)mRTubeBase), GetIsTrapezStiffenersPresent((object)mRTubeBase), GetStiffenerCutEs(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)), GetWeldThickStiffHor((object)mRTubeBase), GetWeldThickStiffVer((object)mRTubeBase), GetStiffenerHeight(GetWebStiffeners((object)mRTubeBase)), GetStiffenerHeight(GetTrapezStiffeners((object)mRTubeBase)), GetStiffenerHeight(GetTrapezStiffeners((object)mRTubeBase)), 1d);
+            helperInput.Shiftting = new EC3.Calc.CalcHelper.Shiftting(GetEndPlate1((object)mRTubeBase), GetEndPlate2((object)mRTubeBase), 0d, 0d);
+            helperInput.AnchorBolt = new EC3.Calc.CalcHelper.Bolt((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase));
             mCalcHelper = new EC3.Calc.CalcHelper.CalcHelperRTubeBase(helperInput);
 
             // Two check objects share almost every input. Values are read into primary, then
@@ -57,32 +57,32 @@ namespace EC3.Calc
             primary = new CheckState();
             secondary = new CheckState();
 
-            primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = cwu(cvz((object)data.Element));
+            primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = GetEffectiveAreaOfBoltForShear(GetCodeParameters((object)data.Element));
             secondary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG;
-            primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = cwv(cvz((object)mIssue.Element));
-            primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = cww(cvz((object)mIssue.Element));
-            primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = cwx(cvz((object)mIssue.Element));
-            primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = cwy((object)mIssue.Element.CodeParameters);
+            primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = GetPartialSafetyCoeffM0(GetCodeParameters((object)mIssue.Element));
+            primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = GetPartialSafetyCoeffM1(GetCodeParameters((object)mIssue.Element));
+            primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = GetPartialSafetyCoeffM2(GetCodeParameters((object)mIssue.Element));
+            primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = GetPartialSafetyCoeffM3((object)mIssue.Element.CodeParameters);
             secondary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
             secondary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH;
             secondary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
             secondary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB;
 
             primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.ColumnSection).Selected;
-            primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)mRTubeBase)).Selected;
-            primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = cwz((object)mRTubeBase);
-            primary.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF = dbc((double)(BraveRex.Data.DataCell)cvr((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO));
-            primary.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG = dbc((double)cvt(cvq((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ = dbc(cxa((object)mRTubeBase));
-            primary.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ = dbc((double)cvt(cxb((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH = dbc((double)cvt(cxc((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH = dbc((double)cvt(cxd((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = dbd((double)(BraveRex.Data.DataCell)cxe((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO));
-            primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = dbe((double)cvt(cxf((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = dbe((double)cvt(cxg((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = dbe((double)cvt(cxh((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cwb((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)cwa((object)mRTubeBase)).Selected);
-            primary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ((EC3.Data.ForcesData)cwg(cwf((object)mIssue))).ForcesWebFlange);
+            primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected;
+            primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = GetColumnRotated((object)mRTubeBase);
+            primary.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF = ValueToMilli((double)(BraveRex.Data.DataCell)GetSectionH((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO));
+            primary.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ = ValueToMilli(GetColumnLength((object)mRTubeBase));
+            primary.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ = ValueToMilli((double)CellToDouble(GetSectionRA((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH = ValueToMilli((double)CellToDouble(GetSectionES((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH = ValueToMilli((double)CellToDouble(GetSectionEA((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO));
+            primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
+            primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection((object)mRTubeBase)).Selected);
+            primary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces((object)mIssue))).ForcesWebFlange);
             secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO;
             secondary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG;
             secondary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG;
@@ -102,26 +102,26 @@ namespace EC3.Calc
             secondary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, EC3.Data.ForcesApply.Flange);
 
             primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.WedgeSection).Selected;
-            primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cxi((object)mRTubeBase)).Selected;
-            // A cxj value from 1 to 4 selects the first mapping of wedge dimensions, which takes
+            primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial((object)mRTubeBase)).Selected;
+            // A GetSectionType value from 1 to 4 selects the first mapping of wedge dimensions, which takes
             // the length from WedgeLength. Any other value, including 0 or negative, takes the
             // dimensions from the wedge section itself.
-            if (cxj((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) >= 1 && cxj((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
+            if (GetSectionType((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) >= 1 && GetSectionType((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
             {
-                primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = dbc((double)cvt(cvq((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-                primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = dbc((double)cvt(cvr((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-                primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = dbc(mRTubeBase.WedgeLength);
+                primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+                primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = ValueToMilli((double)CellToDouble(GetSectionH((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+                primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = ValueToMilli(mRTubeBase.WedgeLength);
             }
             else
             {
-                primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = dbc((double)cvt(cvr((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-                primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = dbc(cxk((object)mRTubeBase));
-                primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = dbc((double)cvt(cvq((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+                primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = ValueToMilli((double)CellToDouble(GetSectionH((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+                primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = ValueToMilli(GetWedgeLength((object)mRTubeBase));
+                primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
             }
-            primary.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP = dbc((double)cvt(cxb((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            primary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = dbc((double)cvt(cxc((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            primary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = dbc((double)cvt(cxd((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = dbz((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cxi((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)cxl((object)mRTubeBase)).Selected);
+            primary.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP = ValueToMilli((double)CellToDouble(GetSectionRA((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            primary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = ValueToMilli((double)CellToDouble(GetSectionES((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            primary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = ValueToMilli((double)CellToDouble(GetSectionEA((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+            primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = GetMaterialResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)mRTubeBase)).Selected);
             primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = mRTubeBase.IsWedgePresent;
             secondary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF;
             secondary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB;
@@ -134,14 +134,14 @@ namespace EC3.Calc
             secondary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME;
             secondary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE;
 
-            primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = dbc(cxn(cxm((object)mRTubeBase)));
-            primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = dbc(cxo(cxm((object)mRTubeBase)));
-            primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = dbc(cxp(cxm((object)mRTubeBase)));
-            primary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM = dbc(cxq((object)mRTubeBase));
-            primary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB = cxr((object)mRTubeBase);
-            primary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC = cxs((object)mRTubeBase);
-            primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = cxt((object)mRTubeBase);
-            primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = cxu((object)mRTubeBase);
+            primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = ValueToMilli(GetBoxThickness(GetFoundPlate((object)mRTubeBase)));
+            primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = ValueToMilli(GetBoxWidth(GetFoundPlate((object)mRTubeBase)));
+            primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = ValueToMilli(GetBoxHeight(GetFoundPlate((object)mRTubeBase)));
+            primary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM = ValueToMilli(GetTg((object)mRTubeBase));
+            primary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB = GetCharResistFoot((object)mRTubeBase);
+            primary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC = GetCharResistGrout((object)mRTubeBase);
+            primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = GetGamma((object)mRTubeBase);
+            primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = GetFrictCoeffGrout((object)mRTubeBase);
             secondary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL;
             secondary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE;
             secondary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB;
@@ -151,14 +151,14 @@ namespace EC3.Calc
             secondary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
             secondary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM;
 
-            primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = ((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)mRTubeBase)).Selected;
-            primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = BraveRex.Converters.Units.ValueToMilli(cvp(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
-            primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = dbc(cvx(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
-            primary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH = dbc(cwr((object)mRTubeBase));
-            primary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM = dbc(mRTubeBase.EndPlate2);
-            primary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = dbc(((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
+            primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected;
+            primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = BraveRex.Converters.Units.ValueToMilli(GetPlateHeight(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
+            primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = ValueToMilli(GetPlateWidth(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
+            primary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH = ValueToMilli(GetEndPlate1((object)mRTubeBase));
+            primary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM = ValueToMilli(mRTubeBase.EndPlate2);
+            primary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = ValueToMilli(((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
             primary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.PlateMaterial).Selected, ((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
-            primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = djb((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cwd((object)mRTubeBase)).Selected, cwc(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
+            primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = GetMaterialMaximum((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected, GetPlateThickness(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
             secondary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE;
             secondary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK;
             secondary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ;
@@ -169,26 +169,26 @@ namespace EC3.Calc
             secondary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP;
 
             primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.StiffMaterial).Selected;
-            primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = dbc(cwq(cvu((object)mRTubeBase)));
-            primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = dbc(((EC3.Data.StiffenerCutData)cvu((object)mRTubeBase)).H1);
-            primary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC = dbc(cvw(cvu((object)mRTubeBase)));
-            primary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = dbc(cxv(cvu((object)mRTubeBase)));
-            primary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)cxw((object)mRTubeBase)).Selected, dbx(cvv(cvu((object)mRTubeBase)), cvv(cwn((object)mRTubeBase))));
-            primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH = cxx((object)mRTubeBase.WebStiffeners);
-            primary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = dbc(cvv(cvu((object)mRTubeBase)));
-            primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP = cxx(cwn((object)mRTubeBase));
-            primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = dbc(cvv(cwn((object)mRTubeBase)));
+            primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = ValueToMilli(GetStiffenerHeight(GetWebStiffeners((object)mRTubeBase)));
+            primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = ValueToMilli(((EC3.Data.StiffenerCutData)GetWebStiffeners((object)mRTubeBase)).H1);
+            primary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC = ValueToMilli(GetStiffenerCutEs(GetWebStiffeners((object)mRTubeBase)));
+            primary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = ValueToMilli(GetStiffenerCutL1(GetWebStiffeners((object)mRTubeBase)));
+            primary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetStiffMaterial((object)mRTubeBase)).Selected, Max(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase))));
+            primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH = GetStiffenerIsPresent((object)mRTubeBase.WebStiffeners);
+            primary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = ValueToMilli(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)));
+            primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP = GetStiffenerIsPresent(GetTrapezStiffeners((object)mRTubeBase));
+            primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = ValueToMilli(GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)));
             // The stiffener contribution depends on the stiffener fields set just above. It must
             // be computed after them and before the section values below add it in.
             primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME = HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(primary);
             // These lines overwrite the plain section values set earlier with section plus
             // stiffener values. Any edit to the earlier lines has no effect on the later checks
             // unless it is repeated here.
-            primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = dbe((double)cvt(cxf((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = dbe((double)cvt(cxg((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
-            primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = dbe((double)cvt(cxh((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
-            primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = dbd((double)(BraveRex.Data.DataCell)cxe((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
-            primary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = dbd((double)cvt(cxy((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
+            primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
+            primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
+            primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            primary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
             secondary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG;
             secondary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI;
             secondary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG;
@@ -201,24 +201,24 @@ namespace EC3.Calc
             secondary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ;
             // Secondary gets its own stiffener contribution, computed from its own copied fields.
             secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME = HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(secondary);
-            secondary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)cxf((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            secondary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = dbe((double)cvt((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO.Avy) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
-            secondary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = dbe((double)cvt(cxh((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
-            secondary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = dbd((double)(BraveRex.Data.DataCell)cxe((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
-            secondary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = dbd((double)cvt(cxy((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
+            secondary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)GetSectionSX((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            secondary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO.Avy) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
+            secondary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
+            secondary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            secondary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
 
-            primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = (EC3.Data.AnchorBoltData)cwt((object)mRTubeBase);
-            primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = cxz((object)mRTubeBase.AnchorBolts);
-            primary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = cya((object)((EC3.Data.BoltData)cwt((object)mRTubeBase)).BoltDiameter.Selected);
-            primary.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = cyb((object)((EC3.Data.BoltData)cwt((object)mRTubeBase)).BoltDiameter.Selected);
-            primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF = cyc(cwt((object)mRTubeBase));
-            primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF = cyd(cwt((object)mRTubeBase));
-            primary.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dbc(cye(cwt((object)mRTubeBase))), 1);
-            primary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dbc(cyf(cwt((object)mRTubeBase))), 1);
-            primary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = dbf(cyh((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)cyg(cwt((object)mRTubeBase))).Selected));
-            primary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = dbf(cyi((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)cyg(cwt((object)mRTubeBase))).Selected));
-            primary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = cyj((object)mRTubeBase);
-            primary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = dbc(cyk(cwt((object)mRTubeBase)));
+            primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = (EC3.Data.AnchorBoltData)GetAnchorBolts((object)mRTubeBase);
+            primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = GetBoltDataDiameter((object)mRTubeBase.AnchorBolts);
+            primary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = GetBoltSectionEff((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).BoltDiameter.Selected);
+            primary.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = GetBoltHoleDiameter((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).BoltDiameter.Selected);
+            primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF = GetBoltRowsCount(GetAnchorBolts((object)mRTubeBase));
+            primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF = GetBoltColumnCount(GetAnchorBolts((object)mRTubeBase));
+            primary.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ValueToMilli(GetBoltDistanceUpper(GetAnchorBolts((object)mRTubeBase))), 1);
+            primary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ValueToMilli(GetBoltDistanceSide(GetAnchorBolts((object)mRTubeBase))), 1);
+            primary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = MegaToValue(GetBoltTensRes((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
+            primary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = MegaToValue(GetBoltPlastLim((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
+            primary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = GetReductCoeffBeta((object)mRTubeBase);
+            primary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = ValueToMilli(GetAnchorHeightEffective(GetAnchorBolts((object)mRTubeBase)));
             secondary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA;
             secondary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
             secondary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = primary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM;
@@ -235,22 +235,22 @@ namespace EC3.Calc
             primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
             secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
             // Both lists get their own values, so a change to one list never affects the other.
-            for (int spaceIndex = 0; spaceIndex < ((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpaces.Count; spaceIndex++)
+            for (int spaceIndex = 0; spaceIndex < ((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpaces.Count; spaceIndex++)
             {
-                primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(dbc(((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpaces[spaceIndex]));
-                secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(dbc(((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpaces[spaceIndex]));
+                primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpaces[spaceIndex]));
+                secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpaces[spaceIndex]));
             }
 
             primary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC = new List<double>();
             secondary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC = new List<double>();
-            for (int columnIndex = 0; columnIndex < GetBoltRowCount((object)((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpacesColumn); columnIndex++)
+            for (int columnIndex = 0; columnIndex < GetBoltRowCount((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn); columnIndex++)
             {
-                primary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(dbc(((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
-                secondary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)cwt((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
+                primary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
+                secondary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
             }
 
             // A single line in one direction means the bolt count is the count in the other
-            // direction. Otherwise bolts are counted around a perimeter: 2 * cyd + 2 * (cyc - 2).
+            // direction. Otherwise bolts are counted around a perimeter: 2 * GetBoltColumnCount + 2 * (GetBoltRowsCount - 2).
             // For example, 3 and 4 give 6 + 4 = 10. Counts of 0 or 2 are not guarded, and the cast
             // truncates any fractional value.
             if (primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF == 1d)
@@ -268,9 +268,9 @@ namespace EC3.Calc
             primary.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK = boltCount;
             secondary.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK = boltCount;
 
-            primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = dbc(cwe((object)mRTubeBase));
-            primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = dbc(cwp((object)mRTubeBase));
-            primary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = dbc(cwo((object)mRTubeBase));
+            primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = ValueToMilli(GetWeldThickWeb((object)mRTubeBase));
+            primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = ValueToMilli(GetWeldThickStiffVer((object)mRTubeBase));
+            primary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = ValueToMilli(GetWeldThickStiffHor((object)mRTubeBase));
             primary.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN = BraveRex.Converters.Units.ValueToMilli(GetWeldThickWedge((object)mRTubeBase));
             secondary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH;
             secondary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC;
@@ -307,32 +307,32 @@ namespace EC3.Calc
                 {
                     // As in the other connections' checks, only load cases give the result a name (a lone force set's default name is made from a hidden text).
                     primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = null;
-                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg(cwf((object)mIssue)));
-                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(cwg(cwf((object)mIssue)));
-                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwh(cwg(cwf((object)mIssue)));
-                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg(cwf((object)mIssue)));
-                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cwk(cwg(cwf((object)mIssue)));
-                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg(cwf((object)mIssue)));
+                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMoment(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForceY(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMomentY(GetForces(GetRTubeBaseForces((object)mIssue)));
                 }
                 else if (caseIndex < GetCaseCount((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items))
                 {
                     primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)GetForceName((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]);
-                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
-                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
-                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = ((EC3.Data.ForcesData)cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex])).Moment;
-                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)mIssue.RTubeBaseCases.Cases.Items[caseIndex]));
-                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = cwk(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
-                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = ((EC3.Data.ForcesData)GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex])).Moment;
+                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces((object)mIssue.RTubeBaseCases.Cases.Items[caseIndex]));
+                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForceY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMomentY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
                 }
                 else
                 {
                     primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)GetForceName((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]);
-                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwh(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = cwj(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = ((EC3.Data.ForcesData)cwg((object)mIssue.RTubeBaseCases.Cases.Items[governingCase])).VBarForceY;
-                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = cwi(cwg((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMoment(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = ((EC3.Data.ForcesData)GetForces((object)mIssue.RTubeBaseCases.Cases.Items[governingCase])).VBarForceY;
+                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMomentY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
                 }
 
                 // Per-case outputs are cleared before the checks run, so no value from the

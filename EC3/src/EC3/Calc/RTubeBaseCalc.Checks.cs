@@ -118,9 +118,9 @@ namespace EC3.Calc
         private void JBOBFBJEBHBJDOHEALKCKOCNCACDNANLOOBP(CheckState data)
         {
             data.Compression = default(CompressionCheck);
-            double factor = ((CodeParametersData)cvz(mIssue.Element)).NadAnex == NadionalAnex.BS_Anex ? 0.85 : 1d;
+            double factor = ((CodeParametersData)GetCodeParameters(mIssue.Element)).NadAnex == NadionalAnex.BS_Anex ? 0.85 : 1d;
             data.Compression.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI = 2d / 3d;
-            data.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ = factor * ValueToMega(dbx(data.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC, data.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB) / data.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ);
+            data.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ = factor * ValueToMega(Max(data.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC, data.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB) / data.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ);
 
             double plateLength = MilliToValue(data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK);
             double plateWidth = MilliToValue(data.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ);

@@ -46,9 +46,9 @@ namespace EC3.Calc
                 Func<double, double, double, double, double> keyBearingFormula = GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK ?? (GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK = MADKIAGNGDGLMMJFIOALDANOODGPCPPCNPJH);
                 Func<double, double, double, double, double> keyBearingFormulaAlt = LEBMGFNJJDFPCLMPLOIKKDKLCDDAIFDEFAGJ ?? (LEBMGFNJJDFPCLMPLOIKKDKLCDDAIFDEFAGJ = OELOBEPFBOGGBGECKEFGIAIDHCFABONIOOKE);
 
-                // `&` does not short-circuit, so cxj always runs even when Type is below 1. Line
+                // `&` does not short-circuit, so GetSectionType always runs even when Type is below 1. Line
                 // 58 repeats this exact test, so change both together.
-                if (data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type >= 1 & cxj(data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
+                if (data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type >= 1 & GetSectionType(data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
                 {
                     // In this range the key bearing is 0 unless the flag is set.
                     data.Shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
@@ -71,7 +71,7 @@ namespace EC3.Calc
 
                 Func<double, double, double, double, double> keySteelFormula = JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM ?? (JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM = OEPGDFGEDBGKDOLEFPOMLPDHEHJMEDILLNPB);
 
-                if (data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type >= 1 & cxj(data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
+                if (data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type >= 1 & GetSectionType(data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
                 {
                     data.Shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
                         ? keySteelFormula(data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, MilliToValue(data.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN), MilliToValue(2d * data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL + data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII), data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC)
