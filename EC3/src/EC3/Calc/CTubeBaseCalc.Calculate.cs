@@ -72,10 +72,10 @@ namespace EC3.Calc
             d.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = ValueToMilli(stiffeners.L1);
             d.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = ValueToMilli(GetStiffenerThickness(stiffeners));
             d.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = GetThicknessResistance(d.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG, GetStiffenerThickness(stiffeners));
-            d.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME = HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(d);
-            d.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli(GetCellValue(GetSectionSX(column)) + d.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli(GetCellValue(GetSectionAvy(column)) + d.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK);
-            d.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli(GetCellValue(GetSectionMSY(column)) + d.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            d.SectionIncrease = ComputeSectionIncrease(d);
+            d.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli(GetCellValue(GetSectionSX(column)) + d.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli(GetCellValue(GetSectionAvy(column)) + d.SectionIncrease.OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK);
+            d.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli(GetCellValue(GetSectionMSY(column)) + d.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
 
             // Shear key (wedge) under the plate (mm, Pa).
             d.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = GetIsWedgePresent(this.data);
@@ -165,7 +165,7 @@ namespace EC3.Calc
                 d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE = 0d;
 
                 // Compression first: the bearing width c it finds is read by the other checks.
-                JBOBFBJEBHBJDOHEALKCKOCNCACDNANLOOBP(d);
+                CheckCompression(d);
                 ComputeSectionRatio(d);
                 ComputeBucklingRatio(d);
                 Calc(d);

@@ -509,7 +509,7 @@ namespace EC3.Calc
 
             public double BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM;
 
-            public SectionIncrease BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME;
+            public SectionIncrease SectionIncrease;
 
             public double JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH;
 

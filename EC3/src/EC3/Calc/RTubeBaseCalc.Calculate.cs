@@ -180,15 +180,15 @@ namespace EC3.Calc
             primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = ValueToMilli(GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)));
             // The stiffener contribution depends on the stiffener fields set just above. It must
             // be computed after them and before the section values below add it in.
-            primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME = HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(primary);
+            primary.SectionIncrease = ComputeSectionIncrease(primary);
             // These lines overwrite the plain section values set earlier with section plus
             // stiffener values. Any edit to the earlier lines has no effect on the later checks
             // unless it is repeated here.
-            primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
-            primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
-            primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
-            primary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
+            primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.SectionIncrease.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
+            primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.SectionIncrease.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
+            primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + primary.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            primary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.SectionIncrease.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
             secondary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG;
             secondary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI;
             secondary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG;
@@ -200,12 +200,12 @@ namespace EC3.Calc
             secondary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP = primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP;
             secondary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ;
             // Secondary gets its own stiffener contribution, computed from its own copied fields.
-            secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME = HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(secondary);
-            secondary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)GetSectionSX((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            secondary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO.Avy) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
-            secondary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
-            secondary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
-            secondary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
+            secondary.SectionIncrease = ComputeSectionIncrease(secondary);
+            secondary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)GetSectionSX((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            secondary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO.Avy) + secondary.SectionIncrease.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
+            secondary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.SectionIncrease.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
+            secondary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            secondary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.SectionIncrease.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
 
             primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = (EC3.Data.AnchorBoltData)GetAnchorBolts((object)mRTubeBase);
             primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = GetBoltDataDiameter((object)mRTubeBase.AnchorBolts);
@@ -365,8 +365,8 @@ namespace EC3.Calc
                 // The checks run in this fixed order. Each pair is finished for both objects
                 // before the next pair starts, except that the last two steps run as a pair on
                 // primary and then on secondary.
-                JBOBFBJEBHBJDOHEALKCKOCNCACDNANLOOBP(primary);
-                JBOBFBJEBHBJDOHEALKCKOCNCACDNANLOOBP(secondary);
+                CheckCompression(primary);
+                CheckCompression(secondary);
                 NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(primary);
                 NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(secondary);
                 BGJBPGKAFPMDCCPFOPLFJKPEKNLJDENEDDCJ(primary);

@@ -87,7 +87,7 @@ namespace EC3.Calc
         /// What the web and trapezoidal stiffeners add to the column's section (m², m³): a pair of
         /// plates of each kind, standing out from the column to the plate edge less their offset.
         /// </summary>
-        private SectionIncrease HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(CheckState data)
+        private SectionIncrease ComputeSectionIncrease(CheckState data)
         {
             SectionIncrease result = default(SectionIncrease);
             double offset = MilliToValue(data.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC);
@@ -115,7 +115,7 @@ namespace EC3.Calc
         /// c = tp·√(fy / (3 fjd γM0)) and the ring of T-stubs that c spreads around the tube's
         /// walls, held within the plate. Nc,Rd = Aeff · fjd; the ratio is |N| / Nc,Rd.
         /// </summary>
-        private void JBOBFBJEBHBJDOHEALKCKOCNCACDNANLOOBP(CheckState data)
+        private void CheckCompression(CheckState data)
         {
             data.Compression = default(CompressionCheck);
             double factor = ((CodeParametersData)GetCodeParameters(mIssue.Element)).NadAnex == NadionalAnex.BS_Anex ? 0.85 : 1d;

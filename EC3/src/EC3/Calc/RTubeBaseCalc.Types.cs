@@ -17,7 +17,7 @@ namespace EC3.Calc
             public double AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII;
             public double BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
             public double BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM;
-            public SectionIncrease BGDOKEELGGBNBEBDHPHJMDOFKAPGNBLFCFME;
+            public SectionIncrease SectionIncrease;
             public bool BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG;
             public double BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE;
             public double BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG;

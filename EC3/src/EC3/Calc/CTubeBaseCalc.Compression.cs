@@ -9,7 +9,7 @@ namespace EC3.Calc
     public partial class CTubeBaseCalc : BaseCalc
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void JBOBFBJEBHBJDOHEALKCKOCNCACDNANLOOBP(CheckState data)
+        private void CheckCompression(CheckState data)
         {
             double factor;
             Func<double, double, double> combineFunc;
@@ -150,7 +150,7 @@ namespace EC3.Calc
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private SectionIncrease HBHNOACDDCHCBLKOBOLMBHPDLGGFCJEJNGEO(CheckState data)
+        private SectionIncrease ComputeSectionIncrease(CheckState data)
         {
             SectionIncrease result = default(SectionIncrease);
             // When the flag check is true, only the first field is skipped; the second and third
