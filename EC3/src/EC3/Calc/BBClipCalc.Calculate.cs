@@ -166,9 +166,9 @@ namespace EC3.Calc
             SetLongLeg(data, clip.LongLegTo);
             // The forces; the shear's sign tells to which end the blocks tear.
             data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI = ClipInput.IsAngle = clip.IsClipAngel;
-            data.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = ClipInput.Clearance = f.VBarForce;
-            data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = ClipInput.Moment = f.Moment;
-            data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = f.NBarForce;
+            data.V = ClipInput.Clearance = f.VBarForce;
+            data.M = ClipInput.Moment = f.Moment;
+            data.N = f.NBarForce;
             // The clip: its length, the angle's long and short legs (width, thickness), the plate's
             // (or stiffener's) thickness and width, its steel's fy and fu.
             data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD = data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = ClipInput.AngleHeight = ClipInput.PlateHeight = ToMilli(clip.L);
@@ -185,7 +185,7 @@ namespace EC3.Calc
             data.PAPFMJCCBGCLBCKJKLJNMCIBNCHAMMEANGPL = ToMilli(clip.WeldThickSecond);
             data.BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP = ToMilli(clip.BeamMain.WebThickness);
             data.JLHKBOPOALFMMOMAEOMOCEMOBNBOFOELPDFJ = ClipInput.WebThickness = ToMilli(second.WebThickness);
-            data.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED = ClipInput.WebOffset = ToMilli(clip.C);
+            data.C = ClipInput.WebOffset = ToMilli(clip.C);
             // The shear's lever arms: to the centroid of the main leg's welds from the second
             // beam's web, to the second leg's welds (or the second bolts) from the main beam's web;
             // a leg's welds run along its edge and across its ends (GetEccentricityX). The welds'
@@ -293,8 +293,8 @@ namespace EC3.Calc
         private double CheckBlockTearing(BBClipResultData result, CheckState data, BBClipData clip, double shear, CodeParametersData code)
         {
             double ratio = 0.0;
-            ClipInput.HorizontalLever = data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = code.PartialSafetyCoeffM2;
-            ClipInput.VerticalLever = data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = code.PartialSafetyCoeffM0;
+            ClipInput.HorizontalLever = data.Ym2 = code.PartialSafetyCoeffM2;
+            ClipInput.VerticalLever = data.Ym0 = code.PartialSafetyCoeffM0;
             if (clip.ToSecondBeam == ConectType.Bolted)
             {
                 var block = default(ClipResult);
@@ -335,7 +335,7 @@ namespace EC3.Calc
         /// </summary>
         private double CheckNetSection(BBClipResultData result, CheckState data, double axial, double shear, CodeParametersData code)
         {
-            data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = code.PartialSafetyCoeffM0;
+            data.Ym2 = data.Ym0 = code.PartialSafetyCoeffM0;
             CalculateClipResistances(data);
             NetSection net = data.NetSection;
             double[] ratios = { axial / ValueToKilo(net.HKKKLDHDCMFAPPOFEBMJEDHAJIMAOGNCEAFM), shear / ValueToKilo(net.OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP),

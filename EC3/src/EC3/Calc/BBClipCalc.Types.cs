@@ -20,7 +20,7 @@ namespace EC3.Calc
             public double NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM;
             public double OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO;
             public double OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM;
-            public double PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI;
+            public double Fy;
         }
 
         internal partial class BearingResult
@@ -398,7 +398,7 @@ namespace EC3.Calc
             public double OGAHNPFKFJNNPAMMLLFPKPEPBCIBMDLMBDAJ;
             public double OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP;
             public double OOKIHJLNNPJIDKCJNLBANNNKKBBGLDEBDMLO;
-            public double PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI;
+            public double Fy;
         }
 
         internal partial struct ShearResult
@@ -434,7 +434,7 @@ namespace EC3.Calc
             public double BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP;
             public double BDDNBPBFENENLBECNOPFFLOHIBJPHEEHOBOF;
             public double BDKFAODFCHAEMKCGEKBCGOKFMNHEOIBKIAEJ;
-            public double BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
+            public double Ym2;
             public double CDJJNMPJKMPCMOCGHABMMEMOOKLKIMCCNLAM;
             public double CJBCDNJMKCABHEKHIFIDPCMDBLHOECFOEEDP;
             public double COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP;
@@ -450,7 +450,7 @@ namespace EC3.Calc
             public double FILOPFJIIGJLDPLLFHOPBANINCCCGKAIIHFB;
             public EC3.Calc.BBClipCalc.NetSection NetSection;
             public double FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
-            public double GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED;
+            public double C;
             public double JLHKBOPOALFMMOMAEOMOCEMOBNBOFOELPDFJ;
             public double JMIAFGJBJBBPECLGKDPFOMJJJLNMMEGFOABI;
             public System.Collections.Generic.List<double> JNKHCLDMAIONFCJPNBPHELCJLNJNOOPDJKJO;
@@ -458,10 +458,10 @@ namespace EC3.Calc
             public double KABDGBPLNFOIDLJIOLNPOBOLONPOIGHMPFAK;
             public double KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN;
             public double KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK;
-            public double LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP;
+            public double M;
             public double LHBIJNDGJPMFHFNMGBGNCLHFGKANMFOCDIIL;
             public double LMJAPCGBNHDJKIBCNBGEPBNOIMLCPIILJKBG;
-            public double LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            public double Ym0;
             public double LNFNOIBDANMKCOKKDMFECOMHJLJGOIGOEEEN;
             public double MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL;
             public double MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG;
@@ -470,8 +470,8 @@ namespace EC3.Calc
             public double NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ;
             public double NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ;
             public double NMPPCEFHMHIALPPPFJNDFDNGINGDFJJBNGMH;
-            public double NNENODHGHMADOIHABKBKMACALMHGDADFPNKA;
-            public double NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK;
+            public double V;
+            public double N;
             public double OBLHKDKINOJINNIDLLGOFKGIPAPIGFENPOHP;
             public double ODHMCCAACCNEDNNILBNHPNAFJEKBCAHGLBMP;
             public double OPLJPBNCCFNOGHPLHAFHDBPOKAGNPFILNLOA;

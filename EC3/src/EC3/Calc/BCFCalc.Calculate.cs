@@ -102,9 +102,9 @@ namespace EC3.Calc
 
             CheckState rowData = new CheckState();
             rowData.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF = d.SectionWidth;
-            rowData.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = gammaM2;
+            rowData.Ym2 = gammaM2;
             rowData.FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI = GetSectionEff(bolt);
-            rowData.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = gammaM0;
+            rowData.Ym0 = gammaM0;
             rowData.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG = ToDouble(GetMaterialResistance(columnMaterial));
             rowData.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = GetTensRes(boltClass);
             rowData.PlateThickness = ToMilli(GetPlateThickness(bcfData.EndPlate));
@@ -165,22 +165,22 @@ namespace EC3.Calc
             {
                 RowResistances r = row.RowResistances;
                 double leverArm = row.RowGeometry.RemainingDistance;
-                double accepted = under.Accept(r.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ, leverArm);
-                row.KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ = accepted;
+                double accepted = under.Accept(r.Ft1Rd, leverArm);
+                row.KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE.Ft1Rd = accepted;
 
                 TensionCapacityRow capacity = new TensionCapacityRow();
                 capacity.Mpl1fcRd = r.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ;
                 capacity.Mpl2fcRd = r.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI;
                 capacity.Mpl1epRd = r.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
                 capacity.Mpl2epRd = r.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE;
-                SetFt1tcRdT1(capacity, ToResultDouble(r.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD));
-                SetFt1tcRdT2(capacity, ToResultDouble(r.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC));
-                SetFt1tcRdT3(capacity, ToResultDouble(r.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB));
-                SetFt1epRdT1(capacity, ToResultDouble(r.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK));
-                SetFt1epRdT2(capacity, ToResultDouble(r.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE));
-                SetFt1epRdT3(capacity, ToResultDouble(r.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB));
+                SetFt1tcRdT1(capacity, ToResultDouble(r.FlangeMode1));
+                SetFt1tcRdT2(capacity, ToResultDouble(r.FlangeMode2));
+                SetFt1tcRdT3(capacity, ToResultDouble(r.Mode3));
+                SetFt1epRdT1(capacity, ToResultDouble(r.PlateMode1));
+                SetFt1epRdT2(capacity, ToResultDouble(r.PlateMode2));
+                SetFt1epRdT3(capacity, ToResultDouble(r.Mode3));
                 SetTensionBpRd(capacity, ToResultDouble(2.0 * Minimum(plateBolts.BpRd, flangeBolts.BpRd)));
-                SetFt1Rd(capacity, ToResultDouble(r.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ));
+                SetFt1Rd(capacity, ToResultDouble(r.Ft1Rd));
                 tensionRows.Add(capacity);
 
                 // Under the moment the same row resistances, with the column web in tension where
@@ -201,7 +201,7 @@ namespace EC3.Calc
                 bending.BpRd = capacity.BpRd;
                 SetFcFbRd(bending, ToResultDouble(beamCompression));
                 SetBendingFt1Rd(bending, capacity.Ft1Rd);
-                if (accepted < r.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ)
+                if (accepted < r.Ft1Rd)
                     SetFt1RdR(bending, ToResultDouble(accepted));
                 bendingRows.Add(bending);
                 TensionForcesInRow rowForce = new TensionForcesInRow();
@@ -214,10 +214,10 @@ namespace EC3.Calc
                 plateLengths.Add(EffectiveLengths(row.RowGeometry, row.EffectiveLengthSet));
                 flangeLengths.Add(EffectiveLengths(row.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL, row.LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB));
 
-                double flangeLength = row.LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
+                double flangeLength = row.LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEff1;
                 double k3 = tensionRibbed ? double.PositiveInfinity : 0.7 * flangeLength * d.SectionWidth / dc;
-                double k4 = EndPlateJoint.InBending(flangeLength, rowData.FlangeThickness, row.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
-                double k5 = EndPlateJoint.InBending(row.EffectiveLengthSet.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA, rowData.PlateThickness, GetEffectiveM(row.RowGeometry));
+                double k4 = EndPlateJoint.InBending(flangeLength, rowData.FlangeThickness, row.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffM);
+                double k5 = EndPlateJoint.InBending(row.EffectiveLengthSet.LEff1, rowData.PlateThickness, GetEffectiveM(row.RowGeometry));
                 RigidCoefficientsRow rowStiffness = stiffness.Row(leverArm, k3, k4, k5);
                 SetRowK3(rowStiffness, ToResultDouble(k3));
                 SetRowK4(rowStiffness, ToResultDouble(k4));
@@ -443,19 +443,19 @@ namespace EC3.Calc
         private static EffLengthRow EffectiveLengths(RowGeometry geometry, EffectiveLengthSet lengths)
         {
             EffLengthRow row = new EffLengthRow();
-            SetEffM(row, ToResultDouble(geometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG));
-            SetEffMx(row, ToResultDouble(geometry.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC));
-            SetEffE(row, ToResultDouble(geometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP));
-            SetEffEx(row, ToResultDouble(geometry.LELDEAJEAPOOIMIPAEMNDFGMDBIFHDLEOJNH));
-            SetEffP(row, ToResultDouble(geometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD));
-            SetLEffCp(row, ToResultDouble(lengths.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP));
-            SetLEffNc(row, ToResultDouble(lengths.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA));
-            SetLEff1(row, ToResultDouble(lengths.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA));
-            SetLEff2(row, ToResultDouble(lengths.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF));
-            SetLEffCpG(row, ToResultDouble(lengths.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL));
-            SetLEffNcG(row, ToResultDouble(lengths.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF));
-            SetLEff1G(row, ToResultDouble(lengths.CHCFHFIILKHGCOFKNIHANCPFKMKIEDEFPPHF));
-            SetLEff2G(row, ToResultDouble(lengths.KFFJJCJCJNJMANGKLONCMFLGFJBEJIIFCDOO));
+            SetEffM(row, ToResultDouble(geometry.EffM));
+            SetEffMx(row, ToResultDouble(geometry.EffMx));
+            SetEffE(row, ToResultDouble(geometry.EffE));
+            SetEffEx(row, ToResultDouble(geometry.EffEx));
+            SetEffP(row, ToResultDouble(geometry.EffP));
+            SetLEffCp(row, ToResultDouble(lengths.LEffCp));
+            SetLEffNc(row, ToResultDouble(lengths.LEffNc));
+            SetLEff1(row, ToResultDouble(lengths.LEff1));
+            SetLEff2(row, ToResultDouble(lengths.LEff2));
+            SetLEffCpG(row, ToResultDouble(lengths.LEffCpG));
+            SetLEffNcG(row, ToResultDouble(lengths.LEffNcG));
+            SetLEff1G(row, ToResultDouble(lengths.LEff1G));
+            SetLEff2G(row, ToResultDouble(lengths.LEff2G));
             return row;
         }
 

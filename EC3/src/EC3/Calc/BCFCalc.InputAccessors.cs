@@ -21,28 +21,28 @@ namespace EC3.Calc {
             v = l == 0 ? s : r / 2 - m / 2;
             w = default(RowGeometry);
             // n and p are copied through unchanged, whichever branch below is taken.
-            w.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD = n;
-            w.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP = p;
+            w.EffP = n;
+            w.EffE = p;
             // Comparisons are strict. A row exactly at g or exactly at h matches no branch and
             // leaves this arm at 0. A row below g uses t, a row above h uses v, and anything
             // strictly between uses s.
             if (b < g)
-                w.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG = t;
+                w.EffM = t;
             else if (b > h)
-                w.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG = v;
+                w.EffM = v;
             else if (b > g && b < h)
-                w.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG = s;
+                w.EffM = s;
             // Again strict: b equal to c, or equal to e, sets none of the fields in this chain. A
             // row below c stores how far it is from c (c - b) and its own position b.
             if (b < c) {
-                w.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC = c - b;
-                w.LELDEAJEAPOOIMIPAEMNDFGMDBIFHDLEOJNH = b;
+                w.EffMx = c - b;
+                w.EffEx = b;
             }
             else if (b > c && b < e) {
                 // A row strictly between c and e is measured from d. For example, b = 150 and d =
                 // 40 give 110. The distance to c is forced to 0 and the in-range flag is raised.
                 w.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA = b - d;
-                w.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC = 0;
+                w.EffMx = 0;
                 w.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = true;
             }
             else if (b > e)
@@ -61,9 +61,9 @@ namespace EC3.Calc {
             // early return, so it is filled in even when the edge is unbounded.
             p = Absolute(n / 2 - i / 2);
             r = default(RowGeometry);
-            r.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD = l;
-            r.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP = m;
-            r.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG = p;
+            r.EffP = l;
+            r.EffE = m;
+            r.EffM = p;
             // With neither side bounded, the kind is None and every distance below is left at its
             // default.
             if (!g && !h) {

@@ -26,12 +26,12 @@ namespace EC3.Calc
 			if (ReturnFalse())
 			{
 				ReturnTrue();
-				dHDe = Minimum(fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, fttDataBolted.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC);
+				dHDe = Minimum(fttDataBolted.EffM, fttDataBolted.EffMx);
 			}
-			else if (fttDataBolted.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC > 0)
-				dHDe = Minimum(fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, fttDataBolted.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC);
+			else if (fttDataBolted.EffMx > 0)
+				dHDe = Minimum(fttDataBolted.EffM, fttDataBolted.EffMx);
 			else
-				dHDe = fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+				dHDe = fttDataBolted.EffM;
 			return dHDe;
 		}
 
@@ -62,19 +62,19 @@ namespace EC3.Calc
 					// Auto takes the end-row formula when the flag is set, and the inner-row
 					// formula otherwise. Keep it matching the EndRow and InnerRow cases.
 					if (fttDataBolted.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
-						return Minimum(Math.PI * fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
+						return Minimum(Math.PI * fttDataBolted.EffM + fttDataBolted.EffP, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.EffP);
 					else
-						return 2 * fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+						return 2 * fttDataBolted.EffP;
 				case RowPosition.EndRow:
-					return Minimum(Math.PI * fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
+					return Minimum(Math.PI * fttDataBolted.EffM + fttDataBolted.EffP, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.EffP);
 				// This case deliberately returns zero, not a length.
 				case RowPosition.EndRowAdjacentToStiffener:
 					return 0;
 				case RowPosition.InnerRow:
-					return 2 * fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+					return 2 * fttDataBolted.EffP;
 				// Example: JENE 30 and GJEG 70 give π·30 + 70 ≈ 164.2.
 				case RowPosition.RowAdjacentToStiffener:
-					return Math.PI * fttDataBolted.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + fttDataBolted.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+					return Math.PI * fttDataBolted.EffM + fttDataBolted.EffP;
 				case RowPosition.None:
 			default: return 0;
 			}
@@ -100,15 +100,15 @@ namespace EC3.Calc
 
 					// The same value is written to both fields, and ECKD... is then used for
 					// NDKE....
-					row_data.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF = row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = IndividualNonCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
-					row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = IndividualCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
-					row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = GroupNonCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
-					row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = GetGroupCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
+					row_data.LEff2 = row_data.LEffNc = IndividualNonCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
+					row_data.LEffCp = IndividualCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
+					row_data.LEffNcG = GroupNonCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
+					row_data.LEffCpG = GetGroupCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
 					// NDKE... must come after AFOP... and ECKD... are set, and the two calls after
 					// it receive the filled row_data.
-					row_data.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA = Minimum(row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP, row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA);
-					row_data.CHCFHFIILKHGCOFKNIHANCPFKMKIEDEFPPHF = SmallerLength(i, row_data);
-					row_data.KFFJJCJCJNJMANGKLONCMFLGFJBEJIIFCDOO = FirstLength(i, row_data);
+					row_data.LEff1 = Minimum(row_data.LEffCp, row_data.LEffNc);
+					row_data.LEff1G = SmallerLength(i, row_data);
+					row_data.LEff2G = FirstLength(i, row_data);
 
 					rowsData[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB = row_data;
 
@@ -117,11 +117,11 @@ namespace EC3.Calc
 
 					// A positive PLDC... takes the other formulas, using end plate width and bolt
 					// width converted to millimetres. This branch never sets the first-row flag.
-					if (rowsData[i].RowGeometry.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC > 0)
+					if (rowsData[i].RowGeometry.EffMx > 0)
 					{
-						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = NonCircularPatternLength(rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].RowGeometry.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC,
-																								  rowsData[i].RowGeometry.LELDEAJEAPOOIMIPAEMNDFGMDBIFHDLEOJNH, Units.ValueToMilli(bcfData.EndPlate.Width), Units.ValueToMilli(bcfData.Bolt.Width));
-						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = CircularPatternLength(rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].RowGeometry.PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC, Units.ValueToMilli(bcfData.Bolt.Width));
+						store_row_data.LEffNc = NonCircularPatternLength(rowsData[i].RowGeometry.EffE, rowsData[i].RowGeometry.EffMx,
+																								  rowsData[i].RowGeometry.EffEx, Units.ValueToMilli(bcfData.EndPlate.Width), Units.ValueToMilli(bcfData.Bolt.Width));
+						store_row_data.LEffCp = CircularPatternLength(rowsData[i].RowGeometry.EffE, rowsData[i].RowGeometry.EffMx, Units.ValueToMilli(bcfData.Bolt.Width));
 
 						rowsData[i].EffectiveLengthSet = store_row_data;
 					}
@@ -130,10 +130,10 @@ namespace EC3.Calc
 						// The first-row values use the coefficient from
 						// CalcUtils.GetCoefficient_a. Example: JENE 30 gives an AFOP... of 2π·30 ≈
 						// 188.5.
-						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG * CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].RowGeometry.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
-						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = (2 * Math.PI) * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
-						store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = 0.5 * rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD + CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rowsData[i].RowGeometry.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG - (2 * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
-						store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = Math.PI * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+						store_row_data.LEffNc = rowsData[i].RowGeometry.EffM * CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.EffM, rowsData[i].RowGeometry.EffE, rowsData[i].RowGeometry.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
+						store_row_data.LEffCp = (2 * Math.PI) * rowsData[i].RowGeometry.EffM;
+						store_row_data.LEffNcG = 0.5 * rowsData[i].RowGeometry.EffP + CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.EffM, rowsData[i].RowGeometry.EffE, rowsData[i].RowGeometry.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * rowsData[i].RowGeometry.EffM - (2 * rowsData[i].RowGeometry.EffM + 0.625 * rowsData[i].RowGeometry.EffE);
+						store_row_data.LEffCpG = Math.PI * rowsData[i].RowGeometry.EffM + rowsData[i].RowGeometry.EffP;
 
 						rowsData[i].EffectiveLengthSet = store_row_data;
 
@@ -143,30 +143,30 @@ namespace EC3.Calc
 					else
 					{
 						// Example: JENE 30 and FBHD 40 give 4·30 + 1.25·40 = 170.
-						store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA = 4 * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
-						store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP = (2 * Math.PI) * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+						store_row_data.LEffNc = 4 * rowsData[i].RowGeometry.EffM + 1.25 * rowsData[i].RowGeometry.EffE;
+						store_row_data.LEffCp = (2 * Math.PI) * rowsData[i].RowGeometry.EffM;
 
 						// The last row in the list is treated as an end row. The others take the
 						// inner-row values GJEG and 2·GJEG.
 						if (i == rowsData.Count - 1)
 						{
-							store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = 2 * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * rowsData[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
-							store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = Math.PI * rowsData[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+							store_row_data.LEffNcG = 2 * rowsData[i].RowGeometry.EffM + 0.625 * rowsData[i].RowGeometry.EffE + 0.5 * rowsData[i].RowGeometry.EffP;
+							store_row_data.LEffCpG = Math.PI * rowsData[i].RowGeometry.EffM + rowsData[i].RowGeometry.EffP;
 						}
 						else
 						{
-							store_row_data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF = rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
-							store_row_data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL = 2 * rowsData[i].RowGeometry.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+							store_row_data.LEffNcG = rowsData[i].RowGeometry.EffP;
+							store_row_data.LEffCpG = 2 * rowsData[i].RowGeometry.EffP;
 						}
 					}
 
 					// This is recomputed for every branch. The positive-PLDC... branch sets
 					// neither DCCK... nor OLGN..., so those keep their defaults there.
-					store_row_data.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA = Minimum(store_row_data.AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP, store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA);
+					store_row_data.LEff1 = Minimum(store_row_data.LEffCp, store_row_data.LEffNc);
 					// HFKM... mirrors ECKD..., as it does for row_data above.
-					store_row_data.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF = store_row_data.ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA;
-					store_row_data.CHCFHFIILKHGCOFKNIHANCPFKMKIEDEFPPHF = SmallerLength(i, store_row_data);
-					store_row_data.KFFJJCJCJNJMANGKLONCMFLGFJBEJIIFCDOO = FirstLength(i, store_row_data);
+					store_row_data.LEff2 = store_row_data.LEffNc;
+					store_row_data.LEff1G = SmallerLength(i, store_row_data);
+					store_row_data.LEff2G = FirstLength(i, store_row_data);
 
 					// The object was already stored in a branch, but it is stored again here so
 					// that all branches end with the same reference after the derived fields are

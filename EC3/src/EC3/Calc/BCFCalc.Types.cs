@@ -70,15 +70,15 @@ namespace EC3.Calc
             public double ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
             public EC3.Calc.BCFCalc.RowPosition DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO;
             public double DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
-            public double FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
-            public double GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+            public double EffE;
+            public double EffP;
             public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;
             public bool HBFBCMDCNHGBNPEDEMNNHNINCDCGDBFHMLPE;
-            public double JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+            public double EffM;
             public double JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA;
-            public double LELDEAJEAPOOIMIPAEMNDFGMDBIFHDLEOJNH;
+            public double EffEx;
             public bool PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
-            public double PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC;
+            public double EffMx;
             public bool DACCFDNDELLCCCDNIGHPCFEHFOBGIIINCJHO;
             // Set by BoltRowSpacing for the row's geometry.
             public double RemainingDistance;
@@ -133,24 +133,24 @@ namespace EC3.Calc
 
         internal partial struct EffectiveLengthSet
         {
-            public double AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP;
-            public double CHCFHFIILKHGCOFKNIHANCPFKMKIEDEFPPHF;
-            public double DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF;
-            public double ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA;
-            public double HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF;
-            public double KFFJJCJCJNJMANGKLONCMFLGFJBEJIIFCDOO;
-            public double NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
-            public double OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL;
+            public double LEffCp;
+            public double LEff1G;
+            public double LEffNcG;
+            public double LEffNc;
+            public double LEff2;
+            public double LEff2G;
+            public double LEff1;
+            public double LEffCpG;
         }
 
         internal partial class RowResistances
         {
-            public double EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC;
+            public double FlangeMode2;
             public double FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG;
-            public double GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB;
-            public double HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE;
-            public double IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK;
-            public double PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD;
+            public double Mode3;
+            public double PlateMode2;
+            public double PlateMode1;
+            public double FlangeMode1;
             public double BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE;
             public double BOCMJMEKOCLPBNOJEMMLGGMMDOKADOLGGJFC;
             public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> DIKJOBEBAKGPGBADMDOKCMMCGNMHNNIDKKBB = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
@@ -160,9 +160,9 @@ namespace EC3.Calc
             public double ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI;
             public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
             public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> JPNCKOGPGIBIACFNOHJMEIFGEGFNALEEFMLF = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
-            public double LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
+            public double Ft1Rd;
             public double OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG;
-            public double ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL;
+            public double FtRd;
             public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
         }
 
@@ -176,11 +176,11 @@ namespace EC3.Calc
             /// <summary>Column web thickness (mm).</summary>
             public double BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF;
             /// <summary>Partial factor of the bolts (gamma M2).</summary>
-            public double BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
+            public double Ym2;
             /// <summary>Tensile stress area of a bolt (mm2).</summary>
             public double FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI;
             /// <summary>Partial factor of the plates and sections (gamma M0).</summary>
-            public double LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            public double Ym0;
             /// <summary>Yield strength of the column web (Pa).</summary>
             public double OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG;
             /// <summary>Ultimate strength of the bolts (MPa).</summary>
@@ -197,13 +197,13 @@ namespace EC3.Calc
         /// </summary>
         private double PlatePlasticMoment(double effectiveLength, CheckState data)
         {
-            return 0.25 * effectiveLength * Power(data.PlateThickness, 2.0) * data.PlateYieldStrength / data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
+            return 0.25 * effectiveLength * Power(data.PlateThickness, 2.0) * data.PlateYieldStrength / data.Ym0 / 1000.0;
         }
 
         /// <summary>The same for the column flange's T-stub, in kN mm.</summary>
         private double FlangePlasticMoment(double effectiveLength, CheckState data)
         {
-            return 0.25 * effectiveLength * Power(data.FlangeThickness, 2.0) * data.FlangeYieldStrength / data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
+            return 0.25 * effectiveLength * Power(data.FlangeThickness, 2.0) * data.FlangeYieldStrength / data.Ym0 / 1000.0;
         }
 
         /// <summary>The factor of a stress as given.</summary>
@@ -220,7 +220,7 @@ namespace EC3.Calc
 
         internal partial class KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE
         {
-            public double LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
+            public double Ft1Rd;
         }
 
         internal partial class BoltRowCheck
@@ -244,7 +244,7 @@ namespace EC3.Calc
             public double BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD;
             public double BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
             public double IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
-            public double JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+            public double EffM;
             public double KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF;
             public bool PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
             public int Index;
@@ -260,7 +260,7 @@ namespace EC3.Calc
                 IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA = resistance;
                 BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL = circularLength;
                 KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF = nonCircularLength;
-                JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG = m;
+                EffM = m;
                 BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD = n;
             }
         }

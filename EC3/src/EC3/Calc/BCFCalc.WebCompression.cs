@@ -138,13 +138,13 @@ namespace EC3.Calc
         private double SmallerLength(int index, EffectiveLengthSet data)
         {
             // On a tie the second value is returned; both are the same number then.
-            return data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF < data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL ? data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF : data.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL;
+            return data.LEffNcG < data.LEffCpG ? data.LEffNcG : data.LEffCpG;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private double FirstLength(int index, EffectiveLengthSet data)
         {
-            return data.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF;
+            return data.LEffNcG;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -156,18 +156,18 @@ namespace EC3.Calc
                     // When the flag is set, an automatically placed row is treated as an end row.
                     // Otherwise it is treated as an inner row.
                     if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
-                        return Minimum(4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, 2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
-                    return 4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
+                        return Minimum(4.0 * data.EffM + 1.25 * data.EffE, 2.0 * data.EffM + 0.625 * data.EffE + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                    return 4.0 * data.EffM + 1.25 * data.EffE;
                 case RowPosition.EndRow:
-                    return Minimum(4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, 2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                    return Minimum(4.0 * data.EffM + 1.25 * data.EffE, 2.0 * data.EffM + 0.625 * data.EffE + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                 case RowPosition.EndRowAdjacentToStiffener:
                 case RowPosition.RowAdjacentToStiffener:
                     // Both stiffener-adjacent cases share one result: the first value times the
                     // helper's factor.
-                    return GetCoefficientA(data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+                    return GetCoefficientA(data.EffM, data.EffE, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.EffM;
                 case RowPosition.InnerRow:
                     // Example: with 30 and 40 for the first two values, 4 × 30 + 1.25 × 40 = 170.
-                    return 4.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 1.25 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP;
+                    return 4.0 * data.EffM + 1.25 * data.EffE;
                 default:
                     break;
             }
@@ -185,17 +185,17 @@ namespace EC3.Calc
             {
                 case RowPosition.Auto:
                     if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
-                        return Minimum(2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                        return Minimum(2.0 * System.Math.PI * data.EffM, System.Math.PI * data.EffM + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                     // Example: with 30 for the first value, 2π × 30 ≈ 188.5.
-                    return 2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+                    return 2.0 * System.Math.PI * data.EffM;
                 // Unlike the non-circular case, an end row next to a stiffener uses the plain
                 // end-row formula here.
                 case RowPosition.EndRowAdjacentToStiffener:
                 case RowPosition.EndRow:
-                    return Minimum(2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                    return Minimum(2.0 * System.Math.PI * data.EffM, System.Math.PI * data.EffM + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                 case RowPosition.RowAdjacentToStiffener:
                 case RowPosition.InnerRow:
-                    return 2.0 * System.Math.PI * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+                    return 2.0 * System.Math.PI * data.EffM;
                 default:
                     break;
             }
@@ -213,19 +213,19 @@ namespace EC3.Calc
             {
                 case RowPosition.Auto:
                     if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
-                        return Minimum(2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
-                    return data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+                        return Minimum(2.0 * data.EffM + 0.625 * data.EffE + 0.5 * data.EffP, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.EffP);
+                    return data.EffP;
                 case RowPosition.EndRow:
-                    return System.Math.Min(2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD);
+                    return System.Math.Min(2.0 * data.EffM + 0.625 * data.EffE + 0.5 * data.EffP, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.EffP);
                 case RowPosition.EndRowAdjacentToStiffener:
                     // An end row next to a stiffener contributes no group length.
                     return 0.0;
                 case RowPosition.RowAdjacentToStiffener:
                     // Adds half the group value to the stiffener-adjacent length, less the
                     // half-row term 2m + 0.625e.
-                    return 0.5 * data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD + GetCoefficientA(data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG - (2.0 * data.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + 0.625 * data.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
+                    return 0.5 * data.EffP + GetCoefficientA(data.EffM, data.EffE, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.EffM - (2.0 * data.EffM + 0.625 * data.EffE);
                 case RowPosition.InnerRow:
-                    return data.GJEGIDDCJGCJAOKLCCEKBOGHECDIJGBHLABD;
+                    return data.EffP;
                 default:
                     break;
             }

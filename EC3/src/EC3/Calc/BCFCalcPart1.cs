@@ -18,59 +18,59 @@ namespace EC3.Calc
             // Single-bolt tension resistance used by every failure mode: 0.9 times the two
             // material values divided by the partial factor, converted to kilo units. For example
             // 0.9*800*245/1.25 = 141120, giving 141.12.
-            double boltResistance = BraveRex.Converters.Units.ValueToKilo(0.9 * bCFDATA.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD * bCFDATA.FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI / bCFDATA.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC);
+            double boltResistance = BraveRex.Converters.Units.ValueToKilo(0.9 * bCFDATA.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD * bCFDATA.FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI / bCFDATA.Ym2);
             double totalResistance = 0.0;
             for (int i = 0; i < rows.Count; i++)
             {
                 // Records the two-bolt tension limit of the row in its result; the same value caps
                 // the row total near the end of the loop.
                 rows[i].RowResistances.BOCMJMEKOCLPBNOJEMMLGGMMDOKADOLGGJFC = 2.0 * this.boltTensionResistance;
-                double plateLength1 = rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
-                double plateLength2 = rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF;
-                double minEdgeDistance = Math.Min(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP, rows[i].RowGeometry.FBHDCAFDCCGHECPKDECJCNBICBGMNLEGDGOP);
+                double plateLength1 = rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEff1;
+                double plateLength2 = rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEff2;
+                double minEdgeDistance = Math.Min(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffE, rows[i].RowGeometry.EffE);
                 // The plate edge value is capped at 1.25 times the plate lever arm. With an edge
                 // of 60 and an arm of 40, it becomes min(60, 50) = 50.
-                double plateN = Math.Min(minEdgeDistance, 1.25 * rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
+                double plateN = Math.Min(minEdgeDistance, 1.25 * rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffM);
                 rows[i].RowResistances.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ = FlangePlasticMoment(plateLength1, bCFDATA);
                 rows[i].RowResistances.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI = FlangePlasticMoment(plateLength2, bCFDATA);
                 // Mode 1 for the plate is 4 times the moment over the arm. A zero or negative
                 // result is set to NaN so GetRowResistance can leave it out of the minimum.
-                rows[i].RowResistances.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = (4.0 * FlangePlasticMoment(plateLength1, bCFDATA) / rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG);
-                if (rows[i].RowResistances.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD <= 0.0)
+                rows[i].RowResistances.FlangeMode1 = (4.0 * FlangePlasticMoment(plateLength1, bCFDATA) / rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffM);
+                if (rows[i].RowResistances.FlangeMode1 <= 0.0)
                 {
-                    rows[i].RowResistances.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD = double.NaN;
+                    rows[i].RowResistances.FlangeMode1 = double.NaN;
                 }
                 // Mode 2 for the plate shares the moment with two bolts acting at the edge value:
                 // (2M + n*2B)/(m + n).
-                rows[i].RowResistances.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = (2.0 * FlangePlasticMoment(plateLength2, bCFDATA) + plateN * (boltResistance * 2.0)) / (rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + plateN);
-                if (rows[i].RowResistances.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC <= 0.0)
+                rows[i].RowResistances.FlangeMode2 = (2.0 * FlangePlasticMoment(plateLength2, bCFDATA) + plateN * (boltResistance * 2.0)) / (rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffM + plateN);
+                if (rows[i].RowResistances.FlangeMode2 <= 0.0)
                 {
-                    rows[i].RowResistances.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC = double.NaN;
+                    rows[i].RowResistances.FlangeMode2 = double.NaN;
                 }
-                flangeLength1 = rows[i].EffectiveLengthSet.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA;
-                flangeLength2 = rows[i].EffectiveLengthSet.HFKMIBGFDIOANCLNBKLJFMEGGDLLKGBPHGAF;
+                flangeLength1 = rows[i].EffectiveLengthSet.LEff1;
+                flangeLength2 = rows[i].EffectiveLengthSet.LEff2;
                 double flangeM = GetEffectiveM(rows[i].RowGeometry);
                 // The flange uses the same 1.25 cap but with its own lever arm, while still using
                 // the smaller edge distance of plate and flange.
                 double flangeN = Math.Min(minEdgeDistance, 1.25 * flangeM);
                 rows[i].RowResistances.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = PlatePlasticMoment(flangeLength1, bCFDATA);
                 rows[i].RowResistances.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE = PlatePlasticMoment(flangeLength2, bCFDATA);
-                rows[i].RowResistances.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = (4.0 * PlatePlasticMoment(flangeLength1, bCFDATA) / flangeM);
-                if (rows[i].RowResistances.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK <= 0.0)
+                rows[i].RowResistances.PlateMode1 = (4.0 * PlatePlasticMoment(flangeLength1, bCFDATA) / flangeM);
+                if (rows[i].RowResistances.PlateMode1 <= 0.0)
                 {
-                    rows[i].RowResistances.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK = double.NaN;
+                    rows[i].RowResistances.PlateMode1 = double.NaN;
                 }
-                rows[i].RowResistances.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = (2.0 * PlatePlasticMoment(flangeLength2, bCFDATA) + flangeN * (boltResistance * 2.0)) / (flangeM + flangeN);
-                if (rows[i].RowResistances.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE <= 0.0)
+                rows[i].RowResistances.PlateMode2 = (2.0 * PlatePlasticMoment(flangeLength2, bCFDATA) + flangeN * (boltResistance * 2.0)) / (flangeM + flangeN);
+                if (rows[i].RowResistances.PlateMode2 <= 0.0)
                 {
-                    rows[i].RowResistances.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE = double.NaN;
+                    rows[i].RowResistances.PlateMode2 = double.NaN;
                 }
-                rows[i].RowResistances.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB = 2.0 * boltResistance;
+                rows[i].RowResistances.Mode3 = 2.0 * boltResistance;
                 // Column web tension is computed only for rows carrying this flag; otherwise the
                 // web value is left untouched and is not combined later.
                 if (rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
                 {
-                    rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH = rows[i].EffectiveLengthSet.NDKEPPNENKNJEBBIJKBFHGGOCKONLJBKCFFA * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG) / bCFDATA.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
+                    rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH = rows[i].EffectiveLengthSet.LEff1 * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG) / bCFDATA.Ym0 / 1000.0;
                 }
                 BCFCalc.RowResistances rowResult = rows[i].RowResistances;
                 // Group checks run only for rows that have the flag set and the other flag
@@ -80,33 +80,33 @@ namespace EC3.Calc
                 {
                     // Both group calls read flangeRows before this row is appended, so they see
                     // only the rows above it.
-                    rows[i].RowResistances.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG = this.CalculateGroupFlangeResistance(i, flangeRows, rows[i].RowResistances.DIKJOBEBAKGPGBADMDOKCMMCGNMHNNIDKKBB, bCFDATA, boltResistance, rows[i].EffectiveLengthSet.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].EffectiveLengthSet.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
-                    rows[i].RowResistances.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA = this.CalculateGroupWebResistance(i, flangeRows, rows[i].RowResistances.JPNCKOGPGIBIACFNOHJMEIFGEGFNALEEFMLF, bCFDATA, boltResistance, rows[i].EffectiveLengthSet.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].EffectiveLengthSet.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
+                    rows[i].RowResistances.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG = this.CalculateGroupFlangeResistance(i, flangeRows, rows[i].RowResistances.DIKJOBEBAKGPGBADMDOKCMMCGNMHNNIDKKBB, bCFDATA, boltResistance, rows[i].EffectiveLengthSet.LEffCpG, rows[i].EffectiveLengthSet.LEffNcG);
+                    rows[i].RowResistances.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA = this.CalculateGroupWebResistance(i, flangeRows, rows[i].RowResistances.JPNCKOGPGIBIACFNOHJMEIFGEGFNALEEFMLF, bCFDATA, boltResistance, rows[i].EffectiveLengthSet.LEffCpG, rows[i].EffectiveLengthSet.LEffNcG);
                 }
                 // This first combination leaves out the plate group, web group and web tension
                 // limits; the following lines apply them one at a time.
-                rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = this.GetRowResistance(rowResult.IKLHBNNGIMEEJGPFGGHNPDJILJIIMHAIGMGK, rowResult.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG, rowResult.HAMAPMEJNJKOHAIEKPNACEKNDGDCLKEFIMKE, rowResult.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB, rowResult.PEDPPKFHKNNDGLMHPBBIJGKDBJMDHEDLDKFD, rowResult.EIBJGIIBNLGJKFOKCJHECGHAGPNLJANKPFOC, inGroup);
+                rows[i].RowResistances.FtRd = this.GetRowResistance(rowResult.PlateMode1, rowResult.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG, rowResult.PlateMode2, rowResult.Mode3, rowResult.FlangeMode1, rowResult.FlangeMode2, inGroup);
                 // Plate group is checked for every row, whatever inGroup is, since the break flag
                 // of each plate row controls how far it extends.
-                rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG = this.CalculateGroupPlateResistance(i, plateRows, rows[i].RowResistances.IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK, bCFDATA, boltResistance, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF);
-                rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG);
+                rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG = this.CalculateGroupPlateResistance(i, plateRows, rows[i].RowResistances.IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK, bCFDATA, boltResistance, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEffCpG, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEffNcG);
+                rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG);
                 if (inGroup)
                 {
-                    rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].RowResistances.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA);
+                    rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA);
                 }
                 if (rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
                 {
-                    rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
+                    rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
                 }
                 // Final cap at two bolts' tension resistance, whatever the other modes gave.
-                rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL = Math.Min(rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, this.boltTensionResistance * 2.0);
+                rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, this.boltTensionResistance * 2.0);
                 // The accepted value is appended after use, so the next row's group walks subtract
                 // it as previous resistance.
-                flangeRows.Add(new BCFCalc.GroupRow(rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].EffectiveLengthSet.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].EffectiveLengthSet.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF, rows[i].RowGeometry.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, flangeN));
-                plateRows.Add(new BCFCalc.GroupRow(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.OLGNAIMDAIDPLCMJGMFBPNPKCGGPAPLNIAEL, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.DCCKGMGCPLBOJPPJMNGFDAGLCLOJNFPMLIIF, rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, plateN));
-                rows[i].RowResistances.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ = rows[i].RowResistances.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL;
+                flangeRows.Add(new BCFCalc.GroupRow(rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].RowResistances.FtRd, rows[i].EffectiveLengthSet.LEffCpG, rows[i].EffectiveLengthSet.LEffNcG, rows[i].RowGeometry.EffM, flangeN));
+                plateRows.Add(new BCFCalc.GroupRow(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].RowResistances.FtRd, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEffCpG, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEffNcG, rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffM, plateN));
+                rows[i].RowResistances.Ft1Rd = rows[i].RowResistances.FtRd;
                 // The returned total is the plain sum of the accepted row resistances.
-                totalResistance += rows[i].RowResistances.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
+                totalResistance += rows[i].RowResistances.Ft1Rd;
             }
             return totalResistance;
         }
@@ -137,7 +137,7 @@ namespace EC3.Calc
                 // Group web limit uses the smaller of the two summed lengths, times the two
                 // material and factor values, with the 1000 divisor matching the single-row
                 // formula in CalculateRowsResistance.
-                double groupResistance = Math.Min(sumNonCircular, sumCircular) * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG) / bCFDATA.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE / 1000.0;
+                double groupResistance = Math.Min(sumNonCircular, sumCircular) * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG) / bCFDATA.Ym0 / 1000.0;
                 rowsLabel = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3036), (i + 1).ToString(), rowsLabel);
                 this.AddCapacityRow(list, groupResistance, EC3.Properties.Resources.All_leftBreket + rowsLabel + EC3.Properties.Resources.All_rightBreket);
                 // Unlike the plate variant, a negative remainder is kept, so an over-used group
@@ -173,8 +173,8 @@ namespace EC3.Calc
                 double mode2Moment = FlangePlasticMoment(sumNonCircular, bCFDATA);
                 // Mode 1 and mode 2 take their lever values from the uppermost row reached so far,
                 // not from the current row.
-                double mode1 = (4.0 * mode1Moment) / internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
-                double mode2 = (2.0 * mode2Moment + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD * boltCount * boltResistance) / (internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD);
+                double mode1 = (4.0 * mode1Moment) / internalFtRd[i].EffM;
+                double mode2 = (2.0 * mode2Moment + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD * boltCount * boltResistance) / (internalFtRd[i].EffM + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD);
                 double mode3 = boltCount * boltResistance;
                 double groupResistance = Math.Min(mode1, Math.Min(mode2, mode3));
                 rowsLabel = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3054), (i + 1).ToString(), rowsLabel);
@@ -208,8 +208,8 @@ namespace EC3.Calc
                 // helper and its values.
                 double mode1Moment = PlatePlasticMoment(Math.Min(sumNonCircular, sumCircular), bCFDATA);
                 double mode2Moment = PlatePlasticMoment(sumNonCircular, bCFDATA);
-                double mode1 = (4.0 * mode1Moment) / internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
-                double mode2 = (2.0 * mode2Moment + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD * boltCount * boltResistance) / (internalFtRd[i].JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD);
+                double mode1 = (4.0 * mode1Moment) / internalFtRd[i].EffM;
+                double mode2 = (2.0 * mode2Moment + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD * boltCount * boltResistance) / (internalFtRd[i].EffM + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD);
                 double mode3 = boltCount * boltResistance;
                 double groupResistance = Math.Min(mode1, Math.Min(mode2, mode3));
                 rowsLabel = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3072), (i + 1).ToString(), rowsLabel);
@@ -271,7 +271,7 @@ namespace EC3.Calc
             double sum = 0.0;
             for (int i = 0; i < count; i++)
             {
-                sum += rows[i].KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE.LKKPLJPDDBNAFBJKHOPGMOOMMJEPNDAPFKNJ;
+                sum += rows[i].KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE.Ft1Rd;
             }
             return sum;
         }

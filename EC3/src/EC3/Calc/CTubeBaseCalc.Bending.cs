@@ -30,7 +30,7 @@ namespace EC3.Calc
                 // This is a double division, so a zero divisor does not throw. It gives positive
                 // or negative infinity, or NaN for 0/0. The catch only covers exceptions raised
                 // while reading the properties.
-                ratio = Data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP / Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK;
+                ratio = Data.M / Data.N;
                 // Out-of-range quotients are clamped to unit values before being stored, so later
                 // comparisons against the lever arms never see an infinite eccentricity from this
                 // field.
@@ -49,15 +49,15 @@ namespace EC3.Calc
             }
             // Every branch test below compares against this stored, clamped ratio. The divisors
             // further down are rebuilt from the raw quotient instead.
-            Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ = ratio;
+            Data.Bending.E = ratio;
 
             Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = Data.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
             Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = Data.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH;
             // Half of the first geometry value. Line 49 then subtracts the second value from it,
             // so the two results differ by exactly that second value.
-            Data.Bending.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF = Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB / 2.0;
-            Data.Bending.ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD = Data.Bending.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF - Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK;
-            Data.Bending.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = Data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            Data.Bending.CapitalR = Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB / 2.0;
+            Data.Bending.SmallR = Data.Bending.CapitalR - Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK;
+            Data.Bending.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = Data.Ym0;
             // Lines 51 and 52 hold the same expression, half of the difference between the two
             // geometry values. They are kept as separate fields because later steps read them on
             // different sides of the section.
@@ -68,7 +68,7 @@ namespace EC3.Calc
             int secondFactor;
             // A count of 2 is handled as the circular case. Both arms equal the same radius less
             // the offset, and both factors are 1.
-            if (Data.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK == 2)
+            if (Data.AnchBoltNum == 2)
             {
                 Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP / 2.0 - Data.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
                 Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP / 2.0 - Data.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
@@ -78,8 +78,8 @@ namespace EC3.Calc
             {
                 // The half angle 180/n is converted with the flag set to false before the two
                 // trigonometric helpers use it. A square (n = 4) gives 45 here.
-                double yFactor = Sin(ConvertAngle(180.0 / Data.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK, false));
-                double xFactor = Cos(ConvertAngle(180.0 / Data.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK, false));
+                double yFactor = Sin(ConvertAngle(180.0 / Data.AnchBoltNum, false));
+                double xFactor = Cos(ConvertAngle(180.0 / Data.AnchBoltNum, false));
                 double radius = Data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP / 2.0 - Data.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
                 // The two points share the same x coordinate and mirror each other about the x
                 // axis. That makes x1 - x2 zero, so side depends only on 2·radius·yFactor.
@@ -90,7 +90,7 @@ namespace EC3.Calc
                 double side = Sqrt((x1 - x2) * (x1 - x2) + (y1 - y2) * (y1 - y2));
                 // With an even count, opposite edges are parallel, so both arms take the same
                 // chord distance and both factors are 2.
-                if (Data.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK % 2 == 0)
+                if (Data.AnchBoltNum % 2 == 0)
                 {
                     // This gives radius² minus a quarter of side², the distance term from the
                     // centre to the chord between the two points. For example, radius 100 and side
@@ -99,7 +99,7 @@ namespace EC3.Calc
                     Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Sqrt(radius * radius - 0.25 * side * side);
                     firstFactor = secondFactor = 2;
                 }
-                else if (Data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP < 0.0)
+                else if (Data.M < 0.0)
                 {
                     Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Sqrt(radius * radius - 0.25 * side * side);
                     Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP / 2.0 - Data.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
@@ -119,114 +119,114 @@ namespace EC3.Calc
             // these tests matters. The conditions are split by the sign of the divisor input and
             // by where the stored ratio falls against the arms. If none holds, the field keeps its
             // reset value of zero.
-            if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ > BraveRex.Converters.Units.MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ))
+            if (Data.N > 0 && Data.Bending.E > BraveRex.Converters.Units.MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ))
             {
-                Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+                Data.Bending.Z = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
             }
-            else if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ <= -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD))
+            else if (Data.N <= 0 && Data.Bending.E <= -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD))
             {
-                Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+                Data.Bending.Z = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
             }
-            else if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ < MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ >= 0)
+            else if (Data.N > 0 && Data.Bending.E < MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) && Data.Bending.E >= 0)
             {
-                Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+                Data.Bending.Z = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
             }
-            else if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ > MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED))
+            else if (Data.N <= 0 && Data.Bending.E > MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED))
             {
-                Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
             }
-            else if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ > -MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ <= 0)
+            else if (Data.N > 0 && Data.Bending.E > -MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) && Data.Bending.E <= 0)
             {
-                Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+                Data.Bending.Z = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
             }
-            else if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ < MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ > 0)
+            else if (Data.N <= 0 && Data.Bending.E < MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) && Data.Bending.E > 0)
             {
-                Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
             }
-            else if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ <= -BraveRex.Converters.Units.MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ))
+            else if (Data.N > 0 && Data.Bending.E <= -BraveRex.Converters.Units.MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ))
             {
-                Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
             }
-            else if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ > -BraveRex.Converters.Units.MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ <= 0)
+            else if (Data.N <= 0 && Data.Bending.E > -BraveRex.Converters.Units.MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) && Data.Bending.E <= 0)
             {
-                Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
             }
 
             // Both helpers receive the same two arms computed at 48 and 49.
-            Data.Bending.HKDPNHCAMCLEGOHFNLNAIGIBNHHKCNBHNHOL = CubeTerm(Data.Bending.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF, Data.Bending.ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD);
+            Data.Bending.Sx = CubeTerm(Data.Bending.CapitalR, Data.Bending.SmallR);
             // The flag adds the closure term, scaled by firstFactor, only when coh returns true.
             // Otherwise the value comes from the two arms alone.
             if (IsStiffenersPresent(this.data))
-                Data.Bending.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML = HalfRingArea(MilliToValue(Data.Bending.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF), MilliToValue(Data.Bending.ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD)) + closure.bu() * firstFactor;
+                Data.Bending.Acn = HalfRingArea(MilliToValue(Data.Bending.CapitalR), MilliToValue(Data.Bending.SmallR)) + closure.bu() * firstFactor;
             else
-                Data.Bending.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML = HalfRingArea(MilliToValue(Data.Bending.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF), MilliToValue(Data.Bending.ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD));
-            Data.Bending.BKLGEPKDBEGKNHIEAAPEILCOFINGNGPCCJMH = HalfRingCentroid(Data.Bending.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF, Data.Bending.ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD);
+                Data.Bending.Acn = HalfRingArea(MilliToValue(Data.Bending.CapitalR), MilliToValue(Data.Bending.SmallR));
+            Data.Bending.Zc = HalfRingCentroid(Data.Bending.CapitalR, Data.Bending.SmallR);
             // The conversion is guarded so that a zero value skips the delegate and stores zero
             // directly.
-            Data.Bending.EEMEHOCNOHLKIAMIHJBDJAGHNMIJPGAIHONI = Data.Bending.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML != 0.0
-                ? BraveRex.Converters.Units.KiloToValue(LimitedResistance(Data.Bending.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML, Data.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ, Data.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF))
+            Data.Bending.Frdub = Data.Bending.Acn != 0.0
+                ? BraveRex.Converters.Units.KiloToValue(LimitedResistance(Data.Bending.Acn, Data.Compression.Fcd, Data.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF))
                 : 0.0;
             // The result is divided by the value copied at line 50, so a zero there yields
             // infinity or NaN rather than an exception.
-            Data.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = CubicMilliToValue(Data.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ) * BraveRex.Converters.Units.ValueToKilo((double)GetCellValue(GetResistance(Data.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG))) / Data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
-            Data.Bending.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC = RatioToLeverArm(Data.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP, MilliToValue(Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB), MilliToValue(Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK), MilliToValue(Data.Bending.BKLGEPKDBEGKNHIEAAPEILCOFINGNGPCCJMH));
-            Data.Bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF = Min(Data.Bending.EEMEHOCNOHLKIAMIHJBDJAGHNMIJPGAIHONI, Data.Bending.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC);
-            Data.Bending.CGBGNOOLEMBLCJEMJILGLKKBPGNBDHPPFIEP = Min(Data.Bending.EEMEHOCNOHLKIAMIHJBDJAGHNMIJPGAIHONI, Data.Bending.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC);
+            Data.Bending.McRd = CubicMilliToValue(Data.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ) * BraveRex.Converters.Units.ValueToKilo((double)GetCellValue(GetResistance(Data.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG))) / Data.Ym0;
+            Data.Bending.FCfcRd = RatioToLeverArm(Data.Bending.McRd, MilliToValue(Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB), MilliToValue(Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK), MilliToValue(Data.Bending.Zc));
+            Data.Bending.FClRd = Min(Data.Bending.Frdub, Data.Bending.FCfcRd);
+            Data.Bending.FCrRd = Min(Data.Bending.Frdub, Data.Bending.FCfcRd);
             // The capacity takes the smallest of three limits. Here the third limit is the smaller
             // of two component values, multiplied by firstFactor and divided by the count. For
             // example, limits 300 and 400 with factor 2 and count 4 give 2·300/4 = 150.
-            Data.Bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP = Min(Data.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ,
+            Data.Bending.FTlRd = Min(Data.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd,
                 Math.Min(Data.Mode1.TensionResistance,
-                firstFactor * Math.Min(Data.Mode2.TensionResistance, Data.Mode3.TensionResistance) / Data.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK));
+                firstFactor * Math.Min(Data.Mode2.TensionResistance, Data.Mode3.TensionResistance) / Data.AnchBoltNum));
             // This mirrors the previous value using secondFactor, but it combines the two
             // component values through cur where line 140 uses Math.Min.
-            Data.Bending.KFMOFNEKHIKJMHCIBJNNIHKKHFAIBEEBPELF = Math.Min(Data.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ,
+            Data.Bending.FTrRd = Math.Min(Data.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd,
                 Math.Min(Data.Mode1.TensionResistance,
-                secondFactor * Min(Data.Mode2.TensionResistance, Data.Mode3.TensionResistance) / Data.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK));
+                secondFactor * Min(Data.Mode2.TensionResistance, Data.Mode3.TensionResistance) / Data.AnchBoltNum));
 
             // If no branch below matches, caseIndex stays at 4, the marker field keeps its reset
             // value, and both divisors start from zero.
             int caseIndex = 4;
             double firstDivisor = 0.0;
             double secondDivisor = 0.0;
-            if ((Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ > MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ))
-                || (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ <= -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD)))
+            if ((Data.N > 0 && Data.Bending.E > MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ))
+                || (Data.N <= 0 && Data.Bending.E <= -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD)))
             {
                 // This is the largest-eccentricity range on either sign. caseIndex moves to 3 when
                 // the first input is not positive, while the stored marker stays 1.
                 caseIndex = 1;
                 Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 1;
-                if (Data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP <= 0)
+                if (Data.M <= 0)
                     caseIndex = 3;
             }
-            else if ((Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ < MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ >= 0)
-                || (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ > MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED)))
+            else if ((Data.N > 0 && Data.Bending.E < MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) && Data.Bending.E >= 0)
+                || (Data.N <= 0 && Data.Bending.E > MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED)))
             {
                 // The marker records the sign of the divisor input separately from caseIndex. Here
                 // it is 2 for a positive input and 3 otherwise.
                 caseIndex = 2;
                 Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 2;
-                if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0)
+                if (Data.N <= 0)
                     Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 3;
             }
-            else if ((Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ <= 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ > -MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ))
-                || (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ < MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ > 0))
+            else if ((Data.N > 0 && Data.Bending.E <= 0 && Data.Bending.E > -MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ))
+                || (Data.N <= 0 && Data.Bending.E < MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) && Data.Bending.E > 0))
             {
                 // In this range caseIndex becomes 1 when the first input is non-negative. The
                 // marker still takes 2 or 4 by the sign of the divisor input.
                 caseIndex = 3;
                 Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 2;
-                if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0)
+                if (Data.N <= 0)
                     Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 4;
-                if (Data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP >= 0)
+                if (Data.M >= 0)
                     caseIndex = 1;
             }
-            else if ((Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ < -BraveRex.Converters.Units.MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ))
-                || (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0 && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ > -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) && Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ <= 0))
+            else if ((Data.N > 0 && Data.Bending.E < -BraveRex.Converters.Units.MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ))
+                || (Data.N <= 0 && Data.Bending.E > -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) && Data.Bending.E <= 0))
             {
                 caseIndex = 4;
                 Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 3;
-                if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK <= 0)
+                if (Data.N <= 0)
                     Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 4;
             }
 
@@ -236,117 +236,117 @@ namespace EC3.Calc
             switch (caseIndex)
             {
                 case 1:
-                    firstDivisor = MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ + 1.0;
-                    secondDivisor = MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ - 1.0;
+                    firstDivisor = MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) / Data.Bending.E + 1.0;
+                    secondDivisor = MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) / Data.Bending.E - 1.0;
                     // When the raw quotient of the two inputs meets this check, the divisors are
                     // pinned to 1 and -1. The resultants then reduce to the capacity times the arm
                     // sum, with the signs fixed.
-                    if (IsInfinity(Data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP / Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK))
+                    if (IsInfinity(Data.M / Data.N))
                     {
                         firstDivisor = 1.0;
                         secondDivisor = -1.0;
                     }
                     // In case 1 the compression side is taken positive and the tension side is
                     // negated.
-                    Data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = Data.Bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / firstDivisor;
-                    Data.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = -Data.Bending.CGBGNOOLEMBLCJEMJILGLKKBPGNBDHPPFIEP * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / secondDivisor;
+                    Data.Bending.MRd1 = Data.Bending.FTlRd * MilliToValue(Data.Bending.Z) / firstDivisor;
+                    Data.Bending.MRd2 = -Data.Bending.FCrRd * MilliToValue(Data.Bending.Z) / secondDivisor;
                     break;
                 case 2:
-                    firstDivisor = MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ + 1.0;
+                    firstDivisor = MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) / Data.Bending.E + 1.0;
                     // In case 2 the arm in the second divisor and the sign of the first resultant
                     // both depend on the sign of the divisor input.
-                    if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0)
-                        secondDivisor = MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ - 1.0;
+                    if (Data.N > 0)
+                        secondDivisor = MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) / Data.Bending.E - 1.0;
                     else
-                        secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ - 1.0;
-                    if (IsInfinity(Data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP / Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK))
+                        secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.E - 1.0;
+                    if (IsInfinity(Data.M / Data.N))
                     {
                         firstDivisor = 1.0;
                         secondDivisor = -1.0;
                     }
-                    if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0)
-                        Data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = Data.Bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / firstDivisor;
+                    if (Data.N > 0)
+                        Data.Bending.MRd1 = Data.Bending.FTlRd * MilliToValue(Data.Bending.Z) / firstDivisor;
                     else
-                        Data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = -Data.Bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / firstDivisor;
-                    Data.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = Data.Bending.KFMOFNEKHIKJMHCIBJNNIHKKHFAIBEEBPELF * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / secondDivisor;
+                        Data.Bending.MRd1 = -Data.Bending.FClRd * MilliToValue(Data.Bending.Z) / firstDivisor;
+                    Data.Bending.MRd2 = Data.Bending.FTrRd * MilliToValue(Data.Bending.Z) / secondDivisor;
                     break;
                 case 3:
                     // In case 3 both resultants share a sign pattern, set by the divisor input:
                     // both positive for a positive input and both negated otherwise.
-                    if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0)
+                    if (Data.N > 0)
                     {
-                        firstDivisor = MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ + 1.0;
-                        secondDivisor = MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ - 1.0;
+                        firstDivisor = MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) / Data.Bending.E + 1.0;
+                        secondDivisor = MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) / Data.Bending.E - 1.0;
                     }
                     else
                     {
-                        firstDivisor = MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ + 1.0;
-                        secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ - 1.0;
+                        firstDivisor = MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) / Data.Bending.E + 1.0;
+                        secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.E - 1.0;
                     }
                     // This case tests the raw quotient with double.IsInfinity directly, so NaN
                     // from 0/0 does not trigger the pinned divisors here.
-                    if (double.IsInfinity(Data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP / Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK))
+                    if (double.IsInfinity(Data.M / Data.N))
                     {
                         firstDivisor = 1.0;
                         secondDivisor = -1.0;
                     }
-                    if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0)
+                    if (Data.N > 0)
                     {
-                        Data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = Data.Bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / firstDivisor;
-                        Data.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = Data.Bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / secondDivisor;
+                        Data.Bending.MRd1 = Data.Bending.FTlRd * MilliToValue(Data.Bending.Z) / firstDivisor;
+                        Data.Bending.MRd2 = Data.Bending.FTlRd * MilliToValue(Data.Bending.Z) / secondDivisor;
                     }
                     else
                     {
-                        Data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = -Data.Bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / firstDivisor;
-                        Data.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = -Data.Bending.CGBGNOOLEMBLCJEMJILGLKKBPGNBDHPPFIEP * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / secondDivisor;
+                        Data.Bending.MRd1 = -Data.Bending.FClRd * MilliToValue(Data.Bending.Z) / firstDivisor;
+                        Data.Bending.MRd2 = -Data.Bending.FCrRd * MilliToValue(Data.Bending.Z) / secondDivisor;
                     }
                     break;
                 case 4:
-                    if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0)
+                    if (Data.N > 0)
                     {
-                        firstDivisor = MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ + 1.0;
-                        secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ - 1.0;
+                        firstDivisor = MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) / Data.Bending.E + 1.0;
+                        secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.E - 1.0;
                     }
                     else
                     {
-                        firstDivisor = MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ + 1.0;
+                        firstDivisor = MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) / Data.Bending.E + 1.0;
                         // Only this branch converts the arm, and the arm sum at 265 and 266,
                         // through the milli unit helper. The matching branches use cpy.
-                        secondDivisor = BraveRex.Converters.Units.MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ - 1.0;
+                        secondDivisor = BraveRex.Converters.Units.MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.E - 1.0;
                     }
-                    if (IsInfinity(Data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP / Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK))
+                    if (IsInfinity(Data.M / Data.N))
                     {
                         firstDivisor = 1.0;
                         secondDivisor = -1.0;
                     }
-                    if (Data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK > 0)
+                    if (Data.N > 0)
                     {
-                        Data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = -Data.Bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / firstDivisor;
-                        Data.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = Data.Bending.KFMOFNEKHIKJMHCIBJNNIHKKHFAIBEEBPELF * MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / secondDivisor;
+                        Data.Bending.MRd1 = -Data.Bending.FClRd * MilliToValue(Data.Bending.Z) / firstDivisor;
+                        Data.Bending.MRd2 = Data.Bending.FTrRd * MilliToValue(Data.Bending.Z) / secondDivisor;
                     }
                     else
                     {
-                        Data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = -Data.Bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF * BraveRex.Converters.Units.MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / firstDivisor;
-                        Data.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = -Data.Bending.CGBGNOOLEMBLCJEMJILGLKKBPGNBDHPPFIEP * BraveRex.Converters.Units.MilliToValue(Data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM) / secondDivisor;
+                        Data.Bending.MRd1 = -Data.Bending.FClRd * BraveRex.Converters.Units.MilliToValue(Data.Bending.Z) / firstDivisor;
+                        Data.Bending.MRd2 = -Data.Bending.FCrRd * BraveRex.Converters.Units.MilliToValue(Data.Bending.Z) / secondDivisor;
                     }
                     break;
             }
 
             // Both resultants pass through cpt before they are combined, so the governing value is
             // built from the processed figures.
-            Data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = Abs(Data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP);
-            Data.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = Abs(Data.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK);
-            Data.Bending.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = Min(Data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP, Data.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK);
+            Data.Bending.MRd1 = Abs(Data.Bending.MRd1);
+            Data.Bending.MRd2 = Abs(Data.Bending.MRd2);
+            Data.Bending.MRd = Min(Data.Bending.MRd1, Data.Bending.MRd2);
             // The governing value is copied to the top level of Data, and the next line divides by
             // that copy.
-            Data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = Data.Bending.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
+            Data.MRd = Data.Bending.MRd;
             // The first input is processed by cps and then divided by the governing value. A zero
             // governing value gives an infinite or NaN result, which the next check catches.
-            Data.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = Abs(ValueToKilo(Data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / Data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF);
+            Data.BendingConditionProportion = Abs(ValueToKilo(Data.M) / Data.MRd);
             // Any value that these two checks reject is stored as zero, so callers never read a
             // non-finite result from this field.
-            if (IsNaN(Data.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE) || IsInfinity(Data.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE))
-                Data.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = 0.0;
+            if (IsNaN(Data.BendingConditionProportion) || IsInfinity(Data.BendingConditionProportion))
+                Data.BendingConditionProportion = 0.0;
         }
     }
 }

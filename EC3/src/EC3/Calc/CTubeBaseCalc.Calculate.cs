@@ -46,10 +46,10 @@ namespace EC3.Calc
             CheckState d = new CheckState();
             // Partial factors.
             d.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = GetEffectiveAreaOfBoltForShear(code);
-            d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = GetPartialSafetyCoeffM0(code);
-            d.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = GetPartialSafetyCoeffM1(code);
-            d.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = GetPartialSafetyCoeffM2(code);
-            d.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = GetPartialSafetyCoeffM3(code);
+            d.Ym0 = GetPartialSafetyCoeffM0(code);
+            d.Ym1 = GetPartialSafetyCoeffM1(code);
+            d.Ym2 = GetPartialSafetyCoeffM2(code);
+            d.Ym3 = GetPartialSafetyCoeffM3(code);
 
             // Column (mm, mm², mm³, Pa): the tube's diameter, wall and section values.
             d.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = column;
@@ -62,23 +62,23 @@ namespace EC3.Calc
             d.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH = ValueToMilli(GetCellValue(GetSectionES(column)));
             d.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH = ValueToMilli(GetCellValue(GetSectionEA(column)));
             d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = GetSectionResistance(columnMaterial, column);
-            d.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(column, columnMaterial, issueForces.ForcesWebFlange);
+            d.SectionClass = CalcUtils.GetSectionClass(column, columnMaterial, issueForces.ForcesWebFlange);
             // The web stiffeners (mm, Pa) and what they add to the column's section.
-            d.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = ((Selector<Material>)GetStiffMaterial(this.data)).Selected;
-            d.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH = GetIsWebStiffenersPresent(this.data);
-            d.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = ValueToMilli(GetStiffenerHeight(stiffeners));
-            d.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = ValueToMilli(stiffeners.H1);
-            d.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC = ValueToMilli(GetStiffenerCutEs(stiffeners));
-            d.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = ValueToMilli(stiffeners.L1);
-            d.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = ValueToMilli(GetStiffenerThickness(stiffeners));
-            d.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = GetThicknessResistance(d.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG, GetStiffenerThickness(stiffeners));
+            d.StiffMat = ((Selector<Material>)GetStiffMaterial(this.data)).Selected;
+            d.IsStiffWeb = GetIsWebStiffenersPresent(this.data);
+            d.StiffH = ValueToMilli(GetStiffenerHeight(stiffeners));
+            d.StiffH1 = ValueToMilli(stiffeners.H1);
+            d.StiffES = ValueToMilli(GetStiffenerCutEs(stiffeners));
+            d.StiffL1 = ValueToMilli(stiffeners.L1);
+            d.StiffWebThick = ValueToMilli(GetStiffenerThickness(stiffeners));
+            d.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = GetThicknessResistance(d.StiffMat, GetStiffenerThickness(stiffeners));
             d.SectionIncrease = ComputeSectionIncrease(d);
             d.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli(GetCellValue(GetSectionSX(column)) + d.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
             d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli(GetCellValue(GetSectionAvy(column)) + d.SectionIncrease.OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK);
             d.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli(GetCellValue(GetSectionMSY(column)) + d.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
 
             // Shear key (wedge) under the plate (mm, Pa).
-            d.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = GetIsWedgePresent(this.data);
+            d.IsWedge = GetIsWedgePresent(this.data);
             d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = ((Selector<Section>)GetWedgeSection(this.data)).Selected;
             d.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = this.data.WedgeMaterial.Selected;
             d.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = ValueToMilli(GetCellValue(GetSectionH(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
@@ -90,20 +90,20 @@ namespace EC3.Calc
             d.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = GetSectionMaximum(d.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB, d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF);
 
             // Foundation and grout (mm, Pa).
-            d.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = ValueToMilli(foundation.Thickness);
-            d.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = ValueToMilli(GetBoxWidth(foundation));
-            d.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = ValueToMilli(GetBoxHeight(foundation));
-            d.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM = ValueToMilli(this.data.Tg);
-            d.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB = GetCharResistFoot(this.data);
-            d.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC = GetCharResistGrout(this.data);
-            d.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = GetGamma(this.data);
-            d.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = this.data.FrictCoeffGrout;
+            d.FundHf = ValueToMilli(foundation.Thickness);
+            d.FundWf = ValueToMilli(GetBoxWidth(foundation));
+            d.FundLf = ValueToMilli(GetBoxHeight(foundation));
+            d.FundTg = ValueToMilli(this.data.Tg);
+            d.FundResFoot = GetCharResistFoot(this.data);
+            d.FundResGrout = GetCharResistGrout(this.data);
+            d.FundYc = GetGamma(this.data);
+            d.FundCoeffGrout = this.data.FrictCoeffGrout;
 
             // Base plate (mm, Pa).
             d.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = plateMaterial;
             d.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP = ValueToMilli(GetPlateDiameter(plate));
-            d.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH = ValueToMilli(GetEndPlate1(this.data));
-            d.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM = ValueToMilli(this.data.EndPlate2);
+            d.Ep1 = ValueToMilli(GetEndPlate1(this.data));
+            d.Ep2 = ValueToMilli(this.data.EndPlate2);
             d.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = ValueToMilli(GetPlateThickness(plate));
             d.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = GetThicknessResistance(plateMaterial, GetPlateThickness(plate));
             d.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = GetThicknessMaximum(plateMaterial, GetPlateThickness(plate));
@@ -113,22 +113,22 @@ namespace EC3.Calc
             Data.Bolt bolt = ((Selector<Data.Bolt>)GetBoltDiameter(anchors)).Selected;
             BoltClass boltClass = ((Selector<BoltClass>)GetBoltClass(anchors)).Selected;
             d.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = anchors;
-            d.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK = GetBoltRowsCount(anchors);
+            d.AnchBoltNum = GetBoltRowsCount(anchors);
             d.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = anchors.Diameter;
             d.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = GetBoltSectionEff(bolt);
             d.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = GetBoltHoleDiameter(bolt);
             d.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = MegaToValue(GetBoltClassTensRes(boltClass));
             d.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = MegaToValue(boltClass.PlastLim);
-            d.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = GetReductCoeffBeta(this.data);
+            d.ReductCoeffBeta = GetReductCoeffBeta(this.data);
             d.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = ValueToMilli(GetAnchorBoltHeightEffective(anchors));
             d.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ = ValueToMilli(GetBoltDistanceUpper(anchors));
             d.DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI = ValueToMilli(GetBoltDistanceLower(anchors));
 
             // Welds (mm).
-            d.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = ValueToMilli(GetWeldThickWeb(this.data));
-            d.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = ValueToMilli(GetWeldThickStiffVer(this.data));
-            d.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = ValueToMilli(GetWeldThickStiffHor(this.data));
-            d.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN = ValueToMilli(GetWeldThickWedge(this.data));
+            d.A = ValueToMilli(GetWeldThickWeb(this.data));
+            d.Asv = ValueToMilli(GetWeldThickStiffVer(this.data));
+            d.Ash = ValueToMilli(GetWeldThickStiffHor(this.data));
+            d.Awd = ValueToMilli(GetWeldThickWedge(this.data));
 
             // With no load cases the issue's own forces are checked once (index -1); with cases,
             // one more pass after the last recomputes the governing case, so the result returned
@@ -148,21 +148,21 @@ namespace EC3.Calc
                 object forcesCase = caseIndex == -1 ? GetCTubeBaseForces(issueData) : cases[caseIndex < GetForcesCount(cases) ? caseIndex : governingCase];
                 object forces = GetForces(forcesCase);
                 // As in the other connections' checks, only load cases give the result a name (a lone force set's default name is made from a hidden text).
-                d.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = caseIndex == -1 ? null : (string)GetForceName(forcesCase);
-                d.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(forces);
-                d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(forces);
-                d.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMoment(forces);
+                d.ForceName = caseIndex == -1 ? null : (string)GetForceName(forcesCase);
+                d.N = GetNBarForce(forces);
+                d.V = GetVBarForce(forces);
+                d.M = GetMoment(forces);
 
                 // Each case's resistances and ratios start from zero.
-                d.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP = 0d;
-                d.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0d;
-                d.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = 0d;
-                d.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = 0d;
-                d.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = 0d;
-                d.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = 0d;
-                d.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = 0d;
-                d.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM = 0d;
-                d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE = 0d;
+                d.FTRd = 0d;
+                d.TensionConditionProportion = 0d;
+                d.NcRd = 0d;
+                d.CompressionConditionProportion = 0d;
+                d.MRd = 0d;
+                d.BendingConditionProportion = 0d;
+                d.TensionConditionColumnWebProportion = 0d;
+                d.VjRd = 0d;
+                d.ShearConditionProportion = 0d;
 
                 // Compression first: the bearing width c it finds is read by the other checks.
                 CheckCompression(d);
@@ -172,12 +172,12 @@ namespace EC3.Calc
                 CalculateShearResistance(d);
 
                 // The column section: tension, shear and bending resistances and their ratios.
-                d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = SquareMilliToValue(d.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
-                d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
-                d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = SquareMilliToValue(d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / Sqrt(3d)) / d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
-                d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
-                d.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = d.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
-                d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / d.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP));
+                d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = SquareMilliToValue(d.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / d.Ym0;
+                d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.N) / d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
+                d.VcRd = SquareMilliToValue(d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / Sqrt(3d)) / d.Ym0;
+                d.VVcRdProportion = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.V) / d.VcRd));
+                d.McRd = d.Bending.McRd;
+                d.MMcRdProportion = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.M) / d.McRd));
 
                 result = new CTubeBaseResultData();
                 double ratio = FillResult(d, helper, result);
@@ -199,132 +199,132 @@ namespace EC3.Calc
         private double FillResult(CheckState d, CalcHelperCTubeBase helper, CTubeBaseResultData result)
         {
             // Geometry and materials.
-            SetIsWedge(result, d.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE);
-            SetIsStiffWeb(result, d.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH);
+            SetIsWedge(result, d.IsWedge);
+            SetIsStiffWeb(result, d.IsStiffWeb);
             SetBeam(result, new ProfileResultData(d.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, d.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ForcesApply.Web));
-            SetSectionClass(result, ToResultDouble(d.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF));
-            if (d.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE)
+            SetSectionClass(result, ToResultDouble(d.SectionClass));
+            if (d.IsWedge)
                 SetWedge(result, new ProfileResultData(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF, d.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB, ForcesApply.Web));
             SetPlate(result, new PlateResultData((PlateData)GetEndPlate(data), d.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE));
-            SetEp1(result, ToResultDouble(d.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH));
-            SetStiffMat(result, GetMaterialName(d.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG));
-            SetStiffH(result, ToResultDouble(d.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI));
-            SetStiffH1(result, ToResultDouble(d.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG));
-            SetStiffL1(result, ToResultDouble(d.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM));
-            SetStiffES(result, ToResultDouble(d.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC));
-            SetStiffWebThick(result, ToResultDouble(d.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM));
-            SetAnchBoltNum(result, d.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK);
+            SetEp1(result, ToResultDouble(d.Ep1));
+            SetStiffMat(result, GetMaterialName(d.StiffMat));
+            SetStiffH(result, ToResultDouble(d.StiffH));
+            SetStiffH1(result, ToResultDouble(d.StiffH1));
+            SetStiffL1(result, ToResultDouble(d.StiffL1));
+            SetStiffES(result, ToResultDouble(d.StiffES));
+            SetStiffWebThick(result, ToResultDouble(d.StiffWebThick));
+            SetAnchBoltNum(result, d.AnchBoltNum);
             // The anchors stand evenly on their circle (the bending and shear steps take half
             // their angle, 180/n degrees): the angle between two of them.
-            SetAngelAnchBolt(result, ToResultDouble(360d / d.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK));
+            SetAngelAnchBolt(result, ToResultDouble(360d / d.AnchBoltNum));
             SetBolt(result, new AncBoltResultData(d.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA));
             SetBoltMat(GetBolt(result), GetBoltClassName(((Selector<BoltClass>)GetBoltClass(d.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA)).Selected));
-            SetReductCoeffBeta(result, ToResultDouble(d.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE));
-            result.A = (ResultDouble)d.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH;
-            SetAsv(result, ToResultDouble(d.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC));
-            SetAsh(result, ToResultDouble(d.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC));
-            SetAwd(result, ToResultDouble(d.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN));
-            SetFundHf(result, ToResultDouble(d.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL));
-            SetFundWf(result, ToResultDouble(d.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE));
-            SetFundLf(result, ToResultDouble(d.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB));
-            SetFundTg(result, ToResultDouble(d.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM));
-            result.FundResFoot = (ResultDouble)ValueToMega(d.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB);
-            SetFundResGrout(result, ToResultDouble(ValueToMega(d.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC)));
-            SetFundYc(result, ToResultDouble(d.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ));
-            SetFundCoeffGrout(result, ToResultDouble(d.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM));
-            SetYm0(result, ToResultDouble(d.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE));
-            SetYm1(result, ToResultDouble(d.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH));
-            SetYm2(result, ToResultDouble(d.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC));
-            SetYm3(result, ToResultDouble(d.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB));
+            SetReductCoeffBeta(result, ToResultDouble(d.ReductCoeffBeta));
+            result.A = (ResultDouble)d.A;
+            SetAsv(result, ToResultDouble(d.Asv));
+            SetAsh(result, ToResultDouble(d.Ash));
+            SetAwd(result, ToResultDouble(d.Awd));
+            SetFundHf(result, ToResultDouble(d.FundHf));
+            SetFundWf(result, ToResultDouble(d.FundWf));
+            SetFundLf(result, ToResultDouble(d.FundLf));
+            SetFundTg(result, ToResultDouble(d.FundTg));
+            result.FundResFoot = (ResultDouble)ValueToMega(d.FundResFoot);
+            SetFundResGrout(result, ToResultDouble(ValueToMega(d.FundResGrout)));
+            SetFundYc(result, ToResultDouble(d.FundYc));
+            SetFundCoeffGrout(result, ToResultDouble(d.FundCoeffGrout));
+            SetYm0(result, ToResultDouble(d.Ym0));
+            SetYm1(result, ToResultDouble(d.Ym1));
+            SetYm2(result, ToResultDouble(d.Ym2));
+            SetYm3(result, ToResultDouble(d.Ym3));
 
             // Forces (kN, kNm).
-            SetForceName(result, d.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC);
-            SetN(result, ToResultDouble(ValueToKilo(d.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK)));
-            SetM(result, ToResultDouble(ValueToKilo(d.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP)));
-            SetV(result, ToResultDouble(ValueToKilo(d.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA)));
+            SetForceName(result, d.ForceName);
+            SetN(result, ToResultDouble(ValueToKilo(d.N)));
+            SetM(result, ToResultDouble(ValueToKilo(d.M)));
+            SetV(result, ToResultDouble(ValueToKilo(d.V)));
 
             // Tension: the T-stub of the ring plate in its three modes and the anchor bolts.
-            SetFtRd(result, ToResultDouble(d.Mode2.CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH));
-            SetFtRdp(result, ToResultDouble(d.Mode3.GLFMONFOOBJDFFIGKIGEBEHNBFONJHGMFGDD));
+            SetFtRd(result, ToResultDouble(d.Mode2.FtRd));
+            SetFtRdp(result, ToResultDouble(d.Mode3.FtRdp));
             SetF1TRd(result, ToResultDouble(d.Mode1.TensionResistance));
             SetF2TRd(result, ToResultDouble(d.Mode2.TensionResistance));
             SetF3TRd(result, ToResultDouble(d.Mode3.TensionResistance));
             SetF12TRd(result, ToResultDouble(d.TStub.TensionResistance));
-            SetF3(result, ToResultDouble(d.Mode1.GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK));
-            SetK1(result, ToResultDouble(d.Mode1.AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF));
-            SetK3(result, ToResultDouble(d.Mode1.CFBPLMCOJAOIIKGEJOPAPPOJPOFNIGFBMLJD));
-            SetR1(result, ToResultDouble(d.Mode1.DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI));
-            SetR2(result, ToResultDouble(d.Mode2.CICIDDBKLODKPOIIDGLNOBGGGLAEHLPNHJBN));
-            SetR3(result, ToResultDouble(d.Mode1.MDBJCKLLMLLDFJPHDKJNBIPCNCAOHOJLBLHL));
-            SetEeff(result, ToResultDouble(d.Mode2.CIFJIHENOPOAMBLLKEOJMFPBHOPLPNHLOGDH));
-            SetBpRd(result, ToResultDouble(d.Mode3.EHDHINPGGIACHLBLLKOMJELDGFFOPMIPEPBO));
+            SetF3(result, ToResultDouble(d.Mode1.F3));
+            SetK1(result, ToResultDouble(d.Mode1.K1));
+            SetK3(result, ToResultDouble(d.Mode1.K3));
+            SetR1(result, ToResultDouble(d.Mode1.R1));
+            SetR2(result, ToResultDouble(d.Mode2.R2));
+            SetR3(result, ToResultDouble(d.Mode1.R3));
+            SetEeff(result, ToResultDouble(d.Mode2.Eeff));
+            SetBpRd(result, ToResultDouble(d.Mode3.BpRd));
             // The plate's plastic resistance over its anchor rows: the lesser of its two yield
             // modes (the stiffened ring's when it governs); NjRd is the lesser of it and mode 3.
             SetSumFtpln(result, ToResultDouble(Min(d.Mode1.TensionResistance, d.Mode2.TensionResistance)));
-            SetNjRd(result, ToResultDouble(d.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP));
-            SetTensionConditionProportion(result, ToResultDouble(d.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB));
+            SetNjRd(result, ToResultDouble(d.FTRd));
+            SetTensionConditionProportion(result, ToResultDouble(d.TensionConditionProportion));
             // The column wall in tension.
             SetIsFtwcRd(result, true);
-            SetFtwcRd(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ));
-            SetBeff(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.MCGOBPEJALMCCDOABICAHACMGAGGOGHPFOGP));
-            SetOmega(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL));
-            SetTensionConditionColumnWebProportion(result, ToResultDouble(d.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED));
+            SetFtwcRd(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd));
+            SetBeff(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Beff));
+            SetOmega(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega));
+            SetTensionConditionColumnWebProportion(result, ToResultDouble(d.TensionConditionColumnWebProportion));
 
             // Compression: the bearing width c, the joint coefficient, the bearing strengths and
             // the effective ring.
-            SetC(result, ToResultDouble(d.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED));
-            SetBj(result, ToResultDouble(d.Compression.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI));
-            SetFy(result, ToResultDouble(d.Compression.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI));
-            SetFj(result, ToResultDouble(d.Compression.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO));
-            SetFjd(result, ToResultDouble(d.Compression.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK));
-            result.fcd = (ResultDouble)d.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ;
+            SetC(result, ToResultDouble(d.Compression.C));
+            SetBj(result, ToResultDouble(d.Compression.Bj));
+            SetFy(result, ToResultDouble(d.Compression.Fy));
+            SetFj(result, ToResultDouble(d.Compression.Fj));
+            SetFjd(result, ToResultDouble(d.Compression.Fjd));
+            result.fcd = (ResultDouble)d.Compression.Fcd;
             // The bearing resistance FRdu (MN, in kN as the bending step gives its own).
-            result.Frdu = (ResultDouble)KiloToValue(d.Compression.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON);
-            SetAcn(result, ToResultDouble(d.Compression.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML));
-            SetDeffmin(result, ToResultDouble(d.Compression.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ));
-            SetDp1eff(result, ToResultDouble(d.Compression.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF));
+            result.Frdu = (ResultDouble)KiloToValue(d.Compression.Frdu);
+            SetAcn(result, ToResultDouble(d.Compression.Acn));
+            SetDeffmin(result, ToResultDouble(d.Compression.Deffmin));
+            SetDp1eff(result, ToResultDouble(d.Compression.Dp1eff));
             // The ring's outer diameter d + 2c before the plate's diameter limits it to dp1eff.
-            result.deffmax = (ResultDouble)(d.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO + 2d * d.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED);
-            SetNcRd(result, ToResultDouble(d.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH));
-            SetCompressionConditionProportion(result, ToResultDouble(d.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN));
+            result.deffmax = (ResultDouble)(d.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO + 2d * d.Compression.C);
+            SetNcRd(result, ToResultDouble(d.NcRd));
+            SetCompressionConditionProportion(result, ToResultDouble(d.CompressionConditionProportion));
 
             // Bending: the T-stubs on the tension side, the compressed parts, the lever arm and
             // the joint's moment resistance.
-            SetFTlRd(result, ToResultDouble(d.Bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP));
-            SetFTrRd(result, ToResultDouble(d.Bending.KFMOFNEKHIKJMHCIBJNNIHKKHFAIBEEBPELF));
-            SetFClRd(result, ToResultDouble(d.Bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF));
-            SetFCrRd(result, ToResultDouble(d.Bending.CGBGNOOLEMBLCJEMJILGLKKBPGNBDHPPFIEP));
-            SetFCfcRd(result, ToResultDouble(d.Bending.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC));
-            SetMcRd(result, ToResultDouble(d.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP));
-            SetMRd1(result, ToResultDouble(d.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP));
-            SetMRd2(result, ToResultDouble(d.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK));
-            SetZ(result, ToResultDouble(d.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM));
-            SetE(result, ToResultDouble(d.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ));
-            SetZc(result, ToResultDouble(d.Bending.BKLGEPKDBEGKNHIEAAPEILCOFINGNGPCCJMH));
+            SetFTlRd(result, ToResultDouble(d.Bending.FTlRd));
+            SetFTrRd(result, ToResultDouble(d.Bending.FTrRd));
+            SetFClRd(result, ToResultDouble(d.Bending.FClRd));
+            SetFCrRd(result, ToResultDouble(d.Bending.FCrRd));
+            SetFCfcRd(result, ToResultDouble(d.Bending.FCfcRd));
+            SetMcRd(result, ToResultDouble(d.Bending.McRd));
+            SetMRd1(result, ToResultDouble(d.Bending.MRd1));
+            SetMRd2(result, ToResultDouble(d.Bending.MRd2));
+            SetZ(result, ToResultDouble(d.Bending.Z));
+            SetE(result, ToResultDouble(d.Bending.E));
+            SetZc(result, ToResultDouble(d.Bending.Zc));
             // The compressed half ring: its radii, first moment of area (mm, mm³), area and
             // bearing resistance.
-            SetCapitalR(result, ToResultDouble(d.Bending.JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF));
-            SetSmallR(result, ToResultDouble(d.Bending.ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD));
-            SetSx(result, ToResultDouble(d.Bending.HKDPNHCAMCLEGOHFNLNAIGIBNHHKCNBHNHOL));
-            SetAcnb(result, ToResultDouble(d.Bending.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML));
-            SetFrdub(result, ToResultDouble(d.Bending.EEMEHOCNOHLKIAMIHJBDJAGHNMIJPGAIHONI));
+            SetCapitalR(result, ToResultDouble(d.Bending.CapitalR));
+            SetSmallR(result, ToResultDouble(d.Bending.SmallR));
+            SetSx(result, ToResultDouble(d.Bending.Sx));
+            SetAcnb(result, ToResultDouble(d.Bending.Acn));
+            SetFrdub(result, ToResultDouble(d.Bending.Frdub));
             // The joint's moment resistance, the smaller of the tension and compression sides'.
-            result.MRd = (ResultDouble)d.Bending.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
+            result.MRd = (ResultDouble)d.Bending.MRd;
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(result, (byte)d.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI);
-            SetBendingConditionProportion(result, ToResultDouble(d.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE));
+            SetBendingConditionProportion(result, ToResultDouble(d.BendingConditionProportion));
 
             // Shear: friction, the anchor bolts in shear and bearing, the shear key's concrete
             // bearing, welds and resistance, and the joint's resistance.
             SetFvjRd1(result, ToResultDouble(d.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
             SetFvjRd(result, ToResultDouble(d.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
-            SetFvRd(result, ToResultDouble(d.Shear.MJCHFGPJHGKNIPJDCPJCJIOMJJHFKKGMMKOF));
-            SetFbRd(result, ToResultDouble(d.Shear.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM));
-            SetFfRd(result, ToResultDouble(d.Shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK));
-            SetFvRd1wgy(result, ToResultDouble(d.Shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK));
-            result.FvRd2wgy = (ResultDouble)d.Shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP;
-            SetFvRdwgy(result, ToResultDouble(d.Shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL));
-            SetVjRd(result, ToResultDouble(d.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM));
-            SetShearConditionProportion(result, ToResultDouble(d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE));
+            SetFvRd(result, ToResultDouble(d.Shear.FvRd));
+            SetFbRd(result, ToResultDouble(d.Shear.FbRd));
+            SetFfRd(result, ToResultDouble(d.Shear.FfRd));
+            SetFvRd1wgy(result, ToResultDouble(d.Shear.FvRd1wgy));
+            result.FvRd2wgy = (ResultDouble)d.Shear.FvRd2wgy;
+            SetFvRdwgy(result, ToResultDouble(d.Shear.FvRdwgy));
+            SetVjRd(result, ToResultDouble(d.VjRd));
+            SetShearConditionProportion(result, ToResultDouble(d.ShearConditionProportion));
 
             // Welds of the column to the plate, as the helper works them out. The helper gives
             // their utilisations in percent; the result holds ratios, as the note reads them (it
@@ -350,18 +350,18 @@ namespace EC3.Calc
             SetNNtRdProportion(result, ToResultDouble(d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
             SetNcRdAdd(result, ToResultDouble(d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
             SetNNcRdProportion(result, ToResultDouble(d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
-            SetMMcRdProportion(result, ToResultDouble(d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO));
-            SetVcRd(result, ToResultDouble(d.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
-            SetVVcRdProportion(result, ToResultDouble(d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM));
+            SetMMcRdProportion(result, ToResultDouble(d.MMcRdProportion));
+            SetVcRd(result, ToResultDouble(d.VcRd));
+            SetVVcRdProportion(result, ToResultDouble(d.VVcRdProportion));
             SetColWarning(result, new ArrayList());
 
             // The case's governing ratio.
             double ratio = 0d;
             foreach (double value in new double[] {
-                d.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN, d.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB,
-                d.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED, d.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE,
-                d.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE, d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND,
-                d.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM, d.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO })
+                d.CompressionConditionProportion, d.TensionConditionProportion,
+                d.TensionConditionColumnWebProportion, d.BendingConditionProportion,
+                d.ShearConditionProportion, d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND,
+                d.VVcRdProportion, d.MMcRdProportion })
                 ratio = Max(ratio, value);
             if (welds != null)
                 ratio = Max(ratio, Max(ToDouble(GetWeldsConditionProportion1(result)), ToDouble(GetWeldsConditionProportion2(result))));

@@ -41,11 +41,11 @@ namespace EC3.Calc
             {
                 factor = 0.85;
             }
-            closure.IDat.Compression.PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG = MilliToValue(closure.IDat.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE);
-            closure.IDat.Compression.EIDOIIGMGDKHDANJLEAOHDIMKOPHMGLFFNPJ = MilliToValue(closure.IDat.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB);
+            closure.IDat.Compression.PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG = MilliToValue(closure.IDat.FundWf);
+            closure.IDat.Compression.EIDOIIGMGDKHDANJLEAOHDIMKOPHMGLFFNPJ = MilliToValue(closure.IDat.FundLf);
             // A fixed 2/3 factor. It is read again as the first argument of the product step and
             // of the ratio step.
-            closure.IDat.Compression.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI = 2.0 / 3.0;
+            closure.IDat.Compression.Bj = 2.0 / 3.0;
             closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP = MilliToValue(closure.IDat.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP);
             // Takes the smaller of the two copied values, so the weaker of the two inputs governs.
             // For example, with inputs 12 and 10 and a stored value of 4, the call gets 12 and 10.
@@ -53,10 +53,10 @@ namespace EC3.Calc
             // Under the BS national annex the factor is 0.85, otherwise 1.0. It scales only this
             // value; every later step that reads it carries the reduction, so a changed factor
             // moves both capacity results below.
-            closure.IDat.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ = factor * ValueToMega(Max(closure.IDat.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC, closure.IDat.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB) / closure.IDat.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ);
+            closure.IDat.Compression.Fcd = factor * ValueToMega(Max(closure.IDat.FundResGrout, closure.IDat.FundResFoot) / closure.IDat.FundYc);
             closure.IDat.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = MilliToValue(closure.IDat.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM);
-            closure.IDat.Compression.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI = ValueToMega(closure.IDat.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP);
-            closure.IDat.Compression.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = closure.IDat.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            closure.IDat.Compression.Fy = ValueToMega(closure.IDat.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP);
+            closure.IDat.Compression.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = closure.IDat.Ym0;
             closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO = Converter.MilliToValue(closure.IDat.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF);
             closure.IDat.Compression.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = MilliToValue(closure.IDat.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH);
             // Each delegate is created on first use and cached in a field, so later calls reuse
@@ -77,22 +77,22 @@ namespace EC3.Calc
                 IHJJMCFMDPFFKGKLFBKLMOKMMMNIFLAOIPAF = new Func<double, double>(BoltArea);
             }
             reduceFunc = IHJJMCFMDPFFKGKLFBKLMOKMMMNIFLAOIPAF;
-            closure.IDat.Compression.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON = LimitedResistance(reduceFunc(closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP), closure.IDat.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
+            closure.IDat.Compression.Frdu = LimitedResistance(reduceFunc(closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP), closure.IDat.Compression.Fcd, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
             if (HIEEBLCCNAOLIFAEFMDPEKEEBLNMEOFMLODG == null)
             {
                 HIEEBLCCNAOLIFAEFMDPEKEEBLNMEOFMLODG = new Func<double, double, double, double>(StressOnCircle);
             }
             productFunc = HIEEBLCCNAOLIFAEFMDPEKEEBLNMEOFMLODG;
-            closure.IDat.Compression.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO = productFunc(closure.IDat.Compression.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI, closure.IDat.Compression.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON, closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP);
+            closure.IDat.Compression.Fj = productFunc(closure.IDat.Compression.Bj, closure.IDat.Compression.Frdu, closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP);
             if (BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD == null)
             {
                 BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD = new Func<double, double, double, double, double>(RootTerm);
             }
             resistanceFunc = BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD;
-            closure.IDat.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED = resistanceFunc(closure.IDat.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ, closure.IDat.Compression.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI, closure.IDat.Compression.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO, closure.IDat.Compression.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN);
+            closure.IDat.Compression.C = resistanceFunc(closure.IDat.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ, closure.IDat.Compression.Fy, closure.IDat.Compression.Fj, closure.IDat.Compression.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN);
             // Twice the resistance, plus the converted extra input. It is stored before the
             // stiffener branch because the recomputation further down reads it.
-            closure.IDat.Compression.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA = 2.0 * closure.IDat.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED + MilliToValue(closure.IDat.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH);
+            closure.IDat.Compression.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA = 2.0 * closure.IDat.Compression.C + MilliToValue(closure.IDat.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH);
             // The delegate wraps a method on the closure object, so it reads the data through the
             // closure when it is invoked, not when it is created.
             stiffenerTerm = new Func<double>(closure.bx);
@@ -101,13 +101,13 @@ namespace EC3.Calc
                 MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA = new Func<double, double, double, double>(ReducedWidth);
             }
             firstTermFunc = MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA;
-            closure.IDat.Compression.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ = firstTermFunc(closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.Compression.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK, closure.IDat.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED);
+            closure.IDat.Compression.Deffmin = firstTermFunc(closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.Compression.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK, closure.IDat.Compression.C);
             if (APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA == null)
             {
                 APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA = new Func<double, double, double, double>(SumFunction);
             }
             secondTermFunc = APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA;
-            closure.IDat.Compression.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF = secondTermFunc(closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED, closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP);
+            closure.IDat.Compression.Dp1eff = secondTermFunc(closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.Compression.C, closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP);
             if (GECKKKGCHDEAPLJGHPOHFHOLJHINGFPMNDHD == null)
             {
                 GECKKKGCHDEAPLJGHPOHFHOLJHINGFPMNDHD = new Func<double, double, double>(RingArea);
@@ -117,35 +117,35 @@ namespace EC3.Calc
             // stiffeners add nothing and only the two terms are summed.
             if (IsStiffenersPresent(this.data))
             {
-                closure.IDat.Compression.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML = sumFunc(closure.IDat.Compression.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF, closure.IDat.Compression.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ) + stiffenerTerm() * this.data.StiffenersNumber;
+                closure.IDat.Compression.Acn = sumFunc(closure.IDat.Compression.Dp1eff, closure.IDat.Compression.Deffmin) + stiffenerTerm() * this.data.StiffenersNumber;
             }
             else
             {
-                closure.IDat.Compression.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML = sumFunc(closure.IDat.Compression.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF, closure.IDat.Compression.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ);
+                closure.IDat.Compression.Acn = sumFunc(closure.IDat.Compression.Dp1eff, closure.IDat.Compression.Deffmin);
             }
-            closure.IDat.Compression.KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH = combineFunc(closure.IDat.Compression.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF, MilliToValue(closure.IDat.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL));
+            closure.IDat.Compression.KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH = combineFunc(closure.IDat.Compression.Dp1eff, MilliToValue(closure.IDat.FundHf));
             closure.IDat.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF = scaleFunc(closure.IDat.Compression.KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH);
             // This overwrites the value that was stored from the scaled value early on, so its
             // earlier value is gone once this line runs. The later steps rely on this order.
-            closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG = closure.IDat.Compression.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA * closure.IDat.Compression.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF;
+            closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG = closure.IDat.Compression.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA * closure.IDat.Compression.Dp1eff;
             // Same helper as the earlier call, now fed the recomputed values. It replaces the
             // earlier result, which was needed only for the two steps that came before.
-            closure.IDat.Compression.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON = LimitedResistance(closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG, closure.IDat.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ, closure.IDat.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF);
+            closure.IDat.Compression.Frdu = LimitedResistance(closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG, closure.IDat.Compression.Fcd, closure.IDat.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF);
             if (GGFGIPOIMDJCANKMBMNELHHOBCPGAOOLMFPE == null)
             {
                 GGFGIPOIMDJCANKMBMNELHHOBCPGAOOLMFPE = new Func<double, double, double, double>(ProductRatio);
             }
             ratioFunc = GGFGIPOIMDJCANKMBMNELHHOBCPGAOOLMFPE;
-            closure.IDat.Compression.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK = ratioFunc(closure.IDat.Compression.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI, closure.IDat.Compression.CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
-            closure.IDat.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = KiloToValue(closure.IDat.Compression.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML * closure.IDat.Compression.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK);
+            closure.IDat.Compression.Fjd = ratioFunc(closure.IDat.Compression.Bj, closure.IDat.Compression.Frdu, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
+            closure.IDat.NcRd = KiloToValue(closure.IDat.Compression.Acn * closure.IDat.Compression.Fjd);
             // Divides by the value computed just above. If the product of the two values before it
             // is zero, the result is caught by the check that follows.
-            closure.IDat.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = Abs(ValueToKilo(closure.IDat.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / closure.IDat.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH);
+            closure.IDat.CompressionConditionProportion = Abs(ValueToKilo(closure.IDat.N) / closure.IDat.NcRd);
             // A zero or non-finite divisor in the line above can give NaN or infinity. Those
             // results are forced to 0.0 so later checks and display get a plain number.
-            if (IsNaN(closure.IDat.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN) || IsInfinity(closure.IDat.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN))
+            if (IsNaN(closure.IDat.CompressionConditionProportion) || IsInfinity(closure.IDat.CompressionConditionProportion))
             {
-                closure.IDat.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = 0.0;
+                closure.IDat.CompressionConditionProportion = 0.0;
             }
         }
 
@@ -159,7 +159,7 @@ namespace EC3.Calc
             {
                 // Returns the default result when the data flag is false, with all fields left at
                 // zero.
-                if (!data.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH)
+                if (!data.IsStiffWeb)
                 {
                     return result;
                 }

@@ -413,17 +413,17 @@ namespace EC3.Calc
 
             public Material GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE;
 
-            public Material PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG;
+            public Material StiffMat;
 
             public EffectiveAreaOfBoltForShear OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG;
 
-            public double LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            public double Ym0;
 
-            public double DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH;
+            public double Ym1;
 
-            public double BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
+            public double Ym2;
 
-            public double GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB;
+            public double Ym3;
 
             public double GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
 
@@ -447,9 +447,9 @@ namespace EC3.Calc
 
             public bool BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG;
 
-            public int NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF;
+            public int SectionClass;
 
-            public bool POPHBNCCOONCIKDENFCMMONLPLAECENENGJE;
+            public bool IsWedge;
 
             public double PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL;
 
@@ -465,27 +465,27 @@ namespace EC3.Calc
 
             public double KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME;
 
-            public double ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL;
+            public double FundHf;
 
-            public double KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE;
+            public double FundWf;
 
-            public double JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB;
+            public double FundLf;
 
-            public double LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM;
+            public double FundTg;
 
-            public double GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB;
+            public double FundResFoot;
 
-            public double CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC;
+            public double FundResGrout;
 
-            public double BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
+            public double FundYc;
 
-            public double PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM;
+            public double FundCoeffGrout;
 
             public double PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP;
 
-            public double KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH;
+            public double Ep1;
 
-            public double KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM;
+            public double Ep2;
 
             public double FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
 
@@ -493,31 +493,31 @@ namespace EC3.Calc
 
             public double FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP;
 
-            public double EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI;
+            public double StiffH;
 
             public double AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII;
 
-            public double FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG;
+            public double StiffH1;
 
-            public double DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM;
+            public double StiffL1;
 
-            public double FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC;
+            public double StiffES;
 
             public double JHEDKNBJBFFAHNGPBOABCFALBGHLOGFJAKEP;
 
-            public bool DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH;
+            public bool IsStiffWeb;
 
-            public double BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM;
+            public double StiffWebThick;
 
             public SectionIncrease SectionIncrease;
 
-            public double JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH;
+            public double A;
 
-            public double AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC;
+            public double Asv;
 
-            public double EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC;
+            public double Ash;
 
-            public double LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN;
+            public double Awd;
 
             public AnchorBoltData OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA;
 
@@ -535,21 +535,21 @@ namespace EC3.Calc
 
             public double KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH;
 
-            public double DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE;
+            public double ReductCoeffBeta;
 
             public double JKIIFNPEOALJKELFMPLFPMKIEPHENAJDPEOG;
 
-            public int CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK;
+            public int AnchBoltNum;
 
             public double KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF;
 
-            public string OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC;
+            public string ForceName;
 
-            public double NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK;
+            public double N;
 
-            public double NNENODHGHMADOIHABKBKMACALMHGDADFPNKA;
+            public double V;
 
-            public double LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP;
+            public double M;
 
             public bool ADMHBPHBPOBLMHGKAEKNAOJNOOAJOPAACIPJ;
 
@@ -561,43 +561,43 @@ namespace EC3.Calc
 
             public TStub TStub;
 
-            public double CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP;
+            public double FTRd;
 
-            public double AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB;
+            public double TensionConditionProportion;
 
             public CompressionCheck Compression;
 
-            public double OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH;
+            public double NcRd;
 
-            public double DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN;
+            public double CompressionConditionProportion;
 
             public BendingCheck Bending;
 
-            public double MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
+            public double MRd;
 
-            public double CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE;
+            public double BendingConditionProportion;
 
             public JEHNGOOHLDDMFGCDLKDIBEPNAILKKKMIBFHF LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC;
 
-            public double BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED;
+            public double TensionConditionColumnWebProportion;
 
             public ShearCheck Shear;
 
-            public double LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM;
+            public double VjRd;
 
-            public double BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE;
+            public double ShearConditionProportion;
 
             public double IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF;
 
             public double PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND;
 
-            public double FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE;
+            public double VcRd;
 
-            public double HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM;
+            public double VVcRdProportion;
 
-            public double FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
+            public double McRd;
 
-            public double EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO;
+            public double MMcRdProportion;
 
             public double MCMAPGBOFOCMLHNPMLDMJHFEELNGPKAHAOGJ;
 

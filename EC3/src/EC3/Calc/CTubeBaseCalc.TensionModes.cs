@@ -19,15 +19,15 @@ namespace EC3.Calc
             }
             b.Mode2.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = b.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
             b.Mode2.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH = b.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC;
-            b.Mode2.GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK = b.Mode1.GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK;
-            b.Mode2.DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI = b.Mode1.DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI;
+            b.Mode2.F3 = b.Mode1.F3;
+            b.Mode2.R1 = b.Mode1.R1;
             // This value is set from the input object and not from the same source as lines 22–25.
             // Line 27 reads it back.
             b.Mode2.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC = b.DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI;
             // The second argument is 1.25 times the value copied at line 23. That value is taken
             // from the source field named at line 26, so line 23 must run before this line.
-            b.Mode2.CIFJIHENOPOAMBLLKEOJMFPBHOPLPNHLOGDH = Min(b.Mode2.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC, 1.25 * b.Mode2.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH);
-            b.Mode2.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = b.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK;
+            b.Mode2.Eeff = Min(b.Mode2.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC, 1.25 * b.Mode2.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH);
+            b.Mode2.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = b.AnchBoltNum;
             // Each delegate is created on first use and cached in a field, so later runs reuse the
             // same instance.
             if (FOMPPNCHFMDONIHDBEAMNLANBMDBKAAOFIOG == null)
@@ -35,7 +35,7 @@ namespace EC3.Calc
                 FOMPPNCHFMDONIHDBEAMNLANBMDBKAAOFIOG = new Func<double, double, double, double>(HalfPlusSum);
             }
             firstCalc = FOMPPNCHFMDONIHDBEAMNLANBMDBKAAOFIOG;
-            b.Mode2.CICIDDBKLODKPOIIDGLNOBGGGLAEHLPNHJBN = firstCalc(b.Mode2.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB, b.Mode2.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH, b.Mode2.CIFJIHENOPOAMBLLKEOJMFPBHOPLPNHLOGDH);
+            b.Mode2.R2 = firstCalc(b.Mode2.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB, b.Mode2.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH, b.Mode2.Eeff);
             if (IIJHOFGKPNDMJPEBPHKLGFIIILGGMIPCGJNF == null)
             {
                 IIJHOFGKPNDMJPEBPHKLGFIIILGGMIPCGJNF = new Func<double, double, double, double>(ReducedProduct);
@@ -43,7 +43,7 @@ namespace EC3.Calc
             secondCalc = IIJHOFGKPNDMJPEBPHKLGFIIILGGMIPCGJNF;
             // The first argument is converted to mega units before the calculation, so that result
             // is in the unit scale the delegate expects.
-            b.Mode2.CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH = secondCalc(Units.ValueToMega(b.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD), MilliToValue(b.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM), b.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC);
+            b.Mode2.FtRd = secondCalc(Units.ValueToMega(b.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD), MilliToValue(b.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM), b.Ym2);
             if (HBMAEPJAHENEDDOHBNINHFMJEBDCKCGMDKIA == null)
             {
                 HBMAEPJAHENEDDOHBNINHFMJEBDCKCGMDKIA = new Func<double, double, double, double, double, double>(ReducedResistance);
@@ -52,7 +52,7 @@ namespace EC3.Calc
             // The result combines the factor from line 28, the value from line 40, the copied
             // fields from lines 24–25 and the value from line 34. All of these must be set before
             // this call.
-            b.Mode2.TensionResistance = resultCalc(b.Mode2.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF, b.Mode2.CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH, b.Mode2.GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK, b.Mode2.CICIDDBKLODKPOIIDGLNOBGGGLAEHLPNHJBN, b.Mode2.DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI);
+            b.Mode2.TensionResistance = resultCalc(b.Mode2.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF, b.Mode2.FtRd, b.Mode2.F3, b.Mode2.R2, b.Mode2.R1);
         }
 
         private void FDPAGNGJEOCBDLGHJFPDLJEGGMIIGEIMEHMP(CheckState b)
@@ -71,17 +71,17 @@ namespace EC3.Calc
             }
             // Inputs are copied into the result object first, so the fields shown in the output
             // match the values used below.
-            b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = b.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE;
-            b.Mode3.CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH = b.Mode2.CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH;
-            b.Mode3.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = b.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK;
+            b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = b.ReductCoeffBeta;
+            b.Mode3.FtRd = b.Mode2.FtRd;
+            b.Mode3.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = b.AnchBoltNum;
             b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI = b.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF;
             b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = b.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
             b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK = b.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI;
             b.Mode3.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = b.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
             b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(b.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP);
-            b.Mode3.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF = b.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
-            b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM = b.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
-            b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ = ValueToMega(b.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB);
+            b.Mode3.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF = b.Ym2;
+            b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM = b.FundYc;
+            b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ = ValueToMega(b.FundResFoot);
             // The BS annex cuts the plate term by 15 %. For example, 7200 becomes 6120. Every
             // other annex keeps 1.0.
             annexFactor = 1.0;
@@ -103,7 +103,7 @@ namespace EC3.Calc
                 IFHNEPIJOGMNFDIEGLDNMIJEIGKLBEMJAKEA = new Func<double, double, double, double, double>(CircularProduct);
             }
             fourArgCalc = IFHNEPIJOGMNFDIEGLDNMIJEIGKLBEMJAKEA;
-            b.Mode3.EHDHINPGGIACHLBLLKOMJELDGFFOPMIPEPBO = MilliToValue(fourArgCalc(b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK, b.Mode3.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, b.Mode3.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF));
+            b.Mode3.BpRd = MilliToValue(fourArgCalc(b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK, b.Mode3.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, b.Mode3.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF));
             if (HCNHPPBIOCCBDGIGDAIHJBILEKOPEIJLFJBF == null)
             {
                 HCNHPPBIOCCBDGIGDAIHJBILEKOPEIJLFJBF = new Func<double, double, double>(TensileStrengthTerm);
@@ -126,7 +126,7 @@ namespace EC3.Calc
                 CABKFCIPNKEHCGPICNFCCMPKHBGPDHJHGICG = new Func<double, double, double, double>(CylinderTerm);
             }
             threeArgCalc = CABKFCIPNKEHCGPICNFCCMPKHBGPDHJHGICG;
-            b.Mode3.GLFMONFOOBJDFFIGKIGEBEHNBFONJHGMFGDD = MilliToValue(threeArgCalc(b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK, b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI, b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP));
+            b.Mode3.FtRdp = MilliToValue(threeArgCalc(b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK, b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI, b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP));
             if (GetAnchorType(b.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Plate)
             {
                 // Three times the dimension is computed once and used in both arguments of the
@@ -136,13 +136,13 @@ namespace EC3.Calc
                 // argument scales with the square of three times the dimension and with the annex
                 // factor. For example, a dimension of 20 gives 60, and 2 · 60 · 60 = 7200 before
                 // the annex factor and the other terms.
-                b.Mode3.GLFMONFOOBJDFFIGKIGEBEHNBFONJHGMFGDD = MilliToValue(Min(2.0 * tripleDimension * tripleDimension * annexFactor * b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ / b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM, 3.0 * tripleDimension * b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC * b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI));
+                b.Mode3.FtRdp = MilliToValue(Min(2.0 * tripleDimension * tripleDimension * annexFactor * b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ / b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM, 3.0 * tripleDimension * b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC * b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI));
             }
             // The final value is the line-63 factor times the combination of three candidates: the
             // bolt term from lines 61–62 and the two values from lines 89 and 106/110. Line 62
             // reads the result written by the method at line 13. When check 512 is off, that value
             // is whatever was left from before.
-            b.Mode3.TensionResistance = b.Mode3.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF * Min(b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP * b.Mode3.CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH, Min(b.Mode3.GLFMONFOOBJDFFIGKIGEBEHNBFONJHGMFGDD, b.Mode3.EHDHINPGGIACHLBLLKOMJELDGFFOPMIPEPBO));
+            b.Mode3.TensionResistance = b.Mode3.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF * Min(b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP * b.Mode3.FtRd, Min(b.Mode3.FtRdp, b.Mode3.BpRd));
         }
     }
 }

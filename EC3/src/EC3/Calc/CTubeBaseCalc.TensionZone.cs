@@ -24,7 +24,7 @@ namespace EC3.Calc
             // result.
             tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC = default(EC3.Calc.CTubeBaseCalc.JEHNGOOHLDDMFGCDLKDIBEPNAILKKKMIBFHF);
             // The first input is the tube's own value plus twice AENH… of the nested value.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN = tube.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH + (2d * ValueToMilli(tube.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED));
+            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN = tube.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH + (2d * ValueToMilli(tube.Compression.C));
             if ((JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE == null))
             {
                 JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE = new System.Func<double, double, double, double>(ChordLength);
@@ -33,30 +33,30 @@ namespace EC3.Calc
             reductionFunc = JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE;
             // The second argument is half of tube.GCGB…, the same value that is later stored as
             // OIBE… in the section result.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.MCGOBPEJALMCCDOABICAHACMGAGGOGHPFOGP = reductionFunc(tube.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK, (tube.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF / 2.0d), tube.DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI);
+            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Beff = reductionFunc(tube.AnchBoltNum, (tube.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF / 2.0d), tube.DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI);
             // This factor is fixed at 1 for every tube.
             tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = 1d;
             reference = tube.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP;
             if ((reference == 0d))
             {
-                tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL = 1d;
+                tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega = 1d;
             }
             else
             {
                 // A zero reference would divide by zero, so the factor is set to 1 instead;
                 // otherwise it is 1 / Sqrt(1 + 1.3 * AENH…(ratio, 2)).
-                tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL = 1d / Sqrt(1d + (1.3d * Pow((tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN * tube.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH) / (2d * reference), 2d)));
+                tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega = 1d / Sqrt(1d + (1.3d * Pow((tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN * tube.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH) / (2d * reference), 2d)));
             }
             
             // This uses the factor chosen above, so it must run after the zero-reference branch.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ = KiloToValue(tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL * MilliToValue(tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.MCGOBPEJALMCCDOABICAHACMGAGGOGHPFOGP) * MilliToValue(tube.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH) * ValueToMega(tube.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / tube.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE);
+            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd = KiloToValue(tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega * MilliToValue(tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Beff) * MilliToValue(tube.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH) * ValueToMega(tube.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / tube.Ym0);
             // The applied force goes through cps and is divided by the buckling resistance; a zero
             // resistance gives a non-finite value that is caught below.
-            tube.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = Abs(ValueToKilo(tube.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ);
+            tube.TensionConditionColumnWebProportion = Abs(ValueToKilo(tube.N) / tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd);
             // Ratios that fail cpu or cpv are stored as 0 rather than left as an unusable number.
-            if ((IsNaN(tube.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED) || IsInfinity(tube.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED)))
+            if ((IsNaN(tube.TensionConditionColumnWebProportion) || IsInfinity(tube.TensionConditionColumnWebProportion)))
             {
-                tube.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = 0d;
+                tube.TensionConditionColumnWebProportion = 0d;
             }
         }
         
@@ -76,7 +76,7 @@ namespace EC3.Calc
             FDPAGNGJEOCBDLGHJFPDLJEGGMIIGEIMEHMP(tube);
             // Combines the three resistances with cur, nested, so the order is GALC…, then KLDI…,
             // then POMN….
-            tube.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP = Min(tube.Mode1.TensionResistance, Min(tube.Mode2.TensionResistance, tube.Mode3.TensionResistance));
+            tube.FTRd = Min(tube.Mode1.TensionResistance, Min(tube.Mode2.TensionResistance, tube.Mode3.TensionResistance));
             if (IsStiffenersPresent(this.data))
             {
                 DBCJFPPGKFFBJNKJIOBNHKKKLLMJOCONMPKM(tube);
@@ -87,17 +87,17 @@ namespace EC3.Calc
                 {
                     tube.Mode1.TensionResistance = tube.TStub.TensionResistance;
                     tube.Mode2.TensionResistance = tube.TStub.TensionResistance;
-                    tube.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP = Min(tube.TStub.TensionResistance, tube.Mode3.TensionResistance);
+                    tube.FTRd = Min(tube.TStub.TensionResistance, tube.Mode3.TensionResistance);
                 }
             }
             
             // The force is converted with ValueToKilo before dividing, so it must be in the same
             // units as the resistance.
-            tube.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = Abs(BraveRex.Converters.Units.ValueToKilo(tube.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / tube.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP);
+            tube.TensionConditionProportion = Abs(BraveRex.Converters.Units.ValueToKilo(tube.N) / tube.FTRd);
             // A ratio that fails cpu or cpv is stored as 0.
-            if ((IsNaN(tube.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB) || IsInfinity(tube.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB)))
+            if ((IsNaN(tube.TensionConditionProportion) || IsInfinity(tube.TensionConditionProportion)))
             {
-                tube.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0d;
+                tube.TensionConditionProportion = 0d;
             }
         }
         
@@ -117,7 +117,7 @@ namespace EC3.Calc
             tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK = tube.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH;
             tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = tube.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
             tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToMega(tube.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP);
-            tube.Mode1.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = tube.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            tube.Mode1.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = tube.Ym0;
             
             // Each delegate is created on first use and cached in its field, so later calls reuse
             // the same instance.
@@ -127,7 +127,7 @@ namespace EC3.Calc
             }
             
             System.Func<double, double, double> firstFunc = PECIMGKJFJFEGBAOGFCDOBOACECNFCJPOHOI;
-            tube.Mode1.DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI = firstFunc(tube.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB, tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC);
+            tube.Mode1.R1 = firstFunc(tube.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB, tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC);
             
             if ((NLBCNDEKABKJLDIHFNBKEHKJODHMBCHGNGNL == null))
             {
@@ -135,7 +135,7 @@ namespace EC3.Calc
             }
             
             System.Func<double, double, double> secondFunc = NLBCNDEKABKJLDIHFNBKEHKJODHMBCHGNGNL;
-            tube.Mode1.MDBJCKLLMLLDFJPHDKJNBIPCNCAOHOJLBLHL = secondFunc(tube.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB, tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK);
+            tube.Mode1.R3 = secondFunc(tube.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB, tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK);
             
             if ((EKCHAHPGPKIALMBHFFDLLCDJABDGILGNIFIO == null))
             {
@@ -144,7 +144,7 @@ namespace EC3.Calc
             
             System.Func<double, double, double> combineFunc = EKCHAHPGPKIALMBHFFDLLCDJABDGILGNIFIO;
             // Combines the results of the two previous steps, so it depends on them running first.
-            tube.Mode1.AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF = combineFunc(tube.Mode1.DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI, tube.Mode1.MDBJCKLLMLLDFJPHDKJNBIPCNCAOHOJLBLHL);
+            tube.Mode1.K1 = combineFunc(tube.Mode1.R1, tube.Mode1.R3);
             
             if ((FBJGNJJIIOMJFOGGOFAGLBAKKDBJENCCLELN == null))
             {
@@ -152,7 +152,7 @@ namespace EC3.Calc
             }
             
             System.Func<double, double> unaryFunc = FBJGNJJIIOMJFOGGOFAGLBAKKDBJENCCLELN;
-            tube.Mode1.CFBPLMCOJAOIIKGEJOPAPPOJPOFNIGFBMLJD = unaryFunc(tube.Mode1.AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF);
+            tube.Mode1.K3 = unaryFunc(tube.Mode1.K1);
             
             if ((EFNHNKMKHHAGOLKAANIFIKCDGBIIDCEOIKKN == null))
             {
@@ -161,7 +161,7 @@ namespace EC3.Calc
             
             System.Func<double, double, double> pairFunc = EFNHNKMKHHAGOLKAANIFIKCDGBIIDCEOIKKN;
             // Takes both the combined value and its unary transform.
-            tube.Mode1.GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK = pairFunc(tube.Mode1.AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF, tube.Mode1.CFBPLMCOJAOIIKGEJOPAPPOJPOFNIGFBMLJD);
+            tube.Mode1.F3 = pairFunc(tube.Mode1.K1, tube.Mode1.K3);
             
             if ((MCAFLJDPKEAFPMHPLHGOJNMHJPNPHCGFLLJO == null))
             {
@@ -171,7 +171,7 @@ namespace EC3.Calc
             System.Func<double, double, double, double, double> resistanceFunc = MCAFLJDPKEAFPMHPLHGOJNMHJPNPHCGFLLJO;
             // The raw result is converted with MilliToValue before it is stored as the section
             // resistance.
-            tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(resistanceFunc(tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF, tube.Mode1.GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK, tube.Mode1.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN));
+            tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(resistanceFunc(tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF, tube.Mode1.F3, tube.Mode1.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN));
         }
     }
 }

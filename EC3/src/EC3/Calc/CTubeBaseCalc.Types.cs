@@ -42,14 +42,14 @@ namespace EC3.Calc
 
         private struct TensionMode1
         {
-            public double AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF;
-            public double CFBPLMCOJAOIIKGEJOPAPPOJPOFNIGFBMLJD;
+            public double K1;
+            public double K3;
             public double TensionResistance;
-            public double DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI;
+            public double R1;
             public double DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC;
             public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
-            public double GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK;
-            public double MDBJCKLLMLLDFJPHDKJNBIPCNCAOHOJLBLHL;
+            public double F3;
+            public double R3;
             public double MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK;
             public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
             public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
@@ -59,13 +59,13 @@ namespace EC3.Calc
         private struct TensionMode2
         {
             public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
-            public double CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH;
+            public double FtRd;
             public double TensionResistance;
-            public double CICIDDBKLODKPOIIDGLNOBGGGLAEHLPNHJBN;
-            public double CIFJIHENOPOAMBLLKEOJMFPBHOPLPNHLOGDH;
-            public double DAHHFOOJIPMCGNDEKMJJKLKGNOMMCIBPCKEI;
+            public double R2;
+            public double Eeff;
+            public double R1;
             public double DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC;
-            public double GDLGBNLBDMOPEEJODCJKALFJBGADNIGGENKK;
+            public double F3;
             public double HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH;
             public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
         }
@@ -76,14 +76,14 @@ namespace EC3.Calc
             public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
             public double BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF;
             public double BOGPLMAJLOBLANPICAHMPEPLCJPIPOGPOMEJ;
-            public double CGBCNLEABCMDMNDJNALIILLGAIDAADPMIDBH;
+            public double FtRd;
             public double TensionResistance;
             public double CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK;
             public double DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK;
-            public double EHDHINPGGIACHLBLLKOMJELDGFFOPMIPEPBO;
+            public double BpRd;
             public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
             public double GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM;
-            public double GLFMONFOOBJDFFIGKIGEBEHNBFONJHGMFGDD;
+            public double FtRdp;
             public double IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP;
             public double KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM;
             public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
@@ -94,112 +94,112 @@ namespace EC3.Calc
 
         private struct TStub
         {
-            public double AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP;
+            public double LEffCp;
             public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
             public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
             public double TensionResistance;
             public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
             public double EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
-            public double ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA;
+            public double LEffNc;
             public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
             public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;
             public double HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP;
             public double HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH;
-            public double JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+            public double EffM;
             public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
             public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
             public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
-            public double PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC;
+            public double EffMx;
             public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
         }
 
         private struct CompressionCheck
         {
             public double BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG;
-            public double BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO;
+            public double Fj;
             public double CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD;
-            public double CPDAFMGEMEDMGKBDJHCGDOOALFOKCDOKHGON;
-            public double DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML;
+            public double Frdu;
+            public double Acn;
             public double EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK;
             public double EIDOIIGMGDKHDANJLEAOHDIMKOPHMGLFFNPJ;
-            public double FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK;
-            public double GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED;
+            public double Fjd;
+            public double C;
             public double GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ;
-            public double HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ;
-            public double HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI;
-            public double JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ;
+            public double Fcd;
+            public double Bj;
+            public double Deffmin;
             public double JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA;
             public double KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH;
             public double NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP;
             public double NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO;
-            public double NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF;
+            public double Dp1eff;
             public double NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF;
             public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
-            public double PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI;
+            public double Fy;
             public double PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG;
         }
 
         private struct BendingCheck
         {
-            public double ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP;
+            public double MRd1;
             public double AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED;
-            public double BKLGEPKDBEGKNHIEAAPEILCOFINGNGPCCJMH;
-            public double CGBGNOOLEMBLCJEMJILGLKKBPGNBDHPPFIEP;
+            public double Zc;
+            public double FCrRd;
             public int DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
-            public double DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML;
-            public double EEMEHOCNOHLKIAMIHJBDJAGHNMIJPGAIHONI;
+            public double Acn;
+            public double Frdub;
             public double EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK;
-            public double FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
-            public double HKDPNHCAMCLEGOHFNLNAIGIBNHHKCNBHNHOL;
-            public double HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF;
+            public double McRd;
+            public double Sx;
+            public double FClRd;
             public double IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ;
-            public double IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP;
-            public double JOHGMDKLHAGPFHJGOOHKMHCOFHGPLKBLNCHF;
-            public double KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ;
-            public double KFMOFNEKHIKJMHCIBJNNIHKKHFAIBEEBPELF;
-            public double LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC;
-            public double LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM;
-            public double MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
-            public double NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK;
+            public double FTlRd;
+            public double CapitalR;
+            public double E;
+            public double FTrRd;
+            public double FCfcRd;
+            public double Z;
+            public double MRd;
+            public double MRd2;
             public double OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
             public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
             public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
-            public double ONDOFKGFKAMMIAIFCHAOAAEFJOFOAEEODEHD;
+            public double SmallR;
             public double PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
         }
 
         private struct JEHNGOOHLDDMFGCDLKDIBEPNAILKKKMIBFHF
         {
-            public double CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ;
+            public double FtwcRd;
             public double IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP;
-            public double KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL;
+            public double Omega;
             public double LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN;
-            public double MCGOBPEJALMCCDOABICAHACMGAGGOGHPFOGP;
+            public double Beff;
         }
 
         private struct ShearCheck
         {
             public double GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD;
             public double IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
-            public double GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK;
+            public double FfRd;
             public double BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF;
             public double ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD;
             public double PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP;
             public double JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ;
             public double AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL;
-            public double MJCHFGPJHGKNIPJDCPJCJIOMJJHFKKGMMKOF;
+            public double FvRd;
             public double PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
-            public double AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF;
+            public double K1;
             public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
             public double CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK;
             public double GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ;
             public double KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG;
-            public double FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM;
-            public double DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG;
-            public double LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM;
-            public double MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK;
-            public double KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP;
-            public double IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL;
+            public double FbRd;
+            public double FvjRd;
+            public double VjRd;
+            public double FvRd1wgy;
+            public double FvRd2wgy;
+            public double FvRdwgy;
         }
 
         /// <summary>
@@ -242,9 +242,9 @@ namespace EC3.Calc
         /// </summary>
         private static double StiffenerBearingArea(CheckState data)
         {
-            double c = data.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED;
-            double length = Max(0.0, MilliToValue(data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP) / 2.0 - MilliToValue(data.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC) + c - data.Compression.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF / 2.0);
-            return (MilliToValue(data.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM) + 2.0 * c) * length;
+            double c = data.Compression.C;
+            double length = Max(0.0, MilliToValue(data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP) / 2.0 - MilliToValue(data.StiffES) + c - data.Compression.Dp1eff / 2.0);
+            return (MilliToValue(data.StiffWebThick) + 2.0 * c) * length;
         }
     }
 }

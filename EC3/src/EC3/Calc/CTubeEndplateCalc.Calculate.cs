@@ -64,8 +64,8 @@ namespace EC3.Calc
             ring.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = input.EdgeDistance;
             ring.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG = input.PlateThickness;
             ring.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE = ValueToMega(((Material)plateMaterial).GetResistance(GetPlateThickness(plate)));
-            ring.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = gammaM0;
-            ring.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = gammaM2;
+            ring.Ym0 = gammaM0;
+            ring.Ym2 = gammaM2;
             ring.LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO = boltCount;
             ring.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = GetDiameter(bolts);
             ring.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = input.BoltUltimateStrength;
@@ -189,9 +189,9 @@ namespace EC3.Calc
             double bpRd = formulas.GetPunchingShearResistance();
             ComputeGeometry(ring, ValueToMilli(CellToDouble(GetH(section))));
             TStub tStub = ring.TStub;
-            double n = ScaledBound(tStub.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG, tStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH);
+            double n = ScaledBound(tStub.EffM, tStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH);
             double ft1Rd = tStub.TensionResistance;
-            double ft2Rd = input.Number * (tStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK + n * ftRd) / (tStub.JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG + n);
+            double ft2Rd = input.Number * (tStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK + n * ftRd) / (tStub.EffM + n);
             double njRd = Min(Min(ft1Rd, ft2Rd), input.Number * Min(ftRd, bpRd));
             double area = CellToDouble(GetSX(section));
             double modulus = CellToDouble(section.Wyp);

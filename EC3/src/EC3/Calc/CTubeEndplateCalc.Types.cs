@@ -28,13 +28,13 @@ namespace EC3.Calc
         private sealed partial class CheckState
         {
             public double BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
-            public double BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
+            public double Ym2;
             public TStub TStub;
             public double ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE;
             public double JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA;
             public double JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG;
             public int LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO;
-            public double LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+            public double Ym0;
             public double OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD;
             public double OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD;
             public double OOPJJAJOOOHBDKJMJPIMGFHPMMNKLOEKKBJK;
@@ -42,22 +42,22 @@ namespace EC3.Calc
 
         private struct TStub
         {
-            public double AFOPBMKGPGGBMHJEMOGNLINEIAPHHBNHDPHP;
+            public double LEffCp;
             public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
             public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
             public double TensionResistance;
             public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
             public double EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
-            public double ECKDCFEEIDFJLPLNGLGLFFCJAADKBHKLJJBA;
+            public double LEffNc;
             public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
             public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;
             public double HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP;
             public double HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH;
-            public double JENEIAIACJFMINMPGFANOFCEFPCGNNDFJPGG;
+            public double EffM;
             public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
             public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
             public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
-            public double PLDCFDONEKDBPADKNGBBAICCDOJCPGPLCKFC;
+            public double EffMx;
             public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
         }
     }

@@ -112,7 +112,7 @@ namespace EC3.Calc
             // this branch, because C# % keeps the sign and gives -1. The result can go negative if
             // the count exceeds the field.
             if (side % 2 != 0)
-                return geometry.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK - count;
+                return geometry.AnchBoltNum - count;
 
             return count;
         }

@@ -424,7 +424,7 @@ namespace EC3.Calc
         {
             public double ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH;
             public double BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG;
-            public int CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK;
+            public int AnchBoltNum;
             public double GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
             public double HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA;
             public double IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;

@@ -39,7 +39,7 @@ namespace EC3.Calc
 
             // This reduction runs even when the switch skipped the stress function and result is
             // still 0.
-            result -= c.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH * 0.8 * Sign(result);
+            result -= c.A * 0.8 * Sign(result);
 
             return result;
         }
@@ -68,28 +68,28 @@ namespace EC3.Calc
             // The sum is not cleared here; each row's resistance is added onto whatever value the
             // field already holds.
             for (int n = 0; n < b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG.Count; ++n)
-                b.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP += b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[n].JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
+                b.FTRd += b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[n].Ftpl1;
 
             // For a negative value, both ratios are set to zero and the method returns, so the
             // division and row indexing below are skipped.
-            if (b.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK < 0)
+            if (b.N < 0)
             {
-                b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0;
-                b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = 0;
+                b.TensionConditionProportion = 0;
+                b.TensionConditionColumnWebProportion = 0;
                 return;
             }
 
-            b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = Abs(ValueToKilo(b.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / b.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP);
+            b.TensionConditionProportion = Abs(ValueToKilo(b.N) / b.FTRd);
             // A ratio rejected by these checks is stored as 0, so it is not passed on to later
             // results.
-            if (IsNaN(b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB) || IsInfinity(b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB))
-                b.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0;
+            if (IsNaN(b.TensionConditionProportion) || IsInfinity(b.TensionConditionProportion))
+                b.TensionConditionProportion = 0;
 
             // Row index 1 is used, so this step needs at least two rows in the list.
-            b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = Abs(BraveRex.Converters.Units.ValueToKilo(b.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK)
-                / b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[1].CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ);
-            if (double.IsNaN(b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED) || IsInfinity(b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED))
-                b.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED = 0;
+            b.TensionConditionColumnWebProportion = Abs(BraveRex.Converters.Units.ValueToKilo(b.N)
+                / b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[1].FtwcRd);
+            if (double.IsNaN(b.TensionConditionColumnWebProportion) || IsInfinity(b.TensionConditionColumnWebProportion))
+                b.TensionConditionColumnWebProportion = 0;
         }
 
         private List<AnchorRow> FillDetailStatus(CheckState c, List<GroupCalcData> tensionCapacityHelper)
@@ -111,16 +111,16 @@ namespace EC3.Calc
 
                 if (!resetRow)
                 {
-                    detailStatusNewRow.JBAFEAJBKDEGDNBKBCIOGMCJDAHJPCOFKHFD = c.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+                    detailStatusNewRow.JBAFEAJBKDEGDNBKBCIOGMCJDAHJPCOFKHFD = c.Ym0;
                     detailStatusNewRow.DIONFMDCKPHEMOEPLKCMFKGMGFMBGGBJHJGA = tensionCapacityHelper[n].Meff;
                     detailStatusNewRow.CCBAEMBHOJBAPMDCANEJPPIBCLICDGGFOPGO = tensionCapacityHelper[n].LeffTstub;
                     detailStatusNewRow.ACJBJGCJBMCHLCHPKEJAECAKNGLJBHKFAABC = tensionCapacityHelper[n].nb;
                     internalRow = tensionCapacityHelper[n].numOfIntenalRows;
                     detailStatusNewRow.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = tensionCapacityHelper[n].Mpl1Rd;
                     detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD = tensionCapacityHelper[n].Ft12Rd;
-                    detailStatusNewRow.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ = tensionCapacityHelper[n].FtWcRd;
+                    detailStatusNewRow.FtwcRd = tensionCapacityHelper[n].FtWcRd;
                     detailStatusNewRow.DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL = tensionCapacityHelper[n].BeffWC;
-                    detailStatusNewRow.KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL = tensionCapacityHelper[n].omega;
+                    detailStatusNewRow.Omega = tensionCapacityHelper[n].omega;
                 }
 
                 // A NaN here would carry through Math.Min at line 146 into the row resistance and
@@ -138,19 +138,19 @@ namespace EC3.Calc
                 // the two assignments that follow have to come after it.
                 detailStatusNewRow = FillAnchorCapacity(c, detailStatusNewRow);
 
-                detailStatusNewRow.TensionResistance.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = c.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE;
+                detailStatusNewRow.TensionResistance.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = c.ReductCoeffBeta;
                 // Worked example: with inputs 800 and 0.25 after conversion and a divisor of 1.25,
                 // this gives 0.9 × 800 × 0.25 / 1.25 = 144.
-                detailStatusNewRow.TensionResistance.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL =
+                detailStatusNewRow.TensionResistance.FtRd =
                     0.9 * BraveRex.Converters.Units.ValueToMega(c.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD)
                     * BraveRex.Converters.Units.MilliToValue(c.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM)
-                    / c.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
+                    / c.Ym2;
 
                 detailStatusNewRow.TensionResistance.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO =
                     System.Math.Min(
                         detailStatusNewRow.TensionResistance.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP *
-                        detailStatusNewRow.TensionResistance.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL,
-                        detailStatusNewRow.TensionResistance.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP);
+                        detailStatusNewRow.TensionResistance.FtRd,
+                        detailStatusNewRow.TensionResistance.FtRdp);
 
                 double numberOfRowInGroup;
                 // When isAbove is at least 1, the bolts are counted twice. For example, nb = 2
@@ -160,20 +160,20 @@ namespace EC3.Calc
                 else
                     numberOfRowInGroup = 1 * tensionCapacityHelper[n].nb;
 
-                detailStatusNewRow.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB = numberOfRowInGroup * detailStatusNewRow.TensionResistance.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO;
+                detailStatusNewRow.Mode3 = numberOfRowInGroup * detailStatusNewRow.TensionResistance.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO;
 
-                detailStatusNewRow.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE =
+                detailStatusNewRow.Ftpl1 =
                     System.Math.Min(
                         detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD,
-                        detailStatusNewRow.GDCOABEHOIIDHJEKAOCEDAKCPNPDPEIBCMOB);
+                        detailStatusNewRow.Mode3);
 
                 // Only rows that have internal rows are also capped by FtWcRd.
                 if (internalRow >= 1)
                 {
-                    detailStatusNewRow.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE =
+                    detailStatusNewRow.Ftpl1 =
                         System.Math.Min(
-                            detailStatusNewRow.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE,
-                            detailStatusNewRow.CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ);
+                            detailStatusNewRow.Ftpl1,
+                            detailStatusNewRow.FtwcRd);
                 }
 
                 globalStatuses.Add(detailStatusNewRow);
@@ -196,8 +196,8 @@ namespace EC3.Calc
             {
                 bErection.TensionResistance = default(AnchorTension);
 
-                resistance = cData.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
-                collar = ValueToMega(cData.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB);
+                resistance = cData.FundYc;
+                collar = ValueToMega(cData.FundResFoot);
                 // Worked example: with collar = 27, the power term is 9, so the result is 0.21 × 9
                 // / 1.5 = 1.26 for a resistance of 1.5.
                 plateFactor = 0.21 * System.Math.Pow(collar, 2.0 / 3.0) / resistance;
@@ -224,13 +224,13 @@ namespace EC3.Calc
 
             bondStress = 0.36 * ns * ks * Sqrt(collar) / resistance;
 
-            bErection.TensionResistance.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP =
+            bErection.TensionResistance.FtRdp =
                 KiloToValue(System.Math.PI * MilliToValue(cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) * MilliToValue(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF) * bondStress);
 
             // For plate anchors, the bond-based value set just above is always replaced.
             if (GetAnchorType(cData.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Plate)
             {
-                bErection.TensionResistance.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP =
+                bErection.TensionResistance.FtRdp =
                     KiloToValue(Min(2 * plateSize * plateSize * collar / resistance,
                         3 * plateSize * plateFactor * MilliToValue(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF)));
             }

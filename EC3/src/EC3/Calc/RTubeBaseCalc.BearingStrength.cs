@@ -17,13 +17,13 @@ namespace EC3.Calc
 
             // The plate thickness is spread on both sides at 45°, so the width grows by twice the
             // thickness over the tangent of that angle.
-            double dispersedWidth = width + 2d * MilliToValue(data.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL) / Tan(ConvertAngle(45d, false));
+            double dispersedWidth = width + 2d * MilliToValue(data.FundHf) / Tan(ConvertAngle(45d, false));
             // The spread width is then held within the limit taken from the foundation, with the
             // unspread width passed as the third bound.
-            dispersedWidth = PEIGGCJDAGOGIDNGNMIJNIMLPKDOHNPJGPGC(MilliToValue(data.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE), dispersedWidth, width);
+            dispersedWidth = PEIGGCJDAGOGIDNGNMIJNIMLPKDOHNPJGPGC(MilliToValue(data.FundWf), dispersedWidth, width);
 
-            double dispersedLength = length + 2d * MilliToValue(data.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL) / Tan(ConvertAngle(45d, false));
-            dispersedLength = PEIGGCJDAGOGIDNGNMIJNIMLPKDOHNPJGPGC(MilliToValue(data.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB), dispersedLength, length);
+            double dispersedLength = length + 2d * MilliToValue(data.FundHf) / Tan(ConvertAngle(45d, false));
+            dispersedLength = PEIGGCJDAGOGIDNGNMIJNIMLPKDOHNPJGPGC(MilliToValue(data.FundLf), dispersedLength, length);
 
             double dispersedArea = dispersedWidth * dispersedLength;
 
@@ -37,10 +37,10 @@ namespace EC3.Calc
             // The bearing resistance is the smaller of the area times the strength value times the
             // square root of the dispersed-to-loaded area ratio, and three times the area times
             // that same strength. With a ratio of 16 the root gives 4, so the cap of 3 applies.
-            double resistance = Min(loadedArea * data.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ * Sqrt(dispersedArea / loadedArea), 3d * loadedArea * data.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ);
+            double resistance = Min(loadedArea * data.Compression.Fcd * Sqrt(dispersedArea / loadedArea), 3d * loadedArea * data.Compression.Fcd);
             // The resistance is scaled and then divided back by the loaded area, so the result is
             // a bearing stress.
-            return data.Compression.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI * resistance / loadedArea;
+            return data.Compression.Bj * resistance / loadedArea;
         }
         #endregion
     }

@@ -59,14 +59,14 @@ namespace EC3.Calc
 
             primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = GetEffectiveAreaOfBoltForShear(GetCodeParameters((object)data.Element));
             secondary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG;
-            primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = GetPartialSafetyCoeffM0(GetCodeParameters((object)mIssue.Element));
-            primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = GetPartialSafetyCoeffM1(GetCodeParameters((object)mIssue.Element));
-            primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = GetPartialSafetyCoeffM2(GetCodeParameters((object)mIssue.Element));
-            primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = GetPartialSafetyCoeffM3((object)mIssue.Element.CodeParameters);
-            secondary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE = primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
-            secondary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH = primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH;
-            secondary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC = primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
-            secondary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB = primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB;
+            primary.Ym0 = GetPartialSafetyCoeffM0(GetCodeParameters((object)mIssue.Element));
+            primary.Ym1 = GetPartialSafetyCoeffM1(GetCodeParameters((object)mIssue.Element));
+            primary.Ym2 = GetPartialSafetyCoeffM2(GetCodeParameters((object)mIssue.Element));
+            primary.Ym3 = GetPartialSafetyCoeffM3((object)mIssue.Element.CodeParameters);
+            secondary.Ym0 = primary.Ym0;
+            secondary.Ym1 = primary.Ym1;
+            secondary.Ym2 = primary.Ym2;
+            secondary.Ym3 = primary.Ym3;
 
             primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.ColumnSection).Selected;
             primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected;
@@ -82,7 +82,7 @@ namespace EC3.Calc
             primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
             primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
             primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection((object)mRTubeBase)).Selected);
-            primary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces((object)mIssue))).ForcesWebFlange);
+            primary.SectionClass = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces((object)mIssue))).ForcesWebFlange);
             secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO;
             secondary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG;
             secondary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG;
@@ -99,7 +99,7 @@ namespace EC3.Calc
             secondary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI;
             // Secondary always takes its section class with ForcesApply.Flange. Primary uses the
             // web/flange setting from the forces data.
-            secondary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, EC3.Data.ForcesApply.Flange);
+            secondary.SectionClass = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, EC3.Data.ForcesApply.Flange);
 
             primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.WedgeSection).Selected;
             primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial((object)mRTubeBase)).Selected;
@@ -122,7 +122,7 @@ namespace EC3.Calc
             primary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = ValueToMilli((double)CellToDouble(GetSectionES((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
             primary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = ValueToMilli((double)CellToDouble(GetSectionEA((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
             primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = GetMaterialResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)mRTubeBase)).Selected);
-            primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = mRTubeBase.IsWedgePresent;
+            primary.IsWedge = mRTubeBase.IsWedgePresent;
             secondary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF;
             secondary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB;
             secondary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL;
@@ -132,52 +132,52 @@ namespace EC3.Calc
             secondary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = primary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB;
             secondary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = primary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB;
             secondary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME;
-            secondary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE = primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE;
+            secondary.IsWedge = primary.IsWedge;
 
-            primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = ValueToMilli(GetBoxThickness(GetFoundPlate((object)mRTubeBase)));
-            primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = ValueToMilli(GetBoxWidth(GetFoundPlate((object)mRTubeBase)));
-            primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = ValueToMilli(GetBoxHeight(GetFoundPlate((object)mRTubeBase)));
-            primary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM = ValueToMilli(GetTg((object)mRTubeBase));
-            primary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB = GetCharResistFoot((object)mRTubeBase);
-            primary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC = GetCharResistGrout((object)mRTubeBase);
-            primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = GetGamma((object)mRTubeBase);
-            primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = GetFrictCoeffGrout((object)mRTubeBase);
-            secondary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL = primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL;
-            secondary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE = primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE;
-            secondary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB = primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB;
-            secondary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM = primary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM;
-            secondary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB = primary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB;
-            secondary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC = primary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC;
-            secondary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ = primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
-            secondary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM = primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM;
+            primary.FundHf = ValueToMilli(GetBoxThickness(GetFoundPlate((object)mRTubeBase)));
+            primary.FundWf = ValueToMilli(GetBoxWidth(GetFoundPlate((object)mRTubeBase)));
+            primary.FundLf = ValueToMilli(GetBoxHeight(GetFoundPlate((object)mRTubeBase)));
+            primary.FundTg = ValueToMilli(GetTg((object)mRTubeBase));
+            primary.FundResFoot = GetCharResistFoot((object)mRTubeBase);
+            primary.FundResGrout = GetCharResistGrout((object)mRTubeBase);
+            primary.FundYc = GetGamma((object)mRTubeBase);
+            primary.FundCoeffGrout = GetFrictCoeffGrout((object)mRTubeBase);
+            secondary.FundHf = primary.FundHf;
+            secondary.FundWf = primary.FundWf;
+            secondary.FundLf = primary.FundLf;
+            secondary.FundTg = primary.FundTg;
+            secondary.FundResFoot = primary.FundResFoot;
+            secondary.FundResGrout = primary.FundResGrout;
+            secondary.FundYc = primary.FundYc;
+            secondary.FundCoeffGrout = primary.FundCoeffGrout;
 
             primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected;
             primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = BraveRex.Converters.Units.ValueToMilli(GetPlateHeight(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
             primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = ValueToMilli(GetPlateWidth(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
-            primary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH = ValueToMilli(GetEndPlate1((object)mRTubeBase));
-            primary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM = ValueToMilli(mRTubeBase.EndPlate2);
+            primary.Ep1 = ValueToMilli(GetEndPlate1((object)mRTubeBase));
+            primary.Ep2 = ValueToMilli(mRTubeBase.EndPlate2);
             primary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = ValueToMilli(((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
             primary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.PlateMaterial).Selected, ((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
             primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = GetMaterialMaximum((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected, GetPlateThickness(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
             secondary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE;
             secondary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK;
             secondary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ;
-            secondary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH = primary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH;
-            secondary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM = primary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM;
+            secondary.Ep1 = primary.Ep1;
+            secondary.Ep2 = primary.Ep2;
             secondary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = primary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
             secondary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = primary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP;
             secondary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP;
 
-            primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.StiffMaterial).Selected;
-            primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = ValueToMilli(GetStiffenerHeight(GetWebStiffeners((object)mRTubeBase)));
-            primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = ValueToMilli(((EC3.Data.StiffenerCutData)GetWebStiffeners((object)mRTubeBase)).H1);
-            primary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC = ValueToMilli(GetStiffenerCutEs(GetWebStiffeners((object)mRTubeBase)));
-            primary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = ValueToMilli(GetStiffenerCutL1(GetWebStiffeners((object)mRTubeBase)));
+            primary.StiffMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.StiffMaterial).Selected;
+            primary.StiffH = ValueToMilli(GetStiffenerHeight(GetWebStiffeners((object)mRTubeBase)));
+            primary.StiffH1 = ValueToMilli(((EC3.Data.StiffenerCutData)GetWebStiffeners((object)mRTubeBase)).H1);
+            primary.StiffES = ValueToMilli(GetStiffenerCutEs(GetWebStiffeners((object)mRTubeBase)));
+            primary.StiffL1 = ValueToMilli(GetStiffenerCutL1(GetWebStiffeners((object)mRTubeBase)));
             primary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetStiffMaterial((object)mRTubeBase)).Selected, Max(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase))));
-            primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH = GetStiffenerIsPresent((object)mRTubeBase.WebStiffeners);
-            primary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = ValueToMilli(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)));
-            primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP = GetStiffenerIsPresent(GetTrapezStiffeners((object)mRTubeBase));
-            primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = ValueToMilli(GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)));
+            primary.IsStiffWeb = GetStiffenerIsPresent((object)mRTubeBase.WebStiffeners);
+            primary.StiffWebThick = ValueToMilli(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)));
+            primary.IsStiffT = GetStiffenerIsPresent(GetTrapezStiffeners((object)mRTubeBase));
+            primary.StiffTThick = ValueToMilli(GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)));
             // The stiffener contribution depends on the stiffener fields set just above. It must
             // be computed after them and before the section values below add it in.
             primary.SectionIncrease = ComputeSectionIncrease(primary);
@@ -189,16 +189,16 @@ namespace EC3.Calc
             primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.SectionIncrease.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
             primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + primary.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
             primary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.SectionIncrease.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
-            secondary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG = primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG;
-            secondary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI = primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI;
-            secondary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG = primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG;
-            secondary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC = primary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC;
-            secondary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM = primary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM;
+            secondary.StiffMat = primary.StiffMat;
+            secondary.StiffH = primary.StiffH;
+            secondary.StiffH1 = primary.StiffH1;
+            secondary.StiffES = primary.StiffES;
+            secondary.StiffL1 = primary.StiffL1;
             secondary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = primary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII;
-            secondary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH = primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH;
-            secondary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM = primary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM;
-            secondary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP = primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP;
-            secondary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ = primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ;
+            secondary.IsStiffWeb = primary.IsStiffWeb;
+            secondary.StiffWebThick = primary.StiffWebThick;
+            secondary.IsStiffT = primary.IsStiffT;
+            secondary.StiffTThick = primary.StiffTThick;
             // Secondary gets its own stiffener contribution, computed from its own copied fields.
             secondary.SectionIncrease = ComputeSectionIncrease(secondary);
             secondary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)GetSectionSX((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
@@ -217,7 +217,7 @@ namespace EC3.Calc
             primary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ValueToMilli(GetBoltDistanceSide(GetAnchorBolts((object)mRTubeBase))), 1);
             primary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = MegaToValue(GetBoltTensRes((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
             primary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = MegaToValue(GetBoltPlastLim((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
-            primary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = GetReductCoeffBeta((object)mRTubeBase);
+            primary.ReductCoeffBeta = GetReductCoeffBeta((object)mRTubeBase);
             primary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = ValueToMilli(GetAnchorHeightEffective(GetAnchorBolts((object)mRTubeBase)));
             secondary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA;
             secondary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
@@ -229,7 +229,7 @@ namespace EC3.Calc
             secondary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL = primary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
             secondary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = primary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD;
             secondary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = primary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH;
-            secondary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE = primary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE;
+            secondary.ReductCoeffBeta = primary.ReductCoeffBeta;
             secondary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = primary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF;
 
             primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
@@ -265,17 +265,17 @@ namespace EC3.Calc
             {
                 boltCount = (int)(2d * primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF + 2d * (primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF - 2d));
             }
-            primary.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK = boltCount;
-            secondary.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK = boltCount;
+            primary.AnchBoltNum = boltCount;
+            secondary.AnchBoltNum = boltCount;
 
-            primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = ValueToMilli(GetWeldThickWeb((object)mRTubeBase));
-            primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = ValueToMilli(GetWeldThickStiffVer((object)mRTubeBase));
-            primary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = ValueToMilli(GetWeldThickStiffHor((object)mRTubeBase));
-            primary.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN = BraveRex.Converters.Units.ValueToMilli(GetWeldThickWedge((object)mRTubeBase));
-            secondary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH = primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH;
-            secondary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC = primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC;
-            secondary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC = primary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC;
-            secondary.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN = primary.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN;
+            primary.A = ValueToMilli(GetWeldThickWeb((object)mRTubeBase));
+            primary.Asv = ValueToMilli(GetWeldThickStiffVer((object)mRTubeBase));
+            primary.Ash = ValueToMilli(GetWeldThickStiffHor((object)mRTubeBase));
+            primary.Awd = BraveRex.Converters.Units.ValueToMilli(GetWeldThickWedge((object)mRTubeBase));
+            secondary.A = primary.A;
+            secondary.Asv = primary.Asv;
+            secondary.Ash = primary.Ash;
+            secondary.Awd = primary.Awd;
 
             // This flag is the only switch between the two check objects at this point. Line 347
             // reads it to choose which section value primary uses.
@@ -306,61 +306,61 @@ namespace EC3.Calc
                 if (caseIndex == -1)
                 {
                     // As in the other connections' checks, only load cases give the result a name (a lone force set's default name is made from a hidden text).
-                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = null;
-                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
-                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
-                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMoment(GetForces(GetRTubeBaseForces((object)mIssue)));
-                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
-                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForceY(GetForces(GetRTubeBaseForces((object)mIssue)));
-                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMomentY(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    primary.ForceName = null;
+                    primary.N = GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    primary.V = GetVBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    primary.M = GetMoment(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    secondary.N = GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    secondary.V = GetVBarForceY(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    secondary.M = GetMomentY(GetForces(GetRTubeBaseForces((object)mIssue)));
                 }
                 else if (caseIndex < GetCaseCount((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items))
                 {
-                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)GetForceName((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]);
-                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
-                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
-                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = ((EC3.Data.ForcesData)GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex])).Moment;
-                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces((object)mIssue.RTubeBaseCases.Cases.Items[caseIndex]));
-                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForceY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
-                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMomentY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    primary.ForceName = (string)GetForceName((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]);
+                    primary.N = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    primary.V = GetVBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    primary.M = ((EC3.Data.ForcesData)GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex])).Moment;
+                    secondary.N = GetNBarForce(GetForces((object)mIssue.RTubeBaseCases.Cases.Items[caseIndex]));
+                    secondary.V = GetVBarForceY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    secondary.M = GetMomentY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
                 }
                 else
                 {
-                    primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC = (string)GetForceName((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]);
-                    primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = GetVBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMoment(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    secondary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA = ((EC3.Data.ForcesData)GetForces((object)mIssue.RTubeBaseCases.Cases.Items[governingCase])).VBarForceY;
-                    secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP = GetMomentY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    primary.ForceName = (string)GetForceName((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]);
+                    primary.N = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    primary.V = GetVBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    primary.M = GetMoment(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    secondary.N = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    secondary.V = ((EC3.Data.ForcesData)GetForces((object)mIssue.RTubeBaseCases.Cases.Items[governingCase])).VBarForceY;
+                    secondary.M = GetMomentY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
                 }
 
                 // Per-case outputs are cleared before the checks run, so no value from the
                 // previous case carries into this one.
-                primary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP = 0d;
-                primary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0d;
-                primary.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = 0d;
-                primary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = 0d;
-                primary.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = 0d;
-                primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = 0d;
+                primary.FTRd = 0d;
+                primary.TensionConditionProportion = 0d;
+                primary.NcRd = 0d;
+                primary.CompressionConditionProportion = 0d;
+                primary.MRd = 0d;
+                primary.BendingConditionProportion = 0d;
                 primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = 0d;
                 primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = 0d;
-                primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = 0d;
-                primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = 0d;
-                primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = 0d;
-                primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = 0d;
-                secondary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP = 0d;
-                secondary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB = 0d;
-                secondary.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = 0d;
-                secondary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = 0d;
-                secondary.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = 0d;
-                secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = 0d;
+                primary.VcRd = 0d;
+                primary.VVcRdProportion = 0d;
+                primary.McRd = 0d;
+                primary.MMcRdProportion = 0d;
+                secondary.FTRd = 0d;
+                secondary.TensionConditionProportion = 0d;
+                secondary.NcRd = 0d;
+                secondary.CompressionConditionProportion = 0d;
+                secondary.MRd = 0d;
+                secondary.BendingConditionProportion = 0d;
                 secondary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = 0d;
                 secondary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = 0d;
-                secondary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = 0d;
-                secondary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = 0d;
-                secondary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = 0d;
-                secondary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = 0d;
+                secondary.VcRd = 0d;
+                secondary.VVcRdProportion = 0d;
+                secondary.McRd = 0d;
+                secondary.MMcRdProportion = 0d;
 
                 // The checks run in this fixed order. Each pair is finished for both objects
                 // before the next pair starts, except that the last two steps run as a pair on
@@ -376,8 +376,8 @@ namespace EC3.Calc
 
                 // These resistances and ratios are computed on primary only, from the values the
                 // checks just produced.
-                primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = CubicCentiToValue(primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * BraveRex.Converters.Units.ValueToKilo(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
-                primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = Abs(ValueToKilo(primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF);
+                primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = CubicCentiToValue(primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * BraveRex.Converters.Units.ValueToKilo(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / primary.Ym0;
+                primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = Abs(ValueToKilo(primary.N) / primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF);
                 // When the resistance is zero, the division gives NaN or infinity. The ratio is
                 // then forced to 0, so such a case can never become governing through this ratio.
                 if (IsNaN(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND) || IsInfinity(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND))
@@ -387,18 +387,18 @@ namespace EC3.Calc
                 // yield value divided by the square root of 3 and by the factor gives the
                 // resistance. For example, 355 / 1.732 gives about 205 before the factor is
                 // applied.
-                primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE = SquareMilliToValue(primary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP : primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK) * ValueToKilo(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / Sqrt(3d)) / primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
+                primary.VcRd = SquareMilliToValue(primary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP : primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK) * ValueToKilo(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / Sqrt(3d)) / primary.Ym0;
                 // The absolute value makes the ratio independent of the sign of the force.
-                primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = System.Math.Abs(ValueToKilo(primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE);
-                if (IsNaN(primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM) || IsInfinity(primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM))
-                    primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM = 0d;
+                primary.VVcRdProportion = System.Math.Abs(ValueToKilo(primary.V) / primary.VcRd);
+                if (IsNaN(primary.VVcRdProportion) || IsInfinity(primary.VVcRdProportion))
+                    primary.VVcRdProportion = 0d;
 
                 // This value is taken from a sub-object that the checks above must already have
                 // filled. Moving this line before them would read a stale or default value.
-                primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = primary.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
-                primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = Abs(ValueToKilo(primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP);
-                if (double.IsNaN(primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO) || IsInfinity(primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO))
-                    primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO = 0d;
+                primary.McRd = primary.Bending.McRd;
+                primary.MMcRdProportion = Abs(ValueToKilo(primary.M) / primary.McRd);
+                if (double.IsNaN(primary.MMcRdProportion) || IsInfinity(primary.MMcRdProportion))
+                    primary.MMcRdProportion = 0d;
 
                 // A fresh result is made for every pass. Writes from one case never mix with
                 // another.

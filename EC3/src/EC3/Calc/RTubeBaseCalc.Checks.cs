@@ -90,18 +90,18 @@ namespace EC3.Calc
         private SectionIncrease ComputeSectionIncrease(CheckState data)
         {
             SectionIncrease result = default(SectionIncrease);
-            double offset = MilliToValue(data.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC);
-            if (data.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH)
+            double offset = MilliToValue(data.StiffES);
+            if (data.IsStiffWeb)
             {
                 double length = Math.Max(0d, MilliToValue(data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK - data.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF) / 2d - offset);
-                double thickness = MilliToValue(data.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM);
+                double thickness = MilliToValue(data.StiffWebThick);
                 result.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH = 2d * length * thickness;
                 result.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ = 2d * thickness * length * length / 6d;
             }
-            if (data.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP)
+            if (data.IsStiffT)
             {
                 double length = Math.Max(0d, MilliToValue(data.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ - data.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG) / 2d - offset);
-                double thickness = MilliToValue(data.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ);
+                double thickness = MilliToValue(data.StiffTThick);
                 result.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC = 2d * length * thickness;
                 result.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM = 2d * thickness * length * length / 6d;
             }
@@ -119,8 +119,8 @@ namespace EC3.Calc
         {
             data.Compression = default(CompressionCheck);
             double factor = ((CodeParametersData)GetCodeParameters(mIssue.Element)).NadAnex == NadionalAnex.BS_Anex ? 0.85 : 1d;
-            data.Compression.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI = 2d / 3d;
-            data.Compression.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ = factor * ValueToMega(Max(data.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC, data.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB) / data.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ);
+            data.Compression.Bj = 2d / 3d;
+            data.Compression.Fcd = factor * ValueToMega(Max(data.FundResGrout, data.FundResFoot) / data.FundYc);
 
             double plateLength = MilliToValue(data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK);
             double plateWidth = MilliToValue(data.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ);
@@ -129,11 +129,11 @@ namespace EC3.Calc
             double wall = MilliToValue(data.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH);
 
             data.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = MilliToValue(data.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM);
-            data.Compression.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI = ValueToMega(data.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP);
-            data.Compression.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO = ComputeBearingStrength(data, plateWidth, plateLength);
-            data.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED = data.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ
-                * Sqrt(data.Compression.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI / (3d * data.Compression.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO * data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE));
-            double c = data.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED;
+            data.Compression.Fy = ValueToMega(data.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP);
+            data.Compression.Fj = ComputeBearingStrength(data, plateWidth, plateLength);
+            data.Compression.C = data.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ
+                * Sqrt(data.Compression.Fy / (3d * data.Compression.Fj * data.Ym0));
+            double c = data.Compression.C;
 
             // The effective area: the outline of the tube widened by c, held within the plate,
             // less the inside that c does not reach.
@@ -141,12 +141,12 @@ namespace EC3.Calc
             double outerWidth = Min(width + 2d * c, plateWidth);
             double innerLength = Math.Max(height - 2d * wall - 2d * c, 0d);
             double innerWidth = Math.Max(width - 2d * wall - 2d * c, 0d);
-            data.Compression.NJOONIALEJDIIDINODDPPKJLIAEEABMCOINF = outerLength;
-            data.Compression.JINELMOLFGEEHPDIDNCAOBNGKDGNONEKPOPJ = innerLength;
-            data.Compression.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML = outerLength * outerWidth - innerLength * innerWidth;
-            data.Compression.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK = ComputeBearingStrength(data, outerWidth, outerLength);
-            data.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH = KiloToValue(data.Compression.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML * data.Compression.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK);
-            data.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK) / data.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH));
+            data.Compression.Dp1eff = outerLength;
+            data.Compression.Deffmin = innerLength;
+            data.Compression.Acn = outerLength * outerWidth - innerLength * innerWidth;
+            data.Compression.Fjd = ComputeBearingStrength(data, outerWidth, outerLength);
+            data.NcRd = KiloToValue(data.Compression.Acn * data.Compression.Fjd);
+            data.CompressionConditionProportion = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(data.N) / data.NcRd));
         }
 
         /// <summary>
@@ -167,31 +167,31 @@ namespace EC3.Calc
             double plate = MilliToValue(major ? data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK : data.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ);
             double edge = MilliToValue(major ? data.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA : data.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL);
             double flange = MilliToValue(data.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH);
-            double c = data.Compression.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED;
+            double c = data.Compression.C;
 
             data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = height;
             data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = flange;
             data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = plate / 2d - edge;
             data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = (height - flange) / 2d;
-            data.Bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+            data.Bending.Z = data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
             // A zero axial force leaves e infinite: pure bending.
-            data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ = data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP / data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK;
+            data.Bending.E = data.M / data.N;
 
             foreach (AnchorRow row in FillDetailStatus(data, mCalcHelper.FillBaseTensionCapacitySide(!major)))
-                data.Bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP += row.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
-            data.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP = CubicMilliToValue(major ? data.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ : data.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM) * ValueToKilo(data.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / data.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE;
-            data.Bending.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC = CalcUtils.FlangeInCompression(data.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP, height, flange);
-            data.Bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF = Min(KiloToValue((width + 2d * c) * (flange + 2d * c) * data.Compression.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK), data.Bending.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC);
+                data.Bending.FTlRd += row.Ftpl1;
+            data.Bending.McRd = CubicMilliToValue(major ? data.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ : data.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM) * ValueToKilo(data.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / data.Ym0;
+            data.Bending.FCfcRd = CalcUtils.FlangeInCompression(data.Bending.McRd, height, flange);
+            data.Bending.FClRd = Min(KiloToValue((width + 2d * c) * (flange + 2d * c) * data.Compression.Fjd), data.Bending.FCfcRd);
 
             // Table 6.7: the case that the axial force and e give, and its two sides' moments.
-            double e = data.Bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ, zT = data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ, zC = data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
-            data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = CalcUtils.BendingCase(data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK, e, zT, zC);
-            double[] moments = CalcUtils.MomentResistances(data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI, e, zT, zC, data.Bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP, data.Bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF);
-            data.Bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP = moments[0];
-            data.Bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK = moments[1];
-            data.Bending.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = Min(moments[0], moments[1]);
-            data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF = data.Bending.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
-            data.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(data.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP) / data.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF));
+            double e = data.Bending.E, zT = data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ, zC = data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+            data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = CalcUtils.BendingCase(data.N, e, zT, zC);
+            double[] moments = CalcUtils.MomentResistances(data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI, e, zT, zC, data.Bending.FTlRd, data.Bending.FClRd);
+            data.Bending.MRd1 = moments[0];
+            data.Bending.MRd2 = moments[1];
+            data.Bending.MRd = Min(moments[0], moments[1]);
+            data.MRd = data.Bending.MRd;
+            data.BendingConditionProportion = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(data.M) / data.MRd));
         }
 
 
@@ -203,83 +203,83 @@ namespace EC3.Calc
         /// </summary>
         private void MPGJEIAJBJBAHLMAJMPGPIHBDHKGILPMFLOP(CheckState primary, CheckState secondary, RTubeBaseResultData result, EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA state, ref double maxRatio)
         {
-            SetIsWedge(result, primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE);
-            SetIsStiffWeb(result, primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH);
-            SetIsStiffT(result, primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP);
+            SetIsWedge(result, primary.IsWedge);
+            SetIsStiffWeb(result, primary.IsStiffWeb);
+            SetIsStiffT(result, primary.IsStiffT);
             SetBeam(result, new ProfileResultData(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ForcesApply.Web));
-            SetSectionClass(result, ToResultDouble(primary.NGOACKOOOHOCLPBMAPCEMHLNHDACCBLMMNNF));
-            if (primary.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE)
+            SetSectionClass(result, ToResultDouble(primary.SectionClass));
+            if (primary.IsWedge)
                 SetWedge(result, new ProfileResultData(primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF, primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB, ForcesApply.Web));
             SetPlate(result, new PlateResultData(mRTubeBase.EndPlate, primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE));
-            SetEp1(result, ToResultDouble(primary.KHEGOAJGDNHOKPOHDKFIPAPHMOEKNCMELDKH));
-            SetEp2(result, ToResultDouble(primary.KLNBICKPOADDHINIGPHCHKENLIMOODCHCOFM));
-            SetStiffMat(result, GetMaterialName(primary.PBAEEENNNHAOJAOPADNCDCPDMBENCNDPJOEG));
-            result.StiffH = (ResultDouble)primary.EMJILIIJMAKDKHOLDGENNKHBLBFLJGDMIDHI;
-            result.StiffES = (ResultDouble)primary.FFLIDMOBBMNHMFOEPGJMFMILJCEKJGEGHBEC;
-            SetStiffH1(result, ToResultDouble(primary.FBMLPHBHCMFMOONIECJKGNNNAMKNDNLCLPBG));
-            SetStiffL1(result, ToResultDouble(primary.DGNMHKHJDOEHGHNPLEPLHBKIMNFDCHDPEONM));
-            SetStiffWebThick(result, ToResultDouble(primary.BDPLHCFBOPGEPFPILOCNKKFEIICFNHGABGLM));
-            SetStiffTThick(result, ToResultDouble(primary.IIJHNHPBNKNGLGEKILBDGMDPBKGEEMGJOCHJ));
-            SetAnchBoltNum(result, primary.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK);
+            SetEp1(result, ToResultDouble(primary.Ep1));
+            SetEp2(result, ToResultDouble(primary.Ep2));
+            SetStiffMat(result, GetMaterialName(primary.StiffMat));
+            result.StiffH = (ResultDouble)primary.StiffH;
+            result.StiffES = (ResultDouble)primary.StiffES;
+            SetStiffH1(result, ToResultDouble(primary.StiffH1));
+            SetStiffL1(result, ToResultDouble(primary.StiffL1));
+            SetStiffWebThick(result, ToResultDouble(primary.StiffWebThick));
+            SetStiffTThick(result, ToResultDouble(primary.StiffTThick));
+            SetAnchBoltNum(result, primary.AnchBoltNum);
             SetBolt(result, new AncBoltResultData(primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA));
             SetBoltMat(GetBolt(result), GetBoltClassName(primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA.BoltClass.Selected));
-            SetReductCoeffBeta(result, ToResultDouble(primary.DKFNDLGJCDLDGACFOFMPHKLCKJBAOHGDHOAE));
-            SetA(result, ToResultDouble(primary.JPMHEPNBIEICNDLLCOPHDPHNAFCLIEIKGMCH));
-            SetAsv(result, ToResultDouble(primary.AGGMONEMPIBMONFBOANFEOEDIHDNHNDGJHMC));
-            SetAsh(result, ToResultDouble(primary.EGPCMLIIGCMLGICHHKMKEAKKAFOGBPPLOLOC));
-            SetAwd(result, ToResultDouble(primary.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN));
-            SetFundHf(result, ToResultDouble(primary.ECKIDKANCOOPDGGCGCJDKEFIEEBLGFBDKDIL));
-            SetFundWf(result, ToResultDouble(primary.KIFJEMPOPJFPBJFEGILHPOLHHABEEJECOKEE));
-            SetFundLf(result, ToResultDouble(primary.JDMEFOGENEAPOPEBHBGJAFHHOENLDFBKFCEB));
-            SetFundTg(result, ToResultDouble(primary.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM));
-            SetFundResFoot(result, ToResultDouble(ValueToMega(primary.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB)));
-            SetFundResGrout(result, ToResultDouble(ValueToMega(primary.CBPHANJBFEFNKMLNILDHLDOEHFJHPMIKKCMC)));
-            SetFundYc(result, ToResultDouble(primary.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ));
-            SetFundCoeffGrout(result, ToResultDouble(primary.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM));
-            SetYm0(result, ToResultDouble(primary.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE));
-            SetYm1(result, ToResultDouble(primary.DIKPGLCBPLPIDACABBHPKOLKHHOEHOHHNIFH));
-            SetYm2(result, ToResultDouble(primary.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC));
-            result.ym3 = (ResultDouble)primary.GNHDJGCHAKCMAJCNELJEGOOBGPCMBFLELKDB;
+            SetReductCoeffBeta(result, ToResultDouble(primary.ReductCoeffBeta));
+            SetA(result, ToResultDouble(primary.A));
+            SetAsv(result, ToResultDouble(primary.Asv));
+            SetAsh(result, ToResultDouble(primary.Ash));
+            SetAwd(result, ToResultDouble(primary.Awd));
+            SetFundHf(result, ToResultDouble(primary.FundHf));
+            SetFundWf(result, ToResultDouble(primary.FundWf));
+            SetFundLf(result, ToResultDouble(primary.FundLf));
+            SetFundTg(result, ToResultDouble(primary.FundTg));
+            SetFundResFoot(result, ToResultDouble(ValueToMega(primary.FundResFoot)));
+            SetFundResGrout(result, ToResultDouble(ValueToMega(primary.FundResGrout)));
+            SetFundYc(result, ToResultDouble(primary.FundYc));
+            SetFundCoeffGrout(result, ToResultDouble(primary.FundCoeffGrout));
+            SetYm0(result, ToResultDouble(primary.Ym0));
+            SetYm1(result, ToResultDouble(primary.Ym1));
+            SetYm2(result, ToResultDouble(primary.Ym2));
+            result.ym3 = (ResultDouble)primary.Ym3;
             result.ym3ser = (ResultDouble)mIssue.Element.CodeParameters.PartialSafetyCoeffM3ser;
 
             // Forces (kN, kNm): the major axis's, then the minor axis's.
-            SetForceName(result, primary.OCLCHHEOMOEEAGDCEKJHEEDDDPOLHCPIFJFC);
-            SetN(result, ToResultDouble(ValueToKilo(primary.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK)));
-            SetM(result, ToResultDouble(ValueToKilo(primary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP)));
-            SetV(result, ToResultDouble(ValueToKilo(primary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA)));
-            SetMY(result, ToResultDouble(ValueToKilo(secondary.LEIGKCCHGNHFFPFIDDEAKGKKBJLCCBPCHEHP)));
-            SetVY(result, ToResultDouble(ValueToKilo(secondary.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA)));
+            SetForceName(result, primary.ForceName);
+            SetN(result, ToResultDouble(ValueToKilo(primary.N)));
+            SetM(result, ToResultDouble(ValueToKilo(primary.M)));
+            SetV(result, ToResultDouble(ValueToKilo(primary.V)));
+            SetMY(result, ToResultDouble(ValueToKilo(secondary.M)));
+            SetVY(result, ToResultDouble(ValueToKilo(secondary.V)));
 
             // Tension of the bolt rows' T-stubs, and an anchor's own tension resistance
             // 0.9 fub As / γM2 and its pull-out (bond) resistance (each row's, from the tension
             // check).
             List<AnchorRow> rows = primary.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG, rowsy = secondary.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG;
-            CalcUtils.SetTStubs(result, mCalcHelper.FillBaseTensionCapacity(), rows.ConvertAll(row => row.JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE));
-            SetFtRd(result, ToResultDouble(rows[0].TensionResistance.ODHNAECIDHEONCJKJOIIMGAPPDHGFGLPKFFL));
-            SetFtRdp(result, ToResultDouble(rows[0].TensionResistance.HHDMEGGPMCIFKAENOHEIDLKCPHCDPCKKFFEP));
-            result.FTRd = (ResultDouble)primary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP;
-            SetNjRd(result, ToResultDouble(primary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP));
-            SetNjRdy(result, ToResultDouble(secondary.CAKLGEGKJPLIFEPIPCFOBPKKEIBKECAKFINP));
-            SetTensionConditionProportion(result, ToResultDouble(primary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB));
-            SetTensionConditionProportiony(result, ToResultDouble(secondary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB));
-            result.TensionConditionColumnWebProportion = (ResultDouble)primary.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED;
-            result.TensionConditionColumnWebProportiony = (ResultDouble)secondary.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED;
+            CalcUtils.SetTStubs(result, mCalcHelper.FillBaseTensionCapacity(), rows.ConvertAll(row => row.Ftpl1));
+            SetFtRd(result, ToResultDouble(rows[0].TensionResistance.FtRd));
+            SetFtRdp(result, ToResultDouble(rows[0].TensionResistance.FtRdp));
+            result.FTRd = (ResultDouble)primary.FTRd;
+            SetNjRd(result, ToResultDouble(primary.FTRd));
+            SetNjRdy(result, ToResultDouble(secondary.FTRd));
+            SetTensionConditionProportion(result, ToResultDouble(primary.TensionConditionProportion));
+            SetTensionConditionProportiony(result, ToResultDouble(secondary.TensionConditionProportion));
+            result.TensionConditionColumnWebProportion = (ResultDouble)primary.TensionConditionColumnWebProportion;
+            result.TensionConditionColumnWebProportiony = (ResultDouble)secondary.TensionConditionColumnWebProportion;
 
             // Compression, bending and shear of the base: the concrete's strengths over the plate
             // and under the walls' T-stubs, whose area is Acn.
             CompressionCheck bearing = primary.Compression;
-            CalcUtils.SetBearing(result, bearing.HCCFOJGIDJOLEPEDDDKDGCFCMIOGDGENAJNJ, Units.ValueToMilli(bearing.GECIMMPHEOGLFIPACKBKFNLMIDNGMGLGHGED), bearing.HJEALAPNDEEBANFGBJIPJFHLGEOECEPIHJFI, bearing.PGMPKEJIPCBAGCNACCFBFKGHJCBONGHLEKEI,
-                bearing.BGGBHNELGGLIHFEFPEGIFLDHLEBNKPJFGKBO, bearing.FHCNEENHGFNCJOBEFGJIKDIPCGAMFIJNHOCK, MilliToValue(primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK) * MilliToValue(primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ), bearing.DJLPPOANFEOMIHPAFIHNPJEGJFIFAHIMILML);
-            result.NcRd = (ResultDouble)primary.OMEPPMNFDJKGNKDLIHAEGNKCPJOFOKBOLKJH;
-            result.CompressionConditionProportion = (ResultDouble)primary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN;
-            result.CompressionConditionProportiony = (ResultDouble)secondary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN;
-            result.MRd = (ResultDouble)primary.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
-            result.MRdy = (ResultDouble)secondary.MMEBPPHCDELFDDCHLFIMLFJPLLMLFIKBPOHF;
-            result.McRd = (ResultDouble)primary.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
-            result.McRdy = (ResultDouble)secondary.Bending.FBGAPPAIOGIFMIOHFHDPBMCBCDADOALIMPFP;
-            result.BendingConditionProportion = (ResultDouble)primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE;
-            result.BendingConditionProportiony = (ResultDouble)secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE;
-            result.BiaxialBendingConditionProportion = (ResultDouble)(primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE + secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE);
+            CalcUtils.SetBearing(result, bearing.Fcd, Units.ValueToMilli(bearing.C), bearing.Bj, bearing.Fy,
+                bearing.Fj, bearing.Fjd, MilliToValue(primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK) * MilliToValue(primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ), bearing.Acn);
+            result.NcRd = (ResultDouble)primary.NcRd;
+            result.CompressionConditionProportion = (ResultDouble)primary.CompressionConditionProportion;
+            result.CompressionConditionProportiony = (ResultDouble)secondary.CompressionConditionProportion;
+            result.MRd = (ResultDouble)primary.MRd;
+            result.MRdy = (ResultDouble)secondary.MRd;
+            result.McRd = (ResultDouble)primary.McRd;
+            result.McRdy = (ResultDouble)secondary.Bending.McRd;
+            result.BendingConditionProportion = (ResultDouble)primary.BendingConditionProportion;
+            result.BendingConditionProportiony = (ResultDouble)secondary.BendingConditionProportion;
+            result.BiaxialBendingConditionProportion = (ResultDouble)(primary.BendingConditionProportion + secondary.BendingConditionProportion);
             // The bending cases of table 6.7 with their e and z (mm), the two sides' moments, the
             // rows in tension and the compressed walls, the flanges' T-stubs (the first and the
             // last row group: the base plate in bending with its anchors), and the web's rows with
@@ -287,78 +287,78 @@ namespace EC3.Calc
             BendingCheck bending = primary.Bending, bendingy = secondary.Bending;
             result.bendingCase = bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
             result.bendingCasey = bendingy.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
-            result.e = (ResultDouble)Units.ValueToMilli(bending.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ);
-            result.ey = (ResultDouble)Units.ValueToMilli(bendingy.KDJGCJHHKEGLKCNJBPCFFEOFCHLKJINGNAOJ);
-            result.Z = (ResultDouble)Units.ValueToMilli(bending.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
-            result.Zy = (ResultDouble)Units.ValueToMilli(bendingy.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
-            result.MRd1 = (ResultDouble)bending.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP;
-            result.MRd1y = (ResultDouble)bendingy.ALHFCHPGMAMIKCKMGJNEMFGDHFDFLMPJNJMP;
-            result.MRd2 = (ResultDouble)bending.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK;
-            result.MRd2y = (ResultDouble)bendingy.NGCFAFIGFNKKFMAMPIJLHNHGAHCGDFJMIKJK;
-            result.FTlRd = (ResultDouble)bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP;
-            result.FTlRdy = (ResultDouble)bendingy.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP;
-            result.FTrRd = (ResultDouble)bending.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP;
-            result.FTrRdy = (ResultDouble)bendingy.IPPIFNNCDILIFDPAOBCLKANDDMCKKMKMNDCP;
-            result.Ftpl1 = (ResultDouble)rows[0].JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
-            result.Ftpl1y = (ResultDouble)rowsy[0].JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
-            result.Ftpl3 = (ResultDouble)rows[2].JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
-            result.Ftpl3y = (ResultDouble)rowsy[2].JIBJJAAINCJENAFCCJEHMGNJIKIHMHACKECE;
-            result.FClRd = (ResultDouble)bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF;
-            result.FCrRd = (ResultDouble)bending.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF;
-            result.FClRdy = (ResultDouble)bendingy.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF;
-            result.FCrRdy = (ResultDouble)bendingy.HOGIEIBLNDADHIMLHFMDELHEKFLPHGGDHPNF;
-            result.FCfcRd = (ResultDouble)bending.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC;
-            result.FCfcRdy = (ResultDouble)bendingy.LNHBBOEJEELCHAKIKHCHAAFIAHHPEFJFGEFC;
-            result.FtwcRd = (ResultDouble)rows[1].CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ;
-            result.FtwcRdy = (ResultDouble)rowsy[1].CMKINEDMBDGALPBCEEMEJGEGPBBHKPIOGCJJ;
+            result.e = (ResultDouble)Units.ValueToMilli(bending.E);
+            result.ey = (ResultDouble)Units.ValueToMilli(bendingy.E);
+            result.Z = (ResultDouble)Units.ValueToMilli(bending.Z);
+            result.Zy = (ResultDouble)Units.ValueToMilli(bendingy.Z);
+            result.MRd1 = (ResultDouble)bending.MRd1;
+            result.MRd1y = (ResultDouble)bendingy.MRd1;
+            result.MRd2 = (ResultDouble)bending.MRd2;
+            result.MRd2y = (ResultDouble)bendingy.MRd2;
+            result.FTlRd = (ResultDouble)bending.FTlRd;
+            result.FTlRdy = (ResultDouble)bendingy.FTlRd;
+            result.FTrRd = (ResultDouble)bending.FTlRd;
+            result.FTrRdy = (ResultDouble)bendingy.FTlRd;
+            result.Ftpl1 = (ResultDouble)rows[0].Ftpl1;
+            result.Ftpl1y = (ResultDouble)rowsy[0].Ftpl1;
+            result.Ftpl3 = (ResultDouble)rows[2].Ftpl1;
+            result.Ftpl3y = (ResultDouble)rowsy[2].Ftpl1;
+            result.FClRd = (ResultDouble)bending.FClRd;
+            result.FCrRd = (ResultDouble)bending.FClRd;
+            result.FClRdy = (ResultDouble)bendingy.FClRd;
+            result.FCrRdy = (ResultDouble)bendingy.FClRd;
+            result.FCfcRd = (ResultDouble)bending.FCfcRd;
+            result.FCfcRdy = (ResultDouble)bendingy.FCfcRd;
+            result.FtwcRd = (ResultDouble)rows[1].FtwcRd;
+            result.FtwcRdy = (ResultDouble)rowsy[1].FtwcRd;
             result.beff = (ResultDouble)Units.ValueToMilli(rows[1].DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL);
             result.beffy = (ResultDouble)Units.ValueToMilli(rowsy[1].DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL);
-            result.omega = (ResultDouble)rows[1].KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL;
-            result.omegay = (ResultDouble)rowsy[1].KICJJBLOEFIDAGOMCJJAHMMNBHHHLPEPLOAL;
+            result.omega = (ResultDouble)rows[1].Omega;
+            result.omegay = (ResultDouble)rowsy[1].Omega;
             // Shear: an anchor in shear, in bearing and the lesser, friction, the shear key (the
             // concrete in front of it, its welds, the lesser) and the joint.
             ShearCheck shear = primary.Shear, sheary = secondary.Shear;
             result.FvRd = (ResultDouble)shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
             result.FvRdy = (ResultDouble)sheary.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
-            result.FbRd = (ResultDouble)shear.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM;
-            result.FbRdy = (ResultDouble)sheary.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM;
-            SetFvjRd(result, ToResultDouble(shear.DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG));
-            result.FvjRd1y = (ResultDouble)sheary.DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG;
-            result.FfRd = (ResultDouble)shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK;
-            result.FfRdy = (ResultDouble)sheary.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK;
-            result.FvRd1wgy = (ResultDouble)shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK;
-            result.FvRd1wgyy = (ResultDouble)sheary.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK;
-            result.FvRd2wgy = (ResultDouble)shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP;
-            result.FvRd2wgyy = (ResultDouble)sheary.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP;
-            result.FvRdwgy = (ResultDouble)shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL;
-            result.FvRdwgyy = (ResultDouble)sheary.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL;
-            result.VjRd = (ResultDouble)primary.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM;
-            result.VjRdy = (ResultDouble)secondary.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM;
-            result.ShearConditionProportion = (ResultDouble)primary.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE;
-            result.ShearConditionProportiony = (ResultDouble)secondary.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE;
-            result.BiaxialShearConditionProportion = (ResultDouble)(primary.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE + secondary.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE);
+            result.FbRd = (ResultDouble)shear.FbRd;
+            result.FbRdy = (ResultDouble)sheary.FbRd;
+            SetFvjRd(result, ToResultDouble(shear.FvjRd));
+            result.FvjRd1y = (ResultDouble)sheary.FvjRd;
+            result.FfRd = (ResultDouble)shear.FfRd;
+            result.FfRdy = (ResultDouble)sheary.FfRd;
+            result.FvRd1wgy = (ResultDouble)shear.FvRd1wgy;
+            result.FvRd1wgyy = (ResultDouble)sheary.FvRd1wgy;
+            result.FvRd2wgy = (ResultDouble)shear.FvRd2wgy;
+            result.FvRd2wgyy = (ResultDouble)sheary.FvRd2wgy;
+            result.FvRdwgy = (ResultDouble)shear.FvRdwgy;
+            result.FvRdwgyy = (ResultDouble)sheary.FvRdwgy;
+            result.VjRd = (ResultDouble)primary.VjRd;
+            result.VjRdy = (ResultDouble)secondary.VjRd;
+            result.ShearConditionProportion = (ResultDouble)primary.ShearConditionProportion;
+            result.ShearConditionProportiony = (ResultDouble)secondary.ShearConditionProportion;
+            result.BiaxialShearConditionProportion = (ResultDouble)(primary.ShearConditionProportion + secondary.ShearConditionProportion);
 
             // The column section.
             SetNtRd(result, ToResultDouble(primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
             SetNNtRdProportion(result, ToResultDouble(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
             SetNcRdAdd(result, ToResultDouble(primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
             SetNNcRdProportion(result, ToResultDouble(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
-            SetVcRd(result, ToResultDouble(primary.FGCEPFMBMDPKNNPGODLLFAOMOCAEPOEHNELE));
-            SetVVcRdProportion(result, ToResultDouble(primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM));
-            result.MMcRdProportion = (ResultDouble)primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO;
+            SetVcRd(result, ToResultDouble(primary.VcRd));
+            SetVVcRdProportion(result, ToResultDouble(primary.VVcRdProportion));
+            result.MMcRdProportion = (ResultDouble)primary.MMcRdProportion;
             SetColumnWarnings(result, new ArrayList());
 
             // The tube's welds to the plate (and its stiffeners').
-            double weldRatio = CalcUtils.ZeroIfNaN(CalcUtils.SetWelds(result, mCalcHelper.getResultWelding(), primary.DGDAFMOGPNCDIECHALPBMBDNCOMHFGIFFDMH || primary.HEIJBOBDIEIINLELINAHECGCGDELHPAAACLP));
+            double weldRatio = CalcUtils.ZeroIfNaN(CalcUtils.SetWelds(result, mCalcHelper.getResultWelding(), primary.IsStiffWeb || primary.IsStiffT));
 
             foreach (double ratio in new double[] {
-                primary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN, primary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB,
-                primary.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED, primary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE,
-                primary.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE, primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND,
-                primary.HMCBHCOPJKACCHJDEKHHAIOBJEDCNGNFKMJM, primary.EHDBIOEPDGMCLEIBNIAMALHHPEIOPIGIIFFO,
-                secondary.DNMJMKMMIJDPAPIJOHPDBMPDJHEDDBGBFKPN, secondary.AABGCDPGFHAMPHHLGDFNEFHONPPJKDHPDFFB,
-                secondary.BKFHNJMLFALHGIEGJFFOLKLAPEBGHHGJMLED, secondary.CGHAHBIJMLJBAJPCADDGPJIHGDALMHLEAAHE,
-                secondary.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE, result.BiaxialBendingConditionProportion, result.BiaxialShearConditionProportion, weldRatio })
+                primary.CompressionConditionProportion, primary.TensionConditionProportion,
+                primary.TensionConditionColumnWebProportion, primary.BendingConditionProportion,
+                primary.ShearConditionProportion, primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND,
+                primary.VVcRdProportion, primary.MMcRdProportion,
+                secondary.CompressionConditionProportion, secondary.TensionConditionProportion,
+                secondary.TensionConditionColumnWebProportion, secondary.BendingConditionProportion,
+                secondary.ShearConditionProportion, result.BiaxialBendingConditionProportion, result.BiaxialShearConditionProportion, weldRatio })
                 maxRatio = Math.Max(maxRatio, ratio);
         }
     }

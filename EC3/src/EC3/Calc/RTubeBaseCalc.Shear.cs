@@ -21,25 +21,25 @@ namespace EC3.Calc
             // Reset to default first so that no value from an earlier run survives in fields this
             // pass does not write.
             data.Shear = default(ShearCheck);
-            data.Shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD = data.PKJFCMMBPKJKJPHHNOPLBKKJFLBGCMPNLAOM;
+            data.Shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD = data.FundCoeffGrout;
             // Friction counts only for a negative axial value. Zero or positive gives no friction
             // contribution.
-            if (data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK < 0d)
-                data.Shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN = Abs(BraveRex.Converters.Units.ValueToKilo(data.NOFAFJBJKHPPNOEDGLEOGBGJGLKPEEFLCHCK));
+            if (data.N < 0d)
+                data.Shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN = Abs(BraveRex.Converters.Units.ValueToKilo(data.N));
             else
                 data.Shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN = 0d;
             // Friction resistance is the coefficient times the axial force taken above.
-            data.Shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK = data.Shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD * data.Shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
+            data.Shear.FfRd = data.Shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD * data.Shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
 
             // When the key flag is off, only the key total is set (to 0). The other key fields
             // keep their defaults.
-            if (data.POPHBNCCOONCIKDENFCMMONLPLAECENENGJE)
+            if (data.IsWedge)
             {
-                data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD = MilliToValue(data.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH - data.LIBNIOLOJPJMMPADCCJAIBAJKAMDIAJPAHOM);
+                data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD = MilliToValue(data.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH - data.FundTg);
                 // The flag chooses between one dimension and another dimension less twice a third.
                 data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII : data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL - 2d * data.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB);
-                data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ = data.GDCLNJMAAFPMMKFJBPLBJDAOHKFPFPKFJDPB;
-                data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM = data.BKIMAAOLHGJCIPNFNNNHLAKHHKBLDFIFEFBJ;
+                data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ = data.FundResFoot;
+                data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM = data.FundYc;
                 data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = Min(data.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP, data.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME);
 
                 // The delegates are created once, cached in fields, and reused on later calls.
@@ -51,13 +51,13 @@ namespace EC3.Calc
                 if (data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type >= 1 & GetSectionType(data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
                 {
                     // In this range the key bearing is 0 unless the flag is set.
-                    data.Shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
+                    data.Shear.FvRd1wgy = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
                         ? keyBearingFormulaAlt(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM)
                         : 0d);
                 }
                 else
                 {
-                    data.Shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
+                    data.Shear.FvRd1wgy = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
                         ? keyBearingFormula(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM)
                         : keyBearingFormulaAlt(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM));
                 }
@@ -73,25 +73,25 @@ namespace EC3.Calc
 
                 if (data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type >= 1 & GetSectionType(data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
                 {
-                    data.Shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
-                        ? keySteelFormula(data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, MilliToValue(data.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN), MilliToValue(2d * data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL + data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII), data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC)
+                    data.Shear.FvRd2wgy = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
+                        ? keySteelFormula(data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, MilliToValue(data.Awd), MilliToValue(2d * data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL + data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII), data.Ym2)
                         : 0d);
                 }
                 else
                 {
-                    data.Shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP = ValueToKilo(keySteelFormula(data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, MilliToValue(data.LCDBGPOOCKDHKKHNOCHEPEAPAACEHJFBHHGN), data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC));
+                    data.Shear.FvRd2wgy = ValueToKilo(keySteelFormula(data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, MilliToValue(data.Awd), data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Ym2));
                 }
 
                 // The key resistance combines the bearing and steel values through dby.
-                data.Shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL = Min(data.Shear.MDDAABFPHDAANCNFMEEHMLHAOGDFPLFAMMIK, data.Shear.KHEPKNKFFCLDCPMPLCIDPJKCEBOGLPNOFDIP);
+                data.Shear.FvRdwgy = Min(data.Shear.FvRd1wgy, data.Shear.FvRd2wgy);
             }
             else
             {
                 // Without a key, the key term adds nothing to the total at line 104.
-                data.Shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL = 0d;
+                data.Shear.FvRdwgy = 0d;
             }
 
-            data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF = data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC;
+            data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF = data.Ym2;
             // This is the area of a circle of the given diameter. For example, 20 gives π·10² ≈
             // 314.16.
             data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD = Math.PI * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MilliToValue(data.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) / 2d, 2d);
@@ -111,8 +111,8 @@ namespace EC3.Calc
                 data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.6;
 
             // This uses the factor from line 83, not the one from line 80.
-            data.Shear.MJCHFGPJHGKNIPJDCPJCJIOMJJHFKKGMMKOF = KiloToValue(data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ * data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
-            data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA = Min(data.Shear.MJCHFGPJHGKNIPJDCPJCJIOMJJHFKKGMMKOF, data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL);
+            data.Shear.FvRd = KiloToValue(data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ * data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
+            data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA = Min(data.Shear.FvRd, data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL);
 
             // The flag selects which of the two pitch lists is used.
             List<double> pitches = !data.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG ? data.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC : data.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC;
@@ -124,7 +124,7 @@ namespace EC3.Calc
             // For example, with 40, 22 and a pitch of 60: 2.8·40/22 − 1.7 ≈ 3.39, and 1.4·60/22 −
             // 1.7 ≈ 2.12. These are combined by dby with the 2.5 term. A pitch of 0 makes the
             // second term −1.7.
-            data.Shear.AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF = Min(Min(2.8 * data.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL / data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI - 1.7, 2.5), 1.4 * pitchScope.p2 / data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI - 1.7);
+            data.Shear.K1 = Min(Min(2.8 * data.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL / data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI - 1.7, 2.5), 1.4 * pitchScope.p2 / data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI - 1.7);
             // This replaces the key value from line 34 with the value for the bolts.
             data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(data.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP);
             data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = BraveRex.Converters.Units.MilliToValue(data.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE);
@@ -132,19 +132,19 @@ namespace EC3.Calc
             // The ratio here divides by the value set at line 97, so that line must stay above
             // this one.
             data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP / data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA / (3d * data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI)));
-            data.Shear.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM = KiloToValue(data.Shear.AELLBCKPDNEBLPBCFNJIHCPHEFGHLFJCKJPF * data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK * data.Shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ / data.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC);
-            data.Shear.DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG = Min(data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, data.Shear.FMJOLPGOFJEDLBMGALAKPCPKGDKJAOIEMAMM);
+            data.Shear.FbRd = KiloToValue(data.Shear.K1 * data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK * data.Shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ / data.Ym2);
+            data.Shear.FvjRd = Min(data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, data.Shear.FbRd);
 
             // Total resistance = count × bolt resistance + key + friction. Friction is 0 for
             // non-compressive load.
-            data.Shear.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM = data.CFMGFGBMGIAGOANCAJDHBJNKIHGDCIMGKMHK * data.Shear.DNJBHLHJMCPEFOGPAGIIMLHPNDKAIBEHPMFG + data.Shear.IIEGMMCIFBEPMNCGNHNLFAIFNGOHMMIDAMIL + data.Shear.GPIKFHHHMJBAGBHOABFCEDEPNOBHHKFGGBMK;
-            data.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM = data.Shear.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM;
+            data.Shear.VjRd = data.AnchBoltNum * data.Shear.FvjRd + data.Shear.FvRdwgy + data.Shear.FfRd;
+            data.VjRd = data.Shear.VjRd;
 
             // A zero resistance makes this division infinite or NaN. Both are handled by the reset
             // below, so the stored ratio never stays NaN.
-            data.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE = Abs(BraveRex.Converters.Units.ValueToKilo(data.NNENODHGHMADOIHABKBKMACALMHGDADFPNKA) / data.LCCBBLFOADMEPEOKAMELBLHBDEILIMOADGPM);
-            if (double.IsNaN(data.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE) || IsInfinity(data.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE))
-                data.BHKEMKBADANEDGIDBKKPKFHMODKHKMBGOLBE = 0d;
+            data.ShearConditionProportion = Abs(BraveRex.Converters.Units.ValueToKilo(data.V) / data.VjRd);
+            if (double.IsNaN(data.ShearConditionProportion) || IsInfinity(data.ShearConditionProportion))
+                data.ShearConditionProportion = 0d;
         }
         #endregion
     }

@@ -74,7 +74,7 @@ namespace EC3.Calc
                 // + 1 = 0. K1 and K3 are each evaluated once per occurrence, so the delegates are
                 // called several times per call. A negative discriminant (K3² < 4·K1) gives NaN.
                 // K1 = 0 gives infinity or NaN.
-                return Pow(context.IDat.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG, 2d) * context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE * Math.PI * F3(prfH, prfEA, e1) / (2d * context.IDat.LMNBNDODKDCDHHANBDKLCHEGLFPHLJOMOJGE * 1000d);
+                return Pow(context.IDat.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG, 2d) * context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE * Math.PI * F3(prfH, prfEA, e1) / (2d * context.IDat.Ym0 * 1000d);
             }
             [MethodImpl(MethodImplOptions.NoInlining)] public double ReducedResistance(double prfH, double prfEA, double e1, double e2)
             {
@@ -100,7 +100,7 @@ namespace EC3.Calc
             {
                 // The 0.001 floor keeps the factor positive. A zero or negative product, or a NaN
                 // one, returns 0.001 instead.
-                return Max(0.001, k1() * ab() * context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE * context.IDat.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE * context.IDat.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG / (context.IDat.BMNBFCKIGICHAMJJJABPJNPALIOPGFJEILAC * 1000d));
+                return Max(0.001, k1() * ab() * context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE * context.IDat.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE * context.IDat.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG / (context.IDat.Ym2 * 1000d));
             }
             [MethodImpl(MethodImplOptions.NoInlining)] public double TensionResistance(double prfA, double prfResist)
             {
