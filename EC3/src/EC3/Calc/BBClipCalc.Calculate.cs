@@ -171,14 +171,14 @@ namespace EC3.Calc
             data.N = f.NBarForce;
             // The clip: its length, the angle's long and short legs (width, thickness), the plate's
             // (or stiffener's) thickness and width, its steel's fy and fu.
-            data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD = data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = ClipInput.AngleHeight = ClipInput.PlateHeight = ToMilli(clip.L);
+            data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD = data.PlateHeight = ClipInput.AngleHeight = ClipInput.PlateHeight = ToMilli(clip.L);
             data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP = ClipInput.SecondLegEdge = ToMilli(Math.Max(angle.Height, angle.Width));
             data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM = ClipInput.FirstLegEdge = ToMilli(Math.Min(angle.Height, angle.Width));
             data.BDKFAODFCHAEMKCGEKBCGOKFMNHEOIBKIAEJ = ClipInput.SecondLegThickness = ToMilli(angle.WebThickness);
             data.CPKHOBIPPFOANLBFIBPHNGAJBMOHGIGNMCHJ = ClipInput.FirstLegThickness = ToMilli(angle.FlangeThickness);
-            data.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = ClipInput.PlateThickness = ToMilli(plate.Thickness);
-            data.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = ClipInput.PlateEdge = ToMilli(plate.Width);
-            data.PAHMDMFBEFPNAEMMGFOPIOGCMONEPNBHMJNM = data.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = ClipInput.AngleShear = ClipInput.PlateShear = ToStrength(steel.Resistance);
+            data.PlateThickness = ClipInput.PlateThickness = ToMilli(plate.Thickness);
+            data.PlateWidth = ClipInput.PlateEdge = ToMilli(plate.Width);
+            data.PAHMDMFBEFPNAEMMGFOPIOGCMONEPNBHMJNM = data.PlateFy = ClipInput.AngleShear = ClipInput.PlateShear = ToStrength(steel.Resistance);
             data.ODHMCCAACCNEDNNILBNHPNAFJEKBCAHGLBMP = ClipInput.Bolts = ToStrength(steel.Maximum);
             // The welds' throats, the beams' webs and the second beam's clearance from the main web.
             data.KABDGBPLNFOIDLJIOLNPOBOLONPOIGHMPFAK = ToMilli(clip.WeldThickMain);
@@ -192,7 +192,7 @@ namespace EC3.Calc
             // bending stress is taken at half the clip's length.
             double mainLeg = clip.IsClipAngel ? (clip.LongLegTo == LongLeg.ToMain ? ClipInput.SecondLegEdge : ClipInput.FirstLegEdge) : ClipInput.PlateThickness;
             double secondLeg = clip.IsClipAngel ? (clip.LongLegTo == LongLeg.ToSecond ? ClipInput.SecondLegEdge : ClipInput.FirstLegEdge) : ClipInput.PlateEdge;
-            data.OPLJPBNCCFNOGHPLHAFHDBPOKAGNPFILNLOA = ClipInput.WebThickness / 2 + mainLeg - GetEccentricityX(ClipInput.AngleHeight, mainLeg);
+            data.EccentricityX = ClipInput.WebThickness / 2 + mainLeg - GetEccentricityX(ClipInput.AngleHeight, mainLeg);
             data.NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ = clip.ToSecondBeam == ConectType.Bolted ? ToMilli(clip.BoltSecond.DistanceSide)
                 : data.BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP / 2 + secondLeg - GetEccentricityX(ClipInput.AngleHeight, secondLeg);
             data.MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG = data.CJBCDNJMKCABHEKHIFIDPCMDBLHOECFOEEDP = ClipInput.AngleHeight / 2;
@@ -225,15 +225,15 @@ namespace EC3.Calc
             // steel, and the second bolts' holes across its web.
             data.DBIFFMPGAEMOIFBGGMIFLGOFJBDNJJKLOJCC = clip.Beam2Section.Selected;
             data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL = ToMilli(second.Height);
-            data.JMIAFGJBJBBPECLGKDPFOMJJJLNMMEGFOABI = ToSquareMilli(ToDouble(GetSectionSX(clip.Beam2Section.Selected)));
+            data.Beam2Area = ToSquareMilli(ToDouble(GetSectionSX(clip.Beam2Section.Selected)));
             data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI = ToMilli(second.Width);
             data.EGFBEFLDFMCFABNNOGFCBAPDOOMLHKFMLBGJ = ToMilli(second.FlangeThickness);
-            data.NMPPCEFHMHIALPPPFJNDFDNGINGDFJJBNGMH = ClipInput.TopLimit = ToMilli(GetUpperCopeDepth(clip));
-            data.DDAGHAGPEKMGLKIPAFBLNLPDGEACJMELDNHO = ClipInput.BottomLimit = ToMilli(GetLowerCopeDepth(clip));
-            data.BDDNBPBFENENLBECNOPFFLOHIBJPHEEHOBOF = ToMilli(GetUpperCopeLength(clip));
-            data.APNMHLPMGAECBPKOBEPFKIDCNOCEEFABAKFM = ToMilli(GetLowerCopeLength(clip));
+            data.UpperCopeDepth = ClipInput.TopLimit = ToMilli(GetUpperCopeDepth(clip));
+            data.LowerCopeDepth = ClipInput.BottomLimit = ToMilli(GetLowerCopeDepth(clip));
+            data.UpperCopeLength = ToMilli(GetUpperCopeLength(clip));
+            data.LowerCopeLength = ToMilli(GetLowerCopeLength(clip));
             // A single cope's depth (the section without copes loses a flange).
-            data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ = data.BDDNBPBFENENLBECNOPFFLOHIBJPHEEHOBOF != 0 ? data.NMPPCEFHMHIALPPPFJNDFDNGINGDFJJBNGMH : data.DDAGHAGPEKMGLKIPAFBLNLPDGEACJMELDNHO;
+            data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ = data.UpperCopeLength != 0 ? data.UpperCopeDepth : data.LowerCopeDepth;
             data.EPGGNKBFIIDKDMPJCLFHNGHCINIGEEJDHBOF = data.KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN = ClipInput.WebShear = ToStrength(secondSteel.Resistance);
             ClipInput.WebBolts = ToStrength(secondSteel.Maximum);
             data.PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB = clip.ToSecondBeam == ConectType.Bolted ? clip.BoltSecond.RowsCount : 0;

@@ -28,17 +28,17 @@ namespace EC3.Calc
 			result = default(ClipWeld);
 			double fullLeg = 0.0;
 			double leg = 0.0;
-			result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD : data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK);
+			result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD : data.PlateHeight);
 			if (loaded)
 			{
-				result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG = ForceFactor * ToKiloUnit(data.V) * ToLength(data.OPLJPBNCCFNOGHPLHAFHDBPOKAGNPFILNLOA);
+				result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG = ForceFactor * ToKiloUnit(data.V) * ToLength(data.EccentricityX);
 				result.INHFLNKKIPLKGMBPAJKHCHGLDGNJHGPBDHMC = ForceFactor * (ToKiloUnit(data.M) + ToLength(data.NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ) * ToKiloUnit(data.V));
 				result.NEJOKPGKIBPBFBAKKGOENGPLLHHFFKDHJNPK = ToLength(data.MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG);
 				result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = ToLength(data.KABDGBPLNFOIDLJIOLNPOBOLONPOIGHMPFAK);
-				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? ((GetLongLeg(data) == default(LongLeg)) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM);
+				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? ((GetLongLeg(data) == default(LongLeg)) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.PlateThickness);
 				// The offset is the leg length minus the value from OPLJPB... plus half of
 				// JLHKB.... For example, 100 - 30 + 10/2 = 75.
-				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED - ToLength(data.OPLJPBNCCFNOGHPLHAFHDBPOKAGNPFILNLOA) + ToLength(data.JLHKBOPOALFMMOMAEOMOCEMOBNBOFOELPDFJ) / 2.0;
+				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED - ToLength(data.EccentricityX) + ToLength(data.JLHKBOPOALFMMOMAEOMOCEMOBNBOFOELPDFJ) / 2.0;
 				// This overwrites the leg length set two lines above, but only after that length
 				// has been used for the offset. Setting it to zero when the condition holds
 				// removes the leg's own terms from the inertia sum below.
@@ -57,7 +57,7 @@ namespace EC3.Calc
 				// The leg-selection test is the reverse of the loaded branch. Here ToSecond picks
 				// COBGG..., while the loaded branch picks COBGG... when cdu returns the default
 				// LongLeg.
-				leg = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? ((GetLongLeg(data) == LongLeg.ToSecond) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ);
+				leg = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? ((GetLongLeg(data) == LongLeg.ToSecond) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.PlateWidth);
 				// This keeps the leg length before the deduction on the next line, because the
 				// inertia term in the last line of this branch uses the full length.
 				fullLeg = leg;

@@ -383,7 +383,7 @@ namespace EC3.Calc
             public double DDIDMILOFAEHPNPJCJBJMKDCPKAPCBOHHNCK;
             public double FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA;
             public double FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED;
-            public double GKNCPNKBJFKHLPOMOOILKDGLKPFHKJNCFLKK;
+            public double Inertia;
             public double HKKKLDHDCMFAPPOFEBMJEDHAJIMAOGNCEAFM;
             public double HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM;
             public double IKBAKMNENCJMCPBPMMFJFBNGNPAFHOJBAGFL;
@@ -429,10 +429,10 @@ namespace EC3.Calc
             public void JEBBIHNNGCELCCCNELEMDDHIGIBOLINEICAL(EC3.Data.LongLeg leg) { longLeg = leg; }
             public EC3.Data.LongLeg CAECINMNBPFFNFGDAMLOPFAFAPFAFHHOBOPN() { return longLeg; }
             public bool AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI;
-            public double AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP;
-            public double APNMHLPMGAECBPKOBEPFKIDCNOCEEFABAKFM;
+            public double PlateFy;
+            public double LowerCopeLength;
             public double BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP;
-            public double BDDNBPBFENENLBECNOPFFLOHIBJPHEEHOBOF;
+            public double UpperCopeLength;
             public double BDKFAODFCHAEMKCGEKBCGOKFMNHEOIBKIAEJ;
             public double Ym2;
             public double CDJJNMPJKMPCMOCGHABMMEMOOKLKIMCCNLAM;
@@ -440,7 +440,7 @@ namespace EC3.Calc
             public double COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP;
             public double CPKHOBIPPFOANLBFIBPHNGAJBMOHGIGNMCHJ;
             public BraveRex.Data.Section DBIFFMPGAEMOIFBGGMIFLGOFJBDNJJKLOJCC;
-            public double DDAGHAGPEKMGLKIPAFBLNLPDGEACJMELDNHO;
+            public double LowerCopeDepth;
             public double DKBAOEIJENKMJDDIPEOBLLPCJIHGPKGFBNPF;
             public double DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI;
             public double DNHJMKFMFNFFLGFCPKKIJDMLDOIHENFDAHON;
@@ -449,15 +449,15 @@ namespace EC3.Calc
             public double FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ;
             public double FILOPFJIIGJLDPLLFHOPBANINCCCGKAIIHFB;
             public EC3.Calc.BBClipCalc.NetSection NetSection;
-            public double FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
+            public double PlateThickness;
             public double C;
             public double JLHKBOPOALFMMOMAEOMOCEMOBNBOFOELPDFJ;
-            public double JMIAFGJBJBBPECLGKDPFOMJJJLNMMEGFOABI;
+            public double Beam2Area;
             public System.Collections.Generic.List<double> JNKHCLDMAIONFCJPNBPHELCJLNJNOOPDJKJO;
             public double JNLCBCFJNAPJNLACDKICEGFNKGMFOENPEEDN;
             public double KABDGBPLNFOIDLJIOLNPOBOLONPOIGHMPFAK;
             public double KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN;
-            public double KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK;
+            public double PlateHeight;
             public double M;
             public double LHBIJNDGJPMFHFNMGBGNCLHFGKANMFOCDIIL;
             public double LMJAPCGBNHDJKIBCNBGEPBNOIMLCPIILJKBG;
@@ -468,13 +468,13 @@ namespace EC3.Calc
             public double MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM;
             public double MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD;
             public double NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ;
-            public double NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ;
-            public double NMPPCEFHMHIALPPPFJNDFDNGINGDFJJBNGMH;
+            public double PlateWidth;
+            public double UpperCopeDepth;
             public double V;
             public double N;
             public double OBLHKDKINOJINNIDLLGOFKGIPAPIGFENPOHP;
             public double ODHMCCAACCNEDNNILBNHPNAFJEKBCAHGLBMP;
-            public double OPLJPBNCCFNOGHPLHAFHDBPOKAGNPFILNLOA;
+            public double EccentricityX;
             public double PAHMDMFBEFPNAEMMGFOPIOGCMONEPNBHMJNM;
             public double PAPFMJCCBGCLBCKJKLJNMCIBNCHAMMEANGPL;
             public double PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB;

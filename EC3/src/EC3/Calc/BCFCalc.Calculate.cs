@@ -103,10 +103,10 @@ namespace EC3.Calc
             CheckState rowData = new CheckState();
             rowData.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF = d.SectionWidth;
             rowData.Ym2 = gammaM2;
-            rowData.FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI = GetSectionEff(bolt);
+            rowData.BoltAs = GetSectionEff(bolt);
             rowData.Ym0 = gammaM0;
-            rowData.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG = ToDouble(GetMaterialResistance(columnMaterial));
-            rowData.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = GetTensRes(boltClass);
+            rowData.ColumnWebFy = ToDouble(GetMaterialResistance(columnMaterial));
+            rowData.BoltFub = GetTensRes(boltClass);
             rowData.PlateThickness = ToMilli(GetPlateThickness(bcfData.EndPlate));
             rowData.PlateYieldStrength = ToMega(ToDouble(GetMaterialResistance(plateMaterial)));
             rowData.FlangeThickness = ToMilli(ToDouble(GetSectionES(column)));

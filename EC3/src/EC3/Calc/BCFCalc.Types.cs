@@ -178,13 +178,13 @@ namespace EC3.Calc
             /// <summary>Partial factor of the bolts (gamma M2).</summary>
             public double Ym2;
             /// <summary>Tensile stress area of a bolt (mm2).</summary>
-            public double FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI;
+            public double BoltAs;
             /// <summary>Partial factor of the plates and sections (gamma M0).</summary>
             public double Ym0;
             /// <summary>Yield strength of the column web (Pa).</summary>
-            public double OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG;
+            public double ColumnWebFy;
             /// <summary>Ultimate strength of the bolts (MPa).</summary>
-            public double OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD;
+            public double BoltFub;
             public double PlateThickness;
             public double PlateYieldStrength;
             public double FlangeThickness;

@@ -18,7 +18,7 @@ namespace EC3.Calc
             // Single-bolt tension resistance used by every failure mode: 0.9 times the two
             // material values divided by the partial factor, converted to kilo units. For example
             // 0.9*800*245/1.25 = 141120, giving 141.12.
-            double boltResistance = BraveRex.Converters.Units.ValueToKilo(0.9 * bCFDATA.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD * bCFDATA.FBCIEAPHKEGNKCHNAGDEOIKONKKFENGMOFNI / bCFDATA.Ym2);
+            double boltResistance = BraveRex.Converters.Units.ValueToKilo(0.9 * bCFDATA.BoltFub * bCFDATA.BoltAs / bCFDATA.Ym2);
             double totalResistance = 0.0;
             for (int i = 0; i < rows.Count; i++)
             {
@@ -70,7 +70,7 @@ namespace EC3.Calc
                 // web value is left untouched and is not combined later.
                 if (rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
                 {
-                    rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH = rows[i].EffectiveLengthSet.LEff1 * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG) / bCFDATA.Ym0 / 1000.0;
+                    rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH = rows[i].EffectiveLengthSet.LEff1 * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.ColumnWebFy) / bCFDATA.Ym0 / 1000.0;
                 }
                 BCFCalc.RowResistances rowResult = rows[i].RowResistances;
                 // Group checks run only for rows that have the flag set and the other flag
@@ -137,7 +137,7 @@ namespace EC3.Calc
                 // Group web limit uses the smaller of the two summed lengths, times the two
                 // material and factor values, with the 1000 divisor matching the single-row
                 // formula in CalculateRowsResistance.
-                double groupResistance = Math.Min(sumNonCircular, sumCircular) * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.OADNBCHCLAFNALPACLMNEHEKFCBBOBFDNEOG) / bCFDATA.Ym0 / 1000.0;
+                double groupResistance = Math.Min(sumNonCircular, sumCircular) * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.ColumnWebFy) / bCFDATA.Ym0 / 1000.0;
                 rowsLabel = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3036), (i + 1).ToString(), rowsLabel);
                 this.AddCapacityRow(list, groupResistance, EC3.Properties.Resources.All_leftBreket + rowsLabel + EC3.Properties.Resources.All_rightBreket);
                 // Unlike the plate variant, a negative remainder is kept, so an over-used group

@@ -51,8 +51,8 @@ namespace EC3.Calc
             // further down are rebuilt from the raw quotient instead.
             Data.Bending.E = ratio;
 
-            Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = Data.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
-            Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = Data.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH;
+            Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = Data.ColumnH;
+            Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = Data.ColumnES;
             // Half of the first geometry value. Line 49 then subtracts the second value from it,
             // so the two results differ by exactly that second value.
             Data.Bending.CapitalR = Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB / 2.0;
@@ -70,8 +70,8 @@ namespace EC3.Calc
             // the offset, and both factors are 1.
             if (Data.AnchBoltNum == 2)
             {
-                Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP / 2.0 - Data.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
-                Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP / 2.0 - Data.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
+                Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
+                Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
                 firstFactor = secondFactor = 1;
             }
             else
@@ -80,7 +80,7 @@ namespace EC3.Calc
                 // trigonometric helpers use it. A square (n = 4) gives 45 here.
                 double yFactor = Sin(ConvertAngle(180.0 / Data.AnchBoltNum, false));
                 double xFactor = Cos(ConvertAngle(180.0 / Data.AnchBoltNum, false));
-                double radius = Data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP / 2.0 - Data.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
+                double radius = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
                 // The two points share the same x coordinate and mirror each other about the x
                 // axis. That makes x1 - x2 zero, so side depends only on 2·radius·yFactor.
                 double x1 = radius * xFactor;
@@ -102,14 +102,14 @@ namespace EC3.Calc
                 else if (Data.M < 0.0)
                 {
                     Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Sqrt(radius * radius - 0.25 * side * side);
-                    Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP / 2.0 - Data.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
+                    Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
                     firstFactor = 1;
                     secondFactor = 2;
                 }
                 else
                 {
                     Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Sqrt(radius * radius - 0.25 * side * side);
-                    Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP / 2.0 - Data.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
+                    Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
                     firstFactor = 2;
                     secondFactor = 1;
                 }
@@ -168,7 +168,7 @@ namespace EC3.Calc
                 : 0.0;
             // The result is divided by the value copied at line 50, so a zero there yields
             // infinity or NaN rather than an exception.
-            Data.Bending.McRd = CubicMilliToValue(Data.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ) * BraveRex.Converters.Units.ValueToKilo((double)GetCellValue(GetResistance(Data.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG))) / Data.Ym0;
+            Data.Bending.McRd = CubicMilliToValue(Data.ColumnMSY) * BraveRex.Converters.Units.ValueToKilo((double)GetCellValue(GetResistance(Data.ColumnMat))) / Data.Ym0;
             Data.Bending.FCfcRd = RatioToLeverArm(Data.Bending.McRd, MilliToValue(Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB), MilliToValue(Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK), MilliToValue(Data.Bending.Zc));
             Data.Bending.FClRd = Min(Data.Bending.Frdub, Data.Bending.FCfcRd);
             Data.Bending.FCrRd = Min(Data.Bending.Frdub, Data.Bending.FCfcRd);

@@ -45,23 +45,23 @@ namespace EC3.Calc
 
             CheckState d = new CheckState();
             // Partial factors.
-            d.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = GetEffectiveAreaOfBoltForShear(code);
+            d.ShearPlane = GetEffectiveAreaOfBoltForShear(code);
             d.Ym0 = GetPartialSafetyCoeffM0(code);
             d.Ym1 = GetPartialSafetyCoeffM1(code);
             d.Ym2 = GetPartialSafetyCoeffM2(code);
             d.Ym3 = GetPartialSafetyCoeffM3(code);
 
             // Column (mm, mm², mm³, Pa): the tube's diameter, wall and section values.
-            d.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = column;
-            d.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = columnMaterial;
-            d.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = GetColumnRotated(this.data);
-            d.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF = ValueToMilli(GetCellValue(GetSectionH(column)));
-            d.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG = ValueToMilli(GetCellValue(GetSectionB(column)));
-            d.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ = ValueToMilli(GetColumnLength(this.data));
-            d.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ = ValueToMilli(GetCellValue(GetSectionRA(column)));
-            d.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH = ValueToMilli(GetCellValue(GetSectionES(column)));
-            d.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH = ValueToMilli(GetCellValue(GetSectionEA(column)));
-            d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = GetSectionResistance(columnMaterial, column);
+            d.Column = column;
+            d.ColumnMat = columnMaterial;
+            d.ColumnRotated = GetColumnRotated(this.data);
+            d.ColumnH = ValueToMilli(GetCellValue(GetSectionH(column)));
+            d.ColumnB = ValueToMilli(GetCellValue(GetSectionB(column)));
+            d.ColumnLength = ValueToMilli(GetColumnLength(this.data));
+            d.ColumnRA = ValueToMilli(GetCellValue(GetSectionRA(column)));
+            d.ColumnES = ValueToMilli(GetCellValue(GetSectionES(column)));
+            d.ColumnEA = ValueToMilli(GetCellValue(GetSectionEA(column)));
+            d.ColumnFy = GetSectionResistance(columnMaterial, column);
             d.SectionClass = CalcUtils.GetSectionClass(column, columnMaterial, issueForces.ForcesWebFlange);
             // The web stiffeners (mm, Pa) and what they add to the column's section.
             d.StiffMat = ((Selector<Material>)GetStiffMaterial(this.data)).Selected;
@@ -71,23 +71,23 @@ namespace EC3.Calc
             d.StiffES = ValueToMilli(GetStiffenerCutEs(stiffeners));
             d.StiffL1 = ValueToMilli(stiffeners.L1);
             d.StiffWebThick = ValueToMilli(GetStiffenerThickness(stiffeners));
-            d.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = GetThicknessResistance(d.StiffMat, GetStiffenerThickness(stiffeners));
+            d.StiffFy = GetThicknessResistance(d.StiffMat, GetStiffenerThickness(stiffeners));
             d.SectionIncrease = ComputeSectionIncrease(d);
-            d.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli(GetCellValue(GetSectionSX(column)) + d.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli(GetCellValue(GetSectionAvy(column)) + d.SectionIncrease.OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK);
-            d.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli(GetCellValue(GetSectionMSY(column)) + d.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            d.ColumnArea = ValueToSquareMilli(GetCellValue(GetSectionSX(column)) + d.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            d.ColumnAvy = ValueToSquareMilli(GetCellValue(GetSectionAvy(column)) + d.SectionIncrease.OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK);
+            d.ColumnMSY = ValueToCubicMilli(GetCellValue(GetSectionMSY(column)) + d.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
 
             // Shear key (wedge) under the plate (mm, Pa).
             d.IsWedge = GetIsWedgePresent(this.data);
-            d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = ((Selector<Section>)GetWedgeSection(this.data)).Selected;
-            d.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = this.data.WedgeMaterial.Selected;
-            d.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = ValueToMilli(GetCellValue(GetSectionH(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            d.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = ValueToMilli(GetCellValue(GetSectionB(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            d.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = ValueToMilli(GetWedgeLength(this.data));
-            d.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP = ValueToMilli(GetCellValue(GetSectionRA(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            d.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = ValueToMilli(GetCellValue(GetSectionES(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            d.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = ValueToMilli(GetCellValue(GetSectionEA(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            d.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = GetSectionMaximum(d.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB, d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF);
+            d.Wedge = ((Selector<Section>)GetWedgeSection(this.data)).Selected;
+            d.WedgeMat = this.data.WedgeMaterial.Selected;
+            d.WedgeH = ValueToMilli(GetCellValue(GetSectionH(d.Wedge)));
+            d.WedgeB = ValueToMilli(GetCellValue(GetSectionB(d.Wedge)));
+            d.WedgeLength = ValueToMilli(GetWedgeLength(this.data));
+            d.WedgeRA = ValueToMilli(GetCellValue(GetSectionRA(d.Wedge)));
+            d.WedgeES = ValueToMilli(GetCellValue(GetSectionES(d.Wedge)));
+            d.WedgeEA = ValueToMilli(GetCellValue(GetSectionEA(d.Wedge)));
+            d.WedgeFu = GetSectionMaximum(d.WedgeMat, d.Wedge);
 
             // Foundation and grout (mm, Pa).
             d.FundHf = ValueToMilli(foundation.Thickness);
@@ -100,29 +100,29 @@ namespace EC3.Calc
             d.FundCoeffGrout = this.data.FrictCoeffGrout;
 
             // Base plate (mm, Pa).
-            d.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = plateMaterial;
-            d.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP = ValueToMilli(GetPlateDiameter(plate));
+            d.PlateMat = plateMaterial;
+            d.PlateDiameter = ValueToMilli(GetPlateDiameter(plate));
             d.Ep1 = ValueToMilli(GetEndPlate1(this.data));
             d.Ep2 = ValueToMilli(this.data.EndPlate2);
-            d.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = ValueToMilli(GetPlateThickness(plate));
-            d.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = GetThicknessResistance(plateMaterial, GetPlateThickness(plate));
-            d.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = GetThicknessMaximum(plateMaterial, GetPlateThickness(plate));
+            d.PlateThickness = ValueToMilli(GetPlateThickness(plate));
+            d.PlateFy = GetThicknessResistance(plateMaterial, GetPlateThickness(plate));
+            d.PlateFu = GetThicknessMaximum(plateMaterial, GetPlateThickness(plate));
 
             // Anchor bolts on a circle (mm, Pa): their number, the distances from the column face
             // to a bolt and from a bolt to the plate edge.
             Data.Bolt bolt = ((Selector<Data.Bolt>)GetBoltDiameter(anchors)).Selected;
             BoltClass boltClass = ((Selector<BoltClass>)GetBoltClass(anchors)).Selected;
-            d.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = anchors;
+            d.Anchors = anchors;
             d.AnchBoltNum = GetBoltRowsCount(anchors);
-            d.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = anchors.Diameter;
-            d.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = GetBoltSectionEff(bolt);
-            d.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = GetBoltHoleDiameter(bolt);
-            d.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = MegaToValue(GetBoltClassTensRes(boltClass));
-            d.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = MegaToValue(boltClass.PlastLim);
+            d.BoltDiameter = anchors.Diameter;
+            d.BoltAs = GetBoltSectionEff(bolt);
+            d.HoleDiameter = GetBoltHoleDiameter(bolt);
+            d.BoltFub = MegaToValue(GetBoltClassTensRes(boltClass));
+            d.BoltFyb = MegaToValue(boltClass.PlastLim);
             d.ReductCoeffBeta = GetReductCoeffBeta(this.data);
-            d.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = ValueToMilli(GetAnchorBoltHeightEffective(anchors));
-            d.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ = ValueToMilli(GetBoltDistanceUpper(anchors));
-            d.DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI = ValueToMilli(GetBoltDistanceLower(anchors));
+            d.AnchorHef = ValueToMilli(GetAnchorBoltHeightEffective(anchors));
+            d.BoltDistUpper = ValueToMilli(GetBoltDistanceUpper(anchors));
+            d.BoltDistLower = ValueToMilli(GetBoltDistanceLower(anchors));
 
             // Welds (mm).
             d.A = ValueToMilli(GetWeldThickWeb(this.data));
@@ -172,9 +172,9 @@ namespace EC3.Calc
                 CalculateShearResistance(d);
 
                 // The column section: tension, shear and bending resistances and their ratios.
-                d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = SquareMilliToValue(d.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / d.Ym0;
+                d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = SquareMilliToValue(d.ColumnArea) * ValueToKilo(d.ColumnFy) / d.Ym0;
                 d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.N) / d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
-                d.VcRd = SquareMilliToValue(d.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP) * ValueToKilo(d.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / Sqrt(3d)) / d.Ym0;
+                d.VcRd = SquareMilliToValue(d.ColumnAvy) * ValueToKilo(d.ColumnFy / Sqrt(3d)) / d.Ym0;
                 d.VVcRdProportion = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.V) / d.VcRd));
                 d.McRd = d.Bending.McRd;
                 d.MMcRdProportion = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.M) / d.McRd));
@@ -201,11 +201,11 @@ namespace EC3.Calc
             // Geometry and materials.
             SetIsWedge(result, d.IsWedge);
             SetIsStiffWeb(result, d.IsStiffWeb);
-            SetBeam(result, new ProfileResultData(d.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, d.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ForcesApply.Web));
+            SetBeam(result, new ProfileResultData(d.Column, d.ColumnMat, ForcesApply.Web));
             SetSectionClass(result, ToResultDouble(d.SectionClass));
             if (d.IsWedge)
-                SetWedge(result, new ProfileResultData(d.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF, d.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB, ForcesApply.Web));
-            SetPlate(result, new PlateResultData((PlateData)GetEndPlate(data), d.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE));
+                SetWedge(result, new ProfileResultData(d.Wedge, d.WedgeMat, ForcesApply.Web));
+            SetPlate(result, new PlateResultData((PlateData)GetEndPlate(data), d.PlateMat));
             SetEp1(result, ToResultDouble(d.Ep1));
             SetStiffMat(result, GetMaterialName(d.StiffMat));
             SetStiffH(result, ToResultDouble(d.StiffH));
@@ -217,8 +217,8 @@ namespace EC3.Calc
             // The anchors stand evenly on their circle (the bending and shear steps take half
             // their angle, 180/n degrees): the angle between two of them.
             SetAngelAnchBolt(result, ToResultDouble(360d / d.AnchBoltNum));
-            SetBolt(result, new AncBoltResultData(d.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA));
-            SetBoltMat(GetBolt(result), GetBoltClassName(((Selector<BoltClass>)GetBoltClass(d.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA)).Selected));
+            SetBolt(result, new AncBoltResultData(d.Anchors));
+            SetBoltMat(GetBolt(result), GetBoltClassName(((Selector<BoltClass>)GetBoltClass(d.Anchors)).Selected));
             SetReductCoeffBeta(result, ToResultDouble(d.ReductCoeffBeta));
             result.A = (ResultDouble)d.A;
             SetAsv(result, ToResultDouble(d.Asv));

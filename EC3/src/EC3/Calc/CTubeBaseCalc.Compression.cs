@@ -46,7 +46,7 @@ namespace EC3.Calc
             // A fixed 2/3 factor. It is read again as the first argument of the product step and
             // of the ratio step.
             closure.IDat.Compression.Bj = 2.0 / 3.0;
-            closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP = MilliToValue(closure.IDat.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP);
+            closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP = MilliToValue(closure.IDat.PlateDiameter);
             // Takes the smaller of the two copied values, so the weaker of the two inputs governs.
             // For example, with inputs 12 and 10 and a stored value of 4, the call gets 12 and 10.
             closure.IDat.Compression.CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD = Min(3.0 * closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP, Math.Min(closure.IDat.Compression.PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG, closure.IDat.Compression.EIDOIIGMGDKHDANJLEAOHDIMKOPHMGLFFNPJ));
@@ -54,11 +54,11 @@ namespace EC3.Calc
             // value; every later step that reads it carries the reduction, so a changed factor
             // moves both capacity results below.
             closure.IDat.Compression.Fcd = factor * ValueToMega(Max(closure.IDat.FundResGrout, closure.IDat.FundResFoot) / closure.IDat.FundYc);
-            closure.IDat.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = MilliToValue(closure.IDat.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM);
-            closure.IDat.Compression.Fy = ValueToMega(closure.IDat.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP);
+            closure.IDat.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = MilliToValue(closure.IDat.PlateThickness);
+            closure.IDat.Compression.Fy = ValueToMega(closure.IDat.PlateFy);
             closure.IDat.Compression.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = closure.IDat.Ym0;
-            closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO = Converter.MilliToValue(closure.IDat.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF);
-            closure.IDat.Compression.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = MilliToValue(closure.IDat.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH);
+            closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO = Converter.MilliToValue(closure.IDat.ColumnH);
+            closure.IDat.Compression.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = MilliToValue(closure.IDat.ColumnEA);
             // Each delegate is created on first use and cached in a field, so later calls reuse
             // the same instance.
             if (GLPACDCPLNCMLBOFOFKANNGNFIFDBPACCJKP == null)
@@ -92,7 +92,7 @@ namespace EC3.Calc
             closure.IDat.Compression.C = resistanceFunc(closure.IDat.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ, closure.IDat.Compression.Fy, closure.IDat.Compression.Fj, closure.IDat.Compression.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN);
             // Twice the resistance, plus the converted extra input. It is stored before the
             // stiffener branch because the recomputation further down reads it.
-            closure.IDat.Compression.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA = 2.0 * closure.IDat.Compression.C + MilliToValue(closure.IDat.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH);
+            closure.IDat.Compression.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA = 2.0 * closure.IDat.Compression.C + MilliToValue(closure.IDat.ColumnES);
             // The delegate wraps a method on the closure object, so it reads the data through the
             // closure when it is invoked, not when it is created.
             stiffenerTerm = new Func<double>(closure.bx);

@@ -403,19 +403,19 @@ namespace EC3.Calc
 
         private partial class CheckState
         {
-            public Section LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO;
+            public Section Column;
 
-            public Material MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG;
+            public Material ColumnMat;
 
-            public Section JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF;
+            public Section Wedge;
 
-            public Material LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB;
+            public Material WedgeMat;
 
-            public Material GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE;
+            public Material PlateMat;
 
             public Material StiffMat;
 
-            public EffectiveAreaOfBoltForShear OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG;
+            public EffectiveAreaOfBoltForShear ShearPlane;
 
             public double Ym0;
 
@@ -425,45 +425,45 @@ namespace EC3.Calc
 
             public double Ym3;
 
-            public double GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
+            public double ColumnH;
 
-            public double DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ;
+            public double ColumnLength;
 
-            public double BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG;
+            public double ColumnB;
 
-            public double MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ;
+            public double ColumnRA;
 
-            public double CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH;
+            public double ColumnES;
 
-            public double ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH;
+            public double ColumnEA;
 
-            public double BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ;
+            public double ColumnMSY;
 
-            public double HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG;
+            public double ColumnArea;
 
-            public double CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP;
+            public double ColumnAvy;
 
-            public double FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI;
+            public double ColumnFy;
 
-            public bool BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG;
+            public bool ColumnRotated;
 
             public int SectionClass;
 
             public bool IsWedge;
 
-            public double PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL;
+            public double WedgeH;
 
-            public double ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII;
+            public double WedgeB;
 
-            public double BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP;
+            public double WedgeRA;
 
-            public double JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB;
+            public double WedgeES;
 
-            public double BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB;
+            public double WedgeEA;
 
-            public double FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH;
+            public double WedgeLength;
 
-            public double KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME;
+            public double WedgeFu;
 
             public double FundHf;
 
@@ -481,21 +481,21 @@ namespace EC3.Calc
 
             public double FundCoeffGrout;
 
-            public double PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP;
+            public double PlateDiameter;
 
             public double Ep1;
 
             public double Ep2;
 
-            public double FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
+            public double PlateThickness;
 
-            public double AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP;
+            public double PlateFy;
 
-            public double FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP;
+            public double PlateFu;
 
             public double StiffH;
 
-            public double AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII;
+            public double StiffFy;
 
             public double StiffH1;
 
@@ -519,21 +519,21 @@ namespace EC3.Calc
 
             public double Awd;
 
-            public AnchorBoltData OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA;
+            public AnchorBoltData Anchors;
 
-            public double BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
+            public double BoltDiameter;
 
-            public double CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM;
+            public double BoltAs;
 
-            public double EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI;
+            public double HoleDiameter;
 
-            public double DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI;
+            public double BoltDistLower;
 
-            public double DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
+            public double BoltDistUpper;
 
-            public double OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD;
+            public double BoltFub;
 
-            public double KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH;
+            public double BoltFyb;
 
             public double ReductCoeffBeta;
 
@@ -541,7 +541,7 @@ namespace EC3.Calc
 
             public int AnchBoltNum;
 
-            public double KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF;
+            public double AnchorHef;
 
             public string ForceName;
 

@@ -29,24 +29,24 @@ namespace EC3.Calc
             // (round its outline for sections of types 1 to 4); the key takes the smaller.
             if (data.IsWedge)
             {
-                double length = data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type >= 1 && data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type <= 4
-                    ? 2d * data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL + data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII
-                    : 2d * (data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL - data.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB);
-                shear.FvRd1wgy = ValueToKilo(MilliToValue(data.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH - data.FundTg) * MilliToValue(data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII) * data.FundResFoot / data.FundYc);
-                shear.FvRd2wgy = ValueToKilo(Min(data.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP, data.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME) * MilliToValue(data.Awd) * MilliToValue(length) / (Sqrt(3d) * data.Ym2));
+                double length = data.Wedge.Type >= 1 && data.Wedge.Type <= 4
+                    ? 2d * data.WedgeH + data.WedgeB
+                    : 2d * (data.WedgeH - data.WedgeES);
+                shear.FvRd1wgy = ValueToKilo(MilliToValue(data.WedgeLength - data.FundTg) * MilliToValue(data.WedgeB) * data.FundResFoot / data.FundYc);
+                shear.FvRd2wgy = ValueToKilo(Min(data.PlateFu, data.WedgeFu) * MilliToValue(data.Awd) * MilliToValue(length) / (Sqrt(3d) * data.Ym2));
                 shear.FvRdwgy = Min(shear.FvRd1wgy, shear.FvRd2wgy);
             }
 
             // One anchor bolt in shear: the smaller of alpha_v fub A / gammaM2 and
             // alpha_bc fub A / gammaM2, with alpha_bc = 0.44 - 0.0003 fyb.
             shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF = data.Ym2;
-            shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD = System.Math.PI * Pow(MilliToValue(data.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) / 2d, 2d);
-            shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP = ValueToMega(data.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD);
-            shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.44 - 0.0003 * ValueToMega(data.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH);
+            shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD = System.Math.PI * Pow(MilliToValue(data.BoltDiameter) / 2d, 2d);
+            shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP = ValueToMega(data.BoltFub);
+            shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.44 - 0.0003 * ValueToMega(data.BoltFyb);
             shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL = KiloToValue(shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ * shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
             // alpha_v is 0.5 for a yield strength from 235 to 640 MPa unless the shear plane
             // passes outside the thread, else 0.6.
-            if (ValueToMega(data.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH) >= 235d && ValueToMega(data.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH) <= 640d && data.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG != EffectiveAreaOfBoltForShear.PlaneNotPass)
+            if (ValueToMega(data.BoltFyb) >= 235d && ValueToMega(data.BoltFyb) <= 640d && data.ShearPlane != EffectiveAreaOfBoltForShear.PlaneNotPass)
                 shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.5;
             else
                 shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.6;
@@ -55,12 +55,12 @@ namespace EC3.Calc
 
             // Bearing on the plate: k1 from the edge distance and the chord between two bolts,
             // alpha_b from the edge distance and the strengths (EN 1993-1-8, table 3.4).
-            double pitch = ChordLength(data.AnchBoltNum, data.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF / 2d, data.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ);
-            shear.K1 = Min(Min(2.8 * data.DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI / data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI - 1.7, 2.5), 1.4 * pitch / data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI - 1.7);
-            shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(data.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP);
-            shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = MilliToValue(data.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE);
-            shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = MilliToValue(data.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM);
-            shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP / shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI / (3d * data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI)));
+            double pitch = ChordLength(data.AnchBoltNum, data.ColumnH / 2d, data.BoltDistUpper);
+            shear.K1 = Min(Min(2.8 * data.BoltDistLower / data.HoleDiameter - 1.7, 2.5), 1.4 * pitch / data.HoleDiameter - 1.7);
+            shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(data.PlateFu);
+            shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = MilliToValue(data.BoltDiameter);
+            shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = MilliToValue(data.PlateThickness);
+            shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP / shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.BoltDistLower / (3d * data.HoleDiameter)));
             shear.FbRd = KiloToValue(shear.K1 * shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK * shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ / data.Ym2);
             shear.FvjRd = Min(shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, shear.FbRd);
 

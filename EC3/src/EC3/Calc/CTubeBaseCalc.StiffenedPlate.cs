@@ -20,18 +20,18 @@ namespace EC3.Calc
 			}
 
 			// The first dimension is copied before the loop, so repeated passes never refresh it.
-			calcData.TStub.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = MilliToValue(calcData.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP);
+			calcData.TStub.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = MilliToValue(calcData.PlateDiameter);
 
 			while (true)
 			{
-				calcData.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE = MilliToValue(calcData.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF);
+				calcData.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE = MilliToValue(calcData.ColumnH);
 				calcData.TStub.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = MilliToValue(calcData.A);
 
 				// When this check passes, the block is skipped and the values written on an
 				// earlier pass are reused.
 				if (!IsFalse())
 				{
-					calcData.TStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH = MilliToValue(calcData.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ);
+					calcData.TStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH = MilliToValue(calcData.BoltDistUpper);
 					if (!IsTrue())
 					{
 						// Leaving here exits with only the first four copied fields written;
@@ -39,8 +39,8 @@ namespace EC3.Calc
 						return;
 					}
 
-					calcData.TStub.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = MilliToValue(calcData.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM);
-					calcData.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToKilo(calcData.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP);
+					calcData.TStub.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = MilliToValue(calcData.PlateThickness);
+					calcData.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToKilo(calcData.PlateFy);
 					calcData.TStub.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = calcData.Ym0;
 					calcData.TStub.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = calcData.AnchBoltNum;
 					// 2π times (half the first dimension minus the wall-related value) over twice

@@ -23,7 +23,7 @@ namespace EC3.Calc
             b.Mode2.R1 = b.Mode1.R1;
             // This value is set from the input object and not from the same source as lines 22–25.
             // Line 27 reads it back.
-            b.Mode2.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC = b.DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI;
+            b.Mode2.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC = b.BoltDistLower;
             // The second argument is 1.25 times the value copied at line 23. That value is taken
             // from the source field named at line 26, so line 23 must run before this line.
             b.Mode2.Eeff = Min(b.Mode2.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC, 1.25 * b.Mode2.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH);
@@ -43,7 +43,7 @@ namespace EC3.Calc
             secondCalc = IIJHOFGKPNDMJPEBPHKLGFIIILGGMIPCGJNF;
             // The first argument is converted to mega units before the calculation, so that result
             // is in the unit scale the delegate expects.
-            b.Mode2.FtRd = secondCalc(Units.ValueToMega(b.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD), MilliToValue(b.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM), b.Ym2);
+            b.Mode2.FtRd = secondCalc(Units.ValueToMega(b.BoltFub), MilliToValue(b.BoltAs), b.Ym2);
             if (HBMAEPJAHENEDDOHBNINHFMJEBDCKCGMDKIA == null)
             {
                 HBMAEPJAHENEDDOHBNINHFMJEBDCKCGMDKIA = new Func<double, double, double, double, double, double>(ReducedResistance);
@@ -74,11 +74,11 @@ namespace EC3.Calc
             b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = b.ReductCoeffBeta;
             b.Mode3.FtRd = b.Mode2.FtRd;
             b.Mode3.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = b.AnchBoltNum;
-            b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI = b.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF;
-            b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = b.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
-            b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK = b.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI;
-            b.Mode3.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = b.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
-            b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(b.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP);
+            b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI = b.AnchorHef;
+            b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = b.BoltDiameter;
+            b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK = b.HoleDiameter;
+            b.Mode3.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = b.PlateThickness;
+            b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(b.PlateFu);
             b.Mode3.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF = b.Ym2;
             b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM = b.FundYc;
             b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ = ValueToMega(b.FundResFoot);
@@ -112,7 +112,7 @@ namespace EC3.Calc
             b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC = twoArgCalc(b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM);
             // The bolt type is read through the same conversion at lines 96 and 107, so a hook and
             // a plate never both apply to one bolt.
-            if (GetAnchorType(b.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Hook)
+            if (GetAnchorType(b.Anchors) == AnchorBoltType.Hook)
             {
                 // 1.4285714285714286 is 1 / 0.7, so a hooked bolt raises the factor used at line
                 // 100 by about 43 % over the default of 1.0.
@@ -127,11 +127,11 @@ namespace EC3.Calc
             }
             threeArgCalc = CABKFCIPNKEHCGPICNFCCMPKHBGPDHJHGICG;
             b.Mode3.FtRdp = MilliToValue(threeArgCalc(b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK, b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI, b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP));
-            if (GetAnchorType(b.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Plate)
+            if (GetAnchorType(b.Anchors) == AnchorBoltType.Plate)
             {
                 // Three times the dimension is computed once and used in both arguments of the
                 // plate formula.
-                tripleDimension = 3.0 * b.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
+                tripleDimension = 3.0 * b.BoltDiameter;
                 // For an anchor plate this result replaces the one from line 106. The first
                 // argument scales with the square of three times the dimension and with the annex
                 // factor. For example, a dimension of 20 gives 60, and 2 · 60 · 60 = 7200 before

@@ -24,7 +24,7 @@ namespace EC3.Calc
             // result.
             tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC = default(EC3.Calc.CTubeBaseCalc.JEHNGOOHLDDMFGCDLKDIBEPNAILKKKMIBFHF);
             // The first input is the tube's own value plus twice AENH… of the nested value.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN = tube.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH + (2d * ValueToMilli(tube.Compression.C));
+            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN = tube.ColumnEA + (2d * ValueToMilli(tube.Compression.C));
             if ((JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE == null))
             {
                 JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE = new System.Func<double, double, double, double>(ChordLength);
@@ -33,10 +33,10 @@ namespace EC3.Calc
             reductionFunc = JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE;
             // The second argument is half of tube.GCGB…, the same value that is later stored as
             // OIBE… in the section result.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Beff = reductionFunc(tube.AnchBoltNum, (tube.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF / 2.0d), tube.DPMMHECLGJBBGANLNGKAIKFBAMPHEBMFDJBI);
+            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Beff = reductionFunc(tube.AnchBoltNum, (tube.ColumnH / 2.0d), tube.BoltDistLower);
             // This factor is fixed at 1 for every tube.
             tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = 1d;
-            reference = tube.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP;
+            reference = tube.ColumnAvy;
             if ((reference == 0d))
             {
                 tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega = 1d;
@@ -45,11 +45,11 @@ namespace EC3.Calc
             {
                 // A zero reference would divide by zero, so the factor is set to 1 instead;
                 // otherwise it is 1 / Sqrt(1 + 1.3 * AENH…(ratio, 2)).
-                tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega = 1d / Sqrt(1d + (1.3d * Pow((tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN * tube.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH) / (2d * reference), 2d)));
+                tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega = 1d / Sqrt(1d + (1.3d * Pow((tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN * tube.ColumnEA) / (2d * reference), 2d)));
             }
             
             // This uses the factor chosen above, so it must run after the zero-reference branch.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd = KiloToValue(tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega * MilliToValue(tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Beff) * MilliToValue(tube.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH) * ValueToMega(tube.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / tube.Ym0);
+            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd = KiloToValue(tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega * MilliToValue(tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Beff) * MilliToValue(tube.ColumnEA) * ValueToMega(tube.ColumnFy) / tube.Ym0);
             // The applied force goes through cps and is divided by the buckling resistance; a zero
             // resistance gives a non-finite value that is caught below.
             tube.TensionConditionColumnWebProportion = Abs(ValueToKilo(tube.N) / tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd);
@@ -112,11 +112,11 @@ namespace EC3.Calc
             
             // The tube inputs are copied into the result first, because every later step reads
             // them from there.
-            tube.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = tube.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
-            tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC = tube.DHGHOKIFCLOAKKABLLKICKGJEICDIDENPGKJ;
-            tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK = tube.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH;
-            tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = tube.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
-            tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToMega(tube.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP);
+            tube.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = tube.ColumnH;
+            tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC = tube.BoltDistUpper;
+            tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK = tube.ColumnES;
+            tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = tube.PlateThickness;
+            tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToMega(tube.PlateFy);
             tube.Mode1.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = tube.Ym0;
             
             // Each delegate is created on first use and cached in its field, so later calls reuse

@@ -243,7 +243,7 @@ namespace EC3.Calc
         private static double StiffenerBearingArea(CheckState data)
         {
             double c = data.Compression.C;
-            double length = Max(0.0, MilliToValue(data.PKDKEFMDKODOELCMPDGCJNINJNBFCOFBEJGP) / 2.0 - MilliToValue(data.StiffES) + c - data.Compression.Dp1eff / 2.0);
+            double length = Max(0.0, MilliToValue(data.PlateDiameter) / 2.0 - MilliToValue(data.StiffES) + c - data.Compression.Dp1eff / 2.0);
             return (MilliToValue(data.StiffWebThick) + 2.0 * c) * length;
         }
     }

@@ -67,8 +67,8 @@ namespace EC3.Calc
             ring.Ym0 = gammaM0;
             ring.Ym2 = gammaM2;
             ring.LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO = boltCount;
-            ring.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = GetDiameter(bolts);
-            ring.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = input.BoltUltimateStrength;
+            ring.BoltDiameter = GetDiameter(bolts);
+            ring.BoltFub = input.BoltUltimateStrength;
 
             // The helper works out the tubes' welds to the plate (with the web stiffeners round each
             // tube) for each case's forces.
@@ -225,7 +225,7 @@ namespace EC3.Calc
             double alphaV = BoltShearFactor(input.BoltUltimateStrength);
             double fvRd = formulas.GetBoltShearResistance(alphaV);
             double alphaB = Min(formulas.GetAlphaD(), Min(input.BoltUltimateStrength / input.PlateUltimateStrength, 1d));
-            double fbRd = formulas.GetK1() * alphaB * input.PlateUltimateStrength * ring.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE * input.PlateThickness / (input.GammaM2 * 1000d);
+            double fbRd = formulas.GetK1() * alphaB * input.PlateUltimateStrength * ring.BoltDiameter * input.PlateThickness / (input.GammaM2 * 1000d);
             double vjRd = input.Number * Min(fvRd, fbRd);
             double shearRatio = CalcUtils.ZeroIfNaN(Abs(shear) / vjRd);
             Set(result, low, SetFvRd, SetFvRdLow, fvRd);

@@ -27,7 +27,7 @@ namespace EC3.Calc
         /// <summary>The working state of the ring plate's check.</summary>
         private sealed partial class CheckState
         {
-            public double BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
+            public double BoltDiameter;
             public double Ym2;
             public TStub TStub;
             public double ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE;
@@ -35,7 +35,7 @@ namespace EC3.Calc
             public double JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG;
             public int LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO;
             public double Ym0;
-            public double OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD;
+            public double BoltFub;
             public double OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD;
             public double OOPJJAJOOOHBDKJMJPIMGFHPMMNKLOEKKBJK;
         }

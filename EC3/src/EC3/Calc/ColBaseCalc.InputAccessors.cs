@@ -38,11 +38,11 @@ namespace EC3.Calc
             EC3.Calc.ColBaseCalc.CheckState geometry)
         {
             // Same expression as GetHorizontalDistance. Keep the two in step if either changes.
-            double num1 = (geometry.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK - geometry.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF) / 2.0 -
-                         geometry.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA;
+            double num1 = (geometry.PlateHeight - geometry.ColumnH) / 2.0 -
+                         geometry.BoltDistUpper;
             // Same expression as GetVerticalDistance, not GetVerticalEdgeDistance.
-            double num2 = (geometry.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ - geometry.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG) / 2.0 -
-                         geometry.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
+            double num2 = (geometry.PlateWidth - geometry.ColumnB) / 2.0 -
+                         geometry.BoltDistSide;
             return Math.Sqrt(Math.Pow(num1, 2.0) + Math.Pow(num2, 2.0));
         }
 
@@ -53,8 +53,8 @@ namespace EC3.Calc
         private double GetVerticalEdgeDistance(
             EC3.Calc.ColBaseCalc.CheckState geometry)
         {
-            return (geometry.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ - geometry.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH) / 2.0 -
-                   geometry.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
+            return (geometry.PlateWidth - geometry.ColumnEA) / 2.0 -
+                   geometry.BoltDistSide;
         }
 
         /// <summary>
@@ -64,15 +64,15 @@ namespace EC3.Calc
         private double GetHorizontalDistance(
             EC3.Calc.ColBaseCalc.CheckState geometry)
         {
-            return (geometry.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK - geometry.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF) / 2.0 -
-                   geometry.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA;
+            return (geometry.PlateHeight - geometry.ColumnH) / 2.0 -
+                   geometry.BoltDistUpper;
         }
 
         private double GetVerticalDistance(
             EC3.Calc.ColBaseCalc.CheckState geometry)
         {
-            return (geometry.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ - geometry.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG) / 2.0 -
-                   geometry.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
+            return (geometry.PlateWidth - geometry.ColumnB) / 2.0 -
+                   geometry.BoltDistSide;
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace EC3.Calc
             {
                 // The field is truncated toward zero by the int cast. It is added once before any
                 // spacing is walked.
-                count += (int) geometry.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF;
+                count += (int) geometry.BoltColumns;
                 // Stops at the first step that reaches or passes the limit, or at the end of the
                 // list. An empty list leaves only the initial amount.
                 for (int index = 0;

@@ -422,15 +422,15 @@ namespace EC3.Calc
 
         internal partial class CheckState
         {
-            public double ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH;
-            public double BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG;
+            public double ColumnEA;
+            public double ColumnB;
             public int AnchBoltNum;
-            public double GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
-            public double HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA;
-            public double IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
-            public double KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK;
-            public double NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ;
-            public double NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF;
+            public double ColumnH;
+            public double BoltDistUpper;
+            public double BoltDistSide;
+            public double PlateHeight;
+            public double PlateWidth;
+            public double BoltColumns;
             public System.Collections.Generic.List<double> OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC;
         }
 

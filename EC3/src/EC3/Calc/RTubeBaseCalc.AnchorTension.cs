@@ -142,8 +142,8 @@ namespace EC3.Calc
                 // Worked example: with inputs 800 and 0.25 after conversion and a divisor of 1.25,
                 // this gives 0.9 × 800 × 0.25 / 1.25 = 144.
                 detailStatusNewRow.TensionResistance.FtRd =
-                    0.9 * BraveRex.Converters.Units.ValueToMega(c.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD)
-                    * BraveRex.Converters.Units.MilliToValue(c.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM)
+                    0.9 * BraveRex.Converters.Units.ValueToMega(c.BoltFub)
+                    * BraveRex.Converters.Units.MilliToValue(c.BoltAs)
                     / c.Ym2;
 
                 detailStatusNewRow.TensionResistance.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO =
@@ -202,21 +202,21 @@ namespace EC3.Calc
                 // / 1.5 = 1.26 for a resistance of 1.5.
                 plateFactor = 0.21 * System.Math.Pow(collar, 2.0 / 3.0) / resistance;
                 ns = 1;
-                plateSize = 3 * MilliToValue(cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE);
+                plateSize = 3 * MilliToValue(cData.BoltDiameter);
 
                 // ks stays 1 up to 32. Above that it falls linearly, so 40 gives (132 − 40) / 100
                 // = 0.92.
-                if (cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE <= 32)
+                if (cData.BoltDiameter <= 32)
                 {
                     ks = 1;
                 }
                 else
                 {
-                    ks = (132 - cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) / 100.0;
+                    ks = (132 - cData.BoltDiameter) / 100.0;
                 }
             }
 
-            if (GetAnchorType(cData.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Hook)
+            if (GetAnchorType(cData.Anchors) == AnchorBoltType.Hook)
             {
                 // This value equals 1 / 0.7 and raises the bond stress for hook anchors only.
                 ns = 1.4285714285714286;
@@ -225,14 +225,14 @@ namespace EC3.Calc
             bondStress = 0.36 * ns * ks * Sqrt(collar) / resistance;
 
             bErection.TensionResistance.FtRdp =
-                KiloToValue(System.Math.PI * MilliToValue(cData.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) * MilliToValue(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF) * bondStress);
+                KiloToValue(System.Math.PI * MilliToValue(cData.BoltDiameter) * MilliToValue(cData.AnchorHef) * bondStress);
 
             // For plate anchors, the bond-based value set just above is always replaced.
-            if (GetAnchorType(cData.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA) == AnchorBoltType.Plate)
+            if (GetAnchorType(cData.Anchors) == AnchorBoltType.Plate)
             {
                 bErection.TensionResistance.FtRdp =
                     KiloToValue(Min(2 * plateSize * plateSize * collar / resistance,
-                        3 * plateSize * plateFactor * MilliToValue(cData.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF)));
+                        3 * plateSize * plateFactor * MilliToValue(cData.AnchorHef)));
             }
 
             return bErection;

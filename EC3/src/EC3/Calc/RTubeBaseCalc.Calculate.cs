@@ -57,8 +57,8 @@ namespace EC3.Calc
             primary = new CheckState();
             secondary = new CheckState();
 
-            primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = GetEffectiveAreaOfBoltForShear(GetCodeParameters((object)data.Element));
-            secondary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG = primary.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG;
+            primary.ShearPlane = GetEffectiveAreaOfBoltForShear(GetCodeParameters((object)data.Element));
+            secondary.ShearPlane = primary.ShearPlane;
             primary.Ym0 = GetPartialSafetyCoeffM0(GetCodeParameters((object)mIssue.Element));
             primary.Ym1 = GetPartialSafetyCoeffM1(GetCodeParameters((object)mIssue.Element));
             primary.Ym2 = GetPartialSafetyCoeffM2(GetCodeParameters((object)mIssue.Element));
@@ -68,70 +68,70 @@ namespace EC3.Calc
             secondary.Ym2 = primary.Ym2;
             secondary.Ym3 = primary.Ym3;
 
-            primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.ColumnSection).Selected;
-            primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected;
-            primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = GetColumnRotated((object)mRTubeBase);
-            primary.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF = ValueToMilli((double)(BraveRex.Data.DataCell)GetSectionH((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO));
-            primary.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ = ValueToMilli(GetColumnLength((object)mRTubeBase));
-            primary.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ = ValueToMilli((double)CellToDouble(GetSectionRA((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH = ValueToMilli((double)CellToDouble(GetSectionES((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH = ValueToMilli((double)CellToDouble(GetSectionEA((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO));
-            primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)));
-            primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection((object)mRTubeBase)).Selected);
-            primary.SectionClass = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces((object)mIssue))).ForcesWebFlange);
-            secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO = primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO;
-            secondary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG = primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG;
-            secondary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG = primary.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG;
-            secondary.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF = primary.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF;
-            secondary.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG = primary.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG;
-            secondary.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ = primary.DDLLBFMGFBDDPDKBBMMFHANMOICLLAGNNMFJ;
-            secondary.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ = primary.MLJJKOELKJBIKDMBAIMHFGBDIGIAGLBANGDJ;
-            secondary.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH = primary.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH;
-            secondary.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH = primary.ADGPFCHDJNDIMPGOFBKLELMLLCIPCFKPJKLH;
-            secondary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ;
-            secondary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG;
-            secondary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP;
-            secondary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK;
-            secondary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI = primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI;
+            primary.Column = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.ColumnSection).Selected;
+            primary.ColumnMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected;
+            primary.ColumnRotated = GetColumnRotated((object)mRTubeBase);
+            primary.ColumnH = ValueToMilli((double)(BraveRex.Data.DataCell)GetSectionH((object)primary.Column));
+            primary.ColumnB = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.Column)));
+            primary.ColumnLength = ValueToMilli(GetColumnLength((object)mRTubeBase));
+            primary.ColumnRA = ValueToMilli((double)CellToDouble(GetSectionRA((object)primary.Column)));
+            primary.ColumnES = ValueToMilli((double)CellToDouble(GetSectionES((object)primary.Column)));
+            primary.ColumnEA = ValueToMilli((double)CellToDouble(GetSectionEA((object)primary.Column)));
+            primary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.Column));
+            primary.ColumnArea = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.Column)));
+            primary.ColumnAvy = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.Column)));
+            primary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.Column)));
+            primary.ColumnFy = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection((object)mRTubeBase)).Selected);
+            primary.SectionClass = CalcUtils.GetSectionClass(primary.Column, primary.ColumnMat, ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces((object)mIssue))).ForcesWebFlange);
+            secondary.Column = primary.Column;
+            secondary.ColumnMat = primary.ColumnMat;
+            secondary.ColumnRotated = primary.ColumnRotated;
+            secondary.ColumnH = primary.ColumnH;
+            secondary.ColumnB = primary.ColumnB;
+            secondary.ColumnLength = primary.ColumnLength;
+            secondary.ColumnRA = primary.ColumnRA;
+            secondary.ColumnES = primary.ColumnES;
+            secondary.ColumnEA = primary.ColumnEA;
+            secondary.ColumnMSY = primary.ColumnMSY;
+            secondary.ColumnArea = primary.ColumnArea;
+            secondary.ColumnAvy = primary.ColumnAvy;
+            secondary.ColumnAvz = primary.ColumnAvz;
+            secondary.ColumnFy = primary.ColumnFy;
             // Secondary always takes its section class with ForcesApply.Flange. Primary uses the
             // web/flange setting from the forces data.
-            secondary.SectionClass = CalcUtils.GetSectionClass(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, EC3.Data.ForcesApply.Flange);
+            secondary.SectionClass = CalcUtils.GetSectionClass(primary.Column, primary.ColumnMat, EC3.Data.ForcesApply.Flange);
 
-            primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.WedgeSection).Selected;
-            primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial((object)mRTubeBase)).Selected;
+            primary.Wedge = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.WedgeSection).Selected;
+            primary.WedgeMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial((object)mRTubeBase)).Selected;
             // A GetSectionType value from 1 to 4 selects the first mapping of wedge dimensions, which takes
             // the length from WedgeLength. Any other value, including 0 or negative, takes the
             // dimensions from the wedge section itself.
-            if (GetSectionType((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) >= 1 && GetSectionType((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
+            if (GetSectionType((object)primary.Wedge) >= 1 && GetSectionType((object)primary.Wedge) <= 4)
             {
-                primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-                primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = ValueToMilli((double)CellToDouble(GetSectionH((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-                primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = ValueToMilli(mRTubeBase.WedgeLength);
+                primary.WedgeH = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.Wedge)));
+                primary.WedgeLength = ValueToMilli((double)CellToDouble(GetSectionH((object)primary.Wedge)));
+                primary.WedgeB = ValueToMilli(mRTubeBase.WedgeLength);
             }
             else
             {
-                primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = ValueToMilli((double)CellToDouble(GetSectionH((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-                primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = ValueToMilli(GetWedgeLength((object)mRTubeBase));
-                primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
+                primary.WedgeH = ValueToMilli((double)CellToDouble(GetSectionH((object)primary.Wedge)));
+                primary.WedgeLength = ValueToMilli(GetWedgeLength((object)mRTubeBase));
+                primary.WedgeB = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.Wedge)));
             }
-            primary.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP = ValueToMilli((double)CellToDouble(GetSectionRA((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            primary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = ValueToMilli((double)CellToDouble(GetSectionES((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            primary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = ValueToMilli((double)CellToDouble(GetSectionEA((object)primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF)));
-            primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = GetMaterialResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)mRTubeBase)).Selected);
+            primary.WedgeRA = ValueToMilli((double)CellToDouble(GetSectionRA((object)primary.Wedge)));
+            primary.WedgeES = ValueToMilli((double)CellToDouble(GetSectionES((object)primary.Wedge)));
+            primary.WedgeEA = ValueToMilli((double)CellToDouble(GetSectionEA((object)primary.Wedge)));
+            primary.WedgeFu = GetMaterialResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)mRTubeBase)).Selected);
             primary.IsWedge = mRTubeBase.IsWedgePresent;
-            secondary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF = primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF;
-            secondary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB = primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB;
-            secondary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL = primary.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL;
-            secondary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH = primary.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH;
-            secondary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII = primary.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII;
-            secondary.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP = primary.BMJJIFNFAMNLDFPHIDCDENPEEPEOOHAEFAJP;
-            secondary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB = primary.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB;
-            secondary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB = primary.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB;
-            secondary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME = primary.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME;
+            secondary.Wedge = primary.Wedge;
+            secondary.WedgeMat = primary.WedgeMat;
+            secondary.WedgeH = primary.WedgeH;
+            secondary.WedgeLength = primary.WedgeLength;
+            secondary.WedgeB = primary.WedgeB;
+            secondary.WedgeRA = primary.WedgeRA;
+            secondary.WedgeES = primary.WedgeES;
+            secondary.WedgeEA = primary.WedgeEA;
+            secondary.WedgeFu = primary.WedgeFu;
             secondary.IsWedge = primary.IsWedge;
 
             primary.FundHf = ValueToMilli(GetBoxThickness(GetFoundPlate((object)mRTubeBase)));
@@ -151,29 +151,29 @@ namespace EC3.Calc
             secondary.FundYc = primary.FundYc;
             secondary.FundCoeffGrout = primary.FundCoeffGrout;
 
-            primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected;
-            primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = BraveRex.Converters.Units.ValueToMilli(GetPlateHeight(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
-            primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = ValueToMilli(GetPlateWidth(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
+            primary.PlateMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected;
+            primary.PlateHeight = BraveRex.Converters.Units.ValueToMilli(GetPlateHeight(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
+            primary.PlateWidth = ValueToMilli(GetPlateWidth(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
             primary.Ep1 = ValueToMilli(GetEndPlate1((object)mRTubeBase));
             primary.Ep2 = ValueToMilli(mRTubeBase.EndPlate2);
-            primary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = ValueToMilli(((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
-            primary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.PlateMaterial).Selected, ((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
-            primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = GetMaterialMaximum((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected, GetPlateThickness(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
-            secondary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE = primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE;
-            secondary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK = primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK;
-            secondary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ = primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ;
+            primary.PlateThickness = ValueToMilli(((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
+            primary.PlateFy = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.PlateMaterial).Selected, ((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
+            primary.PlateFu = GetMaterialMaximum((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected, GetPlateThickness(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
+            secondary.PlateMat = primary.PlateMat;
+            secondary.PlateHeight = primary.PlateHeight;
+            secondary.PlateWidth = primary.PlateWidth;
             secondary.Ep1 = primary.Ep1;
             secondary.Ep2 = primary.Ep2;
-            secondary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM = primary.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM;
-            secondary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP = primary.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP;
-            secondary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP = primary.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP;
+            secondary.PlateThickness = primary.PlateThickness;
+            secondary.PlateFy = primary.PlateFy;
+            secondary.PlateFu = primary.PlateFu;
 
             primary.StiffMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.StiffMaterial).Selected;
             primary.StiffH = ValueToMilli(GetStiffenerHeight(GetWebStiffeners((object)mRTubeBase)));
             primary.StiffH1 = ValueToMilli(((EC3.Data.StiffenerCutData)GetWebStiffeners((object)mRTubeBase)).H1);
             primary.StiffES = ValueToMilli(GetStiffenerCutEs(GetWebStiffeners((object)mRTubeBase)));
             primary.StiffL1 = ValueToMilli(GetStiffenerCutL1(GetWebStiffeners((object)mRTubeBase)));
-            primary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetStiffMaterial((object)mRTubeBase)).Selected, Max(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase))));
+            primary.StiffFy = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetStiffMaterial((object)mRTubeBase)).Selected, Max(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase))));
             primary.IsStiffWeb = GetStiffenerIsPresent((object)mRTubeBase.WebStiffeners);
             primary.StiffWebThick = ValueToMilli(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)));
             primary.IsStiffT = GetStiffenerIsPresent(GetTrapezStiffeners((object)mRTubeBase));
@@ -184,53 +184,53 @@ namespace EC3.Calc
             // These lines overwrite the plain section values set earlier with section plus
             // stiffener values. Any edit to the earlier lines has no effect on the later checks
             // unless it is repeated here.
-            primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.SectionIncrease.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
-            primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.SectionIncrease.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
-            primary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + primary.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
-            primary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + primary.SectionIncrease.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
+            primary.ColumnArea = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.Column)) + primary.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            primary.ColumnAvy = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.Column)) + primary.SectionIncrease.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
+            primary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.Column)) + primary.SectionIncrease.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
+            primary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.Column) + primary.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            primary.ColumnMSZ = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)primary.Column)) + primary.SectionIncrease.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
             secondary.StiffMat = primary.StiffMat;
             secondary.StiffH = primary.StiffH;
             secondary.StiffH1 = primary.StiffH1;
             secondary.StiffES = primary.StiffES;
             secondary.StiffL1 = primary.StiffL1;
-            secondary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII = primary.AJKCKDMDBJANLCCEMBBDCGJCJNAHGLDPDPII;
+            secondary.StiffFy = primary.StiffFy;
             secondary.IsStiffWeb = primary.IsStiffWeb;
             secondary.StiffWebThick = primary.StiffWebThick;
             secondary.IsStiffT = primary.IsStiffT;
             secondary.StiffTThick = primary.StiffTThick;
             // Secondary gets its own stiffener contribution, computed from its own copied fields.
             secondary.SectionIncrease = ComputeSectionIncrease(secondary);
-            secondary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)GetSectionSX((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            secondary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP = ValueToSquareMilli((double)CellToDouble((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO.Avy) + secondary.SectionIncrease.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
-            secondary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.SectionIncrease.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
-            secondary.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO) + secondary.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
-            secondary.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)secondary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO)) + secondary.SectionIncrease.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
+            secondary.ColumnArea = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)GetSectionSX((object)secondary.Column) + secondary.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
+            secondary.ColumnAvy = ValueToSquareMilli((double)CellToDouble((object)secondary.Column.Avy) + secondary.SectionIncrease.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
+            secondary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)secondary.Column)) + secondary.SectionIncrease.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
+            secondary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)secondary.Column) + secondary.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            secondary.ColumnMSZ = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)secondary.Column)) + secondary.SectionIncrease.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
 
-            primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = (EC3.Data.AnchorBoltData)GetAnchorBolts((object)mRTubeBase);
-            primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = GetBoltDataDiameter((object)mRTubeBase.AnchorBolts);
-            primary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = GetBoltSectionEff((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).BoltDiameter.Selected);
-            primary.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = GetBoltHoleDiameter((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).BoltDiameter.Selected);
-            primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF = GetBoltRowsCount(GetAnchorBolts((object)mRTubeBase));
-            primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF = GetBoltColumnCount(GetAnchorBolts((object)mRTubeBase));
-            primary.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ValueToMilli(GetBoltDistanceUpper(GetAnchorBolts((object)mRTubeBase))), 1);
-            primary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ValueToMilli(GetBoltDistanceSide(GetAnchorBolts((object)mRTubeBase))), 1);
-            primary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = MegaToValue(GetBoltTensRes((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
-            primary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = MegaToValue(GetBoltPlastLim((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
+            primary.Anchors = (EC3.Data.AnchorBoltData)GetAnchorBolts((object)mRTubeBase);
+            primary.BoltDiameter = GetBoltDataDiameter((object)mRTubeBase.AnchorBolts);
+            primary.BoltAs = GetBoltSectionEff((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).BoltDiameter.Selected);
+            primary.HoleDiameter = GetBoltHoleDiameter((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).BoltDiameter.Selected);
+            primary.BoltRows = GetBoltRowsCount(GetAnchorBolts((object)mRTubeBase));
+            primary.BoltColumns = GetBoltColumnCount(GetAnchorBolts((object)mRTubeBase));
+            primary.BoltDistUpper = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ValueToMilli(GetBoltDistanceUpper(GetAnchorBolts((object)mRTubeBase))), 1);
+            primary.BoltDistSide = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ValueToMilli(GetBoltDistanceSide(GetAnchorBolts((object)mRTubeBase))), 1);
+            primary.BoltFub = MegaToValue(GetBoltTensRes((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
+            primary.BoltFyb = MegaToValue(GetBoltPlastLim((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
             primary.ReductCoeffBeta = GetReductCoeffBeta((object)mRTubeBase);
-            primary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = ValueToMilli(GetAnchorHeightEffective(GetAnchorBolts((object)mRTubeBase)));
-            secondary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA = primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA;
-            secondary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE = primary.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE;
-            secondary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM = primary.CIIDCKNPBEGKEABICAHDEGDHNMDIAOBLPDCM;
-            secondary.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI = primary.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI;
-            secondary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF = primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF;
-            secondary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF = primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF;
-            secondary.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA = primary.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA;
-            secondary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL = primary.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
-            secondary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD = primary.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD;
-            secondary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH = primary.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH;
+            primary.AnchorHef = ValueToMilli(GetAnchorHeightEffective(GetAnchorBolts((object)mRTubeBase)));
+            secondary.Anchors = primary.Anchors;
+            secondary.BoltDiameter = primary.BoltDiameter;
+            secondary.BoltAs = primary.BoltAs;
+            secondary.HoleDiameter = primary.HoleDiameter;
+            secondary.BoltRows = primary.BoltRows;
+            secondary.BoltColumns = primary.BoltColumns;
+            secondary.BoltDistUpper = primary.BoltDistUpper;
+            secondary.BoltDistSide = primary.BoltDistSide;
+            secondary.BoltFub = primary.BoltFub;
+            secondary.BoltFyb = primary.BoltFyb;
             secondary.ReductCoeffBeta = primary.ReductCoeffBeta;
-            secondary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF = primary.KICIINCOAPLCNMENAKGHGIGPAAADNKPEKMDF;
+            secondary.AnchorHef = primary.AnchorHef;
 
             primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
             secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
@@ -253,17 +253,17 @@ namespace EC3.Calc
             // direction. Otherwise bolts are counted around a perimeter: 2 * GetBoltColumnCount + 2 * (GetBoltRowsCount - 2).
             // For example, 3 and 4 give 6 + 4 = 10. Counts of 0 or 2 are not guarded, and the cast
             // truncates any fractional value.
-            if (primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF == 1d)
+            if (primary.BoltRows == 1d)
             {
-                boltCount = (int)primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF;
+                boltCount = (int)primary.BoltColumns;
             }
-            else if (primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF == 1d)
+            else if (primary.BoltColumns == 1d)
             {
-                boltCount = (int)primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF;
+                boltCount = (int)primary.BoltRows;
             }
             else
             {
-                boltCount = (int)(2d * primary.NGOGGAODHCCMBGJCEBFKDGMCCMJCNBJJNNBF + 2d * (primary.KAIPCFFDCJGEMBJPMPPBMLNOLLFHKGKNHAJF - 2d));
+                boltCount = (int)(2d * primary.BoltColumns + 2d * (primary.BoltRows - 2d));
             }
             primary.AnchBoltNum = boltCount;
             secondary.AnchBoltNum = boltCount;
@@ -376,7 +376,7 @@ namespace EC3.Calc
 
                 // These resistances and ratios are computed on primary only, from the values the
                 // checks just produced.
-                primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = CubicCentiToValue(primary.HLHKMLDBOPCKIABMHGALCFONJHLFIFOKIJPG) * BraveRex.Converters.Units.ValueToKilo(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / primary.Ym0;
+                primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = CubicCentiToValue(primary.ColumnArea) * BraveRex.Converters.Units.ValueToKilo(primary.ColumnFy) / primary.Ym0;
                 primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = Abs(ValueToKilo(primary.N) / primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF);
                 // When the resistance is zero, the division gives NaN or infinity. The ratio is
                 // then forced to 0, so such a case can never become governing through this ratio.
@@ -387,7 +387,7 @@ namespace EC3.Calc
                 // yield value divided by the square root of 3 and by the factor gives the
                 // resistance. For example, 355 / 1.732 gives about 205 before the factor is
                 // applied.
-                primary.VcRd = SquareMilliToValue(primary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? primary.CFGDAPOLPMAFCMNCLONBOGGOAABCFBLCNHAP : primary.JDKBGHIGDDIPMLMHJCLCNFFHDFAEPADOIEFK) * ValueToKilo(primary.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI / Sqrt(3d)) / primary.Ym0;
+                primary.VcRd = SquareMilliToValue(primary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? primary.ColumnAvy : primary.ColumnAvz) * ValueToKilo(primary.ColumnFy / Sqrt(3d)) / primary.Ym0;
                 // The absolute value makes the ratio independent of the sign of the force.
                 primary.VVcRdProportion = System.Math.Abs(ValueToKilo(primary.V) / primary.VcRd);
                 if (IsNaN(primary.VVcRdProportion) || IsInfinity(primary.VVcRdProportion))

@@ -74,13 +74,13 @@ namespace EC3.Calc
         /// <summary>The distance from the column face to the bolt rows along the major axis (mm).</summary>
         private static double DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF(CheckState c)
         {
-            return (c.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK - c.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF) / 2d - c.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA;
+            return (c.PlateHeight - c.ColumnH) / 2d - c.BoltDistUpper;
         }
 
         /// <summary>The distance from the column face to the bolt rows along the minor axis (mm).</summary>
         private static double MBHNGPJINEBOGEFDAJGHFIHKGPCDNKMFLJIN(CheckState c)
         {
-            return (c.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ - c.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG) / 2d - c.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL;
+            return (c.PlateWidth - c.ColumnB) / 2d - c.BoltDistSide;
         }
 
         /// <summary>
@@ -93,14 +93,14 @@ namespace EC3.Calc
             double offset = MilliToValue(data.StiffES);
             if (data.IsStiffWeb)
             {
-                double length = Math.Max(0d, MilliToValue(data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK - data.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF) / 2d - offset);
+                double length = Math.Max(0d, MilliToValue(data.PlateHeight - data.ColumnH) / 2d - offset);
                 double thickness = MilliToValue(data.StiffWebThick);
                 result.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH = 2d * length * thickness;
                 result.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ = 2d * thickness * length * length / 6d;
             }
             if (data.IsStiffT)
             {
-                double length = Math.Max(0d, MilliToValue(data.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ - data.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG) / 2d - offset);
+                double length = Math.Max(0d, MilliToValue(data.PlateWidth - data.ColumnB) / 2d - offset);
                 double thickness = MilliToValue(data.StiffTThick);
                 result.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC = 2d * length * thickness;
                 result.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM = 2d * thickness * length * length / 6d;
@@ -122,14 +122,14 @@ namespace EC3.Calc
             data.Compression.Bj = 2d / 3d;
             data.Compression.Fcd = factor * ValueToMega(Max(data.FundResGrout, data.FundResFoot) / data.FundYc);
 
-            double plateLength = MilliToValue(data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK);
-            double plateWidth = MilliToValue(data.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ);
-            double height = MilliToValue(data.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF);
-            double width = MilliToValue(data.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG);
-            double wall = MilliToValue(data.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH);
+            double plateLength = MilliToValue(data.PlateHeight);
+            double plateWidth = MilliToValue(data.PlateWidth);
+            double height = MilliToValue(data.ColumnH);
+            double width = MilliToValue(data.ColumnB);
+            double wall = MilliToValue(data.ColumnES);
 
-            data.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = MilliToValue(data.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM);
-            data.Compression.Fy = ValueToMega(data.AEGBEMGCKAHEDFLFHNCKBAGOKGCAECLCLIMP);
+            data.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = MilliToValue(data.PlateThickness);
+            data.Compression.Fy = ValueToMega(data.PlateFy);
             data.Compression.Fj = ComputeBearingStrength(data, plateWidth, plateLength);
             data.Compression.C = data.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ
                 * Sqrt(data.Compression.Fy / (3d * data.Compression.Fj * data.Ym0));
@@ -162,11 +162,11 @@ namespace EC3.Calc
         {
             data.Bending = default(BendingCheck);
             bool major = data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO;
-            double height = MilliToValue(major ? data.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF : data.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG);
-            double width = MilliToValue(major ? data.BJILHNFBLHJBDMFFEGMKNGPGOBIBNADEFFIG : data.GCGBIBEHBOECOIHMHKMGFDOJNPKEAPINBIJF);
-            double plate = MilliToValue(major ? data.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK : data.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ);
-            double edge = MilliToValue(major ? data.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA : data.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL);
-            double flange = MilliToValue(data.CDIKGHHPOGCBLKHMIANMFKOCACDAOHCINIIH);
+            double height = MilliToValue(major ? data.ColumnH : data.ColumnB);
+            double width = MilliToValue(major ? data.ColumnB : data.ColumnH);
+            double plate = MilliToValue(major ? data.PlateHeight : data.PlateWidth);
+            double edge = MilliToValue(major ? data.BoltDistUpper : data.BoltDistSide);
+            double flange = MilliToValue(data.ColumnES);
             double c = data.Compression.C;
 
             data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = height;
@@ -179,7 +179,7 @@ namespace EC3.Calc
 
             foreach (AnchorRow row in FillDetailStatus(data, mCalcHelper.FillBaseTensionCapacitySide(!major)))
                 data.Bending.FTlRd += row.Ftpl1;
-            data.Bending.McRd = CubicMilliToValue(major ? data.BMACBPAMGFLFKOLMKMFHHGFLENNJAIOENJIJ : data.MODMEAAANJBNJJNAHMHNHAELKINEHIDLIKNM) * ValueToKilo(data.FBFGGBJDHJDMILAAKFJPCALGOGOGAMBNKGMI) / data.Ym0;
+            data.Bending.McRd = CubicMilliToValue(major ? data.ColumnMSY : data.ColumnMSZ) * ValueToKilo(data.ColumnFy) / data.Ym0;
             data.Bending.FCfcRd = CalcUtils.FlangeInCompression(data.Bending.McRd, height, flange);
             data.Bending.FClRd = Min(KiloToValue((width + 2d * c) * (flange + 2d * c) * data.Compression.Fjd), data.Bending.FCfcRd);
 
@@ -206,11 +206,11 @@ namespace EC3.Calc
             SetIsWedge(result, primary.IsWedge);
             SetIsStiffWeb(result, primary.IsStiffWeb);
             SetIsStiffT(result, primary.IsStiffT);
-            SetBeam(result, new ProfileResultData(primary.LFGKODPCBLCHAFBAHGJFBCONPDLCMMPNMHIO, primary.MEONPCPPOBCKPHLCFHAGCBDICGCNODGIDGKG, ForcesApply.Web));
+            SetBeam(result, new ProfileResultData(primary.Column, primary.ColumnMat, ForcesApply.Web));
             SetSectionClass(result, ToResultDouble(primary.SectionClass));
             if (primary.IsWedge)
-                SetWedge(result, new ProfileResultData(primary.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF, primary.LENAEDEOAMAJNEPFPDHIAMFAJFOJAHNJFHBB, ForcesApply.Web));
-            SetPlate(result, new PlateResultData(mRTubeBase.EndPlate, primary.GKCHDGBEKBAGGOBNIEOADAKLDCLENOOIDGAE));
+                SetWedge(result, new ProfileResultData(primary.Wedge, primary.WedgeMat, ForcesApply.Web));
+            SetPlate(result, new PlateResultData(mRTubeBase.EndPlate, primary.PlateMat));
             SetEp1(result, ToResultDouble(primary.Ep1));
             SetEp2(result, ToResultDouble(primary.Ep2));
             SetStiffMat(result, GetMaterialName(primary.StiffMat));
@@ -221,8 +221,8 @@ namespace EC3.Calc
             SetStiffWebThick(result, ToResultDouble(primary.StiffWebThick));
             SetStiffTThick(result, ToResultDouble(primary.StiffTThick));
             SetAnchBoltNum(result, primary.AnchBoltNum);
-            SetBolt(result, new AncBoltResultData(primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA));
-            SetBoltMat(GetBolt(result), GetBoltClassName(primary.OKNEBFAAMMFJPFADAJLEEJPNJHHFIGDPCOAA.BoltClass.Selected));
+            SetBolt(result, new AncBoltResultData(primary.Anchors));
+            SetBoltMat(GetBolt(result), GetBoltClassName(primary.Anchors.BoltClass.Selected));
             SetReductCoeffBeta(result, ToResultDouble(primary.ReductCoeffBeta));
             SetA(result, ToResultDouble(primary.A));
             SetAsv(result, ToResultDouble(primary.Asv));
@@ -269,7 +269,7 @@ namespace EC3.Calc
             // and under the walls' T-stubs, whose area is Acn.
             CompressionCheck bearing = primary.Compression;
             CalcUtils.SetBearing(result, bearing.Fcd, Units.ValueToMilli(bearing.C), bearing.Bj, bearing.Fy,
-                bearing.Fj, bearing.Fjd, MilliToValue(primary.KGELIOCELMIDIFEJHNDLDBADDKELNMCHCECK) * MilliToValue(primary.NGNFGKKNKMKDJGEAHCKDJNNDOEGGBLEBGJDJ), bearing.Acn);
+                bearing.Fj, bearing.Fjd, MilliToValue(primary.PlateHeight) * MilliToValue(primary.PlateWidth), bearing.Acn);
             result.NcRd = (ResultDouble)primary.NcRd;
             result.CompressionConditionProportion = (ResultDouble)primary.CompressionConditionProportion;
             result.CompressionConditionProportiony = (ResultDouble)secondary.CompressionConditionProportion;

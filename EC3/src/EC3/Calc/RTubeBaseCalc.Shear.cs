@@ -35,12 +35,12 @@ namespace EC3.Calc
             // keep their defaults.
             if (data.IsWedge)
             {
-                data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD = MilliToValue(data.FEMFLAAONDKMDFHKNFEOOHCCNDPLJPMAHPFH - data.FundTg);
+                data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD = MilliToValue(data.WedgeLength - data.FundTg);
                 // The flag chooses between one dimension and another dimension less twice a third.
-                data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII : data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL - 2d * data.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB);
+                data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? data.WedgeB : data.WedgeH - 2d * data.WedgeES);
                 data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ = data.FundResFoot;
                 data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM = data.FundYc;
-                data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = Min(data.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP, data.KPEMDJHNMEOGOBDKJFEMKDHCIOKFJFNHABME);
+                data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = Min(data.PlateFu, data.WedgeFu);
 
                 // The delegates are created once, cached in fields, and reused on later calls.
                 Func<double, double, double, double, double> keyBearingFormula = GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK ?? (GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK = MADKIAGNGDGLMMJFIOALDANOODGPCPPCNPJH);
@@ -48,7 +48,7 @@ namespace EC3.Calc
 
                 // `&` does not short-circuit, so GetSectionType always runs even when Type is below 1. Line
                 // 58 repeats this exact test, so change both together.
-                if (data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type >= 1 & GetSectionType(data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
+                if (data.Wedge.Type >= 1 & GetSectionType(data.Wedge) <= 4)
                 {
                     // In this range the key bearing is 0 unless the flag is set.
                     data.Shear.FvRd1wgy = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
@@ -66,15 +66,15 @@ namespace EC3.Calc
                 // run before it. The steel calculation in the else branch below reads the new
                 // value.
                 data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
-                    ? 2d * (data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL - data.JCPEPLOFCLJOHFCAFONEJOABCAPLMJIPFOCB)
-                    : 2d * (2d * data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII - data.BOLGMLBMIDDBJIFLDOOANCEAFCHNODLBBMBB));
+                    ? 2d * (data.WedgeH - data.WedgeES)
+                    : 2d * (2d * data.WedgeB - data.WedgeEA));
 
                 Func<double, double, double, double, double> keySteelFormula = JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM ?? (JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM = OEPGDFGEDBGKDOLEFPOMLPDHEHJMEDILLNPB);
 
-                if (data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF.Type >= 1 & GetSectionType(data.JNCDLMHEBJOMCKKKAAFMLNMNKBANBKBKHLMF) <= 4)
+                if (data.Wedge.Type >= 1 & GetSectionType(data.Wedge) <= 4)
                 {
                     data.Shear.FvRd2wgy = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
-                        ? keySteelFormula(data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, MilliToValue(data.Awd), MilliToValue(2d * data.PFJIOJHPLPEKBBLGJDOMJGACGLHJOLOOLLJL + data.ADFBDGJBGDIHHCODNFLHHCJCIKFOIPOGPGII), data.Ym2)
+                        ? keySteelFormula(data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, MilliToValue(data.Awd), MilliToValue(2d * data.WedgeH + data.WedgeB), data.Ym2)
                         : 0d);
                 }
                 else
@@ -94,18 +94,18 @@ namespace EC3.Calc
             data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF = data.Ym2;
             // This is the area of a circle of the given diameter. For example, 20 gives π·10² ≈
             // 314.16.
-            data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD = Math.PI * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MilliToValue(data.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE) / 2d, 2d);
-            data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP = BraveRex.Converters.Units.ValueToMega(data.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD);
+            data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD = Math.PI * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MilliToValue(data.BoltDiameter) / 2d, 2d);
+            data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP = BraveRex.Converters.Units.ValueToMega(data.BoltFub);
 
             // For example, 800 gives 0.44 − 0.24 = 0.2. Line 81 uses this factor, and the field is
             // then overwritten at line 83. Keep this order.
-            data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.44 - 0.0003 * ValueToMega(data.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH);
+            data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.44 - 0.0003 * ValueToMega(data.BoltFyb);
             data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL = KiloToValue(data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ * data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
 
             // The factor is 0.5 only when the value lies within both limits and the shear plane is
             // not PlaneNotPass. Otherwise it is 0.6. The inner `&` evaluates both sides.
-            if (ValueToMega(data.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH) >= 235d
-                && (BraveRex.Converters.Units.ValueToMega(data.KBIGOANAAPMIIHGOEICMLDFCFEKGAOPMBACH) <= 640d & data.OCCDPLFNCLDODLLEOBBDDPMELNJEAJANDECG != EffectiveAreaOfBoltForShear.PlaneNotPass))
+            if (ValueToMega(data.BoltFyb) >= 235d
+                && (BraveRex.Converters.Units.ValueToMega(data.BoltFyb) <= 640d & data.ShearPlane != EffectiveAreaOfBoltForShear.PlaneNotPass))
                 data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.5;
             else
                 data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.6;
@@ -115,7 +115,7 @@ namespace EC3.Calc
             data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA = Min(data.Shear.FvRd, data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL);
 
             // The flag selects which of the two pitch lists is used.
-            List<double> pitches = !data.BGFNKBOGOHNDJNNJJEAALBDIGOMILFBECFMG ? data.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC : data.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC;
+            List<double> pitches = !data.ColumnRotated ? data.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC : data.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC;
             // An empty list leaves the starting pitch at 0.
             pitchScope.p2 = GetBoltRowCount(pitches) > 0 ? pitches[0] : 0d;
             // bz runs for every pitch, including the first one already taken.
@@ -124,14 +124,14 @@ namespace EC3.Calc
             // For example, with 40, 22 and a pitch of 60: 2.8·40/22 − 1.7 ≈ 3.39, and 1.4·60/22 −
             // 1.7 ≈ 2.12. These are combined by dby with the 2.5 term. A pitch of 0 makes the
             // second term −1.7.
-            data.Shear.K1 = Min(Min(2.8 * data.IAOJNJJDIEJEBFJHHHEIMCBIMIENHKBOPGDL / data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI - 1.7, 2.5), 1.4 * pitchScope.p2 / data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI - 1.7);
+            data.Shear.K1 = Min(Min(2.8 * data.BoltDistSide / data.HoleDiameter - 1.7, 2.5), 1.4 * pitchScope.p2 / data.HoleDiameter - 1.7);
             // This replaces the key value from line 34 with the value for the bolts.
-            data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(data.FELJLPDKKIAIOKLJDFCAOGLGEKKPDFELALFP);
-            data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = BraveRex.Converters.Units.MilliToValue(data.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE);
-            data.Shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = BraveRex.Converters.Units.MilliToValue(data.FNMIEFLNDABKMPHNPOFLLCCJNGFLHKMADKGM);
+            data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(data.PlateFu);
+            data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = BraveRex.Converters.Units.MilliToValue(data.BoltDiameter);
+            data.Shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = BraveRex.Converters.Units.MilliToValue(data.PlateThickness);
             // The ratio here divides by the value set at line 97, so that line must stay above
             // this one.
-            data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP / data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.HIACCLDFGGPAIEDMOLHINOMHGJLHMDOBIKDA / (3d * data.EHCOKCHPFNKGJMFIELHPIDIPABEHFGJGMEMI)));
+            data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP / data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.BoltDistUpper / (3d * data.HoleDiameter)));
             data.Shear.FbRd = KiloToValue(data.Shear.K1 * data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK * data.Shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ / data.Ym2);
             data.Shear.FvjRd = Min(data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, data.Shear.FbRd);
 

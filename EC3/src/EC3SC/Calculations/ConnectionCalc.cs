@@ -94,13 +94,13 @@ namespace EC3.Calc
                 // The data ratio is capped at 1 before comparing with ad(). For example, a ratio
                 // of 1.3 with ad() = 0.9 gives 0.9. A zero divisor makes the ratio infinite, so
                 // the cap of 1 applies.
-                return Min(ad(), Min(context.IDat.OEABCJMIOPGOJLBMBHMJMONIAGOFNBKEJFLD / context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE, 1d));
+                return Min(ad(), Min(context.IDat.BoltFub / context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE, 1d));
             }
             [MethodImpl(MethodImplOptions.NoInlining)] public double MinFactor()
             {
                 // The 0.001 floor keeps the factor positive. A zero or negative product, or a NaN
                 // one, returns 0.001 instead.
-                return Max(0.001, k1() * ab() * context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE * context.IDat.BCDJNAMDAJFNGFGNOBJKAOIPMEPDONAJKEAE * context.IDat.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG / (context.IDat.Ym2 * 1000d));
+                return Max(0.001, k1() * ab() * context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE * context.IDat.BoltDiameter * context.IDat.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG / (context.IDat.Ym2 * 1000d));
             }
             [MethodImpl(MethodImplOptions.NoInlining)] public double TensionResistance(double prfA, double prfResist)
             {
