@@ -166,7 +166,7 @@ namespace EC3.Calc
                 RowResistances r = row.RowResistances;
                 double leverArm = row.RowGeometry.RemainingDistance;
                 double accepted = under.Accept(r.Ft1Rd, leverArm);
-                row.KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE.Ft1Rd = accepted;
+                row.Acceptance.Ft1Rd = accepted;
 
                 TensionCapacityRow capacity = new TensionCapacityRow();
                 capacity.Mpl1fcRd = r.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ;
@@ -196,7 +196,7 @@ namespace EC3.Calc
                 SetBendingFt1epRdT1(bending, capacity.Ft1epRdT1);
                 SetBendingFt1epRdT2(bending, capacity.Ft1epRdT2);
                 SetBendingFt1epRdT3(bending, capacity.Ft1epRdT3);
-                if (row.RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                if (row.RowGeometry.IsActive)
                     bending.FtwcRd = (ResultDouble)ToResultDouble(r.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
                 bending.BpRd = capacity.BpRd;
                 SetFcFbRd(bending, ToResultDouble(beamCompression));
@@ -212,11 +212,11 @@ namespace EC3.Calc
                 // The effective lengths of the T-stubs (EN 1993-1-8, table 6.6): the end plate's
                 // on the plate's row geometry, the column flange's on the flange's.
                 plateLengths.Add(EffectiveLengths(row.RowGeometry, row.EffectiveLengthSet));
-                flangeLengths.Add(EffectiveLengths(row.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL, row.LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB));
+                flangeLengths.Add(EffectiveLengths(row.FlangeGeometry, row.FlangeLengths));
 
-                double flangeLength = row.LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEff1;
+                double flangeLength = row.FlangeLengths.LEff1;
                 double k3 = tensionRibbed ? double.PositiveInfinity : 0.7 * flangeLength * d.SectionWidth / dc;
-                double k4 = EndPlateJoint.InBending(flangeLength, rowData.FlangeThickness, row.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffM);
+                double k4 = EndPlateJoint.InBending(flangeLength, rowData.FlangeThickness, row.FlangeGeometry.EffM);
                 double k5 = EndPlateJoint.InBending(row.EffectiveLengthSet.LEff1, rowData.PlateThickness, GetEffectiveM(row.RowGeometry));
                 RigidCoefficientsRow rowStiffness = stiffness.Row(leverArm, k3, k4, k5);
                 SetRowK3(rowStiffness, ToResultDouble(k3));

@@ -43,7 +43,7 @@ namespace EC3.Calc {
                 // 40 give 110. The distance to c is forced to 0 and the in-range flag is raised.
                 w.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA = b - d;
                 w.EffMx = 0;
-                w.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = true;
+                w.IsActive = true;
             }
             else if (b > e)
                 w.HBFBCMDCNHGBNPEDEMNNHNINCDCGDBFHMLPE = true;
@@ -67,14 +67,14 @@ namespace EC3.Calc {
             // With neither side bounded, the kind is None and every distance below is left at its
             // default.
             if (!g && !h) {
-                r.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.None;
+                r.Position = RowPosition.None;
                 return r;
             }
             // Both distances are cleared first, so a side that is not bounded reports 0 rather
             // than being left unset.
             r.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM = 0;
             r.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ = 0;
-            r.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.Limited;
+            r.Position = RowPosition.Limited;
             // 1E5 acts as a "no limit yet" sentinel. It survives only when no side adjusts it, and
             // any result at or above it is discarded further down.
             s = 1E5;

@@ -54,14 +54,14 @@ namespace EC3.Calc
 					return 0;
 			}
 			else
-				eEquivCase = fttDataBolted.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO;
+				eEquivCase = fttDataBolted.Position;
 
 			switch (eEquivCase)
 			{
 				case RowPosition.Auto:
 					// Auto takes the end-row formula when the flag is set, and the inner-row
 					// formula otherwise. Keep it matching the EndRow and InnerRow cases.
-					if (fttDataBolted.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+					if (fttDataBolted.IsActive)
 						return Minimum(Math.PI * fttDataBolted.EffM + fttDataBolted.EffP, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.EffP);
 					else
 						return 2 * fttDataBolted.EffP;
@@ -100,17 +100,17 @@ namespace EC3.Calc
 
 					// The same value is written to both fields, and ECKD... is then used for
 					// NDKE....
-					row_data.LEff2 = row_data.LEffNc = IndividualNonCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
-					row_data.LEffCp = IndividualCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
-					row_data.LEffNcG = GroupNonCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
-					row_data.LEffCpG = GetGroupCircularLength(rowsData[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL);
+					row_data.LEff2 = row_data.LEffNc = IndividualNonCircularLength(rowsData[i].FlangeGeometry);
+					row_data.LEffCp = IndividualCircularLength(rowsData[i].FlangeGeometry);
+					row_data.LEffNcG = GroupNonCircularLength(rowsData[i].FlangeGeometry);
+					row_data.LEffCpG = GetGroupCircularLength(rowsData[i].FlangeGeometry);
 					// NDKE... must come after AFOP... and ECKD... are set, and the two calls after
 					// it receive the filled row_data.
 					row_data.LEff1 = Minimum(row_data.LEffCp, row_data.LEffNc);
 					row_data.LEff1G = SmallerLength(i, row_data);
 					row_data.LEff2G = FirstLength(i, row_data);
 
-					rowsData[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB = row_data;
+					rowsData[i].FlangeLengths = row_data;
 
 					// horizontal T's joint length
 					EffectiveLengthSet store_row_data = new EffectiveLengthSet();

@@ -304,28 +304,28 @@ namespace EC3.Calc
                 result.RowGeometry = CalcRowBounds(p1, e1, pp1, p2, firstEdge, h, plateWidth, e2, dimensionsofplate, dimensionofplatemin,
                     d.FlangeThickness, d.ColumnWebThickness);
 
-                result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL = CalcEdgeBounds(p1, e1, p2, h, isRibUpper, isRibLower, ribWidth, dimensionofplatemin,
+                result.FlangeGeometry = CalcEdgeBounds(p1, e1, p2, h, isRibUpper, isRibLower, ribWidth, dimensionofplatemin,
                     (d.ColumnFlangeWidth - d.ColumnWebThickness) / 2, d.ColumnWebThickness);
 
                 // The same value is written to both results. For p2 = 300, a web weld of 5, p1 =
                 // 40 and e3 = 10 it is 300 - 5 - 40 - 5 = 250.
-                result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.RemainingDistance = result.RowGeometry.RemainingDistance = p2 - CalcUtils.GetWeldWidth(d.WebWeld) - p1 - e3 / 2;
+                result.FlangeGeometry.RemainingDistance = result.RowGeometry.RemainingDistance = p2 - CalcUtils.GetWeldWidth(d.WebWeld) - p1 - e3 / 2;
 
                 result.RowGeometry.ResultByE3 = resultBy_e3;
                 result.RowGeometry.ResultByE1 = resultBy_e1;
                 // A row counts as closer to the start when e1 + p1 is less than the span p2 - p1
                 // left before the far end.
-                result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.IsCloserToStart = result.RowGeometry.IsCloserToStart = (e1 + p1) < (p2 - p1);
+                result.FlangeGeometry.IsCloserToStart = result.RowGeometry.IsCloserToStart = (e1 + p1) < (p2 - p1);
 
                 if (i == 0)
                 {
-                    result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.RowGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = p1;
+                    result.FlangeGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.RowGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = p1;
                 }
                 // When there is only one row, both conditions hold and lastEdge overwrites the p1
                 // set just above.
                 if (i == pitches.Count)
                 {
-                    result.DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.RowGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = lastEdge;
+                    result.FlangeGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.RowGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = lastEdge;
                 }
 
                 resultList.Add(result);
@@ -356,20 +356,20 @@ namespace EC3.Calc
 
             // The first row's margin acts as a switch. If it is exactly 0.0, no row is searched
             // for this margin and both indices stay -1.
-            if (rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ != 0.0)
+            if (rowDataList[0].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ != 0.0)
             {
                 for (int i = 0; i < rowDataList.Count; i++)
                 {
                     // cyput tracks the smallest positive margin and cmin tracks the negative
                     // margin closest to zero. A margin of exactly 0.0 is never chosen.
-                    if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ > 0.0 && rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ < minput)
+                    if (rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ > 0.0 && rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ < minput)
                     {
-                        minput = rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
+                        minput = rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
                         cyput = i;
                     }
-                    if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ < 0.0 && rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ > minult)
+                    if (rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ < 0.0 && rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ > minult)
                     {
-                        minult = rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
+                        minult = rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
                         cmin = i;
                     }
 
@@ -382,18 +382,18 @@ namespace EC3.Calc
             int c3min = -1;
             double min3ult = -100000;
 
-            if (rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM != 0.0)
+            if (rowDataList[0].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM != 0.0)
             {
                 for (int i = 0; i < rowDataList.Count; i++)
                 {
-                    if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM > 0.0 && rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM < min3put)
+                    if (rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM > 0.0 && rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM < min3put)
                     {
-                        min3put = rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
+                        min3put = rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
                         c3put = i;
                     }
-                    if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM < 0.0 && rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM > min3ult)
+                    if (rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM < 0.0 && rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM > min3ult)
                     {
-                        min3ult = rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
+                        min3ult = rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
                         c3min = i;
                     }
                 }
@@ -404,12 +404,12 @@ namespace EC3.Calc
             // left as they are.
             for (int i = 0; i < rowDataList.Count; i++)
             {
-                if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO == RowPosition.None)
+                if (rowDataList[i].FlangeGeometry.Position == RowPosition.None)
                 {
                     if (i == 0 || i == rowDataList.Count - 1)
-                        rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.EndRow;
+                        rowDataList[i].FlangeGeometry.Position = RowPosition.EndRow;
                     else
-                        rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.InnerRow;
+                        rowDataList[i].FlangeGeometry.Position = RowPosition.InnerRow;
                 }
             }
 
@@ -418,56 +418,56 @@ namespace EC3.Calc
             // the inner ones.
             if (cyput > 0)
             {
-                rowDataList[cyput].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.RowAdjacentToStiffener;
+                rowDataList[cyput].FlangeGeometry.Position = RowPosition.RowAdjacentToStiffener;
             }
             if (cmin > 0)
             {
-                rowDataList[cmin].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.RowAdjacentToStiffener;
+                rowDataList[cmin].FlangeGeometry.Position = RowPosition.RowAdjacentToStiffener;
             }
             if (c3put > 0)
             {
-                rowDataList[c3put].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.RowAdjacentToStiffener;
+                rowDataList[c3put].FlangeGeometry.Position = RowPosition.RowAdjacentToStiffener;
             }
             if (c3min > 0)
             {
-                rowDataList[c3min].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.RowAdjacentToStiffener;
+                rowDataList[c3min].FlangeGeometry.Position = RowPosition.RowAdjacentToStiffener;
             }
             // An index of -1 never matches 0 or Count - 1 when rows exist, so an unfound margin
             // changes nothing.
             if (cyput == 0 || cyput == rowDataList.Count - 1)
             {
-                rowDataList[cyput].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.EndRowAdjacentToStiffener;
+                rowDataList[cyput].FlangeGeometry.Position = RowPosition.EndRowAdjacentToStiffener;
             }
             if (cmin == 0 || cmin == rowDataList.Count - 1)
             {
-                rowDataList[cmin].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.EndRowAdjacentToStiffener;
+                rowDataList[cmin].FlangeGeometry.Position = RowPosition.EndRowAdjacentToStiffener;
             }
             if (c3put == 0 || c3put == rowDataList.Count - 1)
             {
-                rowDataList[c3put].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.EndRowAdjacentToStiffener;
+                rowDataList[c3put].FlangeGeometry.Position = RowPosition.EndRowAdjacentToStiffener;
             }
             if (c3min == 0 || c3min == rowDataList.Count - 1)
             {
-                rowDataList[c3min].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO = RowPosition.EndRowAdjacentToStiffener;
+                rowDataList[c3min].FlangeGeometry.Position = RowPosition.EndRowAdjacentToStiffener;
             }
 
             // The first row is marked unless it is a governing end row.
-            if (rowDataList.Count >= 0 && rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO != RowPosition.EndRowAdjacentToStiffener)
+            if (rowDataList.Count >= 0 && rowDataList[0].FlangeGeometry.Position != RowPosition.EndRowAdjacentToStiffener)
             {
-                rowDataList[0].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = true;
+                rowDataList[0].FlangeGeometry.IsActive = true;
             }
             // The last row is marked only when there are at least two rows. A single row is
             // already covered by the check above.
             if (rowDataList.Count - 1 > 0)
             {
-                rowDataList[rowDataList.Count - 1].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = true;
+                rowDataList[rowDataList.Count - 1].FlangeGeometry.IsActive = true;
             }
             // Among the inner rows, only those of kind Other are marked.
             for (int i = 1; i < rowDataList.Count - 1; i++)
             {
-                if (rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO == RowPosition.Limited)
+                if (rowDataList[i].FlangeGeometry.Position == RowPosition.Limited)
                 {
-                    rowDataList[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = true;
+                    rowDataList[i].FlangeGeometry.IsActive = true;
                 }
             }
         }

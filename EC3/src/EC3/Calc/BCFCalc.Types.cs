@@ -68,7 +68,7 @@ namespace EC3.Calc
         internal partial struct RowGeometry
         {
             public double ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
-            public EC3.Calc.BCFCalc.RowPosition DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO;
+            public EC3.Calc.BCFCalc.RowPosition Position;
             public double DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
             public double EffE;
             public double EffP;
@@ -77,7 +77,7 @@ namespace EC3.Calc
             public double EffM;
             public double JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA;
             public double EffEx;
-            public bool PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
+            public bool IsActive;
             public double EffMx;
             public bool DACCFDNDELLCCCDNIGHPCFEHFOBGIIINCJHO;
             // Set by BoltRowSpacing for the row's geometry.
@@ -218,24 +218,24 @@ namespace EC3.Calc
             return stress;
         }
 
-        internal partial class KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE
+        internal partial class Acceptance
         {
             public double Ft1Rd;
         }
 
         internal partial class BoltRowCheck
         {
-            public EC3.Calc.BCFCalc.RowGeometry DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL;
+            public EC3.Calc.BCFCalc.RowGeometry FlangeGeometry;
             public RowGeometry RowGeometry;
             public EC3.Calc.BCFCalc.EffectiveLengthSet EffectiveLengthSet;
             public EC3.Calc.BCFCalc.RowResistances RowResistances;
-            public KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE;
-            public EC3.Calc.BCFCalc.EffectiveLengthSet LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB;
+            public Acceptance Acceptance;
+            public EC3.Calc.BCFCalc.EffectiveLengthSet FlangeLengths;
 
             public BoltRowCheck()
             {
                 RowResistances = new RowResistances();
-                KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE = new KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE();
+                Acceptance = new Acceptance();
             }
         }
 
@@ -246,7 +246,7 @@ namespace EC3.Calc
             public double IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
             public double EffM;
             public double KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF;
-            public bool PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
+            public bool IsActive;
             public int Index;
 
             /// <summary>
@@ -255,7 +255,7 @@ namespace EC3.Calc
             /// </summary>
             public GroupRow(bool isActive, int index, double resistance, double circularLength, double nonCircularLength, double m, double n)
             {
-                PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN = isActive;
+                IsActive = isActive;
                 Index = index;
                 IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA = resistance;
                 BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL = circularLength;

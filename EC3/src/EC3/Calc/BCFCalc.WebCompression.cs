@@ -150,12 +150,12 @@ namespace EC3.Calc
         [MethodImpl(MethodImplOptions.NoInlining)]
         private double IndividualNonCircularLength(RowGeometry data)
         {
-            switch (data.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO)
+            switch (data.Position)
             {
                 case RowPosition.Auto:
                     // When the flag is set, an automatically placed row is treated as an end row.
                     // Otherwise it is treated as an inner row.
-                    if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                    if (data.IsActive)
                         return Minimum(4.0 * data.EffM + 1.25 * data.EffE, 2.0 * data.EffM + 0.625 * data.EffE + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                     return 4.0 * data.EffM + 1.25 * data.EffE;
                 case RowPosition.EndRow:
@@ -181,10 +181,10 @@ namespace EC3.Calc
         [MethodImpl(MethodImplOptions.NoInlining)]
         private double IndividualCircularLength(RowGeometry data)
         {
-            switch (data.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO)
+            switch (data.Position)
             {
                 case RowPosition.Auto:
-                    if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                    if (data.IsActive)
                         return Minimum(2.0 * System.Math.PI * data.EffM, System.Math.PI * data.EffM + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
                     // Example: with 30 for the first value, 2π × 30 ≈ 188.5.
                     return 2.0 * System.Math.PI * data.EffM;
@@ -209,10 +209,10 @@ namespace EC3.Calc
         [MethodImpl(MethodImplOptions.NoInlining)]
         private double GroupNonCircularLength(RowGeometry data)
         {
-            switch (data.DANANGOIMJEFCNDCHDCFEPEIPAHMEPAKMEDO)
+            switch (data.Position)
             {
                 case RowPosition.Auto:
-                    if (data.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                    if (data.IsActive)
                         return Minimum(2.0 * data.EffM + 0.625 * data.EffE + 0.5 * data.EffP, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.EffP);
                     return data.EffP;
                 case RowPosition.EndRow:

@@ -234,7 +234,7 @@ namespace EC3.Calc
 
             public BCFCalc.RowResistances ItemData = new BCFCalc.RowResistances();
 
-            public BCFCalc.KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE EntryData = new BCFCalc.KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE();
+            public BCFCalc.Acceptance EntryData = new BCFCalc.Acceptance();
         }
     }
 }

@@ -25,24 +25,24 @@ namespace EC3.Calc
                 // Records the two-bolt tension limit of the row in its result; the same value caps
                 // the row total near the end of the loop.
                 rows[i].RowResistances.BOCMJMEKOCLPBNOJEMMLGGMMDOKADOLGGJFC = 2.0 * this.boltTensionResistance;
-                double plateLength1 = rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEff1;
-                double plateLength2 = rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEff2;
-                double minEdgeDistance = Math.Min(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffE, rows[i].RowGeometry.EffE);
+                double plateLength1 = rows[i].FlangeLengths.LEff1;
+                double plateLength2 = rows[i].FlangeLengths.LEff2;
+                double minEdgeDistance = Math.Min(rows[i].FlangeGeometry.EffE, rows[i].RowGeometry.EffE);
                 // The plate edge value is capped at 1.25 times the plate lever arm. With an edge
                 // of 60 and an arm of 40, it becomes min(60, 50) = 50.
-                double plateN = Math.Min(minEdgeDistance, 1.25 * rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffM);
+                double plateN = Math.Min(minEdgeDistance, 1.25 * rows[i].FlangeGeometry.EffM);
                 rows[i].RowResistances.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ = FlangePlasticMoment(plateLength1, bCFDATA);
                 rows[i].RowResistances.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI = FlangePlasticMoment(plateLength2, bCFDATA);
                 // Mode 1 for the plate is 4 times the moment over the arm. A zero or negative
                 // result is set to NaN so GetRowResistance can leave it out of the minimum.
-                rows[i].RowResistances.FlangeMode1 = (4.0 * FlangePlasticMoment(plateLength1, bCFDATA) / rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffM);
+                rows[i].RowResistances.FlangeMode1 = (4.0 * FlangePlasticMoment(plateLength1, bCFDATA) / rows[i].FlangeGeometry.EffM);
                 if (rows[i].RowResistances.FlangeMode1 <= 0.0)
                 {
                     rows[i].RowResistances.FlangeMode1 = double.NaN;
                 }
                 // Mode 2 for the plate shares the moment with two bolts acting at the edge value:
                 // (2M + n*2B)/(m + n).
-                rows[i].RowResistances.FlangeMode2 = (2.0 * FlangePlasticMoment(plateLength2, bCFDATA) + plateN * (boltResistance * 2.0)) / (rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffM + plateN);
+                rows[i].RowResistances.FlangeMode2 = (2.0 * FlangePlasticMoment(plateLength2, bCFDATA) + plateN * (boltResistance * 2.0)) / (rows[i].FlangeGeometry.EffM + plateN);
                 if (rows[i].RowResistances.FlangeMode2 <= 0.0)
                 {
                     rows[i].RowResistances.FlangeMode2 = double.NaN;
@@ -68,14 +68,14 @@ namespace EC3.Calc
                 rows[i].RowResistances.Mode3 = 2.0 * boltResistance;
                 // Column web tension is computed only for rows carrying this flag; otherwise the
                 // web value is left untouched and is not combined later.
-                if (rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                if (rows[i].RowGeometry.IsActive)
                 {
                     rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH = rows[i].EffectiveLengthSet.LEff1 * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.ColumnWebFy) / bCFDATA.Ym0 / 1000.0;
                 }
                 BCFCalc.RowResistances rowResult = rows[i].RowResistances;
                 // Group checks run only for rows that have the flag set and the other flag
                 // cleared, and GetRowResistance receives this same condition.
-                bool inGroup = !rows[i].RowGeometry.DACCFDNDELLCCCDNIGHPCFEHFOBGIIINCJHO && rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN;
+                bool inGroup = !rows[i].RowGeometry.DACCFDNDELLCCCDNIGHPCFEHFOBGIIINCJHO && rows[i].RowGeometry.IsActive;
                 if (inGroup)
                 {
                     // Both group calls read flangeRows before this row is appended, so they see
@@ -88,13 +88,13 @@ namespace EC3.Calc
                 rows[i].RowResistances.FtRd = this.GetRowResistance(rowResult.PlateMode1, rowResult.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG, rowResult.PlateMode2, rowResult.Mode3, rowResult.FlangeMode1, rowResult.FlangeMode2, inGroup);
                 // Plate group is checked for every row, whatever inGroup is, since the break flag
                 // of each plate row controls how far it extends.
-                rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG = this.CalculateGroupPlateResistance(i, plateRows, rows[i].RowResistances.IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK, bCFDATA, boltResistance, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEffCpG, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEffNcG);
+                rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG = this.CalculateGroupPlateResistance(i, plateRows, rows[i].RowResistances.IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK, bCFDATA, boltResistance, rows[i].FlangeLengths.LEffCpG, rows[i].FlangeLengths.LEffNcG);
                 rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG);
                 if (inGroup)
                 {
                     rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA);
                 }
-                if (rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                if (rows[i].RowGeometry.IsActive)
                 {
                     rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
                 }
@@ -102,8 +102,8 @@ namespace EC3.Calc
                 rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, this.boltTensionResistance * 2.0);
                 // The accepted value is appended after use, so the next row's group walks subtract
                 // it as previous resistance.
-                flangeRows.Add(new BCFCalc.GroupRow(rows[i].RowGeometry.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].RowResistances.FtRd, rows[i].EffectiveLengthSet.LEffCpG, rows[i].EffectiveLengthSet.LEffNcG, rows[i].RowGeometry.EffM, flangeN));
-                plateRows.Add(new BCFCalc.GroupRow(rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN, i, rows[i].RowResistances.FtRd, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEffCpG, rows[i].LFHKBKMJHBNKLAIFBELEPMJEIALOLCKLDHOB.LEffNcG, rows[i].DIEECFAOGDNELJNPLMHBIFAEBANNCBFFGCBL.EffM, plateN));
+                flangeRows.Add(new BCFCalc.GroupRow(rows[i].RowGeometry.IsActive, i, rows[i].RowResistances.FtRd, rows[i].EffectiveLengthSet.LEffCpG, rows[i].EffectiveLengthSet.LEffNcG, rows[i].RowGeometry.EffM, flangeN));
+                plateRows.Add(new BCFCalc.GroupRow(rows[i].FlangeGeometry.IsActive, i, rows[i].RowResistances.FtRd, rows[i].FlangeLengths.LEffCpG, rows[i].FlangeLengths.LEffNcG, rows[i].FlangeGeometry.EffM, plateN));
                 rows[i].RowResistances.Ft1Rd = rows[i].RowResistances.FtRd;
                 // The returned total is the plain sum of the accepted row resistances.
                 totalResistance += rows[i].RowResistances.Ft1Rd;
@@ -125,7 +125,7 @@ namespace EC3.Calc
             // is false, so each group is a contiguous run of rows ending at the current row.
             for (int i = internalFtRd.Count - 1; i >= 0; i--)
             {
-                if (!internalFtRd[i].PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                if (!internalFtRd[i].IsActive)
                 {
                     break;
                 }
@@ -159,7 +159,7 @@ namespace EC3.Calc
             string rowsLabel = (rowIndex + 1).ToString();
             for (int i = internalFtRd.Count - 1; i >= 0; i--)
             {
-                if (!internalFtRd[i].PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                if (!internalFtRd[i].IsActive)
                 {
                     break;
                 }
@@ -196,7 +196,7 @@ namespace EC3.Calc
             string rowsLabel = (rowIndex + 1).ToString();
             for (int i = internalFtRd.Count - 1; i >= 0; i--)
             {
-                if (!internalFtRd[i].PBEPLFCIFNAEJJNKKJJDCLKBDLDPEOGONENN)
+                if (!internalFtRd[i].IsActive)
                 {
                     break;
                 }
@@ -271,7 +271,7 @@ namespace EC3.Calc
             double sum = 0.0;
             for (int i = 0; i < count; i++)
             {
-                sum += rows[i].KHCLJBLEJJDECPGGHHKBNLABANNEOCIACCJE.Ft1Rd;
+                sum += rows[i].Acceptance.Ft1Rd;
             }
             return sum;
         }
