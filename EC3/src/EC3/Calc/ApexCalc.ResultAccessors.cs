@@ -465,7 +465,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue1(object target)
 		{
-			return ((ApexCalc.StiffenerWebCheck)target).LANHOFJCGHIEHKNFFBDNCBKMGBJDEKHCMLNK();
+			return ((ApexCalc.StiffenerWebCheck)target).GetUpperCrushing();
 		}
 
 		/// <summary>
@@ -481,7 +481,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue2(object target)
 		{
-			return ((ApexCalc.StiffenerWebCheck)target).CHNIPICEANKEKEKHOHBMGGCOPOJNKIJCILFB();
+			return ((ApexCalc.StiffenerWebCheck)target).GetUpperBuckling();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -493,7 +493,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue3(object target)
 		{
-			return ((ApexCalc.StiffenerWebCheck)target).MLAHCPIKOHLNENPCMIOMENNILAAECCECHCIM();
+			return ((ApexCalc.StiffenerWebCheck)target).GetUpperWeb();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -505,7 +505,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue4(object target)
 		{
-			return ((ApexCalc.StiffenerWebCheck)target).LKKIEIFAFMIGIPCOOJMCBMBALHMNEEJCGGKK();
+			return ((ApexCalc.StiffenerWebCheck)target).GetUpperResistance();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -529,7 +529,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue5(object target)
 		{
-			return ((ApexCalc.StiffenerWebCheck)target).POLLFAOEDFBGCKDEBDDPNEIOOAGEIOFJCKJO();
+			return ((ApexCalc.StiffenerWebCheck)target).GetLowerCrushing();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -541,7 +541,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue6(object target)
 		{
-			return ((ApexCalc.StiffenerWebCheck)target).MLBMNBONDADDCAFBMEOIJKPCFNODLKIGFPFG();
+			return ((ApexCalc.StiffenerWebCheck)target).GetLowerBuckling();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -553,7 +553,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue7(object target)
 		{
-			return ((ApexCalc.StiffenerWebCheck)target).KPNFAKKOJFFBHLPGHNBKAIHCEEJGFCMHIMBB();
+			return ((ApexCalc.StiffenerWebCheck)target).GetLowerWeb();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -565,7 +565,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue8(object target)
 		{
-			return ((ApexCalc.StiffenerWebCheck)target).EGBPLDANACKMAMPDDFLBGNNCALHGIIABMBAM();
+			return ((ApexCalc.StiffenerWebCheck)target).GetLowerResistance();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -583,7 +583,7 @@ namespace EC3.Calc
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetHelperValue9(object target)
 		{
-			return ((ApexCalc.StiffenerWebCheck)target).NGFKJLDPACDDEEKGLIHEJFFIMFJHEKLOPKKG();
+			return ((ApexCalc.StiffenerWebCheck)target).GetLowerForce();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -215,15 +215,15 @@ namespace EC3.Calc
                 UpperCrushing = value;
             }
 
-            public double LANHOFJCGHIEHKNFFBDNCBKMGBJDEKHCMLNK() { return UpperCrushing; }
-            public double CHNIPICEANKEKEKHOHBMGGCOPOJNKIJCILFB() { return UpperBuckling; }
-            public double MLAHCPIKOHLNENPCMIOMENNILAAECCECHCIM() { return UpperWeb; }
-            public double LKKIEIFAFMIGIPCOOJMCBMBALHMNEEJCGGKK() { return UpperResistance; }
-            public double POLLFAOEDFBGCKDEBDDPNEIOOAGEIOFJCKJO() { return LowerCrushing; }
-            public double MLBMNBONDADDCAFBMEOIJKPCFNODLKIGFPFG() { return LowerBuckling; }
-            public double KPNFAKKOJFFBHLPGHNBKAIHCEEJGFCMHIMBB() { return LowerWeb; }
-            public double EGBPLDANACKMAMPDDFLBGNNCALHGIIABMBAM() { return LowerResistance; }
-            public double NGFKJLDPACDDEEKGLIHEJFFIMFJHEKLOPKKG() { return LowerForce; }
+            public double GetUpperCrushing() { return UpperCrushing; }
+            public double GetUpperBuckling() { return UpperBuckling; }
+            public double GetUpperWeb() { return UpperWeb; }
+            public double GetUpperResistance() { return UpperResistance; }
+            public double GetLowerCrushing() { return LowerCrushing; }
+            public double GetLowerBuckling() { return LowerBuckling; }
+            public double GetLowerWeb() { return LowerWeb; }
+            public double GetLowerResistance() { return LowerResistance; }
+            public double GetLowerForce() { return LowerForce; }
         }
 
         private partial class ApexGeometry

@@ -523,7 +523,7 @@ namespace EC3.Calc
         /// </summary>
         internal static void SetMainConnection(CheckState connection, ConectType type)
         {
-            connection.DEJICINHNLABDFDMDFPNJHFBPIKIGFGOCAPO(type);
+            connection.SetMainConnection(type);
         }
  
         internal static ConectType GetToSecondBeam(BBClipData data)
@@ -533,7 +533,7 @@ namespace EC3.Calc
  
         internal static void SetSecondConnection(CheckState connection, ConectType type)
         {
-            connection.EEICPDCDNLPKMHMOEMFPJGJEPJCFDFAAEAKE(type);
+            connection.SetSecondConnection(type);
         }
  
         internal static LongLeg GetLongLegTo(BBClipData data)
@@ -543,17 +543,17 @@ namespace EC3.Calc
  
         internal static void SetLongLeg(CheckState connection, LongLeg longLeg)
         {
-            connection.JEBBIHNNGCELCCCNELEMDDHIGIBOLINEICAL(longLeg);
+            connection.SetLongLeg(longLeg);
         }
  
         internal static ConectType GetFirstConnectionType(CheckState connection)
         {
-            return connection.PMMNOMMILCFMPFAACDGFICILCGONLBHFNMEP();
+            return connection.GetMainConnection();
         }
  
         internal static LongLeg GetLongLeg(CheckState connection)
         {
-            return connection.CAECINMNBPFFNFGDAMLOPFAFAPFAFHHOBOPN();
+            return connection.GetLongLeg();
         }
  
         /// <summary>
@@ -566,7 +566,7 @@ namespace EC3.Calc
  
         internal static ConectType GetSecondConnectionType(CheckState connection)
         {
-            return connection.ONLMNKLPAHNEOPAHHJHKNMLBOPKFBMMGLMBF();
+            return connection.GetSecondConnection();
         }
  
         internal static double GetDu(BBClipData data)

@@ -422,12 +422,12 @@ namespace EC3.Calc
             private EC3.Data.ConectType mainConnection;
             private EC3.Data.ConectType secondConnection;
             private EC3.Data.LongLeg longLeg;
-            public void DEJICINHNLABDFDMDFPNJHFBPIKIGFGOCAPO(EC3.Data.ConectType type) { mainConnection = type; }
-            public EC3.Data.ConectType PMMNOMMILCFMPFAACDGFICILCGONLBHFNMEP() { return mainConnection; }
-            public void EEICPDCDNLPKMHMOEMFPJGJEPJCFDFAAEAKE(EC3.Data.ConectType type) { secondConnection = type; }
-            public EC3.Data.ConectType ONLMNKLPAHNEOPAHHJHKNMLBOPKFBMMGLMBF() { return secondConnection; }
-            public void JEBBIHNNGCELCCCNELEMDDHIGIBOLINEICAL(EC3.Data.LongLeg leg) { longLeg = leg; }
-            public EC3.Data.LongLeg CAECINMNBPFFNFGDAMLOPFAFAPFAFHHOBOPN() { return longLeg; }
+            public void SetMainConnection(EC3.Data.ConectType type) { mainConnection = type; }
+            public EC3.Data.ConectType GetMainConnection() { return mainConnection; }
+            public void SetSecondConnection(EC3.Data.ConectType type) { secondConnection = type; }
+            public EC3.Data.ConectType GetSecondConnection() { return secondConnection; }
+            public void SetLongLeg(EC3.Data.LongLeg leg) { longLeg = leg; }
+            public EC3.Data.LongLeg GetLongLeg() { return longLeg; }
             public bool AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI;
             public double PlateFy;
             public double LowerCopeLength;

@@ -328,7 +328,7 @@ namespace EC3.Calc
         /// </summary>
         internal static double GetHelperValue1(object b)
         {
-            return ((StiffenerWebCheck)b).POLLFAOEDFBGCKDEBDDPNEIOOAGEIOFJCKJO();
+            return ((StiffenerWebCheck)b).GetLowerRd1();
         }
         /// <summary>
         /// The lower-side resistances FcWbRd1Low to FcWbRd3Low are three separate fields. There is
@@ -340,7 +340,7 @@ namespace EC3.Calc
         }
         internal static double GetHelperValue2(object b)
         {
-            return ((StiffenerWebCheck)b).MLBMNBONDADDCAFBMEOIJKPCFNODLKIGFPFG();
+            return ((StiffenerWebCheck)b).GetLowerRd2();
         }
         internal static void SetFcWbRd2Low(object b, object c)
         {
@@ -348,7 +348,7 @@ namespace EC3.Calc
         }
         internal static double GetHelperValue3(object b)
         {
-            return ((StiffenerWebCheck)b).KPNFAKKOJFFBHLPGHNBKAIHCEEJGFCMHIMBB();
+            return ((StiffenerWebCheck)b).GetLowerRd3();
         }
         internal static void SetFcWbRd3Low(object b, object c)
         {
@@ -356,15 +356,15 @@ namespace EC3.Calc
         }
         internal static double GetHelperValue4(object b)
         {
-            return ((StiffenerWebCheck)b).EGBPLDANACKMAMPDDFLBGNNCALHGIIABMBAM();
+            return ((StiffenerWebCheck)b).GetLowerRd();
         }
         internal static double GetHelperValue5(object b)
         {
-            return ((StiffenerWebCheck)b).NJIEADLIGFEOMMFODKEKGFIPFANMAFEAMJDH();
+            return ((StiffenerWebCheck)b).GetLowerRatio();
         }
         internal static double GetHelperValue6(object b)
         {
-            return ((StiffenerWebCheck)b).NGFKJLDPACDDEEKGLIHEJFFIMFJHEKLOPKKG();
+            return ((StiffenerWebCheck)b).GetLowerEd();
         }
         /// <summary>
         /// The upper-side fields mirror the lower-side ones above. Keep each Up setter paired with
@@ -404,7 +404,7 @@ namespace EC3.Calc
         }
         internal static double GetHelperValue7(object b)
         {
-            return ((StiffenerWebCheck)b).CHNIPICEANKEKEKHOHBMGGCOPOJNKIJCILFB();
+            return ((StiffenerWebCheck)b).GetUpperRd2();
         }
         internal static void SetFcWbRd3Up(object b, object c)
         {
@@ -412,11 +412,11 @@ namespace EC3.Calc
         }
         internal static double GetHelperValue8(object b)
         {
-            return ((StiffenerWebCheck)b).MLAHCPIKOHLNENPCMIOMENNILAAECCECHCIM();
+            return ((StiffenerWebCheck)b).GetUpperRd3();
         }
         internal static double GetHelperValue9(object b)
         {
-            return ((StiffenerWebCheck)b).IIEPEJNLAKFNBCDEMHHNCLGMJCOHOLJELELA();
+            return ((StiffenerWebCheck)b).GetUpperRd();
         }
         internal static void SetMjRd(object b, object c)
         {

@@ -107,28 +107,28 @@ namespace EC3.Calc
             public double UpperRatio;
             public double UpperEd;
 
-            public double POLLFAOEDFBGCKDEBDDPNEIOOAGEIOFJCKJO() { return LowerRd1; }
-            public double MLBMNBONDADDCAFBMEOIJKPCFNODLKIGFPFG() { return LowerRd2; }
-            public double KPNFAKKOJFFBHLPGHNBKAIHCEEJGFCMHIMBB() { return LowerRd3; }
-            public double EGBPLDANACKMAMPDDFLBGNNCALHGIIABMBAM() { return LowerRd; }
-            public double NJIEADLIGFEOMMFODKEKGFIPFANMAFEAMJDH() { return LowerRatio; }
-            public double NGFKJLDPACDDEEKGLIHEJFFIMFJHEKLOPKKG() { return LowerEd; }
-            public double CHNIPICEANKEKEKHOHBMGGCOPOJNKIJCILFB() { return UpperRd2; }
-            public double MLAHCPIKOHLNENPCMIOMENNILAAECCECHCIM() { return UpperRd3; }
-            public double IIEPEJNLAKFNBCDEMHHNCLGMJCOHOLJELELA() { return UpperRd; }
+            public double GetLowerRd1() { return LowerRd1; }
+            public double GetLowerRd2() { return LowerRd2; }
+            public double GetLowerRd3() { return LowerRd3; }
+            public double GetLowerRd() { return LowerRd; }
+            public double GetLowerRatio() { return LowerRatio; }
+            public double GetLowerEd() { return LowerEd; }
+            public double GetUpperRd2() { return UpperRd2; }
+            public double GetUpperRd3() { return UpperRd3; }
+            public double GetUpperRd() { return UpperRd; }
 
-            public void CJFMICLAMCMPLIACCDGJNHEJDBHEHKFDHIGF(double value) { LowerRd1 = value; }
-            public void IBHDDNLEAKHKDMPCKEPMEPBKODOMCFDKANKN(double value) { LowerRd2 = value; }
-            public void KKPIFOMKFJPNJIHFOJLIHGGKCIDIJNGNNOOK(double value) { LowerRd3 = value; }
-            public void JBJDOMPHGBOBJOLBFKCKIHMPBBDGBOJNFNPK(double value) { LowerRd = value; }
-            public void LMEPEHNDBDANMBNHBPBMFPIDLLLKCBMKFGIK(double value) { LowerRatio = value; }
-            public void GGOEDAJICDAHOAFHGLEMOCIIOCIEKJACHBKM(double value) { LowerEd = value; }
-            public void LKKNPMGPAAEBMOKMFIEMAPFKGFOHLDOPFHCM(double value) { UpperRd1 = value; }
-            public void NDMNNJIHMPPLDHKDHAMLGHKFPEPDPDNMLHOC(double value) { UpperRd2 = value; }
-            public void LNEKFFMKILAJGIGJDPGAECIGGIJCMNKHBHKH(double value) { UpperRd3 = value; }
-            public void IKCIJHMPDNKCALIJNHCAEHMBBCOBPIIOCNBA(double value) { UpperRd = value; }
-            public void PMIPIAJIKMLBLFOGAMHLJAGFOGMNPNFPPJBH(double value) { UpperRatio = value; }
-            public void ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(double value) { UpperEd = value; }
+            public void SetLowerRd1(double value) { LowerRd1 = value; }
+            public void SetLowerRd2(double value) { LowerRd2 = value; }
+            public void SetLowerRd3(double value) { LowerRd3 = value; }
+            public void SetLowerRd(double value) { LowerRd = value; }
+            public void SetLowerRatio(double value) { LowerRatio = value; }
+            public void SetLowerEd(double value) { LowerEd = value; }
+            public void SetUpperRd1(double value) { UpperRd1 = value; }
+            public void SetUpperRd2(double value) { UpperRd2 = value; }
+            public void SetUpperRd3(double value) { UpperRd3 = value; }
+            public void SetUpperRd(double value) { UpperRd = value; }
+            public void SetUpperRatio(double value) { UpperRatio = value; }
+            public void SetUpperEd(double value) { UpperEd = value; }
         }
 
         internal partial struct EffectiveLengthSet

@@ -612,51 +612,51 @@ namespace EC3.Calc
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue1(object b, double c) {
-            ((StiffenerWebCheck) b).CJFMICLAMCMPLIACCDGJNHEJDBHEHKFDHIGF(c);
+            ((StiffenerWebCheck) b).SetLowerRd1(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue2(object b, double c) {
-            ((StiffenerWebCheck) b).IBHDDNLEAKHKDMPCKEPMEPBKODOMCFDKANKN(c);
+            ((StiffenerWebCheck) b).SetLowerRd2(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue3(object b, double c) {
-            ((StiffenerWebCheck) b).KKPIFOMKFJPNJIHFOJLIHGGKCIDIJNGNNOOK(c);
+            ((StiffenerWebCheck) b).SetLowerRd3(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue4(object b, double c) {
-            ((StiffenerWebCheck) b).JBJDOMPHGBOBJOLBFKCKIHMPBBDGBOJNFNPK(c);
+            ((StiffenerWebCheck) b).SetLowerRd(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue5(object b, double c) {
-            ((StiffenerWebCheck) b).LMEPEHNDBDANMBNHBPBMFPIDLLLKCBMKFGIK(c);
+            ((StiffenerWebCheck) b).SetLowerRatio(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue6(object b, double c) {
-            ((StiffenerWebCheck) b).GGOEDAJICDAHOAFHGLEMOCIIOCIEKJACHBKM(c);
+            ((StiffenerWebCheck) b).SetLowerEd(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue7(object b, double c) {
-            ((StiffenerWebCheck) b).LKKNPMGPAAEBMOKMFIEMAPFKGFOHLDOPFHCM(c);
+            ((StiffenerWebCheck) b).SetUpperRd1(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue8(object b, double c) {
-            ((StiffenerWebCheck) b).NDMNNJIHMPPLDHKDHAMLGHKFPEPDPDNMLHOC(c);
+            ((StiffenerWebCheck) b).SetUpperRd2(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue9(object b, double c) {
-            ((StiffenerWebCheck) b).LNEKFFMKILAJGIGJDPGAECIGGIJCMNKHBHKH(c);
+            ((StiffenerWebCheck) b).SetUpperRd3(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue10(object b, double c) {
-            ((StiffenerWebCheck) b).IKCIJHMPDNKCALIJNHCAEHMBBCOBPIIOCNBA(c);
+            ((StiffenerWebCheck) b).SetUpperRd(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue11(object b, double c) {
-            ((StiffenerWebCheck) b).PMIPIAJIKMLBLFOGAMHLJAGFOGMNPNFPPJBH(c);
+            ((StiffenerWebCheck) b).SetUpperRatio(c);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ApplyValue12(object b, double c) {
-            ((StiffenerWebCheck) b).ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(c);
+            ((StiffenerWebCheck) b).SetUpperEd(c);
         }
         /// <summary>
         /// Forwards the geometry values unchanged to CalcUtils.GetCoefficient_a. Keep the argument

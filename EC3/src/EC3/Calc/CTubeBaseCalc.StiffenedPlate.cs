@@ -10,7 +10,7 @@ namespace EC3.Calc
 		/// Kept as a separate, non-inlined frame so it is not folded into its caller.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void DBCJFPPGKFFBJNKJIOBNHKKKLLMJOCONMPKM(CTubeBaseCalc.CheckState calcData)
+		private void ComputeStiffenedTStub(CTubeBaseCalc.CheckState calcData)
 		{
 			// Feature 520 active means none of these section quantities are written to the result
 			// record.

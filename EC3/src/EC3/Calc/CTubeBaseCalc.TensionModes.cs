@@ -6,7 +6,7 @@ namespace EC3.Calc
 
     public partial class CTubeBaseCalc : BaseCalc
     {
-        private void CFCKFKFMMCMHNJMAPAEMMDFONPCMOJONJEII(CheckState b)
+        private void ComputeMode2(CheckState b)
         {
             Func<double, double, double, double> firstCalc;
             Func<double, double, double, double> secondCalc;
@@ -55,7 +55,7 @@ namespace EC3.Calc
             b.Mode2.TensionResistance = resultCalc(b.Mode2.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF, b.Mode2.FtRd, b.Mode2.F3, b.Mode2.R2, b.Mode2.R1);
         }
 
-        private void FDPAGNGJEOCBDLGHJFPDLJEGGMIIGEIMEHMP(CheckState b)
+        private void ComputeMode3(CheckState b)
         {
             double annexFactor;
             Func<double, double> unaryCalc;

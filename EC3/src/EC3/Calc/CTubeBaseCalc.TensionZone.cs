@@ -72,14 +72,14 @@ namespace EC3.Calc
             
             // Runs first because the combination below reads the CHNA… value it writes into GALC….
             ComputeSectionResistance(tube);
-            CFCKFKFMMCMHNJMAPAEMMDFONPCMOJONJEII(tube);
-            FDPAGNGJEOCBDLGHJFPDLJEGGMIIGEIMEHMP(tube);
+            ComputeMode2(tube);
+            ComputeMode3(tube);
             // Combines the three resistances with cur, nested, so the order is GALC…, then KLDI…,
             // then POMN….
             tube.FTRd = Min(tube.Mode1.TensionResistance, Min(tube.Mode2.TensionResistance, tube.Mode3.TensionResistance));
             if (IsStiffenersPresent(this.data))
             {
-                DBCJFPPGKFFBJNKJIOBNHKKKLLMJOCONMPKM(tube);
+                ComputeStiffenedTStub(tube);
                 // When the DKKH… value is within the cne limit, its resistance replaces both GALC…
                 // and KLDI…, and the governing value is recomputed from only that resistance and
                 // POMN….

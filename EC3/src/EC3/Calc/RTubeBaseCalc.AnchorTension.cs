@@ -22,16 +22,16 @@ namespace EC3.Calc
                 if (c.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO)
                 {
                     if (b == 1)
-                        stressFunction = new RowDistanceFunction(DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF);
+                        stressFunction = new RowDistanceFunction(BoltDistanceMajor);
                     else
-                        stressFunction = new RowDistanceFunction(MBHNGPJINEBOGEFDAJGHFIHKGPCDNKMFLJIN);
+                        stressFunction = new RowDistanceFunction(BoltDistanceMinor);
                 }
                 else
                 {
                     if (b == 1)
-                        stressFunction = new RowDistanceFunction(MBHNGPJINEBOGEFDAJGHFIHKGPCDNKMFLJIN);
+                        stressFunction = new RowDistanceFunction(BoltDistanceMinor);
                     else
-                        stressFunction = new RowDistanceFunction(DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF);
+                        stressFunction = new RowDistanceFunction(BoltDistanceMajor);
                 }
 
                 result = InvokeRowResistance(stressFunction, c);

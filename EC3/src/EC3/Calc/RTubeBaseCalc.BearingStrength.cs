@@ -20,10 +20,10 @@ namespace EC3.Calc
             double dispersedWidth = width + 2d * MilliToValue(data.FundHf) / Tan(ConvertAngle(45d, false));
             // The spread width is then held within the limit taken from the foundation, with the
             // unspread width passed as the third bound.
-            dispersedWidth = PEIGGCJDAGOGIDNGNMIJNIMLPKDOHNPJGPGC(MilliToValue(data.FundWf), dispersedWidth, width);
+            dispersedWidth = ClampWidth(MilliToValue(data.FundWf), dispersedWidth, width);
 
             double dispersedLength = length + 2d * MilliToValue(data.FundHf) / Tan(ConvertAngle(45d, false));
-            dispersedLength = PEIGGCJDAGOGIDNGNMIJNIMLPKDOHNPJGPGC(MilliToValue(data.FundLf), dispersedLength, length);
+            dispersedLength = ClampWidth(MilliToValue(data.FundLf), dispersedLength, length);
 
             double dispersedArea = dispersedWidth * dispersedLength;
 

@@ -40,7 +40,7 @@ namespace EC3.Calc
         /// The dispersed width held between the loaded width (its lower bound) and the foundation's
         /// size (its upper bound).
         /// </summary>
-        private static double PEIGGCJDAGOGIDNGNMIJNIMLPKDOHNPJGPGC(double limit, double value, double lower)
+        private static double ClampWidth(double limit, double value, double lower)
         {
             return Math.Min(limit, Math.Max(value, lower));
         }
@@ -49,7 +49,7 @@ namespace EC3.Calc
         /// Bearing resistance of the concrete in front of the shear key: its embedded depth times
         /// its width times fck / gammaC (N).
         /// </summary>
-        private static double MADKIAGNGDGLMMJFIOALDANOODGPCPPCNPJH(double depth, double width, double fck, double gammaC)
+        private static double KeyBearingResistance(double depth, double width, double fck, double gammaC)
         {
             return depth * width * fck / gammaC;
         }
@@ -58,27 +58,27 @@ namespace EC3.Calc
         /// Bearing resistance of the concrete in front of a profile key: the same bearing over the
         /// profile's width.
         /// </summary>
-        private static double OELOBEPFBOGGBGECKEFGIAIDHCFABONIOOKE(double depth, double width, double fck, double gammaC)
+        private static double ProfileKeyBearingResistance(double depth, double width, double fck, double gammaC)
         {
-            return MADKIAGNGDGLMMJFIOALDANOODGPCPPCNPJH(depth, width, fck, gammaC);
+            return KeyBearingResistance(depth, width, fck, gammaC);
         }
 
         /// <summary>
         /// Shear resistance of the key's welds: fu · a · L / (√3 · gammaM2) (N).
         /// </summary>
-        private static double OEPGDFGEDBGKDOLEFPOMLPDHEHJMEDILLNPB(double fu, double throat, double length, double gammaM2)
+        private static double KeyWeldShearResistance(double fu, double throat, double length, double gammaM2)
         {
             return fu * throat * length / (Math.Sqrt(3d) * gammaM2);
         }
 
         /// <summary>The distance from the column face to the bolt rows along the major axis (mm).</summary>
-        private static double DAMHNFFOIGABJAPFNPEOGELENGEBJLMJGIDF(CheckState c)
+        private static double BoltDistanceMajor(CheckState c)
         {
             return (c.PlateHeight - c.ColumnH) / 2d - c.BoltDistUpper;
         }
 
         /// <summary>The distance from the column face to the bolt rows along the minor axis (mm).</summary>
-        private static double MBHNGPJINEBOGEFDAJGHFIHKGPCDNKMFLJIN(CheckState c)
+        private static double BoltDistanceMinor(CheckState c)
         {
             return (c.PlateWidth - c.ColumnB) / 2d - c.BoltDistSide;
         }

@@ -43,8 +43,8 @@ namespace EC3.Calc
                 data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = Min(data.PlateFu, data.WedgeFu);
 
                 // The delegates are created once, cached in fields, and reused on later calls.
-                Func<double, double, double, double, double> keyBearingFormula = GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK ?? (GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK = MADKIAGNGDGLMMJFIOALDANOODGPCPPCNPJH);
-                Func<double, double, double, double, double> keyBearingFormulaAlt = LEBMGFNJJDFPCLMPLOIKKDKLCDDAIFDEFAGJ ?? (LEBMGFNJJDFPCLMPLOIKKDKLCDDAIFDEFAGJ = OELOBEPFBOGGBGECKEFGIAIDHCFABONIOOKE);
+                Func<double, double, double, double, double> keyBearingFormula = GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK ?? (GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK = KeyBearingResistance);
+                Func<double, double, double, double, double> keyBearingFormulaAlt = LEBMGFNJJDFPCLMPLOIKKDKLCDDAIFDEFAGJ ?? (LEBMGFNJJDFPCLMPLOIKKDKLCDDAIFDEFAGJ = ProfileKeyBearingResistance);
 
                 // `&` does not short-circuit, so GetSectionType always runs even when Type is below 1. Line
                 // 58 repeats this exact test, so change both together.
@@ -69,7 +69,7 @@ namespace EC3.Calc
                     ? 2d * (data.WedgeH - data.WedgeES)
                     : 2d * (2d * data.WedgeB - data.WedgeEA));
 
-                Func<double, double, double, double, double> keySteelFormula = JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM ?? (JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM = OEPGDFGEDBGKDOLEFPOMLPDHEHJMEDILLNPB);
+                Func<double, double, double, double, double> keySteelFormula = JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM ?? (JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM = KeyWeldShearResistance);
 
                 if (data.Wedge.Type >= 1 & GetSectionType(data.Wedge) <= 4)
                 {

@@ -90,37 +90,37 @@ namespace EC3.Calc.CalcHelper
         /// <summary>
         /// Length of a stiffener weld from the column face to the plate edge, less the cut Es.
         /// </summary>
-        private static double FHBKFKDACANPPCEOCEIAFGFJGIABNIPNMFPH(double columnSize, double plateSize, double es)
+        private static double StiffenerWeldLength(double columnSize, double plateSize, double es)
         {
             return StiffenerLength(columnSize, plateSize, es);
         }
 
         /// <summary>Angle under which the weld offset is seen from the stiffener's mid length.</summary>
-        private static double IBCGPNKACDBMPBCPDKOCGMKMOFLCPEEBGDFN(double offset, double length)
+        private static double OffsetAngle(double offset, double length)
         {
             return Math.Atan2(offset, length);
         }
 
         /// <summary>Distance of a point given by its two offsets.</summary>
-        private static double MIJNAHLOJODHMLFIODNLGGMAPLNOIFHGDPCL(double a, double b)
+        private static double Hypotenuse(double a, double b)
         {
             return Math.Sqrt(a * a + b * b);
         }
 
         /// <summary>Component along z of a distance under the given angle.</summary>
-        private static double HBFHNHKNPGGCPCMJACJAFBDHCKLCCOPHAOBI(double distance, double angle)
+        private static double DistanceZ(double distance, double angle)
         {
             return CircleDistZ(distance, angle);
         }
 
         /// <summary>Component along y of a distance under the given angle.</summary>
-        private static double GFKECGBKCAGLFIJLBALJAIBAAGPFPFMNBIJP(double distance, double angle)
+        private static double DistanceY(double distance, double angle)
         {
             return CircleDistY(distance, angle);
         }
 
         /// <summary>Length of a diagonal corner stiffener of a tube, less the cut Es.</summary>
-        private static double LCMAGMBHCJGMCNNKMHLKOLMJAFILNLPCELMK(double dW, double dH, double es)
+        private static double CornerStiffenerLength(double dW, double dH, double es)
         {
             return MetaL(dW, dH, es);
         }
