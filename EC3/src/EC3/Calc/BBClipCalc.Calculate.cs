@@ -184,7 +184,7 @@ namespace EC3.Calc
             data.KABDGBPLNFOIDLJIOLNPOBOLONPOIGHMPFAK = ToMilli(clip.WeldThickMain);
             data.PAPFMJCCBGCLBCKJKLJNMCIBNCHAMMEANGPL = ToMilli(clip.WeldThickSecond);
             data.BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP = ToMilli(clip.BeamMain.WebThickness);
-            data.JLHKBOPOALFMMOMAEOMOCEMOBNBOFOELPDFJ = ClipInput.WebThickness = ToMilli(second.WebThickness);
+            data.Beam2WebThickness = ClipInput.WebThickness = ToMilli(second.WebThickness);
             data.C = ClipInput.WebOffset = ToMilli(clip.C);
             // The shear's lever arms: to the centroid of the main leg's welds from the second
             // beam's web, to the second leg's welds (or the second bolts) from the main beam's web;
@@ -227,7 +227,7 @@ namespace EC3.Calc
             data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL = ToMilli(second.Height);
             data.Beam2Area = ToSquareMilli(ToDouble(GetSectionSX(clip.Beam2Section.Selected)));
             data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI = ToMilli(second.Width);
-            data.EGFBEFLDFMCFABNNOGFCBAPDOOMLHKFMLBGJ = ToMilli(second.FlangeThickness);
+            data.Beam2FlangeThickness = ToMilli(second.FlangeThickness);
             data.UpperCopeDepth = ClipInput.TopLimit = ToMilli(GetUpperCopeDepth(clip));
             data.LowerCopeDepth = ClipInput.BottomLimit = ToMilli(GetLowerCopeDepth(clip));
             data.UpperCopeLength = ToMilli(GetUpperCopeLength(clip));

@@ -38,7 +38,7 @@ namespace EC3.Calc
 				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? ((GetLongLeg(data) == default(LongLeg)) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.PlateThickness);
 				// The offset is the leg length minus the value from OPLJPB... plus half of
 				// JLHKB.... For example, 100 - 30 + 10/2 = 75.
-				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED - ToLength(data.EccentricityX) + ToLength(data.JLHKBOPOALFMMOMAEOMOCEMOBNBOFOELPDFJ) / 2.0;
+				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED - ToLength(data.EccentricityX) + ToLength(data.Beam2WebThickness) / 2.0;
 				// This overwrites the leg length set two lines above, but only after that length
 				// has been used for the offset. Setting it to zero when the condition holds
 				// removes the leg's own terms from the inertia sum below.

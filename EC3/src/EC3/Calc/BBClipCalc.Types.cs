@@ -444,14 +444,14 @@ namespace EC3.Calc
             public double DKBAOEIJENKMJDDIPEOBLLPCJIHGPKGFBNPF;
             public double DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI;
             public double DNHJMKFMFNFFLGFCPKKIJDMLDOIHENFDAHON;
-            public double EGFBEFLDFMCFABNNOGFCBAPDOOMLHKFMLBGJ;
+            public double Beam2FlangeThickness;
             public double EPGGNKBFIIDKDMPJCLFHNGHCINIGEEJDHBOF;
             public double FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ;
             public double FILOPFJIIGJLDPLLFHOPBANINCCCGKAIIHFB;
             public EC3.Calc.BBClipCalc.NetSection NetSection;
             public double PlateThickness;
             public double C;
-            public double JLHKBOPOALFMMOMAEOMOCEMOBNBOFOELPDFJ;
+            public double Beam2WebThickness;
             public double Beam2Area;
             public System.Collections.Generic.List<double> JNKHCLDMAIONFCJPNBPHELCJLNJNOOPDJKJO;
             public double JNLCBCFJNAPJNLACDKICEGFNKGMFOENPEEDN;

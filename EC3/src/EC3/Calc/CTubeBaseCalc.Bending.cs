@@ -51,18 +51,18 @@ namespace EC3.Calc
             // further down are rebuilt from the raw quotient instead.
             Data.Bending.E = ratio;
 
-            Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = Data.ColumnH;
-            Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = Data.ColumnES;
+            Data.Bending.Height = Data.ColumnH;
+            Data.Bending.FlangeThickness = Data.ColumnES;
             // Half of the first geometry value. Line 49 then subtracts the second value from it,
             // so the two results differ by exactly that second value.
-            Data.Bending.CapitalR = Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB / 2.0;
-            Data.Bending.SmallR = Data.Bending.CapitalR - Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK;
-            Data.Bending.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = Data.Ym0;
+            Data.Bending.CapitalR = Data.Bending.Height / 2.0;
+            Data.Bending.SmallR = Data.Bending.CapitalR - Data.Bending.FlangeThickness;
+            Data.Bending.Ym0 = Data.Ym0;
             // Lines 51 and 52 hold the same expression, half of the difference between the two
             // geometry values. They are kept as separate fields because later steps read them on
             // different sides of the section.
-            Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED = (Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB - Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK) / 2.0;
-            Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD = (Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB - Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK) / 2.0;
+            Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED = (Data.Bending.Height - Data.Bending.FlangeThickness) / 2.0;
+            Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD = (Data.Bending.Height - Data.Bending.FlangeThickness) / 2.0;
 
             int firstFactor;
             int secondFactor;
@@ -70,8 +70,8 @@ namespace EC3.Calc
             // the offset, and both factors are 1.
             if (Data.AnchBoltNum == 2)
             {
-                Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
-                Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
+                Data.Bending.ZTension = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
+                Data.Bending.ZCompression = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
                 firstFactor = secondFactor = 1;
             }
             else
@@ -95,21 +95,21 @@ namespace EC3.Calc
                     // This gives radius² minus a quarter of side², the distance term from the
                     // centre to the chord between the two points. For example, radius 100 and side
                     // 100 give 10000 - 2500 = 7500 under the root helper.
-                    Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Sqrt(radius * radius - 0.25 * side * side);
-                    Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Sqrt(radius * radius - 0.25 * side * side);
+                    Data.Bending.ZTension = Sqrt(radius * radius - 0.25 * side * side);
+                    Data.Bending.ZCompression = Sqrt(radius * radius - 0.25 * side * side);
                     firstFactor = secondFactor = 2;
                 }
                 else if (Data.M < 0.0)
                 {
-                    Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Sqrt(radius * radius - 0.25 * side * side);
-                    Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
+                    Data.Bending.ZCompression = Sqrt(radius * radius - 0.25 * side * side);
+                    Data.Bending.ZTension = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
                     firstFactor = 1;
                     secondFactor = 2;
                 }
                 else
                 {
-                    Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = Sqrt(radius * radius - 0.25 * side * side);
-                    Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
+                    Data.Bending.ZTension = Sqrt(radius * radius - 0.25 * side * side);
+                    Data.Bending.ZCompression = Data.PlateDiameter / 2.0 - Data.BoltDistUpper;
                     firstFactor = 2;
                     secondFactor = 1;
                 }
@@ -119,33 +119,33 @@ namespace EC3.Calc
             // these tests matters. The conditions are split by the sign of the divisor input and
             // by where the stored ratio falls against the arms. If none holds, the field keeps its
             // reset value of zero.
-            if (Data.N > 0 && Data.Bending.E > BraveRex.Converters.Units.MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ))
+            if (Data.N > 0 && Data.Bending.E > BraveRex.Converters.Units.MilliToValue(Data.Bending.ZTension))
             {
-                Data.Bending.Z = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+                Data.Bending.Z = Data.Bending.ZTension + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
             }
             else if (Data.N <= 0 && Data.Bending.E <= -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD))
             {
-                Data.Bending.Z = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+                Data.Bending.Z = Data.Bending.ZTension + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
             }
-            else if (Data.N > 0 && Data.Bending.E < MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) && Data.Bending.E >= 0)
+            else if (Data.N > 0 && Data.Bending.E < MilliToValue(Data.Bending.ZTension) && Data.Bending.E >= 0)
             {
-                Data.Bending.Z = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+                Data.Bending.Z = Data.Bending.ZTension + Data.Bending.ZCompression;
             }
             else if (Data.N <= 0 && Data.Bending.E > MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED))
             {
-                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.ZCompression;
             }
-            else if (Data.N > 0 && Data.Bending.E > -MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) && Data.Bending.E <= 0)
+            else if (Data.N > 0 && Data.Bending.E > -MilliToValue(Data.Bending.ZCompression) && Data.Bending.E <= 0)
             {
-                Data.Bending.Z = Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+                Data.Bending.Z = Data.Bending.ZTension + Data.Bending.ZCompression;
             }
             else if (Data.N <= 0 && Data.Bending.E < MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) && Data.Bending.E > 0)
             {
                 Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
             }
-            else if (Data.N > 0 && Data.Bending.E <= -BraveRex.Converters.Units.MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ))
+            else if (Data.N > 0 && Data.Bending.E <= -BraveRex.Converters.Units.MilliToValue(Data.Bending.ZCompression))
             {
-                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.ZCompression;
             }
             else if (Data.N <= 0 && Data.Bending.E > -BraveRex.Converters.Units.MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) && Data.Bending.E <= 0)
             {
@@ -169,18 +169,18 @@ namespace EC3.Calc
             // The result is divided by the value copied at line 50, so a zero there yields
             // infinity or NaN rather than an exception.
             Data.Bending.McRd = CubicMilliToValue(Data.ColumnMSY) * BraveRex.Converters.Units.ValueToKilo((double)GetCellValue(GetResistance(Data.ColumnMat))) / Data.Ym0;
-            Data.Bending.FCfcRd = RatioToLeverArm(Data.Bending.McRd, MilliToValue(Data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB), MilliToValue(Data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK), MilliToValue(Data.Bending.Zc));
+            Data.Bending.FCfcRd = RatioToLeverArm(Data.Bending.McRd, MilliToValue(Data.Bending.Height), MilliToValue(Data.Bending.FlangeThickness), MilliToValue(Data.Bending.Zc));
             Data.Bending.FClRd = Min(Data.Bending.Frdub, Data.Bending.FCfcRd);
             Data.Bending.FCrRd = Min(Data.Bending.Frdub, Data.Bending.FCfcRd);
             // The capacity takes the smallest of three limits. Here the third limit is the smaller
             // of two component values, multiplied by firstFactor and divided by the count. For
             // example, limits 300 and 400 with factor 2 and count 4 give 2·300/4 = 150.
-            Data.Bending.FTlRd = Min(Data.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd,
+            Data.Bending.FTlRd = Min(Data.WebTension.FtwcRd,
                 Math.Min(Data.Mode1.TensionResistance,
                 firstFactor * Math.Min(Data.Mode2.TensionResistance, Data.Mode3.TensionResistance) / Data.AnchBoltNum));
             // This mirrors the previous value using secondFactor, but it combines the two
             // component values through cur where line 140 uses Math.Min.
-            Data.Bending.FTrRd = Math.Min(Data.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd,
+            Data.Bending.FTrRd = Math.Min(Data.WebTension.FtwcRd,
                 Math.Min(Data.Mode1.TensionResistance,
                 secondFactor * Min(Data.Mode2.TensionResistance, Data.Mode3.TensionResistance) / Data.AnchBoltNum));
 
@@ -189,45 +189,45 @@ namespace EC3.Calc
             int caseIndex = 4;
             double firstDivisor = 0.0;
             double secondDivisor = 0.0;
-            if ((Data.N > 0 && Data.Bending.E > MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ))
+            if ((Data.N > 0 && Data.Bending.E > MilliToValue(Data.Bending.ZTension))
                 || (Data.N <= 0 && Data.Bending.E <= -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD)))
             {
                 // This is the largest-eccentricity range on either sign. caseIndex moves to 3 when
                 // the first input is not positive, while the stored marker stays 1.
                 caseIndex = 1;
-                Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 1;
+                Data.Bending.BendingCase = 1;
                 if (Data.M <= 0)
                     caseIndex = 3;
             }
-            else if ((Data.N > 0 && Data.Bending.E < MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) && Data.Bending.E >= 0)
+            else if ((Data.N > 0 && Data.Bending.E < MilliToValue(Data.Bending.ZTension) && Data.Bending.E >= 0)
                 || (Data.N <= 0 && Data.Bending.E > MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED)))
             {
                 // The marker records the sign of the divisor input separately from caseIndex. Here
                 // it is 2 for a positive input and 3 otherwise.
                 caseIndex = 2;
-                Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 2;
+                Data.Bending.BendingCase = 2;
                 if (Data.N <= 0)
-                    Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 3;
+                    Data.Bending.BendingCase = 3;
             }
-            else if ((Data.N > 0 && Data.Bending.E <= 0 && Data.Bending.E > -MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ))
+            else if ((Data.N > 0 && Data.Bending.E <= 0 && Data.Bending.E > -MilliToValue(Data.Bending.ZCompression))
                 || (Data.N <= 0 && Data.Bending.E < MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) && Data.Bending.E > 0))
             {
                 // In this range caseIndex becomes 1 when the first input is non-negative. The
                 // marker still takes 2 or 4 by the sign of the divisor input.
                 caseIndex = 3;
-                Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 2;
+                Data.Bending.BendingCase = 2;
                 if (Data.N <= 0)
-                    Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 4;
+                    Data.Bending.BendingCase = 4;
                 if (Data.M >= 0)
                     caseIndex = 1;
             }
-            else if ((Data.N > 0 && Data.Bending.E < -BraveRex.Converters.Units.MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ))
+            else if ((Data.N > 0 && Data.Bending.E < -BraveRex.Converters.Units.MilliToValue(Data.Bending.ZCompression))
                 || (Data.N <= 0 && Data.Bending.E > -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) && Data.Bending.E <= 0))
             {
                 caseIndex = 4;
-                Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 3;
+                Data.Bending.BendingCase = 3;
                 if (Data.N <= 0)
-                    Data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = 4;
+                    Data.Bending.BendingCase = 4;
             }
 
             // Each divisor has the form arm / e ± 1, with e being the stored ratio. For example,
@@ -237,7 +237,7 @@ namespace EC3.Calc
             {
                 case 1:
                     firstDivisor = MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) / Data.Bending.E + 1.0;
-                    secondDivisor = MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) / Data.Bending.E - 1.0;
+                    secondDivisor = MilliToValue(Data.Bending.ZTension) / Data.Bending.E - 1.0;
                     // When the raw quotient of the two inputs meets this check, the divisors are
                     // pinned to 1 and -1. The resultants then reduce to the capacity times the arm
                     // sum, with the signs fixed.
@@ -252,11 +252,11 @@ namespace EC3.Calc
                     Data.Bending.MRd2 = -Data.Bending.FCrRd * MilliToValue(Data.Bending.Z) / secondDivisor;
                     break;
                 case 2:
-                    firstDivisor = MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) / Data.Bending.E + 1.0;
+                    firstDivisor = MilliToValue(Data.Bending.ZCompression) / Data.Bending.E + 1.0;
                     // In case 2 the arm in the second divisor and the sign of the first resultant
                     // both depend on the sign of the divisor input.
                     if (Data.N > 0)
-                        secondDivisor = MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) / Data.Bending.E - 1.0;
+                        secondDivisor = MilliToValue(Data.Bending.ZTension) / Data.Bending.E - 1.0;
                     else
                         secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.E - 1.0;
                     if (IsInfinity(Data.M / Data.N))
@@ -275,8 +275,8 @@ namespace EC3.Calc
                     // both positive for a positive input and both negated otherwise.
                     if (Data.N > 0)
                     {
-                        firstDivisor = MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) / Data.Bending.E + 1.0;
-                        secondDivisor = MilliToValue(Data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ) / Data.Bending.E - 1.0;
+                        firstDivisor = MilliToValue(Data.Bending.ZCompression) / Data.Bending.E + 1.0;
+                        secondDivisor = MilliToValue(Data.Bending.ZTension) / Data.Bending.E - 1.0;
                     }
                     else
                     {
@@ -304,7 +304,7 @@ namespace EC3.Calc
                 case 4:
                     if (Data.N > 0)
                     {
-                        firstDivisor = MilliToValue(Data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ) / Data.Bending.E + 1.0;
+                        firstDivisor = MilliToValue(Data.Bending.ZCompression) / Data.Bending.E + 1.0;
                         secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.E - 1.0;
                     }
                     else

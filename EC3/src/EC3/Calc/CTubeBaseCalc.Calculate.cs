@@ -172,8 +172,8 @@ namespace EC3.Calc
                 CalculateShearResistance(d);
 
                 // The column section: tension, shear and bending resistances and their ratios.
-                d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = SquareMilliToValue(d.ColumnArea) * ValueToKilo(d.ColumnFy) / d.Ym0;
-                d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.N) / d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
+                d.NRd = SquareMilliToValue(d.ColumnArea) * ValueToKilo(d.ColumnFy) / d.Ym0;
+                d.NNRdProportion = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.N) / d.NRd));
                 d.VcRd = SquareMilliToValue(d.ColumnAvy) * ValueToKilo(d.ColumnFy / Sqrt(3d)) / d.Ym0;
                 d.VVcRdProportion = CalcUtils.ZeroIfNaN(Abs(ValueToKilo(d.V) / d.VcRd));
                 d.McRd = d.Bending.McRd;
@@ -265,9 +265,9 @@ namespace EC3.Calc
             SetTensionConditionProportion(result, ToResultDouble(d.TensionConditionProportion));
             // The column wall in tension.
             SetIsFtwcRd(result, true);
-            SetFtwcRd(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd));
-            SetBeff(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Beff));
-            SetOmega(result, ToResultDouble(d.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega));
+            SetFtwcRd(result, ToResultDouble(d.WebTension.FtwcRd));
+            SetBeff(result, ToResultDouble(d.WebTension.Beff));
+            SetOmega(result, ToResultDouble(d.WebTension.Omega));
             SetTensionConditionColumnWebProportion(result, ToResultDouble(d.TensionConditionColumnWebProportion));
 
             // Compression: the bearing width c, the joint coefficient, the bearing strengths and
@@ -310,7 +310,7 @@ namespace EC3.Calc
             SetFrdub(result, ToResultDouble(d.Bending.Frdub));
             // The joint's moment resistance, the smaller of the tension and compression sides'.
             result.MRd = (ResultDouble)d.Bending.MRd;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(result, (byte)d.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(result, (byte)d.Bending.BendingCase);
             SetBendingConditionProportion(result, ToResultDouble(d.BendingConditionProportion));
 
             // Shear: friction, the anchor bolts in shear and bearing, the shear key's concrete
@@ -346,10 +346,10 @@ namespace EC3.Calc
             }
 
             // The column section.
-            SetNtRd(result, ToResultDouble(d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
-            SetNNtRdProportion(result, ToResultDouble(d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
-            SetNcRdAdd(result, ToResultDouble(d.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
-            SetNNcRdProportion(result, ToResultDouble(d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
+            SetNtRd(result, ToResultDouble(d.NRd));
+            SetNNtRdProportion(result, ToResultDouble(d.NNRdProportion));
+            SetNcRdAdd(result, ToResultDouble(d.NRd));
+            SetNNcRdProportion(result, ToResultDouble(d.NNRdProportion));
             SetMMcRdProportion(result, ToResultDouble(d.MMcRdProportion));
             SetVcRd(result, ToResultDouble(d.VcRd));
             SetVVcRdProportion(result, ToResultDouble(d.VVcRdProportion));
@@ -360,7 +360,7 @@ namespace EC3.Calc
             foreach (double value in new double[] {
                 d.CompressionConditionProportion, d.TensionConditionProportion,
                 d.TensionConditionColumnWebProportion, d.BendingConditionProportion,
-                d.ShearConditionProportion, d.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND,
+                d.ShearConditionProportion, d.NNRdProportion,
                 d.VVcRdProportion, d.MMcRdProportion })
                 ratio = Max(ratio, value);
             if (welds != null)

@@ -54,11 +54,11 @@ namespace EC3.Calc
             // value; every later step that reads it carries the reduction, so a changed factor
             // moves both capacity results below.
             closure.IDat.Compression.Fcd = factor * ValueToMega(Max(closure.IDat.FundResGrout, closure.IDat.FundResFoot) / closure.IDat.FundYc);
-            closure.IDat.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = MilliToValue(closure.IDat.PlateThickness);
+            closure.IDat.Compression.PlateThickness = MilliToValue(closure.IDat.PlateThickness);
             closure.IDat.Compression.Fy = ValueToMega(closure.IDat.PlateFy);
-            closure.IDat.Compression.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = closure.IDat.Ym0;
+            closure.IDat.Compression.Ym0 = closure.IDat.Ym0;
             closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO = Converter.MilliToValue(closure.IDat.ColumnH);
-            closure.IDat.Compression.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = MilliToValue(closure.IDat.ColumnEA);
+            closure.IDat.Compression.FlangeThickness = MilliToValue(closure.IDat.ColumnEA);
             // Each delegate is created on first use and cached in a field, so later calls reuse
             // the same instance.
             if (GLPACDCPLNCMLBOFOFKANNGNFIFDBPACCJKP == null)
@@ -89,7 +89,7 @@ namespace EC3.Calc
                 BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD = new Func<double, double, double, double, double>(RootTerm);
             }
             resistanceFunc = BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD;
-            closure.IDat.Compression.C = resistanceFunc(closure.IDat.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ, closure.IDat.Compression.Fy, closure.IDat.Compression.Fj, closure.IDat.Compression.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN);
+            closure.IDat.Compression.C = resistanceFunc(closure.IDat.Compression.PlateThickness, closure.IDat.Compression.Fy, closure.IDat.Compression.Fj, closure.IDat.Compression.Ym0);
             // Twice the resistance, plus the converted extra input. It is stored before the
             // stiffener branch because the recomputation further down reads it.
             closure.IDat.Compression.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA = 2.0 * closure.IDat.Compression.C + MilliToValue(closure.IDat.ColumnES);
@@ -101,7 +101,7 @@ namespace EC3.Calc
                 MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA = new Func<double, double, double, double>(ReducedWidth);
             }
             firstTermFunc = MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA;
-            closure.IDat.Compression.Deffmin = firstTermFunc(closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.Compression.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK, closure.IDat.Compression.C);
+            closure.IDat.Compression.Deffmin = firstTermFunc(closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.Compression.FlangeThickness, closure.IDat.Compression.C);
             if (APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA == null)
             {
                 APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA = new Func<double, double, double, double>(SumFunction);

@@ -577,7 +577,7 @@ namespace EC3.Calc
 
             public double BendingConditionProportion;
 
-            public JEHNGOOHLDDMFGCDLKDIBEPNAILKKKMIBFHF LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC;
+            public WebTension WebTension;
 
             public double TensionConditionColumnWebProportion;
 
@@ -587,9 +587,9 @@ namespace EC3.Calc
 
             public double ShearConditionProportion;
 
-            public double IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF;
+            public double NRd;
 
-            public double PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND;
+            public double NNRdProportion;
 
             public double VcRd;
 

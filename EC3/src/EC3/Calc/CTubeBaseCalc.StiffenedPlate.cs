@@ -20,7 +20,7 @@ namespace EC3.Calc
 			}
 
 			// The first dimension is copied before the loop, so repeated passes never refresh it.
-			calcData.TStub.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = MilliToValue(calcData.PlateDiameter);
+			calcData.TStub.Height = MilliToValue(calcData.PlateDiameter);
 
 			while (true)
 			{
@@ -31,7 +31,7 @@ namespace EC3.Calc
 				// earlier pass are reused.
 				if (!IsFalse())
 				{
-					calcData.TStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH = MilliToValue(calcData.BoltDistUpper);
+					calcData.TStub.EdgeDistance = MilliToValue(calcData.BoltDistUpper);
 					if (!IsTrue())
 					{
 						// Leaving here exits with only the first four copied fields written;
@@ -41,28 +41,28 @@ namespace EC3.Calc
 
 					calcData.TStub.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = MilliToValue(calcData.PlateThickness);
 					calcData.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToKilo(calcData.PlateFy);
-					calcData.TStub.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = calcData.Ym0;
+					calcData.TStub.Ym0 = calcData.Ym0;
 					calcData.TStub.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = calcData.AnchBoltNum;
 					// 2π times (half the first dimension minus the wall-related value) over twice
 					// the last input. With 100 and 5 over 2×5: 2π·45/10 ≈ 28.27.
-					calcData.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK = 6.283185307179586 * (calcData.TStub.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB / 2.0 - calcData.TStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH) / (2.0 * calcData.AnchBoltNum);
+					calcData.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK = 6.283185307179586 * (calcData.TStub.Height / 2.0 - calcData.TStub.EdgeDistance) / (2.0 * calcData.AnchBoltNum);
 					calcData.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA = calcData.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
 					// This half-difference, less the wall value and half of the third field, is
 					// combined with the value above by cur.
-					calcData.TStub.EffMx = Min((calcData.TStub.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB - calcData.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE) / 2.0 - calcData.TStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH - calcData.TStub.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF / 2.0, calcData.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
+					calcData.TStub.EffMx = Min((calcData.TStub.Height - calcData.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE) / 2.0 - calcData.TStub.EdgeDistance - calcData.TStub.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF / 2.0, calcData.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
 					calcData.TStub.EffM = Min(calcData.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA, calcData.TStub.EffMx);
 					// GetCoefficient_a scales the combined value using the wall value and the
 					// ratio from line 44.
-					calcData.TStub.LEffNc = calcData.TStub.EffM * CalcUtils.GetCoefficient_a(calcData.TStub.EffM, calcData.TStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH, calcData.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
+					calcData.TStub.LEffNc = calcData.TStub.EffM * CalcUtils.GetCoefficient_a(calcData.TStub.EffM, calcData.TStub.EdgeDistance, calcData.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
 					// Numerator 2πv over denominator πv plus twice the wall value; with a wall
 					// value of 0 this gives 2.
-					calcData.TStub.LEffCp = Min(6.283185307179586 * calcData.TStub.EffM, 3.141592653589793 * calcData.TStub.EffM + 2.0 * calcData.TStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH);
+					calcData.TStub.LEffCp = Min(6.283185307179586 * calcData.TStub.EffM, 3.141592653589793 * calcData.TStub.EffM + 2.0 * calcData.TStub.EdgeDistance);
 					calcData.TStub.HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP = Min(calcData.TStub.LEffCp, calcData.TStub.LEffNc);
 				}
 
 				// The divisor is the field copied from LMNBNDOD...; zero there yields infinity or
 				// NaN, not an exception.
-				calcData.TStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = 0.25 * calcData.TStub.HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP * Math.Pow(calcData.TStub.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, 2.0) * calcData.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF / calcData.TStub.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
+				calcData.TStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = 0.25 * calcData.TStub.HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP * Math.Pow(calcData.TStub.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, 2.0) * calcData.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF / calcData.TStub.Ym0;
 				// The loop ends only once this check passes, after at least one write of the
 				// result above.
 				if (IsTrue())

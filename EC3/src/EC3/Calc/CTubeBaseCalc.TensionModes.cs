@@ -17,8 +17,8 @@ namespace EC3.Calc
             {
                 return;
             }
-            b.Mode2.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = b.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
-            b.Mode2.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH = b.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC;
+            b.Mode2.Height = b.Mode1.Height;
+            b.Mode2.EdgeDistance = b.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC;
             b.Mode2.F3 = b.Mode1.F3;
             b.Mode2.R1 = b.Mode1.R1;
             // This value is set from the input object and not from the same source as lines 22–25.
@@ -26,7 +26,7 @@ namespace EC3.Calc
             b.Mode2.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC = b.BoltDistLower;
             // The second argument is 1.25 times the value copied at line 23. That value is taken
             // from the source field named at line 26, so line 23 must run before this line.
-            b.Mode2.Eeff = Min(b.Mode2.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC, 1.25 * b.Mode2.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH);
+            b.Mode2.Eeff = Min(b.Mode2.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC, 1.25 * b.Mode2.EdgeDistance);
             b.Mode2.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = b.AnchBoltNum;
             // Each delegate is created on first use and cached in a field, so later runs reuse the
             // same instance.
@@ -35,7 +35,7 @@ namespace EC3.Calc
                 FOMPPNCHFMDONIHDBEAMNLANBMDBKAAOFIOG = new Func<double, double, double, double>(HalfPlusSum);
             }
             firstCalc = FOMPPNCHFMDONIHDBEAMNLANBMDBKAAOFIOG;
-            b.Mode2.R2 = firstCalc(b.Mode2.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB, b.Mode2.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH, b.Mode2.Eeff);
+            b.Mode2.R2 = firstCalc(b.Mode2.Height, b.Mode2.EdgeDistance, b.Mode2.Eeff);
             if (IIJHOFGKPNDMJPEBPHKLGFIIILGGMIPCGJNF == null)
             {
                 IIJHOFGKPNDMJPEBPHKLGFIIILGGMIPCGJNF = new Func<double, double, double, double>(ReducedProduct);

@@ -22,9 +22,9 @@ namespace EC3.Calc
             
             // Reset to default first so that no field from a previous tube carries over into this
             // result.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC = default(EC3.Calc.CTubeBaseCalc.JEHNGOOHLDDMFGCDLKDIBEPNAILKKKMIBFHF);
+            tube.WebTension = default(EC3.Calc.CTubeBaseCalc.WebTension);
             // The first input is the tube's own value plus twice AENH… of the nested value.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN = tube.ColumnEA + (2d * ValueToMilli(tube.Compression.C));
+            tube.WebTension.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN = tube.ColumnEA + (2d * ValueToMilli(tube.Compression.C));
             if ((JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE == null))
             {
                 JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE = new System.Func<double, double, double, double>(ChordLength);
@@ -33,26 +33,26 @@ namespace EC3.Calc
             reductionFunc = JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE;
             // The second argument is half of tube.GCGB…, the same value that is later stored as
             // OIBE… in the section result.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Beff = reductionFunc(tube.AnchBoltNum, (tube.ColumnH / 2.0d), tube.BoltDistLower);
+            tube.WebTension.Beff = reductionFunc(tube.AnchBoltNum, (tube.ColumnH / 2.0d), tube.BoltDistLower);
             // This factor is fixed at 1 for every tube.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = 1d;
+            tube.WebTension.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = 1d;
             reference = tube.ColumnAvy;
             if ((reference == 0d))
             {
-                tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega = 1d;
+                tube.WebTension.Omega = 1d;
             }
             else
             {
                 // A zero reference would divide by zero, so the factor is set to 1 instead;
                 // otherwise it is 1 / Sqrt(1 + 1.3 * AENH…(ratio, 2)).
-                tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega = 1d / Sqrt(1d + (1.3d * Pow((tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN * tube.ColumnEA) / (2d * reference), 2d)));
+                tube.WebTension.Omega = 1d / Sqrt(1d + (1.3d * Pow((tube.WebTension.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN * tube.ColumnEA) / (2d * reference), 2d)));
             }
             
             // This uses the factor chosen above, so it must run after the zero-reference branch.
-            tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd = KiloToValue(tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Omega * MilliToValue(tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.Beff) * MilliToValue(tube.ColumnEA) * ValueToMega(tube.ColumnFy) / tube.Ym0);
+            tube.WebTension.FtwcRd = KiloToValue(tube.WebTension.Omega * MilliToValue(tube.WebTension.Beff) * MilliToValue(tube.ColumnEA) * ValueToMega(tube.ColumnFy) / tube.Ym0);
             // The applied force goes through cps and is divided by the buckling resistance; a zero
             // resistance gives a non-finite value that is caught below.
-            tube.TensionConditionColumnWebProportion = Abs(ValueToKilo(tube.N) / tube.LJHNFCDIMDFLHNNHGOBBFDIHHBLMNANAJFNC.FtwcRd);
+            tube.TensionConditionColumnWebProportion = Abs(ValueToKilo(tube.N) / tube.WebTension.FtwcRd);
             // Ratios that fail cpu or cpv are stored as 0 rather than left as an unusable number.
             if ((IsNaN(tube.TensionConditionColumnWebProportion) || IsInfinity(tube.TensionConditionColumnWebProportion)))
             {
@@ -112,12 +112,12 @@ namespace EC3.Calc
             
             // The tube inputs are copied into the result first, because every later step reads
             // them from there.
-            tube.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = tube.ColumnH;
+            tube.Mode1.Height = tube.ColumnH;
             tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC = tube.BoltDistUpper;
             tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK = tube.ColumnES;
             tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = tube.PlateThickness;
             tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToMega(tube.PlateFy);
-            tube.Mode1.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN = tube.Ym0;
+            tube.Mode1.Ym0 = tube.Ym0;
             
             // Each delegate is created on first use and cached in its field, so later calls reuse
             // the same instance.
@@ -127,7 +127,7 @@ namespace EC3.Calc
             }
             
             System.Func<double, double, double> firstFunc = PECIMGKJFJFEGBAOGFCDOBOACECNFCJPOHOI;
-            tube.Mode1.R1 = firstFunc(tube.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB, tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC);
+            tube.Mode1.R1 = firstFunc(tube.Mode1.Height, tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC);
             
             if ((NLBCNDEKABKJLDIHFNBKEHKJODHMBCHGNGNL == null))
             {
@@ -135,7 +135,7 @@ namespace EC3.Calc
             }
             
             System.Func<double, double, double> secondFunc = NLBCNDEKABKJLDIHFNBKEHKJODHMBCHGNGNL;
-            tube.Mode1.R3 = secondFunc(tube.Mode1.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB, tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK);
+            tube.Mode1.R3 = secondFunc(tube.Mode1.Height, tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK);
             
             if ((EKCHAHPGPKIALMBHFFDLLCDJABDGILGNIFIO == null))
             {
@@ -171,7 +171,7 @@ namespace EC3.Calc
             System.Func<double, double, double, double, double> resistanceFunc = MCAFLJDPKEAFPMHPLHGOJNMHJPNPHCGFLLJO;
             // The raw result is converted with MilliToValue before it is stored as the section
             // resistance.
-            tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(resistanceFunc(tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF, tube.Mode1.F3, tube.Mode1.OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN));
+            tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(resistanceFunc(tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF, tube.Mode1.F3, tube.Mode1.Ym0));
         }
     }
 }

@@ -52,8 +52,8 @@ namespace EC3.Calc
             public double R3;
             public double MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK;
             public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
-            public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
-            public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
+            public double Height;
+            public double Ym0;
         }
 
         private struct TensionMode2
@@ -66,8 +66,8 @@ namespace EC3.Calc
             public double R1;
             public double DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC;
             public double F3;
-            public double HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH;
-            public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
+            public double EdgeDistance;
+            public double Height;
         }
 
         private struct TensionMode3
@@ -104,11 +104,11 @@ namespace EC3.Calc
             public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
             public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;
             public double HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP;
-            public double HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH;
+            public double EdgeDistance;
             public double EffM;
             public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
-            public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
-            public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
+            public double Height;
+            public double Ym0;
             public double EffMx;
             public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
         }
@@ -120,11 +120,11 @@ namespace EC3.Calc
             public double CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD;
             public double Frdu;
             public double Acn;
-            public double EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK;
+            public double FlangeThickness;
             public double EIDOIIGMGDKHDANJLEAOHDIMKOPHMGLFFNPJ;
             public double Fjd;
             public double C;
-            public double GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ;
+            public double PlateThickness;
             public double Fcd;
             public double Bj;
             public double Deffmin;
@@ -134,7 +134,7 @@ namespace EC3.Calc
             public double NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO;
             public double Dp1eff;
             public double NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF;
-            public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
+            public double Ym0;
             public double Fy;
             public double PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG;
         }
@@ -145,14 +145,14 @@ namespace EC3.Calc
             public double AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED;
             public double Zc;
             public double FCrRd;
-            public int DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
+            public int BendingCase;
             public double Acn;
             public double Frdub;
-            public double EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK;
+            public double FlangeThickness;
             public double McRd;
             public double Sx;
             public double FClRd;
-            public double IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ;
+            public double ZTension;
             public double FTlRd;
             public double CapitalR;
             public double E;
@@ -161,14 +161,14 @@ namespace EC3.Calc
             public double Z;
             public double MRd;
             public double MRd2;
-            public double OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
-            public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
-            public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
+            public double ZCompression;
+            public double Height;
+            public double Ym0;
             public double SmallR;
             public double PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
         }
 
-        private struct JEHNGOOHLDDMFGCDLKDIBEPNAILKKKMIBFHF
+        private struct WebTension
         {
             public double FtwcRd;
             public double IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP;
@@ -185,14 +185,14 @@ namespace EC3.Calc
             public double BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF;
             public double ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD;
             public double PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP;
-            public double JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ;
+            public double AlphaB;
             public double AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL;
             public double FvRd;
             public double PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
             public double K1;
             public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
             public double CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK;
-            public double GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ;
+            public double PlateThickness;
             public double KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG;
             public double FbRd;
             public double FvjRd;

@@ -189,7 +189,7 @@ namespace EC3.Calc
             double bpRd = formulas.GetPunchingShearResistance();
             ComputeGeometry(ring, ValueToMilli(CellToDouble(GetH(section))));
             TStub tStub = ring.TStub;
-            double n = ScaledBound(tStub.EffM, tStub.HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH);
+            double n = ScaledBound(tStub.EffM, tStub.EdgeDistance);
             double ft1Rd = tStub.TensionResistance;
             double ft2Rd = input.Number * (tStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK + n * ftRd) / (tStub.EffM + n);
             double njRd = Min(Min(ft1Rd, ft2Rd), input.Number * Min(ftRd, bpRd));

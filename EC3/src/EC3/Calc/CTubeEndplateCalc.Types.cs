@@ -52,11 +52,11 @@ namespace EC3.Calc
             public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
             public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;
             public double HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP;
-            public double HMCEEIAIIHGBGJLJMLJCPDMDDDCOOHABPDFH;
+            public double EdgeDistance;
             public double EffM;
             public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
-            public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
-            public double OKLNDIIKOBDAHFAMCPCHINBOLLIMPKAPCGEN;
+            public double Height;
+            public double Ym0;
             public double EffMx;
             public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
         }

@@ -19,7 +19,7 @@ namespace EC3.Calc
                 RowDistanceFunction stressFunction;
 
                 // The flag swaps which function row 1 uses and which the other rows use.
-                if (c.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO)
+                if (c.IsMajorAxis)
                 {
                     if (b == 1)
                         stressFunction = new RowDistanceFunction(BoltDistanceMajor);
@@ -54,7 +54,7 @@ namespace EC3.Calc
 
             List<GroupCalcData> tensionCapacityHelper = new List<GroupCalcData>();
             // The flag selects which of the two tension-capacity variants fills the rows.
-            if (b.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO)
+            if (b.IsMajorAxis)
             {
                 tensionCapacityHelper = mCalcHelper.FillBaseTensionCapacity();
             }

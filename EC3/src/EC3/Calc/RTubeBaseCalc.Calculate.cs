@@ -279,8 +279,8 @@ namespace EC3.Calc
 
             // This flag is the only switch between the two check objects at this point. Line 347
             // reads it to choose which section value primary uses.
-            primary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO = true;
-            secondary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO = false;
+            primary.IsMajorAxis = true;
+            secondary.IsMajorAxis = false;
 
             governingCase = 0;
             maxRatio = 0d;
@@ -343,8 +343,8 @@ namespace EC3.Calc
                 primary.CompressionConditionProportion = 0d;
                 primary.MRd = 0d;
                 primary.BendingConditionProportion = 0d;
-                primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = 0d;
-                primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = 0d;
+                primary.NRd = 0d;
+                primary.NNRdProportion = 0d;
                 primary.VcRd = 0d;
                 primary.VVcRdProportion = 0d;
                 primary.McRd = 0d;
@@ -355,8 +355,8 @@ namespace EC3.Calc
                 secondary.CompressionConditionProportion = 0d;
                 secondary.MRd = 0d;
                 secondary.BendingConditionProportion = 0d;
-                secondary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = 0d;
-                secondary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = 0d;
+                secondary.NRd = 0d;
+                secondary.NNRdProportion = 0d;
                 secondary.VcRd = 0d;
                 secondary.VVcRdProportion = 0d;
                 secondary.McRd = 0d;
@@ -369,25 +369,25 @@ namespace EC3.Calc
                 CheckCompression(secondary);
                 NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(primary);
                 NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(secondary);
-                BGJBPGKAFPMDCCPFOPLFJKPEKNLJDENEDDCJ(primary);
+                CheckBending(primary);
                 CalculateShearResistance(primary);
-                BGJBPGKAFPMDCCPFOPLFJKPEKNLJDENEDDCJ(secondary);
+                CheckBending(secondary);
                 CalculateShearResistance(secondary);
 
                 // These resistances and ratios are computed on primary only, from the values the
                 // checks just produced.
-                primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF = CubicCentiToValue(primary.ColumnArea) * BraveRex.Converters.Units.ValueToKilo(primary.ColumnFy) / primary.Ym0;
-                primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = Abs(ValueToKilo(primary.N) / primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF);
+                primary.NRd = CubicCentiToValue(primary.ColumnArea) * BraveRex.Converters.Units.ValueToKilo(primary.ColumnFy) / primary.Ym0;
+                primary.NNRdProportion = Abs(ValueToKilo(primary.N) / primary.NRd);
                 // When the resistance is zero, the division gives NaN or infinity. The ratio is
                 // then forced to 0, so such a case can never become governing through this ratio.
-                if (IsNaN(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND) || IsInfinity(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND))
-                    primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND = 0d;
+                if (IsNaN(primary.NNRdProportion) || IsInfinity(primary.NNRdProportion))
+                    primary.NNRdProportion = 0d;
 
                 // The flag chooses one of the two stiffened section values as the shear area. The
                 // yield value divided by the square root of 3 and by the factor gives the
                 // resistance. For example, 355 / 1.732 gives about 205 before the factor is
                 // applied.
-                primary.VcRd = SquareMilliToValue(primary.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? primary.ColumnAvy : primary.ColumnAvz) * ValueToKilo(primary.ColumnFy / Sqrt(3d)) / primary.Ym0;
+                primary.VcRd = SquareMilliToValue(primary.IsMajorAxis ? primary.ColumnAvy : primary.ColumnAvz) * ValueToKilo(primary.ColumnFy / Sqrt(3d)) / primary.Ym0;
                 // The absolute value makes the ratio independent of the sign of the force.
                 primary.VVcRdProportion = System.Math.Abs(ValueToKilo(primary.V) / primary.VcRd);
                 if (IsNaN(primary.VVcRdProportion) || IsInfinity(primary.VVcRdProportion))

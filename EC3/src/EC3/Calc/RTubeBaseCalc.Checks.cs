@@ -128,10 +128,10 @@ namespace EC3.Calc
             double width = MilliToValue(data.ColumnB);
             double wall = MilliToValue(data.ColumnES);
 
-            data.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = MilliToValue(data.PlateThickness);
+            data.Compression.PlateThickness = MilliToValue(data.PlateThickness);
             data.Compression.Fy = ValueToMega(data.PlateFy);
             data.Compression.Fj = ComputeBearingStrength(data, plateWidth, plateLength);
-            data.Compression.C = data.Compression.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ
+            data.Compression.C = data.Compression.PlateThickness
                 * Sqrt(data.Compression.Fy / (3d * data.Compression.Fj * data.Ym0));
             double c = data.Compression.C;
 
@@ -158,10 +158,10 @@ namespace EC3.Calc
         /// (3)) with zC at the flange's middle, the eccentricity e = M / N and the table's case.
         /// The column's own moment resistance Mc,Rd = W fy / γM0 is kept with it.
         /// </summary>
-        private void BGJBPGKAFPMDCCPFOPLFJKPEKNLJDENEDDCJ(CheckState data)
+        private void CheckBending(CheckState data)
         {
             data.Bending = default(BendingCheck);
-            bool major = data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO;
+            bool major = data.IsMajorAxis;
             double height = MilliToValue(major ? data.ColumnH : data.ColumnB);
             double width = MilliToValue(major ? data.ColumnB : data.ColumnH);
             double plate = MilliToValue(major ? data.PlateHeight : data.PlateWidth);
@@ -169,11 +169,11 @@ namespace EC3.Calc
             double flange = MilliToValue(data.ColumnES);
             double c = data.Compression.C;
 
-            data.Bending.OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB = height;
-            data.Bending.EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK = flange;
-            data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ = plate / 2d - edge;
-            data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ = (height - flange) / 2d;
-            data.Bending.Z = data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ + data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
+            data.Bending.Height = height;
+            data.Bending.FlangeThickness = flange;
+            data.Bending.ZTension = plate / 2d - edge;
+            data.Bending.ZCompression = (height - flange) / 2d;
+            data.Bending.Z = data.Bending.ZTension + data.Bending.ZCompression;
             // A zero axial force leaves e infinite: pure bending.
             data.Bending.E = data.M / data.N;
 
@@ -184,9 +184,9 @@ namespace EC3.Calc
             data.Bending.FClRd = Min(KiloToValue((width + 2d * c) * (flange + 2d * c) * data.Compression.Fjd), data.Bending.FCfcRd);
 
             // Table 6.7: the case that the axial force and e give, and its two sides' moments.
-            double e = data.Bending.E, zT = data.Bending.IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ, zC = data.Bending.OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
-            data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI = CalcUtils.BendingCase(data.N, e, zT, zC);
-            double[] moments = CalcUtils.MomentResistances(data.Bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI, e, zT, zC, data.Bending.FTlRd, data.Bending.FClRd);
+            double e = data.Bending.E, zT = data.Bending.ZTension, zC = data.Bending.ZCompression;
+            data.Bending.BendingCase = CalcUtils.BendingCase(data.N, e, zT, zC);
+            double[] moments = CalcUtils.MomentResistances(data.Bending.BendingCase, e, zT, zC, data.Bending.FTlRd, data.Bending.FClRd);
             data.Bending.MRd1 = moments[0];
             data.Bending.MRd2 = moments[1];
             data.Bending.MRd = Min(moments[0], moments[1]);
@@ -285,8 +285,8 @@ namespace EC3.Calc
             // last row group: the base plate in bending with its anchors), and the web's rows with
             // the wall in tension, its beff (mm) and ω.
             BendingCheck bending = primary.Bending, bendingy = secondary.Bending;
-            result.bendingCase = bending.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
-            result.bendingCasey = bendingy.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
+            result.bendingCase = bending.BendingCase;
+            result.bendingCasey = bendingy.BendingCase;
             result.e = (ResultDouble)Units.ValueToMilli(bending.E);
             result.ey = (ResultDouble)Units.ValueToMilli(bendingy.E);
             result.Z = (ResultDouble)Units.ValueToMilli(bending.Z);
@@ -339,10 +339,10 @@ namespace EC3.Calc
             result.BiaxialShearConditionProportion = (ResultDouble)(primary.ShearConditionProportion + secondary.ShearConditionProportion);
 
             // The column section.
-            SetNtRd(result, ToResultDouble(primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
-            SetNNtRdProportion(result, ToResultDouble(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
-            SetNcRdAdd(result, ToResultDouble(primary.IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF));
-            SetNNcRdProportion(result, ToResultDouble(primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND));
+            SetNtRd(result, ToResultDouble(primary.NRd));
+            SetNNtRdProportion(result, ToResultDouble(primary.NNRdProportion));
+            SetNcRdAdd(result, ToResultDouble(primary.NRd));
+            SetNNcRdProportion(result, ToResultDouble(primary.NNRdProportion));
             SetVcRd(result, ToResultDouble(primary.VcRd));
             SetVVcRdProportion(result, ToResultDouble(primary.VVcRdProportion));
             result.MMcRdProportion = (ResultDouble)primary.MMcRdProportion;
@@ -354,7 +354,7 @@ namespace EC3.Calc
             foreach (double ratio in new double[] {
                 primary.CompressionConditionProportion, primary.TensionConditionProportion,
                 primary.TensionConditionColumnWebProportion, primary.BendingConditionProportion,
-                primary.ShearConditionProportion, primary.PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND,
+                primary.ShearConditionProportion, primary.NNRdProportion,
                 primary.VVcRdProportion, primary.MMcRdProportion,
                 secondary.CompressionConditionProportion, secondary.TensionConditionProportion,
                 secondary.TensionConditionColumnWebProportion, secondary.BendingConditionProportion,

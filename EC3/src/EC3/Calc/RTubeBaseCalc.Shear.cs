@@ -37,7 +37,7 @@ namespace EC3.Calc
             {
                 data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD = MilliToValue(data.WedgeLength - data.FundTg);
                 // The flag chooses between one dimension and another dimension less twice a third.
-                data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO ? data.WedgeB : data.WedgeH - 2d * data.WedgeES);
+                data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.IsMajorAxis ? data.WedgeB : data.WedgeH - 2d * data.WedgeES);
                 data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ = data.FundResFoot;
                 data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM = data.FundYc;
                 data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = Min(data.PlateFu, data.WedgeFu);
@@ -51,13 +51,13 @@ namespace EC3.Calc
                 if (data.Wedge.Type >= 1 & GetSectionType(data.Wedge) <= 4)
                 {
                     // In this range the key bearing is 0 unless the flag is set.
-                    data.Shear.FvRd1wgy = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
+                    data.Shear.FvRd1wgy = ValueToKilo(data.IsMajorAxis
                         ? keyBearingFormulaAlt(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM)
                         : 0d);
                 }
                 else
                 {
-                    data.Shear.FvRd1wgy = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
+                    data.Shear.FvRd1wgy = ValueToKilo(data.IsMajorAxis
                         ? keyBearingFormula(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM)
                         : keyBearingFormulaAlt(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM));
                 }
@@ -65,7 +65,7 @@ namespace EC3.Calc
                 // This overwrites the width set at line 31, so the bearing calculation above must
                 // run before it. The steel calculation in the else branch below reads the new
                 // value.
-                data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
+                data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.IsMajorAxis
                     ? 2d * (data.WedgeH - data.WedgeES)
                     : 2d * (2d * data.WedgeB - data.WedgeEA));
 
@@ -73,7 +73,7 @@ namespace EC3.Calc
 
                 if (data.Wedge.Type >= 1 & GetSectionType(data.Wedge) <= 4)
                 {
-                    data.Shear.FvRd2wgy = ValueToKilo(data.LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO
+                    data.Shear.FvRd2wgy = ValueToKilo(data.IsMajorAxis
                         ? keySteelFormula(data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, MilliToValue(data.Awd), MilliToValue(2d * data.WedgeH + data.WedgeB), data.Ym2)
                         : 0d);
                 }
@@ -99,19 +99,19 @@ namespace EC3.Calc
 
             // For example, 800 gives 0.44 − 0.24 = 0.2. Line 81 uses this factor, and the field is
             // then overwritten at line 83. Keep this order.
-            data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.44 - 0.0003 * ValueToMega(data.BoltFyb);
-            data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL = KiloToValue(data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ * data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
+            data.Shear.AlphaB = 0.44 - 0.0003 * ValueToMega(data.BoltFyb);
+            data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL = KiloToValue(data.Shear.AlphaB * data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
 
             // The factor is 0.5 only when the value lies within both limits and the shear plane is
             // not PlaneNotPass. Otherwise it is 0.6. The inner `&` evaluates both sides.
             if (ValueToMega(data.BoltFyb) >= 235d
                 && (BraveRex.Converters.Units.ValueToMega(data.BoltFyb) <= 640d & data.ShearPlane != EffectiveAreaOfBoltForShear.PlaneNotPass))
-                data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.5;
+                data.Shear.AlphaB = 0.5;
             else
-                data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ = 0.6;
+                data.Shear.AlphaB = 0.6;
 
             // This uses the factor from line 83, not the one from line 80.
-            data.Shear.FvRd = KiloToValue(data.Shear.JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ * data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
+            data.Shear.FvRd = KiloToValue(data.Shear.AlphaB * data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
             data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA = Min(data.Shear.FvRd, data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL);
 
             // The flag selects which of the two pitch lists is used.
@@ -128,11 +128,11 @@ namespace EC3.Calc
             // This replaces the key value from line 34 with the value for the bolts.
             data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(data.PlateFu);
             data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = BraveRex.Converters.Units.MilliToValue(data.BoltDiameter);
-            data.Shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ = BraveRex.Converters.Units.MilliToValue(data.PlateThickness);
+            data.Shear.PlateThickness = BraveRex.Converters.Units.MilliToValue(data.PlateThickness);
             // The ratio here divides by the value set at line 97, so that line must stay above
             // this one.
             data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP / data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.BoltDistUpper / (3d * data.HoleDiameter)));
-            data.Shear.FbRd = KiloToValue(data.Shear.K1 * data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK * data.Shear.GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ / data.Ym2);
+            data.Shear.FbRd = KiloToValue(data.Shear.K1 * data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK * data.Shear.PlateThickness / data.Ym2);
             data.Shear.FvjRd = Min(data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, data.Shear.FbRd);
 
             // Total resistance = count × bolt resistance + key + friction. Friction is 0 for

@@ -64,7 +64,7 @@ namespace EC3.Calc
             public double ColumnArea;
             public double VVcRdProportion;
             public double BoltDistSide;
-            public double IHKMGBKLJLLGBMJJJHBMEJMIIOJELJNCHPEF;
+            public double NRd;
             public double StiffTThick;
             public ShearCheck Shear;
             public double WedgeES;
@@ -87,7 +87,7 @@ namespace EC3.Calc
             public Material WedgeMat;
             public Section Column;
             public double FundTg;
-            public bool LMLHKLICMILFKEHLBCPMMAAOGGKLELMCGOIO;
+            public bool IsMajorAxis;
             public double Ym0;
             public Material ColumnMat;
             public double ColumnRA;
@@ -105,7 +105,7 @@ namespace EC3.Calc
             public AnchorBoltData Anchors;
             public double NcRd;
             public Material StiffMat;
-            public double PBGACBJKHEHICDKAMHCIKLGEFHAAHFPDEKND;
+            public double NNRdProportion;
             public double WedgeH;
             public double FundCoeffGrout;
             public List<AnchorRow> POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG;
@@ -151,7 +151,7 @@ namespace EC3.Calc
             public double Acn;
             public double Fjd;
             public double C;
-            public double GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ;
+            public double PlateThickness;
             public double Fcd;
             public double Bj;
             public double Deffmin;
@@ -162,19 +162,19 @@ namespace EC3.Calc
         private struct BendingCheck
         {
             public double MRd1;
-            public byte DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
-            public double EFFENLFEKGICHGIBGNHJHAMGNDCIDDDDBEGK;
+            public byte BendingCase;
+            public double FlangeThickness;
             public double McRd;
             public double FClRd;
-            public double IEIOCDBLGJBHCKNIIADAJAHNPDHIBOGKALAJ;
+            public double ZTension;
             public double FTlRd;
             public double E;
             public double FCfcRd;
             public double Z;
             public double MRd;
             public double MRd2;
-            public double OGBNDLFCMENPIKHOCEJHFKOCKNJCMBJPHHCJ;
-            public double OIBEKLJDBFPPBLDICKNNCEADMHLFBCEGEHCB;
+            public double ZCompression;
+            public double Height;
         }
 
         private struct ShearCheck
@@ -187,12 +187,12 @@ namespace EC3.Calc
             public double FbRd;
             public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
             public double GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD;
-            public double GKGELILOBJPLBCOHEPOKLIKHKIFIPIDLJCNJ;
+            public double PlateThickness;
             public double FfRd;
             public double ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD;
             public double FvRdwgy;
             public double IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
-            public double JNKIAMMPAHEBEDNBHHKOODJGEEONKDJNFJAJ;
+            public double AlphaB;
             public double FvRd2wgy;
             public double KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG;
             public double KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM;

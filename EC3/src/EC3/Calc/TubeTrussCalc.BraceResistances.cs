@@ -60,22 +60,22 @@ namespace EC3.Calc
                         // In the lowest band the 2·height term grows linearly with the overlap.
                         // For example, height 100 at overlap 25 adds 100, while at 50 or more it
                         // adds the full 200.
-                        resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height * (overlap.Value / 50.0) - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                        resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height * (overlap.Value / 50.0) - 4.0 * thickness) / this.gammaM5;
                     }
                     else
                     {
-                        resistances[index].Value = yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height * (overlap.Value / 50.0) - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                        resistances[index].Value = yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height * (overlap.Value / 50.0) - 4.0 * thickness) / this.gammaM5;
                     }
                 }
                 else if ((overlap.Value >= 50.0) && (overlap.Value < 80.0))
                 {
                     if (this.IsCircular(index))
                     {
-                        resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                        resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.gammaM5;
                     }
                     else
                     {
-                        resistances[index].Value = yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                        resistances[index].Value = yieldStrength * thickness * (effectiveWidths[index].Value + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.gammaM5;
                     }
                 }
                 else if (overlap.Value >= 80.0)
@@ -84,11 +84,11 @@ namespace EC3.Calc
                     {
                         // From 80 upward, the width of the brace read above replaces the effective
                         // width of this brace.
-                        resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (width + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                        resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (width + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.gammaM5;
                     }
                     else
                     {
-                        resistances[index].Value = yieldStrength * thickness * (width + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                        resistances[index].Value = yieldStrength * thickness * (width + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.gammaM5;
                     }
                 }
                 // Exist is set and the count raised only when the overlap is above the threshold,
@@ -181,11 +181,11 @@ namespace EC3.Calc
                             {
                                 // The gap formula counts the effective width once, plus 2·height −
                                 // 4·thickness.
-                                resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (2.0 * height - 4.0 * thickness + effectiveWidths[index].Value) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                                resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (2.0 * height - 4.0 * thickness + effectiveWidths[index].Value) / this.gammaM5;
                             }
                             else
                             {
-                                resistances[index].Value = yieldStrength * thickness * (2.0 * height - 4.0 * thickness + effectiveWidths[index].Value) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                                resistances[index].Value = yieldStrength * thickness * (2.0 * height - 4.0 * thickness + effectiveWidths[index].Value) / this.gammaM5;
                             }
                             resistances[index].Exist = true;
                             resistances[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127784);
@@ -217,11 +217,11 @@ namespace EC3.Calc
                                     // case above counts it once. For example, height 150,
                                     // thickness 5 and effective width 80 give 300 − 20 + 160 = 440
                                     // in the bracket.
-                                    resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (2.0 * height - 4.0 * thickness + 2.0 * effectiveWidths[index].Value) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                                    resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (2.0 * height - 4.0 * thickness + 2.0 * effectiveWidths[index].Value) / this.gammaM5;
                                 }
                                 else
                                 {
-                                    resistances[index].Value = yieldStrength * thickness * (2.0 * height - 4.0 * thickness + 2.0 * effectiveWidths[index].Value) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                                    resistances[index].Value = yieldStrength * thickness * (2.0 * height - 4.0 * thickness + 2.0 * effectiveWidths[index].Value) / this.gammaM5;
                                 }
                                 resistances[index].Exist = true;
                                 resistances[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127768);
@@ -256,7 +256,7 @@ namespace EC3.Calc
                         // The subtracted term removes the part of the width that is not effective.
                         // For example, width 100, effective width 80, height 150 and thickness 5
                         // give (1 − 0.8)·100·145·5 = 14500.
-                        resistances[index].Value = APAAFFGKKKDAMEJFBIOENGCNKEFFGMANBHMJ * (yieldStrength * (this.CPINCAMGHMIGKNIGNNNBHMMOOPOBIDKGPHLK[index] - (1.0 - effectiveWidths[index].Value / width) * width * (height - thickness) * thickness)) / this.NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                        resistances[index].Value = APAAFFGKKKDAMEJFBIOENGCNKEFFGMANBHMJ * (yieldStrength * (this.plasticModuli[index] - (1.0 - effectiveWidths[index].Value / width) * width * (height - thickness) * thickness)) / this.gammaM5;
                         // Exist is not set here, unlike the other rules. Only the value, the table
                         // reference and the count change.
                         resistances[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127800);

@@ -49,15 +49,15 @@ namespace EC3.Calc
                     // The stored value is negated, so a negative gap gives a positive overlap
                     // percentage.
                     if (brace == 0)
-                        gap = -NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP;
+                        gap = -gapG2;
                     else if (brace == 1)
-                        gap = -BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK;
+                        gap = -gapG1;
                     break;
                 case NodeType.NodeK:
-                    gap = -BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP;
+                    gap = -gapG;
                     break;
                 case NodeType.NodeN:
-                    gap = -NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP;
+                    gap = -gapG2;
                     break;
             }
 

@@ -55,8 +55,8 @@ namespace EC3.Calc
 						if (IsCircular(index))
 							alpha.Value = 0.0;
 						else
-							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK + diagHeights[2] + NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP) * (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK + diagHeights[2] + NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP) / (3.0 * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN))));
-						shearArea[index].Value = (2.0 * chordHeight + alpha.Value * chordWidth) * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN);
+							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * (gapG1 + diagHeights[2] + gapG2) * (gapG1 + diagHeights[2] + gapG2) / (3.0 * (chordThickness + verticalPlateThickness) * (chordThickness + verticalPlateThickness))));
+						shearArea[index].Value = (2.0 * chordHeight + alpha.Value * chordWidth) * (chordThickness + verticalPlateThickness);
 						break;
 					case TubeTrussData.NodeType.NodeK:
 					case TubeTrussData.NodeType.NodeN:
@@ -65,10 +65,10 @@ namespace EC3.Calc
 						if (IsCircular(index))
 							alpha.Value = 0.0;
 						else if (pos == TubeTrussData.NodeType.NodeK)
-							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP * BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP / (3.0 * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN))));
+							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * gapG * gapG / (3.0 * (chordThickness + verticalPlateThickness) * (chordThickness + verticalPlateThickness))));
 						else
-							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP * NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP / (3.0 * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN))));
-						shearArea[index].Value = (2.0 * chordHeight + alpha.Value * chordWidth) * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN);
+							alpha.Value = Math.Sqrt(1.0 / (1.0 + 4.0 * gapG2 * gapG2 / (3.0 * (chordThickness + verticalPlateThickness) * (chordThickness + verticalPlateThickness))));
+						shearArea[index].Value = (2.0 * chordHeight + alpha.Value * chordWidth) * (chordThickness + verticalPlateThickness);
 						break;
 					case TubeTrussData.NodeType.NodeX:
 					case TubeTrussData.NodeType.NodeY:
@@ -84,15 +84,15 @@ namespace EC3.Calc
 						{
 							return ret;
 						}
-						shearArea[index].Value = 2.0 * chordHeight * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN);
+						shearArea[index].Value = 2.0 * chordHeight * (chordThickness + verticalPlateThickness);
 						break;
 				}
 				braceResistance[index].Exist = true;
 				// Brace resistance from chord shear: yield times shear area over root 3, divided
 				// by sin of the brace angle and the partial factor. At 90 degrees sin is 1; at 30
 				// degrees it is 0.5, doubling the result.
-				braceResistance[index].Value = chordYieldStrength * shearArea[index].Value / (Math.Sqrt(3.0) * sinphi) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
-				shearResistance[index].Value = shearArea[index].Value * (chordYieldStrength / Math.Sqrt(3.0)) / GEGCFIAHGCECHFMDMBHBPBNPOADOAJENEOIP;
+				braceResistance[index].Value = chordYieldStrength * shearArea[index].Value / (Math.Sqrt(3.0) * sinphi) / gammaM5;
+				shearResistance[index].Value = shearArea[index].Value * (chordYieldStrength / Math.Sqrt(3.0)) / gammaM0;
 				braceResistance[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127816);
 				shearLoad[index].Value = load;
 				chordResistance[index].Exist = true;
@@ -102,13 +102,13 @@ namespace EC3.Calc
 					// Chord axial resistance reduced by shear: the shear area keeps only sqrt(1 -
 					// (V/Vpl)^2) of its yield. At V/Vpl = 0.6 the factor is 0.8; at zero load it
 					// is the full area times yield.
-					chordResistance[index].Value = ((chordArea - shearArea[index].Value) * chordYieldStrength + shearArea[index].Value * chordYieldStrength * Math.Sqrt(1.0 - shearLoad[index].Value / shearResistance[index].Value * (shearLoad[index].Value / shearResistance[index].Value))) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+					chordResistance[index].Value = ((chordArea - shearArea[index].Value) * chordYieldStrength + shearArea[index].Value * chordYieldStrength * Math.Sqrt(1.0 - shearLoad[index].Value / shearResistance[index].Value * (shearLoad[index].Value / shearResistance[index].Value))) / gammaM5;
 				}
 				else
 				{
 					// Once the load reaches the shear resistance, the shear area is dropped
 					// entirely. The floor of 1E-05 keeps the value positive for any later ratio.
-					chordResistance[index].Value = Math.Max((chordArea - shearArea[index].Value) * chordYieldStrength / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA, 1E-05);
+					chordResistance[index].Value = Math.Max((chordArea - shearArea[index].Value) * chordYieldStrength / gammaM5, 1E-05);
 				}
 				ret++;
 			}
@@ -154,10 +154,10 @@ namespace EC3.Calc
 				// negative tolerance. Otherwise fb stays at the full yield value.
 				if (diagAxialForces[index] < -1E-12)
 				{
-					if (JKOHECOODOKGAGJJJFIEOOAKKKAMAJNAFKNL)
-						lambda[index].Value = 3.46 * (chordHeight / (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) - 2.0) * Math.Sqrt(1.0 / sinphi) / (Math.PI * Math.Sqrt(JDBBEPOBOHMMAEAJHGPHKNJDDIGAJNCAIMFD / chordYieldStrength));
+					if (hasVerticalPlate)
+						lambda[index].Value = 3.46 * (chordHeight / (chordThickness + verticalPlateThickness) - 2.0) * Math.Sqrt(1.0 / sinphi) / (Math.PI * Math.Sqrt(chordYoung / chordYieldStrength));
 					else
-						lambda[index].Value = 3.46 * (chordHeight / chordThickness - 2.0) * Math.Sqrt(1.0 / sinphi) / (Math.PI * Math.Sqrt(JDBBEPOBOHMMAEAJHGPHKNJDDIGAJNCAIMFD / chordYieldStrength));
+						lambda[index].Value = 3.46 * (chordHeight / chordThickness - 2.0) * Math.Sqrt(1.0 / sinphi) / (Math.PI * Math.Sqrt(chordYoung / chordYieldStrength));
 					lambda[index].Exist = true;
 					// The first curve's alpha is 0.13 only when the yield value lies within the
 					// tolerance of 460; otherwise it is 0.21.
@@ -190,10 +190,10 @@ namespace EC3.Calc
 					if (pos == TubeTrussData.NodeType.NodeX)
 						fb[index].Value *= 0.8 * sinphi;
 				}
-				if (JKOHECOODOKGAGJJJFIEOOAKKKAMAJNAFKNL)
-					resistance[index].Value = fb[index].Value * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN) / sinphi * (2.0 * height / sinphi + 10.0 * (chordThickness + APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN)) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+				if (hasVerticalPlate)
+					resistance[index].Value = fb[index].Value * (chordThickness + verticalPlateThickness) / sinphi * (2.0 * height / sinphi + 10.0 * (chordThickness + verticalPlateThickness)) / gammaM5;
 				else
-					resistance[index].Value = fb[index].Value * chordThickness / sinphi * (2.0 * height / sinphi + 10.0 * chordThickness) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+					resistance[index].Value = fb[index].Value * chordThickness / sinphi * (2.0 * height / sinphi + 10.0 * chordThickness) / gammaM5;
 				resistance[index].Exist = true;
 				resistance[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127848);
 				count++;

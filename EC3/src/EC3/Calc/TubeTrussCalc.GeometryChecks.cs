@@ -152,7 +152,7 @@ namespace EC3.Calc
                 case TubeTrussData.NodeType.NodeKT:
                     // A KT node checks both gaps, pairing slots 1 and 2 for the first and slots 2
                     // and 0 for the second; codes 17/20 and 18/21 tell the two apart.
-                    if (BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK < 0d)
+                    if (gapG1 < 0d)
                     {
                         lowerLimit = 25d;
                         ratio = GetOverlapPercent(1);
@@ -160,12 +160,12 @@ namespace EC3.Calc
                     }
                     else
                     {
-                        ratio = BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK;
+                        ratio = gapG1;
                         lowerLimit = diagThicknesses[1] + diagThicknesses[2];
                         AddGeometryMessage(20, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128212), LimitType.Limit_GT, lowerLimit, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128220), UnitType.Unit_SteelConnect);
                     }
 
-                    if (NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP < 0d)
+                    if (gapG2 < 0d)
                     {
                         lowerLimit = 25d;
                         ratio = GetOverlapPercent(0);
@@ -173,14 +173,14 @@ namespace EC3.Calc
                     }
                     else
                     {
-                        ratio = NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP;
+                        ratio = gapG2;
                         lowerLimit = diagThicknesses[2] + diagThicknesses[0];
                         AddGeometryMessage(21, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128254), LimitType.Limit_GT, lowerLimit, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128262), UnitType.Unit_SteelConnect);
                     }
                     break;
 
                 case TubeTrussData.NodeType.NodeK:
-                    if (BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP < 0d)
+                    if (gapG < 0d)
                     {
                         lowerLimit = 25d;
                         // For a K node the overlap percentage comes from whichever brace
@@ -200,7 +200,7 @@ namespace EC3.Calc
                     }
                     else
                     {
-                        ratio = BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP;
+                        ratio = gapG;
                         lowerLimit = diagThicknesses[1] + diagThicknesses[0];
                         AddGeometryMessage(19, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128130), LimitType.Limit_GT, lowerLimit, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128136), UnitType.Unit_SteelConnect);
                     }
@@ -209,7 +209,7 @@ namespace EC3.Calc
                 case TubeTrussData.NodeType.NodeN:
                     // An N node reuses the slot 2 and slot 0 gap with the same codes 18 and 21 as
                     // the second KT gap.
-                    if (NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP < 0d)
+                    if (gapG2 < 0d)
                     {
                         lowerLimit = 25d;
                         ratio = GetOverlapPercent(0);
@@ -217,7 +217,7 @@ namespace EC3.Calc
                     }
                     else
                     {
-                        ratio = NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP;
+                        ratio = gapG2;
                         lowerLimit = diagThicknesses[2] + diagThicknesses[0];
                         AddGeometryMessage(21, ratio, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128170), LimitType.Limit_GT, lowerLimit, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(128178), UnitType.Unit_SteelConnect);
                     }

@@ -15,22 +15,22 @@ namespace EC3.Calc
         private static readonly bool FAMNGBAGGKNFHHKLKHHLGHPHKEIDLNGGPJBA = false;
 
         /// <summary>Plastic moduli of the members (mm³).</summary>
-        private double[] CPINCAMGHMIGKNIGNNNBHMMOOPOBIDKGPHLK;
+        private double[] plasticModuli;
         /// <summary>The chord's modulus of elasticity (kN/mm²).</summary>
-        private double JDBBEPOBOHMMAEAJHGPHKNJDDIGAJNCAIMFD;
+        private double chordYoung;
         /// <summary>Whether a horizontal plate reinforces the chord face, and its thickness (mm).</summary>
-        private bool LEGCKBECIJAIKKMLKEHCLBODJMJJBDEIMHDE;
-        private double HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN;
+        private bool hasHorizontalPlate;
+        private double horizontalPlateThickness;
         /// <summary>Whether vertical plates reinforce the chord's side walls, and their thickness (mm).</summary>
-        private bool JKOHECOODOKGAGJJJFIEOOAKKKAMAJNAFKNL;
-        private double APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN;
+        private bool hasVerticalPlate;
+        private double verticalPlateThickness;
         /// <summary>The partial factors gammaM0 and gammaM5.</summary>
-        private double GEGCFIAHGCECHFMDMBHBPBNPOADOAJENEOIP;
-        private double NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+        private double gammaM0;
+        private double gammaM5;
         /// <summary>The gaps g, g1 and g2 between the members (mm; negative for an overlap).</summary>
-        private double BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP;
-        private double BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK;
-        private double NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP;
+        private double gapG;
+        private double gapG1;
+        private double gapG2;
         /// <summary>The members' moments (kNm), ultimate strengths and weld throats.</summary>
         private double[] braceMEd;
         private double[] braceMaximum;
@@ -82,8 +82,8 @@ namespace EC3.Calc
                 double sin = Math.Sin(Deg2Rad * diagAngles[brace]);
                 double face = kn[brace].Value * chordYieldStrength * chordThickness * chordThickness;
                 resistance[brace].Value = simple
-                    ? face / ((1d - beta.Value) * sin) * (2d * eta[brace].Value / sin + 4d * Math.Sqrt(1d - beta.Value)) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA
-                    : 8.9 * Math.Sqrt(gamma.Value) * face * beta.Value / sin / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                    ? face / ((1d - beta.Value) * sin) * (2d * eta[brace].Value / sin + 4d * Math.Sqrt(1d - beta.Value)) / gammaM5
+                    : 8.9 * Math.Sqrt(gamma.Value) * face * beta.Value / sin / gammaM5;
                 resistance[brace].Exist = true;
                 count++;
             }
@@ -103,7 +103,7 @@ namespace EC3.Calc
             {
                 byte brace = GetBraceSlotForNode(i);
                 resistance[brace].Value = APAAFFGKKKDAMEJFBIOENGCNKEFFGMANBHMJ * kn[brace].Value * chordYieldStrength * chordThickness * chordThickness * diagHeights[brace]
-                    * (1d / (2d * eta[brace].Value) + 2d / Math.Sqrt(1d - beta.Value) + eta[brace].Value / (1d - beta.Value)) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                    * (1d / (2d * eta[brace].Value) + 2d / Math.Sqrt(1d - beta.Value) + eta[brace].Value / (1d - beta.Value)) / gammaM5;
                 resistance[brace].Exist = true;
                 count++;
             }
@@ -126,7 +126,7 @@ namespace EC3.Calc
                 byte brace = GetBraceSlotForNode(i);
                 double sin = Math.Sin(Deg2Rad * diagAngles[brace]);
                 double width = simple ? 2d * bep[brace].Value : diagWidths[brace] + bep[brace].Value;
-                resistance[brace].Value = chordYieldStrength * chordThickness / (Math.Sqrt(3d) * sin) * (2d * diagHeights[brace] / sin + width) / NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+                resistance[brace].Value = chordYieldStrength * chordThickness / (Math.Sqrt(3d) * sin) * (2d * diagHeights[brace] / sin + width) / gammaM5;
                 resistance[brace].Exist = true;
                 count++;
             }

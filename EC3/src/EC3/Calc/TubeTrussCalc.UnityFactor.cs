@@ -42,13 +42,13 @@ namespace EC3.Calc
             // The sign is flipped for non-negative stress, so nVal is positive only when sigma0Ed
             // is negative; the kn reduction below applies only in that case.
             if (result.Sigma0Ed.Value < 0d)
-                result.nVal.Value = MathAbs(result.Sigma0Ed.Value) / (chordYieldStrength * NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA);
+                result.nVal.Value = MathAbs(result.Sigma0Ed.Value) / (chordYieldStrength * gammaM5);
             else
-                result.nVal.Value = -result.Sigma0Ed.Value / (chordYieldStrength * NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA);
+                result.nVal.Value = -result.Sigma0Ed.Value / (chordYieldStrength * gammaM5);
 
             // Chord thickness comes from one of two sources chosen by this flag; gamma, bep and
             // beff all use it.
-            double chordThickness = LEGCKBECIJAIKKMLKEHCLBODJMJJBDEIMHDE ? HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN : this.chordThickness;
+            double chordThickness = hasHorizontalPlate ? horizontalPlateThickness : this.chordThickness;
             // Half chord width over thickness, e.g. width 200 and thickness 10 give gamma 10.
             result.gamma.Value = chordWidth / (2d * chordThickness);
             result.gamma.TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127494);

@@ -100,7 +100,7 @@ namespace EC3.Calc
                                     h[3] = 0.5 * diagWidths[bar];
                                 }
                                 else
-                                    SetOverlapLengths(bar, sinA, BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP, h);
+                                    SetOverlapLengths(bar, sinA, gapG, h);
 
                                 CalculateSectionProperties(a, h, out centroid, out modulusB, out modulusJ);
                                 DistributeForces(bar, h, sinA, cosA, forces);
@@ -114,10 +114,10 @@ namespace EC3.Calc
                     case TubeTrussData.NodeType.NodeN:
                         // A gap under Tolerance, including a negative value, takes the overlap
                         // branch.
-                        if (NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP < Tolerance)
+                        if (gapG2 < Tolerance)
                         {
                             if (bar == 0)
-                                SetOverlapLengths(bar, sinA, NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP, h);
+                                SetOverlapLengths(bar, sinA, gapG2, h);
                             else
                             {
                                 h[2] = Math.Max(diagWidths[1] - diagWidths[0], 0);

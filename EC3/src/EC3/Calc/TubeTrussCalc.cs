@@ -38,7 +38,7 @@ namespace EC3.Calc
                 diagDiameters = new double[3];
                 diagYieldStrengths = new double[3];
                 diagAxialForces = new double[3];
-                CPINCAMGHMIGKNIGNNNBHMMOOPOBIDKGPHLK = new double[3];
+                plasticModuli = new double[3];
                 braceMaximum = new double[3];
                 braceMEd = new double[3];
                 weldThickness = new double[3];
@@ -46,12 +46,12 @@ namespace EC3.Calc
                 #region Node and plates
                 nodeType = connData.Node;
                 diagOverlapType = connData.DiagOverlap;
-                LEGCKBECIJAIKKMLKEHCLBODJMJJBDEIMHDE = connData.IsHorizontalPlateExist;
+                hasHorizontalPlate = connData.IsHorizontalPlateExist;
                 // Plate dimensions are zero when the plate is absent. This keeps later formulas
                 // defined without a separate presence test.
-                HNBPJLHBJNPLDKPINKKDFMDLJMPNEPEINLIN = connData.IsHorizontalPlateExist ? Units.ValueToMilli(connData.HorizontalPlate.Thickness) : 0d;
-                JKOHECOODOKGAGJJJFIEOOAKKKAMAJNAFKNL = connData.IsVerticalPlateExist;
-                APLPIHBFJMHMJONDNFCACAJHAKPJFMADKHKN = connData.IsVerticalPlateExist ? Units.ValueToMilli(connData.VerticalPlate.Thickness) : 0d;
+                horizontalPlateThickness = connData.IsHorizontalPlateExist ? Units.ValueToMilli(connData.HorizontalPlate.Thickness) : 0d;
+                hasVerticalPlate = connData.IsVerticalPlateExist;
+                verticalPlateThickness = connData.IsVerticalPlateExist ? Units.ValueToMilli(connData.VerticalPlate.Thickness) : 0d;
                 #endregion
 
                 #region Chord
@@ -68,7 +68,7 @@ namespace EC3.Calc
                 // consistent with kN forces over mm² areas.
                 chordYieldStrength = connData.ChordMaterial.Selected.GetResistance(connData.ChordSection.Selected) * 1e-09;
                 chordMaximum = connData.ChordMaterial.Selected.GetMaximum(connData.ChordSection.Selected) * 1e-09;
-                JDBBEPOBOHMMAEAJHGPHKNJDDIGAJNCAIMFD = CellToDouble(GetMaterialYoung(connData.ChordMaterial.Selected)) * 1e-09;
+                chordYoung = CellToDouble(GetMaterialYoung(connData.ChordMaterial.Selected)) * 1e-09;
                 #endregion
 
                 #region Characteristics of diagonals
@@ -77,7 +77,7 @@ namespace EC3.Calc
                 diagWidths[0] = (int)connData.Diag2Position == 0 ? Units.ValueToMilli(connData.Diag2.Height) : Units.ValueToMilli(connData.Diag2.Width);
                 diagHeights[0] = (int)connData.Diag2Position == 0 ? Units.ValueToMilli(connData.Diag2.Width) : Units.ValueToMilli(connData.Diag2.Height);
                 diagThicknesses[0] = Units.ValueToMilli(connData.Diag2.WebThickness);
-                CPINCAMGHMIGKNIGNNNBHMMOOPOBIDKGPHLK[0] = CellToDouble(GetSectionWyp(connData.Diag2Section.Selected)) * 1000d * 1000d * 1000d;
+                plasticModuli[0] = CellToDouble(GetSectionWyp(connData.Diag2Section.Selected)) * 1000d * 1000d * 1000d;
                 diagYieldStrengths[0] = connData.Diag2Material.Selected.GetResistance(connData.Diag2Section.Selected) * 1e-09;
                 braceMaximum[0] = connData.Diag2Material.Selected.GetMaximum(connData.Diag2Section.Selected) * 1e-09;
                 diagAngles[0] = GetQ2(connData);
@@ -108,13 +108,13 @@ namespace EC3.Calc
 
                 #region Eccentricity, gaps and safety factors
                 eccentricity = Units.ValueToMilli(connData.e0);
-                BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP = Units.ValueToMilli(GetG(connData));
-                BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK = Units.ValueToMilli(GetG1(connData));
-                NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP = Units.ValueToMilli(GetG2(connData));
-                GEGCFIAHGCECHFMDMBHBPBNPOADOAJENEOIP = GetGammaM0(GetCodeParameters(data.Element));
+                gapG = Units.ValueToMilli(GetG(connData));
+                gapG1 = Units.ValueToMilli(GetG1(connData));
+                gapG2 = Units.ValueToMilli(GetG2(connData));
+                gammaM0 = GetGammaM0(GetCodeParameters(data.Element));
                 gammaM1 = GetGammaM1(GetCodeParameters(data.Element));
                 gammaM2 = GetGammaM2(GetCodeParameters(data.Element));
-                NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA = GetGammaM5(GetCodeParameters(data.Element));
+                gammaM5 = GetGammaM5(GetCodeParameters(data.Element));
                 #endregion
             }
 
@@ -128,16 +128,16 @@ namespace EC3.Calc
             SetIsDiag1(result, connData != null && connData.IsDiag1Exist);
             SetIsDiag2(result, connData != null && connData.IsDiag2Exist);
             SetIsDiag3(result, connData != null && connData.IsDiag3Exist);
-            result.Is_HorPlate = LEGCKBECIJAIKKMLKEHCLBODJMJJBDEIMHDE;
-            result.Is_VerPlate = JKOHECOODOKGAGJJJFIEOOAKKKAMAJNAFKNL;
+            result.Is_HorPlate = hasHorizontalPlate;
+            result.Is_VerPlate = hasVerticalPlate;
             result.e0 = (ResultDouble)eccentricity;
-            result.g = (ResultDouble)BDHFHOAPLHBJBFODIFOPKENMJNBOAIPNLCIP;
-            result.g1 = (ResultDouble)BHGPNEALKHILKCPFFDFMJLBGFEBCPPJJJLLK;
-            result.g2 = (ResultDouble)NEKMKMEOAMKBJGDAJAOPDNOEFFOABINDMIOP;
-            result.gammaM0 = (ResultDouble)GEGCFIAHGCECHFMDMBHBPBNPOADOAJENEOIP;
+            result.g = (ResultDouble)gapG;
+            result.g1 = (ResultDouble)gapG1;
+            result.g2 = (ResultDouble)gapG2;
+            result.gammaM0 = (ResultDouble)gammaM0;
             result.gammaM1 = (ResultDouble)gammaM1;
             result.gammaM2 = (ResultDouble)gammaM2;
-            result.gammaM5 = (ResultDouble)NBIGJOONNMMNBOLNOOCCDEAFFIADFECLLLHA;
+            result.gammaM5 = (ResultDouble)gammaM5;
             // aw1 reads slot 1 and aw2 reads slot 0, because slot 0 holds Diag2 and slot 1 holds
             // Diag1.
             result.aw1 = (ResultDouble)weldThickness[1];
