@@ -22,17 +22,17 @@ namespace EC3.Calc
 
             // Each delegate is created once, on first use, and cached in a static field so that
             // later calls reuse it.
-            if (MILHAGECDJLBKFALCDHKNIKKNKHNJNGLDNCM == null)
-                MILHAGECDJLBKFALCDHKNIKKNKHNJNGLDNCM = new Func<double, double, double, double, double>(NetArea);
-            Func<double, double, double, double, double> netAreaFunc = MILHAGECDJLBKFALCDHKNIKKNKHNJNGLDNCM;
+            if (cachedNetArea == null)
+                cachedNetArea = new Func<double, double, double, double, double>(NetArea);
+            Func<double, double, double, double, double> netAreaFunc = cachedNetArea;
 
-            if (JFFPEHKMIMNMBDALMMCBFJEMODALKNBCCLKL == null)
-                JFFPEHKMIMNMBDALMMCBFJEMODALKNBCCLKL = new Func<double, double, double, double>(DesignResistance);
-            Func<double, double, double, double> firstResistanceFunc = JFFPEHKMIMNMBDALMMCBFJEMODALKNBCCLKL;
+            if (cachedDesignResistance == null)
+                cachedDesignResistance = new Func<double, double, double, double>(DesignResistance);
+            Func<double, double, double, double> firstResistanceFunc = cachedDesignResistance;
 
-            if (MAMKMFODGEDJJIIEKPIOPJDDBDPHGAAMHIPO == null)
-                MAMKMFODGEDJJIIEKPIOPJDDBDPHGAAMHIPO = new Func<double, double, double, double>(ShearResistance);
-            Func<double, double, double, double> secondResistanceFunc = MAMKMFODGEDJJIIEKPIOPJDDBDPHGAAMHIPO;
+            if (cachedShearResistance == null)
+                cachedShearResistance = new Func<double, double, double, double>(ShearResistance);
+            Func<double, double, double, double> secondResistanceFunc = cachedShearResistance;
 
             // The flag chooses between two sets of inputs. The same flag decides all three values,
             // so they always come from the same set.
@@ -40,9 +40,9 @@ namespace EC3.Calc
             data.NetSection.FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA = data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD : data.PlateHeight;
             data.NetSection.Fy = data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? data.PAHMDMFBEFPNAEMMGFOPIOGCMONEPNBHMJNM : data.PlateFy;
 
-            if (HFFCEAJCKMPBOMMPCLMJCHDFGEAPEAMJEJMN == null)
-                HFFCEAJCKMPBOMMPCLMJCHDFGEAPEAMJEJMN = new Func<double, double, double, double>(NetLength);
-            Func<double, double, double, double> netLengthFunc = HFFCEAJCKMPBOMMPCLMJCHDFGEAPEAMJEJMN;
+            if (cachedNetLength == null)
+                cachedNetLength = new Func<double, double, double, double>(NetLength);
+            Func<double, double, double, double> netLengthFunc = cachedNetLength;
 
             double netLength = netLengthFunc(data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL, data.UpperCopeDepth, data.LowerCopeDepth);
             data.NetSection.KPDLFNFNMANOMDFOOIMCPKHNCHGOBKPMBKBG = netAreaFunc(data.Beam2WebThickness, netLength, data.PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB, data.PLOCOACKPLACLAFJHAHJDLNIMGGAMMINEPMC);
@@ -112,18 +112,18 @@ namespace EC3.Calc
             data.NetSection.JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF = secondResistanceFunc(data.NetSection.AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC * ClipCount, data.NetSection.Fy, data.Ym2);
             data.NetSection.DDIDMILOFAEHPNPJCJBJMKDCPKAPCBOHHNCK = Math.Min(data.NetSection.MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA, data.NetSection.JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF);
 
-            if (JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE == null)
-                JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE = new Func<double, double, double, double>(SecondShearResistance);
-            Func<double, double, double, double> shearResistanceFunc = JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE;
+            if (cachedSecondShearResistance == null)
+                cachedSecondShearResistance = new Func<double, double, double, double>(SecondShearResistance);
+            Func<double, double, double, double> shearResistanceFunc = cachedSecondShearResistance;
             data.NetSection.AIKFCLJOHEBNMDFCLPFGNGPBOLKDIJHEHOKM = shearResistanceFunc(data.NetSection.HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM, data.KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN, data.Ym2);
 
-            if (HJJAOKJOPDPHJODILLNKNBICPDGEKEIOOPGH == null)
-                HJJAOKJOPDPHJODILLNKNBICPDGEKEIOOPGH = new Func<double, double, double, double>(DesignResistance);
-            Func<double, double, double, double> momentResistanceFunc = HJJAOKJOPDPHJODILLNKNBICPDGEKEIOOPGH;
+            if (cachedMomentResistance == null)
+                cachedMomentResistance = new Func<double, double, double, double>(DesignResistance);
+            Func<double, double, double, double> momentResistanceFunc = cachedMomentResistance;
 
-            if (JDGDCMMIGNBKIEOLDKGAGPDGNJHKACANLMDC == null)
-                JDGDCMMIGNBKIEOLDKGAGPDGNJHKACANLMDC = new Func<double, double, double, double>(ReducedByShear);
-            Func<double, double, double, double> reducedMomentFunc = JDGDCMMIGNBKIEOLDKGAGPDGNJHKACANLMDC;
+            if (cachedReducedByShear == null)
+                cachedReducedByShear = new Func<double, double, double, double>(ReducedByShear);
+            Func<double, double, double, double> reducedMomentFunc = cachedReducedByShear;
 
             // The moment resistance is reduced only when the applied shear exceeds half the shear
             // resistance. At exactly half the full resistance still applies, because the test uses

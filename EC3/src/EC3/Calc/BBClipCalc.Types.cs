@@ -502,13 +502,13 @@ namespace EC3.Calc
         private BBClipData IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ;
 
         // The cached delegates of the clip's section checks (CalculateClipResistances).
-        private static Func<double, double, double, double, double> MILHAGECDJLBKFALCDHKNIKKNKHNJNGLDNCM;
-        private static Func<double, double, double, double> JFFPEHKMIMNMBDALMMCBFJEMODALKNBCCLKL;
-        private static Func<double, double, double, double> MAMKMFODGEDJJIIEKPIOPJDDBDPHGAAMHIPO;
-        private static Func<double, double, double, double> JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE;
-        private static Func<double, double, double, double> HJJAOKJOPDPHJODILLNKNBICPDGEKEIOOPGH;
-        private static Func<double, double, double, double> JDGDCMMIGNBKIEOLDKGAGPDGNJHKACANLMDC;
-        private static Func<double, double, double, double> HFFCEAJCKMPBOMMPCLMJCHDFGEAPEAMJEJMN;
+        private static Func<double, double, double, double, double> cachedNetArea;
+        private static Func<double, double, double, double> cachedDesignResistance;
+        private static Func<double, double, double, double> cachedShearResistance;
+        private static Func<double, double, double, double> cachedSecondShearResistance;
+        private static Func<double, double, double, double> cachedMomentResistance;
+        private static Func<double, double, double, double> cachedReducedByShear;
+        private static Func<double, double, double, double> cachedNetLength;
 
         /// <summary>The net area of a leg: thickness times its length less the holes (count times diameter).</summary>
         private static double NetArea(double thickness, double length, double holes, double holeDiameter)

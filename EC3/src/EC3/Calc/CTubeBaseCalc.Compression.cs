@@ -61,34 +61,34 @@ namespace EC3.Calc
             closure.IDat.Compression.FlangeThickness = MilliToValue(closure.IDat.ColumnEA);
             // Each delegate is created on first use and cached in a field, so later calls reuse
             // the same instance.
-            if (GLPACDCPLNCMLBOFOFKANNGNFIFDBPACCJKP == null)
+            if (cachedSpreadWidth == null)
             {
-                GLPACDCPLNCMLBOFOFKANNGNFIFDBPACCJKP = new Func<double, double, double>(SpreadWidth);
+                cachedSpreadWidth = new Func<double, double, double>(SpreadWidth);
             }
-            combineFunc = GLPACDCPLNCMLBOFOFKANNGNFIFDBPACCJKP;
-            if (JFJFDCGFCPNJHGAFLLLABNHAMIMLNAAGBIJM == null)
+            combineFunc = cachedSpreadWidth;
+            if (cachedCircleArea == null)
             {
-                JFJFDCGFCPNJHGAFLLLABNHAMIMLNAAGBIJM = new Func<double, double>(CircleArea);
+                cachedCircleArea = new Func<double, double>(CircleArea);
             }
-            scaleFunc = JFJFDCGFCPNJHGAFLLLABNHAMIMLNAAGBIJM;
+            scaleFunc = cachedCircleArea;
             closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG = scaleFunc(closure.IDat.Compression.CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD);
-            if (IHJJMCFMDPFFKGKLFBKLMOKMMMNIFLAOIPAF == null)
+            if (cachedBoltArea == null)
             {
-                IHJJMCFMDPFFKGKLFBKLMOKMMMNIFLAOIPAF = new Func<double, double>(BoltArea);
+                cachedBoltArea = new Func<double, double>(BoltArea);
             }
-            reduceFunc = IHJJMCFMDPFFKGKLFBKLMOKMMMNIFLAOIPAF;
+            reduceFunc = cachedBoltArea;
             closure.IDat.Compression.Frdu = LimitedResistance(reduceFunc(closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP), closure.IDat.Compression.Fcd, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
-            if (HIEEBLCCNAOLIFAEFMDPEKEEBLNMEOFMLODG == null)
+            if (cachedStressOnCircle == null)
             {
-                HIEEBLCCNAOLIFAEFMDPEKEEBLNMEOFMLODG = new Func<double, double, double, double>(StressOnCircle);
+                cachedStressOnCircle = new Func<double, double, double, double>(StressOnCircle);
             }
-            productFunc = HIEEBLCCNAOLIFAEFMDPEKEEBLNMEOFMLODG;
+            productFunc = cachedStressOnCircle;
             closure.IDat.Compression.Fj = productFunc(closure.IDat.Compression.Bj, closure.IDat.Compression.Frdu, closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP);
-            if (BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD == null)
+            if (cachedRootTerm == null)
             {
-                BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD = new Func<double, double, double, double, double>(RootTerm);
+                cachedRootTerm = new Func<double, double, double, double, double>(RootTerm);
             }
-            resistanceFunc = BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD;
+            resistanceFunc = cachedRootTerm;
             closure.IDat.Compression.C = resistanceFunc(closure.IDat.Compression.PlateThickness, closure.IDat.Compression.Fy, closure.IDat.Compression.Fj, closure.IDat.Compression.Ym0);
             // Twice the resistance, plus the converted extra input. It is stored before the
             // stiffener branch because the recomputation further down reads it.
@@ -96,23 +96,23 @@ namespace EC3.Calc
             // The delegate wraps a method on the closure object, so it reads the data through the
             // closure when it is invoked, not when it is created.
             stiffenerTerm = new Func<double>(closure.bx);
-            if (MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA == null)
+            if (cachedReducedWidth == null)
             {
-                MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA = new Func<double, double, double, double>(ReducedWidth);
+                cachedReducedWidth = new Func<double, double, double, double>(ReducedWidth);
             }
-            firstTermFunc = MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA;
+            firstTermFunc = cachedReducedWidth;
             closure.IDat.Compression.Deffmin = firstTermFunc(closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.Compression.FlangeThickness, closure.IDat.Compression.C);
-            if (APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA == null)
+            if (cachedSumFunction == null)
             {
-                APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA = new Func<double, double, double, double>(SumFunction);
+                cachedSumFunction = new Func<double, double, double, double>(SumFunction);
             }
-            secondTermFunc = APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA;
+            secondTermFunc = cachedSumFunction;
             closure.IDat.Compression.Dp1eff = secondTermFunc(closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.Compression.C, closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP);
-            if (GECKKKGCHDEAPLJGHPOHFHOLJHINGFPMNDHD == null)
+            if (cachedRingArea == null)
             {
-                GECKKKGCHDEAPLJGHPOHFHOLJHINGFPMNDHD = new Func<double, double, double>(RingArea);
+                cachedRingArea = new Func<double, double, double>(RingArea);
             }
-            sumFunc = GECKKKGCHDEAPLJGHPOHFHOLJHINGFPMNDHD;
+            sumFunc = cachedRingArea;
             // The stiffener term is added once per stiffener. When the condition is false the
             // stiffeners add nothing and only the two terms are summed.
             if (IsStiffenersPresent(this.data))
@@ -131,11 +131,11 @@ namespace EC3.Calc
             // Same helper as the earlier call, now fed the recomputed values. It replaces the
             // earlier result, which was needed only for the two steps that came before.
             closure.IDat.Compression.Frdu = LimitedResistance(closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG, closure.IDat.Compression.Fcd, closure.IDat.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF);
-            if (GGFGIPOIMDJCANKMBMNELHHOBCPGAOOLMFPE == null)
+            if (cachedProductRatio == null)
             {
-                GGFGIPOIMDJCANKMBMNELHHOBCPGAOOLMFPE = new Func<double, double, double, double>(ProductRatio);
+                cachedProductRatio = new Func<double, double, double, double>(ProductRatio);
             }
-            ratioFunc = GGFGIPOIMDJCANKMBMNELHHOBCPGAOOLMFPE;
+            ratioFunc = cachedProductRatio;
             closure.IDat.Compression.Fjd = ratioFunc(closure.IDat.Compression.Bj, closure.IDat.Compression.Frdu, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
             closure.IDat.NcRd = KiloToValue(closure.IDat.Compression.Acn * closure.IDat.Compression.Fjd);
             // Divides by the value computed just above. If the product of the two values before it

@@ -30,25 +30,25 @@ namespace EC3.Calc
             b.Mode2.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = b.AnchBoltNum;
             // Each delegate is created on first use and cached in a field, so later runs reuse the
             // same instance.
-            if (FOMPPNCHFMDONIHDBEAMNLANBMDBKAAOFIOG == null)
+            if (cachedHalfPlusSum == null)
             {
-                FOMPPNCHFMDONIHDBEAMNLANBMDBKAAOFIOG = new Func<double, double, double, double>(HalfPlusSum);
+                cachedHalfPlusSum = new Func<double, double, double, double>(HalfPlusSum);
             }
-            firstCalc = FOMPPNCHFMDONIHDBEAMNLANBMDBKAAOFIOG;
+            firstCalc = cachedHalfPlusSum;
             b.Mode2.R2 = firstCalc(b.Mode2.Height, b.Mode2.EdgeDistance, b.Mode2.Eeff);
-            if (IIJHOFGKPNDMJPEBPHKLGFIIILGGMIPCGJNF == null)
+            if (cachedReducedProduct == null)
             {
-                IIJHOFGKPNDMJPEBPHKLGFIIILGGMIPCGJNF = new Func<double, double, double, double>(ReducedProduct);
+                cachedReducedProduct = new Func<double, double, double, double>(ReducedProduct);
             }
-            secondCalc = IIJHOFGKPNDMJPEBPHKLGFIIILGGMIPCGJNF;
+            secondCalc = cachedReducedProduct;
             // The first argument is converted to mega units before the calculation, so that result
             // is in the unit scale the delegate expects.
             b.Mode2.FtRd = secondCalc(Units.ValueToMega(b.BoltFub), MilliToValue(b.BoltAs), b.Ym2);
-            if (HBMAEPJAHENEDDOHBNINHFMJEBDCKCGMDKIA == null)
+            if (cachedReducedResistance == null)
             {
-                HBMAEPJAHENEDDOHBNINHFMJEBDCKCGMDKIA = new Func<double, double, double, double, double, double>(ReducedResistance);
+                cachedReducedResistance = new Func<double, double, double, double, double, double>(ReducedResistance);
             }
-            resultCalc = HBMAEPJAHENEDDOHBNINHFMJEBDCKCGMDKIA;
+            resultCalc = cachedReducedResistance;
             // The result combines the factor from line 28, the value from line 40, the copied
             // fields from lines 24–25 and the value from line 34. All of these must be set before
             // this call.
@@ -92,23 +92,23 @@ namespace EC3.Calc
             // The factor is reset to 1.0 on every run, so a hook setting from an earlier run
             // cannot carry over to a bolt of another type.
             b.Mode3.BOGPLMAJLOBLANPICAHMPEPLCJPIPOGPOMEJ = 1.0;
-            if (DMNPJFKHINNAADEHEHHIPMOIMMPAFGBEDLHD == null)
+            if (cachedDiameterReductionFactor == null)
             {
-                DMNPJFKHINNAADEHEHHIPMOIMMPAFGBEDLHD = new Func<double, double>(DiameterReductionFactor);
+                cachedDiameterReductionFactor = new Func<double, double>(DiameterReductionFactor);
             }
-            unaryCalc = DMNPJFKHINNAADEHEHHIPMOIMMPAFGBEDLHD;
+            unaryCalc = cachedDiameterReductionFactor;
             b.Mode3.GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM = unaryCalc(b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK);
-            if (IFHNEPIJOGMNFDIEGLDNMIJEIGKLBEMJAKEA == null)
+            if (cachedCircularProduct == null)
             {
-                IFHNEPIJOGMNFDIEGLDNMIJEIGKLBEMJAKEA = new Func<double, double, double, double, double>(CircularProduct);
+                cachedCircularProduct = new Func<double, double, double, double, double>(CircularProduct);
             }
-            fourArgCalc = IFHNEPIJOGMNFDIEGLDNMIJEIGKLBEMJAKEA;
+            fourArgCalc = cachedCircularProduct;
             b.Mode3.BpRd = MilliToValue(fourArgCalc(b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK, b.Mode3.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, b.Mode3.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF));
-            if (HCNHPPBIOCCBDGIGDAIHJBILEKOPEIJLFJBF == null)
+            if (cachedTensileStrengthTerm == null)
             {
-                HCNHPPBIOCCBDGIGDAIHJBILEKOPEIJLFJBF = new Func<double, double, double>(TensileStrengthTerm);
+                cachedTensileStrengthTerm = new Func<double, double, double>(TensileStrengthTerm);
             }
-            twoArgCalc = HCNHPPBIOCCBDGIGDAIHJBILEKOPEIJLFJBF;
+            twoArgCalc = cachedTensileStrengthTerm;
             b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC = twoArgCalc(b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM);
             // The bolt type is read through the same conversion at lines 96 and 107, so a hook and
             // a plate never both apply to one bolt.
@@ -121,11 +121,11 @@ namespace EC3.Calc
             // This value divides by the same field that is passed as the divisor at line 110. A
             // zero there gives an infinite or NaN result instead of throwing.
             b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP = 0.36 * b.Mode3.BOGPLMAJLOBLANPICAHMPEPLCJPIPOGPOMEJ * b.Mode3.GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM * Sqrt(b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ) / b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM;
-            if (CABKFCIPNKEHCGPICNFCCMPKHBGPDHJHGICG == null)
+            if (cachedCylinderTerm == null)
             {
-                CABKFCIPNKEHCGPICNFCCMPKHBGPDHJHGICG = new Func<double, double, double, double>(CylinderTerm);
+                cachedCylinderTerm = new Func<double, double, double, double>(CylinderTerm);
             }
-            threeArgCalc = CABKFCIPNKEHCGPICNFCCMPKHBGPDHJHGICG;
+            threeArgCalc = cachedCylinderTerm;
             b.Mode3.FtRdp = MilliToValue(threeArgCalc(b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK, b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI, b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP));
             if (GetAnchorType(b.Anchors) == AnchorBoltType.Plate)
             {

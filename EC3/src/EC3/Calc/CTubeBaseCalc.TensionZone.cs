@@ -25,12 +25,12 @@ namespace EC3.Calc
             tube.WebTension = default(EC3.Calc.CTubeBaseCalc.WebTension);
             // The first input is the tube's own value plus twice AENH… of the nested value.
             tube.WebTension.LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN = tube.ColumnEA + (2d * ValueToMilli(tube.Compression.C));
-            if ((JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE == null))
+            if ((cachedChordLength == null))
             {
-                JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE = new System.Func<double, double, double, double>(ChordLength);
+                cachedChordLength = new System.Func<double, double, double, double>(ChordLength);
             }
             
-            reductionFunc = JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE;
+            reductionFunc = cachedChordLength;
             // The second argument is half of tube.GCGB…, the same value that is later stored as
             // OIBE… in the section result.
             tube.WebTension.Beff = reductionFunc(tube.AnchBoltNum, (tube.ColumnH / 2.0d), tube.BoltDistLower);
@@ -121,54 +121,54 @@ namespace EC3.Calc
             
             // Each delegate is created on first use and cached in its field, so later calls reuse
             // the same instance.
-            if ((PECIMGKJFJFEGBAOGFCDOBOACECNFCJPOHOI == null))
+            if ((cachedHalfPlusOffset == null))
             {
-                PECIMGKJFJFEGBAOGFCDOBOACECNFCJPOHOI = new System.Func<double, double, double>(HalfPlusOffset);
+                cachedHalfPlusOffset = new System.Func<double, double, double>(HalfPlusOffset);
             }
             
-            System.Func<double, double, double> firstFunc = PECIMGKJFJFEGBAOGFCDOBOACECNFCJPOHOI;
+            System.Func<double, double, double> firstFunc = cachedHalfPlusOffset;
             tube.Mode1.R1 = firstFunc(tube.Mode1.Height, tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC);
             
-            if ((NLBCNDEKABKJLDIHFNBKEHKJODHMBCHGNGNL == null))
+            if ((cachedHalfDifference == null))
             {
-                NLBCNDEKABKJLDIHFNBKEHKJODHMBCHGNGNL = new System.Func<double, double, double>(HalfDifference);
+                cachedHalfDifference = new System.Func<double, double, double>(HalfDifference);
             }
             
-            System.Func<double, double, double> secondFunc = NLBCNDEKABKJLDIHFNBKEHKJODHMBCHGNGNL;
+            System.Func<double, double, double> secondFunc = cachedHalfDifference;
             tube.Mode1.R3 = secondFunc(tube.Mode1.Height, tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK);
             
-            if ((EKCHAHPGPKIALMBHFFDLLCDJABDGILGNIFIO == null))
+            if ((cachedApplyToRatio == null))
             {
-                EKCHAHPGPKIALMBHFFDLLCDJABDGILGNIFIO = new System.Func<double, double, double>(ApplyToRatio);
+                cachedApplyToRatio = new System.Func<double, double, double>(ApplyToRatio);
             }
             
-            System.Func<double, double, double> combineFunc = EKCHAHPGPKIALMBHFFDLLCDJABDGILGNIFIO;
+            System.Func<double, double, double> combineFunc = cachedApplyToRatio;
             // Combines the results of the two previous steps, so it depends on them running first.
             tube.Mode1.K1 = combineFunc(tube.Mode1.R1, tube.Mode1.R3);
             
-            if ((FBJGNJJIIOMJFOGGOFAGLBAKKDBJENCCLELN == null))
+            if ((cachedIncrementByTwo == null))
             {
-                FBJGNJJIIOMJFOGGOFAGLBAKKDBJENCCLELN = new System.Func<double, double>(IncrementByTwo);
+                cachedIncrementByTwo = new System.Func<double, double>(IncrementByTwo);
             }
             
-            System.Func<double, double> unaryFunc = FBJGNJJIIOMJFOGGOFAGLBAKKDBJENCCLELN;
+            System.Func<double, double> unaryFunc = cachedIncrementByTwo;
             tube.Mode1.K3 = unaryFunc(tube.Mode1.K1);
             
-            if ((EFNHNKMKHHAGOLKAANIFIKCDGBIIDCEOIKKN == null))
+            if ((cachedQuadraticRoot == null))
             {
-                EFNHNKMKHHAGOLKAANIFIKCDGBIIDCEOIKKN = new System.Func<double, double, double>(QuadraticRoot);
+                cachedQuadraticRoot = new System.Func<double, double, double>(QuadraticRoot);
             }
             
-            System.Func<double, double, double> pairFunc = EFNHNKMKHHAGOLKAANIFIKCDGBIIDCEOIKKN;
+            System.Func<double, double, double> pairFunc = cachedQuadraticRoot;
             // Takes both the combined value and its unary transform.
             tube.Mode1.F3 = pairFunc(tube.Mode1.K1, tube.Mode1.K3);
             
-            if ((MCAFLJDPKEAFPMHPLHGOJNMHJPNPHCGFLLJO == null))
+            if ((cachedBoltMomentTerm == null))
             {
-                MCAFLJDPKEAFPMHPLHGOJNMHJPNPHCGFLLJO = new System.Func<double, double, double, double, double>(BoltMomentTerm);
+                cachedBoltMomentTerm = new System.Func<double, double, double, double, double>(BoltMomentTerm);
             }
             
-            System.Func<double, double, double, double, double> resistanceFunc = MCAFLJDPKEAFPMHPLHGOJNMHJPNPHCGFLLJO;
+            System.Func<double, double, double, double, double> resistanceFunc = cachedBoltMomentTerm;
             // The raw result is converted with MilliToValue before it is stored as the section
             // resistance.
             tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(resistanceFunc(tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF, tube.Mode1.F3, tube.Mode1.Ym0));

@@ -9,29 +9,29 @@ namespace EC3.Calc
         }
 
         // The cached delegates of the calculation's formulas (each made on first use).
-        private static System.Func<double, double, double, double, double, double> HBMAEPJAHENEDDOHBNINHFMJEBDCKCGMDKIA;
-        private static System.Func<double, double, double, double, double> BIODKAMEMEDCCPOONFJOKBEFPPHKBECGONGD;
-        private static System.Func<double, double, double, double, double> IFHNEPIJOGMNFDIEGLDNMIJEIGKLBEMJAKEA;
-        private static System.Func<double, double, double, double, double> MCAFLJDPKEAFPMHPLHGOJNMHJPNPHCGFLLJO;
-        private static System.Func<double, double, double, double> APGNHEOBODECKFLAHLMJKBPPCNNLEKFKOCEA;
-        private static System.Func<double, double, double, double> CABKFCIPNKEHCGPICNFCCMPKHBGPDHJHGICG;
-        private static System.Func<double, double, double, double> FOMPPNCHFMDONIHDBEAMNLANBMDBKAAOFIOG;
-        private static System.Func<double, double, double, double> GGFGIPOIMDJCANKMBMNELHHOBCPGAOOLMFPE;
-        private static System.Func<double, double, double, double> HIEEBLCCNAOLIFAEFMDPEKEEBLNMEOFMLODG;
-        private static System.Func<double, double, double, double> IIJHOFGKPNDMJPEBPHKLGFIIILGGMIPCGJNF;
-        private static System.Func<double, double, double, double> JGEIJEJHJOFMLIPJNABKONLGPAHBAAAJNOFE;
-        private static System.Func<double, double, double, double> MGBKJPAAAGMAAIJCHDPMCJJDOIJIJBOONMFA;
-        private static System.Func<double, double, double> EFNHNKMKHHAGOLKAANIFIKCDGBIIDCEOIKKN;
-        private static System.Func<double, double, double> EKCHAHPGPKIALMBHFFDLLCDJABDGILGNIFIO;
-        private static System.Func<double, double, double> GECKKKGCHDEAPLJGHPOHFHOLJHINGFPMNDHD;
-        private static System.Func<double, double, double> GLPACDCPLNCMLBOFOFKANNGNFIFDBPACCJKP;
-        private static System.Func<double, double, double> HCNHPPBIOCCBDGIGDAIHJBILEKOPEIJLFJBF;
-        private static System.Func<double, double, double> NLBCNDEKABKJLDIHFNBKEHKJODHMBCHGNGNL;
-        private static System.Func<double, double, double> PECIMGKJFJFEGBAOGFCDOBOACECNFCJPOHOI;
-        private static System.Func<double, double> DMNPJFKHINNAADEHEHHIPMOIMMPAFGBEDLHD;
-        private static System.Func<double, double> FBJGNJJIIOMJFOGGOFAGLBAKKDBJENCCLELN;
-        private static System.Func<double, double> IHJJMCFMDPFFKGKLFBKLMOKMMMNIFLAOIPAF;
-        private static System.Func<double, double> JFJFDCGFCPNJHGAFLLLABNHAMIMLNAAGBIJM;
+        private static System.Func<double, double, double, double, double, double> cachedReducedResistance;
+        private static System.Func<double, double, double, double, double> cachedRootTerm;
+        private static System.Func<double, double, double, double, double> cachedCircularProduct;
+        private static System.Func<double, double, double, double, double> cachedBoltMomentTerm;
+        private static System.Func<double, double, double, double> cachedSumFunction;
+        private static System.Func<double, double, double, double> cachedCylinderTerm;
+        private static System.Func<double, double, double, double> cachedHalfPlusSum;
+        private static System.Func<double, double, double, double> cachedProductRatio;
+        private static System.Func<double, double, double, double> cachedStressOnCircle;
+        private static System.Func<double, double, double, double> cachedReducedProduct;
+        private static System.Func<double, double, double, double> cachedChordLength;
+        private static System.Func<double, double, double, double> cachedReducedWidth;
+        private static System.Func<double, double, double> cachedQuadraticRoot;
+        private static System.Func<double, double, double> cachedApplyToRatio;
+        private static System.Func<double, double, double> cachedRingArea;
+        private static System.Func<double, double, double> cachedSpreadWidth;
+        private static System.Func<double, double, double> cachedTensileStrengthTerm;
+        private static System.Func<double, double, double> cachedHalfDifference;
+        private static System.Func<double, double, double> cachedHalfPlusOffset;
+        private static System.Func<double, double> cachedDiameterReductionFactor;
+        private static System.Func<double, double> cachedIncrementByTwo;
+        private static System.Func<double, double> cachedBoltArea;
+        private static System.Func<double, double> cachedCircleArea;
 
         private struct SectionIncrease
         {
