@@ -20,7 +20,7 @@ namespace EC3.Calc
         {
             IssueData issue = data.Issue;
             BBClipData clip = data.Element.BBClipData;
-            IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ = clip;
+            currentClip = clip;
             ClipInput = new ClipInput();
             ClipInput.BoltMain = clip.BoltMain;
             ClipInput.BoltSecond = clip.BoltSecond;
@@ -165,7 +165,7 @@ namespace EC3.Calc
             PlateData plate = clip.ToClipAngelPlate == ClipAngelPlateType.ToStiffener ? clip.Stiffener : clip.Plate1;
             SetLongLeg(data, clip.LongLegTo);
             // The forces; the shear's sign tells to which end the blocks tear.
-            data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI = ClipInput.IsAngle = clip.IsClipAngel;
+            data.IsAngle = ClipInput.IsAngle = clip.IsClipAngel;
             data.V = ClipInput.Clearance = f.VBarForce;
             data.M = ClipInput.Moment = f.Moment;
             data.N = f.NBarForce;
@@ -224,7 +224,7 @@ namespace EC3.Calc
             // The second beam: its section, height, area, flange, its copes (depth, length), its
             // steel, and the second bolts' holes across its web.
             data.DBIFFMPGAEMOIFBGGMIFLGOFJBDNJJKLOJCC = clip.Beam2Section.Selected;
-            data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL = ToMilli(second.Height);
+            data.Beam2Height = ToMilli(second.Height);
             data.Beam2Area = ToSquareMilli(ToDouble(GetSectionSX(clip.Beam2Section.Selected)));
             data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI = ToMilli(second.Width);
             data.Beam2FlangeThickness = ToMilli(second.FlangeThickness);
@@ -233,7 +233,7 @@ namespace EC3.Calc
             data.UpperCopeLength = ToMilli(GetUpperCopeLength(clip));
             data.LowerCopeLength = ToMilli(GetLowerCopeLength(clip));
             // A single cope's depth (the section without copes loses a flange).
-            data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ = data.UpperCopeLength != 0 ? data.UpperCopeDepth : data.LowerCopeDepth;
+            data.CopeDepth = data.UpperCopeLength != 0 ? data.UpperCopeDepth : data.LowerCopeDepth;
             data.EPGGNKBFIIDKDMPJCLFHNGHCINIGEEJDHBOF = data.KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN = ClipInput.WebShear = ToStrength(secondSteel.Resistance);
             ClipInput.WebBolts = ToStrength(secondSteel.Maximum);
             data.PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB = clip.ToSecondBeam == ConectType.Bolted ? clip.BoltSecond.RowsCount : 0;

@@ -36,15 +36,15 @@ namespace EC3.Calc
 
             // The flag chooses between two sets of inputs. The same flag decides all three values,
             // so they always come from the same set.
-            data.NetSection.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? data.BDKFAODFCHAEMKCGEKBCGOKFMNHEOIBKIAEJ : data.PlateThickness;
-            data.NetSection.FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA = data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD : data.PlateHeight;
-            data.NetSection.Fy = data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? data.PAHMDMFBEFPNAEMMGFOPIOGCMONEPNBHMJNM : data.PlateFy;
+            data.NetSection.Thickness = data.IsAngle ? data.BDKFAODFCHAEMKCGEKBCGOKFMNHEOIBKIAEJ : data.PlateThickness;
+            data.NetSection.FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA = data.IsAngle ? data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD : data.PlateHeight;
+            data.NetSection.Fy = data.IsAngle ? data.PAHMDMFBEFPNAEMMGFOPIOGCMONEPNBHMJNM : data.PlateFy;
 
             if (cachedNetLength == null)
                 cachedNetLength = new Func<double, double, double, double>(NetLength);
             Func<double, double, double, double> netLengthFunc = cachedNetLength;
 
-            double netLength = netLengthFunc(data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL, data.UpperCopeDepth, data.LowerCopeDepth);
+            double netLength = netLengthFunc(data.Beam2Height, data.UpperCopeDepth, data.LowerCopeDepth);
             data.NetSection.KPDLFNFNMANOMDFOOIMCPKHNCHGOBKPMBKBG = netAreaFunc(data.Beam2WebThickness, netLength, data.PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB, data.PLOCOACKPLACLAFJHAHJDLNIMGGAMMINEPMC);
             data.NetSection.HKKKLDHDCMFAPPOFEBMJEDHAJIMAOGNCEAFM = firstResistanceFunc(data.NetSection.KPDLFNFNMANOMDFOOIMCPKHNCHGOBKPMBKBG, data.EPGGNKBFIIDKDMPJCLFHNGHCINIGEEJDHBOF, data.Ym2);
 
@@ -61,40 +61,40 @@ namespace EC3.Calc
             // instead.
             if (data.LowerCopeLength != 0d && data.UpperCopeLength != 0d)
             {
-                data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE = (data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL - data.UpperCopeDepth - data.LowerCopeDepth) * data.Beam2WebThickness;
+                data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE = (data.Beam2Height - data.UpperCopeDepth - data.LowerCopeDepth) * data.Beam2WebThickness;
                 // Deducts the product of the three extra inputs from the gross length before
                 // multiplying by the thickness. This gives the net shear area.
-                data.NetSection.HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM = (data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL - data.UpperCopeDepth - data.LowerCopeDepth - data.PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB * data.PLOCOACKPLACLAFJHAHJDLNIMGGAMMINEPMC * data.LHBIJNDGJPMFHFNMGBGNCLHFGKANMFOCDIIL) * data.Beam2WebThickness;
-                data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB = data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL / 2d;
+                data.NetSection.HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM = (data.Beam2Height - data.UpperCopeDepth - data.LowerCopeDepth - data.PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB * data.PLOCOACKPLACLAFJHAHJDLNIMGGAMMINEPMC * data.LHBIJNDGJPMFHFNMGBGNCLHFGKANMFOCDIIL) * data.Beam2WebThickness;
+                data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB = data.Beam2Height / 2d;
                 data.NetSection.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB = data.NetSection.Inertia;
                 // Uses the elastic modulus of a rectangle, t·h²/6, with h being the length left
                 // after the two deductions. Example: t = 10 and h = 120 give 10·14400/6 = 24000.
-                data.NetSection.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP = data.Beam2WebThickness * Math.Pow(data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL - data.UpperCopeDepth - data.LowerCopeDepth, 2d) / 6d;
+                data.NetSection.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP = data.Beam2WebThickness * Math.Pow(data.Beam2Height - data.UpperCopeDepth - data.LowerCopeDepth, 2d) / 6d;
             }
             else
             {
-                data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE = data.Beam2Area - data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI * data.Beam2FlangeThickness - data.Beam2WebThickness * (data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ - data.Beam2FlangeThickness);
+                data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE = data.Beam2Area - data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI * data.Beam2FlangeThickness - data.Beam2WebThickness * (data.CopeDepth - data.Beam2FlangeThickness);
                 // This is the neutral axis from a first-moment-of-area sum: the full rectangle,
                 // minus the cut-out, minus the offset strip, divided by twice the area from the
                 // line above. It is only valid when that area is nonzero. A zero area yields an
                 // infinite value or NaN here, and that value spreads into every section property
                 // that follows.
-                data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB = (data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL * data.Beam2Area - Math.Pow(data.Beam2FlangeThickness, 2d) * data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI - data.Beam2WebThickness * (Math.Pow(data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ, 2d) - Math.Pow(data.Beam2FlangeThickness, 2d))) / (2d * data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE);
+                data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB = (data.Beam2Height * data.Beam2Area - Math.Pow(data.Beam2FlangeThickness, 2d) * data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI - data.Beam2WebThickness * (Math.Pow(data.CopeDepth, 2d) - Math.Pow(data.Beam2FlangeThickness, 2d))) / (2d * data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE);
                 // The second moment of area uses the parallel-axis rule. Each rectangle
                 // contributes its own inertia plus its area times the square of the distance from
                 // its centroid to the neutral axis. It depends on the neutral axis computed on the
                 // line above, so the order of these lines must be kept.
-                data.NetSection.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB = Math.Abs(data.NetSection.Inertia + data.Beam2Area * Math.Pow(data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL / 2d, 2d) - data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI * data.Beam2FlangeThickness * Math.Pow(data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.Beam2FlangeThickness / 2d, 2d) - data.Beam2WebThickness * (data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ - data.Beam2FlangeThickness) * Math.Pow(data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ / 2d - data.Beam2FlangeThickness / 2d, 2d) - data.Beam2WebThickness * Math.Pow(data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ - data.Beam2FlangeThickness, 3d) / 12d);
+                data.NetSection.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB = Math.Abs(data.NetSection.Inertia + data.Beam2Area * Math.Pow(data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.Beam2Height / 2d, 2d) - data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI * data.Beam2FlangeThickness * Math.Pow(data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.Beam2FlangeThickness / 2d, 2d) - data.Beam2WebThickness * (data.CopeDepth - data.Beam2FlangeThickness) * Math.Pow(data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.CopeDepth / 2d - data.Beam2FlangeThickness / 2d, 2d) - data.Beam2WebThickness * Math.Pow(data.CopeDepth - data.Beam2FlangeThickness, 3d) / 12d);
                 // When the neutral axis sits exactly at the far edge, the distance is zero. In
                 // that case the modulus is set to 0 rather than dividing by zero. A zero modulus
                 // then gives a zero moment resistance further down.
-                data.NetSection.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP = data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ != 0d ? data.NetSection.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB / (data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ) : 0d;
+                data.NetSection.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP = data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.CopeDepth != 0d ? data.NetSection.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB / (data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.CopeDepth) : 0d;
                 // Takes 0.9 of the area that remains after the deducted product. This becomes the
                 // shear area used by the shear resistance further down.
                 data.NetSection.HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM = 0.9 * (data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE - data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI * data.Beam2FlangeThickness);
             }
 
-            data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED = data.NetSection.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE * data.NetSection.FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA;
+            data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED = data.NetSection.Thickness * data.NetSection.FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA;
             data.NetSection.OGAHNPFKFJNNPAMMLLFPKPEPBCIBMDLMBDAJ = firstResistanceFunc(data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED, data.NetSection.Fy, data.Ym2);
 
             data.NetSection.IPGIHBIGKMMAPLJFJIGMCMKOFNBAHAHEGPOL = Math.Abs(secondResistanceFunc(data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE, data.EPGGNKBFIIDKDMPJCLFHNGHCINIGEEJDHBOF, data.Ym2));
@@ -106,7 +106,7 @@ namespace EC3.Calc
 
             // Counts the area of each clip, so both angles of a pair are counted.
             data.NetSection.MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA = secondResistanceFunc(data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED * ClipCount, data.NetSection.Fy, data.Ym2);
-            data.NetSection.AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC = netAreaFunc(data.NetSection.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, data.NetSection.FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA, data.PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB, data.PLOCOACKPLACLAFJHAHJDLNIMGGAMMINEPMC);
+            data.NetSection.AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC = netAreaFunc(data.NetSection.Thickness, data.NetSection.FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA, data.PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB, data.PLOCOACKPLACLAFJHAHJDLNIMGGAMMINEPMC);
             // Counts the net area of each clip the same way, so that the minimum on the next line
             // compares like with like.
             data.NetSection.JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF = secondResistanceFunc(data.NetSection.AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC * ClipCount, data.NetSection.Fy, data.Ym2);

@@ -28,21 +28,21 @@ namespace EC3.Calc
 			result = default(ClipWeld);
 			double fullLeg = 0.0;
 			double leg = 0.0;
-			result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD : data.PlateHeight);
+			result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD = ToLength(data.IsAngle ? data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD : data.PlateHeight);
 			if (loaded)
 			{
 				result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG = ForceFactor * ToKiloUnit(data.V) * ToLength(data.EccentricityX);
 				result.INHFLNKKIPLKGMBPAJKHCHGLDGNJHGPBDHMC = ForceFactor * (ToKiloUnit(data.M) + ToLength(data.NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ) * ToKiloUnit(data.V));
 				result.NEJOKPGKIBPBFBAKKGOENGPLLHHFFKDHJNPK = ToLength(data.MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG);
 				result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = ToLength(data.KABDGBPLNFOIDLJIOLNPOBOLONPOIGHMPFAK);
-				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? ((GetLongLeg(data) == default(LongLeg)) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.PlateThickness);
+				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = ToLength(data.IsAngle ? ((GetLongLeg(data) == default(LongLeg)) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.PlateThickness);
 				// The offset is the leg length minus the value from OPLJPB... plus half of
 				// JLHKB.... For example, 100 - 30 + 10/2 = 75.
 				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED - ToLength(data.EccentricityX) + ToLength(data.Beam2WebThickness) / 2.0;
 				// This overwrites the leg length set two lines above, but only after that length
 				// has been used for the offset. Setting it to zero when the condition holds
 				// removes the leg's own terms from the inertia sum below.
-				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = (GetUpperDistance(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ) > ToNumber(GetSectionHeight(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ.Beam1Section.Selected))) ? 0.0 : result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED;
+				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = (GetUpperDistance(currentClip) > ToNumber(GetSectionHeight(currentClip.Beam1Section.Selected))) ? 0.0 : result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED;
 				// This is the parallel-axis sum: thickness³·width/12 + thickness·width·offset²,
 				// plus the same pattern for the leg scaled by GAHON.... For example, with
 				// thickness 10, width 8 and offset 5: 1000·8/12 + 10·8·25 ≈ 667 + 2000 = 2667.
@@ -57,7 +57,7 @@ namespace EC3.Calc
 				// The leg-selection test is the reverse of the loaded branch. Here ToSecond picks
 				// COBGG..., while the loaded branch picks COBGG... when cdu returns the default
 				// LongLeg.
-				leg = ToLength(data.AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI ? ((GetLongLeg(data) == LongLeg.ToSecond) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.PlateWidth);
+				leg = ToLength(data.IsAngle ? ((GetLongLeg(data) == LongLeg.ToSecond) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.PlateWidth);
 				// This keeps the leg length before the deduction on the next line, because the
 				// inertia term in the last line of this branch uses the full length.
 				fullLeg = leg;
@@ -65,13 +65,13 @@ namespace EC3.Calc
 				// instead of going through cgc.
 				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = leg - BraveRex.Converters.Units.MilliToValue(data.NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ) + ToLength(data.BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP) / 2.0;
 				leg -= ToLength(data.C);
-				if (GetUpperDistance(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ) > GetUpperCopeDepth(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))
+				if (GetUpperDistance(currentClip) > GetUpperCopeDepth(currentClip))
 				{
 					// Each of the two checks can add the reduced leg. Both can hold, and then the
 					// leg is counted twice.
 					result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED + leg;
 				}
-				if (GetLowerDistance(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ) > GetLowerCopeDepth(IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ))
+				if (GetLowerDistance(currentClip) > GetLowerCopeDepth(currentClip))
 				{
 					result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED + leg;
 				}

@@ -391,7 +391,7 @@ namespace EC3.Calc
             public double JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF;
             public double KPDLFNFNMANOMDFOOIMCPKHNCHGOBKPMBKBG;
             public double MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA;
-            public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
+            public double Thickness;
             public double MNDLBPHOBKCGDEMNAAMKDDDBBKMECHHKHCEJ;
             public double NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB;
             public double NMEPOGFFGACKJGEGPKCFJFJKDPPLEFGKBDPA;
@@ -428,7 +428,7 @@ namespace EC3.Calc
             public EC3.Data.ConectType GetSecondConnection() { return secondConnection; }
             public void SetLongLeg(EC3.Data.LongLeg leg) { longLeg = leg; }
             public EC3.Data.LongLeg GetLongLeg() { return longLeg; }
-            public bool AAKCBFJFKFBIMJOCOBFAJPGMOGHKEDFNJMCI;
+            public bool IsAngle;
             public double PlateFy;
             public double LowerCopeLength;
             public double BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP;
@@ -446,7 +446,7 @@ namespace EC3.Calc
             public double DNHJMKFMFNFFLGFCPKKIJDMLDOIHENFDAHON;
             public double Beam2FlangeThickness;
             public double EPGGNKBFIIDKDMPJCLFHNGHCINIGEEJDHBOF;
-            public double FEGNADADMELEBOLLBMPPNPPOJACHDOCHLFHJ;
+            public double CopeDepth;
             public double FILOPFJIIGJLDPLLFHOPBANINCCCGKAIIHFB;
             public EC3.Calc.BBClipCalc.NetSection NetSection;
             public double PlateThickness;
@@ -463,7 +463,7 @@ namespace EC3.Calc
             public double LMJAPCGBNHDJKIBCNBGEPBNOIMLCPIILJKBG;
             public double Ym0;
             public double LNFNOIBDANMKCOKKDMFECOMHJLJGOIGOEEEN;
-            public double MJLJGMECLFCENANKLMCECHFHBACBGCMODHAL;
+            public double Beam2Height;
             public double MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG;
             public double MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM;
             public double MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD;
@@ -499,7 +499,7 @@ namespace EC3.Calc
         private static double GetClearance(BBClipData data) { return data.C; }
 
         /// <summary>The clip connection's data of the current calculation.</summary>
-        private BBClipData IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ;
+        private BBClipData currentClip;
 
         // The cached delegates of the clip's section checks (CalculateClipResistances).
         private static Func<double, double, double, double, double> cachedNetArea;

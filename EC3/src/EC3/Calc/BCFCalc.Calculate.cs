@@ -171,7 +171,7 @@ namespace EC3.Calc
                 TensionCapacityRow capacity = new TensionCapacityRow();
                 capacity.Mpl1fcRd = r.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ;
                 capacity.Mpl2fcRd = r.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI;
-                capacity.Mpl1epRd = r.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
+                capacity.Mpl1epRd = r.Mpl1Rd;
                 capacity.Mpl2epRd = r.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE;
                 SetFt1tcRdT1(capacity, ToResultDouble(r.FlangeMode1));
                 SetFt1tcRdT2(capacity, ToResultDouble(r.FlangeMode2));

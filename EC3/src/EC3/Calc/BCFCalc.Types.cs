@@ -163,7 +163,7 @@ namespace EC3.Calc
             public double Ft1Rd;
             public double OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG;
             public double FtRd;
-            public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
+            public double Mpl1Rd;
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace EC3.Calc
                 // The flange uses the same 1.25 cap but with its own lever arm, while still using
                 // the smaller edge distance of plate and flange.
                 double flangeN = Math.Min(minEdgeDistance, 1.25 * flangeM);
-                rows[i].RowResistances.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = PlatePlasticMoment(flangeLength1, bCFDATA);
+                rows[i].RowResistances.Mpl1Rd = PlatePlasticMoment(flangeLength1, bCFDATA);
                 rows[i].RowResistances.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE = PlatePlasticMoment(flangeLength2, bCFDATA);
                 rows[i].RowResistances.PlateMode1 = (4.0 * PlatePlasticMoment(flangeLength1, bCFDATA) / flangeM);
                 if (rows[i].RowResistances.PlateMode1 <= 0.0)

@@ -39,18 +39,18 @@ namespace EC3.Calc
 
             // One anchor bolt in shear: the smaller of alpha_v fub A / gammaM2 and
             // alpha_bc fub A / gammaM2, with alpha_bc = 0.44 - 0.0003 fyb.
-            shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF = data.Ym2;
-            shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD = System.Math.PI * Pow(MilliToValue(data.BoltDiameter) / 2d, 2d);
-            shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP = ValueToMega(data.BoltFub);
+            shear.Ym2 = data.Ym2;
+            shear.BoltArea = System.Math.PI * Pow(MilliToValue(data.BoltDiameter) / 2d, 2d);
+            shear.BoltFub = ValueToMega(data.BoltFub);
             shear.AlphaB = 0.44 - 0.0003 * ValueToMega(data.BoltFyb);
-            shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL = KiloToValue(shear.AlphaB * shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
+            shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL = KiloToValue(shear.AlphaB * shear.BoltFub * shear.BoltArea / shear.Ym2);
             // alpha_v is 0.5 for a yield strength from 235 to 640 MPa unless the shear plane
             // passes outside the thread, else 0.6.
             if (ValueToMega(data.BoltFyb) >= 235d && ValueToMega(data.BoltFyb) <= 640d && data.ShearPlane != EffectiveAreaOfBoltForShear.PlaneNotPass)
                 shear.AlphaB = 0.5;
             else
                 shear.AlphaB = 0.6;
-            shear.FvRd = KiloToValue(shear.AlphaB * shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
+            shear.FvRd = KiloToValue(shear.AlphaB * shear.BoltFub * shear.BoltArea / shear.Ym2);
             shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA = Min(shear.FvRd, shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL);
 
             // Bearing on the plate: k1 from the edge distance and the chord between two bolts,
@@ -58,10 +58,10 @@ namespace EC3.Calc
             double pitch = ChordLength(data.AnchBoltNum, data.ColumnH / 2d, data.BoltDistUpper);
             shear.K1 = Min(Min(2.8 * data.BoltDistLower / data.HoleDiameter - 1.7, 2.5), 1.4 * pitch / data.HoleDiameter - 1.7);
             shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(data.PlateFu);
-            shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = MilliToValue(data.BoltDiameter);
+            shear.BoltDiameter = MilliToValue(data.BoltDiameter);
             shear.PlateThickness = MilliToValue(data.PlateThickness);
-            shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP / shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.BoltDistLower / (3d * data.HoleDiameter)));
-            shear.FbRd = KiloToValue(shear.K1 * shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK * shear.PlateThickness / data.Ym2);
+            shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(shear.BoltFub / shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.BoltDistLower / (3d * data.HoleDiameter)));
+            shear.FbRd = KiloToValue(shear.K1 * shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * shear.BoltDiameter * shear.PlateThickness / data.Ym2);
             shear.FvjRd = Min(shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, shear.FbRd);
 
             // Total resistance = count × bolt resistance + key + friction.

@@ -39,10 +39,10 @@ namespace EC3.Calc
 						return;
 					}
 
-					calcData.TStub.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = MilliToValue(calcData.PlateThickness);
+					calcData.TStub.Thickness = MilliToValue(calcData.PlateThickness);
 					calcData.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToKilo(calcData.PlateFy);
 					calcData.TStub.Ym0 = calcData.Ym0;
-					calcData.TStub.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = calcData.AnchBoltNum;
+					calcData.TStub.BoltCount = calcData.AnchBoltNum;
 					// 2π times (half the first dimension minus the wall-related value) over twice
 					// the last input. With 100 and 5 over 2×5: 2π·45/10 ≈ 28.27.
 					calcData.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK = 6.283185307179586 * (calcData.TStub.Height / 2.0 - calcData.TStub.EdgeDistance) / (2.0 * calcData.AnchBoltNum);
@@ -62,7 +62,7 @@ namespace EC3.Calc
 
 				// The divisor is the field copied from LMNBNDOD...; zero there yields infinity or
 				// NaN, not an exception.
-				calcData.TStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = 0.25 * calcData.TStub.HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP * Math.Pow(calcData.TStub.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, 2.0) * calcData.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF / calcData.TStub.Ym0;
+				calcData.TStub.Mpl1Rd = 0.25 * calcData.TStub.HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP * Math.Pow(calcData.TStub.Thickness, 2.0) * calcData.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF / calcData.TStub.Ym0;
 				// The loop ends only once this check passes, after at least one write of the
 				// result above.
 				if (IsTrue())
@@ -72,7 +72,7 @@ namespace EC3.Calc
 			}
 
 			// Divides by the value from line 47, so a zero there gives infinity or NaN.
-			calcData.TStub.TensionResistance = calcData.TStub.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF * 2.0 * calcData.TStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK / calcData.TStub.EffM;
+			calcData.TStub.TensionResistance = calcData.TStub.BoltCount * 2.0 * calcData.TStub.Mpl1Rd / calcData.TStub.EffM;
 		}
 	}
 }

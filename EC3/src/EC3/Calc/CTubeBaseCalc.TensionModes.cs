@@ -27,7 +27,7 @@ namespace EC3.Calc
             // The second argument is 1.25 times the value copied at line 23. That value is taken
             // from the source field named at line 26, so line 23 must run before this line.
             b.Mode2.Eeff = Min(b.Mode2.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC, 1.25 * b.Mode2.EdgeDistance);
-            b.Mode2.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = b.AnchBoltNum;
+            b.Mode2.BoltCount = b.AnchBoltNum;
             // Each delegate is created on first use and cached in a field, so later runs reuse the
             // same instance.
             if (cachedHalfPlusSum == null)
@@ -52,7 +52,7 @@ namespace EC3.Calc
             // The result combines the factor from line 28, the value from line 40, the copied
             // fields from lines 24–25 and the value from line 34. All of these must be set before
             // this call.
-            b.Mode2.TensionResistance = resultCalc(b.Mode2.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF, b.Mode2.FtRd, b.Mode2.F3, b.Mode2.R2, b.Mode2.R1);
+            b.Mode2.TensionResistance = resultCalc(b.Mode2.BoltCount, b.Mode2.FtRd, b.Mode2.F3, b.Mode2.R2, b.Mode2.R1);
         }
 
         private void ComputeMode3(CheckState b)
@@ -73,15 +73,15 @@ namespace EC3.Calc
             // match the values used below.
             b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = b.ReductCoeffBeta;
             b.Mode3.FtRd = b.Mode2.FtRd;
-            b.Mode3.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = b.AnchBoltNum;
+            b.Mode3.BoltCount = b.AnchBoltNum;
             b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI = b.AnchorHef;
-            b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = b.BoltDiameter;
+            b.Mode3.BoltDiameter = b.BoltDiameter;
             b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK = b.HoleDiameter;
-            b.Mode3.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = b.PlateThickness;
+            b.Mode3.Thickness = b.PlateThickness;
             b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(b.PlateFu);
-            b.Mode3.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF = b.Ym2;
-            b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM = b.FundYc;
-            b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ = ValueToMega(b.FundResFoot);
+            b.Mode3.Ym2 = b.Ym2;
+            b.Mode3.GammaC = b.FundYc;
+            b.Mode3.Fck = ValueToMega(b.FundResFoot);
             // The BS annex cuts the plate term by 15 %. For example, 7200 becomes 6120. Every
             // other annex keeps 1.0.
             annexFactor = 1.0;
@@ -97,19 +97,19 @@ namespace EC3.Calc
                 cachedDiameterReductionFactor = new Func<double, double>(DiameterReductionFactor);
             }
             unaryCalc = cachedDiameterReductionFactor;
-            b.Mode3.GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM = unaryCalc(b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK);
+            b.Mode3.GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM = unaryCalc(b.Mode3.BoltDiameter);
             if (cachedCircularProduct == null)
             {
                 cachedCircularProduct = new Func<double, double, double, double, double>(CircularProduct);
             }
             fourArgCalc = cachedCircularProduct;
-            b.Mode3.BpRd = MilliToValue(fourArgCalc(b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK, b.Mode3.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, b.Mode3.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF));
+            b.Mode3.BpRd = MilliToValue(fourArgCalc(b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK, b.Mode3.Thickness, b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, b.Mode3.Ym2));
             if (cachedTensileStrengthTerm == null)
             {
                 cachedTensileStrengthTerm = new Func<double, double, double>(TensileStrengthTerm);
             }
             twoArgCalc = cachedTensileStrengthTerm;
-            b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC = twoArgCalc(b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM);
+            b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC = twoArgCalc(b.Mode3.Fck, b.Mode3.GammaC);
             // The bolt type is read through the same conversion at lines 96 and 107, so a hook and
             // a plate never both apply to one bolt.
             if (GetAnchorType(b.Anchors) == AnchorBoltType.Hook)
@@ -120,13 +120,13 @@ namespace EC3.Calc
             }
             // This value divides by the same field that is passed as the divisor at line 110. A
             // zero there gives an infinite or NaN result instead of throwing.
-            b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP = 0.36 * b.Mode3.BOGPLMAJLOBLANPICAHMPEPLCJPIPOGPOMEJ * b.Mode3.GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM * Sqrt(b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ) / b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM;
+            b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP = 0.36 * b.Mode3.BOGPLMAJLOBLANPICAHMPEPLCJPIPOGPOMEJ * b.Mode3.GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM * Sqrt(b.Mode3.Fck) / b.Mode3.GammaC;
             if (cachedCylinderTerm == null)
             {
                 cachedCylinderTerm = new Func<double, double, double, double>(CylinderTerm);
             }
             threeArgCalc = cachedCylinderTerm;
-            b.Mode3.FtRdp = MilliToValue(threeArgCalc(b.Mode3.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK, b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI, b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP));
+            b.Mode3.FtRdp = MilliToValue(threeArgCalc(b.Mode3.BoltDiameter, b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI, b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP));
             if (GetAnchorType(b.Anchors) == AnchorBoltType.Plate)
             {
                 // Three times the dimension is computed once and used in both arguments of the
@@ -136,13 +136,13 @@ namespace EC3.Calc
                 // argument scales with the square of three times the dimension and with the annex
                 // factor. For example, a dimension of 20 gives 60, and 2 · 60 · 60 = 7200 before
                 // the annex factor and the other terms.
-                b.Mode3.FtRdp = MilliToValue(Min(2.0 * tripleDimension * tripleDimension * annexFactor * b.Mode3.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ / b.Mode3.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM, 3.0 * tripleDimension * b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC * b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI));
+                b.Mode3.FtRdp = MilliToValue(Min(2.0 * tripleDimension * tripleDimension * annexFactor * b.Mode3.Fck / b.Mode3.GammaC, 3.0 * tripleDimension * b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC * b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI));
             }
             // The final value is the line-63 factor times the combination of three candidates: the
             // bolt term from lines 61–62 and the two values from lines 89 and 106/110. Line 62
             // reads the result written by the method at line 13. When check 512 is off, that value
             // is whatever was left from before.
-            b.Mode3.TensionResistance = b.Mode3.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF * Min(b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP * b.Mode3.FtRd, Min(b.Mode3.FtRdp, b.Mode3.BpRd));
+            b.Mode3.TensionResistance = b.Mode3.BoltCount * Min(b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP * b.Mode3.FtRd, Min(b.Mode3.FtRdp, b.Mode3.BpRd));
         }
     }
 }

@@ -115,7 +115,7 @@ namespace EC3.Calc
             tube.Mode1.Height = tube.ColumnH;
             tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC = tube.BoltDistUpper;
             tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK = tube.ColumnES;
-            tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = tube.PlateThickness;
+            tube.Mode1.Thickness = tube.PlateThickness;
             tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToMega(tube.PlateFy);
             tube.Mode1.Ym0 = tube.Ym0;
             
@@ -171,7 +171,7 @@ namespace EC3.Calc
             System.Func<double, double, double, double, double> resistanceFunc = cachedBoltMomentTerm;
             // The raw result is converted with MilliToValue before it is stored as the section
             // resistance.
-            tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(resistanceFunc(tube.Mode1.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF, tube.Mode1.F3, tube.Mode1.Ym0));
+            tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(resistanceFunc(tube.Mode1.Thickness, tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF, tube.Mode1.F3, tube.Mode1.Ym0));
         }
     }
 }

@@ -51,14 +51,14 @@ namespace EC3.Calc
             public double F3;
             public double R3;
             public double MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK;
-            public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
+            public double Thickness;
             public double Height;
             public double Ym0;
         }
 
         private struct TensionMode2
         {
-            public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
+            public double BoltCount;
             public double FtRd;
             public double TensionResistance;
             public double R2;
@@ -73,29 +73,29 @@ namespace EC3.Calc
         private struct TensionMode3
         {
             public double AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI;
-            public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
-            public double BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF;
+            public double BoltCount;
+            public double Ym2;
             public double BOGPLMAJLOBLANPICAHMPEPLCJPIPOGPOMEJ;
             public double FtRd;
             public double TensionResistance;
-            public double CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK;
+            public double BoltDiameter;
             public double DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK;
             public double BpRd;
             public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
             public double GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM;
             public double FtRdp;
             public double IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP;
-            public double KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM;
-            public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
+            public double GammaC;
+            public double Thickness;
             public double MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP;
-            public double MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ;
+            public double Fck;
             public double OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC;
         }
 
         private struct TStub
         {
             public double LEffCp;
-            public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
+            public double BoltCount;
             public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
             public double TensionResistance;
             public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
@@ -106,11 +106,11 @@ namespace EC3.Calc
             public double HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP;
             public double EdgeDistance;
             public double EffM;
-            public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
+            public double Thickness;
             public double Height;
             public double Ym0;
             public double EffMx;
-            public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
+            public double Mpl1Rd;
         }
 
         private struct CompressionCheck
@@ -182,16 +182,16 @@ namespace EC3.Calc
             public double GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD;
             public double IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
             public double FfRd;
-            public double BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF;
-            public double ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD;
-            public double PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP;
+            public double Ym2;
+            public double BoltArea;
+            public double BoltFub;
             public double AlphaB;
             public double AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL;
             public double FvRd;
             public double PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
             public double K1;
             public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
-            public double CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK;
+            public double BoltDiameter;
             public double PlateThickness;
             public double KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG;
             public double FbRd;

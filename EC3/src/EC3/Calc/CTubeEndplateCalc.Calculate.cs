@@ -191,7 +191,7 @@ namespace EC3.Calc
             TStub tStub = ring.TStub;
             double n = ScaledBound(tStub.EffM, tStub.EdgeDistance);
             double ft1Rd = tStub.TensionResistance;
-            double ft2Rd = input.Number * (tStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK + n * ftRd) / (tStub.EffM + n);
+            double ft2Rd = input.Number * (tStub.Mpl1Rd + n * ftRd) / (tStub.EffM + n);
             double njRd = Min(Min(ft1Rd, ft2Rd), input.Number * Min(ftRd, bpRd));
             double area = CellToDouble(GetSX(section));
             double modulus = CellToDouble(section.Wyp);

@@ -43,7 +43,7 @@ namespace EC3.Calc
         private struct TStub
         {
             public double LEffCp;
-            public double APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF;
+            public double BoltCount;
             public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
             public double TensionResistance;
             public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
@@ -54,11 +54,11 @@ namespace EC3.Calc
             public double HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP;
             public double EdgeDistance;
             public double EffM;
-            public double MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE;
+            public double Thickness;
             public double Height;
             public double Ym0;
             public double EffMx;
-            public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
+            public double Mpl1Rd;
         }
     }
 }

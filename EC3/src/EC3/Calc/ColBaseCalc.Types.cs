@@ -431,7 +431,7 @@ namespace EC3.Calc
             public double PlateHeight;
             public double PlateWidth;
             public double BoltColumns;
-            public System.Collections.Generic.List<double> OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC;
+            public System.Collections.Generic.List<double> BoltSpacings;
         }
 
         internal partial class SectionIncrease

@@ -50,7 +50,7 @@ namespace EC3.Calc
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(556))
                 return;
 
-            b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG = new List<AnchorRow>();
+            b.AnchorRows = new List<AnchorRow>();
 
             List<GroupCalcData> tensionCapacityHelper = new List<GroupCalcData>();
             // The flag selects which of the two tension-capacity variants fills the rows.
@@ -63,12 +63,12 @@ namespace EC3.Calc
                 tensionCapacityHelper = mCalcHelper.FillBaseTensionCapacityMy();
             }
 
-            b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG = FillDetailStatus(b, tensionCapacityHelper);
+            b.AnchorRows = FillDetailStatus(b, tensionCapacityHelper);
 
             // The sum is not cleared here; each row's resistance is added onto whatever value the
             // field already holds.
-            for (int n = 0; n < b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG.Count; ++n)
-                b.FTRd += b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[n].Ftpl1;
+            for (int n = 0; n < b.AnchorRows.Count; ++n)
+                b.FTRd += b.AnchorRows[n].Ftpl1;
 
             // For a negative value, both ratios are set to zero and the method returns, so the
             // division and row indexing below are skipped.
@@ -87,7 +87,7 @@ namespace EC3.Calc
 
             // Row index 1 is used, so this step needs at least two rows in the list.
             b.TensionConditionColumnWebProportion = Abs(BraveRex.Converters.Units.ValueToKilo(b.N)
-                / b.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG[1].FtwcRd);
+                / b.AnchorRows[1].FtwcRd);
             if (double.IsNaN(b.TensionConditionColumnWebProportion) || IsInfinity(b.TensionConditionColumnWebProportion))
                 b.TensionConditionColumnWebProportion = 0;
         }
@@ -116,7 +116,7 @@ namespace EC3.Calc
                     detailStatusNewRow.CCBAEMBHOJBAPMDCANEJPPIBCLICDGGFOPGO = tensionCapacityHelper[n].LeffTstub;
                     detailStatusNewRow.ACJBJGCJBMCHLCHPKEJAECAKNGLJBHKFAABC = tensionCapacityHelper[n].nb;
                     internalRow = tensionCapacityHelper[n].numOfIntenalRows;
-                    detailStatusNewRow.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = tensionCapacityHelper[n].Mpl1Rd;
+                    detailStatusNewRow.Mpl1Rd = tensionCapacityHelper[n].Mpl1Rd;
                     detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD = tensionCapacityHelper[n].Ft12Rd;
                     detailStatusNewRow.FtwcRd = tensionCapacityHelper[n].FtWcRd;
                     detailStatusNewRow.DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL = tensionCapacityHelper[n].BeffWC;

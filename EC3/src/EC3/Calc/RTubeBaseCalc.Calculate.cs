@@ -241,12 +241,12 @@ namespace EC3.Calc
                 secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpaces[spaceIndex]));
             }
 
-            primary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC = new List<double>();
-            secondary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC = new List<double>();
+            primary.BoltSpacings = new List<double>();
+            secondary.BoltSpacings = new List<double>();
             for (int columnIndex = 0; columnIndex < GetBoltRowCount((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn); columnIndex++)
             {
-                primary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
-                secondary.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
+                primary.BoltSpacings.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
+                secondary.BoltSpacings.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
             }
 
             // A single line in one direction means the bolt count is the count in the other

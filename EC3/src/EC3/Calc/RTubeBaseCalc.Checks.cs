@@ -253,7 +253,7 @@ namespace EC3.Calc
             // Tension of the bolt rows' T-stubs, and an anchor's own tension resistance
             // 0.9 fub As / γM2 and its pull-out (bond) resistance (each row's, from the tension
             // check).
-            List<AnchorRow> rows = primary.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG, rowsy = secondary.POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG;
+            List<AnchorRow> rows = primary.AnchorRows, rowsy = secondary.AnchorRows;
             CalcUtils.SetTStubs(result, mCalcHelper.FillBaseTensionCapacity(), rows.ConvertAll(row => row.Ftpl1));
             SetFtRd(result, ToResultDouble(rows[0].TensionResistance.FtRd));
             SetFtRdp(result, ToResultDouble(rows[0].TensionResistance.FtRdp));

@@ -38,8 +38,8 @@ namespace EC3.Calc
                 data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD = MilliToValue(data.WedgeLength - data.FundTg);
                 // The flag chooses between one dimension and another dimension less twice a third.
                 data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.IsMajorAxis ? data.WedgeB : data.WedgeH - 2d * data.WedgeES);
-                data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ = data.FundResFoot;
-                data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM = data.FundYc;
+                data.Shear.Fck = data.FundResFoot;
+                data.Shear.GammaC = data.FundYc;
                 data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = Min(data.PlateFu, data.WedgeFu);
 
                 // The delegates are created once, cached in fields, and reused on later calls.
@@ -52,14 +52,14 @@ namespace EC3.Calc
                 {
                     // In this range the key bearing is 0 unless the flag is set.
                     data.Shear.FvRd1wgy = ValueToKilo(data.IsMajorAxis
-                        ? keyBearingFormulaAlt(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM)
+                        ? keyBearingFormulaAlt(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.Fck, data.Shear.GammaC)
                         : 0d);
                 }
                 else
                 {
                     data.Shear.FvRd1wgy = ValueToKilo(data.IsMajorAxis
-                        ? keyBearingFormula(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM)
-                        : keyBearingFormulaAlt(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ, data.Shear.KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM));
+                        ? keyBearingFormula(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.Fck, data.Shear.GammaC)
+                        : keyBearingFormulaAlt(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.Fck, data.Shear.GammaC));
                 }
 
                 // This overwrites the width set at line 31, so the bearing calculation above must
@@ -91,16 +91,16 @@ namespace EC3.Calc
                 data.Shear.FvRdwgy = 0d;
             }
 
-            data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF = data.Ym2;
+            data.Shear.Ym2 = data.Ym2;
             // This is the area of a circle of the given diameter. For example, 20 gives π·10² ≈
             // 314.16.
-            data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD = Math.PI * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MilliToValue(data.BoltDiameter) / 2d, 2d);
-            data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP = BraveRex.Converters.Units.ValueToMega(data.BoltFub);
+            data.Shear.BoltArea = Math.PI * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MilliToValue(data.BoltDiameter) / 2d, 2d);
+            data.Shear.BoltFub = BraveRex.Converters.Units.ValueToMega(data.BoltFub);
 
             // For example, 800 gives 0.44 − 0.24 = 0.2. Line 81 uses this factor, and the field is
             // then overwritten at line 83. Keep this order.
             data.Shear.AlphaB = 0.44 - 0.0003 * ValueToMega(data.BoltFyb);
-            data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL = KiloToValue(data.Shear.AlphaB * data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
+            data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL = KiloToValue(data.Shear.AlphaB * data.Shear.BoltFub * data.Shear.BoltArea / data.Shear.Ym2);
 
             // The factor is 0.5 only when the value lies within both limits and the shear plane is
             // not PlaneNotPass. Otherwise it is 0.6. The inner `&` evaluates both sides.
@@ -111,11 +111,11 @@ namespace EC3.Calc
                 data.Shear.AlphaB = 0.6;
 
             // This uses the factor from line 83, not the one from line 80.
-            data.Shear.FvRd = KiloToValue(data.Shear.AlphaB * data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP * data.Shear.ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD / data.Shear.BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF);
+            data.Shear.FvRd = KiloToValue(data.Shear.AlphaB * data.Shear.BoltFub * data.Shear.BoltArea / data.Shear.Ym2);
             data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA = Min(data.Shear.FvRd, data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL);
 
             // The flag selects which of the two pitch lists is used.
-            List<double> pitches = !data.ColumnRotated ? data.OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC : data.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC;
+            List<double> pitches = !data.ColumnRotated ? data.BoltSpacings : data.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC;
             // An empty list leaves the starting pitch at 0.
             pitchScope.p2 = GetBoltRowCount(pitches) > 0 ? pitches[0] : 0d;
             // bz runs for every pitch, including the first one already taken.
@@ -127,12 +127,12 @@ namespace EC3.Calc
             data.Shear.K1 = Min(Min(2.8 * data.BoltDistSide / data.HoleDiameter - 1.7, 2.5), 1.4 * pitchScope.p2 / data.HoleDiameter - 1.7);
             // This replaces the key value from line 34 with the value for the bolts.
             data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(data.PlateFu);
-            data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK = BraveRex.Converters.Units.MilliToValue(data.BoltDiameter);
+            data.Shear.BoltDiameter = BraveRex.Converters.Units.MilliToValue(data.BoltDiameter);
             data.Shear.PlateThickness = BraveRex.Converters.Units.MilliToValue(data.PlateThickness);
             // The ratio here divides by the value set at line 97, so that line must stay above
             // this one.
-            data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(data.Shear.PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP / data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.BoltDistUpper / (3d * data.HoleDiameter)));
-            data.Shear.FbRd = KiloToValue(data.Shear.K1 * data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * data.Shear.CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK * data.Shear.PlateThickness / data.Ym2);
+            data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(data.Shear.BoltFub / data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.BoltDistUpper / (3d * data.HoleDiameter)));
+            data.Shear.FbRd = KiloToValue(data.Shear.K1 * data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * data.Shear.BoltDiameter * data.Shear.PlateThickness / data.Ym2);
             data.Shear.FvjRd = Min(data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, data.Shear.FbRd);
 
             // Total resistance = count × bolt resistance + key + friction. Friction is 0 for

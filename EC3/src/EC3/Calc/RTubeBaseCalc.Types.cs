@@ -101,14 +101,14 @@ namespace EC3.Calc
             public EffectiveAreaOfBoltForShear ShearPlane;
             public string ForceName;
             public double BoltFub;
-            public List<double> OKAGGHPPFOHNNEFJLBGGIDLGDDEFEMJBMDBC;
+            public List<double> BoltSpacings;
             public AnchorBoltData Anchors;
             public double NcRd;
             public Material StiffMat;
             public double NNRdProportion;
             public double WedgeH;
             public double FundCoeffGrout;
-            public List<AnchorRow> POLMIDNILKCNEJCABODHFIHAPKIKKJOOEDHG;
+            public List<AnchorRow> AnchorRows;
             public bool IsWedge;
         }
 
@@ -134,7 +134,7 @@ namespace EC3.Calc
             public double JBAFEAJBKDEGDNBKBCIOGMCJDAHJPCOFKHFD;
             public double Ftpl1;
             public double Omega;
-            public double PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK;
+            public double Mpl1Rd;
         }
 
         private struct AnchorTension
@@ -181,29 +181,29 @@ namespace EC3.Calc
         {
             public double K1;
             public double AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL;
-            public double BAJJFEHJPBNKBHAJIMKNDMLKKIEEIFKJMFDF;
-            public double CLJNEPKIFMIOICBDCLNOEGLBEDAEABECOBNK;
+            public double Ym2;
+            public double BoltDiameter;
             public double FvjRd;
             public double FbRd;
             public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
             public double GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD;
             public double PlateThickness;
             public double FfRd;
-            public double ICBENBAADPGIKHNJLADFGMAMLNHOOOBKPCCD;
+            public double BoltArea;
             public double FvRdwgy;
             public double IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
             public double AlphaB;
             public double FvRd2wgy;
             public double KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG;
-            public double KLBJFNNPJMBLLILCHHEDDLOBKNEIEHBLPFFM;
+            public double GammaC;
             public double VjRd;
             public double FvRd1wgy;
             public double FvRd;
-            public double MOJCPGJEKAIFGNDPPJMOMKHAMONLFEMPDHMJ;
+            public double Fck;
             public double NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL;
             public double NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD;
             public double PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
-            public double PLBFDKIIJNANMLHCOHGKAPPDMNAJACLLJBEP;
+            public double BoltFub;
         }
 
         private struct EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA

@@ -61,13 +61,13 @@ namespace EC3.Calc
       data.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE = MilliToValue(value);
       data.TStub.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = MilliToValue(data.OOPJJAJOOOHBDKJMJPIMGFHPMMNKLOEKKBJK);
       data.TStub.EdgeDistance = MilliToValue(data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
-      data.TStub.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE = MilliToValue(data.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG);
+      data.TStub.Thickness = MilliToValue(data.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG);
       data.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToKilo(MegaToValue(data.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE));
       data.TStub.Ym0 = data.Ym0;
-      data.TStub.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF = data.LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO;
+      data.TStub.BoltCount = data.LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO;
       // This is the circumference at radius (first diameter / 2 − HMCE…) divided by twice APIM….
       // For example, 200 / 2 − 30 = 70 and APIM… = 4 give 2π·70 / 8 ≈ 54.98.
-      data.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK = 6.283185307179586 * (data.TStub.Height / 2d - data.TStub.EdgeDistance) / (2d * data.TStub.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF);
+      data.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK = 6.283185307179586 * (data.TStub.Height / 2d - data.TStub.EdgeDistance) / (2d * data.TStub.BoltCount);
       // This copy of the arc-based value is the second argument at 56 and one side of the minimum
       // at 57.
       data.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA = data.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
@@ -80,9 +80,9 @@ namespace EC3.Calc
       data.TStub.HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP = Min(data.TStub.LEffCp, data.TStub.LEffNc);
       // Divides by OKLN…, which is copied straight from input at 52. In double arithmetic a zero
       // there gives infinity or NaN rather than an exception.
-      data.TStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK = 0.25 * data.TStub.HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP * Pow(data.TStub.MLKNOMFJLOMFALCBJAAAFIIAKCFOKEECBNAE, 2d) * data.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF / data.TStub.Ym0;
+      data.TStub.Mpl1Rd = 0.25 * data.TStub.HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP * Pow(data.TStub.Thickness, 2d) * data.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF / data.TStub.Ym0;
       // Divides by the minimum from 57, so a zero minimum makes this result infinite or NaN.
-      data.TStub.TensionResistance = data.TStub.APIMJEJMLMLDGDKJFCICFEDBLEBANPEJCKDF * 2d * data.TStub.PNMLDIIAGMPEABPHDDKHFGJONNOJFMKAKPDK / data.TStub.EffM;
+      data.TStub.TensionResistance = data.TStub.BoltCount * 2d * data.TStub.Mpl1Rd / data.TStub.EffM;
     }
 
     public CTubeEndplateCalc()
