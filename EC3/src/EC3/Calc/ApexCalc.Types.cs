@@ -234,11 +234,11 @@ namespace EC3.Calc
             public void ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(double value) { _value12 = value; }
 
             // The two checks that choose which values start as NaN: all ten do.
-            private static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() { return true; }
-            private static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL() { return false; }
+            private static bool AlwaysTrue() { return true; }
+            private static bool AlwaysFalse() { return false; }
 
             // The obfuscator's start-up call for an instance, which does nothing.
-            private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ApexGeometry geometry) { }
+            private static void InitializeInstance(ApexGeometry geometry) { }
         }
 
         /// <summary>Leff,1 of a row: the smaller of its circular and non-circular lengths.</summary>

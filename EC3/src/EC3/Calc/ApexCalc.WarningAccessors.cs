@@ -386,12 +386,12 @@ namespace EC3.Calc
                 // The NaN initialisation depends on two runtime checks. In the branch where the
                 // inner check returns true, values 2 to 7 are not set here and keep the default
                 // 0.0 of a double field.
-                if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
+                if (AlwaysTrue())
                 {
                     PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+                    InitializeInstance(this);
                     SetValue1(double.NaN);
-                    if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                    if (!AlwaysFalse())
                     {
                         SetValue3(double.NaN);
                         SetValue4(double.NaN);

@@ -310,7 +310,7 @@ namespace EC3.Calc
             SetFrdub(result, ToResultDouble(d.Bending.Frdub));
             // The joint's moment resistance, the smaller of the tension and compression sides'.
             result.MRd = (ResultDouble)d.Bending.MRd;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(result, (byte)d.Bending.BendingCase);
+            SetBendingCase(result, (byte)d.Bending.BendingCase);
             SetBendingConditionProportion(result, ToResultDouble(d.BendingConditionProportion));
 
             // Shear: friction, the anchor bolts in shear and bearing, the shear key's concrete

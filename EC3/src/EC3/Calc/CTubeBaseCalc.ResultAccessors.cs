@@ -60,7 +60,7 @@ namespace EC3.Calc
         /// <summary>
         /// Takes a byte, so the case code must fit in 0 to 255.
         /// </summary>
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, byte value)
+        internal static void SetBendingCase(object b, byte value)
         {
             ((CTubeBaseResultData)b).bendingCase = value;
         }
@@ -255,7 +255,7 @@ namespace EC3.Calc
         /// Resource lookups return object, so callers cast them to string before formatting with
         /// FormatText or the three-argument overload.
         /// </summary>
-        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+        internal static object GetTheConditionMaxMinText()
         {
             return Properties.Resources.All_TheConditionMaxMin;
         }
@@ -318,7 +318,7 @@ namespace EC3.Calc
         /// only {0}, {1} and {2}. A {3} or higher throws FormatException. Null arguments are
         /// written as empty text.
         /// </summary>
-        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c, object d, object e)
+        internal static object FormatText(object b, object c, object d, object e)
         {
             return String.Format((string)b, c, d, e);
         }
@@ -608,7 +608,7 @@ namespace EC3.Calc
             public CheckState()
             {
                 EnsureRuntime();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);
+                InitializeInstance((object)this);
             }
         }
     }

@@ -3,7 +3,7 @@ namespace EC3.Calc
     public partial class CTubeBaseCalc
     {
         /// <summary>The obfuscator's start-up call for a new working state; it does nothing.</summary>
-        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        private static void InitializeInstance(object instance)
         {
             PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
         }

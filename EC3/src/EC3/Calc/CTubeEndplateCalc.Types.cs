@@ -9,7 +9,7 @@ namespace EC3.Calc
         }
 
         /// <summary>The obfuscator's start-up call for a new working object; it does nothing.</summary>
-        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        private static void InitializeInstance(object instance)
         {
             Register(instance);
         }

@@ -90,10 +90,10 @@ namespace EC3.Calc
         internal static double GetMaterialResistance(object material, object section) { return ((Material)material).GetResistance((Section)section); }
         internal static double GetMaterialMaximum(object material, double thickness) { return ((Material)material).GetMaximum(thickness); }
 
-        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object colBase) { return ((ColBaseParentData)colBase).EndPlate; }
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object material, object section) { return ((Material)material).GetResistance((Section)section); }
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object material, double thickness) { return ((Material)material).GetResistance(thickness); }
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double value, double power) { return System.Math.Pow(value, power); }
-        internal static double AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double value, int digits) { return System.Math.Round(value, digits); }
+        internal static object GetEndPlate(object colBase) { return ((ColBaseParentData)colBase).EndPlate; }
+        internal static double GetSectionResistance(object material, object section) { return ((Material)material).GetResistance((Section)section); }
+        internal static double GetThicknessResistance(object material, double thickness) { return ((Material)material).GetResistance(thickness); }
+        internal static double Pow(double value, double power) { return System.Math.Pow(value, power); }
+        internal static double Round(double value, int digits) { return System.Math.Round(value, digits); }
     }
 }

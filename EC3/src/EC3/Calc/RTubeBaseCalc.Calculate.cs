@@ -44,7 +44,7 @@ namespace EC3.Calc
             helperInput = new EC3.Calc.CalcHelper.CalcHelperInputRTubeBase();
             helperInput.CodeParameters = new EC3.Calc.CalcHelper.CodeParameters((EC3.Data.CodeParametersData)GetCodeParameters((object)mIssue.Element));
             helperInput.Profile = new EC3.Calc.CalcHelper.Profile(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection((object)mRTubeBase)).Selected, ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected);
-            helperInput.Plate = new EC3.Calc.CalcHelper.Plate(GetPlateWidth((object)mRTubeBase.EndPlate), GetPlateHeight(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)), GetPlateThickness((object)mRTubeBase.EndPlate), ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected);
+            helperInput.Plate = new EC3.Calc.CalcHelper.Plate(GetPlateWidth((object)mRTubeBase.EndPlate), GetPlateHeight(GetEndPlate((object)mRTubeBase)), GetPlateThickness((object)mRTubeBase.EndPlate), ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected);
             helperInput.Welding = new EC3.Calc.CalcHelper.Welding(GetWeldThickWeb((object)mRTubeBase));
             helperInput.Forces = new EC3.Calc.CalcHelper.Forces(GetMoment(GetForces(GetRTubeBaseForces((object)mIssue))), GetMomentY(GetForces(GetRTubeBaseForces((object)mIssue))), GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue))), ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces((object)mIssue))).VBarForce, GetVBarForceY(GetForces((object)mIssue.RTubeBaseForces)));
             helperInput.ColBaseStiffeners = new EC3.Calc.CalcHelper.ColBaseStiffeners(GetIsWebStiffenersPresent((object)mRTubeBase), GetIsTrapezStiffenersPresent((object)mRTubeBase), GetIsTrapezStiffenersPresent((object)mRTubeBase), GetStiffenerCutEs(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)), GetWeldThickStiffHor((object)mRTubeBase), GetWeldThickStiffVer((object)mRTubeBase), GetStiffenerHeight(GetWebStiffeners((object)mRTubeBase)), GetStiffenerHeight(GetTrapezStiffeners((object)mRTubeBase)), GetStiffenerHeight(GetTrapezStiffeners((object)mRTubeBase)), 1d);
@@ -81,7 +81,7 @@ namespace EC3.Calc
             primary.ColumnArea = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.Column)));
             primary.ColumnAvy = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.Column)));
             primary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.Column)));
-            primary.ColumnFy = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection((object)mRTubeBase)).Selected);
+            primary.ColumnFy = GetSectionResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection((object)mRTubeBase)).Selected);
             primary.SectionClass = CalcUtils.GetSectionClass(primary.Column, primary.ColumnMat, ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces((object)mIssue))).ForcesWebFlange);
             secondary.Column = primary.Column;
             secondary.ColumnMat = primary.ColumnMat;
@@ -152,13 +152,13 @@ namespace EC3.Calc
             secondary.FundCoeffGrout = primary.FundCoeffGrout;
 
             primary.PlateMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected;
-            primary.PlateHeight = BraveRex.Converters.Units.ValueToMilli(GetPlateHeight(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
-            primary.PlateWidth = ValueToMilli(GetPlateWidth(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
+            primary.PlateHeight = BraveRex.Converters.Units.ValueToMilli(GetPlateHeight(GetEndPlate((object)mRTubeBase)));
+            primary.PlateWidth = ValueToMilli(GetPlateWidth(GetEndPlate((object)mRTubeBase)));
             primary.Ep1 = ValueToMilli(GetEndPlate1((object)mRTubeBase));
             primary.Ep2 = ValueToMilli(mRTubeBase.EndPlate2);
-            primary.PlateThickness = ValueToMilli(((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
-            primary.PlateFy = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.PlateMaterial).Selected, ((EC3.Data.PlateData)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)).Thickness);
-            primary.PlateFu = GetMaterialMaximum((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected, GetPlateThickness(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)mRTubeBase)));
+            primary.PlateThickness = ValueToMilli(((EC3.Data.PlateData)GetEndPlate((object)mRTubeBase)).Thickness);
+            primary.PlateFy = GetThicknessResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.PlateMaterial).Selected, ((EC3.Data.PlateData)GetEndPlate((object)mRTubeBase)).Thickness);
+            primary.PlateFu = GetMaterialMaximum((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected, GetPlateThickness(GetEndPlate((object)mRTubeBase)));
             secondary.PlateMat = primary.PlateMat;
             secondary.PlateHeight = primary.PlateHeight;
             secondary.PlateWidth = primary.PlateWidth;
@@ -173,7 +173,7 @@ namespace EC3.Calc
             primary.StiffH1 = ValueToMilli(((EC3.Data.StiffenerCutData)GetWebStiffeners((object)mRTubeBase)).H1);
             primary.StiffES = ValueToMilli(GetStiffenerCutEs(GetWebStiffeners((object)mRTubeBase)));
             primary.StiffL1 = ValueToMilli(GetStiffenerCutL1(GetWebStiffeners((object)mRTubeBase)));
-            primary.StiffFy = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetStiffMaterial((object)mRTubeBase)).Selected, Max(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase))));
+            primary.StiffFy = GetThicknessResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetStiffMaterial((object)mRTubeBase)).Selected, Max(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase))));
             primary.IsStiffWeb = GetStiffenerIsPresent((object)mRTubeBase.WebStiffeners);
             primary.StiffWebThick = ValueToMilli(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)));
             primary.IsStiffT = GetStiffenerIsPresent(GetTrapezStiffeners((object)mRTubeBase));
@@ -213,8 +213,8 @@ namespace EC3.Calc
             primary.HoleDiameter = GetBoltHoleDiameter((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).BoltDiameter.Selected);
             primary.BoltRows = GetBoltRowsCount(GetAnchorBolts((object)mRTubeBase));
             primary.BoltColumns = GetBoltColumnCount(GetAnchorBolts((object)mRTubeBase));
-            primary.BoltDistUpper = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ValueToMilli(GetBoltDistanceUpper(GetAnchorBolts((object)mRTubeBase))), 1);
-            primary.BoltDistSide = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ValueToMilli(GetBoltDistanceSide(GetAnchorBolts((object)mRTubeBase))), 1);
+            primary.BoltDistUpper = Round(ValueToMilli(GetBoltDistanceUpper(GetAnchorBolts((object)mRTubeBase))), 1);
+            primary.BoltDistSide = Round(ValueToMilli(GetBoltDistanceSide(GetAnchorBolts((object)mRTubeBase))), 1);
             primary.BoltFub = MegaToValue(GetBoltTensRes((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
             primary.BoltFyb = MegaToValue(GetBoltPlastLim((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
             primary.ReductCoeffBeta = GetReductCoeffBeta((object)mRTubeBase);

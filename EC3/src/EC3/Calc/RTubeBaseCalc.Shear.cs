@@ -94,7 +94,7 @@ namespace EC3.Calc
             data.Shear.Ym2 = data.Ym2;
             // This is the area of a circle of the given diameter. For example, 20 gives π·10² ≈
             // 314.16.
-            data.Shear.BoltArea = Math.PI * AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MilliToValue(data.BoltDiameter) / 2d, 2d);
+            data.Shear.BoltArea = Math.PI * Pow(MilliToValue(data.BoltDiameter) / 2d, 2d);
             data.Shear.BoltFub = BraveRex.Converters.Units.ValueToMega(data.BoltFub);
 
             // For example, 800 gives 0.44 − 0.24 = 0.2. Line 81 uses this factor, and the field is

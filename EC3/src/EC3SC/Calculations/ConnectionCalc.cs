@@ -44,7 +44,7 @@ namespace EC3.Calc
                 // stay null until assigned, and any formula called earlier throws
                 // NullReferenceException.
                 Initialize();
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+                InitializeInstance(this);
             }
             [MethodImpl(MethodImplOptions.NoInlining)] public double Distance(double prfH, double e1, double e2)
             {
