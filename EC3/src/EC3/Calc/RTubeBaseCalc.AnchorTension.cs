@@ -10,7 +10,7 @@ namespace EC3.Calc
     /// </summary>
     public partial class RTubeBaseCalc : BaseCalc
     {
-        private double CDBIJHPFDDHDFENNJJOLJCBEBCGLLCBKINMI(int b, CheckState c)
+        private double RowLeverArm(int b, CheckState c)
         {
             double result = 0;
 
@@ -44,7 +44,7 @@ namespace EC3.Calc
             return result;
         }
 
-        private void NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(CheckState b)
+        private void CalculateAnchorRows(CheckState b)
         {
             // When this switch is set, results already stored on b are left untouched.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(556))

@@ -367,8 +367,8 @@ namespace EC3.Calc
                 // primary and then on secondary.
                 CheckCompression(primary);
                 CheckCompression(secondary);
-                NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(primary);
-                NCPLPCKGMLIFNGLCAKAJNMFNPFMMMICBGBJA(secondary);
+                CalculateAnchorRows(primary);
+                CalculateAnchorRows(secondary);
                 CheckBending(primary);
                 CalculateShearResistance(primary);
                 CheckBending(secondary);
@@ -405,7 +405,7 @@ namespace EC3.Calc
                 result = new EC3.Data.RTubeBaseResultData();
                 // maxRatio is passed by reference and is never reset inside the loop. It holds the
                 // largest ratio seen over all passes so far, not the ratio of this case alone.
-                MPGJEIAJBJBAHLMAJMPGPIHBDHKGILPMFLOP(primary, secondary, result, state, ref maxRatio);
+                FillCaseResult(primary, secondary, result, state, ref maxRatio);
 
                 // Only real case indices can update the governing case. The extra pass and the -1
                 // pass never change it. A case governs only when it pushes maxRatio above the

@@ -201,7 +201,7 @@ namespace EC3.Calc
         /// maxRatio to the case's largest ratio, of all the checks its note prints (both axes',
         /// their biaxial sums and the welds').
         /// </summary>
-        private void MPGJEIAJBJBAHLMAJMPGPIHBDHKGILPMFLOP(CheckState primary, CheckState secondary, RTubeBaseResultData result, EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA state, ref double maxRatio)
+        private void FillCaseResult(CheckState primary, CheckState secondary, RTubeBaseResultData result, EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA state, ref double maxRatio)
         {
             SetIsWedge(result, primary.IsWedge);
             SetIsStiffWeb(result, primary.IsStiffWeb);
