@@ -171,19 +171,19 @@ namespace EC3.Calc
             data.N = f.NBarForce;
             // The clip: its length, the angle's long and short legs (width, thickness), the plate's
             // (or stiffener's) thickness and width, its steel's fy and fu.
-            data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD = data.PlateHeight = ClipInput.AngleHeight = ClipInput.PlateHeight = ToMilli(clip.L);
-            data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP = ClipInput.SecondLegEdge = ToMilli(Math.Max(angle.Height, angle.Width));
-            data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM = ClipInput.FirstLegEdge = ToMilli(Math.Min(angle.Height, angle.Width));
-            data.BDKFAODFCHAEMKCGEKBCGOKFMNHEOIBKIAEJ = ClipInput.SecondLegThickness = ToMilli(angle.WebThickness);
-            data.CPKHOBIPPFOANLBFIBPHNGAJBMOHGIGNMCHJ = ClipInput.FirstLegThickness = ToMilli(angle.FlangeThickness);
+            data.AngleHeight = data.PlateHeight = ClipInput.AngleHeight = ClipInput.PlateHeight = ToMilli(clip.L);
+            data.LongLegWidth = ClipInput.SecondLegEdge = ToMilli(Math.Max(angle.Height, angle.Width));
+            data.ShortLegWidth = ClipInput.FirstLegEdge = ToMilli(Math.Min(angle.Height, angle.Width));
+            data.LongLegThickness = ClipInput.SecondLegThickness = ToMilli(angle.WebThickness);
+            data.ShortLegThickness = ClipInput.FirstLegThickness = ToMilli(angle.FlangeThickness);
             data.PlateThickness = ClipInput.PlateThickness = ToMilli(plate.Thickness);
             data.PlateWidth = ClipInput.PlateEdge = ToMilli(plate.Width);
-            data.PAHMDMFBEFPNAEMMGFOPIOGCMONEPNBHMJNM = data.PlateFy = ClipInput.AngleShear = ClipInput.PlateShear = ToStrength(steel.Resistance);
-            data.ODHMCCAACCNEDNNILBNHPNAFJEKBCAHGLBMP = ClipInput.Bolts = ToStrength(steel.Maximum);
+            data.ClipFy = data.PlateFy = ClipInput.AngleShear = ClipInput.PlateShear = ToStrength(steel.Resistance);
+            data.ClipFu = ClipInput.Bolts = ToStrength(steel.Maximum);
             // The welds' throats, the beams' webs and the second beam's clearance from the main web.
-            data.KABDGBPLNFOIDLJIOLNPOBOLONPOIGHMPFAK = ToMilli(clip.WeldThickMain);
-            data.PAPFMJCCBGCLBCKJKLJNMCIBNCHAMMEANGPL = ToMilli(clip.WeldThickSecond);
-            data.BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP = ToMilli(clip.BeamMain.WebThickness);
+            data.MainWeldThroat = ToMilli(clip.WeldThickMain);
+            data.SecondWeldThroat = ToMilli(clip.WeldThickSecond);
+            data.MainWebThickness = ToMilli(clip.BeamMain.WebThickness);
             data.Beam2WebThickness = ClipInput.WebThickness = ToMilli(second.WebThickness);
             data.C = ClipInput.WebOffset = ToMilli(clip.C);
             // The shear's lever arms: to the centroid of the main leg's welds from the second
@@ -193,19 +193,19 @@ namespace EC3.Calc
             double mainLeg = clip.IsClipAngel ? (clip.LongLegTo == LongLeg.ToMain ? ClipInput.SecondLegEdge : ClipInput.FirstLegEdge) : ClipInput.PlateThickness;
             double secondLeg = clip.IsClipAngel ? (clip.LongLegTo == LongLeg.ToSecond ? ClipInput.SecondLegEdge : ClipInput.FirstLegEdge) : ClipInput.PlateEdge;
             data.EccentricityX = ClipInput.WebThickness / 2 + mainLeg - GetEccentricityX(ClipInput.AngleHeight, mainLeg);
-            data.NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ = clip.ToSecondBeam == ConectType.Bolted ? ToMilli(clip.BoltSecond.DistanceSide)
-                : data.BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP / 2 + secondLeg - GetEccentricityX(ClipInput.AngleHeight, secondLeg);
+            data.SecondEccentricityX = clip.ToSecondBeam == ConectType.Bolted ? ToMilli(clip.BoltSecond.DistanceSide)
+                : data.MainWebThickness / 2 + secondLeg - GetEccentricityX(ClipInput.AngleHeight, secondLeg);
             data.MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG = data.CJBCDNJMKCABHEKHIFIDPCMDBLHOECFOEEDP = ClipInput.AngleHeight / 2;
             // The main bolts: columns (holes across the leg), rows and their spacings, bolt and
             // hole, the first column's distance from the heel, the end distances below and above.
-            data.JNLCBCFJNAPJNLACDKICEGFNKGMFOENPEEDN = clip.BoltMain.ColumnCount;
-            data.DKBAOEIJENKMJDDIPEOBLLPCJIHGPKGFBNPF = clip.BoltMain.RowsCount;
-            data.JNKHCLDMAIONFCJPNBPHELCJLNJNOOPDJKJO = ToMilli(clip.BoltMain.ListSpaces);
-            data.LNFNOIBDANMKCOKKDMFECOMHJLJGOIGOEEEN = mainBolt.Diameter;
-            data.OBLHKDKINOJINNIDLLGOFKGIPAPIGFENPOHP = mainBolt.HoleDiameter;
-            data.FILOPFJIIGJLDPLLFHOPBANINCCCGKAIIHFB = ToMilli(clip.BoltMain.DistanceSide);
-            data.LMJAPCGBNHDJKIBCNBGEPBNOIMLCPIILJKBG = ToMilli(clip.BoltMain.DistanceLower);
-            data.DNHJMKFMFNFFLGFCPKKIJDMLDOIHENFDAHON = ToMilli(clip.BoltMain.DistanceUpper);
+            data.MainBoltColumns = clip.BoltMain.ColumnCount;
+            data.MainBoltRows = clip.BoltMain.RowsCount;
+            data.MainBoltSpacings = ToMilli(clip.BoltMain.ListSpaces);
+            data.MainBoltDiameter = mainBolt.Diameter;
+            data.MainHoleDiameter = mainBolt.HoleDiameter;
+            data.MainBoltDistSide = ToMilli(clip.BoltMain.DistanceSide);
+            data.MainBoltDistLower = ToMilli(clip.BoltMain.DistanceLower);
+            data.MainBoltDistUpper = ToMilli(clip.BoltMain.DistanceUpper);
             // The second bolts as the blocks read them: columns, rows, their spacings and gauges,
             // bolt and hole (the planes lose (n - 0.5) holes), the first column's distance from the
             // heel, the end distances, the web beside the clip above and below (Du, Dl) less the
@@ -215,7 +215,7 @@ namespace EC3.Calc
             ClipInput.Spacings = ToMilli(clip.BoltSecond.ListSpaces);
             ClipInput.Gauges = ToMilli(clip.BoltSecond.ListSpacesColumn);
             ClipInput.Diameter = secondBolt.Diameter;
-            ClipInput.Pitch = data.PLOCOACKPLACLAFJHAHJDLNIMGGAMMINEPMC = secondBolt.HoleDiameter;
+            ClipInput.Pitch = data.SecondHoleDiameter = secondBolt.HoleDiameter;
             ClipInput.Offset = ToMilli(clip.BoltSecond.DistanceSide);
             ClipInput.TopEnd = ToMilli(clip.BoltSecond.DistanceUpper);
             ClipInput.BottomEnd = ToMilli(clip.BoltSecond.DistanceLower);
@@ -223,10 +223,10 @@ namespace EC3.Calc
             ClipInput.BottomExtension = ToMilli(clip.Dl);
             // The second beam: its section, height, area, flange, its copes (depth, length), its
             // steel, and the second bolts' holes across its web.
-            data.DBIFFMPGAEMOIFBGGMIFLGOFJBDNJJKLOJCC = clip.Beam2Section.Selected;
+            data.Beam2Section = clip.Beam2Section.Selected;
             data.Beam2Height = ToMilli(second.Height);
             data.Beam2Area = ToSquareMilli(ToDouble(GetSectionSX(clip.Beam2Section.Selected)));
-            data.DLHPIGBFCACIPKICNINBFJKGJIMOPPAFHKBI = ToMilli(second.Width);
+            data.Beam2Width = ToMilli(second.Width);
             data.Beam2FlangeThickness = ToMilli(second.FlangeThickness);
             data.UpperCopeDepth = ClipInput.TopLimit = ToMilli(GetUpperCopeDepth(clip));
             data.LowerCopeDepth = ClipInput.BottomLimit = ToMilli(GetLowerCopeDepth(clip));
@@ -234,9 +234,9 @@ namespace EC3.Calc
             data.LowerCopeLength = ToMilli(GetLowerCopeLength(clip));
             // A single cope's depth (the section without copes loses a flange).
             data.CopeDepth = data.UpperCopeLength != 0 ? data.UpperCopeDepth : data.LowerCopeDepth;
-            data.EPGGNKBFIIDKDMPJCLFHNGHCINIGEEJDHBOF = data.KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN = ClipInput.WebShear = ToStrength(secondSteel.Resistance);
+            data.Beam2Fy = data.KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN = ClipInput.WebShear = ToStrength(secondSteel.Resistance);
             ClipInput.WebBolts = ToStrength(secondSteel.Maximum);
-            data.PDOMGJMAAILGGPFCLIJOGCMLLHKJGFGALGKB = clip.ToSecondBeam == ConectType.Bolted ? clip.BoltSecond.RowsCount : 0;
+            data.Beam2HoleCount = clip.ToSecondBeam == ConectType.Bolted ? clip.BoltSecond.RowsCount : 0;
             data.LHBIJNDGJPMFHFNMGBGNCLHFGKANMFOCDIIL = 1;
             return data;
         }

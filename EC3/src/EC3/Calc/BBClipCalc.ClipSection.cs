@@ -28,14 +28,14 @@ namespace EC3.Calc
 			result = default(ClipWeld);
 			double fullLeg = 0.0;
 			double leg = 0.0;
-			result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD = ToLength(data.IsAngle ? data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD : data.PlateHeight);
+			result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD = ToLength(data.IsAngle ? data.AngleHeight : data.PlateHeight);
 			if (loaded)
 			{
 				result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG = ForceFactor * ToKiloUnit(data.V) * ToLength(data.EccentricityX);
-				result.INHFLNKKIPLKGMBPAJKHCHGLDGNJHGPBDHMC = ForceFactor * (ToKiloUnit(data.M) + ToLength(data.NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ) * ToKiloUnit(data.V));
+				result.INHFLNKKIPLKGMBPAJKHCHGLDGNJHGPBDHMC = ForceFactor * (ToKiloUnit(data.M) + ToLength(data.SecondEccentricityX) * ToKiloUnit(data.V));
 				result.NEJOKPGKIBPBFBAKKGOENGPLLHHFFKDHJNPK = ToLength(data.MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG);
-				result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = ToLength(data.KABDGBPLNFOIDLJIOLNPOBOLONPOIGHMPFAK);
-				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = ToLength(data.IsAngle ? ((GetLongLeg(data) == default(LongLeg)) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.PlateThickness);
+				result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = ToLength(data.MainWeldThroat);
+				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = ToLength(data.IsAngle ? ((GetLongLeg(data) == default(LongLeg)) ? data.LongLegWidth : data.ShortLegWidth) : data.PlateThickness);
 				// The offset is the leg length minus the value from OPLJPB... plus half of
 				// JLHKB.... For example, 100 - 30 + 10/2 = 75.
 				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED - ToLength(data.EccentricityX) + ToLength(data.Beam2WebThickness) / 2.0;
@@ -50,20 +50,20 @@ namespace EC3.Calc
 			}
 			else
 			{
-				result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG = ForceFactor * (ToKiloUnit(data.M) + ToKiloUnit(data.V) * ToLength(data.NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ));
+				result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG = ForceFactor * (ToKiloUnit(data.M) + ToKiloUnit(data.V) * ToLength(data.SecondEccentricityX));
 				result.INHFLNKKIPLKGMBPAJKHCHGLDGNJHGPBDHMC = 0.0;
 				result.NEJOKPGKIBPBFBAKKGOENGPLLHHFFKDHJNPK = ToLength(data.CJBCDNJMKCABHEKHIFIDPCMDBLHOECFOEEDP);
-				result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = ToLength(data.PAPFMJCCBGCLBCKJKLJNMCIBNCHAMMEANGPL);
+				result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = ToLength(data.SecondWeldThroat);
 				// The leg-selection test is the reverse of the loaded branch. Here ToSecond picks
 				// COBGG..., while the loaded branch picks COBGG... when cdu returns the default
 				// LongLeg.
-				leg = ToLength(data.IsAngle ? ((GetLongLeg(data) == LongLeg.ToSecond) ? data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP : data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM) : data.PlateWidth);
+				leg = ToLength(data.IsAngle ? ((GetLongLeg(data) == LongLeg.ToSecond) ? data.LongLegWidth : data.ShortLegWidth) : data.PlateWidth);
 				// This keeps the leg length before the deduction on the next line, because the
 				// inertia term in the last line of this branch uses the full length.
 				fullLeg = leg;
 				// Unlike the other lengths, NDMEF... is converted from millimetres directly
 				// instead of going through cgc.
-				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = leg - BraveRex.Converters.Units.MilliToValue(data.NDMEFJEHGAMMEKJHAEGFCKCIFOGKGOGECGFJ) + ToLength(data.BCAHLNKGKIOGIEJOHMDGPMOEDFIIJPIDJMGP) / 2.0;
+				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = leg - BraveRex.Converters.Units.MilliToValue(data.SecondEccentricityX) + ToLength(data.MainWebThickness) / 2.0;
 				leg -= ToLength(data.C);
 				if (GetUpperDistance(currentClip) > GetUpperCopeDepth(currentClip))
 				{
@@ -97,13 +97,13 @@ namespace EC3.Calc
 				result.MGMABIGMCJEEIGLAPFOGLFOFLCCEPHFNFNAC = ToKiloUnit(ForceFactor * ToKiloUnit(data.N) / result.BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN);
 			}
 			result.DEEGEADNCKMLJPNEMLJJKEOKCIGPBIADFLPK = ToKiloUnit(ForceFactor * ToKiloUnit(data.V) / result.BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN);
-			result.LOMBNLOJPCCHGIDDIACAAJKDCHKEGGKAKMBP = ToLength(data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD) / 2.0;
+			result.LOMBNLOJPCCHGIDDIACAAJKDCHKEGGKAKMBP = ToLength(data.AngleHeight) / 2.0;
 			// This eccentricity is the leg length minus the offset, and it becomes negative when
 			// the offset is larger than the leg length.
 			result.HCGDPJHCBPAACDDIEGDDGCJBDAIPOHHNMEPC = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED - result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM;
 			result.PFAPBADEOCAPKJJKCFBJOIFBKIGCDNGDODPP = ToLength(result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG * result.HCGDPJHCBPAACDDIEGDDGCJBDAIPOHHNMEPC / result.KDKENNOPOMMIEFCBHPCCLADFBOKEPFPGLOBM);
 			result.COCFILMEODMHNIIEFFKBJPOLOCANGBLOIBJJ = ToLength(result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG * result.LOMBNLOJPCCHGIDDIACAAJKDCHKEGGKAKMBP / result.KDKENNOPOMMIEFCBHPCCLADFBOKEPFPGLOBM);
-			result.AMJHAHEBJNPJNGMIIIDDAAEMJDJOIODDNBEK = Math.Min(Math.Abs(data.ODHMCCAACCNEDNNILBNHPNAFJEKBCAHGLBMP), Math.Abs(data.CDJJNMPJKMPCMOCGHABMMEMOOKLKIMCCNLAM));
+			result.AMJHAHEBJNPJNGMIIIDDAAEMJDJOIODDNBEK = Math.Min(Math.Abs(data.ClipFu), Math.Abs(data.CDJJNMPJKMPCMOCGHABMMEMOOKLKIMCCNLAM));
 		}
 
 		/// <summary>
@@ -119,18 +119,18 @@ namespace EC3.Calc
 				return;
 			}
 			result = default(AngleBlock);
-			result.EMINDMEKLJEDGJNIAIHCAMLGOKIJPKDIDBCB = data.JNLCBCFJNAPJNLACDKICEGFNKGMFOENPEEDN;
-			result.BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB = data.DKBAOEIJENKMJDDIPEOBLLPCJIHGPKGFBNPF;
-			result.DMOPFHMNLBFEGONJMFLNLGDCANKJEACFABPG = BraveRex.Converters.Units.MilliToValue(data.LNFNOIBDANMKCOKKDMFECOMHJLJGOIGOEEEN);
-			result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM = ToLength(data.OBLHKDKINOJINNIDLLGOFKGIPAPIGFENPOHP);
-			result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.CPKHOBIPPFOANLBFIBPHNGAJBMOHGIGNMCHJ) : ToLength(data.BDKFAODFCHAEMKCGEKBCGOKFMNHEOIBKIAEJ);
-			result.Fy = data.PAHMDMFBEFPNAEMMGFOPIOGCMONEPNBHMJNM;
-			result.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = AsDouble(ToNumber(CountOf(data.ODHMCCAACCNEDNNILBNHPNAFJEKBCAHGLBMP)));
-			result.FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.MPBCIBFGNLNLAGPENIPKJEDKCJOAABDHEEHM - data.FILOPFJIIGJLDPLLFHOPBANINCCCGKAIIHFB) : ToLength(data.COBGGHLPGHKACKMFKKDKNMKPFFGPDCCGAJGP - data.FILOPFJIIGJLDPLLFHOPBANINCCCGKAIIHFB);
-			double width = data.MPMMFKKHMNGAPMNPAJKHFMLFMKJCBEFOMNKD;
+			result.EMINDMEKLJEDGJNIAIHCAMLGOKIJPKDIDBCB = data.MainBoltColumns;
+			result.BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB = data.MainBoltRows;
+			result.DMOPFHMNLBFEGONJMFLNLGDCANKJEACFABPG = BraveRex.Converters.Units.MilliToValue(data.MainBoltDiameter);
+			result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM = ToLength(data.MainHoleDiameter);
+			result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.ShortLegThickness) : ToLength(data.LongLegThickness);
+			result.Fy = data.ClipFy;
+			result.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = AsDouble(ToNumber(CountOf(data.ClipFu)));
+			result.FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.ShortLegWidth - data.MainBoltDistSide) : ToLength(data.LongLegWidth - data.MainBoltDistSide);
+			double width = data.AngleHeight;
 			// The width is reduced by one of two edge distances, chosen by the sign of NNENOD....
 			// Zero is treated as non-negative.
-			width -= (data.V >= 0.0) ? data.LMJAPCGBNHDJKIBCNBGEPBNOIMLCPIILJKBG : data.DNHJMKFMFNFFLGFCPKKIJDMLDOIHENFDAHON;
+			width -= (data.V >= 0.0) ? data.MainBoltDistLower : data.MainBoltDistUpper;
 			result.CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA = ToLength(width);
 			// For example, with a distance of 80, a pitch of 20 and 3 rows: 80 - 20·2.5 = 30,
 			// which is then multiplied by the factor from DOEOPC....
@@ -140,12 +140,12 @@ namespace EC3.Calc
 			// The spacing counts as regular only when both edge distances are equal and every
 			// consecutive spacing entry matches. The loop compares indices up to DKBAO... - 2, so
 			// when there are two or fewer entries the test depends on the edge distances alone.
-			if (data.DNHJMKFMFNFFLGFCPKKIJDMLDOIHENFDAHON == data.LMJAPCGBNHDJKIBCNBGEPBNOIMLCPIILJKBG)
+			if (data.MainBoltDistUpper == data.MainBoltDistLower)
 			{
 				regular = true;
-				for (int index = 1; index < data.DKBAOEIJENKMJDDIPEOBLLPCJIHGPKGFBNPF - 1; index++)
+				for (int index = 1; index < data.MainBoltRows - 1; index++)
 				{
-					if (data.JNKHCLDMAIONFCJPNBPHELCJLNJNOOPDJKJO[index - 1] != data.JNKHCLDMAIONFCJPNBPHELCJLNJNOOPDJKJO[index])
+					if (data.MainBoltSpacings[index - 1] != data.MainBoltSpacings[index])
 					{
 						regular = false;
 						break;
