@@ -338,13 +338,13 @@ namespace EC3.Calc
             data.Ym2 = data.Ym0 = code.PartialSafetyCoeffM0;
             CalculateClipResistances(data);
             NetSection net = data.NetSection;
-            double[] ratios = { axial / ValueToKilo(net.HKKKLDHDCMFAPPOFEBMJEDHAJIMAOGNCEAFM), shear / ValueToKilo(net.OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP),
-                ForceFactor * axial / ValueToKilo(net.OGAHNPFKFJNNPAMMLLFPKPEPBCIBMDLMBDAJ), shear / ValueToKilo(net.DDIDMILOFAEHPNPJCJBJMKDCPKAPCBOHHNCK) };
+            double[] ratios = { axial / ValueToKilo(net.WebNRd), shear / ValueToKilo(net.VnplRd),
+                ForceFactor * axial / ValueToKilo(net.ClipNRd), shear / ValueToKilo(net.ClipVRd) };
             // mm2, mm, mm4 and mm3 in cm2, mm, cm4 and cm3; N in kN, N mm in kN m.
             SetValues(result, new Action<object, object>[] { SetAn, SetZn, SetLn, (r, v) => result.Weln = (ResultDouble)v, SetAvn, SetVEd, SetVnplRd, SetMEd, SetMnelRd,
-                SetNNRdbProportion, SetVVRdbProportion, SetNNRdaProportion, SetVVRdaProportion }, net.KPDLFNFNMANOMDFOOIMCPKHNCHGOBKPMBKBG / 1e2, net.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB,
-                net.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB / 1e4, net.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP / 1e3, net.AAHDAIPFNJLODOOOIKFBIFFNLCJEGHFGFNAK / 1e2, shear,
-                ValueToKilo(net.OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP), net.IKBAKMNENCJMCPBPMMFJFBNGNPAFHOJBAGFL / 1e6, net.NMEPOGFFGACKJGEGPKCFJFJKDPPLEFGKBDPA / 1e6,
+                SetNNRdbProportion, SetVVRdbProportion, SetNNRdaProportion, SetVVRdaProportion }, net.An / 1e2, net.Zn,
+                net.NetInertia / 1e4, net.NetModulus / 1e3, net.Avn / 1e2, shear,
+                ValueToKilo(net.VnplRd), net.MEd / 1e6, net.MnelRd / 1e6,
                 ratios[0], ratios[1], ratios[2], ratios[3]);
             return CalcUtils.Governing(0.0, ratios);
         }

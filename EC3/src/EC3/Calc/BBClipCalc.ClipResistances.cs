@@ -37,7 +37,7 @@ namespace EC3.Calc
             // The flag chooses between two sets of inputs. The same flag decides all three values,
             // so they always come from the same set.
             data.NetSection.Thickness = data.IsAngle ? data.LongLegThickness : data.PlateThickness;
-            data.NetSection.FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA = data.IsAngle ? data.AngleHeight : data.PlateHeight;
+            data.NetSection.Height = data.IsAngle ? data.AngleHeight : data.PlateHeight;
             data.NetSection.Fy = data.IsAngle ? data.ClipFy : data.PlateFy;
 
             if (cachedNetLength == null)
@@ -45,14 +45,14 @@ namespace EC3.Calc
             Func<double, double, double, double> netLengthFunc = cachedNetLength;
 
             double netLength = netLengthFunc(data.Beam2Height, data.UpperCopeDepth, data.LowerCopeDepth);
-            data.NetSection.KPDLFNFNMANOMDFOOIMCPKHNCHGOBKPMBKBG = netAreaFunc(data.Beam2WebThickness, netLength, data.Beam2HoleCount, data.SecondHoleDiameter);
-            data.NetSection.HKKKLDHDCMFAPPOFEBMJEDHAJIMAOGNCEAFM = firstResistanceFunc(data.NetSection.KPDLFNFNMANOMDFOOIMCPKHNCHGOBKPMBKBG, data.Beam2Fy, data.Ym2);
+            data.NetSection.An = netAreaFunc(data.Beam2WebThickness, netLength, data.Beam2HoleCount, data.SecondHoleDiameter);
+            data.NetSection.WebNRd = firstResistanceFunc(data.NetSection.An, data.Beam2Fy, data.Ym2);
 
-            data.NetSection.MNDLBPHOBKCGDEMNAAMKDDDBBKMECHHKHCEJ = data.C;
+            data.NetSection.ShearLeverArm = data.C;
             // The first of the two values is used when it is nonzero. Otherwise the second value
             // is used as a fallback. This sum is the lever arm that the applied shear is
             // multiplied by at the end.
-            data.NetSection.MNDLBPHOBKCGDEMNAAMKDDDBBKMECHHKHCEJ += data.UpperCopeLength != 0d ? data.UpperCopeLength : data.LowerCopeLength;
+            data.NetSection.ShearLeverArm += data.UpperCopeLength != 0d ? data.UpperCopeLength : data.LowerCopeLength;
 
             data.NetSection.Inertia = ToQuarticMilli(ToNumber(GetSectionInertia(data.Beam2Section)));
 
@@ -65,11 +65,11 @@ namespace EC3.Calc
                 // Deducts the product of the three extra inputs from the gross length before
                 // multiplying by the thickness. This gives the net shear area.
                 data.NetSection.HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM = (data.Beam2Height - data.UpperCopeDepth - data.LowerCopeDepth - data.Beam2HoleCount * data.SecondHoleDiameter * data.LHBIJNDGJPMFHFNMGBGNCLHFGKANMFOCDIIL) * data.Beam2WebThickness;
-                data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB = data.Beam2Height / 2d;
-                data.NetSection.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB = data.NetSection.Inertia;
+                data.NetSection.Zn = data.Beam2Height / 2d;
+                data.NetSection.NetInertia = data.NetSection.Inertia;
                 // Uses the elastic modulus of a rectangle, t·h²/6, with h being the length left
                 // after the two deductions. Example: t = 10 and h = 120 give 10·14400/6 = 24000.
-                data.NetSection.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP = data.Beam2WebThickness * Math.Pow(data.Beam2Height - data.UpperCopeDepth - data.LowerCopeDepth, 2d) / 6d;
+                data.NetSection.NetModulus = data.Beam2WebThickness * Math.Pow(data.Beam2Height - data.UpperCopeDepth - data.LowerCopeDepth, 2d) / 6d;
             }
             else
             {
@@ -79,38 +79,38 @@ namespace EC3.Calc
                 // line above. It is only valid when that area is nonzero. A zero area yields an
                 // infinite value or NaN here, and that value spreads into every section property
                 // that follows.
-                data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB = (data.Beam2Height * data.Beam2Area - Math.Pow(data.Beam2FlangeThickness, 2d) * data.Beam2Width - data.Beam2WebThickness * (Math.Pow(data.CopeDepth, 2d) - Math.Pow(data.Beam2FlangeThickness, 2d))) / (2d * data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE);
+                data.NetSection.Zn = (data.Beam2Height * data.Beam2Area - Math.Pow(data.Beam2FlangeThickness, 2d) * data.Beam2Width - data.Beam2WebThickness * (Math.Pow(data.CopeDepth, 2d) - Math.Pow(data.Beam2FlangeThickness, 2d))) / (2d * data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE);
                 // The second moment of area uses the parallel-axis rule. Each rectangle
                 // contributes its own inertia plus its area times the square of the distance from
                 // its centroid to the neutral axis. It depends on the neutral axis computed on the
                 // line above, so the order of these lines must be kept.
-                data.NetSection.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB = Math.Abs(data.NetSection.Inertia + data.Beam2Area * Math.Pow(data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.Beam2Height / 2d, 2d) - data.Beam2Width * data.Beam2FlangeThickness * Math.Pow(data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.Beam2FlangeThickness / 2d, 2d) - data.Beam2WebThickness * (data.CopeDepth - data.Beam2FlangeThickness) * Math.Pow(data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.CopeDepth / 2d - data.Beam2FlangeThickness / 2d, 2d) - data.Beam2WebThickness * Math.Pow(data.CopeDepth - data.Beam2FlangeThickness, 3d) / 12d);
+                data.NetSection.NetInertia = Math.Abs(data.NetSection.Inertia + data.Beam2Area * Math.Pow(data.NetSection.Zn - data.Beam2Height / 2d, 2d) - data.Beam2Width * data.Beam2FlangeThickness * Math.Pow(data.NetSection.Zn - data.Beam2FlangeThickness / 2d, 2d) - data.Beam2WebThickness * (data.CopeDepth - data.Beam2FlangeThickness) * Math.Pow(data.NetSection.Zn - data.CopeDepth / 2d - data.Beam2FlangeThickness / 2d, 2d) - data.Beam2WebThickness * Math.Pow(data.CopeDepth - data.Beam2FlangeThickness, 3d) / 12d);
                 // When the neutral axis sits exactly at the far edge, the distance is zero. In
                 // that case the modulus is set to 0 rather than dividing by zero. A zero modulus
                 // then gives a zero moment resistance further down.
-                data.NetSection.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP = data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.CopeDepth != 0d ? data.NetSection.NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB / (data.NetSection.DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB - data.CopeDepth) : 0d;
+                data.NetSection.NetModulus = data.NetSection.Zn - data.CopeDepth != 0d ? data.NetSection.NetInertia / (data.NetSection.Zn - data.CopeDepth) : 0d;
                 // Takes 0.9 of the area that remains after the deducted product. This becomes the
                 // shear area used by the shear resistance further down.
                 data.NetSection.HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM = 0.9 * (data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE - data.Beam2Width * data.Beam2FlangeThickness);
             }
 
-            data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED = data.NetSection.Thickness * data.NetSection.FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA;
-            data.NetSection.OGAHNPFKFJNNPAMMLLFPKPEPBCIBMDLMBDAJ = firstResistanceFunc(data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED, data.NetSection.Fy, data.Ym2);
+            data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED = data.NetSection.Thickness * data.NetSection.Height;
+            data.NetSection.ClipNRd = firstResistanceFunc(data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED, data.NetSection.Fy, data.Ym2);
 
             data.NetSection.IPGIHBIGKMMAPLJFJIGMCMKOFNBAHAHEGPOL = Math.Abs(secondResistanceFunc(data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE, data.Beam2Fy, data.Ym2));
-            data.NetSection.AAHDAIPFNJLODOOOIKFBIFFNLCJEGHFGFNAK = data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE - data.SecondHoleDiameter * data.Beam2HoleCount * data.Beam2WebThickness;
-            data.NetSection.OOKIHJLNNPJIDKCJNLBANNNKKBBGLDEBDMLO = Math.Abs(secondResistanceFunc(data.NetSection.AAHDAIPFNJLODOOOIKFBIFFNLCJEGHFGFNAK, data.Beam2Fy, data.Ym2));
+            data.NetSection.Avn = data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE - data.SecondHoleDiameter * data.Beam2HoleCount * data.Beam2WebThickness;
+            data.NetSection.OOKIHJLNNPJIDKCJNLBANNNKKBBGLDEBDMLO = Math.Abs(secondResistanceFunc(data.NetSection.Avn, data.Beam2Fy, data.Ym2));
             // The governing value is the lesser of the gross and net resistances, taken through
             // ckm.
-            data.NetSection.OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP = Math.Min(data.NetSection.IPGIHBIGKMMAPLJFJIGMCMKOFNBAHAHEGPOL, data.NetSection.OOKIHJLNNPJIDKCJNLBANNNKKBBGLDEBDMLO);
+            data.NetSection.VnplRd = Math.Min(data.NetSection.IPGIHBIGKMMAPLJFJIGMCMKOFNBAHAHEGPOL, data.NetSection.OOKIHJLNNPJIDKCJNLBANNNKKBBGLDEBDMLO);
 
             // Counts the area of each clip, so both angles of a pair are counted.
             data.NetSection.MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA = secondResistanceFunc(data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED * ClipCount, data.NetSection.Fy, data.Ym2);
-            data.NetSection.AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC = netAreaFunc(data.NetSection.Thickness, data.NetSection.FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA, data.Beam2HoleCount, data.SecondHoleDiameter);
+            data.NetSection.AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC = netAreaFunc(data.NetSection.Thickness, data.NetSection.Height, data.Beam2HoleCount, data.SecondHoleDiameter);
             // Counts the net area of each clip the same way, so that the minimum on the next line
             // compares like with like.
             data.NetSection.JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF = secondResistanceFunc(data.NetSection.AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC * ClipCount, data.NetSection.Fy, data.Ym2);
-            data.NetSection.DDIDMILOFAEHPNPJCJBJMKDCPKAPCBOHHNCK = Math.Min(data.NetSection.MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA, data.NetSection.JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF);
+            data.NetSection.ClipVRd = Math.Min(data.NetSection.MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA, data.NetSection.JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF);
 
             if (cachedSecondShearResistance == null)
                 cachedSecondShearResistance = new Func<double, double, double, double>(SecondShearResistance);
@@ -130,12 +130,12 @@ namespace EC3.Calc
             // <=. Example: with a shear resistance of 200 and an applied shear of 100, the full
             // value is kept; at 101 the reduced function is used.
             if (data.V <= data.NetSection.AIKFCLJOHEBNMDFCLPFGNGPBOLKDIJHEHOKM * 0.5)
-                data.NetSection.NMEPOGFFGACKJGEGPKCFJFJKDPPLEFGKBDPA = momentResistanceFunc(data.NetSection.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP, data.Beam2Fy, data.Ym0);
+                data.NetSection.MnelRd = momentResistanceFunc(data.NetSection.NetModulus, data.Beam2Fy, data.Ym0);
             else
-                data.NetSection.NMEPOGFFGACKJGEGPKCFJFJKDPPLEFGKBDPA = reducedMomentFunc(momentResistanceFunc(data.NetSection.AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP, data.Beam2Fy, data.Ym0), data.V, data.NetSection.AIKFCLJOHEBNMDFCLPFGNGPBOLKDIJHEHOKM);
+                data.NetSection.MnelRd = reducedMomentFunc(momentResistanceFunc(data.NetSection.NetModulus, data.Beam2Fy, data.Ym0), data.V, data.NetSection.AIKFCLJOHEBNMDFCLPFGNGPBOLKDIJHEHOKM);
 
             // The eccentricity moment is the applied shear times the lever arm summed above.
-            data.NetSection.IKBAKMNENCJMCPBPMMFJFBNGNPAFHOJBAGFL = data.V * data.NetSection.MNDLBPHOBKCGDEMNAAMKDDDBBKMECHHKHCEJ;
+            data.NetSection.MEd = data.V * data.NetSection.ShearLeverArm;
         }
     }
 }

@@ -374,29 +374,29 @@ namespace EC3.Calc
 
         internal partial struct NetSection
         {
-            public double AAHDAIPFNJLODOOOIKFBIFFNLCJEGHFGFNAK;
+            public double Avn;
             public double ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE;
             public double AIKFCLJOHEBNMDFCLPFGNGPBOLKDIJHEHOKM;
             public double AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC;
-            public double AOPPHOGGCKBKOAFFNBCIFNNAIDHFPFHMJOBP;
-            public double DBCALELOILPMNIKLIMBKADBMGELPHKIHHFLB;
-            public double DDIDMILOFAEHPNPJCJBJMKDCPKAPCBOHHNCK;
-            public double FBJJDDLOPHOEOMABGJDJGEGJLKLMIECPIIFA;
+            public double NetModulus;
+            public double Zn;
+            public double ClipVRd;
+            public double Height;
             public double FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED;
             public double Inertia;
-            public double HKKKLDHDCMFAPPOFEBMJEDHAJIMAOGNCEAFM;
+            public double WebNRd;
             public double HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM;
-            public double IKBAKMNENCJMCPBPMMFJFBNGNPAFHOJBAGFL;
+            public double MEd;
             public double IPGIHBIGKMMAPLJFJIGMCMKOFNBAHAHEGPOL;
             public double JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF;
-            public double KPDLFNFNMANOMDFOOIMCPKHNCHGOBKPMBKBG;
+            public double An;
             public double MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA;
             public double Thickness;
-            public double MNDLBPHOBKCGDEMNAAMKDDDBBKMECHHKHCEJ;
-            public double NHAABLPEMOJHCJPKOLPAKAPBDEEEFINDAODB;
-            public double NMEPOGFFGACKJGEGPKCFJFJKDPPLEFGKBDPA;
-            public double OGAHNPFKFJNNPAMMLLFPKPEPBCIBMDLMBDAJ;
-            public double OHPHEFJDOBBEHHMJEOBPJDMPGLJOJGGLCOHP;
+            public double ShearLeverArm;
+            public double NetInertia;
+            public double MnelRd;
+            public double ClipNRd;
+            public double VnplRd;
             public double OOKIHJLNNPJIDKCJNLBANNNKKBBGLDEBDMLO;
             public double Fy;
         }
