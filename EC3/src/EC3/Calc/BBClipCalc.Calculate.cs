@@ -234,10 +234,10 @@ namespace EC3.Calc
             data.LowerCopeLength = ToMilli(GetLowerCopeLength(clip));
             // A single cope's depth (the section without copes loses a flange).
             data.CopeDepth = data.UpperCopeLength != 0 ? data.UpperCopeDepth : data.LowerCopeDepth;
-            data.Beam2Fy = data.KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN = ClipInput.WebShear = ToStrength(secondSteel.Resistance);
+            data.Beam2Fy = data.WebFy = ClipInput.WebShear = ToStrength(secondSteel.Resistance);
             ClipInput.WebBolts = ToStrength(secondSteel.Maximum);
             data.Beam2HoleCount = clip.ToSecondBeam == ConectType.Bolted ? clip.BoltSecond.RowsCount : 0;
-            data.LHBIJNDGJPMFHFNMGBGNCLHFGKANMFOCDIIL = 1;
+            data.HoleFactor = 1;
             return data;
         }
 

@@ -61,10 +61,10 @@ namespace EC3.Calc
             // instead.
             if (data.LowerCopeLength != 0d && data.UpperCopeLength != 0d)
             {
-                data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE = (data.Beam2Height - data.UpperCopeDepth - data.LowerCopeDepth) * data.Beam2WebThickness;
+                data.NetSection.Av = (data.Beam2Height - data.UpperCopeDepth - data.LowerCopeDepth) * data.Beam2WebThickness;
                 // Deducts the product of the three extra inputs from the gross length before
                 // multiplying by the thickness. This gives the net shear area.
-                data.NetSection.HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM = (data.Beam2Height - data.UpperCopeDepth - data.LowerCopeDepth - data.Beam2HoleCount * data.SecondHoleDiameter * data.LHBIJNDGJPMFHFNMGBGNCLHFGKANMFOCDIIL) * data.Beam2WebThickness;
+                data.NetSection.ShearArea = (data.Beam2Height - data.UpperCopeDepth - data.LowerCopeDepth - data.Beam2HoleCount * data.SecondHoleDiameter * data.HoleFactor) * data.Beam2WebThickness;
                 data.NetSection.Zn = data.Beam2Height / 2d;
                 data.NetSection.NetInertia = data.NetSection.Inertia;
                 // Uses the elastic modulus of a rectangle, t·h²/6, with h being the length left
@@ -73,13 +73,13 @@ namespace EC3.Calc
             }
             else
             {
-                data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE = data.Beam2Area - data.Beam2Width * data.Beam2FlangeThickness - data.Beam2WebThickness * (data.CopeDepth - data.Beam2FlangeThickness);
+                data.NetSection.Av = data.Beam2Area - data.Beam2Width * data.Beam2FlangeThickness - data.Beam2WebThickness * (data.CopeDepth - data.Beam2FlangeThickness);
                 // This is the neutral axis from a first-moment-of-area sum: the full rectangle,
                 // minus the cut-out, minus the offset strip, divided by twice the area from the
                 // line above. It is only valid when that area is nonzero. A zero area yields an
                 // infinite value or NaN here, and that value spreads into every section property
                 // that follows.
-                data.NetSection.Zn = (data.Beam2Height * data.Beam2Area - Math.Pow(data.Beam2FlangeThickness, 2d) * data.Beam2Width - data.Beam2WebThickness * (Math.Pow(data.CopeDepth, 2d) - Math.Pow(data.Beam2FlangeThickness, 2d))) / (2d * data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE);
+                data.NetSection.Zn = (data.Beam2Height * data.Beam2Area - Math.Pow(data.Beam2FlangeThickness, 2d) * data.Beam2Width - data.Beam2WebThickness * (Math.Pow(data.CopeDepth, 2d) - Math.Pow(data.Beam2FlangeThickness, 2d))) / (2d * data.NetSection.Av);
                 // The second moment of area uses the parallel-axis rule. Each rectangle
                 // contributes its own inertia plus its area times the square of the distance from
                 // its centroid to the neutral axis. It depends on the neutral axis computed on the
@@ -91,31 +91,31 @@ namespace EC3.Calc
                 data.NetSection.NetModulus = data.NetSection.Zn - data.CopeDepth != 0d ? data.NetSection.NetInertia / (data.NetSection.Zn - data.CopeDepth) : 0d;
                 // Takes 0.9 of the area that remains after the deducted product. This becomes the
                 // shear area used by the shear resistance further down.
-                data.NetSection.HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM = 0.9 * (data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE - data.Beam2Width * data.Beam2FlangeThickness);
+                data.NetSection.ShearArea = 0.9 * (data.NetSection.Av - data.Beam2Width * data.Beam2FlangeThickness);
             }
 
-            data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED = data.NetSection.Thickness * data.NetSection.Height;
-            data.NetSection.ClipNRd = firstResistanceFunc(data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED, data.NetSection.Fy, data.Ym2);
+            data.NetSection.ClipArea = data.NetSection.Thickness * data.NetSection.Height;
+            data.NetSection.ClipNRd = firstResistanceFunc(data.NetSection.ClipArea, data.NetSection.Fy, data.Ym2);
 
-            data.NetSection.IPGIHBIGKMMAPLJFJIGMCMKOFNBAHAHEGPOL = Math.Abs(secondResistanceFunc(data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE, data.Beam2Fy, data.Ym2));
-            data.NetSection.Avn = data.NetSection.ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE - data.SecondHoleDiameter * data.Beam2HoleCount * data.Beam2WebThickness;
-            data.NetSection.OOKIHJLNNPJIDKCJNLBANNNKKBBGLDEBDMLO = Math.Abs(secondResistanceFunc(data.NetSection.Avn, data.Beam2Fy, data.Ym2));
+            data.NetSection.GrossVplRd = Math.Abs(secondResistanceFunc(data.NetSection.Av, data.Beam2Fy, data.Ym2));
+            data.NetSection.Avn = data.NetSection.Av - data.SecondHoleDiameter * data.Beam2HoleCount * data.Beam2WebThickness;
+            data.NetSection.NetVplRd = Math.Abs(secondResistanceFunc(data.NetSection.Avn, data.Beam2Fy, data.Ym2));
             // The governing value is the lesser of the gross and net resistances, taken through
             // ckm.
-            data.NetSection.VnplRd = Math.Min(data.NetSection.IPGIHBIGKMMAPLJFJIGMCMKOFNBAHAHEGPOL, data.NetSection.OOKIHJLNNPJIDKCJNLBANNNKKBBGLDEBDMLO);
+            data.NetSection.VnplRd = Math.Min(data.NetSection.GrossVplRd, data.NetSection.NetVplRd);
 
             // Counts the area of each clip, so both angles of a pair are counted.
-            data.NetSection.MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA = secondResistanceFunc(data.NetSection.FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED * ClipCount, data.NetSection.Fy, data.Ym2);
-            data.NetSection.AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC = netAreaFunc(data.NetSection.Thickness, data.NetSection.Height, data.Beam2HoleCount, data.SecondHoleDiameter);
+            data.NetSection.ClipGrossVRd = secondResistanceFunc(data.NetSection.ClipArea * ClipCount, data.NetSection.Fy, data.Ym2);
+            data.NetSection.ClipNetArea = netAreaFunc(data.NetSection.Thickness, data.NetSection.Height, data.Beam2HoleCount, data.SecondHoleDiameter);
             // Counts the net area of each clip the same way, so that the minimum on the next line
             // compares like with like.
-            data.NetSection.JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF = secondResistanceFunc(data.NetSection.AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC * ClipCount, data.NetSection.Fy, data.Ym2);
-            data.NetSection.ClipVRd = Math.Min(data.NetSection.MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA, data.NetSection.JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF);
+            data.NetSection.ClipNetVRd = secondResistanceFunc(data.NetSection.ClipNetArea * ClipCount, data.NetSection.Fy, data.Ym2);
+            data.NetSection.ClipVRd = Math.Min(data.NetSection.ClipGrossVRd, data.NetSection.ClipNetVRd);
 
             if (cachedSecondShearResistance == null)
                 cachedSecondShearResistance = new Func<double, double, double, double>(SecondShearResistance);
             Func<double, double, double, double> shearResistanceFunc = cachedSecondShearResistance;
-            data.NetSection.AIKFCLJOHEBNMDFCLPFGNGPBOLKDIJHEHOKM = shearResistanceFunc(data.NetSection.HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM, data.KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN, data.Ym2);
+            data.NetSection.ShearAreaVRd = shearResistanceFunc(data.NetSection.ShearArea, data.WebFy, data.Ym2);
 
             if (cachedMomentResistance == null)
                 cachedMomentResistance = new Func<double, double, double, double>(DesignResistance);
@@ -129,10 +129,10 @@ namespace EC3.Calc
             // resistance. At exactly half the full resistance still applies, because the test uses
             // <=. Example: with a shear resistance of 200 and an applied shear of 100, the full
             // value is kept; at 101 the reduced function is used.
-            if (data.V <= data.NetSection.AIKFCLJOHEBNMDFCLPFGNGPBOLKDIJHEHOKM * 0.5)
+            if (data.V <= data.NetSection.ShearAreaVRd * 0.5)
                 data.NetSection.MnelRd = momentResistanceFunc(data.NetSection.NetModulus, data.Beam2Fy, data.Ym0);
             else
-                data.NetSection.MnelRd = reducedMomentFunc(momentResistanceFunc(data.NetSection.NetModulus, data.Beam2Fy, data.Ym0), data.V, data.NetSection.AIKFCLJOHEBNMDFCLPFGNGPBOLKDIJHEHOKM);
+                data.NetSection.MnelRd = reducedMomentFunc(momentResistanceFunc(data.NetSection.NetModulus, data.Beam2Fy, data.Ym0), data.V, data.NetSection.ShearAreaVRd);
 
             // The eccentricity moment is the applied shear times the lever arm summed above.
             data.NetSection.MEd = data.V * data.NetSection.ShearLeverArm;

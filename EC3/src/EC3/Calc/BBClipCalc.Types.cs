@@ -375,29 +375,29 @@ namespace EC3.Calc
         internal partial struct NetSection
         {
             public double Avn;
-            public double ADHFEIHHGIHMJHGEGOACGMPCDKMPBDPHMNLE;
-            public double AIKFCLJOHEBNMDFCLPFGNGPBOLKDIJHEHOKM;
-            public double AMFGOIFFJDFAPAKIEBEEJGLFGPIOMMBDBADC;
+            public double Av;
+            public double ShearAreaVRd;
+            public double ClipNetArea;
             public double NetModulus;
             public double Zn;
             public double ClipVRd;
             public double Height;
-            public double FMPECJHEEIBCOMOBCOPCFLCNCIFDOFKFEJED;
+            public double ClipArea;
             public double Inertia;
             public double WebNRd;
-            public double HPGLNHMNOHEDKEAEDBCGLOHKIMODPHLCGJGM;
+            public double ShearArea;
             public double MEd;
-            public double IPGIHBIGKMMAPLJFJIGMCMKOFNBAHAHEGPOL;
-            public double JGIHOFGAGJJMEJOOKNECBDCNKLELBHBGOACF;
+            public double GrossVplRd;
+            public double ClipNetVRd;
             public double An;
-            public double MDNGJPGFJFKNCLHNPPHFPAPLBNLBOFOGLDHA;
+            public double ClipGrossVRd;
             public double Thickness;
             public double ShearLeverArm;
             public double NetInertia;
             public double MnelRd;
             public double ClipNRd;
             public double VnplRd;
-            public double OOKIHJLNNPJIDKCJNLBANNNKKBBGLDEBDMLO;
+            public double NetVplRd;
             public double Fy;
         }
 
@@ -456,10 +456,10 @@ namespace EC3.Calc
             public System.Collections.Generic.List<double> MainBoltSpacings;
             public double MainBoltColumns;
             public double MainWeldThroat;
-            public double KAIKBJKCNODMEEEGLOAHPCCHEKDPKGCDPKCN;
+            public double WebFy;
             public double PlateHeight;
             public double M;
-            public double LHBIJNDGJPMFHFNMGBGNCLHFGKANMFOCDIIL;
+            public double HoleFactor;
             public double MainBoltDistLower;
             public double Ym0;
             public double MainBoltDiameter;
