@@ -195,7 +195,7 @@ namespace EC3.Calc
             data.EccentricityX = ClipInput.WebThickness / 2 + mainLeg - GetEccentricityX(ClipInput.AngleHeight, mainLeg);
             data.SecondEccentricityX = clip.ToSecondBeam == ConectType.Bolted ? ToMilli(clip.BoltSecond.DistanceSide)
                 : data.MainWebThickness / 2 + secondLeg - GetEccentricityX(ClipInput.AngleHeight, secondLeg);
-            data.MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG = data.CJBCDNJMKCABHEKHIFIDPCMDBLHOECFOEEDP = ClipInput.AngleHeight / 2;
+            data.MainHalfLength = data.SecondHalfLength = ClipInput.AngleHeight / 2;
             // The main bolts: columns (holes across the leg), rows and their spacings, bolt and
             // hole, the first column's distance from the heel, the end distances below and above.
             data.MainBoltColumns = clip.BoltMain.ColumnCount;
@@ -252,13 +252,13 @@ namespace EC3.Calc
         private double CheckWeld(BBClipResultData result, CheckState data, bool loaded, double beamStrength, CodeParametersData code)
         {
             var weld = default(ClipWeld);
-            data.CDJJNMPJKMPCMOCGHABMMEMOOKLKIMCCNLAM = beamStrength;
+            data.BeamFu = beamStrength;
             ComputeClipSection(data, loaded, ref weld);
-            double sigma = loaded ? weld.GKLJILGOFFMFGLHLBKDHJGKCHNGGOHJLGHHO : 0.0;
+            double sigma = loaded ? weld.Sigma : 0.0;
             // On the second side the axial force runs along the leg, with the torsion's x part.
-            double tauX = weld.COCFILMEODMHNIIEFFKBJPOLOCANGBLOIBJJ + weld.MGMABIGMCJEEIGLAPFOGLFOFLCCEPHFNFNAC;
-            double stress = Math.Sqrt(Math.Pow(sigma, 2) + 3 * (Math.Pow(tauX, 2) + Math.Pow(weld.PFAPBADEOCAPKJJKCFBJOIFBKIGCDNGDODPP + weld.DEEGEADNCKMLJPNEMLJJKEOKCIGPBIADFLPK, 2)));
-            double limit = weld.AMJHAHEBJNPJNGMIIIDDAAEMJDJOIODDNBEK / (result.Bw * code.PartialSafetyCoeffM2);
+            double tauX = weld.Tmx + weld.TauN;
+            double stress = Math.Sqrt(Math.Pow(sigma, 2) + 3 * (Math.Pow(tauX, 2) + Math.Pow(weld.Tmz + weld.Tvz, 2)));
+            double limit = weld.WeldFu / (result.Bw * code.PartialSafetyCoeffM2);
             // The inertias (lx along x, ly along z, their sum the polar one) in cm4, the areas
             // (all, along z, along x) in cm2, the stresses in MPa.
             Action<object, object>[] setters = loaded
@@ -266,16 +266,16 @@ namespace EC3.Calc
                     (r, v) => result.Awz_m = (ResultDouble)v, SetAwx_m, SetTmx_m, (r, v) => result.Tmz_m = (ResultDouble)v, SetTvz_m, SetWVarSqrt_m, SetWFuBwYm2_m }
                 : new Action<object, object>[] { SetLx_s, SetLy_s, (r, v) => result.lo_s = (ResultDouble)v, SetAw_s, (r, v) => result.Awz_s = (ResultDouble)v, SetAwx_s,
                     SetTmx_s, SetTmz_s, SetTvz_s, SetWVarSqrt_s, SetWFuBwYm2_s };
-            SetValues(result, setters, Units.ValueToTetraCenti(weld.HEANHJIMOIDJOPHKMNPNHCKGJNAKEEBPOKKL), Units.ValueToTetraCenti(weld.GPKPJEKAJLGEGKAJOFIBICBPDEFNPCKFNLJI),
-                Units.ValueToTetraCenti(weld.KDKENNOPOMMIEFCBHPCCLADFBOKEPFPGLOBM), ValueToSquareCenti(weld.BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN),
-                ValueToSquareCenti(weld.OLCNLJEOFNOFDDBGNOOLKOCJNPHOKFNGGKNF), ValueToSquareCenti(weld.MONBDHALFNBONPLKOOPFNDGKKEIHPMBGAILD), weld.COCFILMEODMHNIIEFFKBJPOLOCANGBLOIBJJ,
-                weld.PFAPBADEOCAPKJJKCFBJOIFBKIGCDNGDODPP, weld.DEEGEADNCKMLJPNEMLJJKEOKCIGPBIADFLPK, stress, limit);
+            SetValues(result, setters, Units.ValueToTetraCenti(weld.Ix), Units.ValueToTetraCenti(weld.Iy),
+                Units.ValueToTetraCenti(weld.Io), ValueToSquareCenti(weld.Aw),
+                ValueToSquareCenti(weld.Awz), ValueToSquareCenti(weld.Awx), weld.Tmx,
+                weld.Tmz, weld.Tvz, stress, limit);
             if (!loaded)
             {
                 SetWeldsConditionProportion1S(result, ToResultDouble(stress / limit));
                 return stress / limit;
             }
-            double normalLimit = 0.9 * weld.AMJHAHEBJNPJNGMIIIDDAAEMJDJOIODDNBEK / code.PartialSafetyCoeffM2;
+            double normalLimit = 0.9 * weld.WeldFu / code.PartialSafetyCoeffM2;
             SetQ_m(result, ToResultDouble(sigma));
             result.WFuYm2_m = normalLimit;
             SetWeldsConditionProportion2M(result, ToResultDouble(stress / limit));

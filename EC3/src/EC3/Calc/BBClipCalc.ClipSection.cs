@@ -28,32 +28,32 @@ namespace EC3.Calc
 			result = default(ClipWeld);
 			double fullLeg = 0.0;
 			double leg = 0.0;
-			result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD = ToLength(data.IsAngle ? data.AngleHeight : data.PlateHeight);
+			result.WeldLength = ToLength(data.IsAngle ? data.AngleHeight : data.PlateHeight);
 			if (loaded)
 			{
-				result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG = ForceFactor * ToKiloUnit(data.V) * ToLength(data.EccentricityX);
-				result.INHFLNKKIPLKGMBPAJKHCHGLDGNJHGPBDHMC = ForceFactor * (ToKiloUnit(data.M) + ToLength(data.SecondEccentricityX) * ToKiloUnit(data.V));
-				result.NEJOKPGKIBPBFBAKKGOENGPLLHHFFKDHJNPK = ToLength(data.MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG);
-				result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = ToLength(data.MainWeldThroat);
-				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = ToLength(data.IsAngle ? ((GetLongLeg(data) == default(LongLeg)) ? data.LongLegWidth : data.ShortLegWidth) : data.PlateThickness);
+				result.Torsion = ForceFactor * ToKiloUnit(data.V) * ToLength(data.EccentricityX);
+				result.Moment = ForceFactor * (ToKiloUnit(data.M) + ToLength(data.SecondEccentricityX) * ToKiloUnit(data.V));
+				result.MomentArm = ToLength(data.MainHalfLength);
+				result.Throat = ToLength(data.MainWeldThroat);
+				result.LegLength = ToLength(data.IsAngle ? ((GetLongLeg(data) == default(LongLeg)) ? data.LongLegWidth : data.ShortLegWidth) : data.PlateThickness);
 				// The offset is the leg length minus the value from OPLJPB... plus half of
 				// JLHKB.... For example, 100 - 30 + 10/2 = 75.
-				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED - ToLength(data.EccentricityX) + ToLength(data.Beam2WebThickness) / 2.0;
+				result.Offset = result.LegLength - ToLength(data.EccentricityX) + ToLength(data.Beam2WebThickness) / 2.0;
 				// This overwrites the leg length set two lines above, but only after that length
 				// has been used for the offset. Setting it to zero when the condition holds
 				// removes the leg's own terms from the inertia sum below.
-				result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = (GetUpperDistance(currentClip) > ToNumber(GetSectionHeight(currentClip.Beam1Section.Selected))) ? 0.0 : result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED;
+				result.LegLength = (GetUpperDistance(currentClip) > ToNumber(GetSectionHeight(currentClip.Beam1Section.Selected))) ? 0.0 : result.LegLength;
 				// This is the parallel-axis sum: thickness³·width/12 + thickness·width·offset²,
 				// plus the same pattern for the leg scaled by GAHON.... For example, with
 				// thickness 10, width 8 and offset 5: 1000·8/12 + 10·8·25 ≈ 667 + 2000 = 2667.
-				result.HEANHJIMOIDJOPHKMNPNHCKGJNAKEEBPOKKL = Math.Pow(result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF, 3.0) * result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD / 12.0 + result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF * result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD * Math.Pow(result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM, 2.0) + ClipCount * (Math.Pow(result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED, 3.0) * result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF / 12.0 + Math.Pow(result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED / 2.0 - result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM, 2.0) * result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED * result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF);
+				result.Ix = Math.Pow(result.Throat, 3.0) * result.WeldLength / 12.0 + result.Throat * result.WeldLength * Math.Pow(result.Offset, 2.0) + ClipCount * (Math.Pow(result.LegLength, 3.0) * result.Throat / 12.0 + Math.Pow(result.LegLength / 2.0 - result.Offset, 2.0) * result.LegLength * result.Throat);
 			}
 			else
 			{
-				result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG = ForceFactor * (ToKiloUnit(data.M) + ToKiloUnit(data.V) * ToLength(data.SecondEccentricityX));
-				result.INHFLNKKIPLKGMBPAJKHCHGLDGNJHGPBDHMC = 0.0;
-				result.NEJOKPGKIBPBFBAKKGOENGPLLHHFFKDHJNPK = ToLength(data.CJBCDNJMKCABHEKHIFIDPCMDBLHOECFOEEDP);
-				result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = ToLength(data.SecondWeldThroat);
+				result.Torsion = ForceFactor * (ToKiloUnit(data.M) + ToKiloUnit(data.V) * ToLength(data.SecondEccentricityX));
+				result.Moment = 0.0;
+				result.MomentArm = ToLength(data.SecondHalfLength);
+				result.Throat = ToLength(data.SecondWeldThroat);
 				// The leg-selection test is the reverse of the loaded branch. Here ToSecond picks
 				// COBGG..., while the loaded branch picks COBGG... when cdu returns the default
 				// LongLeg.
@@ -63,47 +63,47 @@ namespace EC3.Calc
 				fullLeg = leg;
 				// Unlike the other lengths, NDMEF... is converted from millimetres directly
 				// instead of going through cgc.
-				result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM = leg - BraveRex.Converters.Units.MilliToValue(data.SecondEccentricityX) + ToLength(data.MainWebThickness) / 2.0;
+				result.Offset = leg - BraveRex.Converters.Units.MilliToValue(data.SecondEccentricityX) + ToLength(data.MainWebThickness) / 2.0;
 				leg -= ToLength(data.C);
 				if (GetUpperDistance(currentClip) > GetUpperCopeDepth(currentClip))
 				{
 					// Each of the two checks can add the reduced leg. Both can hold, and then the
 					// leg is counted twice.
-					result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED + leg;
+					result.LegLength = result.LegLength + leg;
 				}
 				if (GetLowerDistance(currentClip) > GetLowerCopeDepth(currentClip))
 				{
-					result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED + leg;
+					result.LegLength = result.LegLength + leg;
 				}
-				result.HEANHJIMOIDJOPHKMNPNHCKGJNAKEEBPOKKL = Math.Pow(result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF, 3.0) * result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD / 12.0 + result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF * result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD * Math.Pow(result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM, 2.0) + ClipCount * (Math.Pow(result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED, 3.0) * result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF / 12.0 + Math.Pow(result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED / 2.0 - result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM, 2.0) * ToLength(fullLeg) * result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF);
+				result.Ix = Math.Pow(result.Throat, 3.0) * result.WeldLength / 12.0 + result.Throat * result.WeldLength * Math.Pow(result.Offset, 2.0) + ClipCount * (Math.Pow(result.LegLength, 3.0) * result.Throat / 12.0 + Math.Pow(result.LegLength / 2.0 - result.Offset, 2.0) * ToLength(fullLeg) * result.Throat);
 			}
 			// The values from here on are shared by both branches. Each divisor (BGIBAL...,
 			// KDKEN...) is a sum that becomes zero only when the thickness or the lengths are
 			// zero, and a zero divisor gives infinity or NaN because this is double division.
-			result.OLCNLJEOFNOFDDBGNOOLKOCJNPHOKFNGGKNF = ClipCount * result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD * result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
-			result.MONBDHALFNBONPLKOOPFNDGKKEIHPMBGAILD = ClipCount * result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED * result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
-			result.BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN = result.MONBDHALFNBONPLKOOPFNDGKKEIHPMBGAILD + result.OLCNLJEOFNOFDDBGNOOLKOCJNPHOKFNGGKNF;
+			result.Awz = ClipCount * result.WeldLength * result.Throat;
+			result.Awx = ClipCount * result.LegLength * result.Throat;
+			result.Aw = result.Awx + result.Awz;
 			// This is the inertia about the other axis. Thickness and width swap roles compared
 			// with the earlier term, and the leg's offset is half of the width.
-			result.GPKPJEKAJLGEGKAJOFIBICBPDEFNPCKFNLJI = result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF * Math.Pow(result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD, 3.0) / 12.0 + ClipCount * (result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED * Math.Pow(result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF, 3.0) / 12.0 + result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED * result.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF * Math.Pow(result.MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD / 2.0, 2.0));
-			result.KDKENNOPOMMIEFCBHPCCLADFBOKEPFPGLOBM = result.GPKPJEKAJLGEGKAJOFIBICBPDEFNPCKFNLJI + result.HEANHJIMOIDJOPHKMNPNHCKGJNAKEEBPOKKL;
-			result.KAJAMLKBAEOGLBMMEFDJGHBJOKOAGPBPNEBJ = ToKiloUnit(ForceFactor * ToKiloUnit(data.N) / result.BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN);
-			result.NKIEIMIFNJBAMIMPDLIJICHPNCDLAHNHIHEM = ToKiloUnit(ForceFactor * result.INHFLNKKIPLKGMBPAJKHCHGLDGNJHGPBDHMC * result.NEJOKPGKIBPBFBAKKGOENGPLLHHFFKDHJNPK / result.KDKENNOPOMMIEFCBHPCCLADFBOKEPFPGLOBM);
-			result.GKLJILGOFFMFGLHLBKDHJGKCHNGGOHJLGHHO = result.NKIEIMIFNJBAMIMPDLIJICHPNCDLAHNHIHEM + result.KAJAMLKBAEOGLBMMEFDJGHBJOKOAGPBPNEBJ;
+			result.Iy = result.Throat * Math.Pow(result.WeldLength, 3.0) / 12.0 + ClipCount * (result.LegLength * Math.Pow(result.Throat, 3.0) / 12.0 + result.LegLength * result.Throat * Math.Pow(result.WeldLength / 2.0, 2.0));
+			result.Io = result.Iy + result.Ix;
+			result.SigmaN = ToKiloUnit(ForceFactor * ToKiloUnit(data.N) / result.Aw);
+			result.SigmaM = ToKiloUnit(ForceFactor * result.Moment * result.MomentArm / result.Io);
+			result.Sigma = result.SigmaM + result.SigmaN;
 			if (!loaded)
 			{
 				// This value is set only when the leg is not loaded. On the loaded path it stays
 				// at zero from the reset.
-				result.MGMABIGMCJEEIGLAPFOGLFOFLCCEPHFNFNAC = ToKiloUnit(ForceFactor * ToKiloUnit(data.N) / result.BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN);
+				result.TauN = ToKiloUnit(ForceFactor * ToKiloUnit(data.N) / result.Aw);
 			}
-			result.DEEGEADNCKMLJPNEMLJJKEOKCIGPBIADFLPK = ToKiloUnit(ForceFactor * ToKiloUnit(data.V) / result.BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN);
-			result.LOMBNLOJPCCHGIDDIACAAJKDCHKEGGKAKMBP = ToLength(data.AngleHeight) / 2.0;
+			result.Tvz = ToKiloUnit(ForceFactor * ToKiloUnit(data.V) / result.Aw);
+			result.HalfLength = ToLength(data.AngleHeight) / 2.0;
 			// This eccentricity is the leg length minus the offset, and it becomes negative when
 			// the offset is larger than the leg length.
-			result.HCGDPJHCBPAACDDIEGDDGCJBDAIPOHHNMEPC = result.OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED - result.FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM;
-			result.PFAPBADEOCAPKJJKCFBJOIFBKIGCDNGDODPP = ToLength(result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG * result.HCGDPJHCBPAACDDIEGDDGCJBDAIPOHHNMEPC / result.KDKENNOPOMMIEFCBHPCCLADFBOKEPFPGLOBM);
-			result.COCFILMEODMHNIIEFFKBJPOLOCANGBLOIBJJ = ToLength(result.IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG * result.LOMBNLOJPCCHGIDDIACAAJKDCHKEGGKAKMBP / result.KDKENNOPOMMIEFCBHPCCLADFBOKEPFPGLOBM);
-			result.AMJHAHEBJNPJNGMIIIDDAAEMJDJOIODDNBEK = Math.Min(Math.Abs(data.ClipFu), Math.Abs(data.CDJJNMPJKMPCMOCGHABMMEMOOKLKIMCCNLAM));
+			result.Eccentricity = result.LegLength - result.Offset;
+			result.Tmz = ToLength(result.Torsion * result.Eccentricity / result.Io);
+			result.Tmx = ToLength(result.Torsion * result.HalfLength / result.Io);
+			result.WeldFu = Math.Min(Math.Abs(data.ClipFu), Math.Abs(data.BeamFu));
 		}
 
 		/// <summary>

@@ -339,29 +339,29 @@ namespace EC3.Calc
 
         internal partial struct ClipWeld
         {
-            public double AMJHAHEBJNPJNGMIIIDDAAEMJDJOIODDNBEK;
-            public double BGIBALIOPGNOLDAPNCOPAGNPMLMEHLHICGAN;
-            public double COCFILMEODMHNIIEFFKBJPOLOCANGBLOIBJJ;
-            public double DEEGEADNCKMLJPNEMLJJKEOKCIGPBIADFLPK;
-            public double EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
-            public double FALOFEIFPIEKFINEGAPPKCFOLPBABCMHPPJM;
-            public double GKLJILGOFFMFGLHLBKDHJGKCHNGGOHJLGHHO;
-            public double GPKPJEKAJLGEGKAJOFIBICBPDEFNPCKFNLJI;
-            public double HCGDPJHCBPAACDDIEGDDGCJBDAIPOHHNMEPC;
-            public double HEANHJIMOIDJOPHKMNPNHCKGJNAKEEBPOKKL;
-            public double IJMILCDAHHBGPBBELJBAIPLIJPINJICHEPNG;
-            public double INHFLNKKIPLKGMBPAJKHCHGLDGNJHGPBDHMC;
-            public double KAJAMLKBAEOGLBMMEFDJGHBJOKOAGPBPNEBJ;
-            public double KDKENNOPOMMIEFCBHPCCLADFBOKEPFPGLOBM;
-            public double LOMBNLOJPCCHGIDDIACAAJKDCHKEGGKAKMBP;
-            public double MGMABIGMCJEEIGLAPFOGLFOFLCCEPHFNFNAC;
-            public double MHKGIAGMOHFGJCJFCJFGCOHECELPJFPBEIFD;
-            public double MONBDHALFNBONPLKOOPFNDGKKEIHPMBGAILD;
-            public double NEJOKPGKIBPBFBAKKGOENGPLLHHFFKDHJNPK;
-            public double NKIEIMIFNJBAMIMPDLIJICHPNCDLAHNHIHEM;
-            public double OHNFGLOCICFOEELHDJDHHFIENEJDALLCCJED;
-            public double OLCNLJEOFNOFDDBGNOOLKOCJNPHOKFNGGKNF;
-            public double PFAPBADEOCAPKJJKCFBJOIFBKIGCDNGDODPP;
+            public double WeldFu;
+            public double Aw;
+            public double Tmx;
+            public double Tvz;
+            public double Throat;
+            public double Offset;
+            public double Sigma;
+            public double Iy;
+            public double Eccentricity;
+            public double Ix;
+            public double Torsion;
+            public double Moment;
+            public double SigmaN;
+            public double Io;
+            public double HalfLength;
+            public double TauN;
+            public double WeldLength;
+            public double Awx;
+            public double MomentArm;
+            public double SigmaM;
+            public double LegLength;
+            public double Awz;
+            public double Tmz;
         }
 
         internal partial class ODBHOCHGFGJCNGEDOCEBAGPKJHCODMHGPLLG
@@ -435,8 +435,8 @@ namespace EC3.Calc
             public double UpperCopeLength;
             public double LongLegThickness;
             public double Ym2;
-            public double CDJJNMPJKMPCMOCGHABMMEMOOKLKIMCCNLAM;
-            public double CJBCDNJMKCABHEKHIFIDPCMDBLHOECFOEEDP;
+            public double BeamFu;
+            public double SecondHalfLength;
             public double LongLegWidth;
             public double ShortLegThickness;
             public BraveRex.Data.Section Beam2Section;
@@ -464,7 +464,7 @@ namespace EC3.Calc
             public double Ym0;
             public double MainBoltDiameter;
             public double Beam2Height;
-            public double MOMBPIDEAHBFOIBDDLPAIBLIOJNKECNGLJIG;
+            public double MainHalfLength;
             public double ShortLegWidth;
             public double AngleHeight;
             public double SecondEccentricityX;

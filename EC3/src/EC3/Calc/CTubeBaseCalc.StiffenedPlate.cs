@@ -25,7 +25,7 @@ namespace EC3.Calc
 			while (true)
 			{
 				calcData.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE = MilliToValue(calcData.ColumnH);
-				calcData.TStub.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = MilliToValue(calcData.A);
+				calcData.TStub.Throat = MilliToValue(calcData.A);
 
 				// When this check passes, the block is skipped and the values written on an
 				// earlier pass are reused.
@@ -49,7 +49,7 @@ namespace EC3.Calc
 					calcData.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA = calcData.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
 					// This half-difference, less the wall value and half of the third field, is
 					// combined with the value above by cur.
-					calcData.TStub.EffMx = Min((calcData.TStub.Height - calcData.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE) / 2.0 - calcData.TStub.EdgeDistance - calcData.TStub.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF / 2.0, calcData.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
+					calcData.TStub.EffMx = Min((calcData.TStub.Height - calcData.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE) / 2.0 - calcData.TStub.EdgeDistance - calcData.TStub.Throat / 2.0, calcData.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
 					calcData.TStub.EffM = Min(calcData.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA, calcData.TStub.EffMx);
 					// GetCoefficient_a scales the combined value using the wall value and the
 					// ratio from line 44.

@@ -99,7 +99,7 @@ namespace EC3.Calc
             public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
             public double TensionResistance;
             public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
-            public double EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
+            public double Throat;
             public double LEffNc;
             public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
             public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;

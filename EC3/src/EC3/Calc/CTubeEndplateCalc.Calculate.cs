@@ -60,7 +60,7 @@ namespace EC3.Calc
             // The ring plate's T-stub (mm, MPa).
             CheckState ring = new CheckState();
             ring.OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD = ValueToMilli(plate.Diameter);
-            ring.OOPJJAJOOOHBDKJMJPIMGFHPMMNKLOEKKBJK = ValueToMilli(GetWeldThick(tubeEndplateData));
+            ring.WeldThroat = ValueToMilli(GetWeldThick(tubeEndplateData));
             ring.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = input.EdgeDistance;
             ring.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG = input.PlateThickness;
             ring.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE = ValueToMega(((Material)plateMaterial).GetResistance(GetPlateThickness(plate)));
@@ -135,7 +135,7 @@ namespace EC3.Calc
             SetE1(result, ToResultDouble(input.Offset));
             SetE2(result, ToResultDouble(input.EdgeDistance));
             SetAnchBoltNum(result, input.Number);
-            SetA(result, ToResultDouble(ring.OOPJJAJOOOHBDKJMJPIMGFHPMMNKLOEKKBJK));
+            SetA(result, ToResultDouble(ring.WeldThroat));
             SetYm0(result, ToResultDouble(input.GammaM0));
             SetYm2(result, ToResultDouble(input.GammaM2));
             SetForceName(result, input.Label);

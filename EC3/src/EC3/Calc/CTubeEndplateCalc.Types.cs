@@ -37,7 +37,7 @@ namespace EC3.Calc
             public double Ym0;
             public double BoltFub;
             public double OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD;
-            public double OOPJJAJOOOHBDKJMJPIMGFHPMMNKLOEKKBJK;
+            public double WeldThroat;
         }
 
         private struct TStub
@@ -47,7 +47,7 @@ namespace EC3.Calc
             public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
             public double TensionResistance;
             public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
-            public double EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF;
+            public double Throat;
             public double LEffNc;
             public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
             public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;

@@ -59,7 +59,7 @@ namespace EC3.Calc
       // the raw inputs.
       data.TStub.Height = MilliToValue(data.OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD);
       data.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE = MilliToValue(value);
-      data.TStub.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF = MilliToValue(data.OOPJJAJOOOHBDKJMJPIMGFHPMMNKLOEKKBJK);
+      data.TStub.Throat = MilliToValue(data.WeldThroat);
       data.TStub.EdgeDistance = MilliToValue(data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
       data.TStub.Thickness = MilliToValue(data.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG);
       data.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToKilo(MegaToValue(data.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE));
@@ -71,7 +71,7 @@ namespace EC3.Calc
       // This copy of the arc-based value is the second argument at 56 and one side of the minimum
       // at 57.
       data.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA = data.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
-      data.TStub.EffMx = Min((data.TStub.Height - data.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE) / 2d - data.TStub.EdgeDistance - data.TStub.EBEEOBJFPEGNOHIKDGCDNKHDGENAEPBBBECF / 2d, data.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
+      data.TStub.EffMx = Min((data.TStub.Height - data.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE) / 2d - data.TStub.EdgeDistance - data.TStub.Throat / 2d, data.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
       // The governing value is the smaller of the arc-based value and the result from 56. Both 58
       // and 62 depend on it.
       data.TStub.EffM = Math.Min(data.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA, data.TStub.EffMx);
