@@ -307,7 +307,7 @@ namespace EC3.Calc
             {
                 var block = default(AngleBlock);
                 ComputeClipEccentricity(data, ref block);
-                ratio = CalcUtils.Governing(ratio, SetBlock(result, block.OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO, block.BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI, block.NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM,
+                ratio = CalcUtils.Governing(ratio, SetBlock(result, block.Ant, block.Anv, block.VeffRd,
                     ForceFactor * shear, SetAntAm, SetAnvAm, (r, v) => result.VeffRd_am = (ResultDouble)v, SetAngleToMainBlockTreadCondition));
             }
             return ratio;

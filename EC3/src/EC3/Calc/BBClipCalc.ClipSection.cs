@@ -125,7 +125,7 @@ namespace EC3.Calc
 			result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM = ToLength(data.MainHoleDiameter);
 			result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.ShortLegThickness) : ToLength(data.LongLegThickness);
 			result.Fy = data.ClipFy;
-			result.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = AsDouble(ToNumber(CountOf(data.ClipFu)));
+			result.Fu = AsDouble(ToNumber(CountOf(data.ClipFu)));
 			result.FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.ShortLegWidth - data.MainBoltDistSide) : ToLength(data.LongLegWidth - data.MainBoltDistSide);
 			double width = data.AngleHeight;
 			// The width is reduced by one of two edge distances, chosen by the sign of NNENOD....
@@ -134,8 +134,8 @@ namespace EC3.Calc
 			result.CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA = ToLength(width);
 			// For example, with a distance of 80, a pitch of 20 and 3 rows: 80 - 20·2.5 = 30,
 			// which is then multiplied by the factor from DOEOPC....
-			result.OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO = (result.FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG - result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM * (result.EMINDMEKLJEDGJNIAIHCAMLGOKIJPKDIDBCB - 0.5)) * result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN;
-			result.BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI = (result.CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA - result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM * (result.BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB - 0.5)) * result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN;
+			result.Ant = (result.FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG - result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM * (result.EMINDMEKLJEDGJNIAIHCAMLGOKIJPKDIDBCB - 0.5)) * result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN;
+			result.Anv = (result.CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA - result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM * (result.BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB - 0.5)) * result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN;
 			bool regular = false;
 			// The spacing counts as regular only when both edge distances are equal and every
 			// consecutive spacing entry matches. The loop compares indices up to DKBAO... - 2, so
@@ -156,15 +156,15 @@ namespace EC3.Calc
 			// other case the first term is halved.
 			if (regular && data.M == 0.0)
 			{
-				result.NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM = result.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * result.OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO / data.Ym2 + 1.0 / Factor(3.0) * result.Fy * result.BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI / data.Ym0;
+				result.VeffRd = result.Fu * result.Ant / data.Ym2 + 1.0 / Factor(3.0) * result.Fy * result.Anv / data.Ym0;
 			}
 			else
 			{
-				result.NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM = 0.5 * result.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * result.OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO / data.Ym2 + 1.0 / Factor(3.0) * result.Fy * result.BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI / data.Ym0;
+				result.VeffRd = 0.5 * result.Fu * result.Ant / data.Ym2 + 1.0 / Factor(3.0) * result.Fy * result.Anv / data.Ym0;
 			}
 			// The result goes through cge only after the branch has picked its formula, so both
 			// formulas are post-processed the same way.
-			result.NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM = ToForce(result.NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM);
+			result.VeffRd = ToForce(result.VeffRd);
 		}
 	}
 }

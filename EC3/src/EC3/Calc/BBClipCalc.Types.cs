@@ -9,16 +9,16 @@ namespace EC3.Calc
     {
         internal partial struct AngleBlock
         {
-            public double BAEFKINDHGLKPFBLBGEMLBKABHPHKMEJNHHI;
+            public double Anv;
             public double BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB;
             public double CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA;
             public double DMOPFHMNLBFEGONJMFLNLGDCANKJEACFABPG;
             public double DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN;
             public double EMINDMEKLJEDGJNIAIHCAMLGOKIJPKDIDBCB;
-            public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
+            public double Fu;
             public double FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG;
-            public double NECGANMOCFEIOBBMDNGIACPPEPEGEHNBIHGM;
-            public double OIFODLMMFPIBDOEKNCIDNMKGMDHPGDLBLFBO;
+            public double VeffRd;
+            public double Ant;
             public double OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM;
             public double Fy;
         }

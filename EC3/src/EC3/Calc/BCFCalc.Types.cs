@@ -241,11 +241,11 @@ namespace EC3.Calc
 
         internal partial class GroupRow
         {
-            public double BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD;
-            public double BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
-            public double IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
+            public double EdgeN;
+            public double CircularLength;
+            public double Resistance;
             public double EffM;
-            public double KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF;
+            public double NonCircularLength;
             public bool IsActive;
             public int Index;
 
@@ -257,11 +257,11 @@ namespace EC3.Calc
             {
                 IsActive = isActive;
                 Index = index;
-                IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA = resistance;
-                BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL = circularLength;
-                KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF = nonCircularLength;
+                Resistance = resistance;
+                CircularLength = circularLength;
+                NonCircularLength = nonCircularLength;
                 EffM = m;
-                BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD = n;
+                EdgeN = n;
             }
         }
 

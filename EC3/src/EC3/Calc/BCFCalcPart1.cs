@@ -131,9 +131,9 @@ namespace EC3.Calc
                 }
                 // The earlier rows' accepted resistances are subtracted below, so this row can
                 // only take what the group leaves after those rows have carried theirs.
-                previousResistance += internalFtRd[i].IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
-                sumNonCircular += internalFtRd[i].KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF;
-                sumCircular += internalFtRd[i].BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
+                previousResistance += internalFtRd[i].Resistance;
+                sumNonCircular += internalFtRd[i].NonCircularLength;
+                sumCircular += internalFtRd[i].CircularLength;
                 // Group web limit uses the smaller of the two summed lengths, times the two
                 // material and factor values, with the 1000 divisor matching the single-row
                 // formula in CalculateRowsResistance.
@@ -164,9 +164,9 @@ namespace EC3.Calc
                     break;
                 }
                 boltCount += 2.0;
-                previousResistance += internalFtRd[i].IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
-                sumNonCircular += internalFtRd[i].KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF;
-                sumCircular += internalFtRd[i].BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
+                previousResistance += internalFtRd[i].Resistance;
+                sumNonCircular += internalFtRd[i].NonCircularLength;
+                sumCircular += internalFtRd[i].CircularLength;
                 // Mode 1 uses the smaller of the summed lengths; mode 2 uses only the non-circular
                 // sum.
                 double mode1Moment = FlangePlasticMoment(Math.Min(sumNonCircular, sumCircular), bCFDATA);
@@ -174,7 +174,7 @@ namespace EC3.Calc
                 // Mode 1 and mode 2 take their lever values from the uppermost row reached so far,
                 // not from the current row.
                 double mode1 = (4.0 * mode1Moment) / internalFtRd[i].EffM;
-                double mode2 = (2.0 * mode2Moment + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD * boltCount * boltResistance) / (internalFtRd[i].EffM + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD);
+                double mode2 = (2.0 * mode2Moment + internalFtRd[i].EdgeN * boltCount * boltResistance) / (internalFtRd[i].EffM + internalFtRd[i].EdgeN);
                 double mode3 = boltCount * boltResistance;
                 double groupResistance = Math.Min(mode1, Math.Min(mode2, mode3));
                 rowsLabel = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3054), (i + 1).ToString(), rowsLabel);
@@ -201,15 +201,15 @@ namespace EC3.Calc
                     break;
                 }
                 boltCount += 2.0;
-                previousResistance += internalFtRd[i].IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
-                sumNonCircular += internalFtRd[i].KGHLCGAIIHFFPDNMLFIKHPOMDKMMKINHGPJF;
-                sumCircular += internalFtRd[i].BPDLPAAGBELIHJNNKJGHJLHNNPJELFDPFHFL;
+                previousResistance += internalFtRd[i].Resistance;
+                sumNonCircular += internalFtRd[i].NonCircularLength;
+                sumCircular += internalFtRd[i].CircularLength;
                 // Same three-mode check as the plate variant, but the moment comes from the flange
                 // helper and its values.
                 double mode1Moment = PlatePlasticMoment(Math.Min(sumNonCircular, sumCircular), bCFDATA);
                 double mode2Moment = PlatePlasticMoment(sumNonCircular, bCFDATA);
                 double mode1 = (4.0 * mode1Moment) / internalFtRd[i].EffM;
-                double mode2 = (2.0 * mode2Moment + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD * boltCount * boltResistance) / (internalFtRd[i].EffM + internalFtRd[i].BGLGFOIMHHFHHKMCLIBKGBJDMOCAEKKCMMDD);
+                double mode2 = (2.0 * mode2Moment + internalFtRd[i].EdgeN * boltCount * boltResistance) / (internalFtRd[i].EffM + internalFtRd[i].EdgeN);
                 double mode3 = boltCount * boltResistance;
                 double groupResistance = Math.Min(mode1, Math.Min(mode2, mode3));
                 rowsLabel = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3072), (i + 1).ToString(), rowsLabel);

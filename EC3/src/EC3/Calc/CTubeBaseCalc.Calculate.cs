@@ -73,9 +73,9 @@ namespace EC3.Calc
             d.StiffWebThick = ValueToMilli(GetStiffenerThickness(stiffeners));
             d.StiffFy = GetThicknessResistance(d.StiffMat, GetStiffenerThickness(stiffeners));
             d.SectionIncrease = ComputeSectionIncrease(d);
-            d.ColumnArea = ValueToSquareMilli(GetCellValue(GetSectionSX(column)) + d.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            d.ColumnAvy = ValueToSquareMilli(GetCellValue(GetSectionAvy(column)) + d.SectionIncrease.OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK);
-            d.ColumnMSY = ValueToCubicMilli(GetCellValue(GetSectionMSY(column)) + d.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
+            d.ColumnArea = ValueToSquareMilli(GetCellValue(GetSectionSX(column)) + d.SectionIncrease.Area);
+            d.ColumnAvy = ValueToSquareMilli(GetCellValue(GetSectionAvy(column)) + d.SectionIncrease.ShearAreaY);
+            d.ColumnMSY = ValueToCubicMilli(GetCellValue(GetSectionMSY(column)) + d.SectionIncrease.ModulusY);
 
             // Shear key (wedge) under the plate (mm, Pa).
             d.IsWedge = GetIsWedgePresent(this.data);

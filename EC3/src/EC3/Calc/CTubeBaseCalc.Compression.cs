@@ -166,16 +166,16 @@ namespace EC3.Calc
                 // The outstand is half of (diameter minus column width) minus the stiffener offset,
                 // times stiffener thickness times the number of stiffeners. For example, diameter 400,
                 // width 200 and stiffener offset 20 give (400-200)/2-20 = 80.
-                result.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB = ((this.data.EndPlate.Diameter - this.data.Column.Width) / 2.0 - this.data.WebStiffeners.Es) * this.data.WebStiffeners.Thickness * this.data.StiffenersNumber;
+                result.Area = ((this.data.EndPlate.Diameter - this.data.Column.Width) / 2.0 - this.data.WebStiffeners.Es) * this.data.WebStiffeners.Thickness * this.data.StiffenersNumber;
             }
             // The same outstand times stiffener thickness times 2.0, in place of the number of
             // stiffeners.
-            result.OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK = ((this.data.EndPlate.Diameter - this.data.Column.Width) / 2.0 - this.data.WebStiffeners.Es) * this.data.WebStiffeners.Thickness * 2.0;
+            result.ShearAreaY = ((this.data.EndPlate.Diameter - this.data.Column.Width) / 2.0 - this.data.WebStiffeners.Es) * this.data.WebStiffeners.Thickness * 2.0;
             // The sum of two bending terms, each over 6. The first subtracts column height and
             // uses stiffener thickness squared. The second subtracts column width and uses the
             // outstand squared. This assumes the helper raises its first argument to the power
             // given as the second.
-            result.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ = this.data.StiffenersNumber / 2.0 * ((this.data.EndPlate.Diameter - ((ProfileData)this.data.Column).Height) / 2.0 - this.data.WebStiffeners.Es) * Pow(((StiffenerData)this.data.WebStiffeners).Thickness, 2.0) / 6.0 + this.data.StiffenersNumber / 2.0 * Pow((this.data.EndPlate.Diameter - this.data.Column.Width) / 2.0 - this.data.WebStiffeners.Es, 2.0) * this.data.WebStiffeners.Thickness / 6.0;
+            result.ModulusY = this.data.StiffenersNumber / 2.0 * ((this.data.EndPlate.Diameter - ((ProfileData)this.data.Column).Height) / 2.0 - this.data.WebStiffeners.Es) * Pow(((StiffenerData)this.data.WebStiffeners).Thickness, 2.0) / 6.0 + this.data.StiffenersNumber / 2.0 * Pow((this.data.EndPlate.Diameter - this.data.Column.Width) / 2.0 - this.data.WebStiffeners.Es, 2.0) * this.data.WebStiffeners.Thickness / 6.0;
             return result;
         }
     }

@@ -57,11 +57,11 @@ namespace EC3.Calc
             // alpha_b from the edge distance and the strengths (EN 1993-1-8, table 3.4).
             double pitch = ChordLength(data.AnchBoltNum, data.ColumnH / 2d, data.BoltDistUpper);
             shear.K1 = Min(Min(2.8 * data.BoltDistLower / data.HoleDiameter - 1.7, 2.5), 1.4 * pitch / data.HoleDiameter - 1.7);
-            shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(data.PlateFu);
+            shear.Fu = ValueToMega(data.PlateFu);
             shear.BoltDiameter = MilliToValue(data.BoltDiameter);
             shear.PlateThickness = MilliToValue(data.PlateThickness);
-            shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(shear.BoltFub / shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.BoltDistLower / (3d * data.HoleDiameter)));
-            shear.FbRd = KiloToValue(shear.K1 * shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * shear.BoltDiameter * shear.PlateThickness / data.Ym2);
+            shear.BearingAlpha = Min(1d, Min(shear.BoltFub / shear.Fu, data.BoltDistLower / (3d * data.HoleDiameter)));
+            shear.FbRd = KiloToValue(shear.K1 * shear.BearingAlpha * shear.Fu * shear.BoltDiameter * shear.PlateThickness / data.Ym2);
             shear.FvjRd = Min(shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, shear.FbRd);
 
             // Total resistance = count × bolt resistance + key + friction.

@@ -78,7 +78,7 @@ namespace EC3.Calc
             b.Mode3.BoltDiameter = b.BoltDiameter;
             b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK = b.HoleDiameter;
             b.Mode3.Thickness = b.PlateThickness;
-            b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(b.PlateFu);
+            b.Mode3.Fu = ValueToMega(b.PlateFu);
             b.Mode3.Ym2 = b.Ym2;
             b.Mode3.GammaC = b.FundYc;
             b.Mode3.Fck = ValueToMega(b.FundResFoot);
@@ -103,7 +103,7 @@ namespace EC3.Calc
                 cachedCircularProduct = new Func<double, double, double, double, double>(CircularProduct);
             }
             fourArgCalc = cachedCircularProduct;
-            b.Mode3.BpRd = MilliToValue(fourArgCalc(b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK, b.Mode3.Thickness, b.Mode3.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, b.Mode3.Ym2));
+            b.Mode3.BpRd = MilliToValue(fourArgCalc(b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK, b.Mode3.Thickness, b.Mode3.Fu, b.Mode3.Ym2));
             if (cachedTensileStrengthTerm == null)
             {
                 cachedTensileStrengthTerm = new Func<double, double, double>(TensileStrengthTerm);

@@ -35,9 +35,9 @@ namespace EC3.Calc
 
         private struct SectionIncrease
         {
-            public double ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB;
-            public double LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ;
-            public double OKNELBMAKIFMPLPJNPBOAGCGFJPLDGNDDLGK;
+            public double Area;
+            public double ModulusY;
+            public double ShearAreaY;
         }
 
         private struct TensionMode1
@@ -81,7 +81,7 @@ namespace EC3.Calc
             public double BoltDiameter;
             public double DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK;
             public double BpRd;
-            public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
+            public double Fu;
             public double GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM;
             public double FtRdp;
             public double IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP;
@@ -190,10 +190,10 @@ namespace EC3.Calc
             public double FvRd;
             public double PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
             public double K1;
-            public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
+            public double Fu;
             public double BoltDiameter;
             public double PlateThickness;
-            public double KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG;
+            public double BearingAlpha;
             public double FbRd;
             public double FvjRd;
             public double VjRd;

@@ -184,11 +184,11 @@ namespace EC3.Calc
             // These lines overwrite the plain section values set earlier with section plus
             // stiffener values. Any edit to the earlier lines has no effect on the later checks
             // unless it is repeated here.
-            primary.ColumnArea = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.Column)) + primary.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            primary.ColumnAvy = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.Column)) + primary.SectionIncrease.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
-            primary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.Column)) + primary.SectionIncrease.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
-            primary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.Column) + primary.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
-            primary.ColumnMSZ = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)primary.Column)) + primary.SectionIncrease.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
+            primary.ColumnArea = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.Column)) + primary.SectionIncrease.Area);
+            primary.ColumnAvy = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.Column)) + primary.SectionIncrease.ShearAreaY);
+            primary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.Column)) + primary.SectionIncrease.ShearAreaZ);
+            primary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.Column) + primary.SectionIncrease.ModulusY);
+            primary.ColumnMSZ = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)primary.Column)) + primary.SectionIncrease.ModulusZ);
             secondary.StiffMat = primary.StiffMat;
             secondary.StiffH = primary.StiffH;
             secondary.StiffH1 = primary.StiffH1;
@@ -201,11 +201,11 @@ namespace EC3.Calc
             secondary.StiffTThick = primary.StiffTThick;
             // Secondary gets its own stiffener contribution, computed from its own copied fields.
             secondary.SectionIncrease = ComputeSectionIncrease(secondary);
-            secondary.ColumnArea = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)GetSectionSX((object)secondary.Column) + secondary.SectionIncrease.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB);
-            secondary.ColumnAvy = ValueToSquareMilli((double)CellToDouble((object)secondary.Column.Avy) + secondary.SectionIncrease.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH);
-            secondary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)secondary.Column)) + secondary.SectionIncrease.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC);
-            secondary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)secondary.Column) + secondary.SectionIncrease.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ);
-            secondary.ColumnMSZ = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)secondary.Column)) + secondary.SectionIncrease.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM);
+            secondary.ColumnArea = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)GetSectionSX((object)secondary.Column) + secondary.SectionIncrease.Area);
+            secondary.ColumnAvy = ValueToSquareMilli((double)CellToDouble((object)secondary.Column.Avy) + secondary.SectionIncrease.ShearAreaY);
+            secondary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)secondary.Column)) + secondary.SectionIncrease.ShearAreaZ);
+            secondary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)secondary.Column) + secondary.SectionIncrease.ModulusY);
+            secondary.ColumnMSZ = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)secondary.Column)) + secondary.SectionIncrease.ModulusZ);
 
             primary.Anchors = (EC3.Data.AnchorBoltData)GetAnchorBolts((object)mRTubeBase);
             primary.BoltDiameter = GetBoltDataDiameter((object)mRTubeBase.AnchorBolts);

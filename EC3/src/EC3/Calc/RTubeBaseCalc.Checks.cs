@@ -95,17 +95,17 @@ namespace EC3.Calc
             {
                 double length = Math.Max(0d, MilliToValue(data.PlateHeight - data.ColumnH) / 2d - offset);
                 double thickness = MilliToValue(data.StiffWebThick);
-                result.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH = 2d * length * thickness;
-                result.LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ = 2d * thickness * length * length / 6d;
+                result.ShearAreaY = 2d * length * thickness;
+                result.ModulusY = 2d * thickness * length * length / 6d;
             }
             if (data.IsStiffT)
             {
                 double length = Math.Max(0d, MilliToValue(data.PlateWidth - data.ColumnB) / 2d - offset);
                 double thickness = MilliToValue(data.StiffTThick);
-                result.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC = 2d * length * thickness;
-                result.NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM = 2d * thickness * length * length / 6d;
+                result.ShearAreaZ = 2d * length * thickness;
+                result.ModulusZ = 2d * thickness * length * length / 6d;
             }
-            result.ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB = result.INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH + result.HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC;
+            result.Area = result.ShearAreaY + result.ShearAreaZ;
             return result;
         }
 

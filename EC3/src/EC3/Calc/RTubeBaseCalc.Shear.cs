@@ -40,7 +40,7 @@ namespace EC3.Calc
                 data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.IsMajorAxis ? data.WedgeB : data.WedgeH - 2d * data.WedgeES);
                 data.Shear.Fck = data.FundResFoot;
                 data.Shear.GammaC = data.FundYc;
-                data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = Min(data.PlateFu, data.WedgeFu);
+                data.Shear.Fu = Min(data.PlateFu, data.WedgeFu);
 
                 // The delegates are created once, cached in fields, and reused on later calls.
                 Func<double, double, double, double, double> keyBearingFormula = GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK ?? (GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK = KeyBearingResistance);
@@ -74,12 +74,12 @@ namespace EC3.Calc
                 if (data.Wedge.Type >= 1 & GetSectionType(data.Wedge) <= 4)
                 {
                     data.Shear.FvRd2wgy = ValueToKilo(data.IsMajorAxis
-                        ? keySteelFormula(data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, MilliToValue(data.Awd), MilliToValue(2d * data.WedgeH + data.WedgeB), data.Ym2)
+                        ? keySteelFormula(data.Shear.Fu, MilliToValue(data.Awd), MilliToValue(2d * data.WedgeH + data.WedgeB), data.Ym2)
                         : 0d);
                 }
                 else
                 {
-                    data.Shear.FvRd2wgy = ValueToKilo(keySteelFormula(data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, MilliToValue(data.Awd), data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Ym2));
+                    data.Shear.FvRd2wgy = ValueToKilo(keySteelFormula(data.Shear.Fu, MilliToValue(data.Awd), data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Ym2));
                 }
 
                 // The key resistance combines the bearing and steel values through dby.
@@ -126,13 +126,13 @@ namespace EC3.Calc
             // second term −1.7.
             data.Shear.K1 = Min(Min(2.8 * data.BoltDistSide / data.HoleDiameter - 1.7, 2.5), 1.4 * pitchScope.p2 / data.HoleDiameter - 1.7);
             // This replaces the key value from line 34 with the value for the bolts.
-            data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN = ValueToMega(data.PlateFu);
+            data.Shear.Fu = ValueToMega(data.PlateFu);
             data.Shear.BoltDiameter = BraveRex.Converters.Units.MilliToValue(data.BoltDiameter);
             data.Shear.PlateThickness = BraveRex.Converters.Units.MilliToValue(data.PlateThickness);
             // The ratio here divides by the value set at line 97, so that line must stay above
             // this one.
-            data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG = Min(1d, Min(data.Shear.BoltFub / data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN, data.BoltDistUpper / (3d * data.HoleDiameter)));
-            data.Shear.FbRd = KiloToValue(data.Shear.K1 * data.Shear.KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG * data.Shear.FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN * data.Shear.BoltDiameter * data.Shear.PlateThickness / data.Ym2);
+            data.Shear.BearingAlpha = Min(1d, Min(data.Shear.BoltFub / data.Shear.Fu, data.BoltDistUpper / (3d * data.HoleDiameter)));
+            data.Shear.FbRd = KiloToValue(data.Shear.K1 * data.Shear.BearingAlpha * data.Shear.Fu * data.Shear.BoltDiameter * data.Shear.PlateThickness / data.Ym2);
             data.Shear.FvjRd = Min(data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, data.Shear.FbRd);
 
             // Total resistance = count × bolt resistance + key + friction. Friction is 0 for

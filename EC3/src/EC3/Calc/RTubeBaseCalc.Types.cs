@@ -114,11 +114,11 @@ namespace EC3.Calc
 
         private struct SectionIncrease
         {
-            public double ALGMNKLCAOFDCGPGNLFHFBMKNCENEJDDIBJB;
-            public double HDPFBMNJGJPJHOPCCJJGINCLLANKGFPFKNIC;
-            public double INLDDEEFMIGPBIBOFGDFGECIAGNHOOFNPONH;
-            public double LGIJNFJJJMNJFCLOFGJGGKOMHKOAKBADFNIJ;
-            public double NHBGMEINFKOHBKBBFFKLHGBFKPDNACFGAONM;
+            public double Area;
+            public double ShearAreaZ;
+            public double ShearAreaY;
+            public double ModulusY;
+            public double ModulusZ;
         }
 
         private struct AnchorRow
@@ -185,7 +185,7 @@ namespace EC3.Calc
             public double BoltDiameter;
             public double FvjRd;
             public double FbRd;
-            public double FNDEAONPCGBHIACKALJNGCNLKEOBFMLHCHAN;
+            public double Fu;
             public double GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD;
             public double PlateThickness;
             public double FfRd;
@@ -194,7 +194,7 @@ namespace EC3.Calc
             public double IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
             public double AlphaB;
             public double FvRd2wgy;
-            public double KKDKHJBOCHDLMOJMPEKCKHMKKJACILDGOOMG;
+            public double BearingAlpha;
             public double GammaC;
             public double VjRd;
             public double FvRd1wgy;
