@@ -76,12 +76,12 @@ namespace EC3.Calc.CalcHelper
             }
         }
 
-        private static Func<double, double, double, double> AJAMCFABOIIJIALKFLBEBBJHNCKOIPBFPPLP;
-        private static Func<double, double, double> IPCPJBFDHGGCADKEIIDMLGEOHLJIIOKAJNNJ;
-        private static Func<double, double, double> MEBIMJHKEAAMDKMHEPLCKJDEDHHOHLIAKMOK;
-        private static Func<double, double, double> DMNPJFKHINNAADEHEHHIPMOIMMPAFGBEDLHD;
-        private static Func<double, double, double> IFHNEPIJOGMNFDIEGLDNMIJEIGKLBEMJAKEA;
-        private static Func<double, double, double, double> HCNHPPBIOCCBDGIGDAIHJBILEKOPEIJLFJBF;
+        private static Func<double, double, double, double> cachedStiffenerWeldLength;
+        private static Func<double, double, double> cachedOffsetAngle;
+        private static Func<double, double, double> cachedHypotenuse;
+        private static Func<double, double, double> cachedDistanceZ;
+        private static Func<double, double, double> cachedDistanceY;
+        private static Func<double, double, double, double> cachedCornerStiffenerLength;
         private static Func<double, double, double> CABKFCIPNKEHCGPICNFCCMPKHBGPDHJHGICG;
         private static Func<double, double, double> IAMOOOBJBGPHAIIDDFDFKBJJKEINLFIAFGDG;
         private static Func<double, double, double> DGLAEKFFBIHNLCNOODEGJGBHLMNFJJGCGHAF;

@@ -86,7 +86,7 @@ namespace EC3.Calc.CalcHelper
 			// WldMax is called with a column dimension, the matching plate dimension and Es, and
 			// its result is used as the length of each stiffener weld that runs from the column
 			// face towards the plate edge.
-			Func<double, double, double, double> WldMax = AJAMCFABOIIJIALKFLBEBBJHNCKOIPBFPPLP ?? (AJAMCFABOIIJIALKFLBEBBJHNCKOIPBFPPLP = StiffenerWeldLength);
+			Func<double, double, double, double> WldMax = cachedStiffenerWeldLength ?? (cachedStiffenerWeldLength = StiffenerWeldLength);
 
 			if (isCircTub)
 			{
@@ -106,12 +106,12 @@ namespace EC3.Calc.CalcHelper
 				double StifMid = welding.Web + StifLeng / 2;
 				double W = 0;
 
-				Func<double, double, double> Aea = IPCPJBFDHGGCADKEIIDMLGEOHLJIIOKAJNNJ ?? (IPCPJBFDHGGCADKEIIDMLGEOHLJIIOKAJNNJ = OffsetAngle);
+				Func<double, double, double> Aea = cachedOffsetAngle ?? (cachedOffsetAngle = OffsetAngle);
 				Func<double, double> Bea = closure.bc;
 				Func<double, double> Beo = closure.be;
-				Func<double, double, double> Bad = MEBIMJHKEAAMDKMHEPLCKJDEDHHOHLIAKMOK ?? (MEBIMJHKEAAMDKMHEPLCKJDEDHHOHLIAKMOK = Hypotenuse);
-				Func<double, double, double> Bcs = DMNPJFKHINNAADEHEHHIPMOIMMPAFGBEDLHD ?? (DMNPJFKHINNAADEHEHHIPMOIMMPAFGBEDLHD = DistanceZ);
-				Func<double, double, double> Bce = IFHNEPIJOGMNFDIEGLDNMIJEIGKLBEMJAKEA ?? (IFHNEPIJOGMNFDIEGLDNMIJEIGKLBEMJAKEA = DistanceY);
+				Func<double, double, double> Bad = cachedHypotenuse ?? (cachedHypotenuse = Hypotenuse);
+				Func<double, double, double> Bcs = cachedDistanceZ ?? (cachedDistanceZ = DistanceZ);
+				Func<double, double, double> Bce = cachedDistanceY ?? (cachedDistanceY = DistanceY);
 
 				// Each radial stiffener starts on the tube wall, at half the section height from
 				// the centre.
@@ -171,7 +171,7 @@ namespace EC3.Calc.CalcHelper
 
 			if (isTub)
 			{
-				Func<double, double, double, double> WldDiag = HCNHPPBIOCCBDGIGDAIHJBILEKOPEIJLFJBF ?? (HCNHPPBIOCCBDGIGDAIHJBILEKOPEIJLFJBF = CornerStiffenerLength);
+				Func<double, double, double, double> WldDiag = cachedCornerStiffenerLength ?? (cachedCornerStiffenerLength = CornerStiffenerLength);
 				Func<double, double, double> Aox = CABKFCIPNKEHCGPICNFCCMPKHBGPDHJHGICG ?? (CABKFCIPNKEHCGPICNFCCMPKHBGPDHJHGICG = KIJNJJBINNCMPKIINGFEJDMIONDALJKOHKPJ);
 				Func<double, double, double> Aey = IAMOOOBJBGPHAIIDDFDFKBJJKEINLFIAFGDG ?? (IAMOOOBJBGPHAIIDDFDFKBJJKEINLFIAFGDG = MFFMGCFGJJELCBCHCPGJIFPBOPKJFELBONGA);
 				Func<double, double, double> Ace = DGLAEKFFBIHNLCNOODEGJGBHLMNFJJGCGHAF ?? (DGLAEKFFBIHNLCNOODEGJGBHLMNFJJGCGHAF = HLAIBDFBGGEFAAOGBKKPIIAKHJLCBBLHNMFD);
