@@ -41,7 +41,7 @@ namespace EC3.Calc {
             else if (b > c && b < e) {
                 // A row strictly between c and e is measured from d. For example, b = 150 and d =
                 // 40 give 110. The distance to c is forced to 0 and the in-range flag is raised.
-                w.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA = b - d;
+                w.M2 = b - d;
                 w.EffMx = 0;
                 w.IsActive = true;
             }
@@ -93,7 +93,7 @@ namespace EC3.Calc {
             // Only a value below the sentinel is stored, so this field stays 0 whenever s ends at
             // 1E5 or above.
             if (s < 1E5)
-                r.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA = s;
+                r.M2 = s;
             return r;
         }
         #endregion

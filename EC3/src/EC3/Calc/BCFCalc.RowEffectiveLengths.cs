@@ -130,9 +130,9 @@ namespace EC3.Calc
 						// The first-row values use the coefficient from
 						// CalcUtils.GetCoefficient_a. Example: JENE 30 gives an AFOP... of 2π·30 ≈
 						// 188.5.
-						store_row_data.LEffNc = rowsData[i].RowGeometry.EffM * CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.EffM, rowsData[i].RowGeometry.EffE, rowsData[i].RowGeometry.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
+						store_row_data.LEffNc = rowsData[i].RowGeometry.EffM * CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.EffM, rowsData[i].RowGeometry.EffE, rowsData[i].RowGeometry.M2);
 						store_row_data.LEffCp = (2 * Math.PI) * rowsData[i].RowGeometry.EffM;
-						store_row_data.LEffNcG = 0.5 * rowsData[i].RowGeometry.EffP + CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.EffM, rowsData[i].RowGeometry.EffE, rowsData[i].RowGeometry.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * rowsData[i].RowGeometry.EffM - (2 * rowsData[i].RowGeometry.EffM + 0.625 * rowsData[i].RowGeometry.EffE);
+						store_row_data.LEffNcG = 0.5 * rowsData[i].RowGeometry.EffP + CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.EffM, rowsData[i].RowGeometry.EffE, rowsData[i].RowGeometry.M2) * rowsData[i].RowGeometry.EffM - (2 * rowsData[i].RowGeometry.EffM + 0.625 * rowsData[i].RowGeometry.EffE);
 						store_row_data.LEffCpG = Math.PI * rowsData[i].RowGeometry.EffM + rowsData[i].RowGeometry.EffP;
 
 						rowsData[i].EffectiveLengthSet = store_row_data;

@@ -72,7 +72,7 @@ namespace EC3.Calc
             public double DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
             public double EffE;
             public double EffP;
-            public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;
+            public double M2;
             public bool HBFBCMDCNHGBNPEDEMNNHNINCDCGDBFHMLPE;
             public double EffM;
             public double JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA;

@@ -164,7 +164,7 @@ namespace EC3.Calc
                 case RowPosition.RowAdjacentToStiffener:
                     // Both stiffener-adjacent cases share one result: the first value times the
                     // helper's factor.
-                    return GetCoefficientA(data.EffM, data.EffE, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.EffM;
+                    return GetCoefficientA(data.EffM, data.EffE, data.M2) * data.EffM;
                 case RowPosition.InnerRow:
                     // Example: with 30 and 40 for the first two values, 4 × 30 + 1.25 × 40 = 170.
                     return 4.0 * data.EffM + 1.25 * data.EffE;
@@ -223,7 +223,7 @@ namespace EC3.Calc
                 case RowPosition.RowAdjacentToStiffener:
                     // Adds half the group value to the stiffener-adjacent length, less the
                     // half-row term 2m + 0.625e.
-                    return 0.5 * data.EffP + GetCoefficientA(data.EffM, data.EffE, data.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA) * data.EffM - (2.0 * data.EffM + 0.625 * data.EffE);
+                    return 0.5 * data.EffP + GetCoefficientA(data.EffM, data.EffE, data.M2) * data.EffM - (2.0 * data.EffM + 0.625 * data.EffE);
                 case RowPosition.InnerRow:
                     return data.EffP;
                 default:

@@ -284,7 +284,7 @@ namespace EC3.Calc
             SetDeffmin(result, ToResultDouble(d.Compression.Deffmin));
             SetDp1eff(result, ToResultDouble(d.Compression.Dp1eff));
             // The ring's outer diameter d + 2c before the plate's diameter limits it to dp1eff.
-            result.deffmax = (ResultDouble)(d.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO + 2d * d.Compression.C);
+            result.deffmax = (ResultDouble)(d.Compression.ColumnDiameter + 2d * d.Compression.C);
             SetNcRd(result, ToResultDouble(d.NcRd));
             SetCompressionConditionProportion(result, ToResultDouble(d.CompressionConditionProportion));
 

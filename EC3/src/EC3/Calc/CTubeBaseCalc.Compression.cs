@@ -41,15 +41,15 @@ namespace EC3.Calc
             {
                 factor = 0.85;
             }
-            closure.IDat.Compression.PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG = MilliToValue(closure.IDat.FundWf);
-            closure.IDat.Compression.EIDOIIGMGDKHDANJLEAOHDIMKOPHMGLFFNPJ = MilliToValue(closure.IDat.FundLf);
+            closure.IDat.Compression.FoundationWidth = MilliToValue(closure.IDat.FundWf);
+            closure.IDat.Compression.FoundationLength = MilliToValue(closure.IDat.FundLf);
             // A fixed 2/3 factor. It is read again as the first argument of the product step and
             // of the ratio step.
             closure.IDat.Compression.Bj = 2.0 / 3.0;
-            closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP = MilliToValue(closure.IDat.PlateDiameter);
+            closure.IDat.Compression.PlateDiameter = MilliToValue(closure.IDat.PlateDiameter);
             // Takes the smaller of the two copied values, so the weaker of the two inputs governs.
             // For example, with inputs 12 and 10 and a stored value of 4, the call gets 12 and 10.
-            closure.IDat.Compression.CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD = Min(3.0 * closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP, Math.Min(closure.IDat.Compression.PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG, closure.IDat.Compression.EIDOIIGMGDKHDANJLEAOHDIMKOPHMGLFFNPJ));
+            closure.IDat.Compression.CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD = Min(3.0 * closure.IDat.Compression.PlateDiameter, Math.Min(closure.IDat.Compression.FoundationWidth, closure.IDat.Compression.FoundationLength));
             // Under the BS national annex the factor is 0.85, otherwise 1.0. It scales only this
             // value; every later step that reads it carries the reduction, so a changed factor
             // moves both capacity results below.
@@ -57,7 +57,7 @@ namespace EC3.Calc
             closure.IDat.Compression.PlateThickness = MilliToValue(closure.IDat.PlateThickness);
             closure.IDat.Compression.Fy = ValueToMega(closure.IDat.PlateFy);
             closure.IDat.Compression.Ym0 = closure.IDat.Ym0;
-            closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO = Converter.MilliToValue(closure.IDat.ColumnH);
+            closure.IDat.Compression.ColumnDiameter = Converter.MilliToValue(closure.IDat.ColumnH);
             closure.IDat.Compression.FlangeThickness = MilliToValue(closure.IDat.ColumnEA);
             // Each delegate is created on first use and cached in a field, so later calls reuse
             // the same instance.
@@ -77,13 +77,13 @@ namespace EC3.Calc
                 cachedBoltArea = new Func<double, double>(BoltArea);
             }
             reduceFunc = cachedBoltArea;
-            closure.IDat.Compression.Frdu = LimitedResistance(reduceFunc(closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP), closure.IDat.Compression.Fcd, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
+            closure.IDat.Compression.Frdu = LimitedResistance(reduceFunc(closure.IDat.Compression.PlateDiameter), closure.IDat.Compression.Fcd, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
             if (cachedStressOnCircle == null)
             {
                 cachedStressOnCircle = new Func<double, double, double, double>(StressOnCircle);
             }
             productFunc = cachedStressOnCircle;
-            closure.IDat.Compression.Fj = productFunc(closure.IDat.Compression.Bj, closure.IDat.Compression.Frdu, closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP);
+            closure.IDat.Compression.Fj = productFunc(closure.IDat.Compression.Bj, closure.IDat.Compression.Frdu, closure.IDat.Compression.PlateDiameter);
             if (cachedRootTerm == null)
             {
                 cachedRootTerm = new Func<double, double, double, double, double>(RootTerm);
@@ -92,7 +92,7 @@ namespace EC3.Calc
             closure.IDat.Compression.C = resistanceFunc(closure.IDat.Compression.PlateThickness, closure.IDat.Compression.Fy, closure.IDat.Compression.Fj, closure.IDat.Compression.Ym0);
             // Twice the resistance, plus the converted extra input. It is stored before the
             // stiffener branch because the recomputation further down reads it.
-            closure.IDat.Compression.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA = 2.0 * closure.IDat.Compression.C + MilliToValue(closure.IDat.ColumnES);
+            closure.IDat.Compression.RingWidth = 2.0 * closure.IDat.Compression.C + MilliToValue(closure.IDat.ColumnES);
             // The delegate wraps a method on the closure object, so it reads the data through the
             // closure when it is invoked, not when it is created.
             stiffenerTerm = new Func<double>(closure.bx);
@@ -101,13 +101,13 @@ namespace EC3.Calc
                 cachedReducedWidth = new Func<double, double, double, double>(ReducedWidth);
             }
             firstTermFunc = cachedReducedWidth;
-            closure.IDat.Compression.Deffmin = firstTermFunc(closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.Compression.FlangeThickness, closure.IDat.Compression.C);
+            closure.IDat.Compression.Deffmin = firstTermFunc(closure.IDat.Compression.ColumnDiameter, closure.IDat.Compression.FlangeThickness, closure.IDat.Compression.C);
             if (cachedSumFunction == null)
             {
                 cachedSumFunction = new Func<double, double, double, double>(SumFunction);
             }
             secondTermFunc = cachedSumFunction;
-            closure.IDat.Compression.Dp1eff = secondTermFunc(closure.IDat.Compression.NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO, closure.IDat.Compression.C, closure.IDat.Compression.NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP);
+            closure.IDat.Compression.Dp1eff = secondTermFunc(closure.IDat.Compression.ColumnDiameter, closure.IDat.Compression.C, closure.IDat.Compression.PlateDiameter);
             if (cachedRingArea == null)
             {
                 cachedRingArea = new Func<double, double, double>(RingArea);
@@ -127,7 +127,7 @@ namespace EC3.Calc
             closure.IDat.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF = scaleFunc(closure.IDat.Compression.KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH);
             // This overwrites the value that was stored from the scaled value early on, so its
             // earlier value is gone once this line runs. The later steps rely on this order.
-            closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG = closure.IDat.Compression.JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA * closure.IDat.Compression.Dp1eff;
+            closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG = closure.IDat.Compression.RingWidth * closure.IDat.Compression.Dp1eff;
             // Same helper as the earlier call, now fed the recomputed values. It replaces the
             // earlier result, which was needed only for the two steps that came before.
             closure.IDat.Compression.Frdu = LimitedResistance(closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG, closure.IDat.Compression.Fcd, closure.IDat.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF);

@@ -19,9 +19,9 @@ namespace EC3.Calc
             ref ShearCheck shear = ref data.Shear;
 
             // Friction counts only for a compressive (negative) axial force.
-            shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD = data.FundCoeffGrout;
-            shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN = data.N < 0d ? Abs(ValueToKilo(data.N)) : 0d;
-            shear.FfRd = shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD * shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
+            shear.FrictionCoefficient = data.FundCoeffGrout;
+            shear.CompressionForce = data.N < 0d ? Abs(ValueToKilo(data.N)) : 0d;
+            shear.FfRd = shear.FrictionCoefficient * shear.CompressionForce;
 
             // The shear key, as the rectangular base checks it about its major axis: the concrete
             // bears on its depth below the grout over its width, depth b fck / γc, and its welds

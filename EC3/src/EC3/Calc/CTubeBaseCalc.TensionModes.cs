@@ -74,9 +74,9 @@ namespace EC3.Calc
             b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = b.ReductCoeffBeta;
             b.Mode3.FtRd = b.Mode2.FtRd;
             b.Mode3.BoltCount = b.AnchBoltNum;
-            b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI = b.AnchorHef;
+            b.Mode3.Hef = b.AnchorHef;
             b.Mode3.BoltDiameter = b.BoltDiameter;
-            b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK = b.HoleDiameter;
+            b.Mode3.HoleDiameter = b.HoleDiameter;
             b.Mode3.Thickness = b.PlateThickness;
             b.Mode3.Fu = ValueToMega(b.PlateFu);
             b.Mode3.Ym2 = b.Ym2;
@@ -103,7 +103,7 @@ namespace EC3.Calc
                 cachedCircularProduct = new Func<double, double, double, double, double>(CircularProduct);
             }
             fourArgCalc = cachedCircularProduct;
-            b.Mode3.BpRd = MilliToValue(fourArgCalc(b.Mode3.DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK, b.Mode3.Thickness, b.Mode3.Fu, b.Mode3.Ym2));
+            b.Mode3.BpRd = MilliToValue(fourArgCalc(b.Mode3.HoleDiameter, b.Mode3.Thickness, b.Mode3.Fu, b.Mode3.Ym2));
             if (cachedTensileStrengthTerm == null)
             {
                 cachedTensileStrengthTerm = new Func<double, double, double>(TensileStrengthTerm);
@@ -120,13 +120,13 @@ namespace EC3.Calc
             }
             // This value divides by the same field that is passed as the divisor at line 110. A
             // zero there gives an infinite or NaN result instead of throwing.
-            b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP = 0.36 * b.Mode3.BOGPLMAJLOBLANPICAHMPEPLCJPIPOGPOMEJ * b.Mode3.GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM * Sqrt(b.Mode3.Fck) / b.Mode3.GammaC;
+            b.Mode3.Fbd = 0.36 * b.Mode3.BOGPLMAJLOBLANPICAHMPEPLCJPIPOGPOMEJ * b.Mode3.GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM * Sqrt(b.Mode3.Fck) / b.Mode3.GammaC;
             if (cachedCylinderTerm == null)
             {
                 cachedCylinderTerm = new Func<double, double, double, double>(CylinderTerm);
             }
             threeArgCalc = cachedCylinderTerm;
-            b.Mode3.FtRdp = MilliToValue(threeArgCalc(b.Mode3.BoltDiameter, b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI, b.Mode3.MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP));
+            b.Mode3.FtRdp = MilliToValue(threeArgCalc(b.Mode3.BoltDiameter, b.Mode3.Hef, b.Mode3.Fbd));
             if (GetAnchorType(b.Anchors) == AnchorBoltType.Plate)
             {
                 // Three times the dimension is computed once and used in both arguments of the
@@ -136,7 +136,7 @@ namespace EC3.Calc
                 // argument scales with the square of three times the dimension and with the annex
                 // factor. For example, a dimension of 20 gives 60, and 2 · 60 · 60 = 7200 before
                 // the annex factor and the other terms.
-                b.Mode3.FtRdp = MilliToValue(Min(2.0 * tripleDimension * tripleDimension * annexFactor * b.Mode3.Fck / b.Mode3.GammaC, 3.0 * tripleDimension * b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC * b.Mode3.AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI));
+                b.Mode3.FtRdp = MilliToValue(Min(2.0 * tripleDimension * tripleDimension * annexFactor * b.Mode3.Fck / b.Mode3.GammaC, 3.0 * tripleDimension * b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC * b.Mode3.Hef));
             }
             // The final value is the line-63 factor times the combination of three candidates: the
             // bolt term from lines 61–62 and the two values from lines 89 and 106/110. Line 62

@@ -83,7 +83,7 @@ namespace EC3.Calc
                 // When the DKKH… value is within the cne limit, its resistance replaces both GALC…
                 // and KLDI…, and the governing value is recomputed from only that resistance and
                 // POMN….
-                if ((tube.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA <= GetEndPlate1(this.data)))
+                if ((tube.TStub.M2 <= GetEndPlate1(this.data)))
                 {
                     tube.Mode1.TensionResistance = tube.TStub.TensionResistance;
                     tube.Mode2.TensionResistance = tube.TStub.TensionResistance;
@@ -114,9 +114,9 @@ namespace EC3.Calc
             // them from there.
             tube.Mode1.Height = tube.ColumnH;
             tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC = tube.BoltDistUpper;
-            tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK = tube.ColumnES;
+            tube.Mode1.WallThickness = tube.ColumnES;
             tube.Mode1.Thickness = tube.PlateThickness;
-            tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToMega(tube.PlateFy);
+            tube.Mode1.Fy = ValueToMega(tube.PlateFy);
             tube.Mode1.Ym0 = tube.Ym0;
             
             // Each delegate is created on first use and cached in its field, so later calls reuse
@@ -135,7 +135,7 @@ namespace EC3.Calc
             }
             
             System.Func<double, double, double> secondFunc = cachedHalfDifference;
-            tube.Mode1.R3 = secondFunc(tube.Mode1.Height, tube.Mode1.MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK);
+            tube.Mode1.R3 = secondFunc(tube.Mode1.Height, tube.Mode1.WallThickness);
             
             if ((cachedApplyToRatio == null))
             {
@@ -171,7 +171,7 @@ namespace EC3.Calc
             System.Func<double, double, double, double, double> resistanceFunc = cachedBoltMomentTerm;
             // The raw result is converted with MilliToValue before it is stored as the section
             // resistance.
-            tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(resistanceFunc(tube.Mode1.Thickness, tube.Mode1.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF, tube.Mode1.F3, tube.Mode1.Ym0));
+            tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(resistanceFunc(tube.Mode1.Thickness, tube.Mode1.Fy, tube.Mode1.F3, tube.Mode1.Ym0));
         }
     }
 }

@@ -47,10 +47,10 @@ namespace EC3.Calc
             public double TensionResistance;
             public double R1;
             public double DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC;
-            public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
+            public double Fy;
             public double F3;
             public double R3;
-            public double MKBHKIOPOOLGKEPOEPILGJJMGBJMABMIOADK;
+            public double WallThickness;
             public double Thickness;
             public double Height;
             public double Ym0;
@@ -72,14 +72,14 @@ namespace EC3.Calc
 
         private struct TensionMode3
         {
-            public double AIPFDOAGIHNMLIDCBOMKDNEHEKEICJLJFBBI;
+            public double Hef;
             public double BoltCount;
             public double Ym2;
             public double BOGPLMAJLOBLANPICAHMPEPLCJPIPOGPOMEJ;
             public double FtRd;
             public double TensionResistance;
             public double BoltDiameter;
-            public double DJBFPGCBFDIONMNFKPHIMEOAAOELOBHDJFGK;
+            public double HoleDiameter;
             public double BpRd;
             public double Fu;
             public double GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM;
@@ -87,7 +87,7 @@ namespace EC3.Calc
             public double IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP;
             public double GammaC;
             public double Thickness;
-            public double MMGIGPKIDPFOIFJLHMGOGKFCJMHEPJOFLNKP;
+            public double Fbd;
             public double Fck;
             public double OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC;
         }
@@ -96,14 +96,14 @@ namespace EC3.Calc
         {
             public double LEffCp;
             public double BoltCount;
-            public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
+            public double HalfPitch;
             public double TensionResistance;
-            public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
+            public double ColumnDiameter;
             public double Throat;
             public double LEffNc;
-            public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
-            public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;
-            public double HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP;
+            public double Fy;
+            public double M2;
+            public double LEff1;
             public double EdgeDistance;
             public double EffM;
             public double Thickness;
@@ -121,22 +121,22 @@ namespace EC3.Calc
             public double Frdu;
             public double Acn;
             public double FlangeThickness;
-            public double EIDOIIGMGDKHDANJLEAOHDIMKOPHMGLFFNPJ;
+            public double FoundationLength;
             public double Fjd;
             public double C;
             public double PlateThickness;
             public double Fcd;
             public double Bj;
             public double Deffmin;
-            public double JLMLBNLGMDDOEMHCJEKDDKHCOJLEGANIPOPA;
+            public double RingWidth;
             public double KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH;
-            public double NIGPEELHHOMFAAEAIJKMAOEMPIHNENALLKBP;
-            public double NIHHBPGOCLKEAECMMCDLFFHNOAMKACDGICPO;
+            public double PlateDiameter;
+            public double ColumnDiameter;
             public double Dp1eff;
             public double NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF;
             public double Ym0;
             public double Fy;
-            public double PIBGPIJOCDKNHNKGFEIBELDDCOMJACDNBEDG;
+            public double FoundationWidth;
         }
 
         private struct BendingCheck
@@ -179,8 +179,8 @@ namespace EC3.Calc
 
         private struct ShearCheck
         {
-            public double GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD;
-            public double IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
+            public double FrictionCoefficient;
+            public double CompressionForce;
             public double FfRd;
             public double Ym2;
             public double BoltArea;

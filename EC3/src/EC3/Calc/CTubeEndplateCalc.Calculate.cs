@@ -144,7 +144,7 @@ namespace EC3.Calc
             SetV(result, ToResultDouble(shear));
             double ratio = Max(CheckTube(input, formulas, ring, helper, shear, false, result), CheckTube(input, formulas, ring, helper, shear, true, result));
             // The bolts' spacing on their circle (mm).
-            SetBoltP1(result, ToResultDouble(ValueToMilli(2d * ring.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK)));
+            SetBoltP1(result, ToResultDouble(ValueToMilli(2d * ring.TStub.HalfPitch)));
 
             // The plate thickness that prying asks for (a warning when the plate is thinner).
             ArrayList warnings = new ArrayList();

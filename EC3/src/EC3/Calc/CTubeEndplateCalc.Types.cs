@@ -44,14 +44,14 @@ namespace EC3.Calc
         {
             public double LEffCp;
             public double BoltCount;
-            public double CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
+            public double HalfPitch;
             public double TensionResistance;
-            public double DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE;
+            public double ColumnDiameter;
             public double Throat;
             public double LEffNc;
-            public double EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF;
-            public double GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA;
-            public double HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP;
+            public double Fy;
+            public double M2;
+            public double LEff1;
             public double EdgeDistance;
             public double EffM;
             public double Thickness;

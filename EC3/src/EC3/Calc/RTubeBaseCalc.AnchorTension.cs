@@ -117,19 +117,19 @@ namespace EC3.Calc
                     detailStatusNewRow.ACJBJGCJBMCHLCHPKEJAECAKNGLJBHKFAABC = tensionCapacityHelper[n].nb;
                     internalRow = tensionCapacityHelper[n].numOfIntenalRows;
                     detailStatusNewRow.Mpl1Rd = tensionCapacityHelper[n].Mpl1Rd;
-                    detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD = tensionCapacityHelper[n].Ft12Rd;
+                    detailStatusNewRow.Ft12Rd = tensionCapacityHelper[n].Ft12Rd;
                     detailStatusNewRow.FtwcRd = tensionCapacityHelper[n].FtWcRd;
-                    detailStatusNewRow.DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL = tensionCapacityHelper[n].BeffWC;
+                    detailStatusNewRow.BeffWc = tensionCapacityHelper[n].BeffWC;
                     detailStatusNewRow.Omega = tensionCapacityHelper[n].omega;
                 }
 
                 // A NaN here would carry through Math.Min at line 146 into the row resistance and
                 // the sum. Zeroing it makes that row contribute nothing instead.
                 if (resetRow
-                    || double.IsNaN(detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD)
-                    || double.IsInfinity(detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD))
+                    || double.IsNaN(detailStatusNewRow.Ft12Rd)
+                    || double.IsInfinity(detailStatusNewRow.Ft12Rd))
                 {
-                    detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD = 0;
+                    detailStatusNewRow.Ft12Rd = 0;
                 }
                 resetRow = false;
 
@@ -164,7 +164,7 @@ namespace EC3.Calc
 
                 detailStatusNewRow.Ftpl1 =
                     System.Math.Min(
-                        detailStatusNewRow.CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD,
+                        detailStatusNewRow.Ft12Rd,
                         detailStatusNewRow.Mode3);
 
                 // Only rows that have internal rows are also capped by FtWcRd.

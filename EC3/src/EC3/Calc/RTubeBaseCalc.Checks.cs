@@ -12,9 +12,9 @@ namespace EC3.Calc
     // the result of a case. They follow CTubeBaseCalc's checks for the rectangular section.
     public partial class RTubeBaseCalc : BaseCalc
     {
-        private static Func<double, double, double, double, double> GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK;
-        private static Func<double, double, double, double, double> LEBMGFNJJDFPCLMPLOIKKDKLCDDAIFDEFAGJ;
-        private static Func<double, double, double, double, double> JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM;
+        private static Func<double, double, double, double, double> cachedKeyBearingResistance;
+        private static Func<double, double, double, double, double> cachedProfileKeyBearingResistance;
+        private static Func<double, double, double, double, double> cachedKeyWeldShearResistance;
 
         /// <summary>The obfuscator's start-up call for a new calculation; it does nothing.</summary>
         private void InitElementData()
@@ -311,8 +311,8 @@ namespace EC3.Calc
             result.FCfcRdy = (ResultDouble)bendingy.FCfcRd;
             result.FtwcRd = (ResultDouble)rows[1].FtwcRd;
             result.FtwcRdy = (ResultDouble)rowsy[1].FtwcRd;
-            result.beff = (ResultDouble)Units.ValueToMilli(rows[1].DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL);
-            result.beffy = (ResultDouble)Units.ValueToMilli(rowsy[1].DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL);
+            result.beff = (ResultDouble)Units.ValueToMilli(rows[1].BeffWc);
+            result.beffy = (ResultDouble)Units.ValueToMilli(rowsy[1].BeffWc);
             result.omega = (ResultDouble)rows[1].Omega;
             result.omegay = (ResultDouble)rowsy[1].Omega;
             // Shear: an anchor in shear, in bearing and the lesser, friction, the shear key (the

@@ -21,30 +21,30 @@ namespace EC3.Calc
             // Reset to default first so that no value from an earlier run survives in fields this
             // pass does not write.
             data.Shear = default(ShearCheck);
-            data.Shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD = data.FundCoeffGrout;
+            data.Shear.FrictionCoefficient = data.FundCoeffGrout;
             // Friction counts only for a negative axial value. Zero or positive gives no friction
             // contribution.
             if (data.N < 0d)
-                data.Shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN = Abs(BraveRex.Converters.Units.ValueToKilo(data.N));
+                data.Shear.CompressionForce = Abs(BraveRex.Converters.Units.ValueToKilo(data.N));
             else
-                data.Shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN = 0d;
+                data.Shear.CompressionForce = 0d;
             // Friction resistance is the coefficient times the axial force taken above.
-            data.Shear.FfRd = data.Shear.GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD * data.Shear.IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
+            data.Shear.FfRd = data.Shear.FrictionCoefficient * data.Shear.CompressionForce;
 
             // When the key flag is off, only the key total is set (to 0). The other key fields
             // keep their defaults.
             if (data.IsWedge)
             {
-                data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD = MilliToValue(data.WedgeLength - data.FundTg);
+                data.Shear.KeyDepth = MilliToValue(data.WedgeLength - data.FundTg);
                 // The flag chooses between one dimension and another dimension less twice a third.
-                data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.IsMajorAxis ? data.WedgeB : data.WedgeH - 2d * data.WedgeES);
+                data.Shear.KeyWidth = MilliToValue(data.IsMajorAxis ? data.WedgeB : data.WedgeH - 2d * data.WedgeES);
                 data.Shear.Fck = data.FundResFoot;
                 data.Shear.GammaC = data.FundYc;
                 data.Shear.Fu = Min(data.PlateFu, data.WedgeFu);
 
                 // The delegates are created once, cached in fields, and reused on later calls.
-                Func<double, double, double, double, double> keyBearingFormula = GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK ?? (GGMEGNBDIMEGHOPBLCKBDBHGHCJAJGHPGBFK = KeyBearingResistance);
-                Func<double, double, double, double, double> keyBearingFormulaAlt = LEBMGFNJJDFPCLMPLOIKKDKLCDDAIFDEFAGJ ?? (LEBMGFNJJDFPCLMPLOIKKDKLCDDAIFDEFAGJ = ProfileKeyBearingResistance);
+                Func<double, double, double, double, double> keyBearingFormula = cachedKeyBearingResistance ?? (cachedKeyBearingResistance = KeyBearingResistance);
+                Func<double, double, double, double, double> keyBearingFormulaAlt = cachedProfileKeyBearingResistance ?? (cachedProfileKeyBearingResistance = ProfileKeyBearingResistance);
 
                 // `&` does not short-circuit, so GetSectionType always runs even when Type is below 1. Line
                 // 58 repeats this exact test, so change both together.
@@ -52,24 +52,24 @@ namespace EC3.Calc
                 {
                     // In this range the key bearing is 0 unless the flag is set.
                     data.Shear.FvRd1wgy = ValueToKilo(data.IsMajorAxis
-                        ? keyBearingFormulaAlt(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.Fck, data.Shear.GammaC)
+                        ? keyBearingFormulaAlt(data.Shear.KeyDepth, data.Shear.KeyWidth, data.Shear.Fck, data.Shear.GammaC)
                         : 0d);
                 }
                 else
                 {
                     data.Shear.FvRd1wgy = ValueToKilo(data.IsMajorAxis
-                        ? keyBearingFormula(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.Fck, data.Shear.GammaC)
-                        : keyBearingFormulaAlt(data.Shear.NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD, data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Shear.Fck, data.Shear.GammaC));
+                        ? keyBearingFormula(data.Shear.KeyDepth, data.Shear.KeyWidth, data.Shear.Fck, data.Shear.GammaC)
+                        : keyBearingFormulaAlt(data.Shear.KeyDepth, data.Shear.KeyWidth, data.Shear.Fck, data.Shear.GammaC));
                 }
 
                 // This overwrites the width set at line 31, so the bearing calculation above must
                 // run before it. The steel calculation in the else branch below reads the new
                 // value.
-                data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL = MilliToValue(data.IsMajorAxis
+                data.Shear.KeyWidth = MilliToValue(data.IsMajorAxis
                     ? 2d * (data.WedgeH - data.WedgeES)
                     : 2d * (2d * data.WedgeB - data.WedgeEA));
 
-                Func<double, double, double, double, double> keySteelFormula = JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM ?? (JCDPLGDNAMBMIBHKLJDDOKCHPODHFAEMADDM = KeyWeldShearResistance);
+                Func<double, double, double, double, double> keySteelFormula = cachedKeyWeldShearResistance ?? (cachedKeyWeldShearResistance = KeyWeldShearResistance);
 
                 if (data.Wedge.Type >= 1 & GetSectionType(data.Wedge) <= 4)
                 {
@@ -79,7 +79,7 @@ namespace EC3.Calc
                 }
                 else
                 {
-                    data.Shear.FvRd2wgy = ValueToKilo(keySteelFormula(data.Shear.Fu, MilliToValue(data.Awd), data.Shear.NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL, data.Ym2));
+                    data.Shear.FvRd2wgy = ValueToKilo(keySteelFormula(data.Shear.Fu, MilliToValue(data.Awd), data.Shear.KeyWidth, data.Ym2));
                 }
 
                 // The key resistance combines the bearing and steel values through dby.

@@ -126,10 +126,10 @@ namespace EC3.Calc
             public double ACJBJGCJBMCHLCHPKEJAECAKNGLJBHKFAABC;
             public double CCBAEMBHOJBAPMDCANEJPPIBCLICDGGFOPGO;
             public AnchorTension TensionResistance;
-            public double CLIFEDEEEAIGFOLDBKDFNFHOLFJLGAOAEAOD;
+            public double Ft12Rd;
             public double FtwcRd;
             public double DIONFMDCKPHEMOEPLKCMFKGMGFMBGGBJHJGA;
-            public double DNPKNBFJPBHPIPOMHLBODEPLHJGPIJKPJHBL;
+            public double BeffWc;
             public double Mode3;
             public double JBAFEAJBKDEGDNBKBCIOGMCJDAHJPCOFKHFD;
             public double Ftpl1;
@@ -186,12 +186,12 @@ namespace EC3.Calc
             public double FvjRd;
             public double FbRd;
             public double Fu;
-            public double GAHKBMGADEJHBCGLDOGOOBDHCGCIBOAGEFBD;
+            public double FrictionCoefficient;
             public double PlateThickness;
             public double FfRd;
             public double BoltArea;
             public double FvRdwgy;
-            public double IPNKHEDNAPCMIEDLMDOLFHAKMMBBEKBMDANN;
+            public double CompressionForce;
             public double AlphaB;
             public double FvRd2wgy;
             public double BearingAlpha;
@@ -200,8 +200,8 @@ namespace EC3.Calc
             public double FvRd1wgy;
             public double FvRd;
             public double Fck;
-            public double NLLOBHHLFMMHDPNNMBPMDCLPLIMOLJHCNBHL;
-            public double NNMLCFFBBGLPEKMLDHMPNMDEOBHOBLNMOOAD;
+            public double KeyWidth;
+            public double KeyDepth;
             public double PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
             public double BoltFub;
         }

@@ -58,29 +58,29 @@ namespace EC3.Calc
       // These assignments come before the formulas below, which read the stored fields rather than
       // the raw inputs.
       data.TStub.Height = MilliToValue(data.OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD);
-      data.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE = MilliToValue(value);
+      data.TStub.ColumnDiameter = MilliToValue(value);
       data.TStub.Throat = MilliToValue(data.WeldThroat);
       data.TStub.EdgeDistance = MilliToValue(data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
       data.TStub.Thickness = MilliToValue(data.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG);
-      data.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF = ValueToKilo(MegaToValue(data.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE));
+      data.TStub.Fy = ValueToKilo(MegaToValue(data.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE));
       data.TStub.Ym0 = data.Ym0;
       data.TStub.BoltCount = data.LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO;
       // This is the circumference at radius (first diameter / 2 − HMCE…) divided by twice APIM….
       // For example, 200 / 2 − 30 = 70 and APIM… = 4 give 2π·70 / 8 ≈ 54.98.
-      data.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK = 6.283185307179586 * (data.TStub.Height / 2d - data.TStub.EdgeDistance) / (2d * data.TStub.BoltCount);
+      data.TStub.HalfPitch = 6.283185307179586 * (data.TStub.Height / 2d - data.TStub.EdgeDistance) / (2d * data.TStub.BoltCount);
       // This copy of the arc-based value is the second argument at 56 and one side of the minimum
       // at 57.
-      data.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA = data.TStub.CFFCLPHKCNGMDJPACKEHLICBKMCBOBHOBOMK;
-      data.TStub.EffMx = Min((data.TStub.Height - data.TStub.DPJGIDEMEHLMDCMLBIOAJKGJJKKKHAHMGANE) / 2d - data.TStub.EdgeDistance - data.TStub.Throat / 2d, data.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
+      data.TStub.M2 = data.TStub.HalfPitch;
+      data.TStub.EffMx = Min((data.TStub.Height - data.TStub.ColumnDiameter) / 2d - data.TStub.EdgeDistance - data.TStub.Throat / 2d, data.TStub.M2);
       // The governing value is the smaller of the arc-based value and the result from 56. Both 58
       // and 62 depend on it.
-      data.TStub.EffM = Math.Min(data.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA, data.TStub.EffMx);
-      data.TStub.LEffNc = data.TStub.EffM * GetCoefficientA(data.TStub.EffM, data.TStub.EdgeDistance, data.TStub.GPHGIBEKGIIPHIJANPIPHIFECFCCFIGJCNLA);
+      data.TStub.EffM = Math.Min(data.TStub.M2, data.TStub.EffMx);
+      data.TStub.LEffNc = data.TStub.EffM * GetCoefficientA(data.TStub.EffM, data.TStub.EdgeDistance, data.TStub.M2);
       data.TStub.LEffCp = Min(6.283185307179586 * data.TStub.EffM, 3.141592653589793 * data.TStub.EffM + 2d * data.TStub.EdgeDistance);
-      data.TStub.HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP = Min(data.TStub.LEffCp, data.TStub.LEffNc);
+      data.TStub.LEff1 = Min(data.TStub.LEffCp, data.TStub.LEffNc);
       // Divides by OKLN…, which is copied straight from input at 52. In double arithmetic a zero
       // there gives infinity or NaN rather than an exception.
-      data.TStub.Mpl1Rd = 0.25 * data.TStub.HIBABDHECJJMNMINKINHGHJJJPFINDHCAIHP * Pow(data.TStub.Thickness, 2d) * data.TStub.EPHEDMGOHLIEGGBNCDHMAMJOAGIFPBIALCGF / data.TStub.Ym0;
+      data.TStub.Mpl1Rd = 0.25 * data.TStub.LEff1 * Pow(data.TStub.Thickness, 2d) * data.TStub.Fy / data.TStub.Ym0;
       // Divides by the minimum from 57, so a zero minimum makes this result infinite or NaN.
       data.TStub.TensionResistance = data.TStub.BoltCount * 2d * data.TStub.Mpl1Rd / data.TStub.EffM;
     }
