@@ -101,7 +101,7 @@ namespace EC3.Calc
             CalcRowsEffectiveLengths(rows);
 
             CheckState rowData = new CheckState();
-            rowData.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF = d.SectionWidth;
+            rowData.ColumnWebThickness = d.SectionWidth;
             rowData.Ym2 = gammaM2;
             rowData.BoltAs = GetSectionEff(bolt);
             rowData.Ym0 = gammaM0;
@@ -169,10 +169,10 @@ namespace EC3.Calc
                 row.Acceptance.Ft1Rd = accepted;
 
                 TensionCapacityRow capacity = new TensionCapacityRow();
-                capacity.Mpl1fcRd = r.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ;
-                capacity.Mpl2fcRd = r.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI;
+                capacity.Mpl1fcRd = r.Mpl1fcRd;
+                capacity.Mpl2fcRd = r.Mpl2fcRd;
                 capacity.Mpl1epRd = r.Mpl1Rd;
-                capacity.Mpl2epRd = r.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE;
+                capacity.Mpl2epRd = r.Mpl2epRd;
                 SetFt1tcRdT1(capacity, ToResultDouble(r.FlangeMode1));
                 SetFt1tcRdT2(capacity, ToResultDouble(r.FlangeMode2));
                 SetFt1tcRdT3(capacity, ToResultDouble(r.Mode3));
@@ -197,7 +197,7 @@ namespace EC3.Calc
                 SetBendingFt1epRdT2(bending, capacity.Ft1epRdT2);
                 SetBendingFt1epRdT3(bending, capacity.Ft1epRdT3);
                 if (row.RowGeometry.IsActive)
-                    bending.FtwcRd = (ResultDouble)ToResultDouble(r.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
+                    bending.FtwcRd = (ResultDouble)ToResultDouble(r.FtwcRd);
                 bending.BpRd = capacity.BpRd;
                 SetFcFbRd(bending, ToResultDouble(beamCompression));
                 SetBendingFt1Rd(bending, capacity.Ft1Rd);

@@ -146,22 +146,22 @@ namespace EC3.Calc
         internal partial class RowResistances
         {
             public double FlangeMode2;
-            public double FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG;
+            public double GroupFlangeResistance;
             public double Mode3;
             public double PlateMode2;
             public double PlateMode1;
             public double FlangeMode1;
-            public double BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE;
-            public double BOCMJMEKOCLPBNOJEMMLGGMMDOKADOLGGJFC;
-            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> DIKJOBEBAKGPGBADMDOKCMMCGNMHNNIDKKBB = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
-            public double DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA;
-            public double FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ;
-            public double HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH;
-            public double ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI;
-            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
-            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> JPNCKOGPGIBIACFNOHJMEIFGEGFNALEEFMLF = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
+            public double Mpl2epRd;
+            public double BoltPairResistance;
+            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> FlangeGroups = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
+            public double GroupWebResistance;
+            public double Mpl1fcRd;
+            public double FtwcRd;
+            public double Mpl2fcRd;
+            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> PlateGroups = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
+            public System.Collections.Generic.List<EC3.Data.GroupCapacityRow> WebGroups = new System.Collections.Generic.List<EC3.Data.GroupCapacityRow>();
             public double Ft1Rd;
-            public double OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG;
+            public double GroupPlateResistance;
             public double FtRd;
             public double Mpl1Rd;
         }
@@ -174,7 +174,7 @@ namespace EC3.Calc
         internal partial class CheckState
         {
             /// <summary>Column web thickness (mm).</summary>
-            public double BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF;
+            public double ColumnWebThickness;
             /// <summary>Partial factor of the bolts (gamma M2).</summary>
             public double Ym2;
             /// <summary>Tensile stress area of a bolt (mm2).</summary>

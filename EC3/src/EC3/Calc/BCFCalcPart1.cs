@@ -24,15 +24,15 @@ namespace EC3.Calc
             {
                 // Records the two-bolt tension limit of the row in its result; the same value caps
                 // the row total near the end of the loop.
-                rows[i].RowResistances.BOCMJMEKOCLPBNOJEMMLGGMMDOKADOLGGJFC = 2.0 * this.boltTensionResistance;
+                rows[i].RowResistances.BoltPairResistance = 2.0 * this.boltTensionResistance;
                 double plateLength1 = rows[i].FlangeLengths.LEff1;
                 double plateLength2 = rows[i].FlangeLengths.LEff2;
                 double minEdgeDistance = Math.Min(rows[i].FlangeGeometry.EffE, rows[i].RowGeometry.EffE);
                 // The plate edge value is capped at 1.25 times the plate lever arm. With an edge
                 // of 60 and an arm of 40, it becomes min(60, 50) = 50.
                 double plateN = Math.Min(minEdgeDistance, 1.25 * rows[i].FlangeGeometry.EffM);
-                rows[i].RowResistances.FBHDBLLPHEGGHBOEBLHABHJAOGOLGAKEKGFJ = FlangePlasticMoment(plateLength1, bCFDATA);
-                rows[i].RowResistances.ICDPMEGBJNDIIALEMCGAOGHNPPCHNFIOGJOI = FlangePlasticMoment(plateLength2, bCFDATA);
+                rows[i].RowResistances.Mpl1fcRd = FlangePlasticMoment(plateLength1, bCFDATA);
+                rows[i].RowResistances.Mpl2fcRd = FlangePlasticMoment(plateLength2, bCFDATA);
                 // Mode 1 for the plate is 4 times the moment over the arm. A zero or negative
                 // result is set to NaN so GetRowResistance can leave it out of the minimum.
                 rows[i].RowResistances.FlangeMode1 = (4.0 * FlangePlasticMoment(plateLength1, bCFDATA) / rows[i].FlangeGeometry.EffM);
@@ -54,7 +54,7 @@ namespace EC3.Calc
                 // the smaller edge distance of plate and flange.
                 double flangeN = Math.Min(minEdgeDistance, 1.25 * flangeM);
                 rows[i].RowResistances.Mpl1Rd = PlatePlasticMoment(flangeLength1, bCFDATA);
-                rows[i].RowResistances.BMHOHODLFJOGMALGCBHNPMPFNKHJEEOEEPPE = PlatePlasticMoment(flangeLength2, bCFDATA);
+                rows[i].RowResistances.Mpl2epRd = PlatePlasticMoment(flangeLength2, bCFDATA);
                 rows[i].RowResistances.PlateMode1 = (4.0 * PlatePlasticMoment(flangeLength1, bCFDATA) / flangeM);
                 if (rows[i].RowResistances.PlateMode1 <= 0.0)
                 {
@@ -70,7 +70,7 @@ namespace EC3.Calc
                 // web value is left untouched and is not combined later.
                 if (rows[i].RowGeometry.IsActive)
                 {
-                    rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH = rows[i].EffectiveLengthSet.LEff1 * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.ColumnWebFy) / bCFDATA.Ym0 / 1000.0;
+                    rows[i].RowResistances.FtwcRd = rows[i].EffectiveLengthSet.LEff1 * bCFDATA.ColumnWebThickness * BraveRex.Converters.Units.ValueToMega(bCFDATA.ColumnWebFy) / bCFDATA.Ym0 / 1000.0;
                 }
                 BCFCalc.RowResistances rowResult = rows[i].RowResistances;
                 // Group checks run only for rows that have the flag set and the other flag
@@ -80,23 +80,23 @@ namespace EC3.Calc
                 {
                     // Both group calls read flangeRows before this row is appended, so they see
                     // only the rows above it.
-                    rows[i].RowResistances.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG = this.CalculateGroupFlangeResistance(i, flangeRows, rows[i].RowResistances.DIKJOBEBAKGPGBADMDOKCMMCGNMHNNIDKKBB, bCFDATA, boltResistance, rows[i].EffectiveLengthSet.LEffCpG, rows[i].EffectiveLengthSet.LEffNcG);
-                    rows[i].RowResistances.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA = this.CalculateGroupWebResistance(i, flangeRows, rows[i].RowResistances.JPNCKOGPGIBIACFNOHJMEIFGEGFNALEEFMLF, bCFDATA, boltResistance, rows[i].EffectiveLengthSet.LEffCpG, rows[i].EffectiveLengthSet.LEffNcG);
+                    rows[i].RowResistances.GroupFlangeResistance = this.CalculateGroupFlangeResistance(i, flangeRows, rows[i].RowResistances.FlangeGroups, bCFDATA, boltResistance, rows[i].EffectiveLengthSet.LEffCpG, rows[i].EffectiveLengthSet.LEffNcG);
+                    rows[i].RowResistances.GroupWebResistance = this.CalculateGroupWebResistance(i, flangeRows, rows[i].RowResistances.WebGroups, bCFDATA, boltResistance, rows[i].EffectiveLengthSet.LEffCpG, rows[i].EffectiveLengthSet.LEffNcG);
                 }
                 // This first combination leaves out the plate group, web group and web tension
                 // limits; the following lines apply them one at a time.
-                rows[i].RowResistances.FtRd = this.GetRowResistance(rowResult.PlateMode1, rowResult.FOEKCEOIMGNDNJBOLFKABDBGPBDJGEELHIDG, rowResult.PlateMode2, rowResult.Mode3, rowResult.FlangeMode1, rowResult.FlangeMode2, inGroup);
+                rows[i].RowResistances.FtRd = this.GetRowResistance(rowResult.PlateMode1, rowResult.GroupFlangeResistance, rowResult.PlateMode2, rowResult.Mode3, rowResult.FlangeMode1, rowResult.FlangeMode2, inGroup);
                 // Plate group is checked for every row, whatever inGroup is, since the break flag
                 // of each plate row controls how far it extends.
-                rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG = this.CalculateGroupPlateResistance(i, plateRows, rows[i].RowResistances.IDIPMECHKCPKOANLIPIAHFPCKONBMLJKGJOK, bCFDATA, boltResistance, rows[i].FlangeLengths.LEffCpG, rows[i].FlangeLengths.LEffNcG);
-                rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.OAKBGNICCJPGLJMBGNJNLPBBEPAHKGLBPAFG);
+                rows[i].RowResistances.GroupPlateResistance = this.CalculateGroupPlateResistance(i, plateRows, rows[i].RowResistances.PlateGroups, bCFDATA, boltResistance, rows[i].FlangeLengths.LEffCpG, rows[i].FlangeLengths.LEffNcG);
+                rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.GroupPlateResistance);
                 if (inGroup)
                 {
-                    rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.DKHHHFDONHLOGFLFGNHCACHBACOAPLPMKLOA);
+                    rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.GroupWebResistance);
                 }
                 if (rows[i].RowGeometry.IsActive)
                 {
-                    rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.HHICFNJGEINOKNNDIALHGOCODDLBGFKMKKKH);
+                    rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, rows[i].RowResistances.FtwcRd);
                 }
                 // Final cap at two bolts' tension resistance, whatever the other modes gave.
                 rows[i].RowResistances.FtRd = Math.Min(rows[i].RowResistances.FtRd, this.boltTensionResistance * 2.0);
@@ -137,7 +137,7 @@ namespace EC3.Calc
                 // Group web limit uses the smaller of the two summed lengths, times the two
                 // material and factor values, with the 1000 divisor matching the single-row
                 // formula in CalculateRowsResistance.
-                double groupResistance = Math.Min(sumNonCircular, sumCircular) * bCFDATA.BHKILIACDMOJIJBMJKOGFLDKBOLIOKLGOGCF * BraveRex.Converters.Units.ValueToMega(bCFDATA.ColumnWebFy) / bCFDATA.Ym0 / 1000.0;
+                double groupResistance = Math.Min(sumNonCircular, sumCircular) * bCFDATA.ColumnWebThickness * BraveRex.Converters.Units.ValueToMega(bCFDATA.ColumnWebFy) / bCFDATA.Ym0 / 1000.0;
                 rowsLabel = string.Format(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(3036), (i + 1).ToString(), rowsLabel);
                 this.AddCapacityRow(list, groupResistance, EC3.Properties.Resources.All_leftBreket + rowsLabel + EC3.Properties.Resources.All_rightBreket);
                 // Unlike the plate variant, a negative remainder is kept, so an over-used group

@@ -59,14 +59,14 @@ namespace EC3.Calc
 
             // The ring plate's T-stub (mm, MPa).
             CheckState ring = new CheckState();
-            ring.OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD = ValueToMilli(plate.Diameter);
+            ring.PlateDiameter = ValueToMilli(plate.Diameter);
             ring.WeldThroat = ValueToMilli(GetWeldThick(tubeEndplateData));
             ring.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = input.EdgeDistance;
-            ring.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG = input.PlateThickness;
-            ring.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE = ValueToMega(((Material)plateMaterial).GetResistance(GetPlateThickness(plate)));
+            ring.PlateThickness = input.PlateThickness;
+            ring.PlateFy = ValueToMega(((Material)plateMaterial).GetResistance(GetPlateThickness(plate)));
             ring.Ym0 = gammaM0;
             ring.Ym2 = gammaM2;
-            ring.LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO = boltCount;
+            ring.BoltCount = boltCount;
             ring.BoltDiameter = GetDiameter(bolts);
             ring.BoltFub = input.BoltUltimateStrength;
 

@@ -30,13 +30,13 @@ namespace EC3.Calc
             public double BoltDiameter;
             public double Ym2;
             public TStub TStub;
-            public double ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE;
+            public double PlateFy;
             public double JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA;
-            public double JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG;
-            public int LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO;
+            public double PlateThickness;
+            public int BoltCount;
             public double Ym0;
             public double BoltFub;
-            public double OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD;
+            public double PlateDiameter;
             public double WeldThroat;
         }
 

@@ -57,14 +57,14 @@ namespace EC3.Calc
       }
       // These assignments come before the formulas below, which read the stored fields rather than
       // the raw inputs.
-      data.TStub.Height = MilliToValue(data.OKMKJLGMLLJKCAGBIDDEDOBBIGEBOEGJOFFD);
+      data.TStub.Height = MilliToValue(data.PlateDiameter);
       data.TStub.ColumnDiameter = MilliToValue(value);
       data.TStub.Throat = MilliToValue(data.WeldThroat);
       data.TStub.EdgeDistance = MilliToValue(data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
-      data.TStub.Thickness = MilliToValue(data.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG);
-      data.TStub.Fy = ValueToKilo(MegaToValue(data.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE));
+      data.TStub.Thickness = MilliToValue(data.PlateThickness);
+      data.TStub.Fy = ValueToKilo(MegaToValue(data.PlateFy));
       data.TStub.Ym0 = data.Ym0;
-      data.TStub.BoltCount = data.LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO;
+      data.TStub.BoltCount = data.BoltCount;
       // This is the circumference at radius (first diameter / 2 − HMCE…) divided by twice APIM….
       // For example, 200 / 2 − 30 = 70 and APIM… = 4 give 2π·70 / 8 ≈ 54.98.
       data.TStub.HalfPitch = 6.283185307179586 * (data.TStub.Height / 2d - data.TStub.EdgeDistance) / (2d * data.TStub.BoltCount);

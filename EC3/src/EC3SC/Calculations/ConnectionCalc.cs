@@ -74,33 +74,33 @@ namespace EC3.Calc
                 // + 1 = 0. K1 and K3 are each evaluated once per occurrence, so the delegates are
                 // called several times per call. A negative discriminant (K3² < 4·K1) gives NaN.
                 // K1 = 0 gives infinity or NaN.
-                return Pow(context.IDat.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG, 2d) * context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE * Math.PI * F3(prfH, prfEA, e1) / (2d * context.IDat.Ym0 * 1000d);
+                return Pow(context.IDat.PlateThickness, 2d) * context.IDat.PlateFy * Math.PI * F3(prfH, prfEA, e1) / (2d * context.IDat.Ym0 * 1000d);
             }
             [MethodImpl(MethodImplOptions.NoInlining)] public double ReducedResistance(double prfH, double prfEA, double e1, double e2)
             {
                 // With denominator 1 − 1/F3 + 1/(F3·ln(R1/R2)): if R1 equals R2 the log is 0, the
                 // last term becomes infinite, and the result tends to zero. If R1/R2 ≤ 0 the log
                 // is NaN or −infinity.
-                return context.IDat.LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO * mFtRd() / (1d - 1d / F3(prfH, prfEA, e1) + 1d / (F3(prfH, prfEA, e1) * Log(R1(prfH, e1, e2) / R2(prfH, e1))));
+                return context.IDat.BoltCount * mFtRd() / (1d - 1d / F3(prfH, prfEA, e1) + 1d / (F3(prfH, prfEA, e1) * Log(R1(prfH, e1, e2) / R2(prfH, e1))));
             }
             [MethodImpl(MethodImplOptions.NoInlining)] public double MinResistance()
             {
                 // Both candidates use the same multiplier, so the lower of mFtRd() and BpRd()
                 // decides, provided the multiplier is not negative.
-                return Min(context.IDat.LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO * mFtRd(), context.IDat.LBPIEBOBLEDIEMNGFBOJFALIJHDBCLCMCJBO * BpRd());
+                return Min(context.IDat.BoltCount * mFtRd(), context.IDat.BoltCount * BpRd());
             }
             [MethodImpl(MethodImplOptions.NoInlining)] public double CappedRatio()
             {
                 // The data ratio is capped at 1 before comparing with ad(). For example, a ratio
                 // of 1.3 with ad() = 0.9 gives 0.9. A zero divisor makes the ratio infinite, so
                 // the cap of 1 applies.
-                return Min(ad(), Min(context.IDat.BoltFub / context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE, 1d));
+                return Min(ad(), Min(context.IDat.BoltFub / context.IDat.PlateFy, 1d));
             }
             [MethodImpl(MethodImplOptions.NoInlining)] public double MinFactor()
             {
                 // The 0.001 floor keeps the factor positive. A zero or negative product, or a NaN
                 // one, returns 0.001 instead.
-                return Max(0.001, k1() * ab() * context.IDat.ICNNHJNADKFNFCIFNIEFMFCKPFIGDIOJEEPE * context.IDat.BoltDiameter * context.IDat.JPJFAAANCKABMIEOPKEMFOEJHDFILNKHLGAG / (context.IDat.Ym2 * 1000d));
+                return Max(0.001, k1() * ab() * context.IDat.PlateFy * context.IDat.BoltDiameter * context.IDat.PlateThickness / (context.IDat.Ym2 * 1000d));
             }
             [MethodImpl(MethodImplOptions.NoInlining)] public double TensionResistance(double prfA, double prfResist)
             {
