@@ -7,7 +7,7 @@ namespace EC3.Calc
     {
         // Methods
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private byte GHOAFNNGLHGMFMNCCDHGOKFPFFDGBAMIHBCD(TubeTrussData.NodeType nodeType, byte firstBrace, byte secondBrace, TubeVariable[] effectiveWidths, TubeVariable overlap, TubeVariable[] overlapWidths, TubeVariable[] resistances)
+        private byte CountOverlapBraceFailure(TubeTrussData.NodeType nodeType, byte firstBrace, byte secondBrace, TubeVariable[] effectiveWidths, TubeVariable overlap, TubeVariable[] overlapWidths, TubeVariable[] resistances)
         {
             byte count = 0;
             byte index = 0;
@@ -104,7 +104,7 @@ namespace EC3.Calc
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private byte DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(TubeTrussData.NodeType nodeType, TubeVariable widthRatio, TubeVariable[] effectiveWidths, TubeVariable overlapRatio, TubeVariable[] overlapWidths, TubeVariable[] resistances)
+        private byte CountForceBraceFailure(TubeTrussData.NodeType nodeType, TubeVariable widthRatio, TubeVariable[] effectiveWidths, TubeVariable overlapRatio, TubeVariable[] overlapWidths, TubeVariable[] resistances)
         {
             byte count = 0;
             switch (nodeType)
@@ -123,7 +123,7 @@ namespace EC3.Calc
                     // node on the same arrays.
                     if (MathAbs(this.diagAxialForces[2]) < Tolerance)
                     {
-                        count = this.DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, resistances);
+                        count = this.CountForceBraceFailure(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, resistances);
                         return count;
                     }
                     overlap.Value = this.GetOverlapPercent(0);
@@ -131,11 +131,11 @@ namespace EC3.Calc
                     {
                         // The first overlap is evaluated on braces 0 and 2 and written into
                         // resistances.
-                        count = this.GHOAFNNGLHGMFMNCCDHGOKFPFFDGBAMIHBCD(TubeTrussData.NodeType.NodeK, 0, 2, effectiveWidths, overlap, overlapWidths, resistances);
+                        count = this.CountOverlapBraceFailure(TubeTrussData.NodeType.NodeK, 0, 2, effectiveWidths, overlap, overlapWidths, resistances);
                     }
                     else
                     {
-                        count = this.DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, resistances);
+                        count = this.CountForceBraceFailure(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, resistances);
                     }
                     overlap.Value = this.GetOverlapPercent(1);
                     if (overlap.Value > Tolerance)
@@ -143,11 +143,11 @@ namespace EC3.Calc
                         overlap.Value = this.GetOverlapPercent(1);
                         // The second overlap is evaluated on braces 1 and 2 and written into
                         // overlapResistances.
-                        count = this.GHOAFNNGLHGMFMNCCDHGOKFPFFDGBAMIHBCD(TubeTrussData.NodeType.NodeK, 1, 2, effectiveWidths, overlap, overlapWidths, overlapResistances);
+                        count = this.CountOverlapBraceFailure(TubeTrussData.NodeType.NodeK, 1, 2, effectiveWidths, overlap, overlapWidths, overlapResistances);
                     }
                     else
                     {
-                        count = this.DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, overlapResistances);
+                        count = this.CountForceBraceFailure(TubeTrussData.NodeType.NodeK, widthRatio, effectiveWidths, overlapRatio, overlapWidths, overlapResistances);
                     }
                     // Brace 1 takes its result from the second evaluation. Brace 2 keeps whichever
                     // of the two evaluations is smaller.
@@ -167,7 +167,7 @@ namespace EC3.Calc
                     // gap formula below runs, but only when the guard is true.
                     if (overlapRatio.Value > Tolerance)
                     {
-                        count = this.GHOAFNNGLHGMFMNCCDHGOKFPFFDGBAMIHBCD(nodeType, 0, 1, effectiveWidths, overlapRatio, overlapWidths, resistances);
+                        count = this.CountOverlapBraceFailure(nodeType, 0, 1, effectiveWidths, overlapRatio, overlapWidths, resistances);
                     }
                     else if (this.HasDifferences())
                     {
@@ -236,7 +236,7 @@ namespace EC3.Calc
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private byte JCNNBAOBJDNAJPCFAAKAJKPFPEDHDMPNIJCF(TubeVariable widthRatio, TubeVariable[] effectiveWidths, TubeVariable[] resistances)
+        private byte CountMomentBraceFailure(TubeVariable widthRatio, TubeVariable[] effectiveWidths, TubeVariable[] resistances)
         {
             byte count = 0;
             // Only T and X nodes are checked. Every other node type returns 0.

@@ -211,8 +211,8 @@ namespace EC3.Calc
                 result.nForceChordFaceFailure = CountForceChordFaceFailure(nodeType, result.Beta, result.gamma, result.kn, result.n_, result.lambdaOv, result.NRdCHFF);
                 result.nMomentChordFaceFailure = CountMomentChordFaceFailure(nodeType, result.Beta, result.kn, result.n_, result.MRdCHFF);
                 result.nForcePunchingShearFailure = CountForcePunchingShearFailure(nodeType, result.Beta, result.gamma, result.bep, result.lambdaOv, result.NRdPSF);
-                result.nForceBraceFailure = DIIMNFKBAEMJBKIFDGLJLJKDCMOPNEPMJINE(nodeType, result.Beta, result.beff, result.lambdaOv, result.beov, result.NRdBF);
-                result.nMomentBraceFailure = JCNNBAOBJDNAJPCFAAKAJKPFPEDHDMPNIJCF(result.Beta, result.beff, result.MRdBF);
+                result.nForceBraceFailure = CountForceBraceFailure(nodeType, result.Beta, result.beff, result.lambdaOv, result.beov, result.NRdBF);
+                result.nMomentBraceFailure = CountMomentBraceFailure(result.Beta, result.beff, result.MRdBF);
                 result.nForceChordShearFailure = CalcChordShear(nodeType, result.Beta, result.lambdaOv, result.VEd, result.alpha, result.Av, result.VplRd, result.N0Rd, result.NRdCHS);
                 result.nForceChordSideWallBuckling = CalcChordSideWall(nodeType, result.Beta, result.oIo, result.X, result.Lambda, result.fb, result.NRdCHSWB);
                 result.nMomentChordSideWallCrushing = CalculateSideWallMoments(nodeType, result.Beta, result.MRdCHSWC);
