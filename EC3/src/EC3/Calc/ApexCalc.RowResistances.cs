@@ -218,13 +218,13 @@ namespace EC3.Calc
                 // checked.
                 if (this.CheckAllModes())
                 {
-                    result = this.Lesser(result, 3.1415926535897931 * mx + 2.0 * edge);
+                    result = this.Lesser(result, Math.PI * mx + 2.0 * edge);
                 }
             }
             else
             {
-                result = Math.Min(result, 3.1415926535897931 * mx + boltGauge);
-                result = this.Lesser(result, 3.1415926535897931 * mx + 2.0 * edge);
+                result = Math.Min(result, Math.PI * mx + boltGauge);
+                result = this.Lesser(result, Math.PI * mx + 2.0 * edge);
             }
             return result;
         }

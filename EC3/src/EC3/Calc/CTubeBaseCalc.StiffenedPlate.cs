@@ -56,7 +56,7 @@ namespace EC3.Calc
 					calcData.TStub.LEffNc = calcData.TStub.EffM * CalcUtils.GetCoefficient_a(calcData.TStub.EffM, calcData.TStub.EdgeDistance, calcData.TStub.M2);
 					// Numerator 2πv over denominator πv plus twice the wall value; with a wall
 					// value of 0 this gives 2.
-					calcData.TStub.LEffCp = Min(6.283185307179586 * calcData.TStub.EffM, 3.141592653589793 * calcData.TStub.EffM + 2.0 * calcData.TStub.EdgeDistance);
+					calcData.TStub.LEffCp = Min(6.283185307179586 * calcData.TStub.EffM, Math.PI * calcData.TStub.EffM + 2.0 * calcData.TStub.EdgeDistance);
 					calcData.TStub.LEff1 = Min(calcData.TStub.LEffCp, calcData.TStub.LEffNc);
 				}
 

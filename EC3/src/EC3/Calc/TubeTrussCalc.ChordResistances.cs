@@ -152,7 +152,7 @@ namespace EC3.Calc
 				sinphi = Math.Sin(Deg2Rad * diagAngles[index]);
 				// The buckling reduction applies only when the brace force is below a small
 				// negative tolerance. Otherwise fb stays at the full yield value.
-				if (diagAxialForces[index] < -1E-12)
+				if (diagAxialForces[index] < -Epsilon)
 				{
 					if (hasVerticalPlate)
 						lambda[index].Value = 3.46 * (chordHeight / (chordThickness + verticalPlateThickness) - 2.0) * Math.Sqrt(1.0 / sinphi) / (Math.PI * Math.Sqrt(chordYoung / chordYieldStrength));

@@ -190,7 +190,7 @@ namespace EC3.Calc.CalcHelper
                     boltRowsParamsList[i].NC = B * GetCoefficient_a(boltRowsParamsList[i].M, boltRowsParamsList[i].E, boltRowsParamsList[i].M2);
                     boltRowsParamsList[i].CP = 6.283185307179586 * B;
                     boltRowsParamsList[i].NCG = (0.5 * boltRowsParamsList[i].P) + GetCoefficient_a(boltRowsParamsList[i].M, boltRowsParamsList[i].E, boltRowsParamsList[i].M2) * B - (2.0 * B + (0.625) * boltRowsParamsList[i].E);
-                    boltRowsParamsList[i].CPG = 3.141592653589793 * B + boltRowsParamsList[i].P;
+                    boltRowsParamsList[i].CPG = Math.PI * B + boltRowsParamsList[i].P;
                 }
                 else
                 if (boltRowsParamsList[i].IsInternal)
@@ -365,8 +365,8 @@ namespace EC3.Calc.CalcHelper
         private double CalcCpForViewAboveOnlyColumnWithHorStif(double b, double mx, double kWidth)
         {
             double min = 6.283185307179586 * mx;
-            min = Math.Min(min, 3.141592653589793 * mx + kWidth);
-            min = Math.Min(min, 3.141592653589793 * mx + (2.0 * b));
+            min = Math.Min(min, Math.PI * mx + kWidth);
+            min = Math.Min(min, Math.PI * mx + (2.0 * b));
             return min;
         }
     }
