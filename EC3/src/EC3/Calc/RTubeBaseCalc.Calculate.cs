@@ -36,20 +36,20 @@ namespace EC3.Calc
             // becomes governing. Ratios carried over from an earlier run cannot hide the current
             // cases.
             mIssue.RTubeBaseRatio = 0d;
-            mRTubeBase = (EC3.Data.RTubeBaseData)GetRTubeBaseData((object)data.Element);
+            mRTubeBase = (EC3.Data.RTubeBaseData)GetRTubeBaseData(data.Element);
             state = default(EBEFNDHABOKIIJALIFGFONDAECKILLCGDNAA);
 
             // This helper input is built once from the element and the issue. It is not rebuilt
             // per load case, so only the values set on primary and secondary change between cases.
             helperInput = new EC3.Calc.CalcHelper.CalcHelperInputRTubeBase();
-            helperInput.CodeParameters = new EC3.Calc.CalcHelper.CodeParameters((EC3.Data.CodeParametersData)GetCodeParameters((object)mIssue.Element));
-            helperInput.Profile = new EC3.Calc.CalcHelper.Profile(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection((object)mRTubeBase)).Selected, ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected);
-            helperInput.Plate = new EC3.Calc.CalcHelper.Plate(GetPlateWidth((object)mRTubeBase.EndPlate), GetPlateHeight(GetEndPlate((object)mRTubeBase)), GetPlateThickness((object)mRTubeBase.EndPlate), ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected);
-            helperInput.Welding = new EC3.Calc.CalcHelper.Welding(GetWeldThickWeb((object)mRTubeBase));
-            helperInput.Forces = new EC3.Calc.CalcHelper.Forces(GetMoment(GetForces(GetRTubeBaseForces((object)mIssue))), GetMomentY(GetForces(GetRTubeBaseForces((object)mIssue))), GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue))), ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces((object)mIssue))).VBarForce, GetVBarForceY(GetForces((object)mIssue.RTubeBaseForces)));
-            helperInput.ColBaseStiffeners = new EC3.Calc.CalcHelper.ColBaseStiffeners(GetIsWebStiffenersPresent((object)mRTubeBase), GetIsTrapezStiffenersPresent((object)mRTubeBase), GetIsTrapezStiffenersPresent((object)mRTubeBase), GetStiffenerCutEs(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)), GetWeldThickStiffHor((object)mRTubeBase), GetWeldThickStiffVer((object)mRTubeBase), GetStiffenerHeight(GetWebStiffeners((object)mRTubeBase)), GetStiffenerHeight(GetTrapezStiffeners((object)mRTubeBase)), GetStiffenerHeight(GetTrapezStiffeners((object)mRTubeBase)), 1d);
-            helperInput.Shiftting = new EC3.Calc.CalcHelper.Shiftting(GetEndPlate1((object)mRTubeBase), GetEndPlate2((object)mRTubeBase), 0d, 0d);
-            helperInput.AnchorBolt = new EC3.Calc.CalcHelper.Bolt((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase));
+            helperInput.CodeParameters = new EC3.Calc.CalcHelper.CodeParameters((EC3.Data.CodeParametersData)GetCodeParameters(mIssue.Element));
+            helperInput.Profile = new EC3.Calc.CalcHelper.Profile(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection(mRTubeBase)).Selected, ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial(mRTubeBase)).Selected);
+            helperInput.Plate = new EC3.Calc.CalcHelper.Plate(GetPlateWidth(mRTubeBase.EndPlate), GetPlateHeight(GetEndPlate(mRTubeBase)), GetPlateThickness(mRTubeBase.EndPlate), ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial(mRTubeBase)).Selected);
+            helperInput.Welding = new EC3.Calc.CalcHelper.Welding(GetWeldThickWeb(mRTubeBase));
+            helperInput.Forces = new EC3.Calc.CalcHelper.Forces(GetMoment(GetForces(GetRTubeBaseForces(mIssue))), GetMomentY(GetForces(GetRTubeBaseForces(mIssue))), GetNBarForce(GetForces(GetRTubeBaseForces(mIssue))), ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces(mIssue))).VBarForce, GetVBarForceY(GetForces(mIssue.RTubeBaseForces)));
+            helperInput.ColBaseStiffeners = new EC3.Calc.CalcHelper.ColBaseStiffeners(GetIsWebStiffenersPresent(mRTubeBase), GetIsTrapezStiffenersPresent(mRTubeBase), GetIsTrapezStiffenersPresent(mRTubeBase), GetStiffenerCutEs(GetWebStiffeners(mRTubeBase)), GetStiffenerThickness(GetWebStiffeners(mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners(mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners(mRTubeBase)), GetWeldThickStiffHor(mRTubeBase), GetWeldThickStiffVer(mRTubeBase), GetStiffenerHeight(GetWebStiffeners(mRTubeBase)), GetStiffenerHeight(GetTrapezStiffeners(mRTubeBase)), GetStiffenerHeight(GetTrapezStiffeners(mRTubeBase)), 1d);
+            helperInput.Shiftting = new EC3.Calc.CalcHelper.Shiftting(GetEndPlate1(mRTubeBase), GetEndPlate2(mRTubeBase), 0d, 0d);
+            helperInput.AnchorBolt = new EC3.Calc.CalcHelper.Bolt((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase));
             mCalcHelper = new EC3.Calc.CalcHelper.CalcHelperRTubeBase(helperInput);
 
             // Two check objects share almost every input. Values are read into primary, then
@@ -57,32 +57,32 @@ namespace EC3.Calc
             primary = new CheckState();
             secondary = new CheckState();
 
-            primary.ShearPlane = GetEffectiveAreaOfBoltForShear(GetCodeParameters((object)data.Element));
+            primary.ShearPlane = GetEffectiveAreaOfBoltForShear(GetCodeParameters(data.Element));
             secondary.ShearPlane = primary.ShearPlane;
-            primary.Ym0 = GetPartialSafetyCoeffM0(GetCodeParameters((object)mIssue.Element));
-            primary.Ym1 = GetPartialSafetyCoeffM1(GetCodeParameters((object)mIssue.Element));
-            primary.Ym2 = GetPartialSafetyCoeffM2(GetCodeParameters((object)mIssue.Element));
-            primary.Ym3 = GetPartialSafetyCoeffM3((object)mIssue.Element.CodeParameters);
+            primary.Ym0 = GetPartialSafetyCoeffM0(GetCodeParameters(mIssue.Element));
+            primary.Ym1 = GetPartialSafetyCoeffM1(GetCodeParameters(mIssue.Element));
+            primary.Ym2 = GetPartialSafetyCoeffM2(GetCodeParameters(mIssue.Element));
+            primary.Ym3 = GetPartialSafetyCoeffM3(mIssue.Element.CodeParameters);
             secondary.Ym0 = primary.Ym0;
             secondary.Ym1 = primary.Ym1;
             secondary.Ym2 = primary.Ym2;
             secondary.Ym3 = primary.Ym3;
 
             primary.Column = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.ColumnSection).Selected;
-            primary.ColumnMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected;
-            primary.ColumnRotated = GetColumnRotated((object)mRTubeBase);
-            primary.ColumnH = ValueToMilli((double)(BraveRex.Data.DataCell)GetSectionH((object)primary.Column));
-            primary.ColumnB = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.Column)));
-            primary.ColumnLength = ValueToMilli(GetColumnLength((object)mRTubeBase));
-            primary.ColumnRA = ValueToMilli((double)CellToDouble(GetSectionRA((object)primary.Column)));
-            primary.ColumnES = ValueToMilli((double)CellToDouble(GetSectionES((object)primary.Column)));
-            primary.ColumnEA = ValueToMilli((double)CellToDouble(GetSectionEA((object)primary.Column)));
-            primary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.Column));
-            primary.ColumnArea = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.Column)));
-            primary.ColumnAvy = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.Column)));
-            primary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.Column)));
-            primary.ColumnFy = GetSectionResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection((object)mRTubeBase)).Selected);
-            primary.SectionClass = CalcUtils.GetSectionClass(primary.Column, primary.ColumnMat, ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces((object)mIssue))).ForcesWebFlange);
+            primary.ColumnMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial(mRTubeBase)).Selected;
+            primary.ColumnRotated = GetColumnRotated(mRTubeBase);
+            primary.ColumnH = ValueToMilli((double)(BraveRex.Data.DataCell)GetSectionH(primary.Column));
+            primary.ColumnB = ValueToMilli(CellToDouble(GetSectionB(primary.Column)));
+            primary.ColumnLength = ValueToMilli(GetColumnLength(mRTubeBase));
+            primary.ColumnRA = ValueToMilli(CellToDouble(GetSectionRA(primary.Column)));
+            primary.ColumnES = ValueToMilli(CellToDouble(GetSectionES(primary.Column)));
+            primary.ColumnEA = ValueToMilli(CellToDouble(GetSectionEA(primary.Column)));
+            primary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY(primary.Column));
+            primary.ColumnArea = ValueToSquareMilli(CellToDouble(GetSectionSX(primary.Column)));
+            primary.ColumnAvy = ValueToSquareMilli(CellToDouble(GetSectionAvy(primary.Column)));
+            primary.ColumnAvz = ValueToSquareMilli(CellToDouble(GetSectionAvz(primary.Column)));
+            primary.ColumnFy = GetSectionResistance(((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial(mRTubeBase)).Selected, ((BraveRex.Data.Selector<BraveRex.Data.Section>)GetColumnSection(mRTubeBase)).Selected);
+            primary.SectionClass = CalcUtils.GetSectionClass(primary.Column, primary.ColumnMat, ((EC3.Data.ForcesData)GetForces(GetRTubeBaseForces(mIssue))).ForcesWebFlange);
             secondary.Column = primary.Column;
             secondary.ColumnMat = primary.ColumnMat;
             secondary.ColumnRotated = primary.ColumnRotated;
@@ -102,26 +102,26 @@ namespace EC3.Calc
             secondary.SectionClass = CalcUtils.GetSectionClass(primary.Column, primary.ColumnMat, EC3.Data.ForcesApply.Flange);
 
             primary.Wedge = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.WedgeSection).Selected;
-            primary.WedgeMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial((object)mRTubeBase)).Selected;
+            primary.WedgeMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial(mRTubeBase)).Selected;
             // A GetSectionType value from 1 to 4 selects the first mapping of wedge dimensions, which takes
             // the length from WedgeLength. Any other value, including 0 or negative, takes the
             // dimensions from the wedge section itself.
-            if (GetSectionType((object)primary.Wedge) >= 1 && GetSectionType((object)primary.Wedge) <= 4)
+            if (GetSectionType(primary.Wedge) >= 1 && GetSectionType(primary.Wedge) <= 4)
             {
-                primary.WedgeH = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.Wedge)));
-                primary.WedgeLength = ValueToMilli((double)CellToDouble(GetSectionH((object)primary.Wedge)));
+                primary.WedgeH = ValueToMilli(CellToDouble(GetSectionB(primary.Wedge)));
+                primary.WedgeLength = ValueToMilli(CellToDouble(GetSectionH(primary.Wedge)));
                 primary.WedgeB = ValueToMilli(mRTubeBase.WedgeLength);
             }
             else
             {
-                primary.WedgeH = ValueToMilli((double)CellToDouble(GetSectionH((object)primary.Wedge)));
-                primary.WedgeLength = ValueToMilli(GetWedgeLength((object)mRTubeBase));
-                primary.WedgeB = ValueToMilli((double)CellToDouble(GetSectionB((object)primary.Wedge)));
+                primary.WedgeH = ValueToMilli(CellToDouble(GetSectionH(primary.Wedge)));
+                primary.WedgeLength = ValueToMilli(GetWedgeLength(mRTubeBase));
+                primary.WedgeB = ValueToMilli(CellToDouble(GetSectionB(primary.Wedge)));
             }
-            primary.WedgeRA = ValueToMilli((double)CellToDouble(GetSectionRA((object)primary.Wedge)));
-            primary.WedgeES = ValueToMilli((double)CellToDouble(GetSectionES((object)primary.Wedge)));
-            primary.WedgeEA = ValueToMilli((double)CellToDouble(GetSectionEA((object)primary.Wedge)));
-            primary.WedgeFu = GetMaterialResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial((object)mRTubeBase)).Selected, (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)mRTubeBase)).Selected);
+            primary.WedgeRA = ValueToMilli(CellToDouble(GetSectionRA(primary.Wedge)));
+            primary.WedgeES = ValueToMilli(CellToDouble(GetSectionES(primary.Wedge)));
+            primary.WedgeEA = ValueToMilli(CellToDouble(GetSectionEA(primary.Wedge)));
+            primary.WedgeFu = GetMaterialResistance(((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial(mRTubeBase)).Selected, ((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(mRTubeBase)).Selected);
             primary.IsWedge = mRTubeBase.IsWedgePresent;
             secondary.Wedge = primary.Wedge;
             secondary.WedgeMat = primary.WedgeMat;
@@ -134,14 +134,14 @@ namespace EC3.Calc
             secondary.WedgeFu = primary.WedgeFu;
             secondary.IsWedge = primary.IsWedge;
 
-            primary.FundHf = ValueToMilli(GetBoxThickness(GetFoundPlate((object)mRTubeBase)));
-            primary.FundWf = ValueToMilli(GetBoxWidth(GetFoundPlate((object)mRTubeBase)));
-            primary.FundLf = ValueToMilli(GetBoxHeight(GetFoundPlate((object)mRTubeBase)));
-            primary.FundTg = ValueToMilli(GetTg((object)mRTubeBase));
-            primary.FundResFoot = GetCharResistFoot((object)mRTubeBase);
-            primary.FundResGrout = GetCharResistGrout((object)mRTubeBase);
-            primary.FundYc = GetGamma((object)mRTubeBase);
-            primary.FundCoeffGrout = GetFrictCoeffGrout((object)mRTubeBase);
+            primary.FundHf = ValueToMilli(GetBoxThickness(GetFoundPlate(mRTubeBase)));
+            primary.FundWf = ValueToMilli(GetBoxWidth(GetFoundPlate(mRTubeBase)));
+            primary.FundLf = ValueToMilli(GetBoxHeight(GetFoundPlate(mRTubeBase)));
+            primary.FundTg = ValueToMilli(GetTg(mRTubeBase));
+            primary.FundResFoot = GetCharResistFoot(mRTubeBase);
+            primary.FundResGrout = GetCharResistGrout(mRTubeBase);
+            primary.FundYc = GetGamma(mRTubeBase);
+            primary.FundCoeffGrout = GetFrictCoeffGrout(mRTubeBase);
             secondary.FundHf = primary.FundHf;
             secondary.FundWf = primary.FundWf;
             secondary.FundLf = primary.FundLf;
@@ -151,14 +151,14 @@ namespace EC3.Calc
             secondary.FundYc = primary.FundYc;
             secondary.FundCoeffGrout = primary.FundCoeffGrout;
 
-            primary.PlateMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected;
-            primary.PlateHeight = BraveRex.Converters.Units.ValueToMilli(GetPlateHeight(GetEndPlate((object)mRTubeBase)));
-            primary.PlateWidth = ValueToMilli(GetPlateWidth(GetEndPlate((object)mRTubeBase)));
-            primary.Ep1 = ValueToMilli(GetEndPlate1((object)mRTubeBase));
+            primary.PlateMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial(mRTubeBase)).Selected;
+            primary.PlateHeight = BraveRex.Converters.Units.ValueToMilli(GetPlateHeight(GetEndPlate(mRTubeBase)));
+            primary.PlateWidth = ValueToMilli(GetPlateWidth(GetEndPlate(mRTubeBase)));
+            primary.Ep1 = ValueToMilli(GetEndPlate1(mRTubeBase));
             primary.Ep2 = ValueToMilli(mRTubeBase.EndPlate2);
-            primary.PlateThickness = ValueToMilli(((EC3.Data.PlateData)GetEndPlate((object)mRTubeBase)).Thickness);
-            primary.PlateFy = GetThicknessResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.PlateMaterial).Selected, ((EC3.Data.PlateData)GetEndPlate((object)mRTubeBase)).Thickness);
-            primary.PlateFu = GetMaterialMaximum((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial((object)mRTubeBase)).Selected, GetPlateThickness(GetEndPlate((object)mRTubeBase)));
+            primary.PlateThickness = ValueToMilli(((EC3.Data.PlateData)GetEndPlate(mRTubeBase)).Thickness);
+            primary.PlateFy = GetThicknessResistance(((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.PlateMaterial).Selected, ((EC3.Data.PlateData)GetEndPlate(mRTubeBase)).Thickness);
+            primary.PlateFu = GetMaterialMaximum(((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial(mRTubeBase)).Selected, GetPlateThickness(GetEndPlate(mRTubeBase)));
             secondary.PlateMat = primary.PlateMat;
             secondary.PlateHeight = primary.PlateHeight;
             secondary.PlateWidth = primary.PlateWidth;
@@ -169,26 +169,26 @@ namespace EC3.Calc
             secondary.PlateFu = primary.PlateFu;
 
             primary.StiffMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.StiffMaterial).Selected;
-            primary.StiffH = ValueToMilli(GetStiffenerHeight(GetWebStiffeners((object)mRTubeBase)));
-            primary.StiffH1 = ValueToMilli(((EC3.Data.StiffenerCutData)GetWebStiffeners((object)mRTubeBase)).H1);
-            primary.StiffES = ValueToMilli(GetStiffenerCutEs(GetWebStiffeners((object)mRTubeBase)));
-            primary.StiffL1 = ValueToMilli(GetStiffenerCutL1(GetWebStiffeners((object)mRTubeBase)));
-            primary.StiffFy = GetThicknessResistance((object)((BraveRex.Data.Selector<BraveRex.Data.Material>)GetStiffMaterial((object)mRTubeBase)).Selected, Max(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase))));
-            primary.IsStiffWeb = GetStiffenerIsPresent((object)mRTubeBase.WebStiffeners);
-            primary.StiffWebThick = ValueToMilli(GetStiffenerThickness(GetWebStiffeners((object)mRTubeBase)));
-            primary.IsStiffT = GetStiffenerIsPresent(GetTrapezStiffeners((object)mRTubeBase));
-            primary.StiffTThick = ValueToMilli(GetStiffenerThickness(GetTrapezStiffeners((object)mRTubeBase)));
+            primary.StiffH = ValueToMilli(GetStiffenerHeight(GetWebStiffeners(mRTubeBase)));
+            primary.StiffH1 = ValueToMilli(((EC3.Data.StiffenerCutData)GetWebStiffeners(mRTubeBase)).H1);
+            primary.StiffES = ValueToMilli(GetStiffenerCutEs(GetWebStiffeners(mRTubeBase)));
+            primary.StiffL1 = ValueToMilli(GetStiffenerCutL1(GetWebStiffeners(mRTubeBase)));
+            primary.StiffFy = GetThicknessResistance(((BraveRex.Data.Selector<BraveRex.Data.Material>)GetStiffMaterial(mRTubeBase)).Selected, Max(GetStiffenerThickness(GetWebStiffeners(mRTubeBase)), GetStiffenerThickness(GetTrapezStiffeners(mRTubeBase))));
+            primary.IsStiffWeb = GetStiffenerIsPresent(mRTubeBase.WebStiffeners);
+            primary.StiffWebThick = ValueToMilli(GetStiffenerThickness(GetWebStiffeners(mRTubeBase)));
+            primary.IsStiffT = GetStiffenerIsPresent(GetTrapezStiffeners(mRTubeBase));
+            primary.StiffTThick = ValueToMilli(GetStiffenerThickness(GetTrapezStiffeners(mRTubeBase)));
             // The stiffener contribution depends on the stiffener fields set just above. It must
             // be computed after them and before the section values below add it in.
             primary.SectionIncrease = ComputeSectionIncrease(primary);
             // These lines overwrite the plain section values set earlier with section plus
             // stiffener values. Any edit to the earlier lines has no effect on the later checks
             // unless it is repeated here.
-            primary.ColumnArea = ValueToSquareMilli((double)CellToDouble(GetSectionSX((object)primary.Column)) + primary.SectionIncrease.Area);
-            primary.ColumnAvy = ValueToSquareMilli((double)CellToDouble(GetSectionAvy((object)primary.Column)) + primary.SectionIncrease.ShearAreaY);
-            primary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)primary.Column)) + primary.SectionIncrease.ShearAreaZ);
-            primary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)primary.Column) + primary.SectionIncrease.ModulusY);
-            primary.ColumnMSZ = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)primary.Column)) + primary.SectionIncrease.ModulusZ);
+            primary.ColumnArea = ValueToSquareMilli(CellToDouble(GetSectionSX(primary.Column)) + primary.SectionIncrease.Area);
+            primary.ColumnAvy = ValueToSquareMilli(CellToDouble(GetSectionAvy(primary.Column)) + primary.SectionIncrease.ShearAreaY);
+            primary.ColumnAvz = ValueToSquareMilli(CellToDouble(GetSectionAvz(primary.Column)) + primary.SectionIncrease.ShearAreaZ);
+            primary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY(primary.Column) + primary.SectionIncrease.ModulusY);
+            primary.ColumnMSZ = ValueToCubicMilli(CellToDouble(GetSectionMSZ(primary.Column)) + primary.SectionIncrease.ModulusZ);
             secondary.StiffMat = primary.StiffMat;
             secondary.StiffH = primary.StiffH;
             secondary.StiffH1 = primary.StiffH1;
@@ -201,24 +201,24 @@ namespace EC3.Calc
             secondary.StiffTThick = primary.StiffTThick;
             // Secondary gets its own stiffener contribution, computed from its own copied fields.
             secondary.SectionIncrease = ComputeSectionIncrease(secondary);
-            secondary.ColumnArea = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)GetSectionSX((object)secondary.Column) + secondary.SectionIncrease.Area);
-            secondary.ColumnAvy = ValueToSquareMilli((double)CellToDouble((object)secondary.Column.Avy) + secondary.SectionIncrease.ShearAreaY);
-            secondary.ColumnAvz = ValueToSquareMilli((double)CellToDouble(GetSectionAvz((object)secondary.Column)) + secondary.SectionIncrease.ShearAreaZ);
-            secondary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY((object)secondary.Column) + secondary.SectionIncrease.ModulusY);
-            secondary.ColumnMSZ = ValueToCubicMilli((double)CellToDouble(GetSectionMSZ((object)secondary.Column)) + secondary.SectionIncrease.ModulusZ);
+            secondary.ColumnArea = BraveRex.Converters.Units.ValueToSquareMilli((double)(BraveRex.Data.DataCell)GetSectionSX(secondary.Column) + secondary.SectionIncrease.Area);
+            secondary.ColumnAvy = ValueToSquareMilli(CellToDouble(secondary.Column.Avy) + secondary.SectionIncrease.ShearAreaY);
+            secondary.ColumnAvz = ValueToSquareMilli(CellToDouble(GetSectionAvz(secondary.Column)) + secondary.SectionIncrease.ShearAreaZ);
+            secondary.ColumnMSY = ValueToCubicMilli((double)(BraveRex.Data.DataCell)GetSectionMSY(secondary.Column) + secondary.SectionIncrease.ModulusY);
+            secondary.ColumnMSZ = ValueToCubicMilli(CellToDouble(GetSectionMSZ(secondary.Column)) + secondary.SectionIncrease.ModulusZ);
 
-            primary.Anchors = (EC3.Data.AnchorBoltData)GetAnchorBolts((object)mRTubeBase);
-            primary.BoltDiameter = GetBoltDataDiameter((object)mRTubeBase.AnchorBolts);
-            primary.BoltAs = GetBoltSectionEff((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).BoltDiameter.Selected);
-            primary.HoleDiameter = GetBoltHoleDiameter((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).BoltDiameter.Selected);
-            primary.BoltRows = GetBoltRowsCount(GetAnchorBolts((object)mRTubeBase));
-            primary.BoltColumns = GetBoltColumnCount(GetAnchorBolts((object)mRTubeBase));
-            primary.BoltDistUpper = Round(ValueToMilli(GetBoltDistanceUpper(GetAnchorBolts((object)mRTubeBase))), 1);
-            primary.BoltDistSide = Round(ValueToMilli(GetBoltDistanceSide(GetAnchorBolts((object)mRTubeBase))), 1);
-            primary.BoltFub = MegaToValue(GetBoltTensRes((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
-            primary.BoltFyb = MegaToValue(GetBoltPlastLim((object)((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts((object)mRTubeBase))).Selected));
-            primary.ReductCoeffBeta = GetReductCoeffBeta((object)mRTubeBase);
-            primary.AnchorHef = ValueToMilli(GetAnchorHeightEffective(GetAnchorBolts((object)mRTubeBase)));
+            primary.Anchors = (EC3.Data.AnchorBoltData)GetAnchorBolts(mRTubeBase);
+            primary.BoltDiameter = GetBoltDataDiameter(mRTubeBase.AnchorBolts);
+            primary.BoltAs = GetBoltSectionEff(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).BoltDiameter.Selected);
+            primary.HoleDiameter = GetBoltHoleDiameter(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).BoltDiameter.Selected);
+            primary.BoltRows = GetBoltRowsCount(GetAnchorBolts(mRTubeBase));
+            primary.BoltColumns = GetBoltColumnCount(GetAnchorBolts(mRTubeBase));
+            primary.BoltDistUpper = Round(ValueToMilli(GetBoltDistanceUpper(GetAnchorBolts(mRTubeBase))), 1);
+            primary.BoltDistSide = Round(ValueToMilli(GetBoltDistanceSide(GetAnchorBolts(mRTubeBase))), 1);
+            primary.BoltFub = MegaToValue(GetBoltTensRes(((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts(mRTubeBase))).Selected));
+            primary.BoltFyb = MegaToValue(GetBoltPlastLim(((BraveRex.Data.Selector<EC3.Data.BoltClass>)GetBoltClass(GetAnchorBolts(mRTubeBase))).Selected));
+            primary.ReductCoeffBeta = GetReductCoeffBeta(mRTubeBase);
+            primary.AnchorHef = ValueToMilli(GetAnchorHeightEffective(GetAnchorBolts(mRTubeBase)));
             secondary.Anchors = primary.Anchors;
             secondary.BoltDiameter = primary.BoltDiameter;
             secondary.BoltAs = primary.BoltAs;
@@ -235,18 +235,18 @@ namespace EC3.Calc
             primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
             secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
             // Both lists get their own values, so a change to one list never affects the other.
-            for (int spaceIndex = 0; spaceIndex < ((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpaces.Count; spaceIndex++)
+            for (int spaceIndex = 0; spaceIndex < ((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpaces.Count; spaceIndex++)
             {
-                primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpaces[spaceIndex]));
-                secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpaces[spaceIndex]));
+                primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpaces[spaceIndex]));
+                secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpaces[spaceIndex]));
             }
 
             primary.BoltSpacings = new List<double>();
             secondary.BoltSpacings = new List<double>();
-            for (int columnIndex = 0; columnIndex < GetBoltRowCount((object)((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn); columnIndex++)
+            for (int columnIndex = 0; columnIndex < GetBoltRowCount(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpacesColumn); columnIndex++)
             {
-                primary.BoltSpacings.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
-                secondary.BoltSpacings.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts((object)mRTubeBase)).ListSpacesColumn[columnIndex]));
+                primary.BoltSpacings.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpacesColumn[columnIndex]));
+                secondary.BoltSpacings.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpacesColumn[columnIndex]));
             }
 
             // A single line in one direction means the bolt count is the count in the other
@@ -268,10 +268,10 @@ namespace EC3.Calc
             primary.AnchBoltNum = boltCount;
             secondary.AnchBoltNum = boltCount;
 
-            primary.A = ValueToMilli(GetWeldThickWeb((object)mRTubeBase));
-            primary.Asv = ValueToMilli(GetWeldThickStiffVer((object)mRTubeBase));
-            primary.Ash = ValueToMilli(GetWeldThickStiffHor((object)mRTubeBase));
-            primary.Awd = BraveRex.Converters.Units.ValueToMilli(GetWeldThickWedge((object)mRTubeBase));
+            primary.A = ValueToMilli(GetWeldThickWeb(mRTubeBase));
+            primary.Asv = ValueToMilli(GetWeldThickStiffVer(mRTubeBase));
+            primary.Ash = ValueToMilli(GetWeldThickStiffHor(mRTubeBase));
+            primary.Awd = BraveRex.Converters.Units.ValueToMilli(GetWeldThickWedge(mRTubeBase));
             secondary.A = primary.A;
             secondary.Asv = primary.Asv;
             secondary.Ash = primary.Ash;
@@ -287,7 +287,7 @@ namespace EC3.Calc
             // With no load cases, the loop runs only index -1, which uses the forces stored
             // directly on the issue. When cases exist, -1 is skipped and the loop starts at 0.
             firstCase = -1;
-            caseEnd = GetCaseCount((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items);
+            caseEnd = GetCaseCount(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items);
             // caseEnd is raised by one so that after the last case a final pass reruns the
             // governing case. The result returned is then the one for that case. For example, with
             // 3 cases the indices are 0, 1, 2 and then 3, and 3 reloads governingCase.
@@ -307,32 +307,32 @@ namespace EC3.Calc
                 {
                     // As in the other connections' checks, only load cases give the result a name (a lone force set's default name is made from a hidden text).
                     primary.ForceName = null;
-                    primary.N = GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
-                    primary.V = GetVBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
-                    primary.M = GetMoment(GetForces(GetRTubeBaseForces((object)mIssue)));
-                    secondary.N = GetNBarForce(GetForces(GetRTubeBaseForces((object)mIssue)));
-                    secondary.V = GetVBarForceY(GetForces(GetRTubeBaseForces((object)mIssue)));
-                    secondary.M = GetMomentY(GetForces(GetRTubeBaseForces((object)mIssue)));
+                    primary.N = GetNBarForce(GetForces(GetRTubeBaseForces(mIssue)));
+                    primary.V = GetVBarForce(GetForces(GetRTubeBaseForces(mIssue)));
+                    primary.M = GetMoment(GetForces(GetRTubeBaseForces(mIssue)));
+                    secondary.N = GetNBarForce(GetForces(GetRTubeBaseForces(mIssue)));
+                    secondary.V = GetVBarForceY(GetForces(GetRTubeBaseForces(mIssue)));
+                    secondary.M = GetMomentY(GetForces(GetRTubeBaseForces(mIssue)));
                 }
-                else if (caseIndex < GetCaseCount((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items))
+                else if (caseIndex < GetCaseCount(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items))
                 {
-                    primary.ForceName = (string)GetForceName((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]);
-                    primary.N = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
-                    primary.V = GetVBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
-                    primary.M = ((EC3.Data.ForcesData)GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex])).Moment;
-                    secondary.N = GetNBarForce(GetForces((object)mIssue.RTubeBaseCases.Cases.Items[caseIndex]));
-                    secondary.V = GetVBarForceY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
-                    secondary.M = GetMomentY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[caseIndex]));
+                    primary.ForceName = (string)GetForceName(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[caseIndex]);
+                    primary.N = GetNBarForce(GetForces(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[caseIndex]));
+                    primary.V = GetVBarForce(GetForces(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[caseIndex]));
+                    primary.M = ((EC3.Data.ForcesData)GetForces(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[caseIndex])).Moment;
+                    secondary.N = GetNBarForce(GetForces(mIssue.RTubeBaseCases.Cases.Items[caseIndex]));
+                    secondary.V = GetVBarForceY(GetForces(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[caseIndex]));
+                    secondary.M = GetMomentY(GetForces(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[caseIndex]));
                 }
                 else
                 {
-                    primary.ForceName = (string)GetForceName((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]);
-                    primary.N = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    primary.V = GetVBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    primary.M = GetMoment(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    secondary.N = GetNBarForce(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
-                    secondary.V = ((EC3.Data.ForcesData)GetForces((object)mIssue.RTubeBaseCases.Cases.Items[governingCase])).VBarForceY;
-                    secondary.M = GetMomentY(GetForces((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items[governingCase]));
+                    primary.ForceName = (string)GetForceName(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[governingCase]);
+                    primary.N = GetNBarForce(GetForces(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[governingCase]));
+                    primary.V = GetVBarForce(GetForces(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[governingCase]));
+                    primary.M = GetMoment(GetForces(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[governingCase]));
+                    secondary.N = GetNBarForce(GetForces(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[governingCase]));
+                    secondary.V = ((EC3.Data.ForcesData)GetForces(mIssue.RTubeBaseCases.Cases.Items[governingCase])).VBarForceY;
+                    secondary.M = GetMomentY(GetForces(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items[governingCase]));
                 }
 
                 // Per-case outputs are cleared before the checks run, so no value from the
@@ -410,10 +410,10 @@ namespace EC3.Calc
                 // Only real case indices can update the governing case. The extra pass and the -1
                 // pass never change it. A case governs only when it pushes maxRatio above the
                 // stored value, so ties keep the earlier case.
-                if (caseIndex < GetCaseCount((object)((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases((object)mIssue)).Cases.Items)
-                    && GetRTubeBaseRatio((object)mIssue) < maxRatio)
+                if (caseIndex < GetCaseCount(((EC3.Data.LoadCasesList<EC3.Data.RTubeBaseForces>)GetRTubeBaseCases(mIssue)).Cases.Items)
+                    && GetRTubeBaseRatio(mIssue) < maxRatio)
                 {
-                    SetRTubeBaseRatio((object)mIssue, maxRatio);
+                    SetRTubeBaseRatio(mIssue, maxRatio);
                     governingCase = caseIndex;
                 }
             }
