@@ -171,18 +171,18 @@ namespace EC3.Calc
 
         internal static object GetCodeParameters(object element)
         {
-            return (object) ((ElementData) element).CodeParameters;
+            return ((ElementData) element).CodeParameters;
         }
 
         internal static object GetColumnSection(
             object data)
         {
-            return (object) ((ColBaseParentData) data).ColumnSection;
+            return ((ColBaseParentData) data).ColumnSection;
         }
 
         internal static object GetEndPlate(object data)
         {
-            return (object) ((ColBaseParentData) data).EndPlate;
+            return ((ColBaseParentData) data).EndPlate;
         }
 
         internal static double GetPlateWidth(object plate)
@@ -202,7 +202,7 @@ namespace EC3.Calc
 
         internal static object GetPlateMaterial(object data)
         {
-            return (object) ((ColBaseParentData) data).PlateMaterial;
+            return ((ColBaseParentData) data).PlateMaterial;
         }
 
         internal static double GetWeldThickWeb(object data)
@@ -212,13 +212,13 @@ namespace EC3.Calc
 
         internal static object GetColBaseForces(object issue)
         {
-            return (object) ((IssueData) issue).ColBaseForces;
+            return ((IssueData) issue).ColBaseForces;
         }
 
         internal static object GetForces(
             object forces)
         {
-            return (object) ((ColBaseForces) forces).Forces;
+            return ((ColBaseForces) forces).Forces;
         }
 
         internal static double GetMoment(object forces)
@@ -259,7 +259,7 @@ namespace EC3.Calc
 
         internal static object GetWebStiffeners(object data)
         {
-            return (object) ((ColBaseParentData) data).WebStiffeners;
+            return ((ColBaseParentData) data).WebStiffeners;
         }
 
         internal static double GetStiffenerThickness(object stiffener)
@@ -269,12 +269,12 @@ namespace EC3.Calc
 
         internal static object GetFlangeStiffeners(object data)
         {
-            return (object) ((ColBaseData) data).FlangeStiffeners;
+            return ((ColBaseData) data).FlangeStiffeners;
         }
 
         internal static object GetTrapezStiffeners(object data)
         {
-            return (object) ((ColBaseData) data).TrapezStiffeners;
+            return ((ColBaseData) data).TrapezStiffeners;
         }
 
         internal static double GetWeldThickStiffHor(object data)
@@ -304,7 +304,7 @@ namespace EC3.Calc
 
         internal static object GetAnchorBolts(object data)
         {
-            return (object) ((ColBaseParentData) data).AnchorBolts;
+            return ((ColBaseParentData) data).AnchorBolts;
         }
 
         internal static EffectiveAreaOfBoltForShear GetEffectiveAreaOfBoltForShear(object parameters)
@@ -334,7 +334,7 @@ namespace EC3.Calc
 
         internal static object GetColumnMaterial(object data)
         {
-            return (object) ((ColBaseParentData) data).ColumnMaterial;
+            return ((ColBaseParentData) data).ColumnMaterial;
         }
 
         internal static bool GetColumnRotated(object data)
@@ -345,12 +345,12 @@ namespace EC3.Calc
         internal static object GetSectionH(
             object section)
         {
-            return (object) ((Section) section).H;
+            return ((Section) section).H;
         }
 
         internal static object GetSectionB(object section)
         {
-            return (object) ((Section) section).B;
+            return ((Section) section).B;
         }
 
         /// <summary>
@@ -374,18 +374,18 @@ namespace EC3.Calc
 
         internal static object GetSectionRA(object section)
         {
-            return (object) ((Section) section).RA;
+            return ((Section) section).RA;
         }
 
         internal static object GetSectionES(
             object section)
         {
-            return (object) ((Section) section).ES;
+            return ((Section) section).ES;
         }
 
         internal static object GetSectionEA(object section)
         {
-            return (object) ((Section) section).EA;
+            return ((Section) section).EA;
         }
 
         internal static double ValueToCubicMilli(double value)
@@ -395,12 +395,12 @@ namespace EC3.Calc
 
         internal static object GetSectionMSZ(object section)
         {
-            return (object) ((Section) section).MSZ;
+            return ((Section) section).MSZ;
         }
 
         internal static object GetSectionSX(object section)
         {
-            return (object) ((Section) section).SX;
+            return ((Section) section).SX;
         }
 
         internal static double ValueToSquareMilli(double value)
@@ -410,12 +410,12 @@ namespace EC3.Calc
 
         internal static object GetSectionAvy(object section)
         {
-            return (object) ((Section) section).Avy;
+            return ((Section) section).Avy;
         }
 
         internal static object GetSectionAvz(object section)
         {
-            return (object) ((Section) section).Avz;
+            return ((Section) section).Avz;
         }
 
         internal static double GetSectionResistance(
@@ -432,12 +432,12 @@ namespace EC3.Calc
 
         internal static object GetWedgeSection(object data)
         {
-            return (object) ((ColBaseParentData) data).WedgeSection;
+            return ((ColBaseParentData) data).WedgeSection;
         }
 
         internal static object GetWedgeMaterial(object data)
         {
-            return (object) ((ColBaseParentData) data).WedgeMaterial;
+            return ((ColBaseParentData) data).WedgeMaterial;
         }
 
         internal static int GetSectionType(object section)
@@ -464,7 +464,7 @@ namespace EC3.Calc
 
         internal static object GetFoundPlate(object data)
         {
-            return (object) ((ColBaseParentData) data).FoundPlate;
+            return ((ColBaseParentData) data).FoundPlate;
         }
 
         internal static double GetBoxThickness(object box)
@@ -510,7 +510,7 @@ namespace EC3.Calc
         internal static object GetStiffMaterial(
             object data)
         {
-            return (object) ((ColBaseParentData) data).StiffMaterial;
+            return ((ColBaseParentData) data).StiffMaterial;
         }
 
         internal static double GetCutH1(object cut)
@@ -540,7 +540,7 @@ namespace EC3.Calc
 
         internal static object GetSectionMSY(object section)
         {
-            return (object) ((Section) section).MSY;
+            return ((Section) section).MSY;
         }
 
         internal static double GetBoltDataDiameter(object bolts)
@@ -550,7 +550,7 @@ namespace EC3.Calc
 
         internal static object GetBoltDiameter(object bolts)
         {
-            return (object) ((BoltData) bolts).BoltDiameter;
+            return ((BoltData) bolts).BoltDiameter;
         }
 
         internal static double GetBoltSectionEff(object bolt)
@@ -589,7 +589,7 @@ namespace EC3.Calc
 
         internal static object GetBoltClass(object bolts)
         {
-            return (object) ((BoltData) bolts).BoltClass;
+            return ((BoltData) bolts).BoltClass;
         }
 
         internal static double GetBoltTensRes(object boltClass)
@@ -638,7 +638,7 @@ namespace EC3.Calc
         internal static object GetColBaseCases(
             object issue)
         {
-            return (object) ((IssueData) issue).ColBaseCases;
+            return ((IssueData) issue).ColBaseCases;
         }
 
         /// <summary>
@@ -652,7 +652,7 @@ namespace EC3.Calc
 
         internal static object GetForceName(object force)
         {
-            return (object) ((ForceData) force).Name;
+            return ((ForceData) force).Name;
         }
 
         internal static double CubicCentiToValue(double value)
