@@ -26,10 +26,10 @@ namespace EC3.Calc
         private double WebCompressionResistance(StiffenerData sti, Section column, Section beam, Material columnMaterial, Material stiffenerMaterial, PlateData plate, double overhang, double plateWeld, double flangeWeld, bool bStiffened, double stiffenerFactor, double gammaM, double spare1, double spare2)
         {
             double tfc = ToMilli((double)(DataCell)GetSectionES(column));
-            double twc = ToMilli((double)ToDouble(column.EA));
-            double rc = ToMilli((double)ToDouble(column.RA));
-            double columnWidth = ToMilli((double)ToDouble(GetSectionB(column)));
-            double tfb = ToMilli((double)ToDouble(GetSectionES(beam)));
+            double twc = ToMilli(ToDouble(column.EA));
+            double rc = ToMilli(ToDouble(column.RA));
+            double columnWidth = ToMilli(ToDouble(GetSectionB(column)));
+            double tfb = ToMilli(ToDouble(GetSectionES(beam)));
             double aWeld = BraveRex.Converters.Units.ValueToMilli(flangeWeld);
             // The stiffener values replace the beam flange thickness and weld before beff is
             // formed. Moving this below beff would leave them unused.
@@ -55,8 +55,8 @@ namespace EC3.Calc
                 sp = Minimum(tp + plateLength - aWeld, 2.0 * tp);
             double beff = tfb + 2.0 * SquareRoot(2.0) * aWeld + 5.0 * (tfc + rc) + sp;
 
-            double fyc = ToMega((double)ToDouble(GetMaterialResistance(columnMaterial)));
-            double fys = BraveRex.Converters.Units.ValueToMega((double)ToDouble(GetMaterialResistance(stiffenerMaterial)));
+            double fyc = ToMega(ToDouble(GetMaterialResistance(columnMaterial)));
+            double fys = BraveRex.Converters.Units.ValueToMega(ToDouble(GetMaterialResistance(stiffenerMaterial)));
 
             double stiffenerPart = 0.0;
             // Example: with a factor of 1, a width of 200 and a thickness of 10, the stiffener
@@ -79,11 +79,11 @@ namespace EC3.Calc
         private double WebCompressionBucklingResistance(StiffenerData sti, Section column, Section beam, Material columnMaterial, Material stiffenerMaterial, PlateData plate, double overhang, double plateWeld, double flangeWeld, bool bStiffened, double stiffenerFactor, double gammaM, double spare1, double spare2)
         {
             double tfc = ToMilli((double)(DataCell)GetSectionES(column));
-            double twc = ToMilli((double)ToDouble(GetSectionEA(column)));
-            double rc = BraveRex.Converters.Units.ValueToMilli((double)ToDouble(GetSectionRA(column)));
+            double twc = ToMilli(ToDouble(GetSectionEA(column)));
+            double rc = BraveRex.Converters.Units.ValueToMilli(ToDouble(GetSectionRA(column)));
             double hc = ToMilli((double)(DataCell)GetSectionH(column));
             double columnWidth = ToMilli((double)(DataCell)GetSectionB(column));
-            double tfb = ToMilli((double)ToDouble(GetSectionES(beam)));
+            double tfb = ToMilli(ToDouble(GetSectionES(beam)));
             double aWeld = BraveRex.Converters.Units.ValueToMilli(flangeWeld);
             if (GetStiffenerIsPresent(sti) && GetStiffenerIsFlange(sti))
             {
@@ -109,9 +109,9 @@ namespace EC3.Calc
             if (GetSectionType(column) == -1)
                 dwc = hc - SquareRoot(2.0) * rc;
 
-            double fyc = ToMega((double)ToDouble(GetMaterialResistance(columnMaterial)));
-            double fys = ToMega((double)ToDouble(GetMaterialResistance(stiffenerMaterial)));
-            double E = ToMega((double)ToDouble(GetYoung(columnMaterial)));
+            double fyc = ToMega(ToDouble(GetMaterialResistance(columnMaterial)));
+            double fys = ToMega(ToDouble(GetMaterialResistance(stiffenerMaterial)));
+            double E = ToMega(ToDouble(GetYoung(columnMaterial)));
 
             double lambda = 0.932 * SquareRoot(beff * dwc * fyc / (E * Power(twc, 2.0)));
             double rho = 1.0;
@@ -125,7 +125,7 @@ namespace EC3.Calc
                 stiffenerPart = stiffenerFactor * 1.0 / 2.0 * (columnWidth * twc);
 
             double kwc = 1.0;
-            double avc = ToSquareMilli((double)ToDouble(GetSectionAvy(column)));
+            double avc = ToSquareMilli(ToDouble(GetSectionAvy(column)));
             double omega = 1.0 / SquareRoot(1.0 + 1.3 * Power(beff * twc / avc, 2.0));
 
             return omega * kwc * rho * beff * twc * fyc / gammaM + stiffenerPart * fys / gammaM;
