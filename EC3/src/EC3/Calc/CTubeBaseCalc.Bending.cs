@@ -16,9 +16,9 @@ namespace EC3.Calc
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(496))
                 return;
 
-            u closure = new u();
+            BendingClosure closure = new BendingClosure();
             closure.IDat = Data;
-            closure.bt = this;
+            closure.Calc = this;
 
             // The result block is reset to its default first, so every field that a branch below
             // does not assign reads as zero instead of keeping a value from an earlier run.
@@ -157,14 +157,14 @@ namespace EC3.Calc
             // The flag adds the closure term, scaled by firstFactor, only when coh returns true.
             // Otherwise the value comes from the two arms alone.
             if (IsStiffenersPresent(this.data))
-                Data.Bending.Acn = HalfRingArea(MilliToValue(Data.Bending.CapitalR), MilliToValue(Data.Bending.SmallR)) + closure.bu() * firstFactor;
+                Data.Bending.Acn = HalfRingArea(MilliToValue(Data.Bending.CapitalR), MilliToValue(Data.Bending.SmallR)) + closure.StiffenerArea() * firstFactor;
             else
                 Data.Bending.Acn = HalfRingArea(MilliToValue(Data.Bending.CapitalR), MilliToValue(Data.Bending.SmallR));
             Data.Bending.Zc = HalfRingCentroid(Data.Bending.CapitalR, Data.Bending.SmallR);
             // The conversion is guarded so that a zero value skips the delegate and stores zero
             // directly.
             Data.Bending.Frdub = Data.Bending.Acn != 0.0
-                ? BraveRex.Converters.Units.KiloToValue(LimitedResistance(Data.Bending.Acn, Data.Compression.Fcd, Data.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF))
+                ? BraveRex.Converters.Units.KiloToValue(LimitedResistance(Data.Bending.Acn, Data.Compression.Fcd, Data.Compression.Ac1))
                 : 0.0;
             // The result is divided by the value copied at line 50, so a zero there yields
             // infinity or NaN rather than an exception.

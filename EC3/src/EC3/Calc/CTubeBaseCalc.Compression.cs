@@ -20,7 +20,7 @@ namespace EC3.Calc
             Func<double, double, double, double> firstTermFunc, secondTermFunc;
             Func<double, double, double> sumFunc;
             Func<double, double, double, double> ratioFunc;
-            z closure;
+            CompressionClosure closure;
             Func<double, double> reduceFunc;
             // When this flag check is true the method returns at once and the results keep
             // whatever values they held before.
@@ -30,9 +30,9 @@ namespace EC3.Calc
             }
             // The closure object carries the data and this instance, so the stiffener term
             // delegate can reach both.
-            closure = new z();
+            closure = new CompressionClosure();
             closure.IDat = data;
-            closure.bv = this;
+            closure.Calc = this;
             // Clears the result record before any field is filled, so a result from an earlier run
             // cannot survive into this one.
             closure.IDat.Compression = default(CompressionCheck);
@@ -49,7 +49,7 @@ namespace EC3.Calc
             closure.IDat.Compression.PlateDiameter = MilliToValue(closure.IDat.PlateDiameter);
             // Takes the smaller of the two copied values, so the weaker of the two inputs governs.
             // For example, with inputs 12 and 10 and a stored value of 4, the call gets 12 and 10.
-            closure.IDat.Compression.CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD = Min(3.0 * closure.IDat.Compression.PlateDiameter, Math.Min(closure.IDat.Compression.FoundationWidth, closure.IDat.Compression.FoundationLength));
+            closure.IDat.Compression.LimitedFoundationSize = Min(3.0 * closure.IDat.Compression.PlateDiameter, Math.Min(closure.IDat.Compression.FoundationWidth, closure.IDat.Compression.FoundationLength));
             // Under the BS national annex the factor is 0.85, otherwise 1.0. It scales only this
             // value; every later step that reads it carries the reduction, so a changed factor
             // moves both capacity results below.
@@ -71,7 +71,7 @@ namespace EC3.Calc
                 cachedCircleArea = new Func<double, double>(CircleArea);
             }
             scaleFunc = cachedCircleArea;
-            closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG = scaleFunc(closure.IDat.Compression.CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD);
+            closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG = scaleFunc(closure.IDat.Compression.LimitedFoundationSize);
             if (cachedBoltArea == null)
             {
                 cachedBoltArea = new Func<double, double>(BoltArea);
@@ -95,7 +95,7 @@ namespace EC3.Calc
             closure.IDat.Compression.RingWidth = 2.0 * closure.IDat.Compression.C + MilliToValue(closure.IDat.ColumnES);
             // The delegate wraps a method on the closure object, so it reads the data through the
             // closure when it is invoked, not when it is created.
-            stiffenerTerm = new Func<double>(closure.bx);
+            stiffenerTerm = new Func<double>(closure.StiffenerArea);
             if (cachedReducedWidth == null)
             {
                 cachedReducedWidth = new Func<double, double, double, double>(ReducedWidth);
@@ -123,14 +123,14 @@ namespace EC3.Calc
             {
                 closure.IDat.Compression.Acn = sumFunc(closure.IDat.Compression.Dp1eff, closure.IDat.Compression.Deffmin);
             }
-            closure.IDat.Compression.KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH = combineFunc(closure.IDat.Compression.Dp1eff, MilliToValue(closure.IDat.FundHf));
-            closure.IDat.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF = scaleFunc(closure.IDat.Compression.KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH);
+            closure.IDat.Compression.SpreadDiameter = combineFunc(closure.IDat.Compression.Dp1eff, MilliToValue(closure.IDat.FundHf));
+            closure.IDat.Compression.Ac1 = scaleFunc(closure.IDat.Compression.SpreadDiameter);
             // This overwrites the value that was stored from the scaled value early on, so its
             // earlier value is gone once this line runs. The later steps rely on this order.
             closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG = closure.IDat.Compression.RingWidth * closure.IDat.Compression.Dp1eff;
             // Same helper as the earlier call, now fed the recomputed values. It replaces the
             // earlier result, which was needed only for the two steps that came before.
-            closure.IDat.Compression.Frdu = LimitedResistance(closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG, closure.IDat.Compression.Fcd, closure.IDat.Compression.NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF);
+            closure.IDat.Compression.Frdu = LimitedResistance(closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG, closure.IDat.Compression.Fcd, closure.IDat.Compression.Ac1);
             if (cachedProductRatio == null)
             {
                 cachedProductRatio = new Func<double, double, double, double>(ProductRatio);

@@ -117,7 +117,7 @@ namespace EC3.Calc
         {
             public double BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG;
             public double Fj;
-            public double CHCGCEKPPAEGPCKPECDOLLGKFFEAHMFPHICD;
+            public double LimitedFoundationSize;
             public double Frdu;
             public double Acn;
             public double FlangeThickness;
@@ -129,11 +129,11 @@ namespace EC3.Calc
             public double Bj;
             public double Deffmin;
             public double RingWidth;
-            public double KBLOKKBKFAGFEAKJMGJHMAJNHKBFFMFKJNCH;
+            public double SpreadDiameter;
             public double PlateDiameter;
             public double ColumnDiameter;
             public double Dp1eff;
-            public double NLHPAKIHKMOJOJJEAIHMKLCEDJGGNIOBAKNF;
+            public double Ac1;
             public double Ym0;
             public double Fy;
             public double FoundationWidth;
@@ -206,13 +206,13 @@ namespace EC3.Calc
         /// The bending check's working state: the stiffener term reads the data of the case
         /// being checked.
         /// </summary>
-        private sealed class u
+        private sealed class BendingClosure
         {
             public CheckState IDat;
-            public CTubeBaseCalc bt;
+            public CTubeBaseCalc Calc;
 
             /// <summary>Bearing area of one stiffener on the compressed side.</summary>
-            public double bu()
+            public double StiffenerArea()
             {
                 return StiffenerBearingArea(IDat);
             }
@@ -222,13 +222,13 @@ namespace EC3.Calc
         /// The compression check's working state: the stiffener term reads the data of the case
         /// being checked.
         /// </summary>
-        private sealed class z
+        private sealed class CompressionClosure
         {
             public CheckState IDat;
-            public CTubeBaseCalc bv;
+            public CTubeBaseCalc Calc;
 
             /// <summary>Bearing area of one stiffener.</summary>
-            public double bx()
+            public double StiffenerArea()
             {
                 return StiffenerBearingArea(IDat);
             }
