@@ -36,8 +36,8 @@ namespace EC3.Calc
 				result.MomentArm = ToLength(data.MainHalfLength);
 				result.Throat = ToLength(data.MainWeldThroat);
 				result.LegLength = ToLength(data.IsAngle ? ((GetLongLeg(data) == default(LongLeg)) ? data.LongLegWidth : data.ShortLegWidth) : data.PlateThickness);
-				// The offset is the leg length minus the value from OPLJPB... plus half of
-				// JLHKB.... For example, 100 - 30 + 10/2 = 75.
+				// The offset is the leg length minus the value from EccentricityX plus half of
+				// Beam2WebThickness. For example, 100 - 30 + 10/2 = 75.
 				result.Offset = result.LegLength - ToLength(data.EccentricityX) + ToLength(data.Beam2WebThickness) / 2.0;
 				// This overwrites the leg length set two lines above, but only after that length
 				// has been used for the offset. Setting it to zero when the condition holds
@@ -55,13 +55,13 @@ namespace EC3.Calc
 				result.MomentArm = ToLength(data.SecondHalfLength);
 				result.Throat = ToLength(data.SecondWeldThroat);
 				// The leg-selection test is the reverse of the loaded branch. Here ToSecond picks
-				// COBGG..., while the loaded branch picks COBGG... when cdu returns the default
+				// LongLegWidth, while the loaded branch picks LongLegWidth when cdu returns the default
 				// LongLeg.
 				leg = ToLength(data.IsAngle ? ((GetLongLeg(data) == LongLeg.ToSecond) ? data.LongLegWidth : data.ShortLegWidth) : data.PlateWidth);
 				// This keeps the leg length before the deduction on the next line, because the
 				// inertia term in the last line of this branch uses the full length.
 				fullLeg = leg;
-				// Unlike the other lengths, NDMEF... is converted from millimetres directly
+				// Unlike the other lengths, SecondEccentricityX is converted from millimetres directly
 				// instead of going through cgc.
 				result.Offset = leg - BraveRex.Converters.Units.MilliToValue(data.SecondEccentricityX) + ToLength(data.MainWebThickness) / 2.0;
 				leg -= ToLength(data.C);
@@ -77,8 +77,8 @@ namespace EC3.Calc
 				}
 				result.Ix = Math.Pow(result.Throat, 3.0) * result.WeldLength / 12.0 + result.Throat * result.WeldLength * Math.Pow(result.Offset, 2.0) + ClipCount * (Math.Pow(result.LegLength, 3.0) * result.Throat / 12.0 + Math.Pow(result.LegLength / 2.0 - result.Offset, 2.0) * ToLength(fullLeg) * result.Throat);
 			}
-			// The values from here on are shared by both branches. Each divisor (BGIBAL...,
-			// KDKEN...) is a sum that becomes zero only when the thickness or the lengths are
+			// The values from here on are shared by both branches. Each divisor (Aw,
+			// Io) is a sum that becomes zero only when the thickness or the lengths are
 			// zero, and a zero divisor gives infinity or NaN because this is double division.
 			result.Awz = ClipCount * result.WeldLength * result.Throat;
 			result.Awx = ClipCount * result.LegLength * result.Throat;
@@ -128,7 +128,7 @@ namespace EC3.Calc
 			result.Fu = AsDouble(ToNumber(CountOf(data.ClipFu)));
 			result.FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.ShortLegWidth - data.MainBoltDistSide) : ToLength(data.LongLegWidth - data.MainBoltDistSide);
 			double width = data.AngleHeight;
-			// The width is reduced by one of two edge distances, chosen by the sign of NNENOD....
+			// The width is reduced by one of two edge distances, chosen by the sign of V.
 			// Zero is treated as non-negative.
 			width -= (data.V >= 0.0) ? data.MainBoltDistLower : data.MainBoltDistUpper;
 			result.CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA = ToLength(width);
@@ -138,7 +138,7 @@ namespace EC3.Calc
 			result.Anv = (result.CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA - result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM * (result.BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB - 0.5)) * result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN;
 			bool regular = false;
 			// The spacing counts as regular only when both edge distances are equal and every
-			// consecutive spacing entry matches. The loop compares indices up to DKBAO... - 2, so
+			// consecutive spacing entry matches. The loop compares indices up to MainBoltRows - 2, so
 			// when there are two or fewer entries the test depends on the edge distances alone.
 			if (data.MainBoltDistUpper == data.MainBoltDistLower)
 			{
@@ -152,7 +152,7 @@ namespace EC3.Calc
 					}
 				}
 			}
-			// The full first term applies only to a regular layout with zero LEIGK.... In every
+			// The full first term applies only to a regular layout with zero M. In every
 			// other case the first term is halved.
 			if (regular && data.M == 0.0)
 			{

@@ -12,8 +12,8 @@ namespace EC3.Calc
 		#region All calc methods
 
 		/// <summary>
-		/// Picks one value per row for the bolt data passed in. A positive PLDC... value sends it
-		/// through bml with the JENE... value. A zero or negative one returns the JENE... value
+		/// Picks one value per row for the bolt data passed in. A positive EffMx value sends it
+		/// through bml with the EffM value. A zero or negative one returns the EffM value
 		/// unchanged.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -21,7 +21,7 @@ namespace EC3.Calc
 		{
 			double dHDe = 0;
     
-			// When this check passes, bml is used whatever the sign of PLDC..., so the zero and
+			// When this check passes, bml is used whatever the sign of EffMx, so the zero and
 			// negative fallback below never applies.
 			if (ReturnFalse())
 			{
@@ -81,9 +81,9 @@ namespace EC3.Calc
 		}
 
 		/// <summary>
-		/// Fills two result sets for every row. The first comes from the row's DIEE... data and
-		/// goes to LFHK.... The second, for the horizontal T-stub, comes from the FFPO... data and
-		/// goes to IFAF.... Rows are visited in order, because the second set depends on the row
+		/// Fills two result sets for every row. The first comes from the row's FlangeGeometry data and
+		/// goes to FlangeLengths. The second, for the horizontal T-stub, comes from the RowGeometry data and
+		/// goes to EffectiveLengthSet. Rows are visited in order, because the second set depends on the row
 		/// index and on whether a first row has already been taken.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -91,20 +91,20 @@ namespace EC3.Calc
 		{
 			if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(348))
 			{
-				// Only the first row with a non-positive PLDC... gets the end-row formulas. Every
+				// Only the first row with a non-positive EffMx gets the end-row formulas. Every
 				// later one is treated as a following row.
 				bool horzTFirstRow = false; 
 				for (int i = 0; i < rowsData.Count; i++)
 				{
 					EffectiveLengthSet row_data = new EffectiveLengthSet();
 
-					// The same value is written to both fields, and ECKD... is then used for
-					// NDKE....
+					// The same value is written to both fields, and LEffNc is then used for
+					// LEff1.
 					row_data.LEff2 = row_data.LEffNc = IndividualNonCircularLength(rowsData[i].FlangeGeometry);
 					row_data.LEffCp = IndividualCircularLength(rowsData[i].FlangeGeometry);
 					row_data.LEffNcG = GroupNonCircularLength(rowsData[i].FlangeGeometry);
 					row_data.LEffCpG = GetGroupCircularLength(rowsData[i].FlangeGeometry);
-					// NDKE... must come after AFOP... and ECKD... are set, and the two calls after
+					// LEff1 must come after LEffCp and LEffNc are set, and the two calls after
 					// it receive the filled row_data.
 					row_data.LEff1 = Minimum(row_data.LEffCp, row_data.LEffNc);
 					row_data.LEff1G = SmallerLength(i, row_data);
@@ -115,7 +115,7 @@ namespace EC3.Calc
 					// horizontal T's joint length
 					EffectiveLengthSet store_row_data = new EffectiveLengthSet();
 
-					// A positive PLDC... takes the other formulas, using end plate width and bolt
+					// A positive EffMx takes the other formulas, using end plate width and bolt
 					// width converted to millimetres. This branch never sets the first-row flag.
 					if (rowsData[i].RowGeometry.EffMx > 0)
 					{
@@ -128,7 +128,7 @@ namespace EC3.Calc
 					else if (!horzTFirstRow)
 					{
 						// The first-row values use the coefficient from
-						// CalcUtils.GetCoefficient_a. Example: JENE 30 gives an AFOP... of 2π·30 ≈
+						// CalcUtils.GetCoefficient_a. Example: JENE 30 gives an LEffCp of 2π·30 ≈
 						// 188.5.
 						store_row_data.LEffNc = rowsData[i].RowGeometry.EffM * CalcUtils.GetCoefficient_a(rowsData[i].RowGeometry.EffM, rowsData[i].RowGeometry.EffE, rowsData[i].RowGeometry.M2);
 						store_row_data.LEffCp = (2 * Math.PI) * rowsData[i].RowGeometry.EffM;
@@ -160,10 +160,10 @@ namespace EC3.Calc
 						}
 					}
 
-					// This is recomputed for every branch. The positive-PLDC... branch sets
-					// neither DCCK... nor OLGN..., so those keep their defaults there.
+					// This is recomputed for every branch. The positive-EffMx branch sets
+					// neither LEffNcG nor LEffCpG, so those keep their defaults there.
 					store_row_data.LEff1 = Minimum(store_row_data.LEffCp, store_row_data.LEffNc);
-					// HFKM... mirrors ECKD..., as it does for row_data above.
+					// LEff2 mirrors LEffNc, as it does for row_data above.
 					store_row_data.LEff2 = store_row_data.LEffNc;
 					store_row_data.LEff1G = SmallerLength(i, store_row_data);
 					store_row_data.LEff2G = FirstLength(i, store_row_data);

@@ -11,7 +11,7 @@ namespace EC3.Calc
         /// <summary>
         /// Checks the circular tube column base for the issue's forces, or for each of its load
         /// cases and once more for the governing one (EN 1993-1-8, 6.2.5 to 6.2.8): the base
-        /// under compression (JBOBFBJ...), the anchor bolts and plate in tension
+        /// under compression (CheckCompression), the anchor bolts and plate in tension
         /// (ComputeSectionRatio), the column wall in tension (ComputeBucklingRatio), the base
         /// under bending (Calc), the shear and the column section. Returns the result of the
         /// governing case; its ratio is set on the issue.

@@ -60,7 +60,7 @@ namespace EC3.Calc
 					calcData.TStub.LEff1 = Min(calcData.TStub.LEffCp, calcData.TStub.LEffNc);
 				}
 
-				// The divisor is the field copied from LMNBNDOD...; zero there yields infinity or
+				// The divisor is the field copied from Ym0; zero there yields infinity or
 				// NaN, not an exception.
 				calcData.TStub.Mpl1Rd = 0.25 * calcData.TStub.LEff1 * Math.Pow(calcData.TStub.Thickness, 2.0) * calcData.TStub.Fy / calcData.TStub.Ym0;
 				// The loop ends only once this check passes, after at least one write of the

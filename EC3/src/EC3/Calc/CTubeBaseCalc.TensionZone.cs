@@ -31,8 +31,8 @@ namespace EC3.Calc
             }
             
             reductionFunc = cachedChordLength;
-            // The second argument is half of tube.GCGB…, the same value that is later stored as
-            // OIBE… in the section result.
+            // The second argument is half of tube.ColumnH, the same value that is later stored as
+            // Height in the section result.
             tube.WebTension.Beff = reductionFunc(tube.AnchBoltNum, (tube.ColumnH / 2.0d), tube.BoltDistLower);
             // This factor is fixed at 1 for every tube.
             tube.WebTension.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = 1d;
@@ -70,19 +70,19 @@ namespace EC3.Calc
                 return;
             }
             
-            // Runs first because the combination below reads the CHNA… value it writes into GALC….
+            // Runs first because the combination below reads the TensionResistance value it writes into Mode1.
             ComputeSectionResistance(tube);
             ComputeMode2(tube);
             ComputeMode3(tube);
-            // Combines the three resistances with cur, nested, so the order is GALC…, then KLDI…,
-            // then POMN….
+            // Combines the three resistances with cur, nested, so the order is Mode1, then Mode2,
+            // then Mode3.
             tube.FTRd = Min(tube.Mode1.TensionResistance, Min(tube.Mode2.TensionResistance, tube.Mode3.TensionResistance));
             if (IsStiffenersPresent(this.data))
             {
                 ComputeStiffenedTStub(tube);
-                // When the DKKH… value is within the cne limit, its resistance replaces both GALC…
-                // and KLDI…, and the governing value is recomputed from only that resistance and
-                // POMN….
+                // When the TStub value is within the cne limit, its resistance replaces both Mode1
+                // and Mode2, and the governing value is recomputed from only that resistance and
+                // Mode3.
                 if ((tube.TStub.M2 <= GetEndPlate1(this.data)))
                 {
                     tube.Mode1.TensionResistance = tube.TStub.TensionResistance;
@@ -104,7 +104,7 @@ namespace EC3.Calc
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ComputeSectionResistance(CheckState tube)
         {
-            // When the check for 508 is true, the GALC… result keeps whatever it held before.
+            // When the check for 508 is true, the Mode1 result keeps whatever it held before.
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(508))
             {
                 return;

@@ -65,8 +65,8 @@ namespace EC3.Calc
       data.TStub.Fy = ValueToKilo(MegaToValue(data.PlateFy));
       data.TStub.Ym0 = data.Ym0;
       data.TStub.BoltCount = data.BoltCount;
-      // This is the circumference at radius (first diameter / 2 − HMCE…) divided by twice APIM….
-      // For example, 200 / 2 − 30 = 70 and APIM… = 4 give 2π·70 / 8 ≈ 54.98.
+      // This is the circumference at radius (first diameter / 2 − EdgeDistance) divided by twice BoltCount.
+      // For example, 200 / 2 − 30 = 70 and BoltCount = 4 give 2π·70 / 8 ≈ 54.98.
       data.TStub.HalfPitch = 6.283185307179586 * (data.TStub.Height / 2d - data.TStub.EdgeDistance) / (2d * data.TStub.BoltCount);
       // This copy of the arc-based value is the second argument at 56 and one side of the minimum
       // at 57.
@@ -78,7 +78,7 @@ namespace EC3.Calc
       data.TStub.LEffNc = data.TStub.EffM * GetCoefficientA(data.TStub.EffM, data.TStub.EdgeDistance, data.TStub.M2);
       data.TStub.LEffCp = Min(6.283185307179586 * data.TStub.EffM, 3.141592653589793 * data.TStub.EffM + 2d * data.TStub.EdgeDistance);
       data.TStub.LEff1 = Min(data.TStub.LEffCp, data.TStub.LEffNc);
-      // Divides by OKLN…, which is copied straight from input at 52. In double arithmetic a zero
+      // Divides by Ym0, which is copied straight from input at 52. In double arithmetic a zero
       // there gives infinity or NaN rather than an exception.
       data.TStub.Mpl1Rd = 0.25 * data.TStub.LEff1 * Pow(data.TStub.Thickness, 2d) * data.TStub.Fy / data.TStub.Ym0;
       // Divides by the minimum from 57, so a zero minimum makes this result infinite or NaN.
