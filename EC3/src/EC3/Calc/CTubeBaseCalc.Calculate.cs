@@ -315,8 +315,8 @@ namespace EC3.Calc
 
             // Shear: friction, the anchor bolts in shear and bearing, the shear key's concrete
             // bearing, welds and resistance, and the joint's resistance.
-            SetFvjRd1(result, ToResultDouble(d.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
-            SetFvjRd(result, ToResultDouble(d.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA));
+            SetFvjRd1(result, ToResultDouble(d.Shear.BoltShearResistance));
+            SetFvjRd(result, ToResultDouble(d.Shear.BoltShearResistance));
             SetFvRd(result, ToResultDouble(d.Shear.FvRd));
             SetFbRd(result, ToResultDouble(d.Shear.FbRd));
             SetFfRd(result, ToResultDouble(d.Shear.FfRd));

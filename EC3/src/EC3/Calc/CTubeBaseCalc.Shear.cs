@@ -43,7 +43,7 @@ namespace EC3.Calc
             shear.BoltArea = System.Math.PI * Pow(MilliToValue(data.BoltDiameter) / 2d, 2d);
             shear.BoltFub = ValueToMega(data.BoltFub);
             shear.AlphaB = 0.44 - 0.0003 * ValueToMega(data.BoltFyb);
-            shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL = KiloToValue(shear.AlphaB * shear.BoltFub * shear.BoltArea / shear.Ym2);
+            shear.F2vbRd = KiloToValue(shear.AlphaB * shear.BoltFub * shear.BoltArea / shear.Ym2);
             // alpha_v is 0.5 for a yield strength from 235 to 640 MPa unless the shear plane
             // passes outside the thread, else 0.6.
             if (ValueToMega(data.BoltFyb) >= 235d && ValueToMega(data.BoltFyb) <= 640d && data.ShearPlane != EffectiveAreaOfBoltForShear.PlaneNotPass)
@@ -51,7 +51,7 @@ namespace EC3.Calc
             else
                 shear.AlphaB = 0.6;
             shear.FvRd = KiloToValue(shear.AlphaB * shear.BoltFub * shear.BoltArea / shear.Ym2);
-            shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA = Min(shear.FvRd, shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL);
+            shear.BoltShearResistance = Min(shear.FvRd, shear.F2vbRd);
 
             // Bearing on the plate: k1 from the edge distance and the chord between two bolts,
             // alpha_b from the edge distance and the strengths (EN 1993-1-8, table 3.4).
@@ -62,7 +62,7 @@ namespace EC3.Calc
             shear.PlateThickness = MilliToValue(data.PlateThickness);
             shear.BearingAlpha = Min(1d, Min(shear.BoltFub / shear.Fu, data.BoltDistLower / (3d * data.HoleDiameter)));
             shear.FbRd = KiloToValue(shear.K1 * shear.BearingAlpha * shear.Fu * shear.BoltDiameter * shear.PlateThickness / data.Ym2);
-            shear.FvjRd = Min(shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, shear.FbRd);
+            shear.FvjRd = Min(shear.BoltShearResistance, shear.FbRd);
 
             // Total resistance = count × bolt resistance + key + friction.
             shear.VjRd = data.AnchBoltNum * shear.FvjRd + shear.FvRdwgy + shear.FfRd;

@@ -71,7 +71,7 @@ namespace EC3.Calc
             }
             // Inputs are copied into the result object first, so the fields shown in the output
             // match the values used below.
-            b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = b.ReductCoeffBeta;
+            b.Mode3.ReductCoeffBeta = b.ReductCoeffBeta;
             b.Mode3.FtRd = b.Mode2.FtRd;
             b.Mode3.BoltCount = b.AnchBoltNum;
             b.Mode3.Hef = b.AnchorHef;
@@ -142,7 +142,7 @@ namespace EC3.Calc
             // bolt term from lines 61–62 and the two values from lines 89 and 106/110. Line 62
             // reads the result written by the method at line 13. When check 512 is off, that value
             // is whatever was left from before.
-            b.Mode3.TensionResistance = b.Mode3.BoltCount * Min(b.Mode3.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP * b.Mode3.FtRd, Min(b.Mode3.FtRdp, b.Mode3.BpRd));
+            b.Mode3.TensionResistance = b.Mode3.BoltCount * Min(b.Mode3.ReductCoeffBeta * b.Mode3.FtRd, Min(b.Mode3.FtRdp, b.Mode3.BpRd));
         }
     }
 }

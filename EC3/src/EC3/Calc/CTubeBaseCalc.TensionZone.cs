@@ -35,7 +35,7 @@ namespace EC3.Calc
             // Height in the section result.
             tube.WebTension.Beff = reductionFunc(tube.AnchBoltNum, (tube.ColumnH / 2.0d), tube.BoltDistLower);
             // This factor is fixed at 1 for every tube.
-            tube.WebTension.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = 1d;
+            tube.WebTension.ReductCoeffBeta = 1d;
             reference = tube.ColumnAvy;
             if ((reference == 0d))
             {

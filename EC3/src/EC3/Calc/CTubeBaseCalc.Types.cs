@@ -84,7 +84,7 @@ namespace EC3.Calc
             public double Fu;
             public double GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM;
             public double FtRdp;
-            public double IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP;
+            public double ReductCoeffBeta;
             public double GammaC;
             public double Thickness;
             public double Fbd;
@@ -171,7 +171,7 @@ namespace EC3.Calc
         private struct WebTension
         {
             public double FtwcRd;
-            public double IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP;
+            public double ReductCoeffBeta;
             public double Omega;
             public double LNDKNEGEKCGMBJADOBDPHELIIGOICPHAJLLN;
             public double Beff;
@@ -186,9 +186,9 @@ namespace EC3.Calc
             public double BoltArea;
             public double BoltFub;
             public double AlphaB;
-            public double AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL;
+            public double F2vbRd;
             public double FvRd;
-            public double PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
+            public double BoltShearResistance;
             public double K1;
             public double Fu;
             public double BoltDiameter;

@@ -96,13 +96,13 @@ namespace EC3.Calc
                 // Stops at the first step that reaches or passes the limit, or at the end of the
                 // list. An empty list leaves only the initial amount.
                 for (int index = 0;
-                     limit > position && index < geometry.BoltSpacings.Count;
+                     limit > position && index < geometry.ColumnSpacings.Count;
                      index++)
                 {
                     // Each spacing step that stays below the limit adds 2. For example, limit 100,
                     // start 20, initial 2 and spacings [30, 30, 30] give positions 50, 80, 110 and
                     // a count of 2 + 2 + 2 = 6.
-                    position += geometry.BoltSpacings[index];
+                    position += geometry.ColumnSpacings[index];
                     if (limit > position)
                         count += 2;
                 }

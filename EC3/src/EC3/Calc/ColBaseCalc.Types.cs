@@ -214,7 +214,7 @@ namespace EC3.Calc
             public double BoltEdgeDistance;
             public double BoltRows;
             public double BoltSideDistance;
-            public System.Collections.Generic.List<double> BoltSpacings;
+            public System.Collections.Generic.List<double> ColumnSpacings;
             public double BoltStressArea;
             public double BoltUltimateStrength;
             public double BoltYieldStrength;
@@ -431,7 +431,7 @@ namespace EC3.Calc
             public double PlateHeight;
             public double PlateWidth;
             public double BoltColumns;
-            public System.Collections.Generic.List<double> BoltSpacings;
+            public System.Collections.Generic.List<double> ColumnSpacings;
         }
 
         internal partial class SectionIncrease

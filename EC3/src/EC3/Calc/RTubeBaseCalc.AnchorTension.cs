@@ -111,10 +111,10 @@ namespace EC3.Calc
 
                 if (!resetRow)
                 {
-                    detailStatusNewRow.JBAFEAJBKDEGDNBKBCIOGMCJDAHJPCOFKHFD = c.Ym0;
-                    detailStatusNewRow.DIONFMDCKPHEMOEPLKCMFKGMGFMBGGBJHJGA = tensionCapacityHelper[n].Meff;
-                    detailStatusNewRow.CCBAEMBHOJBAPMDCANEJPPIBCLICDGGFOPGO = tensionCapacityHelper[n].LeffTstub;
-                    detailStatusNewRow.ACJBJGCJBMCHLCHPKEJAECAKNGLJBHKFAABC = tensionCapacityHelper[n].nb;
+                    detailStatusNewRow.Ym0 = c.Ym0;
+                    detailStatusNewRow.Meff = tensionCapacityHelper[n].Meff;
+                    detailStatusNewRow.LeffTstub = tensionCapacityHelper[n].LeffTstub;
+                    detailStatusNewRow.Nb = tensionCapacityHelper[n].nb;
                     internalRow = tensionCapacityHelper[n].numOfIntenalRows;
                     detailStatusNewRow.Mpl1Rd = tensionCapacityHelper[n].Mpl1Rd;
                     detailStatusNewRow.Ft12Rd = tensionCapacityHelper[n].Ft12Rd;
@@ -138,7 +138,7 @@ namespace EC3.Calc
                 // the two assignments that follow have to come after it.
                 detailStatusNewRow = FillAnchorCapacity(c, detailStatusNewRow);
 
-                detailStatusNewRow.TensionResistance.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP = c.ReductCoeffBeta;
+                detailStatusNewRow.TensionResistance.ReductCoeffBeta = c.ReductCoeffBeta;
                 // Worked example: with inputs 800 and 0.25 after conversion and a divisor of 1.25,
                 // this gives 0.9 × 800 × 0.25 / 1.25 = 144.
                 detailStatusNewRow.TensionResistance.FtRd =
@@ -146,9 +146,9 @@ namespace EC3.Calc
                     * BraveRex.Converters.Units.MilliToValue(c.BoltAs)
                     / c.Ym2;
 
-                detailStatusNewRow.TensionResistance.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO =
+                detailStatusNewRow.TensionResistance.BoltResistance =
                     System.Math.Min(
-                        detailStatusNewRow.TensionResistance.IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP *
+                        detailStatusNewRow.TensionResistance.ReductCoeffBeta *
                         detailStatusNewRow.TensionResistance.FtRd,
                         detailStatusNewRow.TensionResistance.FtRdp);
 
@@ -160,7 +160,7 @@ namespace EC3.Calc
                 else
                     numberOfRowInGroup = 1 * tensionCapacityHelper[n].nb;
 
-                detailStatusNewRow.Mode3 = numberOfRowInGroup * detailStatusNewRow.TensionResistance.GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO;
+                detailStatusNewRow.Mode3 = numberOfRowInGroup * detailStatusNewRow.TensionResistance.BoltResistance;
 
                 detailStatusNewRow.Ftpl1 =
                     System.Math.Min(

@@ -232,21 +232,21 @@ namespace EC3.Calc
             secondary.ReductCoeffBeta = primary.ReductCoeffBeta;
             secondary.AnchorHef = primary.AnchorHef;
 
-            primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
-            secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC = new List<double>();
+            primary.RowSpacings = new List<double>();
+            secondary.RowSpacings = new List<double>();
             // Both lists get their own values, so a change to one list never affects the other.
             for (int spaceIndex = 0; spaceIndex < ((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpaces.Count; spaceIndex++)
             {
-                primary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpaces[spaceIndex]));
-                secondary.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpaces[spaceIndex]));
+                primary.RowSpacings.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpaces[spaceIndex]));
+                secondary.RowSpacings.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpaces[spaceIndex]));
             }
 
-            primary.BoltSpacings = new List<double>();
-            secondary.BoltSpacings = new List<double>();
+            primary.ColumnSpacings = new List<double>();
+            secondary.ColumnSpacings = new List<double>();
             for (int columnIndex = 0; columnIndex < GetBoltRowCount(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpacesColumn); columnIndex++)
             {
-                primary.BoltSpacings.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpacesColumn[columnIndex]));
-                secondary.BoltSpacings.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpacesColumn[columnIndex]));
+                primary.ColumnSpacings.Add(ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpacesColumn[columnIndex]));
+                secondary.ColumnSpacings.Add(BraveRex.Converters.Units.ValueToMilli(((EC3.Data.BoltData)GetAnchorBolts(mRTubeBase)).ListSpacesColumn[columnIndex]));
             }
 
             // A single line in one direction means the bolt count is the count in the other

@@ -318,8 +318,8 @@ namespace EC3.Calc
             // Shear: an anchor in shear, in bearing and the lesser, friction, the shear key (the
             // concrete in front of it, its welds, the lesser) and the joint.
             ShearCheck shear = primary.Shear, sheary = secondary.Shear;
-            result.FvRd = (ResultDouble)shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
-            result.FvRdy = (ResultDouble)sheary.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
+            result.FvRd = (ResultDouble)shear.BoltShearResistance;
+            result.FvRdy = (ResultDouble)sheary.BoltShearResistance;
             result.FbRd = (ResultDouble)shear.FbRd;
             result.FbRdy = (ResultDouble)sheary.FbRd;
             SetFvjRd(result, ToResultDouble(shear.FvjRd));

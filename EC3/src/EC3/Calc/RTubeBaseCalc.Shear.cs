@@ -100,7 +100,7 @@ namespace EC3.Calc
             // For example, 800 gives 0.44 − 0.24 = 0.2. Line 81 uses this factor, and the field is
             // then overwritten at line 83. Keep this order.
             data.Shear.AlphaB = 0.44 - 0.0003 * ValueToMega(data.BoltFyb);
-            data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL = KiloToValue(data.Shear.AlphaB * data.Shear.BoltFub * data.Shear.BoltArea / data.Shear.Ym2);
+            data.Shear.F2vbRd = KiloToValue(data.Shear.AlphaB * data.Shear.BoltFub * data.Shear.BoltArea / data.Shear.Ym2);
 
             // The factor is 0.5 only when the value lies within both limits and the shear plane is
             // not PlaneNotPass. Otherwise it is 0.6. The inner `&` evaluates both sides.
@@ -112,10 +112,10 @@ namespace EC3.Calc
 
             // This uses the factor from line 83, not the one from line 80.
             data.Shear.FvRd = KiloToValue(data.Shear.AlphaB * data.Shear.BoltFub * data.Shear.BoltArea / data.Shear.Ym2);
-            data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA = Min(data.Shear.FvRd, data.Shear.AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL);
+            data.Shear.BoltShearResistance = Min(data.Shear.FvRd, data.Shear.F2vbRd);
 
             // The flag selects which of the two pitch lists is used.
-            List<double> pitches = !data.ColumnRotated ? data.BoltSpacings : data.LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC;
+            List<double> pitches = !data.ColumnRotated ? data.ColumnSpacings : data.RowSpacings;
             // An empty list leaves the starting pitch at 0.
             pitchScope.p2 = GetBoltRowCount(pitches) > 0 ? pitches[0] : 0d;
             // bz runs for every pitch, including the first one already taken.
@@ -133,7 +133,7 @@ namespace EC3.Calc
             // this one.
             data.Shear.BearingAlpha = Min(1d, Min(data.Shear.BoltFub / data.Shear.Fu, data.BoltDistUpper / (3d * data.HoleDiameter)));
             data.Shear.FbRd = KiloToValue(data.Shear.K1 * data.Shear.BearingAlpha * data.Shear.Fu * data.Shear.BoltDiameter * data.Shear.PlateThickness / data.Ym2);
-            data.Shear.FvjRd = Min(data.Shear.PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA, data.Shear.FbRd);
+            data.Shear.FvjRd = Min(data.Shear.BoltShearResistance, data.Shear.FbRd);
 
             // Total resistance = count × bolt resistance + key + friction. Friction is 0 for
             // non-compressive load.

@@ -82,7 +82,7 @@ namespace EC3.Calc
             public double WedgeFu;
             public double VjRd;
             public double Awd;
-            public List<double> LDHHJJFDALHILBDFOGNICLAPHFDHAKBOLPDC;
+            public List<double> RowSpacings;
             public double M;
             public Material WedgeMat;
             public Section Column;
@@ -101,7 +101,7 @@ namespace EC3.Calc
             public EffectiveAreaOfBoltForShear ShearPlane;
             public string ForceName;
             public double BoltFub;
-            public List<double> BoltSpacings;
+            public List<double> ColumnSpacings;
             public AnchorBoltData Anchors;
             public double NcRd;
             public Material StiffMat;
@@ -123,15 +123,15 @@ namespace EC3.Calc
 
         private struct AnchorRow
         {
-            public double ACJBJGCJBMCHLCHPKEJAECAKNGLJBHKFAABC;
-            public double CCBAEMBHOJBAPMDCANEJPPIBCLICDGGFOPGO;
+            public double Nb;
+            public double LeffTstub;
             public AnchorTension TensionResistance;
             public double Ft12Rd;
             public double FtwcRd;
-            public double DIONFMDCKPHEMOEPLKCMFKGMGFMBGGBJHJGA;
+            public double Meff;
             public double BeffWc;
             public double Mode3;
-            public double JBAFEAJBKDEGDNBKBCIOGMCJDAHJPCOFKHFD;
+            public double Ym0;
             public double Ftpl1;
             public double Omega;
             public double Mpl1Rd;
@@ -139,9 +139,9 @@ namespace EC3.Calc
 
         private struct AnchorTension
         {
-            public double GENOPJNPKLCMANEMFDCMADKBPOAENBNLKNGO;
+            public double BoltResistance;
             public double FtRdp;
-            public double IPLABPIDKNCGLFIBIKCOAJLFDKBCNKLPKGJP;
+            public double ReductCoeffBeta;
             public double FtRd;
         }
 
@@ -180,7 +180,7 @@ namespace EC3.Calc
         private struct ShearCheck
         {
             public double K1;
-            public double AKJHMMGHCDADOCDEOMEBIHKKMMHNHANICKCL;
+            public double F2vbRd;
             public double Ym2;
             public double BoltDiameter;
             public double FvjRd;
@@ -202,7 +202,7 @@ namespace EC3.Calc
             public double Fck;
             public double KeyWidth;
             public double KeyDepth;
-            public double PHLLHNCDBIMPGLDEBJECPIFFPCMPNDIIOFNA;
+            public double BoltShearResistance;
             public double BoltFub;
         }
 
