@@ -192,10 +192,10 @@ namespace EC3.Calc
         /// </summary>
         private partial class StiffenerWebCheck
         {
-            private double IOKNJAFEDDLCOAHMBEOPJEKPPIGOPIKEAKCO;
-            private double HFCNKJGEIEAAPPAOMJJJJNACFHPPCPHKMENM;
-            private double NJPFFJBCKGGAAPKHEKEFGHGJBBLGLKLLCCAN;
-            private double JABCCLEEAPFGNNMGKDPIICJJGEPFNOOJEKLF;
+            private double first;
+            private double second;
+            private double third;
+            private double fourth;
 
             public double UpperCrushing;
             public double UpperBuckling;
@@ -228,10 +228,10 @@ namespace EC3.Calc
 
         private partial class ApexGeometry
         {
-            public void KKPIFOMKFJPNJIHFOJLIHGGKCIDIJNGNNOOK(double value) { _value9 = value; }
-            public void JBJDOMPHGBOBJOLBFKCKIHMPBBDGBOJNFNPK(double value) { _value10 = value; }
-            public void GGOEDAJICDAHOAFHGLEMOCIIOCIEKJACHBKM(double value) { _value11 = value; }
-            public void ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(double value) { _value12 = value; }
+            public void SetValue9(double value) { _value9 = value; }
+            public void SetValue10(double value) { _value10 = value; }
+            public void SetValue11(double value) { _value11 = value; }
+            public void SetValue12(double value) { _value12 = value; }
 
             // The two checks that choose which values start as NaN: all ten do.
             private static bool AlwaysTrue() { return true; }

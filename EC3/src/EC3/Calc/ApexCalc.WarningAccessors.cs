@@ -323,11 +323,11 @@ namespace EC3.Calc
         }
         internal static void SetGeometryValue9(object b, double c)
         {
-            ((ApexCalc.ApexGeometry)b).KKPIFOMKFJPNJIHFOJLIHGGKCIDIJNGNNOOK(c);
+            ((ApexCalc.ApexGeometry)b).SetValue9(c);
         }
         internal static void SetGeometryValue10(object b, double c)
         {
-            ((ApexCalc.ApexGeometry)b).JBJDOMPHGBOBJOLBFKCKIHMPBBDGBOJNFNPK(c);
+            ((ApexCalc.ApexGeometry)b).SetValue10(c);
         }
         internal static void SetGeometryValue1(object b, double c)
         {
@@ -335,7 +335,7 @@ namespace EC3.Calc
         }
         internal static void SetGeometryValue11(object b, double c)
         {
-            ((ApexCalc.ApexGeometry)b).GGOEDAJICDAHOAFHGLEMOCIIOCIEKJACHBKM(c);
+            ((ApexCalc.ApexGeometry)b).SetValue11(c);
         }
         internal static void SetGeometryValue4(object b, double c)
         {
@@ -355,7 +355,7 @@ namespace EC3.Calc
         }
         internal static void SetGeometryValue12(object b, double c)
         {
-            ((ApexCalc.ApexGeometry)b).ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(c);
+            ((ApexCalc.ApexGeometry)b).SetValue12(c);
         }
         private partial class ApexGeometry
         {
@@ -411,12 +411,12 @@ namespace EC3.Calc
                 // The steps from here on run on every path. Values 8 to 10 are always NaN and
                 // values 11 and 12 are always 0.0 after construction.
                 SetValue8(double.NaN);
-                KKPIFOMKFJPNJIHFOJLIHGGKCIDIJNGNNOOK(double.NaN);
-                JBJDOMPHGBOBJOLBFKCKIHMPBBDGBOJNFNPK(double.NaN);
+                SetValue9(double.NaN);
+                SetValue10(double.NaN);
                 // Values 11 and 12 start at zero, not NaN, so arithmetic on them yields a number
                 // even before they are assigned.
-                GGOEDAJICDAHOAFHGLEMOCIIOCIEKJACHBKM(0.0);
-                ABKLDJDGBEBNPIAKFFFOEFMPGCJHEPBIDPLK(0.0);
+                SetValue11(0.0);
+                SetValue12(0.0);
             }
             [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
             public double GetValue1()

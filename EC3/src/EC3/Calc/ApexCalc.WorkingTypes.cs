@@ -16,26 +16,26 @@ namespace EC3.Calc
             /// </summary>
             public double First
             {
-                get { return IOKNJAFEDDLCOAHMBEOPJEKPPIGOPIKEAKCO; }
-                set { IOKNJAFEDDLCOAHMBEOPJEKPPIGOPIKEAKCO = value; }
+                get { return first; }
+                set { first = value; }
             }
 
             public double Second
             {
-                get { return HFCNKJGEIEAAPPAOMJJJJNACFHPPCPHKMENM; }
-                set { HFCNKJGEIEAAPPAOMJJJJNACFHPPCPHKMENM = value; }
+                get { return second; }
+                set { second = value; }
             }
 
             public double Third
             {
-                get { return NJPFFJBCKGGAAPKHEKEFGHGJBBLGLKLLCCAN; }
-                set { NJPFFJBCKGGAAPKHEKEFGHGJBBLGLKLLCCAN = value; }
+                get { return third; }
+                set { third = value; }
             }
 
             public double Fourth
             {
-                get { return JABCCLEEAPFGNNMGKDPIICJJGEPFNOOJEKLF; }
-                set { JABCCLEEAPFGNNMGKDPIICJJGEPFNOOJEKLF = value; }
+                get { return fourth; }
+                set { fourth = value; }
             }
         }
 

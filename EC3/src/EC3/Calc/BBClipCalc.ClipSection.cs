@@ -119,23 +119,23 @@ namespace EC3.Calc
 				return;
 			}
 			result = default(AngleBlock);
-			result.EMINDMEKLJEDGJNIAIHCAMLGOKIJPKDIDBCB = data.MainBoltColumns;
-			result.BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB = data.MainBoltRows;
-			result.DMOPFHMNLBFEGONJMFLNLGDCANKJEACFABPG = BraveRex.Converters.Units.MilliToValue(data.MainBoltDiameter);
-			result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM = ToLength(data.MainHoleDiameter);
-			result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.ShortLegThickness) : ToLength(data.LongLegThickness);
+			result.BoltColumns = data.MainBoltColumns;
+			result.BoltRows = data.MainBoltRows;
+			result.BoltDiameter = BraveRex.Converters.Units.MilliToValue(data.MainBoltDiameter);
+			result.HoleDiameter = ToLength(data.MainHoleDiameter);
+			result.Thickness = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.ShortLegThickness) : ToLength(data.LongLegThickness);
 			result.Fy = data.ClipFy;
 			result.Fu = AsDouble(ToNumber(CountOf(data.ClipFu)));
-			result.FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.ShortLegWidth - data.MainBoltDistSide) : ToLength(data.LongLegWidth - data.MainBoltDistSide);
+			result.TensionLength = (GetLongLeg(data) == LongLeg.ToSecond) ? ToLength(data.ShortLegWidth - data.MainBoltDistSide) : ToLength(data.LongLegWidth - data.MainBoltDistSide);
 			double width = data.AngleHeight;
 			// The width is reduced by one of two edge distances, chosen by the sign of V.
 			// Zero is treated as non-negative.
 			width -= (data.V >= 0.0) ? data.MainBoltDistLower : data.MainBoltDistUpper;
-			result.CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA = ToLength(width);
+			result.ShearLength = ToLength(width);
 			// For example, with a distance of 80, a pitch of 20 and 3 rows: 80 - 20·2.5 = 30,
 			// which is then multiplied by the factor from DOEOPC....
-			result.Ant = (result.FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG - result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM * (result.EMINDMEKLJEDGJNIAIHCAMLGOKIJPKDIDBCB - 0.5)) * result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN;
-			result.Anv = (result.CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA - result.OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM * (result.BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB - 0.5)) * result.DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN;
+			result.Ant = (result.TensionLength - result.HoleDiameter * (result.BoltColumns - 0.5)) * result.Thickness;
+			result.Anv = (result.ShearLength - result.HoleDiameter * (result.BoltRows - 0.5)) * result.Thickness;
 			bool regular = false;
 			// The spacing counts as regular only when both edge distances are equal and every
 			// consecutive spacing entry matches. The loop compares indices up to MainBoltRows - 2, so

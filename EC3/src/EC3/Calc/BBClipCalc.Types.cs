@@ -10,16 +10,16 @@ namespace EC3.Calc
         internal partial struct AngleBlock
         {
             public double Anv;
-            public double BHOALAAPGMJPFDBHHBMLIBEOGKGGLMKJHDBB;
-            public double CLIGCJMDANEBIIBNHADHFLEKKIHAJFJBNPDA;
-            public double DMOPFHMNLBFEGONJMFLNLGDCANKJEACFABPG;
-            public double DOEOPCIDILJBEAGPMKKMIMFOJCPEMJADIKJN;
-            public double EMINDMEKLJEDGJNIAIHCAMLGOKIJPKDIDBCB;
+            public double BoltRows;
+            public double ShearLength;
+            public double BoltDiameter;
+            public double Thickness;
+            public double BoltColumns;
             public double Fu;
-            public double FPIGEOPEMOMCJGDHAIHJBHBDHNIKBKEDLNFG;
+            public double TensionLength;
             public double VeffRd;
             public double Ant;
-            public double OPMMDEBLJDBILNEFHJPIAEMOKCODDEGNACAM;
+            public double HoleDiameter;
             public double Fy;
         }
 
