@@ -101,7 +101,7 @@ namespace EC3.Calc
             data.NetSection.Avn = data.NetSection.Av - data.SecondHoleDiameter * data.Beam2HoleCount * data.Beam2WebThickness;
             data.NetSection.NetVplRd = Math.Abs(secondResistanceFunc(data.NetSection.Avn, data.Beam2Fy, data.Ym2));
             // The governing value is the lesser of the gross and net resistances, taken through
-            // ckm.
+            // Math.Min.
             data.NetSection.VnplRd = Math.Min(data.NetSection.GrossVplRd, data.NetSection.NetVplRd);
 
             // Counts the area of each clip, so both angles of a pair are counted.

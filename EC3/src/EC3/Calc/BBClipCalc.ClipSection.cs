@@ -55,14 +55,14 @@ namespace EC3.Calc
 				result.MomentArm = ToLength(data.SecondHalfLength);
 				result.Throat = ToLength(data.SecondWeldThroat);
 				// The leg-selection test is the reverse of the loaded branch. Here ToSecond picks
-				// LongLegWidth, while the loaded branch picks LongLegWidth when cdu returns the default
+				// LongLegWidth, while the loaded branch picks LongLegWidth when GetLongLeg returns the default
 				// LongLeg.
 				leg = ToLength(data.IsAngle ? ((GetLongLeg(data) == LongLeg.ToSecond) ? data.LongLegWidth : data.ShortLegWidth) : data.PlateWidth);
 				// This keeps the leg length before the deduction on the next line, because the
 				// inertia term in the last line of this branch uses the full length.
 				fullLeg = leg;
 				// Unlike the other lengths, SecondEccentricityX is converted from millimetres directly
-				// instead of going through cgc.
+				// instead of going through ToLength.
 				result.Offset = leg - BraveRex.Converters.Units.MilliToValue(data.SecondEccentricityX) + ToLength(data.MainWebThickness) / 2.0;
 				leg -= ToLength(data.C);
 				if (GetUpperDistance(currentClip) > GetUpperCopeDepth(currentClip))

@@ -57,7 +57,7 @@ namespace EC3.Calc {
           bool h, double i, double l, double m, double n) {
             double p, s;
             RowGeometry r;
-            // Base arm is half the gap between n and i, passed through bfi. It is set before the
+            // Base arm is half the gap between n and i, passed through Absolute. It is set before the
             // early return, so it is filled in even when the edge is unbounded.
             p = Absolute(n / 2 - i / 2);
             r = default(RowGeometry);
@@ -84,7 +84,7 @@ namespace EC3.Calc {
                 s = Absolute(c - b);
             }
             if (h) {
-                // The d-side distance is d - b. The value passed to bml here is built from -c - b,
+                // The d-side distance is d - b. The value passed to Minimum here is built from -c - b,
                 // not from d - b, and it is combined with whatever the c side left in s (or with
                 // the sentinel if g was false).
                 r.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM = d - b;

@@ -13,7 +13,7 @@ namespace EC3.Calc
 
 		/// <summary>
 		/// Picks one value per row for the bolt data passed in. A positive EffMx value sends it
-		/// through bml with the EffM value. A zero or negative one returns the EffM value
+		/// through Minimum with the EffM value. A zero or negative one returns the EffM value
 		/// unchanged.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -21,7 +21,7 @@ namespace EC3.Calc
 		{
 			double dHDe = 0;
     
-			// When this check passes, bml is used whatever the sign of EffMx, so the zero and
+			// When this check passes, Minimum is used whatever the sign of EffMx, so the zero and
 			// negative fallback below never applies.
 			if (ReturnFalse())
 			{

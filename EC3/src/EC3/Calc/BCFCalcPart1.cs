@@ -225,7 +225,7 @@ namespace EC3.Calc
         {
             double result = 0.0;
             // If flange mode 1 is skipped, result stays 0.0, and the later minimum steps keep it
-            // at zero unless bml treats zero specially.
+            // at zero unless Minimum treats zero specially.
             if (!IsNotANumber(flangeMode1))
             {
                 result = flangeMode1;

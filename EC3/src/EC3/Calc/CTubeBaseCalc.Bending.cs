@@ -179,7 +179,7 @@ namespace EC3.Calc
                 Math.Min(Data.Mode1.TensionResistance,
                 firstFactor * Math.Min(Data.Mode2.TensionResistance, Data.Mode3.TensionResistance) / Data.AnchBoltNum));
             // This mirrors the previous value using secondFactor, but it combines the two
-            // component values through cur where line 140 uses Math.Min.
+            // component values through Min where line 140 uses Math.Min.
             Data.Bending.FTrRd = Math.Min(Data.WebTension.FtwcRd,
                 Math.Min(Data.Mode1.TensionResistance,
                 secondFactor * Min(Data.Mode2.TensionResistance, Data.Mode3.TensionResistance) / Data.AnchBoltNum));

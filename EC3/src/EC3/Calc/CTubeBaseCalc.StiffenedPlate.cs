@@ -48,7 +48,7 @@ namespace EC3.Calc
 					calcData.TStub.HalfPitch = 6.283185307179586 * (calcData.TStub.Height / 2.0 - calcData.TStub.EdgeDistance) / (2.0 * calcData.AnchBoltNum);
 					calcData.TStub.M2 = calcData.TStub.HalfPitch;
 					// This half-difference, less the wall value and half of the third field, is
-					// combined with the value above by cur.
+					// combined with the value above by Min.
 					calcData.TStub.EffMx = Min((calcData.TStub.Height - calcData.TStub.ColumnDiameter) / 2.0 - calcData.TStub.EdgeDistance - calcData.TStub.Throat / 2.0, calcData.TStub.M2);
 					calcData.TStub.EffM = Min(calcData.TStub.M2, calcData.TStub.EffMx);
 					// GetCoefficient_a scales the combined value using the wall value and the

@@ -74,13 +74,13 @@ namespace EC3.Calc
             ComputeSectionResistance(tube);
             ComputeMode2(tube);
             ComputeMode3(tube);
-            // Combines the three resistances with cur, nested, so the order is Mode1, then Mode2,
+            // Combines the three resistances with Min, nested, so the order is Mode1, then Mode2,
             // then Mode3.
             tube.FTRd = Min(tube.Mode1.TensionResistance, Min(tube.Mode2.TensionResistance, tube.Mode3.TensionResistance));
             if (IsStiffenersPresent(this.data))
             {
                 ComputeStiffenedTStub(tube);
-                // When the TStub value is within the cne limit, its resistance replaces both Mode1
+                // When the TStub value is within the GetEndPlate1 limit, its resistance replaces both Mode1
                 // and Mode2, and the governing value is recomputed from only that resistance and
                 // Mode3.
                 if ((tube.TStub.M2 <= GetEndPlate1(this.data)))
