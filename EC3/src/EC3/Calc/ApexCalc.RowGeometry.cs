@@ -366,7 +366,7 @@ namespace EC3.Calc
             {
                 // Inside the free zone, m2 is the distance to the nearer flange's weld, and no
                 // lever distance applies.
-                result.M2 = arf(x - al, gt - bl - x);
+                result.M2 = RowM2(x - al, gt - bl - x);
                 result.DistanceM = 0;
                 result.IsBetween = true;
             }
@@ -382,7 +382,7 @@ namespace EC3.Calc
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private double ComputeArf(double first, double second)
         {
-            return arf(first, second);
+            return RowM2(first, second);
         }
 
         #endregion

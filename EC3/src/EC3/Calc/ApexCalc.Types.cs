@@ -279,7 +279,7 @@ namespace EC3.Calc
         /// m2 of a row between the flanges: the smaller of its distances to them (EN 1993-1-8,
         /// fig. 6.11).
         /// </summary>
-        private double arf(double first, double second)
+        private double RowM2(double first, double second)
         {
             return Math.Min(first, second);
         }

@@ -26,13 +26,13 @@ namespace EC3.Calc
         /// The smallest pitch between the anchor bolts, taken over the pitch list (the closure of
         /// the shear check's k1, EN 1993-1-8 table 3.4).
         /// </summary>
-        private sealed class aa
+        private sealed class PitchSearch
         {
-            public double p2;
+            public double Pitch;
 
-            public void bz(double pitch)
+            public void Update(double pitch)
             {
-                p2 = Math.Min(p2, pitch);
+                Pitch = Math.Min(Pitch, pitch);
             }
         }
 

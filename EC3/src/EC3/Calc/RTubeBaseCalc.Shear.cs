@@ -16,7 +16,7 @@ namespace EC3.Calc
         /// </summary>
         private void CalculateShearResistance(CheckState data)
         {
-            aa pitchScope = new aa();
+            PitchSearch pitchScope = new PitchSearch();
 
             // Reset to default first so that no value from an earlier run survives in fields this
             // pass does not write.
@@ -117,14 +117,14 @@ namespace EC3.Calc
             // The flag selects which of the two pitch lists is used.
             List<double> pitches = !data.ColumnRotated ? data.ColumnSpacings : data.RowSpacings;
             // An empty list leaves the starting pitch at 0.
-            pitchScope.p2 = GetBoltRowCount(pitches) > 0 ? pitches[0] : 0d;
+            pitchScope.Pitch = GetBoltRowCount(pitches) > 0 ? pitches[0] : 0d;
             // bz runs for every pitch, including the first one already taken.
-            pitches.ForEach(pitchScope.bz);
+            pitches.ForEach(pitchScope.Update);
 
             // For example, with 40, 22 and a pitch of 60: 2.8·40/22 − 1.7 ≈ 3.39, and 1.4·60/22 −
             // 1.7 ≈ 2.12. These are combined by dby with the 2.5 term. A pitch of 0 makes the
             // second term −1.7.
-            data.Shear.K1 = Min(Min(2.8 * data.BoltDistSide / data.HoleDiameter - 1.7, 2.5), 1.4 * pitchScope.p2 / data.HoleDiameter - 1.7);
+            data.Shear.K1 = Min(Min(2.8 * data.BoltDistSide / data.HoleDiameter - 1.7, 2.5), 1.4 * pitchScope.Pitch / data.HoleDiameter - 1.7);
             // This replaces the key value from line 34 with the value for the bolts.
             data.Shear.Fu = ValueToMega(data.PlateFu);
             data.Shear.BoltDiameter = BraveRex.Converters.Units.MilliToValue(data.BoltDiameter);

@@ -61,16 +61,16 @@ namespace EC3.Calc.CalcHelper
         /// Captures the angle of a radial stiffener for the two functions that turn an offset to
         /// either side of it.
         /// </summary>
-        private sealed class f
+        private sealed class StiffenerAngle
         {
             public double gamma;
 
-            public double bc(double offset)
+            public double AddOffset(double offset)
             {
                 return gamma + offset;
             }
 
-            public double be(double offset)
+            public double SubtractOffset(double offset)
             {
                 return gamma - offset;
             }

@@ -90,7 +90,7 @@ namespace EC3.Calc.CalcHelper
 
 			if (isCircTub)
 			{
-				f closure = new f();
+				StiffenerAngle closure = new StiffenerAngle();
 				double Alfa = 0;
 				// Stiffeners are spaced evenly around the tube; with a count of 8 the step is 2π/8
 				// = π/4. A count of zero makes the step infinite and the loop body never runs.
@@ -107,8 +107,8 @@ namespace EC3.Calc.CalcHelper
 				double W = 0;
 
 				Func<double, double, double> Aea = cachedOffsetAngle ?? (cachedOffsetAngle = OffsetAngle);
-				Func<double, double> Bea = closure.bc;
-				Func<double, double> Beo = closure.be;
+				Func<double, double> Bea = closure.AddOffset;
+				Func<double, double> Beo = closure.SubtractOffset;
 				Func<double, double, double> Bad = cachedHypotenuse ?? (cachedHypotenuse = Hypotenuse);
 				Func<double, double, double> Bcs = cachedDistanceZ ?? (cachedDistanceZ = DistanceZ);
 				Func<double, double, double> Bce = cachedDistanceY ?? (cachedDistanceY = DistanceY);
