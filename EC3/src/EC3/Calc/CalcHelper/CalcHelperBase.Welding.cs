@@ -106,12 +106,12 @@ namespace EC3.Calc.CalcHelper
 				double StifMid = welding.Web + StifLeng / 2;
 				double W = 0;
 
-				Func<double, double, double> Aea = cachedOffsetAngle ?? (cachedOffsetAngle = OffsetAngle);
-				Func<double, double> Bea = closure.AddOffset;
-				Func<double, double> Beo = closure.SubtractOffset;
-				Func<double, double, double> Bad = cachedHypotenuse ?? (cachedHypotenuse = Hypotenuse);
-				Func<double, double, double> Bcs = cachedDistanceZ ?? (cachedDistanceZ = DistanceZ);
-				Func<double, double, double> Bce = cachedDistanceY ?? (cachedDistanceY = DistanceY);
+				Func<double, double, double> offsetAngle = cachedOffsetAngle ?? (cachedOffsetAngle = OffsetAngle);
+				Func<double, double> addOffset = closure.AddOffset;
+				Func<double, double> subtractOffset = closure.SubtractOffset;
+				Func<double, double, double> hypotenuse = cachedHypotenuse ?? (cachedHypotenuse = Hypotenuse);
+				Func<double, double, double> distanceZ = cachedDistanceZ ?? (cachedDistanceZ = DistanceZ);
+				Func<double, double, double> distanceY = cachedDistanceY ?? (cachedDistanceY = DistanceY);
 
 				// Each radial stiffener starts on the tube wall, at half the section height from
 				// the centre.
@@ -120,20 +120,20 @@ namespace EC3.Calc.CalcHelper
 				while (brojac <= cbs.Count)
 				{
 					closure.gamma = AngleTruncate(Alfa);
-					W = Bad(HalfWeb, StifMid);
+					W = hypotenuse(HalfWeb, StifMid);
 					// Status follows the side of the column. Stiffeners with angles strictly
 					// between π/2 and 3π/2 are negative. Those at exactly π/2 or 3π/2, on the
 					// neutral line, are inert.
 					WeldSegment.SegmentStatus status = ((Alfa > Math.PI / 2) && (Alfa < 1.5 * Math.PI)) ? WeldSegment.SegmentStatus.Negative : (((Alfa < Math.PI / 2) || (Alfa > 1.5 * Math.PI)) ? WeldSegment.SegmentStatus.Positive : WeldSegment.SegmentStatus.Inert);
 
-					// The two horizontal welds differ only in which function, Bea or Beo, turns
+					// The two horizontal welds differ only in which function, addOffset or subtractOffset, turns
 					// the offset angle, so one lies on each side of the stiffener.
 					ws.Add(new WeldSegment
 					{
 						SizeY = (closure.gamma < Math.PI / 4) ? A.WldTHnextToPlate : StifLeng,
 						SizeZ = (closure.gamma > Math.PI / 4) ? A.WldTHnextToPlate : StifLeng,
-						DistToY = Bce(dBrojacPloca, closure.gamma) + Bce(W, Bea(Aea(HalfWeb, W))),
-						DistToZ = Bcs(dBrojacPloca, closure.gamma) + Bcs(W, Bea(Aea(HalfWeb, W))),
+						DistToY = distanceY(dBrojacPloca, closure.gamma) + distanceY(W, addOffset(offsetAngle(HalfWeb, W))),
+						DistToZ = distanceZ(dBrojacPloca, closure.gamma) + distanceZ(W, addOffset(offsetAngle(HalfWeb, W))),
 						Angle = closure.gamma,
 						WeldIsVer = false,
 						Count = 1,
@@ -144,8 +144,8 @@ namespace EC3.Calc.CalcHelper
 					{
 						SizeY = (closure.gamma < Math.PI / 4) ? A.WldTHnextToPlate : StifLeng,
 						SizeZ = (closure.gamma > Math.PI / 4) ? A.WldTHnextToPlate : StifLeng,
-						DistToY = Bce(dBrojacPloca, closure.gamma) + Bce(W, Beo(Aea(HalfWeb, W))),
-						DistToZ = Bcs(dBrojacPloca, closure.gamma) + Bcs(W, Beo(Aea(HalfWeb, W))),
+						DistToY = distanceY(dBrojacPloca, closure.gamma) + distanceY(W, subtractOffset(offsetAngle(HalfWeb, W))),
+						DistToZ = distanceZ(dBrojacPloca, closure.gamma) + distanceZ(W, subtractOffset(offsetAngle(HalfWeb, W))),
 						Angle = closure.gamma,
 						WeldIsVer = false,
 						Count = 1,
