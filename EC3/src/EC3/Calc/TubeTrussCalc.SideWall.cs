@@ -30,7 +30,7 @@ namespace EC3.Calc
 					double height = this.diagHeights[(int)index];
 					// The bracket term is squared, so a height of 100 with a wall of 4 gives (100
 					// + 20)^2 = 14400 before the other factors.
-					results[(int)index].Value = APAAFFGKKKDAMEJFBIOENGCNKEFFGMANBHMJ * (0.5 * strength * this.chordThickness * (height + 5.0 * this.chordThickness) * (height + 5.0 * this.chordThickness)) / this.gammaM5;
+					results[(int)index].Value = KnmmToKnm * (0.5 * strength * this.chordThickness * (height + 5.0 * this.chordThickness) * (height + 5.0 * this.chordThickness)) / this.gammaM5;
 					results[(int)index].Exist = true;
 					results[(int)index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127864);
 					count++;

@@ -9,10 +9,10 @@ namespace EC3.Calc
     public partial class TubeTrussCalc : BaseCalc
     {
         /// <summary>Converts the resistances worked out in kN·mm into kNm.</summary>
-        private const double APAAFFGKKKDAMEJFBIOENGCNKEFFGMANBHMJ = 0.001;
+        private const double KnmmToKnm = 0.001;
 
         /// <summary>A branch the obfuscator added: it never runs.</summary>
-        private static readonly bool FAMNGBAGGKNFHHKLKHHLGHPHKEIDLNGGPJBA = false;
+        private static readonly bool NeverTrue = false;
 
         /// <summary>Plastic moduli of the members (mm³).</summary>
         private double[] plasticModuli;
@@ -102,7 +102,7 @@ namespace EC3.Calc
             for (byte i = 0; i < GetBraceCount(node); i++)
             {
                 byte brace = GetBraceSlotForNode(i);
-                resistance[brace].Value = APAAFFGKKKDAMEJFBIOENGCNKEFFGMANBHMJ * kn[brace].Value * chordYieldStrength * chordThickness * chordThickness * diagHeights[brace]
+                resistance[brace].Value = KnmmToKnm * kn[brace].Value * chordYieldStrength * chordThickness * chordThickness * diagHeights[brace]
                     * (1d / (2d * eta[brace].Value) + 2d / Math.Sqrt(1d - beta.Value) + eta[brace].Value / (1d - beta.Value)) / gammaM5;
                 resistance[brace].Exist = true;
                 count++;

@@ -175,7 +175,7 @@ namespace EC3.Calc
                 double overlappedWidth;
                 double overlappedThickness;
                 double overlappedYield;
-                if (FAMNGBAGGKNFHHKLKHHLGHPHKEIDLNGGPJBA)
+                if (NeverTrue)
                 {
                     overlappedWidth = 0d;
                     overlappedThickness = 0d;
