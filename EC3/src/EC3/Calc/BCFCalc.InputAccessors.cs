@@ -72,22 +72,22 @@ namespace EC3.Calc {
             }
             // Both distances are cleared first, so a side that is not bounded reports 0 rather
             // than being left unset.
-            r.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM = 0;
-            r.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ = 0;
+            r.LowerRibDistance = 0;
+            r.UpperRibDistance = 0;
             r.Position = RowPosition.Limited;
             // 1E5 acts as a "no limit yet" sentinel. It survives only when no side adjusts it, and
             // any result at or above it is discarded further down.
             s = 1E5;
             if (g) {
                 // The c-side distance is c - b. For example, c = 120 and b = 30 give 90.
-                r.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ = c - b;
+                r.UpperRibDistance = c - b;
                 s = Absolute(c - b);
             }
             if (h) {
                 // The d-side distance is d - b. The value passed to Minimum here is built from -c - b,
                 // not from d - b, and it is combined with whatever the c side left in s (or with
                 // the sentinel if g was false).
-                r.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM = d - b;
+                r.LowerRibDistance = d - b;
                 s = Minimum(s, Absolute(-c - b));
             }
             // Only a value below the sentinel is stored, so this field stays 0 whenever s ends at

@@ -62,11 +62,11 @@ namespace EC3.Calc
 					// Auto takes the end-row formula when the flag is set, and the inner-row
 					// formula otherwise. Keep it matching the EndRow and InnerRow cases.
 					if (fttDataBolted.IsActive)
-						return Minimum(Math.PI * fttDataBolted.EffM + fttDataBolted.EffP, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.EffP);
+						return Minimum(Math.PI * fttDataBolted.EffM + fttDataBolted.EffP, 2 * fttDataBolted.E1 + fttDataBolted.EffP);
 					else
 						return 2 * fttDataBolted.EffP;
 				case RowPosition.EndRow:
-					return Minimum(Math.PI * fttDataBolted.EffM + fttDataBolted.EffP, 2 * fttDataBolted.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + fttDataBolted.EffP);
+					return Minimum(Math.PI * fttDataBolted.EffM + fttDataBolted.EffP, 2 * fttDataBolted.E1 + fttDataBolted.EffP);
 				// This case deliberately returns zero, not a length.
 				case RowPosition.EndRowAdjacentToStiffener:
 					return 0;

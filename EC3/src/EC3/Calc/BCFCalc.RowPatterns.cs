@@ -319,13 +319,13 @@ namespace EC3.Calc
 
                 if (i == 0)
                 {
-                    result.FlangeGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.RowGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = p1;
+                    result.FlangeGeometry.E1 = result.RowGeometry.E1 = p1;
                 }
                 // When there is only one row, both conditions hold and lastEdge overwrites the p1
                 // set just above.
                 if (i == pitches.Count)
                 {
-                    result.FlangeGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = result.RowGeometry.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = lastEdge;
+                    result.FlangeGeometry.E1 = result.RowGeometry.E1 = lastEdge;
                 }
 
                 resultList.Add(result);
@@ -356,20 +356,20 @@ namespace EC3.Calc
 
             // The first row's margin acts as a switch. If it is exactly 0.0, no row is searched
             // for this margin and both indices stay -1.
-            if (rowDataList[0].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ != 0.0)
+            if (rowDataList[0].FlangeGeometry.UpperRibDistance != 0.0)
             {
                 for (int i = 0; i < rowDataList.Count; i++)
                 {
                     // cyput tracks the smallest positive margin and cmin tracks the negative
                     // margin closest to zero. A margin of exactly 0.0 is never chosen.
-                    if (rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ > 0.0 && rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ < minput)
+                    if (rowDataList[i].FlangeGeometry.UpperRibDistance > 0.0 && rowDataList[i].FlangeGeometry.UpperRibDistance < minput)
                     {
-                        minput = rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
+                        minput = rowDataList[i].FlangeGeometry.UpperRibDistance;
                         cyput = i;
                     }
-                    if (rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ < 0.0 && rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ > minult)
+                    if (rowDataList[i].FlangeGeometry.UpperRibDistance < 0.0 && rowDataList[i].FlangeGeometry.UpperRibDistance > minult)
                     {
-                        minult = rowDataList[i].FlangeGeometry.DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
+                        minult = rowDataList[i].FlangeGeometry.UpperRibDistance;
                         cmin = i;
                     }
 
@@ -382,18 +382,18 @@ namespace EC3.Calc
             int c3min = -1;
             double min3ult = -100000;
 
-            if (rowDataList[0].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM != 0.0)
+            if (rowDataList[0].FlangeGeometry.LowerRibDistance != 0.0)
             {
                 for (int i = 0; i < rowDataList.Count; i++)
                 {
-                    if (rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM > 0.0 && rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM < min3put)
+                    if (rowDataList[i].FlangeGeometry.LowerRibDistance > 0.0 && rowDataList[i].FlangeGeometry.LowerRibDistance < min3put)
                     {
-                        min3put = rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
+                        min3put = rowDataList[i].FlangeGeometry.LowerRibDistance;
                         c3put = i;
                     }
-                    if (rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM < 0.0 && rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM > min3ult)
+                    if (rowDataList[i].FlangeGeometry.LowerRibDistance < 0.0 && rowDataList[i].FlangeGeometry.LowerRibDistance > min3ult)
                     {
-                        min3ult = rowDataList[i].FlangeGeometry.ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
+                        min3ult = rowDataList[i].FlangeGeometry.LowerRibDistance;
                         c3min = i;
                     }
                 }

@@ -67,15 +67,15 @@ namespace EC3.Calc
 
         internal partial struct RowGeometry
         {
-            public double ANBHAFCFDGNPMABBFEEIEPCLJFFIEKOKCDLM;
+            public double LowerRibDistance;
             public EC3.Calc.BCFCalc.RowPosition Position;
-            public double DCOOIBHAOFDKAOCDDLOCOHOEALPGAKFBMNOJ;
+            public double UpperRibDistance;
             public double EffE;
             public double EffP;
             public double M2;
             public bool HBFBCMDCNHGBNPEDEMNNHNINCDCGDBFHMLPE;
             public double EffM;
-            public double JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA;
+            public double E1;
             public double EffEx;
             public bool IsActive;
             public double EffMx;

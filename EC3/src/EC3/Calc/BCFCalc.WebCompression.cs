@@ -156,10 +156,10 @@ namespace EC3.Calc
                     // When the flag is set, an automatically placed row is treated as an end row.
                     // Otherwise it is treated as an inner row.
                     if (data.IsActive)
-                        return Minimum(4.0 * data.EffM + 1.25 * data.EffE, 2.0 * data.EffM + 0.625 * data.EffE + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                        return Minimum(4.0 * data.EffM + 1.25 * data.EffE, 2.0 * data.EffM + 0.625 * data.EffE + data.E1);
                     return 4.0 * data.EffM + 1.25 * data.EffE;
                 case RowPosition.EndRow:
-                    return Minimum(4.0 * data.EffM + 1.25 * data.EffE, 2.0 * data.EffM + 0.625 * data.EffE + data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                    return Minimum(4.0 * data.EffM + 1.25 * data.EffE, 2.0 * data.EffM + 0.625 * data.EffE + data.E1);
                 case RowPosition.EndRowAdjacentToStiffener:
                 case RowPosition.RowAdjacentToStiffener:
                     // Both stiffener-adjacent cases share one result: the first value times the
@@ -185,14 +185,14 @@ namespace EC3.Calc
             {
                 case RowPosition.Auto:
                     if (data.IsActive)
-                        return Minimum(2.0 * System.Math.PI * data.EffM, System.Math.PI * data.EffM + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                        return Minimum(2.0 * System.Math.PI * data.EffM, System.Math.PI * data.EffM + 2.0 * data.E1);
                     // Example: with 30 for the first value, 2π × 30 ≈ 188.5.
                     return 2.0 * System.Math.PI * data.EffM;
                 // Unlike the non-circular case, an end row next to a stiffener uses the plain
                 // end-row formula here.
                 case RowPosition.EndRowAdjacentToStiffener:
                 case RowPosition.EndRow:
-                    return Minimum(2.0 * System.Math.PI * data.EffM, System.Math.PI * data.EffM + 2.0 * data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+                    return Minimum(2.0 * System.Math.PI * data.EffM, System.Math.PI * data.EffM + 2.0 * data.E1);
                 case RowPosition.RowAdjacentToStiffener:
                 case RowPosition.InnerRow:
                     return 2.0 * System.Math.PI * data.EffM;
@@ -213,10 +213,10 @@ namespace EC3.Calc
             {
                 case RowPosition.Auto:
                     if (data.IsActive)
-                        return Minimum(2.0 * data.EffM + 0.625 * data.EffE + 0.5 * data.EffP, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.EffP);
+                        return Minimum(2.0 * data.EffM + 0.625 * data.EffE + 0.5 * data.EffP, data.E1 + 0.5 * data.EffP);
                     return data.EffP;
                 case RowPosition.EndRow:
-                    return System.Math.Min(2.0 * data.EffM + 0.625 * data.EffE + 0.5 * data.EffP, data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA + 0.5 * data.EffP);
+                    return System.Math.Min(2.0 * data.EffM + 0.625 * data.EffE + 0.5 * data.EffP, data.E1 + 0.5 * data.EffP);
                 case RowPosition.EndRowAdjacentToStiffener:
                     // An end row next to a stiffener contributes no group length.
                     return 0.0;

@@ -61,8 +61,8 @@ namespace EC3.Calc
             // Lines 51 and 52 hold the same expression, half of the difference between the two
             // geometry values. They are kept as separate fields because later steps read them on
             // different sides of the section.
-            Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED = (Data.Bending.Height - Data.Bending.FlangeThickness) / 2.0;
-            Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD = (Data.Bending.Height - Data.Bending.FlangeThickness) / 2.0;
+            Data.Bending.ZCompressionLeft = (Data.Bending.Height - Data.Bending.FlangeThickness) / 2.0;
+            Data.Bending.ZCompressionRight = (Data.Bending.Height - Data.Bending.FlangeThickness) / 2.0;
 
             int firstFactor;
             int secondFactor;
@@ -121,35 +121,35 @@ namespace EC3.Calc
             // reset value of zero.
             if (Data.N > 0 && Data.Bending.E > BraveRex.Converters.Units.MilliToValue(Data.Bending.ZTension))
             {
-                Data.Bending.Z = Data.Bending.ZTension + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+                Data.Bending.Z = Data.Bending.ZTension + Data.Bending.ZCompressionRight;
             }
-            else if (Data.N <= 0 && Data.Bending.E <= -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD))
+            else if (Data.N <= 0 && Data.Bending.E <= -MilliToValue(Data.Bending.ZCompressionRight))
             {
-                Data.Bending.Z = Data.Bending.ZTension + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+                Data.Bending.Z = Data.Bending.ZTension + Data.Bending.ZCompressionRight;
             }
             else if (Data.N > 0 && Data.Bending.E < MilliToValue(Data.Bending.ZTension) && Data.Bending.E >= 0)
             {
                 Data.Bending.Z = Data.Bending.ZTension + Data.Bending.ZCompression;
             }
-            else if (Data.N <= 0 && Data.Bending.E > MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED))
+            else if (Data.N <= 0 && Data.Bending.E > MilliToValue(Data.Bending.ZCompressionLeft))
             {
-                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.ZCompression;
+                Data.Bending.Z = Data.Bending.ZCompressionLeft + Data.Bending.ZCompression;
             }
             else if (Data.N > 0 && Data.Bending.E > -MilliToValue(Data.Bending.ZCompression) && Data.Bending.E <= 0)
             {
                 Data.Bending.Z = Data.Bending.ZTension + Data.Bending.ZCompression;
             }
-            else if (Data.N <= 0 && Data.Bending.E < MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) && Data.Bending.E > 0)
+            else if (Data.N <= 0 && Data.Bending.E < MilliToValue(Data.Bending.ZCompressionLeft) && Data.Bending.E > 0)
             {
-                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+                Data.Bending.Z = Data.Bending.ZCompressionLeft + Data.Bending.ZCompressionRight;
             }
             else if (Data.N > 0 && Data.Bending.E <= -BraveRex.Converters.Units.MilliToValue(Data.Bending.ZCompression))
             {
-                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.ZCompression;
+                Data.Bending.Z = Data.Bending.ZCompressionLeft + Data.Bending.ZCompression;
             }
-            else if (Data.N <= 0 && Data.Bending.E > -BraveRex.Converters.Units.MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) && Data.Bending.E <= 0)
+            else if (Data.N <= 0 && Data.Bending.E > -BraveRex.Converters.Units.MilliToValue(Data.Bending.ZCompressionRight) && Data.Bending.E <= 0)
             {
-                Data.Bending.Z = Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED + Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+                Data.Bending.Z = Data.Bending.ZCompressionLeft + Data.Bending.ZCompressionRight;
             }
 
             // Both helpers receive the same two arms computed at 48 and 49.
@@ -190,7 +190,7 @@ namespace EC3.Calc
             double firstDivisor = 0.0;
             double secondDivisor = 0.0;
             if ((Data.N > 0 && Data.Bending.E > MilliToValue(Data.Bending.ZTension))
-                || (Data.N <= 0 && Data.Bending.E <= -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD)))
+                || (Data.N <= 0 && Data.Bending.E <= -MilliToValue(Data.Bending.ZCompressionRight)))
             {
                 // This is the largest-eccentricity range on either sign. caseIndex moves to 3 when
                 // the first input is not positive, while the stored marker stays 1.
@@ -200,7 +200,7 @@ namespace EC3.Calc
                     caseIndex = 3;
             }
             else if ((Data.N > 0 && Data.Bending.E < MilliToValue(Data.Bending.ZTension) && Data.Bending.E >= 0)
-                || (Data.N <= 0 && Data.Bending.E > MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED)))
+                || (Data.N <= 0 && Data.Bending.E > MilliToValue(Data.Bending.ZCompressionLeft)))
             {
                 // The marker records the sign of the divisor input separately from caseIndex. Here
                 // it is 2 for a positive input and 3 otherwise.
@@ -210,7 +210,7 @@ namespace EC3.Calc
                     Data.Bending.BendingCase = 3;
             }
             else if ((Data.N > 0 && Data.Bending.E <= 0 && Data.Bending.E > -MilliToValue(Data.Bending.ZCompression))
-                || (Data.N <= 0 && Data.Bending.E < MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) && Data.Bending.E > 0))
+                || (Data.N <= 0 && Data.Bending.E < MilliToValue(Data.Bending.ZCompressionLeft) && Data.Bending.E > 0))
             {
                 // In this range caseIndex becomes 1 when the first input is non-negative. The
                 // marker still takes 2 or 4 by the sign of the divisor input.
@@ -222,7 +222,7 @@ namespace EC3.Calc
                     caseIndex = 1;
             }
             else if ((Data.N > 0 && Data.Bending.E < -BraveRex.Converters.Units.MilliToValue(Data.Bending.ZCompression))
-                || (Data.N <= 0 && Data.Bending.E > -MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) && Data.Bending.E <= 0))
+                || (Data.N <= 0 && Data.Bending.E > -MilliToValue(Data.Bending.ZCompressionRight) && Data.Bending.E <= 0))
             {
                 caseIndex = 4;
                 Data.Bending.BendingCase = 3;
@@ -236,7 +236,7 @@ namespace EC3.Calc
             switch (caseIndex)
             {
                 case 1:
-                    firstDivisor = MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) / Data.Bending.E + 1.0;
+                    firstDivisor = MilliToValue(Data.Bending.ZCompressionRight) / Data.Bending.E + 1.0;
                     secondDivisor = MilliToValue(Data.Bending.ZTension) / Data.Bending.E - 1.0;
                     // When the raw quotient of the two inputs meets this check, the divisors are
                     // pinned to 1 and -1. The resultants then reduce to the capacity times the arm
@@ -258,7 +258,7 @@ namespace EC3.Calc
                     if (Data.N > 0)
                         secondDivisor = MilliToValue(Data.Bending.ZTension) / Data.Bending.E - 1.0;
                     else
-                        secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.E - 1.0;
+                        secondDivisor = MilliToValue(Data.Bending.ZCompressionLeft) / Data.Bending.E - 1.0;
                     if (IsInfinity(Data.M / Data.N))
                     {
                         firstDivisor = 1.0;
@@ -280,8 +280,8 @@ namespace EC3.Calc
                     }
                     else
                     {
-                        firstDivisor = MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) / Data.Bending.E + 1.0;
-                        secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.E - 1.0;
+                        firstDivisor = MilliToValue(Data.Bending.ZCompressionRight) / Data.Bending.E + 1.0;
+                        secondDivisor = MilliToValue(Data.Bending.ZCompressionLeft) / Data.Bending.E - 1.0;
                     }
                     // This case tests the raw quotient with double.IsInfinity directly, so NaN
                     // from 0/0 does not trigger the pinned divisors here.
@@ -305,14 +305,14 @@ namespace EC3.Calc
                     if (Data.N > 0)
                     {
                         firstDivisor = MilliToValue(Data.Bending.ZCompression) / Data.Bending.E + 1.0;
-                        secondDivisor = MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.E - 1.0;
+                        secondDivisor = MilliToValue(Data.Bending.ZCompressionLeft) / Data.Bending.E - 1.0;
                     }
                     else
                     {
-                        firstDivisor = MilliToValue(Data.Bending.PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD) / Data.Bending.E + 1.0;
+                        firstDivisor = MilliToValue(Data.Bending.ZCompressionRight) / Data.Bending.E + 1.0;
                         // Only this branch converts the arm, and the arm sum at 265 and 266,
                         // through the milli unit helper. The matching branches use cpy.
-                        secondDivisor = BraveRex.Converters.Units.MilliToValue(Data.Bending.AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED) / Data.Bending.E - 1.0;
+                        secondDivisor = BraveRex.Converters.Units.MilliToValue(Data.Bending.ZCompressionLeft) / Data.Bending.E - 1.0;
                     }
                     if (IsInfinity(Data.M / Data.N))
                     {

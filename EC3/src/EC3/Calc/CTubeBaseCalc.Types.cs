@@ -142,7 +142,7 @@ namespace EC3.Calc
         private struct BendingCheck
         {
             public double MRd1;
-            public double AOAOOMMKADMAOEKPIELMIMFPIGPHNOJAIBED;
+            public double ZCompressionLeft;
             public double Zc;
             public double FCrRd;
             public int BendingCase;
@@ -165,7 +165,7 @@ namespace EC3.Calc
             public double Height;
             public double Ym0;
             public double SmallR;
-            public double PDKKPPBNBCAECLOIDBELGDHPEOEJLMLLPNGD;
+            public double ZCompressionRight;
         }
 
         private struct WebTension

@@ -61,7 +61,7 @@ namespace EC3.Calc
             CheckState ring = new CheckState();
             ring.PlateDiameter = ValueToMilli(plate.Diameter);
             ring.WeldThroat = ValueToMilli(GetWeldThick(tubeEndplateData));
-            ring.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA = input.EdgeDistance;
+            ring.E1 = input.EdgeDistance;
             ring.PlateThickness = input.PlateThickness;
             ring.PlateFy = ValueToMega(((Material)plateMaterial).GetResistance(GetPlateThickness(plate)));
             ring.Ym0 = gammaM0;

@@ -31,7 +31,7 @@ namespace EC3.Calc
             public double Ym2;
             public TStub TStub;
             public double PlateFy;
-            public double JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA;
+            public double E1;
             public double PlateThickness;
             public int BoltCount;
             public double Ym0;

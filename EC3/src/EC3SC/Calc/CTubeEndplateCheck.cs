@@ -60,7 +60,7 @@ namespace EC3.Calc
       data.TStub.Height = MilliToValue(data.PlateDiameter);
       data.TStub.ColumnDiameter = MilliToValue(value);
       data.TStub.Throat = MilliToValue(data.WeldThroat);
-      data.TStub.EdgeDistance = MilliToValue(data.JIIPCKIJIGLGAMGLALIHOIHPPKMMAJLMLNGA);
+      data.TStub.EdgeDistance = MilliToValue(data.E1);
       data.TStub.Thickness = MilliToValue(data.PlateThickness);
       data.TStub.Fy = ValueToKilo(MegaToValue(data.PlateFy));
       data.TStub.Ym0 = data.Ym0;
