@@ -42,9 +42,8 @@ namespace EC3.Calc
 
             if (cachedNetLength == null)
                 cachedNetLength = new Func<double, double, double, double>(NetLength);
-            Func<double, double, double, double> netLengthFunc = cachedNetLength;
 
-            double netLength = netLengthFunc(data.Beam2Height, data.UpperCopeDepth, data.LowerCopeDepth);
+            double netLength = cachedNetLength(data.Beam2Height, data.UpperCopeDepth, data.LowerCopeDepth);
             data.NetSection.An = netAreaFunc(data.Beam2WebThickness, netLength, data.Beam2HoleCount, data.SecondHoleDiameter);
             data.NetSection.WebNRd = firstResistanceFunc(data.NetSection.An, data.Beam2Fy, data.Ym2);
 
@@ -114,8 +113,7 @@ namespace EC3.Calc
 
             if (cachedSecondShearResistance == null)
                 cachedSecondShearResistance = new Func<double, double, double, double>(SecondShearResistance);
-            Func<double, double, double, double> shearResistanceFunc = cachedSecondShearResistance;
-            data.NetSection.ShearAreaVRd = shearResistanceFunc(data.NetSection.ShearArea, data.WebFy, data.Ym2);
+            data.NetSection.ShearAreaVRd = cachedSecondShearResistance(data.NetSection.ShearArea, data.WebFy, data.Ym2);
 
             if (cachedMomentResistance == null)
                 cachedMomentResistance = new Func<double, double, double, double>(DesignResistance);

@@ -14,14 +14,9 @@ namespace EC3.Calc
             double factor;
             Func<double, double, double> combineFunc;
             Func<double, double> scaleFunc;
-            Func<double, double, double, double> productFunc;
-            Func<double, double, double, double, double> resistanceFunc;
             Func<double> stiffenerTerm;
-            Func<double, double, double, double> firstTermFunc, secondTermFunc;
             Func<double, double, double> sumFunc;
-            Func<double, double, double, double> ratioFunc;
             CompressionClosure closure;
-            Func<double, double> reduceFunc;
             // When this flag check is true the method returns at once and the results keep
             // whatever values they held before.
             if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(524))
@@ -76,20 +71,17 @@ namespace EC3.Calc
             {
                 cachedBoltArea = new Func<double, double>(BoltArea);
             }
-            reduceFunc = cachedBoltArea;
-            closure.IDat.Compression.Frdu = LimitedResistance(reduceFunc(closure.IDat.Compression.PlateDiameter), closure.IDat.Compression.Fcd, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
+            closure.IDat.Compression.Frdu = LimitedResistance(cachedBoltArea(closure.IDat.Compression.PlateDiameter), closure.IDat.Compression.Fcd, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
             if (cachedStressOnCircle == null)
             {
                 cachedStressOnCircle = new Func<double, double, double, double>(StressOnCircle);
             }
-            productFunc = cachedStressOnCircle;
-            closure.IDat.Compression.Fj = productFunc(closure.IDat.Compression.Bj, closure.IDat.Compression.Frdu, closure.IDat.Compression.PlateDiameter);
+            closure.IDat.Compression.Fj = cachedStressOnCircle(closure.IDat.Compression.Bj, closure.IDat.Compression.Frdu, closure.IDat.Compression.PlateDiameter);
             if (cachedRootTerm == null)
             {
                 cachedRootTerm = new Func<double, double, double, double, double>(RootTerm);
             }
-            resistanceFunc = cachedRootTerm;
-            closure.IDat.Compression.C = resistanceFunc(closure.IDat.Compression.PlateThickness, closure.IDat.Compression.Fy, closure.IDat.Compression.Fj, closure.IDat.Compression.Ym0);
+            closure.IDat.Compression.C = cachedRootTerm(closure.IDat.Compression.PlateThickness, closure.IDat.Compression.Fy, closure.IDat.Compression.Fj, closure.IDat.Compression.Ym0);
             // Twice the resistance, plus the converted extra input. It is stored before the
             // stiffener branch because the recomputation further down reads it.
             closure.IDat.Compression.RingWidth = 2.0 * closure.IDat.Compression.C + MilliToValue(closure.IDat.ColumnES);
@@ -100,14 +92,12 @@ namespace EC3.Calc
             {
                 cachedReducedWidth = new Func<double, double, double, double>(ReducedWidth);
             }
-            firstTermFunc = cachedReducedWidth;
-            closure.IDat.Compression.Deffmin = firstTermFunc(closure.IDat.Compression.ColumnDiameter, closure.IDat.Compression.FlangeThickness, closure.IDat.Compression.C);
+            closure.IDat.Compression.Deffmin = cachedReducedWidth(closure.IDat.Compression.ColumnDiameter, closure.IDat.Compression.FlangeThickness, closure.IDat.Compression.C);
             if (cachedSumFunction == null)
             {
                 cachedSumFunction = new Func<double, double, double, double>(SumFunction);
             }
-            secondTermFunc = cachedSumFunction;
-            closure.IDat.Compression.Dp1eff = secondTermFunc(closure.IDat.Compression.ColumnDiameter, closure.IDat.Compression.C, closure.IDat.Compression.PlateDiameter);
+            closure.IDat.Compression.Dp1eff = cachedSumFunction(closure.IDat.Compression.ColumnDiameter, closure.IDat.Compression.C, closure.IDat.Compression.PlateDiameter);
             if (cachedRingArea == null)
             {
                 cachedRingArea = new Func<double, double, double>(RingArea);
@@ -135,8 +125,7 @@ namespace EC3.Calc
             {
                 cachedProductRatio = new Func<double, double, double, double>(ProductRatio);
             }
-            ratioFunc = cachedProductRatio;
-            closure.IDat.Compression.Fjd = ratioFunc(closure.IDat.Compression.Bj, closure.IDat.Compression.Frdu, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
+            closure.IDat.Compression.Fjd = cachedProductRatio(closure.IDat.Compression.Bj, closure.IDat.Compression.Frdu, closure.IDat.Compression.BAFAIGHHABNPNPFNHCAHCPFFDDGEGOEKDLOG);
             closure.IDat.NcRd = KiloToValue(closure.IDat.Compression.Acn * closure.IDat.Compression.Fjd);
             // Divides by the value computed just above. If the product of the two values before it
             // is zero, the result is caught by the check that follows.

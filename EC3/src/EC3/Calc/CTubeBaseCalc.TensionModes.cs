@@ -8,8 +8,6 @@ namespace EC3.Calc
     {
         private void ComputeMode2(CheckState b)
         {
-            Func<double, double, double, double> firstCalc;
-            Func<double, double, double, double> secondCalc;
             Func<double, double, double, double, double, double> resultCalc;
             // Unlike the check at line 57, this method stops when option 512 is set. The two
             // option tests have opposite senses.
@@ -34,16 +32,14 @@ namespace EC3.Calc
             {
                 cachedHalfPlusSum = new Func<double, double, double, double>(HalfPlusSum);
             }
-            firstCalc = cachedHalfPlusSum;
-            b.Mode2.R2 = firstCalc(b.Mode2.Height, b.Mode2.EdgeDistance, b.Mode2.Eeff);
+            b.Mode2.R2 = cachedHalfPlusSum(b.Mode2.Height, b.Mode2.EdgeDistance, b.Mode2.Eeff);
             if (cachedReducedProduct == null)
             {
                 cachedReducedProduct = new Func<double, double, double, double>(ReducedProduct);
             }
-            secondCalc = cachedReducedProduct;
             // The first argument is converted to mega units before the calculation, so that result
             // is in the unit scale the delegate expects.
-            b.Mode2.FtRd = secondCalc(Units.ValueToMega(b.BoltFub), MilliToValue(b.BoltAs), b.Ym2);
+            b.Mode2.FtRd = cachedReducedProduct(Units.ValueToMega(b.BoltFub), MilliToValue(b.BoltAs), b.Ym2);
             if (cachedReducedResistance == null)
             {
                 cachedReducedResistance = new Func<double, double, double, double, double, double>(ReducedResistance);
@@ -58,10 +54,6 @@ namespace EC3.Calc
         private void ComputeMode3(CheckState b)
         {
             double annexFactor;
-            Func<double, double> unaryCalc;
-            Func<double, double, double, double, double> fourArgCalc;
-            Func<double, double, double> twoArgCalc;
-            Func<double, double, double, double> threeArgCalc;
             double tripleDimension;
             // This method runs only when calculation option 516 is enabled. When it is off, none
             // of the fields below change.
@@ -96,20 +88,17 @@ namespace EC3.Calc
             {
                 cachedDiameterReductionFactor = new Func<double, double>(DiameterReductionFactor);
             }
-            unaryCalc = cachedDiameterReductionFactor;
-            b.Mode3.GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM = unaryCalc(b.Mode3.BoltDiameter);
+            b.Mode3.GKFILAMNGEIHBLGALIPIJMMFMNPENNCPLPBM = cachedDiameterReductionFactor(b.Mode3.BoltDiameter);
             if (cachedCircularProduct == null)
             {
                 cachedCircularProduct = new Func<double, double, double, double, double>(CircularProduct);
             }
-            fourArgCalc = cachedCircularProduct;
-            b.Mode3.BpRd = MilliToValue(fourArgCalc(b.Mode3.HoleDiameter, b.Mode3.Thickness, b.Mode3.Fu, b.Mode3.Ym2));
+            b.Mode3.BpRd = MilliToValue(cachedCircularProduct(b.Mode3.HoleDiameter, b.Mode3.Thickness, b.Mode3.Fu, b.Mode3.Ym2));
             if (cachedTensileStrengthTerm == null)
             {
                 cachedTensileStrengthTerm = new Func<double, double, double>(TensileStrengthTerm);
             }
-            twoArgCalc = cachedTensileStrengthTerm;
-            b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC = twoArgCalc(b.Mode3.Fck, b.Mode3.GammaC);
+            b.Mode3.OLFJFFMPKLAADFACOOEJJHMMPNGHCFGMNPOC = cachedTensileStrengthTerm(b.Mode3.Fck, b.Mode3.GammaC);
             // The bolt type is read through the same conversion at lines 96 and 107, so a hook and
             // a plate never both apply to one bolt.
             if (GetAnchorType(b.Anchors) == AnchorBoltType.Hook)
@@ -125,8 +114,7 @@ namespace EC3.Calc
             {
                 cachedCylinderTerm = new Func<double, double, double, double>(CylinderTerm);
             }
-            threeArgCalc = cachedCylinderTerm;
-            b.Mode3.FtRdp = MilliToValue(threeArgCalc(b.Mode3.BoltDiameter, b.Mode3.Hef, b.Mode3.Fbd));
+            b.Mode3.FtRdp = MilliToValue(cachedCylinderTerm(b.Mode3.BoltDiameter, b.Mode3.Hef, b.Mode3.Fbd));
             if (GetAnchorType(b.Anchors) == AnchorBoltType.Plate)
             {
                 // Three times the dimension is computed once and used in both arguments of the

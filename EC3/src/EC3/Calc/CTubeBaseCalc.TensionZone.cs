@@ -126,52 +126,46 @@ namespace EC3.Calc
                 cachedHalfPlusOffset = new System.Func<double, double, double>(HalfPlusOffset);
             }
             
-            System.Func<double, double, double> firstFunc = cachedHalfPlusOffset;
-            tube.Mode1.R1 = firstFunc(tube.Mode1.Height, tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC);
+            tube.Mode1.R1 = cachedHalfPlusOffset(tube.Mode1.Height, tube.Mode1.DHHEKHLCJOMOMKLEEKJDPKICDAOAEPEDKAAC);
             
             if ((cachedHalfDifference == null))
             {
                 cachedHalfDifference = new System.Func<double, double, double>(HalfDifference);
             }
             
-            System.Func<double, double, double> secondFunc = cachedHalfDifference;
-            tube.Mode1.R3 = secondFunc(tube.Mode1.Height, tube.Mode1.WallThickness);
+            tube.Mode1.R3 = cachedHalfDifference(tube.Mode1.Height, tube.Mode1.WallThickness);
             
             if ((cachedApplyToRatio == null))
             {
                 cachedApplyToRatio = new System.Func<double, double, double>(ApplyToRatio);
             }
             
-            System.Func<double, double, double> combineFunc = cachedApplyToRatio;
             // Combines the results of the two previous steps, so it depends on them running first.
-            tube.Mode1.K1 = combineFunc(tube.Mode1.R1, tube.Mode1.R3);
+            tube.Mode1.K1 = cachedApplyToRatio(tube.Mode1.R1, tube.Mode1.R3);
             
             if ((cachedIncrementByTwo == null))
             {
                 cachedIncrementByTwo = new System.Func<double, double>(IncrementByTwo);
             }
             
-            System.Func<double, double> unaryFunc = cachedIncrementByTwo;
-            tube.Mode1.K3 = unaryFunc(tube.Mode1.K1);
+            tube.Mode1.K3 = cachedIncrementByTwo(tube.Mode1.K1);
             
             if ((cachedQuadraticRoot == null))
             {
                 cachedQuadraticRoot = new System.Func<double, double, double>(QuadraticRoot);
             }
             
-            System.Func<double, double, double> pairFunc = cachedQuadraticRoot;
             // Takes both the combined value and its unary transform.
-            tube.Mode1.F3 = pairFunc(tube.Mode1.K1, tube.Mode1.K3);
+            tube.Mode1.F3 = cachedQuadraticRoot(tube.Mode1.K1, tube.Mode1.K3);
             
             if ((cachedBoltMomentTerm == null))
             {
                 cachedBoltMomentTerm = new System.Func<double, double, double, double, double>(BoltMomentTerm);
             }
             
-            System.Func<double, double, double, double, double> resistanceFunc = cachedBoltMomentTerm;
             // The raw result is converted with MilliToValue before it is stored as the section
             // resistance.
-            tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(resistanceFunc(tube.Mode1.Thickness, tube.Mode1.Fy, tube.Mode1.F3, tube.Mode1.Ym0));
+            tube.Mode1.TensionResistance = BraveRex.Converters.Units.MilliToValue(cachedBoltMomentTerm(tube.Mode1.Thickness, tube.Mode1.Fy, tube.Mode1.F3, tube.Mode1.Ym0));
         }
     }
 }
