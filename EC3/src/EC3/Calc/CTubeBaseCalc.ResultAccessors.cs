@@ -608,7 +608,7 @@ namespace EC3.Calc
             public CheckState()
             {
                 EnsureRuntime();
-                InitializeInstance((object)this);
+                InitializeInstance(this);
             }
         }
     }
