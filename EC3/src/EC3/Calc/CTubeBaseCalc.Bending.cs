@@ -168,7 +168,7 @@ namespace EC3.Calc
                 : 0.0;
             // The result is divided by the value copied at line 50, so a zero there yields
             // infinity or NaN rather than an exception.
-            Data.Bending.McRd = CubicMilliToValue(Data.ColumnMSY) * BraveRex.Converters.Units.ValueToKilo((double)GetCellValue(GetResistance(Data.ColumnMat))) / Data.Ym0;
+            Data.Bending.McRd = CubicMilliToValue(Data.ColumnMSY) * BraveRex.Converters.Units.ValueToKilo(GetCellValue(GetResistance(Data.ColumnMat))) / Data.Ym0;
             Data.Bending.FCfcRd = RatioToLeverArm(Data.Bending.McRd, MilliToValue(Data.Bending.Height), MilliToValue(Data.Bending.FlangeThickness), MilliToValue(Data.Bending.Zc));
             Data.Bending.FClRd = Min(Data.Bending.Frdub, Data.Bending.FCfcRd);
             Data.Bending.FCrRd = Min(Data.Bending.Frdub, Data.Bending.FCfcRd);

@@ -21,14 +21,14 @@ namespace EC3.Calc
                 return;
 
             // chord stresses at both ends
-            double sigma1Top = (double)ResultToDouble(GetN01Ed(result)) / chordArea + (double)ResultToDouble(GetM01Ed(result)) * 1000d / chordModulus;
+            double sigma1Top = ResultToDouble(GetN01Ed(result)) / chordArea + ResultToDouble(GetM01Ed(result)) * 1000d / chordModulus;
             // Bottom fibre differs from top only in the sign of the bending term, so the two ends
             // bracket the axial stress by plus and minus the bending stress.
-            double sigma1Bottom = (double)ResultToDouble(GetN01Ed(result)) / chordArea - (double)ResultToDouble(GetM01Ed(result)) * 1000d / chordModulus;
-            double sigma2Top = (double)ResultToDouble(GetN02Ed(result)) / chordArea + (double)(ResultDouble)GetM02Ed(result) * 1000d / chordModulus;
+            double sigma1Bottom = ResultToDouble(GetN01Ed(result)) / chordArea - ResultToDouble(GetM01Ed(result)) * 1000d / chordModulus;
+            double sigma2Top = ResultToDouble(GetN02Ed(result)) / chordArea + (double)(ResultDouble)GetM02Ed(result) * 1000d / chordModulus;
             // This end reads N02Ed directly, while the top line reads the same end through ncs;
             // both feed the same axial term.
-            double sigma2Bottom = (double)ResultToDouble(result.N02Ed) / chordArea - (double)ResultToDouble(GetM02Ed(result)) * 1000d / chordModulus;
+            double sigma2Bottom = ResultToDouble(result.N02Ed) / chordArea - ResultToDouble(GetM02Ed(result)) * 1000d / chordModulus;
 
             double sigma0Ed;
             // Picks the chord end with the larger stress measure, then keeps that end's top or

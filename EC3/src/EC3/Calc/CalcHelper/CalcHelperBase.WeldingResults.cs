@@ -240,11 +240,11 @@ namespace EC3.Calc.CalcHelper
             ResultWelding rwld = new ResultWelding();
             // Ring weld properties computed by the prWeldIdentif helpers. Awz copies Awy, and Iz
             // equals Iy because a circle has no preferred axis.
-            rwld.Aw = ((double)prWeldIdentif(H, tf));
-            rwld.Awy = ((double)prWeldIdentif2(H, tf));
+            rwld.Aw = (prWeldIdentif(H, tf));
+            rwld.Awy = (prWeldIdentif2(H, tf));
             rwld.Awz = rwld.Awy;
-            rwld.Iy = ((double)prWeldIdentif3(H, tf));
-            rwld.Iz = ((double)prWeldIdentif3(H, tf));
+            rwld.Iy = (prWeldIdentif3(H, tf));
+            rwld.Iz = (prWeldIdentif3(H, tf));
             return rwld;
         }
 
