@@ -20,9 +20,9 @@ namespace EC3.Calc
         {
             if (!IsOneSideClip(b) && !IsTwoSideClip(b))
                 return false;
-            if (GetUpperDistance(b) < ((ProfileData)GetMainBeam(b)).FlangeThickness)
+            if (GetUpperDistance(b) < GetMainBeam(b).FlangeThickness)
                 return true;
-            return GetLowerDistance(b) < ((ProfileData)GetMainBeam(b)).FlangeThickness;
+            return GetLowerDistance(b) < GetMainBeam(b).FlangeThickness;
         }
         /// <summary>
         /// Check if the cross-beam is not placed between the inside flanges of the column
@@ -48,14 +48,14 @@ namespace EC3.Calc
         {
             if (GetClearance(b) < 0d)
                 return true;
-            if (GetUpperCopeDepth(b) < GetFlangeThickness(GetMainBeam(b)) && GetClearance(b) < 0.5 * (GetProfileWidth(GetMainBeam(b)) - ((ProfileData)GetMainBeam(b)).WebThickness))
+            if (GetUpperCopeDepth(b) < GetFlangeThickness(GetMainBeam(b)) && GetClearance(b) < 0.5 * (GetProfileWidth(GetMainBeam(b)) - GetMainBeam(b).WebThickness))
                 return true;
             if (GetUpperCopeLength(b) < 0.5 * (GetProfileWidth(GetMainBeam(b)) - GetWebThickness(GetMainBeam(b))) - GetClearance(b))
                 return true;
             if (GetLowerCopeLength(b) < 0.5 * (GetProfileWidth(GetMainBeam(b)) - GetWebThickness(GetMainBeam(b))) - GetClearance(b)
                 && GetProfileHeight(GetSecondBeam(b)) > GetProfileHeight(b.BeamMain) - GetFlangeThickness(GetMainBeam(b)))
                 return true;
-            if (((ProfileData)GetSecondBeam(b)).Height - GetLowerCopeDepth(b) > b.BeamMain.Height - GetFlangeThickness(GetMainBeam(b))
+            if (GetSecondBeam(b).Height - GetLowerCopeDepth(b) > b.BeamMain.Height - GetFlangeThickness(GetMainBeam(b))
                 && GetClearance(b) < 0.5 * (GetProfileWidth(GetMainBeam(b)) - GetWebThickness(GetMainBeam(b))))
                 return true;
             return false;
