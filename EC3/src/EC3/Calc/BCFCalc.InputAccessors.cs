@@ -104,106 +104,106 @@ namespace EC3.Calc {
         /// is read.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetBCFRatio(object b, double value) {
-            ((EC3.Data.IssueData)b).BCFRatio = value;
+        internal static void SetBCFRatio(object target, double value) {
+            ((EC3.Data.IssueData)target).BCFRatio = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBCFData(object b) {
-            return ((EC3.Data.ElementData)b).BCFData;
+        internal static object GetBCFData(object source) {
+            return ((EC3.Data.ElementData)source).BCFData;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetAngle(object b) {
-            return ((EC3.Data.BCFData)b).Angle;
+        internal static double GetAngle(object source) {
+            return ((EC3.Data.BCFData)source).Angle;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCodeParameters(object b) {
-            return ((EC3.Data.ElementData)b).CodeParameters;
+        internal static object GetCodeParameters(object source) {
+            return ((EC3.Data.ElementData)source).CodeParameters;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetColumnSection(object b) {
-            return ((EC3.Data.BCFData)b).ColumnSection;
+        internal static object GetColumnSection(object source) {
+            return ((EC3.Data.BCFData)source).ColumnSection;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetColumnMaterial(object b) {
-            return ((EC3.Data.BCFData)b).ColumnMaterial;
+        internal static object GetColumnMaterial(object source) {
+            return ((EC3.Data.BCFData)source).ColumnMaterial;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBeamSection(object b) {
-            return ((EC3.Data.BCFData)b).BeamSection;
+        internal static object GetBeamSection(object source) {
+            return ((EC3.Data.BCFData)source).BeamSection;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBeamMaterial(object b) {
-            return ((EC3.Data.BCFData)b).BeamMaterial;
+        internal static object GetBeamMaterial(object source) {
+            return ((EC3.Data.BCFData)source).BeamMaterial;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetEndPlate(object b) {
-            return ((EC3.Data.BCFData)b).EndPlate;
+        internal static object GetEndPlate(object source) {
+            return ((EC3.Data.BCFData)source).EndPlate;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPlateWidth(object b) {
-            return ((EC3.Data.PlateData)b).Width;
+        internal static double GetPlateWidth(object source) {
+            return ((EC3.Data.PlateData)source).Width;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPlateThickness(object b) {
-            return ((EC3.Data.PlateData)b).Thickness;
+        internal static double GetPlateThickness(object source) {
+            return ((EC3.Data.PlateData)source).Thickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetPlateMaterial(object b) {
-            return ((EC3.Data.BCFData)b).PlateMaterial;
+        internal static object GetPlateMaterial(object source) {
+            return ((EC3.Data.BCFData)source).PlateMaterial;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetEndPlateUpper(object b) {
-            return ((EC3.Data.BCFData)b).EndPlateUpper;
+        internal static double GetEndPlateUpper(object source) {
+            return ((EC3.Data.BCFData)source).EndPlateUpper;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetEndPlateLower(object b) {
-            return ((EC3.Data.BCFData)b).EndPlateLower;
+        internal static double GetEndPlateLower(object source) {
+            return ((EC3.Data.BCFData)source).EndPlateLower;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBolt(object b) {
-            return ((EC3.Data.BCFData)b).Bolt;
+        internal static object GetBolt(object source) {
+            return ((EC3.Data.BCFData)source).Bolt;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetWeldThickWeb(object b) {
-            return ((EC3.Data.BCFData)b).WeldThickWeb;
+        internal static double GetWeldThickWeb(object source) {
+            return ((EC3.Data.BCFData)source).WeldThickWeb;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetWeldThickFlange(object b) {
-            return ((EC3.Data.BCFData)b).WeldThickFlange;
+        internal static double GetWeldThickFlange(object source) {
+            return ((EC3.Data.BCFData)source).WeldThickFlange;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetProfileH(object b) {
+        internal static double GetProfileH(object source) {
             // Profile values are read in whatever units the Profile holds. ToMilli and ToKilo are
             // separate steps.
-            return ((EC3.Calc.CalcHelper.Profile)b).H;
+            return ((EC3.Calc.CalcHelper.Profile)source).H;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double Sine(double b) {
+        internal static double Sine(double value) {
             // Argument is in radians. Convert degree values with DegreeToRadian first.
-            return System.Math.Sin(b);
+            return System.Math.Sin(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetProfileTf(object b) {
-            return ((EC3.Calc.CalcHelper.Profile)b).Tf;
+        internal static double GetProfileTf(object source) {
+            return ((EC3.Calc.CalcHelper.Profile)source).Tf;
         }
 
         /// <summary>
@@ -211,233 +211,233 @@ namespace EC3.Calc {
         /// new value.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileTf(object b, double value) {
-            ((EC3.Calc.CalcHelper.Profile)b).Tf = value;
+        internal static void SetProfileTf(object target, double value) {
+            ((EC3.Calc.CalcHelper.Profile)target).Tf = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStiffenerUpper(object b) {
-            return ((EC3.Data.BCFData)b).StiffenerUpper;
+        internal static object GetStiffenerUpper(object source) {
+            return ((EC3.Data.BCFData)source).StiffenerUpper;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetWeldThickStiffUpper(object b) {
-            return ((EC3.Data.BCFData)b).WeldThickStiffUpper;
+        internal static double GetWeldThickStiffUpper(object source) {
+            return ((EC3.Data.BCFData)source).WeldThickStiffUpper;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetAlpha(object b) {
-            return ((EC3.Data.BCFData)b).alpha;
+        internal static double GetAlpha(object source) {
+            return ((EC3.Data.BCFData)source).alpha;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStiffenerLower(object b) {
-            return ((EC3.Data.BCFData)b).StiffenerLower;
+        internal static object GetStiffenerLower(object source) {
+            return ((EC3.Data.BCFData)source).StiffenerLower;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetWeldThickStiffLower(object b) {
-            return ((EC3.Data.BCFData)b).WeldThickStiffLower;
+        internal static double GetWeldThickStiffLower(object source) {
+            return ((EC3.Data.BCFData)source).WeldThickStiffLower;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPartialSafetyCoeffM0(object b) {
-            return ((EC3.Data.CodeParametersData)b).PartialSafetyCoeffM0;
+        internal static double GetPartialSafetyCoeffM0(object source) {
+            return ((EC3.Data.CodeParametersData)source).PartialSafetyCoeffM0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPartialSafetyCoeffM1(object b) {
-            return ((EC3.Data.CodeParametersData)b).PartialSafetyCoeffM1;
+        internal static double GetPartialSafetyCoeffM1(object source) {
+            return ((EC3.Data.CodeParametersData)source).PartialSafetyCoeffM1;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPartialSafetyCoeffM2(object b) {
-            return ((EC3.Data.CodeParametersData)b).PartialSafetyCoeffM2;
+        internal static double GetPartialSafetyCoeffM2(object source) {
+            return ((EC3.Data.CodeParametersData)source).PartialSafetyCoeffM2;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPartialSafetyCoeffM3(object b) {
-            return ((EC3.Data.CodeParametersData)b).PartialSafetyCoeffM3;
+        internal static double GetPartialSafetyCoeffM3(object source) {
+            return ((EC3.Data.CodeParametersData)source).PartialSafetyCoeffM3;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPartialSafetyCoeffM3ser(object b) {
-            return ((EC3.Data.CodeParametersData)b).PartialSafetyCoeffM3ser;
+        internal static double GetPartialSafetyCoeffM3ser(object source) {
+            return ((EC3.Data.CodeParametersData)source).PartialSafetyCoeffM3ser;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static EC3.Data.GlobalAnalysisType GetAnalysisType(object b) {
-            return ((EC3.Data.CodeParametersData)b).AnalysisType;
+        internal static EC3.Data.GlobalAnalysisType GetAnalysisType(object source) {
+            return ((EC3.Data.CodeParametersData)source).AnalysisType;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static EC3.Data.FrameAnalysisType GetFrameType(object b) {
-            return ((EC3.Data.CodeParametersData)b).FrameType;
+        internal static EC3.Data.FrameAnalysisType GetFrameType(object source) {
+            return ((EC3.Data.CodeParametersData)source).FrameType;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double ToMilli(double b) {
+        internal static double ToMilli(double value) {
             // Unit scaling is delegated to Units.ValueToMilli. This method adds no rounding of its
             // own.
-            return BraveRex.Converters.Units.ValueToMilli(b);
+            return BraveRex.Converters.Units.ValueToMilli(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionH(object b) {
-            return ((BraveRex.Data.Section)b).H;
+        internal static object GetSectionH(object source) {
+            return ((BraveRex.Data.Section)source).H;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double ToDouble(object b) {
+        internal static double ToDouble(object source) {
             // Relies on the explicit conversion that DataCell defines to double.
-            return (double)(BraveRex.Data.DataCell)b;
+            return (double)(BraveRex.Data.DataCell)source;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionB(object b) {
-            return ((BraveRex.Data.Section)b).B;
+        internal static object GetSectionB(object source) {
+            return ((BraveRex.Data.Section)source).B;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionRA(object b) {
-            return ((BraveRex.Data.Section)b).RA;
+        internal static object GetSectionRA(object source) {
+            return ((BraveRex.Data.Section)source).RA;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionES(object b) {
-            return ((BraveRex.Data.Section)b).ES;
+        internal static object GetSectionES(object source) {
+            return ((BraveRex.Data.Section)source).ES;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionEA(object b) {
-            return ((BraveRex.Data.Section)b).EA;
+        internal static object GetSectionEA(object source) {
+            return ((BraveRex.Data.Section)source).EA;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionSX(object b) {
-            return ((BraveRex.Data.Section)b).SX;
+        internal static object GetSectionSX(object source) {
+            return ((BraveRex.Data.Section)source).SX;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionIY(object b) {
-            return ((BraveRex.Data.Section)b).IY;
+        internal static object GetSectionIY(object source) {
+            return ((BraveRex.Data.Section)source).IY;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBeamLength(object b) {
-            return ((EC3.Data.CodeParametersData)b).BeamLength;
+        internal static double GetBeamLength(object source) {
+            return ((EC3.Data.CodeParametersData)source).BeamLength;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetResistance(object b, object c) {
-            return ((BraveRex.Data.Material)b).GetResistance((BraveRex.Data.Section)c);
+        internal static double GetResistance(object source, object other) {
+            return ((BraveRex.Data.Material)source).GetResistance((BraveRex.Data.Section)other);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionAvy(object b) {
-            return ((BraveRex.Data.Section)b).Avy;
+        internal static object GetSectionAvy(object source) {
+            return ((BraveRex.Data.Section)source).Avy;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetMaximum(object b, object c) {
-            return ((BraveRex.Data.Material)b).GetMaximum((BraveRex.Data.Section)c);
+        internal static double GetMaximum(object source, object other) {
+            return ((BraveRex.Data.Material)source).GetMaximum((BraveRex.Data.Section)other);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPlateHeight(object b) {
-            return ((EC3.Data.PlateData)b).Height;
+        internal static double GetPlateHeight(object source) {
+            return ((EC3.Data.PlateData)source).Height;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetResistanceByValue(object b, double c) {
-            return ((BraveRex.Data.Material)b).GetResistance(c);
+        internal static double GetResistanceByValue(object source, double other) {
+            return ((BraveRex.Data.Material)source).GetResistance(other);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetMaximumByValue(object b, double c) {
-            return ((BraveRex.Data.Material)b).GetMaximum(c);
+        internal static double GetMaximumByValue(object source, double other) {
+            return ((BraveRex.Data.Material)source).GetMaximum(other);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerHeight(object b) {
-            return ((EC3.Data.StiffenerData)b).Height;
+        internal static double GetStiffenerHeight(object source) {
+            return ((EC3.Data.StiffenerData)source).Height;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerFlangeThickness(object b) {
-            return ((EC3.Data.StiffenerData)b).FlangeThickness;
+        internal static double GetStiffenerFlangeThickness(object source) {
+            return ((EC3.Data.StiffenerData)source).FlangeThickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerThickness(object b) {
-            return ((EC3.Data.StiffenerData)b).Thickness;
+        internal static double GetStiffenerThickness(object source) {
+            return ((EC3.Data.StiffenerData)source).Thickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetDiameter(object b) {
-            return ((EC3.Data.BoltData)b).Diameter;
+        internal static double GetDiameter(object source) {
+            return ((EC3.Data.BoltData)source).Diameter;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBoltDiameter(object b) {
-            return ((EC3.Data.BoltData)b).BoltDiameter;
+        internal static object GetBoltDiameter(object source) {
+            return ((EC3.Data.BoltData)source).BoltDiameter;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetHoleDiameter(object b) {
-            return ((EC3.Data.Bolt)b).HoleDiameter;
+        internal static double GetHoleDiameter(object source) {
+            return ((EC3.Data.Bolt)source).HoleDiameter;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetSectionEff(object b) {
-            return ((EC3.Data.Bolt)b).SectionEff;
+        internal static double GetSectionEff(object source) {
+            return ((EC3.Data.Bolt)source).SectionEff;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double Power(double b, double c) {
+        internal static double Power(double first, double second) {
             // Math.Pow rules apply. For example, a negative base with a fractional exponent gives
             // NaN.
-            return System.Math.Pow(b, c);
+            return System.Math.Pow(first, second);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBoltClass(object b) {
-            return ((EC3.Data.BoltData)b).BoltClass;
+        internal static object GetBoltClass(object source) {
+            return ((EC3.Data.BoltData)source).BoltClass;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPlastLim(object b) {
-            return ((EC3.Data.BoltClass)b).PlastLim;
+        internal static double GetPlastLim(object source) {
+            return ((EC3.Data.BoltClass)source).PlastLim;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetTensRes(object b) {
-            return ((EC3.Data.BoltClass)b).TensRes;
+        internal static double GetTensRes(object source) {
+            return ((EC3.Data.BoltClass)source).TensRes;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetDistanceUpper(object b) {
-            return ((EC3.Data.BoltData)b).DistanceUpper;
+        internal static double GetDistanceUpper(object source) {
+            return ((EC3.Data.BoltData)source).DistanceUpper;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetDistanceLower(object b) {
-            return ((EC3.Data.BoltData)b).DistanceLower;
+        internal static double GetDistanceLower(object source) {
+            return ((EC3.Data.BoltData)source).DistanceLower;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetDistanceSide(object b) {
-            return ((EC3.Data.BoltData)b).DistanceSide;
+        internal static double GetDistanceSide(object source) {
+            return ((EC3.Data.BoltData)source).DistanceSide;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBoltWidth(object b) {
-            return ((EC3.Data.BoltData)b).Width;
+        internal static double GetBoltWidth(object source) {
+            return ((EC3.Data.BoltData)source).Width;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBoltClassName(object b) {
-            return ((EC3.Data.BoltClass)b).Name;
+        internal static object GetBoltClassName(object source) {
+            return ((EC3.Data.BoltClass)source).Name;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -448,94 +448,94 @@ namespace EC3.Calc {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetTorgue(object b, double diameter) {
-            return ((EC3.Data.BoltClass)b).GetTorgue(diameter);
+        internal static double GetTorgue(object source, double diameter) {
+            return ((EC3.Data.BoltClass)source).GetTorgue(diameter);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetCount(object b) {
+        internal static int GetCount(object source) {
             // Works only for a List<double>. Any other collection type fails the cast.
-            return ((System.Collections.Generic.List<double>)b).Count;
+            return ((System.Collections.Generic.List<double>)source).Count;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double DegreeToRadian(double b) {
-            return BraveRex.Converters.Units.DegreeToRadian(b);
+        internal static double DegreeToRadian(double value) {
+            return BraveRex.Converters.Units.DegreeToRadian(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double Cosine(double b) {
+        internal static double Cosine(double value) {
             // Argument is in radians, as for Sine.
-            return System.Math.Cos(b);
+            return System.Math.Cos(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBCFCases(object b) {
-            return ((EC3.Data.IssueData)b).BCFCases;
+        internal static object GetBCFCases(object source) {
+            return ((EC3.Data.IssueData)source).BCFCases;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetForcesCount(object b) {
+        internal static int GetForcesCount(object source) {
             // Expects the Collection<BCFForces> returned by GetBCFCases or GetBCFForces. Other
             // collection types fail the cast.
-            return ((System.Collections.ObjectModel.Collection<EC3.Data.BCFForces>)b).Count;
+            return ((System.Collections.ObjectModel.Collection<EC3.Data.BCFForces>)source).Count;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBCFForces(object b) {
-            return ((EC3.Data.IssueData)b).BCFForces;
+        internal static object GetBCFForces(object source) {
+            return ((EC3.Data.IssueData)source).BCFForces;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetForceName(object b) {
-            return ((EC3.Data.ForceData)b).Name;
+        internal static object GetForceName(object source) {
+            return ((EC3.Data.ForceData)source).Name;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBeamForces(object b) {
-            return ((EC3.Data.BCFForces)b).BeamForces;
+        internal static object GetBeamForces(object source) {
+            return ((EC3.Data.BCFForces)source).BeamForces;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetVBarForce(object b) {
-            return ((EC3.Data.ForcesData)b).VBarForce;
+        internal static double GetVBarForce(object source) {
+            return ((EC3.Data.ForcesData)source).VBarForce;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetNBarForce(object b) {
-            return ((EC3.Data.ForcesData)b).NBarForce;
+        internal static double GetNBarForce(object source) {
+            return ((EC3.Data.ForcesData)source).NBarForce;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetMoment(object b) {
-            return ((EC3.Data.ForcesData)b).Moment;
+        internal static double GetMoment(object source) {
+            return ((EC3.Data.ForcesData)source).Moment;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double ToKilo(double b) {
-            return BraveRex.Converters.Units.ValueToKilo(b);
+        internal static double ToKilo(double value) {
+            return BraveRex.Converters.Units.ValueToKilo(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetUpForces(object b) {
-            return ((EC3.Data.BCFForces)b).UpForces;
+        internal static object GetUpForces(object source) {
+            return ((EC3.Data.BCFForces)source).UpForces;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLowForces(object b) {
-            return ((EC3.Data.BCFForces)b).LowForces;
+        internal static object GetLowForces(object source) {
+            return ((EC3.Data.BCFForces)source).LowForces;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetForceName(object b, object c) {
-            ((EC3.Data.BCFResultData)b).ForceName = (string)c;
+        internal static void SetForceName(object target, object value) {
+            ((EC3.Data.BCFResultData)target).ForceName = (string)value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ToResultDouble(double d) {
+        internal static object ToResultDouble(double value) {
             // Goes through the conversion that ResultDouble defines from double. The setters below
             // cast the boxed result back.
-            return (EC3.Data.ResultDouble)d;
+            return (EC3.Data.ResultDouble)value;
         }
 
         /// <summary>
@@ -543,23 +543,23 @@ namespace EC3.Calc {
         /// double does not unbox to it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetNB(object b, object c) {
-            ((EC3.Data.BCFResultData)b).NB = (EC3.Data.ResultDouble)c;
+        internal static void SetNB(object target, object value) {
+            ((EC3.Data.BCFResultData)target).NB = (EC3.Data.ResultDouble)value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetMB(object b, object c) {
-            ((EC3.Data.BCFResultData)b).MB = (EC3.Data.ResultDouble)c;
+        internal static void SetMB(object target, object value) {
+            ((EC3.Data.BCFResultData)target).MB = (EC3.Data.ResultDouble)value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetNCU(object b, object c) {
-            ((EC3.Data.BCFResultData)b).NCU = (EC3.Data.ResultDouble)c;
+        internal static void SetNCU(object target, object value) {
+            ((EC3.Data.BCFResultData)target).NCU = (EC3.Data.ResultDouble)value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetMCU(object b, object c) {
-            ((EC3.Data.BCFResultData)b).MCU = (EC3.Data.ResultDouble)c;
+        internal static void SetMCU(object target, object value) {
+            ((EC3.Data.BCFResultData)target).MCU = (EC3.Data.ResultDouble)value;
         }
     }
 }

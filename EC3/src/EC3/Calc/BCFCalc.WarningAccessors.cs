@@ -16,9 +16,9 @@ namespace EC3.Calc
 		/// InvalidCastException, and a null value is stored as null.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldIwy(object b, object c)
+        internal static void SetWeldIwy(object target, object value)
 		{
-			((BCFResultData) b).WIwy = (ResultDouble) c;
+			((BCFResultData) target).WIwy = (ResultDouble) value;
 		}
 		/// <summary>
 		/// Each weld getter reads a value from a CalcHelper.ResultWelding object. Passing it the
@@ -26,67 +26,67 @@ namespace EC3.Calc
 		/// interchangeable.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldTparz(object b)
+        internal static double GetWeldTparz(object source)
 		{
-			return ((CalcHelper.ResultWelding) b).Tparz;
+			return ((CalcHelper.ResultWelding) source).Tparz;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldTpar(object b, object c)
+        internal static void SetWeldTpar(object target, object value)
 		{
-			((BCFResultData) b).WTpar = (ResultDouble) c;
+			((BCFResultData) target).WTpar = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldTperpz(object b)
+        internal static double GetWeldTperpz(object source)
 		{
-			return ((CalcHelper.ResultWelding) b).Tperpz;
+			return ((CalcHelper.ResultWelding) source).Tperpz;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldTperp(object b, object c)
+        internal static void SetWeldTperp(object target, object value)
 		{
-			((BCFResultData) b).WTperp = (ResultDouble) c;
+			((BCFResultData) target).WTperp = (ResultDouble) value;
 		}
 		/// <summary>
 		/// Stores the combined weld stress term under its root, which is then compared with
 		/// WFuBwYm2 and WFuYm2.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldVarSqrt(object b, object c)
+        internal static void SetWeldVarSqrt(object target, object value)
 		{
-			((BCFResultData) b).WVarSqrt = (ResultDouble) c;
+			((BCFResultData) target).WVarSqrt = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldFuBwYm(object b)
+        internal static double GetWeldFuBwYm(object source)
 		{
-			return ((CalcHelper.ResultWelding) b).FuBwYm;
+			return ((CalcHelper.ResultWelding) source).FuBwYm;
 		}
 		/// <summary>
 		/// WFuBwYm2 and WFuYm2 sit side by side, one with the correlation factor Bw applied and one
 		/// without it. Keep them paired when reordering the weld checks.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldFuBwYm2(object b, object c)
+        internal static void SetWeldFuBwYm2(object target, object value)
 		{
-			((BCFResultData) b).WFuBwYm2 = (ResultDouble) c;
+			((BCFResultData) target).WFuBwYm2 = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldFuYm2(object b, object c)
+        internal static void SetWeldFuYm2(object target, object value)
 		{
-			((BCFResultData) b).WFuYm2 = (ResultDouble) c;
+			((BCFResultData) target).WFuYm2 = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldBw(object b)
+        internal static double GetWeldBw(object source)
 		{
-			return ((CalcHelper.ResultWelding) b).Bw;
+			return ((CalcHelper.ResultWelding) source).Bw;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBw(object b, object c)
+        internal static void SetBw(object target, object value)
 		{
-			((BCFResultData) b).Bw = (ResultDouble) c;
+			((BCFResultData) target).Bw = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldProp1z(object b)
+        internal static double GetWeldProp1z(object source)
 		{
-			return ((CalcHelper.ResultWelding) b).Prop1z;
+			return ((CalcHelper.ResultWelding) source).Prop1z;
 		}
 		/// <summary>
 		/// The weld condition proportions are utilisation ratios, where 1.0 means the weld is used
@@ -94,33 +94,33 @@ namespace EC3.Calc
 		/// 2.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldsConditionProportion1(object b, object c)
+        internal static void SetWeldsConditionProportion1(object target, object value)
 		{
-			((BCFResultData) b).WeldsConditionProportion1 = (ResultDouble) c;
+			((BCFResultData) target).WeldsConditionProportion1 = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldProp2z(object b)
+        internal static double GetWeldProp2z(object source)
 		{
-			return ((CalcHelper.ResultWelding) b).Prop2z;
+			return ((CalcHelper.ResultWelding) source).Prop2z;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldsConditionProportion2(object b, object c)
+        internal static void SetWeldsConditionProportion2(object target, object value)
 		{
-			((BCFResultData) b).WeldsConditionProportion2 = (ResultDouble) c;
+			((BCFResultData) target).WeldsConditionProportion2 = (ResultDouble) value;
 		}
 		/// <summary>
 		/// Returns the stored object without unwrapping it. The result is null if the matching
 		/// setter has not run yet.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWeldsConditionProportion1(object b)
+        internal static object GetWeldsConditionProportion1(object source)
 		{
-			return ((BCFResultData) b).WeldsConditionProportion1;
+			return ((BCFResultData) source).WeldsConditionProportion1;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWeldsConditionProportion2(object b)
+        internal static object GetWeldsConditionProportion2(object source)
 		{
-			return ((BCFResultData) b).WeldsConditionProportion2;
+			return ((BCFResultData) source).WeldsConditionProportion2;
 		}
 		/// <summary>
 		/// The beam resistances NtRd, NcRd and McRd must be set before the NB/NtRd and NB/NcRd
@@ -128,285 +128,285 @@ namespace EC3.Calc
 		/// of 0.30.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNtRdBeam(object b, object c)
+        internal static void SetNtRdBeam(object target, object value)
 		{
-			((BCFResultData) b).NtRdBeam = (ResultDouble) c;
+			((BCFResultData) target).NtRdBeam = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNcRdBeam(object b, object c)
+        internal static void SetNcRdBeam(object target, object value)
 		{
-			((BCFResultData) b).NcRdBeam = (ResultDouble) c;
+			((BCFResultData) target).NcRdBeam = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMcRdBeam(object b, object c)
+        internal static void SetMcRdBeam(object target, object value)
 		{
-			((BCFResultData) b).McRdBeam = (ResultDouble) c;
+			((BCFResultData) target).McRdBeam = (ResultDouble) value;
 		}
 		/// <summary>
 		/// The design actions NB and VB come back as plain objects, and callers cast them
 		/// themselves.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetNB(object b)
+        internal static object GetNB(object source)
 		{
-			return ((BCFResultData) b).NB;
+			return ((BCFResultData) source).NB;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNbNtRdProportion(object b, object c)
+        internal static void SetNbNtRdProportion(object target, object value)
 		{
-			((BCFResultData) b).NbNtRdProportion = (ResultDouble) c;
+			((BCFResultData) target).NbNtRdProportion = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNbNcRdProportion(object b, object c)
+        internal static void SetNbNcRdProportion(object target, object value)
 		{
-			((BCFResultData) b).NbNcRdProportion = (ResultDouble) c;
+			((BCFResultData) target).NbNcRdProportion = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetVB(object b)
+        internal static object GetVB(object source)
 		{
-			return ((BCFResultData) b).VB;
+			return ((BCFResultData) source).VB;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetVbVcRdProportion(object b, object c)
+        internal static void SetVbVcRdProportion(object target, object value)
 		{
-			((BCFResultData) b).VbVcRdProportion = (ResultDouble) c;
+			((BCFResultData) target).VbVcRdProportion = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetNbNtRdProportion(object b)
+        internal static object GetNbNtRdProportion(object source)
 		{
-			return ((BCFResultData) b).NbNtRdProportion;
+			return ((BCFResultData) source).NbNtRdProportion;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetNbNcRdProportion(object b)
+        internal static object GetNbNcRdProportion(object source)
 		{
-			return ((BCFResultData) b).NbNcRdProportion;
+			return ((BCFResultData) source).NbNcRdProportion;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetMbMcRdProportion(object b)
+        internal static object GetMbMcRdProportion(object source)
 		{
-			return ((BCFResultData) b).MbMcRdProportion;
+			return ((BCFResultData) source).MbMcRdProportion;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetVbVcRdProportion(object b)
+        internal static object GetVbVcRdProportion(object source)
 		{
-			return ((BCFResultData) b).VbVcRdProportion;
+			return ((BCFResultData) source).VbVcRdProportion;
 		}
 		/// <summary>
 		/// The column resistances play the same role as the beam ones. The upper (CU) and lower
 		/// (CL) column actions are each divided by them.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNtRdColumn(object b, object c)
+        internal static void SetNtRdColumn(object target, object value)
 		{
-			((BCFResultData) b).NtRdColumn = (ResultDouble) c;
+			((BCFResultData) target).NtRdColumn = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNcRdColumn(object b, object c)
+        internal static void SetNcRdColumn(object target, object value)
 		{
-			((BCFResultData) b).NcRdColumn = (ResultDouble) c;
+			((BCFResultData) target).NcRdColumn = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMcRdColumn(object b, object c)
+        internal static void SetMcRdColumn(object target, object value)
 		{
-			((BCFResultData) b).McRdColumn = (ResultDouble) c;
+			((BCFResultData) target).McRdColumn = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetVcRdColumn(object b, object c)
+        internal static void SetVcRdColumn(object target, object value)
 		{
-			((BCFResultData) b).VcRdColumn = (ResultDouble) c;
+			((BCFResultData) target).VcRdColumn = (ResultDouble) value;
 		}
 		/// <summary>
 		/// Each column end has its own N, M and V action, and each gets its own ratio against the
 		/// shared column resistances.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetNCU(object b)
+        internal static object GetNCU(object source)
 		{
-			return ((BCFResultData) b).NCU;
+			return ((BCFResultData) source).NCU;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNcuNtRdProportion(object b, object c)
+        internal static void SetNcuNtRdProportion(object target, object value)
 		{
-			((BCFResultData) b).NcuNtRdProportion = (ResultDouble) c;
+			((BCFResultData) target).NcuNtRdProportion = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNcuNcRdProportion(object b, object c)
+        internal static void SetNcuNcRdProportion(object target, object value)
 		{
-			((BCFResultData) b).NcuNcRdProportion = (ResultDouble) c;
+			((BCFResultData) target).NcuNcRdProportion = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetMCU(object b)
+        internal static object GetMCU(object source)
 		{
-			return ((BCFResultData) b).MCU;
+			return ((BCFResultData) source).MCU;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMcuMcRdProportion(object b, object c)
+        internal static void SetMcuMcRdProportion(object target, object value)
 		{
-			((BCFResultData) b).McuMcRdProportion = (ResultDouble) c;
+			((BCFResultData) target).McuMcRdProportion = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetVCU(object b)
+        internal static object GetVCU(object source)
 		{
-			return ((BCFResultData) b).VCU;
+			return ((BCFResultData) source).VCU;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetNcuNtRdProportion(object b)
+        internal static object GetNcuNtRdProportion(object source)
 		{
-			return ((BCFResultData) b).NcuNtRdProportion;
+			return ((BCFResultData) source).NcuNtRdProportion;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetNcuNcRdProportion(object b)
+        internal static object GetNcuNcRdProportion(object source)
 		{
-			return ((BCFResultData) b).NcuNcRdProportion;
+			return ((BCFResultData) source).NcuNcRdProportion;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetMcuMcRdProportion(object b)
+        internal static object GetMcuMcRdProportion(object source)
 		{
-			return ((BCFResultData) b).McuMcRdProportion;
+			return ((BCFResultData) source).McuMcRdProportion;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetNCL(object b)
+        internal static object GetNCL(object source)
 		{
-			return ((BCFResultData) b).NCL;
+			return ((BCFResultData) source).NCL;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNclNtRdProportion(object b, object c)
+        internal static void SetNclNtRdProportion(object target, object value)
 		{
-			((BCFResultData) b).NclNtRdProportion = (ResultDouble) c;
+			((BCFResultData) target).NclNtRdProportion = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNclNcRdProportion(object b, object c)
+        internal static void SetNclNcRdProportion(object target, object value)
 		{
-			((BCFResultData) b).NclNcRdProportion = (ResultDouble) c;
+			((BCFResultData) target).NclNcRdProportion = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetMCL(object b)
+        internal static object GetMCL(object source)
 		{
-			return ((BCFResultData) b).MCL;
+			return ((BCFResultData) source).MCL;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMclMcRdProportion(object b, object c)
+        internal static void SetMclMcRdProportion(object target, object value)
 		{
-			((BCFResultData) b).MclMcRdProportion = (ResultDouble) c;
+			((BCFResultData) target).MclMcRdProportion = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetVCL(object b)
+        internal static object GetVCL(object source)
 		{
-			return ((BCFResultData) b).VCL;
+			return ((BCFResultData) source).VCL;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetVclVcRdProportion(object b, object c)
+        internal static void SetVclVcRdProportion(object target, object value)
 		{
-			((BCFResultData) b).VclVcRdProportion = (ResultDouble) c;
+			((BCFResultData) target).VclVcRdProportion = (ResultDouble) value;
 		}
 		/// <summary>
 		/// Reads the property under its existing name, ShearCaregory, which is declared in
 		/// CodeParametersData. Renaming it here alone would break the build.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ConnectionShearCategory GetShearCategory(object b)
+        internal static ConnectionShearCategory GetShearCategory(object source)
 		{
-			return ((CodeParametersData) b).ShearCaregory;
+			return ((CodeParametersData) source).ShearCaregory;
 		}
 		/// <summary>
 		/// Copies the shear category from the code parameters into the result, so that the report
 		/// shows the category the check actually used.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetConnectionCategory(object b, ConnectionShearCategory value)
+        internal static void SetConnectionCategory(object target, ConnectionShearCategory value)
 		{
-			((BCFResultData) b).ConCat = value;
+			((BCFResultData) target).ConCat = value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetNclNtRdProportion(object b)
+        internal static object GetNclNtRdProportion(object source)
 		{
-			return ((BCFResultData) b).NclNtRdProportion;
+			return ((BCFResultData) source).NclNtRdProportion;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetNclNcRdProportion(object b)
+        internal static object GetNclNcRdProportion(object source)
 		{
-			return ((BCFResultData) b).NclNcRdProportion;
+			return ((BCFResultData) source).NclNcRdProportion;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetMclMcRdProportion(object b)
+        internal static object GetMclMcRdProportion(object source)
 		{
-			return ((BCFResultData) b).MclMcRdProportion;
+			return ((BCFResultData) source).MclMcRdProportion;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetVclVcRdProportion(object b)
+        internal static object GetVclVcRdProportion(object source)
 		{
-			return ((BCFResultData) b).VclVcRdProportion;
+			return ((BCFResultData) source).VclVcRdProportion;
 		}
 		/// <summary>
 		/// These are component resistances. FminRd receives the governing value that the caller
 		/// picks from them.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFcwcRd(object b, object c)
+        internal static void SetFcwcRd(object target, object value)
 		{
-			((BCFResultData) b).FcwcRd = (ResultDouble) c;
+			((BCFResultData) target).FcwcRd = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFcfbRd(object b, object c)
+        internal static void SetFcfbRd(object target, object value)
 		{
-			((BCFResultData) b).FcfbRd = (ResultDouble) c;
+			((BCFResultData) target).FcfbRd = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFfcRd(object b, object c)
+        internal static void SetFfcRd(object target, object value)
 		{
-			((BCFResultData) b).FfcRd = (ResultDouble) c;
+			((BCFResultData) target).FfcRd = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFtwcRd(object b, object c)
+        internal static void SetFtwcRd(object target, object value)
 		{
-			((BCFResultData) b).FtwcRd = (ResultDouble) c;
+			((BCFResultData) target).FtwcRd = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFminRd(object b, object c)
+        internal static void SetFminRd(object target, object value)
 		{
-			((BCFResultData) b).FminRd = (ResultDouble) c;
+			((BCFResultData) target).FminRd = (ResultDouble) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBCFRatio(object b)
+        internal static double GetBCFRatio(object source)
 		{
-			return ((IssueData) b).BCFRatio;
+			return ((IssueData) source).BCFRatio;
 		}
 		/// <summary>
 		/// Replaces the whole warning list rather than merging into it. Lists that were gathered
 		/// before the call are dropped unless the caller passes them in.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWarnings(object b, object c)
+        internal static void SetWarnings(object target, object value)
 		{
-			((BCFResultData) b).colWarning = (ArrayList) c;
+			((BCFResultData) target).colWarning = (ArrayList) value;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBeam(object b)
+        internal static object GetBeam(object source)
 		{
-			return ((BCFData) b).Beam;
+			return ((BCFData) source).Beam;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetFlangeThickness(object b)
+        internal static double GetFlangeThickness(object source)
 		{
-			return ((ProfileData) b).FlangeThickness;
+			return ((ProfileData) source).FlangeThickness;
 		}
 		/// <summary>
 		/// Returns the index at which the item was stored. ArrayList accepts duplicates and null,
 		/// so the same warning can appear twice.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int AddToList(object b, object c)
+        internal static int AddToList(object source, object other)
 		{
-			return ((ArrayList) b).Add(c);
+			return ((ArrayList) source).Add(other);
 		}
 		/// <summary>
 		/// Returns the live list, so any warning added through AddToList appears in the result
 		/// without calling SetWarnings again.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWarnings(object b)
+        internal static object GetWarnings(object source)
 		{
-			return ((BCFResultData) b).colWarning;
+			return ((BCFResultData) source).colWarning;
 		}
 		/// <summary>
 		/// These text getters read Resources, so the wording follows the current UI culture when
@@ -427,9 +427,9 @@ namespace EC3.Calc
 		/// as empty in string concatenation.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ConcatStrings(object b, object c)
+        internal static object ConcatStrings(object source, object other)
 		{
-			return ((string) b) + ((string) c);
+			return ((string) source) + ((string) other);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDistEMaxText()
@@ -447,9 +447,9 @@ namespace EC3.Calc
 		/// FormatException.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FormatWithArray(object b, object c)
+        internal static object FormatWithArray(object source, object other)
 		{
-			return string.Format((string) b, (object[]) c);
+			return string.Format((string) source, (object[]) other);
 		}
 		/// <summary>
 		/// Uses the platform line break, so the joined warning texts follow Windows line endings.
@@ -537,9 +537,9 @@ namespace EC3.Calc
 		/// Passes a single argument. The template's placeholders must not go beyond {0}.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FormatWithOne(object b, object c)
+        internal static object FormatWithOne(object source, object other)
 		{
-			return string.Format((string) b, c);
+			return string.Format((string) source, other);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRequiredTorqueBoltsText()
@@ -566,14 +566,14 @@ namespace EC3.Calc
 		/// follows.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetVcRdBeam(object b)
+        internal static object GetVcRdBeam(object source)
 		{
-			return ((BCFResultData) b).VcRdBeam;
+			return ((BCFResultData) source).VcRdBeam;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetVcRdColumn(object b)
+        internal static object GetVcRdColumn(object source)
 		{
-			return ((BCFResultData) b).VcRdColumn;
+			return ((BCFResultData) source).VcRdColumn;
 		}
 		/// <summary>
 		/// The resource is named All_IteractionBendingCheck with that spelling, and the name must
@@ -595,8 +595,8 @@ namespace EC3.Calc
         /// this class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetSectionType(object b) {
-            return ((BraveRex.Data.Section) b).Type;
+        internal static int GetSectionType(object source) {
+            return ((BraveRex.Data.Section) source).Type;
         }
         /// <summary>
         /// The flag is passed unchanged to Utils.ConvertAngle, which decides the direction of the
@@ -611,52 +611,52 @@ namespace EC3.Calc
         /// target object. The cast throws if the object is of another type.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue1(object b, double c) {
-            ((StiffenerWebCheck) b).SetLowerRd1(c);
+        internal static void ApplyValue1(object target, double value) {
+            ((StiffenerWebCheck) target).SetLowerRd1(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue2(object b, double c) {
-            ((StiffenerWebCheck) b).SetLowerRd2(c);
+        internal static void ApplyValue2(object target, double value) {
+            ((StiffenerWebCheck) target).SetLowerRd2(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue3(object b, double c) {
-            ((StiffenerWebCheck) b).SetLowerRd3(c);
+        internal static void ApplyValue3(object target, double value) {
+            ((StiffenerWebCheck) target).SetLowerRd3(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue4(object b, double c) {
-            ((StiffenerWebCheck) b).SetLowerRd(c);
+        internal static void ApplyValue4(object target, double value) {
+            ((StiffenerWebCheck) target).SetLowerRd(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue5(object b, double c) {
-            ((StiffenerWebCheck) b).SetLowerRatio(c);
+        internal static void ApplyValue5(object target, double value) {
+            ((StiffenerWebCheck) target).SetLowerRatio(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue6(object b, double c) {
-            ((StiffenerWebCheck) b).SetLowerEd(c);
+        internal static void ApplyValue6(object target, double value) {
+            ((StiffenerWebCheck) target).SetLowerEd(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue7(object b, double c) {
-            ((StiffenerWebCheck) b).SetUpperRd1(c);
+        internal static void ApplyValue7(object target, double value) {
+            ((StiffenerWebCheck) target).SetUpperRd1(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue8(object b, double c) {
-            ((StiffenerWebCheck) b).SetUpperRd2(c);
+        internal static void ApplyValue8(object target, double value) {
+            ((StiffenerWebCheck) target).SetUpperRd2(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue9(object b, double c) {
-            ((StiffenerWebCheck) b).SetUpperRd3(c);
+        internal static void ApplyValue9(object target, double value) {
+            ((StiffenerWebCheck) target).SetUpperRd3(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue10(object b, double c) {
-            ((StiffenerWebCheck) b).SetUpperRd(c);
+        internal static void ApplyValue10(object target, double value) {
+            ((StiffenerWebCheck) target).SetUpperRd(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue11(object b, double c) {
-            ((StiffenerWebCheck) b).SetUpperRatio(c);
+        internal static void ApplyValue11(object target, double value) {
+            ((StiffenerWebCheck) target).SetUpperRatio(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ApplyValue12(object b, double c) {
-            ((StiffenerWebCheck) b).SetUpperEd(c);
+        internal static void ApplyValue12(object target, double value) {
+            ((StiffenerWebCheck) target).SetUpperEd(value);
         }
         /// <summary>
         /// Forwards the geometry values unchanged to CalcUtils.GetCoefficient_a. Keep the argument
