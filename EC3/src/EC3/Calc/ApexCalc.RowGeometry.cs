@@ -393,174 +393,174 @@ namespace EC3.Calc
         /// member is read.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetApexRatio(object b, double value)
+        internal static void SetApexRatio(object target, double value)
         {
-            ((EC3.Data.IssueData)b).ApexRatio = value;
+            ((EC3.Data.IssueData)target).ApexRatio = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetApexData(object b)
+        internal static object GetApexData(object source)
         {
-            return ((EC3.Data.ElementData)b).ApexData;
+            return ((EC3.Data.ElementData)source).ApexData;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetAngle(object b)
+        internal static double GetAngle(object source)
         {
-            return ((EC3.Data.ApexData)b).Angle;
+            return ((EC3.Data.ApexData)source).Angle;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCodeParameters(object b)
+        internal static object GetCodeParameters(object source)
         {
-            return ((EC3.Data.ElementData)b).CodeParameters;
+            return ((EC3.Data.ElementData)source).CodeParameters;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPartialSafetyCoeffM0(object b)
+        internal static double GetPartialSafetyCoeffM0(object source)
         {
-            return ((EC3.Data.CodeParametersData)b).PartialSafetyCoeffM0;
+            return ((EC3.Data.CodeParametersData)source).PartialSafetyCoeffM0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPartialSafetyCoeffM1(object b)
+        internal static double GetPartialSafetyCoeffM1(object source)
         {
-            return ((EC3.Data.CodeParametersData)b).PartialSafetyCoeffM1;
+            return ((EC3.Data.CodeParametersData)source).PartialSafetyCoeffM1;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPartialSafetyCoeffM2(object b)
+        internal static double GetPartialSafetyCoeffM2(object source)
         {
-            return ((EC3.Data.CodeParametersData)b).PartialSafetyCoeffM2;
+            return ((EC3.Data.CodeParametersData)source).PartialSafetyCoeffM2;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPartialSafetyCoeffM3(object b)
+        internal static double GetPartialSafetyCoeffM3(object source)
         {
-            return ((EC3.Data.CodeParametersData)b).PartialSafetyCoeffM3;
+            return ((EC3.Data.CodeParametersData)source).PartialSafetyCoeffM3;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPartialSafetyCoeffM3ser(object b)
+        internal static double GetPartialSafetyCoeffM3ser(object source)
         {
-            return ((EC3.Data.CodeParametersData)b).PartialSafetyCoeffM3ser;
+            return ((EC3.Data.CodeParametersData)source).PartialSafetyCoeffM3ser;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static EC3.Data.GlobalAnalysisType GetAnalysisType(object b)
+        internal static EC3.Data.GlobalAnalysisType GetAnalysisType(object source)
         {
-            return ((EC3.Data.CodeParametersData)b).AnalysisType;
+            return ((EC3.Data.CodeParametersData)source).AnalysisType;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static EC3.Data.FrameAnalysisType GetFrameType(object b)
+        internal static EC3.Data.FrameAnalysisType GetFrameType(object source)
         {
-            return ((EC3.Data.CodeParametersData)b).FrameType;
+            return ((EC3.Data.CodeParametersData)source).FrameType;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBeam1Section(object b)
+        internal static object GetBeam1Section(object source)
         {
-            return ((EC3.Data.ApexData)b).Beam1Section;
+            return ((EC3.Data.ApexData)source).Beam1Section;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double ToDouble(object b)
+        internal static double ToDouble(object source)
         {
             // This relies on an explicit conversion from DataCell to double. Any other boxed type
             // fails the cast.
-            return (double)(BraveRex.Data.DataCell)b;
+            return (double)(BraveRex.Data.DataCell)source;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionH(object b)
+        internal static object GetSectionH(object source)
         {
-            return ((BraveRex.Data.Section)b).H;
+            return ((BraveRex.Data.Section)source).H;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBeam1Material(object b)
+        internal static object GetBeam1Material(object source)
         {
-            return ((EC3.Data.ApexData)b).Beam1Material;
+            return ((EC3.Data.ApexData)source).Beam1Material;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetEndPlateUpper(object b)
+        internal static double GetEndPlateUpper(object source)
         {
-            return ((EC3.Data.ApexData)b).EndPlateUpper;
+            return ((EC3.Data.ApexData)source).EndPlateUpper;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double ToMilli(double b)
+        internal static double ToMilli(double value)
         {
             // This converts the value to millimetres using the shared unit converter.
-            return BraveRex.Converters.Units.ValueToMilli(b);
+            return BraveRex.Converters.Units.ValueToMilli(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetEndPlateLower(object b)
+        internal static double GetEndPlateLower(object source)
         {
-            return ((EC3.Data.ApexData)b).EndPlateLower;
+            return ((EC3.Data.ApexData)source).EndPlateLower;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBeam2Section(object b)
+        internal static object GetBeam2Section(object source)
         {
-            return ((EC3.Data.ApexData)b).Beam2Section;
+            return ((EC3.Data.ApexData)source).Beam2Section;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBeam2Material(object b)
+        internal static object GetBeam2Material(object source)
         {
-            return ((EC3.Data.ApexData)b).Beam2Material;
+            return ((EC3.Data.ApexData)source).Beam2Material;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionB(object b)
+        internal static object GetSectionB(object source)
         {
-            return ((BraveRex.Data.Section)b).B;
+            return ((BraveRex.Data.Section)source).B;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionRA(object b)
+        internal static object GetSectionRA(object source)
         {
-            return ((BraveRex.Data.Section)b).RA;
+            return ((BraveRex.Data.Section)source).RA;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionES(object b)
+        internal static object GetSectionES(object source)
         {
-            return ((BraveRex.Data.Section)b).ES;
+            return ((BraveRex.Data.Section)source).ES;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionEA(object b)
+        internal static object GetSectionEA(object source)
         {
-            return ((BraveRex.Data.Section)b).EA;
+            return ((BraveRex.Data.Section)source).EA;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionSX(object b)
+        internal static object GetSectionSX(object source)
         {
-            return ((BraveRex.Data.Section)b).SX;
+            return ((BraveRex.Data.Section)source).SX;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionSY(object b)
+        internal static object GetSectionSY(object source)
         {
-            return ((BraveRex.Data.Section)b).SY;
+            return ((BraveRex.Data.Section)source).SY;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSectionIY(object b)
+        internal static object GetSectionIY(object source)
         {
-            return ((BraveRex.Data.Section)b).IY;
+            return ((BraveRex.Data.Section)source).IY;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBeamLength(object b)
+        internal static double GetBeamLength(object source)
         {
-            return ((EC3.Data.CodeParametersData)b).BeamLength;
+            return ((EC3.Data.CodeParametersData)source).BeamLength;
         }
     }
 }

@@ -13,153 +13,153 @@ namespace EC3.Calc
         /// at run time with InvalidCastException, not at compile time. Every getter and setter
         /// below keeps that rule.
         /// </summary>
-        internal static object GetShearConditionProportion(object b)
+        internal static object GetShearConditionProportion(object source)
         {
-            return ((EC3.Data.ApexResultData)b).ShearConditionProportion;
+            return ((EC3.Data.ApexResultData)source).ShearConditionProportion;
         }
         /// <summary>
         /// The value must be an EC3.Data.ResultDouble or null. A boxed double or any other type
         /// throws InvalidCastException.
         /// </summary>
-        internal static void SetBLf(object b, object c)
+        internal static void SetBLf(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).BLf = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).BLf = (EC3.Data.ResultDouble)value;
         }
-        internal static void SetSlKs(object b, object c)
+        internal static void SetSlKs(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).SlKs = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).SlKs = (EC3.Data.ResultDouble)value;
         }
         /// <summary>
         /// The target property name is spelled with the Greek capital letter mu, not a Latin M. A
         /// search for "SlMu" or "SlM" will not find it.
         /// </summary>
-        internal static void SetSlMu(object b, object c)
+        internal static void SetSlMu(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).SlΜ = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).SlΜ = (EC3.Data.ResultDouble)value;
         }
-        internal static void SetSlFpC(object b, object c)
+        internal static void SetSlFpC(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).SlFpC = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).SlFpC = (EC3.Data.ResultDouble)value;
         }
-        internal static void SetSlVsRdSer(object b, object c)
+        internal static void SetSlVsRdSer(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).SlVsRdSer = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).SlVsRdSer = (EC3.Data.ResultDouble)value;
         }
-        internal static void SetFsRdB(object b, object c)
+        internal static void SetFsRdB(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).FsRd_b = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).FsRd_b = (EC3.Data.ResultDouble)value;
         }
-        internal static void SetFsRdC(object b, object c)
+        internal static void SetFsRdC(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).FsRd_c = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).FsRd_c = (EC3.Data.ResultDouble)value;
         }
         /// <summary>
         /// Only SlipControlConditionProportion is written here. The companion value with the C
         /// suffix has its own setter and getter, and each must be set separately.
         /// </summary>
-        internal static void SetSlipControlConditionProportion(object b, object c)
+        internal static void SetSlipControlConditionProportion(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).SlipControlConditionProportion = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).SlipControlConditionProportion = (EC3.Data.ResultDouble)value;
         }
-        internal static object GetSlipControlConditionProportion(object b)
+        internal static object GetSlipControlConditionProportion(object source)
         {
-            return ((EC3.Data.ApexResultData)b).SlipControlConditionProportion;
+            return ((EC3.Data.ApexResultData)source).SlipControlConditionProportion;
         }
-        internal static void SetSlNnetRd(object b, object c)
+        internal static void SetSlNnetRd(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).SlNnetRd = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).SlNnetRd = (EC3.Data.ResultDouble)value;
         }
-        internal static void SetSlipControlConditionProportionC(object b, object c)
+        internal static void SetSlipControlConditionProportionC(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).SlipControlConditionProportionC = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).SlipControlConditionProportionC = (EC3.Data.ResultDouble)value;
         }
-        internal static object GetSlipControlConditionProportionC(object b)
+        internal static object GetSlipControlConditionProportionC(object source)
         {
-            return ((EC3.Data.ApexResultData)b).SlipControlConditionProportionC;
+            return ((EC3.Data.ApexResultData)source).SlipControlConditionProportionC;
         }
-        internal static object GetN(object b)
+        internal static object GetN(object source)
         {
-            return ((EC3.Data.ApexResultData)b).N;
+            return ((EC3.Data.ApexResultData)source).N;
         }
-        internal static void SetNNtRdProportion(object b, object c)
+        internal static void SetNNtRdProportion(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).NNtRdProportion = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).NNtRdProportion = (EC3.Data.ResultDouble)value;
         }
-        internal static object GetNcRd(object b)
+        internal static object GetNcRd(object source)
         {
-            return ((EC3.Data.ApexResultData)b).NcRd;
+            return ((EC3.Data.ApexResultData)source).NcRd;
         }
-        internal static void SetNNcRdProportion(object b, object c)
+        internal static void SetNNcRdProportion(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).NNcRdProportion = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).NNcRdProportion = (EC3.Data.ResultDouble)value;
         }
-        internal static object GetM(object b)
+        internal static object GetM(object source)
         {
-            return ((EC3.Data.ApexResultData)b).M;
+            return ((EC3.Data.ApexResultData)source).M;
         }
-        internal static void SetMMcRdProportion(object b, object c)
+        internal static void SetMMcRdProportion(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).MMcRdProportion = (EC3.Data.ResultDouble)c;
+            ((EC3.Data.ApexResultData)target).MMcRdProportion = (EC3.Data.ResultDouble)value;
         }
-        internal static object GetT(object b)
+        internal static object GetT(object source)
         {
-            return ((EC3.Data.ApexResultData)b).T;
+            return ((EC3.Data.ApexResultData)source).T;
         }
-        internal static object GetNNtRdProportion(object b)
+        internal static object GetNNtRdProportion(object source)
         {
-            return ((EC3.Data.ApexResultData)b).NNtRdProportion;
+            return ((EC3.Data.ApexResultData)source).NNtRdProportion;
         }
-        internal static object GetNNcRdProportion(object b)
+        internal static object GetNNcRdProportion(object source)
         {
-            return ((EC3.Data.ApexResultData)b).NNcRdProportion;
+            return ((EC3.Data.ApexResultData)source).NNcRdProportion;
         }
-        internal static object GetMMcRdProportion(object b)
+        internal static object GetMMcRdProportion(object source)
         {
-            return ((EC3.Data.ApexResultData)b).MMcRdProportion;
+            return ((EC3.Data.ApexResultData)source).MMcRdProportion;
         }
-        internal static object GetVVcRdProportion(object b)
+        internal static object GetVVcRdProportion(object source)
         {
-            return ((EC3.Data.ApexResultData)b).VVcRdProportion;
+            return ((EC3.Data.ApexResultData)source).VVcRdProportion;
         }
         /// <summary>
         /// The argument is an EC3.Data.CodeParametersData, not a result object. The property name
         /// ShearCaregory is used as it stands on that type.
         /// </summary>
-        internal static EC3.Data.ConnectionShearCategory GetShearCategory(object b)
+        internal static EC3.Data.ConnectionShearCategory GetShearCategory(object source)
         {
-            return ((EC3.Data.CodeParametersData)b).ShearCaregory;
+            return ((EC3.Data.CodeParametersData)source).ShearCaregory;
         }
-        internal static void SetConCat(object b, EC3.Data.ConnectionShearCategory value)
+        internal static void SetConCat(object target, EC3.Data.ConnectionShearCategory value)
         {
-            ((EC3.Data.ApexResultData)b).ConCat = value;
+            ((EC3.Data.ApexResultData)target).ConCat = value;
         }
         /// <summary>
         /// Unlike most accessors here, this reads from EC3.Data.IssueData and returns a plain
         /// double rather than a boxed object.
         /// </summary>
-        internal static double GetApexRatio(object b)
+        internal static double GetApexRatio(object source)
         {
-            return ((EC3.Data.IssueData)b).ApexRatio;
+            return ((EC3.Data.IssueData)source).ApexRatio;
         }
         /// <summary>
         /// The warning list is replaced by reference, not copied. Later additions through AddToList
         /// on the same ArrayList show up on the result object.
         /// </summary>
-        internal static void SetColWarning(object b, object c)
+        internal static void SetColWarning(object target, object value)
         {
-            ((EC3.Data.ApexResultData)b).colWarning = (System.Collections.ArrayList)c;
+            ((EC3.Data.ApexResultData)target).colWarning = (System.Collections.ArrayList)value;
         }
-        internal static object GetBeam1(object b)
+        internal static object GetBeam1(object source)
         {
-            return ((EC3.Data.ApexData)b).Beam1;
+            return ((EC3.Data.ApexData)source).Beam1;
         }
-        internal static double GetFlangeThickness(object b)
+        internal static double GetFlangeThickness(object source)
         {
-            return ((EC3.Data.ProfileData)b).FlangeThickness;
+            return ((EC3.Data.ProfileData)source).FlangeThickness;
         }
-        internal static object GetColWarning(object b)
+        internal static object GetColWarning(object source)
         {
-            return ((EC3.Data.ApexResultData)b).colWarning;
+            return ((EC3.Data.ApexResultData)source).colWarning;
         }
         /// <summary>
         /// Localized resource strings are returned as object. Callers cast them to string before
@@ -173,17 +173,17 @@ namespace EC3.Calc
         /// This returns the index at which the item was inserted, as ArrayList.Add does. A null
         /// list throws NullReferenceException.
         /// </summary>
-        internal static int AddToList(object b, object c)
+        internal static int AddToList(object source, object other)
         {
-            return ((System.Collections.ArrayList)b).Add(c);
+            return ((System.Collections.ArrayList)source).Add(other);
         }
         internal static object GetThicknessStiffenerLowerSmallerFlangeColumnText()
         {
             return EC3.Properties.Resources.ThicknessStiffenerLowerSmallerFlangeColumn;
         }
-        internal static bool CheckPenetrade(object b)
+        internal static bool CheckPenetrade(object source)
         {
-            return ((EC3.Data.ApexData)b).CheckPenetrade();
+            return ((EC3.Data.ApexData)source).CheckPenetrade();
         }
         internal static object GetBoltsInterfereBeamText()
         {
@@ -214,17 +214,17 @@ namespace EC3.Calc
         /// object[]. The placeholder count must not exceed the array length, or string.Format
         /// throws FormatException.
         /// </summary>
-        internal static object FormatArray(object b, object c)
+        internal static object FormatArray(object source, object other)
         {
-            return string.Format((string)b, (object[])c);
+            return string.Format((string)source, (object[])other);
         }
         /// <summary>
         /// string.Concat treats a null argument as empty, so a missing piece simply drops out of
         /// the text.
         /// </summary>
-        internal static object Concat(object b, object c)
+        internal static object Concat(object source, object other)
         {
-            return string.Concat((string)b, (string)c);
+            return string.Concat((string)source, (string)other);
         }
         internal static object GetDistEMinText()
         {
@@ -297,65 +297,65 @@ namespace EC3.Calc
         {
             return EC3.Properties.Resources.All_IteractionBendingCheck;
         }
-        internal static double GetStiffenerHeight(object b)
+        internal static double GetStiffenerHeight(object source)
         {
-            return ((EC3.Data.StiffenerData)b).Height;
+            return ((EC3.Data.StiffenerData)source).Height;
         }
         /// <summary>
         /// The argument is an BraveRex.Data.Section, a different namespace from the EC3 data types used
         /// elsewhere in this file.
         /// </summary>
-        internal static int GetSectionType(object b)
+        internal static int GetSectionType(object source)
         {
-            return ((BraveRex.Data.Section)b).Type;
+            return ((BraveRex.Data.Section)source).Type;
         }
         /// <summary>
         /// The geometry setters are numbered to match the fields of ApexGeometry. Value 3 has no
         /// setter here, so it is only set from inside the class.
         /// </summary>
-        internal static void SetGeometryValue7(object b, double c)
+        internal static void SetGeometryValue7(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue7(c);
+            ((ApexCalc.ApexGeometry)target).SetValue7(value);
         }
-        internal static void SetGeometryValue8(object b, double c)
+        internal static void SetGeometryValue8(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue8(c);
+            ((ApexCalc.ApexGeometry)target).SetValue8(value);
         }
-        internal static void SetGeometryValue9(object b, double c)
+        internal static void SetGeometryValue9(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue9(c);
+            ((ApexCalc.ApexGeometry)target).SetValue9(value);
         }
-        internal static void SetGeometryValue10(object b, double c)
+        internal static void SetGeometryValue10(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue10(c);
+            ((ApexCalc.ApexGeometry)target).SetValue10(value);
         }
-        internal static void SetGeometryValue1(object b, double c)
+        internal static void SetGeometryValue1(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue1(c);
+            ((ApexCalc.ApexGeometry)target).SetValue1(value);
         }
-        internal static void SetGeometryValue11(object b, double c)
+        internal static void SetGeometryValue11(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue11(c);
+            ((ApexCalc.ApexGeometry)target).SetValue11(value);
         }
-        internal static void SetGeometryValue4(object b, double c)
+        internal static void SetGeometryValue4(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue4(c);
+            ((ApexCalc.ApexGeometry)target).SetValue4(value);
         }
-        internal static void SetGeometryValue5(object b, double c)
+        internal static void SetGeometryValue5(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue5(c);
+            ((ApexCalc.ApexGeometry)target).SetValue5(value);
         }
-        internal static void SetGeometryValue6(object b, double c)
+        internal static void SetGeometryValue6(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue6(c);
+            ((ApexCalc.ApexGeometry)target).SetValue6(value);
         }
-        internal static void SetGeometryValue2(object b, double c)
+        internal static void SetGeometryValue2(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue2(c);
+            ((ApexCalc.ApexGeometry)target).SetValue2(value);
         }
-        internal static void SetGeometryValue12(object b, double c)
+        internal static void SetGeometryValue12(object target, double value)
         {
-            ((ApexCalc.ApexGeometry)b).SetValue12(c);
+            ((ApexCalc.ApexGeometry)target).SetValue12(value);
         }
         private partial class ApexGeometry
         {

@@ -10,246 +10,246 @@ namespace EC3.Calc
         /// ResultDouble. Passing any other type throws InvalidCastException at the assignment, so
         /// the caller must match the field's type exactly.
         /// </summary>
-        internal static void SetCapitalR(object b, object c)
+        internal static void SetCapitalR(object target, object value)
         {
-            ((CTubeBaseResultData)b).R = (ResultDouble)c;
+            ((CTubeBaseResultData)target).R = (ResultDouble)value;
         }
-        internal static void SetSmallR(object b, object c)
+        internal static void SetSmallR(object target, object value)
         {
-            ((CTubeBaseResultData)b).r = (ResultDouble)c;
+            ((CTubeBaseResultData)target).r = (ResultDouble)value;
         }
-        internal static void SetFrdub(object b, object c)
+        internal static void SetFrdub(object target, object value)
         {
-            ((CTubeBaseResultData)b).Frdub = (ResultDouble)c;
+            ((CTubeBaseResultData)target).Frdub = (ResultDouble)value;
         }
-        internal static void SetAcnb(object b, object c)
+        internal static void SetAcnb(object target, object value)
         {
-            ((CTubeBaseResultData)b).Acnb = (ResultDouble)c;
+            ((CTubeBaseResultData)target).Acnb = (ResultDouble)value;
         }
         /// <summary>
         /// Flag telling whether the FtwcRd value set by SetFtwcRd applies to this case.
         /// </summary>
-        internal static void SetIsFtwcRd(object b, bool value)
+        internal static void SetIsFtwcRd(object target, bool value)
         {
-            ((CTubeBaseResultData)b).isFtwcRd = value;
+            ((CTubeBaseResultData)target).isFtwcRd = value;
         }
-        internal static void SetFtwcRd(object b, object c)
+        internal static void SetFtwcRd(object target, object value)
         {
-            ((CTubeBaseResultData)b).FtwcRd = (ResultDouble)c;
+            ((CTubeBaseResultData)target).FtwcRd = (ResultDouble)value;
         }
-        internal static void SetBeff(object b, object c)
+        internal static void SetBeff(object target, object value)
         {
-            ((CTubeBaseResultData)b).beff = (ResultDouble)c;
+            ((CTubeBaseResultData)target).beff = (ResultDouble)value;
         }
-        internal static void SetOmega(object b, object c)
+        internal static void SetOmega(object target, object value)
         {
-            ((CTubeBaseResultData)b).omega = (ResultDouble)c;
+            ((CTubeBaseResultData)target).omega = (ResultDouble)value;
         }
-        internal static void SetTensionConditionColumnWebProportion(object b, object c)
+        internal static void SetTensionConditionColumnWebProportion(object target, object value)
         {
-            ((CTubeBaseResultData)b).TensionConditionColumnWebProportion = (ResultDouble)c;
+            ((CTubeBaseResultData)target).TensionConditionColumnWebProportion = (ResultDouble)value;
         }
         /// <summary>
         /// Returns the stored ResultDouble as object, so the caller must cast it back before
         /// reading the value.
         /// </summary>
-        internal static object GetTensionConditionColumnWebProportion(object b)
+        internal static object GetTensionConditionColumnWebProportion(object source)
         {
-            return ((CTubeBaseResultData)b).TensionConditionColumnWebProportion;
+            return ((CTubeBaseResultData)source).TensionConditionColumnWebProportion;
         }
         /// <summary>
         /// Takes a byte, so the case code must fit in 0 to 255.
         /// </summary>
-        internal static void SetBendingCase(object b, byte value)
+        internal static void SetBendingCase(object target, byte value)
         {
-            ((CTubeBaseResultData)b).bendingCase = value;
+            ((CTubeBaseResultData)target).bendingCase = value;
         }
-        internal static void SetBendingConditionProportion(object b, object c)
+        internal static void SetBendingConditionProportion(object target, object value)
         {
-            ((CTubeBaseResultData)b).BendingConditionProportion = (ResultDouble)c;
+            ((CTubeBaseResultData)target).BendingConditionProportion = (ResultDouble)value;
         }
-        internal static object GetBendingConditionProportion(object b)
+        internal static object GetBendingConditionProportion(object source)
         {
-            return ((CTubeBaseResultData)b).BendingConditionProportion;
+            return ((CTubeBaseResultData)source).BendingConditionProportion;
         }
-        internal static void SetFvjRd1(object b, object c)
+        internal static void SetFvjRd1(object target, object value)
         {
-            ((CTubeBaseResultData)b).FvjRd1 = (ResultDouble)c;
+            ((CTubeBaseResultData)target).FvjRd1 = (ResultDouble)value;
         }
-        internal static void SetFvRd(object b, object c)
+        internal static void SetFvRd(object target, object value)
         {
-            ((CTubeBaseResultData)b).FvRd = (ResultDouble)c;
+            ((CTubeBaseResultData)target).FvRd = (ResultDouble)value;
         }
-        internal static void SetFbRd(object b, object c)
+        internal static void SetFbRd(object target, object value)
         {
-            ((CTubeBaseResultData)b).FbRd = (ResultDouble)c;
+            ((CTubeBaseResultData)target).FbRd = (ResultDouble)value;
         }
-        internal static void SetFfRd(object b, object c)
+        internal static void SetFfRd(object target, object value)
         {
-            ((CTubeBaseResultData)b).FfRd = (ResultDouble)c;
+            ((CTubeBaseResultData)target).FfRd = (ResultDouble)value;
         }
-        internal static void SetFvRd1wgy(object b, object c)
+        internal static void SetFvRd1wgy(object target, object value)
         {
-            ((CTubeBaseResultData)b).FvRd1wgy = (ResultDouble)c;
+            ((CTubeBaseResultData)target).FvRd1wgy = (ResultDouble)value;
         }
-        internal static void SetFvRdwgy(object b, object c)
+        internal static void SetFvRdwgy(object target, object value)
         {
-            ((CTubeBaseResultData)b).FvRdwgy = (ResultDouble)c;
+            ((CTubeBaseResultData)target).FvRdwgy = (ResultDouble)value;
         }
-        internal static void SetVjRd(object b, object c)
+        internal static void SetVjRd(object target, object value)
         {
-            ((CTubeBaseResultData)b).VjRd = (ResultDouble)c;
+            ((CTubeBaseResultData)target).VjRd = (ResultDouble)value;
         }
-        internal static void SetShearConditionProportion(object b, object c)
+        internal static void SetShearConditionProportion(object target, object value)
         {
-            ((CTubeBaseResultData)b).ShearConditionProportion = (ResultDouble)c;
+            ((CTubeBaseResultData)target).ShearConditionProportion = (ResultDouble)value;
         }
-        internal static object GetShearConditionProportion(object b)
+        internal static object GetShearConditionProportion(object source)
         {
-            return ((CTubeBaseResultData)b).ShearConditionProportion;
+            return ((CTubeBaseResultData)source).ShearConditionProportion;
         }
-        internal static object GetResultWelding(object b)
+        internal static object GetResultWelding(object source)
         {
-            return ((CalcHelper.CalcHelperCTubeBase)b).getResultWelding();
+            return ((CalcHelper.CalcHelperCTubeBase)source).getResultWelding();
         }
         /// <summary>
         /// The weld getters below read plain doubles from a CalcHelper.ResultWelding. The caller
         /// then wraps each one and passes it to the matching setter, for example GetWeldAw followed by
         /// SetWAw for the weld area.
         /// </summary>
-        internal static double GetWeldAw(object b)
+        internal static double GetWeldAw(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Aw;
+            return ((CalcHelper.ResultWelding)source).Aw;
         }
-        internal static void SetWAw(object b, object c)
+        internal static void SetWAw(object target, object value)
         {
-            ((CTubeBaseResultData)b).WAw = (ResultDouble)c;
+            ((CTubeBaseResultData)target).WAw = (ResultDouble)value;
         }
         /// <summary>
         /// Reads the z-suffixed area, which the caller stores through SetWAwy into WAwy.
         /// </summary>
-        internal static double GetWeldAwz(object b)
+        internal static double GetWeldAwz(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Awz;
+            return ((CalcHelper.ResultWelding)source).Awz;
         }
-        internal static void SetWAwy(object b, object c)
+        internal static void SetWAwy(object target, object value)
         {
-            ((CTubeBaseResultData)b).WAwy = (ResultDouble)c;
+            ((CTubeBaseResultData)target).WAwy = (ResultDouble)value;
         }
-        internal static double GetWeldIy(object b)
+        internal static double GetWeldIy(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Iy;
+            return ((CalcHelper.ResultWelding)source).Iy;
         }
-        internal static void SetWIwy(object b, object c)
+        internal static void SetWIwy(object target, object value)
         {
-            ((CTubeBaseResultData)b).WIwy = (ResultDouble)c;
+            ((CTubeBaseResultData)target).WIwy = (ResultDouble)value;
         }
-        internal static void SetWTpar(object b, object c)
+        internal static void SetWTpar(object target, object value)
         {
-            ((CTubeBaseResultData)b).WTpar = (ResultDouble)c;
+            ((CTubeBaseResultData)target).WTpar = (ResultDouble)value;
         }
         /// <summary>
         /// The z-component of the perpendicular stress, paired with SetWTperp and WTperp.
         /// </summary>
-        internal static double GetWeldTperpz(object b)
+        internal static double GetWeldTperpz(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Tperpz;
+            return ((CalcHelper.ResultWelding)source).Tperpz;
         }
-        internal static void SetWTperp(object b, object c)
+        internal static void SetWTperp(object target, object value)
         {
-            ((CTubeBaseResultData)b).WTperp = (ResultDouble)c;
+            ((CTubeBaseResultData)target).WTperp = (ResultDouble)value;
         }
         /// <summary>
         /// GetWeldProp1z and GetWeldProp2z read the two z-direction utilisation ratios. The second one has a matching
         /// setter, SetWeldsConditionProportion2, for WeldsConditionProportion2.
         /// </summary>
-        internal static double GetWeldProp1z(object b)
+        internal static double GetWeldProp1z(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Prop1z;
+            return ((CalcHelper.ResultWelding)source).Prop1z;
         }
-        internal static double GetWeldProp2z(object b)
+        internal static double GetWeldProp2z(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Prop2z;
+            return ((CalcHelper.ResultWelding)source).Prop2z;
         }
-        internal static void SetWeldsConditionProportion2(object b, object c)
+        internal static void SetWeldsConditionProportion2(object target, object value)
         {
-            ((CTubeBaseResultData)b).WeldsConditionProportion2 = (ResultDouble)c;
+            ((CTubeBaseResultData)target).WeldsConditionProportion2 = (ResultDouble)value;
         }
-        internal static double GetWeldSqz(object b)
+        internal static double GetWeldSqz(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Sqz;
+            return ((CalcHelper.ResultWelding)source).Sqz;
         }
-        internal static void SetWVarSqrt(object b, object c)
+        internal static void SetWVarSqrt(object target, object value)
         {
-            ((CTubeBaseResultData)b).WVarSqrt = (ResultDouble)c;
+            ((CTubeBaseResultData)target).WVarSqrt = (ResultDouble)value;
         }
-        internal static double GetWeldFuBwYm(object b)
+        internal static double GetWeldFuBwYm(object source)
         {
-            return ((CalcHelper.ResultWelding)b).FuBwYm;
+            return ((CalcHelper.ResultWelding)source).FuBwYm;
         }
-        internal static void SetWFuBwYm2(object b, object c)
+        internal static void SetWFuBwYm2(object target, object value)
         {
-            ((CTubeBaseResultData)b).WFuBwYm2 = (ResultDouble)c;
+            ((CTubeBaseResultData)target).WFuBwYm2 = (ResultDouble)value;
         }
-        internal static double GetWeldFu09Ym(object b)
+        internal static double GetWeldFu09Ym(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Fu09Ym;
+            return ((CalcHelper.ResultWelding)source).Fu09Ym;
         }
-        internal static void SetWFuYm2(object b, object c)
+        internal static void SetWFuYm2(object target, object value)
         {
-            ((CTubeBaseResultData)b).WFuYm2 = (ResultDouble)c;
+            ((CTubeBaseResultData)target).WFuYm2 = (ResultDouble)value;
         }
-        internal static double GetWeldBw(object b)
+        internal static double GetWeldBw(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Bw;
+            return ((CalcHelper.ResultWelding)source).Bw;
         }
         /// <summary>
         /// GetWeldsConditionProportion1 and GetWeldsConditionProportion2 return the two weld utilisations as object. Either one can govern the weld
         /// check, so both are read back.
         /// </summary>
-        internal static object GetWeldsConditionProportion1(object b)
+        internal static object GetWeldsConditionProportion1(object source)
         {
-            return ((CTubeBaseResultData)b).WeldsConditionProportion1;
+            return ((CTubeBaseResultData)source).WeldsConditionProportion1;
         }
-        internal static object GetWeldsConditionProportion2(object b)
+        internal static object GetWeldsConditionProportion2(object source)
         {
-            return ((CTubeBaseResultData)b).WeldsConditionProportion2;
+            return ((CTubeBaseResultData)source).WeldsConditionProportion2;
         }
-        internal static void SetNtRd(object b, object c)
+        internal static void SetNtRd(object target, object value)
         {
-            ((CTubeBaseResultData)b).NtRd = (ResultDouble)c;
+            ((CTubeBaseResultData)target).NtRd = (ResultDouble)value;
         }
-        internal static void SetNNtRdProportion(object b, object c)
+        internal static void SetNNtRdProportion(object target, object value)
         {
-            ((CTubeBaseResultData)b).NNtRdProportion = (ResultDouble)c;
+            ((CTubeBaseResultData)target).NNtRdProportion = (ResultDouble)value;
         }
-        internal static void SetNcRdAdd(object b, object c)
+        internal static void SetNcRdAdd(object target, object value)
         {
-            ((CTubeBaseResultData)b).NcRdAdd = (ResultDouble)c;
+            ((CTubeBaseResultData)target).NcRdAdd = (ResultDouble)value;
         }
-        internal static void SetNNcRdProportion(object b, object c)
+        internal static void SetNNcRdProportion(object target, object value)
         {
-            ((CTubeBaseResultData)b).NNcRdProportion = (ResultDouble)c;
+            ((CTubeBaseResultData)target).NNcRdProportion = (ResultDouble)value;
         }
-        internal static void SetMMcRdProportion(object b, object c)
+        internal static void SetMMcRdProportion(object target, object value)
         {
-            ((CTubeBaseResultData)b).MMcRdProportion = (ResultDouble)c;
+            ((CTubeBaseResultData)target).MMcRdProportion = (ResultDouble)value;
         }
-        internal static void SetVcRd(object b, object c)
+        internal static void SetVcRd(object target, object value)
         {
-            ((CTubeBaseResultData)b).VcRd = (ResultDouble)c;
+            ((CTubeBaseResultData)target).VcRd = (ResultDouble)value;
         }
-        internal static void SetVVcRdProportion(object b, object c)
+        internal static void SetVVcRdProportion(object target, object value)
         {
-            ((CTubeBaseResultData)b).VVcRdProportion = (ResultDouble)c;
+            ((CTubeBaseResultData)target).VVcRdProportion = (ResultDouble)value;
         }
         /// <summary>
         /// Stores the list reference as given. Later additions through either reference are seen by
         /// both, and a null list makes later AddToList calls throw.
         /// </summary>
-        internal static void SetColWarning(object b, object c)
+        internal static void SetColWarning(object target, object value)
         {
-            ((CTubeBaseResultData)b).colWarning = (System.Collections.ArrayList)c;
+            ((CTubeBaseResultData)target).colWarning = (System.Collections.ArrayList)value;
         }
         /// <summary>
         /// Resource lookups return object, so callers cast them to string before formatting with
@@ -273,17 +273,17 @@ namespace EC3.Calc
         /// at least as many entries as the highest placeholder index plus one, or String.Format
         /// throws FormatException. A null format string throws ArgumentNullException.
         /// </summary>
-        internal static object FormatText(object b, object c)
+        internal static object FormatText(object source, object other)
         {
-            return String.Format((string)b, (object[])c);
+            return String.Format((string)source, (object[])other);
         }
         /// <summary>
         /// Joins two pieces of a warning message. A null operand counts as an empty string, so the
         /// result is never null. A non-string argument fails the cast with InvalidCastException.
         /// </summary>
-        internal static object ConcatText(object b, object c)
+        internal static object ConcatText(object source, object other)
         {
-            return (string)b + (string)c;
+            return (string)source + (string)other;
         }
         /// <summary>
         /// Line break used when warning texts are joined into one entry, so it matches the running
@@ -301,17 +301,17 @@ namespace EC3.Calc
         /// Returns the result's warning list itself, not a copy, so anything added through AddToList
         /// appears directly in the report data.
         /// </summary>
-        internal static object GetColWarning(object b)
+        internal static object GetColWarning(object source)
         {
-            return ((CTubeBaseResultData)b).colWarning;
+            return ((CTubeBaseResultData)source).colWarning;
         }
         /// <summary>
         /// Appends to the warning list and returns the new item's zero-based index. Duplicates are
         /// allowed, so adding the same message twice shows it twice in the report.
         /// </summary>
-        internal static int AddToList(object b, object c)
+        internal static int AddToList(object source, object other)
         {
-            return ((System.Collections.ArrayList)b).Add(c);
+            return ((System.Collections.ArrayList)source).Add(other);
         }
         /// <summary>
         /// Same as the array version but with exactly three arguments, so the format string may use
@@ -339,9 +339,9 @@ namespace EC3.Calc
         /// Selects which weld-related warnings apply, depending on whether the base is modelled as
         /// a wedge.
         /// </summary>
-        internal static bool GetIsWedge(object b)
+        internal static bool GetIsWedge(object source)
         {
-            return ((CTubeBaseResultData)b).isWedge;
+            return ((CTubeBaseResultData)source).isWedge;
         }
         internal static object GetAwdText()
         {
@@ -371,13 +371,13 @@ namespace EC3.Calc
         /// GetV and GetVjRd return the acting shear V and the resistance VjRd as object. They are
         /// compared only after the caller casts them back.
         /// </summary>
-        internal static object GetV(object b)
+        internal static object GetV(object source)
         {
-            return ((CTubeBaseResultData)b).V;
+            return ((CTubeBaseResultData)source).V;
         }
-        internal static object GetVjRd(object b)
+        internal static object GetVjRd(object source)
         {
-            return ((CTubeBaseResultData)b).VjRd;
+            return ((CTubeBaseResultData)source).VjRd;
         }
         internal static void EnsureRuntime()
         {
@@ -388,17 +388,17 @@ namespace EC3.Calc
         /// gives NaN, with no exception, so a bad input shows up as a non-finite result rather than
         /// a failure.
         /// </summary>
-        internal static double Log(double b)
+        internal static double Log(double value)
         {
-            return Math.Log(b);
+            return Math.Log(value);
         }
         /// <summary>
         /// The argument is in radians. Near an odd multiple of pi/2 the result grows without bound,
         /// for example very large positive just below pi/2.
         /// </summary>
-        internal static double Tan(double b)
+        internal static double Tan(double value)
         {
-            return Math.Tan(b);
+            return Math.Tan(value);
         }
 
         private partial class CheckState

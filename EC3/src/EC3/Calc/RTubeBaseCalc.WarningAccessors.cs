@@ -265,9 +265,9 @@ namespace EC3.Calc
         /// is read. Getters expect a CalcHelper.ResultWelding, setters an RTubeBaseResultData.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldAw(object b)
+        internal static double GetWeldAw(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Aw;
+            return ((CalcHelper.ResultWelding)source).Aw;
         }
 
         /// <summary>
@@ -275,231 +275,231 @@ namespace EC3.Calc
         /// changes to it show through the result.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldAw(object b, object c)
+        internal static void SetWeldAw(object target, object value)
         {
-            ((RTubeBaseResultData)b).WAw = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WAw = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldFuBwYm(object b)
+        internal static double GetWeldFuBwYm(object source)
         {
-            return ((CalcHelper.ResultWelding)b).FuBwYm;
+            return ((CalcHelper.ResultWelding)source).FuBwYm;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldFuBwYm2(object b, object c)
+        internal static void SetWeldFuBwYm2(object target, object value)
         {
-            ((RTubeBaseResultData)b).WFuBwYm2 = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WFuBwYm2 = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldFu09Ym(object b)
+        internal static double GetWeldFu09Ym(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Fu09Ym;
+            return ((CalcHelper.ResultWelding)source).Fu09Ym;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldBw(object b)
+        internal static double GetWeldBw(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Bw;
+            return ((CalcHelper.ResultWelding)source).Bw;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldBw(object b, object c)
+        internal static void SetWeldBw(object target, object value)
         {
-            ((RTubeBaseResultData)b).Bw = (ResultDouble)c;
+            ((RTubeBaseResultData)target).Bw = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldAverz(object b)
+        internal static double GetWeldAverz(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Averz;
+            return ((CalcHelper.ResultWelding)source).Averz;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldNfz(object b, object c)
+        internal static void SetWeldNfz(object target, object value)
         {
-            ((RTubeBaseResultData)b).WNfz = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WNfz = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldTparColStifz(object b)
+        internal static double GetWeldTparColStifz(object source)
         {
-            return ((CalcHelper.ResultWelding)b).TparColStifz;
+            return ((CalcHelper.ResultWelding)source).TparColStifz;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldTperpColStifz(object b)
+        internal static double GetWeldTperpColStifz(object source)
         {
-            return ((CalcHelper.ResultWelding)b).TperpColStifz;
+            return ((CalcHelper.ResultWelding)source).TperpColStifz;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldTperpColStifz(object b, object c)
+        internal static void SetWeldTperpColStifz(object target, object value)
         {
-            ((RTubeBaseResultData)b).WTperpColStifz = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WTperpColStifz = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldVarSqrtColStifz(object b, object c)
+        internal static void SetWeldVarSqrtColStifz(object target, object value)
         {
-            ((RTubeBaseResultData)b).WVarSqrtColStifz = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WVarSqrtColStifz = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldPropColStif1z(object b)
+        internal static double GetWeldPropColStif1z(object source)
         {
-            return ((CalcHelper.ResultWelding)b).PropColStif1z;
+            return ((CalcHelper.ResultWelding)source).PropColStif1z;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldsConditionProportionColStif1z(object b, object c)
+        internal static void SetWeldsConditionProportionColStif1z(object target, object value)
         {
-            ((RTubeBaseResultData)b).WeldsConditionProportionColStif1z = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WeldsConditionProportionColStif1z = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldPropColStif2z(object b)
+        internal static double GetWeldPropColStif2z(object source)
         {
-            return ((CalcHelper.ResultWelding)b).PropColStif2z;
+            return ((CalcHelper.ResultWelding)source).PropColStif2z;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldsConditionProportionColStif2z(object b, object c)
+        internal static void SetWeldsConditionProportionColStif2z(object target, object value)
         {
-            ((RTubeBaseResultData)b).WeldsConditionProportionColStif2z = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WeldsConditionProportionColStif2z = (ResultDouble)value;
         }
 
         /// <summary>
         /// Returns the stored field as object, so callers must cast it back to ResultDouble.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWeldsConditionProportionColStif2z(object b)
+        internal static object GetWeldsConditionProportionColStif2z(object source)
         {
-            return ((RTubeBaseResultData)b).WeldsConditionProportionColStif2z;
+            return ((RTubeBaseResultData)source).WeldsConditionProportionColStif2z;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldAvery(object b)
+        internal static double GetWeldAvery(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Avery;
+            return ((CalcHelper.ResultWelding)source).Avery;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldAvery(object b, object c)
+        internal static void SetWeldAvery(object target, object value)
         {
-            ((RTubeBaseResultData)b).WAvery = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WAvery = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldNfy(object b)
+        internal static double GetWeldNfy(object source)
         {
-            return ((CalcHelper.ResultWelding)b).Nfy;
+            return ((CalcHelper.ResultWelding)source).Nfy;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldNfy(object b, object c)
+        internal static void SetWeldNfy(object target, object value)
         {
-            ((RTubeBaseResultData)b).WNfy = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WNfy = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldTparColStify(object b)
+        internal static double GetWeldTparColStify(object source)
         {
-            return ((CalcHelper.ResultWelding)b).TparColStify;
+            return ((CalcHelper.ResultWelding)source).TparColStify;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldTparColStify(object b, object c)
+        internal static void SetWeldTparColStify(object target, object value)
         {
-            ((RTubeBaseResultData)b).WTparColStify = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WTparColStify = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldTperpColStify(object b)
+        internal static double GetWeldTperpColStify(object source)
         {
-            return ((CalcHelper.ResultWelding)b).TperpColStify;
+            return ((CalcHelper.ResultWelding)source).TperpColStify;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldTperpColStify(object b, object c)
+        internal static void SetWeldTperpColStify(object target, object value)
         {
-            ((RTubeBaseResultData)b).WTperpColStify = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WTperpColStify = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldSqColStify(object b)
+        internal static double GetWeldSqColStify(object source)
         {
-            return ((CalcHelper.ResultWelding)b).SqColStify;
+            return ((CalcHelper.ResultWelding)source).SqColStify;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldVarSqrtColStify(object b, object c)
+        internal static void SetWeldVarSqrtColStify(object target, object value)
         {
-            ((RTubeBaseResultData)b).WVarSqrtColStify = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WVarSqrtColStify = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldPropColStif2y(object b)
+        internal static double GetWeldPropColStif2y(object source)
         {
-            return ((CalcHelper.ResultWelding)b).PropColStif2y;
+            return ((CalcHelper.ResultWelding)source).PropColStif2y;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWeldsConditionProportionColStif2y(object b, object c)
+        internal static void SetWeldsConditionProportionColStif2y(object target, object value)
         {
-            ((RTubeBaseResultData)b).WeldsConditionProportionColStif2y = (ResultDouble)c;
+            ((RTubeBaseResultData)target).WeldsConditionProportionColStif2y = (ResultDouble)value;
         }
 
         /// <summary>
         /// Stif1y is only read here; no setter for it is shown.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWeldsConditionProportionColStif1y(object b)
+        internal static object GetWeldsConditionProportionColStif1y(object source)
         {
-            return ((RTubeBaseResultData)b).WeldsConditionProportionColStif1y;
+            return ((RTubeBaseResultData)source).WeldsConditionProportionColStif1y;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWeldsConditionProportionColStif2y(object b)
+        internal static object GetWeldsConditionProportionColStif2y(object source)
         {
-            return ((RTubeBaseResultData)b).WeldsConditionProportionColStif2y;
+            return ((RTubeBaseResultData)source).WeldsConditionProportionColStif2y;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNtRd(object b, object c)
+        internal static void SetNtRd(object target, object value)
         {
-            ((RTubeBaseResultData)b).NtRd = (ResultDouble)c;
+            ((RTubeBaseResultData)target).NtRd = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNNtRdProportion(object b, object c)
+        internal static void SetNNtRdProportion(object target, object value)
         {
-            ((RTubeBaseResultData)b).NNtRdProportion = (ResultDouble)c;
+            ((RTubeBaseResultData)target).NNtRdProportion = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNcRdAdd(object b, object c)
+        internal static void SetNcRdAdd(object target, object value)
         {
-            ((RTubeBaseResultData)b).NcRdAdd = (ResultDouble)c;
+            ((RTubeBaseResultData)target).NcRdAdd = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNNcRdProportion(object b, object c)
+        internal static void SetNNcRdProportion(object target, object value)
         {
-            ((RTubeBaseResultData)b).NNcRdProportion = (ResultDouble)c;
+            ((RTubeBaseResultData)target).NNcRdProportion = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetVcRd(object b, object c)
+        internal static void SetVcRd(object target, object value)
         {
-            ((RTubeBaseResultData)b).VcRd = (ResultDouble)c;
+            ((RTubeBaseResultData)target).VcRd = (ResultDouble)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetVVcRdProportion(object b, object c)
+        internal static void SetVVcRdProportion(object target, object value)
         {
-            ((RTubeBaseResultData)b).VVcRdProportion = (ResultDouble)c;
+            ((RTubeBaseResultData)target).VVcRdProportion = (ResultDouble)value;
         }
 
         /// <summary>
@@ -507,24 +507,24 @@ namespace EC3.Calc
         /// GetColumnWarnings or AddToList land in the same list the result holds.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetColumnWarnings(object b, object c)
+        internal static void SetColumnWarnings(object target, object value)
         {
-            ((RTubeBaseResultData)b).colWarning = (ArrayList)c;
+            ((RTubeBaseResultData)target).colWarning = (ArrayList)value;
         }
 
         /// <summary>
         /// Expects a ColBaseParentData, not the result object.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumn(object b)
+        internal static object GetColumn(object source)
         {
-            return ((ColBaseParentData)b).Column;
+            return ((ColBaseParentData)source).Column;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnWarnings(object b)
+        internal static object GetColumnWarnings(object source)
         {
-            return ((RTubeBaseResultData)b).colWarning;
+            return ((RTubeBaseResultData)source).colWarning;
         }
 
         /// <summary>
@@ -542,18 +542,18 @@ namespace EC3.Calc
         /// Returns the index of the new item, which is Count - 1 after the add.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int AddToList(object b, object c)
+        internal static int AddToList(object source, object other)
         {
-            return ((ArrayList)b).Add(c);
+            return ((ArrayList)source).Add(other);
         }
 
         /// <summary>
         /// Expects ProfileData, so pass the column taken from GetColumn, not the parent data.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetFlangeThickness(object b)
+        internal static double GetFlangeThickness(object source)
         {
-            return ((ProfileData)b).FlangeThickness;
+            return ((ProfileData)source).FlangeThickness;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -572,9 +572,9 @@ namespace EC3.Calc
         /// Passes the result of the parent's CheckPenetrade call straight through.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CheckPenetration(object b)
+        internal static bool CheckPenetration(object source)
         {
-            return ((ColBaseParentData)b).CheckPenetrade();
+            return ((ColBaseParentData)source).CheckPenetrade();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -604,9 +604,9 @@ namespace EC3.Calc
         /// ConcatStrings(null, "x") gives "x".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ConcatStrings(object b, object c)
+        internal static object ConcatStrings(object source, object other)
         {
-            return string.Concat((string)b, (string)c);
+            return string.Concat((string)source, (string)other);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -627,9 +627,9 @@ namespace EC3.Calc
         /// throws ArgumentNullException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object FormatWithArgs(object b, object c)
+        internal static object FormatWithArgs(object source, object other)
         {
-            return string.Format((string)b, (object[])c);
+            return string.Format((string)source, (object[])other);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -714,30 +714,30 @@ namespace EC3.Calc
         /// both back.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetV(object b)
+        internal static object GetV(object source)
         {
-            return ((RTubeBaseResultData)b).V;
+            return ((RTubeBaseResultData)source).V;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetVjRd(object b)
+        internal static object GetVjRd(object source)
         {
-            return ((RTubeBaseResultData)b).VjRd;
+            return ((RTubeBaseResultData)source).VjRd;
         }
 
         /// <summary>
         /// Y-direction counterpart of GetV and GetVjRd, read the same way.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetVY(object b)
+        internal static object GetVY(object source)
         {
-            return ((RTubeBaseResultData)b).VY;
+            return ((RTubeBaseResultData)source).VY;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetVjRdy(object b)
+        internal static object GetVjRdy(object source)
         {
-            return ((RTubeBaseResultData)b).VjRdy;
+            return ((RTubeBaseResultData)source).VjRdy;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

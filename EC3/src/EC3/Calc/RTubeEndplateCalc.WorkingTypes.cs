@@ -220,33 +220,33 @@ namespace EC3.Calc {
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static double ToKilo(double b) {
-        return Units.ValueToKilo(b);
+      internal static double ToKilo(double value) {
+        return Units.ValueToKilo(value);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static double SquareRoot(double b) {
-        return Math.Sqrt(b);
+      internal static double SquareRoot(double value) {
+        return Math.Sqrt(value);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetBolts(object b) {
-        return ((RTubeEndplateData)b).Bolts;
+      internal static object GetBolts(object source) {
+        return ((RTubeEndplateData)source).Bolts;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static double GetBoltWidth(object b) {
-        return ((BoltData)b).Width;
+      internal static double GetBoltWidth(object source) {
+        return ((BoltData)source).Width;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static double ToMilli(double b) {
-        return Units.ValueToMilli(b);
+      internal static double ToMilli(double value) {
+        return Units.ValueToMilli(value);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static double Larger(double b, double c) {
-        return Math.Max(b, c);
+      internal static double Larger(double first, double second) {
+        return Math.Max(first, second);
       }
     }
 
@@ -288,8 +288,8 @@ namespace EC3.Calc {
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static double ToKilo(double b) {
-        return Units.ValueToKilo(b);
+      internal static double ToKilo(double value) {
+        return Units.ValueToKilo(value);
       }
     }
 
