@@ -418,7 +418,7 @@ namespace EC3.Calc
         internal partial class CheckState
         {
             // How the clip is joined to the main beam and to the second beam, and which of its legs
-            // is the long one (SetMainConnection, SetSecondConnection, SetLongLeg in .9).
+            // is the long one (SetMainConnection, SetSecondConnection, SetLongLeg in InputAccessors).
             private EC3.Data.ConectType mainConnection;
             private EC3.Data.ConectType secondConnection;
             private EC3.Data.LongLeg longLeg;
