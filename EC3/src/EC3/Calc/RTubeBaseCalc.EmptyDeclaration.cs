@@ -1,8 +1,0 @@
-using BraveRex;
-
-namespace EC3.Calc
-{
-    public partial class RTubeBaseCalc : BaseCalc
-    {
-    }
-}
