@@ -10,50 +10,50 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             1000, // EC3/Data/BoltsAnchorsDatabase.cs
             1004, // EC3/Data/BoltsAnchorsDatabase.cs
             136, // EC3/Calc/CalcHelper/CalcHelperBase.cs
-            348, // EC3/Calc/BCFCalc.4.cs
-            392, // EC3/Calc/ColBaseCalc.4.cs
-            440, // EC3/Calc/BBClipCalc.4.cs
-            444, // EC3/Calc/BBClipCalc.4.cs
-            448, // EC3/Calc/BBClipCalc.5.cs
-            416, // EC3/Calc/ColBaseCalc.7.cs
-            100, // EC3/Calc/ApexCalc.3.cs
-            104, // EC3/Calc/ApexCalc.4.cs
+            348, // EC3/Calc/BCFCalc.RowEffectiveLengths.cs
+            392, // EC3/Calc/ColBaseCalc.Shear.cs
+            440, // EC3/Calc/BBClipCalc.ClipSection.cs
+            444, // EC3/Calc/BBClipCalc.ClipSection.cs
+            448, // EC3/Calc/BBClipCalc.BoltForce.cs
+            416, // EC3/Calc/ColBaseCalc.Bearing.cs
+            100, // EC3/Calc/ApexCalc.EffectiveLengths.cs
+            104, // EC3/Calc/ApexCalc.StiffenerWebCheck.cs
             1136, // EC3/Draw/BCFDraw.cs
             1140, // EC3/Draw/BCFDraw.cs
-            1168, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/ColumnBaseDrawBase.cs
-            1208, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/DCGFHMPPCMHEMJOGIIPLEDGPGPPNLOLDLECN.4.cs
-            1236, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.cs
-            1252, // EC3/DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.cs
-            1256, // EC3/DLKNININEHBOJGBPJGJJDDHDBHLHFHPGDFJC.cs
-            1284, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.5.cs
-            1288, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.5.cs
-            1300, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/FAHHFEOMGBFIFAGKNNPAIKGFCBFAPELCAOFJ.6.cs
+            1168, // EC3/Draw/ColumnBaseDrawBase.cs
+            1208, // EC3/Draw/ColBaseDraw.Section.cs
+            1236, // EC3/Draw/CTubeBaseDraw.cs
+            1252, // EC3/Draw/CTubeBaseDraw.Stiffeners.cs
+            1256, // EC3/Draw/CTubeBaseDraw.Stiffeners.cs
+            1284, // EC3/Draw/RTubeBaseDraw.ColumnViews.cs
+            1288, // EC3/Draw/RTubeBaseDraw.ColumnViews.cs
+            1300, // EC3/Draw/RTubeBaseDraw.Section.cs
             1396, // EC3/Draw/GapLine.cs
-            1412, // EC3/Draw/ApexImageGenerator.5.cs
-            1416, // EC3/Draw/ApexImageGenerator.5.cs
-            1424, // EC3/Draw/BCFImageGenerator.2.cs
-            1440, // EC3/Draw/BCFImageGenerator.6.cs
-            1444, // EC3/Draw/BCFImageGenerator.6.cs
-            1532, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3.Draw_NOHEPMIDNPJKGELEJAONDIGLJDELAEDIOJNF.cs
-            1540, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3.Draw_NOHEPMIDNPJKGELEJAONDIGLJDELAEDIOJNF.cs
-            1544, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3.Draw_NOHEPMIDNPJKGELEJAONDIGLJDELAEDIOJNF.cs
-            1552, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3.Draw_NOHEPMIDNPJKGELEJAONDIGLJDELAEDIOJNF.cs
-            1556, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3.Draw_NOHEPMIDNPJKGELEJAONDIGLJDELAEDIOJNF.cs
+            1412, // EC3/Draw/ApexImageGenerator.DrawApex.cs
+            1416, // EC3/Draw/ApexImageGenerator.DrawApex.cs
+            1424, // EC3/Draw/BCFImageGenerator.Dimensions.cs
+            1440, // EC3/Draw/BCFImageGenerator.ImageByData.cs
+            1444, // EC3/Draw/BCFImageGenerator.ImageByData.cs
+            1532, // EC3/Draw/RTubeBaseImageGenerator.cs
+            1540, // EC3/Draw/RTubeBaseImageGenerator.cs
+            1544, // EC3/Draw/RTubeBaseImageGenerator.cs
+            1552, // EC3/Draw/RTubeBaseImageGenerator.cs
+            1556, // EC3/Draw/RTubeBaseImageGenerator.cs
             1648, // EC3SC/Splice/SpliceDrawing.cs
             1652, // EC3SC/Drawing/SpliceGeometryDrawing.cs
-            1660, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/KGAKAMHHKEEEGFAOHBPGENDHGFCIBAGLCMEJ.cs
-            1684, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/KNJEPEBOILCNFGNHCNEJCGDNOKLLDPBHMBBC.2.cs
-            1692, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/KNJEPEBOILCNFGNHCNEJCGDNOKLLDPBHMBBC.3.cs
+            1660, // EC3/Draw/SpliceDraw.Efforts.cs
+            1684, // EC3/Draw/BBClipDraw.ForcesView.cs
+            1692, // EC3/Draw/BBClipDraw.Section.cs
             1700, // EC3SC/Drawings/RTubeEndplateDrawing.cs
-            1716, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN.cs
-            1724, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN.cs
-            1748, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/AIGGFPMLNLEAAHJBNGBPPEAEGGNEHLILKEJN.3.cs
+            1716, // EC3/Draw/RTubeEndplateDraw.BoltmapStiffenersWeld.cs
+            1724, // EC3/Draw/RTubeEndplateDraw.BoltmapStiffenersWeld.cs
+            1748, // EC3/Draw/RTubeEndplateDraw.ColumnCorners.cs
             2068, // EC3/Draw/ApexDraw.cs
             2072, // EC3/Draw/ApexDraw.cs
-            2076, // EC3/Draw/ApexDraw.2.cs
-            2080, // EC3/Draw/ApexDraw.3.cs
-            2664, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/EC3NGR.TubeTrussDraw.cs
-            2668, // GPAFHKMFLFKNNNEBGOLAMPKDLFBJIGABJHLN/IENJKCHMHBPPGDCJCNPFPPLINBCDFODMIMFN.2.cs
+            2076, // EC3/Draw/ApexDraw.PivotAndClip.cs
+            2080, // EC3/Draw/ApexDraw.Dimensions.cs
+            2664, // EC3/Draw/TubeTrussDraw.GeometryView.cs
+            2668, // EC3/Draw/TubeTrussDraw.DiagonalsView.cs
             2584, // EC3/Reports/BBClipReport.Accessors.cs
             2760, // EC3/Reports/TubeTrussReport.PunchingShear.cs
             2764, // EC3/Reports/TubeTrussReport.BraceFailure.cs
@@ -61,11 +61,11 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             2784, // EC3/Reports/TubeTrussReport.ChordFaceFailure.cs
             2792, // EC3/Reports/TubeTrussReport.FailureResults.cs
             2796, // EC3/Reports/TubeTrussReport.FailureResults.cs
-            496, // EC3/Calc/CTubeBaseCalc.3.cs
-            504, // EC3/Calc/CTubeBaseCalc.4.cs
-            516, // EC3/Calc/CTubeBaseCalc.5.cs
-            556, // EC3/Calc/RTubeBaseCalc.5.cs
-            10932, // EC3/Calc/TubeTrussCalc.7.cs
+            496, // EC3/Calc/CTubeBaseCalc.Bending.cs
+            504, // EC3/Calc/CTubeBaseCalc.TensionZone.cs
+            516, // EC3/Calc/CTubeBaseCalc.TensionModes.cs
+            556, // EC3/Calc/RTubeBaseCalc.AnchorTension.cs
+            10932, // EC3/Calc/TubeTrussCalc.Welds.cs
         };
     }
 }
