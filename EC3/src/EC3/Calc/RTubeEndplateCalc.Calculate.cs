@@ -140,62 +140,62 @@ namespace EC3.Calc
                 SetShearConditionProportionLow(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(shear)) / GetVjRdLow(helper))));
 
                 // In compression the tubes bear on the plate: each side takes its tube's A fy / γM0.
-                emn(result, ToResultDouble(upperAxial));
+                SetNcRd(result, ToResultDouble(upperAxial));
                 SetCompressionConditionProportion(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
-                emr(result, ToResultDouble(lowerAxial));
+                SetNcRdLow(result, ToResultDouble(lowerAxial));
                 SetCompressionConditionProportionLow(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / lowerAxial)));
                 // The upper tube's own resistances to the forces at the joint.
-                emo(result, ToResultDouble(upperAxial));
-                emp(result, ToResultDouble(upperBending));
-                emq(result, ToResultDouble(upperShear));
-                emt(result, ToResultDouble(lowerBending));
-                emw(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
-                emv(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
-                emx(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(moment)) / upperBending)));
+                SetNtRd(result, ToResultDouble(upperAxial));
+                SetMcRd(result, ToResultDouble(upperBending));
+                SetVcRd(result, ToResultDouble(upperShear));
+                SetMcRdLow(result, ToResultDouble(lowerBending));
+                SetNNtRdProportion(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
+                SetNNcRdProportion(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(axial)) / upperAxial)));
+                SetMMcRdProportion(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(moment)) / upperBending)));
                 SetVVcRdProportion(result, ToResultDouble(CalcUtils.ZeroIfNaN(AbsValue(ToKilo(shear)) / upperShear)));
 
                 // The welds of each tube to the plate (and of the stiffeners), as the helper works
                 // them out (cm², cm⁴, MPa); it gives their utilisations in percent, the note reads
                 // ratios.
                 ResultWelding welds = helper.getResultWelding();
-                result.WAw = (ResultDouble)ToSquareCenti(ehz(welds));
+                result.WAw = (ResultDouble)ToSquareCenti(GetWeldAw(welds));
                 SetWAwy(result, ToResultDouble(ToSquareCenti(GetWeldAwz(welds))));
                 SetWIwy(result, ToResultDouble(ToTetraCenti(GetWeldIy(welds))));
-                SetWTperp(result, ToResultDouble(ToMega(eia(welds))));
-                elj(result, ToResultDouble(ToMega(ehw(welds))));
-                elk(result, ToResultDouble(ehx(welds)));
-                ell(result, ToResultDouble(ToMega(welds.Sqz)));
-                elm(result, ToResultDouble(ToMega(welds.FuBwYm)));
-                eln(result, ToResultDouble(ToMega(welds.Fu09Ym)));
-                elo(result, ToResultDouble(welds.Prop1z / 100d));
+                SetWTperp(result, ToResultDouble(ToMega(GetWeldTperpz(welds))));
+                SetWTpar(result, ToResultDouble(ToMega(GetWeldTparz(welds))));
+                SetBw(result, ToResultDouble(GetWeldBw(welds)));
+                SetWVarSqrt(result, ToResultDouble(ToMega(welds.Sqz)));
+                SetWFuBwYm2(result, ToResultDouble(ToMega(welds.FuBwYm)));
+                SetWFuYm2(result, ToResultDouble(ToMega(welds.Fu09Ym)));
+                SetWeldsConditionProportion1(result, ToResultDouble(welds.Prop1z / 100d));
                 result.WeldsConditionProportion2 = (ResultDouble)(welds.Prop2z / 100d);
-                elz(result, ToResultDouble(ToSquareCenti(eid(welds))));
-                ema(result, ToResultDouble(ToKilo(eie(welds))));
-                emb(result, ToResultDouble(ToMega(eif(welds))));
-                emc(result, ToResultDouble(ToMega(eii(welds))));
-                emd(result, ToResultDouble(ToMega(welds.SqColStifz)));
-                eme(result, ToResultDouble(welds.PropColStif1z / 100d));
-                emf(result, ToResultDouble(welds.PropColStif2z / 100d));
+                SetWAver(result, ToResultDouble(ToSquareCenti(GetWeldAverz(welds))));
+                SetWNf(result, ToResultDouble(ToKilo(GetWeldNfz(welds))));
+                SetWTperpColStif(result, ToResultDouble(ToMega(GetWeldTperpColStifz(welds))));
+                SetWTparColStif(result, ToResultDouble(ToMega(GetWeldTparColStifz(welds))));
+                SetWVarSqrtColStif(result, ToResultDouble(ToMega(welds.SqColStifz)));
+                SetWeldsConditionProportionColStif1(result, ToResultDouble(welds.PropColStif1z / 100d));
+                SetWeldsConditionProportionColStif2(result, ToResultDouble(welds.PropColStif2z / 100d));
                 ResultWelding lowWelds = helper.getResultWeldingLow();
-                elp(result, ToResultDouble(ToSquareCenti(ehz(lowWelds))));
-                elq(result, ToResultDouble(ToSquareCenti(GetWeldAwz(lowWelds))));
-                elr(result, ToResultDouble(ToTetraCenti(GetWeldIy(lowWelds))));
-                els(result, ToResultDouble(ToMega(eia(lowWelds))));
-                elt(result, ToResultDouble(ToMega(ehw(lowWelds))));
-                result.BwLow = (ResultDouble)ehx(lowWelds);
-                elu(result, ToResultDouble(ToMega(lowWelds.Sqz)));
-                elv(result, ToResultDouble(ToMega(lowWelds.FuBwYm)));
-                elw(result, ToResultDouble(ToMega(lowWelds.Fu09Ym)));
-                elx(result, ToResultDouble(lowWelds.Prop1z / 100d));
-                ely(result, ToResultDouble(lowWelds.Prop2z / 100d));
-                emg(result, ToResultDouble(ToSquareCenti(eid(lowWelds))));
-                emh(result, ToResultDouble(ToKilo(eie(lowWelds))));
-                emi(result, ToResultDouble(ToMega(eif(lowWelds))));
-                emj(result, ToResultDouble(ToMega(eii(lowWelds))));
-                emk(result, ToResultDouble(ToMega(lowWelds.SqColStifz)));
-                eml(result, ToResultDouble(lowWelds.PropColStif1z / 100d));
-                emm(result, ToResultDouble(lowWelds.PropColStif2z / 100d));
-                enb(result, new ArrayList());
+                SetWAwLow(result, ToResultDouble(ToSquareCenti(GetWeldAw(lowWelds))));
+                SetWAwyLow(result, ToResultDouble(ToSquareCenti(GetWeldAwz(lowWelds))));
+                SetWIwyLow(result, ToResultDouble(ToTetraCenti(GetWeldIy(lowWelds))));
+                SetWTperpLow(result, ToResultDouble(ToMega(GetWeldTperpz(lowWelds))));
+                SetWTparLow(result, ToResultDouble(ToMega(GetWeldTparz(lowWelds))));
+                result.BwLow = (ResultDouble)GetWeldBw(lowWelds);
+                SetWVarSqrtLow(result, ToResultDouble(ToMega(lowWelds.Sqz)));
+                SetWFuBwYm2Low(result, ToResultDouble(ToMega(lowWelds.FuBwYm)));
+                SetWFuYm2Low(result, ToResultDouble(ToMega(lowWelds.Fu09Ym)));
+                SetWeldsConditionProportion1Low(result, ToResultDouble(lowWelds.Prop1z / 100d));
+                SetWeldsConditionProportion2Low(result, ToResultDouble(lowWelds.Prop2z / 100d));
+                SetWAverLow(result, ToResultDouble(ToSquareCenti(GetWeldAverz(lowWelds))));
+                SetWNfLow(result, ToResultDouble(ToKilo(GetWeldNfz(lowWelds))));
+                SetWTperpColStifLow(result, ToResultDouble(ToMega(GetWeldTperpColStifz(lowWelds))));
+                SetWTparColStifLow(result, ToResultDouble(ToMega(GetWeldTparColStifz(lowWelds))));
+                SetWVarSqrtColStifLow(result, ToResultDouble(ToMega(lowWelds.SqColStifz)));
+                SetWeldsConditionProportionColStif1Low(result, ToResultDouble(lowWelds.PropColStif1z / 100d));
+                SetWeldsConditionProportionColStif2Low(result, ToResultDouble(lowWelds.PropColStif2z / 100d));
+                SetColWarning(result, new ArrayList());
 
                 // The bolt rows' tension capacities as the helper lists them.
                 System.Collections.Generic.List<BoltRowCapacity> capacities = helper.FillcapacityOfRows();
@@ -216,7 +216,7 @@ namespace EC3.Calc
                     result.WeldsConditionProportion1, result.WeldsConditionProportion2, result.WeldsConditionProportion1Low, result.WeldsConditionProportion2Low })
                     ratio = Max(ratio, check);
                 if (result.isStiffWeb || result.isStiffT)
-                    ratio = Max(ratio, Max(ToDouble(eig(result)), ToDouble(eih(result))));
+                    ratio = Max(ratio, Max(ToDouble(GetWeldsConditionProportionColStif1(result)), ToDouble(GetWeldsConditionProportionColStif2(result))));
                 if (result.ConCat != ConnectionShearCategory.A)
                     ratio = Max(ratio, Max(ToDouble(result.SlipControlConditionProportion),
                         result.ConCat == ConnectionShearCategory.C ? ToDouble(GetSlipControlConditionProportionC(result)) : 0d));

@@ -14,298 +14,298 @@ internal partial class RTubeEndplateCalc : BaseCalc
     /// accessor as its own call.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static double ehw(object b) => ((CalcHelper.ResultWelding)b).Tparz;
+    internal static double GetWeldTparz(object source) => ((CalcHelper.ResultWelding)source).Tparz;
 
     /// <summary>
     /// Stores a weld result. A null value is stored as null, and the cast throws if the value is
     /// not a ResultDouble.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elj(object b, object c) => ((RTubeEndplateResultData)b).WTpar = (ResultDouble)c;
+    internal static void SetWTpar(object target, object value) => ((RTubeEndplateResultData)target).WTpar = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static double ehx(object b) => ((CalcHelper.ResultWelding)b).Bw;
+    internal static double GetWeldBw(object source) => ((CalcHelper.ResultWelding)source).Bw;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elk(object b, object c) => ((RTubeEndplateResultData)b).Bw = (ResultDouble)c;
+    internal static void SetBw(object target, object value) => ((RTubeEndplateResultData)target).Bw = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void ell(object b, object c) => ((RTubeEndplateResultData)b).WVarSqrt = (ResultDouble)c;
+    internal static void SetWVarSqrt(object target, object value) => ((RTubeEndplateResultData)target).WVarSqrt = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elm(object b, object c) => ((RTubeEndplateResultData)b).WFuBwYm2 = (ResultDouble)c;
+    internal static void SetWFuBwYm2(object target, object value) => ((RTubeEndplateResultData)target).WFuBwYm2 = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void eln(object b, object c) => ((RTubeEndplateResultData)b).WFuYm2 = (ResultDouble)c;
+    internal static void SetWFuYm2(object target, object value) => ((RTubeEndplateResultData)target).WFuYm2 = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elo(object b, object c) => ((RTubeEndplateResultData)b).WeldsConditionProportion1 = (ResultDouble)c;
+    internal static void SetWeldsConditionProportion1(object target, object value) => ((RTubeEndplateResultData)target).WeldsConditionProportion1 = (ResultDouble)value;
 
     /// <summary>
     /// Returns the stored proportion, typed as object. It is null if the matching setter has not
     /// run yet, so it must be read after that setter.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object ehy(object b) => ((RTubeEndplateResultData)b).WeldsConditionProportion1;
+    internal static object GetWeldsConditionProportion1(object source) => ((RTubeEndplateResultData)source).WeldsConditionProportion1;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static double ehz(object b) => ((CalcHelper.ResultWelding)b).Aw;
+    internal static double GetWeldAw(object source) => ((CalcHelper.ResultWelding)source).Aw;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elp(object b, object c) => ((RTubeEndplateResultData)b).WAwLow = (ResultDouble)c;
+    internal static void SetWAwLow(object target, object value) => ((RTubeEndplateResultData)target).WAwLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elq(object b, object c) => ((RTubeEndplateResultData)b).WAwyLow = (ResultDouble)c;
+    internal static void SetWAwyLow(object target, object value) => ((RTubeEndplateResultData)target).WAwyLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elr(object b, object c) => ((RTubeEndplateResultData)b).WIwyLow = (ResultDouble)c;
+    internal static void SetWIwyLow(object target, object value) => ((RTubeEndplateResultData)target).WIwyLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static double eia(object b) => ((CalcHelper.ResultWelding)b).Tperpz;
+    internal static double GetWeldTperpz(object source) => ((CalcHelper.ResultWelding)source).Tperpz;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void els(object b, object c) => ((RTubeEndplateResultData)b).WTperpLow = (ResultDouble)c;
+    internal static void SetWTperpLow(object target, object value) => ((RTubeEndplateResultData)target).WTperpLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elt(object b, object c) => ((RTubeEndplateResultData)b).WTparLow = (ResultDouble)c;
+    internal static void SetWTparLow(object target, object value) => ((RTubeEndplateResultData)target).WTparLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elu(object b, object c) => ((RTubeEndplateResultData)b).WVarSqrtLow = (ResultDouble)c;
+    internal static void SetWVarSqrtLow(object target, object value) => ((RTubeEndplateResultData)target).WVarSqrtLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elv(object b, object c) => ((RTubeEndplateResultData)b).WFuBwYm2Low = (ResultDouble)c;
+    internal static void SetWFuBwYm2Low(object target, object value) => ((RTubeEndplateResultData)target).WFuBwYm2Low = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elw(object b, object c) => ((RTubeEndplateResultData)b).WFuYm2Low = (ResultDouble)c;
+    internal static void SetWFuYm2Low(object target, object value) => ((RTubeEndplateResultData)target).WFuYm2Low = (ResultDouble)value;
 
     /// <summary>
     /// The lower-side weld results are stored in their own fields, separate from the main ones.
     /// Writing one side never overwrites the other.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elx(object b, object c) => ((RTubeEndplateResultData)b).WeldsConditionProportion1Low = (ResultDouble)c;
+    internal static void SetWeldsConditionProportion1Low(object target, object value) => ((RTubeEndplateResultData)target).WeldsConditionProportion1Low = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void ely(object b, object c) => ((RTubeEndplateResultData)b).WeldsConditionProportion2Low = (ResultDouble)c;
+    internal static void SetWeldsConditionProportion2Low(object target, object value) => ((RTubeEndplateResultData)target).WeldsConditionProportion2Low = (ResultDouble)value;
 
     /// <summary>
     /// Reads back the lower-side proportions after they are set. The two proportions are kept and
     /// read separately, not combined.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eib(object b) => ((RTubeEndplateResultData)b).WeldsConditionProportion1Low;
+    internal static object GetWeldsConditionProportion1Low(object source) => ((RTubeEndplateResultData)source).WeldsConditionProportion1Low;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eic(object b) => ((RTubeEndplateResultData)b).WeldsConditionProportion2Low;
+    internal static object GetWeldsConditionProportion2Low(object source) => ((RTubeEndplateResultData)source).WeldsConditionProportion2Low;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static double eid(object b) => ((CalcHelper.ResultWelding)b).Averz;
+    internal static double GetWeldAverz(object source) => ((CalcHelper.ResultWelding)source).Averz;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void elz(object b, object c) => ((RTubeEndplateResultData)b).WAver = (ResultDouble)c;
+    internal static void SetWAver(object target, object value) => ((RTubeEndplateResultData)target).WAver = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static double eie(object b) => ((CalcHelper.ResultWelding)b).Nfz;
+    internal static double GetWeldNfz(object source) => ((CalcHelper.ResultWelding)source).Nfz;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void ema(object b, object c) => ((RTubeEndplateResultData)b).WNf = (ResultDouble)c;
+    internal static void SetWNf(object target, object value) => ((RTubeEndplateResultData)target).WNf = (ResultDouble)value;
 
     /// <summary>
     /// These weld values belong to the column-stiffener welds. They have their own fields and
     /// proportions, apart from the plate welds.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static double eif(object b) => ((CalcHelper.ResultWelding)b).TperpColStifz;
+    internal static double GetWeldTperpColStifz(object source) => ((CalcHelper.ResultWelding)source).TperpColStifz;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emb(object b, object c) => ((RTubeEndplateResultData)b).WTperpColStif = (ResultDouble)c;
+    internal static void SetWTperpColStif(object target, object value) => ((RTubeEndplateResultData)target).WTperpColStif = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emc(object b, object c) => ((RTubeEndplateResultData)b).WTparColStif = (ResultDouble)c;
+    internal static void SetWTparColStif(object target, object value) => ((RTubeEndplateResultData)target).WTparColStif = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emd(object b, object c) => ((RTubeEndplateResultData)b).WVarSqrtColStif = (ResultDouble)c;
+    internal static void SetWVarSqrtColStif(object target, object value) => ((RTubeEndplateResultData)target).WVarSqrtColStif = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void eme(object b, object c) => ((RTubeEndplateResultData)b).WeldsConditionProportionColStif1 = (ResultDouble)c;
+    internal static void SetWeldsConditionProportionColStif1(object target, object value) => ((RTubeEndplateResultData)target).WeldsConditionProportionColStif1 = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emf(object b, object c) => ((RTubeEndplateResultData)b).WeldsConditionProportionColStif2 = (ResultDouble)c;
+    internal static void SetWeldsConditionProportionColStif2(object target, object value) => ((RTubeEndplateResultData)target).WeldsConditionProportionColStif2 = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eig(object b) => ((RTubeEndplateResultData)b).WeldsConditionProportionColStif1;
+    internal static object GetWeldsConditionProportionColStif1(object source) => ((RTubeEndplateResultData)source).WeldsConditionProportionColStif1;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eih(object b) => ((RTubeEndplateResultData)b).WeldsConditionProportionColStif2;
+    internal static object GetWeldsConditionProportionColStif2(object source) => ((RTubeEndplateResultData)source).WeldsConditionProportionColStif2;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emg(object b, object c) => ((RTubeEndplateResultData)b).WAverLow = (ResultDouble)c;
+    internal static void SetWAverLow(object target, object value) => ((RTubeEndplateResultData)target).WAverLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emh(object b, object c) => ((RTubeEndplateResultData)b).WNfLow = (ResultDouble)c;
+    internal static void SetWNfLow(object target, object value) => ((RTubeEndplateResultData)target).WNfLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emi(object b, object c) => ((RTubeEndplateResultData)b).WTperpColStifLow = (ResultDouble)c;
+    internal static void SetWTperpColStifLow(object target, object value) => ((RTubeEndplateResultData)target).WTperpColStifLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static double eii(object b) => ((CalcHelper.ResultWelding)b).TparColStifz;
+    internal static double GetWeldTparColStifz(object source) => ((CalcHelper.ResultWelding)source).TparColStifz;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emj(object b, object c) => ((RTubeEndplateResultData)b).WTparColStifLow = (ResultDouble)c;
+    internal static void SetWTparColStifLow(object target, object value) => ((RTubeEndplateResultData)target).WTparColStifLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emk(object b, object c) => ((RTubeEndplateResultData)b).WVarSqrtColStifLow = (ResultDouble)c;
+    internal static void SetWVarSqrtColStifLow(object target, object value) => ((RTubeEndplateResultData)target).WVarSqrtColStifLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void eml(object b, object c) => ((RTubeEndplateResultData)b).WeldsConditionProportionColStif1Low = (ResultDouble)c;
+    internal static void SetWeldsConditionProportionColStif1Low(object target, object value) => ((RTubeEndplateResultData)target).WeldsConditionProportionColStif1Low = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emm(object b, object c) => ((RTubeEndplateResultData)b).WeldsConditionProportionColStif2Low = (ResultDouble)c;
+    internal static void SetWeldsConditionProportionColStif2Low(object target, object value) => ((RTubeEndplateResultData)target).WeldsConditionProportionColStif2Low = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eij(object b) => ((RTubeEndplateResultData)b).WeldsConditionProportionColStif1Low;
+    internal static object GetWeldsConditionProportionColStif1Low(object source) => ((RTubeEndplateResultData)source).WeldsConditionProportionColStif1Low;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eik(object b) => ((RTubeEndplateResultData)b).WeldsConditionProportionColStif2Low;
+    internal static object GetWeldsConditionProportionColStif2Low(object source) => ((RTubeEndplateResultData)source).WeldsConditionProportionColStif2Low;
 
     /// <summary>
     /// Design resistances for compression, tension, bending and shear go into the main fields. The
     /// lower-side values follow in separate fields.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emn(object b, object c) => ((RTubeEndplateResultData)b).NcRd = (ResultDouble)c;
+    internal static void SetNcRd(object target, object value) => ((RTubeEndplateResultData)target).NcRd = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emo(object b, object c) => ((RTubeEndplateResultData)b).NtRd = (ResultDouble)c;
+    internal static void SetNtRd(object target, object value) => ((RTubeEndplateResultData)target).NtRd = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emp(object b, object c) => ((RTubeEndplateResultData)b).McRd = (ResultDouble)c;
+    internal static void SetMcRd(object target, object value) => ((RTubeEndplateResultData)target).McRd = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emq(object b, object c) => ((RTubeEndplateResultData)b).VcRd = (ResultDouble)c;
+    internal static void SetVcRd(object target, object value) => ((RTubeEndplateResultData)target).VcRd = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emr(object b, object c) => ((RTubeEndplateResultData)b).NcRdLow = (ResultDouble)c;
+    internal static void SetNcRdLow(object target, object value) => ((RTubeEndplateResultData)target).NcRdLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void ems(object b, object c) => ((RTubeEndplateResultData)b).NtRdLow = (ResultDouble)c;
+    internal static void SetNtRdLow(object target, object value) => ((RTubeEndplateResultData)target).NtRdLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emt(object b, object c) => ((RTubeEndplateResultData)b).McRdLow = (ResultDouble)c;
+    internal static void SetMcRdLow(object target, object value) => ((RTubeEndplateResultData)target).McRdLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emu(object b, object c) => ((RTubeEndplateResultData)b).VcRdLow = (ResultDouble)c;
+    internal static void SetVcRdLow(object target, object value) => ((RTubeEndplateResultData)target).VcRdLow = (ResultDouble)value;
 
     /// <summary>
     /// Stores the utilisation ratios of the action to its resistance. A value above one means the
     /// check fails. For example, 150 divided by 200 gives 0.75.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emv(object b, object c) => ((RTubeEndplateResultData)b).NNcRdProportion = (ResultDouble)c;
+    internal static void SetNNcRdProportion(object target, object value) => ((RTubeEndplateResultData)target).NNcRdProportion = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emw(object b, object c) => ((RTubeEndplateResultData)b).NNtRdProportion = (ResultDouble)c;
+    internal static void SetNNtRdProportion(object target, object value) => ((RTubeEndplateResultData)target).NNtRdProportion = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emx(object b, object c) => ((RTubeEndplateResultData)b).MMcRdProportion = (ResultDouble)c;
+    internal static void SetMMcRdProportion(object target, object value) => ((RTubeEndplateResultData)target).MMcRdProportion = (ResultDouble)value;
 
     /// <summary>
     /// Returns a stored ratio untyped. It is null until its setter has run.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eil(object b) => ((RTubeEndplateResultData)b).NNtRdProportion;
+    internal static object GetNNtRdProportion(object source) => ((RTubeEndplateResultData)source).NNtRdProportion;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eim(object b) => ((RTubeEndplateResultData)b).MMcRdProportion;
+    internal static object GetMMcRdProportion(object source) => ((RTubeEndplateResultData)source).MMcRdProportion;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emy(object b, object c) => ((RTubeEndplateResultData)b).NNcRdProportionLow = (ResultDouble)c;
+    internal static void SetNNcRdProportionLow(object target, object value) => ((RTubeEndplateResultData)target).NNcRdProportionLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void emz(object b, object c) => ((RTubeEndplateResultData)b).NNtRdProportionLow = (ResultDouble)c;
+    internal static void SetNNtRdProportionLow(object target, object value) => ((RTubeEndplateResultData)target).NNtRdProportionLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void ena(object b, object c) => ((RTubeEndplateResultData)b).MMcRdProportionLow = (ResultDouble)c;
+    internal static void SetMMcRdProportionLow(object target, object value) => ((RTubeEndplateResultData)target).MMcRdProportionLow = (ResultDouble)value;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object ein(object b) => ((RTubeEndplateResultData)b).NNcRdProportionLow;
+    internal static object GetNNcRdProportionLow(object source) => ((RTubeEndplateResultData)source).NNcRdProportionLow;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eio(object b) => ((RTubeEndplateResultData)b).NNtRdProportionLow;
+    internal static object GetNNtRdProportionLow(object source) => ((RTubeEndplateResultData)source).NNtRdProportionLow;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eip(object b) => ((RTubeEndplateResultData)b).MMcRdProportionLow;
+    internal static object GetMMcRdProportionLow(object source) => ((RTubeEndplateResultData)source).MMcRdProportionLow;
 
     /// <summary>
     /// Reads the ratio limit from the issue data as a plain double. It is compared against the
     /// proportion results above, so it must use the same scale as they do.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static double eiq(object b) => ((IssueData)b).RTubeEndplateRatio;
+    internal static double GetRTubeEndplateRatio(object source) => ((IssueData)source).RTubeEndplateRatio;
 
     /// <summary>
     /// Replaces the whole warning list rather than merging into it. Warnings added to the previous
     /// list are no longer reachable through the result record.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void enb(object b, object c) => ((RTubeEndplateResultData)b).colWarning = (ArrayList)c;
+    internal static void SetColWarning(object target, object value) => ((RTubeEndplateResultData)target).colWarning = (ArrayList)value;
 
     /// <summary>
     /// Returns the joint's warning list as an untyped object. Callers cast it back to ArrayList
     /// before adding to it.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eir(object b) => ((RTubeEndplateResultData)b).colWarning;
+    internal static object GetColWarning(object source) => ((RTubeEndplateResultData)source).colWarning;
 
     /// <summary>
     /// Loads the bolt interference message from the resources. The text follows the current UI
     /// culture.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL() => EC3.Properties.Resources.BoltsInterfereBeam;
+    internal static object GetBoltsInterfereBeamText() => EC3.Properties.Resources.BoltsInterfereBeam;
 
     /// <summary>
     /// Appends to the warning list and returns the new item's index. Duplicates are kept, so adding
     /// the same warning twice lists it twice. A null list throws.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static int enc(object b, object c) => ((ArrayList)b).Add(c);
+    internal static int AddToList(object list, object item) => ((ArrayList)list).Add(item);
 
     /// <summary>
     /// Loads the header used before the min/max condition detail lines.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object enu() => EC3.Properties.Resources.All_TheConditionMaxMin;
+    internal static object GetConditionMaxMinText() => EC3.Properties.Resources.All_TheConditionMaxMin;
 
     /// <summary>
     /// Supplies the platform line break. Check messages are built by joining a resource header,
     /// this separator and a formatted detail line, so the separator depends on the OS.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object env() => Environment.NewLine;
+    internal static object GetNewLine() => Environment.NewLine;
 
     /// <summary>
     /// Joins two strings. A null operand counts as empty, so a missing resource adds nothing rather
     /// than throwing. Both arguments must be strings or null, or the cast fails.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object end(object b, object c) => (((string)b) + ((string)c));
+    internal static object ConcatStrings(object source, object other) => (((string)source) + ((string)other));
 
     /// <summary>
     /// Loads the resource labels and templates for the edge distance, pitch, weld throat and plate
     /// thickness limits. They are combined with the formatting helpers below.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object enw() => EC3.Properties.Resources.All_DistEMax;
+    internal static object GetDistEMaxText() => EC3.Properties.Resources.All_DistEMax;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object enx() => EC3.Properties.Resources.All_du;
+    internal static object GetDuText() => EC3.Properties.Resources.All_du;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eny() => EC3.Properties.Resources.All_DistEMin;
+    internal static object GetDistEMinText() => EC3.Properties.Resources.All_DistEMin;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object enz() => EC3.Properties.Resources.All_dl;
+    internal static object GetDlText() => EC3.Properties.Resources.All_dl;
 
     /// <summary>
     /// Formats a template with an argument array. The second argument must be an object array; any
@@ -313,28 +313,28 @@ internal partial class RTubeEndplateCalc : BaseCalc
     /// every placeholder index used in the template.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object ene(object b, object c) => string.Format((string)b, ((object[])c));
+    internal static object FormatWithArgs(object format, object args) => string.Format((string)format, ((object[])args));
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eoa() => EC3.Properties.Resources.All_ds;
+    internal static object GetDsText() => EC3.Properties.Resources.All_ds;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eob() => EC3.Properties.Resources.All_DistPMax;
+    internal static object GetDistPMaxText() => EC3.Properties.Resources.All_DistPMax;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eoc() => EC3.Properties.Resources.All_w1;
+    internal static object GetW1Text() => EC3.Properties.Resources.All_w1;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eod() => EC3.Properties.Resources.All_DistPMin;
+    internal static object GetDistPMinText() => EC3.Properties.Resources.All_DistPMin;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eoe() => EC3.Properties.Resources.All_abc;
+    internal static object GetAbcText() => EC3.Properties.Resources.All_abc;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eof() => EC3.Properties.Resources.All_WeldThickMin;
+    internal static object GetWeldThickMinText() => EC3.Properties.Resources.All_WeldThickMin;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eog() => EC3.Properties.Resources.All_af;
+    internal static object GetAfText() => EC3.Properties.Resources.All_af;
 
     /// <summary>
     /// Formats a resource template with exactly three arguments. A template that refers to a fourth
@@ -342,49 +342,49 @@ internal partial class RTubeEndplateCalc : BaseCalc
     /// together.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(
-        object b,
-        object c,
-        object d,
-        object e) =>
-        string.Format((string)b, c, d, e);
+    internal static object FormatWithThreeArgs(
+        object format,
+        object first,
+        object second,
+        object third) =>
+        string.Format((string)format, first, second, third);
 
     /// <summary>
     /// Reads the stiffener flag from the input data, not from the result record. The
     /// column-stiffener weld results depend on this input.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static bool eis(object b) => ((RTubeEndplateData)b).IsStiffenersPresent;
+    internal static bool IsStiffenersPresent(object source) => ((RTubeEndplateData)source).IsStiffenersPresent;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eoh() => EC3.Properties.Resources.ColBase_asv;
+    internal static object GetColBaseAsvText() => EC3.Properties.Resources.ColBase_asv;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eoi() => EC3.Properties.Resources.ColBase_ash;
+    internal static object GetColBaseAshText() => EC3.Properties.Resources.ColBase_ash;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eoj() => EC3.Properties.Resources.All_PlateThickMin;
+    internal static object GetPlateThickMinText() => EC3.Properties.Resources.All_PlateThickMin;
 
     /// <summary>
     /// Reads the shear value and its resistance as untyped objects for the shear check message.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eit(object b) => ((RTubeEndplateResultData)b).V;
+    internal static object GetResultV(object source) => ((RTubeEndplateResultData)source).V;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static object eiu(object b) => ((RTubeEndplateResultData)b).VjRd;
+    internal static object GetResultVjRd(object source) => ((RTubeEndplateResultData)source).VjRd;
 
     /// <summary>
     /// Always returns true.
     /// </summary>
-    internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() => true;
+    internal static bool AlwaysTrue() => true;
 
     /// <summary>
     /// Always returns false.
     /// </summary>
-    internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL() => false;
+    internal static bool AlwaysFalse() => false;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void eok() =>
+    internal static void InitializeRuntime() =>
         PDPHLLHNKJMIDMCAEKLBNDDOBDBNNAPHNCKH.OOLGACIPNHKMMHEGJDGFLKCBAHHMBKHANPGO.SLV0fFIsptsZtjvFft17();
 }

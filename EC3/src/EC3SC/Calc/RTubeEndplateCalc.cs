@@ -177,7 +177,7 @@ namespace EC3.Calc
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RTubeEndplateCalc ( )
-        {eok();}
+        {InitializeRuntime();}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetRTubeEndplateRatio(object b, double value)
