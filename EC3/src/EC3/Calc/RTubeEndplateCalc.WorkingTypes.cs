@@ -215,8 +215,8 @@ namespace EC3.Calc {
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static double RoundTo(double b, int c) {
-        return Math.Round(b, c);
+      internal static double RoundTo(double value, int digits) {
+        return Math.Round(value, digits);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
