@@ -39,12 +39,12 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             1544, // EC3/Draw/RTubeBaseImageGenerator.cs
             1552, // EC3/Draw/RTubeBaseImageGenerator.cs
             1556, // EC3/Draw/RTubeBaseImageGenerator.cs
-            1648, // EC3SC/Splice/SpliceDrawing.cs
-            1652, // EC3SC/Drawing/SpliceGeometryDrawing.cs
+            1648, // EC3/Draw/SpliceDraw.cs
+            1652, // EC3/Draw/SpliceDraw.Dimensions.cs
             1660, // EC3/Draw/SpliceDraw.Efforts.cs
             1684, // EC3/Draw/BBClipDraw.ForcesView.cs
             1692, // EC3/Draw/BBClipDraw.Section.cs
-            1700, // EC3SC/Drawings/RTubeEndplateDrawing.cs
+            1700, // EC3/Draw/RTubeEndplateDraw.cs
             1716, // EC3/Draw/RTubeEndplateDraw.BoltmapStiffenersWeld.cs
             1724, // EC3/Draw/RTubeEndplateDraw.BoltmapStiffenersWeld.cs
             1748, // EC3/Draw/RTubeEndplateDraw.ColumnCorners.cs

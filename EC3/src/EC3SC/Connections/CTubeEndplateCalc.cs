@@ -1,8 +1,0 @@
-using EC3.Calc;
-
-namespace EC3.Calc
-{
-    internal partial class CTubeEndplateCalc : BaseCalc
-    {
-    }
-}
