@@ -97,7 +97,7 @@ namespace BraveRex
             // While the switch is off, nothing is written back and 0 is returned.
             if (!EnableDataContextSwiching) return result;
 
-            FrameworkElement element = (FrameworkElement)FocusedControl.FocusedElement;
+            FrameworkElement element = FocusedElement;
 
             bool result_ = element != null;
 

@@ -74,7 +74,7 @@ namespace
         {
           // prevent setting to null
           // prevent setting to the same Selectors list
-          if (value != null && (object)value != (object)selectors) {
+          if (value != null && value != selectors) {
             // IMPORTANT; detach events before
             // KLUDGE: stop calling numerous Detached/Attached events
             selectors.CollectionChanged -= new

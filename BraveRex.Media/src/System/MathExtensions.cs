@@ -425,10 +425,10 @@ namespace System
         public static int RoundUp(this int value) { return value.RoundUp(1); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static short RoundUp(this short value) { return value.RoundUp((short)1); }
+        public static short RoundUp(this short value) { return value.RoundUp(1); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static byte RoundUp(this byte value) { return value.RoundUp((byte)1); }
+        public static byte RoundUp(this byte value) { return value.RoundUp(1); }
 
         // ========================[ ROUND DOWN ]========================== //
 
@@ -537,10 +537,10 @@ namespace System
         public static int RoundDown(this int value) { return value.RoundDown(1); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static short RoundDown(this short value) { return value.RoundDown((short)1); }
+        public static short RoundDown(this short value) { return value.RoundDown(1); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static byte RoundDown(this byte value) { return value.RoundDown((byte)1); }
+        public static byte RoundDown(this byte value) { return value.RoundDown(1); }
 
         // ====================[ TRUNCATE ]===================== //
 

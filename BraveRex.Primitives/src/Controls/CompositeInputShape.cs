@@ -279,7 +279,7 @@ namespace BraveRex.Controls
                 int geometryIndex = geometries.IndexOf(activeGeometry);
                 hoveredGeometry = visual;
                 BeginInit();
-                foreach (GeometryDrawing shape in (hoveredGeometry.Drawing as DrawingGroup).Children.OfType<GeometryDrawing>())
+                foreach (GeometryDrawing shape in hoveredGeometry.Drawing.Children.OfType<GeometryDrawing>())
                   shape.Pen = hoverPen;
                 EndInit();
                 // Each label decorator sits at the same index as its geometry; a label list
@@ -319,7 +319,7 @@ namespace BraveRex.Controls
               int geometryIndex = geometries.IndexOf(activeGeometry);
               hoveredGeometry = geometries.GetContainerVisual().Children[geometryIndex] as DrawingVisual;
               BeginInit();
-              foreach (GeometryDrawing shape in (hoveredGeometry.Drawing as DrawingGroup).Children.OfType<GeometryDrawing>())
+              foreach (GeometryDrawing shape in hoveredGeometry.Drawing.Children.OfType<GeometryDrawing>())
                 shape.Pen = hoverPen;
               EndInit();
             }
@@ -339,7 +339,7 @@ namespace BraveRex.Controls
       if (hoveredGeometry != null)
       {
         BeginInit();
-        foreach (GeometryDrawing shape in (hoveredGeometry.Drawing as DrawingGroup).Children.OfType<GeometryDrawing>())
+        foreach (GeometryDrawing shape in hoveredGeometry.Drawing.Children.OfType<GeometryDrawing>())
           shape.Pen = hoveredPen;
         EndInit();
         hoveredGeometry = null;

@@ -68,7 +68,7 @@ namespace BraveRex.Controls
             // Every caller gets an independent copy, so a part's pen never shares state with the
             // master pen. Changes reach existing parts only when OnDimensionPenChanged assigns new
             // copies.
-            get { return (Pen)dimensionPen.Clone(); }
+            get { return dimensionPen.Clone(); }
         }
 
         /// <summary>

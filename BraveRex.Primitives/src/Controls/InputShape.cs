@@ -137,7 +137,7 @@ namespace BraveRex.Controls
       // passes through unchanged and means no hover fill.
       if (value.IsFrozen)
       {
-        value = (Brush)value.Clone();
+        value = value.Clone();
       }
 
       return value;
@@ -190,7 +190,7 @@ namespace BraveRex.Controls
       // kept.
       if (value.IsFrozen)
       {
-        value = (Brush)value.Clone();
+        value = value.Clone();
       }
 
       return value;
@@ -272,7 +272,7 @@ namespace BraveRex.Controls
       // Frozen brushes become modifiable clones, and null is kept.
       if (value.IsFrozen)
       {
-        value = (Brush)value.Clone();
+        value = value.Clone();
       }
 
       return value;
@@ -324,7 +324,7 @@ namespace BraveRex.Controls
       // Frozen brushes become modifiable clones, and null is kept.
       if (value.IsFrozen)
       {
-        value = (Brush)value.Clone();
+        value = value.Clone();
       }
 
       return value;

@@ -28,8 +28,8 @@ namespace BraveRex.Extensions
             connectionPoint1.Point = connectionPoint1.Point + offset;
             var connectionPoint2 = segment.ConnectionPoint2;
             connectionPoint2.Point = connectionPoint2.Point + offset;
-            ((LineGeometry)segment.Geometry).StartPoint += offset;
-            ((LineGeometry)segment.Geometry).EndPoint += offset;
+            segment.Geometry.StartPoint += offset;
+            segment.Geometry.EndPoint += offset;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Vector GetOrientation(object e) => ((IDimensionSegment)e).Orientation;

@@ -86,7 +86,7 @@ namespace BraveRex.Converters
             if (value == null)
                 return (targetType.Equals(typeof(Visibility)))
                            ? NullVisibility
-                           : (object)NullRowVisibility;
+                           : NullRowVisibility;
 
             #endregion
 

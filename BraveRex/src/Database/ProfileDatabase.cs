@@ -771,7 +771,7 @@ namespace BraveRex.Database
                 var selector = projectProfiles.Selectors[index];
                 // The selector of this dialog does not count, so a profile that is only
                 // highlighted here is not treated as in use.
-                if (selector == null || (object)selector == _projectSelector)
+                if (selector == null || selector == _projectSelector)
                 { // the project selector itself does not count
                     continue;
                 }

@@ -91,7 +91,7 @@ namespace BraveRex.Database
 
         public Canvas GetViewCanvas()
         {
-            return (Canvas)drawControlProfile.GetCanvas();
+            return drawControlProfile.GetCanvas();
         }
 
         private void RefreshDrawControl(Section section)

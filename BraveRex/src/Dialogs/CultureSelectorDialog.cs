@@ -30,17 +30,17 @@ namespace BraveRex.Dialogs
 				
 				// Only Borders and Buttons get the edition's styles; TextBlocks and ComboBoxes
 				// keep their defaults.
-				foreach ( FrameworkElement element in ( (Grid) gMainGrid ).Children )
+				foreach ( FrameworkElement element in gMainGrid.Children )
 					if ( element is Border ) element.Style = (System.Windows.Style) Application.Current.Resources["BaseColorPanel"];
 				
-				foreach ( FrameworkElement element in ( (StackPanel) sMainPanel ).Children )
+				foreach ( FrameworkElement element in sMainPanel.Children )
 					if ( element is Button ) element.Style = (System.Windows.Style) Application.Current.Resources["BaseRound"];
 			}
 			
 			//set owner:
 			if ( owner != null )
 			{
-				this.Owner = (Window)owner;
+				this.Owner = owner;
 				// The owner's background is copied so the dialog matches the calling window.
 				this.Background = owner.Background;
 			}

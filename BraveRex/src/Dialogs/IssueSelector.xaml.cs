@@ -61,7 +61,7 @@ namespace BraveRex.Dialogs
 
             // Falls back to the current issue when the row's DataContext is not a UnitBase.
             if (unit == null)
-                unit = (UnitBase)data.CurrentIssue;
+                unit = data.CurrentIssue;
 
             if (unit == null)
                 return;
@@ -128,7 +128,7 @@ namespace BraveRex.Dialogs
             UnitBase issue = parent.DataContext as UnitBase;
 
             if (issue == null)
-                issue = (UnitBase)data.CurrentIssue;
+                issue = data.CurrentIssue;
 
             if (issue == null)
                 return;

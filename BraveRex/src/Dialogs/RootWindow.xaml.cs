@@ -113,43 +113,43 @@ namespace BraveRex.Dialogs
         }
         public ICommand NewMenuCommand
         {
-            get { return (ICommand)NewMenu.Command; }
+            get { return NewMenu.Command; }
         }
         public ICommand OpenMenuCommand
         {
-            get { return (ICommand)OpenMenu.Command; }
+            get { return OpenMenu.Command; }
         }
         public ICommand SaveMenuCommand
         {
-            get { return (ICommand)SaveMenu.Command; }
+            get { return SaveMenu.Command; }
         }
         public ICommand SaveAsMenuCommand
         {
-            get { return (ICommand)SaveAsMenu.Command; }
+            get { return SaveAsMenu.Command; }
         }
         public ICommand ExitMenuCommand
         {
-           get { return (ICommand)ExitMenu.Command; }
+           get { return ExitMenu.Command; }
         }
         public ICommand AboutMenuCommand
         {
-            get { return (ICommand)AboutMenu.Command; }
+            get { return AboutMenu.Command; }
         }
         public ICommand LicenseMenuCommand
         {
-            get { return (ICommand)LicenseMenu.Command; }
+            get { return LicenseMenu.Command; }
         }
         public ICommand UpdatesMenuCommand
         {
-            get { return (ICommand)UpdatesMenu.Command; }
+            get { return UpdatesMenu.Command; }
         }
         public ICommand CoefficientsMenuCommand
         {
-            get { return (ICommand)CoefficientsSettingsMenu.Command; }
+            get { return CoefficientsSettingsMenu.Command; }
         }
         public ICommand UnitsSettingsMenuCommand
         {
-            get { return (ICommand)UnitsSettingsMenu.Command; }
+            get { return UnitsSettingsMenu.Command; }
         }
 
         public Visibility UnitsSettingsMenuVisibility
@@ -165,7 +165,7 @@ namespace BraveRex.Dialogs
         }
         public ICommand CombinationFactorsCommand
         {
-            get { return (ICommand)CombinationFactors.Command; }
+            get { return CombinationFactors.Command; }
         }
 
         /// <summary>

@@ -31,9 +31,9 @@ namespace BraveRex.OldControls
 		private ViewType _view;
 		private BoltType _boltType = BoltType.SimpleBolt;
 		private BoltmapType _type;
-		private SolidColorBrush _fillColor = (SolidColorBrush)Brushes.White;
-		private SolidColorBrush _strokeColor = (SolidColorBrush)Brushes.Black;
-		private SolidColorBrush _selectedColor = (SolidColorBrush)Brushes.Red;
+		private SolidColorBrush _fillColor = Brushes.White;
+		private SolidColorBrush _strokeColor = Brushes.Black;
+		private SolidColorBrush _selectedColor = Brushes.Red;
 		private Path BoltSymbol = new Path();
 		private Path BoltmapSymbol = new Path();
 		private GeometryGroup PathGeom1 = new GeometryGroup();
@@ -54,7 +54,7 @@ namespace BraveRex.OldControls
 			Type = BoltmapType.SingleBolt;
 			View = ViewType.Front;
 			IsSensitive = false;
-			StrokeColor = (SolidColorBrush)Brushes.Black;
+			StrokeColor = Brushes.Black;
 			BoltSymbol.MouseEnter += new MouseEventHandler( Bopath_MouseEnter );
 			BoltSymbol.MouseLeave += new MouseEventHandler( Bopath_MouseLeave );
 			BoltSymbol.MouseLeftButtonUp += new MouseButtonEventHandler( BoltSymbol_MouseLeftButtonUp );

@@ -114,9 +114,9 @@ namespace BraveRex.OldControls
             if (modifier == VerticalScrollModifier)
             {
                 if (e.Delta >= 0)
-                    ((IScrollInfo)ScrollInfo).MouseWheelUp();
+                    ScrollInfo.MouseWheelUp();
                 else
-                    ((IScrollInfo)ScrollInfo).MouseWheelDown();
+                    ScrollInfo.MouseWheelDown();
 
                 e.Handled = true;
             }
@@ -124,9 +124,9 @@ namespace BraveRex.OldControls
             {
                 // Positive delta (wheel pushed away) maps to right, negative to left.
                 if (e.Delta >= 0)
-                    ((IScrollInfo)ScrollInfo).MouseWheelRight();
+                    ScrollInfo.MouseWheelRight();
                 else
-                    ((IScrollInfo)ScrollInfo).MouseWheelLeft();
+                    ScrollInfo.MouseWheelLeft();
 
                 e.Handled = true;
             }

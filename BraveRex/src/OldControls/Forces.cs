@@ -116,13 +116,13 @@ namespace BraveRex.OldControls {
 
 		EC3Collection<Point> points = new EC3Collection<Point>();
 
-		SolidColorBrush strokeColor = (SolidColorBrush)Brushes.Black;
+		SolidColorBrush strokeColor = Brushes.Black;
 		public SolidColorBrush StrokeColor {
 			get { return strokeColor; }
 			set { strokeColor = value; }
 		}
 
-		SolidColorBrush selectedColor = (SolidColorBrush)Brushes.Red;
+		SolidColorBrush selectedColor = Brushes.Red;
 		public SolidColorBrush SelectedColor {
 			get { return selectedColor; }
 			set { selectedColor = value; }

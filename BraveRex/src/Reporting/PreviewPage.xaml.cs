@@ -146,7 +146,7 @@ namespace BraveRex.Reporting
         {
             // Reads the document shown right now, which is either FullDoc or SimpleDoc after the
             // first mode switch.
-            FlowDocument RTBDoc = (FlowDocument)richTextBox1.Document;
+            FlowDocument RTBDoc = richTextBox1.Document;
 
             // The flag is false when there is no factory, so the plain conversion runs. The
             // MigraDoc branch below is reached only when a factory exists and IsTextSharp returns
@@ -198,12 +198,12 @@ namespace BraveRex.Reporting
                 // The one on screen becomes the document for the checked mode.
                 if (fullButton.IsChecked.Value == false)
                 {
-                    SimpleDoc = (FlowDocument)richTextBox1.Document;
+                    SimpleDoc = richTextBox1.Document;
                     FullDoc = new FlowDocument();
                 }
                 else
                 {
-                    FullDoc = (FlowDocument)richTextBox1.Document;
+                    FullDoc = richTextBox1.Document;
                     SimpleDoc = new FlowDocument();
                 }
 

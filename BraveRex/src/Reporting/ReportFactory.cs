@@ -200,7 +200,7 @@ namespace BraveRex.Reporting
         public PreviewPage PreviewPage
         {
             get { return preview as PreviewPage; }
-            set { preview = (value as PreviewPage); }
+            set { preview = value; }
         }
 
         /// <summary>
@@ -490,7 +490,7 @@ namespace BraveRex.Reporting
             if (name == null)
                 return;
 
-            FlowDocument fd = (FlowDocument)this.CalcNotePage.richTextBox1.Document;
+            FlowDocument fd = CalcNotePage.richTextBox1.Document;
             Section[] sections = fd.Blocks.Sections();
             int secCount = sections.Length;
 
@@ -549,12 +549,12 @@ namespace BraveRex.Reporting
             if (PreviewModeIsPartial)
             {
                 Section s = null;
-                if (FlowDocumentExtentions.ContainSection((BlockCollection)this.CalcNotePage.FullDoc.Blocks,
+                if (FlowDocumentExtentions.ContainSection(CalcNotePage.FullDoc.Blocks,
                                                           from, out s))
                 {
                     s.Tag = to;
                 }
-                if (FlowDocumentExtentions.ContainSection((BlockCollection)this.CalcNotePage.SimpleDoc.Blocks,
+                if (FlowDocumentExtentions.ContainSection(CalcNotePage.SimpleDoc.Blocks,
                                                           from, out s))
                 {
                     s.Tag = to;
@@ -628,7 +628,7 @@ namespace BraveRex.Reporting
 
         public string CurrentBlock
         {
-            get { return (string)SectionNameToLocalized(CurrentBlockName); }
+            get { return SectionNameToLocalized(CurrentBlockName); }
             set { SetCurrentBlock(LocalizedToSectionName(value)); }
         }
 
@@ -651,9 +651,9 @@ namespace BraveRex.Reporting
             string name;
 
             if (String.Equals(sectionName, ReportFactory.HeaderSectionName))
-                name = (string)Resources.Header;
+                name = Resources.Header;
             else if (String.Equals(sectionName, ReportFactory.FooterSectionName))
-                name = (string)Resources.Footer;
+                name = Resources.Footer;
             else
                 name = sectionName;
 
@@ -851,8 +851,8 @@ namespace BraveRex.Reporting
 
             if (PreviewModeIsPartial)
             {
-                ((FlowDocument)this.CalcNotePage.FullDoc).Blocks.Clear();
-                ((FlowDocument)this.CalcNotePage.SimpleDoc).Blocks.Clear();
+                CalcNotePage.FullDoc.Blocks.Clear();
+                CalcNotePage.SimpleDoc.Blocks.Clear();
             }
         }
 
@@ -885,8 +885,8 @@ namespace BraveRex.Reporting
 
             if (PreviewModeIsPartial)
             {
-                FlowDocumentExtentions.MoveSectionUp((BlockCollection)this.CalcNotePage.FullDoc.Blocks, name);
-                FlowDocumentExtentions.MoveSectionUp((BlockCollection)this.CalcNotePage.SimpleDoc.Blocks, name);
+                FlowDocumentExtentions.MoveSectionUp(CalcNotePage.FullDoc.Blocks, name);
+                FlowDocumentExtentions.MoveSectionUp(CalcNotePage.SimpleDoc.Blocks, name);
             }
 
             CurrentBlock = block;
@@ -907,8 +907,8 @@ namespace BraveRex.Reporting
 
             if (PreviewModeIsPartial)
             {
-                FlowDocumentExtentions.MoveSectionDown((BlockCollection)this.CalcNotePage.FullDoc.Blocks, name);
-                FlowDocumentExtentions.MoveSectionDown((BlockCollection)this.CalcNotePage.SimpleDoc.Blocks, name);
+                FlowDocumentExtentions.MoveSectionDown(CalcNotePage.FullDoc.Blocks, name);
+                FlowDocumentExtentions.MoveSectionDown(CalcNotePage.SimpleDoc.Blocks, name);
             }
 
             CurrentBlock = block;
@@ -1304,7 +1304,7 @@ namespace BraveRex.Reporting
                             CalcNotePage.CheckFullSimpleMode();
                         }
 
-                        foreach (Section section in ((FlowDocument)CalcNotePage.richTextBox1.Document).Blocks.Sections())
+                        foreach (Section section in CalcNotePage.richTextBox1.Document.Blocks.Sections())
                         {
                             // Section styles are cleared before saving so highlight styles are not
                             // stored in the package.
@@ -1329,7 +1329,7 @@ namespace BraveRex.Reporting
                         // After saving, styles are set again: sections other than the current
                         // block get the unfocus style, and the current one, or every section when
                         // nothing is selected, gets the normal style.
-                        foreach (Section section in ((FlowDocument)CalcNotePage.richTextBox1.Document).Blocks.Sections())
+                        foreach (Section section in CalcNotePage.richTextBox1.Document.Blocks.Sections())
                         {
                             string name = (string)section.Tag;
 

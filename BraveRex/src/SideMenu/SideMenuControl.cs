@@ -119,7 +119,7 @@ namespace BraveRex.SideMenu
                 {
                     SideMenuGroup firstGroup = FirstGroup;
                     if (firstGroup != null)
-                        firstGroup.SetSubItemsVisibility(Visibility.Visible, (SideMenuItem)null, -1);
+                        firstGroup.SetSubItemsVisibility(Visibility.Visible, null, -1);
                 }
 
                 // Re-applies the current project so the header and group visibility match the new
@@ -321,7 +321,7 @@ namespace BraveRex.SideMenu
             // found through selectedItem.
             if (control == null || control.selectedItem == null)
                 return;
-            SideMenuGroup group = (SideMenuGroup)control.selectedItem.ParentGroup;
+            SideMenuGroup group = control.selectedItem.ParentGroup;
             if (group == null)
                 return;
             Enum newType = e.NewValue as Enum;
@@ -666,7 +666,7 @@ namespace BraveRex.SideMenu
             if (item == null)
                 return true;
 
-            SideMenuGroup group = (SideMenuGroup)item.ParentGroup;
+            SideMenuGroup group = item.ParentGroup;
             Enum groupType;
 
             if (projectSelector != ProjectSelection.TypeNone && group == FirstGroup)
@@ -832,7 +832,7 @@ namespace BraveRex.SideMenu
         {
             // The menu item follows ProjectIndex only while the selection is already in the first
             // group. Selections in other groups are kept.
-            SideMenuGroup group = selectedItem == null ? null : (SideMenuGroup)selectedItem.ParentGroup;
+            SideMenuGroup group = selectedItem == null ? null : selectedItem.ParentGroup;
 
             if (projectSelector != ProjectSelection.TypeNone && group == FirstGroup)
             {
@@ -888,10 +888,10 @@ namespace BraveRex.SideMenu
             // for each project. If the selected item has no page for the current project, the page
             // of the last item that had one (pageItem) is shown again, so the frame keeps its
             // content.
-            Page itemPage = selectedItem == null ? null : (Page)selectedItem.Pages[ProjectIndex];
+            Page itemPage = selectedItem == null ? null : selectedItem.Pages[ProjectIndex];
             Page newPage = itemPage;
             if (newPage == null && pageItem != null)
-                newPage = (Page)pageItem.Pages[ProjectIndex];
+                newPage = pageItem.Pages[ProjectIndex];
 
             // PageChanged is raised even when newPage is null, in which case the frame is left
             // unchanged. Handlers must therefore accept a null new page.
@@ -906,7 +906,7 @@ namespace BraveRex.SideMenu
             if (itemPage != null)
                 pageItem = selectedItem;
 
-            NavigationBaseData navData = selectedItem == null ? null : (NavigationBaseData)selectedItem.NavData[ProjectIndex];
+            NavigationBaseData navData = selectedItem == null ? null : selectedItem.NavData[ProjectIndex];
             if (navData != null && !string.IsNullOrEmpty(navData.NavigationMethod))
             {
                 // The navigation method is looked up by name among the page's public methods. It

@@ -64,7 +64,7 @@ namespace BraveRex.SideMenu
                 SideMenuGroup group = ParentGroup;
                 if (group == null)
                     return null;
-                return (SideMenuControl)group.ParentMenu;
+                return group.ParentMenu;
             }
         }
 
@@ -144,10 +144,10 @@ namespace BraveRex.SideMenu
                 int index = group[this];
                 for (int n = index - 1; n >= 0; n--)
                 {
-                    SideMenuItem item = (SideMenuItem)group[n];
+                    SideMenuItem item = group[n];
                     if (item != null && item.Visibility == Visibility.Visible)
                     {
-                        SideMenuControl ctl = (SideMenuControl)group.ParentMenu;
+                        SideMenuControl ctl = group.ParentMenu;
                         ctl.SelectedItem = item;
                         return;
                     }
@@ -157,12 +157,12 @@ namespace BraveRex.SideMenu
                 // item.
                 for (int n = index + 1; ; n++)
                 {
-                    SideMenuItem item = (SideMenuItem)group[n];
+                    SideMenuItem item = group[n];
                     if (item == null)
                         return;
                     if (item.Visibility == Visibility.Visible)
                     {
-                        SideMenuControl ctl = (SideMenuControl)group.ParentMenu;
+                        SideMenuControl ctl = group.ParentMenu;
                         ctl.SelectedItem = item;
                         return;
                     }
@@ -187,7 +187,7 @@ namespace BraveRex.SideMenu
                     SideMenuGroup grp = ParentGroup;
                     if (grp == null)
                         return;
-                    SideMenuControl ctl = (SideMenuControl)grp.ParentMenu;
+                    SideMenuControl ctl = grp.ParentMenu;
                     if (ctl == null)
                         return;
                     // Items in the menu's first group, or any item while no project selector is
@@ -267,19 +267,19 @@ namespace BraveRex.SideMenu
 
         public Style ImageStyle
         {
-            get { return (Style)icon.Style; }
-            set { icon.Style = (Style)value; }
+            get { return icon.Style; }
+            set { icon.Style = value; }
         }
 
         public string Label
         {
-            get { return (string)text.Text; }
+            get { return text.Text; }
             set { text.Text = value; }
         }
 
         public string SubLabel
         {
-            get { return (string)subText.Text; }
+            get { return subText.Text; }
             set
             {
                 subText.Text = value;
@@ -297,7 +297,7 @@ namespace BraveRex.SideMenu
 
         public Brush TextForeground
         {
-            get { return (Brush)text.Foreground; }
+            get { return text.Foreground; }
             set
             {
                 text.Foreground = value;

@@ -27,7 +27,7 @@ namespace BraveRex.Media
 
             // Rotating by -90 degrees gives a vector perpendicular to the line, the same length as
             // normalLen, for the zigzag arms.
-            var normalH = ((System.Windows.Media.Transform) rotateTransform90).Transform(normalLen);
+            var normalH = rotateTransform90.Transform(normalLen);
             normalH = normalH.Round(Constants.RoundFactor);
 
             // The break spans one and a half heights along the line; gap is what remains, split

@@ -83,7 +83,7 @@ namespace BraveRex.ViewModels
 			else
 			{
 				// convert list of validation results to list of error descriptors and pass that to the errors container
-				SetErrors(propertyName, validationResults.Select(a => (string)a.ErrorMessage));
+				SetErrors(propertyName, validationResults.Select(a => a.ErrorMessage));
 			}
 
 			// return current view model's validation state
@@ -120,7 +120,7 @@ namespace BraveRex.ViewModels
 				// the container.
 				foreach (var vg in validationResultsByGroup.ToArray())
 				{
-					SetErrors(vg.Key, vg.Select(v => (string)v.ErrorMessage));
+					SetErrors(vg.Key, vg.Select(v => v.ErrorMessage));
 				}
 			}
 

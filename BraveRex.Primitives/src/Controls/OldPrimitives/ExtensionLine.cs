@@ -312,7 +312,7 @@ namespace BraveRex.Controls.OldPrimitives
         {
             // PinPoint is compared by reference and Direction by value, so two lines on equal but
             // distinct pin objects are not equal.
-            return (object)PinPoint == (object)other.PinPoint && Direction == other.Direction;
+            return PinPoint == other.PinPoint && Direction == other.Direction;
         }
     }
 }

@@ -42,7 +42,7 @@ namespace BraveRex.Controls.Primitives
             {
                 // Read from the extension line, so this is null until InitializeDimensionSegment
                 // has run.
-                return (PinPoint)(EL1().PinPoint);
+                return EL1().PinPoint;
             }
         }
         /// <summary>Gets the second reference point for the measurement.</summary>
@@ -177,7 +177,7 @@ namespace BraveRex.Controls.Primitives
             // rebuild the extension and connection points.
             if (IsInitialized) return;
 
-            Vector? orientation = freeOrientation ? (Vector?)null : Orientation;
+            Vector? orientation = freeOrientation ? null : Orientation;
             PinPoint first, second;
             // When mirrored, the second reference point becomes the first, so PinPoint1 then
             // returns the constructor's pinPoint2.

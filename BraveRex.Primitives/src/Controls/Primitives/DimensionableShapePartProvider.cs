@@ -145,7 +145,7 @@ namespace BraveRex.Controls.Primitives
             // Hands out a copy so callers cannot alter the template pen. Each dimension holds its
             // own copy, so later edits to the template reach existing dimensions only when
             // OnDimensionPenChanged runs again.
-            get { return (Pen)pen.Clone(); }
+            get { return pen.Clone(); }
         }
 
         #region DimensionStroke

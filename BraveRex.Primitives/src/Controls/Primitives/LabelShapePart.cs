@@ -550,7 +550,7 @@ namespace BraveRex.Controls.Primitives
         {
             var direction = (end - start).Normalise();
             var size = padding * direction;
-            size = ((Transform)rotate90).Transform(size).Round(Constants.RoundFactor);
+            size = rotate90.Transform(size).Round(Constants.RoundFactor);
             var p = (start + size);
             var p2 = (end + size);
             return Rect.Union(new Rect(p, end), new Rect(p2, start));

@@ -127,7 +127,7 @@ namespace BraveRex.Controls.Primitives
             var container = shapePartContainer.Container;
             containerVisuals.Add(container);
             AddLogicalChild(container);
-            hitTestableShapeParts.Add(container, (IShapePartContainer<IShapePart>)shapePartContainer);
+            hitTestableShapeParts.Add(container, shapePartContainer);
             return shapePartContainer;
         }
 

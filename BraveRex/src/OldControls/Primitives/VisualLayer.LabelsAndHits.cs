@@ -114,7 +114,7 @@ namespace BraveRex.OldControls.Primitives
             // First throws if the group holds no GlyphRunDrawing. The width is the sum of the
             // advances; glyphs of 7, 5 and 7 give 19.
             GlyphRunDrawing drawing = (drawingGroup.Children.OfType<GlyphRunDrawing>().First());
-            return ((GlyphRun)drawing.GlyphRun).AdvanceWidths.Sum();
+            return drawing.GlyphRun.AdvanceWidths.Sum();
         }
 
         protected void UpdateLabelWidth()

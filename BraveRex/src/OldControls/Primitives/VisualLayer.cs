@@ -297,7 +297,7 @@ namespace BraveRex.OldControls.Primitives
 
         public static readonly DependencyProperty StrokeProperty =
             DependencyProperty.Register("Stroke", typeof(Brush), typeof(VisualLayer),
-            new FrameworkPropertyMetadata((Brush)null, OnStrokeChanged, OnCoerceStroke));
+            new FrameworkPropertyMetadata(null, OnStrokeChanged, OnCoerceStroke));
 
         protected virtual Brush OnCoerceStroke(Brush value)
         {
@@ -336,7 +336,7 @@ namespace BraveRex.OldControls.Primitives
 
         public static readonly DependencyProperty HoveredStrokeProperty =
             DependencyProperty.Register("HoveredStroke", typeof(Brush), typeof(VisualLayer),
-            new FrameworkPropertyMetadata((Brush)null, OnHoveredStrokeChanged, OnCoerceHoveredStroke));
+            new FrameworkPropertyMetadata(null, OnHoveredStrokeChanged, OnCoerceHoveredStroke));
 
         protected virtual Brush OnCoerceHoveredStroke(Brush value)
         {
@@ -375,7 +375,7 @@ namespace BraveRex.OldControls.Primitives
 
         public static readonly DependencyProperty FillProperty =
             DependencyProperty.Register("Fill", typeof(Brush), typeof(VisualLayer),
-            new FrameworkPropertyMetadata((Brush)null, OnFillChanged, OnCoerceFill));
+            new FrameworkPropertyMetadata(null, OnFillChanged, OnCoerceFill));
 
         protected virtual Brush OnCoerceFill(Brush value)
         {
@@ -411,7 +411,7 @@ namespace BraveRex.OldControls.Primitives
 
         public static readonly DependencyProperty HoveredFillProperty =
             DependencyProperty.Register("HoveredFill", typeof(Brush), typeof(VisualLayer),
-            new FrameworkPropertyMetadata((Brush)null, OnHoveredFillChanged, OnCoerceHoveredFill));
+            new FrameworkPropertyMetadata(null, OnHoveredFillChanged, OnCoerceHoveredFill));
 
         protected virtual Brush OnCoerceHoveredFill(Brush value)
         {
@@ -478,7 +478,7 @@ namespace BraveRex.OldControls.Primitives
 
         public static readonly DependencyProperty HoveredForegroundProperty =
             DependencyProperty.Register("HoveredForeground", typeof(Brush), typeof(VisualLayer),
-            new FrameworkPropertyMetadata((Brush)null, OnHoveredForegroundChanged));
+            new FrameworkPropertyMetadata(null, OnHoveredForegroundChanged));
 
         protected virtual void OnHoveredForegroundChanged(Brush oldValue, Brush newValue)
         {

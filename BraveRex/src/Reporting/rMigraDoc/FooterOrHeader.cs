@@ -378,7 +378,7 @@ namespace BraveRex.Reporting.rMigraDoc
                             // ReportFactory.Images, and a null result is treated like a missing
                             // image.
                             if (ImageStore.Contains(elem.Path))
-                                data = (byte[])ReportFactory.Images[elem.Path];
+                                data = ReportFactory.Images[elem.Path];
 
                             if (data == null)
                             {

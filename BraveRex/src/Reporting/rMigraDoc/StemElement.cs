@@ -187,7 +187,7 @@ namespace BraveRex.Reporting.rMigraDoc
 
 		private MigraDocCore.DocumentObjectModel.Font GetOwnerFont()
 		{
-			return ((FooterOrHeader)FOwner.Owner).Font;
+			return FOwner.Owner.Font;
 		}
 
 		/// <summary>

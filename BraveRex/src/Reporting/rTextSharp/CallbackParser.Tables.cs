@@ -43,7 +43,7 @@ namespace BraveRex.Reporting.rTextSharp
 
 								if (pendingElement != null)
 								{
-									doc.Add((IElement)pendingElement);
+									doc.Add(pendingElement);
 									pendingElement = null;
 								}
 							}

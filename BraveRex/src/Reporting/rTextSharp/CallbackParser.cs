@@ -596,7 +596,7 @@ namespace BraveRex.Reporting.rTextSharp
                                     }
 
                                     string replacement = (string)GetColoredText(colored);
-                                    text = (string)ReplaceString(text, Concat(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20446), (object)key, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20452)), replacement);
+                                    text = (string)ReplaceString(text, Concat(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20446), key, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20452)), replacement);
                                     // A colour value of 0 leaves the font colour unchanged, so a
                                     // replacement cannot set pure 0 through this path.
                                     if (GetStringColor(colored) != 0)
@@ -933,7 +933,7 @@ namespace BraveRex.Reporting.rTextSharp
                                 // This is kept in previewPendingElement and added after the preview paragraph is
                                 // flushed (113, 217, 337).
                                 previewPendingElement = new Paragraph(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20780), spacerFont);
-                                ((Phrase)previewPendingElement).Leading = 0f;
+                                previewPendingElement.Leading = 0f;
                             }
 
                             SetAlignment(previewParagraph, alignment);
@@ -1014,7 +1014,7 @@ namespace BraveRex.Reporting.rTextSharp
                             // Template images are resolved relative to pathToTemplate, and the
                             // separator replacement runs before loading. Unlike the branch above,
                             // no imageScalePercent scale is applied.
-                            string templateImagePath = (string)Concat((object)pathToTemplate, (object)OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20814), (object)attribute.Second);
+                            string templateImagePath = (string)Concat(pathToTemplate, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20814), attribute.Second);
                             templateImagePath = templateImagePath.Replace(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20820), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(20830));
                             try
                             {

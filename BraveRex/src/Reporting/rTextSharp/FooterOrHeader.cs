@@ -50,7 +50,7 @@ namespace BraveRex.Reporting.rTextSharp
       get
       {
         EnumToIndexConverter conv = new EnumToIndexConverter();
-        return _columns[(int)(int)conv.Convert(align, typeof(int), null, null)];
+        return _columns[(int)conv.Convert(align, typeof(int), null, null)];
       }
     }
 
@@ -202,11 +202,11 @@ namespace BraveRex.Reporting.rTextSharp
         {
           // Every element is cast to StemElement, so a column holding another element type throws
           // here.
-          if ((string)((StemElement)_columns[c][r]).ControlMark == controlMark)
+          if (_columns[c][r].ControlMark == controlMark)
           {
             column = c;
             row = r;
-            return (StemElement)_columns[c][r];
+            return _columns[c][r];
           }
         }
       }
@@ -216,7 +216,7 @@ namespace BraveRex.Reporting.rTextSharp
 
     public StemElement EraseElement(int column, int row)
     {
-      return (StemElement)_columns[column].EraseElement(row);
+      return _columns[column].EraseElement(row);
     }
 
     /// <summary>
@@ -282,7 +282,7 @@ namespace BraveRex.Reporting.rTextSharp
 
           if (j < _columns[i].Count)
           {
-            stem = (StemElement)_columns[i][j];
+            stem = _columns[i][j];
 
             if (stem.Type == StemElement.ElementType.etText)
             {
@@ -302,7 +302,7 @@ namespace BraveRex.Reporting.rTextSharp
               // A path that is not in the image store, or whose bytes are null, produces an empty
               // cell, so the grid keeps its shape.
               if (ImageStore.Contains(stem.Path))
-                imgBinary = (byte[])ReportFactory.Images[stem.Path];
+                imgBinary = ReportFactory.Images[stem.Path];
 
               if (imgBinary == null)
                 c = new iTF.Cell(string.Empty);
@@ -324,8 +324,8 @@ namespace BraveRex.Reporting.rTextSharp
 
           if (c != null)
           {
-            c.HorizontalAlignment = (int)stem.HAlign;
-            c.VerticalAlignment = (int)stem.VAlign;
+            c.HorizontalAlignment = stem.HAlign;
+            c.VerticalAlignment = stem.VAlign;
 
             leading = _font.Size * _fLeading;
             // Cells with no content get a paragraph built with the block font and leading.
@@ -410,7 +410,7 @@ namespace BraveRex.Reporting.rTextSharp
 
           if (j < _columns[i].Count)
           {
-            stem = (StemElement)_columns[i][j];
+            stem = _columns[i][j];
 
             switch (stem.Type)
             {
@@ -431,7 +431,7 @@ namespace BraveRex.Reporting.rTextSharp
                 // instead of leaving a hole.
                 if (ImageStore.Contains(stem.Path))
                 {
-                  img = iTF.Image.GetInstance((byte[])ReportFactory.Images[stem.Path]);
+                  img = iTF.Image.GetInstance(ReportFactory.Images[stem.Path]);
                   cl = new iTFp.PdfPCell(img, false);
                   needImg = true;
                 }
@@ -483,8 +483,8 @@ namespace BraveRex.Reporting.rTextSharp
           // Filler cells have no stem, so the alignment copy is skipped for them.
           if (!isFiller)
           {
-            cl.HorizontalAlignment = (int)stem.HAlign;
-            cl.VerticalAlignment = (int)stem.VAlign;
+            cl.HorizontalAlignment = stem.HAlign;
+            cl.VerticalAlignment = stem.VAlign;
           }
 
           cl.Padding = 2;
@@ -552,7 +552,7 @@ namespace BraveRex.Reporting.rTextSharp
 
           if (n < _columns[p].Count)
           {
-            stem = (StemElement)_columns[p][n];
+            stem = _columns[p][n];
 
             if (stem.Type == StemElement.ElementType.etText)
             {
@@ -570,7 +570,7 @@ namespace BraveRex.Reporting.rTextSharp
             {
               if (ImageStore.Contains(stem.Path))
               {
-                img = iTF.Image.GetInstance((byte[])ReportFactory.Images[stem.Path]);
+                img = iTF.Image.GetInstance(ReportFactory.Images[stem.Path]);
                 cl = new iTFp.PdfPCell(img, false);
                 needImg = true;
               }
@@ -618,8 +618,8 @@ namespace BraveRex.Reporting.rTextSharp
 
           if (!isFiller)
           {
-            cl.HorizontalAlignment = (int)stem.HAlign;
-            cl.VerticalAlignment = (int)stem.VAlign;
+            cl.HorizontalAlignment = stem.HAlign;
+            cl.VerticalAlignment = stem.VAlign;
           }
 
           cl.Padding = 2;

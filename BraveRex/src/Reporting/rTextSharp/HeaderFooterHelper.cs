@@ -41,7 +41,7 @@ namespace BraveRex.Reporting.rTextSharp
     /// </summary>
     public void SetHeaderToNull()
     {
-      this.headerTab = (PdfPTable) null;
+      this.headerTab = null;
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ namespace BraveRex.Reporting.rTextSharp
     /// </summary>
     public void SetFootToNull()
     {
-      this.footerTab = (PdfPTable) null;
+      this.footerTab = null;
     }
 
     public Color borderColor { get; set; }
@@ -75,7 +75,7 @@ namespace BraveRex.Reporting.rTextSharp
         {
           foreach (PdfPRow row in (System.Collections.IList) this.headerTab.Rows)
           {
-            PdfPCell[] rowCells = (PdfPCell[]) row.GetCells();
+            PdfPCell[] rowCells = row.GetCells();
             for (int index = 0; index < rowCells.Length; ++index)
             {
               PdfPCell cell = rowCells[index];
@@ -85,7 +85,7 @@ namespace BraveRex.Reporting.rTextSharp
               {
                 foreach (PdfPRow row2 in (System.Collections.IList) this.headerTabAlt.Rows)
                 {
-                  PdfPCell[] cells = (PdfPCell[]) row2.GetCells();
+                  PdfPCell[] cells = row2.GetCells();
                   // An alternative row may have fewer cells than the main row.
                   if (index < cells.Length && cells[index] != null)
                   {
@@ -95,17 +95,17 @@ namespace BraveRex.Reporting.rTextSharp
                       try
                       {
                         table.TotalWidth = cellWidth;
-                        PdfPRow pdfProw = table.Rows[0] as PdfPRow;
+                        PdfPRow pdfProw = table.Rows[0];
                         if (pdfProw != null)
                         {
-                          PdfPCell rightCell = (PdfPCell) pdfProw.GetCells()[0];
+                          PdfPCell rightCell = pdfProw.GetCells()[0];
                           if (rightCell != null)
                           {
                             Chunk chunk = rightCell.Phrase[0] as Chunk;
                             // Only sub-tables whose first chunk carries the IsRightAlignment
                             // attribute are drawn; all others are skipped.
                             if (chunk != null && chunk.HasAttributes() && chunk.Attributes.ContainsKey("IsRightAlignment"))
-                              table.WriteSelectedRows(0, -1, doc.Left + (float) index * cellWidth, doc.Top + this.hei + Reporter.AdditionLeadingPDF, directContent);
+                              table.WriteSelectedRows(0, -1, doc.Left + index * cellWidth, doc.Top + this.hei + Reporter.AdditionLeadingPDF, directContent);
                           }
                         }
                       }
@@ -141,7 +141,7 @@ namespace BraveRex.Reporting.rTextSharp
       {
         foreach (PdfPRow row in (System.Collections.IList) this.footerTab.Rows)
         {
-          PdfPCell[] rowCells = (PdfPCell[]) row.GetCells();
+          PdfPCell[] rowCells = row.GetCells();
           for (int index = 0; index < rowCells.Length; ++index)
           {
             PdfPCell cell = rowCells[index];
@@ -149,7 +149,7 @@ namespace BraveRex.Reporting.rTextSharp
             {
               foreach (PdfPRow row3 in (System.Collections.IList) this.footerTabAlt.Rows)
               {
-                PdfPCell[] cells = (PdfPCell[]) row3.GetCells();
+                PdfPCell[] cells = row3.GetCells();
                 if (index < cells.Length && cells[index] != null)
                 {
                   PdfPTable table = cells[index].Table;
@@ -158,15 +158,15 @@ namespace BraveRex.Reporting.rTextSharp
                     try
                     {
                       table.TotalWidth = cellWidth;
-                      PdfPRow pdfProw = table.Rows[0] as PdfPRow;
+                      PdfPRow pdfProw = table.Rows[0];
                       if (pdfProw != null)
                       {
-                        PdfPCell rightCell = (PdfPCell) pdfProw.GetCells()[0];
+                        PdfPCell rightCell = pdfProw.GetCells()[0];
                         if (rightCell != null)
                         {
                           Chunk c = rightCell.Phrase[0] as Chunk;
                           if (c != null && c.HasAttributes() && c.Attributes.ContainsKey("IsRightAlignment"))
-                            table.WriteSelectedRows(0, -1, doc.Left + (float) index * cellWidth, doc.BottomMargin - Reporter.AdditionLeadingPDF, directContent);
+                            table.WriteSelectedRows(0, -1, doc.Left + index * cellWidth, doc.BottomMargin - Reporter.AdditionLeadingPDF, directContent);
                         }
                       }
                     }

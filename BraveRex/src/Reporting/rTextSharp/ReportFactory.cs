@@ -101,7 +101,7 @@ namespace BraveRex.Reporting.rTextSharp
             for (section = 0; section < intNumberSections; ++section)
             {
                 replacer = mReplacers[section];
-                sectionName = (string)replacer.Name;
+                sectionName = replacer.Name;
                 int sectionIndex;
                 if (CalcNotePage.FullDoc.Blocks.ContainSection(sectionName, out sectionIndex) && replacer.HasSection)
                     continue;
@@ -180,7 +180,7 @@ namespace BraveRex.Reporting.rTextSharp
                 Preview.CheckFullSimpleMode();
 
             StringReplacer replacer = mPreviewReplacer;
-            sectionName = replacer.Name as string;
+            sectionName = replacer.Name;
 
             if (mCurrentReport != null)
             {
@@ -278,10 +278,10 @@ namespace BraveRex.Reporting.rTextSharp
             GenerateHeaderAndFooter(true);
             mCurrentReport.OpenRTFDocument();
 
-            doc = (iTextSharp.text.Document)mCurrentReport.RTFDocument;
+            doc = mCurrentReport.RTFDocument;
             if (mCurrentReport.Header != null && doc != null)
             {
-                table = (iTextSharp.text.Table)mCurrentReport.Header.GetAsRTFTable();
+                table = mCurrentReport.Header.GetAsRTFTable();
                 if (table != null)
                     doc.Add(table);
                 else
@@ -339,10 +339,10 @@ namespace BraveRex.Reporting.rTextSharp
                 GenerateHeaderAndFooter(false);
                 mCurrentReport.OpenRTFDocument();
 
-                doc = (iTextSharp.text.Document)mCurrentReport.RTFDocument;
+                doc = mCurrentReport.RTFDocument;
                 if (mCurrentReport.Footer != null && doc != null)
                 {
-                    table = (iTextSharp.text.Table)mCurrentReport.Footer.GetAsRTFTable();
+                    table = mCurrentReport.Footer.GetAsRTFTable();
                     if (table != null)
                         doc.Add(table);
                     else
@@ -561,7 +561,7 @@ namespace BraveRex.Reporting.rTextSharp
             }
             mCurrentReport.OpenRTFDocument();
 
-            rtfDoc = (iTextSharp.text.Document)mCurrentReport.RTFDocument;
+            rtfDoc = mCurrentReport.RTFDocument;
             if (rtfDoc != null && !mCurrentReport.IsHeaderOnEachPage)
             {
                 type = Workspace.GetApplicationType();
@@ -582,7 +582,7 @@ namespace BraveRex.Reporting.rTextSharp
 
                 if (mCurrentReport.Header != null)
                 {
-                    iTextSharp.text.Table tableRTF = (iTextSharp.text.Table)mCurrentReport.Header.GetAsRTFTable();
+                    iTextSharp.text.Table tableRTF = mCurrentReport.Header.GetAsRTFTable();
                     if (tableRTF != null)
                     {
                         rtfDoc.Add(tableRTF);
@@ -600,7 +600,7 @@ namespace BraveRex.Reporting.rTextSharp
 
             if (rtfDoc != null && !mCurrentReport.IsFooterOnEachPage && mCurrentReport.Footer != null)
             {
-                iTextSharp.text.Table footertable = (iTextSharp.text.Table)mCurrentReport.Footer.GetAsRTFTable();
+                iTextSharp.text.Table footertable = mCurrentReport.Footer.GetAsRTFTable();
                 if (footertable != null)
                 {
                     rtfDoc.Add(footertable);
@@ -632,11 +632,11 @@ namespace BraveRex.Reporting.rTextSharp
             mCurrentReport.PrepareHeadFootPDF();
             mCurrentReport.CreatePDFDocument(path);
             mCurrentReport.OpenPDFDocument();
-            pdfDoc = (iTextSharp.text.Document)mCurrentReport.PDFDocument;
+            pdfDoc = mCurrentReport.PDFDocument;
 
             if (pdfDoc != null && !mCurrentReport.IsHeaderOnEachPage && mCurrentReport.Header != null)
             {
-                pdfTable = (iTextSharp.text.pdf.PdfPTable)mCurrentReport.Header.GetAsPDFTable(true);
+                pdfTable = mCurrentReport.Header.GetAsPDFTable(true);
                 if (pdfTable != null)
                     pdfDoc.Add(pdfTable);
             }
@@ -656,7 +656,7 @@ namespace BraveRex.Reporting.rTextSharp
 
             if (pdfDoc != null && !mCurrentReport.IsFooterOnEachPage && mCurrentReport.Footer != null)
             {
-                pdfTable = (iTextSharp.text.pdf.PdfPTable)mCurrentReport.Footer.GetAsPDFTable(true);
+                pdfTable = mCurrentReport.Footer.GetAsPDFTable(true);
                 if (pdfTable != null)
                 {
                     pdfDoc.Add(new iTextSharp.text.Paragraph(" "));
@@ -696,7 +696,7 @@ namespace BraveRex.Reporting.rTextSharp
                     mCurrentReport.IsHeaderOnEachPage = (Personalization.HeaderOnEachPage);
                     mCurrentReport.IsFooterOnEachPage = (Personalization.FooterOnEachPage);
 
-                    PersonalizationList islands = (PersonalizationList)Personalization.GetData();
+                    PersonalizationList islands = Personalization.GetData();
 
                     foreach (KeyValuePair<string, PersonalizationItem> kvp in islands.Values)
                     {
@@ -754,9 +754,9 @@ namespace BraveRex.Reporting.rTextSharp
 
                         if (piTemp.ItemType == typeof(byte[]))
                         {
-                            if (piTemp.Bitmap != null && ((byte[])piTemp.Bitmap).Length > 0)
+                            if (piTemp.Bitmap != null && piTemp.Bitmap.Length > 0)
                             {
-                                if (!ImageStore.PutImage(BraveRex.Reporting.ReportFactory.LogoName, (byte[])piTemp.Bitmap))
+                                if (!ImageStore.PutImage(BraveRex.Reporting.ReportFactory.LogoName, piTemp.Bitmap))
                                     continue;
                                 footerOrHeader[headerOrFooter].AddImage(kvp.Key, BraveRex.Reporting.ReportFactory.LogoName);
                             }
@@ -841,7 +841,7 @@ namespace BraveRex.Reporting.rTextSharp
                         mCurrentReport.Footer.CreateColumn();
                     }
 
-                    PersonalizationList islands = (PersonalizationList)Personalization.GetData();
+                    PersonalizationList islands = Personalization.GetData();
 
                     foreach (KeyValuePair<string, PersonalizationItem> kvp in islands.Values)
                     {
@@ -903,9 +903,9 @@ namespace BraveRex.Reporting.rTextSharp
 
                         if (piTemp.ItemType == typeof(byte[]))
                         {
-                            if (piTemp.Bitmap != null && ((byte[])piTemp.Bitmap).Length > 0)
+                            if (piTemp.Bitmap != null && piTemp.Bitmap.Length > 0)
                             {
-                                if (!ImageStore.PutImage(BraveRex.Reporting.ReportFactory.LogoName, (byte[])piTemp.Bitmap))
+                                if (!ImageStore.PutImage(BraveRex.Reporting.ReportFactory.LogoName, piTemp.Bitmap))
                                     continue;
                                 footerOrHeader[headerOrFooter].AddImage(kvp.Key, BraveRex.Reporting.ReportFactory.LogoName);
                             }

@@ -64,13 +64,13 @@ namespace EC3.Calc
 
         private double GetWebResistance(BraveRex.Data.Section section, BraveRex.Data.Material material, double effectiveWidth, double gamma)
         {
-            double tw = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)section.EA);
-            double shearArea = ToSquareMilli((double)(DataCell)section.Avz);
+            double tw = BraveRex.Converters.Units.ValueToMilli((double)section.EA);
+            double shearArea = ToSquareMilli((double)section.Avz);
             // The reduction factor omega falls as the effective width times the web thickness
             // grows relative to the shear area. A width of 0 gives omega equal to 1.
             double omega = 1d / Math.Sqrt(1d + 1.3 * (effectiveWidth * tw / shearArea) * (effectiveWidth * tw / shearArea));
             // Dividing by 1000 converts the product to the force unit that callers use.
-            return omega * MilliToValue(effectiveWidth) * (double)(DataCell)section.EA * (double)(DataCell)material.Resistance / gamma / 1000d;
+            return omega * MilliToValue(effectiveWidth) * (double)section.EA * (double)material.Resistance / gamma / 1000d;
         }
 
         private void CheckStiffeners(ref StiffenerWebCheck check, BCFData data, BCFForces forces, double gammaM0, double gammaM1)
@@ -93,15 +93,15 @@ namespace EC3.Calc
 
             double fy = GetResistance(data.BeamMaterial.Selected, data.BeamSection.Selected);
             double e = (double)data.BeamMaterial.Selected.Young;
-            double h = (double)(DataCell)data.BeamSection.Selected.H;
-            double r = (double)(DataCell)data.BeamSection.Selected.RA;
+            double h = (double)data.BeamSection.Selected.H;
+            double r = (double)data.BeamSection.Selected.RA;
             int type = data.BeamSection.Selected.Type;
             // When TID is -1, the root radius is scaled by the square root of 2 before it enters
             // the clear web depth.
             if (type == -1)
                 r *= Math.Sqrt(2d);
-            double tf = (double)(DataCell)data.BeamSection.Selected.ES;
-            double tw = (double)(DataCell)data.BeamSection.Selected.EA;
+            double tf = (double)data.BeamSection.Selected.ES;
+            double tw = (double)data.BeamSection.Selected.EA;
             double webDepth = h - 2d * (tf + r);
 
             double upperHeight = 0d, lowerHeight = 0d;
@@ -193,9 +193,9 @@ namespace EC3.Calc
 
         private void GetEffectiveWidth(BraveRex.Data.Section section, double beamFlangeThickness, double plateThickness, double plateOverhang, double weldThroat, out double effectiveWidth, out double webDepth)
         {
-            double height = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)section.H);
-            double flangeThickness = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)section.ES);
-            double rootRadius = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)section.RA);
+            double height = BraveRex.Converters.Units.ValueToMilli((double)section.H);
+            double flangeThickness = BraveRex.Converters.Units.ValueToMilli((double)section.ES);
+            double rootRadius = BraveRex.Converters.Units.ValueToMilli((double)section.RA);
 
             double dispersion = 0d;
             // Load dispersion through the plate applies only with an overhang. It is capped at
@@ -212,13 +212,13 @@ namespace EC3.Calc
 
         private double GetStiffenedWebResistance(StiffenerData stiffener, BraveRex.Data.Section column, BraveRex.Data.Section beam, BraveRex.Data.Material material, BraveRex.Data.Material stiffenerMaterial, PlateData plate, double stiffenerHeight, double weldThroat, bool withStiffener, double stiffenerFactor, double gamma, double extra1, double extra2)
         {
-            double tf = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.ES);
-            double tw = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.EA);
-            double r = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.RA);
-            double h = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.H);
-            double bf = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)column.B);
-            double tfb = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)beam.ES);
-            double twb = BraveRex.Converters.Units.ValueToMilli((double)(DataCell)beam.EA);
+            double tf = BraveRex.Converters.Units.ValueToMilli((double)column.ES);
+            double tw = BraveRex.Converters.Units.ValueToMilli((double)column.EA);
+            double r = BraveRex.Converters.Units.ValueToMilli((double)column.RA);
+            double h = BraveRex.Converters.Units.ValueToMilli((double)column.H);
+            double bf = BraveRex.Converters.Units.ValueToMilli((double)column.B);
+            double tfb = BraveRex.Converters.Units.ValueToMilli((double)beam.ES);
+            double twb = BraveRex.Converters.Units.ValueToMilli((double)beam.EA);
 
             // An active stiffener replaces the beam flange thickness in the effective width.
             if (stiffener.IsPresent)
@@ -237,8 +237,8 @@ namespace EC3.Calc
             if (column.Type == -1)
                 webDepth = h - Math.Sqrt(2d) * r;
 
-            double fy = ToMega((double)(DataCell)material.Resistance);
-            double fyStiffener = ToMega((double)(DataCell)stiffenerMaterial.Resistance);
+            double fy = ToMega((double)material.Resistance);
+            double fyStiffener = ToMega((double)stiffenerMaterial.Resistance);
 
             double stiffenerForce = 0d;
             // The stiffener adds half of the flange width times the web thickness, scaled by the

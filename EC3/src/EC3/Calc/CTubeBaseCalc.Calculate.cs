@@ -337,12 +337,12 @@ namespace EC3.Calc
                 SetWIwy(result, ToResultDouble(GetWeldIy(welds)));
                 SetWTpar(result, ToResultDouble(ValueToMega(((ResultWelding)welds).Tparz)));
                 SetWTperp(result, ToResultDouble(ValueToMega(GetWeldTperpz(welds))));
-                ((CTubeBaseResultData)result).WeldsConditionProportion1 = (ResultDouble)(GetWeldProp1z(welds) / 100d);
+                result.WeldsConditionProportion1 = (ResultDouble)(GetWeldProp1z(welds) / 100d);
                 SetWeldsConditionProportion2(result, ToResultDouble(GetWeldProp2z(welds) / 100d));
                 SetWVarSqrt(result, ToResultDouble(ValueToMega(GetWeldSqz(welds))));
                 SetWFuBwYm2(result, ToResultDouble(ValueToMega(GetWeldFuBwYm(welds))));
                 SetWFuYm2(result, ToResultDouble(ValueToMega(GetWeldFu09Ym(welds))));
-                ((CTubeBaseResultData)result).Bw = (ResultDouble)GetWeldBw(welds);
+                result.Bw = (ResultDouble)GetWeldBw(welds);
             }
 
             // The column section.

@@ -164,7 +164,7 @@ namespace EC3.Calc
             // uses stiffener thickness squared. The second subtracts column width and uses the
             // outstand squared. This assumes the helper raises its first argument to the power
             // given as the second.
-            result.ModulusY = this.data.StiffenersNumber / 2.0 * ((this.data.EndPlate.Diameter - ((ProfileData)this.data.Column).Height) / 2.0 - this.data.WebStiffeners.Es) * Pow(((StiffenerData)this.data.WebStiffeners).Thickness, 2.0) / 6.0 + this.data.StiffenersNumber / 2.0 * Pow((this.data.EndPlate.Diameter - this.data.Column.Width) / 2.0 - this.data.WebStiffeners.Es, 2.0) * this.data.WebStiffeners.Thickness / 6.0;
+            result.ModulusY = this.data.StiffenersNumber / 2.0 * ((this.data.EndPlate.Diameter - this.data.Column.Height) / 2.0 - this.data.WebStiffeners.Es) * Pow(this.data.WebStiffeners.Thickness, 2.0) / 6.0 + this.data.StiffenersNumber / 2.0 * Pow((this.data.EndPlate.Diameter - this.data.Column.Width) / 2.0 - this.data.WebStiffeners.Es, 2.0) * this.data.WebStiffeners.Thickness / 6.0;
             return result;
         }
     }

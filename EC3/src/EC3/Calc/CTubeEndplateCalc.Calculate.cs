@@ -63,7 +63,7 @@ namespace EC3.Calc
             ring.WeldThroat = ValueToMilli(GetWeldThick(tubeEndplateData));
             ring.E1 = input.EdgeDistance;
             ring.PlateThickness = input.PlateThickness;
-            ring.PlateFy = ValueToMega(((Material)plateMaterial).GetResistance(GetPlateThickness(plate)));
+            ring.PlateFy = ValueToMega(plateMaterial.GetResistance(GetPlateThickness(plate)));
             ring.Ym0 = gammaM0;
             ring.Ym2 = gammaM2;
             ring.BoltCount = boltCount;

@@ -68,7 +68,7 @@ namespace EC3.Calc
             secondary.Ym2 = primary.Ym2;
             secondary.Ym3 = primary.Ym3;
 
-            primary.Column = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.ColumnSection).Selected;
+            primary.Column = mRTubeBase.ColumnSection.Selected;
             primary.ColumnMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetColumnMaterial(mRTubeBase)).Selected;
             primary.ColumnRotated = GetColumnRotated(mRTubeBase);
             primary.ColumnH = ValueToMilli((double)(BraveRex.Data.DataCell)GetSectionH(primary.Column));
@@ -101,7 +101,7 @@ namespace EC3.Calc
             // web/flange setting from the forces data.
             secondary.SectionClass = CalcUtils.GetSectionClass(primary.Column, primary.ColumnMat, EC3.Data.ForcesApply.Flange);
 
-            primary.Wedge = ((BraveRex.Data.Selector<BraveRex.Data.Section>)mRTubeBase.WedgeSection).Selected;
+            primary.Wedge = mRTubeBase.WedgeSection.Selected;
             primary.WedgeMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)GetWedgeMaterial(mRTubeBase)).Selected;
             // A GetSectionType value from 1 to 4 selects the first mapping of wedge dimensions, which takes
             // the length from WedgeLength. Any other value, including 0 or negative, takes the
@@ -157,7 +157,7 @@ namespace EC3.Calc
             primary.Ep1 = ValueToMilli(GetEndPlate1(mRTubeBase));
             primary.Ep2 = ValueToMilli(mRTubeBase.EndPlate2);
             primary.PlateThickness = ValueToMilli(((EC3.Data.PlateData)GetEndPlate(mRTubeBase)).Thickness);
-            primary.PlateFy = GetThicknessResistance(((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.PlateMaterial).Selected, ((EC3.Data.PlateData)GetEndPlate(mRTubeBase)).Thickness);
+            primary.PlateFy = GetThicknessResistance(mRTubeBase.PlateMaterial.Selected, ((EC3.Data.PlateData)GetEndPlate(mRTubeBase)).Thickness);
             primary.PlateFu = GetMaterialMaximum(((BraveRex.Data.Selector<BraveRex.Data.Material>)GetPlateMaterial(mRTubeBase)).Selected, GetPlateThickness(GetEndPlate(mRTubeBase)));
             secondary.PlateMat = primary.PlateMat;
             secondary.PlateHeight = primary.PlateHeight;
@@ -168,7 +168,7 @@ namespace EC3.Calc
             secondary.PlateFy = primary.PlateFy;
             secondary.PlateFu = primary.PlateFu;
 
-            primary.StiffMat = ((BraveRex.Data.Selector<BraveRex.Data.Material>)mRTubeBase.StiffMaterial).Selected;
+            primary.StiffMat = mRTubeBase.StiffMaterial.Selected;
             primary.StiffH = ValueToMilli(GetStiffenerHeight(GetWebStiffeners(mRTubeBase)));
             primary.StiffH1 = ValueToMilli(((EC3.Data.StiffenerCutData)GetWebStiffeners(mRTubeBase)).H1);
             primary.StiffES = ValueToMilli(GetStiffenerCutEs(GetWebStiffeners(mRTubeBase)));

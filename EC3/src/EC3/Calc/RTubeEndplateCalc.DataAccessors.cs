@@ -13,18 +13,18 @@ namespace EC3.Calc
             TensionCapacityRow tensionCapacityRow = default;
             
                 tensionCapacityRow=new TensionCapacityRow();
-                tensionCapacityRow.Mpl1epRd = (ResultDouble)(double)lstCapacity[ row].Mpl1Rd ;
-                tensionCapacityRow.Mpl2epRd = (ResultDouble)(double)lstCapacity[ row].Mpl2Rd ;
+                tensionCapacityRow.Mpl1epRd = (ResultDouble)lstCapacity[row].Mpl1Rd;
+                tensionCapacityRow.Mpl2epRd = (ResultDouble)lstCapacity[row].Mpl2Rd;
                 // The tube and end-plate mode 3 cells both take Ft3Rd, so they always show the
                 // same value.
-                tensionCapacityRow.Ft1tcRdT3 = (ResultDouble)(double)lstCapacity[ row].Ft3Rd ;
-                tensionCapacityRow.Ft1epRdT1 = (ResultDouble)(double)lstCapacity[ row].Ft1Rd ;
-                tensionCapacityRow.Ft1epRdT2 = (ResultDouble)(double)lstCapacity[ row].Ft2Rd ;
-                tensionCapacityRow.Ft1epRdT3 = (ResultDouble)(double)lstCapacity[ row].Ft3Rd ;
+                tensionCapacityRow.Ft1tcRdT3 = (ResultDouble)lstCapacity[row].Ft3Rd;
+                tensionCapacityRow.Ft1epRdT1 = (ResultDouble)lstCapacity[row].Ft1Rd;
+                tensionCapacityRow.Ft1epRdT2 = (ResultDouble)lstCapacity[row].Ft2Rd;
+                tensionCapacityRow.Ft1epRdT3 = (ResultDouble)lstCapacity[row].Ft3Rd;
                 // IsPresent depends only on whether the bolt row is internal; Value is still
                 // filled in for non-internal rows.
                 tensionCapacityRow.FtwbRd.IsPresent = table[row].IsInternal;
-                tensionCapacityRow.FtwbRd.Value = (ResultDouble)(double)lstCapacity[row].FtWbRd;
+                tensionCapacityRow.FtwbRd.Value = (ResultDouble)lstCapacity[row].FtWbRd;
                 
                     // A null group list adds nothing. This method adds to the FtwbRdG list already
                     // on the new row instead of creating one, as is done for Ft1RdG and Ft2RdG
@@ -70,8 +70,8 @@ namespace EC3.Calc
                     }
                 }
                
-                tensionCapacityRow.BpRd = (ResultDouble)(double)lstCapacity[ row ].BpRd ;
-                tensionCapacityRow.Ft1Rd = (ResultDouble)(double)lstCapacity[ row ].FtRd ;
+                tensionCapacityRow.BpRd = (ResultDouble)lstCapacity[row].BpRd;
+                tensionCapacityRow.Ft1Rd = (ResultDouble)lstCapacity[row].FtRd;
 
             return( tensionCapacityRow);
         }
@@ -91,14 +91,14 @@ namespace EC3.Calc
                     // The row is still built and returned when FcfbRd is not positive; the flag is
                     // the only signal of that case.
                     bendingCapacityRow=new BendingCapacityRow();
-                    bendingCapacityRow.Mpl1epRd = (ResultDouble)(double)lstCapacity[ row].Mpl1Rd ;
-                    bendingCapacityRow.Mpl2epRd = (ResultDouble)(double)lstCapacity[ row].Mpl2Rd ;
+                    bendingCapacityRow.Mpl1epRd = (ResultDouble)lstCapacity[row].Mpl1Rd;
+                    bendingCapacityRow.Mpl2epRd = (ResultDouble)lstCapacity[row].Mpl2Rd;
                     // The column-flange and end-plate mode 3 cells both take Ft3Rd, so they always
                     // show the same value.
-                    bendingCapacityRow.Ft1fcRdT3 = (ResultDouble)(double)lstCapacity[ row].Ft3Rd ;
-                    bendingCapacityRow.Ft1epRdT1 = (ResultDouble)(double)lstCapacity[ row].Ft1Rd ;
-                    bendingCapacityRow.Ft1epRdT2 = (ResultDouble)(double)lstCapacity[ row].Ft2Rd ;
-                    bendingCapacityRow.Ft1epRdT3 = (ResultDouble)(double)lstCapacity[ row].Ft3Rd ;
+                    bendingCapacityRow.Ft1fcRdT3 = (ResultDouble)lstCapacity[row].Ft3Rd;
+                    bendingCapacityRow.Ft1epRdT1 = (ResultDouble)lstCapacity[row].Ft1Rd;
+                    bendingCapacityRow.Ft1epRdT2 = (ResultDouble)lstCapacity[row].Ft2Rd;
+                    bendingCapacityRow.Ft1epRdT3 = (ResultDouble)lstCapacity[row].Ft3Rd;
                     // A value of exactly -1 marks a missing capacity and becomes a null cell
                     // instead of a number; any other value, including other negatives, is rounded
                     // and shown.
@@ -124,7 +124,7 @@ namespace EC3.Calc
 
                     
                     bendingCapacityRow.FtwbRd.IsPresent = table[row].IsInternal;
-                    bendingCapacityRow.FtwbRd.Value = (ResultDouble)(double)lstCapacity[row].FtWbRd;
+                    bendingCapacityRow.FtwbRd.Value = (ResultDouble)lstCapacity[row].FtWbRd;
                 
                     // Made fresh before filling, so a null source list yields an empty list rather
                     // than null.
@@ -164,8 +164,8 @@ namespace EC3.Calc
                             bendingCapacityRow.Ft2RdG.Add ( groupCapacityRow ) ;
                         }
                     }
-                    bendingCapacityRow.BpRd = (ResultDouble)(double)lstCapacity[ row ].BpRd ;
-                    bendingCapacityRow.FcFbRd = (ResultDouble)(double)lstCapacity[ row ].FcfbRd ;
+                    bendingCapacityRow.BpRd = (ResultDouble)lstCapacity[row].BpRd;
+                    bendingCapacityRow.FcFbRd = (ResultDouble)lstCapacity[row].FcfbRd;
                     // Unlike the tension row, this total comes from FtjRdM rather than FtRd and is
                     // rounded to two decimals, e.g. 8.004 becomes 8.0.
                     bendingCapacityRow.Ft1Rd = (ResultDouble)Math.Round (lstCapacity[row].FtjRdM,2);

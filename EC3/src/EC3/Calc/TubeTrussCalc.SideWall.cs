@@ -27,12 +27,12 @@ namespace EC3.Calc
 					}
 					// X joints take 0.8 of the strength value; T joints take it unreduced.
 					double strength = (nodeType == TubeTrussData.NodeType.NodeX) ? 0.8 * this.chordYieldStrength : this.chordYieldStrength;
-					double height = this.diagHeights[(int)index];
+					double height = this.diagHeights[index];
 					// The bracket term is squared, so a height of 100 with a wall of 4 gives (100
 					// + 20)^2 = 14400 before the other factors.
-					results[(int)index].Value = KnmmToKnm * (0.5 * strength * this.chordThickness * (height + 5.0 * this.chordThickness) * (height + 5.0 * this.chordThickness)) / this.gammaM5;
-					results[(int)index].Exist = true;
-					results[(int)index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127864);
+					results[index].Value = KnmmToKnm * (0.5 * strength * this.chordThickness * (height + 5.0 * this.chordThickness) * (height + 5.0 * this.chordThickness)) / this.gammaM5;
+					results[index].Exist = true;
+					results[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127864);
 					count++;
 				}
 				break;
@@ -63,9 +63,9 @@ namespace EC3.Calc
 			for (byte i = 0; i < this.GetBraceCount(this.nodeType); i++)
 			{
 				byte index = this.GetBraceSlotForNode(i);
-				results[(int)index].Value = this.InterpolateBeta(beta.Value, faceValues[(int)index].Value, MathMax(firstWallValues[(int)index].Value, secondWallValues[(int)index].Value));
-				results[(int)index].Exist = true;
-				results[(int)index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127880);
+				results[index].Value = this.InterpolateBeta(beta.Value, faceValues[index].Value, MathMax(firstWallValues[index].Value, secondWallValues[index].Value));
+				results[index].Exist = true;
+				results[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127880);
 			}
 		}
 

@@ -57,8 +57,8 @@ namespace EC3.Calc
                 #region Chord
                 // Position 0 swaps width and height, so chordWidth always means the dimension
                 // across the chord face in the joint plane.
-                chordWidth = (int)connData.ChordPosition == 0 ? Units.ValueToMilli(connData.Chord.Height) : Units.ValueToMilli(connData.Chord.Width);
-                chordHeight = (int)connData.ChordPosition == 0 ? Units.ValueToMilli(connData.Chord.Width) : Units.ValueToMilli(connData.Chord.Height);
+                chordWidth = connData.ChordPosition == 0 ? Units.ValueToMilli(connData.Chord.Height) : Units.ValueToMilli(connData.Chord.Width);
+                chordHeight = connData.ChordPosition == 0 ? Units.ValueToMilli(connData.Chord.Width) : Units.ValueToMilli(connData.Chord.Height);
                 chordThickness = Units.ValueToMilli(connData.Chord.WebThickness);
                 // Section values are scaled by powers of 1000 per dimension: area by 1e6, modulus
                 // by 1e9. This puts them on the same millimetre basis as the geometry.
@@ -74,8 +74,8 @@ namespace EC3.Calc
                 #region Characteristics of diagonals
                 // Same swap rule as the chord: position 0 exchanges the section's width and
                 // height.
-                diagWidths[0] = (int)connData.Diag2Position == 0 ? Units.ValueToMilli(connData.Diag2.Height) : Units.ValueToMilli(connData.Diag2.Width);
-                diagHeights[0] = (int)connData.Diag2Position == 0 ? Units.ValueToMilli(connData.Diag2.Width) : Units.ValueToMilli(connData.Diag2.Height);
+                diagWidths[0] = connData.Diag2Position == 0 ? Units.ValueToMilli(connData.Diag2.Height) : Units.ValueToMilli(connData.Diag2.Width);
+                diagHeights[0] = connData.Diag2Position == 0 ? Units.ValueToMilli(connData.Diag2.Width) : Units.ValueToMilli(connData.Diag2.Height);
                 diagThicknesses[0] = Units.ValueToMilli(connData.Diag2.WebThickness);
                 plasticModuli[0] = CellToDouble(GetSectionWyp(connData.Diag2Section.Selected)) * 1000d * 1000d * 1000d;
                 diagYieldStrengths[0] = connData.Diag2Material.Selected.GetResistance(connData.Diag2Section.Selected) * 1e-09;
@@ -83,16 +83,16 @@ namespace EC3.Calc
                 diagAngles[0] = GetQ2(connData);
                 weldThickness[0] = Units.ValueToMilli(GetWeldThickDiag2(connData));
 
-                diagWidths[1] = (int)connData.Diag1Position == 0 ? Units.ValueToMilli(connData.Diag1.Height) : Units.ValueToMilli(connData.Diag1.Width);
-                diagHeights[1] = (int)connData.Diag1Position == 0 ? Units.ValueToMilli(connData.Diag1.Width) : Units.ValueToMilli(connData.Diag1.Height);
+                diagWidths[1] = connData.Diag1Position == 0 ? Units.ValueToMilli(connData.Diag1.Height) : Units.ValueToMilli(connData.Diag1.Width);
+                diagHeights[1] = connData.Diag1Position == 0 ? Units.ValueToMilli(connData.Diag1.Width) : Units.ValueToMilli(connData.Diag1.Height);
                 diagThicknesses[1] = Units.ValueToMilli(connData.Diag1.WebThickness);
                 diagYieldStrengths[1] = connData.Diag1Material.Selected.GetResistance(connData.Diag1Section.Selected) * 1e-09;
                 braceMaximum[1] = connData.Diag1Material.Selected.GetMaximum(connData.Diag1Section.Selected) * 1e-09;
                 diagAngles[1] = GetQ1(connData);
                 weldThickness[1] = Units.ValueToMilli(GetWeldThickDiag1(connData));
 
-                diagWidths[2] = (int)connData.Diag3Position == 0 ? Units.ValueToMilli(connData.Diag3.Height) : Units.ValueToMilli(connData.Diag3.Width);
-                diagHeights[2] = (int)connData.Diag3Position == 0 ? Units.ValueToMilli(connData.Diag3.Width) : Units.ValueToMilli(connData.Diag3.Height);
+                diagWidths[2] = connData.Diag3Position == 0 ? Units.ValueToMilli(connData.Diag3.Height) : Units.ValueToMilli(connData.Diag3.Width);
+                diagHeights[2] = connData.Diag3Position == 0 ? Units.ValueToMilli(connData.Diag3.Width) : Units.ValueToMilli(connData.Diag3.Height);
                 diagThicknesses[2] = Units.ValueToMilli(connData.Diag3.WebThickness);
                 diagYieldStrengths[2] = connData.Diag3Material.Selected.GetResistance(connData.Diag3Section.Selected) * 1e-09;
                 braceMaximum[2] = connData.Diag3Material.Selected.GetMaximum(connData.Diag3Section.Selected) * 1e-09;

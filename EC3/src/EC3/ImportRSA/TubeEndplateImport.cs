@@ -125,8 +125,8 @@ namespace EC3.ImportRSA
                 return;
             //Connection constains endplate
             data.Element.ConnData.IsReCalc = false;
-            MultiSelectableCollection<Section> sections = (MultiSelectableCollection<Section>)data.General.Sections;
-            MultiSelectableCollection<BraveRex.Data.Material> materials = (MultiSelectableCollection<BraveRex.Data.Material>)data.General.Materials;
+            MultiSelectableCollection<Section> sections = data.General.Sections;
+            MultiSelectableCollection<BraveRex.Data.Material> materials = data.General.Materials;
 
             // Sections are matched by name. An existing entry with the same name is reused and its
             // index assigned; otherwise the new section is appended and gets the last index.

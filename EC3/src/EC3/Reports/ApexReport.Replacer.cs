@@ -73,7 +73,7 @@ namespace EC3.Reports
 
             // With a null argument the method returns before touching the issue or adding
             // anything. The caller then receives null rather than an empty report.
-            resultData = resultData as ApexResultData;
+            resultData = resultData;
             if (resultData == null)
                 return null;
             var Root = new BraveRex.Reporting.StringReplacer();

@@ -237,13 +237,13 @@ namespace BraveRex.Media.Animation
             else if (nextKeyFrame == null)
             {
                 interpolatingKeyFrame = previousKeyFrame;
-                baseValue = (PointCollection)previousKeyFrame.Value;
+                baseValue = previousKeyFrame.Value;
                 animationProgress = 1.0;
             }
             else
             {
                 interpolatingKeyFrame = nextKeyFrame;
-                baseValue = (PointCollection)previousKeyFrame.Value;
+                baseValue = previousKeyFrame.Value;
                 double previousKeyTime = this.ResolveKeyTime(previousKeyFrame, animationDuration, keyFrameCount).TotalMilliseconds;
                 double nextKeyTime = this.ResolveKeyTime(nextKeyFrame, animationDuration, keyFrameCount).TotalMilliseconds;
                 // With the previous key at 500 ms, the next at 1500 ms and the current time at
@@ -251,7 +251,7 @@ namespace BraveRex.Media.Animation
                 animationProgress = (currentAnimationTime.TotalMilliseconds - previousKeyTime) / (nextKeyTime - previousKeyTime);
             }
 
-            var currentValue = (PointCollection)interpolatingKeyFrame.InterpolateValue(baseValue, animationProgress);
+            var currentValue = interpolatingKeyFrame.InterpolateValue(baseValue, animationProgress);
 
             // The origin is added only when it was not already the interpolation base, so the
             // first segment does not count it twice. This is a reference comparison.
@@ -282,7 +282,7 @@ namespace BraveRex.Media.Animation
                 // added n - 1 times. For example, on iteration 3 a value of (10, 0) adds (20, 0).
                 if (currentIteration.HasValue && currentIteration.Value > 1)
                 {
-                    var valueToAdd = (PointCollection)FindLongestKeyFrame(animationDuration).Value;
+                    var valueToAdd = FindLongestKeyFrame(animationDuration).Value;
                     var iterationsToAdd = currentIteration.Value - 1;
                     int count = Math.Min(currentValue.Count, valueToAdd.Count);
 

@@ -220,8 +220,8 @@ namespace BraveRex.Controls.Viewers.Markers
             // operators the segment type may define. Origins must match exactly, with no
             // tolerance.
             return e.Origin == o.Origin
-                && (object)e.Preceding == (object)o.Preceding
-                && (object)e.Following == (object)o.Following;
+                && e.Preceding == o.Preceding
+                && e.Following == o.Following;
         }
 
         /// <summary>

@@ -179,9 +179,9 @@ namespace EC3.Calc.CalcHelper
                     dis.uDist = verticalDistList[row].D;
 
                     BoltRowData b = new BoltRowData();
-                    if (SectionRectTubeFilter.Contains((int)profile.Type))
+                    if (SectionRectTubeFilter.Contains(profile.Type))
                         FillCol(ref b, row, col, verticalDistList, horizontalDistList, dis, welding, cbs, MyDirectionCheck);
-                    else if (SectionHFilter.Contains((int)profile.Type))
+                    else if (SectionHFilter.Contains(profile.Type))
                         FillRow(ref b, row, col, verticalDistList, horizontalDistList, dis, welding, cbs, MyDirectionCheck);
 
                     // Hj is the lever arm from the row to the centre of the opposite flange, less

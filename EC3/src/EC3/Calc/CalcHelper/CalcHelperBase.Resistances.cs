@@ -140,7 +140,7 @@ namespace EC3.Calc.CalcHelper
 			// EffectiveAreaOfBoltForShear switches to the gross area with a 0.6 factor for every
 			// bolt class.
 			double num2 = Math.Round(BraveRex.Converters.Units.ValueToKilo(num * bolt.Fub * bolt.As / cp.Ym2), 2);
-			if ((int)cp.EffectiveAreaOfBoltForShear == 0)
+			if (cp.EffectiveAreaOfBoltForShear == 0)
 			{
 				num2 = Math.Round(BraveRex.Converters.Units.ValueToKilo(0.6 * bolt.Fub * bolt.A / cp.Ym2), 2);
 			}
