@@ -22,27 +22,27 @@ namespace EC3.Draw
         /// NullReferenceException when the member is read.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerHeight(object b)
+        internal static double GetStiffenerHeight(object target)
         {
             // Reads the stiffener height straight from the data object, with no scaling applied
             // here.
-            return ((StiffenerData)b).Height;
+            return ((StiffenerData)target).Height;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerFlangeThickness(object b)
+        internal static double GetStiffenerFlangeThickness(object target)
         {
             // Flange thickness of the stiffener. Callers should read it only when the stiffener
             // has a flange; see GetStiffenerIsFalnge.
-            return ((StiffenerData)b).FlangeThickness;
+            return ((StiffenerData)target).FlangeThickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStiffenerLower(object b)
+        internal static object GetStiffenerLower(object target)
         {
             // Returns the lower stiffener as object, so a caller must pass it back to a
             // StiffenerData reader such as GetStiffenerHeight or GetStiffenerLength.
-            return ((ApexData)b).StiffenerLower;
+            return ((ApexData)target).StiffenerLower;
         }
 
         /// <summary>
@@ -59,69 +59,69 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double Cosine(double b)
+        internal static double Cosine(double angle)
         {
             // Math.Cos works in radians, so an angle in degrees must be converted first. For
             // example, Cos(π/3) = 0.5.
-            return Math.Cos(b);
+            return Math.Cos(angle);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPlateHeight(object b)
+        internal static double GetPlateHeight(object target)
         {
             // Plate height as stored in the data, in model units rather than canvas units.
-            return ((PlateData)b).Height;
+            return ((PlateData)target).Height;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetHeight(object b, double c)
+        internal static void SetHeight(object target, double value)
         {
-            ((FrameworkElement)b).Height = c;
+            ((FrameworkElement)target).Height = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerLength(object b)
+        internal static double GetStiffenerLength(object target)
         {
             // Stiffener length along its own axis.
-            return ((StiffenerData)b).Length;
+            return ((StiffenerData)target).Length;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetPlate1(object b)
+        internal static object GetPlate1(object target)
         {
             // Returns the first end plate, pairing with GetPlate2 for the second one.
-            return ((ApexData)b).Plate1;
+            return ((ApexData)target).Plate1;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPlateThickness(object b)
+        internal static double GetPlateThickness(object target)
         {
-            return ((PlateData)b).Thickness;
+            return ((PlateData)target).Thickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerFlangeWidth(object b)
+        internal static double GetStiffenerFlangeWidth(object target)
         {
-            return ((StiffenerData)b).FlangeWidth;
+            return ((StiffenerData)target).FlangeWidth;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetWidth(object b, double c)
+        internal static void SetWidth(object target, double value)
         {
-            ((FrameworkElement)b).Width = c;
+            ((FrameworkElement)target).Width = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPlateWidth(object b)
+        internal static double GetPlateWidth(object target)
         {
-            return ((PlateData)b).Width;
+            return ((PlateData)target).Width;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetSectionWidth(object b)
+        internal static double GetSectionWidth(object target)
         {
             // Width of the beam section profile.
-            return ((ProfileData)b).Width;
+            return ((ProfileData)target).Width;
         }
 
         /// <summary>
@@ -130,35 +130,35 @@ namespace EC3.Draw
         /// 3.5 becomes 4 at zero digits.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double RoundTo(double b, int c)
+        internal static double RoundTo(double value, int digits)
         {
-            return Math.Round(b, c);
+            return Math.Round(value, digits);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileTransformOrigin(object b, Point value)
+        internal static void SetProfileTransformOrigin(object target, Point value)
         {
-            ((Profile)b).TransformOrigin = value;
+            ((Profile)target).TransformOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileCutObject(object b, object c)
+        internal static void SetProfileCutObject(object target, object geometry)
         {
-            ((Profile)b).CutObject = (Geometry)c;
+            ((Profile)target).CutObject = (Geometry)geometry;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetChildren(object b)
+        internal static object GetChildren(object target)
         {
             // Returns the live child collection of the panel rather than a copy, so changes made
             // through it show on the canvas.
-            return ((Panel)b).Children;
+            return ((Panel)target).Children;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ClearChildren(object b)
+        internal static void ClearChildren(object target)
         {
-            ((UIElementCollection)b).Clear();
+            ((UIElementCollection)target).Clear();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -170,40 +170,40 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDimensionLocation1(object b, Dimension.DimmLocation value)
+        internal static void SetDimensionLocation1(object target, Dimension.DimmLocation value)
         {
-            ((Dimension)b).Location1 = value;
+            ((Dimension)target).Location1 = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDimensionTextScale(object b, double value)
+        internal static void SetDimensionTextScale(object target, double value)
         {
-            ((Dimension)b).TextScale = value;
+            ((Dimension)target).TextScale = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDimensionTextBoxControl(object b, object c)
+        internal static void SetDimensionTextBoxControl(object target, object control)
         {
-            ((Dimension)b).TextBoxControl = (Control)c;
+            ((Dimension)target).TextBoxControl = (Control)control;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDimensionScaleTransOrigin(object b, Point value)
+        internal static void SetDimensionScaleTransOrigin(object target, Point value)
         {
-            ((Dimension)b).ScaleTransOrigin = value;
+            ((Dimension)target).ScaleTransOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DrawDimension(object b, object c)
+        internal static void DrawDimension(object target, object canvas)
         {
-            ((Dimension)b).Draw((Canvas)c);
+            ((Dimension)target).Draw((Canvas)canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetEndPlateLower(object b)
+        internal static double GetEndPlateLower(object target)
         {
             // Lower end plate value read from ApexData, paired with EndPlateUpper in GetEndPlateUpper.
-            return ((ApexData)b).EndPlateLower;
+            return ((ApexData)target).EndPlateLower;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -213,9 +213,9 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDimensionStrokeThickness(object b, double value)
+        internal static void SetDimensionStrokeThickness(object target, double value)
         {
-            ((Dimension)b).StrockeThickness = value;
+            ((Dimension)target).StrockeThickness = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -225,66 +225,66 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDimensionTextLocation(object b, Dimension.Location value)
+        internal static void SetDimensionTextLocation(object target, Dimension.Location value)
         {
-            ((Dimension)b).TextLocation = value;
+            ((Dimension)target).TextLocation = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Point GetProfileInsertionPoint(object b)
+        internal static Point GetProfileInsertionPoint(object target)
         {
-            return ((Profile)b).InsertionPoint;
+            return ((Profile)target).InsertionPoint;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double Sine(double b)
+        internal static double Sine(double angle)
         {
             // Math.Sin works in radians. For example, Sin(π/6) = 0.5.
-            return Math.Sin(b);
+            return Math.Sin(angle);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double Power(double b, double c)
+        internal static double Power(double value, double power)
         {
             // Math.Pow follows IEEE rules. For example, Pow(3, 2) = 9, and a negative base with a
             // fractional exponent gives NaN.
-            return Math.Pow(b, c);
+            return Math.Pow(value, power);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetMarkTextBoxControl(object b, object c)
+        internal static void SetMarkTextBoxControl(object target, object control)
         {
-            ((BraveRex.OldControls.Marks)b).TextBoxControl = (Control)c;
+            ((BraveRex.OldControls.Marks)target).TextBoxControl = (Control)control;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetMarkTextScale(object b, double c)
+        internal static void SetMarkTextScale(object target, double value)
         {
-            ((BraveRex.OldControls.Marks)b).TextScale = c;
+            ((BraveRex.OldControls.Marks)target).TextScale = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetMarkScaleTransOrigin(object b, Point c)
+        internal static void SetMarkScaleTransOrigin(object target, Point value)
         {
-            ((BraveRex.OldControls.Marks)b).ScaleTransOrigin = c;
+            ((BraveRex.OldControls.Marks)target).ScaleTransOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetMarkStrokeThickness(object b, double c)
+        internal static void SetMarkStrokeThickness(object target, double value)
         {
-            ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
+            ((BraveRex.OldControls.Marks)target).StrockeThickness = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DrawMark(object b, object c)
+        internal static void DrawMark(object target, object canvas)
         {
-            ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);
+            ((BraveRex.OldControls.Marks)target).Draw((Canvas)canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetDrawnPlateHeight(object b)
+        internal static double GetDrawnPlateHeight(object target)
         {
-            return ((Plate)b).Height;
+            return ((Plate)target).Height;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -294,29 +294,29 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDimensionTextPosition(object b, Dimension.Position value)
+        internal static void SetDimensionTextPosition(object target, Dimension.Position value)
         {
-            ((Dimension)b).TextPosition = value;
+            ((Dimension)target).TextPosition = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDimensionExtBeyondTicks(object b, double value)
+        internal static void SetDimensionExtBeyondTicks(object target, double value)
         {
-            ((Dimension)b).ExtBeyondTicks = value;
+            ((Dimension)target).ExtBeyondTicks = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double SquareRoot(double b)
+        internal static double SquareRoot(double value)
         {
             // A negative argument gives NaN rather than throwing. That NaN then carries silently
             // into any coordinate built from it.
-            return Math.Sqrt(b);
+            return Math.Sqrt(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetDrawnProfileHeight(object b)
+        internal static double GetDrawnProfileHeight(object target)
         {
-            return ((Profile)b).Height;
+            return ((Profile)target).Height;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -326,9 +326,9 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetEndPlateUpper(object b)
+        internal static double GetEndPlateUpper(object target)
         {
-            return ((ApexData)b).EndPlateUpper;
+            return ((ApexData)target).EndPlateUpper;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -338,11 +338,11 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool GetStiffenerIsFalnge(object b)
+        internal static bool GetStiffenerIsFalnge(object target)
         {
             // The property name is spelled IsFalnge in the data class and must be used exactly as
             // it stands there.
-            return ((StiffenerData)b).IsFalnge;
+            return ((StiffenerData)target).IsFalnge;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -364,9 +364,9 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDimensionOffsetFromOrigin(object b, double value)
+        internal static void SetDimensionOffsetFromOrigin(object target, double value)
         {
-            ((Dimension)b).OffsetFromOrigin = value;
+            ((Dimension)target).OffsetFromOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -406,100 +406,100 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBolt(object b)
+        internal static object GetBolt(object target)
         {
-            return ((ApexData)b).Bolt;
+            return ((ApexData)target).Bolt;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBoltDistanceUpper(object b)
+        internal static double GetBoltDistanceUpper(object target)
         {
-            return ((BoltData)b).DistanceUpper;
+            return ((BoltData)target).DistanceUpper;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetListCount(object b)
+        internal static int GetListCount(object target)
         {
             // Only a List of double is accepted. A null list throws when Count is read.
-            return ((List<double>)b).Count;
+            return ((List<double>)target).Count;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBoltWidth(object b)
+        internal static double GetBoltWidth(object target)
         {
-            return ((BoltData)b).Width;
+            return ((BoltData)target).Width;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBoltDiameter(object b)
+        internal static double GetBoltDiameter(object target)
         {
-            return ((BoltData)b).Diameter;
+            return ((BoltData)target).Diameter;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapHoleDiam(object b, double value)
+        internal static void SetBoltmapHoleDiam(object target, double value)
         {
-            ((Boltmap)b).HoleDiam = value;
+            ((Boltmap)target).HoleDiam = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBoltHeadDiameter(object b)
+        internal static double GetBoltHeadDiameter(object target)
         {
-            return ((BoltData)b).HeadDiameter;
+            return ((BoltData)target).HeadDiameter;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapHeadDiam(object b, double value)
+        internal static void SetBoltmapHeadDiam(object target, double value)
         {
-            ((Boltmap)b).HeadDiam = value;
+            ((Boltmap)target).HeadDiam = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBoltHeadHeight(object b)
+        internal static double GetBoltHeadHeight(object target)
         {
-            return ((BoltData)b).HeadHeight;
+            return ((BoltData)target).HeadHeight;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapHeadHeight(object b, double value)
+        internal static void SetBoltmapHeadHeight(object target, double value)
         {
-            ((Boltmap)b).HeadHeight = value;
+            ((Boltmap)target).HeadHeight = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetPlate2(object b)
+        internal static object GetPlate2(object target)
         {
-            return ((ApexData)b).Plate2;
+            return ((ApexData)target).Plate2;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapView(object b, Boltmap.ViewType value)
+        internal static void SetBoltmapView(object target, Boltmap.ViewType value)
         {
-            ((Boltmap)b).View = value;
+            ((Boltmap)target).View = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapScaleTransOrigin(object b, Point value)
+        internal static void SetBoltmapScaleTransOrigin(object target, Point value)
         {
-            ((Boltmap)b).ScaleTransOrigin = value;
+            ((Boltmap)target).ScaleTransOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapStrokeThickness(object b, double value)
+        internal static void SetBoltmapStrokeThickness(object target, double value)
         {
-            ((Boltmap)b).StrockeThickness = value;
+            ((Boltmap)target).StrockeThickness = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DrawBoltmapOnCanvas(object b, object c)
+        internal static void DrawBoltmapOnCanvas(object target, object canvas)
         {
-            ((Boltmap)b).Draw((Canvas)c);
+            ((Boltmap)target).Draw((Canvas)canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBoltDistanceSide(object b)
+        internal static double GetBoltDistanceSide(object target)
         {
-            return ((BoltData)b).DistanceSide;
+            return ((BoltData)target).DistanceSide;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -509,9 +509,9 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Point GetDimensionEndPoint(object b)
+        internal static Point GetDimensionEndPoint(object target)
         {
-            return ((Dimension)b).EndPoint;
+            return ((Dimension)target).EndPoint;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -521,9 +521,9 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBoltDistanceLower(object b)
+        internal static double GetBoltDistanceLower(object target)
         {
-            return ((BoltData)b).DistanceLower;
+            return ((BoltData)target).DistanceLower;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -533,9 +533,9 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Point GetDimensionStartPoint(object b)
+        internal static Point GetDimensionStartPoint(object target)
         {
-            return ((Dimension)b).StartPoint;
+            return ((Dimension)target).StartPoint;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -545,9 +545,9 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetSectionFlangeThickness(object b)
+        internal static double GetSectionFlangeThickness(object target)
         {
-            return ((ProfileData)b).FlangeThickness;
+            return ((ProfileData)target).FlangeThickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -557,9 +557,9 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetPlateThick(object b)
+        internal static double GetPlateThick(object target)
         {
-            return ((Plate)b).Thick;
+            return ((Plate)target).Thick;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -569,9 +569,9 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetSectionWebThickness(object b)
+        internal static double GetSectionWebThickness(object target)
         {
-            return ((ProfileData)b).WebThickness;
+            return ((ProfileData)target).WebThickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -587,35 +587,35 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetForcesTextBoxControl(object b, object c)
+        internal static void SetForcesTextBoxControl(object target, object control)
         {
-            ((Forces)b).TextBoxControl = (Control)c;
+            ((Forces)target).TextBoxControl = (Control)control;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetForcesTransformOrigin(object b, Point c)
+        internal static void SetForcesTransformOrigin(object target, Point value)
         {
-            ((Forces)b).TransformOrigin = c;
+            ((Forces)target).TransformOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetAngle(object b)
+        internal static double GetAngle(object target)
         {
             // The joint angle as stored in ApexData. Any conversion to radians goes through the
             // ConvertAngle overload before trigonometry is applied.
-            return ((ApexData)b).Angle;
+            return ((ApexData)target).Angle;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetForcesRotationAngle(object b, double c)
+        internal static void SetForcesRotationAngle(object target, double value)
         {
-            ((Forces)b).RotationAngle = c;
+            ((Forces)target).RotationAngle = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DrawForcesOnCanvas(object b, object c)
+        internal static void DrawForcesOnCanvas(object target, object canvas)
         {
-            ((Forces)b).Draw((Canvas)c);
+            ((Forces)target).Draw((Canvas)canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -631,39 +631,39 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPlateView(object b, Plate.ViewType value)
+        internal static void SetPlateView(object target, Plate.ViewType value)
         {
-            ((Plate)b).View = value;
+            ((Plate)target).View = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPlateIsSensitive(object b, bool value)
+        internal static void SetPlateIsSensitive(object target, bool value)
         {
-            ((Plate)b).IsSensitive = value;
+            ((Plate)target).IsSensitive = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPlateStrokeThickness(object b, double value)
+        internal static void SetPlateStrokeThickness(object target, double value)
         {
-            ((Plate)b).StrockeThickness = value;
+            ((Plate)target).StrockeThickness = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DrawPlate(object b, object c)
+        internal static void DrawPlate(object target, object canvas)
         {
-            ((Plate)b).Draw((Canvas)c);
+            ((Plate)target).Draw((Canvas)canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPlateScaleTransOrigin(object b, Point value)
+        internal static void SetPlateScaleTransOrigin(object target, Point value)
         {
-            ((Plate)b).ScaleTransOrigin = value;
+            ((Plate)target).ScaleTransOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileSideDirection(object b, Profile.Direction value)
+        internal static void SetProfileSideDirection(object target, Profile.Direction value)
         {
-            ((Profile)b).SideDirection = value;
+            ((Profile)target).SideDirection = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -679,9 +679,9 @@ namespace EC3.Draw
         /// gradient brushes do not.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileStrokeColor(object b, object c)
+        internal static void SetProfileStrokeColor(object target, object brush)
         {
-            ((Profile)b).StrokeColor = (SolidColorBrush)c;
+            ((Profile)target).StrokeColor = (SolidColorBrush)brush;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -691,84 +691,84 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileSelectedColor(object b, object c)
+        internal static void SetProfileSelectedColor(object target, object brush)
         {
-            ((Profile)b).SelectedColor = (SolidColorBrush)c;
+            ((Profile)target).SelectedColor = (SolidColorBrush)brush;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileIsSensitive(object b, bool value)
+        internal static void SetProfileIsSensitive(object target, bool value)
         {
-            ((Profile)b).IsSensitive = value;
+            ((Profile)target).IsSensitive = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileLength(object b, double value)
+        internal static void SetProfileLength(object target, double value)
         {
-            ((Profile)b).Length = value;
+            ((Profile)target).Length = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileRotationAngle(object b, double value)
+        internal static void SetProfileRotationAngle(object target, double value)
         {
-            ((Profile)b).RotationAngle = value;
+            ((Profile)target).RotationAngle = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileStrokeThickness(object b, double value)
+        internal static void SetProfileStrokeThickness(object target, double value)
         {
-            ((Profile)b).StrockeThickness = value;
+            ((Profile)target).StrockeThickness = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileStratAxisLength(object b, double value)
+        internal static void SetProfileStratAxisLength(object target, double value)
         {
-            ((Profile)b).StratAxisLength = value;
+            ((Profile)target).StratAxisLength = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DrawProfile(object b, object c)
+        internal static void DrawProfile(object target, object canvas)
         {
-            ((Profile)b).Draw((Canvas)c);
+            ((Profile)target).Draw((Canvas)canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileView(object b, Profile.ViewType value)
+        internal static void SetProfileView(object target, Profile.ViewType value)
         {
-            ((Profile)b).View = value;
+            ((Profile)target).View = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetProfileScaleTransOrigin(object b, Point value)
+        internal static void SetProfileScaleTransOrigin(object target, Point value)
         {
-            ((Profile)b).ScaleTransOrigin = value;
+            ((Profile)target).ScaleTransOrigin = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBeam2Section(object b)
+        internal static object GetBeam2Section(object target)
         {
-            return ((ApexData)b).Beam2Section;
+            return ((ApexData)target).Beam2Section;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetProfileLength(object b)
+        internal static double GetProfileLength(object target)
         {
-            return ((Profile)b).Length;
+            return ((Profile)target).Length;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double TangentOf(double b)
+        internal static double TangentOf(double angle)
         {
             // Tangent grows without bound as the angle nears π/2. For example, Tan(π/4) = 1.
-            return Math.Tan(b);
+            return Math.Tan(angle);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetProfileTf(object b)
+        internal static double GetProfileTf(object target)
         {
             // Reads the flange thickness from the drawn profile, which may differ from the value
             // in its ProfileData.
-            return ((Profile)b).tf;
+            return ((Profile)target).tf;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -778,9 +778,9 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBeam1Section(object b)
+        internal static object GetBeam1Section(object target)
         {
-            return ((ApexData)b).Beam1Section;
+            return ((ApexData)target).Beam1Section;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -790,28 +790,28 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPlateType(object b, Plate.PlateType value)
+        internal static void SetPlateType(object target, Plate.PlateType value)
         {
-            ((Plate)b).Type = value;
+            ((Plate)target).Type = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPlateInsertionPoint(object b, Point value)
+        internal static void SetPlateInsertionPoint(object target, Point value)
         {
-            ((Plate)b).InsertionPoint = value;
+            ((Plate)target).InsertionPoint = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetBeam1HeightAngle(object b)
+        internal static double GetBeam1HeightAngle(object target)
         {
             // Returns the stored Beam1HeightAngle, which SetBeam1HeightAngle can overwrite.
-            return ((ApexData)b).Beam1HeightAngle;
+            return ((ApexData)target).Beam1HeightAngle;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetBeam1HeightAngle(object b, double value)
+        internal static void SetBeam1HeightAngle(object target, double value)
         {
-            ((ApexData)b).Beam1HeightAngle = value;
+            ((ApexData)target).Beam1HeightAngle = value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -827,17 +827,17 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerThickness(object b)
+        internal static double GetStiffenerThickness(object target)
         {
             // Plate thickness of the stiffener, which is distinct from its flange thickness read
             // by GetStiffenerFlangeThickness.
-            return ((StiffenerData)b).Thickness;
+            return ((StiffenerData)target).Thickness;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPlateFillColor(object b, object c)
+        internal static void SetPlateFillColor(object target, object brush)
         {
-            ((Plate)b).FillColor = (SolidColorBrush)c;
+            ((Plate)target).FillColor = (SolidColorBrush)brush;
         }
 
         #endregion

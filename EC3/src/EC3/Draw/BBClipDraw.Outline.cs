@@ -140,9 +140,9 @@ namespace EC3.Draw
         /// InvalidCastException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RefreshCanvas(object b)
+        internal static void RefreshCanvas(object canvas)
         {
-            DrawManager.UpdateCanvas((Canvas)b);
+            DrawManager.UpdateCanvas((Canvas)canvas);
         }
 
         /// <summary>
@@ -150,21 +150,21 @@ namespace EC3.Draw
         /// InvalidCastException, and passing null throws NullReferenceException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBeamMain(object b)
+        internal static object GetBeamMain(object target)
         {
-            return ((BBClipData)b).BeamMain;
+            return ((BBClipData)target).BeamMain;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetSectionHeight(object b)
+        internal static double GetSectionHeight(object target)
         {
-            return ((ProfileData)b).Height;
+            return ((ProfileData)target).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBeamSecond(object b)
+        internal static object GetBeamSecond(object target)
         {
-            return ((BBClipData)b).BeamSecond;
+            return ((BBClipData)target).BeamSecond;
         }
 
         /// <summary>
@@ -172,39 +172,39 @@ namespace EC3.Draw
         /// other helpers, so the argument types decide which one is called.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double Maximum(double b, double c)
+        internal static double Maximum(double first, double second)
         {
-            return Math.Max(b, c);
+            return Math.Max(first, second);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetHeight(object b, double c)
+        internal static void SetHeight(object target, double value)
         {
-            ((FrameworkElement)b).Height = c;
+            ((FrameworkElement)target).Height = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetSectionWidth(object b)
+        internal static double GetSectionWidth(object target)
         {
-            return ((ProfileData)b).Width;
+            return ((ProfileData)target).Width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ClipAngelPlateType GetToClipAngelPlate(object b)
+        internal static ClipAngelPlateType GetToClipAngelPlate(object target)
         {
-            return ((BBClipData)b).ToClipAngelPlate;
+            return ((BBClipData)target).ToClipAngelPlate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetClipAngle(object b)
+        internal static object GetClipAngle(object target)
         {
-            return ((BBClipData)b).ClipAngle;
+            return ((BBClipData)target).ClipAngle;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWidth(object b, double c)
+        internal static void SetWidth(object target, double value)
         {
-            ((FrameworkElement)b).Width = c;
+            ((FrameworkElement)target).Width = value;
         }
 
         /// <summary>
@@ -212,24 +212,24 @@ namespace EC3.Draw
         /// 0 digits gives 2.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double RoundTo(double b, int c)
+        internal static double RoundTo(double value, int digits)
         {
-            return Math.Round(b, c);
+            return Math.Round(value, digits);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetChildren(object b)
+        internal static object GetChildren(object target)
         {
-            return ((Panel)b).Children;
+            return ((Panel)target).Children;
         }
 
         /// <summary>
         /// Removes every child from the collection, so anything drawn earlier must be added again.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ClearChildren(object b)
+        internal static void ClearChildren(object target)
         {
-            ((UIElementCollection)b).Clear();
+            ((UIElementCollection)target).Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -239,9 +239,9 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetC(object b)
+        internal static double GetC(object target)
         {
-            return ((BBClipData)b).C;
+            return ((BBClipData)target).C;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -251,45 +251,45 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDimensionTextScale(object b, double value)
+        internal static void SetDimensionTextScale(object target, double value)
         {
-            ((Dimension)b).TextScale = value;
+            ((Dimension)target).TextScale = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDimensionLocation1(object b, Dimension.DimmLocation value)
+        internal static void SetDimensionLocation1(object target, Dimension.DimmLocation value)
         {
-            ((Dimension)b).Location1 = value;
+            ((Dimension)target).Location1 = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDimensionTextBoxControl(object b, object c)
+        internal static void SetDimensionTextBoxControl(object target, object control)
         {
-            ((Dimension)b).TextBoxControl = (Control)c;
+            ((Dimension)target).TextBoxControl = (Control)control;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDimensionStrokeThickness(object b, double value)
+        internal static void SetDimensionStrokeThickness(object target, double value)
         {
-            ((Dimension)b).StrockeThickness = value;
+            ((Dimension)target).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawDimensionOnCanvas(object b, object c)
+        internal static void DrawDimensionOnCanvas(object target, object canvas)
         {
-            ((Dimension)b).Draw((Canvas)c);
+            ((Dimension)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetPlate1(object b)
+        internal static object GetPlate1(object target)
         {
-            return ((BBClipData)b).Plate1;
+            return ((BBClipData)target).Plate1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetPlateWidth(object b)
+        internal static double GetPlateWidth(object target)
         {
-            return ((PlateData)b).Width;
+            return ((PlateData)target).Width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -299,15 +299,15 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetStiffener(object b)
+        internal static object GetStiffener(object target)
         {
-            return ((BBClipData)b).Stiffener;
+            return ((BBClipData)target).Stiffener;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetPlateHeight(object b)
+        internal static double GetPlateHeight(object target)
         {
-            return ((PlateData)b).Height;
+            return ((PlateData)target).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -347,39 +347,39 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetDl(object b)
+        internal static double GetDl(object target)
         {
-            return ((BBClipData)b).Dl;
+            return ((BBClipData)target).Dl;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetL(object b)
+        internal static double GetL(object target)
         {
-            return ((BBClipData)b).L;
+            return ((BBClipData)target).L;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBoltMain(object b)
+        internal static object GetBoltMain(object target)
         {
-            return ((BBClipData)b).BoltMain;
+            return ((BBClipData)target).BoltMain;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltDistanceUpper(object b)
+        internal static double GetBoltDistanceUpper(object target)
         {
-            return ((BoltData)b).DistanceUpper;
+            return ((BoltData)target).DistanceUpper;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltDistanceLower(object b)
+        internal static double GetBoltDistanceLower(object target)
         {
-            return ((BoltData)b).DistanceLower;
+            return ((BoltData)target).DistanceLower;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBoltSecond(object b)
+        internal static object GetBoltSecond(object target)
         {
-            return ((BBClipData)b).BoltSecond;
+            return ((BBClipData)target).BoltSecond;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -389,42 +389,42 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static LongLeg GetLongLegTo(object b)
+        internal static LongLeg GetLongLegTo(object target)
         {
-            return ((BBClipData)b).LongLegTo;
+            return ((BBClipData)target).LongLegTo;
         }
 
         /// <summary>
         /// Returns the smaller of the two values.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double Minimum(double b, double c)
+        internal static double Minimum(double first, double second)
         {
-            return Math.Min(b, c);
+            return Math.Min(first, second);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltDistanceSide(object b)
+        internal static double GetBoltDistanceSide(object target)
         {
-            return ((BoltData)b).DistanceSide;
+            return ((BoltData)target).DistanceSide;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltDistanceSideRight(object b)
+        internal static double GetBoltDistanceSideRight(object target)
         {
-            return ((BoltData)b).DistanceSideRight;
+            return ((BoltData)target).DistanceSideRight;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ConectType GetToMainBeam(object b)
+        internal static ConectType GetToMainBeam(object target)
         {
-            return ((BBClipData)b).ToMainBeam;
+            return ((BBClipData)target).ToMainBeam;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetSectionWebThickness(object b)
+        internal static double GetSectionWebThickness(object target)
         {
-            return ((ProfileData)b).WebThickness;
+            return ((ProfileData)target).WebThickness;
         }
 
         /// <summary>
@@ -432,63 +432,63 @@ namespace EC3.Draw
         /// cast.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetListCount(object b)
+        internal static int GetListCount(object target)
         {
-            return ((List<double>)b).Count;
+            return ((List<double>)target).Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBoltBoltDiameter(object b)
+        internal static object GetBoltBoltDiameter(object target)
         {
-            return ((BoltData)b).BoltDiameter;
+            return ((BoltData)target).BoltDiameter;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltDiameter(object b)
+        internal static double GetBoltDiameter(object target)
         {
-            return ((BoltData)b).Diameter;
+            return ((BoltData)target).Diameter;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltHeadDiameter(object b)
+        internal static double GetBoltHeadDiameter(object target)
         {
-            return ((BoltData)b).HeadDiameter;
+            return ((BoltData)target).HeadDiameter;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapHeadDiam(object b, double value)
+        internal static void SetBoltmapHeadDiam(object target, double value)
         {
-            ((Boltmap)b).HeadDiam = value;
+            ((Boltmap)target).HeadDiam = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapView(object b, Boltmap.ViewType value)
+        internal static void SetBoltmapView(object target, Boltmap.ViewType value)
         {
-            ((Boltmap)b).View = value;
+            ((Boltmap)target).View = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapLength(object b, double value)
+        internal static void SetBoltmapLength(object target, double value)
         {
-            ((Boltmap)b).Length = value;
+            ((Boltmap)target).Length = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapStrokeThickness(object b, double value)
+        internal static void SetBoltmapStrokeThickness(object target, double value)
         {
-            ((Boltmap)b).StrockeThickness = value;
+            ((Boltmap)target).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawBoltmap(object b, object c)
+        internal static void DrawBoltmap(object target, object canvas)
         {
-            ((Boltmap)b).Draw((Canvas)c);
+            ((Boltmap)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool GetTwoSideClip(object b)
+        internal static bool GetTwoSideClip(object target)
         {
-            return ((BBClipData)b).TwoSideClip;
+            return ((BBClipData)target).TwoSideClip;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -501,9 +501,9 @@ namespace EC3.Draw
         /// Works for any CollectionBase-derived collection.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetCollectionCount(object b)
+        internal static int GetCollectionCount(object target)
         {
-            return ((CollectionBase)b).Count;
+            return ((CollectionBase)target).Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -519,9 +519,9 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDimensionTextLocation(object b, Dimension.Location value)
+        internal static void SetDimensionTextLocation(object target, Dimension.Location value)
         {
-            ((Dimension)b).TextLocation = value;
+            ((Dimension)target).TextLocation = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -531,30 +531,30 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object AddLine(Point ps, Point pe, double th, object b)
+        internal static object AddLine(Point ps, Point pe, double th, object brush)
         {
-            return Utils.AddLine(ps, pe, th, (SolidColorBrush)b);
+            return Utils.AddLine(ps, pe, th, (SolidColorBrush)brush);
         }
 
         /// <summary>
         /// Returns the index at which the element was added to the collection.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int AddChild(object b, object c)
+        internal static int AddChild(object target, object element)
         {
-            return ((UIElementCollection)b).Add((UIElement)c);
+            return ((UIElementCollection)target).Add((UIElement)element);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetProfileLength(object b)
+        internal static double GetProfileLength(object target)
         {
-            return ((Profile)b).Length;
+            return ((Profile)target).Length;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetPlateThick(object b)
+        internal static double GetPlateThick(object target)
         {
-            return ((Plate)b).Thick;
+            return ((Plate)target).Thick;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -564,51 +564,51 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMarkTextScale(object b, double c)
+        internal static void SetMarkTextScale(object target, double value)
         {
-            ((BraveRex.OldControls.Marks)b).TextScale = c;
+            ((BraveRex.OldControls.Marks)target).TextScale = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMarkStrokeThickness(object b, double c)
+        internal static void SetMarkStrokeThickness(object target, double value)
         {
-            ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
+            ((BraveRex.OldControls.Marks)target).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMarkTextBoxControl(object b, object c)
+        internal static void SetMarkTextBoxControl(object target, object control)
         {
-            ((BraveRex.OldControls.Marks)b).TextBoxControl = (Control)c;
+            ((BraveRex.OldControls.Marks)target).TextBoxControl = (Control)control;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawMark(object b, object c)
+        internal static void DrawMark(object target, object canvas)
         {
-            ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);
+            ((BraveRex.OldControls.Marks)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ConectType GetToSecondBeam(object b)
+        internal static ConectType GetToSecondBeam(object target)
         {
-            return ((BBClipData)b).ToSecondBeam;
+            return ((BBClipData)target).ToSecondBeam;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetPlateThickness(object b)
+        internal static double GetPlateThickness(object target)
         {
-            return ((PlateData)b).Thickness;
+            return ((PlateData)target).Thickness;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltHeadHeight(object b)
+        internal static double GetBoltHeadHeight(object target)
         {
-            return ((BoltData)b).HeadHeight;
+            return ((BoltData)target).HeadHeight;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapHeadHeight(object b, double value)
+        internal static void SetBoltmapHeadHeight(object target, double value)
         {
-            ((Boltmap)b).HeadHeight = value;
+            ((Boltmap)target).HeadHeight = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -17,32 +17,32 @@ namespace EC3.Draw
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        object GetBeamSection(object b)
+        object GetBeamSection(object target)
         {
-            return ((BCFData)b).BeamSection;
+            return ((BCFData)target).BeamSection;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        object GetSectionES(object b)
+        object GetSectionES(object target)
         {
-            return ((BraveRex.Data.Section)b).ES;
+            return ((BraveRex.Data.Section)target).ES;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        double ToDouble(object b)
+        double ToDouble(object value)
         {
             // An explicit conversion from DataCell to double; a null or non-DataCell argument
             // fails here, not in the caller.
-            return (double)(BraveRex.Data.DataCell)b;
+            return (double)(BraveRex.Data.DataCell)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        double GetBeamHeightAngle(object b)
+        double GetBeamHeightAngle(object target)
         {
-            return ((BCFData)b).BeamHeightAngle;
+            return ((BCFData)target).BeamHeightAngle;
         }
 
         /// <summary>
@@ -51,23 +51,23 @@ internal static
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetBeamHeightAngle(object b, double value)
+        void SetBeamHeightAngle(object target, double value)
         {
-            ((BCFData)b).BeamHeightAngle = value;
+            ((BCFData)target).BeamHeightAngle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileView(object b, Profile.ViewType value)
+        void SetProfileView(object target, Profile.ViewType value)
         {
-            ((Profile)b).View = value;
+            ((Profile)target).View = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileSideDirection(object b, Profile.Direction value)
+        void SetProfileSideDirection(object target, Profile.Direction value)
         {
-            ((Profile)b).SideDirection = value;
+            ((Profile)target).SideDirection = value;
         }
 
         /// <summary>
@@ -75,9 +75,9 @@ internal static
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileStrokeColor(object b, object c)
+        void SetProfileStrokeColor(object target, object brush)
         {
-            ((Profile)b).StrokeColor = (SolidColorBrush)c;
+            ((Profile)target).StrokeColor = (SolidColorBrush)brush;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -91,37 +91,37 @@ internal static
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileSelectedColor(object b, object c)
+        void SetProfileSelectedColor(object target, object brush)
         {
-            ((Profile)b).SelectedColor = (SolidColorBrush)c;
+            ((Profile)target).SelectedColor = (SolidColorBrush)brush;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileIsSensitive(object b, bool value)
+        void SetProfileIsSensitive(object target, bool value)
         {
-            ((Profile)b).IsSensitive = value;
+            ((Profile)target).IsSensitive = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileLength(object b, double value)
+        void SetProfileLength(object target, double value)
         {
-            ((Profile)b).Length = value;
+            ((Profile)target).Length = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileRotationAngle(object b, double value)
+        void SetProfileRotationAngle(object target, double value)
         {
-            ((Profile)b).RotationAngle = value;
+            ((Profile)target).RotationAngle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileScaleTransOrigin(object b, Point value)
+        void SetProfileScaleTransOrigin(object target, Point value)
         {
-            ((Profile)b).ScaleTransOrigin = value;
+            ((Profile)target).ScaleTransOrigin = value;
         }
 
         /// <summary>
@@ -130,9 +130,9 @@ internal static
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileStrokeThickness(object b, double value)
+        void SetProfileStrokeThickness(object target, double value)
         {
-            ((Profile)b).StrockeThickness = value;
+            ((Profile)target).StrockeThickness = value;
         }
 
         /// <summary>
@@ -140,9 +140,9 @@ internal static
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileStartAxisLength(object b, double value)
+        void SetProfileStartAxisLength(object target, double value)
         {
-            ((Profile)b).StratAxisLength = value;
+            ((Profile)target).StratAxisLength = value;
         }
 
         /// <summary>
@@ -151,44 +151,44 @@ internal static
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void DrawProfile(object b, object c)
+        void DrawProfile(object target, object canvas)
         {
-            ((Profile)b).Draw((Canvas)c);
+            ((Profile)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetPlateView(object b, Plate.ViewType value)
+        void SetPlateView(object target, Plate.ViewType value)
         {
-            ((Plate)b).View = value;
+            ((Plate)target).View = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetPlateIsSensitive(object b, bool value)
+        void SetPlateIsSensitive(object target, bool value)
         {
-            ((Plate)b).IsSensitive = value;
+            ((Plate)target).IsSensitive = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetPlateScaleTransOrigin(object b, Point value)
+        void SetPlateScaleTransOrigin(object target, Point value)
         {
-            ((Plate)b).ScaleTransOrigin = value;
+            ((Plate)target).ScaleTransOrigin = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetPlateStrokeThickness(object b, double value)
+        void SetPlateStrokeThickness(object target, double value)
         {
-            ((Plate)b).StrockeThickness = value;
+            ((Plate)target).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void DrawPlate(object b, object c)
+        void DrawPlate(object target, object canvas)
         {
-            ((Plate)b).Draw((Canvas)c);
+            ((Plate)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -200,9 +200,9 @@ internal static
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileIsStartGaped(object b, bool value)
+        void SetProfileIsStartGaped(object target, bool value)
         {
-            ((Profile)b).IsStartGaped = value;
+            ((Profile)target).IsStartGaped = value;
         }
 
         /// <summary>
@@ -211,9 +211,9 @@ internal static
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        double Tan(double b)
+        double Tan(double angle)
         {
-            return Math.Tan(b);
+            return Math.Tan(angle);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -227,9 +227,9 @@ internal static
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        object GetColumnSection(object b)
+        object GetColumnSection(object target)
         {
-            return ((BCFData)b).ColumnSection;
+            return ((BCFData)target).ColumnSection;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -241,32 +241,32 @@ internal static
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetPlateType(object b, Plate.PlateType value)
+        void SetPlateType(object target, Plate.PlateType value)
         {
-            ((Plate)b).Type = value;
+            ((Plate)target).Type = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetPlateInsertionPoint(object b, Point value)
+        void SetPlateInsertionPoint(object target, Point value)
         {
-            ((Plate)b).InsertionPoint = value;
+            ((Plate)target).InsertionPoint = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetPlateRotationAngle(object b, double value)
+        void SetPlateRotationAngle(object target, double value)
         {
-            ((Plate)b).RotationAngle = value;
+            ((Plate)target).RotationAngle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        double Atan(double b)
+        double Atan(double value)
         {
             // Result lies in the open range -pi/2 to pi/2 radians, so quadrant information is
             // lost.
-            return Math.Atan(b);
+            return Math.Atan(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,23 +285,23 @@ internal static
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetProfileFillColor(object b, object c)
+        void SetProfileFillColor(object target, object brush)
         {
-            ((Profile)b).FillColor = (SolidColorBrush)c;
+            ((Profile)target).FillColor = (SolidColorBrush)brush;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        double GetStiffenerThickness(object b)
+        double GetStiffenerThickness(object target)
         {
-            return ((StiffenerData)b).Thickness;
+            return ((StiffenerData)target).Thickness;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void SetPlateFillColor(object b, object c)
+        void SetPlateFillColor(object target, object brush)
         {
-            ((Plate)b).FillColor = (SolidColorBrush)c;
+            ((Plate)target).FillColor = (SolidColorBrush)brush;
         }
     }
 }

@@ -21,65 +21,65 @@ namespace EC3.Draw
         /// member access.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldThickStiffVer(object b)
+        internal static double GetWeldThickStiffVer(object target)
         {
             // Returns the stored value unchanged; no unit conversion or scaling is done here, so
             // callers apply any drawing scale themselves.
-            return ((ColBaseParentData)b).WeldThickStiffVer;
+            return ((ColBaseParentData)target).WeldThickStiffVer;
         }
 
         /// <summary>
-        /// b must be a WPF Shape; other UIElements such as a TextBlock fail the cast.
+        /// The target must be a WPF Shape; other UIElements such as a TextBlock fail the cast.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStrokeThickness(object b, double c)
+        internal static void SetStrokeThickness(object target, double value)
         {
-            ((Shape)b).StrokeThickness = c;
+            ((Shape)target).StrokeThickness = value;
         }
 
         /// <summary>
         /// Tag takes any object, including null; this only stores it and does not read it back.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTag(object b, object c)
+        internal static void SetTag(object target, object tag)
         {
-            ((FrameworkElement)b).Tag = c;
+            ((FrameworkElement)target).Tag = tag;
         }
 
         /// <summary>
-        /// b must be a Panel's Children collection, and the returned value is the index the child
+        /// The target must be a Panel's Children collection, and the returned value is the index the child
         /// was added at.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int AddChild(object b, object c)
+        internal static int AddChild(object target, object element)
         {
-            return ((UIElementCollection)b).Add((UIElement)c);
+            return ((UIElementCollection)target).Add((UIElement)element);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldThickStiffHor(object b)
+        internal static double GetWeldThickStiffHor(object target)
         {
-            return ((ColBaseParentData)b).WeldThickStiffHor;
+            return ((ColBaseParentData)target).WeldThickStiffHor;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Point GetProfileInsertionPoint(object b)
+        internal static Point GetProfileInsertionPoint(object target)
         {
             // Point is a struct, so the caller gets a copy; changing it does not move the profile,
             // and SetProfileInsertionPoint must be called to do that.
-            return ((Profile)b).InsertionPoint;
+            return ((Profile)target).InsertionPoint;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetProfileWidth(object b)
+        internal static double GetProfileWidth(object target)
         {
-            return ((Profile)b).Width;
+            return ((Profile)target).Width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldThickWedge(object b)
+        internal static double GetWeldThickWedge(object target)
         {
-            return ((ColBaseParentData)b).WeldThickWedge;
+            return ((ColBaseParentData)target).WeldThickWedge;
         }
 
         /// <summary>
@@ -87,40 +87,40 @@ namespace EC3.Draw
         /// lines already added to a canvas stay there.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ClearLines(object b)
+        internal static void ClearLines(object target)
         {
-            ((List<Line>)b).Clear();
+            ((List<Line>)target).Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetBoltRowsCount(object b)
+        internal static int GetBoltRowsCount(object target)
         {
             // Returned as int, unlike the other bolt sizes, which are double.
-            return ((BoltData)b).RowsCount;
+            return ((BoltData)target).RowsCount;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapScaleTransOrigin(object b, Point value)
+        internal static void SetBoltmapScaleTransOrigin(object target, Point value)
         {
-            ((Boltmap)b).ScaleTransOrigin = value;
+            ((Boltmap)target).ScaleTransOrigin = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltDiameter(object b)
+        internal static double GetBoltDiameter(object target)
         {
-            return ((BoltData)b).Diameter;
+            return ((BoltData)target).Diameter;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapHoleDiam(object b, double value)
+        internal static void SetBoltmapHoleDiam(object target, double value)
         {
-            ((Boltmap)b).HoleDiam = value;
+            ((Boltmap)target).HoleDiam = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapStrokeThickness(object b, double value)
+        internal static void SetBoltmapStrokeThickness(object target, double value)
         {
-            ((Boltmap)b).StrockeThickness = value;
+            ((Boltmap)target).StrockeThickness = value;
         }
 
         /// <summary>
@@ -128,9 +128,9 @@ namespace EC3.Draw
         /// because Draw reads whatever values it holds at the time of the call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawBoltmap(object b, object c)
+        internal static void DrawBoltmap(object target, object canvas)
         {
-            ((Boltmap)b).Draw((Canvas)c);
+            ((Boltmap)target).Draw((Canvas)canvas);
         }
 
         /// <summary>
@@ -138,57 +138,57 @@ namespace EC3.Draw
         /// to each other or to the plate size.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltDistanceUpper(object b)
+        internal static double GetBoltDistanceUpper(object target)
         {
-            return ((BoltData)b).DistanceUpper;
+            return ((BoltData)target).DistanceUpper;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapBoltDiam(object b, double value)
+        internal static void SetBoltmapBoltDiam(object target, double value)
         {
-            ((Boltmap)b).BoltDiam = value;
+            ((Boltmap)target).BoltDiam = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapLength(object b, double value)
+        internal static void SetBoltmapLength(object target, double value)
         {
-            ((Boltmap)b).Length = value;
+            ((Boltmap)target).Length = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetAnchorHeightEffective(object b)
+        internal static double GetAnchorHeightEffective(object target)
         {
-            return ((AnchorBoltData)b).HeightEffective;
+            return ((AnchorBoltData)target).HeightEffective;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapEffectiveLength(object b, double value)
+        internal static void SetBoltmapEffectiveLength(object target, double value)
         {
-            ((Boltmap)b).EffectiveLength = value;
+            ((Boltmap)target).EffectiveLength = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapView(object b, Boltmap.ViewType value)
+        internal static void SetBoltmapView(object target, Boltmap.ViewType value)
         {
-            ((Boltmap)b).View = value;
+            ((Boltmap)target).View = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapAngle(object b, double value)
+        internal static void SetBoltmapAngle(object target, double value)
         {
-            ((Boltmap)b).Angle = value;
+            ((Boltmap)target).Angle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapBoltType(object b, Boltmap.BoltType value)
+        internal static void SetBoltmapBoltType(object target, Boltmap.BoltType value)
         {
-            ((Boltmap)b).BoltType1 = value;
+            ((Boltmap)target).BoltType1 = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltDistanceLower(object b)
+        internal static double GetBoltDistanceLower(object target)
         {
-            return ((BoltData)b).DistanceLower;
+            return ((BoltData)target).DistanceLower;
         }
 
         /// <summary>
@@ -214,14 +214,14 @@ namespace EC3.Draw
         }
 
         /// <summary>
-        /// b must be the dimension type and c a WPF Control; casting to Control rejects plain
+        /// The target must be the dimension type and the control a WPF Control; casting to Control rejects plain
         /// UIElements.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AttachDimensionControl(object b, object c)
+        internal static void AttachDimensionControl(object target, object control)
         {
-            ((BraveRex.OldControls.Marks)b)
-                .TextBoxControl = (Control)c;
+            ((BraveRex.OldControls.Marks)target)
+                .TextBoxControl = (Control)control;
         }
 
         /// <summary>
@@ -229,9 +229,9 @@ namespace EC3.Draw
         /// given separately, and DrawDimension uses whatever is set at that moment.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDimensionFirstValue(object b, double c)
+        internal static void SetDimensionFirstValue(object target, double value)
         {
-            ((BraveRex.OldControls.Marks)b).TextScale = c;
+            ((BraveRex.OldControls.Marks)target).TextScale = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -241,9 +241,9 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDimensionPoint(object b, Point c)
+        internal static void SetDimensionPoint(object target, Point value)
         {
-            ((BraveRex.OldControls.Marks)b).ScaleTransOrigin = c;
+            ((BraveRex.OldControls.Marks)target).ScaleTransOrigin = value;
         }
 
         /// <summary>
@@ -251,9 +251,9 @@ namespace EC3.Draw
         /// already on the canvas.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDimensionSecondValue(object b, double c)
+        internal static void SetDimensionSecondValue(object target, double value)
         {
-            ((BraveRex.OldControls.Marks)b).StrockeThickness = c;
+            ((BraveRex.OldControls.Marks)target).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -263,29 +263,29 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetProfileWebThickness(object b)
+        internal static double GetProfileWebThickness(object target)
         {
-            return ((Profile)b).tw;
+            return ((Profile)target).tw;
         }
 
         /// <summary>
-        /// This overload passes two flags and casts g to SolidColorBrush, so other Brush types such
+        /// This overload passes two flags and casts the brush to SolidColorBrush, so other Brush types such
         /// as gradients fail the cast.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InvokeDrawColumn(
-            object b,
-            object c,
-            bool d,
-            bool e,
-            object g,
-            double h,
-            double i,
-            double l
+            object target,
+            object canvas,
+            bool withoutWedge,
+            bool flip,
+            object brush,
+            double offsetX,
+            double offsetY,
+            double scale
         )
         {
-            ((CTubeBaseDraw)b)
-                .DrawColumn((Canvas)c, d, e, (SolidColorBrush)g, h, i, l);
+            ((CTubeBaseDraw)target)
+                .DrawColumn((Canvas)canvas, withoutWedge, flip, (SolidColorBrush)brush, offsetX, offsetY, scale);
         }
 
         /// <summary>
@@ -293,33 +293,33 @@ namespace EC3.Draw
         /// as.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetProfileAxisX(object b)
+        internal static object GetProfileAxisX(object target)
         {
-            return ((Profile)b).AxisX;
+            return ((Profile)target).AxisX;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetVisibility(
-            object b,
-            Visibility c
+            object target,
+            Visibility value
         )
         {
-            ((UIElement)b).Visibility = c;
+            ((UIElement)target).Visibility = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetProfileAxisY(object b)
+        internal static object GetProfileAxisY(object target)
         {
-            return ((Profile)b).AxisY;
+            return ((Profile)target).AxisY;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetBoltmapType(
-            object b,
+            object target,
             Boltmap.BoltmapType value
         )
         {
-            ((Boltmap)b).Type = value;
+            ((Boltmap)target).Type = value;
         }
 
         /// <summary>
@@ -328,53 +328,53 @@ namespace EC3.Draw
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetPlateType(
-            object b,
+            object target,
             Plate.PlateType value
         )
         {
-            ((Plate)b).Type = value;
+            ((Plate)target).Type = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPlateScaleTransOrigin(object b, Point value)
+        internal static void SetPlateScaleTransOrigin(object target, Point value)
         {
-            ((Plate)b).ScaleTransOrigin = value;
+            ((Plate)target).ScaleTransOrigin = value;
         }
 
         /// <summary>
         /// The returned Point is a copy, so editing it does not move the plate.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Point GetPlateInsertionPoint(object b)
+        internal static Point GetPlateInsertionPoint(object target)
         {
-            return ((Plate)b).InsertionPoint;
+            return ((Plate)target).InsertionPoint;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetPlateView(
-            object b,
+            object target,
             Plate.ViewType value
         )
         {
-            ((Plate)b).View = value;
+            ((Plate)target).View = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPlateRotationAngle(object b, double value)
+        internal static void SetPlateRotationAngle(object target, double value)
         {
-            ((Plate)b).RotationAngle = value;
+            ((Plate)target).RotationAngle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawPlate(object b, object c)
+        internal static void DrawPlate(object target, object canvas)
         {
-            ((Plate)b).Draw((Canvas)c);
+            ((Plate)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPlateStrokeThickness(object b, double value)
+        internal static void SetPlateStrokeThickness(object target, double value)
         {
-            ((Plate)b).StrockeThickness = value;
+            ((Plate)target).StrockeThickness = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -407,23 +407,23 @@ namespace EC3.Draw
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InvokeDrawColumn(
-            object b,
-            object c,
-            bool d,
-            object e,
-            double g,
-            double h,
-            double i
+            object target,
+            object canvas,
+            bool withoutWedge,
+            object brush,
+            double offsetX,
+            double offsetY,
+            double scale
         )
         {
-            ((CTubeBaseDraw)b)
-                .DrawColumn((Canvas)c, d, (SolidColorBrush)e, g, h, i);
+            ((CTubeBaseDraw)target)
+                .DrawColumn((Canvas)canvas, withoutWedge, (SolidColorBrush)brush, offsetX, offsetY, scale);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetProfileLength(object b)
+        internal static double GetProfileLength(object target)
         {
-            return ((Profile)b).Length;
+            return ((Profile)target).Length;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -433,16 +433,16 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AttachForcesControl(object b, object c)
+        internal static void AttachForcesControl(object target, object control)
         {
-            ((BraveRex.OldControls.Forces)b)
-                .TextBoxControl = (Control)c;
+            ((BraveRex.OldControls.Forces)target)
+                .TextBoxControl = (Control)control;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawForces(object b, object c)
+        internal static void DrawForces(object target, object canvas)
         {
-            ((BraveRex.OldControls.Forces)b).Draw((Canvas)c);
+            ((BraveRex.OldControls.Forces)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -462,9 +462,9 @@ namespace EC3.Draw
         /// which cast it to ProfileData.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnSection(object b)
+        internal static object GetColumnSection(object target)
         {
-            return ((ColBaseParentData)b).ColumnSection;
+            return ((ColBaseParentData)target).ColumnSection;
         }
 
         /// <summary>
@@ -472,45 +472,45 @@ namespace EC3.Draw
         /// drawn profile; the two can differ.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetSectionWidth(object b)
+        internal static double GetSectionWidth(object target)
         {
-            return ((ProfileData)b).Width;
+            return ((ProfileData)target).Width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetSectionWebThickness(object b)
+        internal static double GetSectionWebThickness(object target)
         {
-            return ((ProfileData)b).WebThickness;
+            return ((ProfileData)target).WebThickness;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetSectionFlangeThickness(object b)
+        internal static double GetSectionFlangeThickness(object target)
         {
-            return ((ProfileData)b).FlangeThickness;
+            return ((ProfileData)target).FlangeThickness;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetColumnLength(object b)
+        internal static double GetColumnLength(object target)
         {
-            return ((ColBaseParentData)b).ColumnLength;
+            return ((ColBaseParentData)target).ColumnLength;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileSideDirection(
-            object b,
+            object target,
             Profile.Direction value
         )
         {
-            ((Profile)b).SideDirection = value;
+            ((Profile)target).SideDirection = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileView(
-            object b,
+            object target,
             Profile.ViewType value
         )
         {
-            ((Profile)b).View = value;
+            ((Profile)target).View = value;
         }
 
         /// <summary>
@@ -518,27 +518,27 @@ namespace EC3.Draw
         /// changes this profile's stroke.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileStrokeColor(object b, object c)
+        internal static void SetProfileStrokeColor(object target, object brush)
         {
-            ((Profile)b).StrokeColor = (SolidColorBrush)c;
+            ((Profile)target).StrokeColor = (SolidColorBrush)brush;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawProfile(object b, object c)
+        internal static void DrawProfile(object target, object canvas)
         {
-            ((Profile)b).Draw((Canvas)c);
+            ((Profile)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileRotationAngle(object b, double value)
+        internal static void SetProfileRotationAngle(object target, double value)
         {
-            ((Profile)b).RotationAngle = value;
+            ((Profile)target).RotationAngle = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetSectionLength(object b)
+        internal static double GetSectionLength(object target)
         {
-            return ((ProfileData)b).Length;
+            return ((ProfileData)target).Length;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -548,9 +548,9 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPlateStrokeColor(object b, object c)
+        internal static void SetPlateStrokeColor(object target, object brush)
         {
-            ((Plate)b).StrokeColor = (SolidColorBrush)c;
+            ((Plate)target).StrokeColor = (SolidColorBrush)brush;
         }
 
         /// <summary>
@@ -558,18 +558,18 @@ namespace EC3.Draw
         /// time of the call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileInsertionPoint(object b, Point value)
+        internal static void SetProfileInsertionPoint(object target, Point value)
         {
-            ((Profile)b).InsertionPoint = value;
+            ((Profile)target).InsertionPoint = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetProfileEndGaped(
-            object b,
+            object target,
             bool value
         )
         {
-            ((Profile)b).IsEndGaped = value;
+            ((Profile)target).IsEndGaped = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -585,33 +585,33 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileFillColor(object b, object c)
+        internal static void SetProfileFillColor(object target, object brush)
         {
-            ((Profile)b).FillColor = (SolidColorBrush)c;
+            ((Profile)target).FillColor = (SolidColorBrush)brush;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerCutH1(object b)
+        internal static double GetStiffenerCutH1(object target)
         {
-            return ((StiffenerCutData)b).H1;
+            return ((StiffenerCutData)target).H1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerThickness(object b)
+        internal static double GetStiffenerThickness(object target)
         {
-            return ((StiffenerData)b).Thickness;
+            return ((StiffenerData)target).Thickness;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetPointX(object b)
+        internal static double GetPointX(object target)
         {
-            return ((GeometryEC3Point)b).X;
+            return ((GeometryEC3Point)target).X;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetPointY(object b)
+        internal static double GetPointY(object target)
         {
-            return ((GeometryEC3Point)b).Y;
+            return ((GeometryEC3Point)target).Y;
         }
 
         /// <summary>
@@ -619,9 +619,9 @@ namespace EC3.Draw
         /// as a loop count.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetStiffenersNumber(object b)
+        internal static double GetStiffenersNumber(object target)
         {
-            return ((CTubeBaseData)b).StiffenersNumber;
+            return ((CTubeBaseData)target).StiffenersNumber;
         }
 
         /// <summary>
@@ -641,15 +641,15 @@ namespace EC3.Draw
         /// held at the time of the call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawStiffener(object b, object c)
+        internal static void DrawStiffener(object target, object canvas)
         {
-            ((Stiffener)b).Draw((Canvas)c);
+            ((Stiffener)target).Draw((Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldThickWeb(object b)
+        internal static double GetWeldThickWeb(object target)
         {
-            return ((ColBaseParentData)b).WeldThickWeb;
+            return ((ColBaseParentData)target).WeldThickWeb;
         }
 
         /// <summary>
@@ -658,23 +658,23 @@ namespace EC3.Draw
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetMargin(
-            object b,
-            Thickness c
+            object target,
+            Thickness value
         )
         {
-            ((FrameworkElement)b).Margin = c;
+            ((FrameworkElement)target).Margin = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStiffenerFillColor(object b, object c)
+        internal static void SetStiffenerFillColor(object target, object brush)
         {
-            ((Stiffener)b).FillColor = (SolidColorBrush)c;
+            ((Stiffener)target).FillColor = (SolidColorBrush)brush;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStiffenerStrokeThickness(object b, double value)
+        internal static void SetStiffenerStrokeThickness(object target, double value)
         {
-            ((Stiffener)b).StrockeThickness = value;
+            ((Stiffener)target).StrockeThickness = value;
         }
 
         /// <summary>
@@ -682,9 +682,9 @@ namespace EC3.Draw
         /// has them.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool GetIsStiffenersPresent(object b)
+        internal static bool GetIsStiffenersPresent(object target)
         {
-            return ((ColBaseParentData)b).IsStiffenersPresent;
+            return ((ColBaseParentData)target).IsStiffenersPresent;
         }
     }
 }

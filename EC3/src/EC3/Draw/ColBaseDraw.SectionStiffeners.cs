@@ -210,185 +210,185 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool GetIsWedgePresent(object b)
+        internal static bool GetIsWedgePresent(object target)
         {
             // The cast throws InvalidCastException when the argument is not ColBaseParentData, and
             // reading the property throws NullReferenceException when the argument is null. The
             // other accessors below behave the same way for their own types.
-            return ((ColBaseParentData)b).IsWedgePresent;
+            return ((ColBaseParentData)target).IsWedgePresent;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWedgeSection(object b)
+        internal static object GetWedgeSection(object target)
         {
-            return ((ColBaseParentData)b).WedgeSection;
+            return ((ColBaseParentData)target).WedgeSection;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetSectionType(object b)
+        internal static int GetSectionType(object target)
         {
-            return ((Section)b).Type;
+            return ((Section)target).Type;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSectionH(object b)
+        internal static object GetSectionH(object target)
         {
-            return ((Section)b).H;
+            return ((Section)target).H;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ToDouble(object b)
+        internal static double ToDouble(object value)
         {
             // This uses DataCell's explicit conversion to double, so the argument must be a
             // DataCell and not an already boxed double.
-            return (double)(DataCell)b;
+            return (double)(DataCell)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWedgeLength(object b)
+        internal static double GetWedgeLength(object target)
         {
-            return ((ColBaseParentData)b).WedgeLength;
+            return ((ColBaseParentData)target).WedgeLength;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetAnchorBolts(object b)
+        internal static object GetAnchorBolts(object target)
         {
-            return ((ColBaseParentData)b).AnchorBolts;
+            return ((ColBaseParentData)target).AnchorBolts;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetAnchorBoltHeight(object b)
+        internal static double GetAnchorBoltHeight(object target)
         {
-            return ((AnchorBoltData)b).Height;
+            return ((AnchorBoltData)target).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double Maximum(double b, double c)
+        internal static double Maximum(double first, double second)
         {
             // Math.Max returns NaN if either argument is NaN.
-            return Math.Max(b, c);
+            return Math.Max(first, second);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWebStiffeners(object b)
+        internal static object GetWebStiffeners(object target)
         {
-            return ((ColBaseParentData)b).WebStiffeners;
+            return ((ColBaseParentData)target).WebStiffeners;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetStiffenerHeight(object b)
+        internal static double GetStiffenerHeight(object target)
         {
-            return ((StiffenerData)b).Height;
+            return ((StiffenerData)target).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetPlateThickness(object b)
+        internal static double GetPlateThickness(object target)
         {
-            return ((PlateData)b).Thickness;
+            return ((PlateData)target).Thickness;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEndPlate(object b)
+        internal static object GetEndPlate(object target)
         {
-            return ((ColBaseParentData)b).EndPlate;
+            return ((ColBaseParentData)target).EndPlate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetPlateHeight(object b)
+        internal static double GetPlateHeight(object target)
         {
-            return ((PlateData)b).Height;
+            return ((PlateData)target).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetHeight(object b, double c)
+        internal static void SetHeight(object target, double value)
         {
-            ((FrameworkElement)b).Height = c;
+            ((FrameworkElement)target).Height = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetFoundPlate(object b)
+        internal static object GetFoundPlate(object target)
         {
-            return ((ColBaseParentData)b).FoundPlate;
+            return ((ColBaseParentData)target).FoundPlate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoxThickness(object b)
+        internal static double GetBoxThickness(object target)
         {
-            return ((BoxData)b).Thickness;
+            return ((BoxData)target).Thickness;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoxHeight(object b)
+        internal static double GetBoxHeight(object target)
         {
-            return ((BoxData)b).Height;
+            return ((BoxData)target).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumn(object b)
+        internal static object GetColumn(object target)
         {
-            return ((ColBaseParentData)b).Column;
+            return ((ColBaseParentData)target).Column;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetProfileHeight(object b)
+        internal static double GetProfileHeight(object target)
         {
-            return ((ProfileData)b).Height;
+            return ((ProfileData)target).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWedge(object b)
+        internal static object GetWedge(object target)
         {
-            return ((ColBaseParentData)b).Wedge;
+            return ((ColBaseParentData)target).Wedge;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetPlateWidth(object b)
+        internal static double GetPlateWidth(object target)
         {
-            return ((PlateData)b).Width;
+            return ((PlateData)target).Width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetWidth(object b, double c)
+        internal static void SetWidth(object target, double value)
         {
-            ((FrameworkElement)b).Width = c;
+            ((FrameworkElement)target).Width = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoxWidth(object b)
+        internal static double GetBoxWidth(object target)
         {
-            return ((BoxData)b).Width;
+            return ((BoxData)target).Width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetHeight(object b)
+        internal static double GetHeight(object target)
         {
-            return ((FrameworkElement)b).Height;
+            return ((FrameworkElement)target).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double RoundTo(double b, int c)
+        internal static double RoundTo(double value, int digits)
         {
             // Math.Round with only a digit count rounds midpoints to even. For example, 0.125 with
             // 2 digits gives 0.12 and 2.5 with 0 digits gives 2.
-            return Math.Round(b, c);
+            return Math.Round(value, digits);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWidth(object b)
+        internal static double GetWidth(object target)
         {
-            return ((FrameworkElement)b).Width;
+            return ((FrameworkElement)target).Width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetChildren(object b)
+        internal static object GetChildren(object target)
         {
-            return ((Panel)b).Children;
+            return ((Panel)target).Children;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ClearChildren(object b)
+        internal static void ClearChildren(object target)
         {
-            ((UIElementCollection)b).Clear();
+            ((UIElementCollection)target).Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -398,15 +398,15 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CallDrawColumn(object b, object c, bool d, object e)
+        internal static void CallDrawColumn(object target, object canvas, bool flag, object brush)
         {
-            ((ColBaseDraw)b).DrawColumn((Canvas)c, d, (SolidColorBrush)e);
+            ((ColBaseDraw)target).DrawColumn((Canvas)canvas, flag, (SolidColorBrush)brush);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CallDrawSection(object b, object c, object d)
+        internal static void CallDrawSection(object target, object canvas, object brush)
         {
-            ((ColBaseDraw)b).DrawSection((Canvas)c, (SolidColorBrush)d);
+            ((ColBaseDraw)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush);
         }
 
         #endregion

@@ -196,37 +196,37 @@ protected ColumnBaseDrawBase() {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void InvokePrepareDrawing(object b)
+        void InvokePrepareDrawing(object target)
         {
-            ((ColumnBaseDrawBase)b).PrepareDrawing();
+            ((ColumnBaseDrawBase)target).PrepareDrawing();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void InvokeDrawFirstView(object b)
+        void InvokeDrawFirstView(object target)
         {
-            ((ColumnBaseDrawBase)b).DrawFirstView();
+            ((ColumnBaseDrawBase)target).DrawFirstView();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void InvokeDrawSecondView(object b)
+        void InvokeDrawSecondView(object target)
         {
-            ((ColumnBaseDrawBase)b).DrawSecondView();
+            ((ColumnBaseDrawBase)target).DrawSecondView();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void InvokeDrawThirdView(object b)
+        void InvokeDrawThirdView(object target)
         {
-            ((ColumnBaseDrawBase)b).DrawThirdView();
+            ((ColumnBaseDrawBase)target).DrawThirdView();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void InvokeDrawFourthView(object b)
+        void InvokeDrawFourthView(object target)
         {
-            ((ColumnBaseDrawBase)b).DrawFourthView();
+            ((ColumnBaseDrawBase)target).DrawFourthView();
         }
 
         /// <summary>
@@ -234,9 +234,9 @@ internal static
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void UpdateCanvas(object b)
+        void UpdateCanvas(object canvas)
         {
-            EC3.Draw.DrawManager.UpdateCanvas((System.Windows.Controls.Canvas)b);
+            EC3.Draw.DrawManager.UpdateCanvas((System.Windows.Controls.Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -255,37 +255,37 @@ internal static
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        double GetPlateHeight(object b)
+        double GetPlateHeight(object target)
         {
-            return ((EC3.Draw.Plate)b).Height;
+            return ((EC3.Draw.Plate)target).Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        double GetPlateWidth(object b)
+        double GetPlateWidth(object target)
         {
-            return ((EC3.Draw.Plate)b).Width;
+            return ((EC3.Draw.Plate)target).Width;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        Point GetPlateInsertionPoint(object b)
+        Point GetPlateInsertionPoint(object target)
         {
-            return ((EC3.Draw.Plate)b).InsertionPoint;
+            return ((EC3.Draw.Plate)target).InsertionPoint;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        double GetPlateThick(object b)
+        double GetPlateThick(object target)
         {
-            return ((EC3.Draw.Plate)b).Thick;
+            return ((EC3.Draw.Plate)target).Thick;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static
-        void DrawShape(object b, object c)
+        void DrawShape(object target, object canvas)
         {
-            ((BraveRex.OldControls.Marks)b).Draw((System.Windows.Controls.Canvas)c);
+            ((BraveRex.OldControls.Marks)target).Draw((System.Windows.Controls.Canvas)canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

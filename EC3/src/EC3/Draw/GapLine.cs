@@ -200,54 +200,54 @@ namespace EC3.Draw
 			return pnt;
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]internal static double GetStrokeThickness(object b)
+        [MethodImpl(MethodImplOptions.NoInlining)]internal static double GetStrokeThickness(object target)
         {
-            return ((System.Windows.Shapes.Shape) b).StrokeThickness;
+            return ((System.Windows.Shapes.Shape) target).StrokeThickness;
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]internal static object GetFigures(object b)
+        [MethodImpl(MethodImplOptions.NoInlining)]internal static object GetFigures(object target)
         {
-            return ((System.Windows.Media.PathGeometry) b).Figures;
+            return ((System.Windows.Media.PathGeometry) target).Figures;
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]internal static void AddFigure(object
-            b, object c)
+            target, object figure)
         {
-            ((System.Windows.Media.PathFigureCollection) b).Add((System.Windows.Media.PathFigure) c);
+            ((System.Windows.Media.PathFigureCollection) target).Add((System.Windows.Media.PathFigure) figure);
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]internal static void SetTag(object b, object c)
+        [MethodImpl(MethodImplOptions.NoInlining)]internal static void SetTag(object target, object tag)
         {
-            ((System.Windows.FrameworkElement) b).Tag = c;
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ClearPoints(object b)
-        {
-            ((System.Collections.Generic.List<System.Windows.Point>) b).Clear();
-        }
-        
-        [MethodImpl(MethodImplOptions.NoInlining)]internal static object GetSegments(object b)
-        {
-            return ((System.Windows.Media.PathFigure) b).Segments;
+            ((System.Windows.FrameworkElement) target).Tag = tag;
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ClearSegments(object b)
+        internal static void ClearPoints(object target)
         {
-            ((System.Windows.Media.PathSegmentCollection) b).Clear();
+            ((System.Collections.Generic.List<System.Windows.Point>) target).Clear();
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]internal static object GetSegments(object target)
+        {
+            return ((System.Windows.Media.PathFigure) target).Segments;
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddSegment(object b, object c)
+        internal static void ClearSegments(object target)
         {
-            ((System.Windows.Media.PathSegmentCollection) b).Add((System.Windows.Media.PathSegment) c);
+            ((System.Windows.Media.PathSegmentCollection) target).Clear();
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddSegment(object target, object segment)
+        {
+            ((System.Windows.Media.PathSegmentCollection) target).Add((System.Windows.Media.PathSegment) segment);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]internal static void SetIsClosed(
-            object b, bool c)
+            object target, bool value)
         {
-            ((System.Windows.Media.PathFigure) b).IsClosed = c;
+            ((System.Windows.Media.PathFigure) target).IsClosed = value;
         }
 
 		public double RectDimension

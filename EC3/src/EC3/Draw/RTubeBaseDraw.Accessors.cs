@@ -15,9 +15,9 @@ namespace EC3.Draw
         /// frame.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CallDrawColumn(object target, object canvas, bool d, bool e, object brush, double h, double i, double l)
+        internal static void CallDrawColumn(object target, object canvas, bool withoutWedge, bool flip, object brush, double offsetX, double offsetY, double scale)
         {
-            ((RTubeBaseDraw)target).DrawColumn((Canvas)canvas, d, e, (SolidColorBrush)brush, h, i, l);
+            ((RTubeBaseDraw)target).DrawColumn((Canvas)canvas, withoutWedge, flip, (SolidColorBrush)brush, offsetX, offsetY, scale);
         }
 
         /// <summary>

@@ -110,13 +110,13 @@ namespace EC3.Draw
 		/// Keeps the data only when it is an RTubeBaseData. Any other ColBaseParentData leaves the
 		/// field null, and the base call is skipped.
 		/// </summary>
-		public override void ApplyEdata(ColBaseParentData b, ForcesApply c)
+		public override void ApplyEdata(ColBaseParentData colBaseParentData, ForcesApply forcesApply)
 		{
-			baseData = b as RTubeBaseData;
+			baseData = colBaseParentData as RTubeBaseData;
 			bool flag = AlwaysFalse();
 			if (AlwaysTrue() && baseData != null)
 			{
-				base.ApplyEdata(b, c);
+				base.ApplyEdata(colBaseParentData, forcesApply);
 			}
 		}
 

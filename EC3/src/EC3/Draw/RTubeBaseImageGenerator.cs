@@ -624,10 +624,10 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override byte[] GetImageByData(BraveRex.Data.BaseData b)
+        public override byte[] GetImageByData(BraveRex.Data.BaseData baseData)
         {
             // Data of any other type gives null rather than an image.
-            EC3.Data.RTubeBaseData rTubeData = b as EC3.Data.RTubeBaseData;
+            EC3.Data.RTubeBaseData rTubeData = baseData as EC3.Data.RTubeBaseData;
             if (rTubeData == null)
                 return null;
 

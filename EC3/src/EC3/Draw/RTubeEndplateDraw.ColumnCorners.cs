@@ -94,247 +94,247 @@ internal partial class RTubeEndplateDraw {
         // This is a constant and ignores all state.
         return false;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void RefreshCanvas(object b) {
+    internal static void RefreshCanvas(object canvas) {
         // The argument must be a Canvas. Any other type throws InvalidCastException before
         // UpdateCanvas runs.
-        DrawManager.UpdateCanvas((Canvas)b);}
+        DrawManager.UpdateCanvas((Canvas)canvas);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetColumnLarge(object b) {
+    internal static object GetColumnLarge(object target) {
         // Every RTubeEndplateData accessor here casts its argument, so passing a different object
         // throws instead of returning null.
-        return ((RTubeEndplateData)b).ColumnLarge;}
+        return ((RTubeEndplateData)target).ColumnLarge;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetSectionLength(object b) {
-        return ((ProfileData)b).Length;}
+    internal static double GetSectionLength(object target) {
+        return ((ProfileData)target).Length;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetEndPlate(object b) {
-        return ((RTubeEndplateData)b).EndPlate;}
+    internal static object GetEndPlate(object target) {
+        return ((RTubeEndplateData)target).EndPlate;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double Maximum(double b,double c) {
+    internal static double Maximum(double first,double second) {
         // Math.Max returns NaN if either input is NaN, so one bad dimension spreads into the
         // result.
-        return Math.Max(b,c);}
+        return Math.Max(first,second);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetWebStiffeners(object b) {
+    internal static object GetWebStiffeners(object target) {
         // This returns the stiffener object as stored. A null is passed through and not replaced.
-        return ((RTubeEndplateData)b).WebStiffeners;}
+        return ((RTubeEndplateData)target).WebStiffeners;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetStiffenerHeight(object b) {
-        return ((StiffenerData)b).Height;}
+    internal static double GetStiffenerHeight(object target) {
+        return ((StiffenerData)target).Height;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetPlateHeight(object b) {
-        return ((PlateData)b).Height;}
+    internal static double GetPlateHeight(object target) {
+        return ((PlateData)target).Height;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetHeight(object b,double c) {
-        ((FrameworkElement)b).Height=c;}
+    internal static void SetHeight(object target,double value) {
+        ((FrameworkElement)target).Height=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetPlateWidth(object b) {
-        return ((PlateData)b).Width;}
+    internal static double GetPlateWidth(object target) {
+        return ((PlateData)target).Width;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetWidth(object b,double c) {
-        ((FrameworkElement)b).Width=c;}
+    internal static void SetWidth(object target,double value) {
+        ((FrameworkElement)target).Width=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double RoundTo(double b,int c) {
+    internal static double RoundTo(double value,int digits) {
         // Math.Round defaults to banker's rounding, so 2.5 with 0 digits gives 2, 3.5 gives 4, and
         // 0.125 with 2 digits gives 0.12.
-        return Math.Round(b,c);}
+        return Math.Round(value,digits);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetWidth(object b) {
+    internal static double GetWidth(object target) {
         // This reads the set Width, not ActualWidth, so it is NaN for an element that was never
         // given one.
-        return ((FrameworkElement)b).Width;}
+        return ((FrameworkElement)target).Width;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetHeight(object b) {
+    internal static double GetHeight(object target) {
         // Like Width, this returns NaN when Height was left on Auto.
-        return ((FrameworkElement)b).Height;}
+        return ((FrameworkElement)target).Height;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetColumnUp(object b) {
+    internal static object GetColumnUp(object target) {
         // This is the upper column, used for the top row of corner pieces.
-        return ((RTubeEndplateData)b).ColumnUp;}
+        return ((RTubeEndplateData)target).ColumnUp;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetSectionHeight(object b) {
-        return ((ProfileData)b).Height;}
+    internal static double GetSectionHeight(object target) {
+        return ((ProfileData)target).Height;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetSectionWidth(object b) {
-        return ((ProfileData)b).Width;}
+    internal static double GetSectionWidth(object target) {
+        return ((ProfileData)target).Width;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetColumnLow(object b) {
+    internal static object GetColumnLow(object target) {
         // This is the lower column, used for the bottom row of corner pieces.
-        return ((RTubeEndplateData)b).ColumnLow;}
+        return ((RTubeEndplateData)target).ColumnLow;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetPlateThickness(object b) {
-        return ((PlateData)b).Thickness;}
+    internal static double GetPlateThickness(object target) {
+        return ((PlateData)target).Thickness;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetPlateView(object b,Plate.ViewType value) {
-        ((Plate)b).View=value;}
+    internal static void SetPlateView(object target,Plate.ViewType value) {
+        ((Plate)target).View=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetPlateStrokeThickness(object b,double value) {
-        ((Plate)b).StrockeThickness=value;}
+    internal static void SetPlateStrokeThickness(object target,double value) {
+        ((Plate)target).StrockeThickness=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetPlateRotationAngle(object b,double value) {
-        ((Plate)b).RotationAngle=value;}
+    internal static void SetPlateRotationAngle(object target,double value) {
+        ((Plate)target).RotationAngle=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void DrawPlate(object b,object c) {
-        ((Plate)b).Draw((Canvas)c);}
+    internal static void DrawPlate(object target,object canvas) {
+        ((Plate)target).Draw((Canvas)canvas);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetSectionWebThickness(object b) {
-        return ((ProfileData)b).WebThickness;}
+    internal static double GetSectionWebThickness(object target) {
+        return ((ProfileData)target).WebThickness;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static bool GetColumnRotated(object b) {
-        return ((RTubeEndplateData)b).ColumnRotated;}
+    internal static bool GetColumnRotated(object target) {
+        return ((RTubeEndplateData)target).ColumnRotated;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetProfileView(object b,Profile.ViewType value) {
-        ((Profile)b).View=value;}
+    internal static void SetProfileView(object target,Profile.ViewType value) {
+        ((Profile)target).View=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetProfileSideDirection(object b,Profile.Direction value) {
-        ((Profile)b).SideDirection=value;}
+    internal static void SetProfileSideDirection(object target,Profile.Direction value) {
+        ((Profile)target).SideDirection=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetProfileLength(object b,double value) {
-        ((Profile)b).Length=value;}
+    internal static void SetProfileLength(object target,double value) {
+        ((Profile)target).Length=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetProfileRotationAngle(object b,double value) {
-        ((Profile)b).RotationAngle=value;}
+    internal static void SetProfileRotationAngle(object target,double value) {
+        ((Profile)target).RotationAngle=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetProfileStrokeThickness(object b,double value) {
-        ((Profile)b).StrockeThickness=value;}
+    internal static void SetProfileStrokeThickness(object target,double value) {
+        ((Profile)target).StrockeThickness=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void DrawProfile(object b,object c) {
-        ((Profile)b).Draw((Canvas)c);}
+    internal static void DrawProfile(object target,object canvas) {
+        ((Profile)target).Draw((Canvas)canvas);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetSectionFlangeThickness(object b) {
-        return ((ProfileData)b).FlangeThickness;}
+    internal static double GetSectionFlangeThickness(object target) {
+        return ((ProfileData)target).FlangeThickness;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetTubeSpliceProfUpText() {
         return global::EC3.Properties.Resources.TubeSplice_ProfUp;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetMarkTextBoxControl(object b,object c) {
-        ((BraveRex.OldControls.Marks)b).TextBoxControl = (Control)c;}
+    internal static void SetMarkTextBoxControl(object target,object control) {
+        ((BraveRex.OldControls.Marks)target).TextBoxControl = (Control)control;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void DrawMark(object b,object c) {
-        ((BraveRex.OldControls.Marks)b).Draw((Canvas)c);}
+    internal static void DrawMark(object target,object canvas) {
+        ((BraveRex.OldControls.Marks)target).Draw((Canvas)canvas);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetTubeSpliceProfLowText() {
         return global::EC3.Properties.Resources.TubeSplice_ProfLow;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetColumnSmall(object b) {
-        return ((RTubeEndplateData)b).ColumnSmall;}
+    internal static object GetColumnSmall(object target) {
+        return ((RTubeEndplateData)target).ColumnSmall;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetProfileTag(object b,object c) {
-        ((Profile)b).Tag=c;}
+    internal static void SetProfileTag(object target,object tag) {
+        ((Profile)target).Tag=tag;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetLightGrayBrush() {
         // The shared frozen brush from Brushes is returned. Changing its Color throws, so callers
         // needing another colour must make a new brush.
         return Brushes.LightGray;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetProfileFillColor(object b,object c) {
-        ((Profile)b).FillColor=(SolidColorBrush)c;}
+    internal static void SetProfileFillColor(object target,object brush) {
+        ((Profile)target).FillColor=(SolidColorBrush)brush;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetApexGeomEndplatesText() {
         return global::EC3.Properties.Resources.ApexGeom_Endplates;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetMarkIsSensitive(object b,bool c) {
-        ((BraveRex.OldControls.Marks)b).IsSensitive = c;}
+    internal static void SetMarkIsSensitive(object target,bool value) {
+        ((BraveRex.OldControls.Marks)target).IsSensitive = value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetBolts(object b) {
-        return ((RTubeEndplateData)b).Bolts;}
+    internal static object GetBolts(object target) {
+        return ((RTubeEndplateData)target).Bolts;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetBoltWidth(object b) {
-        return ((BoltData)b).Width;}
+    internal static double GetBoltWidth(object target) {
+        return ((BoltData)target).Width;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static int GetListCount(object b) {
+    internal static int GetListCount(object target) {
         // This gives the count of a List<double>. It is 0 for an empty list and throws for null or
         // for other collection types.
-        return ((List<double>)b).Count;}
+        return ((List<double>)target).Count;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetBoltDistanceSide(object b) {
-        return ((BoltData)b).DistanceSide;}
+    internal static double GetBoltDistanceSide(object target) {
+        return ((BoltData)target).DistanceSide;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetBoltDistanceUpper(object b) {
-        return ((BoltData)b).DistanceUpper;}
+    internal static double GetBoltDistanceUpper(object target) {
+        return ((BoltData)target).DistanceUpper;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetBoltDiameter(object b) {
-        return ((BoltData)b).Diameter;}
+    internal static double GetBoltDiameter(object target) {
+        return ((BoltData)target).Diameter;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetBoltmapStrokeThickness(object b,double value) {
-        ((Boltmap)b).StrockeThickness=value;}
+    internal static void SetBoltmapStrokeThickness(object target,double value) {
+        ((Boltmap)target).StrockeThickness=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void DrawBoltmapOnCanvas(object b,object c) {
-        ((Boltmap)b).Draw((Canvas)c);}
+    internal static void DrawBoltmapOnCanvas(object target,object canvas) {
+        ((Boltmap)target).Draw((Canvas)canvas);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetStiffenerCutH1(object b) {
-        return ((StiffenerCutData)b).H1;}
+    internal static double GetStiffenerCutH1(object target) {
+        return ((StiffenerCutData)target).H1;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetStiffenerCutL1(object b) {
-        return ((StiffenerCutData)b).L1;}
+    internal static double GetStiffenerCutL1(object target) {
+        return ((StiffenerCutData)target).L1;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetStiffenerCutEs(object b) {
-        return ((StiffenerCutData)b).Es;}
+    internal static double GetStiffenerCutEs(object target) {
+        return ((StiffenerCutData)target).Es;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetStiffenerThickness(object b) {
-        return ((StiffenerData)b).Thickness;}
+    internal static double GetStiffenerThickness(object target) {
+        return ((StiffenerData)target).Thickness;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetPlateStrokeColor(object b,object c) {
-        ((Plate)b).StrokeColor=(SolidColorBrush)c;}
+    internal static void SetPlateStrokeColor(object target,object brush) {
+        ((Plate)target).StrokeColor=(SolidColorBrush)brush;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetPlateScaleTransOrigin(object b,Point value) {
-        ((Plate)b).ScaleTransOrigin=value;}
+    internal static void SetPlateScaleTransOrigin(object target,Point value) {
+        ((Plate)target).ScaleTransOrigin=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetWeldThick(object b) {
-        return ((RTubeEndplateData)b).WeldThick;}
+    internal static double GetWeldThick(object target) {
+        return ((RTubeEndplateData)target).WeldThick;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetMargin(object b,Thickness c) {
-        ((FrameworkElement)b).Margin=c;}
+    internal static void SetMargin(object target,Thickness value) {
+        ((FrameworkElement)target).Margin=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetShapeStroke(object b,object c) {
-        ((Shape)b).Stroke=(Brush)c;}
+    internal static void SetShapeStroke(object target,object brush) {
+        ((Shape)target).Stroke=(Brush)brush;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetTag(object b,object c) {
-        ((FrameworkElement)b).Tag=c;}
+    internal static void SetTag(object target,object tag) {
+        ((FrameworkElement)target).Tag=tag;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetChildren(object b) {
+    internal static object GetChildren(object target) {
         // This returns the live children collection, so adding or clearing through it changes the
         // panel at once.
-        return ((Panel)b).Children;}
+        return ((Panel)target).Children;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static int AddChild(object b,object c) {
+    internal static int AddChild(object target,object element) {
         // This returns the index at which the element was added. Adding an element that already
         // has a parent throws InvalidOperationException.
-        return ((UIElementCollection)b).Add((UIElement)c);}
+        return ((UIElementCollection)target).Add((UIElement)element);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void ClearChildren(object b) {
-        ((UIElementCollection)b).Clear();}
+    internal static void ClearChildren(object target) {
+        ((UIElementCollection)target).Clear();}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static bool GetIsLowColumnLarge(object b) {
+    internal static bool GetIsLowColumnLarge(object target) {
         // This flag selects which of ColumnLarge and ColumnSmall is the lower column.
-        return ((RTubeEndplateData)b).IsLowColumnLarge;}
+        return ((RTubeEndplateData)target).IsLowColumnLarge;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetAllHpText() {
         return global::EC3.Properties.Resources.All_hp;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetDimensionTextScale(object b,double value) {
-        ((Dimension)b).TextScale=value;}
+    internal static void SetDimensionTextScale(object target,double value) {
+        ((Dimension)target).TextScale=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetDimensionTextBoxControl(object b,object c) {
-        ((Dimension)b).TextBoxControl=(Control)c;}
+    internal static void SetDimensionTextBoxControl(object target,object control) {
+        ((Dimension)target).TextBoxControl=(Control)control;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void DrawDimension(object b,object c) {
-        ((Dimension)b).Draw((Canvas)c);}
+    internal static void DrawDimension(object target,object canvas) {
+        ((Dimension)target).Draw((Canvas)canvas);}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetAllWpText() {
         return global::EC3.Properties.Resources.All_wp;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetDimensionStrokeThickness(object b,double value) {
-        ((Dimension)b).StrockeThickness=value;}
+    internal static void SetDimensionStrokeThickness(object target,double value) {
+        ((Dimension)target).StrockeThickness=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetE2(object b) {
-        return ((RTubeEndplateData)b).E2;}
+    internal static double GetE2(object target) {
+        return ((RTubeEndplateData)target).E2;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetAllEp1Text() {
         return global::EC3.Properties.Resources.All_ep1;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetE1(object b) {
-        return ((RTubeEndplateData)b).E1;}
+    internal static double GetE1(object target) {
+        return ((RTubeEndplateData)target).E1;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetAllEp2Text() {
         return global::EC3.Properties.Resources.All_ep2;}
@@ -342,54 +342,54 @@ internal partial class RTubeEndplateDraw {
     internal static object GetAllTText() {
         return global::EC3.Properties.Resources.All_t;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetLineX1(object b,double c) {
-        ((Line)b).X1=c;}
+    internal static void SetLineX1(object target,double value) {
+        ((Line)target).X1=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetLineY1(object b,double c) {
-        ((Line)b).Y1=c;}
+    internal static void SetLineY1(object target,double value) {
+        ((Line)target).Y1=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetLineY2(object b,double c) {
-        ((Line)b).Y2=c;}
+    internal static void SetLineY2(object target,double value) {
+        ((Line)target).Y2=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetWeldThickStiffVer(object b) {
-        return ((RTubeEndplateData)b).WeldThickStiffVer;}
+    internal static double GetWeldThickStiffVer(object target) {
+        return ((RTubeEndplateData)target).WeldThickStiffVer;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetShapeStrokeThickness(object b,double c) {
-        ((Shape)b).StrokeThickness=c;}
+    internal static void SetShapeStrokeThickness(object target,double value) {
+        ((Shape)target).StrokeThickness=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetWeldThickStiffHor(object b) {
-        return ((RTubeEndplateData)b).WeldThickStiffHor;}
+    internal static double GetWeldThickStiffHor(object target) {
+        return ((RTubeEndplateData)target).WeldThickStiffHor;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetLineX2(object b,double c) {
-        ((Line)b).X2=c;}
+    internal static void SetLineX2(object target,double value) {
+        ((Line)target).X2=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetBlackBrush() {
         // This shared frozen brush is returned as is, so it must not be changed in place.
         return Brushes.Black;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetBoltHeadDiameter(object b) {
-        return ((BoltData)b).HeadDiameter;}
+    internal static double GetBoltHeadDiameter(object target) {
+        return ((BoltData)target).HeadDiameter;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetBoltmapHeadDiam(object b,double value) {
-        ((Boltmap)b).HeadDiam=value;}
+    internal static void SetBoltmapHeadDiam(object target,double value) {
+        ((Boltmap)target).HeadDiam=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetBoltHeadHeight(object b) {
-        return ((BoltData)b).HeadHeight;}
+    internal static double GetBoltHeadHeight(object target) {
+        return ((BoltData)target).HeadHeight;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetBoltmapHeadHeight(object b,double value) {
-        ((Boltmap)b).HeadHeight=value;}
+    internal static void SetBoltmapHeadHeight(object target,double value) {
+        ((Boltmap)target).HeadHeight=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetBoltmapView(object b,Boltmap.ViewType value) {
-        ((Boltmap)b).View=value;}
+    internal static void SetBoltmapView(object target,Boltmap.ViewType value) {
+        ((Boltmap)target).View=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetBoltmapAngle(object b,double value) {
-        ((Boltmap)b).Angle=value;}
+    internal static void SetBoltmapAngle(object target,double value) {
+        ((Boltmap)target).Angle=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetBoltmapLength(object b,double value) {
-        ((Boltmap)b).Length=value;}
+    internal static void SetBoltmapLength(object target,double value) {
+        ((Boltmap)target).Length=value;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static double GetBoltDistanceLower(object b) {
-        return ((BoltData)b).DistanceLower;}
+    internal static double GetBoltDistanceLower(object target) {
+        return ((BoltData)target).DistanceLower;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static object GetAllDlText() {
         return global::EC3.Properties.Resources.All_dl;}
@@ -409,7 +409,7 @@ internal partial class RTubeEndplateDraw {
     internal static object GetTubeSpliceAText() {
         return global::EC3.Properties.Resources.TubeSplice_a;}
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void SetMarkTextScale(object b,double c) {
-        ((BraveRex.OldControls.Marks)b).TextScale = c;}
+    internal static void SetMarkTextScale(object target,double value) {
+        ((BraveRex.OldControls.Marks)target).TextScale = value;}
 }
 }

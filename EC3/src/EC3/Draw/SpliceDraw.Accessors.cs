@@ -20,39 +20,39 @@ namespace EC3.Draw
         /// NullReferenceException instead of returning a default.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBoltFlange(object b)
+        internal static object GetBoltFlange(object target)
         {
-            return ((EC3.Data.SpliceData)b).BoltFlange;
+            return ((EC3.Data.SpliceData)target).BoltFlange;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltHeadDiameter(object b)
+        internal static double GetBoltHeadDiameter(object target)
         {
-            return ((EC3.Data.BoltData)b).HeadDiameter;
+            return ((EC3.Data.BoltData)target).HeadDiameter;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapHeadDiam(object b, double value)
+        internal static void SetBoltmapHeadDiam(object target, double value)
         {
-            ((EC3.Draw.Boltmap)b).HeadDiam = value;
+            ((EC3.Draw.Boltmap)target).HeadDiam = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapHeadHeight(object b, double value)
+        internal static void SetBoltmapHeadHeight(object target, double value)
         {
-            ((EC3.Draw.Boltmap)b).HeadHeight = value;
+            ((EC3.Draw.Boltmap)target).HeadHeight = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBoltmapAngle(object b, double value)
+        internal static void SetBoltmapAngle(object target, double value)
         {
-            ((EC3.Draw.Boltmap)b).Angle = value;
+            ((EC3.Draw.Boltmap)target).Angle = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetBoltHeadHeight(object b)
+        internal static double GetBoltHeadHeight(object target)
         {
-            return ((EC3.Data.BoltData)b).HeadHeight;
+            return ((EC3.Data.BoltData)target).HeadHeight;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetSectionFlangeThickness(object b)
+        internal static double GetSectionFlangeThickness(object target)
         {
-            return ((EC3.Data.ProfileData)b).FlangeThickness;
+            return ((EC3.Data.ProfileData)target).FlangeThickness;
         }
         /// <summary>
         /// Each resource getter returns whatever object the generated Resources class holds, which
@@ -90,9 +90,9 @@ namespace EC3.Draw
             return EC3.Properties.Resources.All_d4u;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetWeldThickFlange(object b)
+        internal static double GetWeldThickFlange(object target)
         {
-            return ((EC3.Data.SpliceData)b).WeldThickFlange;
+            return ((EC3.Data.SpliceData)target).WeldThickFlange;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSpliceAsfText()
@@ -104,14 +104,14 @@ namespace EC3.Draw
         /// casting.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static EC3.Data.SpliceData.ConnectType GetSplToFlange2(object b)
+        internal static EC3.Data.SpliceData.ConnectType GetSplToFlange2(object target)
         {
-            return ((EC3.Data.SpliceData)b).SplToFlange2;
+            return ((EC3.Data.SpliceData)target).SplToFlange2;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetProfileHeight(object b)
+        internal static double GetProfileHeight(object target)
         {
-            return ((BraveRex.OldControls.Profile)b).Height;
+            return ((BraveRex.OldControls.Profile)target).Height;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetAllVText()
@@ -123,14 +123,14 @@ namespace EC3.Draw
         /// each path throws InvalidCastException when given an object of the other kind.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetForcesTextBoxControl(object b, object c)
+        internal static void SetForcesTextBoxControl(object target, object control)
         {
-            ((BraveRex.OldControls.Forces)b).TextBoxControl = (System.Windows.Controls.Control)c;
+            ((BraveRex.OldControls.Forces)target).TextBoxControl = (System.Windows.Controls.Control)control;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawForces(object b, object c)
+        internal static void DrawForces(object target, object canvas)
         {
-            ((BraveRex.OldControls.Forces)b).Draw((System.Windows.Controls.Canvas)c);
+            ((BraveRex.OldControls.Forces)target).Draw((System.Windows.Controls.Canvas)canvas);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetAllNText()
@@ -138,14 +138,14 @@ namespace EC3.Draw
             return EC3.Properties.Resources.All_N;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double GetSectionWidth(object b)
+        internal static double GetSectionWidth(object target)
         {
-            return ((EC3.Data.ProfileData)b).Width;
+            return ((EC3.Data.ProfileData)target).Width;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileView(object b, BraveRex.OldControls.Profile.ViewType value)
+        internal static void SetProfileView(object target, BraveRex.OldControls.Profile.ViewType value)
         {
-            ((BraveRex.OldControls.Profile)b).View = value;
+            ((BraveRex.OldControls.Profile)target).View = value;
         }
         /// <summary>
         /// This overload and the ones at 131 and 146 share a name and differ only by the value's
@@ -153,33 +153,33 @@ namespace EC3.Draw
         /// of the wrong type selects a different setter.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileSideDirection(object b, BraveRex.OldControls.Profile.Direction value)
+        internal static void SetProfileSideDirection(object target, BraveRex.OldControls.Profile.Direction value)
         {
-            ((BraveRex.OldControls.Profile)b).SideDirection = value;
+            ((BraveRex.OldControls.Profile)target).SideDirection = value;
         }
         /// <summary>
         /// Only a SolidColorBrush is accepted, so gradient or image brushes fail the cast even
         /// though they are Brushes.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileStrokeColor(object b, object c)
+        internal static void SetProfileStrokeColor(object target, object brush)
         {
-            ((BraveRex.OldControls.Profile)b).StrokeColor = (System.Windows.Media.SolidColorBrush)c;
+            ((BraveRex.OldControls.Profile)target).StrokeColor = (System.Windows.Media.SolidColorBrush)brush;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileIsSensitive(object b, bool value)
+        internal static void SetProfileIsSensitive(object target, bool value)
         {
-            ((BraveRex.OldControls.Profile)b).IsSensitive = value;
+            ((BraveRex.OldControls.Profile)target).IsSensitive = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileLength(object b, double value)
+        internal static void SetProfileLength(object target, double value)
         {
-            ((BraveRex.OldControls.Profile)b).Length = value;
+            ((BraveRex.OldControls.Profile)target).Length = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileStrokeThickness(object b, double value)
+        internal static void SetProfileStrokeThickness(object target, double value)
         {
-            ((BraveRex.OldControls.Profile)b).StrockeThickness = value;
+            ((BraveRex.OldControls.Profile)target).StrockeThickness = value;
         }
         /// <summary>
         /// Profile properties such as View, StrokeColor, Length and CutObject are assigned before
@@ -187,47 +187,47 @@ namespace EC3.Draw
         /// the canvas.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawProfile(object b, object c)
+        internal static void DrawProfile(object target, object canvas)
         {
-            ((BraveRex.OldControls.Profile)b).Draw((System.Windows.Controls.Canvas)c);
+            ((BraveRex.OldControls.Profile)target).Draw((System.Windows.Controls.Canvas)canvas);
         }
         /// <summary>
         /// A null argument passes the as-cast unchanged and is assigned as null, and any object
         /// that is not a Geometry throws InvalidCastException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProfileCutObject(object b, object c)
+        internal static void SetProfileCutObject(object target, object geometry)
         {
-            ((BraveRex.OldControls.Profile)b).CutObject = (System.Windows.Media.Geometry)c;
+            ((BraveRex.OldControls.Profile)target).CutObject = (System.Windows.Media.Geometry)geometry;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPlateView(object b, EC3.Draw.Plate.ViewType value)
+        internal static void SetPlateView(object target, EC3.Draw.Plate.ViewType value)
         {
-            ((EC3.Draw.Plate)b).View = value;
+            ((EC3.Draw.Plate)target).View = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPlateStrokeColor(object b, object c)
+        internal static void SetPlateStrokeColor(object target, object brush)
         {
-            ((EC3.Draw.Plate)b).StrokeColor = (System.Windows.Media.SolidColorBrush)c;
+            ((EC3.Draw.Plate)target).StrokeColor = (System.Windows.Media.SolidColorBrush)brush;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPlateIsSensitive(object b, bool value)
+        internal static void SetPlateIsSensitive(object target, bool value)
         {
-            ((EC3.Draw.Plate)b).IsSensitive = value;
+            ((EC3.Draw.Plate)target).IsSensitive = value;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetPlateStrokeThickness(object b, double value)
+        internal static void SetPlateStrokeThickness(object target, double value)
         {
-            ((EC3.Draw.Plate)b).StrockeThickness = value;
+            ((EC3.Draw.Plate)target).StrockeThickness = value;
         }
         /// <summary>
         /// Plate drawing works like Profile drawing, so View, StrokeColor, IsSensitive and
         /// StrockeThickness take effect once this call runs.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawPlate(object b, object c)
+        internal static void DrawPlate(object target, object canvas)
         {
-            ((EC3.Draw.Plate)b).Draw((System.Windows.Controls.Canvas)c);
+            ((EC3.Draw.Plate)target).Draw((System.Windows.Controls.Canvas)canvas);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetApexGeomBeam1Text()
