@@ -26,14 +26,14 @@ namespace EC3.Draw
 
             // Math.Cos and Math.Sin expect radians, so this converted value feeds every
             // trigonometric call below.
-            double slope = Utils.ConvertAngle ( apexValue1, false );
+            double slope = Utils.ConvertAngle ( alpha, false );
             // A profile of height h cut along a slope has a vertical depth of h / cos(slope). Half
             // of the extra depth, scaled, gives the vertical shift of the angle mark. For example,
             // h = 300, slope = 10° and unitFactor = 0.5 give (304.6 - 300) * 0.5 / 2 ≈ 1.15.
             double shift = ( GetProfileHeight ( GetBeam1 ( apexData ) ) / Math.Cos ( slope ) - GetProfileHeight ( GetBeam1 ( apexData ) ) ) * unitFactor / 2;
             // A negative slope mirrors the joint, so the shift changes sign to stay on the same
             // side of the beam.
-            if ( apexValue1 < 0 )
+            if ( alpha < 0 )
                 shift = -shift;
 
             // These offsets are set only inside the flanged branches below and are read by the end
@@ -135,7 +135,7 @@ namespace EC3.Draw
                 dimension5.ScaleTransOrigin = JointPosition;
                 dimension5.StrockeThickness = forceScale;
                 dimension5.Draw ( geometryCanvas );
-                extraValue1 = Math.Sqrt ( Math.Pow ( GetStiffenerHeight ( GetStiffenerUpper ( apexData ) ) * unitFactor, 2 ) + Math.Pow ( GetStiffenerLength ( GetStiffenerUpper ( apexData ) ) * unitFactor, 2 ) );
+                stiffenerDiagonal = Math.Sqrt ( Math.Pow ( GetStiffenerHeight ( GetStiffenerUpper ( apexData ) ) * unitFactor, 2 ) + Math.Pow ( GetStiffenerLength ( GetStiffenerUpper ( apexData ) ) * unitFactor, 2 ) );
 
                 spoint = new System.Windows.Point ( plate1.PathPoints[1].X, plate1.PathPoints[1].Y );
                 // The end point is pulled back a further 5 units and lowered by half the
@@ -152,7 +152,7 @@ namespace EC3.Draw
                 dimension6.Draw ( geometryCanvas );
 
                 epoint = new System.Windows.Point ( plate2.PathPoints[2].X + GetStiffenerLength ( GetStiffenerLower ( apexData ) ) * unitFactor, plate2.PathPoints[2].Y + GetEndPlateUpper ( apexData ) * unitFactor - GetStiffenerHeight ( GetStiffenerUpper ( apexData ) ) * unitFactor );
-                extraValue2 = GetStiffenerThickness ( GetStiffenerUpper ( apexData ) ) / Math.Cos ( Utils.ConvertAngle ( gammaLow, false ) );
+                stiffenerProjection = GetStiffenerThickness ( GetStiffenerUpper ( apexData ) ) / Math.Cos ( Utils.ConvertAngle ( gammaLow, false ) );
                 spoint = new System.Windows.Point ( plate2.PathPoints[2].X + ( (StiffenerData)GetStiffenerLower ( apexData ) ).Length * unitFactor + 5, plate2.PathPoints[2].Y + GetEndPlateUpper ( apexData ) * unitFactor );
                 dist = 100;
                 dimension7 = new Dimension ( epoint, spoint, dist, (string)GetAllHsuText (), Dimension.DimmLocation.VerticalRight );

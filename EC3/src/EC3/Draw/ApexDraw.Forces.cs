@@ -38,7 +38,7 @@ namespace EC3.Draw
             // Each symbol is flipped by the sign of the same value: positive when GetAngle of the
             // member exceeds the converted right angle (1.5707963267948966 rad, π/2), negative
             // otherwise, so N, V and M point the same way.
-            SetForcesRotationAngle(forceN, GetAngle(apexData) > ConvertAngle(1.5707963267948966, true) ? apexValue1 : -apexValue1);
+            SetForcesRotationAngle(forceN, GetAngle(apexData) > ConvertAngle(1.5707963267948966, true) ? alpha : -alpha);
             DrawForcesOnCanvas(forceN, forceCanvas);
 
             // The shear symbol sits 80 units right of and 30 units above the axial one; the moment
@@ -47,14 +47,14 @@ namespace EC3.Draw
             Forces forceV = new Forces(ptLoad, Forces.Direction.Down, Forces.FType.LineForce, (string)GetAllVText());
             SetForcesTextBoxControl(forceV, App.ApexForcesPage.txtBarV);
             forceV.TransformOrigin = JointPosition;
-            SetForcesRotationAngle(forceV, GetAngle(apexData) > EC3.Data.Utils.ConvertAngle(1.5707963267948966, true) ? apexValue1 : -apexValue1);
+            SetForcesRotationAngle(forceV, GetAngle(apexData) > EC3.Data.Utils.ConvertAngle(1.5707963267948966, true) ? alpha : -alpha);
             DrawForcesOnCanvas(forceV, forceCanvas);
 
             Point ptMoment = new Point(ptLoad.X + 30.0, ptLoad.Y);
             Forces forceM = new Forces(ptMoment, Forces.Direction.Down, Forces.FType.Moment, (string)GetAllMText());
             SetForcesTextBoxControl(forceM, App.ApexForcesPage.txtBarM);
             SetForcesTransformOrigin(forceM, JointPosition);
-            SetForcesRotationAngle(forceM, GetAngle(apexData) > ConvertAngle(1.5707963267948966, true) ? apexValue1 : -apexValue1);
+            SetForcesRotationAngle(forceM, GetAngle(apexData) > ConvertAngle(1.5707963267948966, true) ? alpha : -alpha);
             DrawForcesOnCanvas(forceM, forceCanvas);
 
             PlaceAndClipBeams();

@@ -39,7 +39,7 @@ namespace EC3.Draw
             profile.View = Profile.ViewType.Side;
             profile.SideDirection = side < 0.0 ? Profile.Direction.Left : Profile.Direction.Right;
             profile.Length = stiffenerExtent + 120.0;
-            profile.RotationAngle = side * apexValue1;
+            profile.RotationAngle = side * alpha;
             profile.IsSensitive = sensitive;
             profile.ScaleTransOrigin = JointPosition;
             profile.StrockeThickness = forceScale;

@@ -20,7 +20,7 @@ namespace EC3.Draw
             // The sign of this value decides which way the pivot moves: above zero it rises by
             // half the scaled depth, otherwise it drops by the same amount. A zero value takes the
             // else branch.
-            if (apexValue1 > 0d)
+            if (alpha > 0d)
                 origin.Y -= GetProfileHeight(GetBeam1(apexData)) * zoom * unitFactor / 2d;
             else
                 origin.Y += GetProfileHeight(GetBeam1(apexData)) * zoom * unitFactor / 2d;
@@ -29,7 +29,7 @@ namespace EC3.Draw
             // The clip width is this value plus a 120 margin. With a value of 300 the clip is 420
             // wide.
             clipWidth = stiffenerExtent + 120d;
-            slopedCanvasHeight = canvasHeight / Cosine(ConvertAngle(apexValue1, false));
+            slopedCanvasHeight = canvasHeight / Cosine(ConvertAngle(alpha, false));
             // The clip rectangle runs from -1000 with a height of 3000, so vertically it covers
             // the whole apex. Its left edge is pulled back by the scaled offset, the 120 margin
             // and the scaled plate thickness, so the left rafter is cut at the plate face.
@@ -43,14 +43,14 @@ namespace EC3.Draw
                 JointPosition.Y + offset * zoom);
             // Same slope-sign rule as the left side, but the half-height now comes from GetBeam2 rather
             // than GetBeam1, so each rafter pivots on its own section depth.
-            if (apexValue1 > 0d)
+            if (alpha > 0d)
                 origin.Y -= GetProfileHeight(GetBeam2(apexData)) * zoom * unitFactor / 2d;
             else
                 origin.Y += GetProfileHeight(GetBeam2(apexData)) * zoom * unitFactor / 2d;
             profile2.TransformOrigin = origin;
 
             clipWidth = stiffenerExtent + 120d;
-            slopedCanvasHeight = canvasHeight / Cosine(ConvertAngle(apexValue1, false));
+            slopedCanvasHeight = canvasHeight / Cosine(ConvertAngle(alpha, false));
             Point center = JointPosition;
             // The right rafter's clip starts at the centre plus the scaled offset, so this rafter
             // only shows on the far side of the joint.

@@ -104,11 +104,11 @@ namespace EC3.Draw
 			// the canvas sizes set while those values are taken and refreshes them afterwards.
 			this.ComputeLayout();
 			this.zoom = 1.0;
-			this.apexValue1 = GetAlpha(this.apexData);
-			this.apexValue2 = GetGammaUp(this.apexData);
+			this.alpha = GetAlpha(this.apexData);
+			this.gammaUp = GetGammaUp(this.apexData);
 			this.betaUp = this.apexData.betaUp;
 			this.gammaLow = Abs(this.apexData.gammaLow);
-			this.apexValue3 = GetBetaLow(this.apexData);
+			this.betaLow = GetBetaLow(this.apexData);
 			this.ComputeLayout();
 			// These three calls run after the second layout, so they see the final sizes and
 			// scales.
@@ -141,15 +141,15 @@ namespace EC3.Draw
 		private double canvasWidth;
 		private double canvasHeight;
 		private double offset;
-		private double extraValue1;
-		private double extraValue2;
+		private double stiffenerDiagonal;
+		private double stiffenerProjection;
 		private double extraValue3;
 		private double extraValue4;
-		private double apexValue1;
-		private double apexValue2;
+		private double alpha;
+		private double gammaUp;
 		private double betaUp;
 		private double gammaLow;
-		private double apexValue3;
+		private double betaLow;
 		private double geometryScale;
 		private double forceScale;
 		private Plate plate1;

@@ -174,7 +174,7 @@ namespace EC3.Draw
                     // The diagonal is the hypotenuse of the scaled height and length of the upper
                     // stiffener. Height 30 and length 40 with unitFactor = 1 give 50. It is only computed
                     // when end plates exist.
-                    auxValue1 = Math.Sqrt(Math.Pow(data.StiffenerUpper.Height * unitFactor, 2) + Math.Pow(data.StiffenerUpper.Length * unitFactor, 2));
+                    stiffenerDiagonal = Math.Sqrt(Math.Pow(data.StiffenerUpper.Height * unitFactor, 2) + Math.Pow(data.StiffenerUpper.Length * unitFactor, 2));
 
                     start = new Point(plate1.PathPoints[2].X, plate1.PathPoints[1].Y);
                     end = new Point(plate1.PathPoints[2].X + data.StiffenerUpper.Length * unitFactor,
@@ -190,7 +190,7 @@ namespace EC3.Draw
 
                     // The projection is the width divided by the cosine of the stiffener angle. It
                     // grows without bound as that angle nears 90°.
-                    auxValue2 = data.StiffenerUpper.Thickness / Math.Cos(Utils.ConvertAngle(gammaLow, false));
+                    stiffenerProjection = data.StiffenerUpper.Thickness / Math.Cos(Utils.ConvertAngle(gammaLow, false));
 
                     // The height dimension spans from the end plate's upper overhang, measured
                     // down by the stiffener height. This ties the stiffener to the plate edge, not

@@ -25,11 +25,11 @@ namespace EC3.Draw
         private double drawingHeight;
         private double alphaAngle;
         private double shiftValue;
-        private double auxValue1;
-        private double auxValue2;
+        private double stiffenerDiagonal;
+        private double stiffenerProjection;
         private double auxValue3;
-        private double derivedValue;
-        private double baseValue;
+        private double gammaUp;
+        private double betaUp;
         private double gammaLow;
         private double betaLow;
         private double scaleRounded;
@@ -133,8 +133,8 @@ namespace EC3.Draw
             this.CalculateLayout();
             this.zoom = 1.0;
             this.alphaAngle = this.data.alpha;
-            this.derivedValue = this.data.gammaUp;
-            this.baseValue = this.data.betaUp;
+            this.gammaUp = this.data.gammaUp;
+            this.betaUp = this.data.betaUp;
             this.gammaLow = Math.Abs(this.data.gammaLow);
             this.betaLow = this.data.betaLow;
             this.DrawPartsBCF();

@@ -413,9 +413,9 @@ namespace EC3.Draw
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static void InvokeDrawColumn(object target, object canvas, bool flag, object brush)
+		internal static void InvokeDrawColumn(object target, object canvas, bool withoutWedge, object brush)
 		{
-			((CTubeBaseDraw)target).DrawColumn((System.Windows.Controls.Canvas)canvas, flag, (System.Windows.Media.SolidColorBrush)brush);
+			((CTubeBaseDraw)target).DrawColumn((System.Windows.Controls.Canvas)canvas, withoutWedge, (System.Windows.Media.SolidColorBrush)brush);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -510,9 +510,9 @@ namespace EC3.Draw
         /// The three numbers are passed to DrawSection in the same order they arrive.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static void InvokeDrawSectionScaled(object target, object canvas, object brush, double first, double second, double third)
+		internal static void InvokeDrawSectionScaled(object target, object canvas, object brush, double offsetX, double offsetY, double scale)
 		{
-			((CTubeBaseDraw)target).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush, first, second, third);
+			((CTubeBaseDraw)target).DrawSection((System.Windows.Controls.Canvas)canvas, (System.Windows.Media.SolidColorBrush)brush, offsetX, offsetY, scale);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -576,9 +576,9 @@ namespace EC3.Draw
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static void InvokeDrawColumnScaled(object target, object canvas, bool firstFlag, bool secondFlag, object brush, double first, double second)
+		internal static void InvokeDrawColumnScaled(object target, object canvas, bool withoutWedge, bool flip, object brush, double offsetX, double offsetY)
 		{
-			((CTubeBaseDraw)target).DrawColumn((System.Windows.Controls.Canvas)canvas, firstFlag, secondFlag, (System.Windows.Media.SolidColorBrush)brush, first, second);
+			((CTubeBaseDraw)target).DrawColumn((System.Windows.Controls.Canvas)canvas, withoutWedge, flip, (System.Windows.Media.SolidColorBrush)brush, offsetX, offsetY);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -83,9 +83,9 @@ namespace EC3.Draw
         /// This returns the shared frozen brush, not a new one.
         /// </summary>
         internal static object GetGrayBrush() { return Brushes.Gray; }
-        internal static void CallDrawSection(object target, object canvas, object brush, double first, double second, double third)
+        internal static void CallDrawSection(object target, object canvas, object brush, double offsetX, double offsetY, double scale)
         {
-            ((ColBaseDraw)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, first, second, third);
+            ((ColBaseDraw)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, offsetX, offsetY, scale);
         }
         /// <summary>
         /// The view must be set before DrawProfile. Draw reads the properties at the moment it is
@@ -357,9 +357,9 @@ namespace EC3.Draw
         /// The arguments go through in the same order they arrive, so callers must supply them in
         /// DrawColumn's own parameter order.
         /// </summary>
-        internal static void CallDrawColumn(object target, object canvas, bool first, bool second, object brush, double x, double y, double z)
+        internal static void CallDrawColumn(object target, object canvas, bool withoutWedge, bool flip, object brush, double offsetX, double offsetY, double scale)
         {
-            ((ColBaseDraw)target).DrawColumn((Canvas)canvas, first, second, (SolidColorBrush)brush, x, y, z);
+            ((ColBaseDraw)target).DrawColumn((Canvas)canvas, withoutWedge, flip, (SolidColorBrush)brush, offsetX, offsetY, scale);
         }
         internal static object GetProfileAxisX(object target)
         {
@@ -416,9 +416,9 @@ namespace EC3.Draw
         /// This overload passes a single flag. The one above passes two, and C# picks between them
         /// by argument count, so removing either breaks the callers that rely on it.
         /// </summary>
-        internal static void CallDrawColumn(object target, object canvas, bool flag, object brush, double x, double y, double z)
+        internal static void CallDrawColumn(object target, object canvas, bool withoutWedge, object brush, double offsetX, double offsetY, double scale)
         {
-            ((ColBaseDraw)target).DrawColumn((Canvas)canvas, flag, (SolidColorBrush)brush, x, y, z);
+            ((ColBaseDraw)target).DrawColumn((Canvas)canvas, withoutWedge, (SolidColorBrush)brush, offsetX, offsetY, scale);
         }
         internal static double GetProfileLength(object target)
         {

@@ -398,9 +398,9 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CallDrawColumn(object target, object canvas, bool flag, object brush)
+        internal static void CallDrawColumn(object target, object canvas, bool withoutWedge, object brush)
         {
-            ((ColBaseDraw)target).DrawColumn((Canvas)canvas, flag, (SolidColorBrush)brush);
+            ((ColBaseDraw)target).DrawColumn((Canvas)canvas, withoutWedge, (SolidColorBrush)brush);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

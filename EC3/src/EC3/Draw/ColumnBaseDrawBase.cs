@@ -87,7 +87,7 @@ namespace EC3.Draw
         /// Draws at the origin with no offset and a length multiplier of 1.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected virtual void DrawColumn(Canvas canvas, bool flag, SolidColorBrush solidColorBrush) {
+protected virtual void DrawColumn(Canvas canvas, bool withoutWedge, SolidColorBrush solidColorBrush) {
             var drawBase = this;
             double offsetX = 0;
             double offsetY = 0;
@@ -95,7 +95,7 @@ protected virtual void DrawColumn(Canvas canvas, bool flag, SolidColorBrush soli
             InvokeDrawColumn(
                 (object)drawBase,
                 (object)canvas,
-                flag,
+                withoutWedge,
                 (object)solidColorBrush,
                 offsetX,
                 offsetY,
@@ -103,17 +103,17 @@ protected virtual void DrawColumn(Canvas canvas, bool flag, SolidColorBrush soli
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected virtual void DrawColumn(Canvas canvas, bool flag, SolidColorBrush brush, double offsetX, double offsetY, double lengthMultiplier) {
+protected virtual void DrawColumn(Canvas canvas, bool withoutWedge, SolidColorBrush brush, double offsetX, double offsetY, double lengthMultiplier) {
             // Passes false for the second drawing option.
-            DrawColumn(canvas, flag, false, brush, offsetX, offsetY, lengthMultiplier);
+            DrawColumn(canvas, withoutWedge, false, brush, offsetX, offsetY, lengthMultiplier);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 protected virtual void DrawSection(Canvas canvas, SolidColorBrush brush) {
             // Draws at the origin with a scale of 1.
-            double num1 = 0;
-            double num2 = 0;
-            InvokeDrawSection(this, canvas, brush, num1, num2, 1d);
+            double offsetX = 0;
+            double offsetY = 0;
+            InvokeDrawSection(this, canvas, brush, offsetX, offsetY, 1d);
         }
 
         /// <summary>
@@ -125,17 +125,15 @@ protected virtual void DrawAdditional(EC3.Data.ColBaseParentData data, Point ori
         }
 
         /// <summary>
-        /// The local is always 0, so this always passes false and measures the line from the
-        /// plate's Height.
+        /// Always passes false, so the line is measured from the plate's Height.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected void DrawPlateLine(EC3.Draw.Plate plate, Canvas canvas, double num) {
-            int num1 = 0;
-            this.DrawPlateLine(plate, canvas, num1 > 0, num);
+protected void DrawPlateLine(EC3.Draw.Plate plate, Canvas canvas, double scale) {
+            this.DrawPlateLine(plate, canvas, false, scale);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected void DrawPlateLine(EC3.Draw.Plate plate, Canvas canvas, bool flag, double num) {
+protected void DrawPlateLine(EC3.Draw.Plate plate, Canvas canvas, bool useWidth, double scale) {
             // Draws nothing unless this check passes.
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1168))
                 return;
@@ -143,16 +141,16 @@ protected void DrawPlateLine(EC3.Draw.Plate plate, Canvas canvas, bool flag, dou
             // scale, so it is twice the length times the scale. For example, a height of 100 with
             // a scale of 0.5 draws a line 100 long, centred on the insertion point.
             double halfLength = GetPlateHeight(plate);
-            if (flag)
+            if (useWidth)
                 halfLength = GetPlateWidth(plate);
             Point insertionPoint = GetPlateInsertionPoint(plate);
-            double x1 = insertionPoint.X - halfLength * num;
+            double x1 = insertionPoint.X - halfLength * scale;
             Point insertionPoint1 = GetPlateInsertionPoint(plate);
             // Both ends sit half the plate thickness above the insertion point, so the line marks
             // the top face of the plate.
             Point point1 = new Point(x1, insertionPoint1.Y - GetPlateThick(plate) / 2.0);
             Point insertionPoint2 = GetPlateInsertionPoint(plate);
-            double x2 = insertionPoint2.X + halfLength * num;
+            double x2 = insertionPoint2.X + halfLength * scale;
             Point insertionPoint3 = GetPlateInsertionPoint(plate);
             Point point2 = new Point(x2, insertionPoint3.Y - GetPlateThick(plate) / 2.0);
             BraveRex.OldControls.Marks shape = new BraveRex.OldControls.Marks(point1, point2, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14720), (BraveRex.OldControls.Marks.Position)1);
@@ -160,13 +158,13 @@ protected void DrawPlateLine(EC3.Draw.Plate plate, Canvas canvas, bool flag, dou
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-protected void DrawPlatePoint(EC3.Draw.Plate plate, Canvas canvas, double num) {
+protected void DrawPlatePoint(EC3.Draw.Plate plate, Canvas canvas, double scale) {
             Point insertionPoint1 = GetPlateInsertionPoint(plate);
             double x = insertionPoint1.X;
             Point insertionPoint2 = GetPlateInsertionPoint(plate);
             // The point is placed one scaled plate height above the insertion point. For example,
             // a height of 200 at a scale of 0.1 gives a point 20 above it.
-            double y = insertionPoint2.Y - plate.Height * num;
+            double y = insertionPoint2.Y - plate.Height * scale;
             BraveRex.OldControls.Marks shape = new BraveRex.OldControls.Marks(new Point(x, y), OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14726));
             DrawShape(shape, canvas);
         }

@@ -335,9 +335,9 @@ namespace EC3.Draw
         /// <summary>
         /// As the two-argument DrawSection wrapper, with three extra values passed on in order.
         /// </summary>
-        internal static void CallDrawSection(object target, object canvas, object brush, double value1, double value2, double value3)
+        internal static void CallDrawSection(object target, object canvas, object brush, double offsetX, double offsetY, double scale)
         {
-            ((RTubeBaseDraw)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, value1, value2, value3);
+            ((RTubeBaseDraw)target).DrawSection((Canvas)canvas, (SolidColorBrush)brush, offsetX, offsetY, scale);
         }
         internal static void SetProfileView(object target, Profile.ViewType value)
         {
