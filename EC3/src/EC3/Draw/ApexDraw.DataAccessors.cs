@@ -51,11 +51,11 @@ namespace EC3.Draw
         /// Utils.ConvertAngle, and the flag picks the direction of the conversion.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double ConvertAngle(double ang, bool flg)
+        internal static double ConvertAngle(double angle, bool toDegrees)
         {
             // Whatever this returns is what the Math.Sin, Math.Cos and Math.Tan wrappers receive,
             // and those take radians.
-            return Utils.ConvertAngle(ang, flg);
+            return Utils.ConvertAngle(angle, toDegrees);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -162,9 +162,9 @@ namespace EC3.Draw
         /// This passes through to the shared angle conversion. Elsewhere in this class the flag is
         /// passed as false before a cosine is taken.
         /// </summary>
-        internal static double ConvertAngle(double ang, bool flg)
+        internal static double ConvertAngle(double angle, bool toDegrees)
         {
-            return Data.Utils.ConvertAngle(ang, flg);
+            return Data.Utils.ConvertAngle(angle, toDegrees);
         }
 
         internal static double GetCos(double value)

@@ -531,9 +531,9 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object AddLine(Point ps, Point pe, double th, object brush)
+        internal static object AddLine(Point start, Point end, double thickness, object brush)
         {
-            return Utils.AddLine(ps, pe, th, (SolidColorBrush)brush);
+            return Utils.AddLine(start, end, thickness, (SolidColorBrush)brush);
         }
 
         /// <summary>

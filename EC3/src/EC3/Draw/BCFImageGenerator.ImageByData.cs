@@ -373,10 +373,10 @@ namespace EC3.Draw
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static double ConvertAngle(double angle, bool flag)
+        internal static double ConvertAngle(double angle, bool toDegrees)
         {
             // The flag selects the direction of the conversion and is passed through unchanged.
-            return EC3.Data.Utils.ConvertAngle(angle, flag);
+            return EC3.Data.Utils.ConvertAngle(angle, toDegrees);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

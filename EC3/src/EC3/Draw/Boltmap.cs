@@ -233,9 +233,9 @@ namespace EC3.Draw
 
         #region Metodi
         //! @brief Metodo che stampa la mappa di bulloni.
-        //! @param[in] c Contenitore delle primitive grafiche.
+        //! @param[in] canvas Contenitore delle primitive grafiche.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void Draw(System.Windows.Controls.Canvas c)
+        public void Draw(System.Windows.Controls.Canvas canvas)
         {
             // Clearing the geometry groups and transform groups first keeps repeated calls to Draw
             // from piling shapes and transforms on top of the previous drawing. PathPoints is not
@@ -288,8 +288,8 @@ namespace EC3.Draw
             _TheFrame.Tag = BraveRex.OldControls.ShapeNames.BoltMap;
             // A WPF element can have only one parent, so both paths must be removed from their
             // previous canvas before Draw is called again.
-            c.Children.Add(_TheBoltmap);
-            c.Children.Add(_TheFrame);
+            canvas.Children.Add(_TheBoltmap);
+            canvas.Children.Add(_TheFrame);
         }
 
         //! @brief Metodo che ricalcola il punto di trasformazione in base al fattore di scala.

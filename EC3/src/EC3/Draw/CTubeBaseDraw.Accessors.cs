@@ -625,15 +625,16 @@ namespace EC3.Draw
         }
 
         /// <summary>
-        /// Passes straight through to Utils.ConvertAngle; the meaning of flg is defined there.
+        /// Passes straight through to Utils.ConvertAngle: true converts radians to degrees, false
+        /// degrees to radians.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double ConvertAngle(
-            double ang,
-            bool flg
+            double angle,
+            bool toDegrees
         )
         {
-            return Utils.ConvertAngle(ang, flg);
+            return Utils.ConvertAngle(angle, toDegrees);
         }
 
         /// <summary>

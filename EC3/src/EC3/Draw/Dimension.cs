@@ -150,7 +150,7 @@ namespace EC3.Draw
     /// the canvas. The path and label are reused across calls, and a WPF element can have only one
     /// parent, so they must be removed from any canvas before Draw is called again.
     /// </summary>
-    public void Draw(Canvas c)
+    public void Draw(Canvas canvas)
     {
       // The geometry and transform groups are shared across draws, so they are emptied first;
       // otherwise each redraw would stack old lines and duplicate transforms on top of the new
@@ -160,7 +160,7 @@ namespace EC3.Draw
       this.transformGroup.Children.Clear();
       this.textTransformGroup.Children.Clear();
       this.path.Data = null;
-      this.DrawDimension(c);
+      this.DrawDimension(canvas);
       this.path.Data = this.geometryGroup;
       this.path.Stroke = this.strokeColor;
       this.path.StrokeThickness = this.strokeThickness;
@@ -177,8 +177,8 @@ namespace EC3.Draw
       // children can tell them apart.
       this.path.Tag = BraveRex.OldControls.ShapeNames.Dimmension;
       this.textBlock.Tag = BraveRex.OldControls.ShapeNames.DimText;
-      c.Children.Add(this.path);
-      c.Children.Add(this.textBlock);
+      canvas.Children.Add(this.path);
+      canvas.Children.Add(this.textBlock);
     }
 
     public bool IsSensitive
@@ -394,7 +394,7 @@ namespace EC3.Draw
       }
     }
 
-    private void DrawDimension(Canvas c)
+    private void DrawDimension(Canvas canvas)
     {
       // This runs before the drawing branch because it may flip TextLocation and reset
       // ExtFromDimLine, and every Draw* method reads both.
@@ -402,16 +402,16 @@ namespace EC3.Draw
       switch (this.location)
       {
         case Dimension.DimmLocation.HorizontUp:
-          this.DrawHorizontalUp(c);
+          this.DrawHorizontalUp(canvas);
           break;
         case Dimension.DimmLocation.HorizontDown:
-          this.DrawHorizontalDown(c);
+          this.DrawHorizontalDown(canvas);
           break;
         case Dimension.DimmLocation.VerticalLeft:
-          this.DrawVerticalLeft(c);
+          this.DrawVerticalLeft(canvas);
           break;
         case Dimension.DimmLocation.VerticalRight:
-          this.DrawVerticalRight(c);
+          this.DrawVerticalRight(canvas);
           break;
       }
     }
@@ -463,7 +463,7 @@ namespace EC3.Draw
     /// endPoint matter for its length. Extension lines leave each measured point offsetFromOrigin
     /// toward the line and run extBeyondDimLine past it.
     /// </summary>
-    private void DrawHorizontalUp(Canvas c)
+    private void DrawHorizontalUp(Canvas canvas)
     {
       // endPoint is projected onto the dimension line's Y, which keeps the line horizontal even
       // when the two measured points differ in height.
@@ -509,7 +509,7 @@ namespace EC3.Draw
           left = textPoint.X;
           // Left and Right anchoring measure from the canvas edges, so the canvas needs an
           // explicit Width and Height; an unset Width or Height is NaN and makes the offset NaN.
-          Canvas.SetRight(this.textBlock, c.Width - this.dimensionPoint.X);
+          Canvas.SetRight(this.textBlock, canvas.Width - this.dimensionPoint.X);
           break;
         case Dimension.Position.Center:
           // Centers the label on the line. With dimensionPoint.X 100, end.X 300 and text width 40,
@@ -527,7 +527,7 @@ namespace EC3.Draw
       this.ExtFromDimLine = gap;
       double top = textPoint.Y - textHeight;
       // The label's bottom is anchored to the dimension line's Y, measured from the canvas bottom.
-      Canvas.SetBottom(this.textBlock, c.Height - this.dimensionPoint.Y);
+      Canvas.SetBottom(this.textBlock, canvas.Height - this.dimensionPoint.Y);
       this.textBlock.Padding = new Thickness(5.0);
       // RenderTransform centers are in the element's own coordinates, so the shape's origins are
       // shifted by the label's left and top. This makes the text rotate and scale about the same
@@ -548,7 +548,7 @@ namespace EC3.Draw
     /// Mirror of DrawHorizontalUp, with offsets added instead of subtracted so everything lies
     /// below the measured points.
     /// </summary>
-    private void DrawHorizontalDown(Canvas c)
+    private void DrawHorizontalDown(Canvas canvas)
     {
       Point end = new Point(this.endPoint.X, this.dimensionPoint.Y);
       Point startExtFrom = new Point(this.startPoint.X, this.startPoint.Y + this.offsetFromOrigin);
@@ -588,7 +588,7 @@ namespace EC3.Draw
         case Dimension.Position.Left:
           textPoint = new Point(this.dimensionPoint.X - (textWidth / 2.0 + 5.0), this.dimensionPoint.Y + this.ExtFromDimLine);
           left = textPoint.X;
-          Canvas.SetRight(this.textBlock, c.Width - this.dimensionPoint.X);
+          Canvas.SetRight(this.textBlock, canvas.Width - this.dimensionPoint.X);
           break;
         case Dimension.Position.Center:
           textPoint = new Point(this.dimensionPoint.X + length / 2.0, this.dimensionPoint.Y + this.ExtFromDimLine);
@@ -603,7 +603,7 @@ namespace EC3.Draw
       }
       this.ExtFromDimLine = gap;
       double top = textPoint.Y - textHeight;
-      Canvas.SetBottom(this.textBlock, c.Height - this.dimensionPoint.Y);
+      Canvas.SetBottom(this.textBlock, canvas.Height - this.dimensionPoint.Y);
       this.textBlock.Padding = new Thickness(5.0);
       this.textTransformOrigin.X = this.transformOrigin.X - left;
       this.textTransformOrigin.Y = this.transformOrigin.Y - top;
@@ -621,7 +621,7 @@ namespace EC3.Draw
     /// The dimension line lies at dimensionPoint.X, and only the Y values of startPoint and
     /// endPoint matter. Extension lines go left from the measured points.
     /// </summary>
-    private void DrawVerticalLeft(Canvas c)
+    private void DrawVerticalLeft(Canvas canvas)
     {
       Point end = new Point(this.dimensionPoint.X, this.endPoint.Y);
       Point startExtFrom = new Point(this.startPoint.X - this.offsetFromOrigin, this.startPoint.Y);
@@ -669,19 +669,19 @@ namespace EC3.Draw
           left = textPoint.X;
           // Puts the label's vertical center on the span midpoint. With dimensionPoint.Y 300,
           // end.Y 100 and text height 20, the bottom sits at Y 210.
-          Canvas.SetBottom(this.textBlock, c.Height - (this.dimensionPoint.Y - length / 2.0 + textHeight / 2.0));
+          Canvas.SetBottom(this.textBlock, canvas.Height - (this.dimensionPoint.Y - length / 2.0 + textHeight / 2.0));
           break;
         case Dimension.Position.Right:
           textPoint = new Point(end.X - this.ExtFromDimLine, end.Y - this.textBlock.FontSize - 5.0);
           left = textPoint.X;
-          Canvas.SetBottom(this.textBlock, c.Height - end.Y);
+          Canvas.SetBottom(this.textBlock, canvas.Height - end.Y);
           break;
       }
       this.ExtFromDimLine = gap;
       double top = textPoint.Y;
       // The label's right edge is pinned to the dimension line's X, and the right text alignment
       // keeps the text against that edge.
-      Canvas.SetRight(this.textBlock, c.Width - this.dimensionPoint.X);
+      Canvas.SetRight(this.textBlock, canvas.Width - this.dimensionPoint.X);
       this.textTransformOrigin.X = this.transformOrigin.X - left;
       this.textTransformOrigin.Y = this.transformOrigin.Y - top;
       this.textBlock.Padding = new Thickness(5.0);
@@ -698,7 +698,7 @@ namespace EC3.Draw
     /// Mirror of DrawVerticalLeft, with extension lines and label on the right side of the measured
     /// points.
     /// </summary>
-    private void DrawVerticalRight(Canvas c)
+    private void DrawVerticalRight(Canvas canvas)
     {
       Point end = new Point(this.dimensionPoint.X, this.endPoint.Y);
       Point startExtFrom = new Point(this.startPoint.X + this.offsetFromOrigin, this.startPoint.Y);
@@ -740,12 +740,12 @@ namespace EC3.Draw
         case Dimension.Position.Center:
           textPoint = new Point(end.X + this.ExtFromDimLine, this.dimensionPoint.Y - length / 2.0 - this.textBlock.FontSize / 2.0);
           left = textPoint.X;
-          Canvas.SetBottom(this.textBlock, c.Height - (this.dimensionPoint.Y - length / 2.0 + this.textBlock.FontSize / 2.0));
+          Canvas.SetBottom(this.textBlock, canvas.Height - (this.dimensionPoint.Y - length / 2.0 + this.textBlock.FontSize / 2.0));
           break;
         case Dimension.Position.Right:
           textPoint = new Point(this.dimensionPoint.X + this.ExtFromDimLine, this.dimensionPoint.Y);
           left = textPoint.X;
-          Canvas.SetBottom(this.textBlock, c.Height - end.Y);
+          Canvas.SetBottom(this.textBlock, canvas.Height - end.Y);
           break;
       }
       this.ExtFromDimLine = gap;

@@ -133,9 +133,9 @@ namespace EC3.Draw
         /// A function to Draw the plate shape by using different Type and different ViewType.
         /// Rectangle, Circle and Free Shape plates each have their own Draw algorithm.
         /// </summary>
-        /// <param name="c"></param>
+        /// <param name="canvas"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Draw(Canvas c)
+        public void Draw(Canvas canvas)
         {
             // Draw rebuilds everything from scratch on every call. Geometry, figures and
             // transforms are cleared first so a second Draw does not stack a second outline or a
@@ -179,7 +179,7 @@ namespace EC3.Draw
             path.Tag = BraveRex.OldControls.ShapeNames.Plate;
             // The same Path instance is reused. A WPF element can have only one visual parent, so
             // it must be removed from its previous canvas before Draw is called again.
-            c.Children.Add(path);
+            canvas.Children.Add(path);
         }
 
         #endregion

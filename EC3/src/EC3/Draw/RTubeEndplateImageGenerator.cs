@@ -82,7 +82,7 @@ namespace EC3.Draw
         #endregion
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DrawView(Canvas c, RTubeEndplateData rTubeEndplateData)
+        private void DrawView(Canvas canvas, RTubeEndplateData rTubeEndplateData)
         {
           // The canvas is tall enough for both columns, which are both drawn with
           // ColumnLarge.Length, plus both plate thicknesses and a 200 margin. For length 0.5 and
@@ -91,14 +91,14 @@ namespace EC3.Draw
           // A tall end plate can exceed the column stack, so the plate height plus 200 is the
           // floor.
           double canvasHeight = Math.Max(height, rTubeEndplateData.EndPlate.Height * lgop + 200);
-          c.Height = canvasHeight;
+          canvas.Height = canvasHeight;
 
           double frontViewWidth = rTubeEndplateData.EndPlate.Width * lgop;
           double sectionViewWidth = rTubeEndplateData.EndPlate.Width * lgop;
           // The width is front view, gap, section view and 200 of margin. For plate width 0.3: 300
           // + 300 + 300 + 200 = 1100.
           double canvasWidth = frontViewWidth + zops + sectionViewWidth + 200;
-          c.Width = canvasWidth;
+          canvas.Width = canvasWidth;
 
           // This puts the front view's centre 100 in from the left edge. For width 300: 100 + 150
           // = 250.
@@ -115,8 +115,8 @@ namespace EC3.Draw
           // the viewbox shrinks it.
           textScale = Math.Max(Math.Round(canvasWidth / zclip, 2), Math.Round(canvasHeight / xclip, 2));
           strokeThickness = Math.Max(Math.Round(canvasWidth / zclip, 2), Math.Round(canvasHeight / xclip, 2));
-          canvasScale = Math.Max(Math.Round(c.Width / zclip, 2), Math.Round(c.Height / xclip, 2));
-          stiffenerStrokeThickness = Math.Max(Math.Round(c.Width / zclip, 2), Math.Round(c.Height / xclip, 2));
+          canvasScale = Math.Max(Math.Round(canvas.Width / zclip, 2), Math.Round(canvas.Height / xclip, 2));
+          stiffenerStrokeThickness = Math.Max(Math.Round(canvas.Width / zclip, 2), Math.Round(canvas.Height / xclip, 2));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -129,14 +129,14 @@ namespace EC3.Draw
 
           // The initial 100 x 100 size is replaced in DrawView. DrawView must run first because
           // GeometryView1 reads the origins and scales it sets.
-          Canvas c = new Canvas();
-          c.Width = 100;
-          c.Height = 100;
+          Canvas canvas = new Canvas();
+          canvas.Width = 100;
+          canvas.Height = 100;
 
-          DrawView(c, rTubeEndplateData);
-          GeometryView1(c, rTubeEndplateData);
+          DrawView(canvas, rTubeEndplateData);
+          GeometryView1(canvas, rTubeEndplateData);
 
-          Viewbox viewbox = GetViewboxFromCanvas(c);
+          Viewbox viewbox = GetViewboxFromCanvas(canvas);
           Size size = new Size(viewbox.Width, viewbox.Height);
           // Measure and Arrange lay out the viewbox off-screen so it has a real size when rendered
           // to bytes.
@@ -146,22 +146,22 @@ namespace EC3.Draw
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void GeometryView1(Canvas c, RTubeEndplateData rTubeEndplateData)
+        private void GeometryView1(Canvas canvas, RTubeEndplateData rTubeEndplateData)
         {
           // Clearing the canvas lets a repeated call start from an empty canvas instead of
           // stacking a second drawing on the first.
-          c.Children.Clear();
+          canvas.Children.Clear();
 
           // Order matters. The section view creates plateEndSection and profileColumnLargeSection,
           // which the bolts, stiffeners and dimensions read. The front view creates plateEndUp,
           // which DrawFrontStiffeners reads.
-          DrawFrontView(point1OffsetLocation, c, rTubeEndplateData);
-          DrawSectionView(pointFlacheCenter, c, rTubeEndplateData, true);
+          DrawFrontView(point1OffsetLocation, canvas, rTubeEndplateData);
+          DrawSectionView(pointFlacheCenter, canvas, rTubeEndplateData, true);
           // Bolts are placed from the end-plate corner PathPoints[1], so bolt positions depend on
           // Plate's point ordering.
-          DrawBolts(plateEndSection.PathPoints[1], c, rTubeEndplateData);
-          DrawStiffeners(c, rTubeEndplateData);
-          DrawFrontStiffeners(rTubeEndplateData, c, false);
+          DrawBolts(plateEndSection.PathPoints[1], canvas, rTubeEndplateData);
+          DrawStiffeners(canvas, rTubeEndplateData);
+          DrawFrontStiffeners(rTubeEndplateData, canvas, false);
 
           double labelScale = 0.8333333333333333;
           double titleScale = 0.5454545454545454;
@@ -173,12 +173,12 @@ namespace EC3.Draw
             new Point(point1OffsetLocation.X - rTubeEndplateData.EndPlate.Width * lgop * labelScale, point1OffsetLocation.Y - rTubeEndplateData.EndPlate.Thickness * lgop),
             new Point(point1OffsetLocation.X + rTubeEndplateData.EndPlate.Width * lgop * labelScale, point1OffsetLocation.Y - rTubeEndplateData.EndPlate.Thickness * lgop),
             LabelTexts.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14880), direction);
-          sectionCut.Draw(c);
+          sectionCut.Draw(canvas);
 
           TextLabel sectionTitle = new TextLabel(
             new Point(pointFlacheCenter.X, point1OffsetLocation.Y - rTubeEndplateData.EndPlate.Height * lgop * titleScale),
             LabelTexts.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14886));
-          sectionTitle.Draw(c);
+          sectionTitle.Draw(canvas);
 
           // Dimensions use PathPoints[1..4] of the section plate. Changing Plate's point order
           // moves every one of them.
@@ -187,13 +187,13 @@ namespace EC3.Draw
           dimensionHp.StrockeThickness = strokeThickness;
           // Each dimension is bound to its input control on the geometry page.
           dimensionHp.TextBoxControl = App.RTubeEndplateGeometryPage.txthp;
-          dimensionHp.Draw(c);
+          dimensionHp.Draw(canvas);
 
           dimensionWp = new Dimension(plateEndSection.PathPoints[4], plateEndSection.PathPoints[3], hBLT, EC3.Properties.Resources.All_wp, Dimension.DimmLocation.HorizontDown);
           dimensionWp.TextScale = textScale;
           dimensionWp.StrockeThickness = strokeThickness;
           dimensionWp.TextBoxControl = App.RTubeEndplateGeometryPage.txtwp;
-          dimensionWp.Draw(c);
+          dimensionWp.Draw(canvas);
 
           Point start = new Point(plateEndSection.PathPoints[1].X + rTubeEndplateData.E2 * lgop, plateEndSection.PathPoints[1].Y + rTubeEndplateData.E1 * lgop);
           Point end = new Point(plateEndSection.PathPoints[1].X, plateEndSection.PathPoints[1].Y);
@@ -204,7 +204,7 @@ namespace EC3.Draw
           dimensionEp1Upper.TextScale = textScale;
           dimensionEp1Upper.StrockeThickness = strokeThickness;
           dimensionEp1Upper.TextBoxControl = App.RTubeEndplateGeometryPage.txtep1;
-          dimensionEp1Upper.Draw(c);
+          dimensionEp1Upper.Draw(canvas);
 
           start = new Point(plateEndSection.PathPoints[4].X, plateEndSection.PathPoints[4].Y);
           end = new Point(plateEndSection.PathPoints[4].X + rTubeEndplateData.E2 * lgop, plateEndSection.PathPoints[4].Y - rTubeEndplateData.E1 * lgop);
@@ -213,7 +213,7 @@ namespace EC3.Draw
           dimensionEp1Lower.StrockeThickness = strokeThickness;
           // Both ep1 dimensions feed the same text box, so editing either changes one value.
           dimensionEp1Lower.TextBoxControl = App.RTubeEndplateGeometryPage.txtep1;
-          dimensionEp1Lower.Draw(c);
+          dimensionEp1Lower.Draw(canvas);
 
           Dimension.DimmLocation ep2Location = rTubeEndplateData.IsLowColumnLarge ? Dimension.DimmLocation.HorizontDown : Dimension.DimmLocation.HorizontUp;
 
@@ -225,7 +225,7 @@ namespace EC3.Draw
           dimensionEp2Left.TextScale = textScale;
           dimensionEp2Left.StrockeThickness = strokeThickness;
           dimensionEp2Left.TextBoxControl = App.RTubeEndplateGeometryPage.txtep2;
-          dimensionEp2Left.Draw(c);
+          dimensionEp2Left.Draw(canvas);
 
           start = new Point(point1OffsetLocation.X + (rTubeEndplateData.EndPlate.Width / 2 * lgop - rTubeEndplateData.E2 * lgop), point1OffsetLocation.Y - rTubeEndplateData.EndPlate.Thickness * lgop);
           end = new Point(point1OffsetLocation.X + rTubeEndplateData.EndPlate.Width / 2 * lgop, point1OffsetLocation.Y - rTubeEndplateData.EndPlate.Thickness * lgop);
@@ -233,7 +233,7 @@ namespace EC3.Draw
           dimensionEp2Right.TextScale = textScale;
           dimensionEp2Right.StrockeThickness = strokeThickness;
           dimensionEp2Right.TextBoxControl = App.RTubeEndplateGeometryPage.txtep2;
-          dimensionEp2Right.Draw(c);
+          dimensionEp2Right.Draw(canvas);
 
           // The two thickness dimensions stack on the right edge. They run from the upper plate's
           // top face to the joint line at point1OffsetLocation.Y, then on to the lower plate's
@@ -244,7 +244,7 @@ namespace EC3.Draw
           dimensionThicknessUp.TextScale = textScale;
           dimensionThicknessUp.StrockeThickness = strokeThickness;
           dimensionThicknessUp.TextBoxControl = App.RTubeEndplateGeometryPage.cmbt;
-          dimensionThicknessUp.Draw(c);
+          dimensionThicknessUp.Draw(canvas);
 
           start = new Point(point1OffsetLocation.X + rTubeEndplateData.EndPlate.Width / 2 * lgop, point1OffsetLocation.Y);
           end = new Point(point1OffsetLocation.X + rTubeEndplateData.EndPlate.Width / 2 * lgop, point1OffsetLocation.Y + rTubeEndplateData.EndPlate.Thickness * lgop);
@@ -252,11 +252,11 @@ namespace EC3.Draw
           dimensionThicknessLow.TextScale = textScale;
           dimensionThicknessLow.StrockeThickness = strokeThickness;
           dimensionThicknessLow.TextBoxControl = App.RTubeEndplateGeometryPage.cmbt;
-          dimensionThicknessLow.Draw(c);
+          dimensionThicknessLow.Draw(canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DrawFrontView(Point origin, Canvas c, RTubeEndplateData rTubeEndplateData)
+        private void DrawFrontView(Point origin, Canvas canvas, RTubeEndplateData rTubeEndplateData)
         {
           // Each end plate is centred half a thickness from origin, so the two plates meet exactly
           // at origin.
@@ -265,7 +265,7 @@ namespace EC3.Draw
           plateEndUp.View = Plate.ViewType.Top;
           plateEndUp.StrockeThickness = strokeThickness;
           plateEndUp.RotationAngle = 90;
-          plateEndUp.Draw(c);
+          plateEndUp.Draw(canvas);
 
           // The column starts at the plate's outer face. Rotations of -90 and 90 make the upper
           // column extend up and the lower one down.
@@ -278,14 +278,14 @@ namespace EC3.Draw
           profileColumnUp.Length = rTubeEndplateData.ColumnLarge.Length * lgop;
           profileColumnUp.RotationAngle = -90;
           profileColumnUp.StrockeThickness = strokeThickness;
-          profileColumnUp.Draw(c);
+          profileColumnUp.Draw(canvas);
 
           location = new Point(origin.X, origin.Y + rTubeEndplateData.EndPlate.Thickness / 2 * lgop);
           plateEndLow = new Plate(location, rTubeEndplateData.EndPlate.Height * lgop, rTubeEndplateData.EndPlate.Width * lgop, rTubeEndplateData.EndPlate.Thickness * lgop, Plate.PlateType.Rectangle);
           plateEndLow.View = Plate.ViewType.Top;
           plateEndLow.StrockeThickness = strokeThickness;
           plateEndLow.RotationAngle = 90;
-          plateEndLow.Draw(c);
+          plateEndLow.Draw(canvas);
 
           location.Y += rTubeEndplateData.EndPlate.Thickness / 2 * lgop;
           profileColumnLow = new Profile(location, Profile.ProfileType.D_Shape, rTubeEndplateData.ColumnLow.Height * lgop, rTubeEndplateData.ColumnLow.Width * lgop, rTubeEndplateData.ColumnLow.WebThickness * lgop, rTubeEndplateData.ColumnLow.FlangeThickness * lgop);
@@ -294,7 +294,7 @@ namespace EC3.Draw
           profileColumnLow.Length = rTubeEndplateData.ColumnLarge.Length * lgop;
           profileColumnLow.RotationAngle = 90;
           profileColumnLow.StrockeThickness = strokeThickness;
-          profileColumnLow.Draw(c);
+          profileColumnLow.Draw(canvas);
 
           double labelScale = 0.8333333333333333;
 
@@ -305,24 +305,24 @@ namespace EC3.Draw
             new Point(origin.X - rTubeEndplateData.ColumnUp.Width * lgop * labelScale, origin.Y - rTubeEndplateData.ColumnLarge.Length * lgop * 1.1),
             EC3.Properties.Resources.TubeSplice_ProfUp);
           labelColumnUp.TextBoxControl = App.RTubeEndplateGeometryPage.cmbSectionBeamUp;
-          labelColumnUp.Draw(c);
+          labelColumnUp.Draw(canvas);
 
           TextLabel labelColumnLow = new TextLabel(
             new Point(origin.X - rTubeEndplateData.ColumnLow.Width * lgop / 2 * labelScale, origin.Y + rTubeEndplateData.ColumnLarge.Length * lgop),
             new Point(origin.X - rTubeEndplateData.ColumnLow.Width * lgop * labelScale, origin.Y + rTubeEndplateData.ColumnLarge.Length * lgop * 1.1),
             EC3.Properties.Resources.TubeSplice_ProfLow);
           labelColumnLow.TextBoxControl = App.RTubeEndplateGeometryPage.cmbSectionBeamLow;
-          labelColumnLow.Draw(c);
+          labelColumnLow.Draw(canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DrawSectionView(Point origin, Canvas c, RTubeEndplateData rTubeEndplateData, bool drawSmallColumn = true)
+        private void DrawSectionView(Point origin, Canvas canvas, RTubeEndplateData rTubeEndplateData, bool drawSmallColumn = true)
         {
           Point location = new Point(origin.X, origin.Y);
           plateEndSection = new Plate(location, rTubeEndplateData.EndPlate.Height * lgop, rTubeEndplateData.EndPlate.Width * lgop, rTubeEndplateData.EndPlate.Thickness * lgop, Plate.PlateType.Rectangle);
           plateEndSection.View = Plate.ViewType.Front;
           plateEndSection.StrockeThickness = strokeThickness;
-          plateEndSection.Draw(c);
+          plateEndSection.Draw(canvas);
 
           // The small column is drawn first and tagged hidden. The filled large section drawn
           // after it then covers it where they overlap.
@@ -335,7 +335,7 @@ namespace EC3.Draw
             profileColumnSmallSection.RotationAngle = rTubeEndplateData.ColumnRotated ? 90 : 0;
             profileColumnSmallSection.StrockeThickness = strokeThickness;
             profileColumnSmallSection.Tag = ShapeNames.HiddenShape;
-            profileColumnSmallSection.Draw(c);
+            profileColumnSmallSection.Draw(canvas);
           }
 
           profileColumnLargeSection = new Profile(location, Profile.ProfileType.D_Shape, rTubeEndplateData.ColumnLarge.Height * lgop, rTubeEndplateData.ColumnLarge.Width * lgop, rTubeEndplateData.ColumnLarge.WebThickness * lgop, rTubeEndplateData.ColumnLarge.FlangeThickness * lgop);
@@ -345,18 +345,18 @@ namespace EC3.Draw
           profileColumnLargeSection.RotationAngle = rTubeEndplateData.ColumnRotated ? 90 : 0;
           profileColumnLargeSection.StrockeThickness = strokeThickness;
           profileColumnLargeSection.FillColor = Brushes.LightGray;
-          profileColumnLargeSection.Draw(c);
+          profileColumnLargeSection.Draw(canvas);
 
           double labelScale = 0.8333333333333333;
           TextLabel labelEndplate = new TextLabel(
             new Point(origin.X + rTubeEndplateData.EndPlate.Width * lgop / 2 * labelScale, origin.Y - rTubeEndplateData.EndPlate.Height * lgop / 2 * labelScale),
             new Point(origin.X + rTubeEndplateData.EndPlate.Width * lgop * labelScale, origin.Y - rTubeEndplateData.EndPlate.Height * lgop / 2 * labelScale),
             EC3.Properties.Resources.ApexGeom_Endplates);
-          labelEndplate.Draw(c);
+          labelEndplate.Draw(canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DrawBolts(Point origin, Canvas c, RTubeEndplateData rTubeEndplateData)
+        private void DrawBolts(Point origin, Canvas canvas, RTubeEndplateData rTubeEndplateData)
         {
           BoltData bolts = rTubeEndplateData.Bolts;
           Point location = new Point(origin.X, origin.Y);
@@ -383,11 +383,11 @@ namespace EC3.Draw
 
           Boltmap boltmap = new Boltmap(location, Boltmap.BoltmapType.IrregularMap, verticalSpaces, horizontalSpaces, bolts.Diameter);
           boltmap.StrockeThickness = strokeThickness;
-          boltmap.Draw(c);
+          boltmap.Draw(canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DrawStiffeners(Canvas c, RTubeEndplateData rTubeEndplateData)
+        private void DrawStiffeners(Canvas canvas, RTubeEndplateData rTubeEndplateData)
         {
           // The list on the data object is replaced on every call. It holds only this drawing's
           // web stiffener outlines, or stays empty when web stiffeners are absent.
@@ -413,7 +413,7 @@ namespace EC3.Draw
             plateTrapezTop.View = Plate.ViewType.Top;
             plateTrapezTop.ScaleTransOrigin = location;
             plateTrapezTop.StrockeThickness = stiffenerStrokeThickness;
-            plateTrapezTop.Draw(c);
+            plateTrapezTop.Draw(canvas);
 
             location = new Point(center.X, center.Y + trapezOffsetY);
             plateTrapezBottom = new Plate(location, rTubeEndplateData.WebStiffeners.Height * lgop, trapezHeight, trapezThickness, Plate.PlateType.Rectangle);
@@ -421,7 +421,7 @@ namespace EC3.Draw
             plateTrapezBottom.View = Plate.ViewType.Top;
             plateTrapezBottom.ScaleTransOrigin = location;
             plateTrapezBottom.StrockeThickness = stiffenerStrokeThickness;
-            plateTrapezBottom.Draw(c);
+            plateTrapezBottom.Draw(canvas);
 
             // The same rule is used across the width for the left and right stiffeners. Thickness
             // and length swap arguments because these run horizontally.
@@ -434,7 +434,7 @@ namespace EC3.Draw
             plateTrapezLeft.View = Plate.ViewType.Top;
             plateTrapezLeft.ScaleTransOrigin = location;
             plateTrapezLeft.StrockeThickness = stiffenerStrokeThickness;
-            plateTrapezLeft.Draw(c);
+            plateTrapezLeft.Draw(canvas);
 
             location = new Point(center.X + trapezOffsetX, center.Y);
             plateTrapezRight = new Plate(location, rTubeEndplateData.WebStiffeners.Height * lgop, trapezThickness, trapezWidth, Plate.PlateType.Rectangle);
@@ -442,7 +442,7 @@ namespace EC3.Draw
             plateTrapezRight.View = Plate.ViewType.Top;
             plateTrapezRight.ScaleTransOrigin = location;
             plateTrapezRight.StrockeThickness = stiffenerStrokeThickness;
-            plateTrapezRight.Draw(c);
+            plateTrapezRight.Draw(canvas);
           }
           else
           {
@@ -482,7 +482,7 @@ namespace EC3.Draw
           // Outlines are stored in the order top-right, bottom-right, bottom-left, top-left.
           rTubeEndplateData.stiffenersWeb.Add(points);
           Plate stiffener = PathCreation(points, stiffenerHeight, stiffenerLength, stiffenerThickness, stiffenerStrokeThickness);
-          stiffener.Draw(c);
+          stiffener.Draw(canvas);
 
           corner = new Point(center.X + halfWidth, center.Y + halfHeight);
           end = new Point(center.X + halfWidth + stiffenerLength * Math.Sin(angle), center.Y + halfHeight + stiffenerLength * Math.Cos(angle));
@@ -495,7 +495,7 @@ namespace EC3.Draw
           points.Add(new Point(corner.X - halfThicknessX, corner.Y + halfThicknessY));
           rTubeEndplateData.stiffenersWeb.Add(points);
           stiffener = PathCreation(points, stiffenerHeight, stiffenerLength, stiffenerThickness, stiffenerStrokeThickness);
-          stiffener.Draw(c);
+          stiffener.Draw(canvas);
 
           corner = new Point(center.X - halfWidth, center.Y + halfHeight);
           end = new Point(center.X - halfWidth - stiffenerLength * Math.Sin(angle), center.Y + halfHeight + stiffenerLength * Math.Cos(angle));
@@ -506,7 +506,7 @@ namespace EC3.Draw
           points.Add(new Point(corner.X + halfThicknessX, corner.Y + halfThicknessY));
           rTubeEndplateData.stiffenersWeb.Add(points);
           stiffener = PathCreation(points, stiffenerHeight, stiffenerLength, stiffenerThickness, stiffenerStrokeThickness);
-          stiffener.Draw(c);
+          stiffener.Draw(canvas);
 
           corner = new Point(center.X - halfWidth, center.Y - halfHeight);
           end = new Point(center.X - halfWidth - stiffenerLength * Math.Sin(angle), center.Y - halfHeight - stiffenerLength * Math.Cos(angle));
@@ -517,7 +517,7 @@ namespace EC3.Draw
           points.Add(new Point(corner.X - halfThicknessX, corner.Y + halfThicknessY));
           rTubeEndplateData.stiffenersWeb.Add(points);
           stiffener = PathCreation(points, stiffenerHeight, stiffenerLength, stiffenerThickness, stiffenerStrokeThickness);
-          stiffener.Draw(c);
+          stiffener.Draw(canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -539,7 +539,7 @@ namespace EC3.Draw
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DrawFrontStiffener(RTubeEndplateData rTubeEndplateData, Point location, double scale,
-          int directionX, int directionY, ProfileData profileData, ref Plate plate, Canvas c,
+          int directionX, int directionY, ProfileData profileData, ref Plate plate, Canvas canvas,
           SolidColorBrush strokeColor, bool isSectionalView)
         {
           // directionX = 1 builds rightward from the left plate edge and -1 leftward from the
@@ -586,11 +586,11 @@ namespace EC3.Draw
           // Scaling is about the front view centre, so the stiffeners stay attached to the plates.
           plate.ScaleTransOrigin = point1OffsetLocation;
           plate.StrockeThickness = strokeThickness;
-          plate.Draw(c);
+          plate.Draw(canvas);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void DrawFrontStiffeners(RTubeEndplateData rTubeEndplateData, Canvas c, bool isSectionalView)
+        private void DrawFrontStiffeners(RTubeEndplateData rTubeEndplateData, Canvas canvas, bool isSectionalView)
         {
           Point upLeft = new Point(plateEndUp.PathPoints[0].X, plateEndUp.PathPoints[0].Y);
           upLeft.X -= plateEndUp.Width / 2;
@@ -605,10 +605,10 @@ namespace EC3.Draw
           // four fields are cleared.
           if (rTubeEndplateData.TrapezStiffeners.IsPresent || rTubeEndplateData.WebStiffeners.IsPresent)
           {
-            DrawFrontStiffener(rTubeEndplateData, upLeft, 1, 1, 1, rTubeEndplateData.ColumnUp, ref plateStiffenerUpLeft, c, Brushes.Gray, isSectionalView);
-            DrawFrontStiffener(rTubeEndplateData, upRight, 1, -1, 1, rTubeEndplateData.ColumnUp, ref plateStiffenerUpRight, c, Brushes.Gray, isSectionalView);
-            DrawFrontStiffener(rTubeEndplateData, lowLeft, 1, 1, -1, rTubeEndplateData.ColumnLow, ref plateStiffenerLowLeft, c, Brushes.Gray, isSectionalView);
-            DrawFrontStiffener(rTubeEndplateData, lowRight, 1, -1, -1, rTubeEndplateData.ColumnLow, ref plateStiffenerLowRight, c, Brushes.Gray, isSectionalView);
+            DrawFrontStiffener(rTubeEndplateData, upLeft, 1, 1, 1, rTubeEndplateData.ColumnUp, ref plateStiffenerUpLeft, canvas, Brushes.Gray, isSectionalView);
+            DrawFrontStiffener(rTubeEndplateData, upRight, 1, -1, 1, rTubeEndplateData.ColumnUp, ref plateStiffenerUpRight, canvas, Brushes.Gray, isSectionalView);
+            DrawFrontStiffener(rTubeEndplateData, lowLeft, 1, 1, -1, rTubeEndplateData.ColumnLow, ref plateStiffenerLowLeft, canvas, Brushes.Gray, isSectionalView);
+            DrawFrontStiffener(rTubeEndplateData, lowRight, 1, -1, -1, rTubeEndplateData.ColumnLow, ref plateStiffenerLowRight, canvas, Brushes.Gray, isSectionalView);
           }
           else
           {
