@@ -97,7 +97,7 @@ namespace EC3.Draw
             private double columnX;
             private double widestSection;
             private double planOffset;
-            private double CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD;
+            private double planColumnX;
 
         protected override Point InsertPoint
         {
@@ -165,7 +165,7 @@ namespace EC3.Draw
             columnX = widestSection + 150;
             offset += Math.Max(data.Column.Height, plate) * k / 2;
             planOffset += Math.Max(data.FoundPlate.Width, plate) * k / 2;
-            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Math.Max(widestSection + 50, data.FoundPlate.Width * k / 2 + 150);
+            planColumnX = Math.Max(widestSection + 50, data.FoundPlate.Width * k / 2 + 150);
 
             columnOrigin = new Point(columnX, canvasHeight / 2);
             sectionOrigin = new Point(offset, canvasHeight / 2);

@@ -82,7 +82,7 @@ namespace EC3.Draw
         private double columnX;
         private double widestSection;
         private double planOffset;
-        private double CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD;
+        private double planColumnX;
 
         public ColBaseDraw(System.Windows.Controls.Canvas geometry, System.Windows.Controls.Canvas stiffeners, System.Windows.Controls.Canvas connectors, System.Windows.Controls.Canvas foundation, System.Windows.Controls.Canvas forces)
             : base(geometry, stiffeners, connectors, foundation, forces)
@@ -231,7 +231,7 @@ namespace EC3.Draw
             // Half of the larger of the foundation plate width and the plate term is added, so the
             // saved value marks the middle of the wider of the two.
             planOffset += System.Math.Max(baseData.FoundPlate.Width, GetPlateWidth(GetEndPlate(baseData))) * UnitFactor / 2;
-            CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Maximum(widestSection + 50, GetBoxWidth(GetFoundPlate(baseData)) * UnitFactor / 2 + 150);
+            planColumnX = Maximum(widestSection + 50, GetBoxWidth(GetFoundPlate(baseData)) * UnitFactor / 2 + 150);
 
             // Both views on the front canvas are centred vertically at half of the front canvas
             // height.

@@ -96,7 +96,7 @@ namespace EC3.Draw
 		private double columnX;
 		private double widestSection;
 		private double planOffset;
-		private double CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD;
+		private double planColumnX;
 
 		protected override Point InsertPoint
 		{
@@ -253,7 +253,7 @@ namespace EC3.Draw
 			}
 			// The value is the larger of the common extent plus 50 and half the scaled value plus
 			// 150.
-			CHOFLJBCEGODCKNKAFIIJJJFJGKFKGDPAGJD = Maximum(widestSection + 50.0, GetBoxWidth(GetFoundPlate(baseData)) * UnitFactor / 2.0 + 150.0);
+			planColumnX = Maximum(widestSection + 50.0, GetBoxWidth(GetFoundPlate(baseData)) * UnitFactor / 2.0 + 150.0);
 			// Both elevation insertion points sit at half the overall height, one at the left
 			// offset and one on the axis.
 			columnOrigin = new Point(columnX, canvasHeight / 2.0);
