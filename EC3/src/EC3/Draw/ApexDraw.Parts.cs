@@ -56,17 +56,17 @@ namespace EC3.Draw
             if (GetBeam1HeightAngle(apexData) == 0.0)
                 SetBeam1HeightAngle(apexData, apexData.Beam1.Height);
             // Half the extra depth of the sloped cut; above 180° the haunch grows the other way.
-            double d = (GetBeam1HeightAngle(apexData) - apexData.Beam1.Height) / 2.0 * unitFactor;
+            double haunchOffset = (GetBeam1HeightAngle(apexData) - apexData.Beam1.Height) / 2.0 * unitFactor;
             if (GetAngle(apexData) > 180.0)
-                d *= -1.0;
-            double shift = d - (apexData.EndPlateUpper - apexData.EndPlateLower) * unitFactor / 2.0;
-            double t = GetPlateThickness(GetPlate1(apexData)) * unitFactor;
-            plate1 = EndPlate(new Point(jointX - t / 2.0, JointPosition.Y + shift), Plate.ViewType.Left, canvas, sensitive);
-            plate2 = EndPlate(new Point(jointX + t / 2.0, JointPosition.Y + shift), Plate.ViewType.Left, canvas, sensitive);
+                haunchOffset *= -1.0;
+            double shift = haunchOffset - (apexData.EndPlateUpper - apexData.EndPlateLower) * unitFactor / 2.0;
+            double plateThickness = GetPlateThickness(GetPlate1(apexData)) * unitFactor;
+            plate1 = EndPlate(new Point(jointX - plateThickness / 2.0, JointPosition.Y + shift), Plate.ViewType.Left, canvas, sensitive);
+            plate2 = EndPlate(new Point(jointX + plateThickness / 2.0, JointPosition.Y + shift), Plate.ViewType.Left, canvas, sensitive);
             plate11 = EndPlate(new Point(axisPoint.X, axisPoint.Y + shift), Plate.ViewType.Front, canvas, sensitive);
 
             ProfileData beam = apexData.Beam1;
-            profile3 = new Profile(new Point(axisPoint.X, axisPoint.Y + d), Profile.ProfileType.H_Shape,
+            profile3 = new Profile(new Point(axisPoint.X, axisPoint.Y + haunchOffset), Profile.ProfileType.H_Shape,
                 GetBeam1HeightAngle(apexData) * unitFactor, beam.Width * unitFactor, beam.WebThickness * unitFactor, beam.FlangeThickness * unitFactor);
             profile3.FillColor = System.Windows.Media.Brushes.LightGray;
             profile3.IsSensitive = sensitive;
@@ -83,7 +83,7 @@ namespace EC3.Draw
                     continue;
                 Point point = new Point(axisPoint.X, axisPoint.Y);
                 if (GetAngle(apexData) > 180.0 == side < 0)
-                    point.Y += d * 2.0;
+                    point.Y += haunchOffset * 2.0;
                 double flange = stiffener.IsFalnge ? stiffener.FlangeThickness * unitFactor : 0.0;
                 double height = stiffener.Height * unitFactor - flange;
                 point.Y += side * (profile3.Height + height) / 2.0;

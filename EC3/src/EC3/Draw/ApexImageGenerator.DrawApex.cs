@@ -30,27 +30,27 @@ namespace EC3.Draw
                 apexData.Beam1HeightAngle = apexData.Beam1.Height;
 
             // Haunch offset, only 50% because the insertion point is located at the center of the beam
-            double d = (apexData.Beam1HeightAngle - apexData.Beam1.Height) / 2d * marginTop;
+            double haunchOffset = (apexData.Beam1HeightAngle - apexData.Beam1.Height) / 2d * marginTop;
             // Above 180° the haunch grows the other way, so the offset flips sign.
             if (apexData.Angle > 180d)
-                d *= -1d;
+                haunchOffset *= -1d;
 
-            Point e = new Point(RotatePoint.X, RotatePoint.Y + d);
+            Point scaleOrigin = new Point(RotatePoint.X, RotatePoint.Y + haunchOffset);
 
             // End plate
             referencePoint = new Point(endPoint.X,
                 endPoint.Y - (apexData.EndPlateUpper * marginTop - apexData.EndPlateLower * marginTop) / 2d);
             // The plate is shifted by the haunch offset after being centred between its top and
             // bottom extensions.
-            referencePoint.Y += d;
+            referencePoint.Y += haunchOffset;
             extraPlate9 = new Plate(referencePoint,
                 apexData.Plate1.Height * marginTop,
                 apexData.Plate1.Width * marginTop,
                 apexData.Plate1.Thickness * marginTop,
                 Plate.PlateType.Rectangle);
-            // The plate and the beam are scaled around the shifted centre e, while the stiffeners
-            // use the unshifted rotation centre.
-            extraPlate9.ScaleTransOrigin = e;
+            // The plate and the beam are scaled around the shifted centre scaleOrigin, while the
+            // stiffeners use the unshifted rotation centre.
+            extraPlate9.ScaleTransOrigin = scaleOrigin;
             extraPlate9.StrockeThickness = spanRight;
             extraPlate9.Draw(canvas);
 
@@ -65,31 +65,31 @@ namespace EC3.Draw
             dimension.Draw(canvas);
 
             // Beam section
-            apexProfile = new Profile(new Point(endPoint.X, endPoint.Y + d),
+            apexProfile = new Profile(new Point(endPoint.X, endPoint.Y + haunchOffset),
                 Profile.ProfileType.H_Shape,
                 apexData.Beam1HeightAngle * marginTop,
                 apexData.Beam1.Width * marginTop,
                 apexData.Beam1.WebThickness * marginTop,
                 apexData.Beam1.FlangeThickness * marginTop);
             apexProfile.FillColor = System.Windows.Media.Brushes.Gray;
-            apexProfile.ScaleTransOrigin = e;
+            apexProfile.ScaleTransOrigin = scaleOrigin;
             apexProfile.StrockeThickness = spanRight;
             apexProfile.Draw(canvas);
 
             // Upper stiffener
             if (apexData.StiffenerUpper.IsPresent)
             {
-                Point h = new Point(endPoint.X, endPoint.Y);
+                Point upperStiffenerPoint = new Point(endPoint.X, endPoint.Y);
                 if (apexData.Angle > 180d)
-                    h.Y += d * 2d;
-                h.Y -= leftProfile.Height / 2d;
+                    upperStiffenerPoint.Y += haunchOffset * 2d;
+                upperStiffenerPoint.Y -= leftProfile.Height / 2d;
 
                 if (apexData.StiffenerUpper.IsFalnge)
                 {
                     // With a flange, the plate height excludes the flange thickness so plate and
                     // flange together take the stiffener height.
-                    h.Y -= (apexData.StiffenerUpper.Height * marginTop - apexData.StiffenerUpper.FlangeThickness * marginTop) / 2d;
-                    cornerPlate1 = new Plate(h,
+                    upperStiffenerPoint.Y -= (apexData.StiffenerUpper.Height * marginTop - apexData.StiffenerUpper.FlangeThickness * marginTop) / 2d;
+                    cornerPlate1 = new Plate(upperStiffenerPoint,
                         apexData.StiffenerUpper.Height * marginTop - apexData.StiffenerUpper.FlangeThickness * marginTop,
                         apexData.StiffenerUpper.Length * marginTop,
                         apexData.StiffenerUpper.Thickness * marginTop,
@@ -97,8 +97,8 @@ namespace EC3.Draw
                 }
                 else
                 {
-                    h.Y -= apexData.StiffenerUpper.Height * marginTop / 2d;
-                    cornerPlate1 = new Plate(h,
+                    upperStiffenerPoint.Y -= apexData.StiffenerUpper.Height * marginTop / 2d;
+                    cornerPlate1 = new Plate(upperStiffenerPoint,
                         apexData.StiffenerUpper.Height * marginTop,
                         apexData.StiffenerUpper.Length * marginTop,
                         apexData.StiffenerUpper.Thickness * marginTop,
@@ -116,8 +116,8 @@ namespace EC3.Draw
                     // Moves the point further out by half the stiffener height, then the flange is
                     // drawn there with the flange thickness as its height and width and the flange
                     // width as its depth.
-                    h.Y -= apexData.StiffenerUpper.Height * marginTop / 2d;
-                    cornerPlate2 = new Plate(h,
+                    upperStiffenerPoint.Y -= apexData.StiffenerUpper.Height * marginTop / 2d;
+                    cornerPlate2 = new Plate(upperStiffenerPoint,
                         apexData.StiffenerUpper.FlangeThickness * marginTop,
                         apexData.StiffenerUpper.FlangeThickness * marginTop,
                         apexData.StiffenerUpper.FlangeWidth * marginTop,
@@ -149,17 +149,17 @@ namespace EC3.Draw
                 return;
             }
 
-            Point i = new Point(endPoint.X, endPoint.Y);
+            Point lowerStiffenerPoint = new Point(endPoint.X, endPoint.Y);
             // Below 180° the haunch lies on the lower side, the mirror of the upper stiffener
             // case.
             if (apexData.Angle < 180d)
-                i.Y += d * 2d;
-            i.Y += leftProfile.Height / 2d;
+                lowerStiffenerPoint.Y += haunchOffset * 2d;
+            lowerStiffenerPoint.Y += leftProfile.Height / 2d;
 
             if (apexData.StiffenerLower.IsFalnge)
             {
-                i.Y += (apexData.StiffenerLower.Height * marginTop - apexData.StiffenerLower.FlangeThickness * marginTop) / 2d;
-                cornerPlate3 = new Plate(i,
+                lowerStiffenerPoint.Y += (apexData.StiffenerLower.Height * marginTop - apexData.StiffenerLower.FlangeThickness * marginTop) / 2d;
+                cornerPlate3 = new Plate(lowerStiffenerPoint,
                     apexData.StiffenerLower.Height * marginTop - apexData.StiffenerLower.FlangeThickness * marginTop,
                     apexData.StiffenerLower.Length * marginTop,
                     apexData.StiffenerLower.Thickness * marginTop,
@@ -167,8 +167,8 @@ namespace EC3.Draw
             }
             else
             {
-                i.Y += apexData.StiffenerLower.Height * marginTop / 2d;
-                cornerPlate3 = new Plate(i,
+                lowerStiffenerPoint.Y += apexData.StiffenerLower.Height * marginTop / 2d;
+                cornerPlate3 = new Plate(lowerStiffenerPoint,
                     apexData.StiffenerLower.Height * marginTop,
                     apexData.StiffenerLower.Length * marginTop,
                     apexData.StiffenerLower.Thickness * marginTop,
@@ -188,8 +188,8 @@ namespace EC3.Draw
             }
 
             // The lower flange is placed outward in +Y, the mirror of the upper flange.
-            i.Y += apexData.StiffenerLower.Height * marginTop / 2d;
-            cornerPlate4 = new Plate(i,
+            lowerStiffenerPoint.Y += apexData.StiffenerLower.Height * marginTop / 2d;
+            cornerPlate4 = new Plate(lowerStiffenerPoint,
                 apexData.StiffenerLower.FlangeThickness * marginTop,
                 apexData.StiffenerLower.FlangeThickness * marginTop,
                 apexData.StiffenerLower.FlangeWidth * marginTop,
@@ -213,50 +213,50 @@ namespace EC3.Draw
                 return;
 
             // Height
-            double d = 0d;
+            double frameHeight = 0d;
             // Twice the taller beam, so both rafters meeting at the apex fit one above the other.
-            d += 2d * Math.Max(apexData.Beam1.Height, apexData.Beam2.Height);
+            frameHeight += 2d * Math.Max(apexData.Beam1.Height, apexData.Beam2.Height);
             if (apexData.StiffenerUpper.IsPresent)
-                d += apexData.StiffenerUpper.Height + apexData.StiffenerUpper.FlangeThickness;
+                frameHeight += apexData.StiffenerUpper.Height + apexData.StiffenerUpper.FlangeThickness;
             if (apexData.StiffenerLower.IsPresent)
-                d += apexData.StiffenerLower.Height + apexData.StiffenerLower.FlangeThickness;
+                frameHeight += apexData.StiffenerLower.Height + apexData.StiffenerLower.FlangeThickness;
             // Dividing by the cosine of alpha enlarges the height for a sloped beam, e.g. a 1000
             // total at 30° gives about 1155. At 90° the cosine is zero and the height becomes
             // unbounded.
-            d /= Math.Cos(ConvertAngle(apexData.alpha, false));
+            frameHeight /= Math.Cos(ConvertAngle(apexData.alpha, false));
 
             // The end plate needs four thirds of its height; the larger of that and the frame
             // height is scaled, plus a fixed 130 of margin.
-            offsetY = Math.Max(apexData.Plate1.Height / 3d * 4d, d) * marginTop + 130d;
+            offsetY = Math.Max(apexData.Plate1.Height / 3d * 4d, frameHeight) * marginTop + 130d;
             canvas.Height = offsetY;
 
             // Width
-            double g = 0d;
+            double beamX = 0d;
             labelHeight = Math.Max(Math.Max(apexData.StiffenerUpper.Length * marginTop, apexData.StiffenerLower.Length * marginTop),
                 1d * apexData.Beam1.Height * marginTop);
-            double e = 2d * (labelHeight + 100d);
-            e += 100d;
-            e += 2d * apexData.Plate1.Thickness * marginTop;
-            // g keeps the width up to the end plate, before the gap and the beam width are added,
-            // so the beam insertion point sits just right of the plate.
-            g = e;
-            e += 50d;
-            e += Math.Max(apexData.Plate1.Width, apexData.Beam1.Width) * marginTop;
+            double canvasWidth = 2d * (labelHeight + 100d);
+            canvasWidth += 100d;
+            canvasWidth += 2d * apexData.Plate1.Thickness * marginTop;
+            // beamX keeps the width up to the end plate, before the gap and the beam width are
+            // added, so the beam insertion point sits just right of the plate.
+            beamX = canvasWidth;
+            canvasWidth += 50d;
+            canvasWidth += Math.Max(apexData.Plate1.Width, apexData.Beam1.Width) * marginTop;
             // With any stiffener present the widest stiffener flange is reserved, otherwise a
             // fixed 150.
-            e += apexData.StiffenerUpper.IsPresent || apexData.StiffenerLower.IsPresent
+            canvasWidth += apexData.StiffenerUpper.IsPresent || apexData.StiffenerLower.IsPresent
                 ? Math.Max(apexData.StiffenerUpper.FlangeWidth, apexData.StiffenerLower.FlangeWidth) * marginTop
                 : 150d;
 
-            offsetX = e;
+            offsetX = canvasWidth;
             canvas.Width = offsetX;
 
             // Insertion points
             labelWidth = labelHeight + 150d + apexData.Plate1.Thickness * marginTop;
             // Centres the beam over the wider of plate and beam.
-            g += Math.Max(apexData.Plate1.Width, apexData.Beam1.Width) * marginTop / 2d;
+            beamX += Math.Max(apexData.Plate1.Width, apexData.Beam1.Width) * marginTop / 2d;
             startPoint = new Point(labelWidth, offsetY / 2d);
-            endPoint = new Point(g, offsetY / 2d);
+            endPoint = new Point(beamX, offsetY / 2d);
 
             // Both ratios use the larger of the width and height ratios against the reference
             // size, rounded to two decimals, so a larger canvas gets proportionally thicker
@@ -265,10 +265,10 @@ namespace EC3.Draw
             spanRight = Math.Max(Math.Round(offsetX / DefaultWidth, 2), Math.Round(offsetY / DefaultHeight, 2));
 
             // Too large canvas: reduce the scale and compute again
-            double h = Math.Max(canvas.Width, canvas.Height);
+            double largestSide = Math.Max(canvas.Width, canvas.Height);
             // Checked after the canvas, insertion points and stroke have been set, so the
             // recursive call overwrites all of them with values for the new scale.
-            if (h > 30000d && marginTop != 10d)
+            if (largestSide > 30000d && marginTop != 10d)
             {
                 marginTop = 10d;
                 // Retries once with marginTop fixed at 10, even if the canvas still exceeds 30000.

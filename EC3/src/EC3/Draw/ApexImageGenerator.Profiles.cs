@@ -19,10 +19,10 @@ namespace EC3.Draw
         {
             leftProfile = SideBeam(canvas, data, data.Beam1, -1d);
             rightProfile = SideBeam(canvas, data, data.Beam2, 1d);
-            double d = ((data.Beam1HeightAngle == 0d ? data.Beam1.Height : data.Beam1HeightAngle) - data.Beam1.Height) / 2d * marginTop;
+            double haunchOffset = ((data.Beam1HeightAngle == 0d ? data.Beam1.Height : data.Beam1HeightAngle) - data.Beam1.Height) / 2d * marginTop;
             if (data.Angle > 180d)
-                d *= -1d;
-            double y = RotatePoint.Y + d - (data.EndPlateUpper - data.EndPlateLower) * marginTop / 2d;
+                haunchOffset *= -1d;
+            double y = RotatePoint.Y + haunchOffset - (data.EndPlateUpper - data.EndPlateLower) * marginTop / 2d;
             leftPlate = SidePlate(canvas, data, new Point(labelWidth - GetPlateThickness(GetPlate1(data)) * marginTop / 2d, y));
             rightPlate = SidePlate(canvas, data, new Point(labelWidth + GetPlateThickness(GetPlate1(data)) * marginTop / 2d, y));
         }

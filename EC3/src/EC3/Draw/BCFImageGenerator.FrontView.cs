@@ -45,18 +45,18 @@ namespace EC3.Draw
         private void DrawFrontView(Canvas canvas, BCFData bcf)
         {
             // Half the extra depth of the inclined cut, mirrored above 90 degrees.
-            double d = (bcf.BeamHeightAngle - bcf.Beam.Height) / 2d * _secondOffset;
+            double haunchOffset = (bcf.BeamHeightAngle - bcf.Beam.Height) / 2d * _secondOffset;
             if (bcf.Angle > 90d)
-                d *= -1d;
-            Point origin = new Point(GetPlateOrigin().X, GetPlateOrigin().Y + d);
+                haunchOffset *= -1d;
+            Point origin = new Point(GetPlateOrigin().X, GetPlateOrigin().Y + haunchOffset);
             _eighthPlate = null;
             if (bcf.IsEndPlate)
             {
-                _eighthPlate = new Plate(new Point(_secondPoint.X, _secondPoint.Y - (bcf.EndPlateUpper - bcf.EndPlateLower) * _secondOffset / 2d + d),
+                _eighthPlate = new Plate(new Point(_secondPoint.X, _secondPoint.Y - (bcf.EndPlateUpper - bcf.EndPlateLower) * _secondOffset / 2d + haunchOffset),
                     bcf.EndPlate.Height * _secondOffset, bcf.EndPlate.Width * _secondOffset, bcf.EndPlate.Thickness * _secondOffset, Plate.PlateType.Rectangle);
                 FrontPlate(_eighthPlate, Plate.ViewType.Front, origin, canvas);
             }
-            _thirdProfile = new Profile(new Point(_secondPoint.X, _secondPoint.Y + d), Profile.ProfileType.H_Shape, bcf.BeamHeightAngle * _secondOffset,
+            _thirdProfile = new Profile(new Point(_secondPoint.X, _secondPoint.Y + haunchOffset), Profile.ProfileType.H_Shape, bcf.BeamHeightAngle * _secondOffset,
                 bcf.Beam.Width * _secondOffset, bcf.Beam.WebThickness * _secondOffset, bcf.Beam.FlangeThickness * _secondOffset);
             _thirdProfile.FillColor = System.Windows.Media.Brushes.Gray;
             _thirdProfile.ScaleTransOrigin = origin;
@@ -72,7 +72,7 @@ namespace EC3.Draw
                     continue;
                 Point point = new Point(_secondPoint.X, _secondPoint.Y);
                 if (bcf.Angle > 90d == side < 0)
-                    point.Y += d * 2d;
+                    point.Y += haunchOffset * 2d;
                 double flange = stiffener.IsFalnge ? stiffener.FlangeThickness * _secondOffset : 0d;
                 double height = stiffener.Height * _secondOffset - flange;
                 point.Y += side * (_thirdProfile.Height + height) / 2d;

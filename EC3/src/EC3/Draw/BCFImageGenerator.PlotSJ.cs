@@ -32,11 +32,11 @@ namespace EC3.Draw
 
             // Extra vertical depth the beam gains when cut at beamAngle, halved so it splits
             // between top and bottom edges. Example: a 300 beam at 30 degrees has a vertical cut
-            // of 300 / cos 30 ≈ 346.4, so h ≈ 23.2 * scale.
-            double h = (bcf.Beam.Height / Math.Cos(Utils.ConvertAngle(_firstLine, false)) - bcf.Beam.Height) * _secondOffset / 2;
+            // of 300 / cos 30 ≈ 346.4, so haunchOffset ≈ 23.2 * scale.
+            double haunchOffset = (bcf.Beam.Height / Math.Cos(Utils.ConvertAngle(_firstLine, false)) - bcf.Beam.Height) * _secondOffset / 2;
             // Above the right-angle threshold the beam slopes the other way, so the shift flips
             // sign.
-            h *= bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true) ? 1 : -1;
+            haunchOffset *= bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true) ? 1 : -1;
 
             // End plate thickness used as a horizontal shift; without a plate the beam and
             // stiffeners start at the origin.
@@ -51,7 +51,7 @@ namespace EC3.Draw
             }
 
             // End plate axis
-            _centerPoint = new Point(origin.X + endPlateShift * _secondOffset, origin.Y - (bcf.EndPlateUpper * _secondOffset - bcf.EndPlateLower * _secondOffset) / 2 + _secondLine + h);
+            _centerPoint = new Point(origin.X + endPlateShift * _secondOffset, origin.Y - (bcf.EndPlateUpper * _secondOffset - bcf.EndPlateLower * _secondOffset) / 2 + _secondLine + haunchOffset);
             // The axis line reaches 3/5 of the plate height above and below, so it overhangs the
             // plate by a tenth of the height at each end.
             DashedLine axis = new DashedLine(new Point(_centerPoint.X, _centerPoint.Y - bcf.EndPlate.Height * _secondOffset / 5 * 3),
@@ -149,10 +149,10 @@ namespace EC3.Draw
                     labelLength = _firstProfile.Length;
                 }
 
-                // The label sits a third of the way along labelLength, and g raises it to follow
-                // the beam's slope there.
-                double g = labelLength / 3 * Math.Tan(Utils.ConvertAngle(_firstLine, false));
-                g *= bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true) ? 1 : -1;
+                // The label sits a third of the way along labelLength, and labelRise raises it to
+                // follow the beam's slope there.
+                double labelRise = labelLength / 3 * Math.Tan(Utils.ConvertAngle(_firstLine, false));
+                labelRise *= bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true) ? 1 : -1;
 
                 Func<double, double, double> labelEndOffset = CalculateOffset;
                 Func<double, double, double> labelStartOffset = CalculateFlangeDistance;
@@ -160,7 +160,7 @@ namespace EC3.Draw
                 Point beamInsertion = _firstProfile.InsertionPoint;
                 // The label arrow runs from inside the beam flange to a point past the end plate,
                 // at two thirds of the beam length.
-                Point labelStart = new Point(beamInsertion.X + 2 * _firstProfile.Length / 3, _firstProfile.InsertionPoint.Y - labelStartOffset(_firstProfile.Height, _firstProfile.tf) + g);
+                Point labelStart = new Point(beamInsertion.X + 2 * _firstProfile.Length / 3, _firstProfile.InsertionPoint.Y - labelStartOffset(_firstProfile.Height, _firstProfile.tf) + labelRise);
                 Point labelEnd = new Point(_firstProfile.InsertionPoint.X + 2 * _firstProfile.Length / 3, _firstProfile.InsertionPoint.Y - labelEndOffset(_firstProfile.Height, bcf.IsEndPlate ? _firstPlate.Thick : 0));
                 Marks beamLabel = new Marks(labelStart, labelEnd, Resources.All_Beam);
                 // Linking the label to the beam section selector connects the drawing to that
