@@ -53,8 +53,8 @@ namespace EC3.Draw
                 this._firstDimension.Location1 = Dimension.DimmLocation.VerticalLeft;
                 this._firstDimension.TextBoxControl = App.BCFGeometryPage.txtEPU;
                 this._firstDimension.ScaleTransOrigin = GetPlateOrigin();
-                this._firstDimension.TextScale = this._tenthLine;
-                this._firstDimension.StrockeThickness = this._eleventhLine;
+                this._firstDimension.TextScale = this._textScale;
+                this._firstDimension.StrockeThickness = this._strokeThickness;
                 this._firstDimension.Draw(canvas);
 
                 //epl
@@ -65,8 +65,8 @@ namespace EC3.Draw
                 this._secondDimension.Location1 = Dimension.DimmLocation.VerticalLeft;
                 this._secondDimension.TextBoxControl = App.BCFGeometryPage.txtEPL;
                 this._secondDimension.ScaleTransOrigin = GetPlateOrigin();
-                this._secondDimension.TextScale = this._tenthLine;
-                this._secondDimension.StrockeThickness = this._eleventhLine;
+                this._secondDimension.TextScale = this._textScale;
+                this._secondDimension.StrockeThickness = this._strokeThickness;
                 this._secondDimension.Draw(canvas);
 
                 //end plate thickness
@@ -79,8 +79,8 @@ namespace EC3.Draw
                 this._thirdDimension.TextPosition = Dimension.Position.Right;
                 this._thirdDimension.TextBoxControl = App.BCFGeometryPage.cmbTEndPlates;
                 this._thirdDimension.ScaleTransOrigin = GetPlateOrigin();
-                this._thirdDimension.TextScale = this._tenthLine;
-                this._thirdDimension.StrockeThickness = this._eleventhLine;
+                this._thirdDimension.TextScale = this._textScale;
+                this._thirdDimension.StrockeThickness = this._strokeThickness;
                 this._thirdDimension.Draw(canvas);
             }
 
@@ -89,9 +89,9 @@ namespace EC3.Draw
             // Above the rounded right angle the drawing rotation is mirrored, so the beam axis is
             // turned the other way before it is intersected with the brace.
             if (bcf.Angle > EC3.Data.Utils.ConvertAngle(Math.PI / 2, true))
-                angle = -1 * this._firstLine;
+                angle = -1 * this._alpha;
             else
-                angle = this._firstLine;
+                angle = this._alpha;
 
             Point axisCenter = this._firstProfile.PathPoints[1];
             var rotateTransform = new RotateTransform(angle, axisCenter.X, axisCenter.Y);
@@ -137,10 +137,10 @@ namespace EC3.Draw
             // the drawing rotation, not from the axis intersection.
             if (!BCFDraw.GetIntersection(axisLine, sideLine, out end))
             {
-                double convertedAngle = EC3.Data.Utils.ConvertAngle(this._firstLine, false);
+                double convertedAngle = EC3.Data.Utils.ConvertAngle(this._alpha, false);
                 end = new Point(
-                    GetPlateOrigin().X + bcf.Beam.Height * (1 - Math.Pow(Math.Sin(convertedAngle), 2)) * this._secondOffset / 2,
-                    GetPlateOrigin().Y + bcf.Beam.Height * this._secondOffset / 2 / Math.Cos(convertedAngle)
+                    GetPlateOrigin().X + bcf.Beam.Height * (1 - Math.Pow(Math.Sin(convertedAngle), 2)) * this._unitFactor / 2,
+                    GetPlateOrigin().Y + bcf.Beam.Height * this._unitFactor / 2 / Math.Cos(convertedAngle)
                         * (1 + Math.Cos(convertedAngle) * Math.Sin(convertedAngle)));
             }
 
@@ -152,8 +152,8 @@ namespace EC3.Draw
             this._dimensionSettings = new Marks(start, end, (string)GetAlphaLabel()) { MarkType = Marks.MType.Angle };
             this._dimensionSettings.TextBoxControl = App.BCFGeometryPage.txtAng;
             this._dimensionSettings.ScaleTransOrigin = GetPlateOrigin();
-            this._dimensionSettings.TextScale = this._tenthLine;
-            this._dimensionSettings.StrockeThickness = this._eleventhLine;
+            this._dimensionSettings.TextScale = this._textScale;
+            this._dimensionSettings.StrockeThickness = this._strokeThickness;
             this._dimensionSettings.Draw(canvas);
 
             // upper stiffener
@@ -164,14 +164,14 @@ namespace EC3.Draw
                 // The offset clears half the scaled stiffener height plus a margin of 20. The
                 // lower stiffener dimension further down uses the upper stiffener height for the
                 // same purpose.
-                offset = bcf.StiffenerUpper.Height * this._secondOffset / 2 + 20;
+                offset = bcf.StiffenerUpper.Height * this._unitFactor / 2 + 20;
                 this._fourthDimension = new Dimension(start, end, offset, EC3.Properties.Resources.All_twsu, Dimension.DimmLocation.HorizontUp);
                 this._fourthDimension.Location1 = Dimension.DimmLocation.HorizontUp;
                 this._fourthDimension.TextPosition = Dimension.Position.Right;
                 this._fourthDimension.ExtBeyondTicks = 30;
                 this._fourthDimension.ScaleTransOrigin = GetPlateOrigin();
-                this._fourthDimension.TextScale = this._tenthLine;
-                this._fourthDimension.StrockeThickness = this._eleventhLine;
+                this._fourthDimension.TextScale = this._textScale;
+                this._fourthDimension.StrockeThickness = this._strokeThickness;
                 this._fourthDimension.Draw(canvas);
 
                 // The diagonal, the lsu and hsu dimensions and the projected thickness are only
@@ -181,43 +181,43 @@ namespace EC3.Draw
                 {
                     // This is the scaled diagonal of the stiffener's height-by-length rectangle.
                     // For example, a height of 3 and a length of 4 give 5.
-                    this._thirdLine = Math.Sqrt(Math.Pow(bcf.StiffenerUpper.Height * this._secondOffset, 2)
-                        + Math.Pow(bcf.StiffenerUpper.Length * this._secondOffset, 2));
+                    this._stiffenerDiagonal = Math.Sqrt(Math.Pow(bcf.StiffenerUpper.Height * this._unitFactor, 2)
+                        + Math.Pow(bcf.StiffenerUpper.Length * this._unitFactor, 2));
 
                     //lsu
                     start = new Point(this._firstPlate.PathPoints[2].X, this._firstPlate.PathPoints[1].Y);
-                    end = new Point(this._firstPlate.PathPoints[2].X + bcf.StiffenerUpper.Length * this._secondOffset,
+                    end = new Point(this._firstPlate.PathPoints[2].X + bcf.StiffenerUpper.Length * this._unitFactor,
                         this._firstPlate.PathPoints[1].Y + this._firstPlate.Height / 2 - this._secondProfile.Length / 2);
                     offset = 20;
                     this._fifthDimension = new Dimension(start, end, offset, EC3.Properties.Resources.All_lsu, Dimension.DimmLocation.HorizontUp);
                     this._fifthDimension.Location1 = Dimension.DimmLocation.HorizontUp;
                     this._fifthDimension.TextBoxControl = App.BCFGeometryPage.txtLsu;
                     this._fifthDimension.ScaleTransOrigin = GetPlateOrigin();
-                    this._fifthDimension.TextScale = this._tenthLine;
-                    this._fifthDimension.StrockeThickness = this._eleventhLine;
+                    this._fifthDimension.TextScale = this._textScale;
+                    this._fifthDimension.StrockeThickness = this._strokeThickness;
                     this._fifthDimension.Draw(canvas);
 
                     // The thickness is divided by the cosine of the stiffener angle to get its
                     // width across a sloped cut, so it grows without bound as the angle nears 90
                     // degrees.
-                    this._fourthLine = bcf.StiffenerUpper.Thickness
-                        / Math.Cos(EC3.Data.Utils.ConvertAngle(this._eighthLine, false));
+                    this._stiffenerProjection = bcf.StiffenerUpper.Thickness
+                        / Math.Cos(EC3.Data.Utils.ConvertAngle(this._gammaLow, false));
 
                     //hsu
                     start = new Point(this._firstPlate.PathPoints[2].X,
-                        this._firstPlate.PathPoints[2].Y + bcf.EndPlateUpper * this._secondOffset - bcf.StiffenerUpper.Height * this._secondOffset);
+                        this._firstPlate.PathPoints[2].Y + bcf.EndPlateUpper * this._unitFactor - bcf.StiffenerUpper.Height * this._unitFactor);
                     end = new Point(this._firstPlate.PathPoints[2].X,
-                        this._firstPlate.PathPoints[2].Y + bcf.EndPlateUpper * this._secondOffset);
+                        this._firstPlate.PathPoints[2].Y + bcf.EndPlateUpper * this._unitFactor);
                     // The vertical hsu and hsl lines sit beyond the longer of the two stiffeners
                     // plus 50, so they clear both. The lower stiffener length is read even when
                     // that stiffener is absent.
-                    offset = Math.Max(bcf.StiffenerLower.Length, bcf.StiffenerUpper.Length) * this._secondOffset + 50;
+                    offset = Math.Max(bcf.StiffenerLower.Length, bcf.StiffenerUpper.Length) * this._unitFactor + 50;
                     this._sixthDimension = new Dimension(start, end, offset, EC3.Properties.Resources.All_hsu, Dimension.DimmLocation.VerticalRight);
                     this._sixthDimension.Location1 = Dimension.DimmLocation.VerticalRight;
                     this._sixthDimension.TextBoxControl = App.BCFGeometryPage.txtHsu;
                     this._sixthDimension.ScaleTransOrigin = GetPlateOrigin();
-                    this._sixthDimension.TextScale = this._tenthLine;
-                    this._sixthDimension.StrockeThickness = this._eleventhLine;
+                    this._sixthDimension.TextScale = this._textScale;
+                    this._sixthDimension.StrockeThickness = this._strokeThickness;
                     this._sixthDimension.Draw(canvas);
                 }
 
@@ -225,7 +225,7 @@ namespace EC3.Draw
                 {
                     // Half the scaled flange thickness is recorded so that hp can be offset past
                     // it.
-                    upperFlangeHalf = bcf.StiffenerUpper.FlangeThickness * this._secondOffset / 2;
+                    upperFlangeHalf = bcf.StiffenerUpper.FlangeThickness * this._unitFactor / 2;
 
                     //hfsu
                     end = this._tenthPlate.PathPoints[2];
@@ -235,8 +235,8 @@ namespace EC3.Draw
                     this._seventhDimension.Location1 = Dimension.DimmLocation.HorizontUp;
                     this._seventhDimension.TextBoxControl = App.BCFGeometryPage.txtHfsu;
                     this._seventhDimension.ScaleTransOrigin = GetPlateOrigin();
-                    this._seventhDimension.TextScale = this._tenthLine;
-                    this._seventhDimension.StrockeThickness = this._eleventhLine;
+                    this._seventhDimension.TextScale = this._textScale;
+                    this._seventhDimension.StrockeThickness = this._strokeThickness;
                     this._seventhDimension.Draw(canvas);
 
                     end = this._tenthPlate.PathPoints[2];
@@ -247,8 +247,8 @@ namespace EC3.Draw
                     this._eighthDimension.Location1 = Dimension.DimmLocation.VerticalRight;
                     this._eighthDimension.TextPosition = Dimension.Position.Right;
                     this._eighthDimension.ScaleTransOrigin = GetPlateOrigin();
-                    this._eighthDimension.TextScale = this._tenthLine;
-                    this._eighthDimension.StrockeThickness = this._eleventhLine;
+                    this._eighthDimension.TextScale = this._textScale;
+                    this._eighthDimension.StrockeThickness = this._strokeThickness;
                     this._eighthDimension.Draw(canvas);
                 }
             }
@@ -260,22 +260,22 @@ namespace EC3.Draw
                 {
                     //hsl
                     end = new Point(this._firstPlate.PathPoints[2].X,
-                        this._firstPlate.PathPoints[3].Y - bcf.EndPlateLower * this._secondOffset + bcf.StiffenerLower.Height * this._secondOffset);
+                        this._firstPlate.PathPoints[3].Y - bcf.EndPlateLower * this._unitFactor + bcf.StiffenerLower.Height * this._unitFactor);
                     start = new Point(this._firstPlate.PathPoints[2].X,
-                        this._firstPlate.PathPoints[3].Y - bcf.EndPlateLower * this._secondOffset);
-                    offset = Math.Max(bcf.StiffenerLower.Length, bcf.StiffenerUpper.Length) * this._secondOffset + 50;
+                        this._firstPlate.PathPoints[3].Y - bcf.EndPlateLower * this._unitFactor);
+                    offset = Math.Max(bcf.StiffenerLower.Length, bcf.StiffenerUpper.Length) * this._unitFactor + 50;
                     this._ninthDimension = new Dimension(start, end, offset, EC3.Properties.Resources.All_hsl, Dimension.DimmLocation.VerticalRight);
                     this._ninthDimension.Location1 = Dimension.DimmLocation.VerticalRight;
                     this._ninthDimension.TextBoxControl = App.BCFGeometryPage.txtHsl;
                     this._ninthDimension.ScaleTransOrigin = GetPlateOrigin();
-                    this._ninthDimension.TextScale = this._tenthLine;
-                    this._ninthDimension.StrockeThickness = this._eleventhLine;
+                    this._ninthDimension.TextScale = this._textScale;
+                    this._ninthDimension.StrockeThickness = this._strokeThickness;
                     this._ninthDimension.Draw(canvas);
 
                     //lsl
                     start = new Point(this._firstPlate.PathPoints[3].X, this._firstPlate.PathPoints[4].Y);
                     // The end Y is shifted by half the brace width, not half its height as in lsu.
-                    end = new Point(this._firstPlate.PathPoints[3].X + bcf.StiffenerLower.Length * this._secondOffset,
+                    end = new Point(this._firstPlate.PathPoints[3].X + bcf.StiffenerLower.Length * this._unitFactor,
                         this._firstPlate.PathPoints[4].Y - this._firstPlate.Height / 2 + this._secondProfile.Height / 2);
                     offset = 20;
                     this._tenthDimension = new Dimension(start, end, offset, EC3.Properties.Resources.All_lsl, Dimension.DimmLocation.HorizontDown);
@@ -283,26 +283,26 @@ namespace EC3.Draw
                     this._tenthDimension.TextLocation = Dimension.Location.Down;
                     this._tenthDimension.TextBoxControl = App.BCFGeometryPage.txtLsl;
                     this._tenthDimension.ScaleTransOrigin = GetPlateOrigin();
-                    this._tenthDimension.TextScale = this._tenthLine;
-                    this._tenthDimension.StrockeThickness = this._eleventhLine;
+                    this._tenthDimension.TextScale = this._textScale;
+                    this._tenthDimension.StrockeThickness = this._strokeThickness;
                     this._tenthDimension.Draw(canvas);
                 }
 
                 end = new Point(this._eleventhPlate.PathPoints[2].X, this._eleventhPlate.PathPoints[2].Y + this._eleventhPlate.Height / 2);
                 start = new Point(this._eleventhPlate.PathPoints[1].X, this._eleventhPlate.PathPoints[1].Y + this._eleventhPlate.Height / 2);
-                offset = bcf.StiffenerUpper.Height * this._secondOffset / 2 + 20;
+                offset = bcf.StiffenerUpper.Height * this._unitFactor / 2 + 20;
                 this._eleventhDimension = new Dimension(start, end, offset, EC3.Properties.Resources.All_twsl, Dimension.DimmLocation.HorizontDown);
                 this._eleventhDimension.Location1 = Dimension.DimmLocation.HorizontDown;
                 this._eleventhDimension.TextPosition = Dimension.Position.Right;
                 this._eleventhDimension.ExtBeyondTicks = 30;
                 this._eleventhDimension.ScaleTransOrigin = GetPlateOrigin();
-                this._eleventhDimension.TextScale = this._tenthLine;
-                this._eleventhDimension.StrockeThickness = this._eleventhLine;
+                this._eleventhDimension.TextScale = this._textScale;
+                this._eleventhDimension.StrockeThickness = this._strokeThickness;
                 this._eleventhDimension.Draw(canvas);
 
                 if (bcf.StiffenerLower.IsFalnge)
                 {
-                    lowerFlangeHalf = bcf.StiffenerLower.FlangeThickness * this._secondOffset / 2;
+                    lowerFlangeHalf = bcf.StiffenerLower.FlangeThickness * this._unitFactor / 2;
 
                     //bfsl
                     end = this._twelfthPlate.PathPoints[3];
@@ -313,8 +313,8 @@ namespace EC3.Draw
                     this._twelfthDimension.Location1 = Dimension.DimmLocation.HorizontDown;
                     this._twelfthDimension.TextLocation = Dimension.Location.Down;
                     this._twelfthDimension.ScaleTransOrigin = GetPlateOrigin();
-                    this._twelfthDimension.TextScale = this._tenthLine;
-                    this._twelfthDimension.StrockeThickness = this._eleventhLine;
+                    this._twelfthDimension.TextScale = this._textScale;
+                    this._twelfthDimension.StrockeThickness = this._strokeThickness;
                     this._twelfthDimension.Draw(canvas);
 
                     //tfsl
@@ -326,8 +326,8 @@ namespace EC3.Draw
                     this._thirteenthDimension.TextPosition = Dimension.Position.Left;
                     this._thirteenthDimension.TextBoxControl = App.BCFGeometryPage.cmbTfsl;
                     this._thirteenthDimension.ScaleTransOrigin = GetPlateOrigin();
-                    this._thirteenthDimension.TextScale = this._tenthLine;
-                    this._thirteenthDimension.StrockeThickness = this._eleventhLine;
+                    this._thirteenthDimension.TextScale = this._textScale;
+                    this._thirteenthDimension.StrockeThickness = this._strokeThickness;
                     this._thirteenthDimension.Draw(canvas);
                 }
             }
@@ -344,8 +344,8 @@ namespace EC3.Draw
                 this._fourteenthDimension.Location1 = Dimension.DimmLocation.VerticalRight;
                 this._fourteenthDimension.TextBoxControl = App.BCFGeometryPage.txtHPEndPlates;
                 this._fourteenthDimension.ScaleTransOrigin = GetPlateOrigin();
-                this._fourteenthDimension.TextScale = this._tenthLine;
-                this._fourteenthDimension.StrockeThickness = this._eleventhLine;
+                this._fourteenthDimension.TextScale = this._textScale;
+                this._fourteenthDimension.StrockeThickness = this._strokeThickness;
                 this._fourteenthDimension.Draw(canvas);
 
                 //wp
@@ -354,15 +354,15 @@ namespace EC3.Draw
                 // When there is a lower stiffener, wp is pushed down by the part of the stiffener
                 // height that lies beyond its position, plus 80.
                 if (bcf.StiffenerLower.IsPresent)
-                    offset = 80 + (bcf.StiffenerLower.Height - bcf.EndPlateLower) * this._secondOffset;
+                    offset = 80 + (bcf.StiffenerLower.Height - bcf.EndPlateLower) * this._unitFactor;
                 else
                     offset = 50;
                 this._fifteenthDimension = new Dimension(start, end, offset, EC3.Properties.Resources.All_wp, Dimension.DimmLocation.HorizontDown);
                 this._fifteenthDimension.Location1 = Dimension.DimmLocation.HorizontDown;
                 this._fifteenthDimension.TextLocation = Dimension.Location.Down;
                 this._fifteenthDimension.ScaleTransOrigin = GetPlateOrigin();
-                this._fifteenthDimension.TextScale = this._tenthLine;
-                this._fifteenthDimension.StrockeThickness = this._eleventhLine;
+                this._fifteenthDimension.TextScale = this._textScale;
+                this._fifteenthDimension.StrockeThickness = this._strokeThickness;
                 this._fifteenthDimension.Draw(canvas);
             }
 
@@ -371,8 +371,8 @@ namespace EC3.Draw
             {
                 // The rib dimension spans the rib thickness, centred on the rib's first path
                 // point.
-                end = new Point(this._secondPlate.PathPoints[0].X, this._secondPlate.PathPoints[0].Y - bcf.Rib.Thickness * this._secondOffset / 2);
-                start = new Point(this._secondPlate.PathPoints[0].X, this._secondPlate.PathPoints[0].Y + bcf.Rib.Thickness * this._secondOffset / 2);
+                end = new Point(this._secondPlate.PathPoints[0].X, this._secondPlate.PathPoints[0].Y - bcf.Rib.Thickness * this._unitFactor / 2);
+                start = new Point(this._secondPlate.PathPoints[0].X, this._secondPlate.PathPoints[0].Y + bcf.Rib.Thickness * this._unitFactor / 2);
                 offset = this._secondPlate.Height / 4;
                 this._sixteenthDimension = new Dimension(start, end, offset, EC3.Properties.Resources.All_tr, Dimension.DimmLocation.VerticalLeft);
                 this._sixteenthDimension.TextPosition = Dimension.Position.Right;
@@ -380,24 +380,24 @@ namespace EC3.Draw
                 // Both rib dimensions feed the same rib thickness control.
                 this._sixteenthDimension.TextBoxControl = App.BCFGeometryPage.cbotr;
                 this._sixteenthDimension.ScaleTransOrigin = GetPlateOrigin();
-                this._sixteenthDimension.TextScale = this._tenthLine;
-                this._sixteenthDimension.StrockeThickness = this._eleventhLine;
+                this._sixteenthDimension.TextScale = this._textScale;
+                this._sixteenthDimension.StrockeThickness = this._strokeThickness;
                 this._sixteenthDimension.Draw(canvas);
             }
 
             // lower rib
             if (bcf.IsRibLower)
             {
-                end = new Point(this._thirdPlate.PathPoints[0].X, this._thirdPlate.PathPoints[0].Y - bcf.Rib.Thickness * this._secondOffset / 2);
-                start = new Point(this._thirdPlate.PathPoints[0].X, this._thirdPlate.PathPoints[0].Y + bcf.Rib.Thickness * this._secondOffset / 2);
+                end = new Point(this._thirdPlate.PathPoints[0].X, this._thirdPlate.PathPoints[0].Y - bcf.Rib.Thickness * this._unitFactor / 2);
+                start = new Point(this._thirdPlate.PathPoints[0].X, this._thirdPlate.PathPoints[0].Y + bcf.Rib.Thickness * this._unitFactor / 2);
                 offset = this._thirdPlate.Height / 4;
                 this._seventeenthDimension = new Dimension(start, end, offset, EC3.Properties.Resources.All_tr, Dimension.DimmLocation.VerticalLeft);
                 this._seventeenthDimension.TextPosition = Dimension.Position.Left;
                 this._seventeenthDimension.TextLocation = Dimension.Location.Down;
                 this._seventeenthDimension.TextBoxControl = App.BCFGeometryPage.cbotr;
                 this._seventeenthDimension.ScaleTransOrigin = GetPlateOrigin();
-                this._seventeenthDimension.TextScale = this._tenthLine;
-                this._seventeenthDimension.StrockeThickness = this._eleventhLine;
+                this._seventeenthDimension.TextScale = this._textScale;
+                this._seventeenthDimension.StrockeThickness = this._strokeThickness;
                 this._seventeenthDimension.Draw(canvas);
             }
 

@@ -14,10 +14,10 @@ namespace EC3.Draw
         {
             // Unit zoom and stroke scales and 1000 drawing units to the metre, until the canvas is
             // sized (SetupCanvas).
-            _tenthLine = 1d;
-            _eleventhLine = 1d;
-            _firstOffset = 1d;
-            _secondOffset = 1000d;
+            _textScale = 1d;
+            _strokeThickness = 1d;
+            _zoom = 1d;
+            _unitFactor = 1000d;
         }
 
         /// <summary>
@@ -26,11 +26,11 @@ namespace EC3.Draw
         /// </summary>
         private void DrawConnection(Canvas canvas, BCFData bcf)
         {
-            _firstLine = GetAlpha(bcf);
-            _sixthLine = GetGammaUp(bcf);
-            _seventhLine = GetBetaUp(bcf);
-            _eighthLine = Abs(GetGammaLow(bcf));
-            _ninthLine = GetBetaLow(bcf);
+            _alpha = GetAlpha(bcf);
+            _gammaUp = GetGammaUp(bcf);
+            _betaUp = GetBetaUp(bcf);
+            _gammaLow = Abs(GetGammaLow(bcf));
+            _betaLow = GetBetaLow(bcf);
             PlotSJ(canvas, bcf);
             DrawFrontView(canvas, bcf);
             if (bcf.IsEndPlate)
@@ -45,22 +45,22 @@ namespace EC3.Draw
         private void DrawFrontView(Canvas canvas, BCFData bcf)
         {
             // Half the extra depth of the inclined cut, mirrored above 90 degrees.
-            double haunchOffset = (bcf.BeamHeightAngle - bcf.Beam.Height) / 2d * _secondOffset;
+            double haunchOffset = (bcf.BeamHeightAngle - bcf.Beam.Height) / 2d * _unitFactor;
             if (bcf.Angle > 90d)
                 haunchOffset *= -1d;
             Point origin = new Point(GetPlateOrigin().X, GetPlateOrigin().Y + haunchOffset);
             _eighthPlate = null;
             if (bcf.IsEndPlate)
             {
-                _eighthPlate = new Plate(new Point(_secondPoint.X, _secondPoint.Y - (bcf.EndPlateUpper - bcf.EndPlateLower) * _secondOffset / 2d + haunchOffset),
-                    bcf.EndPlate.Height * _secondOffset, bcf.EndPlate.Width * _secondOffset, bcf.EndPlate.Thickness * _secondOffset, Plate.PlateType.Rectangle);
+                _eighthPlate = new Plate(new Point(_secondPoint.X, _secondPoint.Y - (bcf.EndPlateUpper - bcf.EndPlateLower) * _unitFactor / 2d + haunchOffset),
+                    bcf.EndPlate.Height * _unitFactor, bcf.EndPlate.Width * _unitFactor, bcf.EndPlate.Thickness * _unitFactor, Plate.PlateType.Rectangle);
                 FrontPlate(_eighthPlate, Plate.ViewType.Front, origin, canvas);
             }
-            _thirdProfile = new Profile(new Point(_secondPoint.X, _secondPoint.Y + haunchOffset), Profile.ProfileType.H_Shape, bcf.BeamHeightAngle * _secondOffset,
-                bcf.Beam.Width * _secondOffset, bcf.Beam.WebThickness * _secondOffset, bcf.Beam.FlangeThickness * _secondOffset);
+            _thirdProfile = new Profile(new Point(_secondPoint.X, _secondPoint.Y + haunchOffset), Profile.ProfileType.H_Shape, bcf.BeamHeightAngle * _unitFactor,
+                bcf.Beam.Width * _unitFactor, bcf.Beam.WebThickness * _unitFactor, bcf.Beam.FlangeThickness * _unitFactor);
             _thirdProfile.FillColor = System.Windows.Media.Brushes.Gray;
             _thirdProfile.ScaleTransOrigin = origin;
-            _thirdProfile.StrockeThickness = _eleventhLine;
+            _thirdProfile.StrockeThickness = _strokeThickness;
             _thirdProfile.Draw(canvas);
 
             // Upper stiffener above the section, lower one below it, each with its flange outside.
@@ -73,16 +73,16 @@ namespace EC3.Draw
                 Point point = new Point(_secondPoint.X, _secondPoint.Y);
                 if (bcf.Angle > 90d == side < 0)
                     point.Y += haunchOffset * 2d;
-                double flange = stiffener.IsFalnge ? stiffener.FlangeThickness * _secondOffset : 0d;
-                double height = stiffener.Height * _secondOffset - flange;
+                double flange = stiffener.IsFalnge ? stiffener.FlangeThickness * _unitFactor : 0d;
+                double height = stiffener.Height * _unitFactor - flange;
                 point.Y += side * (_thirdProfile.Height + height) / 2d;
-                Plate web = FrontPlate(new Plate(point, height, stiffener.Length * _secondOffset, stiffener.Thickness * _secondOffset, Plate.PlateType.Rectangle),
+                Plate web = FrontPlate(new Plate(point, height, stiffener.Length * _unitFactor, stiffener.Thickness * _unitFactor, Plate.PlateType.Rectangle),
                     Plate.ViewType.Left, GetPlateOrigin(), canvas);
                 Plate flangePlate = null;
                 if (stiffener.IsFalnge)
                 {
-                    point.Y += side * stiffener.Height * _secondOffset / 2d;
-                    flangePlate = FrontPlate(new Plate(point, flange, flange, stiffener.FlangeWidth * _secondOffset, Plate.PlateType.Rectangle),
+                    point.Y += side * stiffener.Height * _unitFactor / 2d;
+                    flangePlate = FrontPlate(new Plate(point, flange, flange, stiffener.FlangeWidth * _unitFactor, Plate.PlateType.Rectangle),
                         Plate.ViewType.Left, GetPlateOrigin(), canvas);
                 }
                 if (side < 0)
@@ -103,7 +103,7 @@ namespace EC3.Draw
             plate.View = view;
             plate.FillColor = System.Windows.Media.Brushes.Gray;
             plate.ScaleTransOrigin = origin;
-            plate.StrockeThickness = _eleventhLine;
+            plate.StrockeThickness = _strokeThickness;
             plate.Draw(canvas);
             return plate;
         }

@@ -65,51 +65,51 @@ namespace EC3.Draw
 
             // Canvas height is the angled total height, enlarged by 4/3, times the scale, plus a
             // 150 margin. For example, height 600 at scale 1 gives 600/3*4 + 150 = 950.
-            this._secondScale = height / 3.0 * 4.0 * this._secondOffset + 150.0;
-            canvas.Height = this._secondScale;
+            this._canvasHeight = height / 3.0 * 4.0 * this._unitFactor + 150.0;
+            canvas.Height = this._canvasHeight;
 
             double width = 0.0;
             double beamX = 0.0;
             // The first column is as wide as the widest of the two stiffener values and the beam
             // height, all at drawing scale.
-            this._fourthOffset = Math.Max(Math.Max(data.StiffenerUpper.Length * this._secondOffset, data.StiffenerLower.Length * this._secondOffset), (1.0 * ((ProfileData)data.Beam).Height * this._secondOffset));
+            this._fourthOffset = Math.Max(Math.Max(data.StiffenerUpper.Length * this._unitFactor, data.StiffenerLower.Length * this._unitFactor), (1.0 * ((ProfileData)data.Beam).Height * this._unitFactor));
             // Fixed 100 gaps separate the parts of the drawing horizontally.
             width = this._fourthOffset + 100.0;
             width += 100.0;
-            width += data.EndPlate.Thickness * this._secondOffset;
-            width += ((ProfileData)data.Column).Height * this._secondOffset;
+            width += data.EndPlate.Thickness * this._unitFactor;
+            width += ((ProfileData)data.Column).Height * this._unitFactor;
             // beamX is captured here, before the beam/plate width and right margin are added. It
             // is adjusted again further down.
             beamX = width;
-            width += Math.Max(data.EndPlate.Width, data.Beam.Width) * this._secondOffset;
+            width += Math.Max(data.EndPlate.Width, data.Beam.Width) * this._unitFactor;
             width += 200.0;
             // The trailing width uses the stiffener sizes when a stiffener is present, otherwise a
             // fixed 100.
             width += ((StiffenerData)data.StiffenerUpper).IsPresent | ((StiffenerData)data.StiffenerLower).IsPresent
-                ? Math.Max(data.StiffenerUpper.FlangeWidth, (((StiffenerData)data.StiffenerLower).FlangeWidth)) * this._secondOffset
+                ? Math.Max(data.StiffenerUpper.FlangeWidth, (((StiffenerData)data.StiffenerLower).FlangeWidth)) * this._unitFactor
                 : 100.0;
-            this._scale = width;
-            canvas.Width = this._scale;
+            this._canvasWidth = width;
+            canvas.Width = this._canvasWidth;
 
             // Without an end plate, the plate length contributes nothing to the horizontal start.
             double plateLength = data.IsEndPlate ? data.EndPlate.Thickness : 0.0;
-            this._thirdOffset = 100.0 + plateLength * this._secondOffset + ((ProfileData)data.Column).Height * this._secondOffset;
+            this._thirdOffset = 100.0 + plateLength * this._unitFactor + ((ProfileData)data.Column).Height * this._unitFactor;
             // This moves beamX by half of the larger of the end-plate and beam values, plus a 100
             // gap.
-            beamX += Math.Max(data.EndPlate.Width, data.Beam.Width) * this._secondOffset / 2.0 + 100.0;
+            beamX += Math.Max(data.EndPlate.Width, data.Beam.Width) * this._unitFactor / 2.0 + 100.0;
             // Both reference points sit at half the canvas height, so the sketch is centred
             // vertically.
-            this._firstPoint = new Point(this._thirdOffset, this._secondScale / 2.0);
-            this._secondPoint = new Point(beamX, this._secondScale / 2.0);
-            this._tenthLine = Math.Max(Math.Pow(this._scale / DefaultLength, 2), Math.Pow(this._secondScale / DefaultWidth, 2));
-            this._eleventhLine = Math.Max(Math.Pow(this._scale / DefaultLength, 2), Math.Pow(this._secondScale / DefaultWidth, 2));
+            this._firstPoint = new Point(this._thirdOffset, this._canvasHeight / 2.0);
+            this._secondPoint = new Point(beamX, this._canvasHeight / 2.0);
+            this._textScale = Math.Max(Math.Pow(this._canvasWidth / DefaultLength, 2), Math.Pow(this._canvasHeight / DefaultWidth, 2));
+            this._strokeThickness = Math.Max(Math.Pow(this._canvasWidth / DefaultLength, 2), Math.Pow(this._canvasHeight / DefaultWidth, 2));
 
             double canvasSize = Math.Max(canvas.Width, canvas.Height);
             // The limit is applied to the larger of the canvas width and height, as set just
             // above.
-            if (canvasSize > 30000.0 && this._secondOffset != 10.0)
+            if (canvasSize > 30000.0 && this._unitFactor != 10.0)
             {
-                this._secondOffset = 10.0;
+                this._unitFactor = 10.0;
                 // A canvas wider or taller than 30000 is redrawn with the scale fixed at 10. The
                 // whole sizing pass reruns so that every derived field and point is computed from
                 // the new scale.
@@ -128,7 +128,7 @@ namespace EC3.Draw
             // The beam is shifted right by the plate length only for end-plate connections.
             double offset = data.IsEndPlate ? data.EndPlate.Thickness : 0.0;
             Point origin = GetPlateOrigin();
-            double x = origin.X + offset * this._firstOffset * this._secondOffset;
+            double x = origin.X + offset * this._zoom * this._unitFactor;
             Point reference = GetPlateOrigin();
             Point point = new Point(x, reference.Y);
             // The angle is compared with a right angle converted into the units of data.Angle. The
@@ -138,15 +138,15 @@ namespace EC3.Draw
             {
                 // For angles up to a right angle, the beam is raised by half its scaled height
                 // times the extra factor. Beyond a right angle it is lowered by the same amount.
-                point.Y -= ((ProfileData)data.Beam).Height * this._secondOffset / 2.0 * this._firstOffset;
+                point.Y -= ((ProfileData)data.Beam).Height * this._unitFactor / 2.0 * this._zoom;
             }
             else if (data.Angle > EC3.Data.Utils.ConvertAngle(1.5707963267948966, true))
             {
-                point.Y += ((ProfileData)data.Beam).Height * this._secondOffset / 2.0 * this._firstOffset;
+                point.Y += ((ProfileData)data.Beam).Height * this._unitFactor / 2.0 * this._zoom;
             }
             else
             {
-                point.Y -= ((ProfileData)data.Beam).Height * this._secondOffset / 2.0;
+                point.Y -= ((ProfileData)data.Beam).Height * this._unitFactor / 2.0;
             }
             // The position is set before the clip is built, and the clip is built from that same
             // point.
@@ -167,7 +167,7 @@ namespace EC3.Draw
         private double CalculateOffset(double first, double second)
         {
             // This is two thirds of the larger input, scaled by the function of the stored angle.
-            return 2.0 * Math.Cos(EC3.Data.Utils.ConvertAngle(this._firstLine, false)) * Math.Max(first, second) / 3.0;
+            return 2.0 * Math.Cos(EC3.Data.Utils.ConvertAngle(this._alpha, false)) * Math.Max(first, second) / 3.0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -175,7 +175,7 @@ namespace EC3.Draw
         {
             // The result is half the profile height less two flange thicknesses, scaled by the
             // function of the stored angle. Neither argument is used.
-            return (this._firstProfile.Height / 2.0 - 2.0 * this._firstProfile.tf) * Math.Cos(EC3.Data.Utils.ConvertAngle(this._firstLine, false));
+            return (this._firstProfile.Height / 2.0 - 2.0 * this._firstProfile.tf) * Math.Cos(EC3.Data.Utils.ConvertAngle(this._alpha, false));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

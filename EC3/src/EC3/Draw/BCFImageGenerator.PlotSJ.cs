@@ -20,7 +20,7 @@ namespace EC3.Draw
             {
                 // Vertical span of the section thickness when measured across the inclined beam;
                 // the column stiffeners are shifted by half of it.
-                sectionOffset = (double)bcf.BeamSection.Selected.ES * _secondOffset / Math.Cos(Utils.ConvertAngle(_firstLine, false));
+                sectionOffset = (double)bcf.BeamSection.Selected.ES * _unitFactor / Math.Cos(Utils.ConvertAngle(_alpha, false));
             }
 
             // A zero connection height is treated as unset and replaced by the beam height. This
@@ -33,7 +33,7 @@ namespace EC3.Draw
             // Extra vertical depth the beam gains when cut at beamAngle, halved so it splits
             // between top and bottom edges. Example: a 300 beam at 30 degrees has a vertical cut
             // of 300 / cos 30 ≈ 346.4, so haunchOffset ≈ 23.2 * scale.
-            double haunchOffset = (bcf.Beam.Height / Math.Cos(Utils.ConvertAngle(_firstLine, false)) - bcf.Beam.Height) * _secondOffset / 2;
+            double haunchOffset = (bcf.Beam.Height / Math.Cos(Utils.ConvertAngle(_alpha, false)) - bcf.Beam.Height) * _unitFactor / 2;
             // Above the right-angle threshold the beam slopes the other way, so the shift flips
             // sign.
             haunchOffset *= bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true) ? 1 : -1;
@@ -51,28 +51,28 @@ namespace EC3.Draw
             }
 
             // End plate axis
-            _centerPoint = new Point(origin.X + endPlateShift * _secondOffset, origin.Y - (bcf.EndPlateUpper * _secondOffset - bcf.EndPlateLower * _secondOffset) / 2 + _secondLine + haunchOffset);
+            _centerPoint = new Point(origin.X + endPlateShift * _unitFactor, origin.Y - (bcf.EndPlateUpper * _unitFactor - bcf.EndPlateLower * _unitFactor) / 2 + _secondLine + haunchOffset);
             // The axis line reaches 3/5 of the plate height above and below, so it overhangs the
             // plate by a tenth of the height at each end.
-            DashedLine axis = new DashedLine(new Point(_centerPoint.X, _centerPoint.Y - bcf.EndPlate.Height * _secondOffset / 5 * 3),
-                new Point(_centerPoint.X, _centerPoint.Y + bcf.EndPlate.Height * _secondOffset / 5 * 3));
+            DashedLine axis = new DashedLine(new Point(_centerPoint.X, _centerPoint.Y - bcf.EndPlate.Height * _unitFactor / 5 * 3),
+                new Point(_centerPoint.X, _centerPoint.Y + bcf.EndPlate.Height * _unitFactor / 5 * 3));
             cnv.Children.Add(axis);
 
             // End plate
-            _centerPoint = new Point(origin.X + endPlateShift * _secondOffset / 2, origin.Y - (bcf.EndPlateUpper * _secondOffset - bcf.EndPlateLower * _secondOffset) / 2);
+            _centerPoint = new Point(origin.X + endPlateShift * _unitFactor / 2, origin.Y - (bcf.EndPlateUpper * _unitFactor - bcf.EndPlateLower * _unitFactor) / 2);
             if (bcf.IsEndPlate)
             {
-                _firstPlate = new Plate(_centerPoint, bcf.EndPlate.Height * _secondOffset, bcf.EndPlate.Width * _secondOffset, bcf.EndPlate.Thickness * _secondOffset, Plate.PlateType.Rectangle);
+                _firstPlate = new Plate(_centerPoint, bcf.EndPlate.Height * _unitFactor, bcf.EndPlate.Width * _unitFactor, bcf.EndPlate.Thickness * _unitFactor, Plate.PlateType.Rectangle);
                 _firstPlate.View = Plate.ViewType.Left;
                 _firstPlate.FillColor = System.Windows.Media.Brushes.White;
                 _firstPlate.ScaleTransOrigin = origin;
-                _firstPlate.StrockeThickness = _eleventhLine;
+                _firstPlate.StrockeThickness = _strokeThickness;
                 _firstPlate.Draw(cnv);
             }
 
             // Beam
-            _centerPoint = new Point(origin.X + endPlateShift * _secondOffset, origin.Y);
-            _firstProfile = new Profile(_centerPoint, Profile.ProfileType.H_Shape, bcf.Beam.Height * _secondOffset, bcf.Beam.Width * _secondOffset, bcf.Beam.WebThickness * _secondOffset, bcf.Beam.FlangeThickness * _secondOffset);
+            _centerPoint = new Point(origin.X + endPlateShift * _unitFactor, origin.Y);
+            _firstProfile = new Profile(_centerPoint, Profile.ProfileType.H_Shape, bcf.Beam.Height * _unitFactor, bcf.Beam.Width * _unitFactor, bcf.Beam.WebThickness * _unitFactor, bcf.Beam.FlangeThickness * _unitFactor);
             _firstProfile.View = Profile.ViewType.Side;
             _firstProfile.SideDirection = Profile.Direction.Right;
             _firstProfile.StrokeColor = System.Windows.Media.Brushes.Black;
@@ -81,36 +81,36 @@ namespace EC3.Draw
             // The extra 100 makes the beam run on past the drawn length.
             _firstProfile.Length = _fourthOffset + 100;
             // The beam is mirrored for angles above a right angle.
-            _firstProfile.RotationAngle = bcf.Angle > Utils.ConvertAngle(Math.PI / 2, true) ? -_firstLine : _firstLine;
+            _firstProfile.RotationAngle = bcf.Angle > Utils.ConvertAngle(Math.PI / 2, true) ? -_alpha : _alpha;
             _firstProfile.ScaleTransOrigin = origin;
-            _firstProfile.StrockeThickness = _eleventhLine;
+            _firstProfile.StrockeThickness = _strokeThickness;
             // The beam drawing starts two thirds of the column depth away from its insertion
             // point.
-            _firstProfile.StratAxisLength = 2 * bcf.Column.Height * _secondOffset / 3;
+            _firstProfile.StratAxisLength = 2 * bcf.Column.Height * _unitFactor / 3;
             _firstProfile.Draw(cnv);
 
             // Column
-            double columnLength = bcf.BeamHeightAngle * _secondOffset;
+            double columnLength = bcf.BeamHeightAngle * _unitFactor;
             double upperExtent;
             if (bcf.StiffenerUpper.IsPresent)
             {
                 // The column must reach past whichever is taller, the haunch stiffener or the end
                 // plate extension.
-                upperExtent = Math.Max(bcf.StiffenerUpper.Height * _secondOffset, bcf.EndPlateUpper * _secondOffset);
+                upperExtent = Math.Max(bcf.StiffenerUpper.Height * _unitFactor, bcf.EndPlateUpper * _unitFactor);
             }
             else
             {
-                upperExtent = bcf.EndPlateUpper * _secondOffset;
+                upperExtent = bcf.EndPlateUpper * _unitFactor;
             }
 
             double lowerExtent;
             if (bcf.StiffenerLower.IsPresent)
             {
-                lowerExtent = Math.Max(bcf.StiffenerLower.Height * _secondOffset, bcf.EndPlateLower * _secondOffset);
+                lowerExtent = Math.Max(bcf.StiffenerLower.Height * _unitFactor, bcf.EndPlateLower * _unitFactor);
             }
             else
             {
-                lowerExtent = bcf.EndPlateLower * _secondOffset;
+                lowerExtent = bcf.EndPlateLower * _unitFactor;
             }
 
             // A fixed 50 margin at each end keeps the column running past the connection parts.
@@ -122,8 +122,8 @@ namespace EC3.Draw
 
             // Shifting by half the extent difference centres the unequal extensions on the origin.
             // Example: upper 150 and lower 100 move the top up by a further 25.
-            _centerPoint = new Point(origin.X - bcf.Column.Height * _secondOffset / 2, origin.Y - columnLength / 2 - extentDifference / 2);
-            _secondProfile = new Profile(_centerPoint, Profile.ProfileType.H_Shape, bcf.Column.Height * _secondOffset, bcf.Column.Width * _secondOffset, bcf.Column.WebThickness * _secondOffset, bcf.Column.FlangeThickness * _secondOffset);
+            _centerPoint = new Point(origin.X - bcf.Column.Height * _unitFactor / 2, origin.Y - columnLength / 2 - extentDifference / 2);
+            _secondProfile = new Profile(_centerPoint, Profile.ProfileType.H_Shape, bcf.Column.Height * _unitFactor, bcf.Column.Width * _unitFactor, bcf.Column.WebThickness * _unitFactor, bcf.Column.FlangeThickness * _unitFactor);
             _secondProfile.View = Profile.ViewType.Side;
             _secondProfile.SideDirection = Profile.Direction.Right;
             _secondProfile.StrokeColor = System.Windows.Media.Brushes.Black;
@@ -132,7 +132,7 @@ namespace EC3.Draw
             _secondProfile.Length = columnLength;
             _secondProfile.ScaleTransOrigin = _centerPoint;
             _secondProfile.TransformOrigin = _centerPoint;
-            _secondProfile.StrockeThickness = _eleventhLine;
+            _secondProfile.StrockeThickness = _strokeThickness;
             _secondProfile.Draw(cnv);
             _secondProfile.RotationAngle = 90;
 
@@ -151,7 +151,7 @@ namespace EC3.Draw
 
                 // The label sits a third of the way along labelLength, and labelRise raises it to
                 // follow the beam's slope there.
-                double labelRise = labelLength / 3 * Math.Tan(Utils.ConvertAngle(_firstLine, false));
+                double labelRise = labelLength / 3 * Math.Tan(Utils.ConvertAngle(_alpha, false));
                 labelRise *= bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true) ? 1 : -1;
 
                 Func<double, double, double> labelEndOffset = CalculateOffset;
@@ -182,7 +182,7 @@ namespace EC3.Draw
             }
 
             // Shared reference for both haunch stiffeners: the beam start plus the vertical shift.
-            double left = origin.X + endPlateShift * _secondOffset;
+            double left = origin.X + endPlateShift * _unitFactor;
             double top = origin.Y + _secondLine;
 
             // Stiffener upper
@@ -194,13 +194,13 @@ namespace EC3.Draw
                 // slope is mirrored.
                 if (bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true))
                 {
-                    w = _firstLine;
+                    w = _alpha;
                     x = 0;
                     y = _firstProfile.Height / 2;
                 }
                 else
                 {
-                    w = -_firstLine;
+                    w = -_alpha;
                     // For the mirrored slope the web starts from the lower end of the inclined
                     // cut, a full vertical beam depth (Height / cos w) away from the top edge.
                     x = _firstProfile.Height / Math.Cos(Utils.ConvertAngle(w, false));
@@ -217,7 +217,7 @@ namespace EC3.Draw
                     // Second web corner stops short of the full stiffener height by the flange
                     // thickness projected onto the flange's incline, so web and flange meet
                     // without overlap.
-                    _fourthPlate.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * _secondOffset + upper.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_sixthLine, false))));
+                    _fourthPlate.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * _unitFactor + upper.FlangeThickness * _unitFactor / Math.Sin(Utils.ConvertAngle(_gammaUp, false))));
 
                     if (bcf.Angle < Utils.ConvertAngle(Math.PI / 2, true))
                     {
@@ -225,76 +225,76 @@ namespace EC3.Draw
                         // sin(upperEndAngle), split into x (cos w) and y (sin w) parts, so it
                         // meets the inner face of the sloped flange.
                         _fourthPlate.FreeShapePoints.Add(new Point(
-                            left + upper.Length * _secondOffset - upper.FlangeThickness * _secondOffset * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)),
-                            top - _firstProfile.Height / 2 + (upper.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * _secondOffset * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)))));
+                            left + upper.Length * _unitFactor - upper.FlangeThickness * _unitFactor * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_betaUp, false)),
+                            top - _firstProfile.Height / 2 + (upper.Length * _unitFactor * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * _unitFactor * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_betaUp, false)))));
                     }
                     else if (bcf.Angle > Utils.ConvertAngle(Math.PI / 2, true))
                     {
                         _fourthPlate.FreeShapePoints.Add(new Point(
-                            left + upper.Length * _secondOffset - upper.FlangeThickness * _secondOffset * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)),
-                            top - y - x + (upper.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * _secondOffset * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)))));
+                            left + upper.Length * _unitFactor - upper.FlangeThickness * _unitFactor * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_betaUp, false)),
+                            top - y - x + (upper.Length * _unitFactor * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * _unitFactor * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_betaUp, false)))));
                     }
                     else
                     {
                         // Exactly at the right angle neither sloped branch applies; this adds the
                         // second corner again and then a horizontal end point.
-                        _fourthPlate.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * _secondOffset + upper.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_sixthLine, false))));
-                        _fourthPlate.FreeShapePoints.Add(new Point(left + upper.Length * _secondOffset - upper.FlangeThickness * _secondOffset / Math.Cos(Utils.ConvertAngle(_sixthLine, false)), top - y));
+                        _fourthPlate.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * _unitFactor + upper.FlangeThickness * _unitFactor / Math.Sin(Utils.ConvertAngle(_gammaUp, false))));
+                        _fourthPlate.FreeShapePoints.Add(new Point(left + upper.Length * _unitFactor - upper.FlangeThickness * _unitFactor / Math.Cos(Utils.ConvertAngle(_gammaUp, false)), top - y));
                     }
                 }
                 else
                 {
-                    _fourthPlate.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * _secondOffset));
+                    _fourthPlate.FreeShapePoints.Add(new Point(left, top - y - x - upper.Height * _unitFactor));
                     // A zero slope skips the tangent term, so the end point stays level with the
                     // beam's top edge.
                     if (w == 0)
                     {
-                        _fourthPlate.FreeShapePoints.Add(new Point(left + upper.Length * _secondOffset, top - _firstProfile.Height / 2));
+                        _fourthPlate.FreeShapePoints.Add(new Point(left + upper.Length * _unitFactor, top - _firstProfile.Height / 2));
                     }
                     else
                     {
-                        _fourthPlate.FreeShapePoints.Add(new Point(left + upper.Length * _secondOffset, top - y - x + upper.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(w, false))));
+                        _fourthPlate.FreeShapePoints.Add(new Point(left + upper.Length * _unitFactor, top - y - x + upper.Length * _unitFactor * Math.Tan(Utils.ConvertAngle(w, false))));
                     }
                 }
 
                 _fourthPlate.View = Plate.ViewType.Front;
                 _fourthPlate.ScaleTransOrigin = origin;
-                _fourthPlate.StrockeThickness = _eleventhLine;
+                _fourthPlate.StrockeThickness = _strokeThickness;
                 _fourthPlate.Draw(cnv);
 
                 if (upper.IsFalnge)
                 {
                     // The flange is placed from the end plate thickness directly instead of from
                     // endPlateShift, so it does not follow the endPlateShift = 0 case used for the web.
-                    double flangeLeft = origin.X + bcf.EndPlate.Thickness * _secondOffset;
-                    double flangeTop = top - y - x - upper.Height * _secondOffset + upper.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_sixthLine, false));
+                    double flangeLeft = origin.X + bcf.EndPlate.Thickness * _unitFactor;
+                    double flangeTop = top - y - x - upper.Height * _unitFactor + upper.FlangeThickness * _unitFactor / Math.Sin(Utils.ConvertAngle(_gammaUp, false));
 
                     _fifthPlate = new Plate();
                     _fifthPlate.Type = Plate.PlateType.FreeShape;
                     _fifthPlate.InsertionPoint = new Point(flangeLeft, flangeTop);
                     _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft, flangeTop));
-                    _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft, top - y - x - upper.Height * _secondOffset));
+                    _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft, top - y - x - upper.Height * _unitFactor));
 
                     // A level beam gets a horizontal flange end; otherwise the end follows the
                     // slope w.
-                    if (_firstLine == 0)
+                    if (_alpha == 0)
                     {
-                        _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * _secondOffset, top - y - x));
-                        _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * _secondOffset - upper.FlangeThickness * _secondOffset / Math.Cos(Utils.ConvertAngle(_sixthLine, false)), top - y - x));
+                        _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * _unitFactor, top - y - x));
+                        _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * _unitFactor - upper.FlangeThickness * _unitFactor / Math.Cos(Utils.ConvertAngle(_gammaUp, false)), top - y - x));
                     }
                     else
                     {
-                        _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * _secondOffset, top - y - x + upper.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(w, false))));
+                        _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft + upper.Length * _unitFactor, top - y - x + upper.Length * _unitFactor * Math.Tan(Utils.ConvertAngle(w, false))));
                         _fifthPlate.FreeShapePoints.Add(new Point(
-                            flangeLeft + upper.Length * _secondOffset - upper.FlangeThickness * _secondOffset * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)),
-                            top - y - x + (upper.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * _secondOffset * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_seventhLine, false)))));
+                            flangeLeft + upper.Length * _unitFactor - upper.FlangeThickness * _unitFactor * Math.Cos(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_betaUp, false)),
+                            top - y - x + (upper.Length * _unitFactor * Math.Tan(Utils.ConvertAngle(w, false)) - upper.FlangeThickness * _unitFactor * Math.Sin(Utils.ConvertAngle(w, false)) / Math.Sin(Utils.ConvertAngle(_betaUp, false)))));
                     }
 
                     // The first point is repeated to close the flange outline.
                     _fifthPlate.FreeShapePoints.Add(new Point(flangeLeft, flangeTop));
                     _fifthPlate.View = Plate.ViewType.Front;
                     _fifthPlate.ScaleTransOrigin = origin;
-                    _fifthPlate.StrockeThickness = _eleventhLine;
+                    _fifthPlate.StrockeThickness = _strokeThickness;
                     _fifthPlate.Draw(cnv);
                 }
                 else
@@ -318,11 +318,11 @@ namespace EC3.Draw
                 double ab;
                 if (bcf.Angle <= Utils.ConvertAngle(Math.PI / 2, true))
                 {
-                    ab = _firstLine;
+                    ab = _alpha;
                 }
                 else
                 {
-                    ab = -_firstLine;
+                    ab = -_alpha;
                 }
 
                 double ad = 0;
@@ -347,69 +347,69 @@ namespace EC3.Draw
                 {
                     // Web height is cut back by the flange thickness projected onto
                     // lowerFlangeAngle, mirroring the upper stiffener below the beam.
-                    _sixthPlate.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * _secondOffset - lower.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_eighthLine, false))));
-                    if (_firstLine == 0)
+                    _sixthPlate.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * _unitFactor - lower.FlangeThickness * _unitFactor / Math.Sin(Utils.ConvertAngle(_gammaLow, false))));
+                    if (_alpha == 0)
                     {
-                        _sixthPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset - lower.FlangeThickness * _secondOffset / Math.Cos(Utils.ConvertAngle(_eighthLine, false)), top + ad));
+                        _sixthPlate.FreeShapePoints.Add(new Point(left + lower.Length * _unitFactor - lower.FlangeThickness * _unitFactor / Math.Cos(Utils.ConvertAngle(_gammaLow, false)), top + ad));
                     }
                     else
                     {
                         // Same end-face recess as the upper stiffener, measured from the lower
                         // start point and the lower end angle.
                         _sixthPlate.FreeShapePoints.Add(new Point(
-                            left + lower.Length * _secondOffset - lower.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_ninthLine, false)) * Math.Cos(Utils.ConvertAngle(ab, false)),
-                            top + ad + (lower.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(ab, false)) - lower.FlangeThickness * _secondOffset * Math.Sin(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(_ninthLine, false)))));
+                            left + lower.Length * _unitFactor - lower.FlangeThickness * _unitFactor / Math.Sin(Utils.ConvertAngle(_betaLow, false)) * Math.Cos(Utils.ConvertAngle(ab, false)),
+                            top + ad + (lower.Length * _unitFactor * Math.Tan(Utils.ConvertAngle(ab, false)) - lower.FlangeThickness * _unitFactor * Math.Sin(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(_betaLow, false)))));
                     }
                 }
                 else
                 {
-                    _sixthPlate.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * _secondOffset));
-                    if (_firstLine == 0)
+                    _sixthPlate.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * _unitFactor));
+                    if (_alpha == 0)
                     {
-                        _sixthPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset, top + ad));
+                        _sixthPlate.FreeShapePoints.Add(new Point(left + lower.Length * _unitFactor, top + ad));
                     }
                     else
                     {
-                        _sixthPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset, top + ad + lower.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(ab, false))));
+                        _sixthPlate.FreeShapePoints.Add(new Point(left + lower.Length * _unitFactor, top + ad + lower.Length * _unitFactor * Math.Tan(Utils.ConvertAngle(ab, false))));
                     }
                 }
 
                 _sixthPlate.View = Plate.ViewType.Front;
                 _sixthPlate.ScaleTransOrigin = origin;
-                _sixthPlate.StrockeThickness = _eleventhLine;
+                _sixthPlate.StrockeThickness = _strokeThickness;
                 _sixthPlate.Draw(cnv);
 
                 if (lower.IsFalnge)
                 {
                     // The flange outline starts where the web's second corner ends, so both plates
                     // share that edge.
-                    double flangeTop = top + ad + lower.Height * _secondOffset - lower.FlangeThickness * _secondOffset / Math.Sin(Utils.ConvertAngle(_eighthLine, false));
+                    double flangeTop = top + ad + lower.Height * _unitFactor - lower.FlangeThickness * _unitFactor / Math.Sin(Utils.ConvertAngle(_gammaLow, false));
 
                     _seventhPlate = new Plate();
                     _seventhPlate.Type = Plate.PlateType.FreeShape;
                     _seventhPlate.InsertionPoint = new Point(left, flangeTop);
                     _seventhPlate.FreeShapePoints.Add(new Point(left, flangeTop));
-                    _seventhPlate.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * _secondOffset));
+                    _seventhPlate.FreeShapePoints.Add(new Point(left, top + ad + lower.Height * _unitFactor));
 
                     // A level beam takes the lower flange end to the beam's nominal lower edge.
-                    if (_firstLine == 0)
+                    if (_alpha == 0)
                     {
-                        _seventhPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset, top + _firstProfile.Height / 2));
-                        _seventhPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset - lower.FlangeThickness * _secondOffset / Math.Cos(Utils.ConvertAngle(_eighthLine, false)), top + _firstProfile.Height / 2));
+                        _seventhPlate.FreeShapePoints.Add(new Point(left + lower.Length * _unitFactor, top + _firstProfile.Height / 2));
+                        _seventhPlate.FreeShapePoints.Add(new Point(left + lower.Length * _unitFactor - lower.FlangeThickness * _unitFactor / Math.Cos(Utils.ConvertAngle(_gammaLow, false)), top + _firstProfile.Height / 2));
                     }
                     else
                     {
-                        _seventhPlate.FreeShapePoints.Add(new Point(left + lower.Length * _secondOffset, top + ad + lower.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(ab, false))));
+                        _seventhPlate.FreeShapePoints.Add(new Point(left + lower.Length * _unitFactor, top + ad + lower.Length * _unitFactor * Math.Tan(Utils.ConvertAngle(ab, false))));
                         _seventhPlate.FreeShapePoints.Add(new Point(
-                            left + lower.Length * _secondOffset - lower.FlangeThickness * _secondOffset * Math.Cos(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(_ninthLine, false)),
-                            top + ad + (lower.Length * _secondOffset * Math.Tan(Utils.ConvertAngle(ab, false)) - lower.FlangeThickness * _secondOffset * Math.Sin(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(_ninthLine, false)))));
+                            left + lower.Length * _unitFactor - lower.FlangeThickness * _unitFactor * Math.Cos(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(_betaLow, false)),
+                            top + ad + (lower.Length * _unitFactor * Math.Tan(Utils.ConvertAngle(ab, false)) - lower.FlangeThickness * _unitFactor * Math.Sin(Utils.ConvertAngle(ab, false)) / Math.Sin(Utils.ConvertAngle(_betaLow, false)))));
                     }
 
                     // The first point is repeated to close the flange outline.
                     _seventhPlate.FreeShapePoints.Add(new Point(left, flangeTop));
                     _seventhPlate.View = Plate.ViewType.Front;
                     _seventhPlate.ScaleTransOrigin = origin;
-                    _seventhPlate.StrockeThickness = _eleventhLine;
+                    _seventhPlate.StrockeThickness = _strokeThickness;
                     _seventhPlate.Draw(cnv);
                 }
                 else
@@ -424,12 +424,12 @@ namespace EC3.Draw
             }
 
             // Column stiffeners
-            double stiffenerSpan = Utils.ConvertAngle(bcf.Angle, false) > Math.PI / 2 ? bcf.BeamHeightAngle * _secondOffset : _firstProfile.Height;
+            double stiffenerSpan = Utils.ConvertAngle(bcf.Angle, false) > Math.PI / 2 ? bcf.BeamHeightAngle * _unitFactor : _firstProfile.Height;
             // Half the gap between the connection height and the beam depth, in canvas units.
             // Example: 400 connection and 300 beam give 50 * scale.
-            double heightDifference = (bcf.BeamHeightAngle - bcf.Beam.Height) / 2 * _secondOffset;
+            double heightDifference = (bcf.BeamHeightAngle - bcf.Beam.Height) / 2 * _unitFactor;
             // The column stiffener fills the clear space between the two column flanges.
-            double stiffenerLength = bcf.Column.Height * _secondOffset - bcf.Column.FlangeThickness * _secondOffset * 2;
+            double stiffenerLength = bcf.Column.Height * _unitFactor - bcf.Column.FlangeThickness * _unitFactor * 2;
 
             if (bcf.IsRibUpper)
             {
@@ -443,7 +443,7 @@ namespace EC3.Draw
                 {
                     // With a haunch present the stiffener moves up past it so it lines up with the
                     // haunch tip.
-                    upperPoint.Y -= stiffenerSpan / 2 + bcf.StiffenerUpper.Height * _secondOffset;
+                    upperPoint.Y -= stiffenerSpan / 2 + bcf.StiffenerUpper.Height * _unitFactor;
                 }
                 else
                 {
@@ -455,14 +455,14 @@ namespace EC3.Draw
                 upperPoint.Y += sectionOffset / 2;
                 // These two X steps cancel the end plate thickness, leaving the stiffener one
                 // column flange thickness left of the origin, centred on its own length.
-                upperPoint.X += bcf.EndPlate.Thickness * _secondOffset;
-                upperPoint.X -= bcf.EndPlate.Thickness * _secondOffset + bcf.Column.FlangeThickness * _secondOffset;
+                upperPoint.X += bcf.EndPlate.Thickness * _unitFactor;
+                upperPoint.X -= bcf.EndPlate.Thickness * _unitFactor + bcf.Column.FlangeThickness * _unitFactor;
                 upperPoint.X -= stiffenerLength / 2;
 
-                _secondPlate = new Plate(upperPoint, stiffenerLength, bcf.Rib.Width * _secondOffset, bcf.Rib.Thickness * _secondOffset, Plate.PlateType.Rectangle);
+                _secondPlate = new Plate(upperPoint, stiffenerLength, bcf.Rib.Width * _unitFactor, bcf.Rib.Thickness * _unitFactor, Plate.PlateType.Rectangle);
                 _secondPlate.View = Plate.ViewType.Left;
                 _secondPlate.ScaleTransOrigin = origin;
-                _secondPlate.StrockeThickness = _eleventhLine;
+                _secondPlate.StrockeThickness = _strokeThickness;
                 _secondPlate.Draw(cnv);
                 _secondPlate.RotationAngle = 90;
             }
@@ -487,7 +487,7 @@ namespace EC3.Draw
 
                 if (bcf.StiffenerLower.IsPresent)
                 {
-                    lowerPoint.Y += stiffenerSpan / 2 + bcf.StiffenerLower.Height * _secondOffset;
+                    lowerPoint.Y += stiffenerSpan / 2 + bcf.StiffenerLower.Height * _unitFactor;
                 }
                 else
                 {
@@ -497,14 +497,14 @@ namespace EC3.Draw
                 lowerPoint.Y -= sectionOffset / 2;
                 // As with the upper stiffener, the endPlateShift terms cancel, leaving only the column flange
                 // offset.
-                lowerPoint.X += endPlateShift * _secondOffset;
-                lowerPoint.X -= endPlateShift * _secondOffset + bcf.Column.FlangeThickness * _secondOffset;
+                lowerPoint.X += endPlateShift * _unitFactor;
+                lowerPoint.X -= endPlateShift * _unitFactor + bcf.Column.FlangeThickness * _unitFactor;
                 lowerPoint.X -= stiffenerLength / 2;
 
-                _thirdPlate = new Plate(lowerPoint, stiffenerLength, bcf.Rib.Width * _secondOffset, bcf.Rib.Thickness * _secondOffset, Plate.PlateType.Rectangle);
+                _thirdPlate = new Plate(lowerPoint, stiffenerLength, bcf.Rib.Width * _unitFactor, bcf.Rib.Thickness * _unitFactor, Plate.PlateType.Rectangle);
                 _thirdPlate.View = Plate.ViewType.Left;
                 _thirdPlate.ScaleTransOrigin = origin;
-                _thirdPlate.StrockeThickness = _eleventhLine;
+                _thirdPlate.StrockeThickness = _strokeThickness;
                 _thirdPlate.Draw(cnv);
                 _thirdPlate.RotationAngle = 90;
             }
