@@ -38,7 +38,7 @@ namespace EC3.Draw
             startPointOnRib.X = leftPlate.PathPoints[1].X;
             // Side view starts at the second path point of the rib shape, moved down by the scaled
             // YDist.
-            startPointOnRib.Y = leftPlate.PathPoints[1].Y + apexData.Bolt.DistanceUpper * marginTop;
+            startPointOnRib.Y = leftPlate.PathPoints[1].Y + apexData.Bolt.DistanceUpper * unitFactor;
 
             // Both views reuse these two lists: the first holds the scaled spacings in order, the
             // second a single entry, the scaled minimum edge distance.
@@ -46,9 +46,9 @@ namespace EC3.Draw
             EC3Collection<double> spaceFromSecondEdge = new EC3Collection<double>();
             for (int i = 0; i < apexData.Bolt.ListSpaces.Count; ++i)
             {
-                spaceFromFirstEdge.Add(apexData.Bolt.ListSpaces[i] * marginTop);
+                spaceFromFirstEdge.Add(apexData.Bolt.ListSpaces[i] * unitFactor);
             }
-            spaceFromSecondEdge.Add(apexData.Bolt.Width * marginTop);
+            spaceFromSecondEdge.Add(apexData.Bolt.Width * unitFactor);
 
             leftBoltmap = new Boltmap(startPointOnRib, Boltmap.BoltmapType.IrregularMap,
                 spaceFromFirstEdge, spaceFromSecondEdge, apexData.Bolt.Diameter);
@@ -57,37 +57,37 @@ namespace EC3.Draw
             leftBoltmap.HeadDiam = apexData.Bolt.HeadDiameter;
             // Grip length is the sum of both clamped plate thicknesses, each scaled to the
             // drawing. Example: 10 and 12 at scale 0.5 give 11.
-            leftBoltmap.Length = apexData.Plate1.Thickness * marginTop +
-                                                               apexData.Plate2.Thickness * marginTop;
+            leftBoltmap.Length = apexData.Plate1.Thickness * unitFactor +
+                                                               apexData.Plate2.Thickness * unitFactor;
             leftBoltmap.View = Boltmap.ViewType.Left;
             // Both patterns rotate about the same centre so they stay aligned with each other.
             leftBoltmap.ScaleTransOrigin = RotatePoint;
-            leftBoltmap.StrockeThickness = spanRight;
+            leftBoltmap.StrockeThickness = strokeThickness;
             leftBoltmap.Draw(canvas);
 
             //靠近支撑构件一侧的螺栓孔的定位点
             Point startPoint = new Point(extraPlate9.PathPoints[1].X, extraPlate9.PathPoints[1].Y);
-            double edgeSpace = apexData.Bolt.Width * marginTop;
+            double edgeSpace = apexData.Bolt.Width * unitFactor;
 
             // Total scaled spacing across all holes, used to centre the front view pattern. Zero
             // when there are no spacings.
             double leftSpace = 0;
             for (int i = 0; i < apexData.Bolt.ListSpaces.Count; ++i)
             {
-                leftSpace += apexData.Bolt.ListSpaces[i] * marginTop;
+                leftSpace += apexData.Bolt.ListSpaces[i] * unitFactor;
             }
             // Front view is offset by the scaled XDist/YDist plus half the edge and half the total
             // spacing. Example: spaces 60 and 80 at scale 0.5 give leftSpace 70, so Y shifts by 35
             // more.
-            startPoint.X += apexData.Bolt.DistanceSide * marginTop + edgeSpace / 2;
-            startPoint.Y += apexData.Bolt.DistanceUpper * marginTop + leftSpace / 2;
+            startPoint.X += apexData.Bolt.DistanceSide * unitFactor + edgeSpace / 2;
+            startPoint.Y += apexData.Bolt.DistanceUpper * unitFactor + leftSpace / 2;
 
             rightBoltmap = new Boltmap(startPoint, Boltmap.BoltmapType.IrregularMap,
                 spaceFromFirstEdge, spaceFromSecondEdge, apexData.Bolt.Diameter);
             rightBoltmap.BoltDiam = apexData.Bolt.Diameter;
             rightBoltmap.View = Boltmap.ViewType.Front;
             rightBoltmap.ScaleTransOrigin = RotatePoint;
-            rightBoltmap.StrockeThickness = spanRight;
+            rightBoltmap.StrockeThickness = strokeThickness;
             rightBoltmap.Draw(canvas);
         }
 

@@ -30,7 +30,7 @@ namespace EC3.Draw
                 apexData.Beam1HeightAngle = apexData.Beam1.Height;
 
             // Haunch offset, only 50% because the insertion point is located at the center of the beam
-            double haunchOffset = (apexData.Beam1HeightAngle - apexData.Beam1.Height) / 2d * marginTop;
+            double haunchOffset = (apexData.Beam1HeightAngle - apexData.Beam1.Height) / 2d * unitFactor;
             // Above 180° the haunch grows the other way, so the offset flips sign.
             if (apexData.Angle > 180d)
                 haunchOffset *= -1d;
@@ -39,19 +39,19 @@ namespace EC3.Draw
 
             // End plate
             referencePoint = new Point(endPoint.X,
-                endPoint.Y - (apexData.EndPlateUpper * marginTop - apexData.EndPlateLower * marginTop) / 2d);
+                endPoint.Y - (apexData.EndPlateUpper * unitFactor - apexData.EndPlateLower * unitFactor) / 2d);
             // The plate is shifted by the haunch offset after being centred between its top and
             // bottom extensions.
             referencePoint.Y += haunchOffset;
             extraPlate9 = new Plate(referencePoint,
-                apexData.Plate1.Height * marginTop,
-                apexData.Plate1.Width * marginTop,
-                apexData.Plate1.Thickness * marginTop,
+                apexData.Plate1.Height * unitFactor,
+                apexData.Plate1.Width * unitFactor,
+                apexData.Plate1.Thickness * unitFactor,
                 Plate.PlateType.Rectangle);
             // The plate and the beam are scaled around the shifted centre scaleOrigin, while the
             // stiffeners use the unshifted rotation centre.
             extraPlate9.ScaleTransOrigin = scaleOrigin;
-            extraPlate9.StrockeThickness = spanRight;
+            extraPlate9.StrockeThickness = strokeThickness;
             extraPlate9.Draw(canvas);
 
             // Dimension line
@@ -67,13 +67,13 @@ namespace EC3.Draw
             // Beam section
             apexProfile = new Profile(new Point(endPoint.X, endPoint.Y + haunchOffset),
                 Profile.ProfileType.H_Shape,
-                apexData.Beam1HeightAngle * marginTop,
-                apexData.Beam1.Width * marginTop,
-                apexData.Beam1.WebThickness * marginTop,
-                apexData.Beam1.FlangeThickness * marginTop);
+                apexData.Beam1HeightAngle * unitFactor,
+                apexData.Beam1.Width * unitFactor,
+                apexData.Beam1.WebThickness * unitFactor,
+                apexData.Beam1.FlangeThickness * unitFactor);
             apexProfile.FillColor = System.Windows.Media.Brushes.Gray;
             apexProfile.ScaleTransOrigin = scaleOrigin;
-            apexProfile.StrockeThickness = spanRight;
+            apexProfile.StrockeThickness = strokeThickness;
             apexProfile.Draw(canvas);
 
             // Upper stiffener
@@ -88,27 +88,27 @@ namespace EC3.Draw
                 {
                     // With a flange, the plate height excludes the flange thickness so plate and
                     // flange together take the stiffener height.
-                    upperStiffenerPoint.Y -= (apexData.StiffenerUpper.Height * marginTop - apexData.StiffenerUpper.FlangeThickness * marginTop) / 2d;
+                    upperStiffenerPoint.Y -= (apexData.StiffenerUpper.Height * unitFactor - apexData.StiffenerUpper.FlangeThickness * unitFactor) / 2d;
                     cornerPlate1 = new Plate(upperStiffenerPoint,
-                        apexData.StiffenerUpper.Height * marginTop - apexData.StiffenerUpper.FlangeThickness * marginTop,
-                        apexData.StiffenerUpper.Length * marginTop,
-                        apexData.StiffenerUpper.Thickness * marginTop,
+                        apexData.StiffenerUpper.Height * unitFactor - apexData.StiffenerUpper.FlangeThickness * unitFactor,
+                        apexData.StiffenerUpper.Length * unitFactor,
+                        apexData.StiffenerUpper.Thickness * unitFactor,
                         Plate.PlateType.Rectangle);
                 }
                 else
                 {
-                    upperStiffenerPoint.Y -= apexData.StiffenerUpper.Height * marginTop / 2d;
+                    upperStiffenerPoint.Y -= apexData.StiffenerUpper.Height * unitFactor / 2d;
                     cornerPlate1 = new Plate(upperStiffenerPoint,
-                        apexData.StiffenerUpper.Height * marginTop,
-                        apexData.StiffenerUpper.Length * marginTop,
-                        apexData.StiffenerUpper.Thickness * marginTop,
+                        apexData.StiffenerUpper.Height * unitFactor,
+                        apexData.StiffenerUpper.Length * unitFactor,
+                        apexData.StiffenerUpper.Thickness * unitFactor,
                         Plate.PlateType.Rectangle);
                 }
 
                 cornerPlate1.View = Plate.ViewType.Left;
                 cornerPlate1.FillColor = System.Windows.Media.Brushes.Gray;
                 cornerPlate1.ScaleTransOrigin = RotatePoint;
-                cornerPlate1.StrockeThickness = spanRight;
+                cornerPlate1.StrockeThickness = strokeThickness;
                 cornerPlate1.Draw(canvas);
 
                 if (apexData.StiffenerUpper.IsFalnge)
@@ -116,16 +116,16 @@ namespace EC3.Draw
                     // Moves the point further out by half the stiffener height, then the flange is
                     // drawn there with the flange thickness as its height and width and the flange
                     // width as its depth.
-                    upperStiffenerPoint.Y -= apexData.StiffenerUpper.Height * marginTop / 2d;
+                    upperStiffenerPoint.Y -= apexData.StiffenerUpper.Height * unitFactor / 2d;
                     cornerPlate2 = new Plate(upperStiffenerPoint,
-                        apexData.StiffenerUpper.FlangeThickness * marginTop,
-                        apexData.StiffenerUpper.FlangeThickness * marginTop,
-                        apexData.StiffenerUpper.FlangeWidth * marginTop,
+                        apexData.StiffenerUpper.FlangeThickness * unitFactor,
+                        apexData.StiffenerUpper.FlangeThickness * unitFactor,
+                        apexData.StiffenerUpper.FlangeWidth * unitFactor,
                         Plate.PlateType.Rectangle);
                     cornerPlate2.View = Plate.ViewType.Left;
                     cornerPlate2.FillColor = System.Windows.Media.Brushes.Gray;
                     cornerPlate2.ScaleTransOrigin = RotatePoint;
-                    cornerPlate2.StrockeThickness = spanRight;
+                    cornerPlate2.StrockeThickness = strokeThickness;
                     cornerPlate2.Draw(canvas);
                 }
                 else
@@ -158,27 +158,27 @@ namespace EC3.Draw
 
             if (apexData.StiffenerLower.IsFalnge)
             {
-                lowerStiffenerPoint.Y += (apexData.StiffenerLower.Height * marginTop - apexData.StiffenerLower.FlangeThickness * marginTop) / 2d;
+                lowerStiffenerPoint.Y += (apexData.StiffenerLower.Height * unitFactor - apexData.StiffenerLower.FlangeThickness * unitFactor) / 2d;
                 cornerPlate3 = new Plate(lowerStiffenerPoint,
-                    apexData.StiffenerLower.Height * marginTop - apexData.StiffenerLower.FlangeThickness * marginTop,
-                    apexData.StiffenerLower.Length * marginTop,
-                    apexData.StiffenerLower.Thickness * marginTop,
+                    apexData.StiffenerLower.Height * unitFactor - apexData.StiffenerLower.FlangeThickness * unitFactor,
+                    apexData.StiffenerLower.Length * unitFactor,
+                    apexData.StiffenerLower.Thickness * unitFactor,
                     Plate.PlateType.Rectangle);
             }
             else
             {
-                lowerStiffenerPoint.Y += apexData.StiffenerLower.Height * marginTop / 2d;
+                lowerStiffenerPoint.Y += apexData.StiffenerLower.Height * unitFactor / 2d;
                 cornerPlate3 = new Plate(lowerStiffenerPoint,
-                    apexData.StiffenerLower.Height * marginTop,
-                    apexData.StiffenerLower.Length * marginTop,
-                    apexData.StiffenerLower.Thickness * marginTop,
+                    apexData.StiffenerLower.Height * unitFactor,
+                    apexData.StiffenerLower.Length * unitFactor,
+                    apexData.StiffenerLower.Thickness * unitFactor,
                     Plate.PlateType.Rectangle);
             }
 
             cornerPlate3.View = Plate.ViewType.Left;
             cornerPlate3.FillColor = System.Windows.Media.Brushes.Gray;
             cornerPlate3.ScaleTransOrigin = RotatePoint;
-            cornerPlate3.StrockeThickness = spanRight;
+            cornerPlate3.StrockeThickness = strokeThickness;
             cornerPlate3.Draw(canvas);
 
             if (!apexData.StiffenerLower.IsFalnge)
@@ -188,16 +188,16 @@ namespace EC3.Draw
             }
 
             // The lower flange is placed outward in +Y, the mirror of the upper flange.
-            lowerStiffenerPoint.Y += apexData.StiffenerLower.Height * marginTop / 2d;
+            lowerStiffenerPoint.Y += apexData.StiffenerLower.Height * unitFactor / 2d;
             cornerPlate4 = new Plate(lowerStiffenerPoint,
-                apexData.StiffenerLower.FlangeThickness * marginTop,
-                apexData.StiffenerLower.FlangeThickness * marginTop,
-                apexData.StiffenerLower.FlangeWidth * marginTop,
+                apexData.StiffenerLower.FlangeThickness * unitFactor,
+                apexData.StiffenerLower.FlangeThickness * unitFactor,
+                apexData.StiffenerLower.FlangeWidth * unitFactor,
                 Plate.PlateType.Rectangle);
             cornerPlate4.View = Plate.ViewType.Left;
             cornerPlate4.FillColor = System.Windows.Media.Brushes.Gray;
             cornerPlate4.ScaleTransOrigin = RotatePoint;
-            cornerPlate4.StrockeThickness = spanRight;
+            cornerPlate4.StrockeThickness = strokeThickness;
             cornerPlate4.Draw(canvas);
         }
 
@@ -227,51 +227,51 @@ namespace EC3.Draw
 
             // The end plate needs four thirds of its height; the larger of that and the frame
             // height is scaled, plus a fixed 130 of margin.
-            offsetY = Math.Max(apexData.Plate1.Height / 3d * 4d, frameHeight) * marginTop + 130d;
-            canvas.Height = offsetY;
+            canvasHeight = Math.Max(apexData.Plate1.Height / 3d * 4d, frameHeight) * unitFactor + 130d;
+            canvas.Height = canvasHeight;
 
             // Width
             double beamX = 0d;
-            labelHeight = Math.Max(Math.Max(apexData.StiffenerUpper.Length * marginTop, apexData.StiffenerLower.Length * marginTop),
-                1d * apexData.Beam1.Height * marginTop);
-            double canvasWidth = 2d * (labelHeight + 100d);
-            canvasWidth += 100d;
-            canvasWidth += 2d * apexData.Plate1.Thickness * marginTop;
+            labelHeight = Math.Max(Math.Max(apexData.StiffenerUpper.Length * unitFactor, apexData.StiffenerLower.Length * unitFactor),
+                1d * apexData.Beam1.Height * unitFactor);
+            double width = 2d * (labelHeight + 100d);
+            width += 100d;
+            width += 2d * apexData.Plate1.Thickness * unitFactor;
             // beamX keeps the width up to the end plate, before the gap and the beam width are
             // added, so the beam insertion point sits just right of the plate.
-            beamX = canvasWidth;
-            canvasWidth += 50d;
-            canvasWidth += Math.Max(apexData.Plate1.Width, apexData.Beam1.Width) * marginTop;
+            beamX = width;
+            width += 50d;
+            width += Math.Max(apexData.Plate1.Width, apexData.Beam1.Width) * unitFactor;
             // With any stiffener present the widest stiffener flange is reserved, otherwise a
             // fixed 150.
-            canvasWidth += apexData.StiffenerUpper.IsPresent || apexData.StiffenerLower.IsPresent
-                ? Math.Max(apexData.StiffenerUpper.FlangeWidth, apexData.StiffenerLower.FlangeWidth) * marginTop
+            width += apexData.StiffenerUpper.IsPresent || apexData.StiffenerLower.IsPresent
+                ? Math.Max(apexData.StiffenerUpper.FlangeWidth, apexData.StiffenerLower.FlangeWidth) * unitFactor
                 : 150d;
 
-            offsetX = canvasWidth;
-            canvas.Width = offsetX;
+            canvasWidth = width;
+            canvas.Width = canvasWidth;
 
             // Insertion points
-            labelWidth = labelHeight + 150d + apexData.Plate1.Thickness * marginTop;
+            labelWidth = labelHeight + 150d + apexData.Plate1.Thickness * unitFactor;
             // Centres the beam over the wider of plate and beam.
-            beamX += Math.Max(apexData.Plate1.Width, apexData.Beam1.Width) * marginTop / 2d;
-            startPoint = new Point(labelWidth, offsetY / 2d);
-            endPoint = new Point(beamX, offsetY / 2d);
+            beamX += Math.Max(apexData.Plate1.Width, apexData.Beam1.Width) * unitFactor / 2d;
+            startPoint = new Point(labelWidth, canvasHeight / 2d);
+            endPoint = new Point(beamX, canvasHeight / 2d);
 
             // Both ratios use the larger of the width and height ratios against the reference
             // size, rounded to two decimals, so a larger canvas gets proportionally thicker
             // strokes.
-            spanLeft = Math.Max(Math.Round(offsetX / DefaultWidth, 2), Math.Round(offsetY / DefaultHeight, 2));
-            spanRight = Math.Max(Math.Round(offsetX / DefaultWidth, 2), Math.Round(offsetY / DefaultHeight, 2));
+            textScale = Math.Max(Math.Round(canvasWidth / DefaultWidth, 2), Math.Round(canvasHeight / DefaultHeight, 2));
+            strokeThickness = Math.Max(Math.Round(canvasWidth / DefaultWidth, 2), Math.Round(canvasHeight / DefaultHeight, 2));
 
             // Too large canvas: reduce the scale and compute again
             double largestSide = Math.Max(canvas.Width, canvas.Height);
             // Checked after the canvas, insertion points and stroke have been set, so the
             // recursive call overwrites all of them with values for the new scale.
-            if (largestSide > 30000d && marginTop != 10d)
+            if (largestSide > 30000d && unitFactor != 10d)
             {
-                marginTop = 10d;
-                // Retries once with marginTop fixed at 10, even if the canvas still exceeds 30000.
+                unitFactor = 10d;
+                // Retries once with unitFactor fixed at 10, even if the canvas still exceeds 30000.
                 ComputeCanvasSize(canvas, apexData);
             }
         }

@@ -19,37 +19,37 @@ namespace EC3.Draw
         {
             leftProfile = SideBeam(canvas, data, data.Beam1, -1d);
             rightProfile = SideBeam(canvas, data, data.Beam2, 1d);
-            double haunchOffset = ((data.Beam1HeightAngle == 0d ? data.Beam1.Height : data.Beam1HeightAngle) - data.Beam1.Height) / 2d * marginTop;
+            double haunchOffset = ((data.Beam1HeightAngle == 0d ? data.Beam1.Height : data.Beam1HeightAngle) - data.Beam1.Height) / 2d * unitFactor;
             if (data.Angle > 180d)
                 haunchOffset *= -1d;
-            double y = RotatePoint.Y + haunchOffset - (data.EndPlateUpper - data.EndPlateLower) * marginTop / 2d;
-            leftPlate = SidePlate(canvas, data, new Point(labelWidth - GetPlateThickness(GetPlate1(data)) * marginTop / 2d, y));
-            rightPlate = SidePlate(canvas, data, new Point(labelWidth + GetPlateThickness(GetPlate1(data)) * marginTop / 2d, y));
+            double y = RotatePoint.Y + haunchOffset - (data.EndPlateUpper - data.EndPlateLower) * unitFactor / 2d;
+            leftPlate = SidePlate(canvas, data, new Point(labelWidth - GetPlateThickness(GetPlate1(data)) * unitFactor / 2d, y));
+            rightPlate = SidePlate(canvas, data, new Point(labelWidth + GetPlateThickness(GetPlate1(data)) * unitFactor / 2d, y));
         }
 
         private Plate SidePlate(Canvas canvas, ApexData data, Point center)
         {
-            Plate plate = new Plate(center, GetPlateDataHeight(GetPlate1(data)) * marginTop, GetPlateDataWidth(GetPlate1(data)) * marginTop,
-                GetPlateThickness(GetPlate1(data)) * marginTop, Plate.PlateType.Rectangle);
+            Plate plate = new Plate(center, GetPlateDataHeight(GetPlate1(data)) * unitFactor, GetPlateDataWidth(GetPlate1(data)) * unitFactor,
+                GetPlateThickness(GetPlate1(data)) * unitFactor, Plate.PlateType.Rectangle);
             plate.View = Plate.ViewType.Left;
             plate.FillColor = System.Windows.Media.Brushes.Gray;
             SetPlateScaleTransOrigin(plate, RotatePoint);
-            SetPlateStrokeThickness(plate, spanRight);
+            SetPlateStrokeThickness(plate, strokeThickness);
             DrawPlate(plate, canvas);
             return plate;
         }
 
         private Profile SideBeam(Canvas canvas, ApexData data, ProfileData beam, double side)
         {
-            Profile profile = new Profile(new Point(labelWidth + side * data.Plate1.Thickness * marginTop, RotatePoint.Y + scaleX),
-                Profile.ProfileType.H_Shape, beam.Height * marginTop, beam.Width * marginTop, beam.WebThickness * marginTop, beam.FlangeThickness * marginTop);
+            Profile profile = new Profile(new Point(labelWidth + side * data.Plate1.Thickness * unitFactor, RotatePoint.Y + scaleX),
+                Profile.ProfileType.H_Shape, beam.Height * unitFactor, beam.Width * unitFactor, beam.WebThickness * unitFactor, beam.FlangeThickness * unitFactor);
             SetProfileView(profile, Profile.ViewType.Side);
             SetProfileSideDirection(profile, side < 0d ? Profile.Direction.Left : Profile.Direction.Right);
             SetProfileStrokeColor(profile, GetBlackBrush());
             profile.Length = labelHeight + 120d;
-            SetProfileRotationAngle(profile, side * beamAngle);
+            SetProfileRotationAngle(profile, side * alpha);
             SetProfileScaleTransOrigin(profile, RotatePoint);
-            SetProfileStrokeThickness(profile, spanRight);
+            SetProfileStrokeThickness(profile, strokeThickness);
             DrawProfile(profile, canvas);
             return profile;
         }

@@ -15,20 +15,20 @@ namespace EC3.Draw
 
         private Point startPoint;
         private Point endPoint;
-        private double offsetX;
-        private double offsetY;
+        private double canvasWidth;
+        private double canvasHeight;
         private double scaleX;
-        private double scaleY;
-        private double leftLength;
+        private double stiffenerDiagonal;
+        private double stiffenerProjection;
         private double rightLength;
         private double depth;
-        private double beamAngle;
+        private double alpha;
         private double gammaUp;
-        private double beamHeight;
-        private double rafterAngle;
-        private double rafterHeight;
-        private double spanLeft;
-        private double spanRight;
+        private double betaUp;
+        private double gammaLow;
+        private double betaLow;
+        private double textScale;
+        private double strokeThickness;
         private Plate leftPlate;
         private Profile leftProfile;
         private Plate rightPlate;
@@ -64,8 +64,8 @@ namespace EC3.Draw
         private Dimension dimension14;
         private Dimension dimension15;
         private Dimension dimension16;
-        private double marginLeft;
-        private double marginTop;
+        private double zoom;
+        private double unitFactor;
         private Point referencePoint;
         private double labelWidth;
         private double labelHeight;
@@ -79,10 +79,10 @@ namespace EC3.Draw
         {
             // Unit zoom and stroke scales and 1000 drawing units to the metre, until the canvas is
             // sized (ComputeCanvasSize).
-            spanLeft = 1d;
-            spanRight = 1d;
-            marginLeft = 1d;
-            marginTop = 1000d;
+            textScale = 1d;
+            strokeThickness = 1d;
+            zoom = 1d;
+            unitFactor = 1000d;
         }
 
         /// <summary>
@@ -91,12 +91,12 @@ namespace EC3.Draw
         /// </summary>
         private void DrawApexConnection(Canvas canvas, ApexData data)
         {
-            beamAngle = GetAlpha(data);
+            alpha = GetAlpha(data);
             gammaUp = data.gammaUp;
-            beamHeight = GetBetaUp(data);
+            betaUp = GetBetaUp(data);
             // The lower stiffener's angle is kept as a magnitude.
-            rafterAngle = GetAbs(GetGammaLow(data));
-            rafterHeight = GetBetaLow(data);
+            gammaLow = GetAbs(GetGammaLow(data));
+            betaLow = GetBetaLow(data);
             // Profiles are drawn first, then plates, bolts and dimensions. On a WPF Canvas with
             // equal ZIndex, children added later render on top, so this order keeps bolts and
             // dimensions visible over the members.
