@@ -211,14 +211,13 @@ namespace EC3.Draw
         private Vector GetNormalVector(Vector va) //垂直向量
         {
             // This is the input rotated by 90 degrees and keeps the same length.
-            Vector b = new Vector(va.Y * (-1.0), va.X);
-            return b;
+            return new Vector(va.Y * (-1.0), va.X);
         }
 
-        //求 a 点沿方向向量 b 的 c 倍移动的结果，如果 c 是负数，沿 b 的负方向移动
-        private Point AddVectorToPoint(Vector b, Point a, double c)
+        //求 point 点沿方向向量 direction 的 factor 倍移动的结果，如果 factor 是负数，沿 direction 的负方向移动
+        private Point AddVectorToPoint(Vector direction, Point point, double factor)
         {
-            Point newPoint = new Point(a.X + b.X * c, a.Y + b.Y * c);
+            Point newPoint = new Point(point.X + direction.X * factor, point.Y + direction.Y * factor);
             return newPoint;
         }
         //计算两点之间的距离 

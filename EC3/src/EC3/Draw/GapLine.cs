@@ -164,12 +164,12 @@ namespace EC3.Draw
             return new Vector(v.Y * -1, v.X);
         }
 		/// <summary>
-		/// Moves p by d units along v. v is expected to be a unit vector, so d is a distance, and a
-		/// negative d moves backwards.
+		/// Moves the point by distance units along vector. The vector is expected to be a
+		/// unit vector, so a negative distance moves backwards.
 		/// </summary>
-		private Point OffsetPoint(Vector v, Point p, double d)
+		private Point OffsetPoint(Vector vector, Point point, double distance)
 		{
-			Point pOut = new Point(p.X + v.X * d, p.Y + v.Y * d);
+			Point pOut = new Point(point.X + vector.X * distance, point.Y + vector.Y * distance);
 
 
 			return pOut;
