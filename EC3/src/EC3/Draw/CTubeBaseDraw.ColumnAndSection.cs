@@ -24,7 +24,7 @@ namespace EC3.Draw
 			BraveRex.OldControls.Marks label;
 			double webOffset;
 			
-			Point t, v;
+			Point wedgeInsertion;
 			
 			if (flip)
 				scaleOrigin = planColumnOrigin;
@@ -112,13 +112,12 @@ namespace EC3.Draw
 				wedgeProfile.View = Profile.ViewType.Section;
 				wedgeProfile.RotationAngle = 90;
 				
-				t = wedgeProfile.InsertionPoint;
-				v = wedgeProfile.InsertionPoint;
+				wedgeInsertion = wedgeProfile.InsertionPoint;
 				// Moves the section right by half the member width less half the wedge flange
 				// thickness, and down by half the width or the height, depending on the weak-axis
 				// setting.
-				wedgeProfile.InsertionPoint = (new Point(t.X + baseData.Wedge.Width * UnitFactor / 2 - baseData.Wedge.FlangeThickness * UnitFactor / 2,
-													v.Y + (drawFlag ? baseData.Wedge.Width : baseData.Wedge.Height) * UnitFactor / 2));
+				wedgeProfile.InsertionPoint = (new Point(wedgeInsertion.X + baseData.Wedge.Width * UnitFactor / 2 - baseData.Wedge.FlangeThickness * UnitFactor / 2,
+													wedgeInsertion.Y + (drawFlag ? baseData.Wedge.Width : baseData.Wedge.Height) * UnitFactor / 2));
 			}
 			else
 			{
