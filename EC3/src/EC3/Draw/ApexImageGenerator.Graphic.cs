@@ -55,7 +55,7 @@ namespace EC3.Draw
             // The upper extension is measured at point 1 of the right end plate, pulled back along
             // the haunch length. The second point sits 1.7 stiffener lengths back, so the
             // dimension's two ends are staggered and do not coincide.
-            point2 = new Point(rightPlate.PathPoints[1].X - ((StiffenerData)apex.StiffenerUpper).Length * unitFactor,
+            point2 = new Point(rightPlate.PathPoints[1].X - apex.StiffenerUpper.Length * unitFactor,
                 rightPlate.PathPoints[1].Y);
             point1 = new Point(rightPlate.PathPoints[1].X - apex.StiffenerUpper.Length * 1.7 * unitFactor,
                 rightPlate.PathPoints[1].Y + apex.EndPlateUpper * unitFactor);

@@ -34,14 +34,14 @@ namespace EC3.Draw
             // The first beam sits left of the apex point, shifted by the end plate thickness
             // converted to drawing units by the two scale factors, and lowered by the vertical
             // offset scaled the same way.
-            this.referencePoint = new Point(this.RotatePoint.X - (((PlateData)apexData.Plate1).Thickness) * this.zoom * this.unitFactor, this.RotatePoint.Y + this.scaleX * this.zoom);
+            this.referencePoint = new Point(this.RotatePoint.X - (apexData.Plate1.Thickness) * this.zoom * this.unitFactor, this.RotatePoint.Y + this.scaleX * this.zoom);
             // The sign of the slope decides which way half the beam height is applied. A positive
             // value moves the insertion point up by half of Beam1's height, otherwise it moves
             // down, so the beam axis lines up with the end plate on either kind of slope.
             if (this.alpha > 0)
-                this.referencePoint.Y = this.referencePoint.Y - (((ProfileData)apexData.Beam1).Height * this.zoom * this.unitFactor / 2);
+                this.referencePoint.Y = this.referencePoint.Y - (apexData.Beam1.Height * this.zoom * this.unitFactor / 2);
             else
-                this.referencePoint.Y = this.referencePoint.Y + (((ProfileData)apexData.Beam1).Height * this.zoom * this.unitFactor / 2);
+                this.referencePoint.Y = this.referencePoint.Y + (apexData.Beam1.Height * this.zoom * this.unitFactor / 2);
 
             SetProfileTransformOrigin(this.leftProfile, this.referencePoint);
             // The clip width is the stored length plus a fixed margin of 120 drawing units. For
@@ -55,19 +55,19 @@ namespace EC3.Draw
             // past the end plate. Its left edge is moved back by the scaled length, the 120 margin
             // and the scaled plate thickness. The fixed top of -1000 and height of 3000 leave the
             // vertical extent open, so only the horizontal cut takes effect.
-            clipGeometry = new RectangleGeometry(new Rect(this.labelWidth - this.labelHeight * this.zoom - 120d - (((PlateData)apexData.Plate1).Thickness) * this.unitFactor * this.zoom, -1000d, this.clipWidth, 3000d), 0, 0);
+            clipGeometry = new RectangleGeometry(new Rect(this.labelWidth - this.labelHeight * this.zoom - 120d - (apexData.Plate1.Thickness) * this.unitFactor * this.zoom, -1000d, this.clipWidth, 3000d), 0, 0);
             SetProfileCutObject(this.leftProfile, clipGeometry);
 
             // This mirrors the first beam on the right side of the apex point, using the same
             // Plate1 thickness. Both beams therefore sit one plate thickness away from the centre
             // line.
-            this.referencePoint = new Point(this.RotatePoint.X + (((PlateData)apexData.Plate1).Thickness) * this.zoom * this.unitFactor, this.RotatePoint.Y + this.scaleX * this.zoom);
+            this.referencePoint = new Point(this.RotatePoint.X + (apexData.Plate1.Thickness) * this.zoom * this.unitFactor, this.RotatePoint.Y + this.scaleX * this.zoom);
             // The same slope sign rule applies, but this branch uses Beam2's height, so the two
             // beams can have different depths.
             if (this.alpha > 0)
-                this.referencePoint.Y = this.referencePoint.Y - (((ProfileData)apexData.Beam2).Height * this.zoom * this.unitFactor / 2);
+                this.referencePoint.Y = this.referencePoint.Y - (apexData.Beam2.Height * this.zoom * this.unitFactor / 2);
             else
-                this.referencePoint.Y = this.referencePoint.Y + (((ProfileData)apexData.Beam2).Height * this.zoom * this.unitFactor / 2);
+                this.referencePoint.Y = this.referencePoint.Y + (apexData.Beam2.Height * this.zoom * this.unitFactor / 2);
 
             // The second beam has to be placed after its insertion point is final. The field is
             // shared with the first beam and was just overwritten.
@@ -76,7 +76,7 @@ namespace EC3.Draw
             this.slopedCanvasHeight = (this.canvasHeight) / Math.Cos(Data.Utils.ConvertAngle(this.alpha, false));
             // The second clip starts exactly on the right side of the plate and runs to the right.
             // This keeps the second beam out of the plate area and off the first beam.
-            clipGeometry = new RectangleGeometry(new Rect(this.RotatePoint.X + (((PlateData)apexData.Plate1).Thickness) * this.unitFactor * this.zoom, -1000d, this.clipWidth, 3000d), 0, 0);
+            clipGeometry = new RectangleGeometry(new Rect(this.RotatePoint.X + (apexData.Plate1.Thickness) * this.unitFactor * this.zoom, -1000d, this.clipWidth, 3000d), 0, 0);
             SetProfileCutObject(this.rightProfile, clipGeometry);
         }
         #endregion

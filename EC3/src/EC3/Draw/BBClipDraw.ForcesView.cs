@@ -57,7 +57,7 @@ namespace EC3.Draw
             // giving x + 120, y + h/2 - 30 from the outline point.
             pointProfile.X += 60.0;
             pointProfile.Y -= 30.0;
-            this.forces3 = new Forces(pointProfile, (Forces.Direction)3, (Forces.FType)0, (string)GetAllMResource());
+            this.forces3 = new Forces(pointProfile, (Forces.Direction)3, 0, (string)GetAllMResource());
             SetForcesControl(this.forces3, EC3.App.BBClipForcesPage.txtMb);
             DrawForces(this.forces3, this.topCanvas);
         }

@@ -127,7 +127,7 @@ namespace EC3.Draw
       {
         // The type here comes from Beam2Section through ilq, while the null check above is made on
         // ilp.
-        profile4 = new Profile(secondOrigin, GetSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)clipData.Beam2Section).Selected), secondHeight, secondWidth, secondWeb, secondFlange);
+        profile4 = new Profile(secondOrigin, GetSectionType(clipData.Beam2Section.Selected), secondHeight, secondWidth, secondWeb, secondFlange);
         SetProfileLength(profile4, mainWidth / 2 + 50);
         profile4.StrokeColor = brush;
         SetProfileStrokeThickness(profile4, sideScale);

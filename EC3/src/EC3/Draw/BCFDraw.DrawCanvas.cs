@@ -140,7 +140,7 @@ namespace EC3.Draw
 
             // If there is no lower stiffener, both lower plate fields are cleared and drawing
             // stops here; everything after this applies only to the lower stiffener.
-            if (!((StiffenerData)data.StiffenerLower).IsPresent)
+            if (!data.StiffenerLower.IsPresent)
             {
                 plate12 = null;
                 plate13 = null;
@@ -158,7 +158,7 @@ namespace EC3.Draw
             {
                 // This shortening uses the flange thickness, while the plate length below
                 // subtracts a different value; the two only line up when those values are equal.
-                lowerPoint.Y += (data.StiffenerLower.Height * unitFactor - ((StiffenerData)data.StiffenerLower).FlangeThickness * unitFactor) / 2.0;
+                lowerPoint.Y += (data.StiffenerLower.Height * unitFactor - data.StiffenerLower.FlangeThickness * unitFactor) / 2.0;
                 plate12 = new Plate(lowerPoint, data.StiffenerLower.Height * unitFactor - data.StiffenerLower.FlangeThickness * unitFactor, data.StiffenerLower.Length * unitFactor, GetStiffenerThickness(data.StiffenerLower) * unitFactor, Plate.PlateType.Rectangle);
             }
             else

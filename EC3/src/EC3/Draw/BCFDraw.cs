@@ -98,7 +98,7 @@ namespace EC3.Draw
             this.zoom = 1.0;
             // A factor of 1000 converts data lengths into canvas units.
             this.unitFactor = 1000.0;
-            this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object) this);
+            this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
             this.geometryCanvas = geom;
             this.connectionCanvas = conn;
             this.forcesCanvas = forc;
@@ -187,7 +187,7 @@ namespace EC3.Draw
             width += 200.0;
             // When no stiffener is present, a fixed 100 stands in for the stiffener extent on the
             // right.
-            width += this.data.StiffenerUpper.IsPresent | ((StiffenerData) this.data.StiffenerLower).IsPresent ? Math.Max(this.data.StiffenerUpper.FlangeWidth, this.data.StiffenerLower.FlangeWidth) * this.unitFactor : 100.0;
+            width += this.data.StiffenerUpper.IsPresent | data.StiffenerLower.IsPresent ? Math.Max(this.data.StiffenerUpper.FlangeWidth, this.data.StiffenerLower.FlangeWidth) * this.unitFactor : 100.0;
             this.drawingWidth = width;
             this.geometryCanvas.Width = this.drawingWidth;
             this.connectionCanvas.Width = this.drawingWidth;
@@ -197,7 +197,7 @@ namespace EC3.Draw
             this.firstOriginX = 100.0 + leftWidth * this.unitFactor + this.data.Column.Height * this.unitFactor;
             // The second origin sits at the centre of the wider of the two parts, plus a 100
             // offset.
-            x += Math.Max(this.data.EndPlate.Width, ((ProfileData) this.data.Beam).Width) * this.unitFactor / 2.0 + 100.0;
+            x += Math.Max(this.data.EndPlate.Width, data.Beam.Width) * this.unitFactor / 2.0 + 100.0;
             // Both origins lie on the vertical mid-line of the canvas.
             this.firstOrigin = new Point(this.firstOriginX, this.drawingHeight / 2.0);
             this.secondOrigin = new Point(x, this.drawingHeight / 2.0);

@@ -34,7 +34,7 @@ namespace EC3.Draw
             // The same size is applied a second time as a rectangle at the origin, before the
             // Viewbox is turned into bytes.
             viewbox.Arrange(new Rect(size));
-            return (byte[])SaveCanvasToByteArray(viewbox);
+            return SaveCanvasToByteArray(viewbox);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -50,12 +50,12 @@ namespace EC3.Draw
             double height = 0.0;
             // The base height takes the larger of the end-plate value and twice the beam height.
             // Stiffener contributions are added only for stiffeners that are present.
-            height += Math.Max(data.EndPlate.Height, (2.0 * ((ProfileData)data.Beam).Height));
-            if (((StiffenerData)data.StiffenerUpper).IsPresent)
+            height += Math.Max(data.EndPlate.Height, (2.0 * data.Beam.Height));
+            if (data.StiffenerUpper.IsPresent)
             {
                 height += data.StiffenerUpper.Height + data.StiffenerUpper.FlangeThickness;
             }
-            if (((StiffenerData)data.StiffenerLower).IsPresent)
+            if (data.StiffenerLower.IsPresent)
             {
                 height += data.StiffenerLower.Height + data.StiffenerLower.FlangeThickness;
             }
@@ -72,12 +72,12 @@ namespace EC3.Draw
             double beamX = 0.0;
             // The first column is as wide as the widest of the two stiffener values and the beam
             // height, all at drawing scale.
-            this._fourthOffset = Math.Max(Math.Max(data.StiffenerUpper.Length * this._unitFactor, data.StiffenerLower.Length * this._unitFactor), (1.0 * ((ProfileData)data.Beam).Height * this._unitFactor));
+            this._fourthOffset = Math.Max(Math.Max(data.StiffenerUpper.Length * this._unitFactor, data.StiffenerLower.Length * this._unitFactor), (1.0 * data.Beam.Height * this._unitFactor));
             // Fixed 100 gaps separate the parts of the drawing horizontally.
             width = this._fourthOffset + 100.0;
             width += 100.0;
             width += data.EndPlate.Thickness * this._unitFactor;
-            width += ((ProfileData)data.Column).Height * this._unitFactor;
+            width += data.Column.Height * this._unitFactor;
             // beamX is captured here, before the beam/plate width and right margin are added. It
             // is adjusted again further down.
             beamX = width;
@@ -85,15 +85,15 @@ namespace EC3.Draw
             width += 200.0;
             // The trailing width uses the stiffener sizes when a stiffener is present, otherwise a
             // fixed 100.
-            width += ((StiffenerData)data.StiffenerUpper).IsPresent | ((StiffenerData)data.StiffenerLower).IsPresent
-                ? Math.Max(data.StiffenerUpper.FlangeWidth, (((StiffenerData)data.StiffenerLower).FlangeWidth)) * this._unitFactor
+            width += data.StiffenerUpper.IsPresent | data.StiffenerLower.IsPresent
+                ? Math.Max(data.StiffenerUpper.FlangeWidth, (data.StiffenerLower.FlangeWidth)) * this._unitFactor
                 : 100.0;
             this._canvasWidth = width;
             canvas.Width = this._canvasWidth;
 
             // Without an end plate, the plate length contributes nothing to the horizontal start.
             double plateLength = data.IsEndPlate ? data.EndPlate.Thickness : 0.0;
-            this._thirdOffset = 100.0 + plateLength * this._unitFactor + ((ProfileData)data.Column).Height * this._unitFactor;
+            this._thirdOffset = 100.0 + plateLength * this._unitFactor + data.Column.Height * this._unitFactor;
             // This moves beamX by half of the larger of the end-plate and beam values, plus a 100
             // gap.
             beamX += Math.Max(data.EndPlate.Width, data.Beam.Width) * this._unitFactor / 2.0 + 100.0;
@@ -138,15 +138,15 @@ namespace EC3.Draw
             {
                 // For angles up to a right angle, the beam is raised by half its scaled height
                 // times the extra factor. Beyond a right angle it is lowered by the same amount.
-                point.Y -= ((ProfileData)data.Beam).Height * this._unitFactor / 2.0 * this._zoom;
+                point.Y -= data.Beam.Height * this._unitFactor / 2.0 * this._zoom;
             }
             else if (data.Angle > EC3.Data.Utils.ConvertAngle(1.5707963267948966, true))
             {
-                point.Y += ((ProfileData)data.Beam).Height * this._unitFactor / 2.0 * this._zoom;
+                point.Y += data.Beam.Height * this._unitFactor / 2.0 * this._zoom;
             }
             else
             {
-                point.Y -= ((ProfileData)data.Beam).Height * this._unitFactor / 2.0;
+                point.Y -= data.Beam.Height * this._unitFactor / 2.0;
             }
             // The position is set before the clip is built, and the clip is built from that same
             // point.

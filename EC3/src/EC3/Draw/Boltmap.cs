@@ -114,9 +114,9 @@ namespace EC3.Draw
             _EffectiveLength = 100.0;
             _ColumnsDist = new EC3Collection<double>();
             _RowsDist = new EC3Collection<double>();
-            _FillColor = (SolidColorBrush)System.Windows.Media.Brushes.White;
-            _StrokeColor = (SolidColorBrush)System.Windows.Media.Brushes.Black;
-            _SelectedColor = (SolidColorBrush)System.Windows.Media.Brushes.Red;
+            _FillColor = Brushes.White;
+            _StrokeColor = Brushes.Black;
+            _SelectedColor = Brushes.Red;
             _TheBoltmap = new Path();
             _TheFrame = new Path();
             _BoltGrpGeom = new GeometryGroup();
@@ -137,7 +137,7 @@ namespace EC3.Draw
             _Type = BoltmapType.SingleBolt;
             _View = ViewType.Front;
             _IsSensitive = false;
-            _StrokeColor = (SolidColorBrush)System.Windows.Media.Brushes.Black;
+            _StrokeColor = Brushes.Black;
             _TheBoltmap.MouseEnter += new MouseEventHandler(TheBoltmap_MouseEnter);
             _TheBoltmap.MouseLeave += new MouseEventHandler(TheBoltmap_MouseLeave);
             _TheBoltmap.MouseLeftButtonUp += new MouseButtonEventHandler(TheBoltmap_MouseLeftButtonUp);
@@ -154,9 +154,9 @@ namespace EC3.Draw
             _EffectiveLength = 100.0;
             _ColumnsDist = new EC3Collection<double>();
             _RowsDist = new EC3Collection<double>();
-            _FillColor = (SolidColorBrush)System.Windows.Media.Brushes.White;
-            _StrokeColor = (SolidColorBrush)System.Windows.Media.Brushes.Black;
-            _SelectedColor = (SolidColorBrush)System.Windows.Media.Brushes.Red;
+            _FillColor = Brushes.White;
+            _StrokeColor = Brushes.Black;
+            _SelectedColor = Brushes.Red;
             _TheBoltmap = new Path();
             _TheFrame = new Path();
             _BoltGrpGeom = new GeometryGroup();
@@ -170,7 +170,7 @@ namespace EC3.Draw
             InsertionPoint = new Point(insertion.X, insertion.Y);
             _View = ViewType.Front;
             _IsSensitive = false;
-            _StrokeColor = (SolidColorBrush)System.Windows.Media.Brushes.Black;
+            _StrokeColor = Brushes.Black;
             _AnchBoltMat = blt;
             _TheBoltmap.MouseEnter += new MouseEventHandler(TheBoltmap_MouseEnter);
             _TheBoltmap.MouseLeave += new MouseEventHandler(TheBoltmap_MouseLeave);
@@ -190,9 +190,9 @@ namespace EC3.Draw
             _EffectiveLength = 100.0;
             _ColumnsDist = new EC3Collection<double>();
             _RowsDist = new EC3Collection<double>();
-            _FillColor = (SolidColorBrush)System.Windows.Media.Brushes.White;
-            _StrokeColor = (SolidColorBrush)System.Windows.Media.Brushes.Black;
-            _SelectedColor = (SolidColorBrush)System.Windows.Media.Brushes.Red;
+            _FillColor = Brushes.White;
+            _StrokeColor = Brushes.Black;
+            _SelectedColor = Brushes.Red;
             _TheBoltmap = new Path();
             _TheFrame = new Path();
             _BoltGrpGeom = new GeometryGroup();

@@ -303,7 +303,7 @@ namespace EC3.Draw
             }
             // Both operands are always evaluated because a non-short-circuit '&' is used, so
             // Selected must be non-null here.
-            if (GetSectionType(((D.Selector<D.Section>)GetWedgeSection(baseData)).Selected) >= 1 & (int)((D.Selector<D.Section>)GetWedgeSection(baseData)).Selected.Type <= 4)
+            if (GetSectionType(((D.Selector<D.Section>)GetWedgeSection(baseData)).Selected) >= 1 & ((D.Selector<D.Section>)GetWedgeSection(baseData)).Selected.Type <= 4)
             {
                 // In this branch the height and width arguments are swapped compared with the else
                 // branch, matching the sectional view drawn here.

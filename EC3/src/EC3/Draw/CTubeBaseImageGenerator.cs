@@ -77,7 +77,7 @@ namespace EC3.Draw
 
             // The plate diameter on screen. The dimensions are measured from the centre of the
             // plan-view plate.
-            hh = ((PlateData)this.tubeData.EndPlate).Diameter * k;
+            hh = tubeData.EndPlate.Diameter * k;
 
             /// горизонтальные размеры
             p1 = endPlateFront.PathPoints[0];
@@ -149,21 +149,21 @@ namespace EC3.Draw
 
             /// расчет координаты начала рисования колонны
             if (this.tubeData.IsWedgePresent)
-                offset = Math.Max(wedgeLength * k - 200, ((AnchorBoltData)this.tubeData.AnchorBolts).Height * k - 200) / 2;
+                offset = Math.Max(wedgeLength * k - 200, tubeData.AnchorBolts.Height * k - 200) / 2;
             else
-                offset = (((AnchorBoltData)this.tubeData.AnchorBolts).Height * k - 200) / 2;
+                offset = (tubeData.AnchorBolts.Height * k - 200) / 2;
             // A negative offset would push the column downward, so short bolts and keys leave the
             // column at the insertion point.
             if (offset < 0) offset = 0;
 
-            p = new Point(this.insPoint.X - ((ProfileData)this.tubeData.Column).Height * k / 2, this.insPoint.Y - offset);
+            p = new Point(this.insPoint.X - tubeData.Column.Height * k / 2, this.insPoint.Y - offset);
             p.X += dx;
             p.Y += dy;
-            pPlate = new Point(p.X, p.Y + ((PlateData)this.tubeData.EndPlate).Thickness * k * scaleFact / 2);
-            pWedge = new Point(p.X, p.Y + ((PlateData)this.tubeData.EndPlate).Thickness * k * scaleFact);
+            pPlate = new Point(p.X, p.Y + tubeData.EndPlate.Thickness * k * scaleFact / 2);
+            pWedge = new Point(p.X, p.Y + tubeData.EndPlate.Thickness * k * scaleFact);
 
             /// сама колонна
-            columnProfile = new Profile(p, ((BraveRex.Data.Selector<BraveRex.Data.Section>)this.tubeData.ColumnSection).Selected.Type, ((ProfileData)this.tubeData.Column).Height * k * scaleFact, ((ProfileData)this.tubeData.Column).Width * k * scaleFact, ((ProfileData)this.tubeData.Column).WebThickness * k * scaleFact, ((ProfileData)this.tubeData.Column).FlangeThickness * k * scaleFact);
+            columnProfile = new Profile(p, tubeData.ColumnSection.Selected.Type, tubeData.Column.Height * k * scaleFact, tubeData.Column.Width * k * scaleFact, tubeData.Column.WebThickness * k * scaleFact, tubeData.Column.FlangeThickness * k * scaleFact);
             // The column stub is drawn at most 0.2 long, and IsEndGaped marks the cut end only
             // when the real length exceeds that limit.
             columnProfile.Length = (this.tubeData.ColumnLength <= 0.2 ? this.tubeData.ColumnLength : 0.2) * k * scaleFact;
@@ -179,17 +179,17 @@ namespace EC3.Draw
             columnProfile.RotationAngle = 90;
 
             /// линия выноски колонны
-            hh = (((ProfileData)this.tubeData.Column).Height - 2 * ((ProfileData)this.tubeData.Column).FlangeThickness) / 2 * k * scaleFact;
-            leaderLine = new Marks(new Point(pPlate.X - hh, pPlate.Y - ((ProfileData)this.tubeData.Column).Length * k * scaleFact + 30),
-                                                new Point(pPlate.X - hh, pPlate.Y - ((ProfileData)this.tubeData.Column).Length * k * scaleFact - 40),
+            hh = (tubeData.Column.Height - 2 * tubeData.Column.FlangeThickness) / 2 * k * scaleFact;
+            leaderLine = new Marks(new Point(pPlate.X - hh, pPlate.Y - tubeData.Column.Length * k * scaleFact + 30),
+                                                new Point(pPlate.X - hh, pPlate.Y - tubeData.Column.Length * k * scaleFact - 40),
                                                 EC3.Properties.Resources.All_Column);
             leaderLine.Draw(cvs);
 
             //отрисовка плиты
             basePlate = new Plate(pPlate,
-                                  ((PlateData)this.tubeData.EndPlate).Diameter * k * scaleFact,
-                                  ((PlateData)this.tubeData.EndPlate).Diameter * k * scaleFact,
-                                  ((PlateData)this.tubeData.EndPlate).Thickness * k * scaleFact, Plate.PlateType.Circle);
+                                  tubeData.EndPlate.Diameter * k * scaleFact,
+                                  tubeData.EndPlate.Diameter * k * scaleFact,
+                                  tubeData.EndPlate.Thickness * k * scaleFact, Plate.PlateType.Circle);
             basePlate.View = Plate.ViewType.Left;
             basePlate.StrokeColor = drawColor;
             basePlate.ScaleTransOrigin = this.InsertPoint;
@@ -209,17 +209,17 @@ namespace EC3.Draw
                 // Section types 1 to 4 are drawn as a cross-section with width and height swapped,
                 // and are then moved so that they sit under the plate. FindImageCanvas_data uses
                 // the same range to take the key length from section H.
-                if (((BraveRex.Data.Selector<BraveRex.Data.Section>)this.tubeData.WedgeSection).Selected.Type >= 1 & ((BraveRex.Data.Selector<BraveRex.Data.Section>)this.tubeData.WedgeSection).Selected.Type <= 4)
+                if (tubeData.WedgeSection.Selected.Type >= 1 & tubeData.WedgeSection.Selected.Type <= 4)
                 {
-                    wedgeProfile = new Profile(pWedge, ((BraveRex.Data.Selector<BraveRex.Data.Section>)this.tubeData.WedgeSection).Selected.Type, ((ProfileData)this.tubeData.Wedge).Width * k * scaleFact, ((ProfileData)this.tubeData.Wedge).Height * k * scaleFact, ((ProfileData)this.tubeData.Wedge).WebThickness * k * scaleFact, ((ProfileData)this.tubeData.Wedge).FlangeThickness * k * scaleFact);
+                    wedgeProfile = new Profile(pWedge, tubeData.WedgeSection.Selected.Type, tubeData.Wedge.Width * k * scaleFact, tubeData.Wedge.Height * k * scaleFact, tubeData.Wedge.WebThickness * k * scaleFact, tubeData.Wedge.FlangeThickness * k * scaleFact);
                     wedgeProfile.View = Profile.ViewType.Section;
                     wedgeProfile.RotationAngle = 90;
-                    wedgeProfile.InsertionPoint = new Point(wedgeProfile.InsertionPoint.X + ((ProfileData)this.tubeData.Wedge).Width * k / 2 - ((ProfileData)this.tubeData.Wedge).FlangeThickness * k / 2,
-                                                            wedgeProfile.InsertionPoint.Y + ((ProfileData)this.tubeData.Wedge).Height * k / 2);
+                    wedgeProfile.InsertionPoint = new Point(wedgeProfile.InsertionPoint.X + tubeData.Wedge.Width * k / 2 - tubeData.Wedge.FlangeThickness * k / 2,
+                                                            wedgeProfile.InsertionPoint.Y + tubeData.Wedge.Height * k / 2);
                 }
                 else
                 {
-                    wedgeProfile = new Profile(pWedge, ((BraveRex.Data.Selector<BraveRex.Data.Section>)this.tubeData.WedgeSection).Selected.Type, ((ProfileData)this.tubeData.Wedge).Height * k * scaleFact, ((ProfileData)this.tubeData.Wedge).Width * k * scaleFact, ((ProfileData)this.tubeData.Wedge).WebThickness * k * scaleFact, ((ProfileData)this.tubeData.Wedge).FlangeThickness * k * scaleFact);
+                    wedgeProfile = new Profile(pWedge, tubeData.WedgeSection.Selected.Type, tubeData.Wedge.Height * k * scaleFact, tubeData.Wedge.Width * k * scaleFact, tubeData.Wedge.WebThickness * k * scaleFact, tubeData.Wedge.FlangeThickness * k * scaleFact);
                     wedgeProfile.View = Profile.ViewType.Side;
                     wedgeProfile.RotationAngle = 90;
                 }
@@ -233,9 +233,9 @@ namespace EC3.Draw
                 wedgeProfile.Draw(cvs);
 
                 /// линия выноски упора
-                hh = (((ProfileData)this.tubeData.Wedge).Height - 2 * ((ProfileData)this.tubeData.Wedge).FlangeThickness) / 2 * k * scaleFact;
-                leaderLine = new Marks(new Point(pPlate.X - hh, pPlate.Y + ((ProfileData)this.tubeData.Wedge).Width * k * scaleFact - 30),
-                                                    new Point(pPlate.X - hh - 40, pPlate.Y + ((ProfileData)this.tubeData.Wedge).Length * k * scaleFact - 30),
+                hh = (tubeData.Wedge.Height - 2 * tubeData.Wedge.FlangeThickness) / 2 * k * scaleFact;
+                leaderLine = new Marks(new Point(pPlate.X - hh, pPlate.Y + tubeData.Wedge.Width * k * scaleFact - 30),
+                                                    new Point(pPlate.X - hh - 40, pPlate.Y + tubeData.Wedge.Length * k * scaleFact - 30),
                                                     EC3.Properties.Resources.ColBase_Wedge);
                 leaderLine.TextBoxControl = App.ColBaseGeometryPage.cmbSectionWedge;
                 leaderLine.Draw(cvs);
@@ -246,7 +246,7 @@ namespace EC3.Draw
             pLeft.X -= basePlate.Height / 2;
             pLeft.Y -= basePlate.Thick / 2;
             pRight = new Point(pLeft.X + basePlate.Height, pLeft.Y);
-            if (((StiffenerData)this.tubeData.WebStiffeners).IsPresent)
+            if (tubeData.WebStiffeners.IsPresent)
             {
                 DrawStif(pLeft, 1, 1, ref stiffener1, cvs, Brushes.Gray);
                 DrawStif(pRight, 1, -1, ref stiffener2, cvs, Brushes.Gray);
@@ -279,9 +279,9 @@ namespace EC3.Draw
 
             //отрисовка плиты
             endPlateFront = new Plate(p,
-                                      ((PlateData)this.tubeData.EndPlate).Diameter * k * scaleFact,
-                                      ((PlateData)this.tubeData.EndPlate).Diameter * k * scaleFact,
-                                      ((PlateData)this.tubeData.EndPlate).Thickness * k * scaleFact, Plate.PlateType.Circle);
+                                      tubeData.EndPlate.Diameter * k * scaleFact,
+                                      tubeData.EndPlate.Diameter * k * scaleFact,
+                                      tubeData.EndPlate.Thickness * k * scaleFact, Plate.PlateType.Circle);
             endPlateFront.View = Plate.ViewType.Front;
             endPlateFront.StrokeColor = columnColor;
             endPlateFront.ScaleTransOrigin = this.InsertPoint;
@@ -289,18 +289,18 @@ namespace EC3.Draw
             endPlateFront.Draw(cvs);
 
             /// линия выноски плиты
-            leaderLine = new Marks(new Point(p.X + ((PlateData)this.tubeData.EndPlate).Diameter / 2 * k * scaleFact - 10, p.Y),
-                                                new Point(p.X + ((PlateData)this.tubeData.EndPlate).Diameter / 2 * k * scaleFact - 10, p.Y - ((PlateData)this.tubeData.EndPlate).Diameter * k * scaleFact / 2 - 40),
+            leaderLine = new Marks(new Point(p.X + tubeData.EndPlate.Diameter / 2 * k * scaleFact - 10, p.Y),
+                                                new Point(p.X + tubeData.EndPlate.Diameter / 2 * k * scaleFact - 10, p.Y - tubeData.EndPlate.Diameter * k * scaleFact / 2 - 40),
                                                 EC3.Properties.Resources.ColBase_Endplate);
             leaderLine.Draw(cvs);
 
             /// профиль
             columnSection = new Profile(p,
-                                        ((BraveRex.Data.Selector<BraveRex.Data.Section>)this.tubeData.ColumnSection).Selected.Type,
-                                        ((ProfileData)this.tubeData.Column).Height * k * scaleFact,
-                                        ((ProfileData)this.tubeData.Column).Width * k * scaleFact,
-                                        ((ProfileData)this.tubeData.Column).WebThickness * k * scaleFact,
-                                        ((ProfileData)this.tubeData.Column).FlangeThickness * k * scaleFact);
+                                        tubeData.ColumnSection.Selected.Type,
+                                        tubeData.Column.Height * k * scaleFact,
+                                        tubeData.Column.Width * k * scaleFact,
+                                        tubeData.Column.WebThickness * k * scaleFact,
+                                        tubeData.Column.FlangeThickness * k * scaleFact);
             columnSection.FillColor = columnColor;
             columnSection.StrokeColor = columnColor;
             columnSection.ScaleTransOrigin = this.InsertPoint;
@@ -321,11 +321,11 @@ namespace EC3.Draw
             /// болты в плане
             angle = -90 + EC3.Data.Utils.ConvertAngle(2 * Math.PI / this.GetStiffenersCount(), true) / 2;
             boltMap = new Boltmap(endPlateFront.PathPoints[0],
-                                  (((PlateData)this.tubeData.EndPlate).Diameter - 2 * ((BoltData)this.tubeData.AnchorBolts).DistanceUpper) * k,
+                                  (tubeData.EndPlate.Diameter - 2 * tubeData.AnchorBolts.DistanceUpper) * k,
                                   angle,
-                                  ((BoltData)this.tubeData.AnchorBolts).RowsCount);
+                                  tubeData.AnchorBolts.RowsCount);
             boltMap.ScaleTransOrigin = this.InsertPoint;
-            boltMap.HoleDiam = ((BoltData)this.tubeData.AnchorBolts).Diameter;
+            boltMap.HoleDiam = tubeData.AnchorBolts.Diameter;
             boltMap.StrockeThickness = strokeThickness;
             boltMap.Draw(cvs);
 
@@ -337,16 +337,16 @@ namespace EC3.Draw
             // The side-view bolts are placed from the plate's left edge to the bolt position
             // nearest the right edge, which is one plate diameter minus the edge distance. The row
             // and column spacing then places the opposite bolt one circle diameter back.
-            p.X += ((PlateData)this.tubeData.EndPlate).Diameter * k * dr - ((BoltData)this.tubeData.AnchorBolts).DistanceUpper * k;
+            p.X += tubeData.EndPlate.Diameter * k * dr - tubeData.AnchorBolts.DistanceUpper * k;
             p.Y -= basePlate.Thick;
 
-            boltMap = new Boltmap((AnchorBoltData)this.tubeData.AnchorBolts, p);
+            boltMap = new Boltmap(tubeData.AnchorBolts, p);
             boltMap.Type = Boltmap.BoltmapType.IrregularMap;
-            boltMap.RowDist.Add((((PlateData)this.tubeData.EndPlate).Diameter - 2 * ((BoltData)this.tubeData.AnchorBolts).DistanceUpper) * k);
-            boltMap.ColumnDist.Add((((PlateData)this.tubeData.EndPlate).Diameter - 2 * ((BoltData)this.tubeData.AnchorBolts).DistanceUpper) * k);
-            boltMap.BoltDiam = ((BoltData)this.tubeData.AnchorBolts).Diameter;
-            boltMap.Length = ((AnchorBoltData)this.tubeData.AnchorBolts).Height * k;
-            boltMap.EffectiveLength = ((AnchorBoltData)this.tubeData.AnchorBolts).HeightEffective * k;
+            boltMap.RowDist.Add((tubeData.EndPlate.Diameter - 2 * tubeData.AnchorBolts.DistanceUpper) * k);
+            boltMap.ColumnDist.Add((tubeData.EndPlate.Diameter - 2 * tubeData.AnchorBolts.DistanceUpper) * k);
+            boltMap.BoltDiam = tubeData.AnchorBolts.Diameter;
+            boltMap.Length = tubeData.AnchorBolts.Height * k;
+            boltMap.EffectiveLength = tubeData.AnchorBolts.HeightEffective * k;
             boltMap.View = Boltmap.ViewType.Left;
             boltMap.Angle = 90;
             boltMap.StrockeThickness = strokeThickness;
@@ -372,10 +372,10 @@ namespace EC3.Draw
             Point p, p1;
             double height, h1, l1, offset, length, hh;
 
-            height = ((StiffenerData)this.tubeData.WebStiffeners).Height * k * zoom;
-            h1 = ((StiffenerCutData)this.tubeData.WebStiffeners).H1 * k * zoom;
-            l1 = ((StiffenerCutData)this.tubeData.WebStiffeners).L1 * k * zoom;
-            offset = ((StiffenerCutData)this.tubeData.WebStiffeners).Es * k * zoom; //смещение ребра
+            height = tubeData.WebStiffeners.Height * k * zoom;
+            h1 = tubeData.WebStiffeners.H1 * k * zoom;
+            l1 = tubeData.WebStiffeners.L1 * k * zoom;
+            offset = tubeData.WebStiffeners.Es * k * zoom; //смещение ребра
             // The stiffener's horizontal length runs from the offset Es to EndPlate1. hh is the
             // top edge left after the cut length L1 is removed.
             length = this.tubeData.EndPlate1 * k * zoom - offset;
@@ -389,7 +389,7 @@ namespace EC3.Draw
             hh *= isLeft;
 
             p = new Point(ins.X + offset, ins.Y);
-            st = new Plate(p, height, length, ((StiffenerData)this.tubeData.WebStiffeners).Thickness, Plate.PlateType.FreeShape);
+            st = new Plate(p, height, length, tubeData.WebStiffeners.Thickness, Plate.PlateType.FreeShape);
 
             /// контур ребра
             st.FreeShapePoints.Add(p);
@@ -416,14 +416,14 @@ namespace EC3.Draw
             double angle, offset, thick;
             Stiffener str;
 
-            thick = ((StiffenerData)this.tubeData.WebStiffeners).Thickness * k;
+            thick = tubeData.WebStiffeners.Thickness * k;
             // Thick is computed before the presence test, but nothing is drawn when the stiffeners
             // are absent.
-            if (!((StiffenerData)this.tubeData.WebStiffeners).IsPresent) return;
+            if (!tubeData.WebStiffeners.IsPresent) return;
 
             // The radial stiffener length is the plate overhang beyond the tube, less the offset
             // Es.
-            offset = (((PlateData)this.tubeData.EndPlate).Diameter * k - columnSection.Height) / 2 - ((StiffenerCutData)this.tubeData.WebStiffeners).Es * k;
+            offset = (tubeData.EndPlate.Diameter * k - columnSection.Height) / 2 - tubeData.WebStiffeners.Es * k;
             // The first stiffener starts at -90 plus one full pitch, not half a pitch, so bolts
             // drawn at half a pitch fall between stiffeners. StiffenersNumber must be non-zero
             // here.
@@ -431,7 +431,7 @@ namespace EC3.Draw
             str = new Stiffener(columnSection.InsertionPoint,
                                 thick,
                                 offset,
-                                ((StiffenerData)this.tubeData.WebStiffeners).Height * k,
+                                tubeData.WebStiffeners.Height * k,
                                 angle,
                                 columnSection.Height / 2,
                                 (int)this.tubeData.StiffenersNumber);
@@ -472,8 +472,8 @@ namespace EC3.Draw
             double width, height, s, sectionX, maxSize;
 
             /// длина упора
-            if (((BraveRex.Data.Selector<BraveRex.Data.Section>)this.tubeData.WedgeSection).Selected.Type >= 1 & ((BraveRex.Data.Selector<BraveRex.Data.Section>)this.tubeData.WedgeSection).Selected.Type <= 4)
-                wedgeLength = (double)(BraveRex.Data.DataCell)((BraveRex.Data.Selector<BraveRex.Data.Section>)this.tubeData.WedgeSection).Selected.H;
+            if (tubeData.WedgeSection.Selected.Type >= 1 & tubeData.WedgeSection.Selected.Type <= 4)
+                wedgeLength = (double)tubeData.WedgeSection.Selected.H;
             else
                 wedgeLength = this.tubeData.WedgeLength;
 
@@ -481,39 +481,39 @@ namespace EC3.Draw
             height = 0.0;
             height += 50;
             if (this.tubeData.IsWedgePresent)
-                height += Math.Max(wedgeLength, ((AnchorBoltData)this.tubeData.AnchorBolts).Height) * k;
+                height += Math.Max(wedgeLength, tubeData.AnchorBolts.Height) * k;
             else
-                height += ((AnchorBoltData)this.tubeData.AnchorBolts).Height * k;
+                height += tubeData.AnchorBolts.Height * k;
             // At least 200 px is reserved above the plate for the column stub, or more when the
             // stiffeners are taller.
-            height += Math.Max(200, ((StiffenerData)this.tubeData.WebStiffeners).Height * k);
-            height += ((PlateData)this.tubeData.EndPlate).Thickness * k;
+            height += Math.Max(200, tubeData.WebStiffeners.Height * k);
+            height += tubeData.EndPlate.Thickness * k;
             // The height must also fit the plan-view plate diameter plus a margin, and 100 px is
             // added at the end for labels.
-            this.imageHeight = Math.Max(height, ((PlateData)this.tubeData.EndPlate).Diameter * k + 100) + 100;
+            this.imageHeight = Math.Max(height, tubeData.EndPlate.Diameter * k + 100) + 100;
             cvs.Height = this.imageHeight;
 
             /// ширина холста
             width = 0.0;
-            maxSectionSize = Math.Max(Math.Max(((ProfileData)this.tubeData.Column).Height, ((ProfileData)this.tubeData.Wedge).Height), ((PlateData)this.tubeData.EndPlate).Diameter) * k;
+            maxSectionSize = Math.Max(Math.Max(tubeData.Column.Height, tubeData.Wedge.Height), tubeData.EndPlate.Diameter) * k;
             width += 100;
             width += maxSectionSize;
-            width += 100 + ((PlateData)this.tubeData.EndPlate).Diameter * k;
+            width += 100 + tubeData.EndPlate.Diameter * k;
             // The plan view is centered half a plate diameter to the right of this running width.
             sectionX = width;
-            width += Math.Max(((ProfileData)this.tubeData.Column).Height, ((PlateData)this.tubeData.EndPlate).Diameter) * k;
+            width += Math.Max(tubeData.Column.Height, tubeData.EndPlate.Diameter) * k;
             width += 100;
             this.imageWidth = width;
             cvs.Width = this.imageWidth;
 
-            s = Math.Max(maxSectionSize, ((BoxData)this.tubeData.FoundPlate).Width * k);
-            s += 100 + ((PlateData)this.tubeData.EndPlate).Diameter * k;
+            s = Math.Max(maxSectionSize, tubeData.FoundPlate.Width * k);
+            s += 100 + tubeData.EndPlate.Diameter * k;
             foundationOffset = s;
 
             columnX = maxSectionSize + 150;
-            sectionX += ((PlateData)this.tubeData.EndPlate).Diameter * k / 2;
-            foundationOffset += Math.Max(((BoxData)this.tubeData.FoundPlate).Width, ((PlateData)this.tubeData.EndPlate).Diameter) * k / 2;
-            foundationCenter = Math.Max(maxSectionSize + 50, ((BoxData)this.tubeData.FoundPlate).Width * k / 2 + 150);
+            sectionX += tubeData.EndPlate.Diameter * k / 2;
+            foundationOffset += Math.Max(tubeData.FoundPlate.Width, tubeData.EndPlate.Diameter) * k / 2;
+            foundationCenter = Math.Max(maxSectionSize + 50, tubeData.FoundPlate.Width * k / 2 + 150);
 
             /// точки привязки
             this.insPoint = new Point(columnX, this.imageHeight / 2);

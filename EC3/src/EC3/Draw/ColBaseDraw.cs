@@ -131,11 +131,11 @@ namespace EC3.Draw
                 // The section value is taken from the selected section only when a selection
                 // exists and both of its type tests pass. In every other case the fallback on the
                 // data object is used.
-                if (GetWedgeSection((object)baseData) != null
-                    && (object)((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection((object)baseData)).Selected != null
+                if (GetWedgeSection(baseData) != null
+                    && ((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(baseData)).Selected != null
                     && (((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(baseData)).Selected.Type >= 1 & GetSectionType(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(baseData)).Selected) <= 4))
                 {
-                    wedgeLength = (double)ToDouble(GetSectionH(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(baseData)).Selected));
+                    wedgeLength = ToDouble(GetSectionH(((BraveRex.Data.Selector<BraveRex.Data.Section>)GetWedgeSection(baseData)).Selected));
                 }
                 else
                 {

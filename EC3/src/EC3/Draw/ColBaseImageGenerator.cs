@@ -211,11 +211,11 @@ namespace EC3.Draw
                 // With a wedge, the side view is shifted up by half of whichever is longer, the
                 // wedge or the anchor bolts, less 200. For example, bolts 600 long at a scale of 1
                 // give (600 - 200) / 2 = 200.
-                panWidth = Math.Max(_wedgeLength * _scale - 200, ((AnchorBoltData)_mj.AnchorBolts).Height * _scale - 200) / 2;
+                panWidth = Math.Max(_wedgeLength * _scale - 200, _mj.AnchorBolts.Height * _scale - 200) / 2;
             }
             else
             {
-                panWidth = (((AnchorBoltData)_mj.AnchorBolts).Height * _scale - 200) / 2;
+                panWidth = (_mj.AnchorBolts.Height * _scale - 200) / 2;
             }
             // Short bolts or wedges would give a negative shift, which would push the column down,
             // so the shift is clamped to zero.
@@ -427,13 +427,13 @@ namespace EC3.Draw
 
             // _bm is replaced here, so only the side-view bolt map is kept after this method
             // returns.
-            _bm = new Boltmap((AnchorBoltData)_mj.AnchorBolts, pos);
+            _bm = new Boltmap(_mj.AnchorBolts, pos);
             _bm.Type = Boltmap.BoltmapType.IrregularMap;
             _bm.RowDist = sideRowDist;
             _bm.ColumnDist = sideColumnDist;
             _bm.BoltDiam = _mj.AnchorBolts.Diameter;
-            _bm.Length = ((AnchorBoltData)_mj.AnchorBolts).Height * _scale;
-            _bm.EffectiveLength = ((AnchorBoltData)_mj.AnchorBolts).HeightEffective * _scale;
+            _bm.Length = _mj.AnchorBolts.Height * _scale;
+            _bm.EffectiveLength = _mj.AnchorBolts.HeightEffective * _scale;
             _bm.View = Boltmap.ViewType.Left;
             _bm.Angle = 90;
             _bm.StrockeThickness = _strokeThick;
@@ -457,7 +457,7 @@ namespace EC3.Draw
         /// <param name="drawColor">Color of the draw.</param>
         protected override void DrawStif(Point ins, double zoom, int isLeft, ref Plate st, Canvas cvs, SolidColorBrush drawColor)
         {
-            StiffenerCutData webStif = (StiffenerCutData)_mj.WebStiffeners;
+            StiffenerCutData webStif = _mj.WebStiffeners;
 
             double panHeight = webStif.Height * _scale * zoom;
             double cutHeight = webStif.H1 * _scale * zoom;
@@ -511,7 +511,7 @@ namespace EC3.Draw
         /// <param name="cvs">The cvs.</param>
         protected override void DrawSectionStiffeners(Canvas cvs)
         {
-            StiffenerCutData webStif = (StiffenerCutData)_mj.WebStiffeners;
+            StiffenerCutData webStif = _mj.WebStiffeners;
 
             double web_w = _mj.EndPlate1 * _scale - webStif.Es * _scale;
             // The trapezoid stiffener runs the full end plate height, less the gap Es at both
@@ -674,11 +674,11 @@ namespace EC3.Draw
             {
                 // Below the plate, the longer of the wedge and the effective anchor bolt length
                 // sets the height.
-                height += Math.Max(_wedgeLength * _scale, ((AnchorBoltData)_mj.AnchorBolts).HeightEffective * _scale);
+                height += Math.Max(_wedgeLength * _scale, _mj.AnchorBolts.HeightEffective * _scale);
             }
             else
             {
-                height += ((AnchorBoltData)_mj.AnchorBolts).HeightEffective * _scale;
+                height += _mj.AnchorBolts.HeightEffective * _scale;
             }
 
             // The height must also hold the section view of the end plate plus a margin of 100. A

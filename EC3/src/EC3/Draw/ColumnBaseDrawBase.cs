@@ -93,10 +93,10 @@ protected virtual void DrawColumn(Canvas canvas, bool withoutWedge, SolidColorBr
             double offsetY = 0;
             double lengthMultiplier = 1;
             InvokeDrawColumn(
-                (object)drawBase,
-                (object)canvas,
+                drawBase,
+                canvas,
                 withoutWedge,
-                (object)solidColorBrush,
+                solidColorBrush,
                 offsetX,
                 offsetY,
                 lengthMultiplier);

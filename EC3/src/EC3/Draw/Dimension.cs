@@ -36,9 +36,9 @@ namespace EC3.Draw
     private Point textTransformOrigin;
     private Point scaleTransOrigin;
     private Point textScaleOrigin;
-    private SolidColorBrush backgroundColor = (SolidColorBrush) Brushes.White;
-    private SolidColorBrush strokeColor = (SolidColorBrush) Brushes.Black;
-    private SolidColorBrush highlightColor = (SolidColorBrush) Brushes.Red;
+    private SolidColorBrush backgroundColor = Brushes.White;
+    private SolidColorBrush strokeColor = Brushes.Black;
+    private SolidColorBrush highlightColor = Brushes.Red;
     private Path path = new Path();
     private GeometryGroup geometryGroup = new GeometryGroup();
     private PathGeometry pathGeometry = new PathGeometry();
@@ -172,7 +172,7 @@ namespace EC3.Draw
       this.textTransformGroup.Children.Add(this.textScaleTransform);
       this.path.RenderTransform = this.transformGroup;
       this.textBlock.RenderTransform = this.textTransformGroup;
-      this.textBlock.Foreground = (Brush) Brushes.Black;
+      this.textBlock.Foreground = Brushes.Black;
       // These tags mark the two elements as dimension parts so other code walking the canvas
       // children can tell them apart.
       this.path.Tag = BraveRex.OldControls.ShapeNames.Dimmension;
@@ -774,18 +774,18 @@ namespace EC3.Draw
     {
       if (!this.isSensitive)
         return;
-      this.path.Stroke = (Brush) EC3.Controls.DrawSettings.DimLineBrushActive;
-      this.path.Fill = (Brush) EC3.Controls.DrawSettings.DimLineBrushActive;
-      this.textBlock.Foreground = (Brush) EC3.Controls.DrawSettings.DimLineBrushActive;
+      this.path.Stroke = Controls.DrawSettings.DimLineBrushActive;
+      this.path.Fill = Controls.DrawSettings.DimLineBrushActive;
+      this.textBlock.Foreground = Controls.DrawSettings.DimLineBrushActive;
     }
 
     private void OnMouseLeave(object sender, MouseEventArgs e)
     {
       if (!this.isSensitive)
         return;
-      this.path.Stroke = (Brush) EC3.Controls.DrawSettings.DimLineBrush;
-      this.path.Fill = (Brush) EC3.Controls.DrawSettings.DimLineBrush;
-      this.textBlock.Foreground = (Brush) EC3.Controls.DrawSettings.DimLineBrush;
+      this.path.Stroke = Controls.DrawSettings.DimLineBrush;
+      this.path.Fill = Controls.DrawSettings.DimLineBrush;
+      this.textBlock.Foreground = Controls.DrawSettings.DimLineBrush;
     }
 
     /// <summary>

@@ -45,48 +45,48 @@ namespace EC3.Draw
             // constructor, geometry first and forces last; swapping two arguments of the same type
             // still compiles but draws onto the wrong page.
             Apex = new ApexDraw(App.ApexGeometryPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)(App.ApexConnectorsPage.GetViewCanvas())
-          , (System.Windows.Controls.Canvas)(App.ApexForcesPage.GetViewCanvas()));
+          , App.ApexConnectorsPage.GetViewCanvas()
+          , App.ApexForcesPage.GetViewCanvas());
 
             BBClip = new BBClipDraw(App.BBClipGeometryPage.GetViewCanvas()
-          , App.BBClipConnectorsPage.GetViewCanvas(), (System.Windows.Controls.Canvas)App.BBClipForcesPage.GetViewCanvas());
+          , App.BBClipConnectorsPage.GetViewCanvas(), App.BBClipForcesPage.GetViewCanvas());
 
             // Base-type drawers take five canvases: geometry, stiffeners, connectors, foundation,
             // forces. Endplate drawers take connectors before stiffeners, so the order differs
             // between the two families.
             ColBase = new ColBaseDraw(App.ColBaseGeometryPage.GetViewCanvas()
-          , App.ColBaseStiffenersPage.GetViewCanvas(), (System.Windows.Controls.Canvas)App.ColBaseConnectorsPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)App.ColBaseFoundationPage.GetViewCanvas(), (System.Windows.Controls.Canvas)App.ColBaseForcesPage.GetViewCanvas());
+          , App.ColBaseStiffenersPage.GetViewCanvas(), App.ColBaseConnectorsPage.GetViewCanvas()
+          , App.ColBaseFoundationPage.GetViewCanvas(), App.ColBaseForcesPage.GetViewCanvas());
 
             RTubeEndplate = new RTubeEndplateDraw(App.RTubeEndplateGeometryPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)(App.RTubeEndplateConnectorsPage.GetViewCanvas())
+          , App.RTubeEndplateConnectorsPage.GetViewCanvas()
           , App.RTubeEndplateStiffenersPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)(App.RTubeEndplateForcesPage.GetViewCanvas()));
+          , App.RTubeEndplateForcesPage.GetViewCanvas());
 
             CTubeEndplate = new CTubeEndplateDraw(App.CTubeEndplateGeometryPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)(App.CTubeEndplateConnectorsPage.GetViewCanvas())
-          , (System.Windows.Controls.Canvas)(App.CTubeEndplateStiffenersPage.GetViewCanvas()), (System.Windows.Controls.Canvas)App.CTubeEndplateForcesPage.GetViewCanvas());
+          , App.CTubeEndplateConnectorsPage.GetViewCanvas()
+          , App.CTubeEndplateStiffenersPage.GetViewCanvas(), App.CTubeEndplateForcesPage.GetViewCanvas());
 
             RTubeBase = new RTubeBaseDraw(App.RTubeBaseGeometryPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)(App.RTubeBaseStiffenersPage.GetViewCanvas())
-          , (System.Windows.Controls.Canvas)(App.RTubeBaseConnectorsPage.GetViewCanvas())
-          , (System.Windows.Controls.Canvas)(App.RTubeBaseFoundationPage.GetViewCanvas()), (System.Windows.Controls.Canvas)App.RTubeBaseForcesPage.GetViewCanvas());
+          , App.RTubeBaseStiffenersPage.GetViewCanvas()
+          , App.RTubeBaseConnectorsPage.GetViewCanvas()
+          , App.RTubeBaseFoundationPage.GetViewCanvas(), App.RTubeBaseForcesPage.GetViewCanvas());
 
             CTubeBase = new CTubeBaseDraw(App.CTubeBaseGeometryPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)(App.CTubeBaseStiffenersPage.GetViewCanvas()), App.CTubeBaseConnectorsPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)App.CTubeBaseFoundationPage.GetViewCanvas(), (System.Windows.Controls.Canvas)App.CTubeBaseForcesPage.GetViewCanvas());
+          , App.CTubeBaseStiffenersPage.GetViewCanvas(), App.CTubeBaseConnectorsPage.GetViewCanvas()
+          , App.CTubeBaseFoundationPage.GetViewCanvas(), App.CTubeBaseForcesPage.GetViewCanvas());
 
             BCF = new BCFDraw(App.BCFGeometryPage.GetViewCanvas()
-          , App.BCFConnectorsPage.GetViewCanvas(), (System.Windows.Controls.Canvas)App.BCFForcesPage.GetViewCanvas());
+          , App.BCFConnectorsPage.GetViewCanvas(), App.BCFForcesPage.GetViewCanvas());
 
             Splice = new SpliceDraw(App.SpliceGeometryPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)App.SpliceConnectorsPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)App.SpliceForcesPage.GetViewCanvas());
+          , App.SpliceConnectorsPage.GetViewCanvas()
+          , App.SpliceForcesPage.GetViewCanvas());
 
             // The truss drawer takes a diagonals canvas in place of connectors.
-            TubeTruss = new TubeTrussDraw((System.Windows.Controls.Canvas)App.TubeTrussGeometryPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)App.TubeTrussDiagonalsPage.GetViewCanvas()
-          , (System.Windows.Controls.Canvas)App.TubeTrussForcesPage.GetViewCanvas());
+            TubeTruss = new TubeTrussDraw(App.TubeTrussGeometryPage.GetViewCanvas()
+          , App.TubeTrussDiagonalsPage.GetViewCanvas()
+          , App.TubeTrussForcesPage.GetViewCanvas());
         }
 
         /// <summary>

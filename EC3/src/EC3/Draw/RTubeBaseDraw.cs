@@ -135,9 +135,9 @@ namespace EC3.Draw
 			// The wedge-section path applies only when the selected section type is at least 1 and
 			// the other selected-section value is at most 4. Every other case reads the value from
 			// the whole base data instead.
-			if ((int)((Selector<Section>)GetWedgeSection(baseData)).Selected.Type >= 1 & GetSelectedSectionType(((Selector<Section>)GetWedgeSection(baseData)).Selected) <= 4)
+			if (((Selector<Section>)GetWedgeSection(baseData)).Selected.Type >= 1 & GetSelectedSectionType(((Selector<Section>)GetWedgeSection(baseData)).Selected) <= 4)
 			{
-				wedgeLength = (double)ToDouble(GetSelectedSectionH(baseData.WedgeSection.Selected));
+				wedgeLength = ToDouble(GetSelectedSectionH(baseData.WedgeSection.Selected));
 				if (!AlwaysTrue())
 				{
 					// Early-return path: the figure sizes are not rebuilt, and only the fit ratios

@@ -164,7 +164,7 @@ namespace EC3.Draw
             Point endPlatePoint = new Point(columnPoint.X, columnPoint.Y + data.EndPlate.Thickness * scale * mod / 2d);
             Point wedgePoint = new Point(columnPoint.X, columnPoint.Y + data.EndPlate.Thickness * scale * mod);
 
-            columnProfile = new Profile(columnPoint, ((BraveRex.Data.Selector<BraveRex.Data.Section>)data.ColumnSection).Selected.Type, data.Column.Height * scale * mod, data.Column.Width * scale * mod, data.Column.WebThickness * scale * mod, data.Column.FlangeThickness * scale * mod);
+            columnProfile = new Profile(columnPoint, data.ColumnSection.Selected.Type, data.Column.Height * scale * mod, data.Column.Width * scale * mod, data.Column.WebThickness * scale * mod, data.Column.FlangeThickness * scale * mod);
             // At most 0.2 of column length is drawn. A longer column is cut short and shown with a
             // gap at its end.
             columnProfile.Length = (data.ColumnLength <= 0.2 ? data.ColumnLength : 0.2) * scale * mod;
@@ -199,7 +199,7 @@ namespace EC3.Draw
             }
             else if (!isStifPr)
             {
-                int wedgeType = ((BraveRex.Data.Selector<BraveRex.Data.Section>)data.WedgeSection).Selected.Type;
+                int wedgeType = data.WedgeSection.Selected.Type;
                 // Types 1 to 4 are shown in section with width and height swapped, then moved by
                 // half the width less half a flange and down by half the height. Other types are
                 // shown side-on.
@@ -275,7 +275,7 @@ namespace EC3.Draw
             label.TextBoxControl = EC3.App.ColBaseGeometryPage.cmbEndplateMAterial;
             label.Draw(canvas);
 
-            columnSectionProfile = new Profile(start, ((BraveRex.Data.Selector<BraveRex.Data.Section>)data.ColumnSection).Selected.Type, data.Column.Height * scale * mod, data.Column.Width * scale * mod, data.Column.WebThickness * scale * mod, data.Column.FlangeThickness * scale * mod);
+            columnSectionProfile = new Profile(start, data.ColumnSection.Selected.Type, data.Column.Height * scale * mod, data.Column.Width * scale * mod, data.Column.WebThickness * scale * mod, data.Column.FlangeThickness * scale * mod);
             columnSectionProfile.FillColor = fillColor;
             columnSectionProfile.StrokeColor = fillColor;
             columnSectionProfile.ScaleTransOrigin = InsertPoint;
@@ -316,7 +316,7 @@ namespace EC3.Draw
             boltPoint.X += data.EndPlate.Height * scale - data.AnchorBolts.DistanceUpper * scale;
             boltPoint.Y -= endPlateSide.Thick;
 
-            boltmap = new Boltmap((EC3.Data.AnchorBoltData)data.AnchorBolts, boltPoint);
+            boltmap = new Boltmap(data.AnchorBolts, boltPoint);
             boltmap.Type = Boltmap.BoltmapType.IrregularMap;
             boltmap.RowDist = rowDist;
             boltmap.ColumnDist = columnDist;
@@ -343,7 +343,7 @@ namespace EC3.Draw
             // The stiffener outline keeps a cut of H1 by L1 and starts Es in from the plate edge.
             // Its width is ep1 less Es. Example: ep1 100, Es 20 and L1 30 at scale 1 give width 80
             // and a top edge of 50.
-            EC3.Data.StiffenerCutData cut = (EC3.Data.StiffenerCutData)data.WebStiffeners;
+            EC3.Data.StiffenerCutData cut = data.WebStiffeners;
             double height = data.WebStiffeners.Height * scale * mod;
             double cutHeight = cut.H1 * scale * mod;
             double cutLength = cut.L1 * scale * mod;
@@ -392,7 +392,7 @@ namespace EC3.Draw
             {
                 double stiffenerThickness = thickness;
                 // The trapezoid stiffeners span the plate height less the Es offset at each end.
-                double trapezHeight = data.EndPlate.Height * scale - 2d * ((EC3.Data.StiffenerCutData)data.WebStiffeners).Es * scale;
+                double trapezHeight = data.EndPlate.Height * scale - 2d * data.WebStiffeners.Es * scale;
 
                 origin = columnSectionProfile.PathPoints[0];
                 // The side stiffeners sit just outside the column width, with half their thickness
@@ -415,7 +415,7 @@ namespace EC3.Draw
 
                 // Each flange stiffener runs from the side stiffener to Es short of the plate
                 // edge. Its length is ep2 less Es less one thickness.
-                double flangeLength = data.EndPlate2 * scale - ((EC3.Data.StiffenerCutData)data.WebStiffeners).Es * scale - stiffenerThickness;
+                double flangeLength = data.EndPlate2 * scale - data.WebStiffeners.Es * scale - stiffenerThickness;
                 point = new Point(origin.X - stiffenerThickness - (columnSectionProfile.Width + flangeLength) / 2d, origin.Y - (columnSectionProfile.Height - columnSectionProfile.tf) / 2d);
                 flangeStiffenerTopLeft = new Plate(point, data.WebStiffeners.Height * scale, flangeLength, thickness, Plate.PlateType.Rectangle);
                 flangeStiffenerTopLeft.FillColor = Brushes.Black;
@@ -474,7 +474,7 @@ namespace EC3.Draw
                 // the centre line.
                 double halfX = thickness / 2d * Math.Cos(angle);
                 double halfY = thickness / 2d * Math.Sin(angle);
-                double length = Math.Sqrt(Math.Pow(data.EndPlate2 * scale, 2d) + Math.Pow(data.EndPlate1 * scale, 2d)) - ((EC3.Data.StiffenerCutData)data.WebStiffeners).Es * scale;
+                double length = Math.Sqrt(Math.Pow(data.EndPlate2 * scale, 2d) + Math.Pow(data.EndPlate1 * scale, 2d)) - data.WebStiffeners.Es * scale;
 
                 // One diagonal is drawn at each column corner. The sign of the sine and cosine
                 // terms picks the quadrant.
@@ -555,7 +555,7 @@ namespace EC3.Draw
             if (!OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(1556))
                 return;
 
-            BraveRex.Data.Section wedgeSection = ((BraveRex.Data.Selector<BraveRex.Data.Section>)data.WedgeSection).Selected;
+            BraveRex.Data.Section wedgeSection = data.WedgeSection.Selected;
             // Section types 1 to 4 are drawn as a cut section, so the wedge reaches down by its
             // section depth H. Other types are drawn side-on, so the wedge length sets its reach.
             if (wedgeSection.Type >= 1 & wedgeSection.Type <= 4)
@@ -643,7 +643,7 @@ namespace EC3.Draw
             // saved.
             viewbox.Measure(size);
             viewbox.Arrange(new Rect(size));
-            return (byte[])ImageGeneratorBase.SaveCanvasToByteArray(viewbox);
+            return ImageGeneratorBase.SaveCanvasToByteArray(viewbox);
         }
     }
 }

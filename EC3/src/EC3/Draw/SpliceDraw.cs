@@ -134,7 +134,7 @@ namespace EC3.Draw
             {
                 height += 2 * spliceData.SplicesFlange.Thickness * unitScale;
             }
-            height += System.Math.Max(((ProfileData)spliceData.Beams).Height, spliceData.SplicesWeb.Height) * unitScale;
+            height += System.Math.Max(spliceData.Beams.Height, spliceData.SplicesWeb.Height) * unitScale;
             // Fixed margin of 160 units that is added on top of the scaled geometry.
             height += 160;
             height += spliceData.WeldThickWeb * unitScale + 2 * spliceData.SplicesWeb.Thickness * unitScale + spliceData.Beams.WebThickness * unitScale;
@@ -146,7 +146,7 @@ namespace EC3.Draw
 
             if (spliceData.IsFlangeSlices)
             {
-                halfWidth = System.Math.Max(System.Math.Max(((PlateData)spliceData.SplicesFlange).Width, spliceData.SplicesWeb.Width), spliceData.Beams.Width) * unitScale / 2 + 30;
+                halfWidth = System.Math.Max(System.Math.Max(spliceData.SplicesFlange.Width, spliceData.SplicesWeb.Width), spliceData.Beams.Width) * unitScale / 2 + 30;
             }
             else
             {
@@ -158,7 +158,7 @@ namespace EC3.Draw
             width += spliceData.A * unitScale;
             width += 200;
             width += System.Math.Max(30 + spliceData.A * unitScale / 2, spliceData.SplicesFlange.Width * unitScale / 2) + 30;
-            width += System.Math.Max(((ProfileData)spliceData.Beams).Height * unitScale, 200);
+            width += System.Math.Max(spliceData.Beams.Height * unitScale, 200);
             // The side view starts at this point, after everything the main view needs and before
             // the side view's own extent.
             sideStart = width;

@@ -95,9 +95,9 @@ namespace EC3.Draw {
         /// plateExtent, P, PH and SRF.
         /// </summary>
         private void InitCanvas(Canvas cv, EC3.Data.SpliceData currSpiData) {
-            EC3.Data.ProfileData beam = (EC3.Data.ProfileData)currSpiData.Beams;
-            EC3.Data.PlateData flange = (EC3.Data.PlateData)currSpiData.SplicesFlange;
-            EC3.Data.PlateData web = (EC3.Data.PlateData)currSpiData.SplicesWeb;
+            EC3.Data.ProfileData beam = currSpiData.Beams;
+            EC3.Data.PlateData flange = currSpiData.SplicesFlange;
+            EC3.Data.PlateData web = currSpiData.SplicesWeb;
 
             double height = 0d;
             // When there are flange splice plates, one plate thickness is added above and one
@@ -168,9 +168,9 @@ namespace EC3.Draw {
         /// plates and webSplicePlate, and DrawBolts and DrawSplice read their PathPoints later.
         /// </summary>
         private void DrawFrontView(Canvas cv, EC3.Data.SpliceData currSpiData, SolidColorBrush brush) {
-            EC3.Data.ProfileData beam = (EC3.Data.ProfileData)currSpiData.Beams;
-            EC3.Data.PlateData flange = (EC3.Data.PlateData)currSpiData.SplicesFlange;
-            EC3.Data.PlateData web = (EC3.Data.PlateData)currSpiData.SplicesWeb;
+            EC3.Data.ProfileData beam = currSpiData.Beams;
+            EC3.Data.PlateData flange = currSpiData.SplicesFlange;
+            EC3.Data.PlateData web = currSpiData.SplicesWeb;
 
             P0_L = new System.Windows.Point(P.X, P.Y);
             // Dashed line at the top of the beam. It runs 5 units past both beam ends.
@@ -280,8 +280,8 @@ namespace EC3.Draw {
         /// otherwise.
         /// </summary>
         private void DrawTopView(Canvas cv, EC3.Data.SpliceData currSpiData, SolidColorBrush brush) {
-            EC3.Data.ProfileData beam = (EC3.Data.ProfileData)currSpiData.Beams;
-            EC3.Data.PlateData flange = (EC3.Data.PlateData)currSpiData.SplicesFlange;
+            EC3.Data.ProfileData beam = currSpiData.Beams;
+            EC3.Data.PlateData flange = currSpiData.SplicesFlange;
 
             P0_L = new System.Windows.Point(PH.X, PH.Y);
             Marks axis = new Marks(new System.Windows.Point(P0_L.X, P0_L.Y - beam.Height * SRF / 2d), "");
@@ -341,11 +341,11 @@ namespace EC3.Draw {
         /// must run after both. A group is drawn only for sides whose connection type is Bolted.
         /// </summary>
         private void DrawBolts(Canvas cv, EC3.Data.SpliceData currSpiData, SolidColorBrush brush) {
-            EC3.Data.ProfileData beam = (EC3.Data.ProfileData)currSpiData.Beams;
-            EC3.Data.PlateData flange = (EC3.Data.PlateData)currSpiData.SplicesFlange;
-            EC3.Data.PlateData web = (EC3.Data.PlateData)currSpiData.SplicesWeb;
-            EC3.Data.BoltData webBolt = (EC3.Data.BoltData)currSpiData.BoltWeb;
-            EC3.Data.BoltData flangeBolt = (EC3.Data.BoltData)currSpiData.BoltFlange;
+            EC3.Data.ProfileData beam = currSpiData.Beams;
+            EC3.Data.PlateData flange = currSpiData.SplicesFlange;
+            EC3.Data.PlateData web = currSpiData.SplicesWeb;
+            EC3.Data.BoltData webBolt = currSpiData.BoltWeb;
+            EC3.Data.BoltData flangeBolt = currSpiData.BoltFlange;
             EC3Collection<double> spaces;
             EC3Collection<double> columns;
             double sumSpaces;
@@ -563,8 +563,8 @@ namespace EC3.Draw {
         /// flange splices it stops after the web dimensions and clears the flange dimension fields.
         /// </summary>
         private void DrawSplice(Canvas cv, EC3.Data.SpliceData currSpiData) {
-            EC3.Data.PlateData flange = (EC3.Data.PlateData)currSpiData.SplicesFlange;
-            EC3.Data.PlateData web = (EC3.Data.PlateData)currSpiData.SplicesWeb;
+            EC3.Data.PlateData flange = currSpiData.SplicesFlange;
+            EC3.Data.PlateData web = currSpiData.SplicesWeb;
             System.Windows.Point start;
             System.Windows.Point end;
             double offset;
