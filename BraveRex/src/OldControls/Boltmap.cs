@@ -79,7 +79,7 @@ namespace BraveRex.OldControls
 			BoltSymbol.MouseLeftButtonUp += new MouseButtonEventHandler( BoltSymbol_MouseLeftButtonUp );
 		}
 
-		public void Draw( Canvas c )
+		public void Draw( Canvas canvas )
 		{
 			// Every call rebuilds both geometries from scratch, so properties changed since the
 			// last call take effect here. PathPoints is not cleared, so each call appends the
@@ -133,8 +133,8 @@ namespace BraveRex.OldControls
 
 			BoltSymbol.Tag = ShapeNames.BoltMap;
 			BoltmapSymbol.Tag = ShapeNames.BoltMap;
-			c.Children.Add( BoltSymbol );
-			c.Children.Add( BoltmapSymbol );
+			canvas.Children.Add( BoltSymbol );
+			canvas.Children.Add( BoltmapSymbol );
 		}
 
 		public bool IsSensitive

@@ -307,7 +307,7 @@ namespace BraveRex.OldControls
         /// canvas on every call, so the caller must remove them before redrawing on the same
         /// canvas.
         /// </summary>
-        public void Draw(Canvas c)
+        public void Draw(Canvas canvas)
         {
             _cross.Clear();
             _pathData.Children.Clear();
@@ -315,7 +315,7 @@ namespace BraveRex.OldControls
             _texttrans.Children.Clear();
             _dimline.Data = null;
 
-            DrawByLocation(c);
+            DrawByLocation(canvas);
 
             _dimline.Data = _pathData;
             _dimline.Stroke = _stroke;
@@ -337,8 +337,8 @@ namespace BraveRex.OldControls
             _dimline.Tag = ShapeNames.Dimmension;
             _text2.Tag = ShapeNames.DimText;
 
-            c.Children.Add(_dimline);
-            c.Children.Add(_text2);
+            canvas.Children.Add(_dimline);
+            canvas.Children.Add(_text2);
         }
 
         #endregion

@@ -240,7 +240,7 @@ namespace BraveRex.OldControls {
 		}
 
 		//draw the content of this object to the specified canvas
-		public void Draw(Canvas c) {
+		public void Draw(Canvas canvas) {
 			// Clears the geometry from the previous Draw so redrawing replaces the symbol rather
 			// than adding to it.
 			MarkGeom.Children.Clear();
@@ -249,7 +249,7 @@ namespace BraveRex.OldControls {
 			MarkPath.Data = null;
 
 			if(type == FType.LineForce) {
-				DrawLineForce(c);
+				DrawLineForce(canvas);
 			} else if(type == FType.Moment) {
 				// SI and SJ flip the arrowhead strokes. They are 1 for a clockwise moment and
 				// -1 otherwise.
@@ -260,7 +260,7 @@ namespace BraveRex.OldControls {
 					SJ = -1;
 					SI = -1;
 				}
-				DrawMoment(c);
+				DrawMoment(canvas);
 			}
 
 			MarkPath.Data = MarkGeom;
@@ -295,8 +295,8 @@ namespace BraveRex.OldControls {
 
 			// A WPF element can have only one parent. MarkPath and TextBlock must be removed from
 			// any earlier canvas before Draw adds them here.
-			c.Children.Add(MarkPath);
-			c.Children.Add(TextBlock);
+			canvas.Children.Add(MarkPath);
+			canvas.Children.Add(TextBlock);
 		}
 
 		#endregion

@@ -20,6 +20,6 @@ namespace BraveRex.OldControls
 
         SolidColorBrush StrokeColor { get; set; }
 
-        void Draw(Canvas c);
+        void Draw(Canvas canvas);
     }
 }

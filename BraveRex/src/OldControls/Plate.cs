@@ -233,7 +233,7 @@ namespace BraveRex.OldControls
         //###############  Methoden   ###########################################
         //#######################################################################
 
-        public void Draw(Canvas c)
+        public void Draw(Canvas canvas)
         {
             // Draw rebuilds the geometry from scratch, so the old figures and transforms are
             // cleared first; without this, repeated calls would stack shapes and apply rotation
@@ -277,8 +277,8 @@ namespace BraveRex.OldControls
 
             // Adding the same Path to a canvas that already holds it throws in WPF, so the Path
             // is only added when the canvas does not hold it yet.
-            if (!c.Children.Contains(rectBorder))
-                c.Children.Add(rectBorder);
+            if (!canvas.Children.Contains(rectBorder))
+                canvas.Children.Add(rectBorder);
         }
 
         public void CutByObject( Geometry cutObject)

@@ -48,8 +48,8 @@ namespace BraveRex.OldControls {
 
 		public double StrockeThickness { get { return scaleY; } set { scaleY = value; } }
 
-		public void Draw(Canvas c) {
-			this.canvas = c;
+		public void Draw(Canvas canvas) {
+			this.canvas = canvas;
 
 			//Reset the previous drawing
 			this.figure1.Segments.Clear();
@@ -146,7 +146,7 @@ namespace BraveRex.OldControls {
 			// element list before it joins the canvas.
 			this.profilePath.Clip = this.geometry;
 			this.profilePath.Tag = Tag;
-			c.Children.Add(this.profilePath);
+			canvas.Children.Add(this.profilePath);
 
 			//Gap lines if it's a side or top view
 			if(this.View == ViewType.Side || this.View == ViewType.Top) {
@@ -169,9 +169,9 @@ namespace BraveRex.OldControls {
 				axisX.Stroke = Brushes.Black;
 				axisX.RenderTransform = this.transformGroup;
 
-				c.Children.Add(this.startGapLine);
-				c.Children.Add(this.endGapLine);
-				c.Children.Add(this.axisX);
+				canvas.Children.Add(this.startGapLine);
+				canvas.Children.Add(this.endGapLine);
+				canvas.Children.Add(this.axisX);
 				// Side and top views end here, so the second axis line is never added in those
 				// views.
 				return;
@@ -181,12 +181,12 @@ namespace BraveRex.OldControls {
 			if(this.axisX != null) {
 				axisX.Stroke = Brushes.Black;
 				axisX.RenderTransform = this.transformGroup;
-				c.Children.Add(this.axisX);
+				canvas.Children.Add(this.axisX);
 			}
 			if(this.axisY != null) {
 				axisY.Stroke = Brushes.Black;
 				axisY.RenderTransform = this.transformGroup;
-				c.Children.Add(this.axisY);
+				canvas.Children.Add(this.axisY);
 			}
 		}
 	}

@@ -370,7 +370,7 @@ namespace BraveRex.OldControls
             pathExtrude.Fill = fillColor;
         }
 
-        public void Draw(Canvas c)
+        public void Draw(Canvas canvas)
         {
             // The lists and geometry are rebuilt from scratch on every call, so changes to Radius,
             // Count or RotAngle take effect on the next Draw.
@@ -399,7 +399,7 @@ namespace BraveRex.OldControls
             Panel parent = pathExtrude.Parent as Panel;
             if (parent != null)
                 parent.Children.Remove(pathExtrude);
-            c.Children.Add(pathExtrude);
+            canvas.Children.Add(pathExtrude);
         }
     }
 }
