@@ -583,8 +583,7 @@ namespace BraveRex
         result.Append(Workspace.CompanySubfolder);
         result.Append(DefaultCultureSubKeyName);
         result.Append(Workspace.GetApplicationSubfolder());
-        string value = result.ToString();
-        return value;
+        return result.ToString();
       }
     }
     #endregion

@@ -20,9 +20,7 @@ namespace BraveRex
         {
             get
             {
-                System.Windows.IInputElement elementInFocus = System.Windows.Input.Keyboard.FocusedElement;
-                System.Windows.FrameworkElement focusedElement = elementInFocus as System.Windows.FrameworkElement;
-                return focusedElement;
+                return System.Windows.Input.Keyboard.FocusedElement as System.Windows.FrameworkElement;
 
             }
             set

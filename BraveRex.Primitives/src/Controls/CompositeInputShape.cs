@@ -96,8 +96,7 @@ namespace BraveRex.Controls
     protected virtual Point CalculateZeroOffset(Size finalSize)
     {
       // The origin is the middle of the arranged size: 200 by 100 gives (100, 50).
-      Point offset = new Point(finalSize.Width / 2, finalSize.Height / 2);
-      return offset;
+      return new Point(finalSize.Width / 2, finalSize.Height / 2);
     }
 
     /// <summary>

@@ -128,8 +128,7 @@ namespace BraveRex.Controls
                 _shapePartsByName.Remove(item.Name);
             _shapePartsByVisual.Remove(visual);
 
-            var removed = _shapePartsSequence.Remove(item);
-            return removed;
+            return _shapePartsSequence.Remove(item);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveAt(int index)

@@ -35,8 +35,7 @@ namespace BraveRex.Converters
             // match.
             object result = base.Convert(value, typeof(bool), parameter, culture);
             bool matched = result is bool && (bool)result;
-            Visibility visibility = (matched ? SelectVisibility : DefaultVisibility);
-            return visibility;
+            return (matched ? SelectVisibility : DefaultVisibility);
         }
 
         public override object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

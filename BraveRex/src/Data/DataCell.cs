@@ -108,8 +108,7 @@ namespace BraveRex.Data
 			var d = obj as DataCell;
 			// A null argument or an argument of another type is never equal, and this agrees with
 			// CompareTo returning nonzero for such objects.
-			bool result = d != null && mValue == d.mValue;
-			return result;
+			return d != null && mValue == d.mValue;
 		}
 
 		/// <summary>

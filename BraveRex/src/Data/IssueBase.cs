@@ -113,8 +113,7 @@ namespace BraveRex.Data {
                 string hash = GetIssueCalculated(issue, element, _dummyAction);
                 // The check is a hash match, so any change to the hashed issue or element after
                 // the last calculation makes this false until IsCalculated is set true again.
-                bool retVal = hash == CalculatedHash;
-                return retVal;
+                return hash == CalculatedHash;
             }
         }
 
@@ -139,8 +138,7 @@ namespace BraveRex.Data {
         }
         protected virtual string GetIssueCalculated(IssueBase<TProject, TGeneral, TElement, TIssue> issue, ElementBase<TProject, TGeneral, TElement, TIssue> element, string action) {
             object[] values = new object[] { issue, element };
-            string hash = MD5Calculator.CalculateMD5Hash(values, Properties.Resources.IssueBase_DateFormat, action);
-            return hash;
+            return MD5Calculator.CalculateMD5Hash(values, Properties.Resources.IssueBase_DateFormat, action);
         }
 
         [XmlIgnore]
@@ -150,8 +148,7 @@ namespace BraveRex.Data {
                 ReportFactory factory = (project = MainProject) == null ? null : project.ReportFactory;
                 // The report block lookup is keyed by FullName, so renaming the issue or its
                 // element changes the result.
-                bool result = (factory == null ? false : factory.Contains(FullName));
-                return result;
+                return (factory == null ? false : factory.Contains(FullName));
             }
         }
 

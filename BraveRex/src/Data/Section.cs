@@ -630,8 +630,7 @@ namespace BraveRex.Data
         {
             get
             {
-                int[] content = { 36 };
-                return content;
+                return new int[] { 36 };
             }
         }
     }

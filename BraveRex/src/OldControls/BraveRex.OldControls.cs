@@ -495,8 +495,7 @@ namespace BraveRex.OldControls
             SpinTextBox sp = (SpinTextBox)d;
             double newMin = (double)c;
             // Rounding keeps Minimum on the same decimal grid that Value is rounded to.
-            object retValue = Math.Round(newMin, sp.DecimalPlaces);
-            return retValue;
+            return Math.Round(newMin, sp.DecimalPlaces);
         }
 
         /// <summary>

@@ -146,8 +146,7 @@ namespace BraveRex.OldControls
 
         private Point vecPoint(Vector vector, Point ConstantPoint, double times)
         {
-            Point pointReturn = new Point(ConstantPoint.X + vector.X * times, ConstantPoint.Y + vector.Y * times);
-            return pointReturn;
+            return new Point(ConstantPoint.X + vector.X * times, ConstantPoint.Y + vector.Y * times);
         }
 
         private double CalculateLength(Point startPoint, Point endPoint)

@@ -145,16 +145,14 @@ namespace BraveRex.OldControls
         {
             // Rotates the vector by 90 degrees and keeps its length, so the result stays a unit
             // vector.
-            Vector vRetVector = new Vector(vPerp.Y * -1, vPerp.X);
-            return vRetVector;
+            return new Vector(vPerp.Y * -1, vPerp.X);
         }
 
         private Point GetPoint(Vector vPerp, Point pMid, double dDim)
         {
             // Moves the point dDim units along the vector. A negative dDim moves it in the
             // opposite direction.
-            Point ptRet = new Point(pMid.X + (vPerp.X * dDim), pMid.Y + (vPerp.Y * dDim));
-            return ptRet; 
+            return new Point(pMid.X + (vPerp.X * dDim), pMid.Y + (vPerp.Y * dDim)); 
         }
 
         public Point MiddlePoint(Point pnt1, Point pnt2)

@@ -340,8 +340,7 @@ namespace BraveRex.OldControls
         /// </summary>
         Point OffsetPoint(Vector b, Point c, double d)
         {
-            Point e = new Point(c.X + b.X * d, c.Y + b.Y * d);
-            return e;
+            return new Point(c.X + b.X * d, c.Y + b.Y * d);
         }
 
         void PathExtrude_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)

@@ -301,8 +301,7 @@ namespace BraveRex.Reporting
         public static ReportFactory CreateMigraDocReport()
         {
             // The factory returned is the MigraDoc subclass behind the base type.
-            ReportFactory factory = new rMigraDoc.ReportFactory();
-            return factory;
+            return new rMigraDoc.ReportFactory();
         }
 
         #endregion Static sections and headers\footers members

@@ -52,8 +52,7 @@ namespace BraveRex.SideMenu
                 DependencyObject parent = Parent as FrameworkElement;
                 while ((parent != null) && (!(parent is SideMenuGroup)))
                     parent = (parent as FrameworkElement).Parent as FrameworkElement;
-                SideMenuGroup group = parent as SideMenuGroup;
-                return group;
+                return parent as SideMenuGroup;
             }
         }
 

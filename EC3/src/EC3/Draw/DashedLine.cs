@@ -217,8 +217,7 @@ namespace EC3.Draw
         //求 point 点沿方向向量 direction 的 factor 倍移动的结果，如果 factor 是负数，沿 direction 的负方向移动
         private Point AddVectorToPoint(Vector direction, Point point, double factor)
         {
-            Point newPoint = new Point(point.X + direction.X * factor, point.Y + direction.Y * factor);
-            return newPoint;
+            return new Point(point.X + direction.X * factor, point.Y + direction.Y * factor);
         }
         //计算两点之间的距离 
         private double GetDistance(Point p1, Point p2)

@@ -614,8 +614,7 @@ namespace EC3.Draw
         {
             // No normalization is done here, so the offset equals length only when direction is a
             // unit vector. A negative length moves the point backwards.
-            Point result = new Point(point.X + direction.X * length, point.Y + direction.Y * length);
-            return result;
+            return new Point(point.X + direction.X * length, point.Y + direction.Y * length);
         }
 
         /// <summary>

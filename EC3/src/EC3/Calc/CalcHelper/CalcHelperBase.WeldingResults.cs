@@ -250,8 +250,7 @@ namespace EC3.Calc.CalcHelper
 
         private ResultWelding pr_result_for_Wsref(double H, double tf)
         {
-            ResultWelding rwld = new ResultWelding();
-            return rwld;
+            return new ResultWelding();
         }
 
         private ResultWelding Get_Resultwelding_for_Ws_list(List<WeldSegment> ws)

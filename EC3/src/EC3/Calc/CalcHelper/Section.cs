@@ -119,8 +119,7 @@ namespace EC3.Calc.CalcHelper {
 			}
 
 			// Shifts the reference-edge inertia to the centroidal axis by removing A·z0².
-			double result = c - A * z0 * z0;
-			return result;
+			return c - A * z0 * z0;
 		}
 
 		/// <summary>
