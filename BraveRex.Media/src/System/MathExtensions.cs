@@ -514,8 +514,7 @@ namespace System
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static byte RoundDown(this byte value, byte factor)
         {
-            int remainder = value % factor;
-            return (byte)(value - remainder); //can't be negative
+            return (byte)(value - (value % factor)); //can't be negative
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace BraveRex.Controls
 
     protected virtual void OnClick(object originalSource, string elementName)
     {
-      ShapeElementEventArgs args = new ShapeElementEventArgs(ElementClickEvent, this, originalSource, elementName);
-      RaiseEvent(args);
+      RaiseEvent(new ShapeElementEventArgs(ElementClickEvent, this, originalSource, elementName));
     }
 
     /// <summary>
@@ -131,8 +130,7 @@ namespace BraveRex.Controls
       // Every part gets the same rectangle, placed at the zero offset with the size of the
       // defining geometry's bounds.
       Point offset = CalculateZeroOffset(finalSize);
-      Size partialSize = DefiningGeometry.Bounds.Size;
-      Rect rect = new Rect(offset, partialSize);
+      Rect rect = new Rect(offset, DefiningGeometry.Bounds.Size);
       foreach (ShapePartProvider part in PartProviders)
       {
         part.Arrange(rect);
@@ -146,8 +144,7 @@ namespace BraveRex.Controls
       // Mouse events promoted from a pen or finger were already handled by the stylus or touch override.
       if (e.StylusDevice != null)
         return;
-      Point hitPoint = e.GetPosition(this);
-      OnElementStateChanged(new PointHitTestParameters(hitPoint));
+      OnElementStateChanged(new PointHitTestParameters(e.GetPosition(this)));
     }
 
     protected override void OnStylusUp(StylusEventArgs e)
@@ -156,8 +153,7 @@ namespace BraveRex.Controls
       // Finger contacts are handled by OnTouchUp.
       if (e.StylusDevice.TabletDevice != null && e.StylusDevice.TabletDevice.Type == TabletDeviceType.Touch)
         return;
-      Point hitPoint = e.GetPosition(this);
-      OnElementStateChanged(new PointHitTestParameters(hitPoint));
+      OnElementStateChanged(new PointHitTestParameters(e.GetPosition(this)));
     }
 
     private void OnElementStateChanged(HitTestParameters hitParams)
@@ -242,14 +238,12 @@ namespace BraveRex.Controls
     protected override void OnMouseEnter(MouseEventArgs e)
     {
       base.OnMouseEnter(e);
-      Point cursorPosition = e.GetPosition(this);
-      UpdateHoveredPart(cursorPosition);
+      UpdateHoveredPart(e.GetPosition(this));
     }
 
     private void UpdateHoveredPart(Point position)
     {
-      HitTestResult hitResult = VisualTreeHelper.HitTest(this, position);
-      UpdateHoveredPart(hitResult);
+      UpdateHoveredPart(VisualTreeHelper.HitTest(this, position));
     }
 
     private void UpdateHoveredPart(HitTestResult hitResult)

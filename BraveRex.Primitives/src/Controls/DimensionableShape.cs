@@ -1018,8 +1018,7 @@ namespace BraveRex.Controls
             Dxf.TextAlignment align;
             DxfTab.Layer layer = new DxfTab.Layer(layerName);
             DxfEnt.Text text;
-            Point pinPoint1 = label.StartPoint;
-            textX = (pinPoint1.X + label.EndPoint.X) / 2;
+            textX = (label.StartPoint.X + label.EndPoint.X) / 2;
             // The anchor is the midpoint of the label line, raised by half the text height in
             // screen units. For a label from (10,20) to (50,20) with height 6, the anchor is
             // (30,17). With coeff 1 and no offset it becomes (30,-17) in DXF.

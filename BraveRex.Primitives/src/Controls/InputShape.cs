@@ -96,8 +96,7 @@ namespace BraveRex.Controls
     {
       // The event carries the clicked part's name and is raised from this shape, so handlers
       // further up see this shape in the routed event data.
-      var be = new ShapeElementEventArgs(InputShape.ElementClickEvent, this, originalSource, elementName);
-      this.RaiseEvent(be);
+      this.RaiseEvent(new ShapeElementEventArgs(InputShape.ElementClickEvent, this, originalSource, elementName));
     }
 
     #endregion
@@ -1092,8 +1091,7 @@ namespace BraveRex.Controls
 
       // Desired size is the geometry bounds grown by one full StrokeThickness in each direction.
       // Example: bounds 100x50 with thickness 4 gives 104x54.
-      var dg = DefiningGeometry.Bounds;
-      ret = dg.Size;
+      ret = DefiningGeometry.Bounds.Size;
 
       ret.Width = ret.Width + StrokeThickness;
       ret.Height = ret.Height + StrokeThickness;

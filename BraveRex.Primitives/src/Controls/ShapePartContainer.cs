@@ -35,8 +35,7 @@ namespace BraveRex.Controls
         {
             // The visual goes in first. If a later step throws, the visual stays in the collection
             // while the lookups do not have it.
-            var i = item.Visual;
-            _shapePartVisuals.Add(i);
+            _shapePartVisuals.Add(item.Visual);
 
             // Adding a second part with the same name replaces the name lookup entry below instead
             // of throwing. Only the latest part is then findable by name, while both stay in the

@@ -21,8 +21,7 @@ namespace BraveRex.Media
             
             var vecSE = end - start;
 
-            var normal = vecSE.Normalise();
-            var normalLen = normal * height;
+            var normalLen = vecSE.Normalise() * height;
             var normalHalf = normalLen / 2;
 
             // Rotating by -90 degrees gives a vector perpendicular to the line, the same length as

@@ -217,8 +217,7 @@ namespace BraveRex.Controls.OldPrimitives {
                 for (var j = 0; j < i; j++) {
                     // A segment that overlaps several earlier ones is shifted once for each of
                     // them in the same pass.
-                    var result = dimensionSegment.Geometry.StrokeContainsWithDetail(_selectionPen, dimensionSegments[j].Geometry);
-                    switch (result) {
+                    switch (dimensionSegment.Geometry.StrokeContainsWithDetail(_selectionPen, dimensionSegments[j].Geometry)) {
                         case IntersectionDetail.FullyContains:
                             dimensionSegment.MoveBy(Padding);
                             countChanged = true;

@@ -42,12 +42,10 @@ namespace BraveRex.Controls.OldPrimitives
 		/// </summary>
 		public override int GetHashCode()
 		{
-			Point current = Point;
-			double coordinate = current.X;
+			double coordinate = Point.X;
 			ulong hash = (ulong)coordinate.GetHashCode();
 			hash <<= 32;
-			Point again = Point;
-			coordinate = again.Y;
+			coordinate = Point.Y;
 			hash |= (uint)coordinate.GetHashCode();
 			return hash.GetHashCode();
 		}

@@ -407,8 +407,7 @@ namespace BraveRex.Controls.Primitives
                 var segment = dimensionSegments[i];
                 for (int j = 0; j < i; j++)
                 {
-                    var detail = segment.Geometry.StrokeContainsWithDetail(overlapPen, dimensionSegments[j].Geometry);
-                    switch (detail)
+                    switch (segment.Geometry.StrokeContainsWithDetail(overlapPen, dimensionSegments[j].Geometry))
                     {
                         case IntersectionDetail.FullyContains:
                             segment.Offset(Padding);

@@ -90,8 +90,7 @@ namespace BraveRex.Controls.Primitives
             // Geometry bounds ignore the stroke. Adding StrokeThickness once per axis covers half
             // the stroke on each side: bounds of 100 x 50 with thickness 2 measure as 102 x 52.
             // availableSize is not consulted.
-            var bounds = DefiningGeometry.Bounds;
-            var size = bounds.Size;
+            var size = DefiningGeometry.Bounds.Size;
             var borderOffset = StrokeThickness;
             size.Width += borderOffset;
             size.Height += borderOffset;

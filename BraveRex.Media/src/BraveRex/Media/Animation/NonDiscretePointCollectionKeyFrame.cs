@@ -25,8 +25,7 @@ namespace BraveRex.Media.Animation
                 var src = baseValue[i];
                 var dst = Value[i];
                 // Linear blend; pct 0 gives the base point, 1 gives the target.
-                var pt = new Point((1.0 - pct) * src.X + pct * dst.X, (1.0 - pct) * src.Y + pct * dst.Y);
-                pts.Add(pt);
+                pts.Add(new Point((1.0 - pct) * src.X + pct * dst.X, (1.0 - pct) * src.Y + pct * dst.Y));
             }
 
 
