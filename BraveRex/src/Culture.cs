@@ -269,8 +269,7 @@ namespace BraveRex
       {
         // The origin culture is read before SetCultureInfo runs, so it still reflects the registry
         // value from before this change. The "next" field has already been updated above.
-        CultureInfo originCulture = Culture.GetCurrentCulture(cultureType);
-        CultureChangingEventArgs args = new CultureChangingEventArgs(originCulture, culture, cultureType);
+        CultureChangingEventArgs args = new CultureChangingEventArgs(Culture.GetCurrentCulture(cultureType), culture, cultureType);
         localCultureChanging(null, args);
 
         // A listener can veto persistence. The next culture and, for UI, the thread culture stay

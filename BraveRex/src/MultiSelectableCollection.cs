@@ -80,15 +80,13 @@ namespace
             selectors.CollectionChanged -= new
               NotifyCollectionChangedEventHandler(SelectorsCollectionChanged);
             foreach (Selector<T> selector0 in selectors) {
-              Selector<T> selector = selector0;
-              OnSelectorDetached(selector);
+              OnSelectorDetached(selector0);
             }
             // overwrite selectors
             selectors = value;
             // attach new items to seletors items retriever
             foreach (Selector<T> selector0 in selectors) {
-              Selector<T> selector = selector0;
-              OnSelectorAttached(selector);
+              OnSelectorAttached(selector0);
             }
             // IMPORTANT; reattach events after
             selectors.CollectionChanged += new

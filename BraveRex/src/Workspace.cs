@@ -147,8 +147,7 @@ namespace BraveRex
         {
             string year;
 
-            var attributeTitle = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false)[0] as AssemblyTitleAttribute;
-            var str = attributeTitle.Title;
+            var str = (Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false)[0] as AssemblyTitleAttribute).Title;
             // Uses the last four characters of the entry assembly's title as the year. It throws
             // if there is no entry assembly, if the title attribute is missing, or if the title is
             // shorter than four characters.

@@ -58,8 +58,7 @@ namespace BraveRex.Converters
       for (int i = 0; i < value.Length; i++)
       {
         result *= 26;
-        char nextChar = char.ToUpper(value[i]);
-        int charIndex = Alphabet.IndexOf(nextChar);
+        int charIndex = Alphabet.IndexOf(char.ToUpper(value[i]));
         if (charIndex == -1) return -1;
         result += charIndex;
       }

@@ -73,14 +73,12 @@ namespace BraveRex.Data
 
     public void Serialize(XmlWriter writer)
     {
-      XmlSerializer serializer = new XmlSerializer(typeof(ClassVersion<T>));
-      serializer.Serialize(writer, this);
+      new XmlSerializer(typeof(ClassVersion<T>)).Serialize(writer, this);
     }
 
     public static ClassVersion<T> Deserialize(XmlReader reader)
     {
-      XmlSerializer serializer = new XmlSerializer(typeof(ClassVersion<T>));
-      return (ClassVersion<T>)serializer.Deserialize(reader);
+      return (ClassVersion<T>)new XmlSerializer(typeof(ClassVersion<T>)).Deserialize(reader);
     }
 
     public override string ToString()

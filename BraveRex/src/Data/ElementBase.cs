@@ -163,8 +163,7 @@ namespace BraveRex.Data
 				string rv, rp;
 				// The user names are keyed by element type, so every element type keeps its own
 				// remembered name.
-				bool b = mUserNames.TryGetValue(ElementType, out rp);
-				rv = b ? rp : string.Empty;
+				rv = mUserNames.TryGetValue(ElementType, out rp) ? rp : string.Empty;
 				return rv;
 			}
 			set

@@ -122,8 +122,7 @@ namespace BraveRex.Data {
         [XmlIgnore]
         public bool IsCalculated {
             get {
-                string hash = GetIssueCalculated(this, Element, _dummyAction);
-                return hash == CalculatedHash;
+                return GetIssueCalculated(this, Element, _dummyAction) == CalculatedHash;
             }
             set {
                 // Setting true stores a hash made with the calculate action, while the getters

@@ -169,8 +169,7 @@ namespace BraveRex.Database
             string condition = GetMaterialList(filter);
             try
             {
-                string folder = Workspace.GetDataFolder(Workspace.SubFolderType.Materials);
-                foreach (string file in Directory.GetFiles(folder, string.Format(DBPair.FileMaskFormat, SQLCommandExt)))
+                foreach (string file in Directory.GetFiles(Workspace.GetDataFolder(Workspace.SubFolderType.Materials), string.Format(DBPair.FileMaskFormat, SQLCommandExt)))
                 {
                     DBPair database = new DBPair(file, Culture.CurrentCultureName, SQlDataBasePath, condition);
                     if (!database.IsEmpty)

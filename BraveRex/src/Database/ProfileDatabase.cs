@@ -621,8 +621,7 @@ namespace BraveRex.Database
                         var profile = _projectProfiles.Items[index];
                         for (var i = _databaseList.Count - 1; i >= 0; i--)
                         {
-                            var path = _databaseList[i].FullPath;
-                            if (DBPair.GetShortName(path, DatabaseExtension) == profile.Database)
+                            if (DBPair.GetShortName(_databaseList[i].FullPath, DatabaseExtension) == profile.Database)
                             {
                                 SelectedDatabase = _databaseList[i].FullPath;
                                 break;
@@ -729,8 +728,7 @@ namespace BraveRex.Database
             }
             var message = string.Format(BraveRex.Properties.Resources.ProfileIsLast, profile.FullName);
             var caption = BraveRex.Properties.Resources.ProfileCantBeRemoved;
-            var icon = MessageBoxImage.Asterisk;
-            MessageBox.Show(window, message, caption, MessageBoxButton.OK, icon);
+            MessageBox.Show(window, message, caption, MessageBoxButton.OK, MessageBoxImage.Asterisk);
             count++;
             return false;
         }
@@ -808,8 +806,7 @@ namespace BraveRex.Database
                         {
                             while (reader.Read())
                             {
-                                var typeName = reader[Value].ToString();
-                                TypeList.Add(typeName);
+                                TypeList.Add(reader[Value].ToString());
                             }
                         }
                     }
@@ -1081,8 +1078,7 @@ namespace BraveRex.Database
                     // Doubling each single quote keeps a name such as O'Brien inside its SQL
                     // string literal ('O''Brien'). A null entry becomes an empty name condition
                     // rather than failing.
-                    var name = (typeNames[i] ?? string.Empty).Replace("'", "''");
-                    query.AppendFormat(TypeNameFormat, name);
+                    query.AppendFormat(TypeNameFormat, (typeNames[i] ?? string.Empty).Replace("'", "''"));
                     if (i < typeNames.Length - 1)
                     {
                         query.Append(TypeQuerySeparator);

@@ -578,8 +578,7 @@ namespace BraveRex.OldControls
 		/// </summary>
 		private void CirclePoint( System.Windows.Point b )
 		{
-			EllipseGeometry aCirGeo = new EllipseGeometry( b, HoleDiam / 2.0, HoleDiam / 2.0 );
-			PathGeom1.Children.Add( aCirGeo );
+			PathGeom1.Children.Add( new EllipseGeometry( b, HoleDiam / 2.0, HoleDiam / 2.0 ) );
 			PathPoints.Add( b );
 		}
 
@@ -654,8 +653,7 @@ namespace BraveRex.OldControls
 				c = new System.Windows.Point( b.X - 11.0 - 5.0, b.Y );
 				d = new System.Windows.Point( b.X + Length + 11.0 + 7.0 + 5.0, b.Y );
 			}
-			var lineGeo = new LineGeometry( c, d );
-			PathGeom2.Children.Add( lineGeo );
+			PathGeom2.Children.Add( new LineGeometry( c, d ) );
 			PathPoints.Add( b );
 		}
 

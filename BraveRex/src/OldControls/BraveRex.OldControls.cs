@@ -393,8 +393,7 @@ namespace BraveRex.OldControls
                 return;
             }
 
-            Key key = e.Key;
-            switch (key)
+            switch (e.Key)
             {
                 case Key.Up:
                     spin.OnIncreaseSmall();

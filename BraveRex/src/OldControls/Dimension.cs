@@ -466,8 +466,7 @@ namespace BraveRex.OldControls
                 _textScale = value;
                 // Replaces the previous scale, so the font size is the base size times this
                 // value. A later TextSize assignment applies the scale on top of the new value.
-                var t = _text2;
-                t.FontSize = _textSize * value;
+                _text2.FontSize = _textSize * value;
             }
         }
 

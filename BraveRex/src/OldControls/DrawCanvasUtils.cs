@@ -17,10 +17,8 @@ namespace BraveRex.OldControls
             // Scales the offset from insP by scaleFack, so insP stays put: insP (10,10),
             // transPoint (4,4) and factor 2 give (-2,-2).
             Point resultP = transPoint;
-            double modifyX = (insP.X - resultP.X) * scaleFack;
-            resultP.X = insP.X - modifyX;
-            double modifyY = (insP.Y - resultP.Y) * scaleFack;
-            resultP.Y = insP.Y - modifyY;
+            resultP.X = insP.X - (insP.X - resultP.X) * scaleFack;
+            resultP.Y = insP.Y - (insP.Y - resultP.Y) * scaleFack;
             transPoint = resultP;
         }
         /// <summary>

@@ -424,8 +424,7 @@ namespace BraveRex.OldControls {
 
 			// The radius is half the chord from start to p1, which is size long, so the arc is a
 			// half circle. The 180 rotation has no effect on a circular arc.
-			Size arc = new Size(size / 2, size / 2);
-			ArcSegment pathArcSegment = new ArcSegment(p1, arc, 180, false, sweepDir, true);
+			ArcSegment pathArcSegment = new ArcSegment(p1, new Size(size / 2, size / 2), 180, false, sweepDir, true);
 			PathFigure pathMainFigure = new PathFigure();
 			PathGeometry pathMainGeometry = new PathGeometry();
 			pathMainFigure.StartPoint = start;

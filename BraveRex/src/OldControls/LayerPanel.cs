@@ -25,8 +25,7 @@ namespace BraveRex.OldControls
                     continue;
                 }
 
-                var vlw = ((VisualLayer)child).StrokeThickness;
-                var stroke = lw - vlw;
+                var stroke = lw - ((VisualLayer)child).StrokeThickness;
                 var lm = stroke / 2;
                 // Inset on both sides takes the full difference off each size, kept at least 0.1
                 // so a tiny panel never arranges a negative or zero size.

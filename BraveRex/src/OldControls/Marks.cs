@@ -666,8 +666,7 @@ namespace BraveRex.OldControls
             this.markGeom.Children.Add(geometry);
             // The text position is computed twice, once per coordinate. Any position value outside
             // the four cases leaves the margin at (0,0).
-            Thickness margin = new Thickness(this.GetAngleTextPosition().X, this.GetAngleTextPosition().Y, 0, 0);
-            this.textBlock.Margin = margin;
+            this.textBlock.Margin = new Thickness(this.GetAngleTextPosition().X, this.GetAngleTextPosition().Y, 0, 0);
             this.textBlock.Text = this.text;
             this.textBlock.FontSize = this.textSize;
             this.textBlock.Foreground = Brushes.Black;

@@ -222,8 +222,7 @@ namespace BraveRex.OldControls
       if (OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.MNGAFBCPJCAPDECEPLLFCJPMPMMLGGEELMCL(452))
         return;
       var basePoint = new Point(InsertionPoint.X, InsertionPoint.Y);
-      var currentView = viewType;
-      switch (currentView)
+      switch (viewType)
       {
         case ViewType.Section:
           var start = new Point(basePoint.X - this.width / 2, basePoint.Y - this.height / 2);

@@ -48,8 +48,7 @@ namespace BraveRex.Reporting
                     Section section = block as Section;
                     foreach (Image theImage in section.Blocks.Images())
                     {
-                        Image img = theImage;
-                        images.Add(img);
+                        images.Add(theImage);
                     }
                 }
                 else if (block is Table)
@@ -63,8 +62,7 @@ namespace BraveRex.Reporting
                             {
                                 foreach (Image theImage in cell.Blocks.Images())
                                 {
-                                    Image img = theImage;
-                                    images.Add(img);
+                                    images.Add(theImage);
                                 }
                             }
                         }
@@ -75,8 +73,7 @@ namespace BraveRex.Reporting
                     Paragraph par = block as Paragraph;
                     foreach (Image theImage in par.Inlines.Images())
                     {
-                        Image img = theImage;
-                        images.Add(img);
+                        images.Add(theImage);
                     }
                 }
                 else if (block is BlockUIContainer)
@@ -315,8 +312,7 @@ namespace BraveRex.Reporting
 
         public static int SectionCount(this BlockCollection blocks)
         {
-            Section[] sects = blocks.Sections();
-            return sects.GetLength(0);
+            return blocks.Sections().GetLength(0);
         }
 
         public static void RemoveAllSections(this BlockCollection blocks, List<string> withoutNames)

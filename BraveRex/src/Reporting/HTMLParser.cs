@@ -84,8 +84,7 @@ namespace BraveRex.Reporting
 			}
 			catch (Exception exc)
 			{
-				string errMessage = String.Format(Resources.Error + "Exception on loading HTML file: \n{0}", exc.Message);
-				MessageBox.Show(errMessage, Resources.Error, MessageBoxButton.OK);
+				MessageBox.Show(String.Format(Resources.Error + "Exception on loading HTML file: \n{0}", exc.Message), Resources.Error, MessageBoxButton.OK);
 				LogWriter.WriteLine(exc.Message, true);
 			}
 
@@ -106,8 +105,7 @@ namespace BraveRex.Reporting
 			}
 			catch (Exception exc)
 			{
-				string errMessage = String.Format(Resources.Error + "Exception on loading localized report: \n{0}", exc.Message);
-				MessageBox.Show(errMessage, Resources.Error, MessageBoxButton.OK);
+				MessageBox.Show(String.Format(Resources.Error + "Exception on loading localized report: \n{0}", exc.Message), Resources.Error, MessageBoxButton.OK);
 				LogWriter.WriteLine(exc.Message, true);
 			}
 
@@ -119,8 +117,7 @@ namespace BraveRex.Reporting
 		{
 			try
 			{
-				IEnumerable<XElement> xMainElements = xDoc.Elements();
-				foreach (var el in xMainElements)
+				foreach (var el in xDoc.Elements())
 				{
 					// The stack holds the replacer from the constructor, so the count is never
 					// zero here and GoStack is reached only through plain blocks.
@@ -136,8 +133,7 @@ namespace BraveRex.Reporting
 			}
 			catch (Exception exc)
 			{
-				string errMessage = Resources.Error + String.Format("Exception on parsing XDocument: \n{0}", exc.Message);
-				MessageBox.Show(errMessage, Resources.Error, MessageBoxButton.OK);
+				MessageBox.Show(Resources.Error + String.Format("Exception on parsing XDocument: \n{0}", exc.Message), Resources.Error, MessageBoxButton.OK);
 			}
 		}
 
@@ -301,8 +297,7 @@ namespace BraveRex.Reporting
 
 			if (xEl.HasElements == true)
 			{
-				var xElementsList = xEl.Elements();
-				foreach (var xEl1 in xElementsList)
+				foreach (var xEl1 in xEl.Elements())
 				{
 					GoStack(xEl1);
 				}

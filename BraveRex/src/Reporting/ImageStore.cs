@@ -101,8 +101,7 @@ namespace BraveRex.Reporting
       }
       catch (Exception e) {
         // Errors are shown to the user and the method returns false instead of throwing.
-        string msg = string.Format(string.Concat(Resources.Error, ": {0}"), e.Message);
-        MessageBox.Show(msg, Resources.ImageStoreError, MessageBoxButton.OK);
+        MessageBox.Show(string.Format(string.Concat(Resources.Error, ": {0}"), e.Message), Resources.ImageStoreError, MessageBoxButton.OK);
       }
       return done;
     }
@@ -145,8 +144,7 @@ namespace BraveRex.Reporting
         }
       }
       catch (Exception e) {
-        string msg = string.Format(string.Concat(Resources.Error, ": {0}"), e.Message);
-        MessageBox.Show(msg, Resources.ImageStoreError, MessageBoxButton.OK);
+        MessageBox.Show(string.Format(string.Concat(Resources.Error, ": {0}"), e.Message), Resources.ImageStoreError, MessageBoxButton.OK);
       }
       return done;
     }

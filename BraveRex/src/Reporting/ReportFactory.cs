@@ -489,8 +489,7 @@ namespace BraveRex.Reporting
             if (name == null)
                 return;
 
-            FlowDocument fd = CalcNotePage.richTextBox1.Document;
-            Section[] sections = fd.Blocks.Sections();
+            Section[] sections = CalcNotePage.richTextBox1.Document.Blocks.Sections();
             int secCount = sections.Length;
 
             for (int count = 0; count < secCount; count++)
@@ -1209,9 +1208,7 @@ namespace BraveRex.Reporting
 
             try
             {
-                ImageSource source = img.Source;
-                Uri uri = new Uri(source.ToString());
-                BitmapImage bitmapImage = new System.Windows.Media.Imaging.BitmapImage(uri);
+                BitmapImage bitmapImage = new System.Windows.Media.Imaging.BitmapImage(new Uri(img.Source.ToString()));
 
                 BitmapImageToByteArrayConverter converter = new BraveRex.Converters.BitmapImageToByteArrayConverter();
 
@@ -1268,8 +1265,7 @@ namespace BraveRex.Reporting
                     using (MemoryStream stream1 = new MemoryStream())
                     {
                         // Serialize object using BinaryFormatter
-                        BinaryFormatter formatter = new BinaryFormatter();
-                        formatter.Serialize(stream1, secInfos);
+                        new BinaryFormatter().Serialize(stream1, secInfos);
 
                         // Write object size
                         long size = stream1.Length;

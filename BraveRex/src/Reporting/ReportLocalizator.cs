@@ -70,8 +70,7 @@ namespace BraveRex.Reporting
 
             // Group 3 holds the culture written in braces, such as "ja-JP" in "Report{ja-JP}.xml".
             // If there is no match, CultureName is empty.
-            Match m = Regex.Match(localizationFileName, @"(.*)(\{([a-z]{2,4}-?[A-Za-z]{0,4})\})(.*)");
-            CultureName = m.Groups[3].Value;
+            CultureName = Regex.Match(localizationFileName, @"(.*)(\{([a-z]{2,4}-?[A-Za-z]{0,4})\})(.*)").Groups[3].Value;
 
             ReportFileName = reportFileName;
             LocalizationFileName = localizationFileName;

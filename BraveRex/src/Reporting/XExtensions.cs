@@ -32,8 +32,7 @@ namespace BraveRex.Reporting
         /// </summary>
         public static XDocument AsXDocument(this XmlReader reader, bool includeText, bool includeCDATA)
         {
-            XDocument xDoc = new XDocument();
-            XDocument wDoc = xDoc;
+            XDocument wDoc = new XDocument();
             wDoc.Declaration = new XDeclaration(Properties.Resources.BraveRex_Reporting_XML_Version,
                                                 Properties.Resources.BraveRex_Reporting_XML_Encoding,
                                                 Properties.Resources.BraveRex_Reporting_XML_Standalone);

@@ -77,8 +77,7 @@ namespace ResourceSupport
                 {
                     // The failure is returned as text rather than rethrown, so callers always get
                     // a string.
-                    string str = (string)GetExceptionMessage(e);
-                    result = str;
+                    result = (string)GetExceptionMessage(e);
                     return result;
                 }
             }

@@ -1032,8 +1032,7 @@ namespace BraveRex.SideMenu
 
             // The index is the value's position in Enum.GetValues, which is ordered by underlying
             // value. For example, with A=0, B=5, C=2 the order is A, C, B, so B has index 2.
-            Array values = Enum.GetValues(enumValue.GetType());
-            return Array.IndexOf(values, enumValue);
+            return Array.IndexOf(Enum.GetValues(enumValue.GetType()), enumValue);
         }
 
         /// <summary>
@@ -1050,8 +1049,7 @@ namespace BraveRex.SideMenu
             if (!Enum.IsDefined(enumType, enumValue))
                 return -1;
 
-            Array values = Enum.GetValues(enumValue.GetType());
-            return values.Length;
+            return Enum.GetValues(enumValue.GetType()).Length;
         }
 
         /// <summary>

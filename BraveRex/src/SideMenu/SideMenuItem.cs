@@ -146,8 +146,7 @@ namespace BraveRex.SideMenu
                     SideMenuItem item = group[n];
                     if (item != null && item.Visibility == Visibility.Visible)
                     {
-                        SideMenuControl ctl = group.ParentMenu;
-                        ctl.SelectedItem = item;
+                        group.ParentMenu.SelectedItem = item;
                         return;
                     }
                 }
@@ -161,8 +160,7 @@ namespace BraveRex.SideMenu
                         return;
                     if (item.Visibility == Visibility.Visible)
                     {
-                        SideMenuControl ctl = group.ParentMenu;
-                        ctl.SelectedItem = item;
+                        group.ParentMenu.SelectedItem = item;
                         return;
                     }
                 }

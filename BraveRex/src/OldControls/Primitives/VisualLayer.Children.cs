@@ -106,8 +106,7 @@ namespace BraveRex.OldControls.Primitives
         Brush strokeBrush = Stroke.Clone();
         // With DevicePixel the thickness is divided by the main window's horizontal DPI scale,
         // e.g. 3 at a 1.5 scale gives 2 units, which render as 3 physical pixels.
-        double thikness = ScaleThikness(StrokeThickness);
-        pen = new Pen(strokeBrush, thikness) { StartLineCap = PenLineCap.Round, EndLineCap = PenLineCap.Round, LineJoin = PenLineJoin.Round };
+        pen = new Pen(strokeBrush, ScaleThikness(StrokeThickness)) { StartLineCap = PenLineCap.Round, EndLineCap = PenLineCap.Round, LineJoin = PenLineJoin.Round };
         _pens[geometryKey] = pen;
       }
       else
@@ -128,8 +127,7 @@ namespace BraveRex.OldControls.Primitives
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected virtual DrawingGroup CreateDrawings(IGrouping<string, Geometry> geometries, Brush fill, Pen pen)
     {
-      GuidelineSet gl = new GuidelineSet();
-      DrawingGroup geometryDrawings = new DrawingGroup() { GuidelineSet = gl };
+      DrawingGroup geometryDrawings = new DrawingGroup() { GuidelineSet = new GuidelineSet() };
       DrawingCollection geometryDrawingsChildren = geometryDrawings.Children;
       foreach (Geometry geometry in geometries)
       {
@@ -174,9 +172,7 @@ namespace BraveRex.OldControls.Primitives
             // of throwing out of layout code.
             try
             {
-              Matrix transformMatrixToDevice = PresentationSource.FromVisual(mainWindow).CompositionTarget.TransformToDevice;
-              double correctionCoef = 1 / transformMatrixToDevice.M11;
-              thikness *= correctionCoef;
+              thikness *= 1 / PresentationSource.FromVisual(mainWindow).CompositionTarget.TransformToDevice.M11;
             }
             catch { }
           }

@@ -55,8 +55,7 @@ namespace BraveRex.OldControls.Primitives
             TransformCollection transforms = (drawingGroup.Transform as TransformGroup).Children;
             // The drawing group's Transform must be a TransformGroup that holds at least one
             // RotateTransform and one TranslateTransform; First and Last throw otherwise.
-            RotateTransform rotateTransform = transforms.First(t => t is RotateTransform) as RotateTransform;
-            rotateTransform.Angle = angle;
+            (transforms.First(t => t is RotateTransform) as RotateTransform).Angle = angle;
 
             // The last TranslateTransform is taken, so any earlier translate in the group keeps
             // its own offset.
@@ -113,8 +112,7 @@ namespace BraveRex.OldControls.Primitives
         {
             // First throws if the group holds no GlyphRunDrawing. The width is the sum of the
             // advances; glyphs of 7, 5 and 7 give 19.
-            GlyphRunDrawing drawing = (drawingGroup.Children.OfType<GlyphRunDrawing>().First());
-            return drawing.GlyphRun.AdvanceWidths.Sum();
+            return drawingGroup.Children.OfType<GlyphRunDrawing>().First().GlyphRun.AdvanceWidths.Sum();
         }
 
         protected void UpdateLabelWidth()
@@ -171,8 +169,7 @@ namespace BraveRex.OldControls.Primitives
 
         private void ClickOnPoint(Point point)
         {
-            HitTestResult hitTestResult = VisualTreeHelper.HitTest(this, point);
-            ClickOnResult(hitTestResult);
+            ClickOnResult(VisualTreeHelper.HitTest(this, point));
         }
 
         private void ClickOnResult(HitTestResult result)
@@ -233,8 +230,7 @@ namespace BraveRex.OldControls.Primitives
 
         private void HoverOnPoint(Point point)
         {
-            HitTestResult hitTestResult = VisualTreeHelper.HitTest(this, point);
-            HoverOnResult(hitTestResult);
+            HoverOnResult(VisualTreeHelper.HitTest(this, point));
         }
 
         protected void HoverOnResult(HitTestResult result)

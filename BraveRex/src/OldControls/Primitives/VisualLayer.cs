@@ -60,8 +60,7 @@ namespace BraveRex.OldControls.Primitives
         /// </summary>
         protected virtual void OnClick(object source, string drawingName)
         {
-            var args = new LayerDrawingEventArgs(ElementClickEvent, source, drawingName);
-            this.RaiseEvent(args);
+            this.RaiseEvent(new LayerDrawingEventArgs(ElementClickEvent, source, drawingName));
         }
 
         /// <summary>

@@ -67,14 +67,12 @@ namespace BraveRex.Reporting.rMigraDoc {
     /// erase shifts later items.
     /// </summary>
     public int AddText(string controlMark, string text) {
-      var x = StemElement.CreateTextElement(this,controlMark, text);
-      _items.Add(x);
+      _items.Add(StemElement.CreateTextElement(this,controlMark, text));
       return _items.Count - 1;
     }
     public int AddImage(string controlMark,string path)
     {
-      var x = StemElement.CreateImageElement(this,controlMark, path);
-      _items.Add(x);
+      _items.Add(StemElement.CreateImageElement(this,controlMark, path));
       return _items.Count - 1;
     }
     /// <summary>

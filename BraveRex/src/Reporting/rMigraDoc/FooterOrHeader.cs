@@ -366,8 +366,7 @@ namespace BraveRex.Reporting.rMigraDoc
                         {
                             // Line breaks are stripped, so multi-line text is joined into one
                             // paragraph line in the cell.
-                            string txt = elem.Text.Replace("\n", string.Empty);
-                            tilC.AddParagraph(txt);
+                            tilC.AddParagraph(elem.Text.Replace("\n", string.Empty));
                         }
 
                         #region Insert images
@@ -399,8 +398,7 @@ namespace BraveRex.Reporting.rMigraDoc
                                     imj.ScaleWidth = CallbackParser.scaleImage;
                                 }
 
-                                MigraDocCore.DocumentObjectModel.Paragraph prag = tilC.AddParagraph();
-                                prag.Add(imj);
+                                tilC.AddParagraph().Add(imj);
                             }
                         }
                         #endregion
@@ -413,8 +411,7 @@ namespace BraveRex.Reporting.rMigraDoc
                             merged = true;
                         }
 
-                        MigraDocCore.DocumentObjectModel.ParagraphFormat frm = tilC.Format;
-                        frm.Alignment = elem.HAlign;
+                        tilC.Format.Alignment = elem.HAlign;
 
                         tilC.VerticalAlignment = elem.VAlign;
                     }

@@ -125,15 +125,13 @@ namespace BraveRex.Reporting.rMigraDoc
                     mDataReporter.RenderRTF(data);
                     mCommentsReporter.RenderRTF(comments);
 
-                    byte[] dataBuf = data.ToArray();
-                    MemoryStream dbuf = new MemoryStream(dataBuf);
+                    MemoryStream dbuf = new MemoryStream(data.ToArray());
                     // The main content and the notes go into separate flow documents at the same
                     // index, which keeps the two documents' sections in step.
                     LoadPreviewSection(dbuf, path, i, CalcNotePage.FullDoc);
                     dbuf.Close();
 
-                    byte[] commentBuf = comments.ToArray();
-                    MemoryStream cbuf = new MemoryStream(commentBuf);
+                    MemoryStream cbuf = new MemoryStream(comments.ToArray());
                     LoadPreviewSection(cbuf, path, i, CalcNotePage.SimpleDoc);
                     cbuf.Close();
 
@@ -228,8 +226,7 @@ namespace BraveRex.Reporting.rMigraDoc
                     mDataReporter.RenderRTF(data);
                     mCommentsReporter.RenderRTF(comments);
 
-                    byte[] dataBuf = data.ToArray();
-                    MemoryStream dbuf = new MemoryStream(dataBuf);
+                    MemoryStream dbuf = new MemoryStream(data.ToArray());
 
                     // The buffers are closed in finally blocks so that a loading failure does not
                     // leave them open.
@@ -242,8 +239,7 @@ namespace BraveRex.Reporting.rMigraDoc
                         dbuf.Close();
                     }
 
-                    byte[] commentBuf = comments.ToArray();
-                    MemoryStream cbuf = new MemoryStream(commentBuf);
+                    MemoryStream cbuf = new MemoryStream(comments.ToArray());
 
                     try
                     {
@@ -262,15 +258,13 @@ namespace BraveRex.Reporting.rMigraDoc
             s = FlowDocumentExtentions.Sections(Preview.FullDoc.Blocks);
             for (int t = 0; t < s.Length; t++)
             {
-                System.Windows.Documents.Section curr = s[t];
-                curr.Style = Preview.Resources["ReportSectionStyle"] as System.Windows.Style;
+                s[t].Style = Preview.Resources["ReportSectionStyle"] as System.Windows.Style;
             }
 
             s = FlowDocumentExtentions.Sections(Preview.SimpleDoc.Blocks);
             for (int t = 0; t < s.Length; t++)
             {
-                System.Windows.Documents.Section curr = s[t];
-                curr.Style = Preview.Resources["ReportSectionStyle"] as System.Windows.Style;
+                s[t].Style = Preview.Resources["ReportSectionStyle"] as System.Windows.Style;
             }
         }
 

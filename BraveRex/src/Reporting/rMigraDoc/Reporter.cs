@@ -235,8 +235,7 @@ namespace BraveRex.Reporting.rMigraDoc
                 // Prepend draws the watermark before the existing page content, so the report text
                 // is painted over the light grey tiles.
                 XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Prepend);
-                XSize sz = gfx.MeasureString(text, xFont);
-                double width = sz.Width;
+                double width = gfx.MeasureString(text, xFont).Width;
                 double pageWidth = page.Width;
                 double pageHeight = page.Height;
 
@@ -295,8 +294,7 @@ namespace BraveRex.Reporting.rMigraDoc
                         {
                             gfx.DrawArc(pen, xStart - 5.0, yStart - 5.0, 10.0, 10.0, 0.0, 360.0);
                             gfx.DrawLine(pen, new XPoint(xStart, yStart), new XPoint(xStart + width, yStart));
-                            string mark = string.Format("{0}-{1}", row, col);
-                            gfx.DrawString(mark, font1, brush1, new XPoint(xStart + 10.0, yStart - 10.0), format);
+                            gfx.DrawString(string.Format("{0}-{1}", row, col), font1, brush1, new XPoint(xStart + 10.0, yStart - 10.0), format);
                         }
                     }
                 }

@@ -189,8 +189,7 @@ namespace BraveRex.Reporting.rTextSharp
 						{
 							if (StringEquals(attribute.First, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21124)))
 							{
-								string value = ReductionDecimalFormat(attribute.Second);
-								float border = ToSingle(value);
+								float border = ToSingle(ReductionDecimalFormat(attribute.Second));
 
 								if (rtfTable != null)
 								{
@@ -230,8 +229,7 @@ namespace BraveRex.Reporting.rTextSharp
 							}
 							else if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21140))
 							{
-								string value = ReductionDecimalFormat(attribute.Second);
-								float padding = ToSingle(value);
+								float padding = ToSingle(ReductionDecimalFormat(attribute.Second));
 
 								if (rtfTable != null)
 									SetCellpadding(rtfTable, padding);
@@ -240,8 +238,7 @@ namespace BraveRex.Reporting.rTextSharp
 							}
 							else if (StringEquals(attribute.First, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21166)))
 							{
-								string value = ReductionDecimalFormat(attribute.Second);
-								float spacing = ToSingle(value);
+								float spacing = ToSingle(ReductionDecimalFormat(attribute.Second));
 
 								if (rtfTable != null)
 									SetCellspacing(rtfTable, spacing);
@@ -326,8 +323,7 @@ namespace BraveRex.Reporting.rTextSharp
 							// from cells of the first body row.
 							if (collectColumnWidths && attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21290))
 							{
-								string value = ReductionDecimalFormat(attribute.Second);
-								columnWidths.Add(ToSingle(value));
+								columnWidths.Add(ToSingle(ReductionDecimalFormat(attribute.Second)));
 							}
 
 							if (attribute.First == OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21304))

@@ -577,8 +577,7 @@ namespace BraveRex.Reporting.rTextSharp
                             int hash = text.GetHashCode();
                             if (HTMLParser.ReplacementCash.HasKey(hash))
                             {
-                                List<string> keys = HTMLParser.ReplacementCash[hash];
-                                foreach (string key in keys)
+                                foreach (string key in HTMLParser.ReplacementCash[hash])
                                 {
                                     if (!ContainsString(replacer, key))
                                         continue;
@@ -981,8 +980,7 @@ namespace BraveRex.Reporting.rTextSharp
                                     float availableWidth = imageAreaWidth - currentParagraph.FirstLineIndent;
                                     if (GetPlainWidth(image) > availableWidth)
                                     {
-                                        float scale = availableWidth / GetPlainWidth(image) * (imageScalePercent / 100f) * 100f;
-                                        ScalePercent(image, scale);
+                                        ScalePercent(image, availableWidth / GetPlainWidth(image) * (imageScalePercent / 100f) * 100f);
                                     }
                                     // In PDF, an image that does not fit the rest of the page
                                     // triggers NewPage on the document before the image is added.
@@ -1037,8 +1035,7 @@ namespace BraveRex.Reporting.rTextSharp
                                     float availableWidth = imageAreaWidth - currentParagraph.FirstLineIndent;
                                     if (GetPlainWidth(image) > availableWidth)
                                     {
-                                        float scale = availableWidth / GetPlainWidth(image) * 100f;
-                                        ScalePercent(image, scale);
+                                        ScalePercent(image, availableWidth / GetPlainWidth(image) * 100f);
                                     }
                                     if (currentFormat == CallbackParser.eGenerate.egPDF && !FitToPDFPage(GetPlainHeight(image)))
                                     {
@@ -1085,8 +1082,7 @@ namespace BraveRex.Reporting.rTextSharp
                     // step.
                     if (levelStack.Peek() != -1 && !IsNullOrEmpty(blockNameStack.Peek()))
                     {
-                        StringReplacer currentReplacer = replacerStack.Peek();
-                        StringReplacer namedReplacer = (StringReplacer)GetDynamicBlockByName(currentReplacer, blockNameStack.Peek());
+                        StringReplacer namedReplacer = (StringReplacer)GetDynamicBlockByName(replacerStack.Peek(), blockNameStack.Peek());
                         if (namedReplacer != null)
                         {
                             StringReplacer indexedReplacer = (StringReplacer)GetDynamicBlockByNum(namedReplacer, levelStack.Peek());

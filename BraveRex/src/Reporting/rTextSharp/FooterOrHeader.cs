@@ -49,8 +49,7 @@ namespace BraveRex.Reporting.rTextSharp
     {
       get
       {
-        EnumToIndexConverter conv = new EnumToIndexConverter();
-        return _columns[(int)conv.Convert(align, typeof(int), null, null)];
+        return _columns[(int)new EnumToIndexConverter().Convert(align, typeof(int), null, null)];
       }
     }
 
@@ -337,8 +336,7 @@ namespace BraveRex.Reporting.rTextSharp
               p.Add(new iTF.Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21976), _font));
               p.Leading = leading;
               c.Add(p);
-              iTF.Paragraph p1 = c.Elements[0] as iTF.Paragraph;
-              p1.RemoveAt(1);
+              (c.Elements[0] as iTF.Paragraph).RemoveAt(1);
             }
           }
           else
@@ -354,8 +352,7 @@ namespace BraveRex.Reporting.rTextSharp
               p.Add(new iTF.Phrase(OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(21988), _font));
               p.Leading = leading;
               c.Add(p);
-              iTF.Paragraph p1 = c.Elements[0] as iTF.Paragraph;
-              p1.RemoveAt(1);
+              (c.Elements[0] as iTF.Paragraph).RemoveAt(1);
             }
           }
 

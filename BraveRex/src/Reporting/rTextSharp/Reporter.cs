@@ -486,8 +486,7 @@ namespace BraveRex.Reporting.rTextSharp
 
 			// The writer has already flushed into rtfBuffer on Close. A copy is read back so the
 			// image patcher can rewrite the stream into the real target.
-			byte[] buffer = rtfBuffer.ToArray();
-			MemoryStream source = new MemoryStream(buffer);
+			MemoryStream source = new MemoryStream(rtfBuffer.ToArray());
 			try {
 				Stream outputStream = null;
 				// A file path takes priority over a supplied stream. If opening the file fails,
@@ -538,16 +537,14 @@ namespace BraveRex.Reporting.rTextSharp
 							FileStream fs = new FileStream(pdfPath, FileMode.Create);
 							try {
 								byte[] buf = pdfBuffer.ToArray();
-								int buflen = buf.Length;
-								fs.Write(buf, 0, buflen);
+								fs.Write(buf, 0, buf.Length);
 							} finally { fs.Close(); }
 						} else {
 							// In the stamping branch a file is written only when at least one
 							// password is set. With both passwords null, no PDF file is created at
 							// all, although the buffer is still dropped below.
 							if ((OwnerPassword != null) || (UserPassword != null)) {
-								byte[] buf = pdfBuffer.ToArray();
-								MemoryStream ms = new MemoryStream(buf);
+								MemoryStream ms = new MemoryStream(pdfBuffer.ToArray());
 								try {
 									PdfReader pr = new PdfReader(ms);
 									PdfStamper stamper = new PdfStamper(pr, new FileStream(pdfPath, FileMode.Create));
