@@ -38,8 +38,7 @@ namespace EC3.Calc
 			// shearLoad is set even for braces that exit early.
 			for (byte count = 0; count < GetBraceCount(pos); count++)
 			{
-				byte index = GetBraceSlotForNode(count);
-				shearLoad[index].Value = load;
+				shearLoad[GetBraceSlotForNode(count)].Value = load;
 			}
 			for (byte count = 0; count < GetBraceCount(pos); count++)
 			{

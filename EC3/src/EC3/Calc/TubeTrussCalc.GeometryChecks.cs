@@ -38,8 +38,7 @@ namespace EC3.Calc
             // is always recorded as a warning.
             if (failed)
             {
-                GeometryMessage message = new GeometryMessage(type, ratio, str, limit, value2, name, unit);
-                geometryMessages.Add(message);
+                geometryMessages.Add(new GeometryMessage(type, ratio, str, limit, value2, name, unit));
             }
         }
 

@@ -25,8 +25,7 @@ namespace EC3.Draw
             ClearChildren(GetChildren(forceCanvas));
             DrawJoint(forceCanvas, true);
 
-            Point firstPoint = profile2.PathPoints[0];
-            double x = firstPoint.X + 40.0;
+            double x = profile2.PathPoints[0].X + 40.0;
             Point pathPoint = profile2.PathPoints[0];
             // The axial symbol is placed 40 units right of the first path point and halfway down
             // the height GetDrawnProfileHeight returns for that path.

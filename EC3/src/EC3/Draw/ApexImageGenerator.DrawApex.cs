@@ -56,13 +56,10 @@ namespace EC3.Draw
 
             // Dimension line
             double startX = extraPlate9.PathPoints[2].X - extraPlate9.Width;
-            Point sectionTop = leftProfile.InsertionPoint;
-            Point start = new Point(startX, sectionTop.Y - leftProfile.Height / 2d + 2d * leftProfile.tf);
+            Point start = new Point(startX, leftProfile.InsertionPoint.Y - leftProfile.Height / 2d + 2d * leftProfile.tf);
             double endX = extraPlate9.PathPoints[2].X - extraPlate9.Width;
-            Point sectionInsertion = leftProfile.InsertionPoint;
-            Point end = new Point(endX, sectionInsertion.Y - 2d * Math.Max(Math.Max(rightProfile.Height, leftProfile.Height), extraPlate9.Height) / 3d);
-            Marks dimension = new Marks(start, end, EC3.Properties.Resources.ApexGeom_Endplates);
-            dimension.Draw(canvas);
+            Point end = new Point(endX, leftProfile.InsertionPoint.Y - 2d * Math.Max(Math.Max(rightProfile.Height, leftProfile.Height), extraPlate9.Height) / 3d);
+            new Marks(start, end, EC3.Properties.Resources.ApexGeom_Endplates).Draw(canvas);
 
             // Beam section
             apexProfile = new Profile(new Point(endPoint.X, endPoint.Y + haunchOffset),

@@ -46,8 +46,7 @@ namespace EC3.Draw
                 SetFigureStartPoint(figure, new Point(current.X, current.Y));
                 // The vertical reference comes from ilw, and the start is placed half of ilj's
                 // value above it.
-                Point upperOrigin = GetProfileInsertionPoint(profile1);
-                current.Y = upperOrigin.Y;
+                current.Y = GetProfileInsertionPoint(profile1).Y;
                 current.Y -= GetProfileHeight(profile1) / 2d;
                 // The segment end is stepped back down by ilh's offset. The corner recorded below
                 // is taken before that step, so the two points differ in Y by exactly that scaled
@@ -73,8 +72,7 @@ namespace EC3.Draw
                 points1.Add(new Point(corner.X, corner.Y));
                 // The same ilw reference is read again. Here the Y moves half of ilj's value the
                 // other way, then is pulled back by ili's offset, mirroring the upper side.
-                Point lowerOrigin = GetProfileInsertionPoint(profile1);
-                current.Y = lowerOrigin.Y;
+                current.Y = GetProfileInsertionPoint(profile1).Y;
                 current.Y += GetProfileHeight(profile1) / 2d;
                 current.Y -= GetBl(clipData) * UnitScale;
                 segment = new LineSegment(new Point(current.X, current.Y), true);

@@ -734,8 +734,7 @@ namespace EC3.Draw
 			double labelX = secondOrigin.X + secondBeamWidth / 2.0 + 70.0;
 			Point labelStart = new Point(labelX, secondPoint.Y - (clipData.BeamSecond.Height - 2.0 * clipData.BeamSecond.FlangeThickness) * scale / 2.0);
 			Point labelEnd = new Point(labelX, secondPoint.Y - clipData.BeamSecond.Height * scale / 2.0 - 40.0);
-			Marks mainLabel = new Marks(labelStart, labelEnd, EC3.Properties.Resources.BBClip_MainBeam);
-			mainLabel.Draw(canvas);
+			new Marks(labelStart, labelEnd, EC3.Properties.Resources.BBClip_MainBeam).Draw(canvas);
 			double thickness = 0.0;
 			string text = string.Empty;
 			switch (clipData.ToClipAngelPlate)

@@ -127,10 +127,8 @@ namespace EC3.Draw
             }
             // The beam is shifted right by the plate length only for end-plate connections.
             double offset = data.IsEndPlate ? data.EndPlate.Thickness : 0.0;
-            Point origin = GetPlateOrigin();
-            double x = origin.X + offset * this._zoom * this._unitFactor;
-            Point reference = GetPlateOrigin();
-            Point point = new Point(x, reference.Y);
+            double x = GetPlateOrigin().X + offset * this._zoom * this._unitFactor;
+            Point point = new Point(x, GetPlateOrigin().Y);
             // The angle is compared with a right angle converted into the units of data.Angle. The
             // final else branch is reached only when Angle is NaN, because both comparisons are
             // then false; only in that case is the beam placed without the extra factor.

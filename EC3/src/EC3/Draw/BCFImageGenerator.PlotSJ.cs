@@ -177,8 +177,7 @@ namespace EC3.Draw
                 // spanning vertically around its insertion point.
                 Point labelStart = new Point(columnInsertion.X - _secondProfile.Height / 2 + _secondProfile.tf * 2, _secondProfile.InsertionPoint.Y + _secondProfile.tf * 2);
                 Point labelEnd = new Point(_secondProfile.InsertionPoint.X - _secondProfile.Height / 2 + _secondProfile.tf * 2, _secondProfile.InsertionPoint.Y - _secondProfile.tf * 2);
-                Marks columnLabel = new Marks(labelStart, labelEnd, Resources.All_Column);
-                columnLabel.Draw(cnv);
+                new Marks(labelStart, labelEnd, Resources.All_Column).Draw(cnv);
             }
 
             // Shared reference for both haunch stiffeners: the beam start plus the vertical shift.

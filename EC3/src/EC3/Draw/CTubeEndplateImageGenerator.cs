@@ -214,8 +214,7 @@ namespace EC3.Draw
 			// must follow the weld annotation.
 			start.X = start.X - plateWidth / 2 * labelFactor;
 			end.X = end.X - plateWidth;
-			Marks plateAnnotation = new Marks(new Point(start.X, start.Y), new Point(end.X, end.Y), EC3.Properties.Resources.ApexGeom_Endplates);
-			plateAnnotation.Draw(canvas);
+			new Marks(new Point(start.X, start.Y), new Point(end.X, end.Y), EC3.Properties.Resources.ApexGeom_Endplates).Draw(canvas);
 
 			// Plate thicknesses
 			start = new Point(m_frontViewOrigin.X, m_frontViewOrigin.Y);

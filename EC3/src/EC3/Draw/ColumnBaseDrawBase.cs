@@ -143,24 +143,20 @@ protected void DrawPlateLine(EC3.Draw.Plate plate, Canvas canvas, bool useWidth,
             double halfLength = GetPlateHeight(plate);
             if (useWidth)
                 halfLength = GetPlateWidth(plate);
-            Point insertionPoint = GetPlateInsertionPoint(plate);
-            double x1 = insertionPoint.X - halfLength * scale;
+            double x1 = GetPlateInsertionPoint(plate).X - halfLength * scale;
             Point insertionPoint1 = GetPlateInsertionPoint(plate);
             // Both ends sit half the plate thickness above the insertion point, so the line marks
             // the top face of the plate.
             Point point1 = new Point(x1, insertionPoint1.Y - GetPlateThick(plate) / 2.0);
-            Point insertionPoint2 = GetPlateInsertionPoint(plate);
-            double x2 = insertionPoint2.X + halfLength * scale;
-            Point insertionPoint3 = GetPlateInsertionPoint(plate);
-            Point point2 = new Point(x2, insertionPoint3.Y - GetPlateThick(plate) / 2.0);
+            double x2 = GetPlateInsertionPoint(plate).X + halfLength * scale;
+            Point point2 = new Point(x2, GetPlateInsertionPoint(plate).Y - GetPlateThick(plate) / 2.0);
             BraveRex.OldControls.Marks shape = new BraveRex.OldControls.Marks(point1, point2, OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(14720), (BraveRex.OldControls.Marks.Position)1);
             DrawShape(shape, canvas);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
 protected void DrawPlatePoint(EC3.Draw.Plate plate, Canvas canvas, double scale) {
-            Point insertionPoint1 = GetPlateInsertionPoint(plate);
-            double x = insertionPoint1.X;
+            double x = GetPlateInsertionPoint(plate).X;
             Point insertionPoint2 = GetPlateInsertionPoint(plate);
             // The point is placed one scaled plate height above the insertion point. For example,
             // a height of 200 at a scale of 0.1 gives a point 20 above it.

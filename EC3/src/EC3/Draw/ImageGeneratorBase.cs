@@ -55,8 +55,7 @@ namespace EC3.Draw
       bmp.Render(cvs);
 
       //////////////// Saves to byte array
-      BitmapImageToByteArrayConverter cvt = new BitmapImageToByteArrayConverter();
-      return (byte[])cvt.ConvertBack(bmp, typeof(byte[]), null, null);
+      return (byte[])new BitmapImageToByteArrayConverter().ConvertBack(bmp, typeof(byte[]), null, null);
     }
     /// <summary>
     /// Save viewbox into raster image byte array
@@ -82,8 +81,7 @@ namespace EC3.Draw
       bmp.Render(box);
 
       //////////////// Saves to byte array. See this thing: https://social.msdn.microsoft.com/Forums/vstudio/en-US/d56fa355-4ec3-46a1-ac61-600015aa300f/memory-problems-with-pngbitmapencoder?forum=wpf
-      BitmapImageToByteArrayConverter cvt = new BitmapImageToByteArrayConverter();
-      return (byte[])cvt.ConvertBack(bmp, typeof(byte[]), null, null);
+      return (byte[])new BitmapImageToByteArrayConverter().ConvertBack(bmp, typeof(byte[]), null, null);
     }
     /// <summary>
     /// Creates viewbox from a canvas. The canvas is placed in a grid inside the 'viewbox', and line thicknesses and fonts are scaled so they stay readable

@@ -208,8 +208,7 @@ namespace EC3.Draw
                     wedgeProfile = new Profile(wedgePoint, wedgeType, data.Wedge.Width * scale * mod, data.Wedge.Height * scale * mod, data.Wedge.WebThickness * scale * mod, data.Wedge.FlangeThickness * scale * mod);
                     wedgeProfile.View = Profile.ViewType.Section;
                     wedgeProfile.RotationAngle = 90d;
-                    Point insertion = wedgeProfile.InsertionPoint;
-                    double x = insertion.X + data.Wedge.Width * scale / 2d - data.Wedge.FlangeThickness * scale / 2d;
+                    double x = wedgeProfile.InsertionPoint.X + data.Wedge.Width * scale / 2d - data.Wedge.FlangeThickness * scale / 2d;
                     wedgeProfile.InsertionPoint = new Point(x, wedgeProfile.InsertionPoint.Y + data.Wedge.Height * scale / 2d);
                 }
                 else
