@@ -398,9 +398,7 @@ namespace BraveRex.Database
             // asks before deleting it.
             _selMat.Database = string.Empty;
 
-            bool value = AddItem(_selMat, ref index, window);
-
-            return value;
+            return AddItem(_selMat, ref index, window);
         }
 
         /// <summary>

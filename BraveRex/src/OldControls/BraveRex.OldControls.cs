@@ -359,9 +359,7 @@ namespace BraveRex.OldControls
             value = Math.Round(value, spin.DecimalPlaces);
 
             ////Ensure that the value is between Minimum and Maximum
-            object result = Math.Max(Math.Min(value, spin.Maximum), spin.Minimum);
-
-            return result;
+            return Math.Max(Math.Min(value, spin.Maximum), spin.Minimum);
         }
 
         /// <summary>

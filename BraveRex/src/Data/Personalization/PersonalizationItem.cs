@@ -133,9 +133,7 @@ namespace BraveRex.Data.Personalization
                 // Subtracting from 65535 inverts the order, so a lower local position gives a
                 // larger value: position 0 gives 65535 and position 5 gives 65530. The placement
                 // and alignment values are then merged in with bitwise OR.
-                int iDisplace =
-                    (65535 - position) | ((int)placement) | ((int)alignment);
-                return iDisplace;
+                return (65535 - position) | ((int)placement) | ((int)alignment);
             }
         }
 

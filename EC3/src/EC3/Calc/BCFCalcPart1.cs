@@ -258,12 +258,11 @@ namespace EC3.Calc
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AddCapacityRow(List<EC3.Data.GroupCapacityRow> list, double value, string includeMessage)
         {
-            EC3.Data.GroupCapacityRow item = new EC3.Data.GroupCapacityRow
+            list.Add(new EC3.Data.GroupCapacityRow
             {
                 Value = value,
                 Num = includeMessage
-            };
-            list.Add(item);
+            });
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private double SumPreviousRowsResistance(int count, List<EC3.Calc.BCFCalc.BoltRowCheck> rows)

@@ -360,9 +360,8 @@ namespace EC3.Draw
             _plEplateSection.StrockeThickness = _strokeThick;
             _plEplateSection.Draw(cvs);
 
-            Marks label = new Marks(new Point(pos.X + _mj.EndPlate.Width / 2 * _scale * scaleFact - 10, pos.Y - _mj.EndPlate.Height * _scale * scaleFact / 2 + 30),
-                                            new Point(pos.X + _mj.EndPlate.Width / 2 * _scale * scaleFact - 10, pos.Y - _mj.EndPlate.Height * _scale * scaleFact / 2 - 40), Resources.ColBase_Endplate);
-            label.Draw(cvs);
+            new Marks(new Point(pos.X + _mj.EndPlate.Width / 2 * _scale * scaleFact - 10, pos.Y - _mj.EndPlate.Height * _scale * scaleFact / 2 + 30),
+                                            new Point(pos.X + _mj.EndPlate.Width / 2 * _scale * scaleFact - 10, pos.Y - _mj.EndPlate.Height * _scale * scaleFact / 2 - 40), Resources.ColBase_Endplate).Draw(cvs);
 
             _pfColumnSection = new Profile(pos, _mj.ColumnSection.Selected.Type, _mj.Column.Height * _scale * scaleFact, _mj.Column.Width * _scale * scaleFact,
                                            _mj.Column.WebThickness * _scale * scaleFact, _mj.Column.FlangeThickness * _scale * scaleFact);

@@ -169,10 +169,7 @@ namespace EC3.Draw
 		/// </summary>
 		private Point OffsetPoint(Vector vector, Point point, double distance)
 		{
-			Point pOut = new Point(point.X + vector.X * distance, point.Y + vector.Y * distance);
-
-
-			return pOut;
+			return new Point(point.X + vector.X * distance, point.Y + vector.Y * distance);
 		}
 
         /// <summary>

@@ -846,9 +846,7 @@ namespace EC3.Calc.CalcHelper
         {
             // Plastic moment 0.25·leff·t²·fy/γM0. For leff = 100 and t = 20 this gives
             // 10000·fy/γM0 before the unit scaling.
-            double ret = 0.25 * leffns * Pow(plateT, 2) * profileResistance.ValueToKilo() / ym0;
-
-            return ret;
+            return 0.25 * leffns * Pow(plateT, 2) * profileResistance.ValueToKilo() / ym0;
         }
 
         /// <summary>
