@@ -188,8 +188,7 @@ namespace EC3.Calc
         private double PlasticMoment(double effectiveLength, ConnectionParameters parameters)
         {
             // Plastic moment of the plate, 0.25 · leff · t² · fy / γM0, then given in kilo units.
-            double num = 0.25 * effectiveLength * Power(parameters.PlateThickness, 2.0) * this.YieldStrength(parameters.PlateMaterial) / parameters.GammaM0;
-            return BraveRex.Converters.Units.ValueToKilo(num);
+            return BraveRex.Converters.Units.ValueToKilo(0.25 * effectiveLength * Power(parameters.PlateThickness, 2.0) * this.YieldStrength(parameters.PlateMaterial) / parameters.GammaM0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -136,8 +136,7 @@ namespace EC3.Draw
         DrawProfile(profile4, canvas);
       }
 
-      EC3.Data.ClipAngelPlateType plateType = GetToClipAngelPlate(clipData);
-      switch (plateType)
+      switch (GetToClipAngelPlate(clipData))
       {
         case EC3.Data.ClipAngelPlateType.ToClipAngel:
           // Both angles depend on this selection. The outline points below are rebuilt even when
@@ -185,8 +184,7 @@ namespace EC3.Draw
           // leg size, undoing the outward shift made earlier.
           Point rightOutline = new Point(rightPoint.X, rightPoint.Y);
           Point leftOutline = new Point(leftPoint.X, leftPoint.Y);
-          EC3.Data.LongLeg outlineLeg = GetLongLegTo(clipData);
-          switch (outlineLeg)
+          switch (GetLongLegTo(clipData))
           {
             // This branch sets lowerOffset, which the ToSecond case left at 0 above. Without it
             // the left outline would have no height.
@@ -275,8 +273,7 @@ namespace EC3.Draw
 
       double dimOffset;
       string dimText;
-      EC3.Data.ClipAngelPlateType dimPlateType = GetToClipAngelPlate(clipData);
-      switch (dimPlateType)
+      switch (GetToClipAngelPlate(clipData))
       {
         case EC3.Data.ClipAngelPlateType.ToPlate:
           dimOffset = ((EC3.Data.PlateData)GetPlate1(clipData)).Thickness;

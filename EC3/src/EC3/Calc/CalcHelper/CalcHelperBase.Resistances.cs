@@ -167,8 +167,7 @@ namespace EC3.Calc.CalcHelper
 				return num2;
 			}
 			// Uses the pitch of the second row as the spacing for the inner-bolt alpha factor.
-			double num3 = BraveRex.Converters.Units.ValueToMilli(rowsData[1].P) / (3.0 * bolt.D0) - 0.0;
-			num = Math.Min(num3, bolt.Fub / BraveRex.Converters.Units.ValueToMega(plate.Maximum));
+			num = Math.Min(BraveRex.Converters.Units.ValueToMilli(rowsData[1].P) / (3.0 * bolt.D0) - 0.0, bolt.Fub / BraveRex.Converters.Units.ValueToMega(plate.Maximum));
 			num = Math.Min(num, 1.0);
 			double num4 = Math.Min(1.4 * BraveRex.Converters.Units.ValueToMilli(bolt.Parameters.Width) / bolt.D0 - 1.7, 2.5);
 			num2 = Math.Round(BraveRex.Converters.Units.ValueToKilo(num4 * num * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * bolt.Diameter * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2), 2);
@@ -193,8 +192,7 @@ namespace EC3.Calc.CalcHelper
 				return num2;
 			}
 			// The smaller end distance of the first and last rows governs the outer bolts.
-			double num3 = BraveRex.Converters.Units.ValueToMilli(Math.Min(rowsData[0].E1, rowsData[rowsData.Count - 1].E1)) / (3.0 * bolt.D0);
-			num = Math.Min(num3, bolt.Fub / BraveRex.Converters.Units.ValueToMega(plate.Maximum));
+			num = Math.Min(BraveRex.Converters.Units.ValueToMilli(Math.Min(rowsData[0].E1, rowsData[rowsData.Count - 1].E1)) / (3.0 * bolt.D0), bolt.Fub / BraveRex.Converters.Units.ValueToMega(plate.Maximum));
 			num = Math.Min(num, 1.0);
 			double num4 = Math.Min(2.8 * BraveRex.Converters.Units.ValueToMilli(rowsData[0].E) / bolt.D0 - 1.7, 2.5);
 			num2 = Math.Round(BraveRex.Converters.Units.ValueToKilo(num4 * num * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * bolt.Diameter * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2), 2);
