@@ -129,8 +129,7 @@ namespace BraveRex.Controls
     {
       // Every part gets the same rectangle, placed at the zero offset with the size of the
       // defining geometry's bounds.
-      Point offset = CalculateZeroOffset(finalSize);
-      Rect rect = new Rect(offset, DefiningGeometry.Bounds.Size);
+      Rect rect = new Rect(CalculateZeroOffset(finalSize), DefiningGeometry.Bounds.Size);
       foreach (ShapePartProvider part in PartProviders)
       {
         part.Arrange(rect);
@@ -210,8 +209,7 @@ namespace BraveRex.Controls
                 // The label and geometry containers keep their children in the same order as the
                 // geometry list, so one index finds the geometry's visual here and the label
                 // decorator in the hover code.
-                DrawingVisual visual = geometries.GetContainerVisual().Children[geometryIndex] as DrawingVisual;
-                OnClick(visual, activeGeometry.Name);
+                OnClick(geometries.GetContainerVisual().Children[geometryIndex] as DrawingVisual, activeGeometry.Name);
               }
             }
           }

@@ -742,8 +742,7 @@ namespace BraveRex.Serialize
 
 					path = DataTools.Backslash + _reportXMLName;
 					uri = PackUriHelper.CreatePartUri(new Uri(path, UriKind.Relative));
-					PackagePart reportPart = package.GetPart(uri);
-					using (Stream reportStream = reportPart.GetStream())
+					using (Stream reportStream = package.GetPart(uri).GetStream())
 					{
 						ObservableCollection<StringReplacer> replacers = new ObservableCollection<StringReplacer>();
 						// One string replacer is made per issue, in the order of Issues, and

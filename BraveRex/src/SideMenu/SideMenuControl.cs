@@ -1026,8 +1026,7 @@ namespace BraveRex.SideMenu
             if (enumValue == null)
                 return -1;
 
-            Type enumType = enumValue.GetType();
-            if (!Enum.IsDefined(enumType, enumValue))
+            if (!Enum.IsDefined(enumValue.GetType(), enumValue))
                 return -1;
 
             // The index is the value's position in Enum.GetValues, which is ordered by underlying
@@ -1045,8 +1044,7 @@ namespace BraveRex.SideMenu
             if (enumValue == null)
                 return -1;
 
-            Type enumType = enumValue.GetType();
-            if (!Enum.IsDefined(enumType, enumValue))
+            if (!Enum.IsDefined(enumValue.GetType(), enumValue))
                 return -1;
 
             return Enum.GetValues(enumValue.GetType()).Length;

@@ -479,8 +479,7 @@ namespace BraveRex.Reporting.rTextSharp
                             // character. For example, a lineWidth of 270 with a character width of
                             // 6 gives 45 characters. If one character is wider than the line,
                             // nothing is added.
-                            BaseFont baseFont = (BaseFont)GetBaseFont(lineFont);
-                            float charWidth = GetWidthPoint(baseFont, lineCharacter, baseSize);
+                            float charWidth = GetWidthPoint((BaseFont)GetBaseFont(lineFont), lineCharacter, baseSize);
                             int charCount = (int)(lineWidth / charWidth);
                             if (charCount > 0)
                             {

@@ -109,8 +109,7 @@ namespace BraveRex.Reporting.rTextSharp
     {
       try
       {
-        bool ftr = (_owner.Footer == this);
-        if (ftr) return true;
+        if (_owner.Footer == this) return true;
       }
       catch { }
       return false;
