@@ -286,8 +286,7 @@ namespace BraveRex.Reporting.rTextSharp
                     doc.Add(table);
                 else
                 {
-                    iTextSharp.text.Paragraph par = new iTextSharp.text.Paragraph(" ", GetFont(1, 0));
-                    doc.Add(par);
+                    doc.Add(new iTextSharp.text.Paragraph(" ", GetFont(1, 0)));
                 }
                 StringReplacer newHref = new StringReplacer();
                 newHref.HasSection = true;
@@ -347,14 +346,12 @@ namespace BraveRex.Reporting.rTextSharp
                         doc.Add(table);
                     else
                     {
-                        iTextSharp.text.Paragraph par = new iTextSharp.text.Paragraph(" ", GetFont(1, 0));
-                        doc.Add(par);
+                        doc.Add(new iTextSharp.text.Paragraph(" ", GetFont(1, 0)));
                     }
                     StringReplacer newHref = new StringReplacer();
                     newHref.HasSection = true;
                     newHref.Name = ReportFactory.FooterSectionName;
-                    StringReplacer replacerNew2 = newHref;
-                    InsertReplacer(mReplacers.Count, replacerNew2);
+                    InsertReplacer(mReplacers.Count, newHref);
                 }
                 mCurrentReport.CloseRTFDocument();
                 rtfArray1 = memForRTF.ToArray();
@@ -490,8 +487,7 @@ namespace BraveRex.Reporting.rTextSharp
                                             images[curImage].Tag = curImageID;
                                             if (curImageID != CallbackParser.StaticImage)
                                             {
-                                                byte[] source = ReportFactory.ImageToByteArray(images[curImage]);
-                                                replacerContainsInfo.AddReplacementImage(curImageID, ImageStore.PutImage(source));
+                                                replacerContainsInfo.AddReplacementImage(curImageID, ImageStore.PutImage(ReportFactory.ImageToByteArray(images[curImage])));
                                             }
                                         }
                                     }
@@ -506,8 +502,7 @@ namespace BraveRex.Reporting.rTextSharp
                                     StringReplacer newStringReplacer = new StringReplacer();
                                     newStringReplacer.HasSection = true;
                                     newStringReplacer.Name = SectionName;
-                                    StringReplacer stringReplacerFull = newStringReplacer;
-                                    mReplacers.Add(stringReplacerFull);
+                                    mReplacers.Add(newStringReplacer);
                                     Image[] images = sections[index].Blocks.Images();
                                     foreach (Image image in images)
                                     {
@@ -644,8 +639,7 @@ namespace BraveRex.Reporting.rTextSharp
             foreach (StringReplacer replacer in mReplacers)
             {
                 curReplacer = replacer;
-                string temp = curReplacer.PathToTemplateFull;
-                ParseHTML(temp);
+                ParseHTML(curReplacer.PathToTemplateFull);
             }
             curReplacer = null;
 
@@ -747,8 +741,7 @@ namespace BraveRex.Reporting.rTextSharp
                         {
                             DateTimeToStringConverter datetimeNew = new DateTimeToStringConverter();
                             datetimeNew.FormatType = "dd MMMM yyyy' 'г.'";
-                            string datenew = (string)datetimeNew.Convert(piTemp.Date, typeof(string), null, null);
-                            footerOrHeader[headerOrFooter].AddText(kvp.Key, datenew);
+                            footerOrHeader[headerOrFooter].AddText(kvp.Key, (string)datetimeNew.Convert(piTemp.Date, typeof(string), null, null));
                             continue;
                         }
 
@@ -896,8 +889,7 @@ namespace BraveRex.Reporting.rTextSharp
                         {
                             DateTimeToStringConverter datetimeNew = new DateTimeToStringConverter();
                             datetimeNew.FormatType = "dd MMMM yyyy' 'г.'";
-                            string datenew = (string)datetimeNew.Convert(piTemp.Date, typeof(string), null, null);
-                            footerOrHeader[headerOrFooter].AddText(kvp.Key, datenew);
+                            footerOrHeader[headerOrFooter].AddText(kvp.Key, (string)datetimeNew.Convert(piTemp.Date, typeof(string), null, null));
                             continue;
                         }
 
@@ -993,8 +985,7 @@ namespace BraveRex.Reporting.rTextSharp
             }
             catch (Exception ex)
             {
-                string strMessage = string.Format(BraveRex.Properties.Resources.Error, ex.Message);
-                MessageBox.Show(strMessage, BraveRex.Properties.Resources.Error, MessageBoxButton.OK);
+                MessageBox.Show(string.Format(BraveRex.Properties.Resources.Error, ex.Message), BraveRex.Properties.Resources.Error, MessageBoxButton.OK);
             }
         }
 
@@ -1031,8 +1022,7 @@ namespace BraveRex.Reporting.rTextSharp
 
             try
             {
-                string fontFolder = BraveRex.Reporting.ReportFactory.GetFontFolderPath();
-                FontFactory.Register(Path.Combine(fontFolder, fontFileName));
+                FontFactory.Register(Path.Combine(BraveRex.Reporting.ReportFactory.GetFontFolderPath(), fontFileName));
                 return true;
             }
             catch (Exception ex)
