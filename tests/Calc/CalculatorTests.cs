@@ -376,6 +376,19 @@ namespace EC3.Tests.Calc
             Assert.True(double.IsPositiveInfinity(data.Issue.SpliceRatio), data.Issue.SpliceRatio.ToString());
         }
 
+        [Fact]
+        public void SpliceWebDistancesFollowAnEditAfterAFlangeEditWithoutFlangePlates()
+        {
+            // Edited as the pages edit it, the flanges not spliced: after an edge distance typed
+            // on the flange, an upper web distance of 30 mm still leaves 300 - 200 - 30 below.
+            App.ReportFactory.PreviewPage = new BraveRex.Reporting.PreviewPage(null);
+            SpliceData splice = Splice(1).Element.SpliceData;
+            splice.IsReCalc = true;
+            splice.Esf1 = 0.02;
+            splice.Eswu = 0.03;
+            Assert.Equal(0.07, splice.Eswl, 9);
+        }
+
         /// <summary>
         /// Two IPE 300 spliced with a web plate 200 deep, 300 long and 8 thick, its 4 x 4 M16 bolts
         /// at 50 mm, 20 mm from its upper edge and 75 mm from its sides, and flange plates 150

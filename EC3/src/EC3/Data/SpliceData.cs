@@ -831,13 +831,11 @@ namespace EC3.Data
 
 		private void UpdateFlangeDistances(int mode)
 		{
-			// The flag is raised before the IsFlangeSlices check. When flanges are not spliced,
-			// the method returns with isUpdating still true.
-			isUpdating = true;
 			if (!IsFlangeSlices)
 			{
 				return;
 			}
+			isUpdating = true;
 			switch (mode)
 			{
 				case 0:
