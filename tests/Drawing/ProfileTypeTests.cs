@@ -48,5 +48,23 @@ namespace EC3.Tests.Drawing
             Assert.Equal(new Point(50, 50), profile.InsertionPoint);
             Assert.Equal(Profile.ViewType.Section, profile.View);
         }
+
+        /// <summary>
+        /// Scaled about its insertion point (50, 50), a shape carries its rotation centre along:
+        /// twice the scale takes (40, 30) to (30, 10).
+        /// </summary>
+        [Fact]
+        public void ScalingMovesTheRotationCentre()
+        {
+            var profile = new Profile(new Point(50, 50), 12, 200, 100, 6, 10);
+            profile.TransformOrigin = new Point(40, 30);
+            profile.ScaleFactor = 2;
+            Assert.Equal(new Point(30, 10), profile.TransformOrigin);
+
+            var plate = new EC3.Draw.Plate(new Point(50, 50), 100, 200, 10, EC3.Draw.Plate.PlateType.Rectangle);
+            plate.TransformOrigin = new Point(40, 30);
+            plate.ScaleFactor = 2;
+            Assert.Equal(new Point(30, 10), plate.TransformOrigin);
+        }
     }
 }

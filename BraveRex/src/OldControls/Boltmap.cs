@@ -193,7 +193,7 @@ namespace BraveRex.OldControls
 				BoltTrans.ScaleY = _scaleFactor;
 				// ScaleFactor 1.0 leaves the symbols at their drawn size; 2.0 doubles them about
 				// the scale centre.
-				DrawCanvasUtils.ModifyTransPoint( _insertionPoint, _transformOrigin, _scaleFactor );
+				DrawCanvasUtils.ModifyTransPoint( _insertionPoint, ref _transformOrigin, _scaleFactor );
 			}
 		}
 

@@ -451,8 +451,7 @@ namespace BraveRex.OldControls
                 _textscale.ScaleX = value;
                 _textscale.ScaleY = value;
 
-                // The returned value is not stored, so this call does not change _transOrigin.
-                DrawCanvasUtils.ModifyTransPoint(_startPoint, _transOrigin, _scaleFac);
+                DrawCanvasUtils.ModifyTransPoint(_startPoint, ref _transOrigin, _scaleFac);
             }
         }
 

@@ -12,7 +12,7 @@ namespace BraveRex.OldControls
         /// <param name="insP">inserted point</param>
         /// <param name="transPoint">trans point</param>
         /// <param name="scaleFack">multiply fack, the result in new scale / the result in old scale</param>
-        public static void ModifyTransPoint(Point insP, Point transPoint, double scaleFack)
+        public static void ModifyTransPoint(Point insP, ref Point transPoint, double scaleFack)
         {
             // Scales the offset from insP by scaleFack, so insP stays put: insP (10,10),
             // transPoint (4,4) and factor 2 give (-2,-2).

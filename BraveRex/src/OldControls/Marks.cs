@@ -351,7 +351,7 @@ namespace BraveRex.OldControls
                 this.scaleTransform.ScaleY = value;
                 this.textScaleTransform.ScaleX = value;
                 this.textScaleTransform.ScaleY = value;
-                DrawCanvasUtils.ModifyTransPoint(this.p1, this.transformOrigin, this.scaleFactor);
+                DrawCanvasUtils.ModifyTransPoint(this.p1, ref this.transformOrigin, this.scaleFactor);
             }
         }
         public double TextSize

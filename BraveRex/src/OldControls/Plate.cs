@@ -129,7 +129,7 @@ namespace BraveRex.OldControls
                 scaleTransform.ScaleY = scaleFactor;
                 // Scaling runs about insertionPoint, which InsertionPoint and ScaleTransOrigin
                 // both set.
-                DrawCanvasUtils.ModifyTransPoint(insertionPoint, transformOrigin, scaleFactor);
+                DrawCanvasUtils.ModifyTransPoint(insertionPoint, ref transformOrigin, scaleFactor);
             }
         }
 

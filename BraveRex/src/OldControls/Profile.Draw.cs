@@ -42,7 +42,7 @@ namespace BraveRex.OldControls {
 				this.scaleTransform.ScaleY = this.scaleX;
 				// Recomputes the transform centre after a scale change so the profile stays
 				// anchored while it grows or shrinks.
-				DrawCanvasUtils.ModifyTransPoint(this.dragStartPoint, this.scaleReferenceStart, this.scaleX);
+				DrawCanvasUtils.ModifyTransPoint(this.dragStartPoint, ref this.scaleReferenceStart, this.scaleX);
 			}
 		}
 

@@ -168,7 +168,7 @@ namespace BraveRex.OldControls
                 // is assigned.
                 scaleTrans.ScaleX = scaleFactor;
                 scaleTrans.ScaleY = scaleFactor;
-                DrawCanvasUtils.ModifyTransPoint(insertionPoint, transformOrigin, scaleFactor);
+                DrawCanvasUtils.ModifyTransPoint(insertionPoint, ref transformOrigin, scaleFactor);
                 scaleTrans.CenterX = value.X;
                 scaleTrans.CenterY = value.Y;
                 pathExtrude.RenderTransform = scaleTrans;

@@ -710,7 +710,7 @@ namespace EC3.Data
         /// <param name="insP"></param>
         /// <param name="transPoint"></param>
         /// <param name="scaleFack"></param>
-        public static void ModifyTransPoint(Point insP, Point transPoint, double scaleFack)
+        public static void ModifyTransPoint(Point insP, ref Point transPoint, double scaleFack)
         {
             Point point;
             double deltaX = 0;

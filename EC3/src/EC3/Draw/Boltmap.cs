@@ -296,9 +296,9 @@ namespace EC3.Draw
         //! @param[in] insP Punto d'inserimento.
         //! @param[in] transPoint Punto di trasformazione.
         //! @param[in] scaleFack Fattore di scala.
-        internal static void ModifyTransPoint(Point insP, Point transPoint, double scaleFack)
+        internal static void ModifyTransPoint(Point insP, ref Point transPoint, double scaleFack)
         {
-            EC3.Data.Utils.ModifyTransPoint(insP, transPoint, scaleFack);
+            EC3.Data.Utils.ModifyTransPoint(insP, ref transPoint, scaleFack);
         }
 
         #endregion
@@ -373,8 +373,7 @@ namespace EC3.Draw
                 this._ScaleFack = value;
                 this._ScaleTransBoltMap.ScaleX = this._ScaleFack;
                 this._ScaleTransBoltMap.ScaleY = this._ScaleFack;
-                // Points are passed by value, so the call cannot change _InsPoint or _TransOrigin.
-                ModifyTransPoint(this._InsPoint, this._TransOrigin, this._ScaleFack);
+                ModifyTransPoint(this._InsPoint, ref this._TransOrigin, this._ScaleFack);
             }
         } //!Fine 
         //! @brief Restituisce/imposta la grossezza dei tratti.

@@ -267,7 +267,7 @@ namespace EC3.Draw
         this.textScaleTransform.ScaleY = value;
         // The scale centers of the lines and the label are set here, while their offsets are
         // recomputed only on the next Draw.
-        EC3.Data.Utils.ModifyTransPoint(this.startPoint, this.transformOrigin, this.scaleFactor);
+        EC3.Data.Utils.ModifyTransPoint(this.startPoint, ref this.transformOrigin, this.scaleFactor);
       }
     }
 

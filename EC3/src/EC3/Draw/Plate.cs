@@ -240,7 +240,7 @@ namespace EC3.Draw
                 // scale centre.
                 scaleTrans.ScaleX = _scale;
                 scaleTrans.ScaleY = _scale;
-                EC3.Data.Utils.ModifyTransPoint(_insPoint, _TransOrigin, _scale);
+                EC3.Data.Utils.ModifyTransPoint(_insPoint, ref _TransOrigin, _scale);
             }
         }
         /// <summary>

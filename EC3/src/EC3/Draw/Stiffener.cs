@@ -311,7 +311,7 @@ namespace EC3.Draw
                 // transform.
                 _scale.ScaleX = ScaleFactor;
                 _scale.ScaleY = ScaleFactor;
-                Utils.ModifyTransPoint(InsertionPoint, TransformOrigin, ScaleFactor);
+                Utils.ModifyTransPoint(InsertionPoint, ref _tranformOrigin, ScaleFactor);
             }
         }
         /// <summary>

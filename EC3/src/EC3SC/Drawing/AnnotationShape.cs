@@ -208,7 +208,7 @@ namespace EC3SC.Drawing
                 this.scaleTransform.ScaleY = value;
                 this.textScaleTransform.ScaleX = value;
                 this.textScaleTransform.ScaleY = value;
-                EC3.Data.Utils.ModifyTransPoint(this.startPoint, this.rotateCenter, this.scale);
+                EC3.Data.Utils.ModifyTransPoint(this.startPoint, ref this.rotateCenter, this.scale);
             }
         }
 
