@@ -63,6 +63,25 @@ namespace BraveRex.Reporting
             }
         }
 
+        /// <summary>
+        /// Lets a notes file's section list (SaveNotes writes it) create only the types that the
+        /// list holds: SectionInfo and the collections of it and of its image names.
+        /// </summary>
+        protected sealed class SectionInfoBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly Type[] NotesTypes = { typeof(SectionInfo), typeof(ObservableCollection<SectionInfo>), typeof(ObservableCollection<string>), typeof(List<SectionInfo>), typeof(List<string>) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                // A collection's nested helper (ObservableCollection's monitor) comes with it.
+                Type holder = type != null && type.IsNested && type.IsGenericType ? type.DeclaringType.MakeGenericType(type.GetGenericArguments()) : type;
+                if (holder == null || Array.IndexOf(NotesTypes, holder) < 0)
+                    throw new System.Runtime.Serialization.SerializationException(typeName);
+                return type;
+            }
+        }
+
         #region fields
         internal eTypeOfReport typeRep = eTypeOfReport.torNone;
         public event EventChangeCurrentBlock CurrentBlockChanged;

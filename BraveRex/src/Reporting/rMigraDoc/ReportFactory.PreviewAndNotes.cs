@@ -191,7 +191,7 @@ namespace BraveRex.Reporting.rMigraDoc
                 ObservableCollection<Reporting.ReportFactory.SectionInfo> sectionInfo = null;
                 using (MemoryStream formatStream = new MemoryStream(RTFTextBuffer))
                 {
-                    BinaryFormatter b = new BinaryFormatter();
+                    BinaryFormatter b = new BinaryFormatter { Binder = new SectionInfoBinder() };
                     sectionInfo = (ObservableCollection<Reporting.ReportFactory.SectionInfo>)b.Deserialize(formatStream);
                 }
                 bool IsFullModeTemp = CalcNotePage.IsFullMode;

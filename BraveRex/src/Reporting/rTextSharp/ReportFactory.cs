@@ -404,7 +404,7 @@ namespace BraveRex.Reporting.rTextSharp
 
                 using (MemoryStream ms = new MemoryStream(array))
                 {
-                    BinaryFormatter fmt = new BinaryFormatter();
+                    BinaryFormatter fmt = new BinaryFormatter { Binder = new SectionInfoBinder() };
                     HdFtInfo = (ObservableCollection<SectionInfo>)fmt.Deserialize(ms);
                 }
 
