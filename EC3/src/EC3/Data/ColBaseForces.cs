@@ -16,7 +16,7 @@ namespace EC3.Data
         #region Fields
 
         /// <summary>
-        /// Starts out null until Forces is assigned.
+        /// The constructor creates it; only the Forces setter replaces it.
         /// </summary>
         ForcesData forces;
         #endregion

@@ -16,7 +16,7 @@ namespace EC3.Data
 
         #region Fields
         /// <summary>
-        /// Both start null. Only replacing the whole object through a setter notifies listeners.
+        /// Set by the constructor. Only replacing either through a setter notifies listeners.
         /// </summary>
         ForcesData forcesLeft;
         ForcesData forces;
