@@ -58,6 +58,16 @@ namespace EC3.Tests.Calc
             haunched.Element.BCFData.StiffenerLower.Thickness = 0.01;
             var haunch = (BCFResultData)new Calculator().Calculate(haunched).BCFResultData;
             Assert.Equal((double)haunch.FcWbRd1Low, (double)haunch.FcwbRdlow);
+
+            // Ribs in the column at both the beam's flanges, the bolts 150 mm apart across: the
+            // second and third rows stand as far from the nearer rib (m2 66.8 mm), so their column
+            // flange T-stubs (α m, table 6.6) are alike.
+            ProjectData ribbed = BeamToColumn(1);
+            ribbed.Element.BCFData.IsRibUpper = ribbed.Element.BCFData.IsRibLower = true;
+            ribbed.Element.BCFData.EndPlate.Width = 0.25;
+            ribbed.Element.BCFData.Bolt.Width = 0.15;
+            var ribs = (BCFResultData)new Calculator().Calculate(ribbed).BCFResultData;
+            Assert.Equal((double)ribs.EffLengthRowsColumn[1].LEffNc, (double)ribs.EffLengthRowsColumn[2].LEffNc, 6);
         }
 
         /// <summary>
@@ -132,6 +142,17 @@ namespace EC3.Tests.Calc
             reduced.Element.ColBaseData.ReductCoeffBeta = 0.1;
             var anchored = (ColBaseResultData)new Calculator().Calculate(reduced).ColBaseResultData;
             Assert.Equal(2 * 0.1 * (double)anchored.FtRd, (double)anchored.FT1Rd, 6);
+
+            // An angle column (section type 1) under forces on its flange: its leg, an outstand,
+            // (b - r) / t = (200 - 18) / 16 = 11.4, passes 10 ε but not 14 ε: class 3 (table 5.2).
+            ProjectData angle = ColumnBase(1);
+            Section leg = ISection("L 200x200x16", 0.2, 0.2, 0.016, 0.016, 0.018, 2.341e-5);
+            leg.Type = 1;
+            angle.General.Sections.Items.Add(leg);
+            angle.Element.ColBaseData.ColumnSection.Index = 2;
+            angle.Issue.ColBaseForces.Forces.ForcesWebFlange = ForcesApply.Flange;
+            var angled = (ColBaseResultData)new Calculator().Calculate(angle).ColBaseResultData;
+            Assert.Equal(3, (double)angled.SectionClass);
         }
 
         /// <summary>

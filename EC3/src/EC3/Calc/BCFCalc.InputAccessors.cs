@@ -84,11 +84,10 @@ namespace EC3.Calc {
                 s = Absolute(c - b);
             }
             if (h) {
-                // The d-side distance is d - b. The value passed to Minimum here is built from -c - b,
-                // not from d - b, and it is combined with whatever the c side left in s (or with
-                // the sentinel if g was false).
+                // The d-side distance is d - b. It is combined with whatever the c side left in s
+                // (or with the sentinel if g was false).
                 r.LowerRibDistance = d - b;
-                s = Minimum(s, Absolute(-c - b));
+                s = Minimum(s, Absolute(d - b));
             }
             // Only a value below the sentinel is stored, so this field stays 0 whenever s ends at
             // 1E5 or above.

@@ -133,12 +133,15 @@ namespace EC3.Calc
             if (singlePartTypes.Contains(GetSectionTypeId(section)))
             {
                 // Any setting other than Web measures the flange part: its width less the root
-                // radius, over the flange thickness. Web measures the clear height: H minus the
-                // flange thickness and the root radius, over the web thickness.
+                // radius, over the flange thickness, an outstand with the limits 9/10/14 times
+                // epsilon. Web measures the clear height: H minus the flange thickness and the root
+                // radius, over the web thickness, with the limits 72/83/124 times epsilon.
+                double[] limits = { 72d, 83d, 124d };
                 if (forcesApply != ForcesApply.Web)
                 {
                     width = ToDouble(GetSectionWidth(section)) - ToDouble(GetSectionRootRadius(section));
                     thickness = ToDouble(GetSectionFlangeThickness(section));
+                    limits = new[] { 9d, 10d, 14d };
                 }
                 else
                 {
@@ -146,15 +149,15 @@ namespace EC3.Calc
                     thickness = ToDouble(GetSectionWebThickness(section));
                 }
 
-                if (width / thickness <= 72d * epsilon)
+                if (width / thickness <= limits[0] * epsilon)
                 {
                     sectionClass = 1;
                 }
-                else if (width / thickness <= 83d * epsilon)
+                else if (width / thickness <= limits[1] * epsilon)
                 {
                     sectionClass = 2;
                 }
-                else if (width / thickness <= 124d * epsilon)
+                else if (width / thickness <= limits[2] * epsilon)
                 {
                     sectionClass = 3;
                 }

@@ -117,9 +117,9 @@ namespace EC3.Calc {
 		/// <param name="bolt">Bullone</param>
 		public static double GetFtRd(EC3.Data.BoltData bolt) {
 			double ftRd;
-			// The diameter is not squared, so this is 0.9 * fub * pi * d / gammaM2; for fub 800, d
-			// 20, gammaM2 1.25 this gives 0.9*800*62.83/1.25 ≈ 36191.
-			ftRd = 0.9 * GetFub(bolt.Class) * Math.PI * bolt.Diameter / _yM2;
+			// 0.9 * fub * As / gammaM2 (EN 1993-1-8, table 3.4), As the bolt's tensile stress area;
+			// for fub 800, As 245 (M20), gammaM2 1.25 this gives 0.9*800*245/1.25 = 141120.
+			ftRd = 0.9 * GetFub(bolt.Class) * bolt.BoltDiameter.Selected.SectionEff / _yM2;
 			return ftRd;
 		}
 		/// <summary>

@@ -102,7 +102,7 @@ namespace EC3.Calc
 
             // ResourceManager.GetString returns null when no resource matches the key.
             // string.Format then renders that null argument as an empty string.
-            string strValue = EC3.Properties.Resources.ResourceManager.GetString(string.Format("SCEC3_MSG_RATIO", m_id.ToString()));
+            string strValue = EC3.Properties.Resources.ResourceManager.GetString(string.Format("SCEC3_MSG_RATIO{0}", m_id.ToString()));
 
             switch (m_unitType)
             {
