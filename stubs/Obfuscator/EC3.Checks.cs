@@ -52,6 +52,12 @@ namespace OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK
             2072, // EC3/Draw/ApexDraw.cs
             2076, // EC3/Draw/ApexDraw.PivotAndClip.cs
             2080, // EC3/Draw/ApexDraw.Dimensions.cs
+            2352, // EC3/Draw/Profile11.cs
+            2400, // EC3/Draw/Profile.UAndChannel.cs
+            2404, // EC3/Draw/Profile.UAndChannel.cs
+            2412, // EC3/Draw/Profile.UAndChannel.cs
+            2416, // EC3/Draw/Profile.MirroredAndSideViews.cs
+            2440, // EC3/Draw/Profile.Figures.cs
             2664, // EC3/Draw/TubeTrussDraw.GeometryView.cs
             2668, // EC3/Draw/TubeTrussDraw.DiagonalsView.cs
             2584, // EC3/Reports/BBClipReport.Accessors.cs
