@@ -859,8 +859,9 @@ namespace EC3.Draw
                 // For example, with Length 300 and EffectiveLength 100, offset is 200.
                 offset = _Length - _EffectiveLength;
                 // Anchor bolts read AnchorType from _AnchBoltMat, which only the AnchorBoltData
-                // constructor sets. The other constructors leave it null.
-                switch (_AnchBoltMat.AnchorType)
+                // constructor sets. The other constructors leave it null, which draws a straight
+                // anchor.
+                switch (_AnchBoltMat?.AnchorType)
                 {
                     case EC3.Data.AnchorBoltType.Hook:
                         // A hooked anchor loses two bolt diameters of straight shank to the bend.
@@ -902,7 +903,7 @@ namespace EC3.Draw
                 direction1 = _IsMirrored ? SweepDirection.Clockwise : SweepDirection.Counterclockwise;
                 direction2 = _IsMirrored ? SweepDirection.Counterclockwise : SweepDirection.Clockwise;
 
-                switch (_AnchBoltMat.AnchorType)
+                switch (_AnchBoltMat?.AnchorType)
                 {
                     case EC3.Data.AnchorBoltType.Hook:
                         // The hook uses arcs of radius one bolt diameter on one side and two
