@@ -56,7 +56,7 @@ namespace EC3.Draw
             return;
          stif_height1 = baseData.WebStiffeners.Height * UnitFactor * scale;
          endshift = baseData.WebStiffeners.H1 * UnitFactor * scale;
-         stif_width = baseData.WebStiffeners.Thickness * UnitFactor * scale;
+         stif_width = baseData.WebStiffeners.L1 * UnitFactor * scale;
          stif_width1 = baseData.WebStiffeners.Es * UnitFactor * scale;
          // The stiffener length includes stif_width1, which is subtracted here because the outline
          // starts stif_width1 away from p.
