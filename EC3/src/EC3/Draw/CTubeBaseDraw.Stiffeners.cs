@@ -60,7 +60,7 @@ namespace EC3.Draw
 
             // FreeShapePoints is filled in order, and later steps read entries 2 and 3 by index.
             // Inserting or reordering points shifts those indices and distorts the outline.
-            plate = new Plate(origin, height, length, GetStiffenerThickness(baseData.WebStiffeners), Plate.PlateType.FreeShape);
+            plate = new Plate(origin, height, length, GetStiffenerThickness(baseData.WebStiffeners) * UnitFactor * scale, Plate.PlateType.FreeShape);
             plate.FreeShapePoints.Add(origin);
 
             // Canvas Y grows downward, so subtracting from Y draws upward. This first edge is only

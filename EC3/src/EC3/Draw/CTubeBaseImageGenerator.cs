@@ -389,7 +389,7 @@ namespace EC3.Draw
             hh *= isLeft;
 
             p = new Point(ins.X + offset, ins.Y);
-            st = new Plate(p, height, length, tubeData.WebStiffeners.Thickness, Plate.PlateType.FreeShape);
+            st = new Plate(p, height, length, tubeData.WebStiffeners.Thickness * k * zoom, Plate.PlateType.FreeShape);
 
             /// контур ребра
             st.FreeShapePoints.Add(p);

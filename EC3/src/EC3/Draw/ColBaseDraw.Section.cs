@@ -79,7 +79,7 @@ namespace EC3.Draw
             straightLength *= direction;
 
             Point start = new Point(origin.X + offset, origin.Y);
-            plate = new EC3.Draw.Plate(start, width, length, ((StiffenerData)GetWebStiffeners(baseData)).Thickness, EC3.Draw.Plate.PlateType.FreeShape);
+            plate = new EC3.Draw.Plate(start, width, length, ((StiffenerData)GetWebStiffeners(baseData)).Thickness * UnitFactor * scale, EC3.Draw.Plate.PlateType.FreeShape);
             // The outline order matters. Points 3 and 4 are built from the points before them, so
             // inserting a point earlier shifts these indices.
             plate.FreeShapePoints.Add(start);

@@ -475,9 +475,7 @@ namespace EC3.Draw
             slopeWidth *= isLeft;
 
             Point start = new Point(ins.X + gap, ins.Y);
-            // The thickness is passed unscaled, while every other stiffener size here is
-            // multiplied by _scale.
-            st = new Plate(start, panHeight, panWidth, webStif.Thickness, Plate.PlateType.FreeShape);
+            st = new Plate(start, panHeight, panWidth, webStif.Thickness * _scale * zoom, Plate.PlateType.FreeShape);
             // The five outline points are: the base at the gap, up the cut height, along the slope
             // to full height, across the top cut length, and back down to the base.
             st.FreeShapePoints.Add(start);

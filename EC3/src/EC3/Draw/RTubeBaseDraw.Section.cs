@@ -71,7 +71,7 @@ namespace EC3.Draw
          stif_height *= xdirection;
          stif_in_shift *= xdirection;
          basepoint = new Point(p.X + stif_width1, p.Y);
-         stif = new Plate(basepoint, stif_height1, stif_height, baseData.WebStiffeners.Thickness, Plate.PlateType.FreeShape);
+         stif = new Plate(basepoint, stif_height1, stif_height, baseData.WebStiffeners.Thickness * UnitFactor * scale, Plate.PlateType.FreeShape);
          stif.FreeShapePoints.Add(basepoint);
          // The cut edge rises by the cut length at the base point before slanting toward the top
          // corner.

@@ -359,7 +359,7 @@ namespace EC3.Draw
             Point start = new Point(p.X + offset, p.Y);
             // The outline points are bottom start, top of cut, end of top edge, outer top corner,
             // then outer bottom corner.
-            stiffener = new Plate(start, height, width, data.WebStiffeners.Thickness, Plate.PlateType.FreeShape);
+            stiffener = new Plate(start, height, width, data.WebStiffeners.Thickness * scale * mod, Plate.PlateType.FreeShape);
             stiffener.FreeShapePoints.Add(start);
             Point next = new Point(start.X, start.Y - cutHeight);
             stiffener.FreeShapePoints.Add(next);
