@@ -210,6 +210,66 @@ namespace EC3.Tests.Calc
         }
 
         [Fact]
+        public void TubeTrussGapJointBraceCountsItsOwnWidth()
+        {
+            // EN 1993-1-8 table 7.12, a K gap joint whose brace is an RHS (b1 = 100 across the
+            // chord face, h1 = 150; only its sides count here): the brace fails at
+            // fy1 t1 (2 h1 - 4 t1 + b1 + beff) / γM5, beff = 10 / (b0 / t0) fy0 t0 / (fy1 t1) b1 = b1.
+            ProjectData data = TubeTruss(1);
+            Section rhs = Tube("RHS 150x100x5", 31, 0.15, 0.005);
+            rhs.H = 0.1;
+            data.General.Sections.Items.Add(rhs);
+            TubeTrussData truss = data.Element.TubeTrussData;
+            truss.Node = TubeTrussData.NodeType.NodeK;
+            truss.Diag1Section.Index = 2;
+            truss.Diag2Section.Index = 3;
+            truss.Q1 = 45;
+            truss.g = 0.02;
+
+            var result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+            Assert.Equal(100.0, result.beff[0].Value, 6);
+            Assert.Equal(Fy * 5.0 * (2 * 150.0 - 4 * 5.0 + 100.0 + 100.0) / 1000.0, result.NRdBF[0].Value, 3);
+        }
+
+        [Fact]
+        public void TubeTrussOverlappedBraceWeldsItsWidthBeyondTheOther()
+        {
+            // A K joint whose SHS 100x5 (Diag2) overlaps an SHS 200x10 (Diag1) by 30 mm: Diag1's
+            // welds are its two sides h1 / sin θ (θ taken at 50° at least), the end across the
+            // 100 mm of its width beyond Diag2 and two ends of half its width; the axial force's
+            // share along them, N cos θ / (a Σl), is the side welds' τ∥ (MPa).
+            ProjectData data = TubeTruss(1);
+            TubeTrussData truss = data.Element.TubeTrussData;
+            truss.Node = TubeTrussData.NodeType.NodeK;
+            truss.DiagOverlap = TubeTrussData.DiagOverlapType.Diag2_Overlap;
+            truss.Diag1Section.Index = 1;
+            truss.Q1 = 45;
+            truss.g = -0.03;
+            truss.WeldThickDiag1 = 0.008;
+            data.Issue.TubeTrussForces.Diag1Forces.NBarForce = 100e3;
+
+            var result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+            double angle = 50 * Math.PI / 180, length = 2 * 200.0 / Math.Sin(angle) + 100.0 + 200.0;
+            Assert.Equal(1000.0 * 100.0 * Math.Cos(angle) / (8.0 * length), result.Welds[1].TauII[0].Value, 3);
+
+            // So in an N joint whose SHS 200x10 vertical (Diag3, θ taken at 60° at most) meets the
+            // SHS 100x5 diagonal: the CHS of Diag1, which an N joint has not, plays no part.
+            truss.Node = TubeTrussData.NodeType.NodeN;
+            truss.Diag1Section.Index = 0;
+            truss.Diag3Section.Index = 1;
+            truss.WeldThickDiag3 = 0.008;
+            data.Issue.TubeTrussForces.Diag3Forces.NBarForce = 100e3;
+
+            result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+            angle = 60 * Math.PI / 180;
+            length = 2 * 200.0 / Math.Sin(angle) + 100.0 + 200.0;
+            Assert.Equal(1000.0 * 100.0 * Math.Cos(angle) / (8.0 * length), result.Welds[2].TauII[0].Value, 3);
+        }
+
+        [Fact]
         public void TubeBaseAnchorLongerThanItsFoundationIsRejected()
         {
             // The input check of a typed value asks the rule registered for its page and

@@ -179,13 +179,13 @@ namespace EC3.Calc
                             double yieldStrength = this.diagYieldStrengths[index];
                             if (this.IsCircular(index))
                             {
-                                // The gap formula counts the effective width once, plus 2·height −
-                                // 4·thickness.
-                                resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (2.0 * height - 4.0 * thickness + effectiveWidths[index].Value) / this.gammaM5;
+                                // The gap formula counts the width and the effective width once
+                                // each, plus 2·height − 4·thickness.
+                                resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (2.0 * height - 4.0 * thickness + this.diagWidths[index] + effectiveWidths[index].Value) / this.gammaM5;
                             }
                             else
                             {
-                                resistances[index].Value = yieldStrength * thickness * (2.0 * height - 4.0 * thickness + effectiveWidths[index].Value) / this.gammaM5;
+                                resistances[index].Value = yieldStrength * thickness * (2.0 * height - 4.0 * thickness + this.diagWidths[index] + effectiveWidths[index].Value) / this.gammaM5;
                             }
                             resistances[index].Exist = true;
                             resistances[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127784);

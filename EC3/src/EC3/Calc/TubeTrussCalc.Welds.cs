@@ -93,10 +93,10 @@ namespace EC3.Calc
                             {
                                 if (bar == overlapBar)
                                 {
-                                    // The overlapping member keeps only the width beyond the
-                                    // overlapped one. It is clamped at zero when that one is
+                                    // The overlapped member keeps only the width beyond the
+                                    // overlapping one. It is clamped at zero when that one is
                                     // wider.
-                                    h[2] = Math.Max(diagWidths[bar] - diagWidths[overlapBar], 0);
+                                    h[2] = Math.Max(diagWidths[bar] - diagWidths[1 - bar], 0);
                                     h[3] = 0.5 * diagWidths[bar];
                                 }
                                 else
@@ -120,7 +120,7 @@ namespace EC3.Calc
                                 SetOverlapLengths(bar, sinA, gapG2, h);
                             else
                             {
-                                h[2] = Math.Max(diagWidths[1] - diagWidths[0], 0);
+                                h[2] = Math.Max(diagWidths[bar] - diagWidths[0], 0);
                                 h[3] = 0.5 * diagWidths[bar];
                             }
 
