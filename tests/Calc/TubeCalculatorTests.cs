@@ -270,6 +270,29 @@ namespace EC3.Tests.Calc
         }
 
         [Fact]
+        public void TubeTrussOverlappingBraceWeldsRunOnAlongTheBraceItOverlaps()
+        {
+            // A K joint whose SHS 100x5 Diag1 (45°) overlaps the SHS 100x5 Diag2 (45°) by 30 mm:
+            // Diag1's sides reach the chord over h1 / sin θ - 30 (θ taken at 50°) and run on across
+            // the rest of its depth along Diag2, at 90° - θ1 - θ2 = 0° to it.
+            ProjectData data = TubeTruss(1);
+            TubeTrussData truss = data.Element.TubeTrussData;
+            truss.Node = TubeTrussData.NodeType.NodeK;
+            truss.DiagOverlap = TubeTrussData.DiagOverlapType.Diag1_Overlap;
+            truss.Diag1Section.Index = 2;
+            truss.Q1 = 45;
+            truss.g = -0.03;
+            truss.WeldThickDiag1 = 0.008;
+            data.Issue.TubeTrussForces.Diag1Forces.NBarForce = 100e3;
+
+            var result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+            double angle = 50 * Math.PI / 180, onChord = 100.0 / Math.Sin(angle) - 30.0;
+            double length = 2 * (onChord + 100.0 - onChord * Math.Sin(angle)) + 100.0 + 100.0;
+            Assert.Equal(1000.0 * 100.0 * Math.Cos(angle) / (8.0 * length), result.Welds[1].TauII[0].Value, 3);
+        }
+
+        [Fact]
         public void TubeBaseAnchorLongerThanItsFoundationIsRejected()
         {
             // The input check of a typed value asks the rule registered for its page and

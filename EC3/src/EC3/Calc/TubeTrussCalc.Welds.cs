@@ -322,10 +322,11 @@ namespace EC3.Calc
         private void SetOverlapLengths(byte bar, double sinA, double overlap, double[] h)
         {
             // The side weld is shortened by the overlap. The remaining depth is projected through
-            // the angle between this member and the next, so diagAngles[bar + 1] must exist.
+            // the angle between this member and the one it overlaps: the other diagonal of a K
+            // joint, the vertical (slot 2) of an N or KT joint.
             double length = diagHeights[bar] / sinA - Math.Abs(overlap);
             double rest = diagHeights[bar] - length * sinA;
-            rest /= Math.Cos(Deg2Rad * (90 - diagAngles[bar] - diagAngles[bar + 1]));
+            rest /= Math.Cos(Deg2Rad * (90 - diagAngles[bar] - diagAngles[nodeType == TubeTrussData.NodeType.NodeK ? 1 - bar : 2]));
             h[0] = h[1] = length + rest;
             h[2] = diagWidths[bar];
             h[3] = 0.5 * diagWidths[bar];
