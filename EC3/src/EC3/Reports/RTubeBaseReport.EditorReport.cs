@@ -364,6 +364,7 @@ namespace EC3.Reports
                     ECCore.Utilits.Math.Round(resultData.fcd, 1),
 
                     ECCore.Utilits.Math.Round(resultData.MRd, 1),
+                    ECCore.Utilits.Math.Round(resultData.MRd1y, 1),
                     ECCore.Utilits.Math.Round(resultData.MRd2y, 1),
 
 
