@@ -254,8 +254,9 @@ namespace EC3.Tests.Calc
             double angle = 50 * Math.PI / 180, length = 2 * 200.0 / Math.Sin(angle) + 100.0 + 200.0;
             Assert.Equal(1000.0 * 100.0 * Math.Cos(angle) / (8.0 * length), result.Welds[1].TauII[0].Value, 3);
 
-            // So in an N joint whose SHS 200x10 vertical (Diag3, θ taken at 60° at most) meets the
-            // SHS 100x5 diagonal: the CHS of Diag1, which an N joint has not, plays no part.
+            // The same in an N joint without a gap: its SHS 200x10 vertical (Diag3, θ taken at 60°
+            // at most) welds the 100 mm of its width beyond the SHS 100x5 diagonal; the CHS of
+            // Diag1, which an N joint has not, plays no part.
             truss.Node = TubeTrussData.NodeType.NodeN;
             truss.Diag1Section.Index = 0;
             truss.Diag3Section.Index = 1;
