@@ -68,6 +68,23 @@ namespace EC3.Tests.Calc
             ribbed.Element.BCFData.Bolt.Width = 0.15;
             var ribs = (BCFResultData)new Calculator().Calculate(ribbed).BCFResultData;
             Assert.Equal((double)ribs.EffLengthRowsColumn[1].LEffNc, (double)ribs.EffLengthRowsColumn[2].LEffNc, 6);
+
+            // A 10 mm stiffener on one side only: the end row beside it takes its arm m to that
+            // stiffener, alike on either side, and the end row on the other side keeps the plain
+            // arm to the beam's web.
+            Func<bool, BCFResultData> stiffened = upper =>
+            {
+                ProjectData one = BeamToColumn(1);
+                StiffenerData stiffener = upper ? one.Element.BCFData.StiffenerUpper : one.Element.BCFData.StiffenerLower;
+                stiffener.IsPresent = true;
+                stiffener.Thickness = 0.01;
+                one.Element.BCFData.WeldThickStiffUpper = one.Element.BCFData.WeldThickStiffLower = 0.004;
+                return (BCFResultData)new Calculator().Calculate(one).BCFResultData;
+            };
+            var plain = (BCFResultData)new Calculator().Calculate(BeamToColumn(1)).BCFResultData;
+            BCFResultData above = stiffened(true), below = stiffened(false);
+            Assert.Equal((double)plain.EffLengthRows[3].M, (double)above.EffLengthRows[3].M, 6);
+            Assert.Equal((double)above.EffLengthRows[0].M, (double)below.EffLengthRows[3].M, 6);
         }
 
         /// <summary>

@@ -15,10 +15,10 @@ namespace EC3.Calc {
             // Base lever arm is half the gap between r and i. For example, r = 200 and i = 20 give
             // s = 90.
             s = r / 2 - i / 2;
-            // When l is zero, both the lower and the upper arm fall back to the base arm s. The
-            // upper arm v also tests l rather than m, so a zero l overrides any value in m.
+            // The lower arm t is measured to l and the upper arm v to m; each falls back to the
+            // base arm s when its own width is zero.
             t = l == 0 ? s : r / 2 - l / 2;
-            v = l == 0 ? s : r / 2 - m / 2;
+            v = m == 0 ? s : r / 2 - m / 2;
             w = default(RowGeometry);
             // n and p are copied through unchanged, whichever branch below is taken.
             w.EffP = n;
