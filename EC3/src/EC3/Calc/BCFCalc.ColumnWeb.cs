@@ -230,7 +230,7 @@ namespace EC3.Calc
             // 30 give 20.
             double sp = Math.Min(tp + hs, 2d * tp);
 
-            double bEff = tfb + 2d * Math.Sqrt(2d) * weldThroat + 5d * (tf + sp);
+            double bEff = tfb + 2d * Math.Sqrt(2d) * weldThroat + 5d * (tf + r) + sp;
             double webDepth = h - 2d * (tf + r);
             // For TID -1 sections, the web depth subtracts the root radius times the square root
             // of 2 instead of twice the flange thickness plus the root radius.
