@@ -95,5 +95,13 @@ namespace EC3.Tests.Data
             Assert.NotEqual(MD5Calculator.CalculateMD5Hash(new Case { Name = "Case 1", AxialForce = 150e3 }, null, "Check"),
                 MD5Calculator.CalculateMD5Hash(new Case { Name = "Case 2", AxialForce = 150e3 }, null, "Check"));
         }
+
+        [Fact]
+        public void DataThatCannotBeWrittenGivesNoHash()
+        {
+            // As for a list of objects, a failure is not handed back in place of a hash.
+            Assert.ThrowsAny<System.Exception>(() => MD5Calculator.CalculateMD5Hash((object)null, null, "Check"));
+            Assert.ThrowsAny<System.Exception>(() => MD5Calculator.CalculateMD5Hash(new System.Collections.Generic.Dictionary<string, double>(), null, "Check"));
+        }
     }
 }

@@ -11,10 +11,10 @@ using System.Xml.Serialization;
 namespace BraveRex.Serialize
 {
     /// <summary>
-    /// Turns objects into an uppercase hex digest of their XML form. The single-object and stream
-    /// entry points return an exception's message in place of a digest when anything fails, so
-    /// callers cannot tell the two apart by type. The array entry point returns the message only
-    /// for a SerializationException and lets any other exception propagate.
+    /// Turns objects into an uppercase hex digest of their XML form. The stream entry point returns
+    /// an exception's message in place of a digest when anything fails, so callers cannot tell the
+    /// two apart by type. The array and single-object entry points return the message only for a
+    /// SerializationException and let any other exception propagate.
     /// </summary>
     public static class HashCalculators
     {
@@ -166,7 +166,7 @@ namespace BraveRex.Serialize
 
             try
             {
-                // A null obj throws here, and the caught message is returned as the result.
+                // A null obj throws here, and the exception reaches the caller.
                 XmlSerializer ser = new XmlSerializer(obj.GetType());
 
                 using (MemoryStream stream = new MemoryStream())
@@ -194,9 +194,9 @@ namespace BraveRex.Serialize
             {
                 return se.Message;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return e.Message;
+                throw;
             }
 
             return result;
