@@ -36,7 +36,7 @@ namespace BraveRex.OldControls.Primitives {
 
             if (this.hoveredBrush != null) {
                 foreach (var drawing in this.geometriesDrawingGroup.Children.OfType<GeometryDrawing>()) {
-                    drawing.Brush = this.HoveredStroke;
+                    drawing.Brush = this.HoveredFill;
                 }
             }
 
