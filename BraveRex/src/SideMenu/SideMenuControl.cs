@@ -787,12 +787,13 @@ namespace BraveRex.SideMenu
         private bool ApplyProject(int projectIndex)
         {
             // ProjectIndex is assigned first, and its change handler runs synchronously through
-            // SelectProjectItem. Only after that is ProjectType moved to the matching enum value.
-            // ProjectChanged then reports both the old and the new pair.
+            // SelectProjectItem, which already moves ProjectType to the new value. The old type is
+            // therefore taken from the old index. ProjectChanged then reports both the old and the
+            // new pair.
             int oldIndex = ProjectIndex;
             ProjectIndex = projectIndex;
             Enum newType = GetEnumByIndex(ProjectIndex, ProjectType);
-            Enum oldType = ProjectType;
+            Enum oldType = GetEnumByIndex(oldIndex, ProjectType);
             // A null newType, meaning the index is outside the enum or ProjectType is unset, keeps
             // the old ProjectType while the index still changes.
             if (newType != null)
