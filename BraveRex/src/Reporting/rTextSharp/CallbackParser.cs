@@ -134,9 +134,8 @@ namespace BraveRex.Reporting.rTextSharp
                                 AddToCell(previewCell, previewParagraph);
                                 if (previewPendingElement != null)
                                 {
-                                    // The preview spacer is added to rtfCell, not previewCell, even though
-                                    // its paragraph went to previewCell just above.
-                                    AddToCell(rtfCell, previewPendingElement);
+                                    // The preview spacer follows its paragraph into previewCell.
+                                    AddToCell(previewCell, previewPendingElement);
                                     previewPendingElement = null;
                                 }
                             }
