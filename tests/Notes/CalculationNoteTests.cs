@@ -195,6 +195,9 @@ namespace EC3.Tests.Notes
                 string axial = factor > 0 ? CTBStatString.v_sumFtpln : CTBStatString.v_deffmax;
                 Assert.Equal((factor > 0 ? result.sumFtpln : result.deffmax).ToString(), texts[axial].Single());
                 Assert.Equal(result.FvRd2wgy.ToString(), texts[CTBStatString.v_FvRd2wgy].Single());
+                // The shear check passes (its force is a few per cent of the resistance): its
+                // comparison sign is "less than".
+                Assert.Equal(EC3.Properties.Resources.All_smaller, texts[CTBStatString.v_arro4].Single());
             }
         }
 

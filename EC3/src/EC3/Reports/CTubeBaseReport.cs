@@ -73,11 +73,20 @@ namespace EC3.Reports
         private string columnWebPercent;
         /// <summary>
         /// Arrow glyphs for "less than", "greater than" and "equal to" in the comparison lines.
-        /// This class never assigns them.
         /// </summary>
         private string arrowLess;
         private string arrowGreater;
         private string arrowEqual;
+        /// <summary>
+        /// The comparison signs a check prints between its two sides, as the other reports take
+        /// them.
+        /// </summary>
+        public CTubeBaseReport()
+        {
+            arrowLess = EC3.Properties.Resources.All_smaller;
+            arrowGreater = EC3.Properties.Resources.All_biggest;
+            arrowEqual = EC3.Properties.Resources.All_equalse;
+        }
         /// <summary>
         /// Builds the replacer for one result, or returns null when there is none. Along the way it
         /// raises issue.CTubeBaseRatio to the largest ratio it checks, then rounds it and sets
