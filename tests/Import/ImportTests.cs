@@ -205,6 +205,34 @@ namespace EC3.Tests.Import
         }
 
         [Fact]
+        public void BeamToBeamAlongTheGirderTakesOverTheGirdersForcesAtTheBeam()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 4);
+            Node(model, 2, 0, 10, 4);
+            Node(model, 3, 6, 5, 4);
+            Node(model, 4, 0, 5, 4);
+            // The beam (2) ends at node 4, halfway along the girder (1), which has no node there.
+            Bar(model, 1, 1, 2, Section("IPE 400", 0.4, 0.18, 0.0086, 0.0135), Steel());
+            Bar(model, 2, 3, 4, Section("IPE 240", 0.24, 0.12, 0.0062, 0.0098), Steel());
+            ((RobotCaseServer)model.Cases).Create(1, "G", IRobotCaseType.I_CT_SIMPLE);
+            var forces = (RobotBarForceServer)model.Results.Bars.Forces;
+            forces.Set(1, 1, new RobotBarForceData(0, 0, 30e3, 0, -20e3, 0), new RobotBarForceData(0, 0, -10e3, 0, 60e3, 0));
+            forces.Set(2, 1, new RobotBarForceData(2e3, 0, 25e3, 0, 0, 0), new RobotBarForceData(2e3, 0, -25e3, 0, 0, 0));
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
+            ProjectData data = NewProject(ConnectionType.BBClip);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+
+            Assert.Empty(data.Element.ResultsImport.ListErrors);
+            // The girder's forces halfway along it, where the beam meets it, not at its end.
+            BBClipForces clipForces = data.Issue.BBClipCases.Cases.Items.Single();
+            Assert.Equal(new[] { 0, -10e3, -20e3 }, new[] { clipForces.ForcesMain.NBarForce, clipForces.ForcesMain.VBarForce, clipForces.ForcesMain.Moment });
+        }
+
+        [Fact]
         public void SpliceTakesOverTheBeamsAndTheirForcesAtTheSplice()
         {
             RobotStructure model = OpenModel();

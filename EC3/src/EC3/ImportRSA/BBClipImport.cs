@@ -249,6 +249,15 @@ namespace EC3.ImportRSA
             // усилия
             Boolean beamAtStart = bars[beam].StartNode == commonNode;
             Boolean girderAtStart = bars[girder].StartNode == commonNode;
+            // A beam that meets the girder between its ends takes the girder's forces there: at the
+            // node's distance from the girder's start over the girder's length.
+            Double girderPosition = girderAtStart ? 0d : 1d;
+            if (onBar)
+            {
+                IRobotNode girderStart = nodesSrv.Get(bars[girder].StartNode) as IRobotNode;
+                IRobotNode joint = nodesSrv.Get(commonNode) as IRobotNode;
+                girderPosition = new Vector3D(joint.X - girderStart.X, joint.Y - girderStart.Y, joint.Z - girderStart.Z).Length / bars[girder].Length;
+            }
 
             IRobotCase robotCase = null;
             RobotCaseCollection cases = casesSrv.GetAll();
@@ -261,7 +270,7 @@ namespace EC3.ImportRSA
                         {
                             var forces = new BBClipForces { Name = robotCase.Name };
                             SetForces(forces.Forces, barsForces.Value(bars[beam].Number, robotCase.Number, beamAtStart ? 0d : 1d), beamAtStart);
-                            SetForces(forces.ForcesMain, barsForces.Value(bars[girder].Number, robotCase.Number, girderAtStart ? 0d : 1d), girderAtStart);
+                            SetForces(forces.ForcesMain, barsForces.Value(bars[girder].Number, robotCase.Number, girderPosition), girderAtStart);
                             projectData.Issue.BBClipCases.Add(forces);
                         }
                         break;
@@ -278,7 +287,7 @@ namespace EC3.ImportRSA
                             }
                             var forces = new BBClipForces { Name = name };
                             SetForces(forces.Forces, barsForces.Value(bars[beam].Number, robotCase.Number, beamAtStart ? 0d : 1d), beamAtStart);
-                            SetForces(forces.ForcesMain, barsForces.Value(bars[girder].Number, robotCase.Number, girderAtStart ? 0d : 1d), girderAtStart);
+                            SetForces(forces.ForcesMain, barsForces.Value(bars[girder].Number, robotCase.Number, girderPosition), girderAtStart);
                             projectData.Issue.BBClipCases.Add(forces);
                         }
                         break;
@@ -300,7 +309,7 @@ namespace EC3.ImportRSA
                                 }
                                 var forces = new BBClipForces { Name = name };
                                 SetForces(forces.Forces, barsForces.ValueEx(bars[beam].Number, robotCase.Number, p, beamAtStart ? 0d : 1d), beamAtStart);
-                                SetForces(forces.ForcesMain, barsForces.ValueEx(bars[girder].Number, robotCase.Number, p, girderAtStart ? 0d : 1d), girderAtStart);
+                                SetForces(forces.ForcesMain, barsForces.ValueEx(bars[girder].Number, robotCase.Number, p, girderPosition), girderAtStart);
                                 projectData.Issue.BBClipCases.Add(forces);
                             }
                         }
