@@ -10,6 +10,9 @@ namespace BraveRex.Controls.OldPrimitives
     /// </summary>
     public class PointComparer : IComparer<Point> {
         private readonly PinPoint pinPoint;
+        public PointComparer(PinPoint pinPoint) {
+            this.pinPoint = pinPoint;
+        }
         public int Compare(Point point1, Point point2) {
             Point pt = pinPoint.Point;
             return (point1 - pt).LengthSquared.CompareTo
