@@ -427,6 +427,20 @@ namespace EC3.Tests.Calc
             Assert.Equal(0.07, splice.Eswl, 9);
         }
 
+        [Fact]
+        public void SpliceFlangeBoltRowsFollowTheFlangePlateHeight()
+        {
+            // Edited as the pages edit it, the flanges spliced: a flange plate 170 mm across
+            // spreads its two rows 90 mm apart evenly, 40 mm from each edge.
+            App.ReportFactory.PreviewPage = new BraveRex.Reporting.PreviewPage(null);
+            SpliceData splice = Splice(1).Element.SpliceData;
+            splice.IsFlangeSlices = true;
+            splice.IsReCalc = true;
+            splice.SplicesFlange.Height = 0.17;
+            Assert.Equal(0.04, splice.BoltFlange.DistanceUpper, 9);
+            Assert.Equal(0.04, splice.BoltFlange.DistanceLower, 9);
+        }
+
         /// <summary>
         /// Two IPE 300 spliced with a web plate 200 deep, 300 long and 8 thick, its 4 x 4 M16 bolts
         /// at 50 mm, 20 mm from its upper edge and 75 mm from its sides, and flange plates 150

@@ -390,7 +390,7 @@ namespace EC3.Data
                     if (!isUpdating)
                         UpdateFlangeDistances(0);
                     if (!isSpacingChanging)
-                        Utils.BoltsSpacingChanged(4, SplicesFlange.Height, flangeBoltMode, BoltFlange, ref this.isSpacingChanging);
+                        Utils.BoltsSpacingChanged(0, SplicesFlange.Height, flangeBoltMode, BoltFlange, ref this.isSpacingChanging);
                 }
                 return;
             }
