@@ -294,6 +294,23 @@ namespace EC3.Tests.Calc
         }
 
         [Fact]
+        public void TubeTrussWideBraceAt55DegreesWeldsItsEnds()
+        {
+            // A Y joint whose SHS 200x10 brace is as wide as the chord, at 55°: its welds are the
+            // two sides h1 / sin θ, the end across its width and two ends sharing half its width
+            // as θ goes from 50° to 60°; the axial force's share along them, N cos θ / (a Σl),
+            // is the side welds' τ∥ (MPa).
+            ProjectData data = TubeTruss(1);
+            data.Element.TubeTrussData.Diag2Section.Index = 1;
+            data.Element.TubeTrussData.Q2 = 55;
+
+            var result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+            double angle = 55 * Math.PI / 180, length = 2 * 200.0 / Math.Sin(angle) + 200.0 + 2 * 0.5 * 200.0 * 5 / 10;
+            Assert.Equal(-1000.0 * 100.0 * Math.Cos(angle) / (5.0 * length), result.Welds[0].TauII[0].Value, 3);
+        }
+
+        [Fact]
         public void TubeBaseAnchorLongerThanItsFoundationIsRejected()
         {
             // The input check of a typed value asks the rule registered for its page and

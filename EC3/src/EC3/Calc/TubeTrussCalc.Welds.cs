@@ -60,7 +60,7 @@ namespace EC3.Calc
                     case TubeTrussData.NodeType.NodeX:
                     case TubeTrussData.NodeType.NodeY:
                     case TubeTrussData.NodeType.NodeT:
-                        if (diagWidths[bar] / chordWidth >= 0.85 && angle <= 50)
+                        if (diagWidths[bar] / chordWidth >= 0.85 && angle < 60)
                         {
                             h[2] = diagWidths[bar];
                             // The end-weld share falls linearly from half the width at 50 degrees
