@@ -171,6 +171,25 @@ namespace EC3.Tests.Calc
         }
 
         [Fact]
+        public void RectangularTubeEndPlateShearFallsWithTheBoltRowsTension()
+        {
+            // Under N alone each of the two rows takes half of it (its FtjRd over NjRd): the
+            // bolts' shear resistance falls by the rows' tension share over 1.4 times their
+            // tension resistance 2 FtRd, and is gone once the share passes it (700 / 2 > 2.8 FtRd).
+            Func<double, double> shear = axial =>
+            {
+                ProjectData data = RectangularTubeEndPlate(1);
+                data.Issue.RTubeEndplateForces.Forces.Moment = 0;
+                data.Issue.RTubeEndplateForces.Forces.NBarForce = axial * 1e3;
+                return (double)((RTubeEndplateResultData)new Calculator().Calculate(data).RTubeEndplateResultData).VjRd;
+            };
+            double ftRd = 0.9 * Fub * As16 / GammaM2 / 1000.0;
+
+            Assert.Equal(shear(0) * (1 - 0.5 * 100.0 / (2.8 * ftRd)), shear(100), 1);
+            Assert.Equal(0.0, shear(700), 6);
+        }
+
+        [Fact]
         public void TubeTrussBraceIsCheckedAgainstTheChordFace()
         {
             Func<double, double> ratio = factor =>

@@ -279,8 +279,8 @@ namespace EC3.Calc.CalcHelper
 				// is kept.
 				if (!(forces.Mz == 0.0 && forces.N == 0.0))
 				{
-					double num5 = capacity[i].FtjRd * forces.Mz / MjRd;
-					double num6 = capacity[i].FtjRd * forces.N / NjRd;
+					double num5 = capacity[i].FtjRd * BraveRex.Converters.Units.ValueToKilo(forces.Mz) / MjRd;
+					double num6 = capacity[i].FtjRd * BraveRex.Converters.Units.ValueToKilo(forces.N) / NjRd;
 					double num7 = 0.0;
 					// Zero over zero (for example MjRd or NjRd being zero together with a zero
 					// load) produces NaN, and that term is skipped rather than poisoning the sum.
@@ -293,8 +293,8 @@ namespace EC3.Calc.CalcHelper
 						num7 += num6;
 					}
 					// Reduces shear by the tension share over 1.4 times the row's two-bolt tension
-					// resistance. Abs and the cap keep the factor between 0 and 1.
-					num4 = Math.Abs(1.0 - num7 / (1.4 * (FtRd * 2.0)));
+					// resistance. The floor and the cap keep the factor between 0 and 1.
+					num4 = Math.Max(0.0, 1.0 - num7 / (1.4 * (FtRd * 2.0)));
 					if (num4 > 1.0)
 					{
 						num4 = 1.0;
