@@ -199,12 +199,13 @@ namespace EC3.Calc {
 		/// Calcola il valore di d0
 		/// </summary>
 		public static double GetD0(double boltDiameter) {
-			// Every branch returns the diameter unchanged, so d0 always equals the bolt diameter.
+			// The normal clearance over the shank, as Bolt.HoleDiameter gives it: +1 up to M14,
+			// +2 up to M24, +3 above.
 			if(boltDiameter <= 14)
-				return boltDiameter;
+				return boltDiameter + 1;
 			if(boltDiameter > 14 && boltDiameter <= 24)
-				return boltDiameter;
-			return boltDiameter;
+				return boltDiameter + 2;
+			return boltDiameter + 3;
 		}
 		/// <summary>
 		/// Restituisce la larghezza della gola della saldatura
