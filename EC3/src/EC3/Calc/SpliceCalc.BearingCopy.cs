@@ -86,7 +86,7 @@ double DiamLoad(BoltData bolts, PlateData plate, Material material, double gamma
 	// This uses the hole diameter, as in ShearLoad.
 	double diam0 = bolts.Selected.Selected.HoleDiameter;
 		
-	double nSpaceColumn = 1.4 * (nLocBoltColumn / diam0) - 1.7;
+	double nSpaceColumn = 1.4 * (nLocBolt / diam0) - 1.7;
 	if (nSpaceColumn <=  0)
 		nSpaceColumn =  2.5;
 	
@@ -100,7 +100,7 @@ double DiamLoad(BoltData bolts, PlateData plate, Material material, double gamma
 	double fu = Units.ValueToMega(material.Ultimate);
 	double fuD = Math.Min(1, bolts.Class.Selected.Ultimate / fu);
 	
-	double alphaD3 = nLocBolt / (3 * diam0) - 0;
+	double alphaD3 = nLocBoltColumn / (3 * diam0) - 0;
 	if(alphaD3 <=  0)
 		alphaD3 =  1;
 	
