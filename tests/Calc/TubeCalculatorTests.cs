@@ -313,6 +313,30 @@ namespace EC3.Tests.Calc
         }
 
         [Fact]
+        public void TubeTrussOverlappedBraceFailsOnItsOwnSection()
+        {
+            // A KT joint whose SHS 100x5 diagonals (45°) overlap its SHS 200x10 middle brace by
+            // 60 mm, λov = 60 / (h1 / sin θ1) = 42 % (EN 1993-1-8 table 7.10): the middle brace
+            // fails at fy t (beff + be,ov + 2 h λov / 50 - 4 t) / γM5 with its own h and t.
+            ProjectData data = TubeTruss(1);
+            TubeTrussData truss = data.Element.TubeTrussData;
+            truss.Node = TubeTrussData.NodeType.NodeKT;
+            truss.Diag1Section.Index = 2;
+            truss.Diag3Section.Index = 1;
+            truss.Q1 = 45;
+            truss.g1 = -0.06;
+            truss.g2 = -0.06;
+            data.Issue.TubeTrussForces.Diag1Forces.NBarForce = 100e3;
+            data.Issue.TubeTrussForces.Diag3Forces.NBarForce = 100e3;
+
+            var result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+            double overlap = 100.0 * 60.0 / (100.0 / Math.Sin(Math.PI / 4));
+            double width = result.beff[2].Value + result.beov[2].Value;
+            Assert.Equal(Fy * 10.0 * (width + 2 * 200.0 * overlap / 50 - 40.0) / 1000.0, result.NRdBF[2].Value, 3);
+        }
+
+        [Fact]
         public void TubeTrussWideBraceAt55DegreesWeldsItsEnds()
         {
             // A Y joint whose SHS 200x10 brace is as wide as the chord, at 55°: its welds are the

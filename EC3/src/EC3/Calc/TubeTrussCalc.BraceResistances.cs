@@ -38,9 +38,9 @@ namespace EC3.Calc
                     break;
                 }
             }
-            // The height, width, thickness and yield strength are read once, from the brace chosen
-            // above, and both passes below use them. Only the effective and overlap widths change
-            // with the brace index.
+            // The height, width, thickness and yield strength are read from the brace chosen above,
+            // then each pass below reads those of its own brace, as it does its effective and
+            // overlap widths.
             double height = this.diagHeights[index];
             double width = this.diagWidths[index];
             double thickness = this.diagThicknesses[index];
@@ -50,6 +50,10 @@ namespace EC3.Calc
             for (byte pass = 0; pass <= 1; pass++)
             {
                 index = (pass == 0) ? firstBrace : secondBrace;
+                height = this.diagHeights[index];
+                width = this.diagWidths[index];
+                thickness = this.diagThicknesses[index];
+                yieldStrength = this.diagYieldStrengths[index];
                 // The overlap is split into three bands: above the threshold and below 50, 50 up
                 // to 80, and 80 or more. An overlap at or below the threshold matches no band, so
                 // no value is written for it.
@@ -82,8 +86,7 @@ namespace EC3.Calc
                 {
                     if (this.IsCircular(index))
                     {
-                        // From 80 upward, the width of the brace read above replaces the effective
-                        // width of this brace.
+                        // From 80 upward, the width of this brace replaces its effective width.
                         resistances[index].Value = 0.78539816339744828 * yieldStrength * thickness * (width + overlapWidths[index].Value + 2.0 * height - 4.0 * thickness) / this.gammaM5;
                     }
                     else
