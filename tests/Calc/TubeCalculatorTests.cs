@@ -337,6 +337,41 @@ namespace EC3.Tests.Calc
         }
 
         [Fact]
+        public void TubeTrussOverlapJointBracesFailOnTheOverlapRule()
+        {
+            // A K joint whose SHS 100x5 Diag1 (45°) overlaps the SHS 100x5 Diag2 by 60 mm,
+            // λov = 42 % (EN 1993-1-8 table 7.10): Diag1 fails at
+            // fy t (beff + be,ov + 2 h λov / 50 - 4 t) / γM5, beff = b1 = 100,
+            // be,ov = 10 / (bj / tj) fyj tj / (fyi ti) bi = 50, and not as a gap joint.
+            ProjectData data = TubeTruss(1);
+            TubeTrussData truss = data.Element.TubeTrussData;
+            truss.Node = TubeTrussData.NodeType.NodeK;
+            truss.DiagOverlap = TubeTrussData.DiagOverlapType.Diag1_Overlap;
+            truss.Diag1Section.Index = 2;
+            truss.Q1 = 45;
+            truss.g = -0.06;
+            data.Issue.TubeTrussForces.Diag1Forces.NBarForce = 100e3;
+
+            var result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+            double overlap = 100.0 * 60.0 / (100.0 / Math.Sin(Math.PI / 4));
+            Assert.Equal(overlap, result.lambdaOv.Value, 6);
+            Assert.Equal(Fy * 5.0 * (100.0 + 50.0 + 2 * 100.0 * overlap / 50 - 20.0) / 1000.0, result.NRdBF[1].Value, 3);
+
+            // The same in an N joint whose diagonal overlaps its SHS 200x10 vertical (Diag3) by
+            // 60 mm: the vertical, not Diag1 that an N joint has not, fails on its own h and t.
+            truss.Node = TubeTrussData.NodeType.NodeN;
+            truss.Diag3Section.Index = 1;
+            truss.g2 = -0.06;
+            data.Issue.TubeTrussForces.Diag3Forces.NBarForce = 100e3;
+
+            result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+            double width = result.beff[2].Value + result.beov[2].Value;
+            Assert.Equal(Fy * 10.0 * (width + 2 * 200.0 * overlap / 50 - 40.0) / 1000.0, result.NRdBF[2].Value, 3);
+        }
+
+        [Fact]
         public void TubeTrussWideBraceAt55DegreesWeldsItsEnds()
         {
             // A Y joint whose SHS 200x10 brace is as wide as the chord, at 55°: its welds are the

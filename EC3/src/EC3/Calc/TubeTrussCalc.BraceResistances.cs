@@ -170,7 +170,7 @@ namespace EC3.Calc
                     // gap formula below runs, but only when the guard is true.
                     if (overlapRatio.Value > Tolerance)
                     {
-                        count = this.CountOverlapBraceFailure(nodeType, 0, 1, effectiveWidths, overlapRatio, overlapWidths, resistances);
+                        count = this.CountOverlapBraceFailure(nodeType, 0, this.GetBraceSlotForNode(1), effectiveWidths, overlapRatio, overlapWidths, resistances);
                     }
                     else if (this.HasDifferences())
                     {

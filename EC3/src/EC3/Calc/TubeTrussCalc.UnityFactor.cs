@@ -61,7 +61,7 @@ namespace EC3.Calc
             double width2 = diagWidths[2];
 
             // Beta averages the brace sizes over the chord width; a node type not listed here
-            // leaves Beta unchanged.
+            // leaves Beta unchanged. K and N joints also take their overlap (negative for a gap).
             switch (nodeType)
             {
                 case EC3.Data.TubeTrussData.NodeType.NodeKT:
@@ -74,12 +74,14 @@ namespace EC3.Calc
                         result.Beta.Value = (height1 + width1 + height0 + width0) / (4d * chordWidth);
                     else
                         result.Beta.Value = (width1 + width0) / (2d * chordWidth);
+                    result.lambdaOv.Value = GetOverlapPercent(diagOverlapType == EC3.Data.TubeTrussData.DiagOverlapType.Diag1_Overlap ? (byte)1 : (byte)0);
                     break;
                 case EC3.Data.TubeTrussData.NodeType.NodeN:
                     if (HasDifferences())
                         result.Beta.Value = (height0 + width0 + height2 + width2) / (4d * chordWidth);
                     else
                         result.Beta.Value = (width0 + width2) / (2d * chordWidth);
+                    result.lambdaOv.Value = GetOverlapPercent(0);
                     break;
                 case EC3.Data.TubeTrussData.NodeType.NodeX:
                     // X nodes use the combination of brace 1 and brace 0 widths given by neu, not
