@@ -171,6 +171,30 @@ namespace EC3.Tests.Calc
         }
 
         [Fact]
+        public void RectangularTubeEndPlateBoltsBearOnThePlate()
+        {
+            // Three rows of two M16 (d0 18) on a 10 mm plate, without N or M: the bolts' shear
+            // resistance is the rows' bearing 2 Fb,Rd (EN 1993-1-8 table 3.4, under their shear
+            // 2 Fv,Rd here), Fb,Rd = k1 αb fu d t / γM2; the outer rows' k1 = 2.8 e2 / d0 - 1.7 is
+            // held to 2.5, αb = 30 / (3 d0); the middle row's k1 = 1.4 · 30 / d0 - 1.7, αb = 1.
+            ProjectData data = RectangularTubeEndPlate(1);
+            data.Issue.RTubeEndplateForces.Forces.Moment = 0;
+            data.Issue.RTubeEndplateForces.Forces.NBarForce = 0;
+            RTubeEndplateData splice = data.Element.RTubeEndplateData;
+            splice.EndPlate.Thickness = 0.01;
+            splice.Bolts.ListSpaces.Clear();
+            splice.Bolts.ListSpaces.Add(0.13);
+            splice.Bolts.ListSpaces.Add(0.13);
+            splice.Bolts.RowsCount = 3;
+
+            var result = (RTubeEndplateResultData)new Calculator().Calculate(data).RTubeEndplateResultData;
+
+            Func<double, double, double> bearing = (k1, alpha) => k1 * alpha * 360.0 * 16.0 * 10.0 / GammaM2 / 1000.0;
+            double rows = 2 * bearing(2.5, 30.0 / 54.0) + bearing(1.4 * 30.0 / 18.0 - 1.7, 1.0);
+            Assert.Equal(2 * rows * (double)result.BLf, (double)result.VjRd, 1);
+        }
+
+        [Fact]
         public void RectangularTubeEndPlateShearFallsWithTheBoltRowsTension()
         {
             // Under N alone each of the two rows takes half of it (its FtjRd over NjRd): the

@@ -255,22 +255,22 @@ namespace EC3.Calc.CalcHelper
 				capacity[i].FvRd = FvRd * 2.0;
 				if (table[i].IsInternal)
 				{
-					num = 1.4 * BraveRex.Converters.Units.ValueToMilli(bolt.Parameters.Left) / 3.0 * bolt.Diameter - 1.7;
+					num = 1.4 * BraveRex.Converters.Units.ValueToMilli(bolt.Parameters.Left) / bolt.D0 - 1.7;
 				}
 				else
 				{
-					num = 2.8 * BraveRex.Converters.Units.ValueToMilli(bolt.Parameters.Width) / 3.0 * bolt.Diameter - 1.7;
+					num = 2.8 * BraveRex.Converters.Units.ValueToMilli(bolt.Parameters.Width) / bolt.D0 - 1.7;
 				}
 				num = Math.Min(num, 2.5);
 				if (table[i].E1 > 0.0)
 				{
 					num2 = Math.Min(BraveRex.Converters.Units.ValueToMilli(table[i].E) / (3.0 * bolt.D0), 1.0);
-					capacity[i].FbRd = BraveRex.Converters.Units.ValueToKilo(num * num2 * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * bolt.D0 * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2);
+					capacity[i].FbRd = BraveRex.Converters.Units.ValueToKilo(num * num2 * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * bolt.Diameter * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2);
 				}
 				else
 				{
 					num2 = Math.Min(BraveRex.Converters.Units.ValueToMilli(table[i].P) / (3.0 * bolt.D0) - 0.0, 1.0);
-					capacity[i].FbRd = BraveRex.Converters.Units.ValueToKilo(num * num2 * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * bolt.D0 * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2);
+					capacity[i].FbRd = BraveRex.Converters.Units.ValueToKilo(num * num2 * BraveRex.Converters.Units.ValueToMega(plate.Maximum) * bolt.Diameter * BraveRex.Converters.Units.ValueToMilli(plate.T) / cp.Ym2);
 				}
 				// Per-row shear is the smaller of bearing and shear for the two bolts.
 				capacity[i].FvRd1 = Math.Round(Math.Min(capacity[i].FbRd * 2.0, capacity[i].FvRd), 2);
