@@ -38,22 +38,17 @@ namespace EC3.Calc
                     break;
                 }
             }
-            // The height, width, thickness and yield strength are read from the brace chosen above,
-            // then each pass below reads those of its own brace, as it does its effective and
-            // overlap widths.
-            double height = this.diagHeights[index];
-            double width = this.diagWidths[index];
-            double thickness = this.diagThicknesses[index];
-            double yieldStrength = this.diagYieldStrengths[index];
             // There are exactly two passes, first for firstBrace and then for secondBrace. The
             // method therefore returns 0, 1 or 2.
             for (byte pass = 0; pass <= 1; pass++)
             {
                 index = (pass == 0) ? firstBrace : secondBrace;
-                height = this.diagHeights[index];
-                width = this.diagWidths[index];
-                thickness = this.diagThicknesses[index];
-                yieldStrength = this.diagYieldStrengths[index];
+                // Each pass reads the height, width, thickness and yield strength of its own
+                // brace, as it does its effective and overlap widths.
+                double height = this.diagHeights[index];
+                double width = this.diagWidths[index];
+                double thickness = this.diagThicknesses[index];
+                double yieldStrength = this.diagYieldStrengths[index];
                 // The overlap is split into three bands: above the threshold and below 50, 50 up
                 // to 80, and 80 or more. An overlap at or below the threshold matches no band, so
                 // no value is written for it.
