@@ -105,8 +105,8 @@ namespace EC3.Reports
             Root.AddReplacementString(APXStatString.v_b2ab, resultData.Beam2.Ab.ToString());
             Root.AddReplacementString(APXStatString.v_b2lby, resultData.Beam2.Lby.ToString());
             Root.AddReplacementString(APXStatString.v_b2fyb, resultData.Beam2.Fyb.ToString());
-            Root.AddReplacementString(APXStatString.v_W2, resultData.Beam1.WyMin.ToString());
-            Root.AddReplacementString(APXStatString.v_Wpl2, resultData.Beam1.WplyMin.ToString());
+            Root.AddReplacementString(APXStatString.v_W2, resultData.Beam2.WyMin.ToString());
+            Root.AddReplacementString(APXStatString.v_Wpl2, resultData.Beam2.WplyMin.ToString());
 
             Root.AddReplacementString(APXStatString.v_endplateMat, resultData.Plates.MaterialName);
             Root.AddReplacementString(APXStatString.v_endplateHP, resultData.Plates.Hp.ToString());
