@@ -582,14 +582,14 @@ namespace EC3.Sketches
             System.Windows.Point leftPoint = new System.Windows.Point(upperLeftStiffener.PathPoints[3].X, upperLeftStiffener.PathPoints[3].Y + upperLeftStiffener.Height / 2.0);
             System.Windows.Point textPoint = new System.Windows.Point(upperEndPlate.PathPoints[0].X, upperEndPlate.PathPoints[0].Y - upperRightStiffener.Height - upperEndPlate.Thick / 2.0);
             stiffenerVerticalWeldAnnotation = new BraveRex.OldControls.Marks(rightPoint, leftPoint, textPoint, EC3.Properties.Resources.ColBase_asv, false);
-            stiffenerVerticalWeldAnnotation.TextBoxControl = EC3.App.RTubeEndplateConnectorsPage.txtasv;
+            stiffenerVerticalWeldAnnotation.TextBoxControl = EC3.App.CTubeEndplateConnectorsPage.txtasv;
             stiffenerVerticalWeldAnnotation.TextScale = textScale;
 
             rightPoint = new System.Windows.Point(upperRightStiffener.PathPoints[2].X, upperRightStiffener.PathPoints[4].Y);
             leftPoint = new System.Windows.Point(upperLeftStiffener.PathPoints[2].X, upperLeftStiffener.PathPoints[4].Y);
             textPoint = new System.Windows.Point(upperEndPlate.PathPoints[0].X, upperEndPlate.PathPoints[0].Y - upperRightStiffener.Height / 2.0 - upperEndPlate.Thick / 2.0);
             stiffenerHorizontalWeldAnnotation = new BraveRex.OldControls.Marks(rightPoint, leftPoint, textPoint, EC3.Properties.Resources.ColBase_ash, false);
-            stiffenerHorizontalWeldAnnotation.TextBoxControl = EC3.App.RTubeEndplateConnectorsPage.txtash;
+            stiffenerHorizontalWeldAnnotation.TextBoxControl = EC3.App.CTubeEndplateConnectorsPage.txtash;
             stiffenerHorizontalWeldAnnotation.TextScale = textScale;
 
             stiffenerVerticalWeldAnnotation.StrockeThickness = strokeThickness;
