@@ -117,7 +117,7 @@ namespace EC3.Reports
 
 				// Динамические блоки
 				// Если способ болт-пластина не анализировался - удаляем
-				if ((!CTubeEndplateResultData.NcRdLow.Equals(null)) || (!CTubeEndplateResultData.CompressionConditionProportion.Equals(null)))
+				if ((CTubeEndplateResultData.NcRdLow != null) || (CTubeEndplateResultData.CompressionConditionProportion != null))
 				{
 					// This group is filled only when the bolt-plate method was analysed. Otherwise
 					// the two shear blocks in the else branch are used instead.
@@ -283,7 +283,7 @@ namespace EC3.Reports
 					stringReplacer.AddDynamicBlock("ItsNotFatal", stringReplacer);
 					// By the note at line 274, a missing lower tension ratio marks the case where
 					// a warning stopped that part of the calculation.
-					if (CTubeEndplateResultData.TensionConditionProportionLow.Equals(null))
+					if (CTubeEndplateResultData.TensionConditionProportionLow == null)
 					{
 						stringReplacer.AddDynamicBlock("ItsFatalCyliderUpUndefined", stringReplacer);
 					}
@@ -320,7 +320,7 @@ namespace EC3.Reports
 				// в динамическом блоке TensionCylinderFatalLow разделены случаи когда на каком-то этапе был выдан Warning (на болты под анкера)
 				// расчётом не предусматривался и когда она необходима, просто нагрузки недостаточны
 				// при этом в первом случае параметр TensionConditionProportionLow принимает значение null
-				if (CTubeEndplateResultData.TensionConditionProportionLow.Equals(null))
+				if (CTubeEndplateResultData.TensionConditionProportionLow == null)
 				{
 					stringReplacer.AddDynamicBlock("TensionCylinderFatalLow", stringReplacer);
 				}
@@ -336,7 +336,7 @@ namespace EC3.Reports
 				{
 					stringReplacer.AddDynamicBlock("unAllDataTension", stringReplacer);
 				}
-				if (CTubeEndplateResultData.NcRdLow.Equals(null))
+				if (CTubeEndplateResultData.NcRdLow == null)
 				{
 					stringReplacer.AddDynamicBlock("PressCylinderFatalLow", stringReplacer);
 					// The && stops the lookup on an empty list. A non-empty list must hold at
