@@ -1,4 +1,6 @@
+using System;
 using System.Globalization;
+using System.Windows;
 using BraveRex.Converters;
 using BraveRex.Data;
 using Xunit;
@@ -20,6 +22,17 @@ namespace EC3.Tests.Reporting
             Assert.Equal(0.0125, (double)converter.ConvertBack("12.5", typeof(string), null, CultureInfo.InvariantCulture), 9);
             // A page's length held as a double in metres takes the typed millimetres back as a number.
             Assert.Equal(0.0125, (double)converter.ConvertBack("12.5", typeof(double), null, CultureInfo.InvariantCulture), 9);
+        }
+
+        [Fact]
+        public void TextThatIsNoDateIsNotReadBackAsToday()
+        {
+            // A date typed into a field bound through the converter is read back as that date;
+            // text that is no date is refused, so the source keeps its date.
+            DateTimeToStringConverter converter = new DateTimeToStringConverter();
+
+            Assert.Equal(new DateTime(2024, 3, 15), converter.ConvertBack("2024-03-15", typeof(DateTime), null, CultureInfo.InvariantCulture));
+            Assert.Same(DependencyProperty.UnsetValue, converter.ConvertBack("no date", typeof(DateTime), null, CultureInfo.InvariantCulture));
         }
 
         [Fact]

@@ -89,9 +89,10 @@ namespace BraveRex.Converters {
                 catch (Exception ex)
                 {
                     ex.GetBaseException();
-                    // Text that fails to parse becomes today's date at midnight. A null value or
-                    // other types fall through to DateTime.Now, which includes the time of day.
-                    retVal = DateTime.Today;
+                    // Text that fails to parse gives UnsetValue, so the binding shows a conversion
+                    // error and the source keeps its date. A null value or other types fall
+                    // through to DateTime.Now, which includes the time of day.
+                    retVal = System.Windows.DependencyProperty.UnsetValue;
                 }
             }
             else
