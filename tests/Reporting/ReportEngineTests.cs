@@ -76,6 +76,31 @@ namespace EC3.Tests.Reporting
         }
 
         [Fact]
+        public void TemplateWithoutLocalizationFileIsAssembledFromItsParts()
+        {
+            // A template with no localization file beside it takes its part files, and its other
+            // include tags stay as they are.
+            string folder = Path.Combine(Path.GetTempPath(), "EC3.Tests.Reporting." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                string report = Path.Combine(folder, "Note.xml");
+                File.WriteAllText(report, "<note><h1><include file=\"Title\" /></h1><include file=\"Part.xml\" /></note>");
+                File.WriteAllText(Path.Combine(folder, "Part.xml"), "<part />");
+
+                ReportLocalizator localizator = new ReportLocalizator(report);
+                localizator.BuildReport();
+
+                Assert.False(localizator.UseLocalizationFiles);
+                Assert.Equal("<note><h1><include file=\"Title\" /></h1><part /></note>", localizator.ReportContent);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void DynamicBlockIsRepeatedForEachRowOfTheNote()
         {
             // A dynamic block is sent once per row that the note's data holds, a header block once

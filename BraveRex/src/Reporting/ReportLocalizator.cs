@@ -52,8 +52,7 @@ namespace BraveRex.Reporting
 
         public ReportLocalizator()
         {
-            // Without a localization file name, BuildReport expects LocalizationFileName to be set
-            // some other way.
+            // Without a localization file name, BuildReport applies no translations.
             UseLocalizationFiles = false;
         }
 
@@ -176,9 +175,11 @@ namespace BraveRex.Reporting
         public void BuildReport()
         {
             // Fragments are inlined before the translations are applied, so include tags that
-            // appear inside a fragment can still be filled from the localization file.
+            // appear inside a fragment can still be filled from the localization file. Without a
+            // localization file the tags that name no fragment stay as they are.
             ParseReport();
-            ResolveIncldeTags();
+            if (UseLocalizationFiles)
+                ResolveIncldeTags();
         }
 
 
