@@ -1021,10 +1021,7 @@ namespace BraveRex.Reporting.rTextSharp
                                     if (previewCell != null)
                                         AddToCell(previewCell, image);
                                 }
-
-                                // This is a separate if rather than an else if, so an image can go
-                                // to rtfCell and also to pdfCell or the paragraph.
-                                if (pdfCell != null)
+                                else if (pdfCell != null)
                                 {
                                     AddElementToCell(pdfCell, image);
                                 }
