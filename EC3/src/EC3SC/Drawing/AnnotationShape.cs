@@ -218,11 +218,11 @@ namespace EC3SC.Drawing
             {
                 return this.fontSize;
             }
-            // The label size includes the current font scale. For example, 10 with a scale of 1.5
-            // gives 15.
+            // The size kept for Draw, like the label size, includes the current font scale, as
+            // FontScale's own setter keeps it. For example, 10 with a scale of 1.5 gives 15.
             set
             {
-                this.fontSize = value;
+                this.fontSize = value * this.fontScale;
                 this.textBlock.FontSize = value * this.fontScale;
             }
         }
