@@ -441,6 +441,16 @@ namespace EC3.Tests.Calc
             Assert.Equal(0.04, splice.BoltFlange.DistanceLower, 9);
         }
 
+        [Fact]
+        public void SpliceWebPlateShearTakesGammaM0()
+        {
+            // With γM0 1.1 the web plate's shear resistance is Av,net fy / (√3 γM0), in kN.
+            ProjectData data = Splice(1);
+            data.Element.CodeParameters.PartialSafetyCoeffM0 = 1.1;
+            var result = (SpliceResultData)new Calculator().Calculate(data).SpliceResultData;
+            Assert.Equal((double)result.PlateWebHolesLeft.Avnet * 0.235 / (Math.Sqrt(3) * 1.1), (double)result.PlateWebHolesLeft.VplRd, 6);
+        }
+
         /// <summary>
         /// Two IPE 300 spliced with a web plate 200 deep, 300 long and 8 thick, its 4 x 4 M16 bolts
         /// at 50 mm, 20 mm from its upper edge and 75 mm from its sides, and flange plates 150

@@ -175,7 +175,7 @@ namespace EC3.Calc
             result.ShearArea = width * thickness;
             // The shear area deducts every row of holes, whether or not that row is in tension.
             result.NetShearArea = result.ShearArea - numBoltRows * holeDiameter * thickness;
-            result.ShearResistance = result.NetShearArea * fy / SquareRoot(3d);
+            result.ShearResistance = result.NetShearArea * fy / (SquareRoot(3d) * gammaM0);
             result.ShearUtilization = AbsoluteValue(shearForce) / result.ShearResistance;
         }
 
