@@ -383,8 +383,11 @@ namespace EC3.Tests.Calc
                 Assert.Equal(2 * 8 * (20 + 150 - 3.5 * 18), (double)result.Anv_BTL, 6);
                 // Their bearing on the two plates along the beam: k1 from the edge distance across,
                 // 2.8 x 20 / 18 - 1.7 (DistanceUpper, not the 75 mm DistanceSide along the beam), αb
-                // from the columns' 50 mm, 50 / (3 x 18); fu 360 MPa, d 16, t 8, γM2 1.25, in kN.
-                Assert.Equal(2 * (2.8 * 20 / 18 - 1.7) * (50 / 54d) * 0.36 * 16 * 8 / 1.25, (double)result.Fvb1xRd_BWL, 6);
+                // from the columns' 50 mm, 50 / (3 x 18) - 1/4; fu 360 MPa, d 16, t 8, γM2 1.25, in
+                // kN. On the beam's 7.1 mm web, whose edges lie farther, k1 comes from the rows'
+                // 50 mm, 1.4 x 50 / 18 - 1.7, and αb alike.
+                Assert.Equal(2 * (2.8 * 20 / 18 - 1.7) * (50 / 54d - 0.25) * 0.36 * 16 * 8 / 1.25, (double)result.Fvb1xRd_BWL, 6);
+                Assert.Equal((1.4 * 50 / 18 - 1.7) * (50 / 54d - 0.25) * 0.36 * 16 * 7.1 / 1.25, (double)result.Fvb2xRd_BWL, 6);
                 return data.Issue.SpliceRatio;
             };
 

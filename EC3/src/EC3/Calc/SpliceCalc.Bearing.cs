@@ -164,9 +164,9 @@ namespace EC3.Calc
 
             double a = Math.Min(1, b.BoltClass.Selected.TensRes / BraveRex.Converters.Units.ValueToMega((double)m.Maximum));
 
-            double a1 = d1 / (3 * d0);
-            // A zero spacing or width would give 0. The fallback of 1 leaves the factor to the
-            // strength ratio instead.
+            double a1 = d1 / (3 * d0) - 0.25;
+            // A zero spacing would give -1/4 and a zero width 0. The fallback of 1 leaves the factor
+            // to the strength ratio instead.
             if (a1 <= 0)
                 a1 = 1;
 
@@ -307,7 +307,7 @@ namespace EC3.Calc
 
             double l2 = Math.Min(1, b.BoltClass.Selected.TensRes / BraveRex.Converters.Units.ValueToMega((double)m.Maximum));
 
-            double l3 = l / (3 * d0);
+            double l3 = l / (3 * d0) - 0.25;
             if (l3 <= 0)
                 l3 = 1;
             l2 = Math.Min(l2, l3);

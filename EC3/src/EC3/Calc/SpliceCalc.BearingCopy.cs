@@ -51,8 +51,8 @@ double ShearLoad(BoltData bolts, ProfileData profile, Material material, double 
 	// The bolt-to-plate strength ratio is capped at 1, e.g. 800/360 gives 1.
 	double fuD = Math.Min(1, bolts.Class.Selected.Ultimate / fu);
 	
-	double alphaD4 = nLocBoltColumn / (3 * diam0) - 0;
-	// With no column spacing this term would be 0; 1 leaves fuD unchanged.
+	double alphaD4 = nLocBoltColumn / (3 * diam0) - 0.25;
+	// With no column spacing this term would be -1/4; 1 leaves fuD unchanged.
 	if(alphaD4 <=  0)
 		alphaD4 =  1;
 	
@@ -100,7 +100,7 @@ double DiamLoad(BoltData bolts, PlateData plate, Material material, double gamma
 	double fu = Units.ValueToMega(material.Ultimate);
 	double fuD = Math.Min(1, bolts.Class.Selected.Ultimate / fu);
 	
-	double alphaD3 = nLocBoltColumn / (3 * diam0) - 0;
+	double alphaD3 = nLocBoltColumn / (3 * diam0) - 0.25;
 	if(alphaD3 <=  0)
 		alphaD3 =  1;
 	

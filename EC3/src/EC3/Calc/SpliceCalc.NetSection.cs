@@ -229,7 +229,7 @@ namespace EC3.Calc
             // alphaB is capped at 1. Before the cap it is the bolt ultimate strength divided by
             // the plate fu.
             double alphaB = Minimum(1d, GetBoltUltimateStrength(GetBoltClassSelector(boltData).Selected) / ConvertStrength(fu));
-            alphaB = Minimum(alphaB, minColumnSpacing / (3d * holeDiameter) - 0d);
+            alphaB = Minimum(alphaB, minColumnSpacing / (3d * holeDiameter) - 0.25);
             // The end distance limit is e1/(3·d0).
             alphaB = Minimum(alphaB, endDistance / (3d * holeDiameter));
 
@@ -285,7 +285,7 @@ namespace EC3.Calc
 
             double fu = GetQuantityValue(GetUltimateStrength(material));
             double alphaB = Minimum(1d, GetBoltUltimateStrength(GetBoltClassSelector(boltData).Selected) / ConvertStrength(fu));
-            alphaB = Math.Min(alphaB, minColumnSpacing / (3d * holeDiameter) - 0d);
+            alphaB = Math.Min(alphaB, minColumnSpacing / (3d * holeDiameter) - 0.25);
             alphaB = Minimum(alphaB, endDistance / (3d * holeDiameter));
 
             return ToForceUnit(k1 * alphaB * Units.ValueToMega(fu) * ToDesignLength(plate.Thickness) * GetDiameter(boltData)) / gammaM2;
