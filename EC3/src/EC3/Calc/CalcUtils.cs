@@ -69,8 +69,8 @@ namespace EC3.Calc {
 					break;
 				case EC3.Data.CorrosiveCondition.EN10025_5:
 					// Acciaio secondo EN 10025-5
-					edgeMax1 = 8.0 * dblTickness;
-					edgeMax2 = 125.0;
+					edgeMax1 = Math.Max(8.0 * dblTickness, 125.0);
+					edgeMax2 = -1;
 					spaceMax = 175.0;
 					break;
 				default:
