@@ -124,8 +124,8 @@ namespace EC3.Data
             flangeThickness = (double)section.ES;
             webThickness = (double)section.EA;
             radius = (double)section.RA;
-            // The area field is filled from the section's Avy, not from a gross area entry.
-            area = (double)section.Avy;
+            // The area field is the section's gross area (SX), from which Avy is derived.
+            area = (double)section.SX;
             ly = (double)section.IY;
             lz = (double)section.IZ;
             lt = 0;
