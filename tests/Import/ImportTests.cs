@@ -158,6 +158,27 @@ namespace EC3.Tests.Import
         }
 
         [Fact]
+        public void BeamToColumnRefusesABeamThatEndsOnTheColumnsLineAboveIt()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 0);
+            Node(model, 2, 0, 0, 4);
+            Node(model, 3, 6, 0, 6);
+            Node(model, 4, 0, 0, 6);
+            // The beam ends 2 m above the column's top, on its line but not on the column.
+            Bar(model, 1, 1, 2, Section("HEB 300", 0.3, 0.3, 0.011, 0.019), Steel());
+            Bar(model, 2, 3, 4, Section("IPE 400", 0.4, 0.18, 0.0086, 0.0135), Steel());
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
+            ProjectData data = NewProject(ConnectionType.BCF);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+
+            Assert.Equal(new[] { EC3.Properties.Resources.Import_HaveNotCommonNode }, data.Element.ResultsImport.ListErrors);
+        }
+
+        [Fact]
         public void BeamToBeamTakesOverTheGirderAndBeamAndTheirForcesAtTheNode()
         {
             RobotStructure model = OpenModel();
@@ -230,6 +251,28 @@ namespace EC3.Tests.Import
             // The girder's forces halfway along it, where the beam meets it, not at its end.
             BBClipForces clipForces = data.Issue.BBClipCases.Cases.Items.Single();
             Assert.Equal(new[] { 0, -10e3, -20e3 }, new[] { clipForces.ForcesMain.NBarForce, clipForces.ForcesMain.VBarForce, clipForces.ForcesMain.Moment });
+        }
+
+        [Fact]
+        public void BeamToBeamOnAFloorAtOneMetreTakesTheBeamsNodeOnTheGirder()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 1);
+            Node(model, 2, 0, 10, 1);
+            Node(model, 3, 6, 5, 1);
+            Node(model, 4, 0, 5, 1);
+            // The beam (2) ends at node 4 on the girder (1); its other node (3) lies off the girder.
+            Bar(model, 1, 1, 2, Section("IPE 400", 0.4, 0.18, 0.0086, 0.0135), Steel());
+            Bar(model, 2, 3, 4, Section("IPE 240", 0.24, 0.12, 0.0062, 0.0098), Steel());
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
+            ProjectData data = NewProject(ConnectionType.BBClip);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+
+            Assert.Empty(data.Element.ResultsImport.ListErrors);
+            Assert.Equal("4", data.Element.ResultsImport.NodeNumber);
         }
 
         [Fact]

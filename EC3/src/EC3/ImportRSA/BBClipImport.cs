@@ -62,7 +62,7 @@ namespace EC3.ImportRSA
                 IRobotNode node3 = nodesSrv.Get(bars[1].StartNode) as IRobotNode;
 
                 // узел второй балки лежит на первой
-                if (Math.Abs(GetDeterminant(node1, node2, node3)) < eps)
+                if (IsNodeOnBar(node1, node2, node3, eps))
                 {
                     commonNode = bars[1].StartNode;
                     onBar = true;
@@ -74,7 +74,7 @@ namespace EC3.ImportRSA
                 if (!onBar)
                 {
                     node3 = nodesSrv.Get(bars[1].EndNode) as IRobotNode;
-                    if (Math.Abs(GetDeterminant(node1, node2, node3)) < eps)
+                    if (IsNodeOnBar(node1, node2, node3, eps))
                     {
                         commonNode = bars[1].EndNode;
                         onBar = true;
@@ -88,7 +88,7 @@ namespace EC3.ImportRSA
                     node1 = nodesSrv.Get(bars[1].StartNode) as IRobotNode;
                     node2 = nodesSrv.Get(bars[1].EndNode) as IRobotNode;
                     node3 = nodesSrv.Get(bars[0].StartNode) as IRobotNode;
-                    if (Math.Abs(GetDeterminant(node1, node2, node3)) < eps)
+                    if (IsNodeOnBar(node1, node2, node3, eps))
                     {
                         commonNode = bars[0].StartNode;
                         onBar = true;
@@ -99,7 +99,7 @@ namespace EC3.ImportRSA
                 if (!onBar)
                 {
                     node3 = nodesSrv.Get(bars[0].EndNode) as IRobotNode;
-                    if (Math.Abs(GetDeterminant(node1, node2, node3)) < eps)
+                    if (IsNodeOnBar(node1, node2, node3, eps))
                     {
                         commonNode = bars[0].EndNode;
                         onBar = true;
@@ -494,18 +494,6 @@ namespace EC3.ImportRSA
             forces.NBarForce = -data.FX;
             forces.VBarForce = (atStart ? 1d : -1d) * data.FZ;
             forces.Moment = -data.MY;
-        }
-
-        private static Double GetDeterminant(IRobotNode node1, IRobotNode node2, IRobotNode node3)
-        {
-            // The 4x4 determinant with a row of ones is zero when the three nodes and the point
-            // (1,1,1) are coplanar. It is compared against 0.001 in model units, so the test
-            // depends on scale and coordinates.
-            return new Matrix3D(
-                node1.X, node1.Y, node1.Z, 1d,
-                node2.X, node2.Y, node2.Z, 1d,
-                node3.X, node3.Y, node3.Z, 1d,
-                1d, 1d, 1d, 1d).Determinant;
         }
     }
 }

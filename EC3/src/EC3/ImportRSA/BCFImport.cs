@@ -85,11 +85,9 @@ namespace EC3.ImportRSA
 				var nodeA = nodesSrv.Get(bars[0].StartNode) as IRobotNode;
 				var nodeB = nodesSrv.Get(bars[0].EndNode) as IRobotNode;
 				var nodeC = nodesSrv.Get(bars[1].StartNode) as IRobotNode;
-				var matrix = new Matrix3D(nodeA.X, nodeA.Y, nodeA.Z, 1d, nodeB.X, nodeB.Y, nodeB.Z, 1d, nodeC.X, nodeC.Y, nodeC.Z, 1d, 1d, 1d, 1d, 1d);
-				// The rows are the two nodes of bars[0], the tested node, and a row of ones. A
-				// determinant below the tolerance is taken to mean the tested node lies on
-				// bars[0].
-				if (Math.Abs(matrix.Determinant) < tolerance)
+				// The tested node lies on bars[0] when it is within the tolerance of its line and
+				// between its two nodes.
+				if (IsNodeOnBar(nodeA, nodeB, nodeC, tolerance))
 				{
 					commonNode = bars[1].StartNode;
 					isInnerNode = true;
@@ -100,8 +98,7 @@ namespace EC3.ImportRSA
 				if (!isInnerNode)
 				{
 					nodeC = nodesSrv.Get(bars[1].EndNode) as IRobotNode;
-					matrix = new Matrix3D(nodeA.X, nodeA.Y, nodeA.Z, 1d, nodeB.X, nodeB.Y, nodeB.Z, 1d, nodeC.X, nodeC.Y, nodeC.Z, 1d, 1d, 1d, 1d, 1d);
-					if (Math.Abs(matrix.Determinant) < tolerance)
+					if (IsNodeOnBar(nodeA, nodeB, nodeC, tolerance))
 					{
 						commonNode = bars[1].EndNode;
 						isInnerNode = true;
@@ -117,8 +114,7 @@ namespace EC3.ImportRSA
 					nodeA = nodesSrv.Get(bars[1].StartNode) as IRobotNode;
 					nodeB = nodesSrv.Get(bars[1].EndNode) as IRobotNode;
 					nodeC = nodesSrv.Get(bars[0].StartNode) as IRobotNode;
-					matrix = new Matrix3D(nodeA.X, nodeA.Y, nodeA.Z, 1d, nodeB.X, nodeB.Y, nodeB.Z, 1d, nodeC.X, nodeC.Y, nodeC.Z, 1d, 1d, 1d, 1d, 1d);
-					if (Math.Abs(matrix.Determinant) < tolerance)
+					if (IsNodeOnBar(nodeA, nodeB, nodeC, tolerance))
 					{
 						commonNode = bars[0].StartNode;
 						isInnerNode = true;
@@ -132,8 +128,7 @@ namespace EC3.ImportRSA
 					nodeA = nodesSrv.Get(bars[1].StartNode) as IRobotNode;
 					nodeB = nodesSrv.Get(bars[1].EndNode) as IRobotNode;
 					nodeC = nodesSrv.Get(bars[0].EndNode) as IRobotNode;
-					matrix = new Matrix3D(nodeA.X, nodeA.Y, nodeA.Z, 1d, nodeB.X, nodeB.Y, nodeB.Z, 1d, nodeC.X, nodeC.Y, nodeC.Z, 1d, 1d, 1d, 1d, 1d);
-					if (Math.Abs(matrix.Determinant) < tolerance)
+					if (IsNodeOnBar(nodeA, nodeB, nodeC, tolerance))
 					{
 						commonNode = bars[0].EndNode;
 						isInnerNode = true;

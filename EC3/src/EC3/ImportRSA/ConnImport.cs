@@ -279,6 +279,24 @@ namespace EC3.ImportRSA
         }
 
         /// <summary>
+        /// Determines whether a node lies on a bar: within the tolerance of the bar's line, and
+        /// between its start and end nodes
+        /// </summary>
+        /// <param name="start">The bar's start node</param>
+        /// <param name="end">The bar's end node</param>
+        /// <param name="node">The node tested</param>
+        /// <param name="tolerance">The largest distance from the bar's line, in model units</param>
+        /// <returns>Returns true if the node lies on the bar, otherwise returns false</returns>
+        protected bool IsNodeOnBar(IRobotNode start, IRobotNode end, IRobotNode node, double tolerance)
+        {
+            Vector3D bar = new Vector3D(end.X - start.X, end.Y - start.Y, end.Z - start.Z);
+            Vector3D toNode = new Vector3D(node.X - start.X, node.Y - start.Y, node.Z - start.Z);
+            double along = Vector3D.DotProduct(toNode, bar);
+
+            return Vector3D.CrossProduct(bar, toNode).Length < tolerance * bar.Length && along >= 0d && along <= Vector3D.DotProduct(bar, bar);
+        }
+
+        /// <summary>
         /// Creates a new material from the Robot material data
         /// </summary>
         /// <param name="data">The Robot material data</param>
