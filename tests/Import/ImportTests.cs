@@ -116,6 +116,24 @@ namespace EC3.Tests.Import
         }
 
         [Fact]
+        public void ColumnBaseSizesTheEndPlateOnTheColumnsDepthAndFlangeWidth()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 0).SetLabel(IRobotLabelType.I_LT_NODE_SUPPORT, new RobotLabel(IRobotLabelType.I_LT_NODE_SUPPORT, "Fixed", null));
+            Node(model, 2, 0, 0, 4);
+            Bar(model, 1, 1, 2, Section("HEA 300", 0.29, 0.3, 0.0085, 0.014), Steel());
+            model.Selections.Get(IRobotObjectType.I_OT_NODE).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            ProjectData data = NewProject(ConnectionType.ColBase);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+
+            PlateData plate = data.Element.ColBaseData.EndPlate;
+            Assert.Equal(new[] { 1.5 * 0.29, 1.5 * 0.3 }, new[] { plate.Height, plate.Width });
+        }
+
+        [Fact]
         public void BeamToColumnTakesOverTheBeamAndColumnAndTheirForcesAtTheNode()
         {
             RobotStructure model = OpenModel();

@@ -148,7 +148,7 @@ namespace EC3.ImportStructRSA
 
             // set width and height of end plate
             colBase.EndPlate.Height = colBase.Column.Height * 1.5;
-            colBase.EndPlate.Width = colBase.Column.Height * 1.5;
+            colBase.EndPlate.Width = colBase.Column.Width * 1.5;
 
             EC3.Data.ILoadCasesList loadCases = projectData.Issue.CurrentCases;
             // Reactions from any earlier import are cleared so that only the cases read below
