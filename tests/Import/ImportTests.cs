@@ -366,6 +366,22 @@ namespace EC3.Tests.Import
             Assert.Equal(new[] { EC3.Properties.Resources.Import_NoOpenProject }, data.Element.ResultsImport.ListErrors);
         }
 
+        [Fact]
+        public void WithoutCalculatedResultsOrInAPlateProjectTheImportSaysSoAndStops()
+        {
+            OpenModel().Results.Available = 0;
+            ProjectData data = NewProject(ConnectionType.Apex);
+
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+            Assert.Equal(new[] { EC3.Properties.Resources.Import_ResultsNotAvailable }, data.Element.ResultsImport.ListErrors);
+
+            new RobotApplication().Project.New(IRobotProjectType.I_PT_PLATE);
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+            Assert.Equal(new[] { EC3.Properties.Resources.Import_IncorrectStructureType }, data.Element.ResultsImport.ListErrors);
+        }
+
         /// <summary>
         /// The program's project as its start makes it (App.mainProject, whose data the connection
         /// data redraws), with the preview page that the start hands the report factory.

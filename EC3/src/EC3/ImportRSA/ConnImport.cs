@@ -81,9 +81,8 @@ namespace EC3.ImportRSA
         /// <param name="projectData">The projetc data</param> 
         public bool Initialize(ProjectData projectData)
         {
-            // Without a connection or an open project it reports failure; the structure-type and
-            // results checks below only add errors to the list and never clear it, so callers must
-            // also inspect ListErrors.
+            // Without a connection, an open project of a framed or shell type, or calculated
+            // results, it adds the error to the list and reports failure.
             bool result = true;
 
             object subject = null;
@@ -168,11 +167,10 @@ namespace EC3.ImportRSA
                     if (rsaApp.Project.Structure.Results.Available == 0)
                     {
                         projectData.Element.ResultsImport.ListErrors.Add(Resources.Import_ResultsNotAvailable);
+                        result = false;
                     }
                     else
                     {
-                        // result is already true here, so this assignment changes nothing; a type
-                        // or results error does not stop the servers below from being fetched.
                         result = true;
                     }
 
@@ -182,6 +180,7 @@ namespace EC3.ImportRSA
                 case RobotOM.IRobotProjectType.I_PT_PLATE:
                 default:
                     projectData.Element.ResultsImport.ListErrors.Add(Resources.Import_IncorrectStructureType);
+                    result = false;
                     break;
             }
 
