@@ -128,9 +128,10 @@ namespace EC3.ImportRSA
                 return false;
             }
 
-            // A connection made by an earlier call is reused; the project, structure type and
-            // results are not checked again and the server fields keep their earlier values.
-            if (rsaApp != null)
+            // A connection made by an earlier call that fetched the servers is reused; the project,
+            // structure type and results are not checked again and the server fields keep their
+            // earlier values. After a call that failed, the connection is made and checked again.
+            if (rsaApp != null && selBars != null)
             {
                 return result;
             }
