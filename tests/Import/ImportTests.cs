@@ -244,6 +244,30 @@ namespace EC3.Tests.Import
         }
 
         [Fact]
+        public void BeamToBeamSwapGivesTheGirderTheFormerBeamsForces()
+        {
+            RobotStructure model = OpenModel();
+            Node(model, 1, 0, 0, 4);
+            Node(model, 2, 0, 5, 4);
+            Node(model, 3, 6, 5, 4);
+            Bar(model, 1, 1, 2, Section("IPE 400", 0.4, 0.18, 0.0086, 0.0135), Steel());
+            Bar(model, 2, 3, 2, Section("IPE 240", 0.24, 0.12, 0.0062, 0.0098), Steel());
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
+            model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
+            ProjectData data = NewProject(ConnectionType.BBClip);
+            using (AnalysisProgramRuns())
+                App.ImportFromRSA(data);
+            var current = (BBClipForces)data.Issue.CurrentForce;
+            current.ForcesMain.Moment = -45e3;
+
+            // The user swaps the bars: the girder, the former beam, takes the former beam's forces.
+            App.ChangeBarsFromRSA(data);
+
+            data.Element.ResultsImport.GetSecondaryForces(out double n, out double v, out double m);
+            Assert.Equal(new[] { n, v, m }, new[] { current.ForcesMain.NBarForce, current.ForcesMain.VBarForce, current.ForcesMain.Moment });
+        }
+
+        [Fact]
         public void BeamToBeamAlongTheGirderTakesOverTheGirdersForcesAtTheBeam()
         {
             RobotStructure model = OpenModel();

@@ -474,11 +474,15 @@ namespace EC3.ImportRSA
             Double N = 0, V = 0, M = 0;
             projectData.Element.ResultsImport.GetPrimaryForces(out g, out x, out k);
             projectData.Element.ResultsImport.GetSecondaryForces(out N, out V, out M);
-            // The current force entry takes the former secondary forces. The stored primary and
-            // secondary triples are then swapped in place.
+            // The current force entry's beam takes the former secondary forces and its girder the
+            // former primary ones. The stored primary and secondary triples are then swapped in
+            // place.
             f.Forces.NBarForce = N;
             f.Forces.VBarForce = V;
             f.Forces.Moment = M;
+            f.ForcesMain.NBarForce = g;
+            f.ForcesMain.VBarForce = x;
+            f.ForcesMain.Moment = k;
             projectData.Element.ResultsImport.SetSecondaryForces(g, x, k);
             projectData.Element.ResultsImport.SetPrimaryForces(N, V, M);
 
