@@ -396,6 +396,26 @@ namespace EC3.Tests.Calc
         }
 
         [Fact]
+        public void TubeTrussWideBraceIsCheckedInBendingAgainstItsOwnFailure()
+        {
+            // A T joint whose SHS 200x10 brace (Diag3) is as wide as the chord (β = 1, EN 1993-1-8
+            // table 7.14): its moment of 10 kNm is checked against the brace failure
+            // Mip,1,Rd = fy1 (W1 - (1 - beff / b1) b1 (h1 - t1) t1) / γM5, beff = 100, on the
+            // brace's own modulus as the program takes it (the section's Wyp, as for Diag2).
+            ProjectData data = TubeTruss(1);
+            TubeTrussData truss = data.Element.TubeTrussData;
+            truss.Node = TubeTrussData.NodeType.NodeT;
+            truss.Diag3Section.Index = 1;
+            truss.WeldThickDiag3 = 0.008;
+            data.Issue.TubeTrussForces.Diag3Forces.Moment = 10e3;
+
+            var result = (TubeTrussResultData)new Calculator().Calculate(data).TubeTrussResultData;
+
+            double modulus = (double)data.General.Sections.Items[1].Wyp * 1e9;
+            Assert.Equal(Fy * (modulus - 0.5 * 200.0 * 190.0 * 10.0) / 1e6, result.MRdBF[2].Value, 3);
+        }
+
+        [Fact]
         public void TubeTrussWideBraceAt55DegreesWeldsItsEnds()
         {
             // A Y joint whose SHS 200x10 brace is as wide as the chord, at 55°: its welds are the

@@ -86,6 +86,7 @@ namespace EC3.Calc
                 diagWidths[1] = connData.Diag1Position == 0 ? Units.ValueToMilli(connData.Diag1.Height) : Units.ValueToMilli(connData.Diag1.Width);
                 diagHeights[1] = connData.Diag1Position == 0 ? Units.ValueToMilli(connData.Diag1.Width) : Units.ValueToMilli(connData.Diag1.Height);
                 diagThicknesses[1] = Units.ValueToMilli(connData.Diag1.WebThickness);
+                plasticModuli[1] = CellToDouble(GetSectionWyp(connData.Diag1Section.Selected)) * 1000d * 1000d * 1000d;
                 diagYieldStrengths[1] = connData.Diag1Material.Selected.GetResistance(connData.Diag1Section.Selected) * 1e-09;
                 braceMaximum[1] = connData.Diag1Material.Selected.GetMaximum(connData.Diag1Section.Selected) * 1e-09;
                 diagAngles[1] = GetQ1(connData);
@@ -94,6 +95,7 @@ namespace EC3.Calc
                 diagWidths[2] = connData.Diag3Position == 0 ? Units.ValueToMilli(connData.Diag3.Height) : Units.ValueToMilli(connData.Diag3.Width);
                 diagHeights[2] = connData.Diag3Position == 0 ? Units.ValueToMilli(connData.Diag3.Width) : Units.ValueToMilli(connData.Diag3.Height);
                 diagThicknesses[2] = Units.ValueToMilli(connData.Diag3.WebThickness);
+                plasticModuli[2] = CellToDouble(GetSectionWyp(connData.Diag3Section.Selected)) * 1000d * 1000d * 1000d;
                 diagYieldStrengths[2] = connData.Diag3Material.Selected.GetResistance(connData.Diag3Section.Selected) * 1e-09;
                 braceMaximum[2] = connData.Diag3Material.Selected.GetMaximum(connData.Diag3Section.Selected) * 1e-09;
                 // Diag3 is always taken at 90 degrees to the chord, whatever its input angle.
