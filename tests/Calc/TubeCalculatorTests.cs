@@ -413,6 +413,7 @@ namespace EC3.Tests.Calc
 
             double modulus = (double)data.General.Sections.Items[1].Wyp * 1e9;
             Assert.Equal(Fy * (modulus - 0.5 * 200.0 * 190.0 * 10.0) / 1e6, result.MRdBF[2].Value, 3);
+            Assert.Equal(10.0 / result.MRdBF[2].Value, result.ratMEdMRdBF[2].Value, 6);
         }
 
         [Fact]

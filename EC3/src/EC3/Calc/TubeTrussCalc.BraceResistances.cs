@@ -255,8 +255,7 @@ namespace EC3.Calc
                         // For example, width 100, effective width 80, height 150 and thickness 5
                         // give (1 − 0.8)·100·145·5 = 14500.
                         resistances[index].Value = KnmmToKnm * (yieldStrength * (this.plasticModuli[index] - (1.0 - effectiveWidths[index].Value / width) * width * (height - thickness) * thickness)) / this.gammaM5;
-                        // Exist is not set here, unlike the other rules. Only the value, the table
-                        // reference and the count change.
+                        resistances[index].Exist = true;
                         resistances[index].TableNumber = OCJMNCOPBLKPCMPFDOHJFJFPLCDKOMNBKDGK.BEEIBCCMONLOHDHGOJDAKHLPFIJHGBBNCIOG.FFOHOPFCEFIGBDCBAJLKKNMGIHLKBOFMLEFI(127800);
                         count++;
                     }
