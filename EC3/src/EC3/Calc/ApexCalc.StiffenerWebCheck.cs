@@ -102,7 +102,7 @@ namespace EC3.Calc
 				t_fb = data.StiffenerLower.FlangeThickness;
 				data.StiffenerLower.Refresh();
 
-				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.WeldThickStiffLower + 5d * tf + r_c;
+				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.WeldThickStiffLower + 5d * (tf + r_c);
 				omega = 1d / Math.Sqrt(1d + 5.2 * (b_eff * tw / fy));
 				rho = 1d;
 				lamda_p = 0.932 * Math.Sqrt(b_eff * d_wc * fy / (E * Math.Pow(tw, 2d)));
@@ -133,7 +133,7 @@ namespace EC3.Calc
 				t_fb = data.StiffenerUpper.FlangeThickness;
 				data.StiffenerUpper.Refresh();
 
-				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.WeldThickStiffUpper + 5d * tf + r_c;
+				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.WeldThickStiffUpper + 5d * (tf + r_c);
 				omega = 1d / Math.Sqrt(1d + 5.2 * (b_eff * tw / fy));
 				rho = 1d;
 				lamda_p = 0.932 * Math.Sqrt(b_eff * d_wc * fy / (E * Math.Pow(tw, 2d)));
