@@ -51,13 +51,15 @@ namespace EC3.Tests.Calc
             AssertRatioGrows(ratio);
 
             // A lower stiffener of its default 50 mm over 100 mm on the beam at 45° leans past the
-            // normal (gammaLow < 0); under a negative shear the web at its flange keeps its
-            // crushing resistance, no longer a negative one that its ratio dropped out with.
+            // normal (gammaLow < 0); under a negative shear the web at its flange keeps a positive
+            // resistance, now that of the web over the lever arm (its crushing spreads over
+            // 5 (tf + r)), no longer a negative one that its ratio dropped out with.
             ProjectData haunched = BeamToColumn(-1);
             haunched.Element.BCFData.StiffenerLower.IsPresent = true;
             haunched.Element.BCFData.StiffenerLower.Thickness = 0.01;
             var haunch = (BCFResultData)new Calculator().Calculate(haunched).BCFResultData;
-            Assert.Equal((double)haunch.FcWbRd1Low, (double)haunch.FcwbRdlow);
+            Assert.Equal((double)haunch.FcWbRd3Low, (double)haunch.FcwbRdlow);
+            Assert.True((double)haunch.FcwbRdlow > 0);
 
             // Ribs in the column at both the beam's flanges, the bolts 150 mm apart across: the
             // second and third rows stand as far from the nearer rib (m2 66.8 mm), so their column
@@ -85,6 +87,30 @@ namespace EC3.Tests.Calc
             BCFResultData above = stiffened(true), below = stiffened(false);
             Assert.Equal((double)plain.EffLengthRows[3].M, (double)above.EffLengthRows[3].M, 6);
             Assert.Equal((double)above.EffLengthRows[0].M, (double)below.EffLengthRows[3].M, 6);
+        }
+
+        [Fact]
+        public void BeamToColumnStiffenerFlangeSpreadsThroughTheBeamFlangeAndRootRadius()
+        {
+            // EN 1993-1-8 6.2.6.2, as at the apex: each 10 mm stiffener's force spreads into the
+            // IPE 300's web over beff = ts + 2√2 as + 5 (tf + r); the web crushes at
+            // ω beff tw fy / γM0 cos β / cos(|β - α|), β = 90° - γ of the stiffener, ω ≈ 1 here.
+            ProjectData data = BeamToColumn(-1);
+            BCFData bcf = data.Element.BCFData;
+            foreach (StiffenerData stiffener in new[] { bcf.StiffenerLower, bcf.StiffenerUpper })
+            {
+                stiffener.IsPresent = true;
+                stiffener.Thickness = 0.01;
+            }
+            bcf.WeldThickStiffUpper = bcf.WeldThickStiffLower = 0.004;
+
+            var result = (BCFResultData)new Calculator().Calculate(data).BCFResultData;
+
+            double bEff = 0.01 + 2 * Math.Sqrt(2) * 0.004 + 5 * (0.0107 + 0.015), alpha = bcf.alpha * Math.PI / 180;
+            Func<double, double> crushing = gamma =>
+                Math.Abs(bEff * 0.0071 * 235e3 * Math.Sin(gamma * Math.PI / 180) / Math.Cos(Math.Abs((90 - gamma) * Math.PI / 180 - alpha)));
+            Assert.Equal(1.0, (double)result.FcWbRd1Low / crushing(bcf.gammaLow), 6);
+            Assert.Equal(1.0, (double)result.FcWbRd1Up / crushing(bcf.gammaUp), 6);
         }
 
         /// <summary>

@@ -139,7 +139,7 @@ namespace EC3.Calc
             if (lowerActive)
             {
                 double angle = ConvertAngle(90d - data.gammaLow, false);
-                double bEff = data.StiffenerLower.Thickness + 2d * Math.Sqrt(2d) * data.WeldThickStiffLower + 5d * tf + r;
+                double bEff = data.StiffenerLower.Thickness + 2d * Math.Sqrt(2d) * data.WeldThickStiffLower + 5d * (tf + r);
                 double omega = 1d / Math.Sqrt(1d + 5.2 * (bEff * tw / fy));
                 double rho = 1d;
                 double lambda = 0.932 * Math.Sqrt(bEff * webDepth * fy / (e * Math.Pow(tw, 2d)));
@@ -170,7 +170,7 @@ namespace EC3.Calc
             if (upperActive)
             {
                 double angle = ConvertAngle(90d - data.gammaUp, false);
-                double bEff = data.StiffenerUpper.Thickness + 2d * Math.Sqrt(2d) * data.WeldThickStiffUpper + 5d * tf + r;
+                double bEff = data.StiffenerUpper.Thickness + 2d * Math.Sqrt(2d) * data.WeldThickStiffUpper + 5d * (tf + r);
                 double omega = 1d / Math.Sqrt(1d + 5.2 * (bEff * tw / fy));
                 double rho = 1d;
                 double lambda = 0.932 * Math.Sqrt(bEff * webDepth * fy / (e * Math.Pow(tw, 2d)));
