@@ -52,7 +52,8 @@ namespace EC3.Tests.Reporting
         public void LocalizedTemplateIsAssembledFromItsParts()
         {
             // A template's include tags take the part files beside it; those that name no file
-            // take the text that the culture's localization file gives the key.
+            // take the text that the culture's localization file gives the key, and stay as they
+            // are where there is no localization file.
             string folder = Path.Combine(Path.GetTempPath(), "EC3.Tests.Reporting." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             try
@@ -61,38 +62,19 @@ namespace EC3.Tests.Reporting
                 string localization = Path.Combine(folder, "Note{fr}.xml");
                 File.WriteAllText(report, "<note><h1><include file=\"Title\" /></h1><include file=\"Part.xml\" /></note>");
                 File.WriteAllText(Path.Combine(folder, "Part.xml"), "<part />");
-                File.WriteAllText(localization, "Title=Note de calcul");
 
+                ReportLocalizator plain = new ReportLocalizator(report);
+                plain.BuildReport();
+
+                Assert.False(plain.UseLocalizationFiles);
+                Assert.Equal("<note><h1><include file=\"Title\" /></h1><part /></note>", plain.ReportContent);
+
+                File.WriteAllText(localization, "Title=Note de calcul");
                 ReportLocalizator localizator = new ReportLocalizator(report, localization);
                 localizator.BuildReport();
 
                 Assert.True(localizator.UseLocalizationFiles);
                 Assert.Equal("<note><h1>Note de calcul</h1><part /></note>", localizator.ReportContent);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
-        [Fact]
-        public void TemplateWithoutLocalizationFileIsAssembledFromItsParts()
-        {
-            // A template with no localization file beside it takes its part files, and its other
-            // include tags stay as they are.
-            string folder = Path.Combine(Path.GetTempPath(), "EC3.Tests.Reporting." + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            try
-            {
-                string report = Path.Combine(folder, "Note.xml");
-                File.WriteAllText(report, "<note><h1><include file=\"Title\" /></h1><include file=\"Part.xml\" /></note>");
-                File.WriteAllText(Path.Combine(folder, "Part.xml"), "<part />");
-
-                ReportLocalizator localizator = new ReportLocalizator(report);
-                localizator.BuildReport();
-
-                Assert.False(localizator.UseLocalizationFiles);
-                Assert.Equal("<note><h1><include file=\"Title\" /></h1><part /></note>", localizator.ReportContent);
             }
             finally
             {
