@@ -247,7 +247,7 @@ namespace EC3.Calc
                 stiffenerForce = stiffenerFactor * 1d / 2d * (bf * tw);
 
             double area = webDepth * tw;
-            double omega = 1d / Math.Sqrt(1d + 1.3 * (bEff * tw / area) * (bEff * tw / area));
+            double omega = 1d / Math.Sqrt(1d + 1.3 * Math.Pow(bEff * tw / area, 2d));
 
             // Web and stiffener contributions share the same partial factor gamma.
             return omega * bEff * tw * fy / gamma + stiffenerForce * fyStiffener / gamma;

@@ -223,7 +223,7 @@ namespace EC3SC.Drawing
             set
             {
                 this.fontSize = value * this.fontScale;
-                this.textBlock.FontSize = value * this.fontScale;
+                this.textBlock.FontSize = this.fontSize;
             }
         }
 
