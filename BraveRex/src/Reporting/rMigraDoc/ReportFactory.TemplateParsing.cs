@@ -118,7 +118,7 @@ namespace BraveRex.Reporting.rMigraDoc
         mFontCashes[fontName] = fntCash;
       }
 
-      fntNew = fntCash.Get(size, style);
+      fntNew = fntCash.GetFont(size, style);
 
       // A miss builds the font once and stores it, so later calls with the same name, size and
       // style return that same object.
