@@ -251,7 +251,9 @@ namespace EC3.Tests.Import
             Node(model, 2, 0, 5, 4);
             Node(model, 3, 6, 5, 4);
             Bar(model, 1, 1, 2, Section("IPE 400", 0.4, 0.18, 0.0086, 0.0135), Steel());
-            Bar(model, 2, 3, 2, Section("IPE 240", 0.24, 0.12, 0.0062, 0.0098), Steel());
+            RobotMaterialData s355 = Steel();
+            s355.Name = "S355";
+            Bar(model, 2, 3, 2, Section("IPE 240", 0.24, 0.12, 0.0062, 0.0098), s355);
             model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(1);
             model.Selections.Get(IRobotObjectType.I_OT_BAR).AddOne(2);
             ProjectData data = NewProject(ConnectionType.BBClip);
@@ -259,12 +261,16 @@ namespace EC3.Tests.Import
                 App.ImportFromRSA(data);
             var current = (BBClipForces)data.Issue.CurrentForce;
             current.ForcesMain.Moment = -45e3;
+            BBClipData clip = data.Element.BBClipData;
+            int[] beam = { clip.Beam2Section.Index, clip.Beam2Material.Index };
 
-            // The user swaps the bars: the girder, the former beam, takes the former beam's forces.
+            // The user swaps the bars: the girder, the former beam, takes the former beam's forces,
+            // and its section with its material.
             App.ChangeBarsFromRSA(data);
 
             data.Element.ResultsImport.GetSecondaryForces(out double n, out double v, out double m);
             Assert.Equal(new[] { n, v, m }, new[] { current.ForcesMain.NBarForce, current.ForcesMain.VBarForce, current.ForcesMain.Moment });
+            Assert.Equal(beam, new[] { clip.Beam1Section.Index, clip.Beam1Material.Index });
         }
 
         [Fact]

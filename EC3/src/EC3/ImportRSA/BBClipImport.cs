@@ -439,9 +439,8 @@ namespace EC3.ImportRSA
         }
 
         /// <summary>
-        /// Swaps the girder and beam roles: it exchanges the section indices, rebuilds the default
-        /// layout and swaps the stored primary and secondary forces and bar numbers. Materials are
-        /// not exchanged.
+        /// Swaps the girder and beam roles: it exchanges the section and material indices, rebuilds
+        /// the default layout and swaps the stored primary and secondary forces and bar numbers.
         /// </summary>
         public override void ChangeBarsConnection(ProjectData projectData)
         {
@@ -453,10 +452,14 @@ namespace EC3.ImportRSA
 
             Int32 section1 = connData.Beam1Section.Index;
             Int32 section2 = connData.Beam2Section.Index;
+            Int32 material1 = connData.Beam1Material.Index;
+            Int32 material2 = connData.Beam2Material.Index;
 
             connData.IsReCalc = false;
             connData.Beam1Section.Index = section2;
             connData.Beam2Section.Index = section1;
+            connData.Beam1Material.Index = material2;
+            connData.Beam2Material.Index = material1;
 
             Int32 rows = 0, columns = 0;
             SetDefaultParameters(connData, out rows, out columns);
