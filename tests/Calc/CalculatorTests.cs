@@ -355,15 +355,18 @@ namespace EC3.Tests.Calc
         {
             // EN 1993-1-8 6.2.6.2: each stiffener's flange force spreads into the IPE 300's web
             // over beff = tfb + 2√2 ab + 5 (tf + r); the web crushes at
-            // ω beff tw fy / γM0 sin β / cos(β - α), β = 90° - γ of the stiffener, ω ≈ 1 here.
+            // ω beff tw fy / γM0 sin β / cos(β - α), β = 90° - γ of the stiffener, with
+            // ω = 1 / √(1 + 5.2 (beff tw / Avc)²) over the web's shear area A - 2 b tf + (tw + 2 r) tf.
             ProjectData data = Apex(1);
 
             var result = (ApexResultData)new Calculator().Calculate(data).ApexResultData;
 
             ApexData apex = data.Element.ApexData;
             double bEff = 0.012 + 2 * Math.Sqrt(2) * 0.006 + 5 * (0.0107 + 0.015), alpha = apex.alpha * Math.PI / 180;
+            double avc = (0.3 - 2 * 0.0107) * 0.0071 + (0.0071 + 2 * 0.015) * 0.0107;
+            double omega = 1 / Math.Sqrt(1 + 5.2 * Math.Pow(bEff * 0.0071 / avc, 2));
             Func<double, double> crushing = gamma =>
-                bEff * 0.0071 * 235e6 * Math.Cos(gamma * Math.PI / 180) / Math.Cos((90 - gamma) * Math.PI / 180 - alpha);
+                omega * bEff * 0.0071 * 235e6 * Math.Cos(gamma * Math.PI / 180) / Math.Cos((90 - gamma) * Math.PI / 180 - alpha);
             Assert.Equal(1.0, (double)result.FcWbRd1Low / crushing(apex.gammaLow), 6);
             Assert.Equal(1.0, (double)result.FcWbRd1Up / crushing(apex.gammaUp), 6);
         }

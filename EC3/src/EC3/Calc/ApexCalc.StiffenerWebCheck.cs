@@ -103,7 +103,7 @@ namespace EC3.Calc
 				data.StiffenerLower.Refresh();
 
 				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.WeldThickStiffLower + 5d * (tf + r_c);
-				omega = 1d / Math.Sqrt(1d + 5.2 * (b_eff * tw / fy));
+				omega = 1d / Math.Sqrt(1d + 5.2 * Math.Pow(b_eff * tw / (double)sec.Avy, 2d));
 				rho = 1d;
 				lamda_p = 0.932 * Math.Sqrt(b_eff * d_wc * fy / (E * Math.Pow(tw, 2d)));
 				// Rho stays 1 up to a slenderness of 0.72 and is reduced above it. For example,
@@ -134,7 +134,7 @@ namespace EC3.Calc
 				data.StiffenerUpper.Refresh();
 
 				b_eff = t_fb + 2d * Math.Sqrt(2d) * data.WeldThickStiffUpper + 5d * (tf + r_c);
-				omega = 1d / Math.Sqrt(1d + 5.2 * (b_eff * tw / fy));
+				omega = 1d / Math.Sqrt(1d + 5.2 * Math.Pow(b_eff * tw / (double)sec.Avy, 2d));
 				rho = 1d;
 				lamda_p = 0.932 * Math.Sqrt(b_eff * d_wc * fy / (E * Math.Pow(tw, 2d)));
 				if (lamda_p > 0.72) {
