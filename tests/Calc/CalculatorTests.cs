@@ -52,13 +52,14 @@ namespace EC3.Tests.Calc
 
             // A lower stiffener of its default 50 mm over 100 mm on the beam at 45° leans past the
             // normal (gammaLow < 0); under a negative shear the web at its flange keeps a positive
-            // resistance, now that of the web over the lever arm (its crushing spreads over
-            // 5 (tf + r)), no longer a negative one that its ratio dropped out with.
+            // resistance, that of its buckling (its crushing spreads over 5 (tf + r), with ω over
+            // the web's shear area, and ρ < 1 here), no longer a negative one that its ratio
+            // dropped out with.
             ProjectData haunched = BeamToColumn(-1);
             haunched.Element.BCFData.StiffenerLower.IsPresent = true;
             haunched.Element.BCFData.StiffenerLower.Thickness = 0.01;
             var haunch = (BCFResultData)new Calculator().Calculate(haunched).BCFResultData;
-            Assert.Equal((double)haunch.FcWbRd3Low, (double)haunch.FcwbRdlow);
+            Assert.Equal((double)haunch.FcWbRd2Low, (double)haunch.FcwbRdlow);
             Assert.True((double)haunch.FcwbRdlow > 0);
 
             // Ribs in the column at both the beam's flanges, the bolts 150 mm apart across: the
@@ -94,7 +95,8 @@ namespace EC3.Tests.Calc
         {
             // EN 1993-1-8 6.2.6.2, as at the apex: each 10 mm stiffener's force spreads into the
             // IPE 300's web over beff = ts + 2√2 as + 5 (tf + r); the web crushes at
-            // ω beff tw fy / γM0 cos β / cos(|β - α|), β = 90° - γ of the stiffener, ω ≈ 1 here.
+            // ω beff tw fy / γM0 cos β / cos(|β - α|), β = 90° - γ of the stiffener, with
+            // ω = 1 / √(1 + 5.2 (beff tw / Avc)²) over the web's shear area A - 2 b tf + (tw + 2 r) tf.
             ProjectData data = BeamToColumn(-1);
             BCFData bcf = data.Element.BCFData;
             foreach (StiffenerData stiffener in new[] { bcf.StiffenerLower, bcf.StiffenerUpper })
@@ -107,8 +109,10 @@ namespace EC3.Tests.Calc
             var result = (BCFResultData)new Calculator().Calculate(data).BCFResultData;
 
             double bEff = 0.01 + 2 * Math.Sqrt(2) * 0.004 + 5 * (0.0107 + 0.015), alpha = bcf.alpha * Math.PI / 180;
+            double avc = (0.3 - 2 * 0.0107) * 0.0071 + (0.0071 + 2 * 0.015) * 0.0107;
+            double omega = 1 / Math.Sqrt(1 + 5.2 * Math.Pow(bEff * 0.0071 / avc, 2));
             Func<double, double> crushing = gamma =>
-                Math.Abs(bEff * 0.0071 * 235e3 * Math.Sin(gamma * Math.PI / 180) / Math.Cos(Math.Abs((90 - gamma) * Math.PI / 180 - alpha)));
+                Math.Abs(omega * bEff * 0.0071 * 235e3 * Math.Sin(gamma * Math.PI / 180) / Math.Cos(Math.Abs((90 - gamma) * Math.PI / 180 - alpha)));
             Assert.Equal(1.0, (double)result.FcWbRd1Low / crushing(bcf.gammaLow), 6);
             Assert.Equal(1.0, (double)result.FcWbRd1Up / crushing(bcf.gammaUp), 6);
         }

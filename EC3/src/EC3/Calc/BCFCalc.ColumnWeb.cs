@@ -140,7 +140,7 @@ namespace EC3.Calc
             {
                 double angle = ConvertAngle(90d - data.gammaLow, false);
                 double bEff = data.StiffenerLower.Thickness + 2d * Math.Sqrt(2d) * data.WeldThickStiffLower + 5d * (tf + r);
-                double omega = 1d / Math.Sqrt(1d + 5.2 * (bEff * tw / fy));
+                double omega = 1d / Math.Sqrt(1d + 5.2 * Math.Pow(bEff * tw / (double)data.BeamSection.Selected.Avy, 2d));
                 double rho = 1d;
                 double lambda = 0.932 * Math.Sqrt(bEff * webDepth * fy / (e * Math.Pow(tw, 2d)));
                 // Below the 0.72 slenderness limit, rho stays at 1, so buckling reduces to
@@ -171,7 +171,7 @@ namespace EC3.Calc
             {
                 double angle = ConvertAngle(90d - data.gammaUp, false);
                 double bEff = data.StiffenerUpper.Thickness + 2d * Math.Sqrt(2d) * data.WeldThickStiffUpper + 5d * (tf + r);
-                double omega = 1d / Math.Sqrt(1d + 5.2 * (bEff * tw / fy));
+                double omega = 1d / Math.Sqrt(1d + 5.2 * Math.Pow(bEff * tw / (double)data.BeamSection.Selected.Avy, 2d));
                 double rho = 1d;
                 double lambda = 0.932 * Math.Sqrt(bEff * webDepth * fy / (e * Math.Pow(tw, 2d)));
                 if (lambda > 0.72)
